@@ -33,9 +33,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTask_setDoneLoadingCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTask_setDoneLoadingCallback", Handle);
             CoreRT_ClosestFacilityTask_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -60,9 +60,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTask_setLoadStatusChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTask_setLoadStatusChangedCallback", Handle);
             CoreRT_ClosestFacilityTask_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -152,9 +152,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         protected unsafe override void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            long token = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTask_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTask_destroy", Handle);
             CoreRT_ClosestFacilityTask_destroy((IntPtr)this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(token, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         protected override void DisposeCallbacks()
@@ -182,15 +182,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe string APIKey { 
             get {
                 IntPtr __error;
-                long token = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTask_getAPIKey", Handle);
-                string coreRetVal_ = Interop.ConvertString(CoreRT_ClosestFacilityTask_getAPIKey((IntPtr)this, &__error)); InteropTrace.Log.EndNativeCall(token, IntPtr.Zero, __error);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTask_getAPIKey", Handle);
+                string coreRetVal_ = Interop.ConvertString(CoreRT_ClosestFacilityTask_getAPIKey((IntPtr)this, &__error)); InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __error);
                 GC.KeepAlive(this);
                 Interop.CheckError(__error);
                 return coreRetVal_;
             }            set {
                 IntPtr __error;
-                long token = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTask_setAPIKey", Handle);
-                CoreRT_ClosestFacilityTask_setAPIKey((IntPtr)this, Interop.PassStringToCore(value), &__error); InteropTrace.Log.EndNativeCall(token, IntPtr.Zero, __error);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTask_setAPIKey", Handle);
+                CoreRT_ClosestFacilityTask_setAPIKey((IntPtr)this, Interop.PassStringToCore(value), &__error); InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __error);
                 GC.KeepAlive(this);
                 Interop.CheckError(__error);
                 
@@ -202,8 +202,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe string URL { 
             get {
                 IntPtr __error;
-                long token = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTask_getURL", Handle);
-                string coreRetVal_ = Interop.ConvertString(CoreRT_ClosestFacilityTask_getURL((IntPtr)this, &__error)); InteropTrace.Log.EndNativeCall(token, IntPtr.Zero, __error);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTask_getURL", Handle);
+                string coreRetVal_ = Interop.ConvertString(CoreRT_ClosestFacilityTask_getURL((IntPtr)this, &__error)); InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __error);
                 GC.KeepAlive(this);
                 Interop.CheckError(__error);
                 return coreRetVal_;
@@ -215,8 +215,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreClosestFacilityTaskInfo ClosestFacilityTaskInfo { 
             get {
                 IntPtr __error;
-                long token = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTask_getClosestFacilityTaskInfo", Handle);
-                CoreClosestFacilityTaskInfo coreRetVal_ = CoreClosestFacilityTaskInfo.PrivateCreateFromHandle(CoreRT_ClosestFacilityTask_getClosestFacilityTaskInfo((IntPtr)this, &__error)); InteropTrace.Log.EndNativeCall(token, coreRetVal_ == null ? IntPtr.Zero : coreRetVal_.Handle, __error);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTask_getClosestFacilityTaskInfo", Handle);
+                CoreClosestFacilityTaskInfo coreRetVal_ = CoreClosestFacilityTaskInfo.PrivateCreateFromHandle(CoreRT_ClosestFacilityTask_getClosestFacilityTaskInfo((IntPtr)this, &__error)); InteropTrace.Log.EndNativeCall(callId, coreRetVal_ == null ? IntPtr.Zero : coreRetVal_.Handle, __error);
                 GC.KeepAlive(this);
                 Interop.CheckError(__error);
                 return coreRetVal_;
@@ -228,8 +228,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreError LoadError { 
             get {
                 IntPtr __error;
-                long token = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTask_getLoadError", Handle);
-                CoreError coreRetVal_ = CoreError.PrivateCreateFromHandle(CoreRT_ClosestFacilityTask_getLoadError((IntPtr)this, &__error)); InteropTrace.Log.EndNativeCall(token, coreRetVal_ == null ? IntPtr.Zero : coreRetVal_.Handle, __error);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTask_getLoadError", Handle);
+                CoreError coreRetVal_ = CoreError.PrivateCreateFromHandle(CoreRT_ClosestFacilityTask_getLoadError((IntPtr)this, &__error)); InteropTrace.Log.EndNativeCall(callId, coreRetVal_ == null ? IntPtr.Zero : coreRetVal_.Handle, __error);
                 GC.KeepAlive(this);
                 Interop.CheckError(__error);
                 return coreRetVal_;
@@ -241,8 +241,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreLoadStatus LoadStatus { 
             get {
                 IntPtr __error;
-                long token = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTask_getLoadStatus", Handle);
-                CoreLoadStatus coreRetVal_ = CoreRT_ClosestFacilityTask_getLoadStatus((IntPtr)this, &__error); InteropTrace.Log.EndNativeCall(token, IntPtr.Zero, __error);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTask_getLoadStatus", Handle);
+                CoreLoadStatus coreRetVal_ = CoreRT_ClosestFacilityTask_getLoadStatus((IntPtr)this, &__error); InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __error);
                 GC.KeepAlive(this);
                 Interop.CheckError(__error);
                 return coreRetVal_;
@@ -254,8 +254,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreTransportationNetworkDataset TransportationNetworkDataset { 
             get {
                 IntPtr __error;
-                long token = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTask_getTransportationNetworkDataset", Handle);
-                CoreTransportationNetworkDataset coreRetVal_ = CoreTransportationNetworkDataset.PrivateCreateFromHandle(CoreRT_ClosestFacilityTask_getTransportationNetworkDataset((IntPtr)this, &__error)); InteropTrace.Log.EndNativeCall(token, coreRetVal_ == null ? IntPtr.Zero : coreRetVal_.Handle, __error);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTask_getTransportationNetworkDataset", Handle);
+                CoreTransportationNetworkDataset coreRetVal_ = CoreTransportationNetworkDataset.PrivateCreateFromHandle(CoreRT_ClosestFacilityTask_getTransportationNetworkDataset((IntPtr)this, &__error)); InteropTrace.Log.EndNativeCall(callId, coreRetVal_ == null ? IntPtr.Zero : coreRetVal_.Handle, __error);
                 GC.KeepAlive(this);
                 Interop.CheckError(__error);
                 return coreRetVal_;
@@ -281,8 +281,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             var target = System.Runtime.InteropServices.GCHandle.FromIntPtr(targetHandle).Target as CoreClosestFacilityTask;
             CoreError coreParam_loadError = CoreError.PrivateCreateFromHandle(loadError);
-            long token = InteropTrace.Log.BeginCallback("Loadable_doneLoading", target?.Handle ?? IntPtr.Zero);
-            InteropTrace.Log.HandleReceived(token, "CoreError", loadError);
+            long callId = InteropTrace.Log.BeginCallback("Loadable_doneLoading", target?.Handle ?? IntPtr.Zero);
+            InteropTrace.Log.HandleReceived(callId, "CoreError", loadError);
             if (target != null && target._weakDoneLoadingCallback != null && target._weakDoneLoadingCallback.TryGetTarget(out var callback))
             {
                 callback.DoneLoading(coreParam_loadError);
@@ -292,14 +292,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 coreParam_loadError?.Dispose();
             }
             GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(token);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         public unsafe void CancelLoad()
         {
             IntPtr __error;
-            long token = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTask_cancelLoad", Handle);
-            CoreRT_ClosestFacilityTask_cancelLoad((IntPtr)this, &__error); InteropTrace.Log.EndNativeCall(token, IntPtr.Zero, __error);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTask_cancelLoad", Handle);
+            CoreRT_ClosestFacilityTask_cancelLoad((IntPtr)this, &__error); InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __error);
             GC.KeepAlive(this);
             Interop.CheckError(__error);
             
@@ -310,7 +310,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             var target = System.Runtime.InteropServices.GCHandle.FromIntPtr(targetHandle).Target as CoreClosestFacilityTask;
             CoreLoadStatus coreParam_loadStatus = loadStatus;
-            long token = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", target?.Handle ?? IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", target?.Handle ?? IntPtr.Zero);
             
             if (target != null && target._weakLoadStatusChangedCallback != null && target._weakLoadStatusChangedCallback.TryGetTarget(out var callback))
             {
@@ -318,15 +318,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             
             GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(token);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         public unsafe CoreTask CreateDefaultParametersAsync()
         {
             IntPtr __error;
-            long token = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTask_createDefaultParametersAsync", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTask_createDefaultParametersAsync", Handle);
             var __thisHandle = System.Runtime.InteropServices.GCHandle.Alloc(this);
-            var __coreRetVal = CoreTask.PrivateCreateFromHandle(CoreRT_ClosestFacilityTask_createDefaultParametersAsync((IntPtr)this, &__error)); InteropTrace.Log.EndNativeCall(token, __coreRetVal == null ? IntPtr.Zero : __coreRetVal.Handle, __error);
+            var __coreRetVal = CoreTask.PrivateCreateFromHandle(CoreRT_ClosestFacilityTask_createDefaultParametersAsync((IntPtr)this, &__error)); InteropTrace.Log.EndNativeCall(callId, __coreRetVal == null ? IntPtr.Zero : __coreRetVal.Handle, __error);
             if (__coreRetVal != null)
             {
                 EventHandler __completedHandler = null;
@@ -348,8 +348,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void Load()
         {
             IntPtr __error;
-            long token = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTask_load", Handle);
-            CoreRT_ClosestFacilityTask_load((IntPtr)this, &__error); InteropTrace.Log.EndNativeCall(token, IntPtr.Zero, __error);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTask_load", Handle);
+            CoreRT_ClosestFacilityTask_load((IntPtr)this, &__error); InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __error);
             GC.KeepAlive(this);
             Interop.CheckError(__error);
             
@@ -358,8 +358,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void RetryLoad()
         {
             IntPtr __error;
-            long token = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTask_retryLoad", Handle);
-            CoreRT_ClosestFacilityTask_retryLoad((IntPtr)this, &__error); InteropTrace.Log.EndNativeCall(token, IntPtr.Zero, __error);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTask_retryLoad", Handle);
+            CoreRT_ClosestFacilityTask_retryLoad((IntPtr)this, &__error); InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __error);
             GC.KeepAlive(this);
             Interop.CheckError(__error);
             
@@ -368,8 +368,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetResourceProvider(CoreResourceProvider resourceProvider)
         {
             IntPtr __error;
-            long token = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTask_setResourceProvider", Handle);
-            CoreRT_ClosestFacilityTask_setResourceProvider((IntPtr)this, (IntPtr)resourceProvider, &__error); InteropTrace.Log.EndNativeCall(token, IntPtr.Zero, __error);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTask_setResourceProvider", Handle);
+            CoreRT_ClosestFacilityTask_setResourceProvider((IntPtr)this, (IntPtr)resourceProvider, &__error); InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __error);
             GC.KeepAlive(this);
             GC.KeepAlive(resourceProvider);
             Interop.CheckError(__error);
@@ -379,9 +379,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreTask SolveClosestFacilityAsync(CoreClosestFacilityParameters closestFacilityParameters)
         {
             IntPtr __error;
-            long token = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTask_solveClosestFacilityAsync", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTask_solveClosestFacilityAsync", Handle);
             var __thisHandle = System.Runtime.InteropServices.GCHandle.Alloc(this);
-            var __coreRetVal = CoreTask.PrivateCreateFromHandle(CoreRT_ClosestFacilityTask_solveClosestFacilityAsync((IntPtr)this, (IntPtr)closestFacilityParameters, &__error)); InteropTrace.Log.EndNativeCall(token, __coreRetVal == null ? IntPtr.Zero : __coreRetVal.Handle, __error);
+            var __coreRetVal = CoreTask.PrivateCreateFromHandle(CoreRT_ClosestFacilityTask_solveClosestFacilityAsync((IntPtr)this, (IntPtr)closestFacilityParameters, &__error)); InteropTrace.Log.EndNativeCall(callId, __coreRetVal == null ? IntPtr.Zero : __coreRetVal.Handle, __error);
             GC.KeepAlive(closestFacilityParameters);
             if (__coreRetVal != null)
             {
@@ -410,9 +410,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreClosestFacilityTask(CoreTransportationNetworkDataset dataset) : this(IntPtr.Zero)
         {
             IntPtr __error;
-            long token = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTask_createWithDataset", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTask_createWithDataset", IntPtr.Zero);
             var __handle = CoreRT_ClosestFacilityTask_createWithDataset((IntPtr)dataset, &__error);
-            InteropTrace.Log.EndNativeCall(token, __handle, __error);
+            InteropTrace.Log.EndNativeCall(callId, __handle, __error);
             GC.KeepAlive(dataset);
             SetHandle(__handle);
             if (__error != IntPtr.Zero)
@@ -428,9 +428,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreClosestFacilityTask(string pathToDatabase, string networkName) : this(IntPtr.Zero)
         {
             IntPtr __error;
-            long token = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTask_createWithGeodatabase", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTask_createWithGeodatabase", IntPtr.Zero);
             var __handle = CoreRT_ClosestFacilityTask_createWithGeodatabase(Interop.PassStringToCore(pathToDatabase), Interop.PassStringToCore(networkName), &__error);
-            InteropTrace.Log.EndNativeCall(token, __handle, __error);
+            InteropTrace.Log.EndNativeCall(callId, __handle, __error);
             SetHandle(__handle);
             if (__error != IntPtr.Zero)
             {
@@ -445,9 +445,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreClosestFacilityTask(string url) : this(IntPtr.Zero)
         {
             IntPtr __error;
-            long token = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTask_createWithURL", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTask_createWithURL", IntPtr.Zero);
             var __handle = CoreRT_ClosestFacilityTask_createWithURL(Interop.PassStringToCore(url), &__error);
-            InteropTrace.Log.EndNativeCall(token, __handle, __error);
+            InteropTrace.Log.EndNativeCall(callId, __handle, __error);
             SetHandle(__handle);
             if (__error != IntPtr.Zero)
             {

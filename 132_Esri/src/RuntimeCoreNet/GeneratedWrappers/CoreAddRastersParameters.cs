@@ -27,11 +27,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		/// </summary>
 		protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
 		{
-			long beginToken = InteropTrace.Log.BeginNativeCall("CoreRT_AddRastersParameters_destroy", Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AddRastersParameters_destroy", Handle);
 			CoreRT_AddRastersParameters_destroy((IntPtr)this, errorInfoHandle);
 			// Logged as a handle destruction, not an ordinary call end, and keyed by the token
 			// from the begin call.
-			InteropTrace.Log.HandleDestroyed(beginToken, Handle);
+			InteropTrace.Log.HandleDestroyed(callId, Handle);
 		}
 		protected override void DisposeCallbacks()
 		{
@@ -49,9 +49,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			}
 			CoreAddRastersParameters obj;
 			IntPtr error;
-			long beginToken = InteropTrace.Log.BeginNativeCall("CoreRT_AddRastersParameters_getObjectType", ptr);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AddRastersParameters_getObjectType", ptr);
 			CoreAddRastersParametersType objectType = CoreRT_AddRastersParameters_getObjectType(ptr, &error);
-			InteropTrace.Log.EndNativeCall(beginToken, IntPtr.Zero, error);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
 			// Checked before the switch because objectType has no meaningful value if the type
 			// query failed, and it must not select a subtype.
 			Interop.CheckError(error);
@@ -85,9 +85,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe CoreAddRastersParameters() : this(IntPtr.Zero)
 		{
 			IntPtr handle, error;
-			long beginToken = InteropTrace.Log.BeginNativeCall("CoreRT_AddRastersParameters_create", IntPtr.Zero);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AddRastersParameters_create", IntPtr.Zero);
 			handle = CoreRT_AddRastersParameters_create(&error);
-			InteropTrace.Log.EndNativeCall(beginToken, handle, error);
+			InteropTrace.Log.EndNativeCall(callId, handle, error);
 			// The handle is set before the error check so that a handle returned together with an
 			// error is still owned and released by Dispose below.
 			SetHandle(handle);
@@ -111,11 +111,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr error;
-				long beginToken = InteropTrace.Log.BeginNativeCall("CoreRT_AddRastersParameters_getFilter", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AddRastersParameters_getFilter", Handle);
 				// The native string struct is converted to a managed string before the error is
 				// checked.
 				string result = Interop.ConvertString(CoreRT_AddRastersParameters_getFilter((IntPtr)this, &error));
-				InteropTrace.Log.EndNativeCall(beginToken, IntPtr.Zero, error);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
 				GC.KeepAlive(this);
 				Interop.CheckError(error);
 				return result;
@@ -124,9 +124,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				IntPtr error;
-				long beginToken = InteropTrace.Log.BeginNativeCall("CoreRT_AddRastersParameters_setFilter", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AddRastersParameters_setFilter", Handle);
 				CoreRT_AddRastersParameters_setFilter_native((IntPtr)this, Interop.PassStringToCore(value), &error);
-				InteropTrace.Log.EndNativeCall(beginToken, IntPtr.Zero, error);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
 				GC.KeepAlive(this);
 				Interop.CheckError(error);
 			}
@@ -137,9 +137,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr error;
-				long beginToken = InteropTrace.Log.BeginNativeCall("CoreRT_AddRastersParameters_getInputDirectory", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AddRastersParameters_getInputDirectory", Handle);
 				string result = Interop.ConvertString(CoreRT_AddRastersParameters_getInputDirectory((IntPtr)this, &error));
-				InteropTrace.Log.EndNativeCall(beginToken, IntPtr.Zero, error);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
 				GC.KeepAlive(this);
 				Interop.CheckError(error);
 				return result;
@@ -148,9 +148,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				IntPtr error;
-				long beginToken = InteropTrace.Log.BeginNativeCall("CoreRT_AddRastersParameters_setInputDirectory", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AddRastersParameters_setInputDirectory", Handle);
 				CoreRT_AddRastersParameters_setInputDirectory_native((IntPtr)this, Interop.PassStringToCore(value), &error);
-				InteropTrace.Log.EndNativeCall(beginToken, IntPtr.Zero, error);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
 				GC.KeepAlive(this);
 				Interop.CheckError(error);
 			}
@@ -161,9 +161,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr error;
-				long beginToken = InteropTrace.Log.BeginNativeCall("CoreRT_AddRastersParameters_getInputFile", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AddRastersParameters_getInputFile", Handle);
 				string result = Interop.ConvertString(CoreRT_AddRastersParameters_getInputFile((IntPtr)this, &error));
-				InteropTrace.Log.EndNativeCall(beginToken, IntPtr.Zero, error);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
 				GC.KeepAlive(this);
 				Interop.CheckError(error);
 				return result;
@@ -172,9 +172,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				IntPtr error;
-				long beginToken = InteropTrace.Log.BeginNativeCall("CoreRT_AddRastersParameters_setInputFile", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AddRastersParameters_setInputFile", Handle);
 				CoreRT_AddRastersParameters_setInputFile_native((IntPtr)this, Interop.PassStringToCore(value), &error);
-				InteropTrace.Log.EndNativeCall(beginToken, IntPtr.Zero, error);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
 				GC.KeepAlive(this);
 				Interop.CheckError(error);
 			}
@@ -189,9 +189,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr error;
-				long beginToken = InteropTrace.Log.BeginNativeCall("CoreRT_AddRastersParameters_getMaxPixelSizeFactor", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AddRastersParameters_getMaxPixelSizeFactor", Handle);
 				double result = CoreRT_AddRastersParameters_getMaxPixelSizeFactor((IntPtr)this, &error);
-				InteropTrace.Log.EndNativeCall(beginToken, IntPtr.Zero, error);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
 				GC.KeepAlive(this);
 				Interop.CheckError(error);
 				return result;
@@ -200,9 +200,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				IntPtr error;
-				long beginToken = InteropTrace.Log.BeginNativeCall("CoreRT_AddRastersParameters_setMaxPixelSizeFactor", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AddRastersParameters_setMaxPixelSizeFactor", Handle);
 				CoreRT_AddRastersParameters_setMaxPixelSizeFactor((IntPtr)this, value, &error);
-				InteropTrace.Log.EndNativeCall(beginToken, IntPtr.Zero, error);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
 				GC.KeepAlive(this);
 				Interop.CheckError(error);
 			}
@@ -213,9 +213,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr error;
-				long beginToken = InteropTrace.Log.BeginNativeCall("CoreRT_AddRastersParameters_getMinPixelSizeFactor", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AddRastersParameters_getMinPixelSizeFactor", Handle);
 				double result = CoreRT_AddRastersParameters_getMinPixelSizeFactor((IntPtr)this, &error);
-				InteropTrace.Log.EndNativeCall(beginToken, IntPtr.Zero, error);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
 				GC.KeepAlive(this);
 				Interop.CheckError(error);
 				return result;
@@ -224,9 +224,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				IntPtr error;
-				long beginToken = InteropTrace.Log.BeginNativeCall("CoreRT_AddRastersParameters_setMinPixelSizeFactor", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AddRastersParameters_setMinPixelSizeFactor", Handle);
 				CoreRT_AddRastersParameters_setMinPixelSizeFactor((IntPtr)this, value, &error);
-				InteropTrace.Log.EndNativeCall(beginToken, IntPtr.Zero, error);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
 				GC.KeepAlive(this);
 				Interop.CheckError(error);
 			}
@@ -240,9 +240,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr error;
-				long beginToken = InteropTrace.Log.BeginNativeCall("CoreRT_AddRastersParameters_getObjectType", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AddRastersParameters_getObjectType", Handle);
 				CoreAddRastersParametersType result = CoreRT_AddRastersParameters_getObjectType((IntPtr)this, &error);
-				InteropTrace.Log.EndNativeCall(beginToken, IntPtr.Zero, error);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
 				GC.KeepAlive(this);
 				Interop.CheckError(error);
 				return result;
@@ -254,9 +254,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr error;
-				long beginToken = InteropTrace.Log.BeginNativeCall("CoreRT_AddRastersParameters_getRasterFunctionTemplateFile", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AddRastersParameters_getRasterFunctionTemplateFile", Handle);
 				string result = Interop.ConvertString(CoreRT_AddRastersParameters_getRasterFunctionTemplateFile((IntPtr)this, &error));
-				InteropTrace.Log.EndNativeCall(beginToken, IntPtr.Zero, error);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
 				GC.KeepAlive(this);
 				Interop.CheckError(error);
 				return result;
@@ -265,9 +265,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				IntPtr error;
-				long beginToken = InteropTrace.Log.BeginNativeCall("CoreRT_AddRastersParameters_setRasterFunctionTemplateFile", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AddRastersParameters_setRasterFunctionTemplateFile", Handle);
 				CoreRT_AddRastersParameters_setRasterFunctionTemplateFile_native((IntPtr)this, Interop.PassStringToCore(value), &error);
-				InteropTrace.Log.EndNativeCall(beginToken, IntPtr.Zero, error);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
 				GC.KeepAlive(this);
 				Interop.CheckError(error);
 			}

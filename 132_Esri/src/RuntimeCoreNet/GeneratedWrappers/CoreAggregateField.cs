@@ -63,9 +63,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		}
 		protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
 		{
-			long beginToken = InteropTrace.Log.BeginNativeCall("CoreRT_AggregateField_destroy", Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AggregateField_destroy", Handle);
 			CoreRT_AggregateField_destroy((IntPtr)this, errorInfoHandle);
-			InteropTrace.Log.HandleDestroyed(beginToken, Handle);
+			InteropTrace.Log.HandleDestroyed(callId, Handle);
 		}
 		protected override void DisposeCallbacks()
 		{
@@ -98,9 +98,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe CoreAggregateField(string name, CoreArcadeExpression statisticExpression, CoreAggregateStatisticType statisticType) : this(IntPtr.Zero)
 		{
 			IntPtr handle, error;
-			long beginToken = InteropTrace.Log.BeginNativeCall("CoreRT_AggregateField_createWithArcadeExpression", IntPtr.Zero);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AggregateField_createWithArcadeExpression", IntPtr.Zero);
 			handle = CoreRT_AggregateField_createWithArcadeExpression_native(Interop.PassStringToCore(name), (IntPtr)statisticExpression, statisticType, &error);
-			InteropTrace.Log.EndNativeCall(beginToken, handle, error);
+			InteropTrace.Log.EndNativeCall(callId, handle, error);
 			// Keeps the expression wrapper reachable until the native create has read its handle.
 			// Otherwise its finalizer could destroy that handle during the call.
 			GC.KeepAlive(statisticExpression);
@@ -118,9 +118,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe CoreAggregateField(string name, string statisticFieldName, CoreAggregateStatisticType statisticType) : this(IntPtr.Zero)
 		{
 			IntPtr handle, error;
-			long beginToken = InteropTrace.Log.BeginNativeCall("CoreRT_AggregateField_createWithFieldName", IntPtr.Zero);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AggregateField_createWithFieldName", IntPtr.Zero);
 			handle = CoreRT_AggregateField_createWithFieldName_native(Interop.PassStringToCore(name), Interop.PassStringToCore(statisticFieldName), statisticType, &error);
-			InteropTrace.Log.EndNativeCall(beginToken, handle, error);
+			InteropTrace.Log.EndNativeCall(callId, handle, error);
 			// The handle is owned before the error check so Dispose releases any handle that came
 			// back with an error.
 			SetHandle(handle);
@@ -136,9 +136,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr error;
-				long beginToken = InteropTrace.Log.BeginNativeCall("CoreRT_AggregateField_getAlias", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AggregateField_getAlias", Handle);
 				string result = Interop.ConvertString(CoreRT_AggregateField_getAlias((IntPtr)this, &error));
-				InteropTrace.Log.EndNativeCall(beginToken, IntPtr.Zero, error);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
 				GC.KeepAlive(this);
 				Interop.CheckError(error);
 				return result;
@@ -147,9 +147,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				IntPtr error;
-				long beginToken = InteropTrace.Log.BeginNativeCall("CoreRT_AggregateField_setAlias", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AggregateField_setAlias", Handle);
 				CoreRT_AggregateField_setAlias_native((IntPtr)this, Interop.PassStringToCore(value), &error);
-				InteropTrace.Log.EndNativeCall(beginToken, IntPtr.Zero, error);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
 				GC.KeepAlive(this);
 				Interop.CheckError(error);
 			}
@@ -160,9 +160,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr error;
-				long beginToken = InteropTrace.Log.BeginNativeCall("CoreRT_AggregateField_getName", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AggregateField_getName", Handle);
 				string result = Interop.ConvertString(CoreRT_AggregateField_getName((IntPtr)this, &error));
-				InteropTrace.Log.EndNativeCall(beginToken, IntPtr.Zero, error);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
 				GC.KeepAlive(this);
 				Interop.CheckError(error);
 				return result;
@@ -171,9 +171,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				IntPtr error;
-				long beginToken = InteropTrace.Log.BeginNativeCall("CoreRT_AggregateField_setName", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AggregateField_setName", Handle);
 				CoreRT_AggregateField_setName_native((IntPtr)this, Interop.PassStringToCore(value), &error);
-				InteropTrace.Log.EndNativeCall(beginToken, IntPtr.Zero, error);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
 				GC.KeepAlive(this);
 				Interop.CheckError(error);
 			}
@@ -184,11 +184,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr error;
-				long beginToken = InteropTrace.Log.BeginNativeCall("CoreRT_AggregateField_getStatisticExpression", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AggregateField_getStatisticExpression", Handle);
 				// Traced with the returned handle, so the log shows which native expression was
 				// handed out.
 				IntPtr __returnVal = CoreRT_AggregateField_getStatisticExpression((IntPtr)this, &error);
-				InteropTrace.Log.EndNativeCall(beginToken, __returnVal, error);
+				InteropTrace.Log.EndNativeCall(callId, __returnVal, error);
 				// A zero handle from the native side becomes null here, not an empty expression
 				// wrapper.
 				CoreArcadeExpression result = CoreArcadeExpression.PrivateCreateFromHandle(__returnVal);
@@ -200,9 +200,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				IntPtr error;
-				long beginToken = InteropTrace.Log.BeginNativeCall("CoreRT_AggregateField_setStatisticExpression", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AggregateField_setStatisticExpression", Handle);
 				CoreRT_AggregateField_setStatisticExpression((IntPtr)this, (IntPtr)value, &error);
-				InteropTrace.Log.EndNativeCall(beginToken, IntPtr.Zero, error);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
 				GC.KeepAlive(this);
 				// Both wrappers stay reachable until the native setter returns, because it reads
 				// the handle of each.
@@ -216,9 +216,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr error;
-				long beginToken = InteropTrace.Log.BeginNativeCall("CoreRT_AggregateField_getStatisticFieldName", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AggregateField_getStatisticFieldName", Handle);
 				string result = Interop.ConvertString(CoreRT_AggregateField_getStatisticFieldName((IntPtr)this, &error));
-				InteropTrace.Log.EndNativeCall(beginToken, IntPtr.Zero, error);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
 				GC.KeepAlive(this);
 				Interop.CheckError(error);
 				return result;
@@ -227,9 +227,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				IntPtr error;
-				long beginToken = InteropTrace.Log.BeginNativeCall("CoreRT_AggregateField_setStatisticFieldName", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AggregateField_setStatisticFieldName", Handle);
 				CoreRT_AggregateField_setStatisticFieldName_native((IntPtr)this, Interop.PassStringToCore(value), &error);
-				InteropTrace.Log.EndNativeCall(beginToken, IntPtr.Zero, error);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
 				GC.KeepAlive(this);
 				Interop.CheckError(error);
 			}
@@ -240,9 +240,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr error;
-				long beginToken = InteropTrace.Log.BeginNativeCall("CoreRT_AggregateField_getStatisticType", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AggregateField_getStatisticType", Handle);
 				CoreAggregateStatisticType result = CoreRT_AggregateField_getStatisticType((IntPtr)this, &error);
-				InteropTrace.Log.EndNativeCall(beginToken, IntPtr.Zero, error);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
 				GC.KeepAlive(this);
 				Interop.CheckError(error);
 				return result;
@@ -251,9 +251,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				IntPtr error;
-				long beginToken = InteropTrace.Log.BeginNativeCall("CoreRT_AggregateField_setStatisticType", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AggregateField_setStatisticType", Handle);
 				CoreRT_AggregateField_setStatisticType((IntPtr)this, value, &error);
-				InteropTrace.Log.EndNativeCall(beginToken, IntPtr.Zero, error);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
 				GC.KeepAlive(this);
 				Interop.CheckError(error);
 			}

@@ -123,9 +123,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             if (cachedInstance != null)
             {
                 IntPtr errorInfoPtr;
-                long traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_Analysis_destroy", handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Analysis_destroy", handle);
                 CoreRT_Analysis_destroy(handle, &errorInfoPtr);
-                InteropTrace.Log.HandleDestroyed(traceToken, handle);
+                InteropTrace.Log.HandleDestroyed(callId, handle);
 
                 // Check for errors in interop, access error in Exception.Data.
                 Interop.CheckError(errorInfoPtr, true);
@@ -156,9 +156,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         protected static unsafe long GetCoreInstanceId(IntPtr handle)
         {            
             IntPtr errorInfoPtr;
-            long traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_Analysis_getInstanceId", handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Analysis_getInstanceId", handle);
             long instanceId = CoreRT_Analysis_getInstanceId(handle, &errorInfoPtr);
-            InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorInfoPtr);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoPtr);
             
             // Check for errors in interop, access error in Exception.Data.
             Interop.CheckError(errorInfoPtr, true);
@@ -175,9 +175,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                     _instanceOwner = null;
                 }
                 _referenceTable.UnregisterInstance(InstanceId);
-                long traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_Analysis_destroy", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Analysis_destroy", Handle);
                 CoreRT_Analysis_destroy(this, errorInfoHandle);
-                InteropTrace.Log.HandleDestroyed(traceToken, Handle);
+                InteropTrace.Log.HandleDestroyed(callId, Handle);
                 SetHandle(IntPtr.Zero);
             }
             else
@@ -210,9 +210,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr errorInfoPtr;
-            long traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_Analysis_getObjectType", ptr);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Analysis_getObjectType", ptr);
             CoreAnalysisType objectType = CoreRT_Analysis_getObjectType(ptr, &errorInfoPtr);
-            InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorInfoPtr);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoPtr);
             
             // Check for errors in interop, access error in Exception.Data.
             Interop.CheckError(errorInfoPtr, true);
@@ -244,9 +244,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoPtr;
-                long traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_Analysis_getIsVisible", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Analysis_getIsVisible", Handle);
                 bool value = CoreRT_Analysis_getIsVisible(this, &errorInfoPtr) != 0;
-                InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorInfoPtr);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoPtr);
                 GC.KeepAlive(this);
                 
                 // Check for errors in interop, access error in Exception.Data.
@@ -257,9 +257,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoPtr;
-                long traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_Analysis_setIsVisible", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Analysis_setIsVisible", Handle);
                 CoreRT_Analysis_setIsVisible(this, (sbyte)(value ? 1 : 0), &errorInfoPtr);
-                InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorInfoPtr);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoPtr);
                 GC.KeepAlive(this);
                 
                 // Check for errors in interop, access error in Exception.Data.
@@ -275,9 +275,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoPtr;
-                long traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_Analysis_getObjectType", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Analysis_getObjectType", Handle);
                 CoreAnalysisType value = CoreRT_Analysis_getObjectType(this, &errorInfoPtr);
-                InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorInfoPtr);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoPtr);
                 GC.KeepAlive(this);
                 
                 // Check for errors in interop, access error in Exception.Data.

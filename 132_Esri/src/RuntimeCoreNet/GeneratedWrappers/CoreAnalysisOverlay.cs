@@ -131,9 +131,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             if (cachedInstance != null)
             {
                 IntPtr errorInfoPtr;
-                long traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_AnalysisOverlay_destroy", handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AnalysisOverlay_destroy", handle);
                 CoreRT_AnalysisOverlay_destroy(handle, &errorInfoPtr);
-                InteropTrace.Log.HandleDestroyed(traceToken, handle);
+                InteropTrace.Log.HandleDestroyed(callId, handle);
 
                 // Check for errors in interop, access error in Exception.Data.
                 Interop.CheckError(errorInfoPtr, true);
@@ -164,9 +164,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static unsafe long GetCoreInstanceId(IntPtr handle)
         {            
             IntPtr errorInfoPtr;
-            long traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_AnalysisOverlay_getInstanceId", handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AnalysisOverlay_getInstanceId", handle);
             long instanceId = CoreRT_AnalysisOverlay_getInstanceId(handle, &errorInfoPtr);
-            InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorInfoPtr);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoPtr);
             
             // Check for errors in interop, access error in Exception.Data.
             Interop.CheckError(errorInfoPtr, true);
@@ -183,9 +183,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                     _instanceOwner = null;
                 }
                 _referenceTable.UnregisterInstance(InstanceId);
-                long traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_AnalysisOverlay_destroy", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AnalysisOverlay_destroy", Handle);
                 CoreRT_AnalysisOverlay_destroy(this, errorInfoHandle);
-                InteropTrace.Log.HandleDestroyed(traceToken, Handle);
+                InteropTrace.Log.HandleDestroyed(callId, Handle);
                 SetHandle(IntPtr.Zero);
             }
             else
@@ -230,9 +230,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreAnalysisOverlay() : this(IntPtr.Zero)
         {
             IntPtr errorInfoPtr;
-            long traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_AnalysisOverlay_create", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AnalysisOverlay_create", IntPtr.Zero);
             IntPtr thisHandle = CoreRT_AnalysisOverlay_create(&errorInfoPtr);
-            InteropTrace.Log.EndNativeCall(traceToken, thisHandle, errorInfoPtr);
+            InteropTrace.Log.EndNativeCall(callId, thisHandle, errorInfoPtr);
             SetHandle(thisHandle);
             if (errorInfoPtr != IntPtr.Zero) Dispose();
 
@@ -252,9 +252,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoPtr;
-                long traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_AnalysisOverlay_getAnalyses", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AnalysisOverlay_getAnalyses", Handle);
                 IntPtr resultHandle = CoreRT_AnalysisOverlay_getAnalyses(this, &errorInfoPtr);
-                InteropTrace.Log.EndNativeCall(traceToken, resultHandle, errorInfoPtr);
+                InteropTrace.Log.EndNativeCall(callId, resultHandle, errorInfoPtr);
                 var value = CoreVector.PrivateCreateFromHandle(resultHandle);
                 GC.KeepAlive(this);
                 
@@ -266,9 +266,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoPtr;
-                long traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_AnalysisOverlay_setAnalyses", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AnalysisOverlay_setAnalyses", Handle);
                 CoreRT_AnalysisOverlay_setAnalyses(this, value, &errorInfoPtr);
-                InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorInfoPtr);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoPtr);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 
@@ -284,9 +284,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoPtr;
-                long traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_AnalysisOverlay_getIsVisible", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AnalysisOverlay_getIsVisible", Handle);
                 bool value = CoreRT_AnalysisOverlay_getIsVisible(this, &errorInfoPtr) != 0;
-                InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorInfoPtr);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoPtr);
                 GC.KeepAlive(this);
                 
                 // Check for errors in interop, access error in Exception.Data.
@@ -297,9 +297,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoPtr;
-                long traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_AnalysisOverlay_setIsVisible", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AnalysisOverlay_setIsVisible", Handle);
                 CoreRT_AnalysisOverlay_setIsVisible(this, (sbyte)(value ? 1 : 0), &errorInfoPtr);
-                InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorInfoPtr);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoPtr);
                 GC.KeepAlive(this);
                 
                 // Check for errors in interop, access error in Exception.Data.

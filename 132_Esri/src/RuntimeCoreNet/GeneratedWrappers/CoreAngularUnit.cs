@@ -77,9 +77,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe double ConvertFrom(CoreAngularUnit fromUnit, double angle)
         {
             IntPtr errorInfoPtr;
-            long traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_AngularUnit_convertFrom", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AngularUnit_convertFrom", Handle);
             double value = CoreRT_AngularUnit_convertFrom(this, fromUnit, angle, &errorInfoPtr);
-            InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorInfoPtr);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoPtr);
             GC.KeepAlive(this);
             GC.KeepAlive(fromUnit);
 
@@ -98,9 +98,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe double ConvertTo(CoreAngularUnit toUnit, double angle)
         {
             IntPtr errorInfoPtr;
-            long traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_AngularUnit_convertTo", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AngularUnit_convertTo", Handle);
             double value = CoreRT_AngularUnit_convertTo(this, toUnit, angle, &errorInfoPtr);
-            InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorInfoPtr);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoPtr);
             GC.KeepAlive(this);
             GC.KeepAlive(toUnit);
 
@@ -119,9 +119,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe double FromRadians(double radians)
         {
             IntPtr errorInfoPtr;
-            long traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_AngularUnit_fromRadians", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AngularUnit_fromRadians", Handle);
             double value = CoreRT_AngularUnit_fromRadians(this, radians, &errorInfoPtr);
-            InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorInfoPtr);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoPtr);
             GC.KeepAlive(this);
 
             // Check for errors in interop, access error in Exception.Data.
@@ -138,9 +138,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe double ToRadians(double angle)
         {
             IntPtr errorInfoPtr;
-            long traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_AngularUnit_toRadians", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AngularUnit_toRadians", Handle);
             double value = CoreRT_AngularUnit_toRadians(this, angle, &errorInfoPtr);
-            InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorInfoPtr);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoPtr);
             GC.KeepAlive(this);
 
             // Check for errors in interop, access error in Exception.Data.

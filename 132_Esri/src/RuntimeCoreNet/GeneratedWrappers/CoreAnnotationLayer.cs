@@ -115,9 +115,9 @@ internal sealed partial class CoreAnnotationLayer : CoreLayer
         : this(IntPtr.Zero)
     {
         IntPtr outErrorHandle;
-        var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationLayer_createWithFeatureTable", IntPtr.Zero);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationLayer_createWithFeatureTable", IntPtr.Zero);
         var result = CoreRT_AnnotationLayer_createWithFeatureTable(featureTable, &outErrorHandle);
-        InteropTrace.Log.EndNativeCall(nativeCallId, result, outErrorHandle);
+        InteropTrace.Log.EndNativeCall(callId, result, outErrorHandle);
         // This keeps the table wrapper reachable until the native call has returned, so it cannot
         // be collected while its handle is in use.
         GC.KeepAlive(featureTable);
@@ -139,9 +139,9 @@ internal sealed partial class CoreAnnotationLayer : CoreLayer
         : this(IntPtr.Zero)
     {
         IntPtr outErrorHandle;
-        var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationLayer_createWithItem", IntPtr.Zero);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationLayer_createWithItem", IntPtr.Zero);
         var result = CoreRT_AnnotationLayer_createWithItem(item, layerId, &outErrorHandle);
-        InteropTrace.Log.EndNativeCall(nativeCallId, result, outErrorHandle);
+        InteropTrace.Log.EndNativeCall(callId, result, outErrorHandle);
         GC.KeepAlive(item);
         SetHandle(result);
         if (outErrorHandle != IntPtr.Zero)
@@ -157,11 +157,11 @@ internal sealed partial class CoreAnnotationLayer : CoreLayer
         : this(IntPtr.Zero)
     {
         IntPtr outErrorHandle;
-        var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationLayer_createWithURI", IntPtr.Zero);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationLayer_createWithURI", IntPtr.Zero);
         // The URI string goes through Interop.PassStringToCore rather than being passed directly,
         // and no KeepAlive is needed since no wrapper object is passed.
         var result = CoreRT_AnnotationLayer_createWithURI(Interop.PassStringToCore(uri), &outErrorHandle);
-        InteropTrace.Log.EndNativeCall(nativeCallId, result, outErrorHandle);
+        InteropTrace.Log.EndNativeCall(callId, result, outErrorHandle);
         SetHandle(result);
         if (outErrorHandle != IntPtr.Zero)
         {
@@ -177,9 +177,9 @@ internal sealed partial class CoreAnnotationLayer : CoreLayer
         get
         {
             IntPtr outErrorHandle;
-            var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationLayer_getURI", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationLayer_getURI", this.Handle);
             string? result = Interop.ConvertString(CoreRT_AnnotationLayer_getURI(this, &outErrorHandle));
-            InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
             // GC.KeepAlive must stay after the native call. Without it, this wrapper could become
             // unreachable while its handle is still in use by native code.
             GC.KeepAlive(this);
@@ -193,9 +193,9 @@ internal sealed partial class CoreAnnotationLayer : CoreLayer
         get
         {
             IntPtr outErrorHandle;
-            var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationLayer_getBarrierWeight", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationLayer_getBarrierWeight", this.Handle);
             CoreLabelBarrierWeight result = CoreRT_AnnotationLayer_getBarrierWeight(this, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(outErrorHandle);
             return result;
@@ -204,9 +204,9 @@ internal sealed partial class CoreAnnotationLayer : CoreLayer
         set
         {
             IntPtr outErrorHandle;
-            var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationLayer_setBarrierWeight", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationLayer_setBarrierWeight", this.Handle);
             CoreRT_AnnotationLayer_setBarrierWeight(this, value, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(outErrorHandle);
         }
@@ -217,9 +217,9 @@ internal sealed partial class CoreAnnotationLayer : CoreLayer
         get
         {
             IntPtr outErrorHandle;
-            var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationLayer_getDefinitionExpression", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationLayer_getDefinitionExpression", this.Handle);
             string? result = Interop.ConvertString(CoreRT_AnnotationLayer_getDefinitionExpression(this, &outErrorHandle));
-            InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(outErrorHandle);
             return result;
@@ -228,10 +228,10 @@ internal sealed partial class CoreAnnotationLayer : CoreLayer
         set
         {
             IntPtr outErrorHandle;
-            var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationLayer_setDefinitionExpression", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationLayer_setDefinitionExpression", this.Handle);
             // The expression is converted the same way as the URI in the constructor.
             CoreRT_AnnotationLayer_setDefinitionExpression(this, Interop.PassStringToCore(value), &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(outErrorHandle);
         }
@@ -242,11 +242,11 @@ internal sealed partial class CoreAnnotationLayer : CoreLayer
         get
         {
             IntPtr outErrorHandle;
-            var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationLayer_getFeatureTable", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationLayer_getFeatureTable", this.Handle);
             IntPtr retVal = CoreRT_AnnotationLayer_getFeatureTable(this, &outErrorHandle);
             // Handle-returning calls pass the result to EndNativeCall, while value-returning calls
             // pass IntPtr.Zero.
-            InteropTrace.Log.EndNativeCall(nativeCallId, retVal, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, retVal, outErrorHandle);
             // The wrapper is built before the error check, so a failing call still goes through
             // PrivateCreateFromHandle with whatever handle came back.
             var result = CoreArcGISFeatureTable.PrivateCreateFromHandle(retVal);
@@ -261,9 +261,9 @@ internal sealed partial class CoreAnnotationLayer : CoreLayer
         get
         {
             IntPtr outErrorHandle;
-            var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationLayer_getLayerId", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationLayer_getLayerId", this.Handle);
             long result = CoreRT_AnnotationLayer_getLayerId(this, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(outErrorHandle);
             return result;
@@ -275,9 +275,9 @@ internal sealed partial class CoreAnnotationLayer : CoreLayer
         get
         {
             IntPtr outErrorHandle;
-            var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationLayer_getReferenceScale", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationLayer_getReferenceScale", this.Handle);
             double result = CoreRT_AnnotationLayer_getReferenceScale(this, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(outErrorHandle);
             return result;
@@ -290,9 +290,9 @@ internal sealed partial class CoreAnnotationLayer : CoreLayer
     public unsafe void ClearSelection()
     {
         IntPtr outErrorHandle;
-        var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationLayer_clearSelection", this.Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationLayer_clearSelection", this.Handle);
         CoreRT_AnnotationLayer_clearSelection(this, &outErrorHandle);
-        InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, outErrorHandle);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
         GC.KeepAlive(this);
         Interop.CheckError(outErrorHandle);
     }
@@ -300,13 +300,13 @@ internal sealed partial class CoreAnnotationLayer : CoreLayer
     public unsafe CoreTask? GetSelectedFeaturesAsync()
     {
         IntPtr outErrorHandle;
-        var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationLayer_getSelectedFeaturesAsync", this.Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationLayer_getSelectedFeaturesAsync", this.Handle);
         // A normal GCHandle keeps this layer reachable after the method returns, for as long as
         // the native selection task is pending. It is freed either when the task completes or
         // right away if no task was created.
         var thisHandle = System.Runtime.InteropServices.GCHandle.Alloc(this);
         IntPtr retVal = CoreRT_AnnotationLayer_getSelectedFeaturesAsync(this, &outErrorHandle);
-        InteropTrace.Log.EndNativeCall(nativeCallId, retVal, outErrorHandle);
+        InteropTrace.Log.EndNativeCall(callId, retVal, outErrorHandle);
         var result = CoreTask.PrivateCreateFromHandle(retVal);
         if (result != null)
         {
@@ -341,9 +341,9 @@ internal sealed partial class CoreAnnotationLayer : CoreLayer
     public unsafe void ResetFeaturesVisible()
     {
         IntPtr outErrorHandle;
-        var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationLayer_resetFeaturesVisible", this.Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationLayer_resetFeaturesVisible", this.Handle);
         CoreRT_AnnotationLayer_resetFeaturesVisible(this, &outErrorHandle);
-        InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, outErrorHandle);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
         GC.KeepAlive(this);
         Interop.CheckError(outErrorHandle);
     }
@@ -351,9 +351,9 @@ internal sealed partial class CoreAnnotationLayer : CoreLayer
     public unsafe void SelectFeature(CoreFeature feature)
     {
         IntPtr outErrorHandle;
-        var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationLayer_selectFeature", this.Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationLayer_selectFeature", this.Handle);
         CoreRT_AnnotationLayer_selectFeature(this, feature, &outErrorHandle);
-        InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, outErrorHandle);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
         GC.KeepAlive(this);
         // Both wrappers are kept reachable until the native call has finished with their handles.
         GC.KeepAlive(feature);
@@ -363,9 +363,9 @@ internal sealed partial class CoreAnnotationLayer : CoreLayer
     public unsafe void SelectFeatures(CoreArray features)
     {
         IntPtr outErrorHandle;
-        var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationLayer_selectFeatures", this.Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationLayer_selectFeatures", this.Handle);
         CoreRT_AnnotationLayer_selectFeatures(this, features, &outErrorHandle);
-        InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, outErrorHandle);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
         GC.KeepAlive(this);
         // The array wrapper is kept alive for the same reason as a single feature.
         GC.KeepAlive(features);
@@ -375,12 +375,12 @@ internal sealed partial class CoreAnnotationLayer : CoreLayer
     public unsafe CoreTask? SelectFeaturesAsync(CoreQueryParameters parameters, CoreSelectionMode mode)
     {
         IntPtr outErrorHandle;
-        var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationLayer_selectFeaturesAsync", this.Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationLayer_selectFeaturesAsync", this.Handle);
         // The same keep-alive scheme as GetSelectedFeaturesAsync applies. The layer stays
         // reachable until the returned task raises Completed.
         var thisHandle = System.Runtime.InteropServices.GCHandle.Alloc(this);
         IntPtr retVal = CoreRT_AnnotationLayer_selectFeaturesAsync(this, parameters, mode, &outErrorHandle);
-        InteropTrace.Log.EndNativeCall(nativeCallId, retVal, outErrorHandle);
+        InteropTrace.Log.EndNativeCall(callId, retVal, outErrorHandle);
         var result = CoreTask.PrivateCreateFromHandle(retVal);
         // The parameters only need to outlive the native call itself. The task does not keep them
         // alive.
@@ -410,11 +410,11 @@ internal sealed partial class CoreAnnotationLayer : CoreLayer
     public unsafe void SetFeatureVisible(CoreFeature feature, bool visible)
     {
         IntPtr outErrorHandle;
-        var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationLayer_setFeatureVisible", this.Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationLayer_setFeatureVisible", this.Handle);
         // The native side takes the flag as a signed byte, for example true is passed as 1 and
         // false as 0.
         CoreRT_AnnotationLayer_setFeatureVisible(this, feature, (sbyte)(visible ? 1 : 0), &outErrorHandle);
-        InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, outErrorHandle);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
         GC.KeepAlive(this);
         GC.KeepAlive(feature);
         Interop.CheckError(outErrorHandle);
@@ -423,11 +423,11 @@ internal sealed partial class CoreAnnotationLayer : CoreLayer
     public unsafe void SetFeaturesVisible(CoreArray features, bool visible)
     {
         IntPtr outErrorHandle;
-        var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationLayer_setFeaturesVisible", this.Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationLayer_setFeaturesVisible", this.Handle);
         // The flag is encoded the same way as in SetFeatureVisible and applies to every feature in
         // the array.
         CoreRT_AnnotationLayer_setFeaturesVisible(this, features, (sbyte)(visible ? 1 : 0), &outErrorHandle);
-        InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, outErrorHandle);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
         GC.KeepAlive(this);
         GC.KeepAlive(features);
         Interop.CheckError(outErrorHandle);
@@ -436,9 +436,9 @@ internal sealed partial class CoreAnnotationLayer : CoreLayer
     public unsafe void UnselectFeature(CoreFeature feature)
     {
         IntPtr outErrorHandle;
-        var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationLayer_unselectFeature", this.Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationLayer_unselectFeature", this.Handle);
         CoreRT_AnnotationLayer_unselectFeature(this, feature, &outErrorHandle);
-        InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, outErrorHandle);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
         GC.KeepAlive(this);
         GC.KeepAlive(feature);
         Interop.CheckError(outErrorHandle);
@@ -447,9 +447,9 @@ internal sealed partial class CoreAnnotationLayer : CoreLayer
     public unsafe void UnselectFeatures(CoreArray features)
     {
         IntPtr outErrorHandle;
-        var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationLayer_unselectFeatures", this.Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationLayer_unselectFeatures", this.Handle);
         CoreRT_AnnotationLayer_unselectFeatures(this, features, &outErrorHandle);
-        InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, outErrorHandle);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
         GC.KeepAlive(this);
         GC.KeepAlive(features);
         Interop.CheckError(outErrorHandle);

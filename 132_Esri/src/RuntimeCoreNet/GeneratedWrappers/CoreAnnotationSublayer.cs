@@ -143,9 +143,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
       if (instance != null)
       {
         var errorInfoHandle = IntPtr.Zero;
-        long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationSublayer_destroy", handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationSublayer_destroy", handle);
         CoreRT_AnnotationSublayer_destroy(handle, &errorInfoHandle);
-        InteropTrace.Log.HandleDestroyed(nativeCallId, handle);
+        InteropTrace.Log.HandleDestroyed(callId, handle);
         Interop.CheckError(errorInfoHandle);
         return instance;
       }
@@ -169,9 +169,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
     private static unsafe long GetCoreInstanceId(System.IntPtr handle)
     {
       var errorInfoHandle = IntPtr.Zero;
-      long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationSublayer_getInstanceId", handle);
+      long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationSublayer_getInstanceId", handle);
       long result = CoreRT_AnnotationSublayer_getInstanceId(handle, &errorInfoHandle);
-      InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, errorInfoHandle);
+      InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
       Interop.CheckError(errorInfoHandle);
       return result;
     }
@@ -186,9 +186,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         }
 
         _referenceTable.UnregisterInstance(InstanceId);
-        long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationSublayer_destroy", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationSublayer_destroy", Handle);
         CoreRT_AnnotationSublayer_destroy(this, errorInfoHandle);
-        InteropTrace.Log.HandleDestroyed(nativeCallId, Handle);
+        InteropTrace.Log.HandleDestroyed(callId, Handle);
         SetHandle(IntPtr.Zero);
       }
       else
@@ -258,9 +258,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         get
         {
             var errorInfoHandle = IntPtr.Zero;
-            long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationSublayer_getCanChangeVisibility", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationSublayer_getCanChangeVisibility", Handle);
             var result = CoreRT_AnnotationSublayer_getCanChangeVisibility(this, &errorInfoHandle) != 0;
-            InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle);
             return result;
@@ -276,9 +276,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         get
         {
             var errorInfoHandle = IntPtr.Zero;
-            long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationSublayer_getDefinitionExpression", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationSublayer_getDefinitionExpression", Handle);
             var result = Interop.ConvertString(CoreRT_AnnotationSublayer_getDefinitionExpression(this, &errorInfoHandle));
-            InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle);
             return result;
@@ -300,9 +300,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         get
         {
             var errorInfoHandle = IntPtr.Zero;
-            long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationSublayer_getIsVisible", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationSublayer_getIsVisible", Handle);
             var result = CoreRT_AnnotationSublayer_getIsVisible(this, &errorInfoHandle) != 0;
-            InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle);
             return result;
@@ -310,9 +310,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         set
         {
             var errorInfoHandle = IntPtr.Zero;
-            long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationSublayer_setIsVisible", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationSublayer_setIsVisible", Handle);
             CoreRT_AnnotationSublayer_setIsVisible(this, (sbyte)(value ? 1 : 0), &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle);
         }
@@ -327,9 +327,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         get
         {
             var errorInfoHandle = IntPtr.Zero;
-            long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationSublayer_getMaxScale", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationSublayer_getMaxScale", Handle);
             var result = CoreRT_AnnotationSublayer_getMaxScale(this, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle);
             return result;
@@ -345,9 +345,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         get
         {
             var errorInfoHandle = IntPtr.Zero;
-            long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationSublayer_getMinScale", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationSublayer_getMinScale", Handle);
             var result = CoreRT_AnnotationSublayer_getMinScale(this, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle);
             return result;
@@ -363,9 +363,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         get
         {
             var errorInfoHandle = IntPtr.Zero;
-            long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationSublayer_getName", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationSublayer_getName", Handle);
             var result = Interop.ConvertString(CoreRT_AnnotationSublayer_getName(this, &errorInfoHandle));
-            InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle);
             return result;
@@ -381,9 +381,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         get
         {
             var errorInfoHandle = IntPtr.Zero;
-            long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationSublayer_getOpacity", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationSublayer_getOpacity", Handle);
             var result = CoreRT_AnnotationSublayer_getOpacity(this, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle);
             return result;
@@ -399,9 +399,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         get
         {
             var errorInfoHandle = IntPtr.Zero;
-            long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationSublayer_getScaleSymbols", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationSublayer_getScaleSymbols", Handle);
             var result = CoreRT_AnnotationSublayer_getScaleSymbols(this, &errorInfoHandle) != 0;
-            InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle);
             return result;
@@ -417,9 +417,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         get
         {
             var errorInfoHandle = IntPtr.Zero;
-            long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationSublayer_getShowInLegend", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationSublayer_getShowInLegend", Handle);
             var result = CoreRT_AnnotationSublayer_getShowInLegend(this, &errorInfoHandle) != 0;
-            InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle);
             return result;
@@ -427,9 +427,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         set
         {
             var errorInfoHandle = IntPtr.Zero;
-            long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationSublayer_setShowInLegend", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationSublayer_setShowInLegend", Handle);
             CoreRT_AnnotationSublayer_setShowInLegend(this, (sbyte)(value ? 1 : 0), &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle);
         }
@@ -444,9 +444,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         get
         {
             var errorInfoHandle = IntPtr.Zero;
-            long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationSublayer_getSubLayerContents", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationSublayer_getSubLayerContents", Handle);
             var result = CoreRT_AnnotationSublayer_getSubLayerContents(this, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(nativeCallId, result, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorInfoHandle);
             var returnValue = CoreArrayObservable.PrivateCreateFromHandle(result);
             GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle);
@@ -463,9 +463,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         get
         {
             var errorInfoHandle = IntPtr.Zero;
-            long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationSublayer_getSublayerId", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationSublayer_getSublayerId", Handle);
             var result = CoreRT_AnnotationSublayer_getSublayerId(this, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle);
             return result;
@@ -477,7 +477,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
     private static void OnPrivateLayerContent_SubLayerContentChanged(System.IntPtr targetHandle)
     {
       CoreAnnotationSublayer target = GCHandle.FromIntPtr(targetHandle).Target as CoreAnnotationSublayer;
-      var nativeCallId = InteropTrace.Log.BeginCallback("LayerContent_subLayerContentChanged", target != null ? target.Handle : IntPtr.Zero);
+      var callId = InteropTrace.Log.BeginCallback("LayerContent_subLayerContentChanged", target != null ? target.Handle : IntPtr.Zero);
 
       if (target != null && target._weakSubLayerContentChangedCallback != null && target._weakSubLayerContentChangedCallback.TryGetTarget(out ICoreCallback_LayerContent_SubLayerContentChanged callback))
       {
@@ -485,7 +485,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
       }
 
       GC.KeepAlive(target);
-      InteropTrace.Log.EndCallback(nativeCallId);
+      InteropTrace.Log.EndCallback(callId);
     }
 
     /// <summary>
@@ -496,10 +496,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
     public unsafe global::RuntimeCoreNet.GeneratedWrappers.CoreTask FetchLegendInfosAsync()
     {
       var errorInfoHandle = IntPtr.Zero;
-      long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationSublayer_fetchLegendInfos", Handle);
+      long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationSublayer_fetchLegendInfos", Handle);
       var thisHandle = GCHandle.Alloc(this);
       var result = CoreRT_AnnotationSublayer_fetchLegendInfos(this, &errorInfoHandle);
-      InteropTrace.Log.EndNativeCall(nativeCallId, result, errorInfoHandle);
+      InteropTrace.Log.EndNativeCall(callId, result, errorInfoHandle);
       var returnValue = CoreTask.PrivateCreateFromHandle(result);
       if (returnValue != null)
       {
@@ -533,9 +533,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
     public unsafe bool IsVisibleAtScale(double scale)
     {
       var errorInfoHandle = IntPtr.Zero;
-      long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationSublayer_isVisibleAtScale", Handle);
+      long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationSublayer_isVisibleAtScale", Handle);
       var result = CoreRT_AnnotationSublayer_isVisibleAtScale(this, scale, &errorInfoHandle);
-      InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, errorInfoHandle);
+      InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
       GC.KeepAlive(this);
       Interop.CheckError(errorInfoHandle);
       return result != 0;
@@ -561,9 +561,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationSublayer_setSubLayerContentChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AnnotationSublayer_setSubLayerContentChangedCallback", Handle);
             CoreRT_AnnotationSublayer_setSubLayerContentChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

@@ -73,9 +73,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(System.IntPtr* errorInfoHandle)
         {
-            long traceEntryNumber = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISAuthenticationChallenge_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISAuthenticationChallenge_destroy", Handle);
             CoreArcGISAuthenticationChallenge.CoreRT_ArcGISAuthenticationChallenge_destroy((System.IntPtr)this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(traceEntryNumber, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>

@@ -195,12 +195,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // Destroy the handle since we found the instance using the id. Don't use the handle to
                 // find the instance since we can't trust the core may not create a different handle.
                 IntPtr error_info;
-                var handleInfo = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredential_destroy", handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredential_destroy", handle);
                 // Destroys only the duplicate handle passed in. The instance found in the table
                 // keeps its own handle, so after this the caller must not use the passed handle
                 // again.
                 CoreArcGISCredential.CoreRT_ArcGISCredential_destroy(handle, &error_info);
-                InteropTrace.Log.HandleDestroyed(handleInfo, handle);
+                InteropTrace.Log.HandleDestroyed(callId, handle);
                 Interop.CheckError(error_info);
                 return instance;
             }
@@ -245,9 +245,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr error_info;
             // Logs the call with IntPtr.Zero as its result because the id is a plain number, not a
             // handle.
-            var handleInfo = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredential_getInstanceId", handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredential_getInstanceId", handle);
             var ret_val = CoreArcGISCredential.CoreRT_ArcGISCredential_getInstanceId(handle, &error_info);
-            InteropTrace.Log.EndNativeCall(handleInfo, IntPtr.Zero, error_info);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error_info);
             Interop.CheckError(error_info);
             return ret_val;
         }
@@ -272,9 +272,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 }
                 _referenceTable.UnregisterInstance(InstanceId);
 
-                var handleInfo = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredential_destroy", base.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredential_destroy", base.Handle);
                 CoreArcGISCredential.CoreRT_ArcGISCredential_destroy(base.Handle, errorInfoHandle);
-                InteropTrace.Log.HandleDestroyed(handleInfo, Handle);
+                InteropTrace.Log.HandleDestroyed(callId, Handle);
                 // Zeroing the handle makes any later call to this method take the else branch
                 // instead of destroying the same native object twice.
                 this.SetHandle(IntPtr.Zero);
@@ -322,9 +322,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr error_info;
-            var handleInfo = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredential_getObjectType", ptr);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredential_getObjectType", ptr);
             var objectType = CoreArcGISCredential.CoreRT_ArcGISCredential_getObjectType(ptr, &error_info);
-            InteropTrace.Log.EndNativeCall(handleInfo, IntPtr.Zero, error_info);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error_info);
             Interop.CheckError(error_info);
 
             CoreArcGISCredential returnValue;
@@ -369,9 +369,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr error_info;
-                var handleInfo = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredential_getObjectType", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredential_getObjectType", Handle);
                 var ret_val = CoreArcGISCredential.CoreRT_ArcGISCredential_getObjectType(Handle, &error_info);
-                InteropTrace.Log.EndNativeCall(handleInfo, IntPtr.Zero, error_info);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error_info);
                 // Keeps this wrapper reachable until the native call has returned. Without it a
                 // finalizer could destroy the handle while native code is still using it. The same
                 // pattern follows every native call on Handle.
@@ -390,9 +390,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr error_info;
-                var handleInfo = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredential_getReferer", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredential_getReferer", Handle);
                 var ret_val = Interop.ConvertString(CoreArcGISCredential.CoreRT_ArcGISCredential_getReferer(Handle, &error_info));
-                InteropTrace.Log.EndNativeCall(handleInfo, IntPtr.Zero, error_info);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error_info);
                 GC.KeepAlive(this);
                 Interop.CheckError(error_info);
                 return ret_val;
@@ -408,9 +408,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr error_info;
-                var handleInfo = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredential_getServerContext", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredential_getServerContext", Handle);
                 var ret_val = Interop.ConvertString(CoreArcGISCredential.CoreRT_ArcGISCredential_getServerContext(Handle, &error_info));
-                InteropTrace.Log.EndNativeCall(handleInfo, IntPtr.Zero, error_info);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error_info);
                 GC.KeepAlive(this);
                 Interop.CheckError(error_info);
                 return ret_val;
@@ -430,12 +430,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr error_info;
-                var handleInfo = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredential_getUnknownJSON", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredential_getUnknownJSON", Handle);
                 var ret_val = CoreArcGISCredential.CoreRT_ArcGISCredential_getUnknownJSON(Handle, &error_info);
                 // The returned pointer is passed to the trace here because this call hands back a
                 // new native object. The calls that return scalars or strings pass IntPtr.Zero
                 // instead.
-                InteropTrace.Log.EndNativeCall(handleInfo, ret_val, error_info);
+                InteropTrace.Log.EndNativeCall(callId, ret_val, error_info);
                 // The wrapper is built before the error check. On failure the native handle is
                 // zero, so PrivateCreateFromHandle returns null before CheckError throws.
                 var returnvalue = CoreDictionary.PrivateCreateFromHandle(ret_val);
@@ -459,9 +459,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr error_info;
-                var handleInfo = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredential_getUnsupportedJSON", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredential_getUnsupportedJSON", Handle);
                 var ret_val = CoreArcGISCredential.CoreRT_ArcGISCredential_getUnsupportedJSON(Handle, &error_info);
-                InteropTrace.Log.EndNativeCall(handleInfo, ret_val, error_info);
+                InteropTrace.Log.EndNativeCall(callId, ret_val, error_info);
                 var returnvalue = CoreDictionary.PrivateCreateFromHandle(ret_val);
                 GC.KeepAlive(this);
                 Interop.CheckError(error_info);
@@ -479,9 +479,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr error_info;
-                var handleInfo = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredential_getUsername", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredential_getUsername", Handle);
                 var ret_val = Interop.ConvertString(CoreArcGISCredential.CoreRT_ArcGISCredential_getUsername(Handle, &error_info));
-                InteropTrace.Log.EndNativeCall(handleInfo, IntPtr.Zero, error_info);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error_info);
                 GC.KeepAlive(this);
                 Interop.CheckError(error_info);
                 return ret_val;
@@ -500,9 +500,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr error_info;
             // This is a static call, so there is no instance handle to log and IntPtr.Zero is
             // passed instead.
-            var handleInfo = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredential_fromJSON", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredential_fromJSON", IntPtr.Zero);
             var ret_val = CoreArcGISCredential.CoreRT_ArcGISCredential_fromJSON(Interop.PassStringToCore(json), &error_info);
-            InteropTrace.Log.EndNativeCall(handleInfo, ret_val, error_info);
+            InteropTrace.Log.EndNativeCall(callId, ret_val, error_info);
             // A zero handle from a failed parse becomes null here. If the id already belongs to a
             // live wrapper, that wrapper is returned and the new handle is destroyed.
             var returnvalue = CoreArcGISCredential.PrivateCreateFromHandle(ret_val);
@@ -522,13 +522,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             
             IntPtr error_info;
-            var handleInfo = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredential_getArcGISTokenInfoAsync", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredential_getArcGISTokenInfoAsync", Handle);
             // Pins this wrapper with a GCHandle so it cannot be collected while the native task
             // started below is still running. The handle is freed exactly once: in the Completed
             // handler, or right away when no task comes back.
             var thisHandle = GCHandle.Alloc(this);
             var ret_val = CoreArcGISCredential.CoreRT_ArcGISCredential_getArcGISTokenInfoAsync(Handle, &error_info);
-            InteropTrace.Log.EndNativeCall(handleInfo, ret_val, error_info);
+            InteropTrace.Log.EndNativeCall(callId, ret_val, error_info);
             var returnvalue = CoreTask.PrivateCreateFromHandle(ret_val);
             if (returnvalue != null)
             {
@@ -566,9 +566,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             
             IntPtr error_info;
-            var handleInfo = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredential_hash", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredential_hash", Handle);
             var ret_val = CoreArcGISCredential.CoreRT_ArcGISCredential_hash(Handle, &error_info);
-            InteropTrace.Log.EndNativeCall(handleInfo, IntPtr.Zero, error_info);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error_info);
             GC.KeepAlive(this);
             Interop.CheckError(error_info);
             
@@ -587,11 +587,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             
             IntPtr error_info;
-            var handleInfo = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredential_isEqual", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredential_isEqual", Handle);
             // A null other is sent to native code as a zero handle, and the call does not throw on
             // the managed side.
             var ret_val = CoreArcGISCredential.CoreRT_ArcGISCredential_isEqual(Handle, (other == null ? (IntPtr)0 : other.Handle), &error_info);
-            InteropTrace.Log.EndNativeCall(handleInfo, IntPtr.Zero, error_info);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error_info);
             GC.KeepAlive(this);
             // Keeps other alive as well, because its handle is used during the native call.
             GC.KeepAlive(other);
@@ -609,9 +609,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             
             IntPtr error_info;
-            var handleInfo = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredential_isTokenInHeaderSupported", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredential_isTokenInHeaderSupported", Handle);
             var ret_val = CoreArcGISCredential.CoreRT_ArcGISCredential_isTokenInHeaderSupported(Handle, &error_info);
-            InteropTrace.Log.EndNativeCall(handleInfo, IntPtr.Zero, error_info);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error_info);
             GC.KeepAlive(this);
             Interop.CheckError(error_info);
             
@@ -623,9 +623,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             
             IntPtr error_info;
-            var handleInfo = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredential_isValid", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredential_isValid", Handle);
             var ret_val = CoreArcGISCredential.CoreRT_ArcGISCredential_isValid(Handle, &error_info);
-            InteropTrace.Log.EndNativeCall(handleInfo, IntPtr.Zero, error_info);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error_info);
             GC.KeepAlive(this);
             Interop.CheckError(error_info);
             
@@ -641,9 +641,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             
             IntPtr error_info;
-            var handleInfo = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredential_toJSON", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredential_toJSON", Handle);
             var ret_val = Interop.ConvertString(CoreArcGISCredential.CoreRT_ArcGISCredential_toJSON(Handle, &error_info));
-            InteropTrace.Log.EndNativeCall(handleInfo, IntPtr.Zero, error_info);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error_info);
             GC.KeepAlive(this);
             Interop.CheckError(error_info);
             

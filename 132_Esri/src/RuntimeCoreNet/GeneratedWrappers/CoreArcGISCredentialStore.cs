@@ -86,9 +86,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             // The trace is opened with the handle before destruction, and HandleDestroyed is
             // logged only after the native destroy call returns.
-            var __trace = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredentialStore_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredentialStore_destroy", Handle);
             CoreRT_ArcGISCredentialStore_destroy((nint)this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(__trace, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         protected override void DisposeCallbacks()
@@ -153,9 +153,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             : this(IntPtr.Zero)
         {
             nint outErrorHandle_native;
-            var __trace = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredentialStore_create", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredentialStore_create", IntPtr.Zero);
             var ret = CoreRT_ArcGISCredentialStore_create(&outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__trace, ret, outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, ret, outErrorHandle_native);
 
             // The handle is stored before the error check, so Dispose below can release whatever
             // create returned.
@@ -180,7 +180,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // "as" cast then yields null and the notice is dropped.
             var targetGcHandle = GCHandle.FromIntPtr(targetHandle);
             CoreArcGISCredentialStore? callbackTarget = targetGcHandle.Target as CoreArcGISCredentialStore;
-            var __trace = InteropTrace.Log.BeginCallback("ArcGISCredentialStore_allCredentialsRemoved", callbackTarget?.Handle ?? IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginCallback("ArcGISCredentialStore_allCredentialsRemoved", callbackTarget?.Handle ?? IntPtr.Zero);
             if (callbackTarget != null &&
                 callbackTarget._weakAllCredentialsRemovedCallback != null &&
                 callbackTarget._weakAllCredentialsRemovedCallback.TryGetTarget(out var callback))
@@ -191,7 +191,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // Keeps the store reachable until the listener has returned, so it cannot be finalized
             // partway through the dispatch.
             GC.KeepAlive(callbackTarget);
-            InteropTrace.Log.EndCallback(__trace);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         // -- ICoreCallback_ArcGISCredentialStore_CredentialAdded callback dispatcher
@@ -205,8 +205,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // null, which both the listener call and the dispose below accept.
             var arcGisCredential_converted = CoreArcGISCredential.PrivateCreateFromHandle(arcGisCredential);
             var url_converted = Interop.ConvertString(url);
-            var __trace = InteropTrace.Log.BeginCallback("ArcGISCredentialStore_credentialAdded", callbackTarget?.Handle ?? IntPtr.Zero);
-            InteropTrace.Log.HandleReceived(__trace, "CoreArcGISCredential", arcGisCredential);
+            var callId = InteropTrace.Log.BeginCallback("ArcGISCredentialStore_credentialAdded", callbackTarget?.Handle ?? IntPtr.Zero);
+            InteropTrace.Log.HandleReceived(callId, "CoreArcGISCredential", arcGisCredential);
             if (callbackTarget != null &&
                 callbackTarget._weakCredentialAddedCallback != null &&
                 callbackTarget._weakCredentialAddedCallback.TryGetTarget(out var callback))
@@ -224,7 +224,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
             // Keeps the store reachable until dispatch is over, as in the other dispatchers.
             GC.KeepAlive(callbackTarget);
-            InteropTrace.Log.EndCallback(__trace);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         // -- ICoreCallback_ArcGISCredentialStore_CredentialRemoved callback dispatcher
@@ -236,8 +236,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
             CoreArcGISCredentialStore? callbackTarget = targetGcHandle.Target as CoreArcGISCredentialStore;
             var arcGisCredential_converted = CoreArcGISCredential.PrivateCreateFromHandle(arcGisCredential);
             var url_converted = Interop.ConvertString(url);
-            var __trace = InteropTrace.Log.BeginCallback("ArcGISCredentialStore_credentialRemoved", callbackTarget?.Handle ?? IntPtr.Zero);
-            InteropTrace.Log.HandleReceived(__trace, "CoreArcGISCredential", arcGisCredential);
+            var callId = InteropTrace.Log.BeginCallback("ArcGISCredentialStore_credentialRemoved", callbackTarget?.Handle ?? IntPtr.Zero);
+            InteropTrace.Log.HandleReceived(callId, "CoreArcGISCredential", arcGisCredential);
             if (callbackTarget != null &&
                 callbackTarget._weakCredentialRemovedCallback != null &&
                 callbackTarget._weakCredentialRemovedCallback.TryGetTarget(out var callback))
@@ -250,7 +250,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             GC.KeepAlive(callbackTarget);
-            InteropTrace.Log.EndCallback(__trace);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         // -- ICoreCallback_ArcGISCredentialStore_CredentialUpdated callback dispatcher
@@ -262,8 +262,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
             CoreArcGISCredentialStore? callbackTarget = targetGcHandle.Target as CoreArcGISCredentialStore;
             var arcGisCredential_converted = CoreArcGISCredential.PrivateCreateFromHandle(arcGisCredential);
             var url_converted = Interop.ConvertString(url);
-            var __trace = InteropTrace.Log.BeginCallback("ArcGISCredentialStore_credentialUpdated", callbackTarget?.Handle ?? IntPtr.Zero);
-            InteropTrace.Log.HandleReceived(__trace, "CoreArcGISCredential", arcGisCredential);
+            var callId = InteropTrace.Log.BeginCallback("ArcGISCredentialStore_credentialUpdated", callbackTarget?.Handle ?? IntPtr.Zero);
+            InteropTrace.Log.HandleReceived(callId, "CoreArcGISCredential", arcGisCredential);
             if (callbackTarget != null &&
                 callbackTarget._weakCredentialUpdatedCallback != null &&
                 callbackTarget._weakCredentialUpdatedCallback.TryGetTarget(out var callback))
@@ -276,7 +276,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             GC.KeepAlive(callbackTarget);
-            InteropTrace.Log.EndCallback(__trace);
+            InteropTrace.Log.EndCallback(callId);
         }
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ArcGISCredentialStore_addForURL", ExactSpelling = true)]
         internal static extern unsafe void
@@ -298,9 +298,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void Add(CoreArcGISCredential arcGisCredential)
         {
             nint outErrorHandle_native;
-            var __trace = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredentialStore_add", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredentialStore_add", Handle);
             CoreRT_ArcGISCredentialStore_add(this, arcGisCredential, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__trace, IntPtr.Zero, outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle_native);
 
             // Only raw handles reach native code. These calls keep both wrappers reachable until
             // the call has returned, so finalization cannot release either native object while it
@@ -314,9 +314,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void Add(CoreArcGISCredential arcGisCredential, string url)
         {
             nint outErrorHandle_native;
-            var __trace = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredentialStore_addForURL", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredentialStore_addForURL", Handle);
             CoreRT_ArcGISCredentialStore_addForURL(this, arcGisCredential, Interop.PassStringToCore(url), &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__trace, IntPtr.Zero, outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle_native);
 
             // Same reason as in Add: both wrappers must outlive the native call that uses their
             // handles.
@@ -329,9 +329,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreArcGISCredential? GetCredential(string url)
         {
             nint outErrorHandle_native;
-            var __trace = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredentialStore_getCredential", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredentialStore_getCredential", Handle);
             var ret = CoreRT_ArcGISCredentialStore_getCredential(this, Interop.PassStringToCore(url), &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__trace, ret, outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, ret, outErrorHandle_native);
 
             // Null when the store holds no credential for the address, since a zero handle maps to
             // null.
@@ -349,9 +349,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreArray? GetCredentials()
         {
             nint outErrorHandle_native;
-            var __trace = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredentialStore_getCredentials", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredentialStore_getCredentials", Handle);
             var ret = CoreRT_ArcGISCredentialStore_getCredentials(this, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__trace, ret, outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, ret, outErrorHandle_native);
 
             // The wrapper is created before the error check, so a returned handle is always
             // wrapped, even when an error follows.
@@ -369,9 +369,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         internal unsafe CoreArcGISCredential? GetIAPCredentialForHostBehindProxy(string host)
         {
             nint outErrorHandle_native;
-            var __trace = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredentialStore_getIAPCredentialForHostBehindProxy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredentialStore_getIAPCredentialForHostBehindProxy", Handle);
             var ret = CoreRT_ArcGISCredentialStore_getIAPCredentialForHostBehindProxy(this, Interop.PassStringToCore(host), &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__trace, ret, outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, ret, outErrorHandle_native);
 
             var ret_converted = CoreArcGISCredential.PrivateCreateFromHandle(ret);
             GC.KeepAlive(this);
@@ -384,14 +384,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe bool Remove(CoreArcGISCredential arcGisCredential)
         {
             nint outErrorHandle_native;
-            var __trace = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredentialStore_remove", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredentialStore_remove", Handle);
             var ret = CoreRT_ArcGISCredentialStore_remove(this, arcGisCredential, &outErrorHandle_native);
             // The native side reports the result as a signed byte; any nonzero value means true,
             // not just 1.
             var ret_converted = ret != 0;
             // The return value passed to the trace is zero because the result is a flag, not a
             // handle.
-            InteropTrace.Log.EndNativeCall(__trace, IntPtr.Zero, outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle_native);
 
             GC.KeepAlive(this);
             GC.KeepAlive(arcGisCredential);
@@ -404,9 +404,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void RemoveAll()
         {
             nint outErrorHandle_native;
-            var __trace = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredentialStore_removeAll", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredentialStore_removeAll", Handle);
             CoreRT_ArcGISCredentialStore_removeAll(this, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__trace, IntPtr.Zero, outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle_native);
 
             GC.KeepAlive(this);
             Interop.CheckError(outErrorHandle_native, true);
@@ -420,9 +420,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreArray? RemoveCredentials(string url)
         {
             nint outErrorHandle_native;
-            var __trace = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredentialStore_removeCredentials", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredentialStore_removeCredentials", Handle);
             var ret = CoreRT_ArcGISCredentialStore_removeCredentials(this, Interop.PassStringToCore(url), &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__trace, ret, outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, ret, outErrorHandle_native);
 
             var ret_converted = CoreArray.PrivateCreateFromHandle(ret);
             GC.KeepAlive(this);
@@ -451,9 +451,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredentialStore_setAllCredentialsRemovedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredentialStore_setAllCredentialsRemovedCallback", Handle);
             CoreRT_ArcGISCredentialStore_setAllCredentialsRemovedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -478,9 +478,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredentialStore_setCredentialAddedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredentialStore_setCredentialAddedCallback", Handle);
             CoreRT_ArcGISCredentialStore_setCredentialAddedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -505,9 +505,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredentialStore_setCredentialRemovedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredentialStore_setCredentialRemovedCallback", Handle);
             CoreRT_ArcGISCredentialStore_setCredentialRemovedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -532,9 +532,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredentialStore_setCredentialUpdatedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredentialStore_setCredentialUpdatedCallback", Handle);
             CoreRT_ArcGISCredentialStore_setCredentialUpdatedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

@@ -44,10 +44,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe bool CanEditAttachments {
 			get {
 				IntPtr outErrorHandle;
-				long nativeCallNum = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISFeature_getCanEditAttachments), Handle);
+				long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISFeature_getCanEditAttachments), Handle);
 				// The native flag comes back as a signed byte; any non-zero value means true.
 				bool __returnValue = CoreRT_ArcGISFeature_getCanEditAttachments(this, &outErrorHandle) != 0;
-				InteropTrace.Log.EndNativeCall(nativeCallNum, IntPtr.Zero, outErrorHandle);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 				// This is passed to native code as a raw handle, so without KeepAlive the wrapper
 				// could be finalized and its handle released while the call is still running. It
 				// stays before CheckError so it still runs when an error is found.
@@ -124,9 +124,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe bool CanUpdateGeometry {
 			get {
 				IntPtr outErrorHandle;
-				long nativeCallNum = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISFeature_getCanUpdateGeometry), Handle);
+				long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISFeature_getCanUpdateGeometry), Handle);
 				bool __returnValue = CoreRT_ArcGISFeature_getCanUpdateGeometry(this, &outErrorHandle) != 0;
-				InteropTrace.Log.EndNativeCall(nativeCallNum, IntPtr.Zero, outErrorHandle);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 				GC.KeepAlive(this);
 				Interop.CheckError(outErrorHandle);
 				return __returnValue;
@@ -137,9 +137,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe @CoreError LoadError {
 			get {
 				IntPtr outErrorHandle;
-				long nativeCallNum = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISFeature_getLoadError), Handle);
+				long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISFeature_getLoadError), Handle);
 				IntPtr __returnHandle = CoreRT_ArcGISFeature_getLoadError(this, &outErrorHandle);
-				InteropTrace.Log.EndNativeCall(nativeCallNum, __returnHandle, outErrorHandle);
+				InteropTrace.Log.EndNativeCall(callId, __returnHandle, outErrorHandle);
 				CoreError __returnValue = CoreError.PrivateCreateFromHandle(__returnHandle);
 				GC.KeepAlive(this);
 				Interop.CheckError(outErrorHandle);
@@ -151,9 +151,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe @CoreLoadStatus LoadStatus {
 			get {
 				IntPtr outErrorHandle;
-				long nativeCallNum = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISFeature_getLoadStatus), Handle);
+				long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISFeature_getLoadStatus), Handle);
 				CoreLoadStatus __returnValue = CoreRT_ArcGISFeature_getLoadStatus(this, &outErrorHandle);
-				InteropTrace.Log.EndNativeCall(nativeCallNum, IntPtr.Zero, outErrorHandle);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 				GC.KeepAlive(this);
 				Interop.CheckError(outErrorHandle);
 				return __returnValue;
@@ -169,8 +169,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			// The error is wrapped before the target check, so it can still be disposed when the
 			// target or listener is gone.
 			CoreError __loadError = CoreError.PrivateCreateFromHandle(loadError);
-			long nativeCallNum = InteropTrace.Log.BeginCallback("Loadable_doneLoading", cSharpTarget?.Handle ?? IntPtr.Zero);
-			InteropTrace.Log.HandleReceived(nativeCallNum, nameof(CoreError), loadError);
+			long callId = InteropTrace.Log.BeginCallback("Loadable_doneLoading", cSharpTarget?.Handle ?? IntPtr.Zero);
+			InteropTrace.Log.HandleReceived(callId, nameof(CoreError), loadError);
 			// The listener is held weakly, so registering it does not keep it alive. When a live
 			// listener exists it receives the error wrapper. Otherwise nobody takes ownership, so
 			// the wrapper is disposed here rather than left to a finalizer.
@@ -180,7 +180,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				__loadError?.Dispose();
 			// Keeps the target reachable until the listener call has returned.
 			GC.KeepAlive(cSharpTarget);
-			InteropTrace.Log.EndCallback(nativeCallNum);
+			InteropTrace.Log.EndCallback(callId);
 		}
 
 		[UnmanagedCallersOnly(CallConvs = new[] { typeof(System.Runtime.CompilerServices.CallConvCdecl) })]
@@ -188,11 +188,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			CoreArcGISFeature cSharpTarget = GCHandle.FromIntPtr(targetHandle).Target as CoreArcGISFeature;
 			CoreLoadStatus __loadStatus = loadStatus;
-			long nativeCallNum = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", cSharpTarget?.Handle ?? IntPtr.Zero);
+			long callId = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", cSharpTarget?.Handle ?? IntPtr.Zero);
 			if (cSharpTarget != null && cSharpTarget._weakLoadStatusChangedCallback != null && cSharpTarget._weakLoadStatusChangedCallback.TryGetTarget(out var boundCallback))
 				boundCallback.LoadStatusChanged(__loadStatus);
 			GC.KeepAlive(cSharpTarget);
-			InteropTrace.Log.EndCallback(nativeCallNum);
+			InteropTrace.Log.EndCallback(callId);
 		}
 
 		/// <summary>
@@ -217,14 +217,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				// parameter without loss.
 				nint __dataSize_native = data.Length;
 				nint __outErrorHandle_native;
-				long nativeCallNum = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeature_addAttachment", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeature_addAttachment", Handle);
 				// Pins this wrapper with a strong GCHandle for the lifetime of the native task, so
 				// it cannot be collected or finalized while the engine still works on its handle.
 				// The handle is released in exactly one of two places: the Completed handler
 				// below, or the else branch when no task came back.
 				global::System.Runtime.InteropServices.GCHandle thisHandle = System.Runtime.InteropServices.GCHandle.Alloc(this);
 				nint __returnHandle_native = CoreRT_ArcGISFeature_addAttachment(this, Interop.PassStringToCore(name), Interop.PassStringToCore(contentType), __data_native, __dataSize_native, &__outErrorHandle_native);
-				InteropTrace.Log.EndNativeCall(nativeCallNum, __returnHandle_native, __outErrorHandle_native);
+				InteropTrace.Log.EndNativeCall(callId, __returnHandle_native, __outErrorHandle_native);
 				__returnValue = CoreTask.PrivateCreateFromHandle(__returnHandle_native);
 				if (__returnValue != null)
 				{
@@ -256,9 +256,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe void CancelLoad()
 		{
 			IntPtr __outErrorHandle_native;
-			long nativeCallNum = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeature_cancelLoad", Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeature_cancelLoad", Handle);
 			CoreRT_ArcGISFeature_cancelLoad(this, &__outErrorHandle_native);
-			InteropTrace.Log.EndNativeCall(nativeCallNum, IntPtr.Zero, __outErrorHandle_native);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
 			GC.KeepAlive(this);
 			Interop.CheckError(__outErrorHandle_native);
 		}	
@@ -269,10 +269,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		/// </summary>
 		public unsafe CoreTask DeleteAttachmentAsync(CoreAttachment attachment) {
 			nint __outErrorHandle_native;
-			long nativeCallNum = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeature_deleteAttachment", Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeature_deleteAttachment", Handle);
 			global::System.Runtime.InteropServices.GCHandle thisHandle = System.Runtime.InteropServices.GCHandle.Alloc(this);
 			nint __returnHandle_native = CoreRT_ArcGISFeature_deleteAttachment(this, attachment, &__outErrorHandle_native);
-			InteropTrace.Log.EndNativeCall(nativeCallNum, __returnHandle_native, __outErrorHandle_native);
+			InteropTrace.Log.EndNativeCall(callId, __returnHandle_native, __outErrorHandle_native);
 			CoreTask __returnValue = CoreTask.PrivateCreateFromHandle(__returnHandle_native);
 			// Only the raw handle of attachment went to native code, so the object is kept alive
 			// past the call.
@@ -299,10 +299,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
 		public unsafe CoreTask DeleteAttachmentsAsync(CoreVector attachments) {
 			nint __outErrorHandle_native;
-			long nativeCallNum = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeature_deleteAttachments", Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeature_deleteAttachments", Handle);
 			global::System.Runtime.InteropServices.GCHandle thisHandle = System.Runtime.InteropServices.GCHandle.Alloc(this);
 			nint __returnHandle_native = CoreRT_ArcGISFeature_deleteAttachments(this, attachments, &__outErrorHandle_native);
-			InteropTrace.Log.EndNativeCall(nativeCallNum, __returnHandle_native, __outErrorHandle_native);
+			InteropTrace.Log.EndNativeCall(callId, __returnHandle_native, __outErrorHandle_native);
 			CoreTask __returnValue = CoreTask.PrivateCreateFromHandle(__returnHandle_native);
 			// Kept alive past the call for the same reason: only its raw handle was passed.
 			GC.KeepAlive(attachments);
@@ -331,10 +331,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		/// </summary>
 		public unsafe CoreTask FetchAttachmentsAsync() {
 			nint __outErrorHandle_native;
-			long nativeCallNum = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeature_fetchAttachments", Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeature_fetchAttachments", Handle);
 			global::System.Runtime.InteropServices.GCHandle thisHandle = System.Runtime.InteropServices.GCHandle.Alloc(this);
 			nint __returnHandle_native = CoreRT_ArcGISFeature_fetchAttachments(this, &__outErrorHandle_native);
-			InteropTrace.Log.EndNativeCall(nativeCallNum, __returnHandle_native, __outErrorHandle_native);
+			InteropTrace.Log.EndNativeCall(callId, __returnHandle_native, __outErrorHandle_native);
 			CoreTask __returnValue = CoreTask.PrivateCreateFromHandle(__returnHandle_native);
 			if (__returnValue != null)
 			{
@@ -361,9 +361,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		/// </summary>
 		public unsafe @CoreFeatureSubtype GetFeatureSubtype() {
 			IntPtr outErrorHandle;
-			long nativeCallNum = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISFeature_getFeatureSubtype), Handle);
+			long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISFeature_getFeatureSubtype), Handle);
 			IntPtr __returnHandle = CoreRT_ArcGISFeature_getFeatureSubtype(this, &outErrorHandle);
-			InteropTrace.Log.EndNativeCall(nativeCallNum, __returnHandle, outErrorHandle);
+			InteropTrace.Log.EndNativeCall(callId, __returnHandle, outErrorHandle);
 			CoreFeatureSubtype __returnValue = CoreFeatureSubtype.PrivateCreateFromHandle(__returnHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(outErrorHandle);
@@ -375,9 +375,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe void Load()
 		{
 			IntPtr __outErrorHandle_native;
-			long nativeCallNum = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeature_load", Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeature_load", Handle);
 			CoreRT_ArcGISFeature_load(this, &__outErrorHandle_native);
-			InteropTrace.Log.EndNativeCall(nativeCallNum, IntPtr.Zero, __outErrorHandle_native);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
 			GC.KeepAlive(this);
 			Interop.CheckError(__outErrorHandle_native);
 		}	
@@ -385,9 +385,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe bool RefreshObjectId()
 		{
 			IntPtr __outErrorHandle_native;
-			long nativeCallNum = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeature_refreshObjectId", Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeature_refreshObjectId", Handle);
 			bool __returnValue = CoreRT_ArcGISFeature_refreshObjectId(this, &__outErrorHandle_native) != 0;
-			InteropTrace.Log.EndNativeCall(nativeCallNum, IntPtr.Zero, __outErrorHandle_native);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
 			GC.KeepAlive(this);
 			Interop.CheckError(__outErrorHandle_native);
 			return __returnValue;
@@ -395,9 +395,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
 		public unsafe void RelateFeature(CoreArcGISFeature feature) {
 			IntPtr outErrorHandle;
-			long nativeCallNum = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISFeature_relateFeature), Handle);
+			long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISFeature_relateFeature), Handle);
 			CoreRT_ArcGISFeature_relateFeature(this, feature, &outErrorHandle);
-			InteropTrace.Log.EndNativeCall(nativeCallNum, IntPtr.Zero, outErrorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 			GC.KeepAlive(this);
 			// Both features are passed as raw handles, so both must stay reachable until the
 			// native call returns.
@@ -407,9 +407,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
 		public unsafe void RelateFeature(CoreArcGISFeature feature, CoreRelationshipInfo relationshipInfo) {
 			IntPtr outErrorHandle;
-			long nativeCallNum = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISFeature_relateFeatureWithRelationshipInfo), Handle);
+			long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISFeature_relateFeatureWithRelationshipInfo), Handle);
 			CoreRT_ArcGISFeature_relateFeatureWithRelationshipInfo(this, feature, relationshipInfo, &outErrorHandle);
-			InteropTrace.Log.EndNativeCall(nativeCallNum, IntPtr.Zero, outErrorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 			GC.KeepAlive(this);
 			GC.KeepAlive(feature);
 			// The relationship info is passed as a raw handle too and is kept alive the same way.
@@ -422,18 +422,18 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe void RetryLoad()
 		{
 			IntPtr __outErrorHandle_native;
-			long nativeCallNum = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeature_retryLoad", Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeature_retryLoad", Handle);
 			CoreRT_ArcGISFeature_retryLoad(this, &__outErrorHandle_native);
-			InteropTrace.Log.EndNativeCall(nativeCallNum, IntPtr.Zero, __outErrorHandle_native);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
 			GC.KeepAlive(this);
 			Interop.CheckError(__outErrorHandle_native);
 		}	
 
 		public unsafe void UnrelateFeature(CoreArcGISFeature feature) {
 			IntPtr outErrorHandle;
-			long nativeCallNum = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISFeature_unrelateFeature), Handle);
+			long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISFeature_unrelateFeature), Handle);
 			CoreRT_ArcGISFeature_unrelateFeature(this, feature, &outErrorHandle);
-			InteropTrace.Log.EndNativeCall(nativeCallNum, IntPtr.Zero, outErrorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 			GC.KeepAlive(this);
 			GC.KeepAlive(feature);
 			Interop.CheckError(outErrorHandle);
@@ -449,10 +449,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
 				nint __dataSize_native = data.Length;
 				nint __outErrorHandle_native;
-				long nativeCallNum = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeature_updateAttachment", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeature_updateAttachment", Handle);
 				global::System.Runtime.InteropServices.GCHandle thisHandle = System.Runtime.InteropServices.GCHandle.Alloc(this);
 				nint __returnHandle_native = CoreRT_ArcGISFeature_updateAttachment(this, attachmentInfo, Interop.PassStringToCore(name), Interop.PassStringToCore(contentType), __data_native, __dataSize_native, &__outErrorHandle_native);
-				InteropTrace.Log.EndNativeCall(nativeCallNum, __returnHandle_native, __outErrorHandle_native);
+				InteropTrace.Log.EndNativeCall(callId, __returnHandle_native, __outErrorHandle_native);
 				__returnValue = CoreTask.PrivateCreateFromHandle(__returnHandle_native);
 				// Only the raw handle of attachmentInfo was passed, so it is kept alive past the
 				// call.
@@ -498,9 +498,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeature_setDoneLoadingCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeature_setDoneLoadingCallback", Handle);
             CoreRT_ArcGISFeature_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -525,9 +525,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeature_setLoadStatusChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeature_setLoadStatusChangedCallback", Handle);
             CoreRT_ArcGISFeature_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

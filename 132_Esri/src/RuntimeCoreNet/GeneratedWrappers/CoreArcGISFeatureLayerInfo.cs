@@ -138,11 +138,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            var operationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_destroy", Handle);
             CoreRT_ArcGISFeatureLayerInfo_destroy(this, errorInfoHandle);
             // Handle is read after the destroy call only as a number for the trace. It is not
             // passed to native code again.
-            InteropTrace.Log.HandleDestroyed(operationId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -190,7 +190,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // Receives error information through its address. The property is marked unsafe
                 // only so that the address can be taken.
                 IntPtr errorInfoHandle;
-                var operationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getCIMVersion", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getCIMVersion", Handle);
                 // The native string is converted before the trace entry is closed and before the
                 // error check, so the conversion also runs on the failure path. Every string
                 // getter in this class follows this order.
@@ -199,7 +199,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // makes the check throw, is still recorded together with its error handle. Getters
                 // that return a plain value pass IntPtr.Zero here because there is no native
                 // handle to log.
-                InteropTrace.Log.EndNativeCall(operationId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 // Passing this to the native function turns it into its raw handle, after which
                 // nothing else in the getter refers to the wrapper. Keeping it alive until here
                 // stops the collector from reclaiming it, and anything tied to that, while the
@@ -222,9 +222,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var operationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getURL", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getURL", Handle);
                 var ret = Interop.ConvertString(CoreRT_ArcGISFeatureLayerInfo_getURL(this, &errorInfoHandle));
-                InteropTrace.Log.EndNativeCall(operationId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
                 Interop.CheckError(errorInfoHandle, true);
@@ -242,9 +242,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var operationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getAllowGeometryUpdates", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getAllowGeometryUpdates", Handle);
                 var ret = CoreRT_ArcGISFeatureLayerInfo_getAllowGeometryUpdates(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(operationId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
                 Interop.CheckError(errorInfoHandle, true);
@@ -263,9 +263,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var operationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getAttribution", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getAttribution", Handle);
                 var ret = Interop.ConvertString(CoreRT_ArcGISFeatureLayerInfo_getAttribution(this, &errorInfoHandle));
-                InteropTrace.Log.EndNativeCall(operationId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
                 Interop.CheckError(errorInfoHandle, true);
@@ -284,11 +284,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var operationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getCapabilities", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getCapabilities", Handle);
                 var ret = CoreRT_ArcGISFeatureLayerInfo_getCapabilities(this, &errorInfoHandle);
                 // Getters that return a native object log the returned handle itself, not
                 // IntPtr.Zero, so the trace can link this call to that handle's later use.
-                InteropTrace.Log.EndNativeCall(operationId, ret, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, ret, errorInfoHandle);
                 // The returned handle is wrapped before the error check. A non-zero handle is
                 // therefore already held by a wrapper object if the check throws. A zero handle is
                 // passed to the factory as it is; what it turns into depends on the target type's
@@ -308,9 +308,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var operationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getDataVersioned", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getDataVersioned", Handle);
                 var ret = CoreRT_ArcGISFeatureLayerInfo_getDataVersioned(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(operationId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
                 Interop.CheckError(errorInfoHandle, true);
@@ -330,9 +330,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var operationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getDefaultSubtypeCode", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getDefaultSubtypeCode", Handle);
                 var ret = CoreRT_ArcGISFeatureLayerInfo_getDefaultSubtypeCode(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(operationId, ret, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, ret, errorInfoHandle);
                 var returnWrapped = CoreElement.PrivateCreateFromHandle(ret);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
@@ -348,9 +348,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var operationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getDefaultVisibility", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getDefaultVisibility", Handle);
                 var ret = CoreRT_ArcGISFeatureLayerInfo_getDefaultVisibility(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(operationId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
                 Interop.CheckError(errorInfoHandle, true);
@@ -366,9 +366,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var operationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getDescription", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getDescription", Handle);
                 var ret = Interop.ConvertString(CoreRT_ArcGISFeatureLayerInfo_getDescription(this, &errorInfoHandle));
-                InteropTrace.Log.EndNativeCall(operationId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
                 Interop.CheckError(errorInfoHandle, true);
@@ -387,9 +387,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var operationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getDisplayFieldExpression", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getDisplayFieldExpression", Handle);
                 var ret = CoreRT_ArcGISFeatureLayerInfo_getDisplayFieldExpression(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(operationId, ret, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, ret, errorInfoHandle);
                 var returnWrapped = CoreArcadeExpression.PrivateCreateFromHandle(ret);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
@@ -409,9 +409,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var operationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getDisplayFieldName", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getDisplayFieldName", Handle);
                 var ret = Interop.ConvertString(CoreRT_ArcGISFeatureLayerInfo_getDisplayFieldName(this, &errorInfoHandle));
-                InteropTrace.Log.EndNativeCall(operationId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
                 Interop.CheckError(errorInfoHandle, true);
@@ -430,9 +430,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var operationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getDrawingInfo", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getDrawingInfo", Handle);
                 var ret = CoreRT_ArcGISFeatureLayerInfo_getDrawingInfo(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(operationId, ret, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, ret, errorInfoHandle);
                 var returnWrapped = CoreDrawingInfo.PrivateCreateFromHandle(ret);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
@@ -451,9 +451,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var operationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getEditFieldsInfo", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getEditFieldsInfo", Handle);
                 var ret = CoreRT_ArcGISFeatureLayerInfo_getEditFieldsInfo(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(operationId, ret, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, ret, errorInfoHandle);
                 var returnWrapped = CoreEditFieldsInfo.PrivateCreateFromHandle(ret);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
@@ -473,9 +473,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var operationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getEffectiveMaxScale", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getEffectiveMaxScale", Handle);
                 var ret = CoreRT_ArcGISFeatureLayerInfo_getEffectiveMaxScale(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(operationId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
                 Interop.CheckError(errorInfoHandle, true);
@@ -495,9 +495,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var operationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getEffectiveMinScale", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getEffectiveMinScale", Handle);
                 var ret = CoreRT_ArcGISFeatureLayerInfo_getEffectiveMinScale(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(operationId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
                 Interop.CheckError(errorInfoHandle, true);
@@ -517,9 +517,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var operationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getExtent", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getExtent", Handle);
                 var ret = CoreRT_ArcGISFeatureLayerInfo_getExtent(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(operationId, ret, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, ret, errorInfoHandle);
                 var returnWrapped = CoreEnvelope.PrivateCreateFromHandle(ret);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
@@ -538,9 +538,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var operationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getFeatureSubtypes", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getFeatureSubtypes", Handle);
                 var ret = CoreRT_ArcGISFeatureLayerInfo_getFeatureSubtypes(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(operationId, ret, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, ret, errorInfoHandle);
                 var returnWrapped = CoreArray.PrivateCreateFromHandle(ret);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
@@ -559,9 +559,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var operationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getFeatureTemplates", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getFeatureTemplates", Handle);
                 var ret = CoreRT_ArcGISFeatureLayerInfo_getFeatureTemplates(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(operationId, ret, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, ret, errorInfoHandle);
                 var returnWrapped = CoreArray.PrivateCreateFromHandle(ret);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
@@ -580,9 +580,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var operationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getFeatureTypes", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getFeatureTypes", Handle);
                 var ret = CoreRT_ArcGISFeatureLayerInfo_getFeatureTypes(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(operationId, ret, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, ret, errorInfoHandle);
                 var returnWrapped = CoreArray.PrivateCreateFromHandle(ret);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
@@ -602,9 +602,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var operationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getFields", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getFields", Handle);
                 var ret = CoreRT_ArcGISFeatureLayerInfo_getFields(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(operationId, ret, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, ret, errorInfoHandle);
                 var returnWrapped = CoreArray.PrivateCreateFromHandle(ret);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
@@ -624,9 +624,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var operationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getGeometryType", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getGeometryType", Handle);
                 var ret = CoreRT_ArcGISFeatureLayerInfo_getGeometryType(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(operationId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
                 Interop.CheckError(errorInfoHandle, true);
@@ -645,9 +645,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var operationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getGlobalIdFieldName", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getGlobalIdFieldName", Handle);
                 var ret = Interop.ConvertString(CoreRT_ArcGISFeatureLayerInfo_getGlobalIdFieldName(this, &errorInfoHandle));
-                InteropTrace.Log.EndNativeCall(operationId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
                 Interop.CheckError(errorInfoHandle, true);
@@ -662,9 +662,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var operationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getHasAttachments", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getHasAttachments", Handle);
                 var ret = CoreRT_ArcGISFeatureLayerInfo_getHasAttachments(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(operationId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
                 Interop.CheckError(errorInfoHandle, true);
@@ -680,9 +680,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var operationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getHasM", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getHasM", Handle);
                 var ret = CoreRT_ArcGISFeatureLayerInfo_getHasM(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(operationId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
                 Interop.CheckError(errorInfoHandle, true);
@@ -698,9 +698,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var operationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getHasZ", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getHasZ", Handle);
                 var ret = CoreRT_ArcGISFeatureLayerInfo_getHasZ(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(operationId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
                 Interop.CheckError(errorInfoHandle, true);
@@ -720,9 +720,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var operationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getMaxRecordCount", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getMaxRecordCount", Handle);
                 var ret = CoreRT_ArcGISFeatureLayerInfo_getMaxRecordCount(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(operationId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
                 Interop.CheckError(errorInfoHandle, true);
@@ -742,9 +742,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var operationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getMaxScale", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getMaxScale", Handle);
                 var ret = CoreRT_ArcGISFeatureLayerInfo_getMaxScale(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(operationId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
                 Interop.CheckError(errorInfoHandle, true);
@@ -764,9 +764,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var operationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getMinScale", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getMinScale", Handle);
                 var ret = CoreRT_ArcGISFeatureLayerInfo_getMinScale(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(operationId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
                 Interop.CheckError(errorInfoHandle, true);
@@ -786,9 +786,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var operationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getObjectIdFieldName", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getObjectIdFieldName", Handle);
                 var ret = Interop.ConvertString(CoreRT_ArcGISFeatureLayerInfo_getObjectIdFieldName(this, &errorInfoHandle));
-                InteropTrace.Log.EndNativeCall(operationId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
                 Interop.CheckError(errorInfoHandle, true);
@@ -806,9 +806,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var operationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getOwnershipBasedAccessControl", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getOwnershipBasedAccessControl", Handle);
                 var ret = CoreRT_ArcGISFeatureLayerInfo_getOwnershipBasedAccessControl(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(operationId, ret, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, ret, errorInfoHandle);
                 var returnWrapped = CoreOwnershipBasedAccessControlInfo.PrivateCreateFromHandle(ret);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
@@ -827,9 +827,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var operationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getRelationshipInfos", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getRelationshipInfos", Handle);
                 var ret = CoreRT_ArcGISFeatureLayerInfo_getRelationshipInfos(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(operationId, ret, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, ret, errorInfoHandle);
                 var returnWrapped = CoreArray.PrivateCreateFromHandle(ret);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
@@ -848,9 +848,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var operationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getServiceLayerId", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getServiceLayerId", Handle);
                 var ret = CoreRT_ArcGISFeatureLayerInfo_getServiceLayerId(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(operationId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
                 Interop.CheckError(errorInfoHandle, true);
@@ -866,9 +866,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var operationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getServiceLayerName", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getServiceLayerName", Handle);
                 var ret = Interop.ConvertString(CoreRT_ArcGISFeatureLayerInfo_getServiceLayerName(this, &errorInfoHandle));
-                InteropTrace.Log.EndNativeCall(operationId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
                 Interop.CheckError(errorInfoHandle, true);
@@ -886,9 +886,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var operationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getServiceSourceType", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getServiceSourceType", Handle);
                 var ret = CoreRT_ArcGISFeatureLayerInfo_getServiceSourceType(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(operationId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
                 Interop.CheckError(errorInfoHandle, true);
@@ -907,9 +907,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var operationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getServiceType", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getServiceType", Handle);
                 var ret = CoreRT_ArcGISFeatureLayerInfo_getServiceType(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(operationId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
                 Interop.CheckError(errorInfoHandle, true);
@@ -928,9 +928,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var operationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getSubtypeField", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getSubtypeField", Handle);
                 var ret = Interop.ConvertString(CoreRT_ArcGISFeatureLayerInfo_getSubtypeField(this, &errorInfoHandle));
-                InteropTrace.Log.EndNativeCall(operationId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
                 Interop.CheckError(errorInfoHandle, true);
@@ -945,9 +945,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var operationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getSupportsAdvancedQueries", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getSupportsAdvancedQueries", Handle);
                 var ret = CoreRT_ArcGISFeatureLayerInfo_getSupportsAdvancedQueries(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(operationId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
                 Interop.CheckError(errorInfoHandle, true);
@@ -963,9 +963,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var operationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getSupportsOBACForAnonymousUsers", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getSupportsOBACForAnonymousUsers", Handle);
                 var ret = CoreRT_ArcGISFeatureLayerInfo_getSupportsOBACForAnonymousUsers(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(operationId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
                 Interop.CheckError(errorInfoHandle, true);
@@ -981,9 +981,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var operationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getSupportsPagination", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getSupportsPagination", Handle);
                 var ret = CoreRT_ArcGISFeatureLayerInfo_getSupportsPagination(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(operationId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
                 Interop.CheckError(errorInfoHandle, true);
@@ -999,9 +999,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var operationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getSupportsQueryExtent", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getSupportsQueryExtent", Handle);
                 var ret = CoreRT_ArcGISFeatureLayerInfo_getSupportsQueryExtent(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(operationId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
                 Interop.CheckError(errorInfoHandle, true);
@@ -1017,9 +1017,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var operationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getSupportsRollbackOnFailureParameter", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getSupportsRollbackOnFailureParameter", Handle);
                 var ret = CoreRT_ArcGISFeatureLayerInfo_getSupportsRollbackOnFailureParameter(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(operationId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
                 Interop.CheckError(errorInfoHandle, true);
@@ -1035,9 +1035,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var operationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getSupportsStatistics", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getSupportsStatistics", Handle);
                 var ret = CoreRT_ArcGISFeatureLayerInfo_getSupportsStatistics(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(operationId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
                 Interop.CheckError(errorInfoHandle, true);
@@ -1057,9 +1057,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var operationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getTimeInfo", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getTimeInfo", Handle);
                 var ret = CoreRT_ArcGISFeatureLayerInfo_getTimeInfo(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(operationId, ret, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, ret, errorInfoHandle);
                 var returnWrapped = CoreLayerTimeInfo.PrivateCreateFromHandle(ret);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
@@ -1078,9 +1078,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var operationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getTypeIdFieldName", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getTypeIdFieldName", Handle);
                 var ret = Interop.ConvertString(CoreRT_ArcGISFeatureLayerInfo_getTypeIdFieldName(this, &errorInfoHandle));
-                InteropTrace.Log.EndNativeCall(operationId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
                 Interop.CheckError(errorInfoHandle, true);
@@ -1098,9 +1098,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var operationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getVersion", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getVersion", Handle);
                 var ret = Interop.ConvertString(CoreRT_ArcGISFeatureLayerInfo_getVersion(this, &errorInfoHandle));
-                InteropTrace.Log.EndNativeCall(operationId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
                 Interop.CheckError(errorInfoHandle, true);
@@ -1119,9 +1119,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var operationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getZDefault", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getZDefault", Handle);
                 var ret = CoreRT_ArcGISFeatureLayerInfo_getZDefault(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(operationId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
                 Interop.CheckError(errorInfoHandle, true);
@@ -1140,9 +1140,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var operationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getZDefaultsEnabled", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getZDefaultsEnabled", Handle);
                 var ret = CoreRT_ArcGISFeatureLayerInfo_getZDefaultsEnabled(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(operationId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
                 Interop.CheckError(errorInfoHandle, true);

@@ -109,13 +109,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             // This is logged before the destroy call, so the trace captures the handle while it
             // still names a live native object.
-            long eventID = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall($"{nameof(CoreRT_ArcGISFeatureServiceInfo_destroy)}", this.Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall($"{nameof(CoreRT_ArcGISFeatureServiceInfo_destroy)}", this.Handle);
             // Any native error is written through errorInfoHandle and is not checked here. The
             // caller that supplied the pointer has to deal with it.
             CoreRT_ArcGISFeatureServiceInfo_destroy(this, errorInfoHandle);
             // This reads the Handle value after destroy only to tag the trace event begun above,
             // not to call into native code.
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(eventID, this.Handle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(callId, this.Handle);
         }
 
         /// <summary>
@@ -170,14 +170,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // Each getter opens a trace event here and closes it with EndNativeCall before any
                 // error is raised. Keep this pair together when editing a getter, or the trace
                 // will show calls that never end.
-                long eventID = InteropTrace.Log.BeginNativeCall($"{nameof(CoreRT_ArcGISFeatureServiceInfo_getURL)}", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall($"{nameof(CoreRT_ArcGISFeatureServiceInfo_getURL)}", this.Handle);
                 // Here `this` is passed where an IntPtr is expected, which relies on the wrapper
                 // converting implicitly to its native handle. The string is converted before the
                 // error check, so conversion runs even when the call has failed.
                 result = Interop.ConvertString(CoreRT_ArcGISFeatureServiceInfo_getURL(this, &outErrorInfoHandle)); 
                 // Value getters pass IntPtr.Zero as the result handle because they return no
                 // native object.
-                InteropTrace.Log.EndNativeCall(eventID, global::System.IntPtr.Zero, outErrorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, outErrorInfoHandle);
                 // Keeps this wrapper reachable until the native call has returned. Nothing after
                 // this line touches the instance, so without it the object could be collected and
                 // its handle destroyed while native code is still reading through that handle.
@@ -200,11 +200,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 global::System.IntPtr outErrorInfoHandle = new global::System.IntPtr();
                 bool result;
-                long eventID = InteropTrace.Log.BeginNativeCall($"{nameof(CoreRT_ArcGISFeatureServiceInfo_getAllowGeometryUpdates)}", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall($"{nameof(CoreRT_ArcGISFeatureServiceInfo_getAllowGeometryUpdates)}", this.Handle);
                 // The native side returns a signed byte, and any non-zero value reads as true, not
                 // only 1. For example, -1 gives true and 0 gives false.
                 result = CoreRT_ArcGISFeatureServiceInfo_getAllowGeometryUpdates(this, &outErrorInfoHandle) != 0; 
-                InteropTrace.Log.EndNativeCall(eventID, global::System.IntPtr.Zero, outErrorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, outErrorInfoHandle);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(outErrorInfoHandle, true, default(global::System.Runtime.InteropServices.GCHandle));
                 return result;
@@ -217,9 +217,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 global::System.IntPtr outErrorInfoHandle = new global::System.IntPtr();
                 bool result;
-                long eventID = InteropTrace.Log.BeginNativeCall($"{nameof(CoreRT_ArcGISFeatureServiceInfo_getAllowTrueCurvesUpdates)}", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall($"{nameof(CoreRT_ArcGISFeatureServiceInfo_getAllowTrueCurvesUpdates)}", this.Handle);
                 result = CoreRT_ArcGISFeatureServiceInfo_getAllowTrueCurvesUpdates(this, &outErrorInfoHandle) != 0; 
-                InteropTrace.Log.EndNativeCall(eventID, global::System.IntPtr.Zero, outErrorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, outErrorInfoHandle);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(outErrorInfoHandle, true, default(global::System.Runtime.InteropServices.GCHandle));
                 return result;
@@ -232,9 +232,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 global::System.IntPtr outErrorInfoHandle = new global::System.IntPtr();
                 string result;
-                long eventID = InteropTrace.Log.BeginNativeCall($"{nameof(CoreRT_ArcGISFeatureServiceInfo_getAttribution)}", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall($"{nameof(CoreRT_ArcGISFeatureServiceInfo_getAttribution)}", this.Handle);
                 result = Interop.ConvertString(CoreRT_ArcGISFeatureServiceInfo_getAttribution(this, &outErrorInfoHandle)); 
-                InteropTrace.Log.EndNativeCall(eventID, global::System.IntPtr.Zero, outErrorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, outErrorInfoHandle);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(outErrorInfoHandle, true, default(global::System.Runtime.InteropServices.GCHandle));
                 return result;
@@ -247,11 +247,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 global::System.IntPtr outErrorInfoHandle = new global::System.IntPtr();
                 bool result;
-                long eventID = InteropTrace.Log.BeginNativeCall($"{nameof(CoreRT_ArcGISFeatureServiceInfo_getCanUseServiceGeodatabaseApplyEdits)}", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall($"{nameof(CoreRT_ArcGISFeatureServiceInfo_getCanUseServiceGeodatabaseApplyEdits)}", this.Handle);
                 // The conversion to bool happens inside this expression, before the error check.
                 // If the call failed, the converted value is discarded when the error is raised.
                 result = CoreRT_ArcGISFeatureServiceInfo_getCanUseServiceGeodatabaseApplyEdits(this, &outErrorInfoHandle) != 0; 
-                InteropTrace.Log.EndNativeCall(eventID, global::System.IntPtr.Zero, outErrorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, outErrorInfoHandle);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(outErrorInfoHandle, true, default(global::System.Runtime.InteropServices.GCHandle));
                 return result;
@@ -264,9 +264,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 global::System.IntPtr outErrorInfoHandle = new global::System.IntPtr();
                 string result;
-                long eventID = InteropTrace.Log.BeginNativeCall($"{nameof(CoreRT_ArcGISFeatureServiceInfo_getDescription)}", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall($"{nameof(CoreRT_ArcGISFeatureServiceInfo_getDescription)}", this.Handle);
                 result = Interop.ConvertString(CoreRT_ArcGISFeatureServiceInfo_getDescription(this, &outErrorInfoHandle)); 
-                InteropTrace.Log.EndNativeCall(eventID, global::System.IntPtr.Zero, outErrorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, outErrorInfoHandle);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(outErrorInfoHandle, true, default(global::System.Runtime.InteropServices.GCHandle));
                 return result;
@@ -278,11 +278,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get 
             {
                 global::System.IntPtr outErrorInfoHandle = new global::System.IntPtr();
-                long eventID = InteropTrace.Log.BeginNativeCall($"{nameof(CoreRT_ArcGISFeatureServiceInfo_getDocumentInfo)}", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall($"{nameof(CoreRT_ArcGISFeatureServiceInfo_getDocumentInfo)}", this.Handle);
                 var resultMarshalHandle = CoreRT_ArcGISFeatureServiceInfo_getDocumentInfo(this, &outErrorInfoHandle);
                 // The value getters pass IntPtr.Zero here, but this one passes the returned
                 // handle, so the trace records which native object came back.
-                InteropTrace.Log.EndNativeCall(eventID, resultMarshalHandle, outErrorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, resultMarshalHandle, outErrorInfoHandle);
                 // The raw handle is wrapped only after the trace has recorded it. The wrapper
                 // type's factory decides what an empty handle becomes.
                 var result = CoreServiceDocumentInfo.PrivateCreateFromHandle(resultMarshalHandle);
@@ -297,9 +297,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get 
             {
                 global::System.IntPtr outErrorInfoHandle = new global::System.IntPtr();
-                long eventID = InteropTrace.Log.BeginNativeCall($"{nameof(CoreRT_ArcGISFeatureServiceInfo_getEditorTrackingInfo)}", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall($"{nameof(CoreRT_ArcGISFeatureServiceInfo_getEditorTrackingInfo)}", this.Handle);
                 var resultMarshalHandle = CoreRT_ArcGISFeatureServiceInfo_getEditorTrackingInfo(this, &outErrorInfoHandle);
-                InteropTrace.Log.EndNativeCall(eventID, resultMarshalHandle, outErrorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, resultMarshalHandle, outErrorInfoHandle);
                 var result = CoreEditorTrackingInfo.PrivateCreateFromHandle(resultMarshalHandle);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(outErrorInfoHandle, true, default(global::System.Runtime.InteropServices.GCHandle));
@@ -312,9 +312,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get 
             {
                 global::System.IntPtr outErrorInfoHandle = new global::System.IntPtr();
-                long eventID = InteropTrace.Log.BeginNativeCall($"{nameof(CoreRT_ArcGISFeatureServiceInfo_getFeatureServiceCapabilities)}", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall($"{nameof(CoreRT_ArcGISFeatureServiceInfo_getFeatureServiceCapabilities)}", this.Handle);
                 var resultMarshalHandle = CoreRT_ArcGISFeatureServiceInfo_getFeatureServiceCapabilities(this, &outErrorInfoHandle);
-                InteropTrace.Log.EndNativeCall(eventID, resultMarshalHandle, outErrorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, resultMarshalHandle, outErrorInfoHandle);
                 var result = CoreFeatureServiceCapabilities.PrivateCreateFromHandle(resultMarshalHandle);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(outErrorInfoHandle, true, default(global::System.Runtime.InteropServices.GCHandle));
@@ -331,9 +331,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get 
             {
                 global::System.IntPtr outErrorInfoHandle = new global::System.IntPtr();
-                long eventID = InteropTrace.Log.BeginNativeCall($"{nameof(CoreRT_ArcGISFeatureServiceInfo_getFullExtent)}", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall($"{nameof(CoreRT_ArcGISFeatureServiceInfo_getFullExtent)}", this.Handle);
                 var resultMarshalHandle = CoreRT_ArcGISFeatureServiceInfo_getFullExtent(this, &outErrorInfoHandle);
-                InteropTrace.Log.EndNativeCall(eventID, resultMarshalHandle, outErrorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, resultMarshalHandle, outErrorInfoHandle);
                 var result = CoreEnvelope.PrivateCreateFromHandle(resultMarshalHandle);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(outErrorInfoHandle, true, default(global::System.Runtime.InteropServices.GCHandle));
@@ -347,9 +347,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 global::System.IntPtr outErrorInfoHandle = new global::System.IntPtr();
                 bool result;
-                long eventID = InteropTrace.Log.BeginNativeCall($"{nameof(CoreRT_ArcGISFeatureServiceInfo_getHasStaticData)}", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall($"{nameof(CoreRT_ArcGISFeatureServiceInfo_getHasStaticData)}", this.Handle);
                 result = CoreRT_ArcGISFeatureServiceInfo_getHasStaticData(this, &outErrorInfoHandle) != 0; 
-                InteropTrace.Log.EndNativeCall(eventID, global::System.IntPtr.Zero, outErrorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, outErrorInfoHandle);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(outErrorInfoHandle, true, default(global::System.Runtime.InteropServices.GCHandle));
                 return result;
@@ -362,9 +362,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 global::System.IntPtr outErrorInfoHandle = new global::System.IntPtr();
                 bool result;
-                long eventID = InteropTrace.Log.BeginNativeCall($"{nameof(CoreRT_ArcGISFeatureServiceInfo_getHasVersionedData)}", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall($"{nameof(CoreRT_ArcGISFeatureServiceInfo_getHasVersionedData)}", this.Handle);
                 result = CoreRT_ArcGISFeatureServiceInfo_getHasVersionedData(this, &outErrorInfoHandle) != 0; 
-                InteropTrace.Log.EndNativeCall(eventID, global::System.IntPtr.Zero, outErrorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, outErrorInfoHandle);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(outErrorInfoHandle, true, default(global::System.Runtime.InteropServices.GCHandle));
                 return result;
@@ -376,9 +376,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get 
             {
                 global::System.IntPtr outErrorInfoHandle = new global::System.IntPtr();
-                long eventID = InteropTrace.Log.BeginNativeCall($"{nameof(CoreRT_ArcGISFeatureServiceInfo_getInitialExtent)}", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall($"{nameof(CoreRT_ArcGISFeatureServiceInfo_getInitialExtent)}", this.Handle);
                 var resultMarshalHandle = CoreRT_ArcGISFeatureServiceInfo_getInitialExtent(this, &outErrorInfoHandle);
-                InteropTrace.Log.EndNativeCall(eventID, resultMarshalHandle, outErrorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, resultMarshalHandle, outErrorInfoHandle);
                 var result = CoreEnvelope.PrivateCreateFromHandle(resultMarshalHandle);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(outErrorInfoHandle, true, default(global::System.Runtime.InteropServices.GCHandle));
@@ -395,9 +395,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get 
             {
                 global::System.IntPtr outErrorInfoHandle = new global::System.IntPtr();
-                long eventID = InteropTrace.Log.BeginNativeCall($"{nameof(CoreRT_ArcGISFeatureServiceInfo_getLayerInfos)}", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall($"{nameof(CoreRT_ArcGISFeatureServiceInfo_getLayerInfos)}", this.Handle);
                 var resultMarshalHandle = CoreRT_ArcGISFeatureServiceInfo_getLayerInfos(this, &outErrorInfoHandle);
-                InteropTrace.Log.EndNativeCall(eventID, resultMarshalHandle, outErrorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, resultMarshalHandle, outErrorInfoHandle);
                 var result = CoreArray.PrivateCreateFromHandle(resultMarshalHandle);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(outErrorInfoHandle, true, default(global::System.Runtime.InteropServices.GCHandle));
@@ -416,11 +416,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 global::System.IntPtr outErrorInfoHandle = new global::System.IntPtr();
                 long result;
-                long eventID = InteropTrace.Log.BeginNativeCall($"{nameof(CoreRT_ArcGISFeatureServiceInfo_getMaxRecordCount)}", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall($"{nameof(CoreRT_ArcGISFeatureServiceInfo_getMaxRecordCount)}", this.Handle);
                 // Unlike the flag getters, this value needs no conversion, so the native return is
                 // stored directly.
                 result = CoreRT_ArcGISFeatureServiceInfo_getMaxRecordCount(this, &outErrorInfoHandle); 
-                InteropTrace.Log.EndNativeCall(eventID, global::System.IntPtr.Zero, outErrorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, outErrorInfoHandle);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(outErrorInfoHandle, true, default(global::System.Runtime.InteropServices.GCHandle));
                 return result;
@@ -438,9 +438,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 global::System.IntPtr outErrorInfoHandle = new global::System.IntPtr();
                 bool result;
-                long eventID = InteropTrace.Log.BeginNativeCall($"{nameof(CoreRT_ArcGISFeatureServiceInfo_getOnlyAllowTrueCurveUpdatesByTrueCurveClients)}", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall($"{nameof(CoreRT_ArcGISFeatureServiceInfo_getOnlyAllowTrueCurveUpdatesByTrueCurveClients)}", this.Handle);
                 result = CoreRT_ArcGISFeatureServiceInfo_getOnlyAllowTrueCurveUpdatesByTrueCurveClients(this, &outErrorInfoHandle) != 0; 
-                InteropTrace.Log.EndNativeCall(eventID, global::System.IntPtr.Zero, outErrorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, outErrorInfoHandle);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(outErrorInfoHandle, true, default(global::System.Runtime.InteropServices.GCHandle));
                 return result;
@@ -453,9 +453,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 global::System.IntPtr outErrorInfoHandle = new global::System.IntPtr();
                 string result;
-                long eventID = InteropTrace.Log.BeginNativeCall($"{nameof(CoreRT_ArcGISFeatureServiceInfo_getServiceDescription)}", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall($"{nameof(CoreRT_ArcGISFeatureServiceInfo_getServiceDescription)}", this.Handle);
                 result = Interop.ConvertString(CoreRT_ArcGISFeatureServiceInfo_getServiceDescription(this, &outErrorInfoHandle)); 
-                InteropTrace.Log.EndNativeCall(eventID, global::System.IntPtr.Zero, outErrorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, outErrorInfoHandle);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(outErrorInfoHandle, true, default(global::System.Runtime.InteropServices.GCHandle));
                 return result;
@@ -467,9 +467,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get 
             {
                 global::System.IntPtr outErrorInfoHandle = new global::System.IntPtr();
-                long eventID = InteropTrace.Log.BeginNativeCall($"{nameof(CoreRT_ArcGISFeatureServiceInfo_getSpatialReference)}", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall($"{nameof(CoreRT_ArcGISFeatureServiceInfo_getSpatialReference)}", this.Handle);
                 var resultMarshalHandle = CoreRT_ArcGISFeatureServiceInfo_getSpatialReference(this, &outErrorInfoHandle);
-                InteropTrace.Log.EndNativeCall(eventID, resultMarshalHandle, outErrorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, resultMarshalHandle, outErrorInfoHandle);
                 // The spatial reference is read on every access, so each read makes a new native
                 // call.
                 var result = CoreSpatialReference.PrivateCreateFromHandle(resultMarshalHandle);
@@ -485,9 +485,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 global::System.IntPtr outErrorInfoHandle = new global::System.IntPtr();
                 bool result;
-                long eventID = InteropTrace.Log.BeginNativeCall($"{nameof(CoreRT_ArcGISFeatureServiceInfo_getSupportsDisconnectedEditing)}", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall($"{nameof(CoreRT_ArcGISFeatureServiceInfo_getSupportsDisconnectedEditing)}", this.Handle);
                 result = CoreRT_ArcGISFeatureServiceInfo_getSupportsDisconnectedEditing(this, &outErrorInfoHandle) != 0; 
-                InteropTrace.Log.EndNativeCall(eventID, global::System.IntPtr.Zero, outErrorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, outErrorInfoHandle);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(outErrorInfoHandle, true, default(global::System.Runtime.InteropServices.GCHandle));
                 return result;
@@ -500,9 +500,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 global::System.IntPtr outErrorInfoHandle = new global::System.IntPtr();
                 bool result;
-                long eventID = InteropTrace.Log.BeginNativeCall($"{nameof(CoreRT_ArcGISFeatureServiceInfo_getSupportsTrueCurve)}", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall($"{nameof(CoreRT_ArcGISFeatureServiceInfo_getSupportsTrueCurve)}", this.Handle);
                 result = CoreRT_ArcGISFeatureServiceInfo_getSupportsTrueCurve(this, &outErrorInfoHandle) != 0; 
-                InteropTrace.Log.EndNativeCall(eventID, global::System.IntPtr.Zero, outErrorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, outErrorInfoHandle);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(outErrorInfoHandle, true, default(global::System.Runtime.InteropServices.GCHandle));
                 return result;
@@ -514,9 +514,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get 
             {
                 global::System.IntPtr outErrorInfoHandle = new global::System.IntPtr();
-                long eventID = InteropTrace.Log.BeginNativeCall($"{nameof(CoreRT_ArcGISFeatureServiceInfo_getSyncCapabilities)}", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall($"{nameof(CoreRT_ArcGISFeatureServiceInfo_getSyncCapabilities)}", this.Handle);
                 var resultMarshalHandle = CoreRT_ArcGISFeatureServiceInfo_getSyncCapabilities(this, &outErrorInfoHandle);
-                InteropTrace.Log.EndNativeCall(eventID, resultMarshalHandle, outErrorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, resultMarshalHandle, outErrorInfoHandle);
                 // Sync capabilities are fetched independently of SyncEnabled, and this class does
                 // not tie the object to the flag.
                 var result = CoreSyncCapabilities.PrivateCreateFromHandle(resultMarshalHandle);
@@ -532,9 +532,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 global::System.IntPtr outErrorInfoHandle = new global::System.IntPtr();
                 bool result;
-                long eventID = InteropTrace.Log.BeginNativeCall($"{nameof(CoreRT_ArcGISFeatureServiceInfo_getSyncEnabled)}", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall($"{nameof(CoreRT_ArcGISFeatureServiceInfo_getSyncEnabled)}", this.Handle);
                 result = CoreRT_ArcGISFeatureServiceInfo_getSyncEnabled(this, &outErrorInfoHandle) != 0; 
-                InteropTrace.Log.EndNativeCall(eventID, global::System.IntPtr.Zero, outErrorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, outErrorInfoHandle);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(outErrorInfoHandle, true, default(global::System.Runtime.InteropServices.GCHandle));
                 return result;
@@ -546,9 +546,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get 
             {
                 global::System.IntPtr outErrorInfoHandle = new global::System.IntPtr();
-                long eventID = InteropTrace.Log.BeginNativeCall($"{nameof(CoreRT_ArcGISFeatureServiceInfo_getTableInfos)}", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall($"{nameof(CoreRT_ArcGISFeatureServiceInfo_getTableInfos)}", this.Handle);
                 var resultMarshalHandle = CoreRT_ArcGISFeatureServiceInfo_getTableInfos(this, &outErrorInfoHandle);
-                InteropTrace.Log.EndNativeCall(eventID, resultMarshalHandle, outErrorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, resultMarshalHandle, outErrorInfoHandle);
                 // Table infos are read separately from layer infos, so the two lists are fetched
                 // by two independent native calls.
                 var result = CoreArray.PrivateCreateFromHandle(resultMarshalHandle);
@@ -563,9 +563,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get 
             {
                 global::System.IntPtr outErrorInfoHandle = new global::System.IntPtr();
-                long eventID = InteropTrace.Log.BeginNativeCall($"{nameof(CoreRT_ArcGISFeatureServiceInfo_getUnit)}", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall($"{nameof(CoreRT_ArcGISFeatureServiceInfo_getUnit)}", this.Handle);
                 var resultMarshalHandle = CoreRT_ArcGISFeatureServiceInfo_getUnit(this, &outErrorInfoHandle);
-                InteropTrace.Log.EndNativeCall(eventID, resultMarshalHandle, outErrorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, resultMarshalHandle, outErrorInfoHandle);
                 // The unit is returned as its own wrapper, read by a separate native call from
                 // SpatialReference.
                 var result = CoreUnit.PrivateCreateFromHandle(resultMarshalHandle);
@@ -581,11 +581,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 global::System.IntPtr outErrorInfoHandle = new global::System.IntPtr();
                 string result;
-                long eventID = InteropTrace.Log.BeginNativeCall($"{nameof(CoreRT_ArcGISFeatureServiceInfo_getVersion)}", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall($"{nameof(CoreRT_ArcGISFeatureServiceInfo_getVersion)}", this.Handle);
                 // The version text is converted from the native string before the error check,
                 // like the other string getters.
                 result = Interop.ConvertString(CoreRT_ArcGISFeatureServiceInfo_getVersion(this, &outErrorInfoHandle)); 
-                InteropTrace.Log.EndNativeCall(eventID, global::System.IntPtr.Zero, outErrorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, outErrorInfoHandle);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(outErrorInfoHandle, true, default(global::System.Runtime.InteropServices.GCHandle));
                 return result;
@@ -602,10 +602,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 global::System.IntPtr outErrorInfoHandle = new global::System.IntPtr();
                 double result;
-                long eventID = InteropTrace.Log.BeginNativeCall($"{nameof(CoreRT_ArcGISFeatureServiceInfo_getZDefault)}", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall($"{nameof(CoreRT_ArcGISFeatureServiceInfo_getZDefault)}", this.Handle);
                 // The double is stored as returned, with no check for NaN or infinity.
                 result = CoreRT_ArcGISFeatureServiceInfo_getZDefault(this, &outErrorInfoHandle); 
-                InteropTrace.Log.EndNativeCall(eventID, global::System.IntPtr.Zero, outErrorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, outErrorInfoHandle);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(outErrorInfoHandle, true, default(global::System.Runtime.InteropServices.GCHandle));
                 return result;
@@ -618,9 +618,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 global::System.IntPtr outErrorInfoHandle = new global::System.IntPtr();
                 bool result;
-                long eventID = InteropTrace.Log.BeginNativeCall($"{nameof(CoreRT_ArcGISFeatureServiceInfo_getZDefaultsEnabled)}", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall($"{nameof(CoreRT_ArcGISFeatureServiceInfo_getZDefaultsEnabled)}", this.Handle);
                 result = CoreRT_ArcGISFeatureServiceInfo_getZDefaultsEnabled(this, &outErrorInfoHandle) != 0; 
-                InteropTrace.Log.EndNativeCall(eventID, global::System.IntPtr.Zero, outErrorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, outErrorInfoHandle);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(outErrorInfoHandle, true, default(global::System.Runtime.InteropServices.GCHandle));
                 return result;

@@ -198,12 +198,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 IntPtr __outErrorHandle_native;
                 // The trace is given the Handle property, while the native call receives this,
                 // which is converted to its native handle when passed as an IntPtr.
-                var __callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getContingentValuesDefinition", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getContingentValuesDefinition", Handle);
                 // Once this wrapper has been reduced to a raw handle, nothing in the call keeps
                 // the managed object reachable. The KeepAlive below must stay after the call, or
                 // the GC could collect the wrapper while native code is still using its handle.
                 var __retVal_native = CoreRT_ArcGISFeatureTable_getContingentValuesDefinition(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__callId, __retVal_native, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
                 // The result wrapper is built before the error is checked. If the check throws,
                 // that wrapper is simply dropped.
                 var __retVal = CoreContingentValuesDefinition.PrivateCreateFromHandle(__retVal_native);
@@ -220,9 +220,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                var __callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getDefaultSubtypeCode", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getDefaultSubtypeCode", Handle);
                 var __retVal_native = CoreRT_ArcGISFeatureTable_getDefaultSubtypeCode(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__callId, __retVal_native, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
                 var __retVal = CoreElement.PrivateCreateFromHandle(__retVal_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
@@ -235,9 +235,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                var __callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getEditableAttributeFields", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getEditableAttributeFields", Handle);
                 var __retVal_native = CoreRT_ArcGISFeatureTable_getEditableAttributeFields(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__callId, __retVal_native, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
                 var __retVal = CoreArray.PrivateCreateFromHandle(__retVal_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
@@ -250,9 +250,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                var __callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getFeatureFormDefinition", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getFeatureFormDefinition", Handle);
                 var __retVal_native = CoreRT_ArcGISFeatureTable_getFeatureFormDefinition(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__callId, __retVal_native, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
                 var __retVal = CoreFeatureFormDefinition.PrivateCreateFromHandle(__retVal_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
@@ -265,9 +265,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                var __callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getFeatureSubtypes", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getFeatureSubtypes", Handle);
                 var __retVal_native = CoreRT_ArcGISFeatureTable_getFeatureSubtypes(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__callId, __retVal_native, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
                 var __retVal = CoreArray.PrivateCreateFromHandle(__retVal_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
@@ -280,9 +280,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                var __callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getFeatureTemplates", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getFeatureTemplates", Handle);
                 var __retVal_native = CoreRT_ArcGISFeatureTable_getFeatureTemplates(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__callId, __retVal_native, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
                 var __retVal = CoreArray.PrivateCreateFromHandle(__retVal_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
@@ -295,9 +295,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                var __callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getFeatureTypes", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getFeatureTypes", Handle);
                 var __retVal_native = CoreRT_ArcGISFeatureTable_getFeatureTypes(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__callId, __retVal_native, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
                 var __retVal = CoreArray.PrivateCreateFromHandle(__retVal_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
@@ -310,12 +310,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                var __callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getGlobalIdField", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getGlobalIdField", Handle);
                 // The native string is converted to a managed string in the same expression as the
                 // call. The native pointer is never stored, so the trace below reports IntPtr.Zero
                 // as the result.
                 String __retVal = Interop.ConvertString(CoreRT_ArcGISFeatureTable_getGlobalIdField(this, &__outErrorHandle_native));
-                InteropTrace.Log.EndNativeCall(__callId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
                 return __retVal;
@@ -327,10 +327,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                var __callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getHasAttachments", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getHasAttachments", Handle);
                 // Any nonzero byte counts as true, not just 1.
                 bool __retVal = CoreRT_ArcGISFeatureTable_getHasAttachments(this, &__outErrorHandle_native) != 0;
-                InteropTrace.Log.EndNativeCall(__callId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
                 return __retVal;
@@ -342,9 +342,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                var __callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getLayerInfo", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getLayerInfo", Handle);
                 var __retVal_native = CoreRT_ArcGISFeatureTable_getLayerInfo(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__callId, __retVal_native, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
                 var __retVal = CoreArcGISFeatureLayerInfo.PrivateCreateFromHandle(__retVal_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
@@ -357,9 +357,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                var __callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getObjectIdField", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getObjectIdField", Handle);
                 String __retVal = Interop.ConvertString(CoreRT_ArcGISFeatureTable_getObjectIdField(this, &__outErrorHandle_native));
-                InteropTrace.Log.EndNativeCall(__callId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
                 return __retVal;
@@ -371,11 +371,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                var __callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getServiceLayerId", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getServiceLayerId", Handle);
                 // The layer id comes back as a plain long and no wrapper is built, so the trace
                 // records IntPtr.Zero as the result.
                 long __retVal = CoreRT_ArcGISFeatureTable_getServiceLayerId(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__callId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
                 return __retVal;
@@ -387,9 +387,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                var __callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getSubtypeField", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getSubtypeField", Handle);
                 String __retVal = Interop.ConvertString(CoreRT_ArcGISFeatureTable_getSubtypeField(this, &__outErrorHandle_native));
-                InteropTrace.Log.EndNativeCall(__callId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
                 return __retVal;
@@ -401,9 +401,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                var __callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getSubtypeSubtables", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getSubtypeSubtables", Handle);
                 var __retVal_native = CoreRT_ArcGISFeatureTable_getSubtypeSubtables(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__callId, __retVal_native, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
                 var __retVal = CoreVector.PrivateCreateFromHandle(__retVal_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
@@ -412,11 +412,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __outErrorHandle_native;
-                var __callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_setSubtypeSubtables", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_setSubtypeSubtables", Handle);
                 // value is passed as a raw native handle. The KeepAlive(value) below keeps the
                 // vector wrapper reachable until this call returns.
                 CoreRT_ArcGISFeatureTable_setSubtypeSubtables(this, value, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__callId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(__outErrorHandle_native);
@@ -428,9 +428,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                var __callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getTypeIdField", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getTypeIdField", Handle);
                 String __retVal = Interop.ConvertString(CoreRT_ArcGISFeatureTable_getTypeIdField(this, &__outErrorHandle_native));
-                InteropTrace.Log.EndNativeCall(__callId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
                 return __retVal;
@@ -447,9 +447,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                var __callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getUnknownJSON", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getUnknownJSON", Handle);
                 var __retVal_native = CoreRT_ArcGISFeatureTable_getUnknownJSON(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__callId, __retVal_native, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
                 var __retVal = CoreDictionary.PrivateCreateFromHandle(__retVal_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
@@ -467,9 +467,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                var __callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getUnsupportedJSON", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getUnsupportedJSON", Handle);
                 var __retVal_native = CoreRT_ArcGISFeatureTable_getUnsupportedJSON(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__callId, __retVal_native, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
                 var __retVal = CoreDictionary.PrivateCreateFromHandle(__retVal_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
@@ -482,9 +482,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                var __callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getUseAdvancedSymbology", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getUseAdvancedSymbology", Handle);
                 bool __retVal = CoreRT_ArcGISFeatureTable_getUseAdvancedSymbology(this, &__outErrorHandle_native) != 0;
-                InteropTrace.Log.EndNativeCall(__callId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
                 return __retVal;
@@ -492,11 +492,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __outErrorHandle_native;
-                var __callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_setUseAdvancedSymbology", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_setUseAdvancedSymbology", Handle);
                 // The setter always sends exactly 1 or 0, while the getter accepts any nonzero
                 // value as true.
                 CoreRT_ArcGISFeatureTable_setUseAdvancedSymbology(this, (sbyte)(value ? 1 : 0), &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__callId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
             }
@@ -507,9 +507,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                var __callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getUsername", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getUsername", Handle);
                 String __retVal = Interop.ConvertString(CoreRT_ArcGISFeatureTable_getUsername(this, &__outErrorHandle_native));
-                InteropTrace.Log.EndNativeCall(__callId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
                 return __retVal;
@@ -523,9 +523,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreArcGISFeature CreateFeature(CoreFeatureSubtype featureSubtype)
         {
             IntPtr __outErrorHandle_native;
-            var __callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_createFeatureWithSubtype", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_createFeatureWithSubtype", Handle);
             var __retVal_native = CoreRT_ArcGISFeatureTable_createFeatureWithSubtype(this, featureSubtype, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__callId, __retVal_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
             var __retVal = CoreArcGISFeature.PrivateCreateFromHandle(__retVal_native);
             GC.KeepAlive(this);
             GC.KeepAlive(featureSubtype);
@@ -540,9 +540,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreArcGISFeature CreateFeature(CoreFeatureSubtype featureSubtype, CoreGeometry geometry)
         {
             IntPtr __outErrorHandle_native;
-            var __callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_createFeatureWithSubtypeAndGeometry", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_createFeatureWithSubtypeAndGeometry", Handle);
             var __retVal_native = CoreRT_ArcGISFeatureTable_createFeatureWithSubtypeAndGeometry(this, featureSubtype, geometry, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__callId, __retVal_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
             var __retVal = CoreArcGISFeature.PrivateCreateFromHandle(__retVal_native);
             GC.KeepAlive(this);
             GC.KeepAlive(featureSubtype);
@@ -558,9 +558,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreArcGISFeature CreateFeature(CoreFeatureTemplate featureTemplate)
         {
             IntPtr __outErrorHandle_native;
-            var __callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_createFeatureWithTemplate", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_createFeatureWithTemplate", Handle);
             var __retVal_native = CoreRT_ArcGISFeatureTable_createFeatureWithTemplate(this, featureTemplate, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__callId, __retVal_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
             var __retVal = CoreArcGISFeature.PrivateCreateFromHandle(__retVal_native);
             GC.KeepAlive(this);
             GC.KeepAlive(featureTemplate);
@@ -571,9 +571,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreArcGISFeature CreateFeature(CoreFeatureTemplate featureTemplate, CoreGeometry geometry)
         {
             IntPtr __outErrorHandle_native;
-            var __callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_createFeatureWithTemplateAndGeometry", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_createFeatureWithTemplateAndGeometry", Handle);
             var __retVal_native = CoreRT_ArcGISFeatureTable_createFeatureWithTemplateAndGeometry(this, featureTemplate, geometry, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__callId, __retVal_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
             var __retVal = CoreArcGISFeature.PrivateCreateFromHandle(__retVal_native);
             GC.KeepAlive(this);
             GC.KeepAlive(featureTemplate);
@@ -588,9 +588,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreArcGISFeature CreateFeature(CoreFeatureType featureType)
         {
             IntPtr __outErrorHandle_native;
-            var __callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_createFeatureWithType", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_createFeatureWithType", Handle);
             var __retVal_native = CoreRT_ArcGISFeatureTable_createFeatureWithType(this, featureType, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__callId, __retVal_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
             var __retVal = CoreArcGISFeature.PrivateCreateFromHandle(__retVal_native);
             GC.KeepAlive(this);
             GC.KeepAlive(featureType);
@@ -601,9 +601,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreArcGISFeature CreateFeature(CoreFeatureType featureType, CoreGeometry geometry)
         {
             IntPtr __outErrorHandle_native;
-            var __callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_createFeatureWithTypeAndGeometry", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_createFeatureWithTypeAndGeometry", Handle);
             var __retVal_native = CoreRT_ArcGISFeatureTable_createFeatureWithTypeAndGeometry(this, featureType, geometry, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__callId, __retVal_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
             var __retVal = CoreArcGISFeature.PrivateCreateFromHandle(__retVal_native);
             GC.KeepAlive(this);
             GC.KeepAlive(featureType);
@@ -615,7 +615,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreTask GetAddedFeaturesAsync()
         {
             IntPtr __outErrorHandle_native;
-            var __callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getAddedFeatures", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getAddedFeatures", Handle);
             // A normal GCHandle roots this wrapper until the returned task completes. The native
             // task can still be running after this method returns, and nothing else here keeps the
             // table reachable. This handle takes the place of the GC.KeepAlive(this) that the
@@ -623,7 +623,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // wrapper is already rooted when the task starts.
             var __thisHandle = GCHandle.Alloc(this);
             IntPtr __retVal_native = CoreRT_ArcGISFeatureTable_getAddedFeatures(this, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__callId, __retVal_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
             var __retVal = CoreTask.PrivateCreateFromHandle(__retVal_native);
             // Without a task wrapper there will be no Completed event to release the handle. The
             // else branch therefore frees it at once; otherwise this table would stay rooted for
@@ -651,12 +651,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreTask GetAddedFeaturesCountAsync()
         {
             IntPtr __outErrorHandle_native;
-            var __callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getAddedFeaturesCount", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getAddedFeaturesCount", Handle);
             // Same rooting and release pattern as GetAddedFeaturesAsync. The count is not returned
             // directly; it comes through the task.
             var __thisHandle = GCHandle.Alloc(this);
             IntPtr __retVal_native = CoreRT_ArcGISFeatureTable_getAddedFeaturesCount(this, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__callId, __retVal_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
             var __retVal = CoreTask.PrivateCreateFromHandle(__retVal_native);
             if (__retVal != null) {
                 EventHandler __completedHandler = null;
@@ -670,12 +670,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreContingentValuesResult GetContingentValues(CoreArcGISFeature feature, String field)
         {
             IntPtr __outErrorHandle_native;
-            var __callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getContingentValues", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getContingentValues", Handle);
             // field goes through Interop.PassStringToCore inside the call expression. Only the
             // feature wrapper needs a KeepAlive afterwards, because the string is not a wrapper
             // around a native handle.
             var __retVal_native = CoreRT_ArcGISFeatureTable_getContingentValues(this, feature, Interop.PassStringToCore(field), &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__callId, __retVal_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
             var __retVal = CoreContingentValuesResult.PrivateCreateFromHandle(__retVal_native);
             GC.KeepAlive(this);
             GC.KeepAlive(feature);
@@ -686,10 +686,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreTask GetDeletedFeaturesAsync()
         {
             IntPtr __outErrorHandle_native;
-            var __callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getDeletedFeatures", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getDeletedFeatures", Handle);
             var __thisHandle = GCHandle.Alloc(this);
             IntPtr __retVal_native = CoreRT_ArcGISFeatureTable_getDeletedFeatures(this, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__callId, __retVal_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
             var __retVal = CoreTask.PrivateCreateFromHandle(__retVal_native);
             if (__retVal != null) {
                 EventHandler __completedHandler = null;
@@ -703,10 +703,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreTask GetDeletedFeaturesCountAsync()
         {
             IntPtr __outErrorHandle_native;
-            var __callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getDeletedFeaturesCount", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getDeletedFeaturesCount", Handle);
             var __thisHandle = GCHandle.Alloc(this);
             IntPtr __retVal_native = CoreRT_ArcGISFeatureTable_getDeletedFeaturesCount(this, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__callId, __retVal_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
             var __retVal = CoreTask.PrivateCreateFromHandle(__retVal_native);
             if (__retVal != null) {
                 EventHandler __completedHandler = null;
@@ -720,11 +720,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreFeatureTemplate GetFeatureTemplate(String name)
         {
             IntPtr __outErrorHandle_native;
-            var __callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getFeatureTemplate", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getFeatureTemplate", Handle);
             // The template is looked up by name on the native side. The result is passed straight
             // to the factory without a null check here.
             var __retVal_native = CoreRT_ArcGISFeatureTable_getFeatureTemplate(this, Interop.PassStringToCore(name), &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__callId, __retVal_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
             var __retVal = CoreFeatureTemplate.PrivateCreateFromHandle(__retVal_native);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
@@ -734,10 +734,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreFeatureType GetFeatureType(String name)
         {
             IntPtr __outErrorHandle_native;
-            var __callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getFeatureType", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getFeatureType", Handle);
             // Same lookup-by-name shape as GetFeatureTemplate, but for feature types.
             var __retVal_native = CoreRT_ArcGISFeatureTable_getFeatureType(this, Interop.PassStringToCore(name), &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__callId, __retVal_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
             var __retVal = CoreFeatureType.PrivateCreateFromHandle(__retVal_native);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
@@ -747,10 +747,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreTask GetLocalEditsAsync()
         {
             IntPtr __outErrorHandle_native;
-            var __callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getLocalEdits", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getLocalEdits", Handle);
             var __thisHandle = GCHandle.Alloc(this);
             IntPtr __retVal_native = CoreRT_ArcGISFeatureTable_getLocalEdits(this, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__callId, __retVal_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
             var __retVal = CoreTask.PrivateCreateFromHandle(__retVal_native);
             if (__retVal != null) {
                 EventHandler __completedHandler = null;
@@ -764,10 +764,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreTask GetLocalEditsCountAsync()
         {
             IntPtr __outErrorHandle_native;
-            var __callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getLocalEditsCount", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getLocalEditsCount", Handle);
             var __thisHandle = GCHandle.Alloc(this);
             IntPtr __retVal_native = CoreRT_ArcGISFeatureTable_getLocalEditsCount(this, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__callId, __retVal_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
             var __retVal = CoreTask.PrivateCreateFromHandle(__retVal_native);
             if (__retVal != null) {
                 EventHandler __completedHandler = null;
@@ -784,9 +784,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreArray GetRelatedTables()
         {
             IntPtr __outErrorHandle_native;
-            var __callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getRelatedTables", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getRelatedTables", Handle);
             var __retVal_native = CoreRT_ArcGISFeatureTable_getRelatedTables(this, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__callId, __retVal_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
             var __retVal = CoreArray.PrivateCreateFromHandle(__retVal_native);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
@@ -796,11 +796,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreArray GetRelatedTables(CoreRelationshipInfo relationshipInfo)
         {
             IntPtr __outErrorHandle_native;
-            var __callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getRelatedTablesWithRelationshipInfo", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getRelatedTablesWithRelationshipInfo", Handle);
             // relationshipInfo is passed as a raw handle and kept reachable until the call
             // returns.
             var __retVal_native = CoreRT_ArcGISFeatureTable_getRelatedTablesWithRelationshipInfo(this, relationshipInfo, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__callId, __retVal_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
             var __retVal = CoreArray.PrivateCreateFromHandle(__retVal_native);
             GC.KeepAlive(this);
             GC.KeepAlive(relationshipInfo);
@@ -811,10 +811,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreTask GetUpdatedFeaturesAsync()
         {
             IntPtr __outErrorHandle_native;
-            var __callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getUpdatedFeatures", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getUpdatedFeatures", Handle);
             var __thisHandle = GCHandle.Alloc(this);
             IntPtr __retVal_native = CoreRT_ArcGISFeatureTable_getUpdatedFeatures(this, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__callId, __retVal_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
             var __retVal = CoreTask.PrivateCreateFromHandle(__retVal_native);
             if (__retVal != null) {
                 EventHandler __completedHandler = null;
@@ -828,10 +828,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreTask GetUpdatedFeaturesCountAsync()
         {
             IntPtr __outErrorHandle_native;
-            var __callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getUpdatedFeaturesCount", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getUpdatedFeaturesCount", Handle);
             var __thisHandle = GCHandle.Alloc(this);
             IntPtr __retVal_native = CoreRT_ArcGISFeatureTable_getUpdatedFeaturesCount(this, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__callId, __retVal_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
             var __retVal = CoreTask.PrivateCreateFromHandle(__retVal_native);
             if (__retVal != null) {
                 EventHandler __completedHandler = null;
@@ -845,11 +845,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe bool HasLocalEdits()
         {
             IntPtr __outErrorHandle_native;
-            var __callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_hasLocalEdits", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_hasLocalEdits", Handle);
             // Synchronous, unlike GetLocalEditsAsync and GetLocalEditsCountAsync. It returns a
             // bool directly, and any nonzero byte counts as true.
             bool __retVal = CoreRT_ArcGISFeatureTable_hasLocalEdits(this, &__outErrorHandle_native) != 0;
-            InteropTrace.Log.EndNativeCall(__callId, IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
             return __retVal;
@@ -858,10 +858,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreTask QueryRelatedFeatureCountAsync(CoreArcGISFeature feature)
         {
             IntPtr __outErrorHandle_native;
-            var __callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_queryRelatedFeatureCount", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_queryRelatedFeatureCount", Handle);
             var __thisHandle = GCHandle.Alloc(this);
             IntPtr __retVal_native = CoreRT_ArcGISFeatureTable_queryRelatedFeatureCount(this, feature, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__callId, __retVal_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
             var __retVal = CoreTask.PrivateCreateFromHandle(__retVal_native);
             // The feature only needs to stay reachable while the native call runs, so a KeepAlive
             // right after the call is enough. Only the table is rooted by the GCHandle until the
@@ -879,10 +879,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreTask QueryRelatedFeatureCountAsync(CoreArcGISFeature feature, CoreRelatedQueryParameters parameters)
         {
             IntPtr __outErrorHandle_native;
-            var __callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_queryRelatedFeatureCountWithParameters", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_queryRelatedFeatureCountWithParameters", Handle);
             var __thisHandle = GCHandle.Alloc(this);
             IntPtr __retVal_native = CoreRT_ArcGISFeatureTable_queryRelatedFeatureCountWithParameters(this, feature, parameters, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__callId, __retVal_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
             var __retVal = CoreTask.PrivateCreateFromHandle(__retVal_native);
             // Both feature and parameters are kept reachable only until the native call returns.
             // After that, the pending task roots the table alone.
@@ -900,10 +900,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreTask QueryRelatedFeaturesAsync(CoreArcGISFeature feature)
         {
             IntPtr __outErrorHandle_native;
-            var __callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_queryRelatedFeatures", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_queryRelatedFeatures", Handle);
             var __thisHandle = GCHandle.Alloc(this);
             IntPtr __retVal_native = CoreRT_ArcGISFeatureTable_queryRelatedFeatures(this, feature, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__callId, __retVal_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
             var __retVal = CoreTask.PrivateCreateFromHandle(__retVal_native);
             GC.KeepAlive(feature);
             if (__retVal != null) {
@@ -918,10 +918,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreTask QueryRelatedFeaturesAsync(CoreArcGISFeature feature, CoreRelatedQueryParameters parameters)
         {
             IntPtr __outErrorHandle_native;
-            var __callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_queryRelatedFeaturesWithParameters", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_queryRelatedFeaturesWithParameters", Handle);
             var __thisHandle = GCHandle.Alloc(this);
             IntPtr __retVal_native = CoreRT_ArcGISFeatureTable_queryRelatedFeaturesWithParameters(this, feature, parameters, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__callId, __retVal_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
             var __retVal = CoreTask.PrivateCreateFromHandle(__retVal_native);
             GC.KeepAlive(feature);
             GC.KeepAlive(parameters);
@@ -937,11 +937,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreArray ValidateContingencyConstraints(CoreArcGISFeature feature)
         {
             IntPtr __outErrorHandle_native;
-            var __callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_validateContingencyConstraints", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_validateContingencyConstraints", Handle);
             // Runs synchronously and returns the array from the call itself, so the caller gets
             // its result without awaiting a task.
             var __retVal_native = CoreRT_ArcGISFeatureTable_validateContingencyConstraints(this, feature, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__callId, __retVal_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
             var __retVal = CoreArray.PrivateCreateFromHandle(__retVal_native);
             GC.KeepAlive(this);
             GC.KeepAlive(feature);
@@ -952,10 +952,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreTask ValidateRelationshipConstraintsAsync(CoreArcGISFeature feature)
         {
             IntPtr __outErrorHandle_native;
-            var __callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_validateRelationshipConstraintsAsync", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_validateRelationshipConstraintsAsync", Handle);
             var __thisHandle = GCHandle.Alloc(this);
             IntPtr __retVal_native = CoreRT_ArcGISFeatureTable_validateRelationshipConstraintsAsync(this, feature, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__callId, __retVal_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
             var __retVal = CoreTask.PrivateCreateFromHandle(__retVal_native);
             // Same pattern as the query methods: the feature is kept alive through the call, and
             // the table is rooted until the task completes. The validation result arrives through

@@ -19,9 +19,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(System.IntPtr* errorInfoHandle)
         {
-            long bridgeTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISImageServiceInfo_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISImageServiceInfo_destroy", Handle);
             CoreRT_ArcGISImageServiceInfo_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(bridgeTraceToken, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -57,13 +57,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorHandle;
-                long bridgeTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISImageServiceInfo_getURL", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISImageServiceInfo_getURL", Handle);
                 // The native string is converted to a managed string before tracing ends, so the
                 // trace covers the conversion as well.
                 System.String returnValue = Interop.ConvertString(CoreRT_ArcGISImageServiceInfo_getURL(this, &errorHandle));
                 // Zero is traced as the result because this call returns a string, not a handle.
                 // Getters that return handles pass the real pointer.
-                InteropTrace.Log.EndNativeCall(bridgeTraceToken, System.IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 // KeepAlive keeps this wrapper reachable until the native call has returned, so
                 // its handle cannot be destroyed while the engine is still using it. The same
                 // order holds in every getter.
@@ -80,9 +80,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorHandle;
-                long bridgeTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISImageServiceInfo_getAttribution", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISImageServiceInfo_getAttribution", Handle);
                 System.String returnValue = Interop.ConvertString(CoreRT_ArcGISImageServiceInfo_getAttribution(this, &errorHandle));
-                InteropTrace.Log.EndNativeCall(bridgeTraceToken, System.IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
                 return returnValue;
@@ -94,9 +94,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorHandle;
-                long bridgeTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISImageServiceInfo_getCurrentVersion", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISImageServiceInfo_getCurrentVersion", Handle);
                 System.String returnValue = Interop.ConvertString(CoreRT_ArcGISImageServiceInfo_getCurrentVersion(this, &errorHandle));
-                InteropTrace.Log.EndNativeCall(bridgeTraceToken, System.IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
                 return returnValue;
@@ -108,9 +108,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorHandle;
-                long bridgeTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISImageServiceInfo_getFields", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISImageServiceInfo_getFields", Handle);
                 System.IntPtr returnValue = CoreRT_ArcGISImageServiceInfo_getFields(this, &errorHandle);
-                InteropTrace.Log.EndNativeCall(bridgeTraceToken, returnValue, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
                 // The handle is wrapped before CheckError runs. If CheckError throws, the returned
                 // handle already has a wrapper rather than being left as a bare pointer.
                 CoreArray returnWrapper = CoreArray.PrivateCreateFromHandle(returnValue);
@@ -125,9 +125,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorHandle;
-                long bridgeTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISImageServiceInfo_getFullExtent", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISImageServiceInfo_getFullExtent", Handle);
                 System.IntPtr returnValue = CoreRT_ArcGISImageServiceInfo_getFullExtent(this, &errorHandle);
-                InteropTrace.Log.EndNativeCall(bridgeTraceToken, returnValue, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
                 CoreEnvelope returnWrapper = CoreEnvelope.PrivateCreateFromHandle(returnValue);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
@@ -140,11 +140,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorHandle;
-                long bridgeTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISImageServiceInfo_getMaxScale", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISImageServiceInfo_getMaxScale", Handle);
                 // The scale is returned exactly as the engine reports it, without range checks.
                 // Any meaning of zero or ordering against MinScale comes from the engine.
                 System.Double returnValue = CoreRT_ArcGISImageServiceInfo_getMaxScale(this, &errorHandle);
-                InteropTrace.Log.EndNativeCall(bridgeTraceToken, System.IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
                 return returnValue;
@@ -156,9 +156,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorHandle;
-                long bridgeTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISImageServiceInfo_getMinScale", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISImageServiceInfo_getMinScale", Handle);
                 System.Double returnValue = CoreRT_ArcGISImageServiceInfo_getMinScale(this, &errorHandle);
-                InteropTrace.Log.EndNativeCall(bridgeTraceToken, System.IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
                 return returnValue;
@@ -170,9 +170,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorHandle;
-                long bridgeTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISImageServiceInfo_getName", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISImageServiceInfo_getName", Handle);
                 System.String returnValue = Interop.ConvertString(CoreRT_ArcGISImageServiceInfo_getName(this, &errorHandle));
-                InteropTrace.Log.EndNativeCall(bridgeTraceToken, System.IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
                 return returnValue;
@@ -184,11 +184,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorHandle;
-                long bridgeTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISImageServiceInfo_getPixelType", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISImageServiceInfo_getPixelType", Handle);
                 // The enum value is passed through as received and is not checked against the
                 // members defined in CorePixelType.
                 CorePixelType returnValue = CoreRT_ArcGISImageServiceInfo_getPixelType(this, &errorHandle);
-                InteropTrace.Log.EndNativeCall(bridgeTraceToken, System.IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
                 return returnValue;
@@ -200,11 +200,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorHandle;
-                long bridgeTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISImageServiceInfo_getRenderingRuleInfos", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISImageServiceInfo_getRenderingRuleInfos", Handle);
                 // As with Fields, the result is an array handle that may be zero. In that case the
                 // property returns null rather than an empty array.
                 System.IntPtr returnValue = CoreRT_ArcGISImageServiceInfo_getRenderingRuleInfos(this, &errorHandle);
-                InteropTrace.Log.EndNativeCall(bridgeTraceToken, returnValue, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
                 CoreArray returnWrapper = CoreArray.PrivateCreateFromHandle(returnValue);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
@@ -217,10 +217,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorHandle;
-                long bridgeTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISImageServiceInfo_getSpatialReference", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISImageServiceInfo_getSpatialReference", Handle);
                 // A zero handle here yields a null SpatialReference instead of an exception.
                 System.IntPtr returnValue = CoreRT_ArcGISImageServiceInfo_getSpatialReference(this, &errorHandle);
-                InteropTrace.Log.EndNativeCall(bridgeTraceToken, returnValue, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
                 CoreSpatialReference returnWrapper = CoreSpatialReference.PrivateCreateFromHandle(returnValue);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
@@ -233,11 +233,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorHandle;
-                long bridgeTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISImageServiceInfo_getTimeInfo", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISImageServiceInfo_getTimeInfo", Handle);
                 // A zero handle yields null, so services without time settings return no TimeInfo
                 // object.
                 System.IntPtr returnValue = CoreRT_ArcGISImageServiceInfo_getTimeInfo(this, &errorHandle);
-                InteropTrace.Log.EndNativeCall(bridgeTraceToken, returnValue, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
                 CoreLayerTimeInfo returnWrapper = CoreLayerTimeInfo.PrivateCreateFromHandle(returnValue);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);

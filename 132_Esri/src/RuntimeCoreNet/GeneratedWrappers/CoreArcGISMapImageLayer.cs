@@ -86,9 +86,9 @@ internal sealed partial class CoreArcGISMapImageLayer : CoreImageAdjustmentLayer
     var __outErrorHandle_native = (nint)0;
     {
       // No native handle exists yet, so the trace records zero for the instance.
-      long __traceNativeCallStart = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageLayer_create", IntPtr.Zero);
+      long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageLayer_create", IntPtr.Zero);
       var __result__ = CoreRT_ArcGISMapImageLayer_create(&__outErrorHandle_native);
-      InteropTrace.Log.EndNativeCall(__traceNativeCallStart, __result__, __outErrorHandle_native);
+      InteropTrace.Log.EndNativeCall(callId, __result__, __outErrorHandle_native);
       this.SetHandle(__result__);
       // On a native error the half-built object releases the handle it was just given before
       // CheckError throws. A throwing constructor hands no reference to the caller, so nothing
@@ -111,9 +111,9 @@ internal sealed partial class CoreArcGISMapImageLayer : CoreImageAdjustmentLayer
     var __outErrorHandle_native = (nint)0;
     {
       // No native handle exists yet, so the trace records zero for the instance.
-      long __traceNativeCallStart = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageLayer_createWithItem", IntPtr.Zero);
+      long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageLayer_createWithItem", IntPtr.Zero);
       var __result__ = CoreRT_ArcGISMapImageLayer_createWithItem((nint)(CoreWrapperBase)item, &__outErrorHandle_native);
-      InteropTrace.Log.EndNativeCall(__traceNativeCallStart, __result__, __outErrorHandle_native);
+      InteropTrace.Log.EndNativeCall(callId, __result__, __outErrorHandle_native);
       // The item is passed as a raw handle. Without KeepAlive its wrapper could be finalized, and
       // its native object released, while the native create call still uses it.
       GC.KeepAlive(item);
@@ -134,9 +134,9 @@ internal sealed partial class CoreArcGISMapImageLayer : CoreImageAdjustmentLayer
     var __outErrorHandle_native = (nint)0;
     {
       // No native handle exists yet, so the trace records zero for the instance.
-      long __traceNativeCallStart = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageLayer_createWithURI", IntPtr.Zero);
+      long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageLayer_createWithURI", IntPtr.Zero);
       var __result__ = NativeCreateWithURI(Interop.PassStringToCore(uri), &__outErrorHandle_native);
-      InteropTrace.Log.EndNativeCall(__traceNativeCallStart, __result__, __outErrorHandle_native);
+      InteropTrace.Log.EndNativeCall(callId, __result__, __outErrorHandle_native);
       this.SetHandle(__result__);
       // Same order as the parameterless constructor: set the handle, dispose on error, then throw,
       // then register.
@@ -153,9 +153,9 @@ internal sealed partial class CoreArcGISMapImageLayer : CoreImageAdjustmentLayer
   {
     var __outErrorHandle_native = (nint)0;
     // No native handle exists yet, so the trace records zero for the instance.
-    long __traceNativeCallStart = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageLayer_fromJSON", IntPtr.Zero);
+    long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageLayer_fromJSON", IntPtr.Zero);
     var __result__ = NativeFromJSON(Interop.PassStringToCore(json), &__outErrorHandle_native);
-    InteropTrace.Log.EndNativeCall(__traceNativeCallStart, __result__, __outErrorHandle_native);
+    InteropTrace.Log.EndNativeCall(callId, __result__, __outErrorHandle_native);
     // The result is wrapped before the error check. If the native call reports an error, the
     // exception is thrown and any wrapper built here is not returned.
     var __result__wrapped = PrivateCreateFromHandle(__result__);
@@ -171,11 +171,11 @@ internal sealed partial class CoreArcGISMapImageLayer : CoreImageAdjustmentLayer
     get
     {
       var __outErrorHandle_native = (nint)0;
-      long __traceNativeCallStart = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageLayer_getURI", Handle);
+      long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageLayer_getURI", Handle);
       // The native string result is turned into a managed string before the error check, so the
       // conversion runs even when an error is reported.
       var __result__ = Interop.ConvertString(CoreRT_ArcGISMapImageLayer_getURI((nint)(CoreWrapperBase)this, &__outErrorHandle_native));
-      InteropTrace.Log.EndNativeCall(__traceNativeCallStart, IntPtr.Zero, __outErrorHandle_native);
+      InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
       // The layer is passed to native code as a raw handle. KeepAlive after the call stops the
       // finalizer from running partway through it. Every accessor below follows the same rule.
       GC.KeepAlive(this);
@@ -191,9 +191,9 @@ internal sealed partial class CoreArcGISMapImageLayer : CoreImageAdjustmentLayer
     set
     {
       var __outErrorHandle_native = (nint)0;
-      long __traceNativeCallStart = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageLayer_setURI", Handle);
+      long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageLayer_setURI", Handle);
       NativeSetURI((nint)(CoreWrapperBase)this, Interop.PassStringToCore(value), &__outErrorHandle_native);
-      InteropTrace.Log.EndNativeCall(__traceNativeCallStart, IntPtr.Zero, __outErrorHandle_native);
+      InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
       GC.KeepAlive(this);
       Interop.CheckError(__outErrorHandle_native);
     }
@@ -208,11 +208,11 @@ internal sealed partial class CoreArcGISMapImageLayer : CoreImageAdjustmentLayer
     get
     {
       var __outErrorHandle_native = (nint)0;
-      long __traceNativeCallStart = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageLayer_getFullTimeExtent", Handle);
+      long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageLayer_getFullTimeExtent", Handle);
       // The raw handle is wrapped through PrivateCreateFromHandle, so a zero handle gives a null
       // extent and not an empty one.
       var __result__native = CoreRT_ArcGISMapImageLayer_getFullTimeExtent((nint)(CoreWrapperBase)this, &__outErrorHandle_native);
-      InteropTrace.Log.EndNativeCall(__traceNativeCallStart, __result__native, __outErrorHandle_native);
+      InteropTrace.Log.EndNativeCall(callId, __result__native, __outErrorHandle_native);
       var __result__wrapped = CoreTimeExtent.PrivateCreateFromHandle(__result__native);
       GC.KeepAlive(this);
       Interop.CheckError(__outErrorHandle_native);
@@ -228,9 +228,9 @@ internal sealed partial class CoreArcGISMapImageLayer : CoreImageAdjustmentLayer
     get
     {
       var __outErrorHandle_native = (nint)0;
-      long __traceNativeCallStart = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageLayer_getGeodatabaseVersion", Handle);
+      long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageLayer_getGeodatabaseVersion", Handle);
       var __result__ = Interop.ConvertString(CoreRT_ArcGISMapImageLayer_getGeodatabaseVersion((nint)(CoreWrapperBase)this, &__outErrorHandle_native));
-      InteropTrace.Log.EndNativeCall(__traceNativeCallStart, IntPtr.Zero, __outErrorHandle_native);
+      InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
       GC.KeepAlive(this);
       Interop.CheckError(__outErrorHandle_native);
       return __result__;
@@ -239,9 +239,9 @@ internal sealed partial class CoreArcGISMapImageLayer : CoreImageAdjustmentLayer
     set
     {
       var __outErrorHandle_native = (nint)0;
-      long __traceNativeCallStart = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageLayer_setGeodatabaseVersion", Handle);
+      long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageLayer_setGeodatabaseVersion", Handle);
       NativeSetGeodatabaseVersion((nint)(CoreWrapperBase)this, Interop.PassStringToCore(value), &__outErrorHandle_native);
-      InteropTrace.Log.EndNativeCall(__traceNativeCallStart, IntPtr.Zero, __outErrorHandle_native);
+      InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
       GC.KeepAlive(this);
       Interop.CheckError(__outErrorHandle_native);
     }
@@ -255,11 +255,11 @@ internal sealed partial class CoreArcGISMapImageLayer : CoreImageAdjustmentLayer
     get
     {
       var __outErrorHandle_native = (nint)0;
-      long __traceNativeCallStart = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageLayer_getImageFormat", Handle);
+      long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageLayer_getImageFormat", Handle);
       // The enum is returned as the native side gives it. A value outside the named members is
       // kept as it is and not rejected here.
       var __result__native = CoreRT_ArcGISMapImageLayer_getImageFormat((nint)(CoreWrapperBase)this, &__outErrorHandle_native);
-      InteropTrace.Log.EndNativeCall(__traceNativeCallStart, IntPtr.Zero, __outErrorHandle_native);
+      InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
       GC.KeepAlive(this);
       Interop.CheckError(__outErrorHandle_native);
       return __result__native;
@@ -268,9 +268,9 @@ internal sealed partial class CoreArcGISMapImageLayer : CoreImageAdjustmentLayer
     set
     {
       var __outErrorHandle_native = (nint)0;
-      long __traceNativeCallStart = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageLayer_setImageFormat", Handle);
+      long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageLayer_setImageFormat", Handle);
       CoreRT_ArcGISMapImageLayer_setImageFormat((nint)(CoreWrapperBase)this, value, &__outErrorHandle_native);
-      InteropTrace.Log.EndNativeCall(__traceNativeCallStart, IntPtr.Zero, __outErrorHandle_native);
+      InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
       GC.KeepAlive(this);
       Interop.CheckError(__outErrorHandle_native);
     }
@@ -284,11 +284,11 @@ internal sealed partial class CoreArcGISMapImageLayer : CoreImageAdjustmentLayer
     get
     {
       var __outErrorHandle_native = (nint)0;
-      long __traceNativeCallStart = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageLayer_getIsTimeFilteringEnabled", Handle);
+      long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageLayer_getIsTimeFilteringEnabled", Handle);
       // The native side returns an sbyte, and any non-zero value counts as true. For example, both
       // 1 and -1 read as enabled.
       var __result__ = CoreRT_ArcGISMapImageLayer_getIsTimeFilteringEnabled((nint)(CoreWrapperBase)this, &__outErrorHandle_native) != 0;
-      InteropTrace.Log.EndNativeCall(__traceNativeCallStart, IntPtr.Zero, __outErrorHandle_native);
+      InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
       GC.KeepAlive(this);
       Interop.CheckError(__outErrorHandle_native);
       return __result__;
@@ -297,10 +297,10 @@ internal sealed partial class CoreArcGISMapImageLayer : CoreImageAdjustmentLayer
     set
     {
       var __outErrorHandle_native = (nint)0;
-      long __traceNativeCallStart = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageLayer_setIsTimeFilteringEnabled", Handle);
+      long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageLayer_setIsTimeFilteringEnabled", Handle);
       // Booleans cross as sbyte: true becomes 1 and false becomes 0.
       CoreRT_ArcGISMapImageLayer_setIsTimeFilteringEnabled((nint)(CoreWrapperBase)this, (sbyte)(value != false ? 1 : 0), &__outErrorHandle_native);
-      InteropTrace.Log.EndNativeCall(__traceNativeCallStart, IntPtr.Zero, __outErrorHandle_native);
+      InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
       GC.KeepAlive(this);
       Interop.CheckError(__outErrorHandle_native);
     }
@@ -314,11 +314,11 @@ internal sealed partial class CoreArcGISMapImageLayer : CoreImageAdjustmentLayer
     get
     {
       var __outErrorHandle_native = (nint)0;
-      long __traceNativeCallStart = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageLayer_getMapImageSublayers", Handle);
+      long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageLayer_getMapImageSublayers", Handle);
       // Wrapped through PrivateCreateFromHandle, so a zero handle gives null. An existing wrapper
       // for the same native vector is reused only if that type's lookup does so.
       var __result__native = CoreRT_ArcGISMapImageLayer_getMapImageSublayers((nint)(CoreWrapperBase)this, &__outErrorHandle_native);
-      InteropTrace.Log.EndNativeCall(__traceNativeCallStart, __result__native, __outErrorHandle_native);
+      InteropTrace.Log.EndNativeCall(callId, __result__native, __outErrorHandle_native);
       var __result__wrapped = CoreVector.PrivateCreateFromHandle(__result__native);
       GC.KeepAlive(this);
       Interop.CheckError(__outErrorHandle_native);
@@ -328,9 +328,9 @@ internal sealed partial class CoreArcGISMapImageLayer : CoreImageAdjustmentLayer
     set
     {
       var __outErrorHandle_native = (nint)0;
-      long __traceNativeCallStart = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageLayer_setMapImageSublayers", Handle);
+      long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageLayer_setMapImageSublayers", Handle);
       CoreRT_ArcGISMapImageLayer_setMapImageSublayers((nint)(CoreWrapperBase)this, (nint)(CoreWrapperBase)value, &__outErrorHandle_native);
-      InteropTrace.Log.EndNativeCall(__traceNativeCallStart, IntPtr.Zero, __outErrorHandle_native);
+      InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
       GC.KeepAlive(this);
       // The sublayer collection also crosses as a raw handle, so it must stay reachable until the
       // native setter returns.
@@ -347,9 +347,9 @@ internal sealed partial class CoreArcGISMapImageLayer : CoreImageAdjustmentLayer
     get
     {
       var __outErrorHandle_native = (nint)0;
-      long __traceNativeCallStart = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageLayer_getMapServiceInfo", Handle);
+      long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageLayer_getMapServiceInfo", Handle);
       var __result__native = CoreRT_ArcGISMapImageLayer_getMapServiceInfo((nint)(CoreWrapperBase)this, &__outErrorHandle_native);
-      InteropTrace.Log.EndNativeCall(__traceNativeCallStart, __result__native, __outErrorHandle_native);
+      InteropTrace.Log.EndNativeCall(callId, __result__native, __outErrorHandle_native);
       var __result__wrapped = CoreArcGISMapServiceInfo.PrivateCreateFromHandle(__result__native);
       GC.KeepAlive(this);
       Interop.CheckError(__outErrorHandle_native);
@@ -365,11 +365,11 @@ internal sealed partial class CoreArcGISMapImageLayer : CoreImageAdjustmentLayer
     get
     {
       var __outErrorHandle_native = (nint)0;
-      long __traceNativeCallStart = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageLayer_getRefreshInterval", Handle);
+      long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageLayer_getRefreshInterval", Handle);
       // The value is passed through unchanged. This wrapper applies no unit conversion and no
       // range check, so the native side decides what is valid.
       var __result__ = CoreRT_ArcGISMapImageLayer_getRefreshInterval((nint)(CoreWrapperBase)this, &__outErrorHandle_native);
-      InteropTrace.Log.EndNativeCall(__traceNativeCallStart, IntPtr.Zero, __outErrorHandle_native);
+      InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
       GC.KeepAlive(this);
       Interop.CheckError(__outErrorHandle_native);
       return __result__;
@@ -378,9 +378,9 @@ internal sealed partial class CoreArcGISMapImageLayer : CoreImageAdjustmentLayer
     set
     {
       var __outErrorHandle_native = (nint)0;
-      long __traceNativeCallStart = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageLayer_setRefreshInterval", Handle);
+      long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageLayer_setRefreshInterval", Handle);
       CoreRT_ArcGISMapImageLayer_setRefreshInterval((nint)(CoreWrapperBase)this, value, &__outErrorHandle_native);
-      InteropTrace.Log.EndNativeCall(__traceNativeCallStart, IntPtr.Zero, __outErrorHandle_native);
+      InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
       GC.KeepAlive(this);
       Interop.CheckError(__outErrorHandle_native);
     }
@@ -394,10 +394,10 @@ internal sealed partial class CoreArcGISMapImageLayer : CoreImageAdjustmentLayer
     get
     {
       var __outErrorHandle_native = (nint)0;
-      long __traceNativeCallStart = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageLayer_getSupportsTimeFiltering", Handle);
+      long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageLayer_getSupportsTimeFiltering", Handle);
       // Same sbyte rule as IsTimeFilteringEnabled: any non-zero value is true.
       var __result__ = CoreRT_ArcGISMapImageLayer_getSupportsTimeFiltering((nint)(CoreWrapperBase)this, &__outErrorHandle_native) != 0;
-      InteropTrace.Log.EndNativeCall(__traceNativeCallStart, IntPtr.Zero, __outErrorHandle_native);
+      InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
       GC.KeepAlive(this);
       Interop.CheckError(__outErrorHandle_native);
       return __result__;
@@ -412,9 +412,9 @@ internal sealed partial class CoreArcGISMapImageLayer : CoreImageAdjustmentLayer
     get
     {
       var __outErrorHandle_native = (nint)0;
-      long __traceNativeCallStart = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageLayer_getTables", Handle);
+      long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageLayer_getTables", Handle);
       var __result__native = CoreRT_ArcGISMapImageLayer_getTables((nint)(CoreWrapperBase)this, &__outErrorHandle_native);
-      InteropTrace.Log.EndNativeCall(__traceNativeCallStart, __result__native, __outErrorHandle_native);
+      InteropTrace.Log.EndNativeCall(callId, __result__native, __outErrorHandle_native);
       var __result__wrapped = CoreArray.PrivateCreateFromHandle(__result__native);
       GC.KeepAlive(this);
       Interop.CheckError(__outErrorHandle_native);
@@ -430,10 +430,10 @@ internal sealed partial class CoreArcGISMapImageLayer : CoreImageAdjustmentLayer
     get
     {
       var __outErrorHandle_native = (nint)0;
-      long __traceNativeCallStart = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageLayer_getTimeInterval", Handle);
+      long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageLayer_getTimeInterval", Handle);
       // A zero handle gives null, so callers must allow for a layer that has no time interval.
       var __result__native = CoreRT_ArcGISMapImageLayer_getTimeInterval((nint)(CoreWrapperBase)this, &__outErrorHandle_native);
-      InteropTrace.Log.EndNativeCall(__traceNativeCallStart, __result__native, __outErrorHandle_native);
+      InteropTrace.Log.EndNativeCall(callId, __result__native, __outErrorHandle_native);
       var __result__wrapped = CoreTimeValue.PrivateCreateFromHandle(__result__native);
       GC.KeepAlive(this);
       Interop.CheckError(__outErrorHandle_native);
@@ -449,10 +449,10 @@ internal sealed partial class CoreArcGISMapImageLayer : CoreImageAdjustmentLayer
     get
     {
       var __outErrorHandle_native = (nint)0;
-      long __traceNativeCallStart = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageLayer_getTimeOffset", Handle);
+      long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageLayer_getTimeOffset", Handle);
       // A zero handle gives null, so callers must allow for a layer that has no time offset.
       var __result__native = CoreRT_ArcGISMapImageLayer_getTimeOffset((nint)(CoreWrapperBase)this, &__outErrorHandle_native);
-      InteropTrace.Log.EndNativeCall(__traceNativeCallStart, __result__native, __outErrorHandle_native);
+      InteropTrace.Log.EndNativeCall(callId, __result__native, __outErrorHandle_native);
       var __result__wrapped = CoreTimeValue.PrivateCreateFromHandle(__result__native);
       GC.KeepAlive(this);
       Interop.CheckError(__outErrorHandle_native);
@@ -462,9 +462,9 @@ internal sealed partial class CoreArcGISMapImageLayer : CoreImageAdjustmentLayer
     set
     {
       var __outErrorHandle_native = (nint)0;
-      long __traceNativeCallStart = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageLayer_setTimeOffset", Handle);
+      long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageLayer_setTimeOffset", Handle);
       CoreRT_ArcGISMapImageLayer_setTimeOffset((nint)(CoreWrapperBase)this, (nint)(CoreWrapperBase)value, &__outErrorHandle_native);
-      InteropTrace.Log.EndNativeCall(__traceNativeCallStart, IntPtr.Zero, __outErrorHandle_native);
+      InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
       GC.KeepAlive(this);
       // The time value also crosses as a raw handle, so it must stay reachable until the native
       // setter returns.
@@ -479,7 +479,7 @@ internal sealed partial class CoreArcGISMapImageLayer : CoreImageAdjustmentLayer
     // The native side hands back the GCHandle given at registration. The as-cast yields null if
     // that handle's target is not a layer of this type, and the callback then does nothing.
     var target = GCHandle.FromIntPtr(targetHandle).Target as CoreArcGISMapImageLayer;
-    long __traceCallbackStart = InteropTrace.Log.BeginCallback("TimeAware_fullTimeExtentChanged", target != null ? target.Handle : IntPtr.Zero);
+    long callId = InteropTrace.Log.BeginCallback("TimeAware_fullTimeExtentChanged", target != null ? target.Handle : IntPtr.Zero);
     if (target != null && target._weakFullTimeExtentChangedCallback != null) {
       ICoreCallback_TimeAware_FullTimeExtentChanged __callback;
       // The callback is held weakly, so a subscriber that has been collected is skipped without
@@ -496,7 +496,7 @@ internal sealed partial class CoreArcGISMapImageLayer : CoreImageAdjustmentLayer
     }
     // Keeps the target reachable until the callback and its trace entry have finished.
     GC.KeepAlive(target);
-    InteropTrace.Log.EndCallback(__traceCallbackStart);
+    InteropTrace.Log.EndCallback(callId);
   }
 
   //! @endcond
@@ -507,13 +507,13 @@ internal sealed partial class CoreArcGISMapImageLayer : CoreImageAdjustmentLayer
   public unsafe CoreTask LoadTablesAndLayersAsync()
   {
     var __outErrorHandle_native = (nint)0;
-    long __traceNativeCallStart = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageLayer_loadTablesAndLayers", Handle);
+    long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageLayer_loadTablesAndLayers", Handle);
     // The layer is held by a strong GC handle for as long as the load task runs, so the wrapper
     // cannot be collected while native code still works on it. The handle is freed exactly once:
     // in the completion handler, or at once if no task came back.
     var thisHandle = GCHandle.Alloc(this);
     var __result__native = CoreRT_ArcGISMapImageLayer_loadTablesAndLayers((nint)(CoreWrapperBase)this, &__outErrorHandle_native);
-    InteropTrace.Log.EndNativeCall(__traceNativeCallStart, __result__native, __outErrorHandle_native);
+    InteropTrace.Log.EndNativeCall(callId, __result__native, __outErrorHandle_native);
     var __result__wrapped = CoreTask.PrivateCreateFromHandle(__result__native);
     if (__result__wrapped != null) {
       EventHandler __completedHandler = null;
@@ -541,9 +541,9 @@ internal sealed partial class CoreArcGISMapImageLayer : CoreImageAdjustmentLayer
   public unsafe void ResetSublayers()
   {
     var __outErrorHandle_native = (nint)0;
-    long __traceNativeCallStart = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageLayer_resetSublayers", Handle);
+    long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageLayer_resetSublayers", Handle);
     CoreRT_ArcGISMapImageLayer_resetSublayers((nint)(CoreWrapperBase)this, &__outErrorHandle_native);
-    InteropTrace.Log.EndNativeCall(__traceNativeCallStart, IntPtr.Zero, __outErrorHandle_native);
+    InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
     GC.KeepAlive(this);
     Interop.CheckError(__outErrorHandle_native);
   }
@@ -685,9 +685,9 @@ internal sealed partial class CoreArcGISMapImageLayer : CoreImageAdjustmentLayer
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageLayer_setFullTimeExtentChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageLayer_setFullTimeExtentChangedCallback", Handle);
             CoreRT_ArcGISMapImageLayer_setFullTimeExtentChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

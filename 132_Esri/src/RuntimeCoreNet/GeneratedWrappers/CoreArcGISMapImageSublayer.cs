@@ -180,9 +180,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr __result_native;
             IntPtr __outErrorHandle_native;
             // No handle exists yet, so the trace begins with IntPtr.Zero instead of Handle.
-            long __trace_id = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageSublayer_createWithId", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageSublayer_createWithId", IntPtr.Zero);
             __result_native = CoreRT_ArcGISMapImageSublayer_createWithId(id, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__trace_id, __result_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_native);
             // The returned pointer is stored even when an error is reported, so that the Dispose
             // call below has that handle to release.
             SetHandle(__result_native);
@@ -208,11 +208,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr __result_native;
             IntPtr __outErrorHandle_native;
-            long __trace_id = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageSublayer_createWithIdAndSublayerSource", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageSublayer_createWithIdAndSublayerSource", IntPtr.Zero);
             // The cast to CoreWrapperBase makes the wrapper's own conversion to IntPtr supply the
             // native handle of the source.
             __result_native = CoreRT_ArcGISMapImageSublayer_createWithIdAndSublayerSource(id, (CoreWrapperBase)sublayerSource, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__trace_id, __result_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_native);
             // This keeps the source wrapper reachable until the native call has finished. Without
             // it, the source could be collected and finalized while native code is still using its
             // handle.
@@ -247,10 +247,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                long __trace_id = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageSublayer_getDefaultVisibility", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageSublayer_getDefaultVisibility", Handle);
                 // The native side returns an sbyte. Any nonzero value reads as true, not only 1.
                 bool __result_native_converted = (CoreRT_ArcGISMapImageSublayer_getDefaultVisibility(this, &__outErrorHandle_native) != 0);
-                InteropTrace.Log.EndNativeCall(__trace_id, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 // Passing "this" hands native code the raw handle. Without this KeepAlive, the
                 // wrapper could be finalized during the call and its handle released. It comes
                 // before CheckError so that it also covers the error path.
@@ -281,11 +281,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                long __trace_id = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageSublayer_getDefinitionExpression", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageSublayer_getDefinitionExpression", Handle);
                 // ConvertString runs on the returned interop string before the error is checked.
                 // The conversion therefore happens even when the call reports an error.
                 string __result_native_converted = RuntimeCoreNet.GeneratedWrappers.Interop.ConvertString(CoreRT_ArcGISMapImageSublayer_getDefinitionExpression(this, &__outErrorHandle_native));
-                InteropTrace.Log.EndNativeCall(__trace_id, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native);
                 return __result_native_converted;
@@ -293,11 +293,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __outErrorHandle_native;
-                long __trace_id = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageSublayer_setDefinitionExpression", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageSublayer_setDefinitionExpression", Handle);
                 // PassStringToCore converts the managed string into the form the native setter
                 // takes. Null handling is left to that helper.
                 CoreRT_ArcGISMapImageSublayer_setDefinitionExpression(this, RuntimeCoreNet.GeneratedWrappers.Interop.PassStringToCore(value), &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__trace_id, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native);
             }
@@ -324,11 +324,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                long __trace_id = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageSublayer_getLabelDefinitions", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageSublayer_getLabelDefinitions", Handle);
                 IntPtr __result_native_ptr = CoreRT_ArcGISMapImageSublayer_getLabelDefinitions(this, &__outErrorHandle_native);
                 // For calls that return a handle, the returned pointer is traced. Calls that
                 // return plain values pass IntPtr.Zero.
-                InteropTrace.Log.EndNativeCall(__trace_id, __result_native_ptr, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __result_native_ptr, __outErrorHandle_native);
                 // The wrapper is built before CheckError. A zero pointer yields null rather than a
                 // wrapper.
                 CoreVector __result_native = CoreVector.PrivateCreateFromHandle(__result_native_ptr);
@@ -339,11 +339,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __outErrorHandle_native;
-                long __trace_id = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageSublayer_setLabelDefinitions", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageSublayer_setLabelDefinitions", Handle);
                 // The vector is passed as its native handle. The native sublayer then works with
                 // that object, not with a managed copy.
                 CoreRT_ArcGISMapImageSublayer_setLabelDefinitions(this, (CoreWrapperBase)value, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__trace_id, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 // This keeps the argument's wrapper alive until the native setter has returned,
                 // for the same reason as with "this".
@@ -372,9 +372,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                long __trace_id = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageSublayer_getLabelsEnabled", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageSublayer_getLabelsEnabled", Handle);
                 bool __result_native_converted = (CoreRT_ArcGISMapImageSublayer_getLabelsEnabled(this, &__outErrorHandle_native) != 0);
-                InteropTrace.Log.EndNativeCall(__trace_id, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native);
                 return __result_native_converted;
@@ -382,11 +382,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __outErrorHandle_native;
-                long __trace_id = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageSublayer_setLabelsEnabled", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageSublayer_setLabelsEnabled", Handle);
                 // A bool is sent as 1 or 0 in an sbyte, which matches the nonzero test used when
                 // reading.
                 CoreRT_ArcGISMapImageSublayer_setLabelsEnabled(this, (sbyte)(value ? 1 : 0), &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__trace_id, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native);
             }
@@ -410,11 +410,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                long __trace_id = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageSublayer_getMaxScale", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageSublayer_getMaxScale", Handle);
                 // The value comes back as a raw double with no conversion or range handling in
                 // this wrapper.
                 double __result_native_converted = CoreRT_ArcGISMapImageSublayer_getMaxScale(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__trace_id, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native);
                 return __result_native_converted;
@@ -422,11 +422,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __outErrorHandle_native;
-                long __trace_id = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageSublayer_setMaxScale", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageSublayer_setMaxScale", Handle);
                 // The value is passed through unchanged. No check here relates MaxScale to
                 // MinScale, and no ordering between the two is enforced.
                 CoreRT_ArcGISMapImageSublayer_setMaxScale(this, value, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__trace_id, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native);
             }
@@ -450,9 +450,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                long __trace_id = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageSublayer_getMinScale", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageSublayer_getMinScale", Handle);
                 double __result_native_converted = CoreRT_ArcGISMapImageSublayer_getMinScale(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__trace_id, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native);
                 return __result_native_converted;
@@ -460,11 +460,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __outErrorHandle_native;
-                long __trace_id = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageSublayer_setMinScale", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageSublayer_setMinScale", Handle);
                 // The value is passed through unchanged. Zero keeps the meaning given in the
                 // remarks above.
                 CoreRT_ArcGISMapImageSublayer_setMinScale(this, value, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__trace_id, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native);
             }
@@ -489,9 +489,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                long __trace_id = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageSublayer_getName", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageSublayer_getName", Handle);
                 string __result_native_converted = RuntimeCoreNet.GeneratedWrappers.Interop.ConvertString(CoreRT_ArcGISMapImageSublayer_getName(this, &__outErrorHandle_native));
-                InteropTrace.Log.EndNativeCall(__trace_id, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native);
                 return __result_native_converted;
@@ -499,10 +499,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __outErrorHandle_native;
-                long __trace_id = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageSublayer_setName", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageSublayer_setName", Handle);
                 // Uses the same string marshalling as DefinitionExpression.
                 CoreRT_ArcGISMapImageSublayer_setName(this, RuntimeCoreNet.GeneratedWrappers.Interop.PassStringToCore(value), &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__trace_id, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native);
             }
@@ -527,10 +527,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                long __trace_id = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageSublayer_getOpacity", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageSublayer_getOpacity", Handle);
                 // The native call returns a float, and this wrapper does not clamp it.
                 float __result_native_converted = CoreRT_ArcGISMapImageSublayer_getOpacity(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__trace_id, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native);
                 return __result_native_converted;
@@ -538,11 +538,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __outErrorHandle_native;
-                long __trace_id = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageSublayer_setOpacity", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageSublayer_setOpacity", Handle);
                 // The value goes to native code as is. This wrapper does no check against the 0.0
                 // to 1.0 range, so any enforcement of that range happens natively.
                 CoreRT_ArcGISMapImageSublayer_setOpacity(this, value, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__trace_id, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native);
             }
@@ -566,9 +566,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                long __trace_id = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageSublayer_getRenderer", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageSublayer_getRenderer", Handle);
                 IntPtr __result_native_ptr = CoreRT_ArcGISMapImageSublayer_getRenderer(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__trace_id, __result_native_ptr, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __result_native_ptr, __outErrorHandle_native);
                 // A zero pointer gives a null renderer rather than an empty wrapper.
                 CoreRenderer __result_native = CoreRenderer.PrivateCreateFromHandle(__result_native_ptr);
                 GC.KeepAlive(this);
@@ -578,11 +578,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __outErrorHandle_native;
-                long __trace_id = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageSublayer_setRenderer", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageSublayer_setRenderer", Handle);
                 // The renderer is passed as its native handle through the same CoreWrapperBase
                 // conversion used for other object arguments.
                 CoreRT_ArcGISMapImageSublayer_setRenderer(this, (CoreWrapperBase)value, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__trace_id, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 // This keeps the renderer wrapper alive until native code has taken the handle.
                 GC.KeepAlive(value);
@@ -608,9 +608,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                long __trace_id = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageSublayer_getScaleSymbols", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageSublayer_getScaleSymbols", Handle);
                 bool __result_native_converted = (CoreRT_ArcGISMapImageSublayer_getScaleSymbols(this, &__outErrorHandle_native) != 0);
-                InteropTrace.Log.EndNativeCall(__trace_id, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native);
                 return __result_native_converted;
@@ -618,10 +618,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __outErrorHandle_native;
-                long __trace_id = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageSublayer_setScaleSymbols", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageSublayer_setScaleSymbols", Handle);
                 // Uses the same 1 or 0 encoding as LabelsEnabled.
                 CoreRT_ArcGISMapImageSublayer_setScaleSymbols(this, (sbyte)(value ? 1 : 0), &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__trace_id, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native);
             }
@@ -641,9 +641,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                long __trace_id = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageSublayer_getSource", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageSublayer_getSource", Handle);
                 IntPtr __result_native_ptr = CoreRT_ArcGISMapImageSublayer_getSource(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__trace_id, __result_native_ptr, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __result_native_ptr, __outErrorHandle_native);
                 // A zero pointer gives null. A source already known to the reference table comes
                 // back as its existing wrapper.
                 CoreSublayerSource __result_native = CoreSublayerSource.PrivateCreateFromHandle(__result_native_ptr);
@@ -674,9 +674,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                long __trace_id = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageSublayer_getTable", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapImageSublayer_getTable", Handle);
                 IntPtr __result_native_ptr = CoreRT_ArcGISMapImageSublayer_getTable(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__trace_id, __result_native_ptr, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __result_native_ptr, __outErrorHandle_native);
                 // The returned handle goes through PrivateCreateFromHandle. A native object that
                 // is already registered is therefore returned as its existing wrapper instead of a
                 // duplicate.

@@ -23,11 +23,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr error;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapServiceInfo_getURL", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapServiceInfo_getURL", Handle);
                 // The native string is converted to a managed string before the error check, so
                 // conversion runs even when the call reported a failure.
                 string returnValue = Interop.ConvertString(CoreRT_ArcGISMapServiceInfo_getURL((IntPtr)this, &error));
-                InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
                 // Keeps this wrapper reachable until the native call has returned. (IntPtr)this is
                 // the last managed use of the object, so without this the garbage collector could
                 // reclaim it, and run any cleanup tied to it, while native code is still reading
@@ -47,9 +47,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr error;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapServiceInfo_getAttribution", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapServiceInfo_getAttribution", Handle);
                 string returnValue = Interop.ConvertString(CoreRT_ArcGISMapServiceInfo_getAttribution((IntPtr)this, &error));
-                InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
                 GC.KeepAlive(this);
                 Interop.CheckError(error, true, default(GCHandle));
                 return returnValue;
@@ -62,11 +62,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr error;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapServiceInfo_getCapabilities", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapServiceInfo_getCapabilities", Handle);
                 IntPtr returnValue = CoreRT_ArcGISMapServiceInfo_getCapabilities((IntPtr)this, &error);
                 // Object-returning calls pass the returned handle to the trace. Value- and
                 // string-returning calls pass IntPtr.Zero, so only handles appear in the log.
-                InteropTrace.Log.EndNativeCall(traceId, returnValue, error);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, error);
                 // The handle is wrapped before the error check, so a returned native object
                 // already has a managed owner if CheckError throws.
                 CoreMapServiceCapabilities returnObject = CoreMapServiceCapabilities.PrivateCreateFromHandle(returnValue);
@@ -82,9 +82,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr error;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapServiceInfo_getCurrentVersion", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapServiceInfo_getCurrentVersion", Handle);
                 string returnValue = Interop.ConvertString(CoreRT_ArcGISMapServiceInfo_getCurrentVersion((IntPtr)this, &error));
-                InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
                 GC.KeepAlive(this);
                 Interop.CheckError(error, true, default(GCHandle));
                 return returnValue;
@@ -97,9 +97,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr error;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapServiceInfo_getDescription", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapServiceInfo_getDescription", Handle);
                 string returnValue = Interop.ConvertString(CoreRT_ArcGISMapServiceInfo_getDescription((IntPtr)this, &error));
-                InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
                 GC.KeepAlive(this);
                 Interop.CheckError(error, true, default(GCHandle));
                 return returnValue;
@@ -112,9 +112,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr error;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapServiceInfo_getDocumentInfo", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapServiceInfo_getDocumentInfo", Handle);
                 IntPtr returnValue = CoreRT_ArcGISMapServiceInfo_getDocumentInfo((IntPtr)this, &error);
-                InteropTrace.Log.EndNativeCall(traceId, returnValue, error);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, error);
                 CoreServiceDocumentInfo returnObject = CoreServiceDocumentInfo.PrivateCreateFromHandle(returnValue);
                 GC.KeepAlive(this);
                 Interop.CheckError(error, true, default(GCHandle));
@@ -128,11 +128,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr error;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapServiceInfo_getExportTileCacheCompactV2Allowed", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapServiceInfo_getExportTileCacheCompactV2Allowed", Handle);
                 // The native side returns a signed byte, so any non-zero value reads as true, not
                 // just 1.
                 bool returnValue = CoreRT_ArcGISMapServiceInfo_getExportTileCacheCompactV2Allowed((IntPtr)this, &error) != 0;
-                InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
                 GC.KeepAlive(this);
                 Interop.CheckError(error, true, default(GCHandle));
                 return returnValue;
@@ -145,9 +145,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr error;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapServiceInfo_getExportTilesAllowed", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapServiceInfo_getExportTilesAllowed", Handle);
                 bool returnValue = CoreRT_ArcGISMapServiceInfo_getExportTilesAllowed((IntPtr)this, &error) != 0;
-                InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
                 GC.KeepAlive(this);
                 Interop.CheckError(error, true, default(GCHandle));
                 return returnValue;
@@ -160,9 +160,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr error;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapServiceInfo_getFullExtent", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapServiceInfo_getFullExtent", Handle);
                 IntPtr returnValue = CoreRT_ArcGISMapServiceInfo_getFullExtent((IntPtr)this, &error);
-                InteropTrace.Log.EndNativeCall(traceId, returnValue, error);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, error);
                 CoreEnvelope returnObject = CoreEnvelope.PrivateCreateFromHandle(returnValue);
                 GC.KeepAlive(this);
                 Interop.CheckError(error, true, default(GCHandle));
@@ -176,9 +176,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr error;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapServiceInfo_getInitialExtent", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapServiceInfo_getInitialExtent", Handle);
                 IntPtr returnValue = CoreRT_ArcGISMapServiceInfo_getInitialExtent((IntPtr)this, &error);
-                InteropTrace.Log.EndNativeCall(traceId, returnValue, error);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, error);
                 CoreEnvelope returnObject = CoreEnvelope.PrivateCreateFromHandle(returnValue);
                 GC.KeepAlive(this);
                 Interop.CheckError(error, true, default(GCHandle));
@@ -192,9 +192,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr error;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapServiceInfo_getLayerInfos", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapServiceInfo_getLayerInfos", Handle);
                 IntPtr returnValue = CoreRT_ArcGISMapServiceInfo_getLayerInfos((IntPtr)this, &error);
-                InteropTrace.Log.EndNativeCall(traceId, returnValue, error);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, error);
                 // Each read calls native code again and wraps the handle it returns. Read once and
                 // keep the result when iterating rather than reading the property in a loop.
                 CoreArray returnObject = CoreArray.PrivateCreateFromHandle(returnValue);
@@ -210,9 +210,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr error;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapServiceInfo_getMapName", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapServiceInfo_getMapName", Handle);
                 string returnValue = Interop.ConvertString(CoreRT_ArcGISMapServiceInfo_getMapName((IntPtr)this, &error));
-                InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
                 GC.KeepAlive(this);
                 Interop.CheckError(error, true, default(GCHandle));
                 return returnValue;
@@ -225,11 +225,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr error;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapServiceInfo_getMaxExportTilesCount", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapServiceInfo_getMaxExportTilesCount", Handle);
                 // The count is returned unchanged, with no range check. Zero or negative limits
                 // pass straight through to the caller.
                 int returnValue = CoreRT_ArcGISMapServiceInfo_getMaxExportTilesCount((IntPtr)this, &error);
-                InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
                 GC.KeepAlive(this);
                 Interop.CheckError(error, true, default(GCHandle));
                 return returnValue;
@@ -242,9 +242,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr error;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapServiceInfo_getMaxImageHeight", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapServiceInfo_getMaxImageHeight", Handle);
                 int returnValue = CoreRT_ArcGISMapServiceInfo_getMaxImageHeight((IntPtr)this, &error);
-                InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
                 GC.KeepAlive(this);
                 Interop.CheckError(error, true, default(GCHandle));
                 return returnValue;
@@ -257,9 +257,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr error;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapServiceInfo_getMaxImageWidth", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapServiceInfo_getMaxImageWidth", Handle);
                 int returnValue = CoreRT_ArcGISMapServiceInfo_getMaxImageWidth((IntPtr)this, &error);
-                InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
                 GC.KeepAlive(this);
                 Interop.CheckError(error, true, default(GCHandle));
                 return returnValue;
@@ -272,9 +272,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr error;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapServiceInfo_getMaxRecordCount", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapServiceInfo_getMaxRecordCount", Handle);
                 int returnValue = CoreRT_ArcGISMapServiceInfo_getMaxRecordCount((IntPtr)this, &error);
-                InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
                 GC.KeepAlive(this);
                 Interop.CheckError(error, true, default(GCHandle));
                 return returnValue;
@@ -287,11 +287,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr error;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapServiceInfo_getMaxScale", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapServiceInfo_getMaxScale", Handle);
                 // Both scale values are passed through as doubles, with no validation and no
                 // ordering check between MinScale and MaxScale.
                 double returnValue = CoreRT_ArcGISMapServiceInfo_getMaxScale((IntPtr)this, &error);
-                InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
                 GC.KeepAlive(this);
                 Interop.CheckError(error, true, default(GCHandle));
                 return returnValue;
@@ -304,9 +304,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr error;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapServiceInfo_getMinScale", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapServiceInfo_getMinScale", Handle);
                 double returnValue = CoreRT_ArcGISMapServiceInfo_getMinScale((IntPtr)this, &error);
-                InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
                 GC.KeepAlive(this);
                 Interop.CheckError(error, true, default(GCHandle));
                 return returnValue;
@@ -319,9 +319,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr error;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapServiceInfo_getServiceDescription", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapServiceInfo_getServiceDescription", Handle);
                 string returnValue = Interop.ConvertString(CoreRT_ArcGISMapServiceInfo_getServiceDescription((IntPtr)this, &error));
-                InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
                 GC.KeepAlive(this);
                 Interop.CheckError(error, true, default(GCHandle));
                 return returnValue;
@@ -334,12 +334,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr error;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapServiceInfo_getServiceSourceType", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapServiceInfo_getServiceSourceType", Handle);
                 // The native value comes back as the enum with no conversion. CoreServiceType's
                 // underlying values must therefore match the native ones exactly. An unknown value
                 // passes through as an undefined enum member rather than failing.
                 CoreServiceType returnValue = CoreRT_ArcGISMapServiceInfo_getServiceSourceType((IntPtr)this, &error);
-                InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
                 GC.KeepAlive(this);
                 Interop.CheckError(error, true, default(GCHandle));
                 return returnValue;
@@ -352,9 +352,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr error;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapServiceInfo_getSingleFusedMapCache", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapServiceInfo_getSingleFusedMapCache", Handle);
                 bool returnValue = CoreRT_ArcGISMapServiceInfo_getSingleFusedMapCache((IntPtr)this, &error) != 0;
-                InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
                 GC.KeepAlive(this);
                 Interop.CheckError(error, true, default(GCHandle));
                 return returnValue;
@@ -367,9 +367,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr error;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapServiceInfo_getSpatialReference", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapServiceInfo_getSpatialReference", Handle);
                 IntPtr returnValue = CoreRT_ArcGISMapServiceInfo_getSpatialReference((IntPtr)this, &error);
-                InteropTrace.Log.EndNativeCall(traceId, returnValue, error);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, error);
                 CoreSpatialReference returnObject = CoreSpatialReference.PrivateCreateFromHandle(returnValue);
                 GC.KeepAlive(this);
                 Interop.CheckError(error, true, default(GCHandle));
@@ -383,9 +383,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr error;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapServiceInfo_getSupportedImageFormatTypes", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapServiceInfo_getSupportedImageFormatTypes", Handle);
                 IntPtr returnValue = CoreRT_ArcGISMapServiceInfo_getSupportedImageFormatTypes((IntPtr)this, &error);
-                InteropTrace.Log.EndNativeCall(traceId, returnValue, error);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, error);
                 CoreArray returnObject = CoreArray.PrivateCreateFromHandle(returnValue);
                 GC.KeepAlive(this);
                 Interop.CheckError(error, true, default(GCHandle));
@@ -399,9 +399,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr error;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapServiceInfo_getSupportsDynamicLayers", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapServiceInfo_getSupportsDynamicLayers", Handle);
                 bool returnValue = CoreRT_ArcGISMapServiceInfo_getSupportsDynamicLayers((IntPtr)this, &error) != 0;
-                InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
                 GC.KeepAlive(this);
                 Interop.CheckError(error, true, default(GCHandle));
                 return returnValue;
@@ -414,9 +414,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr error;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapServiceInfo_getTableInfos", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapServiceInfo_getTableInfos", Handle);
                 IntPtr returnValue = CoreRT_ArcGISMapServiceInfo_getTableInfos((IntPtr)this, &error);
-                InteropTrace.Log.EndNativeCall(traceId, returnValue, error);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, error);
                 CoreArray returnObject = CoreArray.PrivateCreateFromHandle(returnValue);
                 GC.KeepAlive(this);
                 Interop.CheckError(error, true, default(GCHandle));
@@ -430,9 +430,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr error;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapServiceInfo_getTileInfo", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapServiceInfo_getTileInfo", Handle);
                 IntPtr returnValue = CoreRT_ArcGISMapServiceInfo_getTileInfo((IntPtr)this, &error);
-                InteropTrace.Log.EndNativeCall(traceId, returnValue, error);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, error);
                 CoreTileInfo returnObject = CoreTileInfo.PrivateCreateFromHandle(returnValue);
                 GC.KeepAlive(this);
                 Interop.CheckError(error, true, default(GCHandle));
@@ -446,9 +446,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr error;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapServiceInfo_getTileServers", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapServiceInfo_getTileServers", Handle);
                 IntPtr returnValue = CoreRT_ArcGISMapServiceInfo_getTileServers((IntPtr)this, &error);
-                InteropTrace.Log.EndNativeCall(traceId, returnValue, error);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, error);
                 CoreArray returnObject = CoreArray.PrivateCreateFromHandle(returnValue);
                 GC.KeepAlive(this);
                 Interop.CheckError(error, true, default(GCHandle));
@@ -462,9 +462,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr error;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapServiceInfo_getTimeInfo", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapServiceInfo_getTimeInfo", Handle);
                 IntPtr returnValue = CoreRT_ArcGISMapServiceInfo_getTimeInfo((IntPtr)this, &error);
-                InteropTrace.Log.EndNativeCall(traceId, returnValue, error);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, error);
                 CoreServiceTimeInfo returnObject = CoreServiceTimeInfo.PrivateCreateFromHandle(returnValue);
                 GC.KeepAlive(this);
                 Interop.CheckError(error, true, default(GCHandle));
@@ -478,9 +478,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr error;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapServiceInfo_getUnit", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapServiceInfo_getUnit", Handle);
                 IntPtr returnValue = CoreRT_ArcGISMapServiceInfo_getUnit((IntPtr)this, &error);
-                InteropTrace.Log.EndNativeCall(traceId, returnValue, error);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, error);
                 CoreUnit returnObject = CoreUnit.PrivateCreateFromHandle(returnValue);
                 GC.KeepAlive(this);
                 Interop.CheckError(error, true, default(GCHandle));
@@ -499,9 +499,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr error;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapServiceInfo_getUnknownJSON", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapServiceInfo_getUnknownJSON", Handle);
                 IntPtr returnValue = CoreRT_ArcGISMapServiceInfo_getUnknownJSON((IntPtr)this, &error);
-                InteropTrace.Log.EndNativeCall(traceId, returnValue, error);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, error);
                 CoreDictionary returnObject = CoreDictionary.PrivateCreateFromHandle(returnValue);
                 GC.KeepAlive(this);
                 Interop.CheckError(error, true, default(GCHandle));
@@ -516,9 +516,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr error;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapServiceInfo_getUnsupportedJSON", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapServiceInfo_getUnsupportedJSON", Handle);
                 IntPtr returnValue = CoreRT_ArcGISMapServiceInfo_getUnsupportedJSON((IntPtr)this, &error);
-                InteropTrace.Log.EndNativeCall(traceId, returnValue, error);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, error);
                 CoreDictionary returnObject = CoreDictionary.PrivateCreateFromHandle(returnValue);
                 GC.KeepAlive(this);
                 Interop.CheckError(error, true, default(GCHandle));
@@ -535,9 +535,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreArcGISMapServiceInfo FromJSON(string json)
         {
             IntPtr error;
-            var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapServiceInfo_fromJSON", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapServiceInfo_fromJSON", IntPtr.Zero);
             IntPtr returnValue = CoreRT_ArcGISMapServiceInfo_fromJSON(Interop.PassStringToCore(json), &error);
-            InteropTrace.Log.EndNativeCall(traceId, returnValue, error);
+            InteropTrace.Log.EndNativeCall(callId, returnValue, error);
             // A zero handle becomes null here. A call that reports no error but returns no object
             // therefore yields null rather than throwing.
             CoreArcGISMapServiceInfo returnObject = PrivateCreateFromHandle(returnValue);
@@ -553,9 +553,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe string ToJSON()
         {
             IntPtr error;
-            var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapServiceInfo_toJSON", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapServiceInfo_toJSON", Handle);
             string returnValue = Interop.ConvertString(CoreRT_ArcGISMapServiceInfo_toJSON((IntPtr)this, &error));
-            InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, error);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             Interop.CheckError(error, true, default(GCHandle));
             return returnValue;
@@ -578,11 +578,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapServiceInfo_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISMapServiceInfo_destroy", Handle);
             CoreRT_ArcGISMapServiceInfo_destroy((IntPtr)this, errorInfoHandle);
             // Logged with HandleDestroyed instead of EndNativeCall to mark the handle as gone.
             // Handle is only read as a value here and must not be passed to native code again.
-            InteropTrace.Log.HandleDestroyed(traceId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>

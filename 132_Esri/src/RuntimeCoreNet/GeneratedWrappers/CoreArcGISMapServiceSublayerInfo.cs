@@ -186,9 +186,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
             // Logged before the destroy so the trace shows the handle while it is still live.
-            long __apiCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_destroy), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_destroy), Handle);
             CoreRT_ArcGISMapServiceSublayerInfo_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(__apiCallId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
  
@@ -238,14 +238,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // ToJSON.
                 IntPtr __errorInfoHandle_native;
 
-                long __apiCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getURL), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getURL), Handle);
 
                 string __ret = Interop.ConvertString(CoreRT_ArcGISMapServiceSublayerInfo_getURL(this, &__errorInfoHandle_native));
                 // The trace entry is closed before the error is checked. A call that fails is
                 // still logged with its end entry and error handle, even if the check that follows
                 // throws. Keep this order in every accessor so that begin and end entries stay
                 // paired.
-                InteropTrace.Log.EndNativeCall(__apiCallId, IntPtr.Zero, __errorInfoHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
                 // GC.KeepAlive keeps this wrapper reachable until the native call has returned.
                 // Without it the collector may treat the object as dead as soon as its handle has
                 // been taken for the call. Any cleanup that destroys the handle could then run
@@ -267,10 +267,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __errorInfoHandle_native;
 
-                long __apiCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getAttribution), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getAttribution), Handle);
 
                 string __ret = Interop.ConvertString(CoreRT_ArcGISMapServiceSublayerInfo_getAttribution(this, &__errorInfoHandle_native));
-                InteropTrace.Log.EndNativeCall(__apiCallId, IntPtr.Zero, __errorInfoHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
                 GC.KeepAlive(this);
 
                 Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
@@ -285,13 +285,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __errorInfoHandle_native;
 
-                long __apiCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getCanModifyLayer), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getCanModifyLayer), Handle);
 
                 // Native booleans arrive as one signed byte, and any nonzero value counts as true.
                 // For example, 1 and -1 both give true and only 0 gives false. Every bool accessor
                 // in this class converts the same way.
                 bool __ret = CoreRT_ArcGISMapServiceSublayerInfo_getCanModifyLayer(this, &__errorInfoHandle_native) !=0;
-                InteropTrace.Log.EndNativeCall(__apiCallId, IntPtr.Zero, __errorInfoHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
                 GC.KeepAlive(this);
 
                 Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
@@ -306,10 +306,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __errorInfoHandle_native;
 
-                long __apiCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getCanScaleSymbols), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getCanScaleSymbols), Handle);
 
                 bool __ret = CoreRT_ArcGISMapServiceSublayerInfo_getCanScaleSymbols(this, &__errorInfoHandle_native) !=0;
-                InteropTrace.Log.EndNativeCall(__apiCallId, IntPtr.Zero, __errorInfoHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
                 GC.KeepAlive(this);
 
                 Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
@@ -324,10 +324,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __errorInfoHandle_native;
 
-                long __apiCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getCapabilities), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getCapabilities), Handle);
 
                 IntPtr __ret_native = CoreRT_ArcGISMapServiceSublayerInfo_getCapabilities(this, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(__apiCallId, __ret_native, __errorInfoHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __ret_native, __errorInfoHandle_native);
                 // The returned handle is wrapped before the error check runs. EndNativeCall
                 // receives that handle so the trace records what came back. Accessors that return
                 // a plain value pass IntPtr.Zero in that position instead.
@@ -350,10 +350,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __errorInfoHandle_native;
 
-                long __apiCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getDefaultSubtypeCode), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getDefaultSubtypeCode), Handle);
 
                 IntPtr __ret_native = CoreRT_ArcGISMapServiceSublayerInfo_getDefaultSubtypeCode(this, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(__apiCallId, __ret_native, __errorInfoHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __ret_native, __errorInfoHandle_native);
                 var __ret = CoreElement.PrivateCreateFromHandle(__ret_native);
                 GC.KeepAlive(this);
 
@@ -369,10 +369,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __errorInfoHandle_native;
 
-                long __apiCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getDefaultVisibility), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getDefaultVisibility), Handle);
 
                 bool __ret = CoreRT_ArcGISMapServiceSublayerInfo_getDefaultVisibility(this, &__errorInfoHandle_native) !=0;
-                InteropTrace.Log.EndNativeCall(__apiCallId, IntPtr.Zero, __errorInfoHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
                 GC.KeepAlive(this);
 
                 Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
@@ -387,10 +387,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __errorInfoHandle_native;
 
-                long __apiCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getDefinitionExpression), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getDefinitionExpression), Handle);
 
                 string __ret = Interop.ConvertString(CoreRT_ArcGISMapServiceSublayerInfo_getDefinitionExpression(this, &__errorInfoHandle_native));
-                InteropTrace.Log.EndNativeCall(__apiCallId, IntPtr.Zero, __errorInfoHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
                 GC.KeepAlive(this);
 
                 Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
@@ -405,10 +405,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __errorInfoHandle_native;
 
-                long __apiCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getDescription), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getDescription), Handle);
 
                 string __ret = Interop.ConvertString(CoreRT_ArcGISMapServiceSublayerInfo_getDescription(this, &__errorInfoHandle_native));
-                InteropTrace.Log.EndNativeCall(__apiCallId, IntPtr.Zero, __errorInfoHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
                 GC.KeepAlive(this);
 
                 Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
@@ -423,10 +423,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __errorInfoHandle_native;
 
-                long __apiCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getDisplayFieldExpression), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getDisplayFieldExpression), Handle);
 
                 IntPtr __ret_native = CoreRT_ArcGISMapServiceSublayerInfo_getDisplayFieldExpression(this, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(__apiCallId, __ret_native, __errorInfoHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __ret_native, __errorInfoHandle_native);
                 var __ret = CoreArcadeExpression.PrivateCreateFromHandle(__ret_native);
                 GC.KeepAlive(this);
 
@@ -442,10 +442,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __errorInfoHandle_native;
 
-                long __apiCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getDisplayFieldName), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getDisplayFieldName), Handle);
 
                 string __ret = Interop.ConvertString(CoreRT_ArcGISMapServiceSublayerInfo_getDisplayFieldName(this, &__errorInfoHandle_native));
-                InteropTrace.Log.EndNativeCall(__apiCallId, IntPtr.Zero, __errorInfoHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
                 GC.KeepAlive(this);
 
                 Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
@@ -460,10 +460,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __errorInfoHandle_native;
 
-                long __apiCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getDrawingInfo), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getDrawingInfo), Handle);
 
                 IntPtr __ret_native = CoreRT_ArcGISMapServiceSublayerInfo_getDrawingInfo(this, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(__apiCallId, __ret_native, __errorInfoHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __ret_native, __errorInfoHandle_native);
                 var __ret = CoreDrawingInfo.PrivateCreateFromHandle(__ret_native);
                 GC.KeepAlive(this);
 
@@ -483,10 +483,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __errorInfoHandle_native;
 
-                long __apiCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getEffectiveMaxScale), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getEffectiveMaxScale), Handle);
 
                 double __ret = CoreRT_ArcGISMapServiceSublayerInfo_getEffectiveMaxScale(this, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(__apiCallId, IntPtr.Zero, __errorInfoHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
                 GC.KeepAlive(this);
 
                 Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
@@ -501,10 +501,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __errorInfoHandle_native;
 
-                long __apiCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getEffectiveMinScale), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getEffectiveMinScale), Handle);
 
                 double __ret = CoreRT_ArcGISMapServiceSublayerInfo_getEffectiveMinScale(this, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(__apiCallId, IntPtr.Zero, __errorInfoHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
                 GC.KeepAlive(this);
 
                 Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
@@ -519,10 +519,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __errorInfoHandle_native;
 
-                long __apiCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getExtent), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getExtent), Handle);
 
                 IntPtr __ret_native = CoreRT_ArcGISMapServiceSublayerInfo_getExtent(this, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(__apiCallId, __ret_native, __errorInfoHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __ret_native, __errorInfoHandle_native);
                 var __ret = CoreEnvelope.PrivateCreateFromHandle(__ret_native);
                 GC.KeepAlive(this);
 
@@ -538,10 +538,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __errorInfoHandle_native;
 
-                long __apiCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getFeatureSubtypes), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getFeatureSubtypes), Handle);
 
                 IntPtr __ret_native = CoreRT_ArcGISMapServiceSublayerInfo_getFeatureSubtypes(this, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(__apiCallId, __ret_native, __errorInfoHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __ret_native, __errorInfoHandle_native);
                 var __ret = CoreArray.PrivateCreateFromHandle(__ret_native);
                 GC.KeepAlive(this);
 
@@ -557,10 +557,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __errorInfoHandle_native;
 
-                long __apiCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getFeatureTypes), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getFeatureTypes), Handle);
 
                 IntPtr __ret_native = CoreRT_ArcGISMapServiceSublayerInfo_getFeatureTypes(this, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(__apiCallId, __ret_native, __errorInfoHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __ret_native, __errorInfoHandle_native);
                 var __ret = CoreArray.PrivateCreateFromHandle(__ret_native);
                 GC.KeepAlive(this);
 
@@ -576,10 +576,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __errorInfoHandle_native;
 
-                long __apiCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getFields), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getFields), Handle);
 
                 IntPtr __ret_native = CoreRT_ArcGISMapServiceSublayerInfo_getFields(this, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(__apiCallId, __ret_native, __errorInfoHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __ret_native, __errorInfoHandle_native);
                 var __ret = CoreArray.PrivateCreateFromHandle(__ret_native);
                 GC.KeepAlive(this);
 
@@ -595,12 +595,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __errorInfoHandle_native;
 
-                long __apiCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getGeometryType), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getGeometryType), Handle);
 
                 // The enum comes straight from the native return value with no range check. A
                 // number outside the declared members passes through as it is.
                 CoreGeometryType __ret = CoreRT_ArcGISMapServiceSublayerInfo_getGeometryType(this, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(__apiCallId, IntPtr.Zero, __errorInfoHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
                 GC.KeepAlive(this);
 
                 Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
@@ -615,10 +615,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __errorInfoHandle_native;
 
-                long __apiCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getHasAttachments), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getHasAttachments), Handle);
 
                 bool __ret = CoreRT_ArcGISMapServiceSublayerInfo_getHasAttachments(this, &__errorInfoHandle_native) !=0;
-                InteropTrace.Log.EndNativeCall(__apiCallId, IntPtr.Zero, __errorInfoHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
                 GC.KeepAlive(this);
 
                 Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
@@ -633,10 +633,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __errorInfoHandle_native;
 
-                long __apiCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getHasLabels), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getHasLabels), Handle);
 
                 bool __ret = CoreRT_ArcGISMapServiceSublayerInfo_getHasLabels(this, &__errorInfoHandle_native) !=0;
-                InteropTrace.Log.EndNativeCall(__apiCallId, IntPtr.Zero, __errorInfoHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
                 GC.KeepAlive(this);
 
                 Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
@@ -651,10 +651,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __errorInfoHandle_native;
 
-                long __apiCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getHasM), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getHasM), Handle);
 
                 bool __ret = CoreRT_ArcGISMapServiceSublayerInfo_getHasM(this, &__errorInfoHandle_native) !=0;
-                InteropTrace.Log.EndNativeCall(__apiCallId, IntPtr.Zero, __errorInfoHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
                 GC.KeepAlive(this);
 
                 Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
@@ -669,10 +669,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __errorInfoHandle_native;
 
-                long __apiCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getHasZ), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getHasZ), Handle);
 
                 bool __ret = CoreRT_ArcGISMapServiceSublayerInfo_getHasZ(this, &__errorInfoHandle_native) !=0;
-                InteropTrace.Log.EndNativeCall(__apiCallId, IntPtr.Zero, __errorInfoHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
                 GC.KeepAlive(this);
 
                 Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
@@ -687,10 +687,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __errorInfoHandle_native;
 
-                long __apiCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getIsDataVersioned), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getIsDataVersioned), Handle);
 
                 bool __ret = CoreRT_ArcGISMapServiceSublayerInfo_getIsDataVersioned(this, &__errorInfoHandle_native) !=0;
-                InteropTrace.Log.EndNativeCall(__apiCallId, IntPtr.Zero, __errorInfoHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
                 GC.KeepAlive(this);
 
                 Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
@@ -709,10 +709,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __errorInfoHandle_native;
 
-                long __apiCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getMaxRecordCount), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getMaxRecordCount), Handle);
 
                 long __ret = CoreRT_ArcGISMapServiceSublayerInfo_getMaxRecordCount(this, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(__apiCallId, IntPtr.Zero, __errorInfoHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
                 GC.KeepAlive(this);
 
                 Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
@@ -727,10 +727,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __errorInfoHandle_native;
 
-                long __apiCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getMaxScale), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getMaxScale), Handle);
 
                 double __ret = CoreRT_ArcGISMapServiceSublayerInfo_getMaxScale(this, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(__apiCallId, IntPtr.Zero, __errorInfoHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
                 GC.KeepAlive(this);
 
                 Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
@@ -745,10 +745,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __errorInfoHandle_native;
 
-                long __apiCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getMinScale), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getMinScale), Handle);
 
                 double __ret = CoreRT_ArcGISMapServiceSublayerInfo_getMinScale(this, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(__apiCallId, IntPtr.Zero, __errorInfoHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
                 GC.KeepAlive(this);
 
                 Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
@@ -763,10 +763,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __errorInfoHandle_native;
 
-                long __apiCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getOwnershipBasedAccessControl), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getOwnershipBasedAccessControl), Handle);
 
                 IntPtr __ret_native = CoreRT_ArcGISMapServiceSublayerInfo_getOwnershipBasedAccessControl(this, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(__apiCallId, __ret_native, __errorInfoHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __ret_native, __errorInfoHandle_native);
                 var __ret = CoreOwnershipBasedAccessControlInfo.PrivateCreateFromHandle(__ret_native);
                 GC.KeepAlive(this);
 
@@ -782,10 +782,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __errorInfoHandle_native;
 
-                long __apiCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getParentLayerInfo), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getParentLayerInfo), Handle);
 
                 IntPtr __ret_native = CoreRT_ArcGISMapServiceSublayerInfo_getParentLayerInfo(this, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(__apiCallId, __ret_native, __errorInfoHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __ret_native, __errorInfoHandle_native);
                 var __ret = CoreIdInfo.PrivateCreateFromHandle(__ret_native);
                 GC.KeepAlive(this);
 
@@ -801,10 +801,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __errorInfoHandle_native;
 
-                long __apiCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getRelationshipInfos), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getRelationshipInfos), Handle);
 
                 IntPtr __ret_native = CoreRT_ArcGISMapServiceSublayerInfo_getRelationshipInfos(this, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(__apiCallId, __ret_native, __errorInfoHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __ret_native, __errorInfoHandle_native);
                 var __ret = CoreArray.PrivateCreateFromHandle(__ret_native);
                 GC.KeepAlive(this);
 
@@ -820,10 +820,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __errorInfoHandle_native;
 
-                long __apiCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getServiceLayerId), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getServiceLayerId), Handle);
 
                 long __ret = CoreRT_ArcGISMapServiceSublayerInfo_getServiceLayerId(this, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(__apiCallId, IntPtr.Zero, __errorInfoHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
                 GC.KeepAlive(this);
 
                 Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
@@ -838,10 +838,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __errorInfoHandle_native;
 
-                long __apiCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getServiceLayerName), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getServiceLayerName), Handle);
 
                 string __ret = Interop.ConvertString(CoreRT_ArcGISMapServiceSublayerInfo_getServiceLayerName(this, &__errorInfoHandle_native));
-                InteropTrace.Log.EndNativeCall(__apiCallId, IntPtr.Zero, __errorInfoHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
                 GC.KeepAlive(this);
 
                 Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
@@ -856,10 +856,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __errorInfoHandle_native;
 
-                long __apiCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getSublayerInfos), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getSublayerInfos), Handle);
 
                 IntPtr __ret_native = CoreRT_ArcGISMapServiceSublayerInfo_getSublayerInfos(this, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(__apiCallId, __ret_native, __errorInfoHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __ret_native, __errorInfoHandle_native);
                 var __ret = CoreArray.PrivateCreateFromHandle(__ret_native);
                 GC.KeepAlive(this);
 
@@ -875,10 +875,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __errorInfoHandle_native;
 
-                long __apiCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getSublayerType), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getSublayerType), Handle);
 
                 CoreArcGISMapServiceSublayerType __ret = CoreRT_ArcGISMapServiceSublayerInfo_getSublayerType(this, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(__apiCallId, IntPtr.Zero, __errorInfoHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
                 GC.KeepAlive(this);
 
                 Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
@@ -893,10 +893,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __errorInfoHandle_native;
 
-                long __apiCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getSubtypeField), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getSubtypeField), Handle);
 
                 string __ret = Interop.ConvertString(CoreRT_ArcGISMapServiceSublayerInfo_getSubtypeField(this, &__errorInfoHandle_native));
-                InteropTrace.Log.EndNativeCall(__apiCallId, IntPtr.Zero, __errorInfoHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
                 GC.KeepAlive(this);
 
                 Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
@@ -911,10 +911,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __errorInfoHandle_native;
 
-                long __apiCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getSupportsAdvancedQueries), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getSupportsAdvancedQueries), Handle);
 
                 bool __ret = CoreRT_ArcGISMapServiceSublayerInfo_getSupportsAdvancedQueries(this, &__errorInfoHandle_native) !=0;
-                InteropTrace.Log.EndNativeCall(__apiCallId, IntPtr.Zero, __errorInfoHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
                 GC.KeepAlive(this);
 
                 Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
@@ -929,10 +929,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __errorInfoHandle_native;
 
-                long __apiCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getSupportsStatistics), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getSupportsStatistics), Handle);
 
                 bool __ret = CoreRT_ArcGISMapServiceSublayerInfo_getSupportsStatistics(this, &__errorInfoHandle_native) !=0;
-                InteropTrace.Log.EndNativeCall(__apiCallId, IntPtr.Zero, __errorInfoHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
                 GC.KeepAlive(this);
 
                 Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
@@ -947,10 +947,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __errorInfoHandle_native;
 
-                long __apiCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getTimeInfo), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getTimeInfo), Handle);
 
                 IntPtr __ret_native = CoreRT_ArcGISMapServiceSublayerInfo_getTimeInfo(this, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(__apiCallId, __ret_native, __errorInfoHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __ret_native, __errorInfoHandle_native);
                 var __ret = CoreLayerTimeInfo.PrivateCreateFromHandle(__ret_native);
                 GC.KeepAlive(this);
 
@@ -966,10 +966,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __errorInfoHandle_native;
 
-                long __apiCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getTypeIdFieldName), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getTypeIdFieldName), Handle);
 
                 string __ret = Interop.ConvertString(CoreRT_ArcGISMapServiceSublayerInfo_getTypeIdFieldName(this, &__errorInfoHandle_native));
-                InteropTrace.Log.EndNativeCall(__apiCallId, IntPtr.Zero, __errorInfoHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
                 GC.KeepAlive(this);
 
                 Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
@@ -990,10 +990,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __errorInfoHandle_native;
 
-                long __apiCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getUnknownJSON), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getUnknownJSON), Handle);
 
                 IntPtr __ret_native = CoreRT_ArcGISMapServiceSublayerInfo_getUnknownJSON(this, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(__apiCallId, __ret_native, __errorInfoHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __ret_native, __errorInfoHandle_native);
                 var __ret = CoreDictionary.PrivateCreateFromHandle(__ret_native);
                 GC.KeepAlive(this);
 
@@ -1014,10 +1014,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __errorInfoHandle_native;
 
-                long __apiCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getUnsupportedJSON), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getUnsupportedJSON), Handle);
 
                 IntPtr __ret_native = CoreRT_ArcGISMapServiceSublayerInfo_getUnsupportedJSON(this, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(__apiCallId, __ret_native, __errorInfoHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __ret_native, __errorInfoHandle_native);
                 var __ret = CoreDictionary.PrivateCreateFromHandle(__ret_native);
                 GC.KeepAlive(this);
 
@@ -1033,10 +1033,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __errorInfoHandle_native;
 
-                long __apiCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getUseStandardizedQueries), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getUseStandardizedQueries), Handle);
 
                 bool __ret = CoreRT_ArcGISMapServiceSublayerInfo_getUseStandardizedQueries(this, &__errorInfoHandle_native) !=0;
-                InteropTrace.Log.EndNativeCall(__apiCallId, IntPtr.Zero, __errorInfoHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
                 GC.KeepAlive(this);
 
                 Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
@@ -1051,10 +1051,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __errorInfoHandle_native;
 
-                long __apiCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getVersion), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getVersion), Handle);
 
                 string __ret = Interop.ConvertString(CoreRT_ArcGISMapServiceSublayerInfo_getVersion(this, &__errorInfoHandle_native));
-                InteropTrace.Log.EndNativeCall(__apiCallId, IntPtr.Zero, __errorInfoHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
                 GC.KeepAlive(this);
 
                 Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
@@ -1073,12 +1073,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
             // No instance exists yet, so the trace starts with IntPtr.Zero in place of a handle.
             // For the same reason there is no GC.KeepAlive in this method.
-            long __apiCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_fromJSON), IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_fromJSON), IntPtr.Zero);
 
             // PassStringToCore hands the text to native code as the byte pointer that the import's
             // first parameter expects.
             IntPtr __ret_native = CoreRT_ArcGISMapServiceSublayerInfo_fromJSON(Interop.PassStringToCore(json), &__errorInfoHandle_native);
-            InteropTrace.Log.EndNativeCall(__apiCallId, __ret_native, __errorInfoHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __ret_native, __errorInfoHandle_native);
             // Wrapped before the error check, as in the accessors. A zero handle becomes null
             // here.
             var __ret = CoreArcGISMapServiceSublayerInfo.PrivateCreateFromHandle(__ret_native);
@@ -1096,10 +1096,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr __errorInfoHandle_native;
 
-            long __apiCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_toJSON), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_toJSON), Handle);
 
             string __ret = Interop.ConvertString(CoreRT_ArcGISMapServiceSublayerInfo_toJSON(this, &__errorInfoHandle_native));
-            InteropTrace.Log.EndNativeCall(__apiCallId, IntPtr.Zero, __errorInfoHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
             // Placed after the string conversion, so the wrapper stays reachable for the whole
             // native call and the conversion of its result.
             GC.KeepAlive(this);

@@ -147,10 +147,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
 
             System.IntPtr __errorHandle_native;
-            long __currTrace = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSceneLayer_create", System.IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSceneLayer_create", System.IntPtr.Zero);
             System.IntPtr _handle_native = CoreRT_ArcGISSceneLayer_create(&__errorHandle_native);
 
-            InteropTrace.Log.EndNativeCall(__currTrace, _handle_native, __errorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, _handle_native, __errorHandle_native);
             // The handle is attached before the error check so that Dispose below has the
             // half-created native object to release.
             SetHandle(_handle_native); 
@@ -171,13 +171,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
 
             System.IntPtr __errorHandle_native;
-            long __currTrace = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSceneLayer_createWithItem", System.IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSceneLayer_createWithItem", System.IntPtr.Zero);
             System.IntPtr _handle_native = CoreRT_ArcGISSceneLayer_createWithItem((item), &__errorHandle_native);
             // The item is passed to native code as a handle. KeepAlive stops the item's wrapper
             // from being finalized while the call is still using it.
             GC.KeepAlive(item);
 
-            InteropTrace.Log.EndNativeCall(__currTrace, _handle_native, __errorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, _handle_native, __errorHandle_native);
             SetHandle(_handle_native); 
             if(__errorHandle_native != System.IntPtr.Zero)
             {
@@ -191,12 +191,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
 
             System.IntPtr __errorHandle_native;
-            long __currTrace = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSceneLayer_createWithURI", System.IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSceneLayer_createWithURI", System.IntPtr.Zero);
             // The string is handed to the native create function with UTF-8 marshalling, as
             // declared on the import.
             System.IntPtr _handle_native = CoreRT_ArcGISSceneLayer_createWithURI(Interop.PassStringToCore(uri), &__errorHandle_native);
 
-            InteropTrace.Log.EndNativeCall(__currTrace, _handle_native, __errorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, _handle_native, __errorHandle_native);
             SetHandle(_handle_native); 
             if(__errorHandle_native != System.IntPtr.Zero)
             {
@@ -217,13 +217,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
 
                 System.IntPtr __errorHandle_native;
-                long __currTrace = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSceneLayer_getAPIKey", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSceneLayer_getAPIKey", Handle);
                 var returnResult = CoreRT_ArcGISSceneLayer_getAPIKey(this, &__errorHandle_native);
 
                 // The native string is converted before the error check. A failed call therefore
                 // still goes through ConvertString before CheckError runs.
                 var _returnResult = Interop.ConvertString(returnResult);
-                InteropTrace.Log.EndNativeCall(__currTrace, System.IntPtr.Zero, __errorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __errorHandle_native);
                 // "this" is passed to native code as its handle. KeepAlive holds the wrapper
                 // reachable until the call and the string conversion have finished, so its handle
                 // is not released during the call.
@@ -235,10 +235,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
 
                 System.IntPtr __errorHandle_native;
-                long __currTrace = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSceneLayer_setAPIKey", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSceneLayer_setAPIKey", Handle);
                 CoreRT_ArcGISSceneLayer_setAPIKey(this, Interop.PassStringToCore(value), &__errorHandle_native);
 
-                InteropTrace.Log.EndNativeCall(__currTrace, System.IntPtr.Zero, __errorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __errorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorHandle_native);
             }
@@ -252,11 +252,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
 
                 System.IntPtr __errorHandle_native;
-                long __currTrace = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSceneLayer_getURI", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSceneLayer_getURI", Handle);
                 var returnResult = CoreRT_ArcGISSceneLayer_getURI(this, &__errorHandle_native);
 
                 var _returnResult = Interop.ConvertString(returnResult);
-                InteropTrace.Log.EndNativeCall(__currTrace, System.IntPtr.Zero, __errorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __errorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorHandle_native);
                 return _returnResult;
@@ -267,10 +267,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
 
                 System.IntPtr __errorHandle_native;
-                long __currTrace = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSceneLayer_setURI", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSceneLayer_setURI", Handle);
                 CoreRT_ArcGISSceneLayer_setURI(this, Interop.PassStringToCore(value), &__errorHandle_native);
 
-                InteropTrace.Log.EndNativeCall(__currTrace, System.IntPtr.Zero, __errorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __errorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorHandle_native);
             }
@@ -283,10 +283,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
 
                 System.IntPtr __errorHandle_native;
-                long __currTrace = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSceneLayer_getAltitudeOffset", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSceneLayer_getAltitudeOffset", Handle);
                 var returnResult = CoreRT_ArcGISSceneLayer_getAltitudeOffset(this, &__errorHandle_native);
 
-                InteropTrace.Log.EndNativeCall(__currTrace, System.IntPtr.Zero, __errorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __errorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorHandle_native);
                 return returnResult;
@@ -295,10 +295,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
 
                 System.IntPtr __errorHandle_native;
-                long __currTrace = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSceneLayer_setAltitudeOffset", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSceneLayer_setAltitudeOffset", Handle);
                 CoreRT_ArcGISSceneLayer_setAltitudeOffset(this, value, &__errorHandle_native);
 
-                InteropTrace.Log.EndNativeCall(__currTrace, System.IntPtr.Zero, __errorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __errorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorHandle_native);
             }
@@ -311,12 +311,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
 
                 System.IntPtr __errorHandle_native;
-                long __currTrace = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSceneLayer_getAltitudeUnit", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSceneLayer_getAltitudeUnit", Handle);
                 var returnResult = CoreRT_ArcGISSceneLayer_getAltitudeUnit(this, &__errorHandle_native);
 
                 // Handle-returning getters pass the returned handle to the trace. Getters
                 // returning values pass IntPtr.Zero.
-                InteropTrace.Log.EndNativeCall(__currTrace, returnResult, __errorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, returnResult, __errorHandle_native);
                 // PrivateCreateFromHandle maps a zero handle to null, so this property can return
                 // null.
                 var _returnResult = CoreLinearUnit.PrivateCreateFromHandle(returnResult);
@@ -328,13 +328,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
 
                 System.IntPtr __errorHandle_native;
-                long __currTrace = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSceneLayer_setAltitudeUnit", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSceneLayer_setAltitudeUnit", Handle);
                 CoreRT_ArcGISSceneLayer_setAltitudeUnit(this, (value), &__errorHandle_native);
                 // The unit wrapper is passed as a handle and kept alive until the native setter
                 // returns.
                 GC.KeepAlive(value);
 
-                InteropTrace.Log.EndNativeCall(__currTrace, System.IntPtr.Zero, __errorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __errorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorHandle_native);
             }
@@ -347,10 +347,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
 
                 System.IntPtr __errorHandle_native;
-                long __currTrace = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSceneLayer_getDataType", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSceneLayer_getDataType", Handle);
                 var returnResult = CoreRT_ArcGISSceneLayer_getDataType(this, &__errorHandle_native);
 
-                InteropTrace.Log.EndNativeCall(__currTrace, System.IntPtr.Zero, __errorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __errorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorHandle_native);
                 return returnResult;
@@ -364,10 +364,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
 
                 System.IntPtr __errorHandle_native;
-                long __currTrace = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSceneLayer_getFeatureTable", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSceneLayer_getFeatureTable", Handle);
                 var returnResult = CoreRT_ArcGISSceneLayer_getFeatureTable(this, &__errorHandle_native);
 
-                InteropTrace.Log.EndNativeCall(__currTrace, returnResult, __errorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, returnResult, __errorHandle_native);
                 var _returnResult = CoreFeatureTable.PrivateCreateFromHandle(returnResult);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorHandle_native);
@@ -383,10 +383,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
 
                 System.IntPtr __errorHandle_native;
-                long __currTrace = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSceneLayer_getFloorDefinition", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSceneLayer_getFloorDefinition", Handle);
                 var returnResult = CoreRT_ArcGISSceneLayer_getFloorDefinition(this, &__errorHandle_native);
 
-                InteropTrace.Log.EndNativeCall(__currTrace, returnResult, __errorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, returnResult, __errorHandle_native);
                 var _returnResult = CoreLayerFloorDefinition.PrivateCreateFromHandle(returnResult);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorHandle_native);
@@ -395,11 +395,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set {
 
                 System.IntPtr __errorHandle_native;
-                long __currTrace = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSceneLayer_setFloorDefinition", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSceneLayer_setFloorDefinition", Handle);
                 CoreRT_ArcGISSceneLayer_setFloorDefinition(this, (value), &__errorHandle_native);
                 GC.KeepAlive(value);
 
-                InteropTrace.Log.EndNativeCall(__currTrace, System.IntPtr.Zero, __errorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __errorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorHandle_native);
             }
@@ -409,12 +409,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
 
                 System.IntPtr __errorHandle_native;
-                long __currTrace = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSceneLayer_getLabelsEnabled", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSceneLayer_getLabelsEnabled", Handle);
                 var returnResult = CoreRT_ArcGISSceneLayer_getLabelsEnabled(this, &__errorHandle_native);
 
                 // Any non-zero byte counts as true, not only 1.
                 var _returnResult = returnResult != 0;
-                InteropTrace.Log.EndNativeCall(__currTrace, System.IntPtr.Zero, __errorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __errorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorHandle_native);
                 return _returnResult;
@@ -423,11 +423,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
 
                 System.IntPtr __errorHandle_native;
-                long __currTrace = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSceneLayer_setLabelsEnabled", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSceneLayer_setLabelsEnabled", Handle);
                 // Sends exactly 1 or 0 so the native side receives a canonical boolean.
                 CoreRT_ArcGISSceneLayer_setLabelsEnabled(this, (sbyte)(value ? 1 : 0), &__errorHandle_native);
 
-                InteropTrace.Log.EndNativeCall(__currTrace, System.IntPtr.Zero, __errorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __errorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorHandle_native);
             }
@@ -441,10 +441,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
 
                 System.IntPtr __errorHandle_native;
-                long __currTrace = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSceneLayer_getPolygonFilter", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSceneLayer_getPolygonFilter", Handle);
                 var returnResult = CoreRT_ArcGISSceneLayer_getPolygonFilter(this, &__errorHandle_native);
 
-                InteropTrace.Log.EndNativeCall(__currTrace, returnResult, __errorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, returnResult, __errorHandle_native);
                 var _returnResult = CoreSceneLayerPolygonFilter.PrivateCreateFromHandle(returnResult);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorHandle_native);
@@ -453,11 +453,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set {
 
                 System.IntPtr __errorHandle_native;
-                long __currTrace = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSceneLayer_setPolygonFilter", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSceneLayer_setPolygonFilter", Handle);
                 CoreRT_ArcGISSceneLayer_setPolygonFilter(this, (value), &__errorHandle_native);
                 GC.KeepAlive(value);
 
-                InteropTrace.Log.EndNativeCall(__currTrace, System.IntPtr.Zero, __errorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __errorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorHandle_native);
             }
@@ -471,10 +471,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
 
                 System.IntPtr __errorHandle_native;
-                long __currTrace = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSceneLayer_getRenderer", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSceneLayer_getRenderer", Handle);
                 var returnResult = CoreRT_ArcGISSceneLayer_getRenderer(this, &__errorHandle_native);
 
-                InteropTrace.Log.EndNativeCall(__currTrace, returnResult, __errorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, returnResult, __errorHandle_native);
                 var _returnResult = CoreRenderer.PrivateCreateFromHandle(returnResult);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorHandle_native);
@@ -483,11 +483,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set {
 
                 System.IntPtr __errorHandle_native;
-                long __currTrace = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSceneLayer_setRenderer", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSceneLayer_setRenderer", Handle);
                 CoreRT_ArcGISSceneLayer_setRenderer(this, (value), &__errorHandle_native);
                 GC.KeepAlive(value);
 
-                InteropTrace.Log.EndNativeCall(__currTrace, System.IntPtr.Zero, __errorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __errorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorHandle_native);
             }
@@ -500,10 +500,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
 
                 System.IntPtr __errorHandle_native;
-                long __currTrace = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSceneLayer_getSurfacePlacement", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSceneLayer_getSurfacePlacement", Handle);
                 var returnResult = CoreRT_ArcGISSceneLayer_getSurfacePlacement(this, &__errorHandle_native);
 
-                InteropTrace.Log.EndNativeCall(__currTrace, System.IntPtr.Zero, __errorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __errorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorHandle_native);
                 return returnResult;
@@ -511,10 +511,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set {
 
                 System.IntPtr __errorHandle_native;
-                long __currTrace = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSceneLayer_setSurfacePlacement", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSceneLayer_setSurfacePlacement", Handle);
                 CoreRT_ArcGISSceneLayer_setSurfacePlacement(this, value, &__errorHandle_native);
 
-                InteropTrace.Log.EndNativeCall(__currTrace, System.IntPtr.Zero, __errorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __errorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorHandle_native);
             }
@@ -527,10 +527,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void ClearSelection() {
 
             System.IntPtr __errorHandle_native;
-            long __currTrace = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSceneLayer_clearSelection", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSceneLayer_clearSelection", Handle);
             CoreRT_ArcGISSceneLayer_clearSelection(this, &__errorHandle_native);
 
-            InteropTrace.Log.EndNativeCall(__currTrace, System.IntPtr.Zero, __errorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __errorHandle_native);
             GC.KeepAlive(this);
             Interop.CheckError(__errorHandle_native);
 
@@ -544,7 +544,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             EventHandler completedHandler = null;
 
             System.IntPtr __errorHandle_native;
-            long __currTrace = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSceneLayer_getSelectedFeatures", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSceneLayer_getSelectedFeatures", Handle);
             // Pins this layer for as long as the native selection query may run. A finalizer must
             // not release the handle while the task is pending. Every path below must free the pin
             // exactly once: in the completion handler, in the branch with no task, or through the
@@ -552,7 +552,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             GCHandle thisHandle = GCHandle.Alloc(this);
             System.IntPtr returnResult = CoreRT_ArcGISSceneLayer_getSelectedFeatures(this, &__errorHandle_native);
 
-            InteropTrace.Log.EndNativeCall(__currTrace, returnResult, __errorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, returnResult, __errorHandle_native);
             var _returnResult = CoreTask.PrivateCreateFromHandle(returnResult);
             if (_returnResult != null)
             {
@@ -585,10 +585,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void ResetFeaturesVisible() {
 
             System.IntPtr __errorHandle_native;
-            long __currTrace = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSceneLayer_resetFeaturesVisible", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSceneLayer_resetFeaturesVisible", Handle);
             CoreRT_ArcGISSceneLayer_resetFeaturesVisible(this, &__errorHandle_native);
 
-            InteropTrace.Log.EndNativeCall(__currTrace, System.IntPtr.Zero, __errorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __errorHandle_native);
             GC.KeepAlive(this);
             Interop.CheckError(__errorHandle_native);
 
@@ -600,11 +600,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SelectFeature(CoreFeature feature) {
 
             System.IntPtr __errorHandle_native;
-            long __currTrace = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSceneLayer_selectFeature", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSceneLayer_selectFeature", Handle);
             CoreRT_ArcGISSceneLayer_selectFeature(this, (feature), &__errorHandle_native);
             GC.KeepAlive(feature);
 
-            InteropTrace.Log.EndNativeCall(__currTrace, System.IntPtr.Zero, __errorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __errorHandle_native);
             GC.KeepAlive(this);
             Interop.CheckError(__errorHandle_native);
 
@@ -616,11 +616,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SelectFeatures(CoreVector features) {
 
             System.IntPtr __errorHandle_native;
-            long __currTrace = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSceneLayer_selectFeatures", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSceneLayer_selectFeatures", Handle);
             CoreRT_ArcGISSceneLayer_selectFeatures(this, (features), &__errorHandle_native);
             GC.KeepAlive(features);
 
-            InteropTrace.Log.EndNativeCall(__currTrace, System.IntPtr.Zero, __errorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __errorHandle_native);
             GC.KeepAlive(this);
             Interop.CheckError(__errorHandle_native);
 
@@ -632,11 +632,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetFeatureVisible(CoreFeature feature, bool visible) {
 
             System.IntPtr __errorHandle_native;
-            long __currTrace = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSceneLayer_setFeatureVisible", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSceneLayer_setFeatureVisible", Handle);
             CoreRT_ArcGISSceneLayer_setFeatureVisible(this, (feature), (sbyte)(visible ? 1 : 0), &__errorHandle_native);
             GC.KeepAlive(feature);
 
-            InteropTrace.Log.EndNativeCall(__currTrace, System.IntPtr.Zero, __errorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __errorHandle_native);
             GC.KeepAlive(this);
             Interop.CheckError(__errorHandle_native);
 
@@ -648,11 +648,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetFeaturesVisible(CoreVector features, bool visible) {
 
             System.IntPtr __errorHandle_native;
-            long __currTrace = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSceneLayer_setFeaturesVisible", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSceneLayer_setFeaturesVisible", Handle);
             CoreRT_ArcGISSceneLayer_setFeaturesVisible(this, (features), (sbyte)(visible ? 1 : 0), &__errorHandle_native);
             GC.KeepAlive(features);
 
-            InteropTrace.Log.EndNativeCall(__currTrace, System.IntPtr.Zero, __errorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __errorHandle_native);
             GC.KeepAlive(this);
             Interop.CheckError(__errorHandle_native);
 
@@ -664,11 +664,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void UnselectFeature(CoreFeature feature) {
 
             System.IntPtr __errorHandle_native;
-            long __currTrace = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSceneLayer_unselectFeature", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSceneLayer_unselectFeature", Handle);
             CoreRT_ArcGISSceneLayer_unselectFeature(this, (feature), &__errorHandle_native);
             GC.KeepAlive(feature);
 
-            InteropTrace.Log.EndNativeCall(__currTrace, System.IntPtr.Zero, __errorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __errorHandle_native);
             GC.KeepAlive(this);
             Interop.CheckError(__errorHandle_native);
 
@@ -680,11 +680,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void UnselectFeatures(CoreVector features) {
 
             System.IntPtr __errorHandle_native;
-            long __currTrace = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSceneLayer_unselectFeatures", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSceneLayer_unselectFeatures", Handle);
             CoreRT_ArcGISSceneLayer_unselectFeatures(this, (features), &__errorHandle_native);
             GC.KeepAlive(features);
 
-            InteropTrace.Log.EndNativeCall(__currTrace, System.IntPtr.Zero, __errorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __errorHandle_native);
             GC.KeepAlive(this);
             Interop.CheckError(__errorHandle_native);
 

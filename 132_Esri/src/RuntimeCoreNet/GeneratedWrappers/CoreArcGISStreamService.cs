@@ -85,13 +85,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr __outErrorHandle_native = default;
             IntPtr __result;
 
-            long __nativeCallMarker = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamService_createWithPortalItem", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamService_createWithPortalItem", IntPtr.Zero);
 
             __result = CoreRT_ArcGISStreamService_createWithPortalItem(((CoreWrapperBase)item)
 
                 , &__outErrorHandle_native);
 
-            InteropTrace.Log.EndNativeCall(__nativeCallMarker, __result, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle_native);
 
             // The item's handle went to native code as a raw pointer, so the item must stay
             // reachable until the call returns. Otherwise a collection during the call could
@@ -120,13 +120,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr __outErrorHandle_native = default;
             IntPtr __result;
 
-            long __nativeCallMarker = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamService_createWithURL", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamService_createWithURL", IntPtr.Zero);
 
             __result = CoreRT_ArcGISStreamService_createWithURL_pinvoke(Interop.PassStringToCore(url)
 
                 , &__outErrorHandle_native);
 
-            InteropTrace.Log.EndNativeCall(__nativeCallMarker, __result, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle_native);
             // Same order as the portal item constructor: set the handle, dispose on error, check,
             // then register.
             SetHandle(__result);
@@ -148,7 +148,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 IntPtr __outErrorHandle_native = default;
                 CoreInteropString __result;
 
-                long __nativeCallMarker = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamService_getURL", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamService_getURL", Handle);
 
                 __result = CoreRT_ArcGISStreamService_getURL(((CoreWrapperBase)this)
 
@@ -157,7 +157,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // The native string is converted before the error check, so it is read on every
                 // call. It is returned only after CheckError has run.
                 var __resultCSharp = Interop.ConvertString(__result);
-                InteropTrace.Log.EndNativeCall(__nativeCallMarker, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
 
                 // Keeps this wrapper, and with it the native handle, alive until the native call
                 // has finished.
@@ -176,13 +176,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 IntPtr __outErrorHandle_native = default;
                 IntPtr __result;
 
-                long __nativeCallMarker = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamService_getFilter", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamService_getFilter", Handle);
 
                 __result = CoreRT_ArcGISStreamService_getFilter(((CoreWrapperBase)this)
 
                     , &__outErrorHandle_native);
 
-                InteropTrace.Log.EndNativeCall(__nativeCallMarker, __result, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle_native);
                 // Each read builds a new filter wrapper, because the filter class keeps no
                 // reference table. Two reads are therefore never reference-equal, even when they
                 // wrap the same native filter.
@@ -195,14 +195,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __outErrorHandle_native = default;
-                long __nativeCallMarker = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamService_setFilter", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamService_setFilter", Handle);
 
                 CoreRT_ArcGISStreamService_setFilter(((CoreWrapperBase)this)
                     , ((CoreWrapperBase)value)
 
                     , &__outErrorHandle_native);
 
-                InteropTrace.Log.EndNativeCall(__nativeCallMarker, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
 
                 GC.KeepAlive(this);
                 // The filter's handle was passed as a raw pointer, so the filter is kept reachable
@@ -222,13 +222,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 IntPtr __outErrorHandle_native = default;
                 IntPtr __result;
 
-                long __nativeCallMarker = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamService_getPortalItem", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamService_getPortalItem", Handle);
 
                 __result = CoreRT_ArcGISStreamService_getPortalItem(((CoreWrapperBase)this)
 
                     , &__outErrorHandle_native);
 
-                InteropTrace.Log.EndNativeCall(__nativeCallMarker, __result, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle_native);
                 var __resultCSharp = CorePortalItem.PrivateCreateFromHandle(__result);
 
                 GC.KeepAlive(this);
@@ -247,13 +247,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 IntPtr __outErrorHandle_native = default;
                 IntPtr __result;
 
-                long __nativeCallMarker = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamService_getServiceInfo", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamService_getServiceInfo", Handle);
 
                 __result = CoreRT_ArcGISStreamService_getServiceInfo(((CoreWrapperBase)this)
 
                     , &__outErrorHandle_native);
 
-                InteropTrace.Log.EndNativeCall(__nativeCallMarker, __result, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle_native);
                 var __resultCSharp = CoreArcGISStreamServiceInfo.PrivateCreateFromHandle(__result);
 
                 GC.KeepAlive(this);
@@ -272,14 +272,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 IntPtr __outErrorHandle_native = default;
                 CoreInteropString __result;
 
-                long __nativeCallMarker = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamService_getWebSocketSubscribeURL", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamService_getWebSocketSubscribeURL", Handle);
 
                 __result = CoreRT_ArcGISStreamService_getWebSocketSubscribeURL(((CoreWrapperBase)this)
 
                     , &__outErrorHandle_native);
 
                 var __resultCSharp = Interop.ConvertString(__result);
-                InteropTrace.Log.EndNativeCall(__nativeCallMarker, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
 
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native, true, default);
@@ -295,7 +295,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         internal unsafe void PushData(ReadOnlySpan<byte> data)
         {
             IntPtr __outErrorHandle_native = default;
-            long __nativeCallMarker = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamService_pushData", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamService_pushData", Handle);
 
             var dataSizeInt = data.Length;
             fixed (byte* dataCast = &System.Runtime.InteropServices.MemoryMarshal.GetReference(data))
@@ -308,7 +308,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
                 // Tracing ends inside the fixed block while the buffer is still pinned. The error
                 // check runs only after the pin is released.
-                InteropTrace.Log.EndNativeCall(__nativeCallMarker, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
             }
 
             GC.KeepAlive(this);

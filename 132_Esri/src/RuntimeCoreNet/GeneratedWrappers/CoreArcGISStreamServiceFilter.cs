@@ -45,10 +45,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            long __nativeCallMarker = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceFilter_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceFilter_destroy", Handle);
             CoreRT_ArcGISStreamServiceFilter_destroy(((CoreWrapperBase)this), errorInfoHandle);
 
-            InteropTrace.Log.HandleDestroyed(__nativeCallMarker, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         protected override void DisposeCallbacks()
@@ -90,11 +90,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr __outErrorHandle_native = default;
             IntPtr __result;
 
-            long __nativeCallMarker = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceFilter_create", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceFilter_create", IntPtr.Zero);
 
             __result = CoreRT_ArcGISStreamServiceFilter_create(&__outErrorHandle_native);
 
-            InteropTrace.Log.EndNativeCall(__nativeCallMarker, __result, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle_native);
             // The handle is set before the error check so that Dispose can release a partly
             // created filter. Unlike the stream service, no instance is registered here, which is
             // why PrivateCreateFromHandle has nothing to look up.
@@ -118,13 +118,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 IntPtr __outErrorHandle_native = default;
                 IntPtr __result;
 
-                long __nativeCallMarker = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceFilter_getGeometry", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceFilter_getGeometry", Handle);
 
                 __result = CoreRT_ArcGISStreamServiceFilter_getGeometry(((CoreWrapperBase)this)
 
                     , &__outErrorHandle_native);
 
-                InteropTrace.Log.EndNativeCall(__nativeCallMarker, __result, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle_native);
                 // The wrapper is built before the error check, so it already exists when an error
                 // is raised.
                 var __resultCSharp = CoreGeometry.PrivateCreateFromHandle(__result);
@@ -136,14 +136,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __outErrorHandle_native = default;
-                long __nativeCallMarker = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceFilter_setGeometry", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceFilter_setGeometry", Handle);
 
                 CoreRT_ArcGISStreamServiceFilter_setGeometry(((CoreWrapperBase)this)
                     , ((CoreWrapperBase)value)
 
                     , &__outErrorHandle_native);
 
-                InteropTrace.Log.EndNativeCall(__nativeCallMarker, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
 
                 GC.KeepAlive(this);
                 // The geometry's handle was passed as a raw pointer, so the geometry is kept
@@ -163,13 +163,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 IntPtr __outErrorHandle_native = default;
                 IntPtr __result;
 
-                long __nativeCallMarker = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceFilter_getOutFields", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceFilter_getOutFields", Handle);
 
                 __result = CoreRT_ArcGISStreamServiceFilter_getOutFields(((CoreWrapperBase)this)
 
                     , &__outErrorHandle_native);
 
-                InteropTrace.Log.EndNativeCall(__nativeCallMarker, __result, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle_native);
                 // The vector wrapper is created before the error check and is returned only if
                 // that check passes.
                 var __resultCSharp = CoreVector.PrivateCreateFromHandle(__result);
@@ -181,14 +181,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __outErrorHandle_native = default;
-                long __nativeCallMarker = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceFilter_setOutFields", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceFilter_setOutFields", Handle);
 
                 CoreRT_ArcGISStreamServiceFilter_setOutFields(((CoreWrapperBase)this)
                     , ((CoreWrapperBase)value)
 
                     , &__outErrorHandle_native);
 
-                InteropTrace.Log.EndNativeCall(__nativeCallMarker, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
 
                 GC.KeepAlive(this);
                 // Keeps the field vector reachable until the native setter has finished with its
@@ -208,13 +208,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 IntPtr __outErrorHandle_native = default;
                 IntPtr __result;
 
-                long __nativeCallMarker = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceFilter_getOutSpatialReference", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceFilter_getOutSpatialReference", Handle);
 
                 __result = CoreRT_ArcGISStreamServiceFilter_getOutSpatialReference(((CoreWrapperBase)this)
 
                     , &__outErrorHandle_native);
 
-                InteropTrace.Log.EndNativeCall(__nativeCallMarker, __result, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle_native);
                 // The spatial reference wrapper is built before the error check, like the other
                 // getters.
                 var __resultCSharp = CoreSpatialReference.PrivateCreateFromHandle(__result);
@@ -226,14 +226,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __outErrorHandle_native = default;
-                long __nativeCallMarker = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceFilter_setOutSpatialReference", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceFilter_setOutSpatialReference", Handle);
 
                 CoreRT_ArcGISStreamServiceFilter_setOutSpatialReference(((CoreWrapperBase)this)
                     , ((CoreWrapperBase)value)
 
                     , &__outErrorHandle_native);
 
-                InteropTrace.Log.EndNativeCall(__nativeCallMarker, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
 
                 GC.KeepAlive(this);
                 // The spatial reference must outlive the native call that received its handle.
@@ -252,7 +252,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 IntPtr __outErrorHandle_native = default;
                 CoreInteropString __result;
 
-                long __nativeCallMarker = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceFilter_getWhereClause", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceFilter_getWhereClause", Handle);
 
                 __result = CoreRT_ArcGISStreamServiceFilter_getWhereClause(((CoreWrapperBase)this)
 
@@ -261,7 +261,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // The native string is converted before the error check, so conversion happens
                 // even on a failed call.
                 var __resultCSharp = Interop.ConvertString(__result);
-                InteropTrace.Log.EndNativeCall(__nativeCallMarker, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
 
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native, true, default);
@@ -270,7 +270,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __outErrorHandle_native = default;
-                long __nativeCallMarker = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceFilter_setWhereClause", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceFilter_setWhereClause", Handle);
 
                 // The string is handed to native code through Interop.PassStringToCore. Unlike the
                 // object setters, no KeepAlive follows for the value.
@@ -279,7 +279,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
                     , &__outErrorHandle_native);
 
-                InteropTrace.Log.EndNativeCall(__nativeCallMarker, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
 
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native, true, default);

@@ -84,11 +84,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
         {
-            long callID = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceInfo_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceInfo_destroy", Handle);
             CoreRT_ArcGISStreamServiceInfo_destroy(this, errorInfoHandle);
             // Logged after the destroy call whatever it reports. The handle value is only recorded
             // here, not passed back to the native side.
-            InteropTrace.Log.HandleDestroyed(callID, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
             return;
         }
 
@@ -141,11 +141,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // relied on to set it, including on success.
                 nint exceptionHandle;
 
-                long callID = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceInfo_getArchiveMaximumFeatureAge", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceInfo_getArchiveMaximumFeatureAge", Handle);
                 double returnValue = CoreRT_ArcGISStreamServiceInfo_getArchiveMaximumFeatureAge(this, &exceptionHandle);
                 // Scalar and string getters pass zero as the traced result. Only the getters that
                 // return a native handle pass the real value.
-                InteropTrace.Log.EndNativeCall(callID, System.IntPtr.Zero, exceptionHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, exceptionHandle);
 
                 // Keeps this wrapper reachable until the native call has returned. Without it the
                 // collector could finalize the wrapper and destroy the handle while the call is
@@ -165,11 +165,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint exceptionHandle;
 
-                long callID = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceInfo_getArchiveServiceURL", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceInfo_getArchiveServiceURL", Handle);
                 // The native string is converted before the error check, so conversion also runs
                 // on a call that reported an error.
                 string returnValue = Interop.ConvertString(CoreRT_ArcGISStreamServiceInfo_getArchiveServiceURL(this, &exceptionHandle));
-                InteropTrace.Log.EndNativeCall(callID, System.IntPtr.Zero, exceptionHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, exceptionHandle);
 
                 System.GC.KeepAlive(this);
                 Interop.CheckError(exceptionHandle, true);
@@ -187,9 +187,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint exceptionHandle;
 
-                long callID = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceInfo_getArchiveUpdateInterval", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceInfo_getArchiveUpdateInterval", Handle);
                 long returnValue = CoreRT_ArcGISStreamServiceInfo_getArchiveUpdateInterval(this, &exceptionHandle);
-                InteropTrace.Log.EndNativeCall(callID, System.IntPtr.Zero, exceptionHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, exceptionHandle);
 
                 System.GC.KeepAlive(this);
                 Interop.CheckError(exceptionHandle, true);
@@ -203,9 +203,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint exceptionHandle;
 
-                long callID = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceInfo_getCurrentVersion", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceInfo_getCurrentVersion", Handle);
                 string returnValue = Interop.ConvertString(CoreRT_ArcGISStreamServiceInfo_getCurrentVersion(this, &exceptionHandle));
-                InteropTrace.Log.EndNativeCall(callID, System.IntPtr.Zero, exceptionHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, exceptionHandle);
 
                 System.GC.KeepAlive(this);
                 Interop.CheckError(exceptionHandle, true);
@@ -219,9 +219,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint exceptionHandle;
 
-                long callID = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceInfo_getDescription", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceInfo_getDescription", Handle);
                 string returnValue = Interop.ConvertString(CoreRT_ArcGISStreamServiceInfo_getDescription(this, &exceptionHandle));
-                InteropTrace.Log.EndNativeCall(callID, System.IntPtr.Zero, exceptionHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, exceptionHandle);
 
                 System.GC.KeepAlive(this);
                 Interop.CheckError(exceptionHandle, true);
@@ -239,11 +239,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint exceptionHandle;
 
-                long callID = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceInfo_getDrawingInfo", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceInfo_getDrawingInfo", Handle);
                 nint returnValue = CoreRT_ArcGISStreamServiceInfo_getDrawingInfo(this, &exceptionHandle);
                 // Here the raw handle is traced, unlike the string and number getters, so the
                 // trace can follow the returned object.
-                InteropTrace.Log.EndNativeCall(callID, returnValue, exceptionHandle);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, exceptionHandle);
 
                 // The wrapper is built before the error check. A nonzero handle is therefore
                 // already wrapped when the check runs, and the getter returns nothing if the check
@@ -262,9 +262,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint exceptionHandle;
 
-                long callID = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceInfo_getEndTimeField", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceInfo_getEndTimeField", Handle);
                 string returnValue = Interop.ConvertString(CoreRT_ArcGISStreamServiceInfo_getEndTimeField(this, &exceptionHandle));
-                InteropTrace.Log.EndNativeCall(callID, System.IntPtr.Zero, exceptionHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, exceptionHandle);
 
                 System.GC.KeepAlive(this);
                 Interop.CheckError(exceptionHandle, true);
@@ -282,11 +282,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint exceptionHandle;
 
-                long callID = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceInfo_getFields", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceInfo_getFields", Handle);
                 nint returnValue = CoreRT_ArcGISStreamServiceInfo_getFields(this, &exceptionHandle);
                 // Same order as the other handle getters: trace the handle, wrap it, then check
                 // the error.
-                InteropTrace.Log.EndNativeCall(callID, returnValue, exceptionHandle);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, exceptionHandle);
 
                 CoreArray returnValuePreparedValue = CoreArray.PrivateCreateFromHandle(returnValue);
 
@@ -302,9 +302,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint exceptionHandle;
 
-                long callID = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceInfo_getGeometryField", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceInfo_getGeometryField", Handle);
                 string returnValue = Interop.ConvertString(CoreRT_ArcGISStreamServiceInfo_getGeometryField(this, &exceptionHandle));
-                InteropTrace.Log.EndNativeCall(callID, System.IntPtr.Zero, exceptionHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, exceptionHandle);
 
                 System.GC.KeepAlive(this);
                 Interop.CheckError(exceptionHandle, true);
@@ -322,9 +322,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint exceptionHandle;
 
-                long callID = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceInfo_getGeometryType", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceInfo_getGeometryType", Handle);
                 CoreGeometryType returnValue = CoreRT_ArcGISStreamServiceInfo_getGeometryType(this, &exceptionHandle);
-                InteropTrace.Log.EndNativeCall(callID, System.IntPtr.Zero, exceptionHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, exceptionHandle);
 
                 System.GC.KeepAlive(this);
                 Interop.CheckError(exceptionHandle, true);
@@ -338,9 +338,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint exceptionHandle;
 
-                long callID = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceInfo_getGlobalIdField", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceInfo_getGlobalIdField", Handle);
                 string returnValue = Interop.ConvertString(CoreRT_ArcGISStreamServiceInfo_getGlobalIdField(this, &exceptionHandle));
-                InteropTrace.Log.EndNativeCall(callID, System.IntPtr.Zero, exceptionHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, exceptionHandle);
 
                 System.GC.KeepAlive(this);
                 Interop.CheckError(exceptionHandle, true);
@@ -354,9 +354,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint exceptionHandle;
 
-                long callID = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceInfo_getObjectIdField", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceInfo_getObjectIdField", Handle);
                 string returnValue = Interop.ConvertString(CoreRT_ArcGISStreamServiceInfo_getObjectIdField(this, &exceptionHandle));
-                InteropTrace.Log.EndNativeCall(callID, System.IntPtr.Zero, exceptionHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, exceptionHandle);
 
                 System.GC.KeepAlive(this);
                 Interop.CheckError(exceptionHandle, true);
@@ -370,9 +370,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint exceptionHandle;
 
-                long callID = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceInfo_getRelatedFeaturesJoinField", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceInfo_getRelatedFeaturesJoinField", Handle);
                 string returnValue = Interop.ConvertString(CoreRT_ArcGISStreamServiceInfo_getRelatedFeaturesJoinField(this, &exceptionHandle));
-                InteropTrace.Log.EndNativeCall(callID, System.IntPtr.Zero, exceptionHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, exceptionHandle);
 
                 System.GC.KeepAlive(this);
                 Interop.CheckError(exceptionHandle, true);
@@ -386,9 +386,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint exceptionHandle;
 
-                long callID = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceInfo_getRelatedFeaturesURL", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceInfo_getRelatedFeaturesURL", Handle);
                 string returnValue = Interop.ConvertString(CoreRT_ArcGISStreamServiceInfo_getRelatedFeaturesURL(this, &exceptionHandle));
-                InteropTrace.Log.EndNativeCall(callID, System.IntPtr.Zero, exceptionHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, exceptionHandle);
 
                 System.GC.KeepAlive(this);
                 Interop.CheckError(exceptionHandle, true);
@@ -402,11 +402,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint exceptionHandle;
 
-                long callID = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceInfo_getSpatialReference", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceInfo_getSpatialReference", Handle);
                 nint returnValue = CoreRT_ArcGISStreamServiceInfo_getSpatialReference(this, &exceptionHandle);
                 // Same order as the other handle getters: trace the handle, wrap it, then check
                 // the error.
-                InteropTrace.Log.EndNativeCall(callID, returnValue, exceptionHandle);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, exceptionHandle);
 
                 CoreSpatialReference returnValuePreparedValue = CoreSpatialReference.PrivateCreateFromHandle(returnValue);
 
@@ -422,9 +422,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint exceptionHandle;
 
-                long callID = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceInfo_getStartTimeField", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceInfo_getStartTimeField", Handle);
                 string returnValue = Interop.ConvertString(CoreRT_ArcGISStreamServiceInfo_getStartTimeField(this, &exceptionHandle));
-                InteropTrace.Log.EndNativeCall(callID, System.IntPtr.Zero, exceptionHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, exceptionHandle);
 
                 System.GC.KeepAlive(this);
                 Interop.CheckError(exceptionHandle, true);
@@ -442,9 +442,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint exceptionHandle;
 
-                long callID = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceInfo_getToken", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceInfo_getToken", Handle);
                 string returnValue = Interop.ConvertString(CoreRT_ArcGISStreamServiceInfo_getToken(this, &exceptionHandle));
-                InteropTrace.Log.EndNativeCall(callID, System.IntPtr.Zero, exceptionHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, exceptionHandle);
 
                 System.GC.KeepAlive(this);
                 Interop.CheckError(exceptionHandle, true);
@@ -458,9 +458,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint exceptionHandle;
 
-                long callID = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceInfo_getTrackIdField", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceInfo_getTrackIdField", Handle);
                 string returnValue = Interop.ConvertString(CoreRT_ArcGISStreamServiceInfo_getTrackIdField(this, &exceptionHandle));
-                InteropTrace.Log.EndNativeCall(callID, System.IntPtr.Zero, exceptionHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, exceptionHandle);
 
                 System.GC.KeepAlive(this);
                 Interop.CheckError(exceptionHandle, true);
@@ -478,9 +478,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint exceptionHandle;
 
-                long callID = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceInfo_getWebSocketURL", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceInfo_getWebSocketURL", Handle);
                 string returnValue = Interop.ConvertString(CoreRT_ArcGISStreamServiceInfo_getWebSocketURL(this, &exceptionHandle));
-                InteropTrace.Log.EndNativeCall(callID, System.IntPtr.Zero, exceptionHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, exceptionHandle);
 
                 System.GC.KeepAlive(this);
                 Interop.CheckError(exceptionHandle, true);

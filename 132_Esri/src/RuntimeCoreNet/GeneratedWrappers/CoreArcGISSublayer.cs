@@ -127,9 +127,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             if (entry != null)
             {
                 IntPtr errorPtr;
-                var invocationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_destroy", handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_destroy", handle);
                 CoreRT_ArcGISSublayer_destroy(handle, &errorPtr);
-                InteropTrace.Log.HandleDestroyed(invocationId, handle);
+                InteropTrace.Log.HandleDestroyed(callId, handle);
                 Interop.CheckError(errorPtr);
                 return entry;
             }
@@ -164,9 +164,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         protected static unsafe Int64 GetCoreInstanceId(IntPtr handle)
         {
             IntPtr errorPtr;
-            var invocationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_getInstanceId", handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_getInstanceId", handle);
             var result = CoreRT_ArcGISSublayer_getInstanceId(handle, &errorPtr);
-            InteropTrace.Log.EndNativeCall(invocationId, IntPtr.Zero, errorPtr);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorPtr);
             Interop.CheckError(errorPtr);
             return result;
         }
@@ -189,11 +189,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // during or after destruction then finds nothing instead of a wrapper whose handle
                 // is going away.
                 _referenceTable.UnregisterInstance(InstanceId);
-                var invocationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_destroy", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_destroy", this.Handle);
                 // Errors from destroy are written to errorInfoHandle for the caller to check; they
                 // are not raised here.
                 CoreRT_ArcGISSublayer_destroy(this, errorInfoHandle);
-                InteropTrace.Log.HandleDestroyed(invocationId, this.Handle);
+                InteropTrace.Log.HandleDestroyed(callId, this.Handle);
                 // The handle is cleared only after destroy, so the destroy call still receives the
                 // live handle.
                 SetHandle(IntPtr.Zero);
@@ -262,9 +262,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 return entry;
 
             IntPtr errorPtr;
-            var invocationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_getObjectType", ptr);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_getObjectType", ptr);
             CoreArcGISSublayerType subType = CoreRT_ArcGISSublayer_getObjectType(ptr, &errorPtr);
-            InteropTrace.Log.EndNativeCall(invocationId, IntPtr.Zero, errorPtr);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorPtr);
             Interop.CheckError(errorPtr);
             // The subtype decides which derived wrapper is built. An ObjectType with no case here
             // throws NotSupportedException.
@@ -287,7 +287,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // Target is null once the wrapper has been collected; each check below then falls
             // through without calling anything.
             var target = GCHandle.FromIntPtr(targetHandle).Target as CoreArcGISSublayer;
-            var invocationId = InteropTrace.Log.BeginCallback("LayerContent_subLayerContentChanged", target?.Handle ?? IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginCallback("LayerContent_subLayerContentChanged", target?.Handle ?? IntPtr.Zero);
             // Listeners are held through WeakReference. A collected listener silently misses the
             // event rather than being kept alive by this wrapper.
             if (target != null && target._weakSubLayerContentChangedCallback != null &&
@@ -296,7 +296,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 callback.SubLayerContentChanged();
             }
             GC.KeepAlive(target); // Ensure target doesn't get garbage collected until after the call into DRE
-            InteropTrace.Log.EndCallback(invocationId);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         [UnmanagedCallersOnly(CallConvs = new[] { typeof(CallConvCdecl) })]
@@ -306,8 +306,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // The error wrapper is created before the listener check because the native error
             // handle is received either way.
             var loadError_native = CoreError.PrivateCreateFromHandle(loadError);
-            var invocationId = InteropTrace.Log.BeginCallback("Loadable_doneLoading", target?.Handle ?? IntPtr.Zero);
-            InteropTrace.Log.HandleReceived(invocationId, nameof(CoreError), loadError);
+            var callId = InteropTrace.Log.BeginCallback("Loadable_doneLoading", target?.Handle ?? IntPtr.Zero);
+            InteropTrace.Log.HandleReceived(callId, nameof(CoreError), loadError);
             if (target != null && target._weakDoneLoadingCallback != null &&
                 target._weakDoneLoadingCallback.TryGetTarget(out var callback))
             {
@@ -322,7 +322,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 loadError_native?.Dispose();
             }
             GC.KeepAlive(target); // Ensure target doesn't get garbage collected until after the call into DRE
-            InteropTrace.Log.EndCallback(invocationId);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         [UnmanagedCallersOnly(CallConvs = new[] { typeof(CallConvCdecl) })]
@@ -330,14 +330,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             var target = GCHandle.FromIntPtr(targetHandle).Target as CoreArcGISSublayer;
             var loadStatus_native = loadStatus;
-            var invocationId = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", target?.Handle ?? IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", target?.Handle ?? IntPtr.Zero);
             if (target != null && target._weakLoadStatusChangedCallback != null &&
                 target._weakLoadStatusChangedCallback.TryGetTarget(out var callback))
             {
                 callback.LoadStatusChanged(loadStatus_native);
             }
             GC.KeepAlive(target); // Ensure target doesn't get garbage collected until after the call into DRE
-            InteropTrace.Log.EndCallback(invocationId);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         /// <summary>
@@ -466,10 +466,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorPtr;
-                var invocationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_getCanChangeVisibility", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_getCanChangeVisibility", this.Handle);
                 // The native side returns booleans as sbyte; any non-zero value is true.
                 bool returnValue = CoreRT_ArcGISSublayer_getCanChangeVisibility(this, &errorPtr) != 0;
-                InteropTrace.Log.EndNativeCall(invocationId, IntPtr.Zero, errorPtr);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorPtr);
                 // KeepAlive follows the native call, so the wrapper cannot be finalized and its
                 // handle destroyed while the call is still using it. CheckError comes last, so the
                 // trace is closed before any exception is raised.
@@ -487,9 +487,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorPtr;
-                var invocationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_getDefinitionExpression", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_getDefinitionExpression", this.Handle);
                 string returnValue = Interop.ConvertString(CoreRT_ArcGISSublayer_getDefinitionExpression(this, &errorPtr));
-                InteropTrace.Log.EndNativeCall(invocationId, IntPtr.Zero, errorPtr);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorPtr);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorPtr);
                 return returnValue;
@@ -504,9 +504,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorPtr;
-                var invocationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_getId", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_getId", this.Handle);
                 Int64 returnValue = CoreRT_ArcGISSublayer_getId(this, &errorPtr);
-                InteropTrace.Log.EndNativeCall(invocationId, IntPtr.Zero, errorPtr);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorPtr);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorPtr);
                 return returnValue;
@@ -524,9 +524,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorPtr;
-                var invocationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_getIsPopupEnabled", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_getIsPopupEnabled", this.Handle);
                 bool returnValue = CoreRT_ArcGISSublayer_getIsPopupEnabled(this, &errorPtr) != 0;
-                InteropTrace.Log.EndNativeCall(invocationId, IntPtr.Zero, errorPtr);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorPtr);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorPtr);
                 return returnValue;
@@ -534,10 +534,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorPtr;
-                var invocationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_setIsPopupEnabled", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_setIsPopupEnabled", this.Handle);
                 // Booleans are sent to the native side as sbyte 1 or 0.
                 CoreRT_ArcGISSublayer_setIsPopupEnabled(this, (sbyte)(value ? 1 : 0), &errorPtr);
-                InteropTrace.Log.EndNativeCall(invocationId, IntPtr.Zero, errorPtr);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorPtr);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorPtr);
             }
@@ -551,9 +551,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorPtr;
-                var invocationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_getIsVisible", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_getIsVisible", this.Handle);
                 bool returnValue = CoreRT_ArcGISSublayer_getIsVisible(this, &errorPtr) != 0;
-                InteropTrace.Log.EndNativeCall(invocationId, IntPtr.Zero, errorPtr);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorPtr);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorPtr);
                 return returnValue;
@@ -561,9 +561,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorPtr;
-                var invocationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_setIsVisible", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_setIsVisible", this.Handle);
                 CoreRT_ArcGISSublayer_setIsVisible(this, (sbyte)(value ? 1 : 0), &errorPtr);
-                InteropTrace.Log.EndNativeCall(invocationId, IntPtr.Zero, errorPtr);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorPtr);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorPtr);
             }
@@ -577,9 +577,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorPtr;
-                var invocationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_getLabelsEnabled", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_getLabelsEnabled", this.Handle);
                 bool returnValue = CoreRT_ArcGISSublayer_getLabelsEnabled(this, &errorPtr) != 0;
-                InteropTrace.Log.EndNativeCall(invocationId, IntPtr.Zero, errorPtr);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorPtr);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorPtr);
                 return returnValue;
@@ -594,9 +594,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorPtr;
-                var invocationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_getLoadError", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_getLoadError", this.Handle);
                 IntPtr returnValue = CoreRT_ArcGISSublayer_getLoadError(this, &errorPtr);
-                InteropTrace.Log.EndNativeCall(invocationId, returnValue, errorPtr);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, errorPtr);
                 var returnValue_native = CoreError.PrivateCreateFromHandle(returnValue);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorPtr);
@@ -619,9 +619,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorPtr;
-                var invocationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_getLoadStatus", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_getLoadStatus", this.Handle);
                 CoreLoadStatus returnValue = CoreRT_ArcGISSublayer_getLoadStatus(this, &errorPtr);
-                InteropTrace.Log.EndNativeCall(invocationId, IntPtr.Zero, errorPtr);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorPtr);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorPtr);
                 return returnValue;
@@ -636,9 +636,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorPtr;
-                var invocationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_getMapServiceSublayerInfo", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_getMapServiceSublayerInfo", this.Handle);
                 IntPtr returnValue = CoreRT_ArcGISSublayer_getMapServiceSublayerInfo(this, &errorPtr);
-                InteropTrace.Log.EndNativeCall(invocationId, returnValue, errorPtr);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, errorPtr);
                 var returnValue_native = CoreArcGISMapServiceSublayerInfo.PrivateCreateFromHandle(returnValue);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorPtr);
@@ -654,9 +654,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorPtr;
-                var invocationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_getMaxScale", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_getMaxScale", this.Handle);
                 double returnValue = CoreRT_ArcGISSublayer_getMaxScale(this, &errorPtr);
-                InteropTrace.Log.EndNativeCall(invocationId, IntPtr.Zero, errorPtr);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorPtr);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorPtr);
                 return returnValue;
@@ -671,9 +671,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorPtr;
-                var invocationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_getMinScale", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_getMinScale", this.Handle);
                 double returnValue = CoreRT_ArcGISSublayer_getMinScale(this, &errorPtr);
-                InteropTrace.Log.EndNativeCall(invocationId, IntPtr.Zero, errorPtr);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorPtr);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorPtr);
                 return returnValue;
@@ -688,9 +688,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorPtr;
-                var invocationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_getName", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_getName", this.Handle);
                 string returnValue = Interop.ConvertString(CoreRT_ArcGISSublayer_getName(this, &errorPtr));
-                InteropTrace.Log.EndNativeCall(invocationId, IntPtr.Zero, errorPtr);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorPtr);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorPtr);
                 return returnValue;
@@ -705,9 +705,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorPtr;
-                var invocationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_getObjectType", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_getObjectType", this.Handle);
                 CoreArcGISSublayerType returnValue = CoreRT_ArcGISSublayer_getObjectType(this, &errorPtr);
-                InteropTrace.Log.EndNativeCall(invocationId, IntPtr.Zero, errorPtr);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorPtr);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorPtr);
                 return returnValue;
@@ -722,9 +722,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorPtr;
-                var invocationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_getOpacity", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_getOpacity", this.Handle);
                 float returnValue = CoreRT_ArcGISSublayer_getOpacity(this, &errorPtr);
-                InteropTrace.Log.EndNativeCall(invocationId, IntPtr.Zero, errorPtr);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorPtr);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorPtr);
                 return returnValue;
@@ -739,9 +739,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorPtr;
-                var invocationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_getPopupDefinition", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_getPopupDefinition", this.Handle);
                 IntPtr returnValue = CoreRT_ArcGISSublayer_getPopupDefinition(this, &errorPtr);
-                InteropTrace.Log.EndNativeCall(invocationId, returnValue, errorPtr);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, errorPtr);
                 var returnValue_native = CorePopupDefinition.PrivateCreateFromHandle(returnValue);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorPtr);
@@ -750,9 +750,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorPtr;
-                var invocationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_setPopupDefinition", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_setPopupDefinition", this.Handle);
                 CoreRT_ArcGISSublayer_setPopupDefinition(this, value, &errorPtr);
-                InteropTrace.Log.EndNativeCall(invocationId, IntPtr.Zero, errorPtr);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorPtr);
                 GC.KeepAlive(this);
                 // The value's wrapper is kept alive until the native call has finished using its
                 // handle.
@@ -769,9 +769,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorPtr;
-                var invocationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_getRenderer", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_getRenderer", this.Handle);
                 IntPtr returnValue = CoreRT_ArcGISSublayer_getRenderer(this, &errorPtr);
-                InteropTrace.Log.EndNativeCall(invocationId, returnValue, errorPtr);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, errorPtr);
                 var returnValue_native = CoreRenderer.PrivateCreateFromHandle(returnValue);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorPtr);
@@ -787,9 +787,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorPtr;
-                var invocationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_getScaleSymbols", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_getScaleSymbols", this.Handle);
                 bool returnValue = CoreRT_ArcGISSublayer_getScaleSymbols(this, &errorPtr) != 0;
-                InteropTrace.Log.EndNativeCall(invocationId, IntPtr.Zero, errorPtr);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorPtr);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorPtr);
                 return returnValue;
@@ -804,9 +804,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorPtr;
-                var invocationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_getShowInLegend", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_getShowInLegend", this.Handle);
                 bool returnValue = CoreRT_ArcGISSublayer_getShowInLegend(this, &errorPtr) != 0;
-                InteropTrace.Log.EndNativeCall(invocationId, IntPtr.Zero, errorPtr);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorPtr);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorPtr);
                 return returnValue;
@@ -814,9 +814,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorPtr;
-                var invocationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_setShowInLegend", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_setShowInLegend", this.Handle);
                 CoreRT_ArcGISSublayer_setShowInLegend(this, (sbyte)(value ? 1 : 0), &errorPtr);
-                InteropTrace.Log.EndNativeCall(invocationId, IntPtr.Zero, errorPtr);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorPtr);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorPtr);
             }
@@ -832,9 +832,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorPtr;
-                var invocationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_getSubLayerContents", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_getSubLayerContents", this.Handle);
                 IntPtr returnValue = CoreRT_ArcGISSublayer_getSubLayerContents(this, &errorPtr);
-                InteropTrace.Log.EndNativeCall(invocationId, returnValue, errorPtr);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, errorPtr);
                 var returnValue_native = CoreArrayObservable.PrivateCreateFromHandle(returnValue);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorPtr);
@@ -850,9 +850,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorPtr;
-                var invocationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_getSublayers", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_getSublayers", this.Handle);
                 IntPtr returnValue = CoreRT_ArcGISSublayer_getSublayers(this, &errorPtr);
-                InteropTrace.Log.EndNativeCall(invocationId, returnValue, errorPtr);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, errorPtr);
                 var returnValue_native = CoreVector.PrivateCreateFromHandle(returnValue);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorPtr);
@@ -861,9 +861,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorPtr;
-                var invocationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_setSublayers", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_setSublayers", this.Handle);
                 CoreRT_ArcGISSublayer_setSublayers(this, value, &errorPtr);
-                InteropTrace.Log.EndNativeCall(invocationId, IntPtr.Zero, errorPtr);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorPtr);
                 GC.KeepAlive(this);
                 // The value's wrapper is kept alive until the native call has finished using its
                 // handle.
@@ -882,11 +882,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void CancelLoad()
         {
             IntPtr errorPtr;
-            var invocationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_cancelLoad", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_cancelLoad", this.Handle);
             // Any status change caused by cancelling arrives through LoadStatusChanged, and only
             // to a listener that is still alive.
             CoreRT_ArcGISSublayer_cancelLoad(this, &errorPtr);
-            InteropTrace.Log.EndNativeCall(invocationId, IntPtr.Zero, errorPtr);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorPtr);
             GC.KeepAlive(this);
             Interop.CheckError(errorPtr);
         }
@@ -897,9 +897,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreArcGISSublayer Clone()
         {
             IntPtr errorPtr;
-            var invocationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_clone", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_clone", this.Handle);
             IntPtr returnValue = CoreRT_ArcGISSublayer_clone(this, &errorPtr);
-            InteropTrace.Log.EndNativeCall(invocationId, returnValue, errorPtr);
+            InteropTrace.Log.EndNativeCall(callId, returnValue, errorPtr);
             // The copy goes through the same lookup as any incoming handle. If its instance ID is
             // already registered, the existing wrapper is returned.
             var returnValue_native = PrivateCreateFromHandle(returnValue);
@@ -913,13 +913,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public unsafe CoreTask FetchLegendInfosAsync()
         {
-            var invocationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_fetchLegendInfos", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_fetchLegendInfos", this.Handle);
             // A normal GCHandle keeps this wrapper alive while the native task runs. It is freed
             // when the task completes, or right away if no task was returned.
             var thisHandle = GCHandle.Alloc(this);
             IntPtr errorPtr;
             IntPtr returnValue = CoreRT_ArcGISSublayer_fetchLegendInfos(this, &errorPtr);
-            InteropTrace.Log.EndNativeCall(invocationId, returnValue, errorPtr);
+            InteropTrace.Log.EndNativeCall(callId, returnValue, errorPtr);
             var returnValue_native = CoreTask.PrivateCreateFromHandle(returnValue);
             if (returnValue_native != null)
             {
@@ -953,9 +953,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe bool IsEqual(CoreArcGISSublayer handle2)
         {
             IntPtr errorPtr;
-            var invocationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_isEqual", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_isEqual", this.Handle);
             bool returnValue = CoreRT_ArcGISSublayer_isEqual(this, handle2, &errorPtr) != 0;
-            InteropTrace.Log.EndNativeCall(invocationId, IntPtr.Zero, errorPtr);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorPtr);
             GC.KeepAlive(this);
             // The other wrapper is kept alive until the native comparison has finished with its
             // handle.
@@ -970,9 +970,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe bool IsVisibleAtScale(double scale)
         {
             IntPtr errorPtr;
-            var invocationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_isVisibleAtScale", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_isVisibleAtScale", this.Handle);
             bool returnValue = CoreRT_ArcGISSublayer_isVisibleAtScale(this, scale, &errorPtr) != 0;
-            InteropTrace.Log.EndNativeCall(invocationId, IntPtr.Zero, errorPtr);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorPtr);
             GC.KeepAlive(this);
             Interop.CheckError(errorPtr);
             return returnValue;
@@ -988,11 +988,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void Load()
         {
             IntPtr errorPtr;
-            var invocationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_load", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_load", this.Handle);
             // The outcome arrives only through the DoneLoading and LoadStatusChanged callbacks,
             // and only to listeners that are still alive.
             CoreRT_ArcGISSublayer_load(this, &errorPtr);
-            InteropTrace.Log.EndNativeCall(invocationId, IntPtr.Zero, errorPtr);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorPtr);
             GC.KeepAlive(this);
             Interop.CheckError(errorPtr);
         }
@@ -1005,10 +1005,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void RetryLoad()
         {
             IntPtr errorPtr;
-            var invocationId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_retryLoad", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_retryLoad", this.Handle);
             // Like Load, completion is reported only through the loading callbacks.
             CoreRT_ArcGISSublayer_retryLoad(this, &errorPtr);
-            InteropTrace.Log.EndNativeCall(invocationId, IntPtr.Zero, errorPtr);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorPtr);
             GC.KeepAlive(this);
             Interop.CheckError(errorPtr);
         }
@@ -1035,9 +1035,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_setDoneLoadingCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_setDoneLoadingCallback", Handle);
             CoreRT_ArcGISSublayer_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -1062,9 +1062,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_setLoadStatusChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_setLoadStatusChangedCallback", Handle);
             CoreRT_ArcGISSublayer_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -1089,9 +1089,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_setSubLayerContentChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_setSubLayerContentChangedCallback", Handle);
             CoreRT_ArcGISSublayer_setSubLayerContentChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

@@ -67,9 +67,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr handle;
             IntPtr __outErrorHandle_native;
 
-            long traceToken = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTiledElevationSource_create), IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTiledElevationSource_create), IntPtr.Zero);
             handle = CoreRT_ArcGISTiledElevationSource_create(&__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(traceToken, handle, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, handle, __outErrorHandle_native);
     
             // The handle is stored before the error check so that Dispose acts on whatever the
             // failed create returned.
@@ -93,9 +93,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr handle;
             IntPtr __outErrorHandle_native;
 
-            long traceToken = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTiledElevationSource_createWithItem), IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTiledElevationSource_createWithItem), IntPtr.Zero);
             handle = CoreRT_ArcGISTiledElevationSource_createWithItem((IntPtr)item, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(traceToken, handle, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, handle, __outErrorHandle_native);
 
             // The cast only passed the raw pointer, and nothing after it uses item. Keeping item
             // reachable until here stops it from being collected and finalized while native code
@@ -120,9 +120,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr handle;
             IntPtr __outErrorHandle_native;
 
-            long traceToken = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTiledElevationSource_createWithTileCache), IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTiledElevationSource_createWithTileCache), IntPtr.Zero);
             handle = CoreRT_ArcGISTiledElevationSource_createWithTileCache((IntPtr)tileCache, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(traceToken, handle, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, handle, __outErrorHandle_native);
 
             // tileCache must outlive the native call that received only its raw pointer, for the
             // same reason as item above.
@@ -150,9 +150,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr handle;
             IntPtr __outErrorHandle_native;
 
-            long traceToken = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTiledElevationSource_createWithURI), IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTiledElevationSource_createWithURI), IntPtr.Zero);
             handle = CoreRT_ArcGISTiledElevationSource_createWithURI(Interop.PassStringToCore(uri), &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(traceToken, handle, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, handle, __outErrorHandle_native);
 
             SetHandle(handle);
             if (__outErrorHandle_native != IntPtr.Zero)
@@ -176,12 +176,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 get
                 {
                     IntPtr __outErrorHandle_native;
-                    long traceToken = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTiledElevationSource_getURI), Handle);
+                    long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTiledElevationSource_getURI), Handle);
                     // The native result is a CoreInteropString that Interop.ConvertString turns
                     // into a managed string. The trace end gets IntPtr.Zero because this result is
                     // not a handle.
                     var result = Interop.ConvertString(CoreRT_ArcGISTiledElevationSource_getURI((IntPtr)this, &__outErrorHandle_native));
-                    InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, __outErrorHandle_native);
+                    InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
     
                     // Only the raw handle of this reached native code, so this must stay reachable
                     // until the call returns.
@@ -194,9 +194,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 set
                 {
                     IntPtr __outErrorHandle_native;
-                    long traceToken = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTiledElevationSource_setURI), Handle);
+                    long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTiledElevationSource_setURI), Handle);
                     CoreRT_ArcGISTiledElevationSource_setURI((IntPtr)this, Interop.PassStringToCore(value), &__outErrorHandle_native);
-                    InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, __outErrorHandle_native);
+                    InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                     GC.KeepAlive(this);
                     
                     Interop.CheckError(__outErrorHandle_native);
@@ -210,9 +210,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                long traceToken = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTiledElevationSource_getItem), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTiledElevationSource_getItem), Handle);
                 IntPtr result = CoreRT_ArcGISTiledElevationSource_getItem((IntPtr)this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(traceToken, result, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, result, __outErrorHandle_native);
 
                 // The returned handle is converted to a wrapper before the error check is made.
                 CoreItem reference = CoreItem.PrivateCreateFromHandle(result);
@@ -237,9 +237,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 get
                 {
                     IntPtr __outErrorHandle_native;
-                    long traceToken = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTiledElevationSource_getTileCache), Handle);
+                    long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTiledElevationSource_getTileCache), Handle);
                     IntPtr result = CoreRT_ArcGISTiledElevationSource_getTileCache((IntPtr)this, &__outErrorHandle_native);
-                    InteropTrace.Log.EndNativeCall(traceToken, result, __outErrorHandle_native);
+                    InteropTrace.Log.EndNativeCall(callId, result, __outErrorHandle_native);
 
                     CoreTileCache reference = CoreTileCache.PrivateCreateFromHandle(result);
 
@@ -252,9 +252,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 set
                 {
                     IntPtr __outErrorHandle_native;
-                    long traceToken = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTiledElevationSource_setTileCache), Handle);
+                    long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTiledElevationSource_setTileCache), Handle);
                     CoreRT_ArcGISTiledElevationSource_setTileCache((IntPtr)this, (IntPtr)value, &__outErrorHandle_native);
-                    InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, __outErrorHandle_native);
+                    InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                     GC.KeepAlive(this);
                     // value is kept alive for the same reason as this: the native call got only
                     // its raw pointer.

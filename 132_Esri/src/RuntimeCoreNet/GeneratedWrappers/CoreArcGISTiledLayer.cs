@@ -66,9 +66,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr handle;
             IntPtr __outErrorHandle_native;
 
-            long traceToken = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTiledLayer_create), IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTiledLayer_create), IntPtr.Zero);
             handle = CoreRT_ArcGISTiledLayer_create(&__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(traceToken, handle, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, handle, __outErrorHandle_native);
     
             // Storing the handle first lets Dispose act on what a failed create returned, before
             // the error is raised.
@@ -92,9 +92,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr handle;
             IntPtr __outErrorHandle_native;
 
-            long traceToken = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTiledLayer_createWithItem), IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTiledLayer_createWithItem), IntPtr.Zero);
             handle = CoreRT_ArcGISTiledLayer_createWithItem((IntPtr)item, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(traceToken, handle, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, handle, __outErrorHandle_native);
 
             // The cast only passed the raw pointer. This keeps item reachable until the native
             // call has finished with it.
@@ -118,9 +118,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr handle;
             IntPtr __outErrorHandle_native;
 
-            long traceToken = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTiledLayer_createWithTileCache), IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTiledLayer_createWithTileCache), IntPtr.Zero);
             handle = CoreRT_ArcGISTiledLayer_createWithTileCache((IntPtr)tileCache, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(traceToken, handle, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, handle, __outErrorHandle_native);
 
             // tileCache is kept reachable for the same reason as item in the constructor above.
             GC.KeepAlive(tileCache);
@@ -143,11 +143,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr handle;
             IntPtr __outErrorHandle_native;
 
-            long traceToken = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTiledLayer_createWithURI), IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTiledLayer_createWithURI), IntPtr.Zero);
             // uri is converted by hand with Interop.PassStringToCore because the import takes raw
             // bytes, for the reason given at the fromJSON import.
             handle = CoreRT_ArcGISTiledLayer_createWithURI(Interop.PassStringToCore(uri), &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(traceToken, handle, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, handle, __outErrorHandle_native);
 
             SetHandle(handle);
             if (__outErrorHandle_native != IntPtr.Zero)
@@ -174,10 +174,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                long traceToken = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTiledLayer_getAPIKey), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTiledLayer_getAPIKey), Handle);
                 // The trace end records IntPtr.Zero because the string result is not a handle.
                 var result = Interop.ConvertString(CoreRT_ArcGISTiledLayer_getAPIKey((IntPtr)this, &__outErrorHandle_native));
-                InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
 
                 GC.KeepAlive(this);
                 
@@ -187,9 +187,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __outErrorHandle_native;
-                long traceToken = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTiledLayer_setAPIKey), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTiledLayer_setAPIKey), Handle);
                 CoreRT_ArcGISTiledLayer_setAPIKey((IntPtr)this, Interop.PassStringToCore(value), &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 // Only the raw handle of this reached native code, so this must stay reachable
                 // until the call returns.
                 GC.KeepAlive(this);
@@ -209,9 +209,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 get
                 {
                     IntPtr __outErrorHandle_native;
-                    long traceToken = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTiledLayer_getURI), Handle);
+                    long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTiledLayer_getURI), Handle);
                     var result = Interop.ConvertString(CoreRT_ArcGISTiledLayer_getURI((IntPtr)this, &__outErrorHandle_native));
-                    InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, __outErrorHandle_native);
+                    InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
     
                     GC.KeepAlive(this);
                      
@@ -222,9 +222,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 set
                 {
                     IntPtr __outErrorHandle_native;
-                    long traceToken = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTiledLayer_setURI), Handle);
+                    long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTiledLayer_setURI), Handle);
                     CoreRT_ArcGISTiledLayer_setURI((IntPtr)this, Interop.PassStringToCore(value), &__outErrorHandle_native);
-                    InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, __outErrorHandle_native);
+                    InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                     GC.KeepAlive(this);
                     
                     Interop.CheckError(__outErrorHandle_native);
@@ -238,9 +238,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                long traceToken = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTiledLayer_getMapServiceInfo), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTiledLayer_getMapServiceInfo), Handle);
                 IntPtr result = CoreRT_ArcGISTiledLayer_getMapServiceInfo((IntPtr)this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(traceToken, result, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, result, __outErrorHandle_native);
 
                 // The returned handle is converted to a wrapper before the error check is made.
                 CoreArcGISMapServiceInfo reference = CoreArcGISMapServiceInfo.PrivateCreateFromHandle(result);
@@ -268,9 +268,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                long traceToken = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTiledLayer_getRefreshInterval), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTiledLayer_getRefreshInterval), Handle);
                 var result = CoreRT_ArcGISTiledLayer_getRefreshInterval((IntPtr)this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
 
                 GC.KeepAlive(this);
                 
@@ -280,9 +280,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __outErrorHandle_native;
-                long traceToken = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTiledLayer_setRefreshInterval), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTiledLayer_setRefreshInterval), Handle);
                 CoreRT_ArcGISTiledLayer_setRefreshInterval((IntPtr)this, value, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 
                 Interop.CheckError(__outErrorHandle_native);
@@ -300,9 +300,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 get
                 {
                     IntPtr __outErrorHandle_native;
-                    long traceToken = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTiledLayer_getTileCache), Handle);
+                    long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTiledLayer_getTileCache), Handle);
                     IntPtr result = CoreRT_ArcGISTiledLayer_getTileCache((IntPtr)this, &__outErrorHandle_native);
-                    InteropTrace.Log.EndNativeCall(traceToken, result, __outErrorHandle_native);
+                    InteropTrace.Log.EndNativeCall(callId, result, __outErrorHandle_native);
 
                     CoreTileCache reference = CoreTileCache.PrivateCreateFromHandle(result);
 
@@ -315,9 +315,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 set
                 {
                     IntPtr __outErrorHandle_native;
-                    long traceToken = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTiledLayer_setTileCache), Handle);
+                    long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTiledLayer_setTileCache), Handle);
                     CoreRT_ArcGISTiledLayer_setTileCache((IntPtr)this, (IntPtr)value, &__outErrorHandle_native);
-                    InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, __outErrorHandle_native);
+                    InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                     GC.KeepAlive(this);
                     // value is kept alive because the native call received only its raw pointer.
                     GC.KeepAlive(value);
@@ -337,9 +337,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                long traceToken = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTiledLayer_getTiledSublayers), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTiledLayer_getTiledSublayers), Handle);
                 IntPtr result = CoreRT_ArcGISTiledLayer_getTiledSublayers((IntPtr)this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(traceToken, result, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, result, __outErrorHandle_native);
 
                 CoreArrayObservable reference = CoreArrayObservable.PrivateCreateFromHandle(result);
 
@@ -365,9 +365,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr __outErrorHandle_native;
 
-            long traceToken = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTiledLayer_fromJSON), IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTiledLayer_fromJSON), IntPtr.Zero);
             IntPtr result = CoreRT_ArcGISTiledLayer_fromJSON(Interop.PassStringToCore(json), &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(traceToken, result, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, result, __outErrorHandle_native);
 
             // Wrapped before the error check, like the property getters.
             CoreArcGISTiledLayer reference = PrivateCreateFromHandle(result);

@@ -58,9 +58,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            long __trace_callInstanceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTokenInfo_destroy), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTokenInfo_destroy), Handle);
             CoreRT_ArcGISTokenInfo_destroy((this as IDisposeAccess).Get(), errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(__trace_callInstanceId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -107,13 +107,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                long __trace_callInstanceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTokenInfo_getAccessToken), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTokenInfo_getAccessToken), Handle);
                 // The native string is converted to managed form in the same expression as the
                 // call, before the error slot is examined.
                 string __returnValue_managed = Interop.ConvertString(CoreRT_ArcGISTokenInfo_getAccessToken((this as IDisposeAccess).Get(), &__outErrorHandle_native));
                 // The result is logged as IntPtr.Zero because this call returns a string, not a
                 // handle. Only handle-returning calls pass their result to the trace.
-                InteropTrace.Log.EndNativeCall(__trace_callInstanceId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
 
                 // Keeps this wrapper reachable until the native call has returned. Otherwise
                 // finalization could destroy the handle while native code is still using it.
@@ -130,10 +130,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                long __trace_callInstanceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTokenInfo_getExpirationDate), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTokenInfo_getExpirationDate), Handle);
                 IntPtr __returnValue_native = CoreRT_ArcGISTokenInfo_getExpirationDate((this as IDisposeAccess).Get(), &__outErrorHandle_native);
                 // This call returns a handle, so the handle itself is logged.
-                InteropTrace.Log.EndNativeCall(__trace_callInstanceId, __returnValue_native, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __returnValue_native, __outErrorHandle_native);
 
                 // A zero handle gives a null CoreDateTime, so callers must allow for a token
                 // without this date.
@@ -149,9 +149,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                long __trace_callInstanceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTokenInfo_getIdToken), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTokenInfo_getIdToken), Handle);
                 string __returnValue_managed = Interop.ConvertString(CoreRT_ArcGISTokenInfo_getIdToken((this as IDisposeAccess).Get(), &__outErrorHandle_native));
-                InteropTrace.Log.EndNativeCall(__trace_callInstanceId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
 
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native, true);
@@ -164,9 +164,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                long __trace_callInstanceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTokenInfo_getIdTokenExpirationDate), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTokenInfo_getIdTokenExpirationDate), Handle);
                 IntPtr __returnValue_native = CoreRT_ArcGISTokenInfo_getIdTokenExpirationDate((this as IDisposeAccess).Get(), &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__trace_callInstanceId, __returnValue_native, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __returnValue_native, __outErrorHandle_native);
 
                 CoreDateTime __returnValue_managed = CoreDateTime.PrivateCreateFromHandle(__returnValue_native);
                 GC.KeepAlive(this);
@@ -180,10 +180,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                long __trace_callInstanceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTokenInfo_getIsSSLRequired), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTokenInfo_getIsSSLRequired), Handle);
                 // The native side returns a one-byte flag, and any non-zero value counts as true.
                 bool __returnValue_managed = CoreRT_ArcGISTokenInfo_getIsSSLRequired((this as IDisposeAccess).Get(), &__outErrorHandle_native) != 0;
-                InteropTrace.Log.EndNativeCall(__trace_callInstanceId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
 
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native, true);
@@ -198,9 +198,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe long Hash()
         {
             IntPtr __outErrorHandle_native;
-            long __trace_callInstanceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTokenInfo_hash), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTokenInfo_hash), Handle);
             long __returnValue_managed = CoreRT_ArcGISTokenInfo_hash((this as IDisposeAccess).Get(), &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__trace_callInstanceId, IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
 
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native, true);
@@ -210,11 +210,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe bool IsEqual(CoreArcGISTokenInfo other)
         {
             IntPtr __outErrorHandle_native;
-            long __trace_callInstanceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTokenInfo_isEqual), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTokenInfo_isEqual), Handle);
             // Both raw handles are taken before the call, and the KeepAlive calls below cover both
             // wrappers.
             bool __returnValue_managed = CoreRT_ArcGISTokenInfo_isEqual((this as IDisposeAccess).Get(), (other as IDisposeAccess).Get(), &__outErrorHandle_native) != 0;
-            InteropTrace.Log.EndNativeCall(__trace_callInstanceId, IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
 
             GC.KeepAlive(this);
             // The other wrapper must stay reachable too. Its raw handle would be invalid if it
@@ -227,10 +227,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe bool IsExpired()
         {
             IntPtr __outErrorHandle_native;
-            long __trace_callInstanceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTokenInfo_isExpired), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTokenInfo_isExpired), Handle);
             // Nothing is cached, so every call asks the native object again.
             bool __returnValue_managed = CoreRT_ArcGISTokenInfo_isExpired((this as IDisposeAccess).Get(), &__outErrorHandle_native) != 0;
-            InteropTrace.Log.EndNativeCall(__trace_callInstanceId, IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
 
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native, true);

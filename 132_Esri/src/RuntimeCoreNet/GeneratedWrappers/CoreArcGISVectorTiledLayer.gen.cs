@@ -122,9 +122,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr __outErrorHandle_native, __returnValue_native;
             // No handle exists yet, so the trace starts with IntPtr.Zero.
-            long __trace_callInstanceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISVectorTiledLayer_create), IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISVectorTiledLayer_create), IntPtr.Zero);
             __returnValue_native = CoreRT_ArcGISVectorTiledLayer_create(&__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__trace_callInstanceId, __returnValue_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __returnValue_native, __outErrorHandle_native);
 
             // The handle is set before the error check. That way Dispose below can release
             // whatever the native side returned together with an error.
@@ -145,9 +145,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreArcGISVectorTiledLayer(CoreItem item) : this(IntPtr.Zero)
         {
             IntPtr __outErrorHandle_native, __returnValue_native;
-            long __trace_callInstanceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISVectorTiledLayer_createWithItem), IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISVectorTiledLayer_createWithItem), IntPtr.Zero);
             __returnValue_native = CoreRT_ArcGISVectorTiledLayer_createWithItem((item as IDisposeAccess).Get(), &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__trace_callInstanceId, __returnValue_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __returnValue_native, __outErrorHandle_native);
 
             // The item's raw handle was passed, so the item must stay reachable until the create
             // call has returned.
@@ -165,11 +165,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreArcGISVectorTiledLayer(string uri) : this(IntPtr.Zero)
         {
             IntPtr __outErrorHandle_native, __returnValue_native;
-            long __trace_callInstanceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISVectorTiledLayer_createWithURI), IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISVectorTiledLayer_createWithURI), IntPtr.Zero);
             // There is no managed wrapper argument to keep alive here. The string reaches the
             // native side as the bytes from PassStringToCore.
             __returnValue_native = CoreRT_ArcGISVectorTiledLayer_createWithURI(Interop.PassStringToCore(uri), &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__trace_callInstanceId, __returnValue_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __returnValue_native, __outErrorHandle_native);
 
             SetHandle(__returnValue_native);
             if (__outErrorHandle_native != IntPtr.Zero)
@@ -184,9 +184,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreArcGISVectorTiledLayer(CoreVectorTileCache vectorTileCache) : this(IntPtr.Zero)
         {
             IntPtr __outErrorHandle_native, __returnValue_native;
-            long __trace_callInstanceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISVectorTiledLayer_createWithVectorTileCache), IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISVectorTiledLayer_createWithVectorTileCache), IntPtr.Zero);
             __returnValue_native = CoreRT_ArcGISVectorTiledLayer_createWithVectorTileCache((vectorTileCache as IDisposeAccess).Get(), &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__trace_callInstanceId, __returnValue_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __returnValue_native, __outErrorHandle_native);
 
             GC.KeepAlive(vectorTileCache);
             SetHandle(__returnValue_native);
@@ -202,10 +202,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreArcGISVectorTiledLayer(CoreVectorTileCache vectorTileCache, CoreItemResourceCache itemResourceCache) : this(IntPtr.Zero)
         {
             IntPtr __outErrorHandle_native, __returnValue_native;
-            long __trace_callInstanceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISVectorTiledLayer_createWithVectorTileCacheAndItemResourceCache), IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISVectorTiledLayer_createWithVectorTileCacheAndItemResourceCache), IntPtr.Zero);
             // Both cache handles are passed raw, so each cache gets its own KeepAlive below.
             __returnValue_native = CoreRT_ArcGISVectorTiledLayer_createWithVectorTileCacheAndItemResourceCache((vectorTileCache as IDisposeAccess).Get(), (itemResourceCache as IDisposeAccess).Get(), &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__trace_callInstanceId, __returnValue_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __returnValue_native, __outErrorHandle_native);
 
             GC.KeepAlive(vectorTileCache);
             GC.KeepAlive(itemResourceCache);
@@ -228,9 +228,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                long __trace_callInstanceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISVectorTiledLayer_getAPIKey), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISVectorTiledLayer_getAPIKey), Handle);
                 string __returnValue_managed = Interop.ConvertString(CoreRT_ArcGISVectorTiledLayer_getAPIKey((this as IDisposeAccess).Get(), &__outErrorHandle_native));
-                InteropTrace.Log.EndNativeCall(__trace_callInstanceId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
 
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native, true);
@@ -242,9 +242,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __outErrorHandle_native;
-                long __trace_callInstanceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISVectorTiledLayer_setAPIKey), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISVectorTiledLayer_setAPIKey), Handle);
                 CoreRT_ArcGISVectorTiledLayer_setAPIKey((this as IDisposeAccess).Get(), Interop.PassStringToCore(value), &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__trace_callInstanceId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
 
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native, true);
@@ -256,9 +256,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                long __trace_callInstanceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISVectorTiledLayer_getURI), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISVectorTiledLayer_getURI), Handle);
                 string __returnValue_managed = Interop.ConvertString(CoreRT_ArcGISVectorTiledLayer_getURI((this as IDisposeAccess).Get(), &__outErrorHandle_native));
-                InteropTrace.Log.EndNativeCall(__trace_callInstanceId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
 
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native, true);
@@ -270,9 +270,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __outErrorHandle_native;
-                long __trace_callInstanceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISVectorTiledLayer_setURI), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISVectorTiledLayer_setURI), Handle);
                 CoreRT_ArcGISVectorTiledLayer_setURI((this as IDisposeAccess).Get(), Interop.PassStringToCore(value), &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__trace_callInstanceId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
 
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native, true);
@@ -284,9 +284,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                long __trace_callInstanceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISVectorTiledLayer_getItemResourceCache), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISVectorTiledLayer_getItemResourceCache), Handle);
                 IntPtr __returnValue_native = CoreRT_ArcGISVectorTiledLayer_getItemResourceCache((this as IDisposeAccess).Get(), &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__trace_callInstanceId, __returnValue_native, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __returnValue_native, __outErrorHandle_native);
 
                 // A zero handle gives null, so callers must allow for a layer without an item
                 // resource cache. The same applies to the getters below.
@@ -302,9 +302,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                long __trace_callInstanceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISVectorTiledLayer_getSourceInfo), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISVectorTiledLayer_getSourceInfo), Handle);
                 IntPtr __returnValue_native = CoreRT_ArcGISVectorTiledLayer_getSourceInfo((this as IDisposeAccess).Get(), &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__trace_callInstanceId, __returnValue_native, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __returnValue_native, __outErrorHandle_native);
 
                 CoreVectorTileSourceInfo __returnValue_managed = CoreVectorTileSourceInfo.PrivateCreateFromHandle(__returnValue_native);
                 GC.KeepAlive(this);
@@ -318,9 +318,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                long __trace_callInstanceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISVectorTiledLayer_getStyle), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISVectorTiledLayer_getStyle), Handle);
                 IntPtr __returnValue_native = CoreRT_ArcGISVectorTiledLayer_getStyle((this as IDisposeAccess).Get(), &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__trace_callInstanceId, __returnValue_native, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __returnValue_native, __outErrorHandle_native);
 
                 CoreVectorTileStyle __returnValue_managed = CoreVectorTileStyle.PrivateCreateFromHandle(__returnValue_native);
                 GC.KeepAlive(this);
@@ -334,9 +334,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                long __trace_callInstanceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISVectorTiledLayer_getVectorTileCache), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISVectorTiledLayer_getVectorTileCache), Handle);
                 IntPtr __returnValue_native = CoreRT_ArcGISVectorTiledLayer_getVectorTileCache((this as IDisposeAccess).Get(), &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__trace_callInstanceId, __returnValue_native, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __returnValue_native, __outErrorHandle_native);
 
                 CoreVectorTileCache __returnValue_managed = CoreVectorTileCache.PrivateCreateFromHandle(__returnValue_native);
                 GC.KeepAlive(this);

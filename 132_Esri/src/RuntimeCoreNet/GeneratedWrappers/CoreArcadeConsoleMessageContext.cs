@@ -24,9 +24,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
     protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
     {
-      long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeConsoleMessageContext_destroy", Handle);
+      long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeConsoleMessageContext_destroy", Handle);
       CoreRT_ArcadeConsoleMessageContext_destroy(this, errorInfoHandle);
-      InteropTrace.Log.HandleDestroyed(nativeCallId, Handle);
+      InteropTrace.Log.HandleDestroyed(callId, Handle);
     }
 
     protected override void DisposeCallbacks()
@@ -69,9 +69,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
       get
       {
         var errorInfoHandle = IntPtr.Zero;
-        long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeConsoleMessageContext_getInformation", this.Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeConsoleMessageContext_getInformation", this.Handle);
         var result = CoreRT_ArcadeConsoleMessageContext_getInformation(this, &errorInfoHandle);
-        InteropTrace.Log.EndNativeCall(nativeCallId, result, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, result, errorInfoHandle);
         var returnValue = CoreDictionary.PrivateCreateFromHandle(result);
         GC.KeepAlive(this);
         Interop.CheckError(errorInfoHandle);
@@ -88,9 +88,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
       get
       {
         var errorInfoHandle = IntPtr.Zero;
-        long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeConsoleMessageContext_getProfile", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeConsoleMessageContext_getProfile", Handle);
         var result = CoreRT_ArcadeConsoleMessageContext_getProfile(this, &errorInfoHandle);
-        InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
         GC.KeepAlive(this);
         Interop.CheckError(errorInfoHandle);
         return result;

@@ -21,9 +21,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         }
 
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle) {
-            long ticks = InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeEvaluationResult_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeEvaluationResult_destroy", Handle);
             CoreRT_ArcadeEvaluationResult_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(ticks, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -53,9 +53,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe CoreElement? Result {
             get {
                 IntPtr d;
-                long ticks = InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeEvaluationResult_getResult", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeEvaluationResult_getResult", Handle);
                 IntPtr intPtr = CoreRT_ArcadeEvaluationResult_getResult(this, &d);
-                InteropTrace.Log.EndNativeCall(ticks, intPtr, d);
+                InteropTrace.Log.EndNativeCall(callId, intPtr, d);
                 // The returned handle gets a managed owner before the error check runs, and this
                 // wrapper is kept alive until the native call has returned.
                 CoreElement? coreElement = CoreElement.PrivateCreateFromHandle(intPtr);
@@ -67,9 +67,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public unsafe CoreElement? CastTo(CoreArcadeExpressionReturnType toType) {
             IntPtr d;
-            long ticks = InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeEvaluationResult_castTo", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeEvaluationResult_castTo", Handle);
             IntPtr intPtr = CoreRT_ArcadeEvaluationResult_castTo(this, toType, &d);
-            InteropTrace.Log.EndNativeCall(ticks, intPtr, d);
+            InteropTrace.Log.EndNativeCall(callId, intPtr, d);
             // A zero handle from the cast comes back as null.
             CoreElement? coreElement = CoreElement.PrivateCreateFromHandle(intPtr);
             GC.KeepAlive(this);
@@ -79,10 +79,10 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public unsafe bool IsEqual(CoreArcadeEvaluationResult other) {
             IntPtr d;
-            long ticks = InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeEvaluationResult_isEqual", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeEvaluationResult_isEqual", Handle);
             // The native side returns a signed byte; any nonzero value means equal.
             bool result = CoreRT_ArcadeEvaluationResult_isEqual(this, other, &d) != 0;
-            InteropTrace.Log.EndNativeCall(ticks, IntPtr.Zero, d);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, d);
             GC.KeepAlive(this);
             // Only the raw handles reach the native side, so both wrappers must stay alive until
             // the comparison returns.

@@ -25,9 +25,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeEvaluator_setDoneLoadingCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeEvaluator_setDoneLoadingCallback", Handle);
             CoreRT_ArcadeEvaluator_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -52,9 +52,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeEvaluator_setLoadStatusChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeEvaluator_setLoadStatusChangedCallback", Handle);
             CoreRT_ArcadeEvaluator_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -136,9 +136,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         }
 
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle) {
-            long ticks = InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeEvaluator_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeEvaluator_destroy", Handle);
             CoreRT_ArcadeEvaluator_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(ticks, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -190,9 +190,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe CoreArcadeEvaluator(CoreArcadeExpression? expression, CoreArcadeProfile profile) :
             this(IntPtr.Zero) {
             IntPtr b;
-            long ticks = InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeEvaluator_createWithExpressionAndProfile", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeEvaluator_createWithExpressionAndProfile", IntPtr.Zero);
             IntPtr handle = CoreRT_ArcadeEvaluator_createWithExpressionAndProfile(expression, profile, &b);
-            InteropTrace.Log.EndNativeCall(ticks, handle, b);
+            InteropTrace.Log.EndNativeCall(callId, handle, b);
             // The expression wrapper must outlive the native call that reads its handle.
             GC.KeepAlive(expression);
             SetHandle(handle);
@@ -205,9 +205,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe CoreArcadeExpression? Expression {
             get {
                 IntPtr e;
-                long ticks = InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeEvaluator_getExpression", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeEvaluator_getExpression", Handle);
                 IntPtr intPtr = CoreRT_ArcadeEvaluator_getExpression(this, &e);
-                InteropTrace.Log.EndNativeCall(ticks, intPtr, e);
+                InteropTrace.Log.EndNativeCall(callId, intPtr, e);
                 CoreArcadeExpression? coreArcadeExpression = CoreArcadeExpression.PrivateCreateFromHandle(intPtr);
                 GC.KeepAlive(this);
                 Interop.CheckError(e);
@@ -218,10 +218,10 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe bool IsStable {
             get {
                 IntPtr c;
-                long ticks = InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeEvaluator_getIsStable", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeEvaluator_getIsStable", Handle);
                 // The native bool arrives as a signed byte; any nonzero value is true.
                 bool result = CoreRT_ArcadeEvaluator_getIsStable(this, &c) != 0;
-                InteropTrace.Log.EndNativeCall(ticks, IntPtr.Zero, c);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, c);
                 GC.KeepAlive(this);
                 Interop.CheckError(c);
                 return result;
@@ -234,9 +234,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe CoreError? LoadError {
             get {
                 IntPtr d;
-                long ticks = InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeEvaluator_getLoadError", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeEvaluator_getLoadError", Handle);
                 IntPtr intPtr = CoreRT_ArcadeEvaluator_getLoadError(this, &d);
-                InteropTrace.Log.EndNativeCall(ticks, intPtr, d);
+                InteropTrace.Log.EndNativeCall(callId, intPtr, d);
                 CoreError? coreError = CoreError.PrivateCreateFromHandle(intPtr);
                 GC.KeepAlive(this);
                 Interop.CheckError(d);
@@ -247,9 +247,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe CoreLoadStatus LoadStatus {
             get {
                 IntPtr b;
-                long ticks = InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeEvaluator_getLoadStatus", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeEvaluator_getLoadStatus", Handle);
                 CoreLoadStatus result = CoreRT_ArcadeEvaluator_getLoadStatus(this, &b);
-                InteropTrace.Log.EndNativeCall(ticks, IntPtr.Zero, b);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, b);
                 GC.KeepAlive(this);
                 Interop.CheckError(b);
                 return result;
@@ -259,9 +259,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe CoreArcadeProfile Profile {
             get {
                 IntPtr b;
-                long ticks = InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeEvaluator_getProfile", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeEvaluator_getProfile", Handle);
                 CoreArcadeProfile result = CoreRT_ArcadeEvaluator_getProfile(this, &b);
-                InteropTrace.Log.EndNativeCall(ticks, IntPtr.Zero, b);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, b);
                 GC.KeepAlive(this);
                 Interop.CheckError(b);
                 return result;
@@ -271,9 +271,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe CoreArray? ProfileVariablesUsed {
             get {
                 IntPtr b;
-                long ticks = InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeEvaluator_getProfileVariablesUsed", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeEvaluator_getProfileVariablesUsed", Handle);
                 IntPtr intPtr = CoreRT_ArcadeEvaluator_getProfileVariablesUsed(this, &b);
-                InteropTrace.Log.EndNativeCall(ticks, intPtr, b);
+                InteropTrace.Log.EndNativeCall(callId, intPtr, b);
                 CoreArray? coreArray = CoreArray.PrivateCreateFromHandle(intPtr);
                 GC.KeepAlive(this);
                 Interop.CheckError(b);
@@ -287,9 +287,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         internal unsafe CoreArrayObservable? Requestables {
             get {
                 IntPtr b;
-                long ticks = InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeEvaluator_getRequestables", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeEvaluator_getRequestables", Handle);
                 IntPtr intPtr = CoreRT_ArcadeEvaluator_getRequestables(this, &b);
-                InteropTrace.Log.EndNativeCall(ticks, intPtr, b);
+                InteropTrace.Log.EndNativeCall(callId, intPtr, b);
                 CoreArrayObservable? coreArrayObservable = CoreArrayObservable.PrivateCreateFromHandle(intPtr);
                 GC.KeepAlive(this);
                 Interop.CheckError(b);
@@ -332,21 +332,21 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public unsafe void CancelLoad() {
             IntPtr b;
-            long ticks = InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeEvaluator_cancelLoad", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeEvaluator_cancelLoad", Handle);
             CoreRT_ArcadeEvaluator_cancelLoad(this, &b);
-            InteropTrace.Log.EndNativeCall(ticks, IntPtr.Zero, b);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, b);
             GC.KeepAlive(this);
             Interop.CheckError(b);
         }
 
         public unsafe CoreTask? EvaluateAsync(CoreDictionary? profileVariables) {
             IntPtr c;
-            long ticks = InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeEvaluator_evaluateAsync", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeEvaluator_evaluateAsync", Handle);
             // Strong handle keeps this evaluator alive while the native task runs, even if the
             // caller drops every reference to it.
             GCHandle thisHandle = GCHandle.Alloc(this);
             IntPtr intPtr = CoreRT_ArcadeEvaluator_evaluateAsync(this, profileVariables, &c);
-            InteropTrace.Log.EndNativeCall(ticks, intPtr, c);
+            InteropTrace.Log.EndNativeCall(callId, intPtr, c);
             CoreTask? coreTask = CoreTask.PrivateCreateFromHandle(intPtr);
             // The variables dictionary must stay alive until the native call has taken its handle.
             GC.KeepAlive(profileVariables);
@@ -375,11 +375,11 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         public unsafe CoreTask? GetAttributesAsync(string variableName, CoreFeatureTable? attributeNameSource) {
             IntPtr b;
-            long ticks = InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeEvaluator_getAttributesUsingFeatureTableAsync", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeEvaluator_getAttributesUsingFeatureTableAsync", Handle);
             GCHandle thisHandle = GCHandle.Alloc(this);
             // The name is converted with Interop.PassStringToCore before the native call.
             IntPtr intPtr = CoreRT_ArcadeEvaluator_getAttributesUsingFeatureTableAsync(this, Interop.PassStringToCore(variableName), attributeNameSource, &b);
-            InteropTrace.Log.EndNativeCall(ticks, intPtr, b);
+            InteropTrace.Log.EndNativeCall(callId, intPtr, b);
             CoreTask? coreTask = CoreTask.PrivateCreateFromHandle(intPtr);
             GC.KeepAlive(attributeNameSource);
             if (coreTask != null) {
@@ -400,10 +400,10 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public unsafe CoreTask? GetAttributesAsync(string variableName, CoreElement? attributeNameSource) {
             IntPtr b;
-            long ticks = InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeEvaluator_getAttributesUsingGeoElementAsync", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeEvaluator_getAttributesUsingGeoElementAsync", Handle);
             GCHandle thisHandle = GCHandle.Alloc(this);
             IntPtr intPtr = CoreRT_ArcadeEvaluator_getAttributesUsingGeoElementAsync(this, Interop.PassStringToCore(variableName), attributeNameSource, &b);
-            InteropTrace.Log.EndNativeCall(ticks, intPtr, b);
+            InteropTrace.Log.EndNativeCall(callId, intPtr, b);
             CoreTask? coreTask = CoreTask.PrivateCreateFromHandle(intPtr);
             GC.KeepAlive(attributeNameSource);
             if (coreTask != null) {
@@ -428,9 +428,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         public unsafe void Load() {
             IntPtr b;
-            long ticks = InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeEvaluator_load", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeEvaluator_load", Handle);
             CoreRT_ArcadeEvaluator_load(this, &b);
-            InteropTrace.Log.EndNativeCall(ticks, IntPtr.Zero, b);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, b);
             GC.KeepAlive(this);
             Interop.CheckError(b);
         }
@@ -441,9 +441,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         public unsafe void RetryLoad() {
             IntPtr b;
-            long ticks = InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeEvaluator_retryLoad", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeEvaluator_retryLoad", Handle);
             CoreRT_ArcadeEvaluator_retryLoad(this, &b);
-            InteropTrace.Log.EndNativeCall(ticks, IntPtr.Zero, b);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, b);
             GC.KeepAlive(this);
             Interop.CheckError(b);
         }

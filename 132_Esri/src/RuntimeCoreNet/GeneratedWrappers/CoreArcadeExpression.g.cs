@@ -53,9 +53,9 @@ internal sealed partial class CoreArcadeExpression : CoreWrapperBase, ICoreJSONS
 
     protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
     {
-        long __nativeCallIndex = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeExpression_destroy", Handle);
+        long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeExpression_destroy", Handle);
         CoreRT_ArcadeExpression_destroy((nint)(CoreWrapperBase)this, errorInfoHandle);
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(__nativeCallIndex, Handle);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(callId, Handle);
     }
 
     protected override void DisposeCallbacks()
@@ -79,9 +79,9 @@ internal sealed partial class CoreArcadeExpression : CoreWrapperBase, ICoreJSONS
     {
         nint __result;
         nint __outErrorHandle_native;
-        var __callIndex_native = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeExpression_createWithExpression", nint.Zero);
+        var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeExpression_createWithExpression", nint.Zero);
         __result = CoreRT_ArcadeExpression_createWithExpression(RuntimeCoreNet.GeneratedWrappers.Interop.PassStringToCore(expression), &__outErrorHandle_native);
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__callIndex_native, __result, __outErrorHandle_native);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle_native);
         SetHandle(__result);
         if (__outErrorHandle_native != nint.Zero)
             Dispose();
@@ -92,9 +92,9 @@ internal sealed partial class CoreArcadeExpression : CoreWrapperBase, ICoreJSONS
     {
         nint __result;
         nint __outErrorHandle_native;
-        var __callIndex_native = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeExpression_createWithExpressionAndNamingInfo", nint.Zero);
+        var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeExpression_createWithExpressionAndNamingInfo", nint.Zero);
         __result = CoreRT_ArcadeExpression_createWithExpressionAndNamingInfo(RuntimeCoreNet.GeneratedWrappers.Interop.PassStringToCore(expression), RuntimeCoreNet.GeneratedWrappers.Interop.PassStringToCore(title), RuntimeCoreNet.GeneratedWrappers.Interop.PassStringToCore(name), &__outErrorHandle_native);
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__callIndex_native, __result, __outErrorHandle_native);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle_native);
         SetHandle(__result);
         if (__outErrorHandle_native != nint.Zero)
             Dispose();
@@ -105,9 +105,9 @@ internal sealed partial class CoreArcadeExpression : CoreWrapperBase, ICoreJSONS
     {
         nint __result;
         nint __outErrorHandle_native;
-        var __callIndex_native = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeExpression_createWithExpressionAndReturnType", nint.Zero);
+        var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeExpression_createWithExpressionAndReturnType", nint.Zero);
         __result = CoreRT_ArcadeExpression_createWithExpressionAndReturnType(RuntimeCoreNet.GeneratedWrappers.Interop.PassStringToCore(expression), RuntimeCoreNet.GeneratedWrappers.Interop.PassStringToCore(title), RuntimeCoreNet.GeneratedWrappers.Interop.PassStringToCore(name), returnType, &__outErrorHandle_native);
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__callIndex_native, __result, __outErrorHandle_native);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle_native);
         SetHandle(__result);
         if (__outErrorHandle_native != nint.Zero)
             Dispose();
@@ -119,9 +119,9 @@ internal sealed partial class CoreArcadeExpression : CoreWrapperBase, ICoreJSONS
         get
         {
             nint __outErrorHandle_native;
-            var __callIndex_native = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeExpression_getExpression", Handle);
+            var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeExpression_getExpression", Handle);
             string __result = RuntimeCoreNet.GeneratedWrappers.Interop.ConvertString(CoreRT_ArcadeExpression_getExpression((nint)(CoreWrapperBase)this, &__outErrorHandle_native));
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__callIndex_native, 0, __outErrorHandle_native);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, 0, __outErrorHandle_native);
             GC.KeepAlive(this);
             RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native);
             return __result;
@@ -133,9 +133,9 @@ internal sealed partial class CoreArcadeExpression : CoreWrapperBase, ICoreJSONS
         get
         {
             nint __outErrorHandle_native;
-            var __callIndex_native = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeExpression_getName", Handle);
+            var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeExpression_getName", Handle);
             string __result = RuntimeCoreNet.GeneratedWrappers.Interop.ConvertString(CoreRT_ArcadeExpression_getName((nint)(CoreWrapperBase)this, &__outErrorHandle_native));
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__callIndex_native, 0, __outErrorHandle_native);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, 0, __outErrorHandle_native);
             GC.KeepAlive(this);
             RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native);
             return __result;
@@ -147,9 +147,9 @@ internal sealed partial class CoreArcadeExpression : CoreWrapperBase, ICoreJSONS
         get
         {
             nint __outErrorHandle_native;
-            var __callIndex_native = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeExpression_getReturnType", Handle);
+            var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeExpression_getReturnType", Handle);
             CoreArcadeExpressionReturnType __result = CoreRT_ArcadeExpression_getReturnType((nint)(CoreWrapperBase)this, &__outErrorHandle_native);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__callIndex_native, 0, __outErrorHandle_native);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, 0, __outErrorHandle_native);
             GC.KeepAlive(this);
             RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native);
             return __result;
@@ -161,9 +161,9 @@ internal sealed partial class CoreArcadeExpression : CoreWrapperBase, ICoreJSONS
         get
         {
             nint __outErrorHandle_native;
-            var __callIndex_native = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeExpression_getTitle", Handle);
+            var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeExpression_getTitle", Handle);
             string __result = RuntimeCoreNet.GeneratedWrappers.Interop.ConvertString(CoreRT_ArcadeExpression_getTitle((nint)(CoreWrapperBase)this, &__outErrorHandle_native));
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__callIndex_native, 0, __outErrorHandle_native);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, 0, __outErrorHandle_native);
             GC.KeepAlive(this);
             RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native);
             return __result;
@@ -176,9 +176,9 @@ internal sealed partial class CoreArcadeExpression : CoreWrapperBase, ICoreJSONS
         get
         {
             nint __outErrorHandle_native;
-            var __callIndex_native = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeExpression_getUnknownJSON", Handle);
+            var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeExpression_getUnknownJSON", Handle);
             nint __result = CoreRT_ArcadeExpression_getUnknownJSON((nint)(CoreWrapperBase)this, &__outErrorHandle_native);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__callIndex_native, __result, __outErrorHandle_native);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle_native);
             CoreDictionary? __result_managed = CoreDictionary.PrivateCreateFromHandle(__result);
             GC.KeepAlive(this);
             RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native);
@@ -192,9 +192,9 @@ internal sealed partial class CoreArcadeExpression : CoreWrapperBase, ICoreJSONS
         get
         {
             nint __outErrorHandle_native;
-            var __callIndex_native = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeExpression_getUnsupportedJSON", Handle);
+            var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeExpression_getUnsupportedJSON", Handle);
             nint __result = CoreRT_ArcadeExpression_getUnsupportedJSON((nint)(CoreWrapperBase)this, &__outErrorHandle_native);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__callIndex_native, __result, __outErrorHandle_native);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle_native);
             CoreDictionary? __result_managed = CoreDictionary.PrivateCreateFromHandle(__result);
             GC.KeepAlive(this);
             RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native);
@@ -206,9 +206,9 @@ internal sealed partial class CoreArcadeExpression : CoreWrapperBase, ICoreJSONS
     {
         nint __result;
         nint __outErrorHandle_native;
-        var __callIndex_native = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeExpression_fromJSON", nint.Zero);
+        var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeExpression_fromJSON", nint.Zero);
         __result = CoreRT_ArcadeExpression_fromJSON(RuntimeCoreNet.GeneratedWrappers.Interop.PassStringToCore(json), &__outErrorHandle_native);
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__callIndex_native, __result, __outErrorHandle_native);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle_native);
         CoreArcadeExpression __result_managed = PrivateCreateFromHandle(__result)!;
         RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native);
         return __result_managed;
@@ -217,9 +217,9 @@ internal sealed partial class CoreArcadeExpression : CoreWrapperBase, ICoreJSONS
     public unsafe bool IsEqual(CoreArcadeExpression? other)
     {
         nint __outErrorHandle_native;
-        var __callIndex_native = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeExpression_isEqual", Handle);
+        var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeExpression_isEqual", Handle);
         bool __result = CoreRT_ArcadeExpression_isEqual((nint)(CoreWrapperBase)this, (nint)(CoreWrapperBase?)other, &__outErrorHandle_native) != 0;
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__callIndex_native, 0, __outErrorHandle_native);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, 0, __outErrorHandle_native);
         GC.KeepAlive(this);
         GC.KeepAlive(other);
         RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native);
@@ -229,9 +229,9 @@ internal sealed partial class CoreArcadeExpression : CoreWrapperBase, ICoreJSONS
     public unsafe string? ToJSON()
     {
         nint __outErrorHandle_native;
-        var __callIndex_native = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeExpression_toJSON", Handle);
+        var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeExpression_toJSON", Handle);
         string __result = RuntimeCoreNet.GeneratedWrappers.Interop.ConvertString(CoreRT_ArcadeExpression_toJSON((nint)(CoreWrapperBase)this, &__outErrorHandle_native));
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__callIndex_native, 0, __outErrorHandle_native);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, 0, __outErrorHandle_native);
         GC.KeepAlive(this);
         RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native);
         return __result;

@@ -36,9 +36,9 @@ internal sealed partial class CoreArcadeLabelExpression : CoreLabelExpression
     {
         nint __result;
         nint __outErrorHandle_native;
-        var __callIndex_native = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeLabelExpression_create", nint.Zero);
+        var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeLabelExpression_create", nint.Zero);
         __result = CoreRT_ArcadeLabelExpression_create(&__outErrorHandle_native);
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__callIndex_native, __result, __outErrorHandle_native);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle_native);
         SetHandle(__result);
         if (__outErrorHandle_native != nint.Zero)
             Dispose();
@@ -49,9 +49,9 @@ internal sealed partial class CoreArcadeLabelExpression : CoreLabelExpression
     {
         nint __result;
         nint __outErrorHandle_native;
-        var __callIndex_native = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeLabelExpression_createWithArcadeExpression", nint.Zero);
+        var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeLabelExpression_createWithArcadeExpression", nint.Zero);
         __result = CoreRT_ArcadeLabelExpression_createWithArcadeExpression((nint)(CoreWrapperBase?)arcadeExpression, &__outErrorHandle_native);
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__callIndex_native, __result, __outErrorHandle_native);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle_native);
         GC.KeepAlive(arcadeExpression);
         SetHandle(__result);
         if (__outErrorHandle_native != nint.Zero)
@@ -63,9 +63,9 @@ internal sealed partial class CoreArcadeLabelExpression : CoreLabelExpression
     {
         nint __result;
         nint __outErrorHandle_native;
-        var __callIndex_native = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeLabelExpression_createWithExpression", nint.Zero);
+        var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeLabelExpression_createWithExpression", nint.Zero);
         __result = CoreRT_ArcadeLabelExpression_createWithExpression(RuntimeCoreNet.GeneratedWrappers.Interop.PassStringToCore(arcadeString), &__outErrorHandle_native);
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__callIndex_native, __result, __outErrorHandle_native);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle_native);
         SetHandle(__result);
         if (__outErrorHandle_native != nint.Zero)
             Dispose();

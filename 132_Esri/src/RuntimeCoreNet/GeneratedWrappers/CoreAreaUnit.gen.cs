@@ -70,9 +70,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreAreaUnit(CoreLinearUnit linearUnit) : this(IntPtr.Zero)
         {
             IntPtr __outErrorHandle_native, __returnValue_native;
-            long __trace_callInstanceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_AreaUnit_createFromLinearUnit), IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_AreaUnit_createFromLinearUnit), IntPtr.Zero);
             __returnValue_native = CoreRT_AreaUnit_createFromLinearUnit((linearUnit as IDisposeAccess).Get(), &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__trace_callInstanceId, __returnValue_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __returnValue_native, __outErrorHandle_native);
 
             // The raw handle of linearUnit was passed, so it must stay reachable until the create
             // call has returned.
@@ -96,9 +96,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe double ConvertFrom(CoreAreaUnit fromUnit, double area)
         {
             IntPtr __outErrorHandle_native;
-            long __trace_callInstanceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_AreaUnit_convertFrom), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_AreaUnit_convertFrom), Handle);
             double __returnValue_managed = CoreRT_AreaUnit_convertFrom((this as IDisposeAccess).Get(), (fromUnit as IDisposeAccess).Get(), area, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__trace_callInstanceId, IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
 
             GC.KeepAlive(this);
             GC.KeepAlive(fromUnit);
@@ -113,9 +113,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe double ConvertTo(CoreAreaUnit toUnit, double area)
         {
             IntPtr __outErrorHandle_native;
-            long __trace_callInstanceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_AreaUnit_convertTo), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_AreaUnit_convertTo), Handle);
             double __returnValue_managed = CoreRT_AreaUnit_convertTo((this as IDisposeAccess).Get(), (toUnit as IDisposeAccess).Get(), area, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__trace_callInstanceId, IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
 
             GC.KeepAlive(this);
             GC.KeepAlive(toUnit);
@@ -129,9 +129,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe double FromSquareMeters(double area)
         {
             IntPtr __outErrorHandle_native;
-            long __trace_callInstanceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_AreaUnit_fromSquareMeters), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_AreaUnit_fromSquareMeters), Handle);
             double __returnValue_managed = CoreRT_AreaUnit_fromSquareMeters((this as IDisposeAccess).Get(), area, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__trace_callInstanceId, IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
 
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native, true);
@@ -145,9 +145,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe double ToSquareMeters(double area)
         {
             IntPtr __outErrorHandle_native;
-            long __trace_callInstanceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_AreaUnit_toSquareMeters), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_AreaUnit_toSquareMeters), Handle);
             double __returnValue_managed = CoreRT_AreaUnit_toSquareMeters((this as IDisposeAccess).Get(), area, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__trace_callInstanceId, IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
 
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native, true);

@@ -53,9 +53,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
         {
-            long interopTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_Array_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Array_destroy", Handle);
             CoreRT_Array_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(interopTraceId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         protected override void DisposeCallbacks()
@@ -78,9 +78,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
             nint errorInfoHandle;
 
-            long interopTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_Array_getObjectType", ptr);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Array_getObjectType", ptr);
             CoreArrayType arrayType = CoreRT_Array_getObjectType(ptr, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(interopTraceId, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             // Checked before the switch, so a failed type query throws its own error rather than
             // NotSupportedException.
             Interop.CheckError(errorInfoHandle);
@@ -114,9 +114,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint errorInfoHandle;
 
-                long interopTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_Array_getObjectType", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Array_getObjectType", Handle);
                 CoreArrayType __result = CoreRT_Array_getObjectType(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(interopTraceId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 // Keeps the wrapper reachable until the native call has returned, so its handle
                 // cannot be released by collection in the middle of the call.
                 GC.KeepAlive(this);
@@ -130,9 +130,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint errorInfoHandle;
 
-                long interopTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_Array_getSize", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Array_getSize", Handle);
                 long __result = CoreRT_Array_getSize(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(interopTraceId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
                 return __result;
@@ -144,9 +144,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint errorInfoHandle;
 
-                long interopTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_Array_getValueType", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Array_getValueType", Handle);
                 CoreElementType __result = CoreRT_Array_getValueType(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(interopTraceId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
                 return __result;
@@ -160,9 +160,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             nint errorInfoHandle;
 
-            long interopTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_Array_at", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Array_at", Handle);
             IntPtr handle = CoreRT_Array_at(this, position, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(interopTraceId, handle, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, handle, errorInfoHandle);
             CoreElement __result = CoreElement.PrivateCreateFromHandle(handle);
             GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle);
@@ -176,10 +176,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             nint errorInfoHandle;
 
-            long interopTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_Array_contains", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Array_contains", Handle);
             // The native result is a byte-sized flag, and any non-zero value means true.
             bool __result = CoreRT_Array_contains(this, value, &errorInfoHandle) != 0;
-            InteropTrace.Log.EndNativeCall(interopTraceId, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(errorInfoHandle);
@@ -193,9 +193,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             nint errorInfoHandle;
 
-            long interopTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_Array_createBuilder", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Array_createBuilder", IntPtr.Zero);
             IntPtr handle = CoreRT_Array_createBuilder(valueType, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(interopTraceId, handle, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, handle, errorInfoHandle);
             CoreArrayBuilder __result = CoreArrayBuilder.PrivateCreateFromHandle(handle);
             Interop.CheckError(errorInfoHandle);
             return __result;
@@ -204,9 +204,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             nint errorInfoHandle;
 
-            long interopTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_Array_first", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Array_first", Handle);
             IntPtr handle = CoreRT_Array_first(this, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(interopTraceId, handle, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, handle, errorInfoHandle);
             CoreElement __result = CoreElement.PrivateCreateFromHandle(handle);
             GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle);
@@ -216,9 +216,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             nint errorInfoHandle;
 
-            long interopTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_Array_indexOf", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Array_indexOf", Handle);
             long __result = CoreRT_Array_indexOf(this, value, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(interopTraceId, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(errorInfoHandle);
@@ -228,9 +228,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             nint errorInfoHandle;
 
-            long interopTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_Array_isEmpty", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Array_isEmpty", Handle);
             bool __result = CoreRT_Array_isEmpty(this, &errorInfoHandle) != 0;
-            InteropTrace.Log.EndNativeCall(interopTraceId, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle);
             return __result;
@@ -239,9 +239,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             nint errorInfoHandle;
 
-            long interopTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_Array_isEqual", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Array_isEqual", Handle);
             bool __result = CoreRT_Array_isEqual(this, array2, &errorInfoHandle) != 0;
-            InteropTrace.Log.EndNativeCall(interopTraceId, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             GC.KeepAlive(this);
             GC.KeepAlive(array2);
             Interop.CheckError(errorInfoHandle);
@@ -251,9 +251,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             nint errorInfoHandle;
 
-            long interopTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_Array_last", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Array_last", Handle);
             IntPtr handle = CoreRT_Array_last(this, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(interopTraceId, handle, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, handle, errorInfoHandle);
             CoreElement __result = CoreElement.PrivateCreateFromHandle(handle);
             GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle);

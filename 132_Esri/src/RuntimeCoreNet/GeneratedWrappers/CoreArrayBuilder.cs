@@ -23,9 +23,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
         {
-            long interopTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_ArrayBuilder_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArrayBuilder_destroy", Handle);
             CoreRT_ArrayBuilder_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(interopTraceId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         protected override void DisposeCallbacks()
@@ -57,9 +57,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             nint errorInfoHandle;
 
-            long interopTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_ArrayBuilder_add", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArrayBuilder_add", Handle);
             CoreRT_ArrayBuilder_add(this, value, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(interopTraceId, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(errorInfoHandle);
@@ -72,9 +72,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             nint errorInfoHandle;
 
-            long interopTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_ArrayBuilder_moveToArray", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArrayBuilder_moveToArray", Handle);
             IntPtr handle = CoreRT_ArrayBuilder_moveToArray(this, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(interopTraceId, handle, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, handle, errorInfoHandle);
             CoreArray __result = CoreArray.PrivateCreateFromHandle(handle);
             GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle);

@@ -89,8 +89,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // is handed to the listener or disposed below.
             var p1 = CoreElement.PrivateCreateFromHandle(element);
 
-            long interopTraceId = InteropTrace.Log.BeginCallback("ArrayObservable_elementAdded", target != null ? target.Handle : IntPtr.Zero);
-            InteropTrace.Log.HandleReceived(interopTraceId, "CoreElement", element);
+            long callId = InteropTrace.Log.BeginCallback("ArrayObservable_elementAdded", target != null ? target.Handle : IntPtr.Zero);
+            InteropTrace.Log.HandleReceived(callId, "CoreElement", element);
             ICoreCallback_ArrayObservable_ElementAdded callback;
             if (target != null && target._weakElementAddedCallback != null && target._weakElementAddedCallback.TryGetTarget(out callback))
             {
@@ -102,7 +102,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             // Keeps the wrapper reachable until the listener has returned.
             GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(interopTraceId);
+            InteropTrace.Log.EndCallback(callId);
         }
         [UnmanagedCallersOnly(CallConvs = new[] { typeof(CallConvCdecl) })]
         private static void OnPrivateObservableArray_ElementRemoved(IntPtr targetHandle, long position, IntPtr element)
@@ -111,8 +111,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
             var p0 = position;
             var p1 = CoreElement.PrivateCreateFromHandle(element);
 
-            long interopTraceId = InteropTrace.Log.BeginCallback("ArrayObservable_elementRemoved", target != null ? target.Handle : IntPtr.Zero);
-            InteropTrace.Log.HandleReceived(interopTraceId, "CoreElement", element);
+            long callId = InteropTrace.Log.BeginCallback("ArrayObservable_elementRemoved", target != null ? target.Handle : IntPtr.Zero);
+            InteropTrace.Log.HandleReceived(callId, "CoreElement", element);
             ICoreCallback_ArrayObservable_ElementRemoved callback;
             if (target != null && target._weakElementRemovedCallback != null && target._weakElementRemovedCallback.TryGetTarget(out callback))
             {
@@ -123,7 +123,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 p1?.Dispose();
             }
             GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(interopTraceId);
+            InteropTrace.Log.EndCallback(callId);
         }
     
         /// <summary>
@@ -146,9 +146,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_ArrayObservable_setElementAddedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArrayObservable_setElementAddedCallback", Handle);
             CoreRT_ArrayObservable_setElementAddedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -173,9 +173,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_ArrayObservable_setElementRemovedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArrayObservable_setElementRemovedCallback", Handle);
             CoreRT_ArrayObservable_setElementRemovedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

@@ -28,9 +28,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
         {
-            long interopTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_Attachment_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Attachment_destroy", Handle);
             CoreRT_Attachment_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(interopTraceId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         protected override void DisposeCallbacks()
@@ -57,9 +57,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint errorInfoHandle;
 
-                long interopTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_Attachment_getContentType", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Attachment_getContentType", Handle);
                 String __result = Interop.ConvertString(CoreRT_Attachment_getContentType(this, &errorInfoHandle));
-                InteropTrace.Log.EndNativeCall(interopTraceId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
                 return __result;
@@ -71,9 +71,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint errorInfoHandle;
 
-                long interopTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_Attachment_getHasFetchedData", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Attachment_getHasFetchedData", Handle);
                 bool __result = CoreRT_Attachment_getHasFetchedData(this, &errorInfoHandle) != 0;
-                InteropTrace.Log.EndNativeCall(interopTraceId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
                 return __result;
@@ -85,9 +85,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint errorInfoHandle;
 
-                long interopTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_Attachment_getId", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Attachment_getId", Handle);
                 long __result = CoreRT_Attachment_getId(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(interopTraceId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
                 return __result;
@@ -99,9 +99,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint errorInfoHandle;
 
-                long interopTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_Attachment_getName", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Attachment_getName", Handle);
                 String __result = Interop.ConvertString(CoreRT_Attachment_getName(this, &errorInfoHandle));
-                InteropTrace.Log.EndNativeCall(interopTraceId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
                 return __result;
@@ -113,9 +113,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint errorInfoHandle;
 
-                long interopTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_Attachment_getSize", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Attachment_getSize", Handle);
                 long __result = CoreRT_Attachment_getSize(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(interopTraceId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
                 return __result;
@@ -129,12 +129,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             nint errorInfoHandle;
 
-            long interopTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_Attachment_fetchData", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Attachment_fetchData", Handle);
             // Allocated before the native call, so the wrapper is already rooted when the fetch
             // starts.
             var thisHandle = GCHandle.Alloc(this);
             IntPtr handle = CoreRT_Attachment_fetchData(this, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(interopTraceId, handle, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, handle, errorInfoHandle);
             // A zero handle gives a null task, and the root is then released in the else branch.
             CoreTask __result = CoreTask.PrivateCreateFromHandle(handle);
             if (__result != null)

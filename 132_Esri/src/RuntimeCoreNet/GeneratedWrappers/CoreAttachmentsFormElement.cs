@@ -81,11 +81,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                long thunkId = InteropTrace.Log.BeginNativeCall("CoreRT_AttachmentsFormElement_getAttachments", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AttachmentsFormElement_getAttachments", Handle);
                 // Passing this instead of Handle lets the wrapper convert itself to its native
                 // handle at the call.
                 var retval = CoreRT_AttachmentsFormElement_getAttachments(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(thunkId, retval, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, retval, outErrorHandle);
                 var retVal = CoreArray.PrivateCreateFromHandle(retval);
                 // Keeps the wrapper reachable until the native call and the result wrapping are
                 // done. Otherwise the GC could finalize it while only its raw handle is in use.
@@ -104,9 +104,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                long thunkId = InteropTrace.Log.BeginNativeCall("CoreRT_AttachmentsFormElement_getInput", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AttachmentsFormElement_getInput", Handle);
                 var retval = CoreRT_AttachmentsFormElement_getInput(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(thunkId, retval, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, retval, outErrorHandle);
                 var retVal = CoreAttachmentsFormInput.PrivateCreateFromHandle(retval);
                 GC.KeepAlive(this);
 
@@ -121,11 +121,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                long thunkId = InteropTrace.Log.BeginNativeCall("CoreRT_AttachmentsFormElement_getIsEditable", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AttachmentsFormElement_getIsEditable", Handle);
                 // Native booleans come back as sbyte; any nonzero value is true.
                 var retval = CoreRT_AttachmentsFormElement_getIsEditable(this, &outErrorHandle) != 0;
                 // No pointer result here, so IntPtr.Zero is logged in its place.
-                InteropTrace.Log.EndNativeCall(thunkId, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
 
                 Interop.CheckError(outErrorHandle);
@@ -139,9 +139,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                long thunkId = InteropTrace.Log.BeginNativeCall("CoreRT_AttachmentsFormElement_getKeyword", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AttachmentsFormElement_getKeyword", Handle);
                 var retval = Interop.ConvertString(CoreRT_AttachmentsFormElement_getKeyword(this, &outErrorHandle));
-                InteropTrace.Log.EndNativeCall(thunkId, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
 
                 Interop.CheckError(outErrorHandle);
@@ -164,7 +164,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             CoreAttachmentsFormElement self = GCHandle.FromIntPtr(targetHandle).Target as CoreAttachmentsFormElement;
             bool isEditableLocal = isEditable != 0;
 
-            long thunkId = InteropTrace.Log.BeginCallback("AttachmentsFormElement_isEditableChanged", self != null ? self.Handle : IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginCallback("AttachmentsFormElement_isEditableChanged", self != null ? self.Handle : IntPtr.Zero);
             ICoreCallback_AttachmentsFormElement_IsEditableChanged strongHandler;
 
             if (self != null && self._weakIsEditableChangedCallback != null && self._weakIsEditableChangedCallback.TryGetTarget(out strongHandler))
@@ -173,7 +173,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             GC.KeepAlive(self);
-            InteropTrace.Log.EndCallback(thunkId);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         /// <summary>
@@ -183,7 +183,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreFormAttachment AddAttachment(string name, string contentType, ReadOnlySpan<byte> data)
         {
             IntPtr outErrorHandle;
-            long thunkId = InteropTrace.Log.BeginNativeCall("CoreRT_AttachmentsFormElement_addAttachment", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AttachmentsFormElement_addAttachment", Handle);
             var __name_native = Interop.PassStringToCore(name);
             var __contentType_native = Interop.PassStringToCore(contentType);
             int __dataSize_native = data.Length;
@@ -194,7 +194,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             fixed (byte* __data_native = &MemoryMarshal.GetReference(data))
             {
                 var retValNative = CoreRT_AttachmentsFormElement_addAttachment(this, __name_native, __contentType_native, __data_native, __dataSize_native, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(thunkId, retValNative, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, retValNative, outErrorHandle);
                 // The result is wrapped while still inside the fixed block, before the pin is
                 // released.
                 retval = CoreFormAttachment.PrivateCreateFromHandle(retValNative);
@@ -210,9 +210,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void DeleteAttachment(CoreFormAttachment attachment)
         {
             IntPtr outErrorHandle;
-            long thunkId = InteropTrace.Log.BeginNativeCall("CoreRT_AttachmentsFormElement_deleteAttachment", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AttachmentsFormElement_deleteAttachment", Handle);
             CoreRT_AttachmentsFormElement_deleteAttachment(this, attachment, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(thunkId, IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
             GC.KeepAlive(this);
             // The argument is kept alive too, because only its handle is passed down.
             GC.KeepAlive(attachment);
@@ -228,12 +228,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             EventHandler completedHandler;
             IntPtr outErrorHandle;
-            long thunkId = InteropTrace.Log.BeginNativeCall("CoreRT_AttachmentsFormElement_fetchAttachmentsAsync", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AttachmentsFormElement_fetchAttachmentsAsync", Handle);
             // Allocated before the native call, so the wrapper is already rooted when the
             // operation starts.
             var thisHandle = GCHandle.Alloc(this);
             var retval = CoreRT_AttachmentsFormElement_fetchAttachmentsAsync(this, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(thunkId, retval, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, retval, outErrorHandle);
             var retVal = CoreTask.PrivateCreateFromHandle(retval);
 
             if (retVal != null)
@@ -284,9 +284,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_AttachmentsFormElement_setIsEditableChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AttachmentsFormElement_setIsEditableChangedCallback", Handle);
             CoreRT_AttachmentsFormElement_setIsEditableChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

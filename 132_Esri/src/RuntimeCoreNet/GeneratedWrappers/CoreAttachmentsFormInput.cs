@@ -23,9 +23,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            var destroyThunkId = InteropTrace.Log.BeginNativeCall("CoreRT_AttachmentsFormInput_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_AttachmentsFormInput_destroy", Handle);
             CoreRT_AttachmentsFormInput_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(destroyThunkId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -46,9 +46,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr outErrorHandle;
-            long thunkId = InteropTrace.Log.BeginNativeCall("CoreRT_AttachmentsFormInput_getObjectType", ptr);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AttachmentsFormInput_getObjectType", ptr);
             var success = CoreRT_AttachmentsFormInput_getObjectType(ptr, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(thunkId, IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
             Interop.CheckError(outErrorHandle);
 
             CoreAttachmentsFormInput retVal;
@@ -71,9 +71,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                long thunkId = InteropTrace.Log.BeginNativeCall("CoreRT_AttachmentsFormInput_getObjectType", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AttachmentsFormInput_getObjectType", Handle);
                 var retval = CoreRT_AttachmentsFormInput_getObjectType(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(thunkId, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
 
                 Interop.CheckError(outErrorHandle);

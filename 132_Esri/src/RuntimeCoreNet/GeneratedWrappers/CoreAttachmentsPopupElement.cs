@@ -67,9 +67,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr thisHandle;
             IntPtr outErrorHandle;
-            long thunkId = InteropTrace.Log.BeginNativeCall("CoreRT_AttachmentsPopupElement_createWithDisplayType", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AttachmentsPopupElement_createWithDisplayType", IntPtr.Zero);
             thisHandle = CoreRT_AttachmentsPopupElement_createWithDisplayType(displayType, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(thunkId, thisHandle, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, thisHandle, outErrorHandle);
             SetHandle(thisHandle);
 
             // On a native error, the wrapper is disposed before CheckError throws, so the
@@ -87,9 +87,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                long thunkId = InteropTrace.Log.BeginNativeCall("CoreRT_AttachmentsPopupElement_getAttachments", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AttachmentsPopupElement_getAttachments", Handle);
                 var retval = CoreRT_AttachmentsPopupElement_getAttachments(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(thunkId, retval, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, retval, outErrorHandle);
                 // Keeps the element alive until the array is wrapped; the error is checked only
                 // after the trace is closed.
                 var retVal = CoreArray.PrivateCreateFromHandle(retval);
@@ -106,9 +106,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                long thunkId = InteropTrace.Log.BeginNativeCall("CoreRT_AttachmentsPopupElement_getDescription", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AttachmentsPopupElement_getDescription", Handle);
                 var retval = Interop.ConvertString(CoreRT_AttachmentsPopupElement_getDescription(this, &outErrorHandle));
-                InteropTrace.Log.EndNativeCall(thunkId, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
 
                 Interop.CheckError(outErrorHandle);
@@ -118,12 +118,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outErrorHandle;
-                long thunkId = InteropTrace.Log.BeginNativeCall("CoreRT_AttachmentsPopupElement_setDescription", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AttachmentsPopupElement_setDescription", Handle);
                 // The value goes through PassStringToCore just like the form element's string
                 // arguments. The error is checked after the call and the trace complete.
                 var __value_native = Interop.PassStringToCore(value);
                 CoreRT_AttachmentsPopupElement_setDescription(this, __value_native, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(thunkId, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
 
                 Interop.CheckError(outErrorHandle);
@@ -135,9 +135,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                long thunkId = InteropTrace.Log.BeginNativeCall("CoreRT_AttachmentsPopupElement_getDisplayType", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AttachmentsPopupElement_getDisplayType", Handle);
                 var retval = CoreRT_AttachmentsPopupElement_getDisplayType(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(thunkId, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
 
                 Interop.CheckError(outErrorHandle);
@@ -147,11 +147,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outErrorHandle;
-                long thunkId = InteropTrace.Log.BeginNativeCall("CoreRT_AttachmentsPopupElement_setDisplayType", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AttachmentsPopupElement_setDisplayType", Handle);
                 // The enum value is passed straight through; any range checking happens natively
                 // and comes back through the error handle.
                 CoreRT_AttachmentsPopupElement_setDisplayType(this, value, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(thunkId, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
 
                 Interop.CheckError(outErrorHandle);
@@ -163,9 +163,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                long thunkId = InteropTrace.Log.BeginNativeCall("CoreRT_AttachmentsPopupElement_getTitle", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AttachmentsPopupElement_getTitle", Handle);
                 var retval = Interop.ConvertString(CoreRT_AttachmentsPopupElement_getTitle(this, &outErrorHandle));
-                InteropTrace.Log.EndNativeCall(thunkId, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
 
                 Interop.CheckError(outErrorHandle);
@@ -175,12 +175,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outErrorHandle;
-                long thunkId = InteropTrace.Log.BeginNativeCall("CoreRT_AttachmentsPopupElement_setTitle", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AttachmentsPopupElement_setTitle", Handle);
                 // Same path as the Description setter: converted with PassStringToCore, with the
                 // error checked after the trace is closed.
                 var __value_native = Interop.PassStringToCore(value);
                 CoreRT_AttachmentsPopupElement_setTitle(this, __value_native, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(thunkId, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
 
                 Interop.CheckError(outErrorHandle);
@@ -195,10 +195,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             EventHandler completedHandler;
             IntPtr outErrorHandle;
-            long thunkId = InteropTrace.Log.BeginNativeCall("CoreRT_AttachmentsPopupElement_fetchAttachmentsAsync", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AttachmentsPopupElement_fetchAttachmentsAsync", Handle);
             var thisHandle = GCHandle.Alloc(this);
             var retval = CoreRT_AttachmentsPopupElement_fetchAttachmentsAsync(this, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(thunkId, retval, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, retval, outErrorHandle);
             var retVal = CoreTask.PrivateCreateFromHandle(retval);
 
             if (retVal != null)

@@ -40,9 +40,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            long beginOperationMetadata = InteropTrace.Log.BeginNativeCall("CoreRT_AttributeParameterValue_destroy", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AttributeParameterValue_destroy", this.Handle);
             CoreRT_AttributeParameterValue_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(beginOperationMetadata, this.Handle);
+            InteropTrace.Log.HandleDestroyed(callId, this.Handle);
         }
 
         /// <summary>
@@ -83,12 +83,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr errorInfoHandle;
             IntPtr methodReturnHandle;
-            long beginOperationMetadata = InteropTrace.Log.BeginNativeCall("CoreRT_AttributeParameterValue_create", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AttributeParameterValue_create", IntPtr.Zero);
             unsafe
             {
                 methodReturnHandle = CoreRT_AttributeParameterValue_create(&errorInfoHandle);
             }
-            InteropTrace.Log.EndNativeCall(beginOperationMetadata, methodReturnHandle, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, methodReturnHandle, errorInfoHandle);
             // The handle is stored before the error check so that Dispose, called when create
             // reports an error, acts on whatever create returned. The error is raised only after
             // that cleanup.
@@ -105,9 +105,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long beginOperationMetadata = InteropTrace.Log.BeginNativeCall("CoreRT_AttributeParameterValue_getAttributeName", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AttributeParameterValue_getAttributeName", this.Handle);
                 string __methodReturnValue = Interop.ConvertString(CoreRT_AttributeParameterValue_getAttributeName(this, &errorInfoHandle));
-                InteropTrace.Log.EndNativeCall(beginOperationMetadata, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 // Keeps this wrapper reachable until the native call has returned, so it cannot be
                 // finalized, and its handle destroyed, while native code is still using it.
                 GC.KeepAlive(this);
@@ -117,11 +117,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoHandle;
-                long beginOperationMetadata = InteropTrace.Log.BeginNativeCall("CoreRT_AttributeParameterValue_setAttributeName", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AttributeParameterValue_setAttributeName", this.Handle);
                 // The string reaches native code as a byte pointer prepared by PassStringToCore.
                 // The getter converts the returned native string back into a managed string.
                 CoreRT_AttributeParameterValue_setAttributeName(this, Interop.PassStringToCore(value), &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(beginOperationMetadata, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true, default(GCHandle));
             }
@@ -132,9 +132,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long beginOperationMetadata = InteropTrace.Log.BeginNativeCall("CoreRT_AttributeParameterValue_getParameterName", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AttributeParameterValue_getParameterName", this.Handle);
                 string __methodReturnValue = Interop.ConvertString(CoreRT_AttributeParameterValue_getParameterName(this, &errorInfoHandle));
-                InteropTrace.Log.EndNativeCall(beginOperationMetadata, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true, default(GCHandle));
                 return __methodReturnValue;
@@ -142,9 +142,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoHandle;
-                long beginOperationMetadata = InteropTrace.Log.BeginNativeCall("CoreRT_AttributeParameterValue_setParameterName", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AttributeParameterValue_setParameterName", this.Handle);
                 CoreRT_AttributeParameterValue_setParameterName(this, Interop.PassStringToCore(value), &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(beginOperationMetadata, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true, default(GCHandle));
             }
@@ -155,9 +155,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long beginOperationMetadata = InteropTrace.Log.BeginNativeCall("CoreRT_AttributeParameterValue_getParameterValue", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AttributeParameterValue_getParameterValue", this.Handle);
                 IntPtr methodReturnHandle = CoreRT_AttributeParameterValue_getParameterValue(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(beginOperationMetadata, methodReturnHandle, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, methodReturnHandle, errorInfoHandle);
                 // A zero handle from the native getter yields null rather than a wrapper around an
                 // empty handle.
                 CoreElement? __methodReturnValue = CoreElement.PrivateCreateFromHandle(methodReturnHandle);
@@ -168,9 +168,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoHandle;
-                long beginOperationMetadata = InteropTrace.Log.BeginNativeCall("CoreRT_AttributeParameterValue_setParameterValue", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AttributeParameterValue_setParameterValue", this.Handle);
                 CoreRT_AttributeParameterValue_setParameterValue(this, value, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(beginOperationMetadata, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 // The value wrapper goes to native code as a raw handle, so it also has to stay
                 // reachable until the native setter has returned.

@@ -76,9 +76,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            long beginOperationMetadata = InteropTrace.Log.BeginNativeCall("CoreRT_AuthenticationManager_destroy", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AuthenticationManager_destroy", this.Handle);
             CoreRT_AuthenticationManager_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(beginOperationMetadata, this.Handle);
+            InteropTrace.Log.HandleDestroyed(callId, this.Handle);
         }
 
         /// <summary>
@@ -134,12 +134,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr errorInfoHandle;
             IntPtr methodReturnHandle;
-            long beginOperationMetadata = InteropTrace.Log.BeginNativeCall("CoreRT_AuthenticationManager_create", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AuthenticationManager_create", IntPtr.Zero);
             unsafe
             {
                 methodReturnHandle = CoreRT_AuthenticationManager_create(&errorInfoHandle);
             }
-            InteropTrace.Log.EndNativeCall(beginOperationMetadata, methodReturnHandle, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, methodReturnHandle, errorInfoHandle);
             // Stored before the error check so that Dispose acts on the returned handle before the
             // error is raised.
             SetHandle(methodReturnHandle);
@@ -155,9 +155,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long beginOperationMetadata = InteropTrace.Log.BeginNativeCall("CoreRT_AuthenticationManager_getArcGISCredentialStore", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AuthenticationManager_getArcGISCredentialStore", this.Handle);
                 IntPtr methodReturnHandle = CoreRT_AuthenticationManager_getArcGISCredentialStore(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(beginOperationMetadata, methodReturnHandle, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, methodReturnHandle, errorInfoHandle);
                 // A zero handle yields null rather than an empty wrapper.
                 CoreArcGISCredentialStore? __methodReturnValue = CoreArcGISCredentialStore.PrivateCreateFromHandle(methodReturnHandle);
                 // Keeps the manager reachable until the native getter has returned.
@@ -168,9 +168,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoHandle;
-                long beginOperationMetadata = InteropTrace.Log.BeginNativeCall("CoreRT_AuthenticationManager_setArcGISCredentialStore", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AuthenticationManager_setArcGISCredentialStore", this.Handle);
                 CoreRT_AuthenticationManager_setArcGISCredentialStore(this, value, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(beginOperationMetadata, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 // The credential store wrapper goes to native code as a raw handle, so it has to
                 // stay reachable until the native setter has returned.
@@ -184,9 +184,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long beginOperationMetadata = InteropTrace.Log.BeginNativeCall("CoreRT_AuthenticationManager_getReferer", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AuthenticationManager_getReferer", this.Handle);
                 string __methodReturnValue = Interop.ConvertString(CoreRT_AuthenticationManager_getReferer(this, &errorInfoHandle));
-                InteropTrace.Log.EndNativeCall(beginOperationMetadata, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true, default(GCHandle));
                 return __methodReturnValue;
@@ -194,9 +194,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoHandle;
-                long beginOperationMetadata = InteropTrace.Log.BeginNativeCall("CoreRT_AuthenticationManager_setReferer", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AuthenticationManager_setReferer", this.Handle);
                 CoreRT_AuthenticationManager_setReferer(this, Interop.PassStringToCore(value), &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(beginOperationMetadata, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true, default(GCHandle));
             }
@@ -207,9 +207,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long beginOperationMetadata = InteropTrace.Log.BeginNativeCall("CoreRT_AuthenticationManager_getRefererAppId", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AuthenticationManager_getRefererAppId", this.Handle);
                 string __methodReturnValue = Interop.ConvertString(CoreRT_AuthenticationManager_getRefererAppId(this, &errorInfoHandle));
-                InteropTrace.Log.EndNativeCall(beginOperationMetadata, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true, default(GCHandle));
                 return __methodReturnValue;
@@ -217,9 +217,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoHandle;
-                long beginOperationMetadata = InteropTrace.Log.BeginNativeCall("CoreRT_AuthenticationManager_setRefererAppId", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AuthenticationManager_setRefererAppId", this.Handle);
                 CoreRT_AuthenticationManager_setRefererAppId(this, Interop.PassStringToCore(value), &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(beginOperationMetadata, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true, default(GCHandle));
             }
@@ -234,9 +234,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long beginOperationMetadata = InteropTrace.Log.BeginNativeCall("CoreRT_AuthenticationManager_getRequestRetryCount", IntPtr.Zero);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AuthenticationManager_getRequestRetryCount", IntPtr.Zero);
                 byte __methodReturnValue = CoreRT_AuthenticationManager_getRequestRetryCount(&errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(beginOperationMetadata, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 Interop.CheckError(errorInfoHandle, true, default(GCHandle));
                 return __methodReturnValue;
             }
@@ -260,8 +260,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // so none is left unwrapped.
             CoreArcGISAuthenticationChallenge? authenticationChallengeWrapper = CoreArcGISAuthenticationChallenge.PrivateCreateFromHandle(authenticationChallenge);
             // When the manager is gone, the trace records a zero handle instead.
-            long beginOperationHandle = InteropTrace.Log.BeginCallback("AuthenticationManager_issuedChallenge", target?.Handle ?? IntPtr.Zero);
-            InteropTrace.Log.HandleReceived(beginOperationHandle, "CoreArcGISAuthenticationChallenge", authenticationChallenge);
+            long callId = InteropTrace.Log.BeginCallback("AuthenticationManager_issuedChallenge", target?.Handle ?? IntPtr.Zero);
+            InteropTrace.Log.HandleReceived(callId, "CoreArcGISAuthenticationChallenge", authenticationChallenge);
 
             if (target != null && target._weakArcGISAuthenticationChallengeIssuedCallback != null && target._weakArcGISAuthenticationChallengeIssuedCallback.TryGetTarget(out ICoreCallback_AuthenticationManager_IssuedChallenge? callback))
             {
@@ -276,7 +276,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // Keeps the manager reachable until the handler has returned, so its handle stays
             // valid for the whole callback.
             GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(beginOperationHandle);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         [UnmanagedCallersOnly(CallConvs = new Type[] { typeof(System.Runtime.CompilerServices.CallConvCdecl) })]
@@ -287,8 +287,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // Same ownership rule as the challenge callback: the prompt wrapper goes to the
             // handler or is disposed.
             CoreOAuthUserLoginPrompt? oAuthUserLoginPromptWrapper = CoreOAuthUserLoginPrompt.PrivateCreateFromHandle(oAuthUserLoginPrompt);
-            long beginOperationHandle = InteropTrace.Log.BeginCallback("AuthenticationManager_OAuthUserLogin", target?.Handle ?? IntPtr.Zero);
-            InteropTrace.Log.HandleReceived(beginOperationHandle, "CoreOAuthUserLoginPrompt", oAuthUserLoginPrompt);
+            long callId = InteropTrace.Log.BeginCallback("AuthenticationManager_OAuthUserLogin", target?.Handle ?? IntPtr.Zero);
+            InteropTrace.Log.HandleReceived(callId, "CoreOAuthUserLoginPrompt", oAuthUserLoginPrompt);
 
             if (target != null && target._weakOAuthUserLoginCallback != null && target._weakOAuthUserLoginCallback.TryGetTarget(out ICoreCallback_AuthenticationManager_OAuthUserLogin? callback))
             {
@@ -300,7 +300,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 oAuthUserLoginPromptWrapper?.Dispose();
             }
             GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(beginOperationHandle);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         [UnmanagedCallersOnly(CallConvs = new Type[] { typeof(System.Runtime.CompilerServices.CallConvCdecl) })]
@@ -311,8 +311,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // Same ownership rule as the challenge callback: the prompt wrapper goes to the
             // handler or is disposed.
             CoreOAuthUserLogoutPrompt? oAuthUserLogoutPromptWrapper = CoreOAuthUserLogoutPrompt.PrivateCreateFromHandle(oAuthUserLogoutPrompt);
-            long beginOperationHandle = InteropTrace.Log.BeginCallback("AuthenticationManager_OAuthUserLogout", target?.Handle ?? IntPtr.Zero);
-            InteropTrace.Log.HandleReceived(beginOperationHandle, "CoreOAuthUserLogoutPrompt", oAuthUserLogoutPrompt);
+            long callId = InteropTrace.Log.BeginCallback("AuthenticationManager_OAuthUserLogout", target?.Handle ?? IntPtr.Zero);
+            InteropTrace.Log.HandleReceived(callId, "CoreOAuthUserLogoutPrompt", oAuthUserLogoutPrompt);
 
             if (target != null && target._weakOAuthUserLogoutCallback != null && target._weakOAuthUserLogoutCallback.TryGetTarget(out ICoreCallback_AuthenticationManager_OAuthUserLogout? callback))
             {
@@ -324,7 +324,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 oAuthUserLogoutPromptWrapper?.Dispose();
             }
             GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(beginOperationHandle);
+            InteropTrace.Log.EndCallback(callId);
         }
     
         /// <summary>
@@ -347,9 +347,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_AuthenticationManager_setOAuthUserLoginCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AuthenticationManager_setOAuthUserLoginCallback", Handle);
             CoreRT_AuthenticationManager_setOAuthUserLoginCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -374,9 +374,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_AuthenticationManager_setOAuthUserLogoutCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AuthenticationManager_setOAuthUserLogoutCallback", Handle);
             CoreRT_AuthenticationManager_setOAuthUserLogoutCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -401,9 +401,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_AuthenticationManager_setArcGISAuthenticationChallengeIssuedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AuthenticationManager_setArcGISAuthenticationChallengeIssuedCallback", Handle);
             CoreRT_AuthenticationManager_setArcGISAuthenticationChallengeIssuedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

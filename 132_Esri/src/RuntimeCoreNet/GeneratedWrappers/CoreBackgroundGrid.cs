@@ -97,11 +97,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             // The destroy call is traced like other native calls. Failures go into errorInfoHandle
             // for the caller to inspect; nothing is checked here.
-            var log_token = InteropTrace.Log.BeginNativeCall("CoreRT_BackgroundGrid_destroy", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_BackgroundGrid_destroy", this.Handle);
             CoreRT_BackgroundGrid_destroy(this, errorInfoHandle);
             // The handle value is only recorded after destruction and must not be passed to native
             // code again.
-            InteropTrace.Log.HandleDestroyed(log_token, this.Handle);
+            InteropTrace.Log.HandleDestroyed(callId, this.Handle);
         }
         
         /// <summary>Releases resources held for callbacks.</summary>
@@ -140,9 +140,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             System.IntPtr retVal;
             System.IntPtr error;
-            var log_token = InteropTrace.Log.BeginNativeCall("CoreRT_BackgroundGrid_create", System.IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_BackgroundGrid_create", System.IntPtr.Zero);
             retVal = CoreRT_BackgroundGrid_create(&error);
-            InteropTrace.Log.EndNativeCall(log_token, retVal, error);
+            InteropTrace.Log.EndNativeCall(callId, retVal, error);
     
             // The handle is stored before the error check, so Dispose below can release a handle
             // that came back together with an error.
@@ -163,9 +163,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             System.IntPtr retVal;
             System.IntPtr error;
-            var log_token = InteropTrace.Log.BeginNativeCall("CoreRT_BackgroundGrid_createWith", System.IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_BackgroundGrid_createWith", System.IntPtr.Zero);
             retVal = CoreRT_BackgroundGrid_createWith(color, gridLineColor, gridLineWidth, gridSize, &error);
-            InteropTrace.Log.EndNativeCall(log_token, retVal, error);
+            InteropTrace.Log.EndNativeCall(callId, retVal, error);
             // The colours cross as raw handles, so their wrappers are kept reachable until
             // createWith has returned. Otherwise they could be collected during the call.
             System.GC.KeepAlive(color);
@@ -191,11 +191,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 System.IntPtr retVal;
                 System.IntPtr errorOut;
-                var log_token = InteropTrace.Log.BeginNativeCall("CoreRT_BackgroundGrid_getColor", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_BackgroundGrid_getColor", this.Handle);
                 // Passing this where a handle is expected uses an implicit conversion to IntPtr.
                 // The native side never sees the managed wrapper.
                 retVal = CoreRT_BackgroundGrid_getColor(this, &errorOut);
-                InteropTrace.Log.EndNativeCall(log_token, retVal, errorOut);
+                InteropTrace.Log.EndNativeCall(callId, retVal, errorOut);
                 // The result is wrapped before the error check, so a zero handle becomes null. A
                 // non-zero handle returned alongside an error is still held by a wrapper when
                 // CheckError throws.
@@ -209,10 +209,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr errorOut;
-                var log_token = InteropTrace.Log.BeginNativeCall("CoreRT_BackgroundGrid_setColor", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_BackgroundGrid_setColor", this.Handle);
                 // The new colour is passed as a raw handle.
                 CoreRT_BackgroundGrid_setColor(this, value, &errorOut);
-                InteropTrace.Log.EndNativeCall(log_token, System.IntPtr.Zero, errorOut);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorOut);
                 System.GC.KeepAlive(this);
                 // Keeps the colour wrapper reachable until setColor returns, because only its
                 // handle was passed.
@@ -229,9 +229,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 System.IntPtr retVal;
                 System.IntPtr errorOut;
-                var log_token = InteropTrace.Log.BeginNativeCall("CoreRT_BackgroundGrid_getGridLineColor", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_BackgroundGrid_getGridLineColor", this.Handle);
                 retVal = CoreRT_BackgroundGrid_getGridLineColor(this, &errorOut);
-                InteropTrace.Log.EndNativeCall(log_token, retVal, errorOut);
+                InteropTrace.Log.EndNativeCall(callId, retVal, errorOut);
                 // Same wrap-then-check order as the Color getter: a zero handle gives null.
                 var retObj = RuntimeCoreNet.GeneratedWrappers.CoreColor.PrivateCreateFromHandle(retVal);
                 System.GC.KeepAlive(this);
@@ -241,11 +241,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr errorOut;
-                var log_token = InteropTrace.Log.BeginNativeCall("CoreRT_BackgroundGrid_setGridLineColor", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_BackgroundGrid_setGridLineColor", this.Handle);
                 // The line colour is passed as a raw handle and kept alive below for the duration
                 // of the call.
                 CoreRT_BackgroundGrid_setGridLineColor(this, value, &errorOut);
-                InteropTrace.Log.EndNativeCall(log_token, System.IntPtr.Zero, errorOut);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorOut);
                 System.GC.KeepAlive(this);
                 System.GC.KeepAlive(value);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorOut, true);
@@ -259,11 +259,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorOut;
-                var log_token = InteropTrace.Log.BeginNativeCall("CoreRT_BackgroundGrid_getGridLineWidth", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_BackgroundGrid_getGridLineWidth", this.Handle);
                 var retVal = CoreRT_BackgroundGrid_getGridLineWidth(this, &errorOut);
                 // A float result is not a handle, so the tracer is given IntPtr.Zero as the
                 // result.
-                InteropTrace.Log.EndNativeCall(log_token, System.IntPtr.Zero, errorOut);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorOut);
                 System.GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorOut, true);
                 return retVal;
@@ -271,11 +271,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr errorOut;
-                var log_token = InteropTrace.Log.BeginNativeCall("CoreRT_BackgroundGrid_setGridLineWidth", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_BackgroundGrid_setGridLineWidth", this.Handle);
                 // The width is forwarded unchanged. Any limits on it are applied by the native
                 // side, not here.
                 CoreRT_BackgroundGrid_setGridLineWidth(this, value, &errorOut);
-                InteropTrace.Log.EndNativeCall(log_token, System.IntPtr.Zero, errorOut);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorOut);
                 System.GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorOut, true);
             }
@@ -288,9 +288,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorOut;
-                var log_token = InteropTrace.Log.BeginNativeCall("CoreRT_BackgroundGrid_getGridSize", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_BackgroundGrid_getGridSize", this.Handle);
                 var retVal = CoreRT_BackgroundGrid_getGridSize(this, &errorOut);
-                InteropTrace.Log.EndNativeCall(log_token, System.IntPtr.Zero, errorOut);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorOut);
                 System.GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorOut, true);
                 return retVal;
@@ -298,11 +298,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr errorOut;
-                var log_token = InteropTrace.Log.BeginNativeCall("CoreRT_BackgroundGrid_setGridSize", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_BackgroundGrid_setGridSize", this.Handle);
                 // The size is forwarded unchanged. Any limits on it are applied by the native
                 // side, not here.
                 CoreRT_BackgroundGrid_setGridSize(this, value, &errorOut);
-                InteropTrace.Log.EndNativeCall(log_token, System.IntPtr.Zero, errorOut);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorOut);
                 System.GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorOut, true);
             }
@@ -315,10 +315,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorOut;
-                var log_token = InteropTrace.Log.BeginNativeCall("CoreRT_BackgroundGrid_getIsVisible", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_BackgroundGrid_getIsVisible", this.Handle);
                 // Native bools cross as sbyte, and any non-zero value reads as true.
                 var retVal = CoreRT_BackgroundGrid_getIsVisible(this, &errorOut) != 0;
-                InteropTrace.Log.EndNativeCall(log_token, System.IntPtr.Zero, errorOut);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorOut);
                 System.GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorOut, true);
                 return retVal;
@@ -326,10 +326,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr errorOut;
-                var log_token = InteropTrace.Log.BeginNativeCall("CoreRT_BackgroundGrid_setIsVisible", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_BackgroundGrid_setIsVisible", this.Handle);
                 // True is sent as 1 and false as 0, matching the sbyte the native setter takes.
                 CoreRT_BackgroundGrid_setIsVisible(this, (sbyte)(value ? 1 : 0), &errorOut);
-                InteropTrace.Log.EndNativeCall(log_token, System.IntPtr.Zero, errorOut);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorOut);
                 System.GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorOut, true);
             }
@@ -340,9 +340,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe long Hash()
         {
             System.IntPtr errorOut;
-            var log_token = InteropTrace.Log.BeginNativeCall("CoreRT_BackgroundGrid_hash", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_BackgroundGrid_hash", this.Handle);
             var retVal = CoreRT_BackgroundGrid_hash(this, &errorOut);
-            InteropTrace.Log.EndNativeCall(log_token, System.IntPtr.Zero, errorOut);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorOut);
             System.GC.KeepAlive(this);
             RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorOut, true);
             return retVal;
@@ -354,9 +354,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe bool IsEqual(RuntimeCoreNet.GeneratedWrappers.CoreBackgroundGrid handle2)
         {
             System.IntPtr errorOut;
-            var log_token = InteropTrace.Log.BeginNativeCall("CoreRT_BackgroundGrid_isEqual", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_BackgroundGrid_isEqual", this.Handle);
             var retVal = CoreRT_BackgroundGrid_isEqual(this, handle2, &errorOut) != 0;
-            InteropTrace.Log.EndNativeCall(log_token, System.IntPtr.Zero, errorOut);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorOut);
             System.GC.KeepAlive(this);
             // Only handle2's raw handle was passed, so its wrapper is kept reachable until isEqual
             // returns.

@@ -53,11 +53,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorOut;
-                var log_token = InteropTrace.Log.BeginNativeCall("CoreRT_BarcodeScannerFormInput_getMaxLength", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_BarcodeScannerFormInput_getMaxLength", this.Handle);
                 // The length is returned as a 32-bit unsigned value. Nothing here checks that
                 // MinLength does not exceed MaxLength.
                 var retVal = CoreRT_BarcodeScannerFormInput_getMaxLength(this, &errorOut);
-                InteropTrace.Log.EndNativeCall(log_token, System.IntPtr.Zero, errorOut);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorOut);
                 // Keeps this input reachable until the native call has finished with its handle.
                 System.GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorOut, true);
@@ -71,11 +71,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorOut;
-                var log_token = InteropTrace.Log.BeginNativeCall("CoreRT_BarcodeScannerFormInput_getMinLength", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_BarcodeScannerFormInput_getMinLength", this.Handle);
                 // Same pattern as MaxLength. The value is read fresh from the native side on every
                 // access.
                 var retVal = CoreRT_BarcodeScannerFormInput_getMinLength(this, &errorOut);
-                InteropTrace.Log.EndNativeCall(log_token, System.IntPtr.Zero, errorOut);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorOut);
                 System.GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorOut, true);
                 return retVal;

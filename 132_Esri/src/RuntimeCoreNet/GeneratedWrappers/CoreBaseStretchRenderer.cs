@@ -60,11 +60,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr outErrorHandle;
-				long diagnosticsId = InteropTrace.Log.BeginNativeCall( "CoreRT_BaseStretchRenderer_getEstimateStatistics", this.Handle );
+				long callId = InteropTrace.Log.BeginNativeCall( "CoreRT_BaseStretchRenderer_getEstimateStatistics", this.Handle );
 				// Any nonzero byte counts as true: 1 and -1 both give true, and only 0 gives
 				// false.
 				var result = CoreRT_BaseStretchRenderer_getEstimateStatistics( this, &outErrorHandle) != 0;
-				InteropTrace.Log.EndNativeCall( diagnosticsId, System.IntPtr.Zero, outErrorHandle );
+				InteropTrace.Log.EndNativeCall( callId, System.IntPtr.Zero, outErrorHandle );
 				System.GC.KeepAlive( this );
 				Interop.CheckError(outErrorHandle, true, new GCHandle());
 				return result;
@@ -75,9 +75,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr outErrorHandle;
-				long diagnosticsId = InteropTrace.Log.BeginNativeCall( "CoreRT_BaseStretchRenderer_getGammas", this.Handle );
+				long callId = InteropTrace.Log.BeginNativeCall( "CoreRT_BaseStretchRenderer_getGammas", this.Handle );
 				IntPtr result = CoreRT_BaseStretchRenderer_getGammas( this, &outErrorHandle);
-				InteropTrace.Log.EndNativeCall( diagnosticsId, result, outErrorHandle );
+				InteropTrace.Log.EndNativeCall( callId, result, outErrorHandle );
 				// Gammas come back as an untyped CoreArray wrapping the native handle.
 				CoreArray wrappedResult = CoreArray.PrivateCreateFromHandle(result);
 				System.GC.KeepAlive( this );
@@ -90,9 +90,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr outErrorHandle;
-				long diagnosticsId = InteropTrace.Log.BeginNativeCall( "CoreRT_BaseStretchRenderer_getStretchParameters", this.Handle );
+				long callId = InteropTrace.Log.BeginNativeCall( "CoreRT_BaseStretchRenderer_getStretchParameters", this.Handle );
 				IntPtr result = CoreRT_BaseStretchRenderer_getStretchParameters( this, &outErrorHandle);
-				InteropTrace.Log.EndNativeCall( diagnosticsId, result, outErrorHandle );
+				InteropTrace.Log.EndNativeCall( callId, result, outErrorHandle );
 				CoreStretchParameters wrappedResult = CoreStretchParameters.PrivateCreateFromHandle(result);
 				System.GC.KeepAlive( this );
 				Interop.CheckError(outErrorHandle, true, new GCHandle());

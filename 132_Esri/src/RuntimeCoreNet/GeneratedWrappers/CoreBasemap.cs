@@ -166,9 +166,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 IntPtr ptrErrorInfo;
                 // The duplicate handle is destroyed before the existing wrapper is returned. If
                 // the native destroy reports an error, CheckError throws instead of returning.
-                var __logApiId__ = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Basemap_destroy), handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Basemap_destroy), handle);
                 CoreRT_Basemap_destroy(handle, &ptrErrorInfo);
-                InteropTrace.Log.HandleDestroyed(__logApiId__, handle);
+                InteropTrace.Log.HandleDestroyed(callId, handle);
                 Interop.CheckError(ptrErrorInfo);
                 return existingInstance;
             }
@@ -199,11 +199,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static unsafe long GetCoreInstanceId(IntPtr handle)
         {
             IntPtr ptrErrorInfo;
-            var __logApiId__ = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Basemap_getInstanceId), handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Basemap_getInstanceId), handle);
             var __returnValue__ = CoreRT_Basemap_getInstanceId(handle, &ptrErrorInfo);
             // The result is an id rather than a handle, so IntPtr.Zero is logged as the returned
             // handle.
-            InteropTrace.Log.EndNativeCall(__logApiId__, IntPtr.Zero, ptrErrorInfo);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, ptrErrorInfo);
             Interop.CheckError(ptrErrorInfo);
             return __returnValue__;
         }
@@ -237,11 +237,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
                 // The handle is copied so the trace records the value that was freed.
                 IntPtr __logHandle__ = Handle;
-                var __logApiId__ = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Basemap_destroy), __logHandle__);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Basemap_destroy), __logHandle__);
                 // Errors from the native destroy are not checked here. They are written to
                 // errorInfoHandle, and the caller deals with them.
                 CoreRT_Basemap_destroy(this, errorInfoHandle);
-                InteropTrace.Log.HandleDestroyed(__logApiId__, __logHandle__);
+                InteropTrace.Log.HandleDestroyed(callId, __logHandle__);
 
                 // Zeroing the handle after destroy is what sends a second call into the else
                 // branch above.
@@ -357,9 +357,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // is skipped there. The real handle is registered at the end, and only if creation did
             // not fail.
             IntPtr ptrErrorInfo;
-            var __logApiId__ = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Basemap_create), IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Basemap_create), IntPtr.Zero);
             var __ptr0 = CoreRT_Basemap_create(&ptrErrorInfo);
-            InteropTrace.Log.EndNativeCall(__logApiId__, __ptr0, ptrErrorInfo);
+            InteropTrace.Log.EndNativeCall(callId, __ptr0, ptrErrorInfo);
             // The handle is stored before the error check so that Dispose can release whatever the
             // native create returned, even when it also reported an error.
             SetHandle(__ptr0);
@@ -395,9 +395,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreBasemap(CoreItem item) : this(IntPtr.Zero)
         {
             IntPtr ptrErrorInfo;
-            var __logApiId__ = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Basemap_createWithItem), IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Basemap_createWithItem), IntPtr.Zero);
             var __ptr0 = CoreRT_Basemap_createWithItem(item, &ptrErrorInfo);
-            InteropTrace.Log.EndNativeCall(__logApiId__, __ptr0, ptrErrorInfo);
+            InteropTrace.Log.EndNativeCall(callId, __ptr0, ptrErrorInfo);
             // item is kept reachable until the native call has returned, so its finalizer cannot
             // release the handle in mid-call.
             GC.KeepAlive(item);
@@ -423,9 +423,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreBasemap(CoreBasemapStyle basemapStyle) : this(IntPtr.Zero)
         {
             IntPtr ptrErrorInfo;
-            var __logApiId__ = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Basemap_createWithStyle), IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Basemap_createWithStyle), IntPtr.Zero);
             var __ptr0 = CoreRT_Basemap_createWithStyle(basemapStyle, &ptrErrorInfo);
-            InteropTrace.Log.EndNativeCall(__logApiId__, __ptr0, ptrErrorInfo);
+            InteropTrace.Log.EndNativeCall(callId, __ptr0, ptrErrorInfo);
             SetHandle(__ptr0);
             if (ptrErrorInfo != IntPtr.Zero)
             {
@@ -446,9 +446,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreBasemap(CoreBasemapStyle basemapStyle, CoreBasemapStyleParameters basemapStyleParameters) : this(IntPtr.Zero)
         {
             IntPtr ptrErrorInfo;
-            var __logApiId__ = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Basemap_createWithStyleAndParameters), IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Basemap_createWithStyleAndParameters), IntPtr.Zero);
             var __ptr0 = CoreRT_Basemap_createWithStyleAndParameters(basemapStyle, basemapStyleParameters, &ptrErrorInfo);
-            InteropTrace.Log.EndNativeCall(__logApiId__, __ptr0, ptrErrorInfo);
+            InteropTrace.Log.EndNativeCall(callId, __ptr0, ptrErrorInfo);
             // The parameters object is kept reachable until the native create has returned, for
             // the same reason as item in the item constructor.
             GC.KeepAlive(basemapStyleParameters);
@@ -473,9 +473,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreBasemap(string uri) : this(IntPtr.Zero)
         {
             IntPtr ptrErrorInfo;
-            var __logApiId__ = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Basemap_createWithURI), IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Basemap_createWithURI), IntPtr.Zero);
             var __ptr0 = CoreRT_Basemap_createWithURI(Interop.PassStringToCore(uri), &ptrErrorInfo);
-            InteropTrace.Log.EndNativeCall(__logApiId__, __ptr0, ptrErrorInfo);
+            InteropTrace.Log.EndNativeCall(callId, __ptr0, ptrErrorInfo);
             SetHandle(__ptr0);
             if (ptrErrorInfo != IntPtr.Zero)
             {
@@ -495,9 +495,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr ptrErrorInfo;
-                var __logApiId__ = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Basemap_getAPIKey), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Basemap_getAPIKey), Handle);
                 var __returnValue__ = Interop.ConvertString(CoreRT_Basemap_getAPIKey(this, &ptrErrorInfo));
-                InteropTrace.Log.EndNativeCall(__logApiId__, IntPtr.Zero, ptrErrorInfo);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, ptrErrorInfo);
                 // This keeps the wrapper reachable until after the native call, so its finalizer
                 // cannot destroy the handle while the call is still using it.
                 GC.KeepAlive(this);
@@ -507,9 +507,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr ptrErrorInfo;
-                var __logApiId__ = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Basemap_setAPIKey), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Basemap_setAPIKey), Handle);
                 CoreRT_Basemap_setAPIKey(this, Interop.PassStringToCore(value), &ptrErrorInfo);
-                InteropTrace.Log.EndNativeCall(__logApiId__, IntPtr.Zero, ptrErrorInfo);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, ptrErrorInfo);
                 GC.KeepAlive(this);
                 Interop.CheckError(ptrErrorInfo);
             }
@@ -525,9 +525,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr ptrErrorInfo;
-                var __logApiId__ = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Basemap_getURI), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Basemap_getURI), Handle);
                 var __returnValue__ = Interop.ConvertString(CoreRT_Basemap_getURI(this, &ptrErrorInfo));
-                InteropTrace.Log.EndNativeCall(__logApiId__, IntPtr.Zero, ptrErrorInfo);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, ptrErrorInfo);
                 GC.KeepAlive(this);
                 Interop.CheckError(ptrErrorInfo);
                 return __returnValue__;
@@ -552,9 +552,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr ptrErrorInfo;
-                var __logApiId__ = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Basemap_getBaseLayers), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Basemap_getBaseLayers), Handle);
                 var __ptr0 = CoreRT_Basemap_getBaseLayers(this, &ptrErrorInfo);
-                InteropTrace.Log.EndNativeCall(__logApiId__, __ptr0, ptrErrorInfo);
+                InteropTrace.Log.EndNativeCall(callId, __ptr0, ptrErrorInfo);
                 var __returnValue__ = CoreVector.PrivateCreateFromHandle(__ptr0);
                 GC.KeepAlive(this);
                 Interop.CheckError(ptrErrorInfo);
@@ -563,9 +563,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr ptrErrorInfo;
-                var __logApiId__ = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Basemap_setBaseLayers), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Basemap_setBaseLayers), Handle);
                 CoreRT_Basemap_setBaseLayers(this, value, &ptrErrorInfo);
-                InteropTrace.Log.EndNativeCall(__logApiId__, IntPtr.Zero, ptrErrorInfo);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, ptrErrorInfo);
                 GC.KeepAlive(this);
                 // value is also kept reachable, because the native setter receives only its
                 // handle.
@@ -592,9 +592,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr ptrErrorInfo;
-                var __logApiId__ = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Basemap_getItem), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Basemap_getItem), Handle);
                 var __ptr0 = CoreRT_Basemap_getItem(this, &ptrErrorInfo);
-                InteropTrace.Log.EndNativeCall(__logApiId__, __ptr0, ptrErrorInfo);
+                InteropTrace.Log.EndNativeCall(callId, __ptr0, ptrErrorInfo);
                 var __returnValue__ = CoreItem.PrivateCreateFromHandle(__ptr0);
                 GC.KeepAlive(this);
                 Interop.CheckError(ptrErrorInfo);
@@ -615,9 +615,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr ptrErrorInfo;
-                var __logApiId__ = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Basemap_getLoadError), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Basemap_getLoadError), Handle);
                 var __ptr0 = CoreRT_Basemap_getLoadError(this, &ptrErrorInfo);
-                InteropTrace.Log.EndNativeCall(__logApiId__, __ptr0, ptrErrorInfo);
+                InteropTrace.Log.EndNativeCall(callId, __ptr0, ptrErrorInfo);
                 var __returnValue__ = CoreError.PrivateCreateFromHandle(__ptr0);
                 GC.KeepAlive(this);
                 Interop.CheckError(ptrErrorInfo);
@@ -651,9 +651,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr ptrErrorInfo;
-                var __logApiId__ = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Basemap_getLoadStatus), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Basemap_getLoadStatus), Handle);
                 var __returnValue__ = CoreRT_Basemap_getLoadStatus(this, &ptrErrorInfo);
-                InteropTrace.Log.EndNativeCall(__logApiId__, IntPtr.Zero, ptrErrorInfo);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, ptrErrorInfo);
                 GC.KeepAlive(this);
                 Interop.CheckError(ptrErrorInfo);
                 return __returnValue__;
@@ -670,9 +670,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr ptrErrorInfo;
-                var __logApiId__ = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Basemap_getName), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Basemap_getName), Handle);
                 var __returnValue__ = Interop.ConvertString(CoreRT_Basemap_getName(this, &ptrErrorInfo));
-                InteropTrace.Log.EndNativeCall(__logApiId__, IntPtr.Zero, ptrErrorInfo);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, ptrErrorInfo);
                 GC.KeepAlive(this);
                 Interop.CheckError(ptrErrorInfo);
                 return __returnValue__;
@@ -680,9 +680,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr ptrErrorInfo;
-                var __logApiId__ = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Basemap_setName), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Basemap_setName), Handle);
                 CoreRT_Basemap_setName(this, Interop.PassStringToCore(value), &ptrErrorInfo);
-                InteropTrace.Log.EndNativeCall(__logApiId__, IntPtr.Zero, ptrErrorInfo);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, ptrErrorInfo);
                 GC.KeepAlive(this);
                 Interop.CheckError(ptrErrorInfo);
             }
@@ -701,9 +701,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr ptrErrorInfo;
-                var __logApiId__ = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Basemap_getReferenceLayers), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Basemap_getReferenceLayers), Handle);
                 var __ptr0 = CoreRT_Basemap_getReferenceLayers(this, &ptrErrorInfo);
-                InteropTrace.Log.EndNativeCall(__logApiId__, __ptr0, ptrErrorInfo);
+                InteropTrace.Log.EndNativeCall(callId, __ptr0, ptrErrorInfo);
                 var __returnValue__ = CoreVector.PrivateCreateFromHandle(__ptr0);
                 GC.KeepAlive(this);
                 Interop.CheckError(ptrErrorInfo);
@@ -712,9 +712,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr ptrErrorInfo;
-                var __logApiId__ = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Basemap_setReferenceLayers), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Basemap_setReferenceLayers), Handle);
                 CoreRT_Basemap_setReferenceLayers(this, value, &ptrErrorInfo);
-                InteropTrace.Log.EndNativeCall(__logApiId__, IntPtr.Zero, ptrErrorInfo);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, ptrErrorInfo);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(ptrErrorInfo);
@@ -733,11 +733,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr ptrErrorInfo;
-                var __logApiId__ = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Basemap_getUnknownJSON), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Basemap_getUnknownJSON), Handle);
 #pragma warning disable 618
                 var __ptr0 = CoreRT_Basemap_getUnknownJSON(this, &ptrErrorInfo);
 #pragma warning restore 618
-                InteropTrace.Log.EndNativeCall(__logApiId__, __ptr0, ptrErrorInfo);
+                InteropTrace.Log.EndNativeCall(callId, __ptr0, ptrErrorInfo);
                 var __returnValue__ = CoreDictionary.PrivateCreateFromHandle(__ptr0);
                 GC.KeepAlive(this);
                 Interop.CheckError(ptrErrorInfo);
@@ -757,11 +757,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr ptrErrorInfo;
-                var __logApiId__ = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Basemap_getUnsupportedJSON), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Basemap_getUnsupportedJSON), Handle);
 #pragma warning disable 618
                 var __ptr0 = CoreRT_Basemap_getUnsupportedJSON(this, &ptrErrorInfo);
 #pragma warning restore 618
-                InteropTrace.Log.EndNativeCall(__logApiId__, __ptr0, ptrErrorInfo);
+                InteropTrace.Log.EndNativeCall(callId, __ptr0, ptrErrorInfo);
                 var __returnValue__ = CoreDictionary.PrivateCreateFromHandle(__ptr0);
                 GC.KeepAlive(this);
                 Interop.CheckError(ptrErrorInfo);
@@ -784,8 +784,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // the callback, which then owns it, or disposed below, so the native error is released
             // either way.
             var __arg0 = CoreError.PrivateCreateFromHandle(loadError);
-            var logCallbackId = InteropTrace.Log.BeginCallback("Loadable_doneLoading", target != null ? target.Handle : IntPtr.Zero);
-            InteropTrace.Log.HandleReceived(logCallbackId, nameof(CoreError), loadError);
+            var callId = InteropTrace.Log.BeginCallback("Loadable_doneLoading", target != null ? target.Handle : IntPtr.Zero);
+            InteropTrace.Log.HandleReceived(callId, nameof(CoreError), loadError);
             // The listener is held weakly. If it has been collected or was never set, the event is
             // dropped.
             if (target != null && target._weakDoneLoadingCallback != null && target._weakDoneLoadingCallback.TryGetTarget(out var callback))
@@ -798,7 +798,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             // This keeps the wrapper reachable until the listener has returned.
             GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(logCallbackId);
+            InteropTrace.Log.EndCallback(callId);
         }
         
         [UnmanagedCallersOnly(CallConvs = new[] { typeof(CallConvCdecl) })]
@@ -807,7 +807,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
             CoreBasemap target = GCHandle.FromIntPtr(targetHandle).Target as CoreBasemap;
             var __arg0 = loadStatus;
-            var logCallbackId = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", target != null ? target.Handle : IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", target != null ? target.Handle : IntPtr.Zero);
             // The load status is a plain value, so nothing needs disposing when no listener is
             // present.
             if (target != null && target._weakLoadStatusChangedCallback != null && target._weakLoadStatusChangedCallback.TryGetTarget(out var callback))
@@ -815,7 +815,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 callback.LoadStatusChanged(__arg0);
             }
             GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(logCallbackId);
+            InteropTrace.Log.EndCallback(callId);
         }
         
         /**
@@ -826,9 +826,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void CancelLoad()
         {
             IntPtr ptrErrorInfo;
-            var __logApiId__ = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Basemap_cancelLoad), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Basemap_cancelLoad), Handle);
             CoreRT_Basemap_cancelLoad(this, &ptrErrorInfo);
-            InteropTrace.Log.EndNativeCall(__logApiId__, IntPtr.Zero, ptrErrorInfo);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, ptrErrorInfo);
             GC.KeepAlive(this);
             Interop.CheckError(ptrErrorInfo);
         }
@@ -845,9 +845,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreBasemap Clone()
         {
             IntPtr ptrErrorInfo;
-            var __logApiId__ = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Basemap_clone), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Basemap_clone), Handle);
             var __ptr0 = CoreRT_Basemap_clone(this, &ptrErrorInfo);
-            InteropTrace.Log.EndNativeCall(__logApiId__, __ptr0, ptrErrorInfo);
+            InteropTrace.Log.EndNativeCall(callId, __ptr0, ptrErrorInfo);
             // The cloned handle goes through the reference table like any other handle coming from
             // the native side.
             var __returnValue__ = CoreBasemap.PrivateCreateFromHandle(__ptr0);
@@ -860,9 +860,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreBasemap FromJSON(string json)
         {
             IntPtr ptrErrorInfo;
-            var __logApiId__ = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Basemap_fromJSON), IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Basemap_fromJSON), IntPtr.Zero);
             var __ptr0 = CoreRT_Basemap_fromJSON(Interop.PassStringToCore(json), &ptrErrorInfo);
-            InteropTrace.Log.EndNativeCall(__logApiId__, __ptr0, ptrErrorInfo);
+            InteropTrace.Log.EndNativeCall(callId, __ptr0, ptrErrorInfo);
             // FromJSON is static and has no instance to keep alive. Its result goes through the
             // reference table like the Clone result.
             var __returnValue__ = CoreBasemap.PrivateCreateFromHandle(__ptr0);
@@ -946,11 +946,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void Load()
         {
             IntPtr ptrErrorInfo;
-            var __logApiId__ = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Basemap_load), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Basemap_load), Handle);
             // The call returns before loading has finished. The outcome is delivered through the
             // load callbacks or read from LoadStatus and LoadError.
             CoreRT_Basemap_load(this, &ptrErrorInfo);
-            InteropTrace.Log.EndNativeCall(__logApiId__, IntPtr.Zero, ptrErrorInfo);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, ptrErrorInfo);
             GC.KeepAlive(this);
             Interop.CheckError(ptrErrorInfo);
         }
@@ -970,10 +970,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void RetryLoad()
         {
             IntPtr ptrErrorInfo;
-            var __logApiId__ = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Basemap_retryLoad), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Basemap_retryLoad), Handle);
             // Unlike Load, this call blocks until the retried load completes.
             CoreRT_Basemap_retryLoad(this, &ptrErrorInfo);
-            InteropTrace.Log.EndNativeCall(__logApiId__, IntPtr.Zero, ptrErrorInfo);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, ptrErrorInfo);
             GC.KeepAlive(this);
             Interop.CheckError(ptrErrorInfo);
         }
@@ -982,9 +982,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe string ToJSON()
         {
             IntPtr ptrErrorInfo;
-            var __logApiId__ = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Basemap_toJSON), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Basemap_toJSON), Handle);
             var __returnValue__ = Interop.ConvertString(CoreRT_Basemap_toJSON(this, &ptrErrorInfo));
-            InteropTrace.Log.EndNativeCall(__logApiId__, IntPtr.Zero, ptrErrorInfo);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, ptrErrorInfo);
             GC.KeepAlive(this);
             Interop.CheckError(ptrErrorInfo);
             return __returnValue__;
@@ -1125,9 +1125,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Basemap_setDoneLoadingCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Basemap_setDoneLoadingCallback", Handle);
             CoreRT_Basemap_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -1152,9 +1152,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Basemap_setLoadStatusChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Basemap_setLoadStatusChangedCallback", Handle);
             CoreRT_Basemap_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

@@ -13,9 +13,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
         {
-            var nativeMethodCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_BasemapStyleInfo_destroy), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_BasemapStyleInfo_destroy), Handle);
             CoreRT_BasemapStyleInfo_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(nativeMethodCallId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -62,9 +62,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __error;
-                var nativeMethodCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_BasemapStyleInfo_getLanguageStrategies), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_BasemapStyleInfo_getLanguageStrategies), Handle);
                 var __result = CoreRT_BasemapStyleInfo_getLanguageStrategies(this, &__error);
-                InteropTrace.Log.EndNativeCall(nativeMethodCallId, __result, __error);
+                InteropTrace.Log.EndNativeCall(callId, __result, __error);
                 var ____result = CoreArray.PrivateCreateFromHandle(__result);
                 // Only the handle taken from this is passed to native code, so KeepAlive stops the
                 // wrapper from being collected, and its handle destroyed, before the call returns.
@@ -88,9 +88,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __error;
-                var nativeMethodCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_BasemapStyleInfo_getLanguages), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_BasemapStyleInfo_getLanguages), Handle);
                 var __result = CoreRT_BasemapStyleInfo_getLanguages(this, &__error);
-                InteropTrace.Log.EndNativeCall(nativeMethodCallId, __result, __error);
+                InteropTrace.Log.EndNativeCall(callId, __result, __error);
                 var ____result = CoreArray.PrivateCreateFromHandle(__result);
                 System.GC.KeepAlive(this);
 
@@ -111,9 +111,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __error;
-                var nativeMethodCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_BasemapStyleInfo_getStyle), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_BasemapStyleInfo_getStyle), Handle);
                 var __result = CoreRT_BasemapStyleInfo_getStyle(this, &__error);
-                InteropTrace.Log.EndNativeCall(nativeMethodCallId, System.IntPtr.Zero, __error);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __error);
                 var ____result = (__result);
                 System.GC.KeepAlive(this);
 
@@ -130,11 +130,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __error;
-                var nativeMethodCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_BasemapStyleInfo_getStyleName), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_BasemapStyleInfo_getStyleName), Handle);
                 // The native string is converted before EndNativeCall, so the traced span covers
                 // the conversion and no handle is logged.
                 var ____result = (Interop.ConvertString(CoreRT_BasemapStyleInfo_getStyleName(this, &__error)));
-                InteropTrace.Log.EndNativeCall(nativeMethodCallId, System.IntPtr.Zero, __error);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __error);
                 System.GC.KeepAlive(this);
 
                 Interop.CheckError(__error, true, default(System.Runtime.InteropServices.GCHandle));
@@ -153,9 +153,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __error;
-                var nativeMethodCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_BasemapStyleInfo_getThumbnail), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_BasemapStyleInfo_getThumbnail), Handle);
                 var __result = CoreRT_BasemapStyleInfo_getThumbnail(this, &__error);
-                InteropTrace.Log.EndNativeCall(nativeMethodCallId, __result, __error);
+                InteropTrace.Log.EndNativeCall(callId, __result, __error);
                 var ____result = CoreLoadableImage.PrivateCreateFromHandle(__result);
                 System.GC.KeepAlive(this);
 
@@ -175,9 +175,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __error;
-                var nativeMethodCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_BasemapStyleInfo_getWorldviews), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_BasemapStyleInfo_getWorldviews), Handle);
                 var __result = CoreRT_BasemapStyleInfo_getWorldviews(this, &__error);
-                InteropTrace.Log.EndNativeCall(nativeMethodCallId, __result, __error);
+                InteropTrace.Log.EndNativeCall(callId, __result, __error);
                 var ____result = CoreArray.PrivateCreateFromHandle(__result);
                 System.GC.KeepAlive(this);
 

@@ -13,9 +13,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
         {
-            var nativeMethodCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_BasemapStyleLanguageInfo_destroy), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_BasemapStyleLanguageInfo_destroy), Handle);
             CoreRT_BasemapStyleLanguageInfo_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(nativeMethodCallId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -57,11 +57,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __error;
-                var nativeMethodCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_BasemapStyleLanguageInfo_getDisplayName), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_BasemapStyleLanguageInfo_getDisplayName), Handle);
                 // The string is converted inside the traced span. Errors are raised only after
                 // tracing and KeepAlive, so failed calls are still logged.
                 var ____result = (Interop.ConvertString(CoreRT_BasemapStyleLanguageInfo_getDisplayName(this, &__error)));
-                InteropTrace.Log.EndNativeCall(nativeMethodCallId, System.IntPtr.Zero, __error);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __error);
                 // Keeps the wrapper, and so its handle, alive until the native call has returned.
                 System.GC.KeepAlive(this);
 
@@ -78,11 +78,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __error;
-                var nativeMethodCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_BasemapStyleLanguageInfo_getLanguageCode), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_BasemapStyleLanguageInfo_getLanguageCode), Handle);
                 // Follows the same order as DisplayName: convert, trace, keep alive, then check
                 // the error.
                 var ____result = (Interop.ConvertString(CoreRT_BasemapStyleLanguageInfo_getLanguageCode(this, &__error)));
-                InteropTrace.Log.EndNativeCall(nativeMethodCallId, System.IntPtr.Zero, __error);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __error);
                 System.GC.KeepAlive(this);
 
                 Interop.CheckError(__error, true, default(System.Runtime.InteropServices.GCHandle));

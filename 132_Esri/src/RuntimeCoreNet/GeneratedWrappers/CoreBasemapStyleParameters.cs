@@ -17,9 +17,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
         {
-            var nativeMethodCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_BasemapStyleParameters_destroy), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_BasemapStyleParameters_destroy), Handle);
             CoreRT_BasemapStyleParameters_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(nativeMethodCallId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         protected override void DisposeCallbacks()
@@ -58,9 +58,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             nint __error, __native;
             // The constructor chains to this(IntPtr.Zero), so the base starts with no handle. The
             // handle from create is attached only after the call returns.
-            var nativeMethodCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_BasemapStyleParameters_create), System.IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_BasemapStyleParameters_create), System.IntPtr.Zero);
             __native = CoreRT_BasemapStyleParameters_create(&__error);
-            InteropTrace.Log.EndNativeCall(nativeMethodCallId, __native, __error);
+            InteropTrace.Log.EndNativeCall(callId, __native, __error);
             // The handle is attached before the error test, so the Dispose below applies to
             // whatever create returned.
             SetHandle(__native);
@@ -90,9 +90,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __error;
-                var nativeMethodCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_BasemapStyleParameters_getLanguageStrategy), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_BasemapStyleParameters_getLanguageStrategy), Handle);
                 var __result = CoreRT_BasemapStyleParameters_getLanguageStrategy(this, &__error);
-                InteropTrace.Log.EndNativeCall(nativeMethodCallId, System.IntPtr.Zero, __error);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __error);
                 var ____result = (__result);
                 System.GC.KeepAlive(this);
 
@@ -103,9 +103,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint __error;
-                var nativeMethodCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_BasemapStyleParameters_setLanguageStrategy), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_BasemapStyleParameters_setLanguageStrategy), Handle);
                 CoreRT_BasemapStyleParameters_setLanguageStrategy(this, value, &__error);
-                InteropTrace.Log.EndNativeCall(nativeMethodCallId, System.IntPtr.Zero, __error);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __error);
                 // Keeps this alive until the native setter has returned, because only its handle
                 // was passed.
                 System.GC.KeepAlive(this);
@@ -125,9 +125,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __error;
-                var nativeMethodCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_BasemapStyleParameters_getSpecificLanguage), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_BasemapStyleParameters_getSpecificLanguage), Handle);
                 var ____result = (Interop.ConvertString(CoreRT_BasemapStyleParameters_getSpecificLanguage(this, &__error)));
-                InteropTrace.Log.EndNativeCall(nativeMethodCallId, System.IntPtr.Zero, __error);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __error);
                 System.GC.KeepAlive(this);
 
                 Interop.CheckError(__error, true, default(System.Runtime.InteropServices.GCHandle));
@@ -137,11 +137,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint __error;
-                var nativeMethodCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_BasemapStyleParameters_setSpecificLanguage), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_BasemapStyleParameters_setSpecificLanguage), Handle);
                 // PassStringToCore turns the managed string into the byte pointer the setter
                 // takes. The conversion runs inside the traced span.
                 CoreRT_BasemapStyleParameters_setSpecificLanguage(this, Interop.PassStringToCore(value), &__error);
-                InteropTrace.Log.EndNativeCall(nativeMethodCallId, System.IntPtr.Zero, __error);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __error);
                 System.GC.KeepAlive(this);
 
                 Interop.CheckError(__error, true, default(System.Runtime.InteropServices.GCHandle));
@@ -162,9 +162,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __error;
-                var nativeMethodCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_BasemapStyleParameters_getWorldview), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_BasemapStyleParameters_getWorldview), Handle);
                 var __result = CoreRT_BasemapStyleParameters_getWorldview(this, &__error);
-                InteropTrace.Log.EndNativeCall(nativeMethodCallId, __result, __error);
+                InteropTrace.Log.EndNativeCall(callId, __result, __error);
                 var ____result = CoreWorldview.PrivateCreateFromHandle(__result);
                 System.GC.KeepAlive(this);
 
@@ -175,11 +175,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint __error;
-                var nativeMethodCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_BasemapStyleParameters_setWorldview), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_BasemapStyleParameters_setWorldview), Handle);
                 // Only the handle of value is passed, so both this and value are kept alive below
                 // until the native call returns.
                 CoreRT_BasemapStyleParameters_setWorldview(this, value, &__error);
-                InteropTrace.Log.EndNativeCall(nativeMethodCallId, System.IntPtr.Zero, __error);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __error);
                 System.GC.KeepAlive(this);
                 // Without this, value could be collected, and its handle destroyed, while native
                 // code is still using it.

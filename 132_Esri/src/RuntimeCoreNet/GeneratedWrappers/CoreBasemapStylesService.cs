@@ -31,9 +31,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_BasemapStylesService_setDoneLoadingCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_BasemapStylesService_setDoneLoadingCallback", Handle);
             CoreRT_BasemapStylesService_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -58,9 +58,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_BasemapStylesService_setLoadStatusChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_BasemapStylesService_setLoadStatusChangedCallback", Handle);
             CoreRT_BasemapStylesService_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -147,10 +147,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		/// </summary>
 		protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
 		{
-			long diagnosticsId = InteropTrace.Log.BeginNativeCall( "CoreRT_BasemapStylesService_destroy", this.Handle );
+			long callId = InteropTrace.Log.BeginNativeCall( "CoreRT_BasemapStylesService_destroy", this.Handle );
 			CoreRT_BasemapStylesService_destroy( this, errorInfoHandle );
 			// Handle is read after the destroy call only as a value for the trace.
-			InteropTrace.Log.HandleDestroyed( diagnosticsId, this.Handle );
+			InteropTrace.Log.HandleDestroyed( callId, this.Handle );
 		}
 
 		protected override void DisposeCallbacks()
@@ -209,9 +209,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			IntPtr newHandle;
 			IntPtr outErrorHandle;
 			// Traced with a zero handle because no native object exists yet.
-			long diagnosticsId = InteropTrace.Log.BeginNativeCall( "CoreRT_BasemapStylesService_create", System.IntPtr.Zero );
+			long callId = InteropTrace.Log.BeginNativeCall( "CoreRT_BasemapStylesService_create", System.IntPtr.Zero );
 			newHandle = CoreRT_BasemapStylesService_create(&outErrorHandle);
-			InteropTrace.Log.EndNativeCall( diagnosticsId, newHandle, outErrorHandle );
+			InteropTrace.Log.EndNativeCall( callId, newHandle, outErrorHandle );
 			// The handle is stored before the error check, so Dispose below can release whatever
 			// create returned.
 			SetHandle( newHandle );
@@ -233,9 +233,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr outErrorHandle;
-				long diagnosticsId = InteropTrace.Log.BeginNativeCall( "CoreRT_BasemapStylesService_getAPIKey", this.Handle );
+				long callId = InteropTrace.Log.BeginNativeCall( "CoreRT_BasemapStylesService_getAPIKey", this.Handle );
 				var result = Interop.ConvertString(CoreRT_BasemapStylesService_getAPIKey( this, &outErrorHandle));
-				InteropTrace.Log.EndNativeCall( diagnosticsId, System.IntPtr.Zero, outErrorHandle );
+				InteropTrace.Log.EndNativeCall( callId, System.IntPtr.Zero, outErrorHandle );
 				// Keeps the wrapper reachable until the native call has finished with its handle.
 				// The same holds in every accessor below.
 				System.GC.KeepAlive( this );
@@ -247,11 +247,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				IntPtr outErrorHandle;
-				long diagnosticsId = InteropTrace.Log.BeginNativeCall( "CoreRT_BasemapStylesService_setAPIKey", this.Handle );
+				long callId = InteropTrace.Log.BeginNativeCall( "CoreRT_BasemapStylesService_setAPIKey", this.Handle );
 				// The value goes through Interop.PassStringToCore and is then marshalled as UTF-8
 				// (LPUTF8Str).
 				CoreRT_BasemapStylesService_setAPIKey( this, Interop.PassStringToCore(value), &outErrorHandle);
-				InteropTrace.Log.EndNativeCall( diagnosticsId, System.IntPtr.Zero, outErrorHandle );
+				InteropTrace.Log.EndNativeCall( callId, System.IntPtr.Zero, outErrorHandle );
 				System.GC.KeepAlive( this );
 				Interop.CheckError(outErrorHandle, true, new GCHandle());
 			}
@@ -261,9 +261,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr outErrorHandle;
-				long diagnosticsId = InteropTrace.Log.BeginNativeCall( "CoreRT_BasemapStylesService_getInfo", this.Handle );
+				long callId = InteropTrace.Log.BeginNativeCall( "CoreRT_BasemapStylesService_getInfo", this.Handle );
 				IntPtr result = CoreRT_BasemapStylesService_getInfo( this, &outErrorHandle);
-				InteropTrace.Log.EndNativeCall( diagnosticsId, result, outErrorHandle );
+				InteropTrace.Log.EndNativeCall( callId, result, outErrorHandle );
 				// A zero result handle gives null from PrivateCreateFromHandle.
 				CoreBasemapStylesServiceInfo wrappedResult = CoreBasemapStylesServiceInfo.PrivateCreateFromHandle(result);
 				System.GC.KeepAlive( this );
@@ -276,9 +276,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr outErrorHandle;
-				long diagnosticsId = InteropTrace.Log.BeginNativeCall( "CoreRT_BasemapStylesService_getLoadError", this.Handle );
+				long callId = InteropTrace.Log.BeginNativeCall( "CoreRT_BasemapStylesService_getLoadError", this.Handle );
 				IntPtr result = CoreRT_BasemapStylesService_getLoadError( this, &outErrorHandle);
-				InteropTrace.Log.EndNativeCall( diagnosticsId, result, outErrorHandle );
+				InteropTrace.Log.EndNativeCall( callId, result, outErrorHandle );
 				CoreError wrappedResult = CoreError.PrivateCreateFromHandle(result);
 				System.GC.KeepAlive( this );
 				Interop.CheckError(outErrorHandle, true, new GCHandle());
@@ -290,11 +290,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr outErrorHandle;
-				long diagnosticsId = InteropTrace.Log.BeginNativeCall( "CoreRT_BasemapStylesService_getLoadStatus", this.Handle );
+				long callId = InteropTrace.Log.BeginNativeCall( "CoreRT_BasemapStylesService_getLoadStatus", this.Handle );
 				// CoreLoadStatus comes back by value, so nothing is wrapped and the trace gets a
 				// zero handle.
 				var result = CoreRT_BasemapStylesService_getLoadStatus( this, &outErrorHandle);
-				InteropTrace.Log.EndNativeCall( diagnosticsId, System.IntPtr.Zero, outErrorHandle );
+				InteropTrace.Log.EndNativeCall( callId, System.IntPtr.Zero, outErrorHandle );
 				System.GC.KeepAlive( this );
 				Interop.CheckError(outErrorHandle, true, new GCHandle());
 				return result;
@@ -319,8 +319,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			CoreError? loadError_wrapped = CoreError.PrivateCreateFromHandle(loadError);
 
 			// A missing target is traced with a zero handle.
-			long diagnosticsId = InteropTrace.Log.BeginCallback( "Loadable_doneLoading", target?.Handle ?? System.IntPtr.Zero );
-			InteropTrace.Log.HandleReceived( diagnosticsId, "CoreError", loadError );
+			long callId = InteropTrace.Log.BeginCallback( "Loadable_doneLoading", target?.Handle ?? System.IntPtr.Zero );
+			InteropTrace.Log.HandleReceived( callId, "CoreError", loadError );
 			ICoreCallback_Loadable_DoneLoading? callback;
 			// A live callback takes the wrapped error. Otherwise nothing else receives it, so it
 			// is disposed here.
@@ -330,7 +330,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				loadError_wrapped?.Dispose();
 			// Keeps the target reachable until the callback has returned.
 			System.GC.KeepAlive( target );
-			InteropTrace.Log.EndCallback( diagnosticsId );
+			InteropTrace.Log.EndCallback( callId );
 		}
 
       /// <summary>
@@ -343,13 +343,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			CoreBasemapStylesService? target = GCHandle.FromIntPtr(targetHandle).Target as CoreBasemapStylesService;
 			CoreLoadStatus loadStatus_wrapped = loadStatus;
 
-			long diagnosticsId = InteropTrace.Log.BeginCallback( "Loadable_loadStatusChanged", target?.Handle ?? System.IntPtr.Zero );
+			long callId = InteropTrace.Log.BeginCallback( "Loadable_loadStatusChanged", target?.Handle ?? System.IntPtr.Zero );
 			ICoreCallback_Loadable_LoadStatusChanged? callback;
 			if (target != null && target._weakLoadStatusChangedCallback != null && target._weakLoadStatusChangedCallback.TryGetTarget(out callback))
 				callback.LoadStatusChanged(loadStatus_wrapped);
 
 			System.GC.KeepAlive( target );
-			InteropTrace.Log.EndCallback( diagnosticsId );
+			InteropTrace.Log.EndCallback( callId );
 		}
 		#endregion
 		#region Public methods
@@ -359,9 +359,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe void CancelLoad()
 		{
 			IntPtr outErrorHandle;
-			long diagnosticsId = InteropTrace.Log.BeginNativeCall( "CoreRT_BasemapStylesService_cancelLoad", this.Handle );
+			long callId = InteropTrace.Log.BeginNativeCall( "CoreRT_BasemapStylesService_cancelLoad", this.Handle );
 			CoreRT_BasemapStylesService_cancelLoad(this, &outErrorHandle);
-			InteropTrace.Log.EndNativeCall( diagnosticsId, System.IntPtr.Zero, outErrorHandle );
+			InteropTrace.Log.EndNativeCall( callId, System.IntPtr.Zero, outErrorHandle );
 			System.GC.KeepAlive( this );
 			Interop.CheckError(outErrorHandle, true, new GCHandle());
 		}
@@ -371,9 +371,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe void Load()
 		{
 			IntPtr outErrorHandle;
-			long diagnosticsId = InteropTrace.Log.BeginNativeCall( "CoreRT_BasemapStylesService_load", this.Handle );
+			long callId = InteropTrace.Log.BeginNativeCall( "CoreRT_BasemapStylesService_load", this.Handle );
 			CoreRT_BasemapStylesService_load( this, &outErrorHandle);
-			InteropTrace.Log.EndNativeCall( diagnosticsId, System.IntPtr.Zero, outErrorHandle );
+			InteropTrace.Log.EndNativeCall( callId, System.IntPtr.Zero, outErrorHandle );
 			System.GC.KeepAlive( this );
 			Interop.CheckError(outErrorHandle, true, new GCHandle());
 		}
@@ -383,9 +383,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe void RetryLoad()
 		{
 			IntPtr outErrorHandle;
-			long diagnosticsId = InteropTrace.Log.BeginNativeCall( "CoreRT_BasemapStylesService_retryLoad", this.Handle );
+			long callId = InteropTrace.Log.BeginNativeCall( "CoreRT_BasemapStylesService_retryLoad", this.Handle );
 			CoreRT_BasemapStylesService_retryLoad(this, &outErrorHandle);
-			InteropTrace.Log.EndNativeCall( diagnosticsId, System.IntPtr.Zero, outErrorHandle );
+			InteropTrace.Log.EndNativeCall( callId, System.IntPtr.Zero, outErrorHandle );
 			System.GC.KeepAlive( this );
 			Interop.CheckError(outErrorHandle, true, new GCHandle());
 		}

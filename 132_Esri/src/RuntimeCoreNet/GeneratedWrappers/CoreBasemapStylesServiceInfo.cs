@@ -45,9 +45,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		/// </summary>
 		protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
 		{
-			long diagnosticsId = InteropTrace.Log.BeginNativeCall( "CoreRT_BasemapStylesServiceInfo_destroy", this.Handle );
+			long callId = InteropTrace.Log.BeginNativeCall( "CoreRT_BasemapStylesServiceInfo_destroy", this.Handle );
 			CoreRT_BasemapStylesServiceInfo_destroy( this, errorInfoHandle );
-			InteropTrace.Log.HandleDestroyed( diagnosticsId, this.Handle );
+			InteropTrace.Log.HandleDestroyed( callId, this.Handle );
 		}
 
 		/// <summary>
@@ -85,11 +85,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr outErrorHandle;
-				long diagnosticsId = InteropTrace.Log.BeginNativeCall( "CoreRT_BasemapStylesServiceInfo_getURL", this.Handle );
+				long callId = InteropTrace.Log.BeginNativeCall( "CoreRT_BasemapStylesServiceInfo_getURL", this.Handle );
 				// The CoreInteropString is converted to a managed string before the error check
 				// runs.
 				var result = Interop.ConvertString(CoreRT_BasemapStylesServiceInfo_getURL( this, &outErrorHandle));
-				InteropTrace.Log.EndNativeCall( diagnosticsId, System.IntPtr.Zero, outErrorHandle );
+				InteropTrace.Log.EndNativeCall( callId, System.IntPtr.Zero, outErrorHandle );
 				System.GC.KeepAlive( this );
 				Interop.CheckError(outErrorHandle, true, new GCHandle());
 				return result;
@@ -100,11 +100,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr outErrorHandle;
-				long diagnosticsId = InteropTrace.Log.BeginNativeCall( "CoreRT_BasemapStylesServiceInfo_getStylesInfo", this.Handle );
+				long callId = InteropTrace.Log.BeginNativeCall( "CoreRT_BasemapStylesServiceInfo_getStylesInfo", this.Handle );
 				IntPtr result = CoreRT_BasemapStylesServiceInfo_getStylesInfo( this, &outErrorHandle);
 				// The array handle is traced before it is wrapped. A zero handle passes to
 				// CoreArray.PrivateCreateFromHandle as is.
-				InteropTrace.Log.EndNativeCall( diagnosticsId, result, outErrorHandle );
+				InteropTrace.Log.EndNativeCall( callId, result, outErrorHandle );
 				CoreArray wrappedResult = CoreArray.PrivateCreateFromHandle(result);
 				System.GC.KeepAlive( this );
 				Interop.CheckError(outErrorHandle, true, new GCHandle());
@@ -116,9 +116,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr outErrorHandle;
-				long diagnosticsId = InteropTrace.Log.BeginNativeCall( "CoreRT_BasemapStylesServiceInfo_getVersion", this.Handle );
+				long callId = InteropTrace.Log.BeginNativeCall( "CoreRT_BasemapStylesServiceInfo_getVersion", this.Handle );
 				var result = Interop.ConvertString(CoreRT_BasemapStylesServiceInfo_getVersion( this, &outErrorHandle));
-				InteropTrace.Log.EndNativeCall( diagnosticsId, System.IntPtr.Zero, outErrorHandle );
+				InteropTrace.Log.EndNativeCall( callId, System.IntPtr.Zero, outErrorHandle );
 				System.GC.KeepAlive( this );
 				Interop.CheckError(outErrorHandle, true, new GCHandle());
 				return result;

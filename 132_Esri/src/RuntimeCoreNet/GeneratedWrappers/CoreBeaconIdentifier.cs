@@ -52,9 +52,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		/// </summary>
 		protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
 		{
-			long diagnosticsId = InteropTrace.Log.BeginNativeCall( "CoreRT_BeaconIdentifier_destroy", this.Handle );
+			long callId = InteropTrace.Log.BeginNativeCall( "CoreRT_BeaconIdentifier_destroy", this.Handle );
 			CoreRT_BeaconIdentifier_destroy( this, errorInfoHandle );
-			InteropTrace.Log.HandleDestroyed( diagnosticsId, this.Handle );
+			InteropTrace.Log.HandleDestroyed( callId, this.Handle );
 		}
 
 		/// <summary>
@@ -92,9 +92,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr outErrorHandle;
-				long diagnosticsId = InteropTrace.Log.BeginNativeCall( "CoreRT_BeaconIdentifier_getUUID", this.Handle );
+				long callId = InteropTrace.Log.BeginNativeCall( "CoreRT_BeaconIdentifier_getUUID", this.Handle );
 				IntPtr result = CoreRT_BeaconIdentifier_getUUID( this, &outErrorHandle);
-				InteropTrace.Log.EndNativeCall( diagnosticsId, result, outErrorHandle );
+				InteropTrace.Log.EndNativeCall( callId, result, outErrorHandle );
 				// The UUID handle is traced before CoreGUID wraps it.
 				CoreGUID wrappedResult = CoreGUID.PrivateCreateFromHandle(result);
 				System.GC.KeepAlive( this );
@@ -107,10 +107,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr outErrorHandle;
-				long diagnosticsId = InteropTrace.Log.BeginNativeCall( "CoreRT_BeaconIdentifier_getMajor", this.Handle );
+				long callId = InteropTrace.Log.BeginNativeCall( "CoreRT_BeaconIdentifier_getMajor", this.Handle );
 				// Returned by value, so nothing is wrapped and the trace gets a zero handle.
 				var result = CoreRT_BeaconIdentifier_getMajor( this, &outErrorHandle);
-				InteropTrace.Log.EndNativeCall( diagnosticsId, System.IntPtr.Zero, outErrorHandle );
+				InteropTrace.Log.EndNativeCall( callId, System.IntPtr.Zero, outErrorHandle );
 				System.GC.KeepAlive( this );
 				Interop.CheckError(outErrorHandle, true, new GCHandle());
 				return result;
@@ -121,9 +121,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr outErrorHandle;
-				long diagnosticsId = InteropTrace.Log.BeginNativeCall( "CoreRT_BeaconIdentifier_getMinor", this.Handle );
+				long callId = InteropTrace.Log.BeginNativeCall( "CoreRT_BeaconIdentifier_getMinor", this.Handle );
 				var result = CoreRT_BeaconIdentifier_getMinor( this, &outErrorHandle);
-				InteropTrace.Log.EndNativeCall( diagnosticsId, System.IntPtr.Zero, outErrorHandle );
+				InteropTrace.Log.EndNativeCall( callId, System.IntPtr.Zero, outErrorHandle );
 				System.GC.KeepAlive( this );
 				Interop.CheckError(outErrorHandle, true, new GCHandle());
 				return result;

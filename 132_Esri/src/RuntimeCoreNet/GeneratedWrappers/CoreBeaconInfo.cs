@@ -39,9 +39,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            var traceIndex = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_BeaconInfo_destroy), this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_BeaconInfo_destroy), this.Handle);
             CoreRT_BeaconInfo_destroy((IntPtr)this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(traceIndex, this.Handle);
+            InteropTrace.Log.HandleDestroyed(callId, this.Handle);
         }
 
         /// <summary>
@@ -85,11 +85,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr error;
-                var traceIndex = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_BeaconInfo_getBatteryLevel), this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_BeaconInfo_getBatteryLevel), this.Handle);
                 sbyte returnValue = CoreRT_BeaconInfo_getBatteryLevel((IntPtr)this, &error);
                 // Value-returning calls hand the trace a zero pointer because no native object
                 // comes back.
-                InteropTrace.Log.EndNativeCall(traceIndex, IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
                 // KeepAlive holds this wrapper until the native call has returned, so the garbage
                 // collector cannot finalize it and destroy the handle while native code is still
                 // using it. The same order is used in every getter.
@@ -106,9 +106,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr error;
-                var traceIndex = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_BeaconInfo_getIBeaconIdentifier), this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_BeaconInfo_getIBeaconIdentifier), this.Handle);
                 IntPtr returnPtr = CoreRT_BeaconInfo_getIBeaconIdentifier((IntPtr)this, &error);
-                InteropTrace.Log.EndNativeCall(traceIndex, returnPtr, error);
+                InteropTrace.Log.EndNativeCall(callId, returnPtr, error);
                 // The returned handle is wrapped before the error check. A zero handle yields null
                 // rather than throwing.
                 CoreBeaconIdentifier returnValue = CoreBeaconIdentifier.PrivateCreateFromHandle(returnPtr);
@@ -126,9 +126,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr error;
-                var traceIndex = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_BeaconInfo_getLastRSSI), this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_BeaconInfo_getLastRSSI), this.Handle);
                 sbyte returnValue = CoreRT_BeaconInfo_getLastRSSI((IntPtr)this, &error);
-                InteropTrace.Log.EndNativeCall(traceIndex, IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
                 GC.KeepAlive(this);
                 Interop.CheckError(error, true);
                 return returnValue;
@@ -140,9 +140,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr error;
-                var traceIndex = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_BeaconInfo_getLastSeen), this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_BeaconInfo_getLastSeen), this.Handle);
                 IntPtr returnPtr = CoreRT_BeaconInfo_getLastSeen((IntPtr)this, &error);
-                InteropTrace.Log.EndNativeCall(traceIndex, returnPtr, error);
+                InteropTrace.Log.EndNativeCall(callId, returnPtr, error);
                 CoreDateTime returnValue = CoreDateTime.PrivateCreateFromHandle(returnPtr);
                 GC.KeepAlive(this);
                 Interop.CheckError(error, true);
@@ -155,9 +155,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr error;
-                var traceIndex = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_BeaconInfo_getPosition), this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_BeaconInfo_getPosition), this.Handle);
                 IntPtr returnPtr = CoreRT_BeaconInfo_getPosition((IntPtr)this, &error);
-                InteropTrace.Log.EndNativeCall(traceIndex, returnPtr, error);
+                InteropTrace.Log.EndNativeCall(callId, returnPtr, error);
                 CorePoint returnValue = CorePoint.PrivateCreateFromHandle(returnPtr);
                 GC.KeepAlive(this);
                 Interop.CheckError(error, true);
@@ -170,9 +170,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr error;
-                var traceIndex = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_BeaconInfo_getTxPower), this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_BeaconInfo_getTxPower), this.Handle);
                 sbyte returnValue = CoreRT_BeaconInfo_getTxPower((IntPtr)this, &error);
-                InteropTrace.Log.EndNativeCall(traceIndex, IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
                 GC.KeepAlive(this);
                 Interop.CheckError(error, true);
                 return returnValue;
@@ -184,11 +184,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr error;
-                var traceIndex = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_BeaconInfo_getUniqueBeaconId), this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_BeaconInfo_getUniqueBeaconId), this.Handle);
                 // The native string is converted inside the traced span, before EndNativeCall. No
                 // handle is returned, so the trace gets a zero pointer.
                 string returnValue = Interop.ConvertString(CoreRT_BeaconInfo_getUniqueBeaconId((IntPtr)this, &error));
-                InteropTrace.Log.EndNativeCall(traceIndex, IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
                 GC.KeepAlive(this);
                 Interop.CheckError(error, true);
                 return returnValue;

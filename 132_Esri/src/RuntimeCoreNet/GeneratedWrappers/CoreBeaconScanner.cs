@@ -110,9 +110,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             // The same local is first logged as this object's handle and then reused as the error
             // out-parameter. After the call it holds the error handle that CheckError reads.
             nint nativeHandle = Handle;
-            long nativeCallId = InteropTrace.Log.BeginNativeCall(functionName, nativeHandle);
+            long callId = InteropTrace.Log.BeginNativeCall(functionName, nativeHandle);
             CoreRT_BeaconScanner_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(nativeCallId, nativeHandle);
+            InteropTrace.Log.HandleDestroyed(callId, nativeHandle);
         }
         /// @endcond
 
@@ -166,9 +166,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             // Starts at zero because no native object exists yet. It serves only as the error
             // out-parameter.
             nint nativeHandle = IntPtr.Zero;
-            long nativeCallId = InteropTrace.Log.BeginNativeCall(functionName, nativeHandle);
+            long callId = InteropTrace.Log.BeginNativeCall(functionName, nativeHandle);
             nint __result = CoreRT_BeaconScanner_create(definition, &nativeHandle);
-            InteropTrace.Log.EndNativeCall(nativeCallId, __result, nativeHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result, nativeHandle);
             // Only the definition's handle crosses into native code. This keeps the managed
             // wrapper, and so its handle, alive until create has returned.
             GC.KeepAlive(definition);
@@ -190,8 +190,8 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             // The array is wrapped before any checks so that it is owned on every path. Either the
             // listener receives it, or it is disposed below.
             var param_iBeaconInfos = CoreArray.PrivateCreateFromHandle(iBeaconInfos)!;
-            long nativeCallId = InteropTrace.Log.BeginCallback(functionName, me?.Handle ?? IntPtr.Zero);
-            InteropTrace.Log.HandleReceived(nativeCallId, "CoreArray", iBeaconInfos);
+            long callId = InteropTrace.Log.BeginCallback(functionName, me?.Handle ?? IntPtr.Zero);
+            InteropTrace.Log.HandleReceived(callId, "CoreArray", iBeaconInfos);
             if (me != null && me._weakBeaconsDiscoveredCallback != null && me._weakBeaconsDiscoveredCallback.TryGetTarget(out var cb)) {
                 cb.BeaconsDiscovered(param_iBeaconInfos);
             }
@@ -201,7 +201,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             }
             // Keeps the scanner reachable until the listener call has returned.
             GC.KeepAlive(me);
-            InteropTrace.Log.EndCallback(nativeCallId);
+            InteropTrace.Log.EndCallback(callId);
         }
         /// @endcond
 
@@ -212,12 +212,12 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             // Same weak-target handling as the beacons callback. A collected scanner or listener
             // makes this a no-op.
             var me = GCHandle.FromIntPtr(targetHandle).Target as CoreBeaconScanner;
-            long nativeCallId = InteropTrace.Log.BeginCallback(functionName, me?.Handle ?? IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginCallback(functionName, me?.Handle ?? IntPtr.Zero);
             if (me != null && me._weakRequestDisableBluetoothCallback != null && me._weakRequestDisableBluetoothCallback.TryGetTarget(out var cb)) {
                 cb.DisableBluetoothRequest();
             }
             GC.KeepAlive(me);
-            InteropTrace.Log.EndCallback(nativeCallId);
+            InteropTrace.Log.EndCallback(callId);
         }
         /// @endcond
 
@@ -226,12 +226,12 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         private static void OnPrivateBeaconScanner_RequestEnableBluetooth(nint targetHandle) {
             const string functionName = "BeaconScanner_enableBluetoothRequest";
             var me = GCHandle.FromIntPtr(targetHandle).Target as CoreBeaconScanner;
-            long nativeCallId = InteropTrace.Log.BeginCallback(functionName, me?.Handle ?? IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginCallback(functionName, me?.Handle ?? IntPtr.Zero);
             if (me != null && me._weakRequestEnableBluetoothCallback != null && me._weakRequestEnableBluetoothCallback.TryGetTarget(out var cb)) {
                 cb.EnableBluetoothRequest();
             }
             GC.KeepAlive(me);
-            InteropTrace.Log.EndCallback(nativeCallId);
+            InteropTrace.Log.EndCallback(callId);
         }
         /// @endcond
 
@@ -242,12 +242,12 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             // A null `me` means the scanner was collected. The status change is then ignored.
             var me = GCHandle.FromIntPtr(targetHandle).Target as CoreBeaconScanner;
             CoreBeaconScannerStatus param_status = status;
-            long nativeCallId = InteropTrace.Log.BeginCallback(functionName, me?.Handle ?? IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginCallback(functionName, me?.Handle ?? IntPtr.Zero);
             if (me != null && me._weakStatusChangedCallback != null && me._weakStatusChangedCallback.TryGetTarget(out var cb)) {
                 cb.StatusChanged(param_status);
             }
             GC.KeepAlive(me);
-            InteropTrace.Log.EndCallback(nativeCallId);
+            InteropTrace.Log.EndCallback(callId);
         }
         /// @endcond
 
@@ -255,9 +255,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         internal unsafe CoreArray GetiBeaconUUIDs() {
             const string functionName = "CoreRT_BeaconScanner_getiBeaconUUIDs";
             nint nativeHandle = Handle;
-            long nativeCallId = InteropTrace.Log.BeginNativeCall(functionName, nativeHandle);
+            long callId = InteropTrace.Log.BeginNativeCall(functionName, nativeHandle);
             nint __result = CoreRT_BeaconScanner_getiBeaconUUIDs(this, &nativeHandle);
-            InteropTrace.Log.EndNativeCall(nativeCallId, __result, nativeHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result, nativeHandle);
             var res = CoreArray.PrivateCreateFromHandle(__result)!;
             // Keeps the scanner alive through the native call. It is placed before CheckError so
             // that it also holds on the throwing path.
@@ -269,9 +269,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         internal unsafe void HandleDisableBluetoothRequest(CoreClientReference userDefinedError) {
             const string functionName = "CoreRT_BeaconScanner_handleDisableBluetoothRequest";
             nint nativeHandle = Handle;
-            long nativeCallId = InteropTrace.Log.BeginNativeCall(functionName, nativeHandle);
+            long callId = InteropTrace.Log.BeginNativeCall(functionName, nativeHandle);
             CoreRT_BeaconScanner_handleDisableBluetoothRequest(this, userDefinedError, &nativeHandle);
-            InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, nativeHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, nativeHandle);
             GC.KeepAlive(this);
             // The caller's error object is passed only as a handle. It must stay reachable until
             // the native call returns.
@@ -282,9 +282,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         internal unsafe void HandleEnableBluetoothRequest(CoreClientReference userDefinedError) {
             const string functionName = "CoreRT_BeaconScanner_handleEnableBluetoothRequest";
             nint nativeHandle = Handle;
-            long nativeCallId = InteropTrace.Log.BeginNativeCall(functionName, nativeHandle);
+            long callId = InteropTrace.Log.BeginNativeCall(functionName, nativeHandle);
             CoreRT_BeaconScanner_handleEnableBluetoothRequest(this, userDefinedError, &nativeHandle);
-            InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, nativeHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, nativeHandle);
             GC.KeepAlive(this);
             GC.KeepAlive(userDefinedError);
             Interop.CheckError(nativeHandle);
@@ -293,7 +293,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         internal unsafe void PushServiceData(CoreDateTime timestamp, CoreGUID serviceUuid, ReadOnlySpan<byte> serviceData, sbyte rssi) {
             const string functionName = "CoreRT_BeaconScanner_pushServiceData";
             nint nativeHandle = Handle;
-            long nativeCallId = InteropTrace.Log.BeginNativeCall(functionName, nativeHandle);
+            long callId = InteropTrace.Log.BeginNativeCall(functionName, nativeHandle);
             // Passed as an int and widened to the long the native call expects. For example, a
             // 20-byte span is sent as 20L.
             int serviceDataSize = serviceData.Length;
@@ -301,7 +301,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             // ends. An empty span can give a null pointer, sent with size 0.
             fixed (byte* serviceData_p = &MemoryMarshal.GetReference(serviceData)) {
                 CoreRT_BeaconScanner_pushServiceData(this, timestamp, serviceUuid, serviceData_p, serviceDataSize, rssi, &nativeHandle);
-                InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, nativeHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, nativeHandle);
             }
             GC.KeepAlive(this);
             // timestamp and serviceUuid cross as handles. They are kept alive until after the
@@ -314,11 +314,11 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         internal unsafe void PushiBeaconReading(CoreDateTime timestamp, string name, sbyte txPower, sbyte rssi) {
             const string functionName = "CoreRT_BeaconScanner_pushiBeaconReading";
             nint nativeHandle = Handle;
-            long nativeCallId = InteropTrace.Log.BeginNativeCall(functionName, nativeHandle);
+            long callId = InteropTrace.Log.BeginNativeCall(functionName, nativeHandle);
             // txPower and rssi are sbyte, so they range from -128 to 127, and are widened to int.
             // For example, an rssi of -70 is sent as -70.
             CoreRT_BeaconScanner_pushiBeaconReading(this, timestamp, Interop.PassStringToCore(name), txPower, rssi, &nativeHandle);
-            InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, nativeHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, nativeHandle);
             GC.KeepAlive(this);
             GC.KeepAlive(timestamp);
             Interop.CheckError(nativeHandle);
@@ -327,12 +327,12 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe CoreTask StartAsync() {
             const string functionName = "CoreRT_BeaconScanner_startAsync";
             nint nativeHandle = Handle;
-            long nativeCallId = InteropTrace.Log.BeginNativeCall(functionName, nativeHandle);
+            long callId = InteropTrace.Log.BeginNativeCall(functionName, nativeHandle);
             // A strong handle roots the scanner while the start task is pending, even if the
             // caller drops every reference to it.
             GCHandle thisHandle = GCHandle.Alloc(this);
             nint __result = CoreRT_BeaconScanner_startAsync(this, &nativeHandle);
-            InteropTrace.Log.EndNativeCall(nativeCallId, __result, nativeHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result, nativeHandle);
             CoreTask? result = CoreTask.PrivateCreateFromHandle(__result);
             if (result != null) {
                 // The handler is declared first, as null, so that the lambda can refer to itself
@@ -358,12 +358,12 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe CoreTask StopAsync() {
             const string functionName = "CoreRT_BeaconScanner_stopAsync";
             nint nativeHandle = Handle;
-            long nativeCallId = InteropTrace.Log.BeginNativeCall(functionName, nativeHandle);
+            long callId = InteropTrace.Log.BeginNativeCall(functionName, nativeHandle);
             // Same lifetime rule as StartAsync. The scanner stays rooted until the stop task
             // completes.
             GCHandle thisHandle = GCHandle.Alloc(this);
             nint __result = CoreRT_BeaconScanner_stopAsync(this, &nativeHandle);
-            InteropTrace.Log.EndNativeCall(nativeCallId, __result, nativeHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result, nativeHandle);
             CoreTask? result = CoreTask.PrivateCreateFromHandle(__result);
             if (result != null) {
                 EventHandler? completedHandler = null;
@@ -383,12 +383,12 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         internal unsafe CoreTask StopAsync(CoreClientReference userDefinedError) {
             const string functionName = "CoreRT_BeaconScanner_stopAsyncWithError";
             nint nativeHandle = Handle;
-            long nativeCallId = InteropTrace.Log.BeginNativeCall(functionName, nativeHandle);
+            long callId = InteropTrace.Log.BeginNativeCall(functionName, nativeHandle);
             // Same rooting scheme as the other start and stop calls, with the root released on
             // Completed or immediately when no task is returned.
             GCHandle thisHandle = GCHandle.Alloc(this);
             nint __result = CoreRT_BeaconScanner_stopAsyncWithError(this, userDefinedError, &nativeHandle);
-            InteropTrace.Log.EndNativeCall(nativeCallId, __result, nativeHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result, nativeHandle);
             CoreTask? result = CoreTask.PrivateCreateFromHandle(__result);
             // Placed after the native call, so the error object stays reachable for its whole
             // duration.
@@ -412,9 +412,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             get {
                 const string functionName = "CoreRT_BeaconScanner_getAllDiscoveredBeacons";
                 nint nativeHandle = Handle;
-                long nativeCallId = InteropTrace.Log.BeginNativeCall(functionName, nativeHandle);
+                long callId = InteropTrace.Log.BeginNativeCall(functionName, nativeHandle);
                 nint __result = CoreRT_BeaconScanner_getAllDiscoveredBeacons(this, &nativeHandle);
-                InteropTrace.Log.EndNativeCall(nativeCallId, __result, nativeHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, nativeHandle);
                 // Each read makes a native call and returns a new wrapper around the returned
                 // handle.
                 var res = CoreArrayObservable.PrivateCreateFromHandle(__result)!;
@@ -428,9 +428,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             get {
                 const string functionName = "CoreRT_BeaconScanner_getError";
                 nint nativeHandle = Handle;
-                long nativeCallId = InteropTrace.Log.BeginNativeCall(functionName, nativeHandle);
+                long callId = InteropTrace.Log.BeginNativeCall(functionName, nativeHandle);
                 nint __result = CoreRT_BeaconScanner_getError(this, &nativeHandle);
-                InteropTrace.Log.EndNativeCall(nativeCallId, __result, nativeHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, nativeHandle);
                 // A new wrapper is created from the returned handle on each read.
                 var res = CoreError.PrivateCreateFromHandle(__result)!;
                 GC.KeepAlive(this);
@@ -443,10 +443,10 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             get {
                 const string functionName = "CoreRT_BeaconScanner_getStatus";
                 nint nativeHandle = Handle;
-                long nativeCallId = InteropTrace.Log.BeginNativeCall(functionName, nativeHandle);
+                long callId = InteropTrace.Log.BeginNativeCall(functionName, nativeHandle);
                 CoreBeaconScannerStatus __result = CoreRT_BeaconScanner_getStatus(this, &nativeHandle);
                 // The result is an enum value, not a handle, so 0 is logged in the handle slot.
-                InteropTrace.Log.EndNativeCall(nativeCallId, 0, nativeHandle);
+                InteropTrace.Log.EndNativeCall(callId, 0, nativeHandle);
                 var res = __result;
                 GC.KeepAlive(this);
                 Interop.CheckError(nativeHandle);
@@ -475,9 +475,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             }
 
             System.IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_BeaconScanner_setBeaconsDiscoveredCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_BeaconScanner_setBeaconsDiscoveredCallback", Handle);
             CoreRT_BeaconScanner_setBeaconsDiscoveredCallback((System.IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -503,9 +503,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             }
 
             System.IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_BeaconScanner_setRequestDisableBluetoothCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_BeaconScanner_setRequestDisableBluetoothCallback", Handle);
             CoreRT_BeaconScanner_setRequestDisableBluetoothCallback((System.IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -531,9 +531,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             }
 
             System.IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_BeaconScanner_setRequestEnableBluetoothCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_BeaconScanner_setRequestEnableBluetoothCallback", Handle);
             CoreRT_BeaconScanner_setRequestEnableBluetoothCallback((System.IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -559,9 +559,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             }
 
             System.IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_BeaconScanner_setStatusChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_BeaconScanner_setStatusChangedCallback", Handle);
             CoreRT_BeaconScanner_setStatusChangedCallback((System.IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

@@ -123,9 +123,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // Native code writes a non-zero error handle here on failure. Zero means success.
             nint __outErrorHandle_nativeValue;
             var __outErrorHandle_native = &__outErrorHandle_nativeValue;
-            var __trace_handle = InteropTrace.Log.BeginNativeCall("CoreRT_BingMapsLayer_create", nint.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_BingMapsLayer_create", nint.Zero);
             var __result_native = CoreRT_BingMapsLayer_create(__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__trace_handle, __result_native, __outErrorHandle_nativeValue);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_nativeValue);
             // The handle is stored even on failure, so Dispose can release whatever the native
             // call returned before CheckError raises the error.
             SetHandle(__result_native);
@@ -145,9 +145,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             nint __outErrorHandle_nativeValue;
             var __outErrorHandle_native = &__outErrorHandle_nativeValue;
             var __bingMapsKey_native = Interop.PassStringToCore(@bingMapsKey);
-            var __trace_handle = InteropTrace.Log.BeginNativeCall("CoreRT_BingMapsLayer_createWithBingMapsKey", nint.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_BingMapsLayer_createWithBingMapsKey", nint.Zero);
             var __result_native = CoreRT_BingMapsLayer_createWithBingMapsKey(__bingMapsKey_native, @style, __outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__trace_handle, __result_native, __outErrorHandle_nativeValue);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_nativeValue);
             SetHandle(__result_native);
             if (__outErrorHandle_nativeValue != nint.Zero)
                 Dispose();
@@ -162,9 +162,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             nint __outErrorHandle_nativeValue;
             var __outErrorHandle_native = &__outErrorHandle_nativeValue;
-            var __trace_handle = InteropTrace.Log.BeginNativeCall("CoreRT_BingMapsLayer_createWithPortal", nint.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_BingMapsLayer_createWithPortal", nint.Zero);
             var __result_native = CoreRT_BingMapsLayer_createWithPortal(@portal, @style, __outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__trace_handle, __result_native, __outErrorHandle_nativeValue);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_nativeValue);
             // The native call sees only the portal's handle. This keeps the portal wrapper
             // reachable until that call has returned.
             global::System.GC.KeepAlive(@portal);
@@ -184,14 +184,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint __outErrorHandle_nativeValue;
                 var __outErrorHandle_native = &__outErrorHandle_nativeValue;
-                var __trace_handle = InteropTrace.Log.BeginNativeCall("CoreRT_BingMapsLayer_getCulture", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_BingMapsLayer_getCulture", Handle);
                 // this converts to its handle for the call. KeepAlive below keeps the wrapper
                 // reachable until the native read is done.
                 var __retVal = CoreRT_BingMapsLayer_getCulture(this, __outErrorHandle_native);
                 // The native string is converted before CheckError, so a value is built even when
                 // an error is then raised.
                 var __result_native = Interop.ConvertString(__retVal);
-                InteropTrace.Log.EndNativeCall(__trace_handle, nint.Zero, __outErrorHandle_nativeValue);
+                InteropTrace.Log.EndNativeCall(callId, nint.Zero, __outErrorHandle_nativeValue);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_nativeValue);
                 return __result_native;
@@ -201,9 +201,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 nint __outErrorHandle_nativeValue;
                 var __outErrorHandle_native = &__outErrorHandle_nativeValue;
                 var __value_native = Interop.PassStringToCore(value);
-                var __trace_handle = InteropTrace.Log.BeginNativeCall("CoreRT_BingMapsLayer_setCulture", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_BingMapsLayer_setCulture", Handle);
                 CoreRT_BingMapsLayer_setCulture(this, __value_native, __outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__trace_handle, nint.Zero, __outErrorHandle_nativeValue);
+                InteropTrace.Log.EndNativeCall(callId, nint.Zero, __outErrorHandle_nativeValue);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_nativeValue);
             }
@@ -218,10 +218,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint __outErrorHandle_nativeValue;
                 var __outErrorHandle_native = &__outErrorHandle_nativeValue;
-                var __trace_handle = InteropTrace.Log.BeginNativeCall("CoreRT_BingMapsLayer_getKey", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_BingMapsLayer_getKey", Handle);
                 var __retVal = CoreRT_BingMapsLayer_getKey(this, __outErrorHandle_native);
                 var __result_native = Interop.ConvertString(__retVal);
-                InteropTrace.Log.EndNativeCall(__trace_handle, nint.Zero, __outErrorHandle_nativeValue);
+                InteropTrace.Log.EndNativeCall(callId, nint.Zero, __outErrorHandle_nativeValue);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_nativeValue);
                 return __result_native;
@@ -231,9 +231,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 nint __outErrorHandle_nativeValue;
                 var __outErrorHandle_native = &__outErrorHandle_nativeValue;
                 var __value_native = Interop.PassStringToCore(value);
-                var __trace_handle = InteropTrace.Log.BeginNativeCall("CoreRT_BingMapsLayer_setKey", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_BingMapsLayer_setKey", Handle);
                 CoreRT_BingMapsLayer_setKey(this, __value_native, __outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__trace_handle, nint.Zero, __outErrorHandle_nativeValue);
+                InteropTrace.Log.EndNativeCall(callId, nint.Zero, __outErrorHandle_nativeValue);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_nativeValue);
             }
@@ -248,9 +248,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint __outErrorHandle_nativeValue;
                 var __outErrorHandle_native = &__outErrorHandle_nativeValue;
-                var __trace_handle = InteropTrace.Log.BeginNativeCall("CoreRT_BingMapsLayer_getPortal", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_BingMapsLayer_getPortal", Handle);
                 var __retVal = CoreRT_BingMapsLayer_getPortal(this, __outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__trace_handle, __retVal, __outErrorHandle_nativeValue);
+                InteropTrace.Log.EndNativeCall(callId, __retVal, __outErrorHandle_nativeValue);
                 // The wrapper is built before CheckError, so on failure it exists before the error
                 // is raised. This property has no setter, and the only managed way to supply a
                 // portal is the portal constructor.
@@ -270,9 +270,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint __outErrorHandle_nativeValue;
                 var __outErrorHandle_native = &__outErrorHandle_nativeValue;
-                var __trace_handle = InteropTrace.Log.BeginNativeCall("CoreRT_BingMapsLayer_getStyle", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_BingMapsLayer_getStyle", Handle);
                 var __result_native = CoreRT_BingMapsLayer_getStyle(this, __outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__trace_handle, nint.Zero, __outErrorHandle_nativeValue);
+                InteropTrace.Log.EndNativeCall(callId, nint.Zero, __outErrorHandle_nativeValue);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_nativeValue);
                 return __result_native;
@@ -283,9 +283,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint __outErrorHandle_nativeValue;
                 var __outErrorHandle_native = &__outErrorHandle_nativeValue;
-                var __trace_handle = InteropTrace.Log.BeginNativeCall("CoreRT_BingMapsLayer_setStyle", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_BingMapsLayer_setStyle", Handle);
                 CoreRT_BingMapsLayer_setStyle(this, value, __outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__trace_handle, nint.Zero, __outErrorHandle_nativeValue);
+                InteropTrace.Log.EndNativeCall(callId, nint.Zero, __outErrorHandle_nativeValue);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_nativeValue);
             }
@@ -305,8 +305,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // The portal is wrapped before the listener check, so it can be disposed below when no
             // one receives it.
             var __result_portal = CorePortal.PrivateCreateFromHandle(portal);
-            var __trace_handle = InteropTrace.Log.BeginCallback("BingMapsLayer_portalCreated", target != null ? target.Handle : nint.Zero);
-            InteropTrace.Log.HandleReceived(__trace_handle, "CorePortal", portal);
+            var callId = InteropTrace.Log.BeginCallback("BingMapsLayer_portalCreated", target != null ? target.Handle : nint.Zero);
+            InteropTrace.Log.HandleReceived(callId, "CorePortal", portal);
             // All three must hold: a live layer, a registered listener, and a listener not yet
             // collected.
             if (target != null && target._weakKeyPortalCreatedCallback != null && target._weakKeyPortalCreatedCallback.TryGetTarget(out var __callback))
@@ -328,7 +328,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             // Keeps the layer reachable until the listener has returned.
             global::System.GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(__trace_handle);
+            InteropTrace.Log.EndCallback(callId);
         }
     
         /// <summary>
@@ -351,9 +351,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_BingMapsLayer_setKeyPortalCreatedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_BingMapsLayer_setKeyPortalCreatedCallback", Handle);
             CoreRT_BingMapsLayer_setKeyPortalCreatedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

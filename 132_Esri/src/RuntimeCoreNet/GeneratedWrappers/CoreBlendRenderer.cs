@@ -86,11 +86,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             nint __outErrorHandle_nativeValue;
             var __outErrorHandle_native = &__outErrorHandle_nativeValue;
             // The trace starts with nint.Zero because no native renderer exists yet.
-            var __trace_handle = InteropTrace.Log.BeginNativeCall("CoreRT_BlendRenderer_createWithParameters", nint.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_BlendRenderer_createWithParameters", nint.Zero);
             // Each wrapper argument converts to its handle for this call. The native create
             // receives only those handles.
             var __result_native = CoreRT_BlendRenderer_createWithParameters(@elevationRaster, @outputMinValues, @outputMaxValues, @sourceMinValues, @sourceMaxValues, @noDataValues, @gammas, @colorRamp, @altitude, @azimuth, @zFactor, @slopeType, @pixelSizeFactor, @pixelSizePower, @outputBitDepth, __outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__trace_handle, __result_native, __outErrorHandle_nativeValue);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_nativeValue);
             // The native call saw only handles. These eight calls keep each wrapper reachable
             // until the call has returned. The double and int arguments are plain values and need
             // none.
@@ -121,9 +121,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint __outErrorHandle_nativeValue;
                 var __outErrorHandle_native = &__outErrorHandle_nativeValue;
-                var __trace_handle = InteropTrace.Log.BeginNativeCall("CoreRT_BlendRenderer_getColorRamp", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_BlendRenderer_getColorRamp", Handle);
                 var __retVal = CoreRT_BlendRenderer_getColorRamp(this, __outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__trace_handle, __retVal, __outErrorHandle_nativeValue);
+                InteropTrace.Log.EndNativeCall(callId, __retVal, __outErrorHandle_nativeValue);
                 // The wrapper is built before CheckError, so on failure it exists before the error
                 // is raised.
                 var __result_native = CoreColorRamp.PrivateCreateFromHandle(__retVal);
@@ -142,11 +142,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint __outErrorHandle_nativeValue;
                 var __outErrorHandle_native = &__outErrorHandle_nativeValue;
-                var __trace_handle = InteropTrace.Log.BeginNativeCall("CoreRT_BlendRenderer_getElevationRaster", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_BlendRenderer_getElevationRaster", Handle);
                 // Calls this class's own native getter rather than the one behind the base
                 // property.
                 var __retVal = CoreRT_BlendRenderer_getElevationRaster(this, __outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__trace_handle, __retVal, __outErrorHandle_nativeValue);
+                InteropTrace.Log.EndNativeCall(callId, __retVal, __outErrorHandle_nativeValue);
                 var __result_native = CoreRaster.PrivateCreateFromHandle(__retVal);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_nativeValue);
@@ -163,9 +163,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint __outErrorHandle_nativeValue;
                 var __outErrorHandle_native = &__outErrorHandle_nativeValue;
-                var __trace_handle = InteropTrace.Log.BeginNativeCall("CoreRT_BlendRenderer_getGammas", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_BlendRenderer_getGammas", Handle);
                 var __retVal = CoreRT_BlendRenderer_getGammas(this, __outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__trace_handle, __retVal, __outErrorHandle_nativeValue);
+                InteropTrace.Log.EndNativeCall(callId, __retVal, __outErrorHandle_nativeValue);
                 // Every read makes a new native call. Nothing is cached on the managed side.
                 var __result_native = CoreArray.PrivateCreateFromHandle(__retVal);
                 // Keeps the renderer reachable until the native read and the wrapping of its
@@ -185,9 +185,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint __outErrorHandle_nativeValue;
                 var __outErrorHandle_native = &__outErrorHandle_nativeValue;
-                var __trace_handle = InteropTrace.Log.BeginNativeCall("CoreRT_BlendRenderer_getNoDataValues", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_BlendRenderer_getNoDataValues", Handle);
                 var __retVal = CoreRT_BlendRenderer_getNoDataValues(this, __outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__trace_handle, __retVal, __outErrorHandle_nativeValue);
+                InteropTrace.Log.EndNativeCall(callId, __retVal, __outErrorHandle_nativeValue);
                 var __result_native = CoreArray.PrivateCreateFromHandle(__retVal);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_nativeValue);
@@ -204,9 +204,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint __outErrorHandle_nativeValue;
                 var __outErrorHandle_native = &__outErrorHandle_nativeValue;
-                var __trace_handle = InteropTrace.Log.BeginNativeCall("CoreRT_BlendRenderer_getOutputMaxValues", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_BlendRenderer_getOutputMaxValues", Handle);
                 var __retVal = CoreRT_BlendRenderer_getOutputMaxValues(this, __outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__trace_handle, __retVal, __outErrorHandle_nativeValue);
+                InteropTrace.Log.EndNativeCall(callId, __retVal, __outErrorHandle_nativeValue);
                 // Converted before CheckError, so a wrapper exists even when the read then raises
                 // an error.
                 var __result_native = CoreArray.PrivateCreateFromHandle(__retVal);
@@ -225,9 +225,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint __outErrorHandle_nativeValue;
                 var __outErrorHandle_native = &__outErrorHandle_nativeValue;
-                var __trace_handle = InteropTrace.Log.BeginNativeCall("CoreRT_BlendRenderer_getOutputMinValues", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_BlendRenderer_getOutputMinValues", Handle);
                 var __retVal = CoreRT_BlendRenderer_getOutputMinValues(this, __outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__trace_handle, __retVal, __outErrorHandle_nativeValue);
+                InteropTrace.Log.EndNativeCall(callId, __retVal, __outErrorHandle_nativeValue);
                 var __result_native = CoreArray.PrivateCreateFromHandle(__retVal);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_nativeValue);
@@ -244,9 +244,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint __outErrorHandle_nativeValue;
                 var __outErrorHandle_native = &__outErrorHandle_nativeValue;
-                var __trace_handle = InteropTrace.Log.BeginNativeCall("CoreRT_BlendRenderer_getSourceMaxValues", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_BlendRenderer_getSourceMaxValues", Handle);
                 var __retVal = CoreRT_BlendRenderer_getSourceMaxValues(this, __outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__trace_handle, __retVal, __outErrorHandle_nativeValue);
+                InteropTrace.Log.EndNativeCall(callId, __retVal, __outErrorHandle_nativeValue);
                 var __result_native = CoreArray.PrivateCreateFromHandle(__retVal);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_nativeValue);
@@ -263,9 +263,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint __outErrorHandle_nativeValue;
                 var __outErrorHandle_native = &__outErrorHandle_nativeValue;
-                var __trace_handle = InteropTrace.Log.BeginNativeCall("CoreRT_BlendRenderer_getSourceMinValues", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_BlendRenderer_getSourceMinValues", Handle);
                 var __retVal = CoreRT_BlendRenderer_getSourceMinValues(this, __outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__trace_handle, __retVal, __outErrorHandle_nativeValue);
+                InteropTrace.Log.EndNativeCall(callId, __retVal, __outErrorHandle_nativeValue);
                 var __result_native = CoreArray.PrivateCreateFromHandle(__retVal);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_nativeValue);

@@ -200,11 +200,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             if (instance != null)
             {
                 IntPtr errorInfoHandle;
-                var callOpId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreak_destroy", handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreak_destroy", handle);
                 // Errors are checked only after the trace entry is written, so a failed destroy
                 // still shows up in the trace.
                 CoreRT_ClassBreak_destroy(handle, &errorInfoHandle);
-                InteropTrace.Log.HandleDestroyed(callOpId, handle);
+                InteropTrace.Log.HandleDestroyed(callId, handle);
                 Interop.CheckError(errorInfoHandle);
                 return instance;
             }
@@ -241,10 +241,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static unsafe long GetCoreInstanceId(IntPtr handle)
         {
             IntPtr errorInfoHandle;
-            var callOpId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreak_getInstanceId", handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreak_getInstanceId", handle);
             var coreResult = CoreRT_ClassBreak_getInstanceId(handle, &errorInfoHandle);
             // The result is an id, not a handle, so a zero handle is traced.
-            InteropTrace.Log.EndNativeCall(callOpId, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             Interop.CheckError(errorInfoHandle);
             return coreResult;
         }
@@ -267,9 +267,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // Unregisters before the native destroy, so FromReferenceTable cannot hand out
                 // this wrapper once its handle is gone.
                 _referenceTable.UnregisterInstance(InstanceId);
-                var callOpId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreak_destroy", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreak_destroy", Handle);
                 CoreRT_ClassBreak_destroy(this, errorInfoHandle);
-                InteropTrace.Log.HandleDestroyed(callOpId, Handle);
+                InteropTrace.Log.HandleDestroyed(callId, Handle);
                 // Zeroing the handle is what makes later calls skip the teardown.
                 SetHandle(IntPtr.Zero);
             }
@@ -322,9 +322,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr coreHandle;
             IntPtr errorInfoHandle;
-            var callOpId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreak_create", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreak_create", IntPtr.Zero);
             coreHandle = CoreRT_ClassBreak_create(&errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(callOpId, coreHandle, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, coreHandle, errorInfoHandle);
             // The handle is stored before the error check, so Dispose can release whatever native
             // creation returned when it also reported an error.
             SetHandle(coreHandle);
@@ -342,9 +342,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr coreHandle;
             IntPtr errorInfoHandle;
-            var callOpId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreak_createWith", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreak_createWith", IntPtr.Zero);
             coreHandle = NativeCreateWith(Interop.PassStringToCore(description), Interop.PassStringToCore(label), minValue, maxValue, symbol, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(callOpId, coreHandle, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, coreHandle, errorInfoHandle);
             // Keeps symbol reachable until the native call has finished using its handle.
             System.GC.KeepAlive(symbol);
             SetHandle(coreHandle);
@@ -360,9 +360,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr coreHandle;
             IntPtr errorInfoHandle;
-            var callOpId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreak_createWithAlternateSymbols", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreak_createWithAlternateSymbols", IntPtr.Zero);
             coreHandle = NativeCreateWithAlternateSymbols(Interop.PassStringToCore(description), Interop.PassStringToCore(label), minValue, maxValue, symbol, alternateSymbols, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(callOpId, coreHandle, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, coreHandle, errorInfoHandle);
             // Both arguments are passed only as handles, so both are kept alive past the native
             // call.
             System.GC.KeepAlive(symbol);
@@ -385,9 +385,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var callOpId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreak_getAlternateSymbols", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreak_getAlternateSymbols", this.Handle);
                 var coreResult = CoreRT_ClassBreak_getAlternateSymbols(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callOpId, coreResult, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, coreResult, errorInfoHandle);
                 // The wrapper is built before the error check. When the check throws, the result
                 // is discarded.
                 var result = CoreVector.PrivateCreateFromHandle(coreResult);
@@ -401,9 +401,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoHandle;
-                var callOpId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreak_setAlternateSymbols", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreak_setAlternateSymbols", this.Handle);
                 CoreRT_ClassBreak_setAlternateSymbols(this, value, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callOpId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 System.GC.KeepAlive(this);
                 // Also keeps the passed array alive, because only its handle reaches native code.
                 System.GC.KeepAlive(value);
@@ -416,9 +416,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var callOpId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreak_getDescription", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreak_getDescription", this.Handle);
                 var coreResult = CoreRT_ClassBreak_getDescription(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callOpId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 // Converts the native string before CheckError, so the native result is always
                 // consumed, even when an error is then thrown.
                 var result = Interop.ConvertString(coreResult);
@@ -429,11 +429,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoHandle;
-                var callOpId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreak_setDescription", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreak_setDescription", this.Handle);
                 // The string is marshalled inline through Interop.PassStringToCore. No managed
                 // reference to the native buffer is kept after the call.
                 NativeSetDescription(this, Interop.PassStringToCore(value), &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callOpId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
             }
@@ -450,9 +450,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var callOpId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreak_getLabel", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreak_getLabel", this.Handle);
                 var coreResult = CoreRT_ClassBreak_getLabel(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callOpId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 var result = Interop.ConvertString(coreResult);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
@@ -461,9 +461,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoHandle;
-                var callOpId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreak_setLabel", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreak_setLabel", this.Handle);
                 NativeSetLabel(this, Interop.PassStringToCore(value), &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callOpId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
             }
@@ -474,9 +474,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var callOpId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreak_getMaxValue", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreak_getMaxValue", this.Handle);
                 var result = CoreRT_ClassBreak_getMaxValue(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callOpId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
                 return result;
@@ -484,9 +484,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoHandle;
-                var callOpId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreak_setMaxValue", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreak_setMaxValue", this.Handle);
                 CoreRT_ClassBreak_setMaxValue(this, value, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callOpId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
             }
@@ -497,9 +497,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var callOpId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreak_getMinValue", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreak_getMinValue", this.Handle);
                 var result = CoreRT_ClassBreak_getMinValue(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callOpId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
                 return result;
@@ -507,9 +507,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoHandle;
-                var callOpId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreak_setMinValue", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreak_setMinValue", this.Handle);
                 CoreRT_ClassBreak_setMinValue(this, value, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callOpId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
             }
@@ -520,9 +520,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var callOpId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreak_getSymbol", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreak_getSymbol", this.Handle);
                 var coreResult = CoreRT_ClassBreak_getSymbol(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callOpId, coreResult, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, coreResult, errorInfoHandle);
                 var result = CoreSymbol.PrivateCreateFromHandle(coreResult);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
@@ -531,9 +531,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoHandle;
-                var callOpId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreak_setSymbol", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreak_setSymbol", this.Handle);
                 CoreRT_ClassBreak_setSymbol(this, value, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callOpId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 System.GC.KeepAlive(this);
                 // Keeps the symbol being assigned alive until the native setter has taken its
                 // handle.
@@ -548,9 +548,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var callOpId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreak_getUnknownJSON", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreak_getUnknownJSON", this.Handle);
                 var coreResult = CoreRT_ClassBreak_getUnknownJSON(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callOpId, coreResult, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, coreResult, errorInfoHandle);
                 var result = CoreDictionary.PrivateCreateFromHandle(coreResult);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
@@ -564,9 +564,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var callOpId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreak_getUnsupportedJSON", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreak_getUnsupportedJSON", this.Handle);
                 var coreResult = CoreRT_ClassBreak_getUnsupportedJSON(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callOpId, coreResult, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, coreResult, errorInfoHandle);
                 var result = CoreDictionary.PrivateCreateFromHandle(coreResult);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
@@ -581,9 +581,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreClassBreak Clone()
         {
             IntPtr errorInfoHandle;
-            var callOpId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreak_clone", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreak_clone", this.Handle);
             var coreResult = CoreRT_ClassBreak_clone(this, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(callOpId, coreResult, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, coreResult, errorInfoHandle);
             var result = CoreClassBreak.PrivateCreateFromHandle(coreResult);
             System.GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle);
@@ -597,9 +597,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreClassBreak FromJSON(string json)
         {
             IntPtr errorInfoHandle;
-            var callOpId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreak_fromJSON", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreak_fromJSON", IntPtr.Zero);
             var coreResult = NativeFromJSON(Interop.PassStringToCore(json), &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(callOpId, coreResult, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, coreResult, errorInfoHandle);
             var result = CoreClassBreak.PrivateCreateFromHandle(coreResult);
             Interop.CheckError(errorInfoHandle);
             return result;
@@ -612,9 +612,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe long GetHash()
         {
             IntPtr errorInfoHandle;
-            var callOpId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreak_getHash", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreak_getHash", this.Handle);
             var result = CoreRT_ClassBreak_getHash(this, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(callOpId, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             System.GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle);
             return result;
@@ -626,10 +626,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe bool IsEqual(CoreClassBreak right)
         {
             IntPtr errorInfoHandle;
-            var callOpId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreak_isEqual", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreak_isEqual", this.Handle);
             // The native side returns a signed byte, and any nonzero value counts as true.
             var result = CoreRT_ClassBreak_isEqual(this, right, &errorInfoHandle) != 0;
-            InteropTrace.Log.EndNativeCall(callOpId, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             System.GC.KeepAlive(this);
             System.GC.KeepAlive(right);
             Interop.CheckError(errorInfoHandle);
@@ -643,9 +643,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe string ToJSON()
         {
             IntPtr errorInfoHandle;
-            var callOpId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreak_toJSON", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreak_toJSON", this.Handle);
             var coreResult = CoreRT_ClassBreak_toJSON(this, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(callOpId, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             var result = Interop.ConvertString(coreResult);
             System.GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle);

@@ -251,12 +251,12 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             nint __errorInfoHandle_native;
             // start call
             
-            long __nativeMethodCallCookie_native = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreaksRenderer_create", nint.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreaksRenderer_create", nint.Zero);
             
             var __returnValue = CoreRT_ClassBreaksRenderer_create(
                 &__errorInfoHandle_native);
                 
-            InteropTrace.Log.EndNativeCall(__nativeMethodCallCookie_native, __returnValue, __errorInfoHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __returnValue, __errorInfoHandle_native);
             SetHandle(__returnValue);
             // finish call
             
@@ -288,14 +288,14 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             nint __errorInfoHandle_native;
             // start call
             
-            long __nativeMethodCallCookie_native = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreaksRenderer_createWith", nint.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreaksRenderer_createWith", nint.Zero);
             
             var __returnValue = CoreRT_ClassBreaksRenderer_createWith(
                 RuntimeCoreNet.GeneratedWrappers.Interop.PassStringToCore(fieldName),
                 __classBreaks_native,
                 &__errorInfoHandle_native);
                 
-            InteropTrace.Log.EndNativeCall(__nativeMethodCallCookie_native, __returnValue, __errorInfoHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __returnValue, __errorInfoHandle_native);
             GC.KeepAlive(classBreaks);
             SetHandle(__returnValue);
             // finish call
@@ -322,7 +322,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
             var __returnValue_native_result = default(nint);
             var __errorInfoHandle_native_result = default(nint);
-            long __nativeMethodCallCookie_native = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreaksRenderer_getBackgroundFillSymbol", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreaksRenderer_getBackgroundFillSymbol", Handle);
             var __returnValue = default(CoreSymbol);
 
             
@@ -331,7 +331,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                 &__errorInfoHandle_native_result);
                 
             __returnValue = CoreSymbol.PrivateCreateFromHandle(__returnValue_native_result);
-            InteropTrace.Log.EndNativeCall(__nativeMethodCallCookie_native, __returnValue_native_result, __errorInfoHandle_native_result);
+            InteropTrace.Log.EndNativeCall(callId, __returnValue_native_result, __errorInfoHandle_native_result);
             GC.KeepAlive(this);
             
             // mg/marshal native exception object
@@ -347,13 +347,13 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
             var __errorInfoHandle_native_result = default(nint);
 
-            long __nativeMethodCallCookie_native = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreaksRenderer_setBackgroundFillSymbol", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreaksRenderer_setBackgroundFillSymbol", Handle);
             
             CoreRT_ClassBreaksRenderer_setBackgroundFillSymbol(
                 (nint)(CoreWrapperBase)this,
                 (nint)(CoreWrapperBase)value,
                 &__errorInfoHandle_native_result);
-            InteropTrace.Log.EndNativeCall(__nativeMethodCallCookie_native, default(nint), __errorInfoHandle_native_result);
+            InteropTrace.Log.EndNativeCall(callId, default(nint), __errorInfoHandle_native_result);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             
@@ -372,7 +372,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
             var __returnValue_native_result = default(nint);
             var __errorInfoHandle_native_result = default(nint);
-            long __nativeMethodCallCookie_native = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreaksRenderer_getClassBreaks", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreaksRenderer_getClassBreaks", Handle);
             var __returnValue = default(CoreVector);
 
             
@@ -381,7 +381,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                 &__errorInfoHandle_native_result);
                 
             __returnValue = CoreVector.PrivateCreateFromHandle(__returnValue_native_result);
-            InteropTrace.Log.EndNativeCall(__nativeMethodCallCookie_native, __returnValue_native_result, __errorInfoHandle_native_result);
+            InteropTrace.Log.EndNativeCall(callId, __returnValue_native_result, __errorInfoHandle_native_result);
             GC.KeepAlive(this);
             
             // mg/marshal native exception object
@@ -397,13 +397,13 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
             var __errorInfoHandle_native_result = default(nint);
 
-            long __nativeMethodCallCookie_native = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreaksRenderer_setClassBreaks", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreaksRenderer_setClassBreaks", Handle);
             
             CoreRT_ClassBreaksRenderer_setClassBreaks(
                 (nint)(CoreWrapperBase)this,
                 (nint)(CoreWrapperBase)value,
                 &__errorInfoHandle_native_result);
-            InteropTrace.Log.EndNativeCall(__nativeMethodCallCookie_native, default(nint), __errorInfoHandle_native_result);
+            InteropTrace.Log.EndNativeCall(callId, default(nint), __errorInfoHandle_native_result);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             
@@ -422,12 +422,12 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
             var __errorInfoHandle_native_result = default(nint);
 
-            long __nativeMethodCallCookie_native = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreaksRenderer_getClassificationMethod", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreaksRenderer_getClassificationMethod", Handle);
             
             var __returnValue = CoreRT_ClassBreaksRenderer_getClassificationMethod(
                 (nint)(CoreWrapperBase)this,
                 &__errorInfoHandle_native_result);
-            InteropTrace.Log.EndNativeCall(__nativeMethodCallCookie_native, default(nint), __errorInfoHandle_native_result);
+            InteropTrace.Log.EndNativeCall(callId, default(nint), __errorInfoHandle_native_result);
             GC.KeepAlive(this);
             
             // mg/marshal native exception object
@@ -447,13 +447,13 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
             var __errorInfoHandle_native_result = default(nint);
 
-            long __nativeMethodCallCookie_native = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreaksRenderer_getDefaultLabel", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreaksRenderer_getDefaultLabel", Handle);
             
             var __returnValue = (CoreRT_ClassBreaksRenderer_getDefaultLabel(
                 (nint)(CoreWrapperBase)this,
                 &__errorInfoHandle_native_result));
                 
-            InteropTrace.Log.EndNativeCall(__nativeMethodCallCookie_native, default(nint), __errorInfoHandle_native_result);
+            InteropTrace.Log.EndNativeCall(callId, default(nint), __errorInfoHandle_native_result);
             GC.KeepAlive(this);
             
             // mg/marshal native exception object
@@ -469,13 +469,13 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
             var __errorInfoHandle_native_result = default(nint);
 
-            long __nativeMethodCallCookie_native = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreaksRenderer_setDefaultLabel", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreaksRenderer_setDefaultLabel", Handle);
             
             CoreRT_ClassBreaksRenderer_setDefaultLabel(
                 (nint)(CoreWrapperBase)this,
                 RuntimeCoreNet.GeneratedWrappers.Interop.PassStringToCore(value),
                 &__errorInfoHandle_native_result);
-            InteropTrace.Log.EndNativeCall(__nativeMethodCallCookie_native, default(nint), __errorInfoHandle_native_result);
+            InteropTrace.Log.EndNativeCall(callId, default(nint), __errorInfoHandle_native_result);
             GC.KeepAlive(this);
             
             // mg/marshal native exception object
@@ -493,7 +493,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
             var __returnValue_native_result = default(nint);
             var __errorInfoHandle_native_result = default(nint);
-            long __nativeMethodCallCookie_native = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreaksRenderer_getDefaultSymbol", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreaksRenderer_getDefaultSymbol", Handle);
             var __returnValue = default(CoreSymbol);
 
             
@@ -502,7 +502,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                 &__errorInfoHandle_native_result);
                 
             __returnValue = CoreSymbol.PrivateCreateFromHandle(__returnValue_native_result);
-            InteropTrace.Log.EndNativeCall(__nativeMethodCallCookie_native, __returnValue_native_result, __errorInfoHandle_native_result);
+            InteropTrace.Log.EndNativeCall(callId, __returnValue_native_result, __errorInfoHandle_native_result);
             GC.KeepAlive(this);
             
             // mg/marshal native exception object
@@ -518,13 +518,13 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
             var __errorInfoHandle_native_result = default(nint);
 
-            long __nativeMethodCallCookie_native = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreaksRenderer_setDefaultSymbol", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreaksRenderer_setDefaultSymbol", Handle);
             
             CoreRT_ClassBreaksRenderer_setDefaultSymbol(
                 (nint)(CoreWrapperBase)this,
                 (nint)(CoreWrapperBase)value,
                 &__errorInfoHandle_native_result);
-            InteropTrace.Log.EndNativeCall(__nativeMethodCallCookie_native, default(nint), __errorInfoHandle_native_result);
+            InteropTrace.Log.EndNativeCall(callId, default(nint), __errorInfoHandle_native_result);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             
@@ -543,13 +543,13 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
             var __errorInfoHandle_native_result = default(nint);
 
-            long __nativeMethodCallCookie_native = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreaksRenderer_getFieldName", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreaksRenderer_getFieldName", Handle);
             
             var __returnValue = (CoreRT_ClassBreaksRenderer_getFieldName(
                 (nint)(CoreWrapperBase)this,
                 &__errorInfoHandle_native_result));
                 
-            InteropTrace.Log.EndNativeCall(__nativeMethodCallCookie_native, default(nint), __errorInfoHandle_native_result);
+            InteropTrace.Log.EndNativeCall(callId, default(nint), __errorInfoHandle_native_result);
             GC.KeepAlive(this);
             
             // mg/marshal native exception object
@@ -565,13 +565,13 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
             var __errorInfoHandle_native_result = default(nint);
 
-            long __nativeMethodCallCookie_native = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreaksRenderer_setFieldName", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreaksRenderer_setFieldName", Handle);
             
             CoreRT_ClassBreaksRenderer_setFieldName(
                 (nint)(CoreWrapperBase)this,
                 RuntimeCoreNet.GeneratedWrappers.Interop.PassStringToCore(value),
                 &__errorInfoHandle_native_result);
-            InteropTrace.Log.EndNativeCall(__nativeMethodCallCookie_native, default(nint), __errorInfoHandle_native_result);
+            InteropTrace.Log.EndNativeCall(callId, default(nint), __errorInfoHandle_native_result);
             GC.KeepAlive(this);
             
             // mg/marshal native exception object
@@ -589,12 +589,12 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
             var __errorInfoHandle_native_result = default(nint);
 
-            long __nativeMethodCallCookie_native = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreaksRenderer_getMinValue", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreaksRenderer_getMinValue", Handle);
             
             var __returnValue = CoreRT_ClassBreaksRenderer_getMinValue(
                 (nint)(CoreWrapperBase)this,
                 &__errorInfoHandle_native_result);
-            InteropTrace.Log.EndNativeCall(__nativeMethodCallCookie_native, default(nint), __errorInfoHandle_native_result);
+            InteropTrace.Log.EndNativeCall(callId, default(nint), __errorInfoHandle_native_result);
             GC.KeepAlive(this);
             
             // mg/marshal native exception object
@@ -610,13 +610,13 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
             var __errorInfoHandle_native_result = default(nint);
 
-            long __nativeMethodCallCookie_native = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreaksRenderer_setMinValue", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreaksRenderer_setMinValue", Handle);
             
             CoreRT_ClassBreaksRenderer_setMinValue(
                 (nint)(CoreWrapperBase)this,
                 value,
                 &__errorInfoHandle_native_result);
-            InteropTrace.Log.EndNativeCall(__nativeMethodCallCookie_native, default(nint), __errorInfoHandle_native_result);
+            InteropTrace.Log.EndNativeCall(callId, default(nint), __errorInfoHandle_native_result);
             GC.KeepAlive(this);
             
             // mg/marshal native exception object
@@ -634,13 +634,13 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
             var __errorInfoHandle_native_result = default(nint);
 
-            long __nativeMethodCallCookie_native = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreaksRenderer_getNormalizationField", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreaksRenderer_getNormalizationField", Handle);
             
             var __returnValue = (CoreRT_ClassBreaksRenderer_getNormalizationField(
                 (nint)(CoreWrapperBase)this,
                 &__errorInfoHandle_native_result));
                 
-            InteropTrace.Log.EndNativeCall(__nativeMethodCallCookie_native, default(nint), __errorInfoHandle_native_result);
+            InteropTrace.Log.EndNativeCall(callId, default(nint), __errorInfoHandle_native_result);
             GC.KeepAlive(this);
             
             // mg/marshal native exception object
@@ -656,13 +656,13 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
             var __errorInfoHandle_native_result = default(nint);
 
-            long __nativeMethodCallCookie_native = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreaksRenderer_setNormalizationField", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreaksRenderer_setNormalizationField", Handle);
             
             CoreRT_ClassBreaksRenderer_setNormalizationField(
                 (nint)(CoreWrapperBase)this,
                 RuntimeCoreNet.GeneratedWrappers.Interop.PassStringToCore(value),
                 &__errorInfoHandle_native_result);
-            InteropTrace.Log.EndNativeCall(__nativeMethodCallCookie_native, default(nint), __errorInfoHandle_native_result);
+            InteropTrace.Log.EndNativeCall(callId, default(nint), __errorInfoHandle_native_result);
             GC.KeepAlive(this);
             
             // mg/marshal native exception object
@@ -680,12 +680,12 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
             var __errorInfoHandle_native_result = default(nint);
 
-            long __nativeMethodCallCookie_native = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreaksRenderer_getNormalizationTotal", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreaksRenderer_getNormalizationTotal", Handle);
             
             var __returnValue = CoreRT_ClassBreaksRenderer_getNormalizationTotal(
                 (nint)(CoreWrapperBase)this,
                 &__errorInfoHandle_native_result);
-            InteropTrace.Log.EndNativeCall(__nativeMethodCallCookie_native, default(nint), __errorInfoHandle_native_result);
+            InteropTrace.Log.EndNativeCall(callId, default(nint), __errorInfoHandle_native_result);
             GC.KeepAlive(this);
             
             // mg/marshal native exception object
@@ -701,13 +701,13 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
             var __errorInfoHandle_native_result = default(nint);
 
-            long __nativeMethodCallCookie_native = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreaksRenderer_setNormalizationTotal", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreaksRenderer_setNormalizationTotal", Handle);
             
             CoreRT_ClassBreaksRenderer_setNormalizationTotal(
                 (nint)(CoreWrapperBase)this,
                 value,
                 &__errorInfoHandle_native_result);
-            InteropTrace.Log.EndNativeCall(__nativeMethodCallCookie_native, default(nint), __errorInfoHandle_native_result);
+            InteropTrace.Log.EndNativeCall(callId, default(nint), __errorInfoHandle_native_result);
             GC.KeepAlive(this);
             
             // mg/marshal native exception object
@@ -725,12 +725,12 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
             var __errorInfoHandle_native_result = default(nint);
 
-            long __nativeMethodCallCookie_native = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreaksRenderer_getNormalizationType", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreaksRenderer_getNormalizationType", Handle);
             
             var __returnValue = CoreRT_ClassBreaksRenderer_getNormalizationType(
                 (nint)(CoreWrapperBase)this,
                 &__errorInfoHandle_native_result);
-            InteropTrace.Log.EndNativeCall(__nativeMethodCallCookie_native, default(nint), __errorInfoHandle_native_result);
+            InteropTrace.Log.EndNativeCall(callId, default(nint), __errorInfoHandle_native_result);
             GC.KeepAlive(this);
             
             // mg/marshal native exception object
@@ -746,13 +746,13 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
             var __errorInfoHandle_native_result = default(nint);
 
-            long __nativeMethodCallCookie_native = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreaksRenderer_setNormalizationType", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClassBreaksRenderer_setNormalizationType", Handle);
             
             CoreRT_ClassBreaksRenderer_setNormalizationType(
                 (nint)(CoreWrapperBase)this,
                 value,
                 &__errorInfoHandle_native_result);
-            InteropTrace.Log.EndNativeCall(__nativeMethodCallCookie_native, default(nint), __errorInfoHandle_native_result);
+            InteropTrace.Log.EndNativeCall(callId, default(nint), __errorInfoHandle_native_result);
             GC.KeepAlive(this);
             
             // mg/marshal native exception object

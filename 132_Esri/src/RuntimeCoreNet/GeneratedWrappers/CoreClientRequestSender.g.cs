@@ -60,11 +60,11 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
         {
-            long __nativeMethodCallCookie_native = InteropTrace.Log.BeginNativeCall("CoreRT_ClientRequestSender_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClientRequestSender_destroy", Handle);
             CoreRT_ClientRequestSender_destroy(
                 (nint)this,
                 errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(__nativeMethodCallCookie_native, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
             
         }
 
@@ -103,13 +103,13 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                 __requestContext_native = (nint)(CoreWrapperBase)requestContext;
             }
             nint __errorInfoHandle_native;
-            long __nativeMethodCallCookie_native = InteropTrace.Log.BeginNativeCall("CoreRT_ClientRequestSender_sendFileRequestAsync", nint.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClientRequestSender_sendFileRequestAsync", nint.Zero);
             var __returnValue_native_result = CoreRT_ClientRequestSender_sendFileRequestAsync(
                 Esri.ArcGISRuntime.Interop.PassStringToCore(requestUrl),
                 Esri.ArcGISRuntime.Interop.PassStringToCore(filePath),
                 __requestContext_native,
                 &__errorInfoHandle_native);
-            InteropTrace.Log.EndNativeCall(__nativeMethodCallCookie_native, __returnValue_native_result, __errorInfoHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __returnValue_native_result, __errorInfoHandle_native);
             
             var __returnValue = CoreTask.PrivateCreateFromHandle(__returnValue_native_result);
             // finish call
@@ -137,13 +137,13 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                 __requestContext_native = (nint)(CoreWrapperBase)requestContext;
             }
             nint __errorInfoHandle_native;
-            long __nativeMethodCallCookie_native = InteropTrace.Log.BeginNativeCall("CoreRT_ClientRequestSender_sendRequestAsync", nint.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClientRequestSender_sendRequestAsync", nint.Zero);
             var __returnValue_native_result = CoreRT_ClientRequestSender_sendRequestAsync(
                 Esri.ArcGISRuntime.Interop.PassStringToCore(requestUrl),
                 __authenticationMode_native,
                 __requestContext_native,
                 &__errorInfoHandle_native);
-            InteropTrace.Log.EndNativeCall(__nativeMethodCallCookie_native, __returnValue_native_result, __errorInfoHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __returnValue_native_result, __errorInfoHandle_native);
             
             var __returnValue = CoreTask.PrivateCreateFromHandle(__returnValue_native_result);
             // finish call

@@ -51,11 +51,11 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
         {
-            long __nativeMethodCallCookie_native = InteropTrace.Log.BeginNativeCall("CoreRT_ClientResponse_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClientResponse_destroy", Handle);
             CoreRT_ClientResponse_destroy(
                 (nint)this,
                 errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(__nativeMethodCallCookie_native, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
             
         }
 
@@ -92,13 +92,13 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
             var __errorInfoHandle_native_result = default(nint);
 
-            long __nativeMethodCallCookie_native = InteropTrace.Log.BeginNativeCall("CoreRT_ClientResponse_getData", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClientResponse_getData", Handle);
             
             var __returnValue = (CoreRT_ClientResponse_getData(
                 (nint)(CoreWrapperBase)this,
                 &__errorInfoHandle_native_result));
                 
-            InteropTrace.Log.EndNativeCall(__nativeMethodCallCookie_native, default(nint), __errorInfoHandle_native_result);
+            InteropTrace.Log.EndNativeCall(callId, default(nint), __errorInfoHandle_native_result);
             GC.KeepAlive(this);
             
             // mg/marshal native exception object
@@ -118,7 +118,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
             var __returnValue_native_result = default(nint);
             var __errorInfoHandle_native_result = default(nint);
-            long __nativeMethodCallCookie_native = InteropTrace.Log.BeginNativeCall("CoreRT_ClientResponse_getResponse", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClientResponse_getResponse", Handle);
             var __returnValue = default(CoreClientReference);
 
             
@@ -127,7 +127,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                 &__errorInfoHandle_native_result);
                 
             __returnValue = CoreClientReference.PrivateCreateFromHandle(__returnValue_native_result);
-            InteropTrace.Log.EndNativeCall(__nativeMethodCallCookie_native, __returnValue_native_result, __errorInfoHandle_native_result);
+            InteropTrace.Log.EndNativeCall(callId, __returnValue_native_result, __errorInfoHandle_native_result);
             GC.KeepAlive(this);
             
             // mg/marshal native exception object

@@ -219,11 +219,11 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         protected override unsafe void PrivateDestroyHandle(System.IntPtr* errorInfoHandle) {
             // The handle is read for the trace before destroy runs, while it still names a live
             // native object.
-            var trace_nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_destroy", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_destroy", this.Handle);
             RuntimeCoreNet.GeneratedWrappers.CoreClosestFacilityParameters.CoreRT_ClosestFacilityParameters_destroy(((IntPtr)(this)), errorInfoHandle);
             // HandleDestroyed closes the span instead of EndNativeCall, and records that this
             // handle no longer refers to a live native object.
-            InteropTrace.Log.HandleDestroyed(trace_nativeCallId, this.Handle);
+            InteropTrace.Log.HandleDestroyed(callId, this.Handle);
         }
 
         /// <summary>
@@ -260,11 +260,11 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe RuntimeCoreNet.GeneratedWrappers.CoreVector AccumulateAttributeNames {
             set {
                 System.IntPtr error;
-                var trace_nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_setAccumulateAttributeNames", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_setAccumulateAttributeNames", this.Handle);
                 CoreRT_ClosestFacilityParameters_setAccumulateAttributeNames(((IntPtr)(this)), ((IntPtr)(value)), &error);
                 // Calls with no handle result pass IntPtr.Zero as the logged result.
                 // Handle-returning getters pass the handle they got back instead.
-                InteropTrace.Log.EndNativeCall(trace_nativeCallId, System.IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 // KeepAlive keeps this wrapper reachable until the native call has returned.
                 // Native code receives only the raw handle, so without it the wrapper could be
                 // collected mid-call, and its destroy path in PrivateDestroyHandle could free the
@@ -279,11 +279,11 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             }
             get {
                 System.IntPtr error;
-                var trace_nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_getAccumulateAttributeNames", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_getAccumulateAttributeNames", this.Handle);
                 System.IntPtr __A8F6C3BE_retVal = CoreRT_ClosestFacilityParameters_getAccumulateAttributeNames(((IntPtr)(this)), &error);
                 // The raw returned handle is logged before it is wrapped, so a zero result still
                 // shows in the trace even though the property then returns null.
-                InteropTrace.Log.EndNativeCall(trace_nativeCallId, __A8F6C3BE_retVal, error);
+                InteropTrace.Log.EndNativeCall(callId, __A8F6C3BE_retVal, error);
                 // The wrapper is built before CheckError runs. If the native call failed, the
                 // check below throws and this wrapper is never returned.
                 RuntimeCoreNet.GeneratedWrappers.CoreVector __A8F6C3BE_ret = RuntimeCoreNet.GeneratedWrappers.CoreVector.PrivateCreateFromHandle(__A8F6C3BE_retVal);
@@ -301,18 +301,18 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe double DefaultImpedanceCutoff {
             set {
                 System.IntPtr error;
-                var trace_nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_setDefaultImpedanceCutoff", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_setDefaultImpedanceCutoff", this.Handle);
                 CoreRT_ClosestFacilityParameters_setDefaultImpedanceCutoff(((IntPtr)(this)), value, &error);
-                InteropTrace.Log.EndNativeCall(trace_nativeCallId, System.IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 // Only this is kept alive, since a double argument needs no lifetime handling.
                 System.GC.KeepAlive(this);
                 Interop.CheckError(error);
             }
             get {
                 System.IntPtr error;
-                var trace_nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_getDefaultImpedanceCutoff", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_getDefaultImpedanceCutoff", this.Handle);
                 double __1395D0D4_retVal = CoreRT_ClosestFacilityParameters_getDefaultImpedanceCutoff(((IntPtr)(this)), &error);
-                InteropTrace.Log.EndNativeCall(trace_nativeCallId, System.IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 double __1395D0D4_ret = __1395D0D4_retVal;
                 System.GC.KeepAlive(this);
                 Interop.CheckError(error);
@@ -327,17 +327,17 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe int DefaultTargetFacilityCount {
             set {
                 System.IntPtr error;
-                var trace_nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_setDefaultTargetFacilityCount", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_setDefaultTargetFacilityCount", this.Handle);
                 CoreRT_ClosestFacilityParameters_setDefaultTargetFacilityCount(((IntPtr)(this)), value, &error);
-                InteropTrace.Log.EndNativeCall(trace_nativeCallId, System.IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(error);
             }
             get {
                 System.IntPtr error;
-                var trace_nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_getDefaultTargetFacilityCount", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_getDefaultTargetFacilityCount", this.Handle);
                 int __948F980D_retVal = CoreRT_ClosestFacilityParameters_getDefaultTargetFacilityCount(((IntPtr)(this)), &error);
-                InteropTrace.Log.EndNativeCall(trace_nativeCallId, System.IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 int __948F980D_ret = __948F980D_retVal;
                 System.GC.KeepAlive(this);
                 Interop.CheckError(error);
@@ -352,17 +352,17 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe RuntimeCoreNet.GeneratedWrappers.CoreUnitSystem DirectionsDistanceUnits {
             set {
                 System.IntPtr error;
-                var trace_nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_setDirectionsDistanceUnits", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_setDirectionsDistanceUnits", this.Handle);
                 CoreRT_ClosestFacilityParameters_setDirectionsDistanceUnits(((IntPtr)(this)), value, &error);
-                InteropTrace.Log.EndNativeCall(trace_nativeCallId, System.IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(error);
             }
             get {
                 System.IntPtr error;
-                var trace_nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_getDirectionsDistanceUnits", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_getDirectionsDistanceUnits", this.Handle);
                 RuntimeCoreNet.GeneratedWrappers.CoreUnitSystem __BE1D880_retVal = CoreRT_ClosestFacilityParameters_getDirectionsDistanceUnits(((IntPtr)(this)), &error);
-                InteropTrace.Log.EndNativeCall(trace_nativeCallId, System.IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 RuntimeCoreNet.GeneratedWrappers.CoreUnitSystem __BE1D880_ret = __BE1D880_retVal;
                 System.GC.KeepAlive(this);
                 Interop.CheckError(error);
@@ -373,11 +373,11 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe string DirectionsLanguage {
             set {
                 System.IntPtr error;
-                var trace_nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_setDirectionsLanguage", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_setDirectionsLanguage", this.Handle);
                 // value goes through Interop.PassStringToCore, which decides what a null language
                 // string becomes on the native side.
                 RuntimeCoreNet.GeneratedWrappers.CoreClosestFacilityParameters.CoreRT_ClosestFacilityParameters_setDirectionsLanguage(((IntPtr)(this)), Interop.PassStringToCore(value), &error);
-                InteropTrace.Log.EndNativeCall(trace_nativeCallId, System.IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 // Only this is kept alive here, because value is passed as converted bytes rather
                 // than as a wrapper handle.
                 System.GC.KeepAlive(this);
@@ -385,11 +385,11 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             }
             get {
                 System.IntPtr error;
-                var trace_nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_getDirectionsLanguage", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_getDirectionsLanguage", this.Handle);
                 // ConvertString runs inside the traced span, so the logged call covers the string
                 // conversion too.
                 string __3D8E3EF8_ret = Interop.ConvertString(RuntimeCoreNet.GeneratedWrappers.CoreClosestFacilityParameters.CoreRT_ClosestFacilityParameters_getDirectionsLanguage(((IntPtr)(this)), &error));
-                InteropTrace.Log.EndNativeCall(trace_nativeCallId, System.IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(error);
                 return __3D8E3EF8_ret;
@@ -399,17 +399,17 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe RuntimeCoreNet.GeneratedWrappers.CoreDirectionsStyle DirectionsStyle {
             set {
                 System.IntPtr error;
-                var trace_nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_setDirectionsStyle", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_setDirectionsStyle", this.Handle);
                 CoreRT_ClosestFacilityParameters_setDirectionsStyle(((IntPtr)(this)), value, &error);
-                InteropTrace.Log.EndNativeCall(trace_nativeCallId, System.IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(error);
             }
             get {
                 System.IntPtr error;
-                var trace_nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_getDirectionsStyle", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_getDirectionsStyle", this.Handle);
                 RuntimeCoreNet.GeneratedWrappers.CoreDirectionsStyle __0FDD4304_retVal = CoreRT_ClosestFacilityParameters_getDirectionsStyle(((IntPtr)(this)), &error);
-                InteropTrace.Log.EndNativeCall(trace_nativeCallId, System.IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 RuntimeCoreNet.GeneratedWrappers.CoreDirectionsStyle __0FDD4304_ret = __0FDD4304_retVal;
                 System.GC.KeepAlive(this);
                 Interop.CheckError(error);
@@ -424,18 +424,18 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe RuntimeCoreNet.GeneratedWrappers.CoreSpatialReference OutputSpatialReference {
             set {
                 System.IntPtr error;
-                var trace_nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_setOutputSpatialReference", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_setOutputSpatialReference", this.Handle);
                 CoreRT_ClosestFacilityParameters_setOutputSpatialReference(((IntPtr)(this)), ((IntPtr)(value)), &error);
-                InteropTrace.Log.EndNativeCall(trace_nativeCallId, System.IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 System.GC.KeepAlive(this);
                 System.GC.KeepAlive(value);
                 Interop.CheckError(error);
             }
             get {
                 System.IntPtr error;
-                var trace_nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_getOutputSpatialReference", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_getOutputSpatialReference", this.Handle);
                 System.IntPtr __620BDA49_retVal = CoreRT_ClosestFacilityParameters_getOutputSpatialReference(((IntPtr)(this)), &error);
-                InteropTrace.Log.EndNativeCall(trace_nativeCallId, __620BDA49_retVal, error);
+                InteropTrace.Log.EndNativeCall(callId, __620BDA49_retVal, error);
                 RuntimeCoreNet.GeneratedWrappers.CoreSpatialReference __620BDA49_ret = RuntimeCoreNet.GeneratedWrappers.CoreSpatialReference.PrivateCreateFromHandle(__620BDA49_retVal);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(error);
@@ -446,19 +446,19 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe bool ReturnDirections {
             set {
                 System.IntPtr error;
-                var trace_nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_setReturnDirections", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_setReturnDirections", this.Handle);
                 // Native booleans cross the boundary as one signed byte: true is sent as 1 and
                 // false as 0.
                 CoreRT_ClosestFacilityParameters_setReturnDirections(((IntPtr)(this)), ((sbyte)((value ? 1 : 0))), &error);
-                InteropTrace.Log.EndNativeCall(trace_nativeCallId, System.IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(error);
             }
             get {
                 System.IntPtr error;
-                var trace_nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_getReturnDirections", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_getReturnDirections", this.Handle);
                 sbyte __338650E2_retVal = CoreRT_ClosestFacilityParameters_getReturnDirections(((IntPtr)(this)), &error);
-                InteropTrace.Log.EndNativeCall(trace_nativeCallId, System.IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 // Any non-zero byte reads as true, so a native value of 2 or -1 still gives true.
                 // Only 0 gives false.
                 bool __338650E2_ret = (__338650E2_retVal != 0);
@@ -471,17 +471,17 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe bool ReturnPointBarriers {
             set {
                 System.IntPtr error;
-                var trace_nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_setReturnPointBarriers", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_setReturnPointBarriers", this.Handle);
                 CoreRT_ClosestFacilityParameters_setReturnPointBarriers(((IntPtr)(this)), ((sbyte)((value ? 1 : 0))), &error);
-                InteropTrace.Log.EndNativeCall(trace_nativeCallId, System.IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(error);
             }
             get {
                 System.IntPtr error;
-                var trace_nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_getReturnPointBarriers", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_getReturnPointBarriers", this.Handle);
                 sbyte __F05A282B_retVal = CoreRT_ClosestFacilityParameters_getReturnPointBarriers(((IntPtr)(this)), &error);
-                InteropTrace.Log.EndNativeCall(trace_nativeCallId, System.IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 bool __F05A282B_ret = (__F05A282B_retVal != 0);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(error);
@@ -492,17 +492,17 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe bool ReturnPolygonBarriers {
             set {
                 System.IntPtr error;
-                var trace_nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_setReturnPolygonBarriers", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_setReturnPolygonBarriers", this.Handle);
                 CoreRT_ClosestFacilityParameters_setReturnPolygonBarriers(((IntPtr)(this)), ((sbyte)((value ? 1 : 0))), &error);
-                InteropTrace.Log.EndNativeCall(trace_nativeCallId, System.IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(error);
             }
             get {
                 System.IntPtr error;
-                var trace_nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_getReturnPolygonBarriers", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_getReturnPolygonBarriers", this.Handle);
                 sbyte __2C872409_retVal = CoreRT_ClosestFacilityParameters_getReturnPolygonBarriers(((IntPtr)(this)), &error);
-                InteropTrace.Log.EndNativeCall(trace_nativeCallId, System.IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 bool __2C872409_ret = (__2C872409_retVal != 0);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(error);
@@ -513,17 +513,17 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe bool ReturnPolylineBarriers {
             set {
                 System.IntPtr error;
-                var trace_nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_setReturnPolylineBarriers", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_setReturnPolylineBarriers", this.Handle);
                 CoreRT_ClosestFacilityParameters_setReturnPolylineBarriers(((IntPtr)(this)), ((sbyte)((value ? 1 : 0))), &error);
-                InteropTrace.Log.EndNativeCall(trace_nativeCallId, System.IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(error);
             }
             get {
                 System.IntPtr error;
-                var trace_nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_getReturnPolylineBarriers", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_getReturnPolylineBarriers", this.Handle);
                 sbyte __8571C339_retVal = CoreRT_ClosestFacilityParameters_getReturnPolylineBarriers(((IntPtr)(this)), &error);
-                InteropTrace.Log.EndNativeCall(trace_nativeCallId, System.IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 bool __8571C339_ret = (__8571C339_retVal != 0);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(error);
@@ -534,17 +534,17 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe bool ReturnRoutes {
             set {
                 System.IntPtr error;
-                var trace_nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_setReturnRoutes", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_setReturnRoutes", this.Handle);
                 CoreRT_ClosestFacilityParameters_setReturnRoutes(((IntPtr)(this)), ((sbyte)((value ? 1 : 0))), &error);
-                InteropTrace.Log.EndNativeCall(trace_nativeCallId, System.IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(error);
             }
             get {
                 System.IntPtr error;
-                var trace_nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_getReturnRoutes", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_getReturnRoutes", this.Handle);
                 sbyte __54C08399_retVal = CoreRT_ClosestFacilityParameters_getReturnRoutes(((IntPtr)(this)), &error);
-                InteropTrace.Log.EndNativeCall(trace_nativeCallId, System.IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 bool __54C08399_ret = (__54C08399_retVal != 0);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(error);
@@ -559,17 +559,17 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe RuntimeCoreNet.GeneratedWrappers.CoreRouteShapeType RouteShapeType {
             set {
                 System.IntPtr error;
-                var trace_nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_setRouteShapeType", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_setRouteShapeType", this.Handle);
                 CoreRT_ClosestFacilityParameters_setRouteShapeType(((IntPtr)(this)), value, &error);
-                InteropTrace.Log.EndNativeCall(trace_nativeCallId, System.IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(error);
             }
             get {
                 System.IntPtr error;
-                var trace_nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_getRouteShapeType", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_getRouteShapeType", this.Handle);
                 RuntimeCoreNet.GeneratedWrappers.CoreRouteShapeType __05D5F57E_retVal = CoreRT_ClosestFacilityParameters_getRouteShapeType(((IntPtr)(this)), &error);
-                InteropTrace.Log.EndNativeCall(trace_nativeCallId, System.IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 RuntimeCoreNet.GeneratedWrappers.CoreRouteShapeType __05D5F57E_ret = __05D5F57E_retVal;
                 System.GC.KeepAlive(this);
                 Interop.CheckError(error);
@@ -584,9 +584,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe RuntimeCoreNet.GeneratedWrappers.CoreDateTime StartTime {
             set {
                 System.IntPtr error;
-                var trace_nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_setStartTime", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_setStartTime", this.Handle);
                 CoreRT_ClosestFacilityParameters_setStartTime(((IntPtr)(this)), ((IntPtr)(value)), &error);
-                InteropTrace.Log.EndNativeCall(trace_nativeCallId, System.IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 System.GC.KeepAlive(this);
                 // value is held until the call returns, since native code received only its
                 // handle.
@@ -595,9 +595,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             }
             get {
                 System.IntPtr error;
-                var trace_nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_getStartTime", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_getStartTime", this.Handle);
                 System.IntPtr __458D6D48_retVal = CoreRT_ClosestFacilityParameters_getStartTime(((IntPtr)(this)), &error);
-                InteropTrace.Log.EndNativeCall(trace_nativeCallId, __458D6D48_retVal, error);
+                InteropTrace.Log.EndNativeCall(callId, __458D6D48_retVal, error);
                 RuntimeCoreNet.GeneratedWrappers.CoreDateTime __458D6D48_ret = RuntimeCoreNet.GeneratedWrappers.CoreDateTime.PrivateCreateFromHandle(__458D6D48_retVal);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(error);
@@ -611,17 +611,17 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe RuntimeCoreNet.GeneratedWrappers.CoreStartTimeUsage StartTimeUsage {
             set {
                 System.IntPtr error;
-                var trace_nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_setStartTimeUsage", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_setStartTimeUsage", this.Handle);
                 CoreRT_ClosestFacilityParameters_setStartTimeUsage(((IntPtr)(this)), value, &error);
-                InteropTrace.Log.EndNativeCall(trace_nativeCallId, System.IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(error);
             }
             get {
                 System.IntPtr error;
-                var trace_nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_getStartTimeUsage", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_getStartTimeUsage", this.Handle);
                 RuntimeCoreNet.GeneratedWrappers.CoreStartTimeUsage __C57AC6D3_retVal = CoreRT_ClosestFacilityParameters_getStartTimeUsage(((IntPtr)(this)), &error);
-                InteropTrace.Log.EndNativeCall(trace_nativeCallId, System.IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 RuntimeCoreNet.GeneratedWrappers.CoreStartTimeUsage __C57AC6D3_ret = __C57AC6D3_retVal;
                 System.GC.KeepAlive(this);
                 Interop.CheckError(error);
@@ -632,17 +632,17 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe RuntimeCoreNet.GeneratedWrappers.CoreTravelDirection TravelDirection {
             set {
                 System.IntPtr error;
-                var trace_nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_setTravelDirection", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_setTravelDirection", this.Handle);
                 CoreRT_ClosestFacilityParameters_setTravelDirection(((IntPtr)(this)), value, &error);
-                InteropTrace.Log.EndNativeCall(trace_nativeCallId, System.IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(error);
             }
             get {
                 System.IntPtr error;
-                var trace_nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_getTravelDirection", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_getTravelDirection", this.Handle);
                 RuntimeCoreNet.GeneratedWrappers.CoreTravelDirection __8EA4DC19_retVal = CoreRT_ClosestFacilityParameters_getTravelDirection(((IntPtr)(this)), &error);
-                InteropTrace.Log.EndNativeCall(trace_nativeCallId, System.IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 RuntimeCoreNet.GeneratedWrappers.CoreTravelDirection __8EA4DC19_ret = __8EA4DC19_retVal;
                 System.GC.KeepAlive(this);
                 Interop.CheckError(error);
@@ -657,18 +657,18 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe RuntimeCoreNet.GeneratedWrappers.CoreTravelMode TravelMode {
             set {
                 System.IntPtr error;
-                var trace_nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_setTravelMode", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_setTravelMode", this.Handle);
                 CoreRT_ClosestFacilityParameters_setTravelMode(((IntPtr)(this)), ((IntPtr)(value)), &error);
-                InteropTrace.Log.EndNativeCall(trace_nativeCallId, System.IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 System.GC.KeepAlive(this);
                 System.GC.KeepAlive(value);
                 Interop.CheckError(error);
             }
             get {
                 System.IntPtr error;
-                var trace_nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_getTravelMode", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_getTravelMode", this.Handle);
                 System.IntPtr __AAFD92BD_retVal = CoreRT_ClosestFacilityParameters_getTravelMode(((IntPtr)(this)), &error);
-                InteropTrace.Log.EndNativeCall(trace_nativeCallId, __AAFD92BD_retVal, error);
+                InteropTrace.Log.EndNativeCall(callId, __AAFD92BD_retVal, error);
                 RuntimeCoreNet.GeneratedWrappers.CoreTravelMode __AAFD92BD_ret = RuntimeCoreNet.GeneratedWrappers.CoreTravelMode.PrivateCreateFromHandle(__AAFD92BD_retVal);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(error);
@@ -682,9 +682,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         public unsafe void ClearFacilities() {
             System.IntPtr error;
-            var trace_nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_clearFacilities", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_clearFacilities", this.Handle);
             CoreRT_ClosestFacilityParameters_clearFacilities(((IntPtr)(this)), &error);
-            InteropTrace.Log.EndNativeCall(trace_nativeCallId, System.IntPtr.Zero, error);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
             System.GC.KeepAlive(this);
             Interop.CheckError(error);
             return;
@@ -696,9 +696,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         public unsafe void ClearIncidents() {
             System.IntPtr error;
-            var trace_nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_clearIncidents", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_clearIncidents", this.Handle);
             CoreRT_ClosestFacilityParameters_clearIncidents(((IntPtr)(this)), &error);
-            InteropTrace.Log.EndNativeCall(trace_nativeCallId, System.IntPtr.Zero, error);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
             System.GC.KeepAlive(this);
             Interop.CheckError(error);
             return;
@@ -706,9 +706,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public unsafe void ClearPointBarriers() {
             System.IntPtr error;
-            var trace_nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_clearPointBarriers", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_clearPointBarriers", this.Handle);
             CoreRT_ClosestFacilityParameters_clearPointBarriers(((IntPtr)(this)), &error);
-            InteropTrace.Log.EndNativeCall(trace_nativeCallId, System.IntPtr.Zero, error);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
             System.GC.KeepAlive(this);
             Interop.CheckError(error);
             return;
@@ -716,9 +716,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public unsafe void ClearPolygonBarriers() {
             System.IntPtr error;
-            var trace_nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_clearPolygonBarriers", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_clearPolygonBarriers", this.Handle);
             CoreRT_ClosestFacilityParameters_clearPolygonBarriers(((IntPtr)(this)), &error);
-            InteropTrace.Log.EndNativeCall(trace_nativeCallId, System.IntPtr.Zero, error);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
             System.GC.KeepAlive(this);
             Interop.CheckError(error);
             return;
@@ -726,9 +726,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public unsafe void ClearPolylineBarriers() {
             System.IntPtr error;
-            var trace_nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_clearPolylineBarriers", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_clearPolylineBarriers", this.Handle);
             CoreRT_ClosestFacilityParameters_clearPolylineBarriers(((IntPtr)(this)), &error);
-            InteropTrace.Log.EndNativeCall(trace_nativeCallId, System.IntPtr.Zero, error);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
             System.GC.KeepAlive(this);
             Interop.CheckError(error);
             return;
@@ -740,11 +740,11 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         public unsafe string GetSearchWhereClause(string sourceName) {
             System.IntPtr error;
-            var trace_nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_getSearchWhereClause", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_getSearchWhereClause", this.Handle);
             // Where-clauses are stored per source name. Read back with the same sourceName that
             // was given to SetSearchWhereClause to get the clause that was set.
             string __B1D675DA_ret = Interop.ConvertString(RuntimeCoreNet.GeneratedWrappers.CoreClosestFacilityParameters.CoreRT_ClosestFacilityParameters_getSearchWhereClause(((IntPtr)(this)), Interop.PassStringToCore(sourceName), &error));
-            InteropTrace.Log.EndNativeCall(trace_nativeCallId, System.IntPtr.Zero, error);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
             System.GC.KeepAlive(this);
             Interop.CheckError(error);
             return __B1D675DA_ret;
@@ -756,9 +756,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         public unsafe void SetFacilities(RuntimeCoreNet.GeneratedWrappers.CoreVector facilities) {
             System.IntPtr error;
-            var trace_nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_setFacilities", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_setFacilities", this.Handle);
             CoreRT_ClosestFacilityParameters_setFacilities(((IntPtr)(this)), ((IntPtr)(facilities)), &error);
-            InteropTrace.Log.EndNativeCall(trace_nativeCallId, System.IntPtr.Zero, error);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
             System.GC.KeepAlive(this);
             // Held for the same reason as this: native code sees only the handle.
             System.GC.KeepAlive(facilities);
@@ -773,9 +773,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         public unsafe void SetFacilities(RuntimeCoreNet.GeneratedWrappers.CoreArcGISFeatureTable featureTable, RuntimeCoreNet.GeneratedWrappers.CoreQueryParameters queryParameters) {
             System.IntPtr error;
-            var trace_nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_setFacilitiesWithFeatureTable", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_setFacilitiesWithFeatureTable", this.Handle);
             CoreRT_ClosestFacilityParameters_setFacilitiesWithFeatureTable(((IntPtr)(this)), ((IntPtr)(featureTable)), ((IntPtr)(queryParameters)), &error);
-            InteropTrace.Log.EndNativeCall(trace_nativeCallId, System.IntPtr.Zero, error);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
             System.GC.KeepAlive(this);
             System.GC.KeepAlive(featureTable);
             // queryParameters is held as well, because native code receives only its handle.
@@ -790,9 +790,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         public unsafe void SetIncidents(RuntimeCoreNet.GeneratedWrappers.CoreVector incidents) {
             System.IntPtr error;
-            var trace_nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_setIncidents", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_setIncidents", this.Handle);
             CoreRT_ClosestFacilityParameters_setIncidents(((IntPtr)(this)), ((IntPtr)(incidents)), &error);
-            InteropTrace.Log.EndNativeCall(trace_nativeCallId, System.IntPtr.Zero, error);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
             System.GC.KeepAlive(this);
             System.GC.KeepAlive(incidents);
             Interop.CheckError(error);
@@ -801,9 +801,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public unsafe void SetIncidents(RuntimeCoreNet.GeneratedWrappers.CoreArcGISFeatureTable featureTable, RuntimeCoreNet.GeneratedWrappers.CoreQueryParameters queryParameters) {
             System.IntPtr error;
-            var trace_nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_setIncidentsWithFeatureTable", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_setIncidentsWithFeatureTable", this.Handle);
             CoreRT_ClosestFacilityParameters_setIncidentsWithFeatureTable(((IntPtr)(this)), ((IntPtr)(featureTable)), ((IntPtr)(queryParameters)), &error);
-            InteropTrace.Log.EndNativeCall(trace_nativeCallId, System.IntPtr.Zero, error);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
             System.GC.KeepAlive(this);
             System.GC.KeepAlive(featureTable);
             System.GC.KeepAlive(queryParameters);
@@ -817,9 +817,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         public unsafe void SetPointBarriers(RuntimeCoreNet.GeneratedWrappers.CoreVector pointBarriers) {
             System.IntPtr error;
-            var trace_nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_setPointBarriers", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_setPointBarriers", this.Handle);
             CoreRT_ClosestFacilityParameters_setPointBarriers(((IntPtr)(this)), ((IntPtr)(pointBarriers)), &error);
-            InteropTrace.Log.EndNativeCall(trace_nativeCallId, System.IntPtr.Zero, error);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
             System.GC.KeepAlive(this);
             System.GC.KeepAlive(pointBarriers);
             Interop.CheckError(error);
@@ -828,9 +828,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public unsafe void SetPointBarriers(RuntimeCoreNet.GeneratedWrappers.CoreArcGISFeatureTable featureTable, RuntimeCoreNet.GeneratedWrappers.CoreQueryParameters queryParameters) {
             System.IntPtr error;
-            var trace_nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_setPointBarriersWithFeatureTable", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_setPointBarriersWithFeatureTable", this.Handle);
             CoreRT_ClosestFacilityParameters_setPointBarriersWithFeatureTable(((IntPtr)(this)), ((IntPtr)(featureTable)), ((IntPtr)(queryParameters)), &error);
-            InteropTrace.Log.EndNativeCall(trace_nativeCallId, System.IntPtr.Zero, error);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
             System.GC.KeepAlive(this);
             System.GC.KeepAlive(featureTable);
             System.GC.KeepAlive(queryParameters);
@@ -840,9 +840,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public unsafe void SetPolygonBarriers(RuntimeCoreNet.GeneratedWrappers.CoreVector polygonBarriers) {
             System.IntPtr error;
-            var trace_nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_setPolygonBarriers", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_setPolygonBarriers", this.Handle);
             CoreRT_ClosestFacilityParameters_setPolygonBarriers(((IntPtr)(this)), ((IntPtr)(polygonBarriers)), &error);
-            InteropTrace.Log.EndNativeCall(trace_nativeCallId, System.IntPtr.Zero, error);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
             System.GC.KeepAlive(this);
             System.GC.KeepAlive(polygonBarriers);
             Interop.CheckError(error);
@@ -851,9 +851,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public unsafe void SetPolygonBarriers(RuntimeCoreNet.GeneratedWrappers.CoreArcGISFeatureTable featureTable, RuntimeCoreNet.GeneratedWrappers.CoreQueryParameters queryParameters) {
             System.IntPtr error;
-            var trace_nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_setPolygonBarriersWithFeatureTable", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_setPolygonBarriersWithFeatureTable", this.Handle);
             CoreRT_ClosestFacilityParameters_setPolygonBarriersWithFeatureTable(((IntPtr)(this)), ((IntPtr)(featureTable)), ((IntPtr)(queryParameters)), &error);
-            InteropTrace.Log.EndNativeCall(trace_nativeCallId, System.IntPtr.Zero, error);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
             System.GC.KeepAlive(this);
             System.GC.KeepAlive(featureTable);
             System.GC.KeepAlive(queryParameters);
@@ -863,9 +863,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public unsafe void SetPolylineBarriers(RuntimeCoreNet.GeneratedWrappers.CoreVector lineBarriers) {
             System.IntPtr error;
-            var trace_nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_setPolylineBarriers", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_setPolylineBarriers", this.Handle);
             CoreRT_ClosestFacilityParameters_setPolylineBarriers(((IntPtr)(this)), ((IntPtr)(lineBarriers)), &error);
-            InteropTrace.Log.EndNativeCall(trace_nativeCallId, System.IntPtr.Zero, error);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
             System.GC.KeepAlive(this);
             System.GC.KeepAlive(lineBarriers);
             Interop.CheckError(error);
@@ -874,9 +874,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public unsafe void SetPolylineBarriers(RuntimeCoreNet.GeneratedWrappers.CoreArcGISFeatureTable featureTable, RuntimeCoreNet.GeneratedWrappers.CoreQueryParameters queryParameters) {
             System.IntPtr error;
-            var trace_nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_setPolylineBarriersWithFeatureTable", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_setPolylineBarriersWithFeatureTable", this.Handle);
             CoreRT_ClosestFacilityParameters_setPolylineBarriersWithFeatureTable(((IntPtr)(this)), ((IntPtr)(featureTable)), ((IntPtr)(queryParameters)), &error);
-            InteropTrace.Log.EndNativeCall(trace_nativeCallId, System.IntPtr.Zero, error);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
             System.GC.KeepAlive(this);
             System.GC.KeepAlive(featureTable);
             System.GC.KeepAlive(queryParameters);
@@ -890,9 +890,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         public unsafe void SetSearchWhereClause(string sourceName, string searchWhereClause) {
             System.IntPtr error;
-            var trace_nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_setSearchWhereClause", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityParameters_setSearchWhereClause", this.Handle);
             RuntimeCoreNet.GeneratedWrappers.CoreClosestFacilityParameters.CoreRT_ClosestFacilityParameters_setSearchWhereClause(((IntPtr)(this)), Interop.PassStringToCore(sourceName), Interop.PassStringToCore(searchWhereClause), &error);
-            InteropTrace.Log.EndNativeCall(trace_nativeCallId, System.IntPtr.Zero, error);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
             System.GC.KeepAlive(this);
             Interop.CheckError(error);
             return;

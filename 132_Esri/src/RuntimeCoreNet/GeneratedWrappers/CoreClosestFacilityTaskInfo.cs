@@ -92,9 +92,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// with the same Handle value, so the log can pair the two.
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle) {
-            var trace_handle = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTaskInfo_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTaskInfo_destroy", Handle);
             CoreRT_ClosestFacilityTaskInfo_destroy((IntPtr)this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(trace_handle, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -133,11 +133,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var trace_handle = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTaskInfo_getAccumulateAttributeNames", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTaskInfo_getAccumulateAttributeNames", Handle);
                 var cs_result = CoreRT_ClosestFacilityTaskInfo_getAccumulateAttributeNames((IntPtr)this, &errorInfoHandle);
                 // Handle-returning calls pass the raw handle to the trace. Value-returning getters
                 // pass IntPtr.Zero instead, because they have no handle to record.
-                InteropTrace.Log.EndNativeCall(trace_handle, cs_result, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, cs_result, errorInfoHandle);
                 // Null when the native call returns a zero handle.
                 var managedResult = CoreArray.PrivateCreateFromHandle(cs_result);
                 // Once its handle has been extracted, the wrapper is otherwise unreferenced.
@@ -159,9 +159,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var trace_handle = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTaskInfo_getCostAttributes", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTaskInfo_getCostAttributes", Handle);
                 var cs_result = CoreRT_ClosestFacilityTaskInfo_getCostAttributes((IntPtr)this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(trace_handle, cs_result, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, cs_result, errorInfoHandle);
                 var managedResult = CoreDictionary.PrivateCreateFromHandle(cs_result);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
@@ -177,9 +177,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var trace_handle = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTaskInfo_getDefaultImpedanceCutoff", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTaskInfo_getDefaultImpedanceCutoff", Handle);
                 var cs_result = CoreRT_ClosestFacilityTaskInfo_getDefaultImpedanceCutoff((IntPtr)this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(trace_handle, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 var managedResult = cs_result;
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
@@ -195,9 +195,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var trace_handle = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTaskInfo_getDefaultTargetFacilityCount", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTaskInfo_getDefaultTargetFacilityCount", Handle);
                 var cs_result = CoreRT_ClosestFacilityTaskInfo_getDefaultTargetFacilityCount((IntPtr)this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(trace_handle, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 var managedResult = cs_result;
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
@@ -214,12 +214,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var trace_handle = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTaskInfo_getDefaultTravelModeName", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTaskInfo_getDefaultTravelModeName", Handle);
                 var cs_result = CoreRT_ClosestFacilityTaskInfo_getDefaultTravelModeName((IntPtr)this, &errorInfoHandle);
                 // The conversion also happens before CheckError, so a string is produced even when
                 // an error was reported.
                 var managedResult = Interop.ConvertString(cs_result);
-                InteropTrace.Log.EndNativeCall(trace_handle, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
                 return managedResult;
@@ -235,9 +235,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var trace_handle = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTaskInfo_getDirectionsDistanceUnits", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTaskInfo_getDirectionsDistanceUnits", Handle);
                 var cs_result = CoreRT_ClosestFacilityTaskInfo_getDirectionsDistanceUnits((IntPtr)this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(trace_handle, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 var managedResult = cs_result;
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
@@ -253,10 +253,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var trace_handle = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTaskInfo_getDirectionsLanguage", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTaskInfo_getDirectionsLanguage", Handle);
                 var cs_result = CoreRT_ClosestFacilityTaskInfo_getDirectionsLanguage((IntPtr)this, &errorInfoHandle);
                 var managedResult = Interop.ConvertString(cs_result);
-                InteropTrace.Log.EndNativeCall(trace_handle, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
                 return managedResult;
@@ -271,9 +271,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var trace_handle = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTaskInfo_getDirectionsStyle", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTaskInfo_getDirectionsStyle", Handle);
                 var cs_result = CoreRT_ClosestFacilityTaskInfo_getDirectionsStyle((IntPtr)this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(trace_handle, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 var managedResult = cs_result;
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
@@ -289,9 +289,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var trace_handle = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTaskInfo_getDirectionsSupport", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTaskInfo_getDirectionsSupport", Handle);
                 var cs_result = CoreRT_ClosestFacilityTaskInfo_getDirectionsSupport((IntPtr)this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(trace_handle, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 var managedResult = cs_result;
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
@@ -307,9 +307,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var trace_handle = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTaskInfo_getMaxLocatingDistance", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTaskInfo_getMaxLocatingDistance", Handle);
                 var cs_result = CoreRT_ClosestFacilityTaskInfo_getMaxLocatingDistance((IntPtr)this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(trace_handle, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 var managedResult = cs_result;
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
@@ -325,10 +325,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var trace_handle = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTaskInfo_getNetworkName", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTaskInfo_getNetworkName", Handle);
                 var cs_result = CoreRT_ClosestFacilityTaskInfo_getNetworkName((IntPtr)this, &errorInfoHandle);
                 var managedResult = Interop.ConvertString(cs_result);
-                InteropTrace.Log.EndNativeCall(trace_handle, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
                 return managedResult;
@@ -343,9 +343,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var trace_handle = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTaskInfo_getOutputSpatialReference", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTaskInfo_getOutputSpatialReference", Handle);
                 var cs_result = CoreRT_ClosestFacilityTaskInfo_getOutputSpatialReference((IntPtr)this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(trace_handle, cs_result, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, cs_result, errorInfoHandle);
                 // Wrapped before CheckError, in line with the shared getter order.
                 var managedResult = CoreSpatialReference.PrivateCreateFromHandle(cs_result);
                 GC.KeepAlive(this);
@@ -362,9 +362,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var trace_handle = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTaskInfo_getRestrictionAttributes", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTaskInfo_getRestrictionAttributes", Handle);
                 var cs_result = CoreRT_ClosestFacilityTaskInfo_getRestrictionAttributes((IntPtr)this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(trace_handle, cs_result, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, cs_result, errorInfoHandle);
                 var managedResult = CoreDictionary.PrivateCreateFromHandle(cs_result);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
@@ -380,9 +380,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var trace_handle = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTaskInfo_getRouteShapeType", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTaskInfo_getRouteShapeType", Handle);
                 var cs_result = CoreRT_ClosestFacilityTaskInfo_getRouteShapeType((IntPtr)this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(trace_handle, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 var managedResult = cs_result;
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
@@ -398,9 +398,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var trace_handle = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTaskInfo_getStartTime", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTaskInfo_getStartTime", Handle);
                 var cs_result = CoreRT_ClosestFacilityTaskInfo_getStartTime((IntPtr)this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(trace_handle, cs_result, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, cs_result, errorInfoHandle);
                 var managedResult = CoreDateTime.PrivateCreateFromHandle(cs_result);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
@@ -416,9 +416,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var trace_handle = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTaskInfo_getStartTimeUsage", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTaskInfo_getStartTimeUsage", Handle);
                 var cs_result = CoreRT_ClosestFacilityTaskInfo_getStartTimeUsage((IntPtr)this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(trace_handle, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 var managedResult = cs_result;
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
@@ -434,9 +434,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var trace_handle = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTaskInfo_getSupportedLanguages", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTaskInfo_getSupportedLanguages", Handle);
                 var cs_result = CoreRT_ClosestFacilityTaskInfo_getSupportedLanguages((IntPtr)this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(trace_handle, cs_result, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, cs_result, errorInfoHandle);
                 var managedResult = CoreArray.PrivateCreateFromHandle(cs_result);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
@@ -452,9 +452,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var trace_handle = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTaskInfo_getSupportedRestrictionUsageParameterValues", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTaskInfo_getSupportedRestrictionUsageParameterValues", Handle);
                 var cs_result = CoreRT_ClosestFacilityTaskInfo_getSupportedRestrictionUsageParameterValues((IntPtr)this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(trace_handle, cs_result, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, cs_result, errorInfoHandle);
                 var managedResult = CoreArray.PrivateCreateFromHandle(cs_result);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
@@ -470,9 +470,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var trace_handle = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTaskInfo_getTravelDirection", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTaskInfo_getTravelDirection", Handle);
                 var cs_result = CoreRT_ClosestFacilityTaskInfo_getTravelDirection((IntPtr)this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(trace_handle, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 var managedResult = cs_result;
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
@@ -488,9 +488,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var trace_handle = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTaskInfo_getTravelModes", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTaskInfo_getTravelModes", Handle);
                 var cs_result = CoreRT_ClosestFacilityTaskInfo_getTravelModes((IntPtr)this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(trace_handle, cs_result, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, cs_result, errorInfoHandle);
                 var managedResult = CoreArray.PrivateCreateFromHandle(cs_result);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);

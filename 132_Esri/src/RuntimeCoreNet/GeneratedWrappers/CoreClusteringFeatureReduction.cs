@@ -61,9 +61,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr errorInfoHandle;
             // There is no handle of its own yet, so the trace is opened against IntPtr.Zero.
-            var trace_handle = InteropTrace.Log.BeginNativeCall("CoreRT_ClusteringFeatureReduction_createWithRenderer", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClusteringFeatureReduction_createWithRenderer", IntPtr.Zero);
             var cs_result = CoreRT_ClusteringFeatureReduction_createWithRenderer((IntPtr)renderer, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(trace_handle, cs_result, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, cs_result, errorInfoHandle);
             // The renderer is passed only as a handle, so it must stay reachable until the native
             // create has returned.
             GC.KeepAlive(renderer);
@@ -81,9 +81,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var trace_handle = InteropTrace.Log.BeginNativeCall("CoreRT_ClusteringFeatureReduction_getMaxSymbolSize", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClusteringFeatureReduction_getMaxSymbolSize", Handle);
                 var cs_result = CoreRT_ClusteringFeatureReduction_getMaxSymbolSize((IntPtr)this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(trace_handle, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 var managedResult = cs_result;
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
@@ -94,9 +94,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoHandle;
-                var trace_handle = InteropTrace.Log.BeginNativeCall("CoreRT_ClusteringFeatureReduction_setMaxSymbolSize", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClusteringFeatureReduction_setMaxSymbolSize", Handle);
                 CoreRT_ClusteringFeatureReduction_setMaxSymbolSize((IntPtr)this, value, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(trace_handle, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
             }
@@ -107,9 +107,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var trace_handle = InteropTrace.Log.BeginNativeCall("CoreRT_ClusteringFeatureReduction_getMinSymbolSize", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClusteringFeatureReduction_getMinSymbolSize", Handle);
                 var cs_result = CoreRT_ClusteringFeatureReduction_getMinSymbolSize((IntPtr)this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(trace_handle, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 var managedResult = cs_result;
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
@@ -120,9 +120,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoHandle;
-                var trace_handle = InteropTrace.Log.BeginNativeCall("CoreRT_ClusteringFeatureReduction_setMinSymbolSize", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClusteringFeatureReduction_setMinSymbolSize", Handle);
                 CoreRT_ClusteringFeatureReduction_setMinSymbolSize((IntPtr)this, value, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(trace_handle, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
             }
@@ -133,9 +133,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var trace_handle = InteropTrace.Log.BeginNativeCall("CoreRT_ClusteringFeatureReduction_getRadius", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClusteringFeatureReduction_getRadius", Handle);
                 var cs_result = CoreRT_ClusteringFeatureReduction_getRadius((IntPtr)this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(trace_handle, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 var managedResult = cs_result;
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
@@ -145,9 +145,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoHandle;
-                var trace_handle = InteropTrace.Log.BeginNativeCall("CoreRT_ClusteringFeatureReduction_setRadius", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClusteringFeatureReduction_setRadius", Handle);
                 CoreRT_ClusteringFeatureReduction_setRadius((IntPtr)this, value, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(trace_handle, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
             }

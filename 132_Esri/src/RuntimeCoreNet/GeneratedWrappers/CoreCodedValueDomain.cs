@@ -72,9 +72,9 @@ get
 unsafe
 {
 IntPtr outErrorHandle;
-var trackedHandle = InteropTrace.Log.BeginNativeCall("CoreRT_CodedValueDomain_getCodedValues", this.Handle);
+var callId = InteropTrace.Log.BeginNativeCall("CoreRT_CodedValueDomain_getCodedValues", this.Handle);
 IntPtr returnResult = CoreRT_CodedValueDomain_getCodedValues(this, &outErrorHandle);
-InteropTrace.Log.EndNativeCall(trackedHandle, returnResult, outErrorHandle);
+InteropTrace.Log.EndNativeCall(callId, returnResult, outErrorHandle);
 // Null when the native side returns no array. It is wrapped before CheckError, so a handle
 // returned together with an error still has a wrapper.
 CoreArray wrappedReturnResult = CoreArray.PrivateCreateFromHandle(returnResult);

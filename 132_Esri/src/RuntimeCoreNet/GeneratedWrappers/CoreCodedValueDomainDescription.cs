@@ -76,9 +76,9 @@ return returnResult;
 public unsafe CoreCodedValueDomainDescription(string name, CoreFieldType fieldType, CoreArray values) : this(IntPtr.Zero)
 {
 IntPtr outErrorHandle;
-var trackedHandle = InteropTrace.Log.BeginNativeCall("CoreRT_CodedValueDomainDescription_createWithNameTypeAndValues", IntPtr.Zero);
+var callId = InteropTrace.Log.BeginNativeCall("CoreRT_CodedValueDomainDescription_createWithNameTypeAndValues", IntPtr.Zero);
 IntPtr newHandle = NativeCreateWithNameTypeAndValues(Interop.PassStringToCore(name), fieldType, values, &outErrorHandle);
-InteropTrace.Log.EndNativeCall(trackedHandle, newHandle, outErrorHandle);
+InteropTrace.Log.EndNativeCall(callId, newHandle, outErrorHandle);
 // The array is passed by handle and must stay reachable until native creation has returned.
 GC.KeepAlive(values);
 SetHandle(newHandle);
@@ -96,9 +96,9 @@ get
 unsafe
 {
 IntPtr outErrorHandle;
-var trackedHandle = InteropTrace.Log.BeginNativeCall("CoreRT_CodedValueDomainDescription_getValues", this.Handle);
+var callId = InteropTrace.Log.BeginNativeCall("CoreRT_CodedValueDomainDescription_getValues", this.Handle);
 IntPtr returnResult = CoreRT_CodedValueDomainDescription_getValues(this, &outErrorHandle);
-InteropTrace.Log.EndNativeCall(trackedHandle, returnResult, outErrorHandle);
+InteropTrace.Log.EndNativeCall(callId, returnResult, outErrorHandle);
 // Null when no values are returned. It is wrapped before the error check so the handle already has
 // a wrapper if CheckError throws.
 CoreVector wrappedReturnResult = CoreVector.PrivateCreateFromHandle(returnResult);
@@ -113,9 +113,9 @@ set
 unsafe
 {
 IntPtr outErrorHandle;
-var trackedHandle = InteropTrace.Log.BeginNativeCall("CoreRT_CodedValueDomainDescription_setValues", this.Handle);
+var callId = InteropTrace.Log.BeginNativeCall("CoreRT_CodedValueDomainDescription_setValues", this.Handle);
 CoreRT_CodedValueDomainDescription_setValues(this, value, &outErrorHandle);
-InteropTrace.Log.EndNativeCall(trackedHandle, IntPtr.Zero, outErrorHandle);
+InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 GC.KeepAlive(this);
 // Both wrappers stay reachable until the native set finishes, because only their handles were
 // passed.

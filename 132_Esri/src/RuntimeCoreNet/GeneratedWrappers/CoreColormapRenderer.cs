@@ -73,9 +73,9 @@ return returnResult;
 public unsafe CoreColormapRenderer(CoreColormap colormap) : this(IntPtr.Zero)
 {
 IntPtr outErrorHandle;
-var trackedHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ColormapRenderer_createWithColormap", IntPtr.Zero);
+var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ColormapRenderer_createWithColormap", IntPtr.Zero);
 IntPtr newHandle = CoreRT_ColormapRenderer_createWithColormap(colormap, &outErrorHandle);
-InteropTrace.Log.EndNativeCall(trackedHandle, newHandle, outErrorHandle);
+InteropTrace.Log.EndNativeCall(callId, newHandle, outErrorHandle);
 // The colormap is passed by handle and has to stay reachable until the create call returns.
 GC.KeepAlive(colormap);
 SetHandle(newHandle);
@@ -93,9 +93,9 @@ Interop.CheckError(outErrorHandle, true);
 public unsafe CoreColormapRenderer(CoreVector colors) : this(IntPtr.Zero)
 {
 IntPtr outErrorHandle;
-var trackedHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ColormapRenderer_createWithColors", IntPtr.Zero);
+var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ColormapRenderer_createWithColors", IntPtr.Zero);
 IntPtr newHandle = CoreRT_ColormapRenderer_createWithColors(colors, &outErrorHandle);
-InteropTrace.Log.EndNativeCall(trackedHandle, newHandle, outErrorHandle);
+InteropTrace.Log.EndNativeCall(callId, newHandle, outErrorHandle);
 // The colour vector has to stay reachable until the native create has returned.
 GC.KeepAlive(colors);
 SetHandle(newHandle);
@@ -113,9 +113,9 @@ get
 unsafe
 {
 IntPtr outErrorHandle;
-var trackedHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ColormapRenderer_getColormap", this.Handle);
+var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ColormapRenderer_getColormap", this.Handle);
 IntPtr returnResult = CoreRT_ColormapRenderer_getColormap(this, &outErrorHandle);
-InteropTrace.Log.EndNativeCall(trackedHandle, returnResult, outErrorHandle);
+InteropTrace.Log.EndNativeCall(callId, returnResult, outErrorHandle);
 // Each read makes a new wrapper around the returned handle, and gives null when the renderer
 // reports no colormap.
 CoreColormap wrappedReturnResult = CoreColormap.PrivateCreateFromHandle(returnResult);

@@ -77,9 +77,9 @@ get
 unsafe
 {
 IntPtr outErrorHandle;
-var trackedHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ComboBoxFormInput_getCodedValues", this.Handle);
+var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ComboBoxFormInput_getCodedValues", this.Handle);
 IntPtr returnResult = CoreRT_ComboBoxFormInput_getCodedValues(this, &outErrorHandle);
-InteropTrace.Log.EndNativeCall(trackedHandle, returnResult, outErrorHandle);
+InteropTrace.Log.EndNativeCall(callId, returnResult, outErrorHandle);
 // Null when no array is returned. It is wrapped before the error check so the handle already has a
 // wrapper if CheckError throws.
 CoreArray wrappedReturnResult = CoreArray.PrivateCreateFromHandle(returnResult);
@@ -98,10 +98,10 @@ get
 unsafe
 {
 IntPtr outErrorHandle;
-var trackedHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ComboBoxFormInput_getNoValueLabel", this.Handle);
+var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ComboBoxFormInput_getNoValueLabel", this.Handle);
 string returnResult = Interop.ConvertString(CoreRT_ComboBoxFormInput_getNoValueLabel(this, &outErrorHandle));
 // The result is a string, not a handle, so the trace logs zero.
-InteropTrace.Log.EndNativeCall(trackedHandle, IntPtr.Zero, outErrorHandle);
+InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 GC.KeepAlive(this);
 Interop.CheckError(outErrorHandle, true);
 return returnResult;
@@ -116,10 +116,10 @@ get
 unsafe
 {
 IntPtr outErrorHandle;
-var trackedHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ComboBoxFormInput_getNoValueOption", this.Handle);
+var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ComboBoxFormInput_getNoValueOption", this.Handle);
 // The option comes back by value, so there is no handle to wrap and the trace records zero.
 CoreFormInputNoValueOption returnResult = CoreRT_ComboBoxFormInput_getNoValueOption(this, &outErrorHandle);
-InteropTrace.Log.EndNativeCall(trackedHandle, IntPtr.Zero, outErrorHandle);
+InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 GC.KeepAlive(this);
 Interop.CheckError(outErrorHandle, true);
 return returnResult;

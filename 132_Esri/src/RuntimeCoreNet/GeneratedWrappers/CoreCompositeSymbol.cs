@@ -60,10 +60,10 @@ internal sealed class CoreCompositeSymbol : CoreSymbol
     /// </summary>
     public unsafe CoreCompositeSymbol() : this(IntPtr.Zero)
     {
-        long beginCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_CompositeSymbol_create), IntPtr.Zero);
+        long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_CompositeSymbol_create), IntPtr.Zero);
         IntPtr errorHandle = IntPtr.Zero;
         IntPtr handle = CoreRT_CompositeSymbol_create(&errorHandle);
-        InteropTrace.Log.EndNativeCall(beginCallId, handle, errorHandle);
+        InteropTrace.Log.EndNativeCall(callId, handle, errorHandle);
         // The handle is stored before the error check so that Dispose below has a native object to
         // release.
         SetHandle(handle);
@@ -85,10 +85,10 @@ internal sealed class CoreCompositeSymbol : CoreSymbol
     /// </summary>
     public unsafe CoreCompositeSymbol(CoreVector symbols) : this(IntPtr.Zero)
     {
-        long beginCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_CompositeSymbol_createWithSymbols), IntPtr.Zero);
+        long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_CompositeSymbol_createWithSymbols), IntPtr.Zero);
         IntPtr errorHandle = IntPtr.Zero;
         IntPtr handle = CoreRT_CompositeSymbol_createWithSymbols((IntPtr)symbols, &errorHandle);
-        InteropTrace.Log.EndNativeCall(beginCallId, handle, errorHandle);
+        InteropTrace.Log.EndNativeCall(callId, handle, errorHandle);
         // Only the raw handle of symbols reached native code, so symbols must stay reachable until
         // the call has returned or the GC could finalize it mid-call.
         GC.KeepAlive(symbols);
@@ -109,10 +109,10 @@ internal sealed class CoreCompositeSymbol : CoreSymbol
     {
         get
         {
-            long beginCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_CompositeSymbol_getSymbols), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_CompositeSymbol_getSymbols), Handle);
             IntPtr errorHandle = IntPtr.Zero;
             IntPtr result = CoreRT_CompositeSymbol_getSymbols(this, &errorHandle);
-            InteropTrace.Log.EndNativeCall(beginCallId, result, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             var ret = CoreVector.PrivateCreateFromHandle(result);
             // The native call saw only this object's handle; this keeps the wrapper alive until
             // the call is done.
@@ -122,10 +122,10 @@ internal sealed class CoreCompositeSymbol : CoreSymbol
         }
         set
         {
-            long beginCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_CompositeSymbol_setSymbols), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_CompositeSymbol_setSymbols), Handle);
             IntPtr errorHandle = IntPtr.Zero;
             CoreRT_CompositeSymbol_setSymbols(this, (IntPtr)value, &errorHandle);
-            InteropTrace.Log.EndNativeCall(beginCallId, IntPtr.Zero, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             // Like this, value was passed only as a raw handle and must outlive the native call.
             GC.KeepAlive(value);

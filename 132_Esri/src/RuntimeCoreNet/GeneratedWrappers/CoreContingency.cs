@@ -22,9 +22,9 @@ internal sealed class CoreContingency : CoreWrapperBase
     /// </summary>
     protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
     {
-        long beginCall = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Contingency_destroy), Handle);
+        long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Contingency_destroy), Handle);
         CoreRT_Contingency_destroy(this, errorInfoHandle);
-        InteropTrace.Log.HandleDestroyed(beginCall, Handle);
+        InteropTrace.Log.HandleDestroyed(callId, Handle);
     }
 
     /// <summary>
@@ -77,11 +77,11 @@ internal sealed class CoreContingency : CoreWrapperBase
     {
         get
         {
-            long beginCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Contingency_getContingencyId), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Contingency_getContingencyId), Handle);
             IntPtr errorHandle = IntPtr.Zero;
             // The id is returned only after CheckError, so a native error never yields a value.
             int result = CoreRT_Contingency_getContingencyId(this, &errorHandle);
-            InteropTrace.Log.EndNativeCall(beginCallId, IntPtr.Zero, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle, true);
             return result;
@@ -95,11 +95,11 @@ internal sealed class CoreContingency : CoreWrapperBase
     {
         get
         {
-            long beginCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Contingency_getIsRetired), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Contingency_getIsRetired), Handle);
             IntPtr errorHandle = IntPtr.Zero;
             // The native flag is a signed byte; any nonzero value means retired.
             bool result = CoreRT_Contingency_getIsRetired(this, &errorHandle) != 0;
-            InteropTrace.Log.EndNativeCall(beginCallId, IntPtr.Zero, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle, true);
             return result;
@@ -113,10 +113,10 @@ internal sealed class CoreContingency : CoreWrapperBase
     {
         get
         {
-            long beginCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Contingency_getSubtype), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Contingency_getSubtype), Handle);
             IntPtr errorHandle = IntPtr.Zero;
             IntPtr result = CoreRT_Contingency_getSubtype(this, &errorHandle);
-            InteropTrace.Log.EndNativeCall(beginCallId, result, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             var ret = CoreFeatureSubtype.PrivateCreateFromHandle(result);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle, true);
@@ -131,10 +131,10 @@ internal sealed class CoreContingency : CoreWrapperBase
     {
         get
         {
-            long beginCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Contingency_getValues), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Contingency_getValues), Handle);
             IntPtr errorHandle = IntPtr.Zero;
             IntPtr result = CoreRT_Contingency_getValues(this, &errorHandle);
-            InteropTrace.Log.EndNativeCall(beginCallId, result, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             var ret = CoreDictionary.PrivateCreateFromHandle(result);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle, true);

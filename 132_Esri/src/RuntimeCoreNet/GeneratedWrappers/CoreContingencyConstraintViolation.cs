@@ -21,9 +21,9 @@ internal sealed class CoreContingencyConstraintViolation : CoreWrapperBase
     /// </summary>
     protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
     {
-        long beginCall = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ContingencyConstraintViolation_destroy), Handle);
+        long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ContingencyConstraintViolation_destroy), Handle);
         CoreRT_ContingencyConstraintViolation_destroy(this, errorInfoHandle);
-        InteropTrace.Log.HandleDestroyed(beginCall, Handle);
+        InteropTrace.Log.HandleDestroyed(callId, Handle);
     }
 
     /// <summary>
@@ -70,10 +70,10 @@ internal sealed class CoreContingencyConstraintViolation : CoreWrapperBase
     {
         get
         {
-            long beginCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ContingencyConstraintViolation_getFieldGroup), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ContingencyConstraintViolation_getFieldGroup), Handle);
             IntPtr errorHandle = IntPtr.Zero;
             IntPtr result = CoreRT_ContingencyConstraintViolation_getFieldGroup(this, &errorHandle);
-            InteropTrace.Log.EndNativeCall(beginCallId, result, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             var ret = CoreFieldGroup.PrivateCreateFromHandle(result);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle, true);
@@ -88,12 +88,12 @@ internal sealed class CoreContingencyConstraintViolation : CoreWrapperBase
     {
         get
         {
-            long beginCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ContingencyConstraintViolation_getType), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ContingencyConstraintViolation_getType), Handle);
             IntPtr errorHandle = IntPtr.Zero;
             // The enum is marshalled straight from the native return value, so its numeric values
             // must match the native enumeration.
             CoreContingencyConstraintViolationType result = CoreRT_ContingencyConstraintViolation_getType(this, &errorHandle);
-            InteropTrace.Log.EndNativeCall(beginCallId, IntPtr.Zero, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle, true);
             return result;

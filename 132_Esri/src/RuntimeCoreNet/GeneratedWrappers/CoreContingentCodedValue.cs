@@ -54,10 +54,10 @@ internal sealed class CoreContingentCodedValue : CoreContingentValue
     {
         get
         {
-            long beginCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ContingentCodedValue_getCodedValue), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ContingentCodedValue_getCodedValue), Handle);
             IntPtr errorHandle = IntPtr.Zero;
             IntPtr result = CoreRT_ContingentCodedValue_getCodedValue(this, &errorHandle);
-            InteropTrace.Log.EndNativeCall(beginCallId, result, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             var ret = CoreCodedValue.PrivateCreateFromHandle(result);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle, true);

@@ -56,10 +56,10 @@ internal sealed class CoreContingentRangeValue : CoreContingentValue
     {
         get
         {
-            long beginCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ContingentRangeValue_getMaxValue), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ContingentRangeValue_getMaxValue), Handle);
             IntPtr errorHandle = IntPtr.Zero;
             IntPtr result = CoreRT_ContingentRangeValue_getMaxValue(this, &errorHandle);
-            InteropTrace.Log.EndNativeCall(beginCallId, result, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             // Min and max come from separate native calls, so a range is read as two independent
             // values.
             var ret = CoreElement.PrivateCreateFromHandle(result);
@@ -76,10 +76,10 @@ internal sealed class CoreContingentRangeValue : CoreContingentValue
     {
         get
         {
-            long beginCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ContingentRangeValue_getMinValue), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ContingentRangeValue_getMinValue), Handle);
             IntPtr errorHandle = IntPtr.Zero;
             IntPtr result = CoreRT_ContingentRangeValue_getMinValue(this, &errorHandle);
-            InteropTrace.Log.EndNativeCall(beginCallId, result, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             var ret = CoreElement.PrivateCreateFromHandle(result);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle, true);

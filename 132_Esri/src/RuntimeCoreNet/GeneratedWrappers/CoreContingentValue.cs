@@ -100,10 +100,10 @@ internal abstract class CoreContingentValue : CoreWrapperBase, ICoreInstanceId
         if (unboxedOrNull != null)
         {
             // We already had an instance, so we need to release the handle we just received from the API
-            long beginCallId_destroy = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ContingentValue_destroy), handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ContingentValue_destroy), handle);
             IntPtr errorHandle_destroy = IntPtr.Zero;
             CoreRT_ContingentValue_destroy(handle, &errorHandle_destroy);
-            InteropTrace.Log.HandleDestroyed(beginCallId_destroy, handle);
+            InteropTrace.Log.HandleDestroyed(callId, handle);
             // If destroy reports an error, this throws and the found wrapper is not returned.
             Interop.CheckError(errorHandle_destroy, true);
             return unboxedOrNull;
@@ -136,10 +136,10 @@ internal abstract class CoreContingentValue : CoreWrapperBase, ICoreInstanceId
 
     protected static unsafe long GetCoreInstanceId(IntPtr handle)
     {
-        long beginCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ContingentValue_getInstanceId), handle);
+        long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ContingentValue_getInstanceId), handle);
         IntPtr errorHandle = IntPtr.Zero;
         long result = CoreRT_ContingentValue_getInstanceId(handle, &errorHandle);
-        InteropTrace.Log.EndNativeCall(beginCallId, IntPtr.Zero, errorHandle);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
         Interop.CheckError(errorHandle, true);
         return result;
     }
@@ -156,9 +156,9 @@ internal abstract class CoreContingentValue : CoreWrapperBase, ICoreInstanceId
             // Unregistered before the native destroy, so lookups by this id stop returning this
             // wrapper first.
             _referenceTable.UnregisterInstance(InstanceId);
-            long beginCall = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ContingentValue_destroy), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ContingentValue_destroy), Handle);
             CoreRT_ContingentValue_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(beginCall, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
             SetHandle(IntPtr.Zero);
         }
         else
@@ -189,10 +189,10 @@ internal abstract class CoreContingentValue : CoreWrapperBase, ICoreInstanceId
 
         // The concrete type is queried only when no wrapper exists yet, to choose which subclass
         // to build.
-        long beginCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ContingentValue_getObjectType), ptr);
+        long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ContingentValue_getObjectType), ptr);
         IntPtr errorHandle = IntPtr.Zero;
         CoreContingentValueType objectType = CoreRT_ContingentValue_getObjectType(ptr, &errorHandle);
-        InteropTrace.Log.EndNativeCall(beginCallId, IntPtr.Zero, errorHandle);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
         Interop.CheckError(errorHandle, true);
 
         switch(objectType) 
@@ -226,10 +226,10 @@ internal abstract class CoreContingentValue : CoreWrapperBase, ICoreInstanceId
     {
         get
         {
-            long beginCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ContingentValue_getObjectType), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ContingentValue_getObjectType), Handle);
             IntPtr errorHandle = IntPtr.Zero;
             CoreContingentValueType result = CoreRT_ContingentValue_getObjectType(this, &errorHandle);
-            InteropTrace.Log.EndNativeCall(beginCallId, IntPtr.Zero, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle, true);
             return result;

@@ -103,12 +103,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(System.IntPtr* errorInfoHandle)
         {
-var __completionToken_Interop = InteropTrace.Log.BeginNativeCall("CoreRT_ContingentValuesDefinition_destroy", Handle);        
+var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ContingentValuesDefinition_destroy", Handle);        
             CoreRT_ContingentValuesDefinition_destroy(((CoreWrapperBase)this),
                 errorInfoHandle);
 // Handle is logged after the native destroy, so the trace records a handle that is no longer
 // valid.
-InteropTrace.Log.HandleDestroyed(__completionToken_Interop, Handle);        
+InteropTrace.Log.HandleDestroyed(callId, Handle);        
         }
         /// <summary>
         /// Both listeners are cleared first, and only then is the disposer's strong handle dropped,
@@ -174,10 +174,10 @@ InteropTrace.Log.HandleDestroyed(__completionToken_Interop, Handle);
             get
             {
 System.IntPtr __outErrorHandle_native;
-var __completionToken_Interop = InteropTrace.Log.BeginNativeCall("CoreRT_ContingentValuesDefinition_getFieldGroups", Handle);
+var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ContingentValuesDefinition_getFieldGroups", Handle);
                 System.IntPtr __retVal_native = CoreRT_ContingentValuesDefinition_getFieldGroups(((CoreWrapperBase)this),
                     &__outErrorHandle_native);
-InteropTrace.Log.EndNativeCall(__completionToken_Interop, __retVal_native, __outErrorHandle_native);
+InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
                 CoreArray __retVal_wrapper = CoreArray.PrivateCreateFromHandle(__retVal_native);
                 // KeepAlive sits after the native call so the wrapper cannot be finalized, and its
                 // handle destroyed, while native code still uses it.
@@ -193,10 +193,10 @@ InteropTrace.Log.EndNativeCall(__completionToken_Interop, __retVal_native, __out
             get
             {
 System.IntPtr __outErrorHandle_native;
-var __completionToken_Interop = InteropTrace.Log.BeginNativeCall("CoreRT_ContingentValuesDefinition_getLoadError", Handle);
+var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ContingentValuesDefinition_getLoadError", Handle);
                 System.IntPtr __retVal_native = CoreRT_ContingentValuesDefinition_getLoadError(((CoreWrapperBase)this),
                     &__outErrorHandle_native);
-InteropTrace.Log.EndNativeCall(__completionToken_Interop, __retVal_native, __outErrorHandle_native);
+InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
                 CoreError __retVal_wrapper = CoreError.PrivateCreateFromHandle(__retVal_native);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native, true, default(System.Runtime.InteropServices.GCHandle));
@@ -208,11 +208,11 @@ InteropTrace.Log.EndNativeCall(__completionToken_Interop, __retVal_native, __out
             get
             {
 System.IntPtr __outErrorHandle_native;
-var __completionToken_Interop = InteropTrace.Log.BeginNativeCall("CoreRT_ContingentValuesDefinition_getLoadStatus", Handle);
+var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ContingentValuesDefinition_getLoadStatus", Handle);
                 CoreLoadStatus __retVal_native = CoreRT_ContingentValuesDefinition_getLoadStatus(((CoreWrapperBase)this),
                     &__outErrorHandle_native);
 // The result is an enum value, not a handle, so the trace receives zero in its place.
-InteropTrace.Log.EndNativeCall(__completionToken_Interop, System.IntPtr.Zero, __outErrorHandle_native);
+InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native, true, default(System.Runtime.InteropServices.GCHandle));
                 return __retVal_native;
@@ -236,8 +236,8 @@ InteropTrace.Log.EndNativeCall(__completionToken_Interop, System.IntPtr.Zero, __
             // receives it.
             var __loadError_wrapped =
                 CoreError.PrivateCreateFromHandle(loadError);
-var __completionToken_Interop = InteropTrace.Log.BeginCallback("Loadable_doneLoading", __targetInstance_this != null ? __targetInstance_this.Handle : System.IntPtr.Zero);
-InteropTrace.Log.HandleReceived(__completionToken_Interop, "CoreError", loadError);
+var callId = InteropTrace.Log.BeginCallback("Loadable_doneLoading", __targetInstance_this != null ? __targetInstance_this.Handle : System.IntPtr.Zero);
+InteropTrace.Log.HandleReceived(callId, "CoreError", loadError);
             ICoreCallback_Loadable_DoneLoading? __callbackInstance;
             if (__targetInstance_this != null &&
                 __targetInstance_this._weakDoneLoadingCallback != null &&
@@ -256,7 +256,7 @@ InteropTrace.Log.HandleReceived(__completionToken_Interop, "CoreError", loadErro
             
 // This keeps the target alive until the callback has fully returned.
 System.GC.KeepAlive(__targetInstance_this);
-InteropTrace.Log.EndCallback(__completionToken_Interop);        
+InteropTrace.Log.EndCallback(callId);        
         }
         
         [System.Runtime.InteropServices.UnmanagedCallersOnly(CallConvs = new System.Type []
@@ -269,7 +269,7 @@ InteropTrace.Log.EndCallback(__completionToken_Interop);
             // The status is a plain enum, so there is nothing to own or dispose.
             var __loadStatus_wrapped =
                 loadStatus;
-var __completionToken_Interop = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", __targetInstance_this != null ? __targetInstance_this.Handle : System.IntPtr.Zero);
+var callId = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", __targetInstance_this != null ? __targetInstance_this.Handle : System.IntPtr.Zero);
             ICoreCallback_Loadable_LoadStatusChanged? __callbackInstance;
             if (__targetInstance_this !=
                 null && __targetInstance_this._weakLoadStatusChangedCallback !=
@@ -280,7 +280,7 @@ var __completionToken_Interop = InteropTrace.Log.BeginCallback("Loadable_loadSta
             }
             
 System.GC.KeepAlive(__targetInstance_this);
-InteropTrace.Log.EndCallback(__completionToken_Interop);        
+InteropTrace.Log.EndCallback(callId);        
         }
         /// <summary>
         /// CancelLoad, Load and RetryLoad share one shape: native call, trace, KeepAlive, then
@@ -289,29 +289,29 @@ InteropTrace.Log.EndCallback(__completionToken_Interop);
         public unsafe void CancelLoad()
         {
 System.IntPtr __outErrorHandle_native;
-var __completionToken_Interop = InteropTrace.Log.BeginNativeCall("CoreRT_ContingentValuesDefinition_cancelLoad", Handle);
+var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ContingentValuesDefinition_cancelLoad", Handle);
             CoreRT_ContingentValuesDefinition_cancelLoad(((CoreWrapperBase)this),
                 &__outErrorHandle_native);
-InteropTrace.Log.EndNativeCall(__completionToken_Interop, System.IntPtr.Zero, __outErrorHandle_native);
+InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native, true, default(System.Runtime.InteropServices.GCHandle));
         }
         public unsafe void Load()
         {
 System.IntPtr __outErrorHandle_native;
-var __completionToken_Interop = InteropTrace.Log.BeginNativeCall("CoreRT_ContingentValuesDefinition_load", Handle);
+var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ContingentValuesDefinition_load", Handle);
             CoreRT_ContingentValuesDefinition_load(((CoreWrapperBase)this), &__outErrorHandle_native);
-InteropTrace.Log.EndNativeCall(__completionToken_Interop, System.IntPtr.Zero, __outErrorHandle_native);
+InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native, true, default(System.Runtime.InteropServices.GCHandle));
         }
         public unsafe void RetryLoad()
         {
 System.IntPtr __outErrorHandle_native;
-var __completionToken_Interop = InteropTrace.Log.BeginNativeCall("CoreRT_ContingentValuesDefinition_retryLoad", Handle);
+var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ContingentValuesDefinition_retryLoad", Handle);
             CoreRT_ContingentValuesDefinition_retryLoad(((CoreWrapperBase)this),
                 &__outErrorHandle_native);
-InteropTrace.Log.EndNativeCall(__completionToken_Interop, System.IntPtr.Zero, __outErrorHandle_native);
+InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native, true, default(System.Runtime.InteropServices.GCHandle));
         }
@@ -336,9 +336,9 @@ InteropTrace.Log.EndNativeCall(__completionToken_Interop, System.IntPtr.Zero, __
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_ContingentValuesDefinition_setDoneLoadingCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ContingentValuesDefinition_setDoneLoadingCallback", Handle);
             CoreRT_ContingentValuesDefinition_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -363,9 +363,9 @@ InteropTrace.Log.EndNativeCall(__completionToken_Interop, System.IntPtr.Zero, __
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_ContingentValuesDefinition_setLoadStatusChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ContingentValuesDefinition_setLoadStatusChangedCallback", Handle);
             CoreRT_ContingentValuesDefinition_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

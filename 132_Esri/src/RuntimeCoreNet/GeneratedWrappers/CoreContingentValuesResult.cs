@@ -32,10 +32,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(System.IntPtr* errorInfoHandle)
         {
-var __completionToken_Interop = InteropTrace.Log.BeginNativeCall("CoreRT_ContingentValuesResult_destroy", Handle);        
+var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ContingentValuesResult_destroy", Handle);        
             CoreRT_ContingentValuesResult_destroy(((CoreWrapperBase)this),
                 errorInfoHandle);
-InteropTrace.Log.HandleDestroyed(__completionToken_Interop, Handle);        
+InteropTrace.Log.HandleDestroyed(callId, Handle);        
         }
         /// <summary>
         /// No listeners or GC handles exist for this type, so there is nothing to release.
@@ -72,10 +72,10 @@ InteropTrace.Log.HandleDestroyed(__completionToken_Interop, Handle);
             get
             {
 System.IntPtr __outErrorHandle_native;
-var __completionToken_Interop = InteropTrace.Log.BeginNativeCall("CoreRT_ContingentValuesResult_getContingentValuesAllGroups", Handle);
+var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ContingentValuesResult_getContingentValuesAllGroups", Handle);
                 System.IntPtr __retVal_native = CoreRT_ContingentValuesResult_getContingentValuesAllGroups(((CoreWrapperBase)this),
                     &__outErrorHandle_native);
-InteropTrace.Log.EndNativeCall(__completionToken_Interop, __retVal_native, __outErrorHandle_native);
+InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
                 CoreArray __retVal_wrapper = CoreArray.PrivateCreateFromHandle(__retVal_native);
                 // KeepAlive follows the native call so finalization cannot destroy the handle
                 // mid-call.
@@ -94,10 +94,10 @@ InteropTrace.Log.EndNativeCall(__completionToken_Interop, __retVal_native, __out
             get
             {
 System.IntPtr __outErrorHandle_native;
-var __completionToken_Interop = InteropTrace.Log.BeginNativeCall("CoreRT_ContingentValuesResult_getContingentValuesByFieldGroup", Handle);
+var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ContingentValuesResult_getContingentValuesByFieldGroup", Handle);
                 System.IntPtr __retVal_native = CoreRT_ContingentValuesResult_getContingentValuesByFieldGroup(((CoreWrapperBase)this),
                     &__outErrorHandle_native);
-InteropTrace.Log.EndNativeCall(__completionToken_Interop, __retVal_native, __outErrorHandle_native);
+InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
                 CoreDictionary __retVal_wrapper = CoreDictionary.PrivateCreateFromHandle(__retVal_native);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native, true, default(System.Runtime.InteropServices.GCHandle));

@@ -123,12 +123,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
 System.IntPtr __outErrorHandle_native;
 // This is a static call with no instance handle, so the trace receives zero.
-var __completionToken_Interop = InteropTrace.Log.BeginNativeCall("CoreRT_CoordinateFormatter_fromGARS", System.IntPtr.Zero );
+var callId = InteropTrace.Log.BeginNativeCall("CoreRT_CoordinateFormatter_fromGARS", System.IntPtr.Zero );
                 System.IntPtr __retVal_native = CoreRT_CoordinateFormatter_fromGARS(Interop.PassStringToCore(coordinates),
                     ((CoreWrapperBase)spatialReference), garsConversionMode,
                     &__outErrorHandle_native);
 // The trace records the returned point handle together with the error handle.
-InteropTrace.Log.EndNativeCall(__completionToken_Interop, __retVal_native, __outErrorHandle_native);
+InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
                 // The point is wrapped before the error check, so it already exists if CheckError
                 // reports a failure.
                 CorePoint __retVal_wrapper =
@@ -146,10 +146,10 @@ InteropTrace.Log.EndNativeCall(__completionToken_Interop, __retVal_native, __out
             spatialReference)
             {
 System.IntPtr __outErrorHandle_native;
-var __completionToken_Interop = InteropTrace.Log.BeginNativeCall("CoreRT_CoordinateFormatter_fromGeoRef", System.IntPtr.Zero );
+var callId = InteropTrace.Log.BeginNativeCall("CoreRT_CoordinateFormatter_fromGeoRef", System.IntPtr.Zero );
                 System.IntPtr __retVal_native = CoreRT_CoordinateFormatter_fromGeoRef(Interop.PassStringToCore(coordinates),
                     ((CoreWrapperBase)spatialReference), &__outErrorHandle_native);
-InteropTrace.Log.EndNativeCall(__completionToken_Interop, __retVal_native, __outErrorHandle_native);
+InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
                 CorePoint __retVal_wrapper =
                     CorePoint.PrivateCreateFromHandle(__retVal_native);
                 System.GC.KeepAlive(spatialReference);
@@ -164,10 +164,10 @@ InteropTrace.Log.EndNativeCall(__completionToken_Interop, __retVal_native, __out
             CoreSpatialReference spatialReference)
             {
 System.IntPtr __outErrorHandle_native;
-var __completionToken_Interop = InteropTrace.Log.BeginNativeCall("CoreRT_CoordinateFormatter_fromLatitudeLongitude", System.IntPtr.Zero );
+var callId = InteropTrace.Log.BeginNativeCall("CoreRT_CoordinateFormatter_fromLatitudeLongitude", System.IntPtr.Zero );
                 System.IntPtr __retVal_native = CoreRT_CoordinateFormatter_fromLatitudeLongitude(Interop.PassStringToCore(coordinates),
                     ((CoreWrapperBase)spatialReference), &__outErrorHandle_native);
-InteropTrace.Log.EndNativeCall(__completionToken_Interop, __retVal_native, __outErrorHandle_native);
+InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
                 CorePoint __retVal_wrapper =
                     CorePoint.PrivateCreateFromHandle(__retVal_native);
                 System.GC.KeepAlive(spatialReference);
@@ -181,11 +181,11 @@ InteropTrace.Log.EndNativeCall(__completionToken_Interop, __retVal_native, __out
             spatialReference, CoreMGRSConversionMode mgrsConversionMode)
             {
 System.IntPtr __outErrorHandle_native;
-var __completionToken_Interop = InteropTrace.Log.BeginNativeCall("CoreRT_CoordinateFormatter_fromMGRS", System.IntPtr.Zero );
+var callId = InteropTrace.Log.BeginNativeCall("CoreRT_CoordinateFormatter_fromMGRS", System.IntPtr.Zero );
                 System.IntPtr __retVal_native = CoreRT_CoordinateFormatter_fromMGRS(Interop.PassStringToCore(coordinates),
                     ((CoreWrapperBase)spatialReference), mgrsConversionMode,
                     &__outErrorHandle_native);
-InteropTrace.Log.EndNativeCall(__completionToken_Interop, __retVal_native, __outErrorHandle_native);
+InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
                 CorePoint __retVal_wrapper =
                     CorePoint.PrivateCreateFromHandle(__retVal_native);
                 System.GC.KeepAlive(spatialReference);
@@ -199,10 +199,10 @@ InteropTrace.Log.EndNativeCall(__completionToken_Interop, __retVal_native, __out
             spatialReference)
             {
 System.IntPtr __outErrorHandle_native;
-var __completionToken_Interop = InteropTrace.Log.BeginNativeCall("CoreRT_CoordinateFormatter_fromUSNG", System.IntPtr.Zero );
+var callId = InteropTrace.Log.BeginNativeCall("CoreRT_CoordinateFormatter_fromUSNG", System.IntPtr.Zero );
                 System.IntPtr __retVal_native = CoreRT_CoordinateFormatter_fromUSNG(Interop.PassStringToCore(coordinates),
                     ((CoreWrapperBase)spatialReference), &__outErrorHandle_native);
-InteropTrace.Log.EndNativeCall(__completionToken_Interop, __retVal_native, __outErrorHandle_native);
+InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
                 CorePoint __retVal_wrapper =
                     CorePoint.PrivateCreateFromHandle(__retVal_native);
                 System.GC.KeepAlive(spatialReference);
@@ -216,11 +216,11 @@ InteropTrace.Log.EndNativeCall(__completionToken_Interop, __retVal_native, __out
             spatialReference, CoreUTMConversionMode utmConversionMode)
             {
 System.IntPtr __outErrorHandle_native;
-var __completionToken_Interop = InteropTrace.Log.BeginNativeCall("CoreRT_CoordinateFormatter_fromUTM", System.IntPtr.Zero );
+var callId = InteropTrace.Log.BeginNativeCall("CoreRT_CoordinateFormatter_fromUTM", System.IntPtr.Zero );
                 System.IntPtr __retVal_native = CoreRT_CoordinateFormatter_fromUTM(Interop.PassStringToCore(coordinates),
                     ((CoreWrapperBase)spatialReference), utmConversionMode,
                     &__outErrorHandle_native);
-InteropTrace.Log.EndNativeCall(__completionToken_Interop, __retVal_native, __outErrorHandle_native);
+InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
                 CorePoint __retVal_wrapper =
                     CorePoint.PrivateCreateFromHandle(__retVal_native);
                 System.GC.KeepAlive(spatialReference);
@@ -234,14 +234,14 @@ InteropTrace.Log.EndNativeCall(__completionToken_Interop, __retVal_native, __out
         public static unsafe string ToGARS(CorePoint point)
             {
 System.IntPtr __outErrorHandle_native;
-var __completionToken_Interop = InteropTrace.Log.BeginNativeCall("CoreRT_CoordinateFormatter_toGARS", System.IntPtr.Zero);
+var callId = InteropTrace.Log.BeginNativeCall("CoreRT_CoordinateFormatter_toGARS", System.IntPtr.Zero);
                 // The interop string is converted immediately, inside the call expression, so only
                 // a managed string leaves this line.
                 string __retVal_native =
                     Interop.ConvertString(CoreRT_CoordinateFormatter_toGARS(((CoreWrapperBase)point),
                         &__outErrorHandle_native));
 // The result is a string, not a handle, so the trace receives zero.
-InteropTrace.Log.EndNativeCall(__completionToken_Interop, System.IntPtr.Zero, __outErrorHandle_native);
+InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 // point is the only wrapper argument, so it alone must outlive the native call.
                 System.GC.KeepAlive(point);
                 Interop.CheckError(__outErrorHandle_native, true, default(System.Runtime.InteropServices.GCHandle));
@@ -253,11 +253,11 @@ InteropTrace.Log.EndNativeCall(__completionToken_Interop, System.IntPtr.Zero, __
         public static unsafe string ToGeoRef(CorePoint point, int precision)
             {
 System.IntPtr __outErrorHandle_native;
-var __completionToken_Interop = InteropTrace.Log.BeginNativeCall("CoreRT_CoordinateFormatter_toGeoRef", System.IntPtr.Zero);
+var callId = InteropTrace.Log.BeginNativeCall("CoreRT_CoordinateFormatter_toGeoRef", System.IntPtr.Zero);
                 string __retVal_native =
                     Interop.ConvertString(CoreRT_CoordinateFormatter_toGeoRef(((CoreWrapperBase)point),
                         precision, &__outErrorHandle_native));
-InteropTrace.Log.EndNativeCall(__completionToken_Interop, System.IntPtr.Zero, __outErrorHandle_native);
+InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 System.GC.KeepAlive(point);
                 Interop.CheckError(__outErrorHandle_native, true, default(System.Runtime.InteropServices.GCHandle));
                 return __retVal_native;
@@ -270,11 +270,11 @@ InteropTrace.Log.EndNativeCall(__completionToken_Interop, System.IntPtr.Zero, __
             format, int decimalPlaces)
             {
 System.IntPtr __outErrorHandle_native;
-var __completionToken_Interop = InteropTrace.Log.BeginNativeCall("CoreRT_CoordinateFormatter_toLatitudeLongitude", System.IntPtr.Zero);
+var callId = InteropTrace.Log.BeginNativeCall("CoreRT_CoordinateFormatter_toLatitudeLongitude", System.IntPtr.Zero);
                 string __retVal_native =
                     Interop.ConvertString(CoreRT_CoordinateFormatter_toLatitudeLongitude(((CoreWrapperBase)point),
                         format, decimalPlaces, &__outErrorHandle_native));
-InteropTrace.Log.EndNativeCall(__completionToken_Interop, System.IntPtr.Zero, __outErrorHandle_native);
+InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 System.GC.KeepAlive(point);
                 Interop.CheckError(__outErrorHandle_native, true, default(System.Runtime.InteropServices.GCHandle));
                 return __retVal_native;
@@ -283,12 +283,12 @@ InteropTrace.Log.EndNativeCall(__completionToken_Interop, System.IntPtr.Zero, __
             mgrsConversionMode, int precision, bool addSpaces)
             {
 System.IntPtr __outErrorHandle_native;
-var __completionToken_Interop = InteropTrace.Log.BeginNativeCall("CoreRT_CoordinateFormatter_toMGRS", System.IntPtr.Zero);
+var callId = InteropTrace.Log.BeginNativeCall("CoreRT_CoordinateFormatter_toMGRS", System.IntPtr.Zero);
                 string __retVal_native =
                     Interop.ConvertString(CoreRT_CoordinateFormatter_toMGRS(((CoreWrapperBase)point),
                         mgrsConversionMode, precision, (sbyte)(addSpaces ? 1 : 0),
                         &__outErrorHandle_native));
-InteropTrace.Log.EndNativeCall(__completionToken_Interop, System.IntPtr.Zero, __outErrorHandle_native);
+InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 System.GC.KeepAlive(point);
                 Interop.CheckError(__outErrorHandle_native, true, default(System.Runtime.InteropServices.GCHandle));
                 return __retVal_native;
@@ -300,12 +300,12 @@ InteropTrace.Log.EndNativeCall(__completionToken_Interop, System.IntPtr.Zero, __
         public static unsafe string ToUSNG(CorePoint point, int precision, bool addSpaces)
             {
 System.IntPtr __outErrorHandle_native;
-var __completionToken_Interop = InteropTrace.Log.BeginNativeCall("CoreRT_CoordinateFormatter_toUSNG", System.IntPtr.Zero);
+var callId = InteropTrace.Log.BeginNativeCall("CoreRT_CoordinateFormatter_toUSNG", System.IntPtr.Zero);
                 string __retVal_native =
                     Interop.ConvertString(CoreRT_CoordinateFormatter_toUSNG(((CoreWrapperBase)point),
                         precision, (sbyte)(addSpaces ? 1 : 0),
                         &__outErrorHandle_native));
-InteropTrace.Log.EndNativeCall(__completionToken_Interop, System.IntPtr.Zero, __outErrorHandle_native);
+InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 System.GC.KeepAlive(point);
                 Interop.CheckError(__outErrorHandle_native, true, default(System.Runtime.InteropServices.GCHandle));
                 return __retVal_native;
@@ -317,12 +317,12 @@ InteropTrace.Log.EndNativeCall(__completionToken_Interop, System.IntPtr.Zero, __
             bool addSpaces)
             {
 System.IntPtr __outErrorHandle_native;
-var __completionToken_Interop = InteropTrace.Log.BeginNativeCall("CoreRT_CoordinateFormatter_toUTM", System.IntPtr.Zero);
+var callId = InteropTrace.Log.BeginNativeCall("CoreRT_CoordinateFormatter_toUTM", System.IntPtr.Zero);
                 string __retVal_native =
                     Interop.ConvertString(CoreRT_CoordinateFormatter_toUTM(((CoreWrapperBase)point),
                         utmConversionMode, (sbyte)(addSpaces ? 1 : 0),
                         &__outErrorHandle_native));
-InteropTrace.Log.EndNativeCall(__completionToken_Interop, System.IntPtr.Zero, __outErrorHandle_native);
+InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 System.GC.KeepAlive(point);
                 Interop.CheckError(__outErrorHandle_native, true, default(System.Runtime.InteropServices.GCHandle));
                 return __retVal_native;

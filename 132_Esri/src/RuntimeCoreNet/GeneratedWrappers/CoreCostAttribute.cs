@@ -28,9 +28,9 @@ internal sealed class CoreCostAttribute: CoreWrapperBase
     /// </summary>
     protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
     {
-        var debugTraceWallClockTimeBegin_CoreRT_CostAttribute_destroy = InteropTrace.Log.BeginNativeCall("CoreRT_CostAttribute_destroy", this.Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_CostAttribute_destroy", this.Handle);
         CoreRT_CostAttribute_destroy(this, errorInfoHandle);
-        InteropTrace.Log.HandleDestroyed(debugTraceWallClockTimeBegin_CoreRT_CostAttribute_destroy, this.Handle);
+        InteropTrace.Log.HandleDestroyed(callId, this.Handle);
     }
 
     protected override void DisposeCallbacks()
@@ -67,10 +67,10 @@ internal sealed class CoreCostAttribute: CoreWrapperBase
     {
         get
         {
-            var debugTraceWallClockTimeBegin_CoreRT_CostAttribute_getParameterValues = InteropTrace.Log.BeginNativeCall("CoreRT_CostAttribute_getParameterValues", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_CostAttribute_getParameterValues", this.Handle);
             IntPtr outErrorHandle;
             var result__C = CoreRT_CostAttribute_getParameterValues(this, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(debugTraceWallClockTimeBegin_CoreRT_CostAttribute_getParameterValues, result__C, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result__C, outErrorHandle);
             // Wrapping comes before the error check, so a returned handle already has an owner if
             // CheckError throws.
             var result__Converted = CoreDictionary.PrivateCreateFromHandle(result__C);
@@ -92,11 +92,11 @@ internal sealed class CoreCostAttribute: CoreWrapperBase
     {
         get
         {
-            var debugTraceWallClockTimeBegin_CoreRT_CostAttribute_getUnit = InteropTrace.Log.BeginNativeCall("CoreRT_CostAttribute_getUnit", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_CostAttribute_getUnit", this.Handle);
             IntPtr outErrorHandle;
             var result__C = CoreRT_CostAttribute_getUnit(this, &outErrorHandle);
             // The unit is a plain value, not a handle, so the trace receives default.
-            InteropTrace.Log.EndNativeCall(debugTraceWallClockTimeBegin_CoreRT_CostAttribute_getUnit, default, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, default, outErrorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(outErrorHandle);
             return result__C;

@@ -42,10 +42,10 @@ internal sealed class CoreCubicBezierSegment: CoreSegment
     /// </summary>
     public unsafe CoreCubicBezierSegment(CorePoint startPoint, CorePoint controlPoint1, CorePoint controlPoint2, CorePoint endPoint, CoreSpatialReference spatialReference) : this(IntPtr.Zero)
     {
-        var debugTraceWallClockTimeBeginInitializerWithMethod_CoreRT_CubicBezierSegment_create = InteropTrace.Log.BeginNativeCall("CoreRT_CubicBezierSegment_create");
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_CubicBezierSegment_create");
         IntPtr outErrorHandle;
         var handle = CoreRT_CubicBezierSegment_create(startPoint, controlPoint1, controlPoint2, endPoint, spatialReference, &outErrorHandle);
-        InteropTrace.Log.EndNativeCall(debugTraceWallClockTimeBeginInitializerWithMethod_CoreRT_CubicBezierSegment_create, handle, outErrorHandle);
+        InteropTrace.Log.EndNativeCall(callId, handle, outErrorHandle);
         // All five arguments cross as raw handles. Keeping each alive until here stops the
         // collector from finalizing one while the engine still reads it.
         GC.KeepAlive(startPoint);
@@ -71,10 +71,10 @@ internal sealed class CoreCubicBezierSegment: CoreSegment
     {
         get
         {
-            var debugTraceWallClockTimeBegin_CoreRT_CubicBezierSegment_getControlPoint1 = InteropTrace.Log.BeginNativeCall("CoreRT_CubicBezierSegment_getControlPoint1", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_CubicBezierSegment_getControlPoint1", this.Handle);
             IntPtr outErrorHandle;
             var result__C = CoreRT_CubicBezierSegment_getControlPoint1(this, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(debugTraceWallClockTimeBegin_CoreRT_CubicBezierSegment_getControlPoint1, result__C, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result__C, outErrorHandle);
             // A zero handle with no error comes back as null. The ! only silences the nullable
             // warning.
             var result__Converted = CorePoint.PrivateCreateFromHandle(result__C);
@@ -93,10 +93,10 @@ internal sealed class CoreCubicBezierSegment: CoreSegment
     {
         get
         {
-            var debugTraceWallClockTimeBegin_CoreRT_CubicBezierSegment_getControlPoint2 = InteropTrace.Log.BeginNativeCall("CoreRT_CubicBezierSegment_getControlPoint2", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_CubicBezierSegment_getControlPoint2", this.Handle);
             IntPtr outErrorHandle;
             var result__C = CoreRT_CubicBezierSegment_getControlPoint2(this, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(debugTraceWallClockTimeBegin_CoreRT_CubicBezierSegment_getControlPoint2, result__C, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result__C, outErrorHandle);
             // Same rules as ControlPoint1: wrap first, keep alive through the call, check the
             // error last.
             var result__Converted = CorePoint.PrivateCreateFromHandle(result__C);

@@ -40,10 +40,10 @@ internal sealed class CoreDashGeometricEffect: CoreGeometricEffect
     /// </summary>
     public unsafe CoreDashGeometricEffect() : this(IntPtr.Zero)
     {
-        var debugTraceWallClockTimeBeginInitializerWithMethod_CoreRT_DashGeometricEffect_create = InteropTrace.Log.BeginNativeCall("CoreRT_DashGeometricEffect_create");
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DashGeometricEffect_create");
         IntPtr outErrorHandle;
         var handle = CoreRT_DashGeometricEffect_create(&outErrorHandle);
-        InteropTrace.Log.EndNativeCall(debugTraceWallClockTimeBeginInitializerWithMethod_CoreRT_DashGeometricEffect_create, handle, outErrorHandle);
+        InteropTrace.Log.EndNativeCall(callId, handle, outErrorHandle);
         // Attached before the error branch so Dispose can release a handle returned alongside an
         // error.
         this.SetHandle(handle);
@@ -62,10 +62,10 @@ internal sealed class CoreDashGeometricEffect: CoreGeometricEffect
     /// </summary>
     public unsafe CoreDashGeometricEffect(CoreVector dashTemplate) : this(IntPtr.Zero)
     {
-        var debugTraceWallClockTimeBeginInitializerWithMethod_CoreRT_DashGeometricEffect_createWithDashTemplate = InteropTrace.Log.BeginNativeCall("CoreRT_DashGeometricEffect_createWithDashTemplate");
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DashGeometricEffect_createWithDashTemplate");
         IntPtr outErrorHandle;
         var handle = CoreRT_DashGeometricEffect_createWithDashTemplate(dashTemplate, &outErrorHandle);
-        InteropTrace.Log.EndNativeCall(debugTraceWallClockTimeBeginInitializerWithMethod_CoreRT_DashGeometricEffect_createWithDashTemplate, handle, outErrorHandle);
+        InteropTrace.Log.EndNativeCall(callId, handle, outErrorHandle);
         GC.KeepAlive(dashTemplate);
         this.SetHandle(handle);
         if (outErrorHandle != IntPtr.Zero)
@@ -95,10 +95,10 @@ internal sealed class CoreDashGeometricEffect: CoreGeometricEffect
     {
         get
         {
-            var debugTraceWallClockTimeBegin_CoreRT_DashGeometricEffect_getDashTemplate = InteropTrace.Log.BeginNativeCall("CoreRT_DashGeometricEffect_getDashTemplate", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DashGeometricEffect_getDashTemplate", this.Handle);
             IntPtr outErrorHandle;
             var result__C = CoreRT_DashGeometricEffect_getDashTemplate(this, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(debugTraceWallClockTimeBegin_CoreRT_DashGeometricEffect_getDashTemplate, result__C, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result__C, outErrorHandle);
             var result__Converted = CoreVector.PrivateCreateFromHandle(result__C);
             GC.KeepAlive(this);
             Interop.CheckError(outErrorHandle);
@@ -107,12 +107,12 @@ internal sealed class CoreDashGeometricEffect: CoreGeometricEffect
 
         set
         {
-            var debugTraceWallClockTimeBegin_CoreRT_DashGeometricEffect_setDashTemplate = InteropTrace.Log.BeginNativeCall("CoreRT_DashGeometricEffect_setDashTemplate", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DashGeometricEffect_setDashTemplate", this.Handle);
             IntPtr outErrorHandle;
             // Both this and value cross as raw handles, so both are kept alive below until the
             // call has returned.
             CoreRT_DashGeometricEffect_setDashTemplate(this, value, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(debugTraceWallClockTimeBegin_CoreRT_DashGeometricEffect_setDashTemplate, default, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, default, outErrorHandle);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             // Checked last, so the trace and KeepAlive calls run before any exception.

@@ -28,9 +28,9 @@ internal sealed partial class CoreDateOnly: CoreWrapperBase
     /// </summary>
     protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
     {
-        var debugTraceWallClockTimeBegin_CoreRT_DateOnly_destroy = InteropTrace.Log.BeginNativeCall("CoreRT_DateOnly_destroy", this.Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DateOnly_destroy", this.Handle);
         CoreRT_DateOnly_destroy(this, errorInfoHandle);
-        InteropTrace.Log.HandleDestroyed(debugTraceWallClockTimeBegin_CoreRT_DateOnly_destroy, this.Handle);
+        InteropTrace.Log.HandleDestroyed(callId, this.Handle);
     }
 
     /// <summary>
@@ -66,10 +66,10 @@ internal sealed partial class CoreDateOnly: CoreWrapperBase
     /// </summary>
     public unsafe CoreDateOnly(string dateString) : this(IntPtr.Zero)
     {
-        var debugTraceWallClockTimeBeginInitializerWithMethod_CoreRT_DateOnly_createWithString = InteropTrace.Log.BeginNativeCall("CoreRT_DateOnly_createWithString");
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DateOnly_createWithString");
         IntPtr outErrorHandle;
         var handle = CoreRT_DateOnly_createWithString(Interop.PassStringToCore(dateString), &outErrorHandle);
-        InteropTrace.Log.EndNativeCall(debugTraceWallClockTimeBeginInitializerWithMethod_CoreRT_DateOnly_createWithString, handle, outErrorHandle);
+        InteropTrace.Log.EndNativeCall(callId, handle, outErrorHandle);
         this.SetHandle(handle);
         if (outErrorHandle != IntPtr.Zero)
         {
@@ -89,10 +89,10 @@ internal sealed partial class CoreDateOnly: CoreWrapperBase
     /// </summary>
     public unsafe CoreDateOnly(int year, byte month, byte day) : this(IntPtr.Zero)
     {
-        var debugTraceWallClockTimeBeginInitializerWithMethod_CoreRT_DateOnly_createWithYearMonthDay = InteropTrace.Log.BeginNativeCall("CoreRT_DateOnly_createWithYearMonthDay");
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DateOnly_createWithYearMonthDay");
         IntPtr outErrorHandle;
         var handle = CoreRT_DateOnly_createWithYearMonthDay(year, month, day, &outErrorHandle);
-        InteropTrace.Log.EndNativeCall(debugTraceWallClockTimeBeginInitializerWithMethod_CoreRT_DateOnly_createWithYearMonthDay, handle, outErrorHandle);
+        InteropTrace.Log.EndNativeCall(callId, handle, outErrorHandle);
         this.SetHandle(handle);
         if (outErrorHandle != IntPtr.Zero)
         {
@@ -114,10 +114,10 @@ internal sealed partial class CoreDateOnly: CoreWrapperBase
     {
         get
         {
-            var debugTraceWallClockTimeBegin_CoreRT_DateOnly_getDateTime = InteropTrace.Log.BeginNativeCall("CoreRT_DateOnly_getDateTime", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DateOnly_getDateTime", this.Handle);
             IntPtr outErrorHandle;
             var result__C = CoreRT_DateOnly_getDateTime(this, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(debugTraceWallClockTimeBegin_CoreRT_DateOnly_getDateTime, result__C, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result__C, outErrorHandle);
             var result__Converted = CoreDateTime.PrivateCreateFromHandle(result__C);
             GC.KeepAlive(this);
             Interop.CheckError(outErrorHandle);
@@ -134,11 +134,11 @@ internal sealed partial class CoreDateOnly: CoreWrapperBase
     {
         get
         {
-            var debugTraceWallClockTimeBegin_CoreRT_DateOnly_getDay = InteropTrace.Log.BeginNativeCall("CoreRT_DateOnly_getDay", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DateOnly_getDay", this.Handle);
             IntPtr outErrorHandle;
             var result__C = CoreRT_DateOnly_getDay(this, &outErrorHandle);
             // The day is a byte value, not a handle, so the trace receives default.
-            InteropTrace.Log.EndNativeCall(debugTraceWallClockTimeBegin_CoreRT_DateOnly_getDay, default, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, default, outErrorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(outErrorHandle);
             return result__C;
@@ -154,11 +154,11 @@ internal sealed partial class CoreDateOnly: CoreWrapperBase
     {
         get
         {
-            var debugTraceWallClockTimeBegin_CoreRT_DateOnly_getMonth = InteropTrace.Log.BeginNativeCall("CoreRT_DateOnly_getMonth", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DateOnly_getMonth", this.Handle);
             IntPtr outErrorHandle;
             var result__C = CoreRT_DateOnly_getMonth(this, &outErrorHandle);
             // As with Day, the month is a byte and the trace gets default.
-            InteropTrace.Log.EndNativeCall(debugTraceWallClockTimeBegin_CoreRT_DateOnly_getMonth, default, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, default, outErrorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(outErrorHandle);
             return result__C;
@@ -174,11 +174,11 @@ internal sealed partial class CoreDateOnly: CoreWrapperBase
     {
         get
         {
-            var debugTraceWallClockTimeBegin_CoreRT_DateOnly_getYear = InteropTrace.Log.BeginNativeCall("CoreRT_DateOnly_getYear", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DateOnly_getYear", this.Handle);
             IntPtr outErrorHandle;
             var result__C = CoreRT_DateOnly_getYear(this, &outErrorHandle);
             // The year is an int, so unlike month and day it is not limited to 0 to 255.
-            InteropTrace.Log.EndNativeCall(debugTraceWallClockTimeBegin_CoreRT_DateOnly_getYear, default, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, default, outErrorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(outErrorHandle);
             return result__C;
@@ -195,10 +195,10 @@ internal sealed partial class CoreDateOnly: CoreWrapperBase
     /// </summary>
     internal unsafe long Hash()
     {
-        var debugTraceWallClockTimeBegin_CoreRT_DateOnly_hash = InteropTrace.Log.BeginNativeCall("CoreRT_DateOnly_hash", this.Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DateOnly_hash", this.Handle);
         IntPtr outErrorHandle;
         var result__C = CoreRT_DateOnly_hash(this, &outErrorHandle);
-        InteropTrace.Log.EndNativeCall(debugTraceWallClockTimeBegin_CoreRT_DateOnly_hash, default, outErrorHandle);
+        InteropTrace.Log.EndNativeCall(callId, default, outErrorHandle);
         GC.KeepAlive(this);
         Interop.CheckError(outErrorHandle);
         return result__C;
@@ -214,13 +214,13 @@ internal sealed partial class CoreDateOnly: CoreWrapperBase
     /// </summary>
     public unsafe bool IsEqual(CoreDateOnly other)
     {
-        var debugTraceWallClockTimeBegin_CoreRT_DateOnly_isEqual = InteropTrace.Log.BeginNativeCall("CoreRT_DateOnly_isEqual", this.Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DateOnly_isEqual", this.Handle);
         IntPtr outErrorHandle;
         var result__C = CoreRT_DateOnly_isEqual(this, other, &outErrorHandle);
         // The native result is an sbyte, and any non-zero value means equal. It is converted
         // before the trace ends but returned only after CheckError passes.
         var result__Converted = result__C != 0;
-        InteropTrace.Log.EndNativeCall(debugTraceWallClockTimeBegin_CoreRT_DateOnly_isEqual, default, outErrorHandle);
+        InteropTrace.Log.EndNativeCall(callId, default, outErrorHandle);
         GC.KeepAlive(this);
         GC.KeepAlive(other);
         Interop.CheckError(outErrorHandle);
@@ -237,13 +237,13 @@ internal sealed partial class CoreDateOnly: CoreWrapperBase
     /// </summary>
     public unsafe string ToCoreString()
     {
-        var debugTraceWallClockTimeBegin_CoreRT_DateOnly_toCoreString = InteropTrace.Log.BeginNativeCall("CoreRT_DateOnly_toCoreString", this.Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DateOnly_toCoreString", this.Handle);
         IntPtr outErrorHandle;
         var result__C = CoreRT_DateOnly_toCoreString(this, &outErrorHandle);
         // The native string struct becomes a managed string straight after the call, before the
         // trace ends and before the error check.
         var result__Converted = Interop.ConvertString(result__C);
-        InteropTrace.Log.EndNativeCall(debugTraceWallClockTimeBegin_CoreRT_DateOnly_toCoreString, default, outErrorHandle);
+        InteropTrace.Log.EndNativeCall(callId, default, outErrorHandle);
         GC.KeepAlive(this);
         Interop.CheckError(outErrorHandle);
         return result__Converted!;

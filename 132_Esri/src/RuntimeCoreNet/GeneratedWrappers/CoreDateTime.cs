@@ -122,9 +122,9 @@ internal sealed class CoreDateTime : CoreWrapperBase
     /// </summary>
     protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
     {
-        long InteropTraceNativeTokenID = InteropTrace.Log.BeginNativeCall("CoreRT_DateTime_destroy", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DateTime_destroy", Handle);
                                 CoreRT_DateTime_destroy(this, errorInfoHandle);
-                InteropTrace.Log.HandleDestroyed(InteropTraceNativeTokenID, Handle);
+                InteropTrace.Log.HandleDestroyed(callId, Handle);
     }
 
     /// <summary>
@@ -167,9 +167,9 @@ internal sealed class CoreDateTime : CoreWrapperBase
     public unsafe CoreDateTime() : this(IntPtr.Zero)
     {
         IntPtr __errorInfoHandle_native;
-        long InteropTraceNativeTokenID = InteropTrace.Log.BeginNativeCall("CoreRT_DateTime_create", IntPtr.Zero);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DateTime_create", IntPtr.Zero);
         IntPtr __retVal = CoreRT_DateTime_create(&__errorInfoHandle_native);
-        InteropTrace.Log.EndNativeCall(InteropTraceNativeTokenID, __retVal, __errorInfoHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, __retVal, __errorInfoHandle_native);
         // The incoming handle is already NON-CONST in C++.
         SetHandle(__retVal);
         // On error, dispose before Interop.CheckError runs, so the handle already stored by
@@ -187,13 +187,13 @@ internal sealed class CoreDateTime : CoreWrapperBase
     public unsafe bool Add(long milliseconds)
     {
         IntPtr __errorInfoHandle_native;
-        long InteropTraceNativeTokenID = InteropTrace.Log.BeginNativeCall("CoreRT_DateTime_add", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DateTime_add", Handle);
         // Passing this where an IntPtr is expected relies on the wrapper's implicit conversion to
         // its native handle.
         sbyte __retVal = CoreRT_DateTime_add(this, milliseconds, &__errorInfoHandle_native);
         // Logs IntPtr.Zero as the return, because this call yields a flag and not a handle.
         // Factories log the returned handle instead.
-        InteropTrace.Log.EndNativeCall(InteropTraceNativeTokenID, IntPtr.Zero, __errorInfoHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
         // Keeps this wrapper reachable until the native call has returned, so finalization cannot
         // destroy the handle while native code still uses it.
         GC.KeepAlive(this);
@@ -207,9 +207,9 @@ internal sealed class CoreDateTime : CoreWrapperBase
     public static unsafe RuntimeCoreNet.GeneratedWrappers.CoreDateTime FromFileTime(long time)
     {
         IntPtr __errorInfoHandle_native;
-        long InteropTraceNativeTokenID = InteropTrace.Log.BeginNativeCall("CoreRT_DateTime_fromFileTime", IntPtr.Zero);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DateTime_fromFileTime", IntPtr.Zero);
         IntPtr __retVal = CoreRT_DateTime_fromFileTime(time, &__errorInfoHandle_native);
-        InteropTrace.Log.EndNativeCall(InteropTraceNativeTokenID, __retVal, __errorInfoHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, __retVal, __errorInfoHandle_native);
         // The handle is wrapped before the error check, so a handle returned with an error is
         // already owned by a wrapper when CheckError runs.
         RuntimeCoreNet.GeneratedWrappers.CoreDateTime __result = PrivateCreateFromHandle(__retVal);
@@ -223,9 +223,9 @@ internal sealed class CoreDateTime : CoreWrapperBase
     public static unsafe RuntimeCoreNet.GeneratedWrappers.CoreDateTime FromOLE(double time)
     {
         IntPtr __errorInfoHandle_native;
-        long InteropTraceNativeTokenID = InteropTrace.Log.BeginNativeCall("CoreRT_DateTime_fromOLE", IntPtr.Zero);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DateTime_fromOLE", IntPtr.Zero);
         IntPtr __retVal = CoreRT_DateTime_fromOLE(time, &__errorInfoHandle_native);
-        InteropTrace.Log.EndNativeCall(InteropTraceNativeTokenID, __retVal, __errorInfoHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, __retVal, __errorInfoHandle_native);
         RuntimeCoreNet.GeneratedWrappers.CoreDateTime __result = PrivateCreateFromHandle(__retVal);
         // The incoming handle is already NON-CONST in C++.
         Interop.CheckError(__errorInfoHandle_native, true);
@@ -236,11 +236,11 @@ internal sealed class CoreDateTime : CoreWrapperBase
     public static unsafe RuntimeCoreNet.GeneratedWrappers.CoreDateTime FromString(string time)
     {
         IntPtr __errorInfoHandle_native;
-        long InteropTraceNativeTokenID = InteropTrace.Log.BeginNativeCall("CoreRT_DateTime_fromString", IntPtr.Zero);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DateTime_fromString", IntPtr.Zero);
         // The string conversion happens inline, inside the traced span and before the native call
         // reads the pointer.
         IntPtr __retVal = CoreRT_DateTime_fromString(Interop.PassStringToCore(time), &__errorInfoHandle_native);
-        InteropTrace.Log.EndNativeCall(InteropTraceNativeTokenID, __retVal, __errorInfoHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, __retVal, __errorInfoHandle_native);
         RuntimeCoreNet.GeneratedWrappers.CoreDateTime __result = PrivateCreateFromHandle(__retVal);
         // The incoming handle is already NON-CONST in C++.
         Interop.CheckError(__errorInfoHandle_native, true);
@@ -252,9 +252,9 @@ internal sealed class CoreDateTime : CoreWrapperBase
     public static unsafe CoreDateTime FromUnixMilliseconds(long time)
     {
         IntPtr __errorInfoHandle_native;
-        long InteropTraceNativeTokenID = InteropTrace.Log.BeginNativeCall("CoreRT_DateTime_fromUnixMilliseconds", IntPtr.Zero);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DateTime_fromUnixMilliseconds", IntPtr.Zero);
         IntPtr __retVal = CoreRT_DateTime_fromUnixMilliseconds(time, &__errorInfoHandle_native);
-        InteropTrace.Log.EndNativeCall(InteropTraceNativeTokenID, __retVal, __errorInfoHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, __retVal, __errorInfoHandle_native);
         CoreDateTime __result = PrivateCreateFromHandle(__retVal);
         // The incoming handle is already NON-CONST in C++.
         Interop.CheckError(__errorInfoHandle_native, true);
@@ -266,9 +266,9 @@ internal sealed class CoreDateTime : CoreWrapperBase
     public unsafe bool GreaterThan(RuntimeCoreNet.GeneratedWrappers.CoreDateTime right)
     {
         IntPtr __errorInfoHandle_native;
-        long InteropTraceNativeTokenID = InteropTrace.Log.BeginNativeCall("CoreRT_DateTime_greaterThan", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DateTime_greaterThan", Handle);
         sbyte __retVal = CoreRT_DateTime_greaterThan(this, right, &__errorInfoHandle_native);
-        InteropTrace.Log.EndNativeCall(InteropTraceNativeTokenID, IntPtr.Zero, __errorInfoHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
         // Both handles are passed to native code, so both wrappers must stay reachable until the
         // call returns.
         GC.KeepAlive(this);
@@ -283,9 +283,9 @@ internal sealed class CoreDateTime : CoreWrapperBase
     public unsafe bool GreaterThanOrEqual(RuntimeCoreNet.GeneratedWrappers.CoreDateTime right)
     {
         IntPtr __errorInfoHandle_native;
-        long InteropTraceNativeTokenID = InteropTrace.Log.BeginNativeCall("CoreRT_DateTime_greaterThanOrEqual", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DateTime_greaterThanOrEqual", Handle);
         sbyte __retVal = CoreRT_DateTime_greaterThanOrEqual(this, right, &__errorInfoHandle_native);
-        InteropTrace.Log.EndNativeCall(InteropTraceNativeTokenID, IntPtr.Zero, __errorInfoHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
         GC.KeepAlive(this);
         GC.KeepAlive(right);
         // The incoming handle is already NON-CONST in C++.
@@ -298,9 +298,9 @@ internal sealed class CoreDateTime : CoreWrapperBase
     internal unsafe bool IsEqual(RuntimeCoreNet.GeneratedWrappers.CoreDateTime right)
     {
         IntPtr __errorInfoHandle_native;
-        long InteropTraceNativeTokenID = InteropTrace.Log.BeginNativeCall("CoreRT_DateTime_isEqual", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DateTime_isEqual", Handle);
         sbyte __retVal = CoreRT_DateTime_isEqual(this, right, &__errorInfoHandle_native);
-        InteropTrace.Log.EndNativeCall(InteropTraceNativeTokenID, IntPtr.Zero, __errorInfoHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
         GC.KeepAlive(this);
         GC.KeepAlive(right);
         // The incoming handle is already NON-CONST in C++.
@@ -313,9 +313,9 @@ internal sealed class CoreDateTime : CoreWrapperBase
     public unsafe bool LessThan(RuntimeCoreNet.GeneratedWrappers.CoreDateTime right)
     {
         IntPtr __errorInfoHandle_native;
-        long InteropTraceNativeTokenID = InteropTrace.Log.BeginNativeCall("CoreRT_DateTime_lessThan", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DateTime_lessThan", Handle);
         sbyte __retVal = CoreRT_DateTime_lessThan(this, right, &__errorInfoHandle_native);
-        InteropTrace.Log.EndNativeCall(InteropTraceNativeTokenID, IntPtr.Zero, __errorInfoHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
         GC.KeepAlive(this);
         GC.KeepAlive(right);
         // The incoming handle is already NON-CONST in C++.
@@ -328,9 +328,9 @@ internal sealed class CoreDateTime : CoreWrapperBase
     public unsafe bool LessThanOrEqual(RuntimeCoreNet.GeneratedWrappers.CoreDateTime right)
     {
         IntPtr __errorInfoHandle_native;
-        long InteropTraceNativeTokenID = InteropTrace.Log.BeginNativeCall("CoreRT_DateTime_lessThanOrEqual", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DateTime_lessThanOrEqual", Handle);
         sbyte __retVal = CoreRT_DateTime_lessThanOrEqual(this, right, &__errorInfoHandle_native);
-        InteropTrace.Log.EndNativeCall(InteropTraceNativeTokenID, IntPtr.Zero, __errorInfoHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
         GC.KeepAlive(this);
         GC.KeepAlive(right);
         // The incoming handle is already NON-CONST in C++.
@@ -346,9 +346,9 @@ internal sealed class CoreDateTime : CoreWrapperBase
     public static unsafe RuntimeCoreNet.GeneratedWrappers.CoreDateTime Max()
     {
         IntPtr __errorInfoHandle_native;
-        long InteropTraceNativeTokenID = InteropTrace.Log.BeginNativeCall("CoreRT_DateTime_max", IntPtr.Zero);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DateTime_max", IntPtr.Zero);
         IntPtr __retVal = CoreRT_DateTime_max(&__errorInfoHandle_native);
-        InteropTrace.Log.EndNativeCall(InteropTraceNativeTokenID, __retVal, __errorInfoHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, __retVal, __errorInfoHandle_native);
         RuntimeCoreNet.GeneratedWrappers.CoreDateTime __result = PrivateCreateFromHandle(__retVal);
         // The incoming handle is already NON-CONST in C++.
         Interop.CheckError(__errorInfoHandle_native, true);
@@ -359,9 +359,9 @@ internal sealed class CoreDateTime : CoreWrapperBase
     public static unsafe RuntimeCoreNet.GeneratedWrappers.CoreDateTime Min()
     {
         IntPtr __errorInfoHandle_native;
-        long InteropTraceNativeTokenID = InteropTrace.Log.BeginNativeCall("CoreRT_DateTime_min", IntPtr.Zero);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DateTime_min", IntPtr.Zero);
         IntPtr __retVal = CoreRT_DateTime_min(&__errorInfoHandle_native);
-        InteropTrace.Log.EndNativeCall(InteropTraceNativeTokenID, __retVal, __errorInfoHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, __retVal, __errorInfoHandle_native);
         RuntimeCoreNet.GeneratedWrappers.CoreDateTime __result = PrivateCreateFromHandle(__retVal);
         // The incoming handle is already NON-CONST in C++.
         Interop.CheckError(__errorInfoHandle_native, true);
@@ -376,9 +376,9 @@ internal sealed class CoreDateTime : CoreWrapperBase
     public static unsafe RuntimeCoreNet.GeneratedWrappers.CoreDateTime Now()
     {
         IntPtr __errorInfoHandle_native;
-        long InteropTraceNativeTokenID = InteropTrace.Log.BeginNativeCall("CoreRT_DateTime_now", IntPtr.Zero);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DateTime_now", IntPtr.Zero);
         IntPtr __retVal = CoreRT_DateTime_now(&__errorInfoHandle_native);
-        InteropTrace.Log.EndNativeCall(InteropTraceNativeTokenID, __retVal, __errorInfoHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, __retVal, __errorInfoHandle_native);
         RuntimeCoreNet.GeneratedWrappers.CoreDateTime __result = PrivateCreateFromHandle(__retVal);
         // The incoming handle is already NON-CONST in C++.
         Interop.CheckError(__errorInfoHandle_native, true);
@@ -390,9 +390,9 @@ internal sealed class CoreDateTime : CoreWrapperBase
     public unsafe bool Subtract(long milliseconds)
     {
         IntPtr __errorInfoHandle_native;
-        long InteropTraceNativeTokenID = InteropTrace.Log.BeginNativeCall("CoreRT_DateTime_subtract", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DateTime_subtract", Handle);
         sbyte __retVal = CoreRT_DateTime_subtract(this, milliseconds, &__errorInfoHandle_native);
-        InteropTrace.Log.EndNativeCall(InteropTraceNativeTokenID, IntPtr.Zero, __errorInfoHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
         GC.KeepAlive(this);
         // The incoming handle is already NON-CONST in C++.
         Interop.CheckError(__errorInfoHandle_native, true);
@@ -405,11 +405,11 @@ internal sealed class CoreDateTime : CoreWrapperBase
     public unsafe string ToCoreString()
     {
         IntPtr __errorInfoHandle_native;
-        long InteropTraceNativeTokenID = InteropTrace.Log.BeginNativeCall("CoreRT_DateTime_toCoreString", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DateTime_toCoreString", Handle);
         // The returned CoreInteropString is converted to a managed string inside the traced span,
         // before EndNativeCall is logged.
         string __retVal = Interop.ConvertString(CoreRT_DateTime_toCoreString(this, &__errorInfoHandle_native));
-        InteropTrace.Log.EndNativeCall(InteropTraceNativeTokenID, IntPtr.Zero, __errorInfoHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
         GC.KeepAlive(this);
         // The incoming handle is already NON-CONST in C++.
         Interop.CheckError(__errorInfoHandle_native, true);
@@ -421,9 +421,9 @@ internal sealed class CoreDateTime : CoreWrapperBase
     public unsafe long ToFileTime()
     {
         IntPtr __errorInfoHandle_native;
-        long InteropTraceNativeTokenID = InteropTrace.Log.BeginNativeCall("CoreRT_DateTime_toFileTime", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DateTime_toFileTime", Handle);
         long __retVal = CoreRT_DateTime_toFileTime(this, &__errorInfoHandle_native);
-        InteropTrace.Log.EndNativeCall(InteropTraceNativeTokenID, IntPtr.Zero, __errorInfoHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
         GC.KeepAlive(this);
         // The incoming handle is already NON-CONST in C++.
         Interop.CheckError(__errorInfoHandle_native, true);
@@ -435,9 +435,9 @@ internal sealed class CoreDateTime : CoreWrapperBase
     public unsafe double ToOLE()
     {
         IntPtr __errorInfoHandle_native;
-        long InteropTraceNativeTokenID = InteropTrace.Log.BeginNativeCall("CoreRT_DateTime_toOLE", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DateTime_toOLE", Handle);
         double __retVal = CoreRT_DateTime_toOLE(this, &__errorInfoHandle_native);
-        InteropTrace.Log.EndNativeCall(InteropTraceNativeTokenID, IntPtr.Zero, __errorInfoHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
         GC.KeepAlive(this);
         // The incoming handle is already NON-CONST in C++.
         Interop.CheckError(__errorInfoHandle_native, true);
@@ -451,9 +451,9 @@ internal sealed class CoreDateTime : CoreWrapperBase
         // Counts milliseconds from the Unix epoch. For example, a value for which this returns
         // 1000 is one second after the epoch, and Add(1000) would raise it to 2000.
         IntPtr __errorInfoHandle_native;
-        long InteropTraceNativeTokenID = InteropTrace.Log.BeginNativeCall("CoreRT_DateTime_toUnixMilliseconds", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DateTime_toUnixMilliseconds", Handle);
         long __retVal = CoreRT_DateTime_toUnixMilliseconds(this, &__errorInfoHandle_native);
-        InteropTrace.Log.EndNativeCall(InteropTraceNativeTokenID, IntPtr.Zero, __errorInfoHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
         GC.KeepAlive(this);
         // The incoming handle is already NON-CONST in C++.
         Interop.CheckError(__errorInfoHandle_native, true);

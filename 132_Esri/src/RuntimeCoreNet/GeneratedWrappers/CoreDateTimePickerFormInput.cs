@@ -60,9 +60,9 @@ internal sealed class CoreDateTimePickerFormInput : CoreFormInput
         get
         {
             IntPtr __errorInfoHandle_native;
-            long InteropTraceNativeTokenID = InteropTrace.Log.BeginNativeCall("CoreRT_DateTimePickerFormInput_getIncludeTime", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DateTimePickerFormInput_getIncludeTime", Handle);
             sbyte __retVal = CoreRT_DateTimePickerFormInput_getIncludeTime(this, &__errorInfoHandle_native);
-            InteropTrace.Log.EndNativeCall(InteropTraceNativeTokenID, IntPtr.Zero, __errorInfoHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
 
             // Keeps this input reachable until the native call has returned, so its handle cannot
             // be destroyed during the call.
@@ -82,9 +82,9 @@ internal sealed class CoreDateTimePickerFormInput : CoreFormInput
         get
         {
             IntPtr __errorInfoHandle_native;
-            long InteropTraceNativeTokenID = InteropTrace.Log.BeginNativeCall("CoreRT_DateTimePickerFormInput_getMax", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DateTimePickerFormInput_getMax", Handle);
             IntPtr __retVal = CoreRT_DateTimePickerFormInput_getMax(this, &__errorInfoHandle_native);
-            InteropTrace.Log.EndNativeCall(InteropTraceNativeTokenID, __retVal, __errorInfoHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, __errorInfoHandle_native);
             RuntimeCoreNet.GeneratedWrappers.CoreDateTime __result = RuntimeCoreNet.GeneratedWrappers.CoreDateTime.PrivateCreateFromHandle(__retVal);
 
             GC.KeepAlive(this);
@@ -102,9 +102,9 @@ internal sealed class CoreDateTimePickerFormInput : CoreFormInput
         get
         {
             IntPtr __errorInfoHandle_native;
-            long InteropTraceNativeTokenID = InteropTrace.Log.BeginNativeCall("CoreRT_DateTimePickerFormInput_getMin", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DateTimePickerFormInput_getMin", Handle);
             IntPtr __retVal = CoreRT_DateTimePickerFormInput_getMin(this, &__errorInfoHandle_native);
-            InteropTrace.Log.EndNativeCall(InteropTraceNativeTokenID, __retVal, __errorInfoHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, __errorInfoHandle_native);
             RuntimeCoreNet.GeneratedWrappers.CoreDateTime __result = RuntimeCoreNet.GeneratedWrappers.CoreDateTime.PrivateCreateFromHandle(__retVal);
 
             GC.KeepAlive(this);

@@ -58,9 +58,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         protected unsafe override void PrivateDestroyHandle(nint* errorInfoHandle)
         {
-            var id = InteropTrace.Log.BeginNativeCall("CoreRT_DatumTransformation_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DatumTransformation_destroy", Handle);
             CoreRT_DatumTransformation_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(id, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         protected override void DisposeCallbacks()
@@ -77,9 +77,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 CoreDatumTransformation instance;
                 nint outError;
-                var id = InteropTrace.Log.BeginNativeCall("CoreRT_DatumTransformation_getObjectType", ptr);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DatumTransformation_getObjectType", ptr);
                 var objecttype = CoreRT_DatumTransformation_getObjectType(ptr, &outError);
-                InteropTrace.Log.EndNativeCall(id, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
                 Interop.CheckError(outError, true);
                 switch(objecttype)
                 {
@@ -101,9 +101,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint outError;
-                var id = InteropTrace.Log.BeginNativeCall("CoreRT_DatumTransformation_getInputSpatialReference", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DatumTransformation_getInputSpatialReference", Handle);
                 var out_result = CoreRT_DatumTransformation_getInputSpatialReference(this, &outError);
-                InteropTrace.Log.EndNativeCall(id, out_result, outError);
+                InteropTrace.Log.EndNativeCall(callId, out_result, outError);
                 CoreSpatialReference return_out_result = CoreSpatialReference.PrivateCreateFromHandle(out_result);
               
                 GC.KeepAlive(this);
@@ -117,9 +117,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint outError;
-                var id = InteropTrace.Log.BeginNativeCall("CoreRT_DatumTransformation_getIsMissingProjectionEngineFiles", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DatumTransformation_getIsMissingProjectionEngineFiles", Handle);
                 var out_result = CoreRT_DatumTransformation_getIsMissingProjectionEngineFiles(this, &outError);
-                InteropTrace.Log.EndNativeCall(id, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
                 bool return_out_result = out_result != 0;
               
                 GC.KeepAlive(this);
@@ -133,9 +133,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint outError;
-                var id = InteropTrace.Log.BeginNativeCall("CoreRT_DatumTransformation_getName", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DatumTransformation_getName", Handle);
                 var out_result = CoreRT_DatumTransformation_getName(this, &outError);
-                InteropTrace.Log.EndNativeCall(id, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
                 string return_out_result = Interop.ConvertString(out_result);
               
                 GC.KeepAlive(this);
@@ -149,9 +149,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint outError;
-                var id = InteropTrace.Log.BeginNativeCall("CoreRT_DatumTransformation_getObjectType", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DatumTransformation_getObjectType", Handle);
                 var out_result = CoreRT_DatumTransformation_getObjectType(this, &outError);
-                InteropTrace.Log.EndNativeCall(id, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
               
                 GC.KeepAlive(this);
                 Interop.CheckError(outError, true);
@@ -164,9 +164,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint outError;
-                var id = InteropTrace.Log.BeginNativeCall("CoreRT_DatumTransformation_getOutputSpatialReference", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DatumTransformation_getOutputSpatialReference", Handle);
                 var out_result = CoreRT_DatumTransformation_getOutputSpatialReference(this, &outError);
-                InteropTrace.Log.EndNativeCall(id, out_result, outError);
+                InteropTrace.Log.EndNativeCall(callId, out_result, outError);
                 CoreSpatialReference return_out_result = CoreSpatialReference.PrivateCreateFromHandle(out_result);
               
                 GC.KeepAlive(this);
@@ -178,9 +178,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe long GetHash()
         {
             nint outError;
-            var id = InteropTrace.Log.BeginNativeCall("CoreRT_DatumTransformation_getHash", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DatumTransformation_getHash", Handle);
             var out_result = CoreRT_DatumTransformation_getHash(this, &outError);
-            InteropTrace.Log.EndNativeCall(id, IntPtr.Zero, outError);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
           
             GC.KeepAlive(this);
             Interop.CheckError(outError, true);
@@ -190,9 +190,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreDatumTransformation GetInverse()
         {
             nint outError;
-            var id = InteropTrace.Log.BeginNativeCall("CoreRT_DatumTransformation_getInverse", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DatumTransformation_getInverse", Handle);
             var out_result = CoreRT_DatumTransformation_getInverse(this, &outError);
-            InteropTrace.Log.EndNativeCall(id, out_result, outError);
+            InteropTrace.Log.EndNativeCall(callId, out_result, outError);
             CoreDatumTransformation return_out_result = PrivateCreateFromHandle(out_result);
           
             GC.KeepAlive(this);
@@ -203,9 +203,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe bool IsEqual(CoreDatumTransformation rightDatumTransformation)
         {
             nint outError;
-            var id = InteropTrace.Log.BeginNativeCall("CoreRT_DatumTransformation_isEqual", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DatumTransformation_isEqual", Handle);
             var out_result = CoreRT_DatumTransformation_isEqual(this, rightDatumTransformation, &outError);
-            InteropTrace.Log.EndNativeCall(id, IntPtr.Zero, outError);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
             bool return_out_result = out_result != 0;
           
             GC.KeepAlive(this);

@@ -48,9 +48,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         protected unsafe override void PrivateDestroyHandle(nint* errorInfoHandle)
         {
-            var id = InteropTrace.Log.BeginNativeCall("CoreRT_Device_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Device_destroy", Handle);
             CoreRT_Device_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(id, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         protected override void DisposeCallbacks()
@@ -75,9 +75,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreDevice? CreateMetal(nint mapDevice, nint metalQueue, nint metalSurface)
         {
             nint outError;
-            var id = InteropTrace.Log.BeginNativeCall("CoreRT_Device_createMetal", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Device_createMetal", IntPtr.Zero);
             var out_result = CoreRT_Device_createMetal(mapDevice, metalQueue, metalSurface, &outError);
-            InteropTrace.Log.EndNativeCall(id, out_result, outError);
+            InteropTrace.Log.EndNativeCall(callId, out_result, outError);
             CoreDevice? return_out_result = null;
             if(out_result != IntPtr.Zero)
             {
@@ -90,9 +90,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreDevice? CreateMetalWithCallback(nint mapDevice, nint metalQueue, nint metalSurfaceCallback)
         {
             nint outError;
-            var id = InteropTrace.Log.BeginNativeCall("CoreRT_Device_createMetalWithCallback", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Device_createMetalWithCallback", IntPtr.Zero);
             var out_result = CoreRT_Device_createMetalWithCallback(mapDevice, metalQueue, metalSurfaceCallback, &outError);
-            InteropTrace.Log.EndNativeCall(id, out_result, outError);
+            InteropTrace.Log.EndNativeCall(callId, out_result, outError);
             CoreDevice? return_out_result = null;
             if(out_result != IntPtr.Zero)
             {
@@ -105,9 +105,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreDevice? CreateOGL()
         {
             nint outError;
-            var id = InteropTrace.Log.BeginNativeCall("CoreRT_Device_createOGL", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Device_createOGL", IntPtr.Zero);
             var out_result = CoreRT_Device_createOGL(&outError);
-            InteropTrace.Log.EndNativeCall(id, out_result, outError);
+            InteropTrace.Log.EndNativeCall(callId, out_result, outError);
             CoreDevice? return_out_result = null;
             if(out_result != IntPtr.Zero)
             {

@@ -26,11 +26,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // error handle on every call, because CheckError reads it afterwards.
             Unsafe.SkipInit(out nint __outErrorHandle_native);
             Unsafe.SkipInit(out CoreInteropString __key_native);
-            long __tracedCallId = InteropTrace.Log.BeginNativeCall("CoreRT_Dictionary_valueAndStrKeyAt", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Dictionary_valueAndStrKeyAt", Handle);
             nint __retVal = CoreRT_Dictionary_valueAndStrKeyAt(this, keyArray.Handle, position, out __key_native, &__outErrorHandle_native);
             // A handle-returning call traces __retVal. Calls without a handle result, as in the
             // setters and getters below, trace IntPtr.Zero instead.
-            InteropTrace.Log.EndNativeCall(__tracedCallId, __retVal, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, __outErrorHandle_native);
             // The result is wrapped before the error check. If CheckError throws, the wrapper is
             // dropped and the caller never sees it.
             CoreElement __result = global::RuntimeCoreNet.GeneratedWrappers.CoreElement.PrivateCreateFromHandle(__retVal);
@@ -58,9 +58,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void InsertStr(string key, CoreElement value)
         {
             Unsafe.SkipInit(out nint __outErrorHandle_native);
-            long __tracedCallId = InteropTrace.Log.BeginNativeCall("CoreRT_Dictionary_insertStr", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Dictionary_insertStr", Handle);
             CoreRT_Dictionary_insertStr(this, Interop.PassStringToCore(key), value, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__tracedCallId, IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(__outErrorHandle_native);
@@ -72,9 +72,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void ReplaceStr(string key, CoreElement value)
         {
             Unsafe.SkipInit(out nint __outErrorHandle_native);
-            long __tracedCallId = InteropTrace.Log.BeginNativeCall("CoreRT_Dictionary_replaceStr", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Dictionary_replaceStr", Handle);
             CoreRT_Dictionary_replaceStr(this, Interop.PassStringToCore(key), value, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__tracedCallId, IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(__outErrorHandle_native);
@@ -102,9 +102,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr __outErrorHandle_native;
             // IntPtr.Zero is traced as the handle because no native object exists before create
             // returns.
-            long __tracedCallId = InteropTrace.Log.BeginNativeCall("CoreRT_Dictionary_create", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Dictionary_create", IntPtr.Zero);
             nint __retVal = CoreRT_Dictionary_create(keyType, valueType, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__tracedCallId, __retVal, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, __outErrorHandle_native);
             // The handle is stored before the error is checked, so that Dispose can release a
             // native object returned together with an error. Dispose runs before CheckError
             // because CheckError throws, and nothing after it would run on failure.
@@ -124,13 +124,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         */
         protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
         {
-            long __tracedCallId = InteropTrace.Log.BeginNativeCall("CoreRT_Dictionary_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Dictionary_destroy", Handle);
             // `this` still converts to the current handle here, so this must run before the handle
             // is cleared.
             CoreRT_Dictionary_destroy(this, errorInfoHandle);
             // Destruction is traced with HandleDestroyed instead of EndNativeCall. Any error goes
             // only to errorInfoHandle, which can be null, and this method does not check it.
-            InteropTrace.Log.HandleDestroyed(__tracedCallId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /*! \brief Runs side effects that should happen when the object is disposed.
@@ -218,9 +218,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 Unsafe.SkipInit(out nint __outErrorHandle_native);
-                long __tracedCallId = InteropTrace.Log.BeginNativeCall("CoreRT_Dictionary_getKeyType", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Dictionary_getKeyType", Handle);
                 CoreElementType __retVal = CoreRT_Dictionary_getKeyType(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__tracedCallId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
                 return __retVal;
@@ -236,9 +236,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 Unsafe.SkipInit(out nint __outErrorHandle_native);
-                long __tracedCallId = InteropTrace.Log.BeginNativeCall("CoreRT_Dictionary_getKeys", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Dictionary_getKeys", Handle);
                 nint __retVal = CoreRT_Dictionary_getKeys(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__tracedCallId, __retVal, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __retVal, __outErrorHandle_native);
                 // The array wrapper is built before the error check, as in the other
                 // handle-returning calls.
                 CoreArray __result = global::RuntimeCoreNet.GeneratedWrappers.CoreArray.PrivateCreateFromHandle(__retVal);
@@ -259,10 +259,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 Unsafe.SkipInit(out nint __outErrorHandle_native);
-                long __tracedCallId = InteropTrace.Log.BeginNativeCall("CoreRT_Dictionary_getSize", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Dictionary_getSize", Handle);
                 // The size is a 64-bit count and is returned as is, only after the error check.
                 long __retVal = CoreRT_Dictionary_getSize(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__tracedCallId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
                 return __retVal;
@@ -278,9 +278,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 Unsafe.SkipInit(out nint __outErrorHandle_native);
-                long __tracedCallId = InteropTrace.Log.BeginNativeCall("CoreRT_Dictionary_getValueType", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Dictionary_getValueType", Handle);
                 CoreElementType __retVal = CoreRT_Dictionary_getValueType(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__tracedCallId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
                 return __retVal;
@@ -302,11 +302,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreElement At(CoreElement key)
         {
             Unsafe.SkipInit(out nint __outErrorHandle_native);
-            long __tracedCallId = InteropTrace.Log.BeginNativeCall("CoreRT_Dictionary_at", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Dictionary_at", Handle);
             // The key is passed by handle, and its wrapper is kept alive below until the lookup
             // returns.
             nint __retVal = CoreRT_Dictionary_at(this, key, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__tracedCallId, __retVal, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, __outErrorHandle_native);
             CoreElement __result = global::RuntimeCoreNet.GeneratedWrappers.CoreElement.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(this);
             GC.KeepAlive(key);
@@ -326,10 +326,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe bool Contains(CoreElement key)
         {
             Unsafe.SkipInit(out nint __outErrorHandle_native);
-            long __tracedCallId = InteropTrace.Log.BeginNativeCall("CoreRT_Dictionary_contains", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Dictionary_contains", Handle);
             // The native side returns an sbyte, and any non-zero value counts as true, not only 1.
             bool __retVal = CoreRT_Dictionary_contains(this, key, &__outErrorHandle_native) != 0;
-            InteropTrace.Log.EndNativeCall(__tracedCallId, IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
             GC.KeepAlive(this);
             GC.KeepAlive(key);
             Interop.CheckError(__outErrorHandle_native);
@@ -349,11 +349,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void Insert(CoreElement key, CoreElement value)
         {
             Unsafe.SkipInit(out nint __outErrorHandle_native);
-            long __tracedCallId = InteropTrace.Log.BeginNativeCall("CoreRT_Dictionary_insert", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Dictionary_insert", Handle);
             // key and value are both passed by handle, so all three wrappers are kept alive until
             // the call has returned.
             CoreRT_Dictionary_insert(this, key, value, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__tracedCallId, IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
             GC.KeepAlive(this);
             GC.KeepAlive(key);
             GC.KeepAlive(value);
@@ -375,11 +375,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe bool IsEqual(CoreDictionary dictionary2)
         {
             Unsafe.SkipInit(out nint __outErrorHandle_native);
-            long __tracedCallId = InteropTrace.Log.BeginNativeCall("CoreRT_Dictionary_isEqual", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Dictionary_isEqual", Handle);
             // The same non-zero rule applies here. The other dictionary is passed by handle, so it
             // is kept alive below along with this one.
             bool __retVal = CoreRT_Dictionary_isEqual(this, dictionary2, &__outErrorHandle_native) != 0;
-            InteropTrace.Log.EndNativeCall(__tracedCallId, IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
             GC.KeepAlive(this);
             GC.KeepAlive(dictionary2);
             Interop.CheckError(__outErrorHandle_native);
@@ -398,11 +398,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void Remove(CoreElement key)
         {
             Unsafe.SkipInit(out nint __outErrorHandle_native);
-            long __tracedCallId = InteropTrace.Log.BeginNativeCall("CoreRT_Dictionary_remove", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Dictionary_remove", Handle);
             // Per the doc above, a missing key is not an error, so CheckError only raises real
             // native failures.
             CoreRT_Dictionary_remove(this, key, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__tracedCallId, IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
             GC.KeepAlive(this);
             GC.KeepAlive(key);
             Interop.CheckError(__outErrorHandle_native);
@@ -415,9 +415,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void RemoveAll()
         {
             Unsafe.SkipInit(out nint __outErrorHandle_native);
-            long __tracedCallId = InteropTrace.Log.BeginNativeCall("CoreRT_Dictionary_removeAll", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Dictionary_removeAll", Handle);
             CoreRT_Dictionary_removeAll(this, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__tracedCallId, IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -435,11 +435,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void Replace(CoreElement key, CoreElement newValue)
         {
             Unsafe.SkipInit(out nint __outErrorHandle_native);
-            long __tracedCallId = InteropTrace.Log.BeginNativeCall("CoreRT_Dictionary_replace", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Dictionary_replace", Handle);
             // All three wrappers stay reachable until after the native call, for the same reason
             // as in Insert.
             CoreRT_Dictionary_replace(this, key, newValue, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__tracedCallId, IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
             GC.KeepAlive(this);
             GC.KeepAlive(key);
             GC.KeepAlive(newValue);

@@ -88,9 +88,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             unsafe
             {
                 nint errorHandle;
-                var trace = InteropTrace.Log.BeginNativeCall("CoreRT_DictionaryRenderer_createWithDictionarySymbolStyle", global::System.IntPtr.Zero);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DictionaryRenderer_createWithDictionarySymbolStyle", global::System.IntPtr.Zero);
                 nint retVal = CoreRT_DictionaryRenderer_createWithDictionarySymbolStyle((nint)dictionarySymbolStyle, &errorHandle);
-                InteropTrace.Log.EndNativeCall(trace, retVal, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, retVal, errorHandle);
                 global::System.GC.KeepAlive(dictionarySymbolStyle);
                 SetHandle(retVal);
                 if (errorHandle != global::System.IntPtr.Zero)
@@ -108,9 +108,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             unsafe
             {
                 nint errorHandle;
-                var trace = InteropTrace.Log.BeginNativeCall("CoreRT_DictionaryRenderer_createWithDictionarySymbolStyleAndOverrides", global::System.IntPtr.Zero);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DictionaryRenderer_createWithDictionarySymbolStyleAndOverrides", global::System.IntPtr.Zero);
                 nint retVal = CoreRT_DictionaryRenderer_createWithDictionarySymbolStyleAndOverrides((nint)dictionarySymbolStyle, (nint)symbologyFieldOverrides, (nint)textFieldOverrides, &errorHandle);
-                InteropTrace.Log.EndNativeCall(trace, retVal, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, retVal, errorHandle);
                 global::System.GC.KeepAlive(dictionarySymbolStyle);
                 global::System.GC.KeepAlive(symbologyFieldOverrides);
                 global::System.GC.KeepAlive(textFieldOverrides);
@@ -132,9 +132,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 unsafe
                 {
                     global::System.IntPtr errorHandle;
-                    var trace = InteropTrace.Log.BeginNativeCall("CoreRT_DictionaryRenderer_getDictionarySymbolStyle", Handle);
+                    var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DictionaryRenderer_getDictionarySymbolStyle", Handle);
                     var retVal = CoreRT_DictionaryRenderer_getDictionarySymbolStyle((nint)this, &errorHandle);
-                    InteropTrace.Log.EndNativeCall(trace, retVal, errorHandle);
+                    InteropTrace.Log.EndNativeCall(callId, retVal, errorHandle);
                     var ret = CoreDictionarySymbolStyle.PrivateCreateFromHandle(retVal);
                     global::System.GC.KeepAlive(this);
                     RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, true);
@@ -146,9 +146,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 unsafe
                 {
                     global::System.IntPtr errorHandle;
-                    var trace = InteropTrace.Log.BeginNativeCall("CoreRT_DictionaryRenderer_setDictionarySymbolStyle", Handle);
+                    var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DictionaryRenderer_setDictionarySymbolStyle", Handle);
                     CoreRT_DictionaryRenderer_setDictionarySymbolStyle((nint)this, (nint)value, &errorHandle);
-                    InteropTrace.Log.EndNativeCall(trace, global::System.IntPtr.Zero, errorHandle);
+                    InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, errorHandle);
                     global::System.GC.KeepAlive(this);
                     global::System.GC.KeepAlive(value);
                     RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, true);
@@ -164,9 +164,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 unsafe
                 {
                     global::System.IntPtr errorHandle;
-                    var trace = InteropTrace.Log.BeginNativeCall("CoreRT_DictionaryRenderer_getScaleExpression", Handle);
+                    var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DictionaryRenderer_getScaleExpression", Handle);
                     var retVal = CoreRT_DictionaryRenderer_getScaleExpression((nint)this, &errorHandle);
-                    InteropTrace.Log.EndNativeCall(trace, retVal, errorHandle);
+                    InteropTrace.Log.EndNativeCall(callId, retVal, errorHandle);
                     var ret = CoreArcadeExpression.PrivateCreateFromHandle(retVal);
                     global::System.GC.KeepAlive(this);
                     RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, true);
@@ -178,9 +178,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 unsafe
                 {
                     global::System.IntPtr errorHandle;
-                    var trace = InteropTrace.Log.BeginNativeCall("CoreRT_DictionaryRenderer_setScaleExpression", Handle);
+                    var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DictionaryRenderer_setScaleExpression", Handle);
                     CoreRT_DictionaryRenderer_setScaleExpression((nint)this, (nint)value, &errorHandle);
-                    InteropTrace.Log.EndNativeCall(trace, global::System.IntPtr.Zero, errorHandle);
+                    InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, errorHandle);
                     global::System.GC.KeepAlive(this);
                     global::System.GC.KeepAlive(value);
                     RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, true);
@@ -196,9 +196,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 unsafe
                 {
                     global::System.IntPtr errorHandle;
-                    var trace = InteropTrace.Log.BeginNativeCall("CoreRT_DictionaryRenderer_getSymbologyFieldOverrides", Handle);
+                    var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DictionaryRenderer_getSymbologyFieldOverrides", Handle);
                     var retVal = CoreRT_DictionaryRenderer_getSymbologyFieldOverrides((nint)this, &errorHandle);
-                    InteropTrace.Log.EndNativeCall(trace, retVal, errorHandle);
+                    InteropTrace.Log.EndNativeCall(callId, retVal, errorHandle);
                     var ret = CoreDictionary.PrivateCreateFromHandle(retVal);
                     global::System.GC.KeepAlive(this);
                     RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, true);
@@ -210,9 +210,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 unsafe
                 {
                     global::System.IntPtr errorHandle;
-                    var trace = InteropTrace.Log.BeginNativeCall("CoreRT_DictionaryRenderer_setSymbologyFieldOverrides", Handle);
+                    var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DictionaryRenderer_setSymbologyFieldOverrides", Handle);
                     CoreRT_DictionaryRenderer_setSymbologyFieldOverrides((nint)this, (nint)value, &errorHandle);
-                    InteropTrace.Log.EndNativeCall(trace, global::System.IntPtr.Zero, errorHandle);
+                    InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, errorHandle);
                     global::System.GC.KeepAlive(this);
                     global::System.GC.KeepAlive(value);
                     RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, true);
@@ -228,9 +228,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 unsafe
                 {
                     global::System.IntPtr errorHandle;
-                    var trace = InteropTrace.Log.BeginNativeCall("CoreRT_DictionaryRenderer_getTextFieldOverrides", Handle);
+                    var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DictionaryRenderer_getTextFieldOverrides", Handle);
                     var retVal = CoreRT_DictionaryRenderer_getTextFieldOverrides((nint)this, &errorHandle);
-                    InteropTrace.Log.EndNativeCall(trace, retVal, errorHandle);
+                    InteropTrace.Log.EndNativeCall(callId, retVal, errorHandle);
                     var ret = CoreDictionary.PrivateCreateFromHandle(retVal);
                     global::System.GC.KeepAlive(this);
                     RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, true);
@@ -242,9 +242,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 unsafe
                 {
                     global::System.IntPtr errorHandle;
-                    var trace = InteropTrace.Log.BeginNativeCall("CoreRT_DictionaryRenderer_setTextFieldOverrides", Handle);
+                    var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DictionaryRenderer_setTextFieldOverrides", Handle);
                     CoreRT_DictionaryRenderer_setTextFieldOverrides((nint)this, (nint)value, &errorHandle);
-                    InteropTrace.Log.EndNativeCall(trace, global::System.IntPtr.Zero, errorHandle);
+                    InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, errorHandle);
                     global::System.GC.KeepAlive(this);
                     global::System.GC.KeepAlive(value);
                     RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, true);
@@ -261,9 +261,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 unsafe
                 {
                     global::System.IntPtr errorHandle;
-                    var trace = InteropTrace.Log.BeginNativeCall("CoreRT_DictionaryRenderer_getTextVisibilityMaxScale", Handle);
+                    var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DictionaryRenderer_getTextVisibilityMaxScale", Handle);
                     var retVal = CoreRT_DictionaryRenderer_getTextVisibilityMaxScale((nint)this, &errorHandle);
-                    InteropTrace.Log.EndNativeCall(trace, global::System.IntPtr.Zero, errorHandle);
+                    InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, errorHandle);
                     global::System.GC.KeepAlive(this);
                     RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, true);
                     return retVal;
@@ -274,9 +274,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 unsafe
                 {
                     global::System.IntPtr errorHandle;
-                    var trace = InteropTrace.Log.BeginNativeCall("CoreRT_DictionaryRenderer_setTextVisibilityMaxScale", Handle);
+                    var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DictionaryRenderer_setTextVisibilityMaxScale", Handle);
                     CoreRT_DictionaryRenderer_setTextVisibilityMaxScale((nint)this, value, &errorHandle);
-                    InteropTrace.Log.EndNativeCall(trace, global::System.IntPtr.Zero, errorHandle);
+                    InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, errorHandle);
                     global::System.GC.KeepAlive(this);
                     RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, true);
                 }
@@ -292,9 +292,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 unsafe
                 {
                     global::System.IntPtr errorHandle;
-                    var trace = InteropTrace.Log.BeginNativeCall("CoreRT_DictionaryRenderer_getTextVisibilityMinScale", Handle);
+                    var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DictionaryRenderer_getTextVisibilityMinScale", Handle);
                     var retVal = CoreRT_DictionaryRenderer_getTextVisibilityMinScale((nint)this, &errorHandle);
-                    InteropTrace.Log.EndNativeCall(trace, global::System.IntPtr.Zero, errorHandle);
+                    InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, errorHandle);
                     global::System.GC.KeepAlive(this);
                     RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, true);
                     return retVal;
@@ -305,9 +305,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 unsafe
                 {
                     global::System.IntPtr errorHandle;
-                    var trace = InteropTrace.Log.BeginNativeCall("CoreRT_DictionaryRenderer_setTextVisibilityMinScale", Handle);
+                    var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DictionaryRenderer_setTextVisibilityMinScale", Handle);
                     CoreRT_DictionaryRenderer_setTextVisibilityMinScale((nint)this, value, &errorHandle);
-                    InteropTrace.Log.EndNativeCall(trace, global::System.IntPtr.Zero, errorHandle);
+                    InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, errorHandle);
                     global::System.GC.KeepAlive(this);
                     RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, true);
                 }
@@ -323,9 +323,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 unsafe
                 {
                     global::System.IntPtr errorHandle;
-                    var trace = InteropTrace.Log.BeginNativeCall("CoreRT_DictionaryRenderer_getTextVisible", Handle);
+                    var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DictionaryRenderer_getTextVisible", Handle);
                     var retVal = CoreRT_DictionaryRenderer_getTextVisible((nint)this, &errorHandle);
-                    InteropTrace.Log.EndNativeCall(trace, global::System.IntPtr.Zero, errorHandle);
+                    InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, errorHandle);
                     global::System.GC.KeepAlive(this);
                     RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, true);
                     return retVal != 0;
@@ -336,9 +336,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 unsafe
                 {
                     global::System.IntPtr errorHandle;
-                    var trace = InteropTrace.Log.BeginNativeCall("CoreRT_DictionaryRenderer_setTextVisible", Handle);
+                    var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DictionaryRenderer_setTextVisible", Handle);
                     CoreRT_DictionaryRenderer_setTextVisible((nint)this, (sbyte)(value ? 1 : 0), &errorHandle);
-                    InteropTrace.Log.EndNativeCall(trace, global::System.IntPtr.Zero, errorHandle);
+                    InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, errorHandle);
                     global::System.GC.KeepAlive(this);
                     RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, true);
                 }

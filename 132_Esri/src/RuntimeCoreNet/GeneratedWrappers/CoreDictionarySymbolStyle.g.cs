@@ -61,9 +61,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             unsafe
             {
                 nint errorHandle;
-                var trace = InteropTrace.Log.BeginNativeCall("CoreRT_DictionarySymbolStyle_createWithPortalItem", global::System.IntPtr.Zero);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DictionarySymbolStyle_createWithPortalItem", global::System.IntPtr.Zero);
                 nint retVal = CoreRT_DictionarySymbolStyle_createWithPortalItem((nint)portalItem, &errorHandle);
-                InteropTrace.Log.EndNativeCall(trace, retVal, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, retVal, errorHandle);
                 global::System.GC.KeepAlive(portalItem);
                 SetHandle(retVal);
                 if (errorHandle != global::System.IntPtr.Zero)
@@ -81,9 +81,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 unsafe
                 {
                     global::System.IntPtr errorHandle;
-                    var trace = InteropTrace.Log.BeginNativeCall("CoreRT_DictionarySymbolStyle_getConfigurations", Handle);
+                    var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DictionarySymbolStyle_getConfigurations", Handle);
                     var retVal = CoreRT_DictionarySymbolStyle_getConfigurations((nint)this, &errorHandle);
-                    InteropTrace.Log.EndNativeCall(trace, retVal, errorHandle);
+                    InteropTrace.Log.EndNativeCall(callId, retVal, errorHandle);
                     var ret = CoreArray.PrivateCreateFromHandle(retVal);
                     global::System.GC.KeepAlive(this);
                     RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, true);
@@ -99,9 +99,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 unsafe
                 {
                     global::System.IntPtr errorHandle;
-                    var trace = InteropTrace.Log.BeginNativeCall("CoreRT_DictionarySymbolStyle_getDictionaryName", Handle);
+                    var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DictionarySymbolStyle_getDictionaryName", Handle);
                     var retVal = Interop.ConvertString(CoreRT_DictionarySymbolStyle_getDictionaryName((nint)this, &errorHandle));
-                    InteropTrace.Log.EndNativeCall(trace, global::System.IntPtr.Zero, errorHandle);
+                    InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, errorHandle);
                     global::System.GC.KeepAlive(this);
                     RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, true);
                     return retVal;
@@ -117,9 +117,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 unsafe
                 {
                     global::System.IntPtr errorHandle;
-                    var trace = InteropTrace.Log.BeginNativeCall("CoreRT_DictionarySymbolStyle_getSymbologyFieldNames", Handle);
+                    var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DictionarySymbolStyle_getSymbologyFieldNames", Handle);
                     var retVal = CoreRT_DictionarySymbolStyle_getSymbologyFieldNames((nint)this, &errorHandle);
-                    InteropTrace.Log.EndNativeCall(trace, retVal, errorHandle);
+                    InteropTrace.Log.EndNativeCall(callId, retVal, errorHandle);
                     var ret = CoreArray.PrivateCreateFromHandle(retVal);
                     global::System.GC.KeepAlive(this);
                     RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, true);
@@ -135,9 +135,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 unsafe
                 {
                     global::System.IntPtr errorHandle;
-                    var trace = InteropTrace.Log.BeginNativeCall("CoreRT_DictionarySymbolStyle_getTextFieldNames", Handle);
+                    var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DictionarySymbolStyle_getTextFieldNames", Handle);
                     var retVal = CoreRT_DictionarySymbolStyle_getTextFieldNames((nint)this, &errorHandle);
-                    InteropTrace.Log.EndNativeCall(trace, retVal, errorHandle);
+                    InteropTrace.Log.EndNativeCall(callId, retVal, errorHandle);
                     var ret = CoreArray.PrivateCreateFromHandle(retVal);
                     global::System.GC.KeepAlive(this);
                     RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, true);
@@ -152,9 +152,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             unsafe
             {
                 global::System.IntPtr errorHandle;
-                var trace = InteropTrace.Log.BeginNativeCall("CoreRT_DictionarySymbolStyle_createDictionarySymbolStyleFromURL", global::System.IntPtr.Zero);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DictionarySymbolStyle_createDictionarySymbolStyleFromURL", global::System.IntPtr.Zero);
                 var retVal = CoreRT_DictionarySymbolStyle_createDictionarySymbolStyleFromURL(Interop.PassStringToCore(webStyleUrl), &errorHandle);
-                InteropTrace.Log.EndNativeCall(trace, retVal, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, retVal, errorHandle);
                 var ret = CoreDictionarySymbolStyle.PrivateCreateFromHandle(retVal);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, true);
                 return ret;
@@ -166,9 +166,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             unsafe
             {
                 global::System.IntPtr errorHandle;
-                var trace = InteropTrace.Log.BeginNativeCall("CoreRT_DictionarySymbolStyle_createFromFile", global::System.IntPtr.Zero);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DictionarySymbolStyle_createFromFile", global::System.IntPtr.Zero);
                 var retVal = CoreRT_DictionarySymbolStyle_createFromFile(Interop.PassStringToCore(styleFile), &errorHandle);
-                InteropTrace.Log.EndNativeCall(trace, retVal, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, retVal, errorHandle);
                 var ret = CoreDictionarySymbolStyle.PrivateCreateFromHandle(retVal);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, true);
                 return ret;
@@ -180,10 +180,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 var completedHandler = default(EventHandler?);
                 global::System.IntPtr errorHandle;
-                var trace = InteropTrace.Log.BeginNativeCall("CoreRT_DictionarySymbolStyle_getSymbolAsync", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DictionarySymbolStyle_getSymbolAsync", Handle);
                 var thisHandle = System.Runtime.InteropServices.GCHandle.Alloc(this);
                 var retVal = CoreRT_DictionarySymbolStyle_getSymbolAsync((nint)this, (nint)attributes, &errorHandle);
-                InteropTrace.Log.EndNativeCall(trace, retVal, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, retVal, errorHandle);
                 var ret = CoreTask.PrivateCreateFromHandle(retVal);
                 global::System.GC.KeepAlive(attributes);
                 if (ret != null)

@@ -19,9 +19,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            long __traceCallbackInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_DictionarySymbolStyleConfiguration_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DictionarySymbolStyleConfiguration_destroy", Handle);
             CoreRT_DictionarySymbolStyleConfiguration_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(__traceCallbackInstanceId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         protected override void DisposeCallbacks()
@@ -59,9 +59,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __errorInfoHandle_native;
-                long __traceCallbackInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_DictionarySymbolStyleConfiguration_getDomain", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DictionarySymbolStyleConfiguration_getDomain", Handle);
                 IntPtr __retVal_native = CoreRT_DictionarySymbolStyleConfiguration_getDomain(this, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(__traceCallbackInstanceId, __retVal_native, __errorInfoHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __retVal_native, __errorInfoHandle_native);
                 // The wrapper is built before the error check. If CheckError throws, it is never
                 // returned to the caller.
                 var __retVal = CoreArray.PrivateCreateFromHandle(__retVal_native);
@@ -78,12 +78,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __errorInfoHandle_native;
-                long __traceCallbackInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_DictionarySymbolStyleConfiguration_getInfo", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DictionarySymbolStyleConfiguration_getInfo", Handle);
                 var __retVal_native = CoreRT_DictionarySymbolStyleConfiguration_getInfo(this, &__errorInfoHandle_native);
                 // The native string is converted before the trace closes. The trace records
                 // IntPtr.Zero because no handle is returned.
                 string __retVal = Interop.ConvertString(__retVal_native);
-                InteropTrace.Log.EndNativeCall(__traceCallbackInstanceId, IntPtr.Zero, __errorInfoHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle_native);
                 return __retVal;
@@ -95,10 +95,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __errorInfoHandle_native;
-                long __traceCallbackInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_DictionarySymbolStyleConfiguration_getName", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DictionarySymbolStyleConfiguration_getName", Handle);
                 var __retVal_native = CoreRT_DictionarySymbolStyleConfiguration_getName(this, &__errorInfoHandle_native);
                 string __retVal = Interop.ConvertString(__retVal_native);
-                InteropTrace.Log.EndNativeCall(__traceCallbackInstanceId, IntPtr.Zero, __errorInfoHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle_native);
                 return __retVal;
@@ -110,9 +110,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __errorInfoHandle_native;
-                long __traceCallbackInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_DictionarySymbolStyleConfiguration_getValue", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DictionarySymbolStyleConfiguration_getValue", Handle);
                 IntPtr __retVal_native = CoreRT_DictionarySymbolStyleConfiguration_getValue(this, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(__traceCallbackInstanceId, __retVal_native, __errorInfoHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __retVal_native, __errorInfoHandle_native);
                 var __retVal = CoreElement.PrivateCreateFromHandle(__retVal_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle_native);
@@ -121,9 +121,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __errorInfoHandle_native;
-                long __traceCallbackInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_DictionarySymbolStyleConfiguration_setValue", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DictionarySymbolStyleConfiguration_setValue", Handle);
                 CoreRT_DictionarySymbolStyleConfiguration_setValue(this, value, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(__traceCallbackInstanceId, IntPtr.Zero, __errorInfoHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
                 GC.KeepAlive(this);
                 // The element is passed by handle, so it is kept reachable until the native setter
                 // returns.

@@ -52,9 +52,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreDimensionLayer (CoreArcGISFeatureTable featureTable) : this(IntPtr.Zero)
         {
             IntPtr __errorInfoHandle_native;
-            long __traceCallbackInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_DimensionLayer_createWithFeatureTable", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DimensionLayer_createWithFeatureTable", IntPtr.Zero);
             IntPtr __retVal = CoreRT_DimensionLayer_createWithFeatureTable(featureTable, &__errorInfoHandle_native);
-            InteropTrace.Log.EndNativeCall(__traceCallbackInstanceId, __retVal, __errorInfoHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, __errorInfoHandle_native);
             // The feature table was passed by handle, so it is kept reachable until native
             // creation returns.
             GC.KeepAlive(featureTable);
@@ -77,10 +77,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreDimensionLayer (CoreItem item, long layerId) : this(IntPtr.Zero)
         {
             IntPtr __errorInfoHandle_native;
-            long __traceCallbackInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_DimensionLayer_createWithItem", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DimensionLayer_createWithItem", IntPtr.Zero);
             // The layer id is passed by value, so only the item needs to be kept alive.
             IntPtr __retVal = CoreRT_DimensionLayer_createWithItem(item, layerId, &__errorInfoHandle_native);
-            InteropTrace.Log.EndNativeCall(__traceCallbackInstanceId, __retVal, __errorInfoHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, __errorInfoHandle_native);
             GC.KeepAlive(item);
             SetHandle(__retVal);
             if (__errorInfoHandle_native != IntPtr.Zero)
@@ -95,11 +95,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreDimensionLayer (string uri) : this(IntPtr.Zero)
         {
             IntPtr __errorInfoHandle_native;
-            long __traceCallbackInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_DimensionLayer_createWithURI", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DimensionLayer_createWithURI", IntPtr.Zero);
             // The managed string is handed over through PassStringToCore. No managed object needs
             // keeping alive afterwards.
             IntPtr __retVal = CoreRT_DimensionLayer_createWithURI(Interop.PassStringToCore(uri), &__errorInfoHandle_native);
-            InteropTrace.Log.EndNativeCall(__traceCallbackInstanceId, __retVal, __errorInfoHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, __errorInfoHandle_native);
             SetHandle(__retVal);
             if (__errorInfoHandle_native != IntPtr.Zero)
             {
@@ -115,10 +115,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __errorInfoHandle_native;
-                long __traceCallbackInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_DimensionLayer_getURI", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DimensionLayer_getURI", Handle);
                 var __retVal_native = CoreRT_DimensionLayer_getURI(this, &__errorInfoHandle_native);
                 string __retVal = Interop.ConvertString(__retVal_native);
-                InteropTrace.Log.EndNativeCall(__traceCallbackInstanceId, IntPtr.Zero, __errorInfoHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle_native);
                 return __retVal;
@@ -134,9 +134,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __errorInfoHandle_native;
-                long __traceCallbackInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_DimensionLayer_getBarrierWeight", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DimensionLayer_getBarrierWeight", Handle);
                 CoreLabelBarrierWeight __retVal = CoreRT_DimensionLayer_getBarrierWeight(this, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(__traceCallbackInstanceId, IntPtr.Zero, __errorInfoHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle_native);
                 return __retVal;
@@ -144,9 +144,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __errorInfoHandle_native;
-                long __traceCallbackInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_DimensionLayer_setBarrierWeight", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DimensionLayer_setBarrierWeight", Handle);
                 CoreRT_DimensionLayer_setBarrierWeight(this, value, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(__traceCallbackInstanceId, IntPtr.Zero, __errorInfoHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle_native);
             }
@@ -157,10 +157,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __errorInfoHandle_native;
-                long __traceCallbackInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_DimensionLayer_getDefinitionExpression", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DimensionLayer_getDefinitionExpression", Handle);
                 var __retVal_native = CoreRT_DimensionLayer_getDefinitionExpression(this, &__errorInfoHandle_native);
                 string __retVal = Interop.ConvertString(__retVal_native);
-                InteropTrace.Log.EndNativeCall(__traceCallbackInstanceId, IntPtr.Zero, __errorInfoHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle_native);
                 return __retVal;
@@ -168,11 +168,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __errorInfoHandle_native;
-                long __traceCallbackInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_DimensionLayer_setDefinitionExpression", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DimensionLayer_setDefinitionExpression", Handle);
                 // The new expression goes through the same string conversion as the URI
                 // constructor.
                 CoreRT_DimensionLayer_setDefinitionExpression(this, Interop.PassStringToCore(value), &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(__traceCallbackInstanceId, IntPtr.Zero, __errorInfoHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle_native);
             }
@@ -183,9 +183,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __errorInfoHandle_native;
-                long __traceCallbackInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_DimensionLayer_getFeatureTable", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DimensionLayer_getFeatureTable", Handle);
                 IntPtr __retVal_native = CoreRT_DimensionLayer_getFeatureTable(this, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(__traceCallbackInstanceId, __retVal_native, __errorInfoHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __retVal_native, __errorInfoHandle_native);
                 var __retVal = CoreArcGISFeatureTable.PrivateCreateFromHandle(__retVal_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle_native);
@@ -198,9 +198,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __errorInfoHandle_native;
-                long __traceCallbackInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_DimensionLayer_getLayerId", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DimensionLayer_getLayerId", Handle);
                 long __retVal = CoreRT_DimensionLayer_getLayerId(this, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(__traceCallbackInstanceId, IntPtr.Zero, __errorInfoHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle_native);
                 return __retVal;
@@ -215,9 +215,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __errorInfoHandle_native;
-                long __traceCallbackInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_DimensionLayer_getReferenceScale", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DimensionLayer_getReferenceScale", Handle);
                 double __retVal = CoreRT_DimensionLayer_getReferenceScale(this, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(__traceCallbackInstanceId, IntPtr.Zero, __errorInfoHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle_native);
                 return __retVal;
@@ -227,9 +227,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void ClearSelection ()
         {
             IntPtr __errorInfoHandle_native;
-            long __traceCallbackInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_DimensionLayer_clearSelection", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DimensionLayer_clearSelection", Handle);
             CoreRT_DimensionLayer_clearSelection(this, &__errorInfoHandle_native);
-            InteropTrace.Log.EndNativeCall(__traceCallbackInstanceId, IntPtr.Zero, __errorInfoHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
             GC.KeepAlive(this);
             Interop.CheckError(__errorInfoHandle_native);
         }
@@ -241,10 +241,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreTask GetSelectedFeaturesAsync ()
         {
             IntPtr __errorInfoHandle_native;
-            long __traceCallbackInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_DimensionLayer_getSelectedFeaturesAsync", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DimensionLayer_getSelectedFeaturesAsync", Handle);
             var thisHandle = GCHandle.Alloc(this);
             IntPtr __retVal = CoreRT_DimensionLayer_getSelectedFeaturesAsync(this, &__errorInfoHandle_native);
-            InteropTrace.Log.EndNativeCall(__traceCallbackInstanceId, __retVal, __errorInfoHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, __errorInfoHandle_native);
             var __task = CoreTask.PrivateCreateFromHandle(__retVal);
             if (__task != null)
             {
@@ -276,9 +276,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void ResetFeaturesVisible ()
         {
             IntPtr __errorInfoHandle_native;
-            long __traceCallbackInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_DimensionLayer_resetFeaturesVisible", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DimensionLayer_resetFeaturesVisible", Handle);
             CoreRT_DimensionLayer_resetFeaturesVisible(this, &__errorInfoHandle_native);
-            InteropTrace.Log.EndNativeCall(__traceCallbackInstanceId, IntPtr.Zero, __errorInfoHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
             GC.KeepAlive(this);
             Interop.CheckError(__errorInfoHandle_native);
         }
@@ -286,11 +286,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SelectFeature (CoreFeature feature)
         {
             IntPtr __errorInfoHandle_native;
-            long __traceCallbackInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_DimensionLayer_selectFeature", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DimensionLayer_selectFeature", Handle);
             // The feature is passed by handle and kept alive until the call returns. The same
             // pattern applies to the single and array overloads below.
             CoreRT_DimensionLayer_selectFeature(this, feature, &__errorInfoHandle_native);
-            InteropTrace.Log.EndNativeCall(__traceCallbackInstanceId, IntPtr.Zero, __errorInfoHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
             GC.KeepAlive(this);
             GC.KeepAlive(feature);
             Interop.CheckError(__errorInfoHandle_native);
@@ -299,9 +299,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SelectFeatures (CoreArray features)
         {
             IntPtr __errorInfoHandle_native;
-            long __traceCallbackInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_DimensionLayer_selectFeatures", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DimensionLayer_selectFeatures", Handle);
             CoreRT_DimensionLayer_selectFeatures(this, features, &__errorInfoHandle_native);
-            InteropTrace.Log.EndNativeCall(__traceCallbackInstanceId, IntPtr.Zero, __errorInfoHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
             GC.KeepAlive(this);
             GC.KeepAlive(features);
             Interop.CheckError(__errorInfoHandle_native);
@@ -310,12 +310,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreTask SelectFeaturesAsync (CoreQueryParameters parameters, CoreSelectionMode mode)
         {
             IntPtr __errorInfoHandle_native;
-            long __traceCallbackInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_DimensionLayer_selectFeaturesAsync", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DimensionLayer_selectFeaturesAsync", Handle);
             // Same lifetime scheme as GetSelectedFeaturesAsync: the layer stays reachable until
             // the returned task completes.
             var thisHandle = GCHandle.Alloc(this);
             IntPtr __retVal = CoreRT_DimensionLayer_selectFeaturesAsync(this, parameters, mode, &__errorInfoHandle_native);
-            InteropTrace.Log.EndNativeCall(__traceCallbackInstanceId, __retVal, __errorInfoHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, __errorInfoHandle_native);
             var __task = CoreTask.PrivateCreateFromHandle(__retVal);
             // The query parameters are held until the native call has returned. The mode is an
             // enum passed by value.
@@ -345,11 +345,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetFeatureVisible (CoreFeature feature, bool visible)
         {
             IntPtr __errorInfoHandle_native;
-            long __traceCallbackInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_DimensionLayer_setFeatureVisible", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DimensionLayer_setFeatureVisible", Handle);
             // The native flag is an sbyte, so the bool is sent as exactly 1 or 0 rather than
             // relying on bool marshalling.
             CoreRT_DimensionLayer_setFeatureVisible(this, feature, visible ? (sbyte)1 : (sbyte)0, &__errorInfoHandle_native);
-            InteropTrace.Log.EndNativeCall(__traceCallbackInstanceId, IntPtr.Zero, __errorInfoHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
             GC.KeepAlive(this);
             GC.KeepAlive(feature);
             Interop.CheckError(__errorInfoHandle_native);
@@ -358,10 +358,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetFeaturesVisible (CoreArray features, bool visible)
         {
             IntPtr __errorInfoHandle_native;
-            long __traceCallbackInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_DimensionLayer_setFeaturesVisible", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DimensionLayer_setFeaturesVisible", Handle);
             // Same 1/0 encoding as SetFeatureVisible, applied to every feature in the array.
             CoreRT_DimensionLayer_setFeaturesVisible(this, features, visible ? (sbyte)1 : (sbyte)0, &__errorInfoHandle_native);
-            InteropTrace.Log.EndNativeCall(__traceCallbackInstanceId, IntPtr.Zero, __errorInfoHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
             GC.KeepAlive(this);
             GC.KeepAlive(features);
             Interop.CheckError(__errorInfoHandle_native);
@@ -370,9 +370,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void UnselectFeature (CoreFeature feature)
         {
             IntPtr __errorInfoHandle_native;
-            long __traceCallbackInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_DimensionLayer_unselectFeature", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DimensionLayer_unselectFeature", Handle);
             CoreRT_DimensionLayer_unselectFeature(this, feature, &__errorInfoHandle_native);
-            InteropTrace.Log.EndNativeCall(__traceCallbackInstanceId, IntPtr.Zero, __errorInfoHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
             GC.KeepAlive(this);
             GC.KeepAlive(feature);
             Interop.CheckError(__errorInfoHandle_native);
@@ -381,9 +381,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void UnselectFeatures (CoreArray features)
         {
             IntPtr __errorInfoHandle_native;
-            long __traceCallbackInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_DimensionLayer_unselectFeatures", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DimensionLayer_unselectFeatures", Handle);
             CoreRT_DimensionLayer_unselectFeatures(this, features, &__errorInfoHandle_native);
-            InteropTrace.Log.EndNativeCall(__traceCallbackInstanceId, IntPtr.Zero, __errorInfoHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
             GC.KeepAlive(this);
             GC.KeepAlive(features);
             Interop.CheckError(__errorInfoHandle_native);

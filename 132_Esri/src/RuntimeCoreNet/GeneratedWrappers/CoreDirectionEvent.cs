@@ -36,11 +36,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         protected override unsafe void PrivateDestroyHandle(System.IntPtr* errorInfoHandle)
         {
-            var loggingKey = InteropTrace.Log.BeginNativeCall("CoreRT_DirectionEvent_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DirectionEvent_destroy", Handle);
 
             CoreRT_DirectionEvent_destroy(this, errorInfoHandle);
             
-            InteropTrace.Log.HandleDestroyed(loggingKey, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         protected override void DisposeCallbacks()
@@ -67,9 +67,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr error;
-                var loggingKey = InteropTrace.Log.BeginNativeCall("CoreRT_DirectionEvent_getEstimatedArrivalTime", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DirectionEvent_getEstimatedArrivalTime", Handle);
                 var returnValue = CoreRT_DirectionEvent_getEstimatedArrivalTime(this, &error);
-                InteropTrace.Log.EndNativeCall(loggingKey, returnValue, error);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, error);
                 var result_returnValue = CoreDateTime.PrivateCreateFromHandle(returnValue);
 
                 GC.KeepAlive(this);
@@ -83,9 +83,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr error;
-                var loggingKey = InteropTrace.Log.BeginNativeCall("CoreRT_DirectionEvent_getEstimatedArrivalTimeShift", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DirectionEvent_getEstimatedArrivalTimeShift", Handle);
                 var returnValue = CoreRT_DirectionEvent_getEstimatedArrivalTimeShift(this, &error);
-                InteropTrace.Log.EndNativeCall(loggingKey, default, error);
+                InteropTrace.Log.EndNativeCall(callId, default, error);
                 
                 GC.KeepAlive(this);
                 CheckError(error);
@@ -98,9 +98,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr error;
-                var loggingKey = InteropTrace.Log.BeginNativeCall("CoreRT_DirectionEvent_getEventMessages", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DirectionEvent_getEventMessages", Handle);
                 var returnValue = CoreRT_DirectionEvent_getEventMessages(this, &error);
-                InteropTrace.Log.EndNativeCall(loggingKey, returnValue, error);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, error);
                 var result_returnValue = CoreArray.PrivateCreateFromHandle(returnValue);
 
                 GC.KeepAlive(this);
@@ -114,9 +114,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr error;
-                var loggingKey = InteropTrace.Log.BeginNativeCall("CoreRT_DirectionEvent_getEventText", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DirectionEvent_getEventText", Handle);
                 var result_returnValue = ConvertString(CoreRT_DirectionEvent_getEventText(this, &error));
-                InteropTrace.Log.EndNativeCall(loggingKey, default, error);
+                InteropTrace.Log.EndNativeCall(callId, default, error);
 
                 GC.KeepAlive(this);
                 CheckError(error);
@@ -129,9 +129,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr error;
-                var loggingKey = InteropTrace.Log.BeginNativeCall("CoreRT_DirectionEvent_getGeometry", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DirectionEvent_getGeometry", Handle);
                 var returnValue = CoreRT_DirectionEvent_getGeometry(this, &error);
-                InteropTrace.Log.EndNativeCall(loggingKey, returnValue, error);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, error);
                 var result_returnValue = CorePoint.PrivateCreateFromHandle(returnValue);
 
                 GC.KeepAlive(this);

@@ -54,11 +54,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         protected override unsafe void PrivateDestroyHandle(System.IntPtr* errorInfoHandle)
         {
-            var loggingKey = InteropTrace.Log.BeginNativeCall("CoreRT_DirectionManeuver_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DirectionManeuver_destroy", Handle);
 
             CoreRT_DirectionManeuver_destroy(this, errorInfoHandle);
             
-            InteropTrace.Log.HandleDestroyed(loggingKey, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         protected override void DisposeCallbacks()
@@ -85,9 +85,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr error;
-                var loggingKey = InteropTrace.Log.BeginNativeCall("CoreRT_DirectionManeuver_getDirectionEvents", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DirectionManeuver_getDirectionEvents", Handle);
                 var returnValue = CoreRT_DirectionManeuver_getDirectionEvents(this, &error);
-                InteropTrace.Log.EndNativeCall(loggingKey, returnValue, error);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, error);
                 var result_returnValue = CoreArray.PrivateCreateFromHandle(returnValue);
 
                 GC.KeepAlive(this);
@@ -101,9 +101,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr error;
-                var loggingKey = InteropTrace.Log.BeginNativeCall("CoreRT_DirectionManeuver_getDirectionText", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DirectionManeuver_getDirectionText", Handle);
                 var result_returnValue = ConvertString(CoreRT_DirectionManeuver_getDirectionText(this, &error));
-                InteropTrace.Log.EndNativeCall(loggingKey, default, error);
+                InteropTrace.Log.EndNativeCall(callId, default, error);
 
                 GC.KeepAlive(this);
                 CheckError(error);
@@ -116,9 +116,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr error;
-                var loggingKey = InteropTrace.Log.BeginNativeCall("CoreRT_DirectionManeuver_getDuration", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DirectionManeuver_getDuration", Handle);
                 var returnValue = CoreRT_DirectionManeuver_getDuration(this, &error);
-                InteropTrace.Log.EndNativeCall(loggingKey, default, error);
+                InteropTrace.Log.EndNativeCall(callId, default, error);
                 
                 GC.KeepAlive(this);
                 CheckError(error);
@@ -131,9 +131,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr error;
-                var loggingKey = InteropTrace.Log.BeginNativeCall("CoreRT_DirectionManeuver_getEstimatedArrivalTime", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DirectionManeuver_getEstimatedArrivalTime", Handle);
                 var returnValue = CoreRT_DirectionManeuver_getEstimatedArrivalTime(this, &error);
-                InteropTrace.Log.EndNativeCall(loggingKey, returnValue, error);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, error);
                 var result_returnValue = CoreDateTime.PrivateCreateFromHandle(returnValue);
 
                 GC.KeepAlive(this);
@@ -147,9 +147,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr error;
-                var loggingKey = InteropTrace.Log.BeginNativeCall("CoreRT_DirectionManeuver_getEstimatedArrivalTimeShift", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DirectionManeuver_getEstimatedArrivalTimeShift", Handle);
                 var returnValue = CoreRT_DirectionManeuver_getEstimatedArrivalTimeShift(this, &error);
-                InteropTrace.Log.EndNativeCall(loggingKey, default, error);
+                InteropTrace.Log.EndNativeCall(callId, default, error);
                 
                 GC.KeepAlive(this);
                 CheckError(error);
@@ -162,9 +162,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr error;
-                var loggingKey = InteropTrace.Log.BeginNativeCall("CoreRT_DirectionManeuver_getFromLevel", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DirectionManeuver_getFromLevel", Handle);
                 var returnValue = CoreRT_DirectionManeuver_getFromLevel(this, &error);
-                InteropTrace.Log.EndNativeCall(loggingKey, default, error);
+                InteropTrace.Log.EndNativeCall(callId, default, error);
                 
                 GC.KeepAlive(this);
                 CheckError(error);
@@ -177,9 +177,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr error;
-                var loggingKey = InteropTrace.Log.BeginNativeCall("CoreRT_DirectionManeuver_getGeometry", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DirectionManeuver_getGeometry", Handle);
                 var returnValue = CoreRT_DirectionManeuver_getGeometry(this, &error);
-                InteropTrace.Log.EndNativeCall(loggingKey, returnValue, error);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, error);
                 var result_returnValue = CoreGeometry.PrivateCreateFromHandle(returnValue);
 
                 GC.KeepAlive(this);
@@ -193,9 +193,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr error;
-                var loggingKey = InteropTrace.Log.BeginNativeCall("CoreRT_DirectionManeuver_getLength", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DirectionManeuver_getLength", Handle);
                 var returnValue = CoreRT_DirectionManeuver_getLength(this, &error);
-                InteropTrace.Log.EndNativeCall(loggingKey, default, error);
+                InteropTrace.Log.EndNativeCall(callId, default, error);
                 
                 GC.KeepAlive(this);
                 CheckError(error);
@@ -208,9 +208,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr error;
-                var loggingKey = InteropTrace.Log.BeginNativeCall("CoreRT_DirectionManeuver_getManeuverMessages", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DirectionManeuver_getManeuverMessages", Handle);
                 var returnValue = CoreRT_DirectionManeuver_getManeuverMessages(this, &error);
-                InteropTrace.Log.EndNativeCall(loggingKey, returnValue, error);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, error);
                 var result_returnValue = CoreArray.PrivateCreateFromHandle(returnValue);
 
                 GC.KeepAlive(this);
@@ -224,9 +224,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr error;
-                var loggingKey = InteropTrace.Log.BeginNativeCall("CoreRT_DirectionManeuver_getManeuverType", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DirectionManeuver_getManeuverType", Handle);
                 var returnValue = CoreRT_DirectionManeuver_getManeuverType(this, &error);
-                InteropTrace.Log.EndNativeCall(loggingKey, default, error);
+                InteropTrace.Log.EndNativeCall(callId, default, error);
                 
                 GC.KeepAlive(this);
                 CheckError(error);
@@ -239,9 +239,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr error;
-                var loggingKey = InteropTrace.Log.BeginNativeCall("CoreRT_DirectionManeuver_getToLevel", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DirectionManeuver_getToLevel", Handle);
                 var returnValue = CoreRT_DirectionManeuver_getToLevel(this, &error);
-                InteropTrace.Log.EndNativeCall(loggingKey, default, error);
+                InteropTrace.Log.EndNativeCall(callId, default, error);
                 
                 GC.KeepAlive(this);
                 CheckError(error);

@@ -27,11 +27,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         protected override unsafe void PrivateDestroyHandle(System.IntPtr* errorInfoHandle)
         {
-            var loggingKey = InteropTrace.Log.BeginNativeCall("CoreRT_DirectionMessage_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DirectionMessage_destroy", Handle);
 
             CoreRT_DirectionMessage_destroy(this, errorInfoHandle);
             
-            InteropTrace.Log.HandleDestroyed(loggingKey, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         protected override void DisposeCallbacks()
@@ -58,9 +58,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr error;
-                var loggingKey = InteropTrace.Log.BeginNativeCall("CoreRT_DirectionMessage_getText", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DirectionMessage_getText", Handle);
                 var result_returnValue = ConvertString(CoreRT_DirectionMessage_getText(this, &error));
-                InteropTrace.Log.EndNativeCall(loggingKey, default, error);
+                InteropTrace.Log.EndNativeCall(callId, default, error);
 
                 GC.KeepAlive(this);
                 CheckError(error);
@@ -73,9 +73,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr error;
-                var loggingKey = InteropTrace.Log.BeginNativeCall("CoreRT_DirectionMessage_getType", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DirectionMessage_getType", Handle);
                 var returnValue = CoreRT_DirectionMessage_getType(this, &error);
-                InteropTrace.Log.EndNativeCall(loggingKey, default, error);
+                InteropTrace.Log.EndNativeCall(callId, default, error);
                 
                 GC.KeepAlive(this);
                 CheckError(error);

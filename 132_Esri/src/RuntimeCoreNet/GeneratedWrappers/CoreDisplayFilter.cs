@@ -79,9 +79,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
       if (__value != null)
       {
         System.IntPtr __outError;
-        var __callStartTime = InteropTrace.Log.BeginNativeCall("CoreRT_DisplayFilter_destroy", handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DisplayFilter_destroy", handle);
         CoreDisplayFilter.CoreRT_DisplayFilter_destroy(handle, &__outError);
-        InteropTrace.Log.HandleDestroyed(__callStartTime, handle);
+        InteropTrace.Log.HandleDestroyed(callId, handle);
         Interop.CheckError(__outError);
         return __value;
       }
@@ -111,9 +111,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
     protected static unsafe System.Int64 GetCoreInstanceId(System.IntPtr handle)
     {
       System.IntPtr __outError;
-      var __callStartTime = InteropTrace.Log.BeginNativeCall("CoreRT_DisplayFilter_getInstanceId", handle);
+      var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DisplayFilter_getInstanceId", handle);
       var __result = CoreDisplayFilter.CoreRT_DisplayFilter_getInstanceId(handle, &__outError);
-      InteropTrace.Log.EndNativeCall(__callStartTime, System.IntPtr.Zero, __outError);
+      InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outError);
       Interop.CheckError(__outError);
       return __result;
     }
@@ -131,9 +131,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
           _instanceOwner = null;
         }
         _referenceTable.UnregisterInstance(this.InstanceId);
-        var __callStartTime = InteropTrace.Log.BeginNativeCall("CoreRT_DisplayFilter_destroy", Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DisplayFilter_destroy", Handle);
         CoreDisplayFilter.CoreRT_DisplayFilter_destroy(this, errorInfoHandle);
-        InteropTrace.Log.HandleDestroyed(__callStartTime, Handle);
+        InteropTrace.Log.HandleDestroyed(callId, Handle);
         SetHandle(System.IntPtr.Zero);
         return;
       }
@@ -159,9 +159,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         return existing;
       }
       System.IntPtr errorHandle;
-      var __callStartTime = InteropTrace.Log.BeginNativeCall("CoreRT_DisplayFilter_getObjectType", ptr);
+      var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DisplayFilter_getObjectType", ptr);
       var __result = CoreDisplayFilter.CoreRT_DisplayFilter_getObjectType(ptr, &errorHandle);
-      InteropTrace.Log.EndNativeCall(__callStartTime, System.IntPtr.Zero, errorHandle);
+      InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
       Interop.CheckError(errorHandle);
       switch (__result)
       {
@@ -188,9 +188,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         this(System.IntPtr.Zero)
     {
       System.IntPtr errorHandle;
-      var __callStartTime = InteropTrace.Log.BeginNativeCall("CoreRT_DisplayFilter_createWithWhereClause", System.IntPtr.Zero);
+      var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DisplayFilter_createWithWhereClause", System.IntPtr.Zero);
       var __result = CoreDisplayFilter.CoreRT_DisplayFilter_createWithWhereClause(Interop.PassStringToCore(name), Interop.PassStringToCore(whereClause), &errorHandle);
-      InteropTrace.Log.EndNativeCall(__callStartTime, __result, errorHandle);
+      InteropTrace.Log.EndNativeCall(callId, __result, errorHandle);
       SetHandle(__result);
       if (errorHandle != System.IntPtr.Zero)
       { 
@@ -204,9 +204,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
       get
       {
         System.IntPtr __errorHandle;
-        var __callStartTime = InteropTrace.Log.BeginNativeCall("CoreRT_DisplayFilter_getFilterId", Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DisplayFilter_getFilterId", Handle);
         var __result = Interop.ConvertString(CoreDisplayFilter.CoreRT_DisplayFilter_getFilterId(this, &__errorHandle));
-        InteropTrace.Log.EndNativeCall(__callStartTime, System.IntPtr.Zero, __errorHandle);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __errorHandle);
         // Keeps the wrapper reachable until the native call returns, so finalization cannot
         // destroy the handle mid-call. The trace ends before CheckError, so failed calls are
         // logged too.
@@ -221,9 +221,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
       get
       {
         System.IntPtr __errorHandle;
-        var __callStartTime = InteropTrace.Log.BeginNativeCall("CoreRT_DisplayFilter_getName", Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DisplayFilter_getName", Handle);
         var __result = Interop.ConvertString(CoreDisplayFilter.CoreRT_DisplayFilter_getName(this, &__errorHandle));
-        InteropTrace.Log.EndNativeCall(__callStartTime, System.IntPtr.Zero, __errorHandle);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __errorHandle);
         System.GC.KeepAlive(this);
         Interop.CheckError(__errorHandle);
         return __result;
@@ -231,9 +231,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
       set
       {
         System.IntPtr __errorHandle;
-        var __callStartTime = InteropTrace.Log.BeginNativeCall("CoreRT_DisplayFilter_setName", Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DisplayFilter_setName", Handle);
         CoreDisplayFilter.CoreRT_DisplayFilter_setName(this, Interop.PassStringToCore(value), &__errorHandle);
-        InteropTrace.Log.EndNativeCall(__callStartTime, System.IntPtr.Zero, __errorHandle);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __errorHandle);
         System.GC.KeepAlive(this);
         Interop.CheckError(__errorHandle);
       }
@@ -243,9 +243,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
       get
       {
         System.IntPtr __errorHandle;
-        var __callStartTime = InteropTrace.Log.BeginNativeCall("CoreRT_DisplayFilter_getObjectType", Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DisplayFilter_getObjectType", Handle);
         var __result = CoreDisplayFilter.CoreRT_DisplayFilter_getObjectType(this, &__errorHandle);
-        InteropTrace.Log.EndNativeCall(__callStartTime, System.IntPtr.Zero, __errorHandle);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __errorHandle);
         System.GC.KeepAlive(this);
         Interop.CheckError(__errorHandle);
         return __result;
@@ -256,9 +256,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
       get
       {
         System.IntPtr __errorHandle;
-        var __callStartTime = InteropTrace.Log.BeginNativeCall("CoreRT_DisplayFilter_getWhereClause", Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DisplayFilter_getWhereClause", Handle);
         var __result = Interop.ConvertString(CoreDisplayFilter.CoreRT_DisplayFilter_getWhereClause(this, &__errorHandle));
-        InteropTrace.Log.EndNativeCall(__callStartTime, System.IntPtr.Zero, __errorHandle);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __errorHandle);
         System.GC.KeepAlive(this);
         Interop.CheckError(__errorHandle);
         return __result;
@@ -266,9 +266,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
       set
       {
         System.IntPtr __errorHandle;
-        var __callStartTime = InteropTrace.Log.BeginNativeCall("CoreRT_DisplayFilter_setWhereClause", Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DisplayFilter_setWhereClause", Handle);
         CoreDisplayFilter.CoreRT_DisplayFilter_setWhereClause(this, Interop.PassStringToCore(value), &__errorHandle);
-        InteropTrace.Log.EndNativeCall(__callStartTime, System.IntPtr.Zero, __errorHandle);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __errorHandle);
         System.GC.KeepAlive(this);
         Interop.CheckError(__errorHandle);
       }

@@ -12,9 +12,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
     }
     protected override unsafe void PrivateDestroyHandle(System.IntPtr* errorInfoHandle)
     {
-      var __callStartTime = InteropTrace.Log.BeginNativeCall("CoreRT_DisplayFilterDefinition_destroy", Handle);
+      var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DisplayFilterDefinition_destroy", Handle);
       CoreDisplayFilterDefinition.CoreRT_DisplayFilterDefinition_destroy(this, errorInfoHandle);
-      InteropTrace.Log.HandleDestroyed(__callStartTime, Handle);
+      InteropTrace.Log.HandleDestroyed(callId, Handle);
     }
     protected override void DisposeCallbacks()
     {
@@ -30,9 +30,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         return null;
       }
       System.IntPtr errorHandle;
-      var __callStartTime = InteropTrace.Log.BeginNativeCall("CoreRT_DisplayFilterDefinition_getObjectType", ptr);
+      var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DisplayFilterDefinition_getObjectType", ptr);
       var __result = CoreDisplayFilterDefinition.CoreRT_DisplayFilterDefinition_getObjectType(ptr, &errorHandle);
-      InteropTrace.Log.EndNativeCall(__callStartTime, System.IntPtr.Zero, errorHandle);
+      InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
       // Errors are checked before the switch, so a failed type query throws instead of falling
       // through to NotSupportedException.
       Interop.CheckError(errorHandle);
@@ -54,9 +54,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
       get
       {
         System.IntPtr __errorHandle;
-        var __callStartTime = InteropTrace.Log.BeginNativeCall("CoreRT_DisplayFilterDefinition_getObjectType", Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DisplayFilterDefinition_getObjectType", Handle);
         var __result = CoreDisplayFilterDefinition.CoreRT_DisplayFilterDefinition_getObjectType(this, &__errorHandle);
-        InteropTrace.Log.EndNativeCall(__callStartTime, System.IntPtr.Zero, __errorHandle);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __errorHandle);
         System.GC.KeepAlive(this);
         Interop.CheckError(__errorHandle);
         return __result;

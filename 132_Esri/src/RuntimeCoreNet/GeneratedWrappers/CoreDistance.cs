@@ -12,9 +12,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
     }
     protected override unsafe void PrivateDestroyHandle(System.IntPtr* errorInfoHandle)
     {
-      var __callStartTime = InteropTrace.Log.BeginNativeCall("CoreRT_Distance_destroy", Handle);
+      var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Distance_destroy", Handle);
       CoreDistance.CoreRT_Distance_destroy(this, errorInfoHandle);
-      InteropTrace.Log.HandleDestroyed(__callStartTime, Handle);
+      InteropTrace.Log.HandleDestroyed(callId, Handle);
     }
     protected override void DisposeCallbacks()
     {
@@ -41,9 +41,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
       get
       {
         System.IntPtr __errorHandle;
-        var __callStartTime = InteropTrace.Log.BeginNativeCall("CoreRT_Distance_getUnit", Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Distance_getUnit", Handle);
         var ___result = CoreDistance.CoreRT_Distance_getUnit(this, &__errorHandle);
-        InteropTrace.Log.EndNativeCall(__callStartTime, ___result, __errorHandle);
+        InteropTrace.Log.EndNativeCall(callId, ___result, __errorHandle);
         // The unit handle is wrapped before CheckError, so the returned wrapper owns it even when
         // the call reports an error.
         var __result = CoreLinearUnit.PrivateCreateFromHandle(___result);
@@ -57,9 +57,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
       get
       {
         System.IntPtr __errorHandle;
-        var __callStartTime = InteropTrace.Log.BeginNativeCall("CoreRT_Distance_getValue", Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Distance_getValue", Handle);
         var __result = CoreDistance.CoreRT_Distance_getValue(this, &__errorHandle);
-        InteropTrace.Log.EndNativeCall(__callStartTime, System.IntPtr.Zero, __errorHandle);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __errorHandle);
         // Keeps this wrapper alive until the native getter has returned.
         System.GC.KeepAlive(this);
         Interop.CheckError(__errorHandle);

@@ -35,9 +35,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         this(System.IntPtr.Zero)
     {
       System.IntPtr errorHandle;
-      var __callStartTime = InteropTrace.Log.BeginNativeCall("CoreRT_DistanceCompositeSceneSymbol_create", System.IntPtr.Zero);
+      var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DistanceCompositeSceneSymbol_create", System.IntPtr.Zero);
       var __result = CoreDistanceCompositeSceneSymbol.CoreRT_DistanceCompositeSceneSymbol_create(&errorHandle);
-      InteropTrace.Log.EndNativeCall(__callStartTime, __result, errorHandle);
+      InteropTrace.Log.EndNativeCall(callId, __result, errorHandle);
       SetHandle(__result);
       if (errorHandle != System.IntPtr.Zero)
       { 
@@ -55,9 +55,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
       get
       {
         System.IntPtr __errorHandle;
-        var __callStartTime = InteropTrace.Log.BeginNativeCall("CoreRT_DistanceCompositeSceneSymbol_getRanges", Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DistanceCompositeSceneSymbol_getRanges", Handle);
         var ___result = CoreDistanceCompositeSceneSymbol.CoreRT_DistanceCompositeSceneSymbol_getRanges(this, &__errorHandle);
-        InteropTrace.Log.EndNativeCall(__callStartTime, ___result, __errorHandle);
+        InteropTrace.Log.EndNativeCall(callId, ___result, __errorHandle);
         // The ranges vector handle is wrapped before the error check, so it is owned even if an
         // error is then thrown.
         var __result = CoreVector.PrivateCreateFromHandle(___result);
@@ -68,9 +68,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
       set
       {
         System.IntPtr __errorHandle;
-        var __callStartTime = InteropTrace.Log.BeginNativeCall("CoreRT_DistanceCompositeSceneSymbol_setRanges", Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DistanceCompositeSceneSymbol_setRanges", Handle);
         CoreDistanceCompositeSceneSymbol.CoreRT_DistanceCompositeSceneSymbol_setRanges(this, value, &__errorHandle);
-        InteropTrace.Log.EndNativeCall(__callStartTime, System.IntPtr.Zero, __errorHandle);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __errorHandle);
         System.GC.KeepAlive(this);
         // Keeps the passed vector reachable until the native call returns, so its handle cannot be
         // finalized during the call.

@@ -52,9 +52,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// The error goes to the pointer supplied by the base class and is not checked here.
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle) {
-            var traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_DistanceSymbolRange_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DistanceSymbolRange_destroy", Handle);
             CoreRT_DistanceSymbolRange_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(traceToken, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -87,9 +87,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             nint outErrorHandle_native;
             var handle_native = default(nint);
             // Zero is traced because no handle exists until creation returns.
-            var traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_DistanceSymbolRange_create", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DistanceSymbolRange_create", IntPtr.Zero);
             handle_native = CoreRT_DistanceSymbolRange_create(&outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(traceToken, handle_native, outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, handle_native, outErrorHandle_native);
             // The handle is stored before the error check so that Dispose below has an object to
             // destroy. Without this, a native object returned together with an error would never
             // be released.
@@ -104,9 +104,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe CoreDistanceSymbolRange(CoreSymbol symbol) : this(IntPtr.Zero) {
             nint outErrorHandle_native;
             var handle_native = default(nint);
-            var traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_DistanceSymbolRange_createWithSymbol", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DistanceSymbolRange_createWithSymbol", IntPtr.Zero);
             handle_native = CoreRT_DistanceSymbolRange_createWithSymbol(symbol, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(traceToken, handle_native, outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, handle_native, outErrorHandle_native);
             // The symbol is passed as its raw handle. Keeping its wrapper reachable until the call
             // returns stops the collector from finalizing it while native code still uses the
             // symbol.
@@ -125,9 +125,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe CoreDistanceSymbolRange(CoreSymbol symbol, double minDistance, double maxDistance) : this(IntPtr.Zero) {
             nint outErrorHandle_native;
             var handle_native = default(nint);
-            var traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_DistanceSymbolRange_createWithSymbolAndRange", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DistanceSymbolRange_createWithSymbolAndRange", IntPtr.Zero);
             handle_native = CoreRT_DistanceSymbolRange_createWithSymbolAndRange(symbol, minDistance, maxDistance, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(traceToken, handle_native, outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, handle_native, outErrorHandle_native);
             GC.KeepAlive(symbol);
             SetHandle(handle_native);
             if (outErrorHandle_native != IntPtr.Zero) {
@@ -139,9 +139,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe double MaxDistance {
             get {
                 nint outErrorHandle_native;
-                var traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_DistanceSymbolRange_getMaxDistance", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DistanceSymbolRange_getMaxDistance", this.Handle);
                 var __return = CoreRT_DistanceSymbolRange_getMaxDistance(this, &outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(traceToken, default, outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, default, outErrorHandle_native);
                 // Keeps this wrapper reachable until the native call has returned. Once its handle
                 // has been read, nothing else would stop it being finalized mid-call.
                 GC.KeepAlive(this);
@@ -152,9 +152,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
             set {
                 nint outErrorHandle_native;
-                var traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_DistanceSymbolRange_setMaxDistance", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DistanceSymbolRange_setMaxDistance", Handle);
                 CoreRT_DistanceSymbolRange_setMaxDistance(this, value, &outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(traceToken, default, outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, default, outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle_native, true);
             }
@@ -163,9 +163,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe double MinDistance {
             get {
                 nint outErrorHandle_native;
-                var traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_DistanceSymbolRange_getMinDistance", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DistanceSymbolRange_getMinDistance", this.Handle);
                 var __return = CoreRT_DistanceSymbolRange_getMinDistance(this, &outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(traceToken, default, outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, default, outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle_native, true);
 
@@ -174,9 +174,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
             set {
                 nint outErrorHandle_native;
-                var traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_DistanceSymbolRange_setMinDistance", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DistanceSymbolRange_setMinDistance", Handle);
                 CoreRT_DistanceSymbolRange_setMinDistance(this, value, &outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(traceToken, default, outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, default, outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle_native, true);
             }
@@ -185,9 +185,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe CoreSymbol Symbol {
             get {
                 nint outErrorHandle_native;
-                var traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_DistanceSymbolRange_getSymbol", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DistanceSymbolRange_getSymbol", this.Handle);
                 var __return_handle = CoreRT_DistanceSymbolRange_getSymbol(this, &outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(traceToken, __return_handle, outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __return_handle, outErrorHandle_native);
                 // The wrapper is built before the error is checked. A zero handle becomes null
                 // here.
                 var __return_wrapper = CoreSymbol.PrivateCreateFromHandle(__return_handle);
@@ -199,9 +199,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
             set {
                 nint outErrorHandle_native;
-                var traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_DistanceSymbolRange_setSymbol", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DistanceSymbolRange_setSymbol", Handle);
                 CoreRT_DistanceSymbolRange_setSymbol(this, value, &outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(traceToken, default, outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, default, outErrorHandle_native);
                 GC.KeepAlive(this);
                 // The value is passed as a handle too, so it must also stay reachable across the
                 // call.

@@ -57,9 +57,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// builds.
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle) {
-            var traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_Domain_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Domain_destroy", Handle);
             CoreRT_Domain_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(traceToken, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         protected override void DisposeCallbacks() {
@@ -77,9 +77,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             nint err;
             // The raw pointer is passed because no wrapper exists yet, so there is nothing to keep
             // alive.
-            var traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_Domain_getObjectType", ptr);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Domain_getObjectType", ptr);
             var result = CoreRT_Domain_getObjectType(ptr, &err);
-            InteropTrace.Log.EndNativeCall(traceToken, default, err);
+            InteropTrace.Log.EndNativeCall(callId, default, err);
             // A failed type query is reported here, before the switch uses its result.
             Interop.CheckError(err, true);
 
@@ -105,9 +105,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe CoreFieldType FieldType {
             get {
                 nint outErrorHandle_native;
-                var traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_Domain_getFieldType", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Domain_getFieldType", this.Handle);
                 var __return = CoreRT_Domain_getFieldType(this, &outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(traceToken, default, outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, default, outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle_native, true);
 
@@ -118,9 +118,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe string Name {
             get {
                 nint outErrorHandle_native;
-                var traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_Domain_getName", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Domain_getName", this.Handle);
                 var __return = Interop.ConvertString(CoreRT_Domain_getName(this, &outErrorHandle_native));
-                InteropTrace.Log.EndNativeCall(traceToken, default, outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, default, outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle_native, true);
 
@@ -134,9 +134,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         internal unsafe CoreDomainType ObjectType {
             get {
                 nint outErrorHandle_native;
-                var traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_Domain_getObjectType", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Domain_getObjectType", this.Handle);
                 var __return = CoreRT_Domain_getObjectType(this, &outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(traceToken, default, outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, default, outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle_native, true);
 
@@ -152,9 +152,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe CoreDictionary? UnknownJSON {
             get {
                 nint outErrorHandle_native;
-                var traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_Domain_getUnknownJSON", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Domain_getUnknownJSON", this.Handle);
                 var __return_handle = CoreRT_Domain_getUnknownJSON(this, &outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(traceToken, __return_handle, outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __return_handle, outErrorHandle_native);
                 var __return_wrapper = CoreDictionary.PrivateCreateFromHandle(__return_handle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle_native, true);
@@ -167,9 +167,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe CoreDictionary? UnsupportedJSON {
             get {
                 nint outErrorHandle_native;
-                var traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_Domain_getUnsupportedJSON", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Domain_getUnsupportedJSON", this.Handle);
                 var __return_handle = CoreRT_Domain_getUnsupportedJSON(this, &outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(traceToken, __return_handle, outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __return_handle, outErrorHandle_native);
                 var __return_wrapper = CoreDictionary.PrivateCreateFromHandle(__return_handle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle_native, true);
@@ -184,9 +184,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// <param name="json">The JSON encoded representation of this object</param>
         public static unsafe CoreDomain? FromJSON(string json) {
             nint outErrorHandle_native;
-            var traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_Domain_fromJSON", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Domain_fromJSON", IntPtr.Zero);
             var __return_handle = CoreRT_Domain_fromJSON(Interop.PassStringToCore(json), &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(traceToken, __return_handle, outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __return_handle, outErrorHandle_native);
             // The result goes through PrivateCreateFromHandle, so it comes back as the concrete
             // subclass, or null for a zero handle. It is built before the error is checked.
             var __return_wrapper = PrivateCreateFromHandle(__return_handle);
@@ -201,9 +201,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         public unsafe long Hash() {
             nint outErrorHandle_native;
-            var traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_Domain_hash", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Domain_hash", Handle);
             var __return = CoreRT_Domain_hash(this, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(traceToken, default, outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, default, outErrorHandle_native);
             GC.KeepAlive(this);
             Interop.CheckError(outErrorHandle_native, true);
 
@@ -212,10 +212,10 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public unsafe bool IsEqual(CoreDomain handle2) {
             nint outErrorHandle_native;
-            var traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_Domain_isEqual", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Domain_isEqual", Handle);
             // The native result is a signed byte, and any non-zero value means equal.
             var __return = CoreRT_Domain_isEqual(this, handle2, &outErrorHandle_native) != 0;
-            InteropTrace.Log.EndNativeCall(traceToken, default, outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, default, outErrorHandle_native);
             GC.KeepAlive(this);
             // handle2 is also passed as a raw handle, so it must outlive the call as well.
             GC.KeepAlive(handle2);
@@ -226,11 +226,11 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public unsafe string ToJSON() {
             nint outErrorHandle_native;
-            var traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_Domain_toJSON", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Domain_toJSON", Handle);
             // The null-forgiving operator asserts that the converted JSON is never null; no check
             // follows.
             var __return = Interop.ConvertString(CoreRT_Domain_toJSON(this, &outErrorHandle_native))!;
-            InteropTrace.Log.EndNativeCall(traceToken, default, outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, default, outErrorHandle_native);
             GC.KeepAlive(this);
             Interop.CheckError(outErrorHandle_native, true);
 

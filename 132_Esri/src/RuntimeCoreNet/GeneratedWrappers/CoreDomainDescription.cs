@@ -39,9 +39,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// This single destroy call serves every description kind.
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle) {
-            var traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_DomainDescription_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DomainDescription_destroy", Handle);
             CoreRT_DomainDescription_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(traceToken, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         protected override void DisposeCallbacks() {
@@ -56,9 +56,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             }
 
             nint err;
-            var traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_DomainDescription_getObjectType", ptr);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DomainDescription_getObjectType", ptr);
             var result = CoreRT_DomainDescription_getObjectType(ptr, &err);
-            InteropTrace.Log.EndNativeCall(traceToken, default, err);
+            InteropTrace.Log.EndNativeCall(callId, default, err);
             Interop.CheckError(err, true);
 
             CoreDomainDescription cvRetVal;
@@ -80,9 +80,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe CoreFieldType FieldType {
             get {
                 nint outErrorHandle_native;
-                var traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_DomainDescription_getFieldType", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DomainDescription_getFieldType", this.Handle);
                 var __return = CoreRT_DomainDescription_getFieldType(this, &outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(traceToken, default, outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, default, outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle_native, true);
 
@@ -91,11 +91,11 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
             set {
                 nint outErrorHandle_native;
-                var traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_DomainDescription_setFieldType", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DomainDescription_setFieldType", Handle);
                 // The field type is passed through unchanged. This wrapper does not check that it
                 // suits the description kind.
                 CoreRT_DomainDescription_setFieldType(this, value, &outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(traceToken, default, outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, default, outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle_native, true);
             }
@@ -104,9 +104,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe string Name {
             get {
                 nint outErrorHandle_native;
-                var traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_DomainDescription_getName", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DomainDescription_getName", this.Handle);
                 var __return = Interop.ConvertString(CoreRT_DomainDescription_getName(this, &outErrorHandle_native));
-                InteropTrace.Log.EndNativeCall(traceToken, default, outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, default, outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle_native, true);
 
@@ -115,11 +115,11 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
             set {
                 nint outErrorHandle_native;
-                var traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_DomainDescription_setName", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DomainDescription_setName", Handle);
                 // The string is converted for the native call. The getter later reads the name
                 // back from native code, since no managed copy is kept.
                 CoreRT_DomainDescription_setName(this, Interop.PassStringToCore(value), &outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(traceToken, default, outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, default, outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle_native, true);
             }
@@ -128,9 +128,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         internal unsafe CoreDomainDescriptionType ObjectType {
             get {
                 nint outErrorHandle_native;
-                var traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_DomainDescription_getObjectType", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DomainDescription_getObjectType", this.Handle);
                 var __return = CoreRT_DomainDescription_getObjectType(this, &outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(traceToken, default, outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, default, outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle_native, true);
 

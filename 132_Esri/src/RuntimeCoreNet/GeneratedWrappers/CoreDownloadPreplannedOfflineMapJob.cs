@@ -72,11 +72,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native_local;
-                long __interopTraceHandle_native_local_getDownloadDirectoryPath = InteropTrace.Log.BeginNativeCall("CoreRT_DownloadPreplannedOfflineMapJob_getDownloadDirectoryPath", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DownloadPreplannedOfflineMapJob_getDownloadDirectoryPath", Handle);
                 // The native string is converted straight away. The trace end gets IntPtr.Zero
                 // because no handle is returned.
                 string nativeRetVal_local = Interop.ConvertString(CoreRT_DownloadPreplannedOfflineMapJob_getDownloadDirectoryPath(this, &__outErrorHandle_native_local));
-                InteropTrace.Log.EndNativeCall(__interopTraceHandle_native_local_getDownloadDirectoryPath, IntPtr.Zero, __outErrorHandle_native_local);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native_local);
                 // Keeps this wrapper reachable until the native call has returned, so its handle
                 // cannot be released mid-call. It must stay after the call.
                 GC.KeepAlive(this);
@@ -91,9 +91,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native_local;
-                long __interopTraceHandle_native_local_getOnlineMap = InteropTrace.Log.BeginNativeCall("CoreRT_DownloadPreplannedOfflineMapJob_getOnlineMap", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DownloadPreplannedOfflineMapJob_getOnlineMap", Handle);
                 IntPtr nativeRetVal_local = CoreRT_DownloadPreplannedOfflineMapJob_getOnlineMap(this, &__outErrorHandle_native_local);
-                InteropTrace.Log.EndNativeCall(__interopTraceHandle_native_local_getOnlineMap, nativeRetVal_local, __outErrorHandle_native_local);
+                InteropTrace.Log.EndNativeCall(callId, nativeRetVal_local, __outErrorHandle_native_local);
                 // The trace end records the raw handle before it is wrapped through
                 // CoreMap.PrivateCreateFromHandle.
                 CoreMap retVal = CoreMap.PrivateCreateFromHandle(nativeRetVal_local);
@@ -107,9 +107,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native_local;
-                long __interopTraceHandle_native_local_getParameters = InteropTrace.Log.BeginNativeCall("CoreRT_DownloadPreplannedOfflineMapJob_getParameters", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DownloadPreplannedOfflineMapJob_getParameters", Handle);
                 IntPtr nativeRetVal_local = CoreRT_DownloadPreplannedOfflineMapJob_getParameters(this, &__outErrorHandle_native_local);
-                InteropTrace.Log.EndNativeCall(__interopTraceHandle_native_local_getParameters, nativeRetVal_local, __outErrorHandle_native_local);
+                InteropTrace.Log.EndNativeCall(callId, nativeRetVal_local, __outErrorHandle_native_local);
                 // A zero handle yields null. The parameters factory does no reference-table
                 // lookup, so each read returns a new wrapper object.
                 CoreDownloadPreplannedOfflineMapParameters retVal = CoreDownloadPreplannedOfflineMapParameters.PrivateCreateFromHandle(nativeRetVal_local);
@@ -123,9 +123,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native_local;
-                long __interopTraceHandle_native_local_getResult = InteropTrace.Log.BeginNativeCall("CoreRT_DownloadPreplannedOfflineMapJob_getResult", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DownloadPreplannedOfflineMapJob_getResult", Handle);
                 IntPtr nativeRetVal_local = CoreRT_DownloadPreplannedOfflineMapJob_getResult(this, &__outErrorHandle_native_local);
-                InteropTrace.Log.EndNativeCall(__interopTraceHandle_native_local_getResult, nativeRetVal_local, __outErrorHandle_native_local);
+                InteropTrace.Log.EndNativeCall(callId, nativeRetVal_local, __outErrorHandle_native_local);
                 // As with Parameters, a zero handle gives null, and each read wraps the handle in
                 // a new object.
                 CoreDownloadPreplannedOfflineMapResult retVal = CoreDownloadPreplannedOfflineMapResult.PrivateCreateFromHandle(nativeRetVal_local);
@@ -143,9 +143,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native_local;
-                long __interopTraceHandle_native_local_getTask = InteropTrace.Log.BeginNativeCall("CoreRT_DownloadPreplannedOfflineMapJob_getTask", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DownloadPreplannedOfflineMapJob_getTask", Handle);
                 IntPtr nativeRetVal_local = CoreRT_DownloadPreplannedOfflineMapJob_getTask(this, &__outErrorHandle_native_local);
-                InteropTrace.Log.EndNativeCall(__interopTraceHandle_native_local_getTask, nativeRetVal_local, __outErrorHandle_native_local);
+                InteropTrace.Log.EndNativeCall(callId, nativeRetVal_local, __outErrorHandle_native_local);
                 CoreOfflineMapTask retVal = CoreOfflineMapTask.PrivateCreateFromHandle(nativeRetVal_local);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native_local, true, default);

@@ -73,9 +73,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             // The begin trace takes the handle before it is destroyed, and HandleDestroyed then
             // records the same value. Errors go to the caller's slot and are not checked here.
-            long interopTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_DownloadPreplannedOfflineMapParameters_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DownloadPreplannedOfflineMapParameters_destroy", Handle);
             CoreRT_DownloadPreplannedOfflineMapParameters_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(interopTraceHandle, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         ///<inheritdoc />
@@ -114,9 +114,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr __outErrorHandle_native_local;
             // No handle exists yet, so the trace begins with IntPtr.Zero.
-            long __interopTraceHandle_native_local_create = InteropTrace.Log.BeginNativeCall("CoreRT_DownloadPreplannedOfflineMapParameters_create", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DownloadPreplannedOfflineMapParameters_create", IntPtr.Zero);
             IntPtr nativeRetVal_local = CoreRT_DownloadPreplannedOfflineMapParameters_create(&__outErrorHandle_native_local);
-            InteropTrace.Log.EndNativeCall(__interopTraceHandle_native_local_create, nativeRetVal_local, __outErrorHandle_native_local);
+            InteropTrace.Log.EndNativeCall(callId, nativeRetVal_local, __outErrorHandle_native_local);
             // The handle is stored before the error test so that Dispose below has it to release
             // if create reported an error.
             SetHandle(nativeRetVal_local);
@@ -132,10 +132,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreDownloadPreplannedOfflineMapParameters(CorePreplannedMapArea preplannedMapArea) : this(IntPtr.Zero)
         {
             IntPtr __outErrorHandle_native_local;
-            long __interopTraceHandle_native_local_createWithPreplannedMapArea = InteropTrace.Log.BeginNativeCall("CoreRT_DownloadPreplannedOfflineMapParameters_createWithPreplannedMapArea", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DownloadPreplannedOfflineMapParameters_createWithPreplannedMapArea", IntPtr.Zero);
             // The map area crosses the boundary as its handle.
             IntPtr nativeRetVal_local = CoreRT_DownloadPreplannedOfflineMapParameters_createWithPreplannedMapArea(preplannedMapArea, &__outErrorHandle_native_local);
-            InteropTrace.Log.EndNativeCall(__interopTraceHandle_native_local_createWithPreplannedMapArea, nativeRetVal_local, __outErrorHandle_native_local);
+            InteropTrace.Log.EndNativeCall(callId, nativeRetVal_local, __outErrorHandle_native_local);
             // Keeps the area wrapper reachable until the native create returns, so its handle
             // stays valid during the call.
             GC.KeepAlive(preplannedMapArea);
@@ -153,9 +153,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native_local;
-                long __interopTraceHandle_native_local_getContinueOnErrors = InteropTrace.Log.BeginNativeCall("CoreRT_DownloadPreplannedOfflineMapParameters_getContinueOnErrors", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DownloadPreplannedOfflineMapParameters_getContinueOnErrors", Handle);
                 sbyte nativeRetVal_local = CoreRT_DownloadPreplannedOfflineMapParameters_getContinueOnErrors(this, &__outErrorHandle_native_local);
-                InteropTrace.Log.EndNativeCall(__interopTraceHandle_native_local_getContinueOnErrors, IntPtr.Zero, __outErrorHandle_native_local);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native_local);
                 // Any non-zero byte reads as true. For example, 1 and -1 both give true, and only
                 // 0 gives false.
                 bool retVal = Convert.ToBoolean(nativeRetVal_local);
@@ -166,10 +166,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __outErrorHandle_native_local;
-                long __interopTraceHandle_native_local_setContinueOnErrors = InteropTrace.Log.BeginNativeCall("CoreRT_DownloadPreplannedOfflineMapParameters_setContinueOnErrors", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DownloadPreplannedOfflineMapParameters_setContinueOnErrors", Handle);
                 // Convert.ToSByte maps true to 1 and false to 0.
                 CoreRT_DownloadPreplannedOfflineMapParameters_setContinueOnErrors(this, Convert.ToSByte(value), &__outErrorHandle_native_local);
-                InteropTrace.Log.EndNativeCall(__interopTraceHandle_native_local_setContinueOnErrors, IntPtr.Zero, __outErrorHandle_native_local);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native_local);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native_local, true, default);
             }
@@ -179,9 +179,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native_local;
-                long __interopTraceHandle_native_local_getIncludeBasemap = InteropTrace.Log.BeginNativeCall("CoreRT_DownloadPreplannedOfflineMapParameters_getIncludeBasemap", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DownloadPreplannedOfflineMapParameters_getIncludeBasemap", Handle);
                 sbyte nativeRetVal_local = CoreRT_DownloadPreplannedOfflineMapParameters_getIncludeBasemap(this, &__outErrorHandle_native_local);
-                InteropTrace.Log.EndNativeCall(__interopTraceHandle_native_local_getIncludeBasemap, IntPtr.Zero, __outErrorHandle_native_local);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native_local);
                 // Same conversion as ContinueOnErrors: any non-zero value is true.
                 bool retVal = Convert.ToBoolean(nativeRetVal_local);
                 GC.KeepAlive(this);
@@ -191,9 +191,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __outErrorHandle_native_local;
-                long __interopTraceHandle_native_local_setIncludeBasemap = InteropTrace.Log.BeginNativeCall("CoreRT_DownloadPreplannedOfflineMapParameters_setIncludeBasemap", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DownloadPreplannedOfflineMapParameters_setIncludeBasemap", Handle);
                 CoreRT_DownloadPreplannedOfflineMapParameters_setIncludeBasemap(this, Convert.ToSByte(value), &__outErrorHandle_native_local);
-                InteropTrace.Log.EndNativeCall(__interopTraceHandle_native_local_setIncludeBasemap, IntPtr.Zero, __outErrorHandle_native_local);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native_local);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native_local, true, default);
             }
@@ -203,9 +203,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native_local;
-                long __interopTraceHandle_native_local_getPreplannedMapArea = InteropTrace.Log.BeginNativeCall("CoreRT_DownloadPreplannedOfflineMapParameters_getPreplannedMapArea", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DownloadPreplannedOfflineMapParameters_getPreplannedMapArea", Handle);
                 IntPtr nativeRetVal_local = CoreRT_DownloadPreplannedOfflineMapParameters_getPreplannedMapArea(this, &__outErrorHandle_native_local);
-                InteropTrace.Log.EndNativeCall(__interopTraceHandle_native_local_getPreplannedMapArea, nativeRetVal_local, __outErrorHandle_native_local);
+                InteropTrace.Log.EndNativeCall(callId, nativeRetVal_local, __outErrorHandle_native_local);
                 // Each read wraps the returned handle anew through
                 // CorePreplannedMapArea.PrivateCreateFromHandle.
                 CorePreplannedMapArea retVal = CorePreplannedMapArea.PrivateCreateFromHandle(nativeRetVal_local);
@@ -216,9 +216,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __outErrorHandle_native_local;
-                long __interopTraceHandle_native_local_setPreplannedMapArea = InteropTrace.Log.BeginNativeCall("CoreRT_DownloadPreplannedOfflineMapParameters_setPreplannedMapArea", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DownloadPreplannedOfflineMapParameters_setPreplannedMapArea", Handle);
                 CoreRT_DownloadPreplannedOfflineMapParameters_setPreplannedMapArea(this, value, &__outErrorHandle_native_local);
-                InteropTrace.Log.EndNativeCall(__interopTraceHandle_native_local_setPreplannedMapArea, IntPtr.Zero, __outErrorHandle_native_local);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native_local);
                 GC.KeepAlive(this);
                 // The value crosses only as a raw handle, so its wrapper is also kept reachable
                 // until the native call has returned.
@@ -231,11 +231,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native_local;
-                long __interopTraceHandle_native_local_getReferenceBasemapDirectory = InteropTrace.Log.BeginNativeCall("CoreRT_DownloadPreplannedOfflineMapParameters_getReferenceBasemapDirectory", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DownloadPreplannedOfflineMapParameters_getReferenceBasemapDirectory", Handle);
                 // The string comes back as CoreInteropString and is converted before the trace
                 // ends. The trace gets IntPtr.Zero because no handle is returned.
                 string nativeRetVal_local = Interop.ConvertString(CoreRT_DownloadPreplannedOfflineMapParameters_getReferenceBasemapDirectory(this, &__outErrorHandle_native_local));
-                InteropTrace.Log.EndNativeCall(__interopTraceHandle_native_local_getReferenceBasemapDirectory, IntPtr.Zero, __outErrorHandle_native_local);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native_local);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native_local, true, default);
                 return nativeRetVal_local;
@@ -243,10 +243,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __outErrorHandle_native_local;
-                long __interopTraceHandle_native_local_setReferenceBasemapDirectory = InteropTrace.Log.BeginNativeCall("CoreRT_DownloadPreplannedOfflineMapParameters_setReferenceBasemapDirectory", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DownloadPreplannedOfflineMapParameters_setReferenceBasemapDirectory", Handle);
                 // The managed string is handed over through Interop.PassStringToCore.
                 CoreRT_DownloadPreplannedOfflineMapParameters_setReferenceBasemapDirectory(this, Interop.PassStringToCore(value), &__outErrorHandle_native_local);
-                InteropTrace.Log.EndNativeCall(__interopTraceHandle_native_local_setReferenceBasemapDirectory, IntPtr.Zero, __outErrorHandle_native_local);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native_local);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native_local, true, default);
             }
@@ -256,9 +256,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native_local;
-                long __interopTraceHandle_native_local_getReferenceBasemapFilename = InteropTrace.Log.BeginNativeCall("CoreRT_DownloadPreplannedOfflineMapParameters_getReferenceBasemapFilename", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DownloadPreplannedOfflineMapParameters_getReferenceBasemapFilename", Handle);
                 string nativeRetVal_local = Interop.ConvertString(CoreRT_DownloadPreplannedOfflineMapParameters_getReferenceBasemapFilename(this, &__outErrorHandle_native_local));
-                InteropTrace.Log.EndNativeCall(__interopTraceHandle_native_local_getReferenceBasemapFilename, IntPtr.Zero, __outErrorHandle_native_local);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native_local);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native_local, true, default);
                 return nativeRetVal_local;
@@ -266,9 +266,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __outErrorHandle_native_local;
-                long __interopTraceHandle_native_local_setReferenceBasemapFilename = InteropTrace.Log.BeginNativeCall("CoreRT_DownloadPreplannedOfflineMapParameters_setReferenceBasemapFilename", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DownloadPreplannedOfflineMapParameters_setReferenceBasemapFilename", Handle);
                 CoreRT_DownloadPreplannedOfflineMapParameters_setReferenceBasemapFilename(this, Interop.PassStringToCore(value), &__outErrorHandle_native_local);
-                InteropTrace.Log.EndNativeCall(__interopTraceHandle_native_local_setReferenceBasemapFilename, IntPtr.Zero, __outErrorHandle_native_local);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native_local);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native_local, true, default);
             }
@@ -278,11 +278,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native_local;
-                long __interopTraceHandle_native_local_getUpdateMode = InteropTrace.Log.BeginNativeCall("CoreRT_DownloadPreplannedOfflineMapParameters_getUpdateMode", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DownloadPreplannedOfflineMapParameters_getUpdateMode", Handle);
                 // The enum comes back as is, with no range check. A value the managed enum does
                 // not name passes through unchanged.
                 CorePreplannedUpdateMode nativeRetVal_local = CoreRT_DownloadPreplannedOfflineMapParameters_getUpdateMode(this, &__outErrorHandle_native_local);
-                InteropTrace.Log.EndNativeCall(__interopTraceHandle_native_local_getUpdateMode, IntPtr.Zero, __outErrorHandle_native_local);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native_local);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native_local, true, default);
                 return nativeRetVal_local;
@@ -290,10 +290,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __outErrorHandle_native_local;
-                long __interopTraceHandle_native_local_setUpdateMode = InteropTrace.Log.BeginNativeCall("CoreRT_DownloadPreplannedOfflineMapParameters_setUpdateMode", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DownloadPreplannedOfflineMapParameters_setUpdateMode", Handle);
                 // The value goes straight to native code, with no check that it is a named member.
                 CoreRT_DownloadPreplannedOfflineMapParameters_setUpdateMode(this, value, &__outErrorHandle_native_local);
-                InteropTrace.Log.EndNativeCall(__interopTraceHandle_native_local_setUpdateMode, IntPtr.Zero, __outErrorHandle_native_local);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native_local);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native_local, true, default);
             }

@@ -43,9 +43,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             // Same destroy sequence as the parameters: trace begin with the handle, destroy, then
             // record the handle as destroyed. Errors are left in the caller's slot.
-            long interopTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_DownloadPreplannedOfflineMapResult_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DownloadPreplannedOfflineMapResult_destroy", Handle);
             CoreRT_DownloadPreplannedOfflineMapResult_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(interopTraceHandle, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         ///<inheritdoc />
@@ -81,9 +81,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native_local;
-                long __interopTraceHandle_native_local_getHasErrors = InteropTrace.Log.BeginNativeCall("CoreRT_DownloadPreplannedOfflineMapResult_getHasErrors", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DownloadPreplannedOfflineMapResult_getHasErrors", Handle);
                 sbyte nativeRetVal_local = CoreRT_DownloadPreplannedOfflineMapResult_getHasErrors(this, &__outErrorHandle_native_local);
-                InteropTrace.Log.EndNativeCall(__interopTraceHandle_native_local_getHasErrors, IntPtr.Zero, __outErrorHandle_native_local);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native_local);
                 // Any non-zero byte reads as true; only 0 reads as false.
                 bool retVal = Convert.ToBoolean(nativeRetVal_local);
                 GC.KeepAlive(this);
@@ -96,9 +96,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native_local;
-                long __interopTraceHandle_native_local_getLayerErrors = InteropTrace.Log.BeginNativeCall("CoreRT_DownloadPreplannedOfflineMapResult_getLayerErrors", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DownloadPreplannedOfflineMapResult_getLayerErrors", Handle);
                 IntPtr nativeRetVal_local = CoreRT_DownloadPreplannedOfflineMapResult_getLayerErrors(this, &__outErrorHandle_native_local);
-                InteropTrace.Log.EndNativeCall(__interopTraceHandle_native_local_getLayerErrors, nativeRetVal_local, __outErrorHandle_native_local);
+                InteropTrace.Log.EndNativeCall(callId, nativeRetVal_local, __outErrorHandle_native_local);
                 // Each read asks the native side again and wraps the handle through
                 // CoreDictionary.PrivateCreateFromHandle. The trace records the raw handle first.
                 CoreDictionary retVal = CoreDictionary.PrivateCreateFromHandle(nativeRetVal_local);
@@ -112,9 +112,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native_local;
-                long __interopTraceHandle_native_local_getMobileMapPackage = InteropTrace.Log.BeginNativeCall("CoreRT_DownloadPreplannedOfflineMapResult_getMobileMapPackage", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DownloadPreplannedOfflineMapResult_getMobileMapPackage", Handle);
                 IntPtr nativeRetVal_local = CoreRT_DownloadPreplannedOfflineMapResult_getMobileMapPackage(this, &__outErrorHandle_native_local);
-                InteropTrace.Log.EndNativeCall(__interopTraceHandle_native_local_getMobileMapPackage, nativeRetVal_local, __outErrorHandle_native_local);
+                InteropTrace.Log.EndNativeCall(callId, nativeRetVal_local, __outErrorHandle_native_local);
                 // Wrapped through CoreMobileMapPackage.PrivateCreateFromHandle on every read.
                 // Nothing is cached on this object.
                 CoreMobileMapPackage retVal = CoreMobileMapPackage.PrivateCreateFromHandle(nativeRetVal_local);
@@ -128,9 +128,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native_local;
-                long __interopTraceHandle_native_local_getOfflineMap = InteropTrace.Log.BeginNativeCall("CoreRT_DownloadPreplannedOfflineMapResult_getOfflineMap", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DownloadPreplannedOfflineMapResult_getOfflineMap", Handle);
                 IntPtr nativeRetVal_local = CoreRT_DownloadPreplannedOfflineMapResult_getOfflineMap(this, &__outErrorHandle_native_local);
-                InteropTrace.Log.EndNativeCall(__interopTraceHandle_native_local_getOfflineMap, nativeRetVal_local, __outErrorHandle_native_local);
+                InteropTrace.Log.EndNativeCall(callId, nativeRetVal_local, __outErrorHandle_native_local);
                 // Uses the same CoreMap factory as the job's OnlineMap, so both maps come back as
                 // the same wrapper type.
                 CoreMap retVal = CoreMap.PrivateCreateFromHandle(nativeRetVal_local);
@@ -144,9 +144,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native_local;
-                long __interopTraceHandle_native_local_getTableErrors = InteropTrace.Log.BeginNativeCall("CoreRT_DownloadPreplannedOfflineMapResult_getTableErrors", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DownloadPreplannedOfflineMapResult_getTableErrors", Handle);
                 IntPtr nativeRetVal_local = CoreRT_DownloadPreplannedOfflineMapResult_getTableErrors(this, &__outErrorHandle_native_local);
-                InteropTrace.Log.EndNativeCall(__interopTraceHandle_native_local_getTableErrors, nativeRetVal_local, __outErrorHandle_native_local);
+                InteropTrace.Log.EndNativeCall(callId, nativeRetVal_local, __outErrorHandle_native_local);
                 // Same read-and-wrap sequence as LayerErrors, applied to the table errors.
                 CoreDictionary retVal = CoreDictionary.PrivateCreateFromHandle(nativeRetVal_local);
                 GC.KeepAlive(this);

@@ -49,9 +49,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             // The trace token opened here is closed by HandleDestroyed rather than EndNativeCall,
             // so the log records the handle as released.
-            long interopTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_DrawingInfo_destroy", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DrawingInfo_destroy", this.Handle);
             CoreRT_DrawingInfo_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(interopTraceToken, this.Handle);
+            InteropTrace.Log.HandleDestroyed(callId, this.Handle);
         }
 
         // Called from base class Dispose(boolean).
@@ -90,12 +90,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 global::System.IntPtr interopError;
-                long interopTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_DrawingInfo_getLabelingInfo", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DrawingInfo_getLabelingInfo", this.Handle);
                 // The wrapper is passed where a native handle is expected. The GC.KeepAlive below
                 // stops it from being finalized, and its handle destroyed, while this call is
                 // still running.
                 var result = CoreRT_DrawingInfo_getLabelingInfo(this, &interopError);
-                InteropTrace.Log.EndNativeCall(interopTraceToken, result, interopError);
+                InteropTrace.Log.EndNativeCall(callId, result, interopError);
                 // The result is wrapped before CheckError can throw, so a handle returned together
                 // with an error still has an owner that can release it.
                 var __csResult = CoreArray.PrivateCreateFromHandle(result);
@@ -110,9 +110,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 global::System.IntPtr interopError;
-                long interopTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_DrawingInfo_getRenderer", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DrawingInfo_getRenderer", this.Handle);
                 var result = CoreRT_DrawingInfo_getRenderer(this, &interopError);
-                InteropTrace.Log.EndNativeCall(interopTraceToken, result, interopError);
+                InteropTrace.Log.EndNativeCall(callId, result, interopError);
                 var __csResult = CoreRenderer.PrivateCreateFromHandle(result);
                 GC.KeepAlive(this);
                 Interop.CheckError(interopError, true);
@@ -131,10 +131,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 global::System.IntPtr interopError;
-                long interopTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_DrawingInfo_getScaleSymbols", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DrawingInfo_getScaleSymbols", this.Handle);
                 var result = CoreRT_DrawingInfo_getScaleSymbols(this, &interopError);
                 // Value results carry no handle, so Zero is logged in place of one.
-                InteropTrace.Log.EndNativeCall(interopTraceToken, IntPtr.Zero, interopError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, interopError);
                 // Any nonzero byte counts as true, not only 1.
                 var __csResult = result != 0;
                 GC.KeepAlive(this);
@@ -156,9 +156,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 global::System.IntPtr interopError;
-                long interopTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_DrawingInfo_getShowLabels", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DrawingInfo_getShowLabels", this.Handle);
                 var result = CoreRT_DrawingInfo_getShowLabels(this, &interopError);
-                InteropTrace.Log.EndNativeCall(interopTraceToken, IntPtr.Zero, interopError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, interopError);
                 var __csResult = result != 0;
                 GC.KeepAlive(this);
                 Interop.CheckError(interopError, true);
@@ -177,9 +177,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 global::System.IntPtr interopError;
-                long interopTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_DrawingInfo_getTransparency", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DrawingInfo_getTransparency", this.Handle);
                 var result = CoreRT_DrawingInfo_getTransparency(this, &interopError);
-                InteropTrace.Log.EndNativeCall(interopTraceToken, IntPtr.Zero, interopError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, interopError);
                 // The value is passed through as is. The 0 to 1 range described above is not
                 // enforced on this side.
                 var __csResult = result;

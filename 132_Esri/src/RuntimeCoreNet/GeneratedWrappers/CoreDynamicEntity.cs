@@ -152,9 +152,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 // Destroy additional handle (no longer needed)
                 global::System.IntPtr interopError;
-                long interopTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntity_destroy", handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntity_destroy", handle);
                 CoreRT_DynamicEntity_destroy(handle, &interopError);
-                InteropTrace.Log.HandleDestroyed(interopTraceToken, handle);
+                InteropTrace.Log.HandleDestroyed(callId, handle);
                 // This check runs after the surplus handle is destroyed. If it throws, the caller
                 // never receives the existing wrapper.
                 Interop.CheckError(interopError, true);
@@ -190,9 +190,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static unsafe long GetCoreInstanceId(global::System.IntPtr handle)
         {
             global::System.IntPtr interopError;
-            long interopTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntity_getInstanceId", handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntity_getInstanceId", handle);
             var instanceId = CoreRT_DynamicEntity_getInstanceId(handle, &interopError);
-            InteropTrace.Log.EndNativeCall(interopTraceToken, IntPtr.Zero, interopError);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, interopError);
             Interop.CheckError(interopError, true);
             return instanceId;
         }
@@ -209,9 +209,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // The wrapper is unregistered before the destroy call, so a lookup by instance id
                 // cannot return it while its handle is being destroyed.
                 _referenceTable.UnregisterInstance(InstanceId);
-                long interopTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntity_destroy", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntity_destroy", this.Handle);
                 CoreRT_DynamicEntity_destroy(this, errorInfoHandle);
-                InteropTrace.Log.HandleDestroyed(interopTraceToken, this.Handle);
+                InteropTrace.Log.HandleDestroyed(callId, this.Handle);
                 SetHandle(IntPtr.Zero);
             }
             else
@@ -284,9 +284,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 global::System.IntPtr interopError;
-                long interopTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntity_getAttributes", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntity_getAttributes", this.Handle);
                 var result = CoreRT_DynamicEntity_getAttributes(this, &interopError);
-                InteropTrace.Log.EndNativeCall(interopTraceToken, result, interopError);
+                InteropTrace.Log.EndNativeCall(callId, result, interopError);
                 var __csResult = CoreDictionary.PrivateCreateFromHandle(result);
                 GC.KeepAlive(this);
                 Interop.CheckError(interopError, true);
@@ -305,9 +305,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 global::System.IntPtr interopError;
-                long interopTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntity_getEntityId", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntity_getEntityId", this.Handle);
                 var result = CoreRT_DynamicEntity_getEntityId(this, &interopError);
-                InteropTrace.Log.EndNativeCall(interopTraceToken, IntPtr.Zero, interopError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, interopError);
                 var __csResult = result;
                 GC.KeepAlive(this);
                 Interop.CheckError(interopError, true);
@@ -326,9 +326,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 global::System.IntPtr interopError;
-                long interopTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntity_getGeometry", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntity_getGeometry", this.Handle);
                 var result = CoreRT_DynamicEntity_getGeometry(this, &interopError);
-                InteropTrace.Log.EndNativeCall(interopTraceToken, result, interopError);
+                InteropTrace.Log.EndNativeCall(callId, result, interopError);
                 var __csResult = CoreGeometry.PrivateCreateFromHandle(result);
                 GC.KeepAlive(this);
                 Interop.CheckError(interopError, true);
@@ -337,9 +337,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 global::System.IntPtr interopError;
-                long interopTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntity_setGeometry", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntity_setGeometry", this.Handle);
                 CoreRT_DynamicEntity_setGeometry(this, value, &interopError);
-                InteropTrace.Log.EndNativeCall(interopTraceToken, IntPtr.Zero, interopError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, interopError);
                 GC.KeepAlive(this);
                 // Keeps the geometry wrapper alive until native code has taken the value.
                 GC.KeepAlive(value);
@@ -369,8 +369,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
             CoreDynamicEntity? target = global::System.Runtime.InteropServices.GCHandle.FromIntPtr(targetHandle).Target as CoreDynamicEntity;
             // Wrapped before the branch so the info handle has an owner on every path.
             var __dynamicEntityChangedInfo = CoreDynamicEntityChangedInfo.PrivateCreateFromHandle(dynamicEntityChangedInfo);
-            long interopTraceToken = InteropTrace.Log.BeginCallback("DynamicEntity_dynamicEntityChanged", target != null ? target.Handle : IntPtr.Zero);
-            InteropTrace.Log.HandleReceived(interopTraceToken, "CoreDynamicEntityChangedInfo", dynamicEntityChangedInfo);
+            long callId = InteropTrace.Log.BeginCallback("DynamicEntity_dynamicEntityChanged", target != null ? target.Handle : IntPtr.Zero);
+            InteropTrace.Log.HandleReceived(callId, "CoreDynamicEntityChangedInfo", dynamicEntityChangedInfo);
             ICoreCallback_DynamicEntity_DynamicEntityChanged? weakCallback;
             // With no live target or listener, the info is disposed immediately. Otherwise it is
             // handed to the listener, and nothing here disposes it.
@@ -384,7 +384,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             // Keeps the target alive until the listener returns.
             GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(interopTraceToken);
+            InteropTrace.Log.EndCallback(callId);
         }
         #endregion
 
@@ -406,9 +406,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CorePoint? ComputeCalloutLocation(CorePoint? tapLocation, CoreMapView? mapView)
         {
             global::System.IntPtr interopError;
-            long interopTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntity_computeCalloutLocation", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntity_computeCalloutLocation", this.Handle);
             var result = CoreRT_DynamicEntity_computeCalloutLocation(this, tapLocation, mapView, &interopError);
-            InteropTrace.Log.EndNativeCall(interopTraceToken, result, interopError);
+            InteropTrace.Log.EndNativeCall(callId, result, interopError);
             // A zero result becomes null.
             var __csResult = CorePoint.PrivateCreateFromHandle(result);
             GC.KeepAlive(this);
@@ -428,9 +428,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreDynamicEntityObservation? GetLatestObservation()
         {
             global::System.IntPtr interopError;
-            long interopTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntity_getLatestObservation", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntity_getLatestObservation", this.Handle);
             var result = CoreRT_DynamicEntity_getLatestObservation(this, &interopError);
-            InteropTrace.Log.EndNativeCall(interopTraceToken, result, interopError);
+            InteropTrace.Log.EndNativeCall(callId, result, interopError);
             var __csResult = CoreDynamicEntityObservation.PrivateCreateFromHandle(result);
             GC.KeepAlive(this);
             Interop.CheckError(interopError, true);
@@ -453,10 +453,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreArray? GetObservations(int maximumObservations)
         {
             global::System.IntPtr interopError;
-            long interopTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntity_getObservations", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntity_getObservations", this.Handle);
             // The count is passed unchanged. No range check happens on this side.
             var result = CoreRT_DynamicEntity_getObservations(this, maximumObservations, &interopError);
-            InteropTrace.Log.EndNativeCall(interopTraceToken, result, interopError);
+            InteropTrace.Log.EndNativeCall(callId, result, interopError);
             var __csResult = CoreArray.PrivateCreateFromHandle(result);
             GC.KeepAlive(this);
             Interop.CheckError(interopError, true);
@@ -492,9 +492,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntity_setDynamicEntityChangedEventCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntity_setDynamicEntityChangedEventCallback", Handle);
             CoreRT_DynamicEntity_setDynamicEntityChangedEventCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

@@ -40,9 +40,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             // There is no instance table here, so every wrapper owns its own handle. Two wrappers
             // for the same notice each destroy their own.
-            long interopTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityChangedInfo_destroy", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityChangedInfo_destroy", this.Handle);
             CoreRT_DynamicEntityChangedInfo_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(interopTraceToken, this.Handle);
+            InteropTrace.Log.HandleDestroyed(callId, this.Handle);
         }
 
         // Called from base class Dispose(boolean).
@@ -87,9 +87,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 global::System.IntPtr interopError;
-                long interopTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityChangedInfo_getDynamicEntityPurged", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityChangedInfo_getDynamicEntityPurged", this.Handle);
                 var result = CoreRT_DynamicEntityChangedInfo_getDynamicEntityPurged(this, &interopError);
-                InteropTrace.Log.EndNativeCall(interopTraceToken, IntPtr.Zero, interopError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, interopError);
                 // Any nonzero byte reads as true.
                 var __csResult = result != 0;
                 GC.KeepAlive(this);
@@ -110,9 +110,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 global::System.IntPtr interopError;
-                long interopTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityChangedInfo_getPurgedObservation", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityChangedInfo_getPurgedObservation", this.Handle);
                 var result = CoreRT_DynamicEntityChangedInfo_getPurgedObservation(this, &interopError);
-                InteropTrace.Log.EndNativeCall(interopTraceToken, result, interopError);
+                InteropTrace.Log.EndNativeCall(callId, result, interopError);
                 // A zero result becomes null, so callers must check before use. Each read wraps
                 // the returned handle in a new object.
                 var __csResult = CoreDynamicEntityObservation.PrivateCreateFromHandle(result);
@@ -134,9 +134,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 global::System.IntPtr interopError;
-                long interopTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityChangedInfo_getReceivedObservation", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityChangedInfo_getReceivedObservation", this.Handle);
                 var result = CoreRT_DynamicEntityChangedInfo_getReceivedObservation(this, &interopError);
-                InteropTrace.Log.EndNativeCall(interopTraceToken, result, interopError);
+                InteropTrace.Log.EndNativeCall(callId, result, interopError);
                 // As with PurgedObservation, a zero result becomes null and each read builds a new
                 // wrapper.
                 var __csResult = CoreDynamicEntityObservation.PrivateCreateFromHandle(result);

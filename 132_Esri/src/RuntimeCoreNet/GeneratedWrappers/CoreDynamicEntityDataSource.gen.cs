@@ -457,9 +457,9 @@ internal partial class CoreDynamicEntityDataSource : CoreWrapperBase, ICoreInsta
         if (ret != null)
         {
             IntPtr error;
-            long thisHandleTrace = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_destroy", handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_destroy", handle);
             CoreRT_DynamicEntityDataSource_destroy(handle, &error);
-            InteropTrace.Log.HandleDestroyed(thisHandleTrace, handle);
+            InteropTrace.Log.HandleDestroyed(callId, handle);
             Interop.CheckError(error, true);
             return ret;
         }
@@ -492,10 +492,10 @@ internal partial class CoreDynamicEntityDataSource : CoreWrapperBase, ICoreInsta
     /// </summary>
     protected static unsafe long GetCoreInstanceId(IntPtr handle)
     {
-        long nativeCallTrace = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_getInstanceId", handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_getInstanceId", handle);
         IntPtr error;
         long ret = CoreRT_DynamicEntityDataSource_getInstanceId(handle, &error);
-        InteropTrace.Log.EndNativeCall(nativeCallTrace, IntPtr.Zero, error);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
         Interop.CheckError(error, true);
         return ret;
     }
@@ -515,9 +515,9 @@ internal partial class CoreDynamicEntityDataSource : CoreWrapperBase, ICoreInsta
                 _instanceOwner = null;
             }
             _referenceTable.UnregisterInstance(InstanceId);
-            long thisHandleTrace = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_destroy", Handle);
             CoreRT_DynamicEntityDataSource_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(thisHandleTrace, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
             SetHandle(IntPtr.Zero);
         }
         else
@@ -584,10 +584,10 @@ internal partial class CoreDynamicEntityDataSource : CoreWrapperBase, ICoreInsta
         {
             return existingInstance;
         }
-        long nativeCallTrace = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_getObjectType", ptr);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_getObjectType", ptr);
         IntPtr error;
         CoreDynamicEntityDataSourceType objectType = CoreRT_DynamicEntityDataSource_getObjectType(ptr, &error);
-        InteropTrace.Log.EndNativeCall(nativeCallTrace, IntPtr.Zero, error);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
         Interop.CheckError(error, true);
         CoreDynamicEntityDataSource ret;
         // The native object type decides the wrapper class, so a subclass is created directly
@@ -617,10 +617,10 @@ internal partial class CoreDynamicEntityDataSource : CoreWrapperBase, ICoreInsta
     /// </summary>
     public unsafe CoreDynamicEntityDataSource() : this(IntPtr.Zero)
     {
-        long nativeCallTrace = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_create", IntPtr.Zero);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_create", IntPtr.Zero);
         IntPtr ret, error;
         ret = CoreRT_DynamicEntityDataSource_create(&error);
-        InteropTrace.Log.EndNativeCall(nativeCallTrace, ret, error);
+        InteropTrace.Log.EndNativeCall(callId, ret, error);
         // The handle is stored before Dispose so that, when the native create reports an error,
         // disposing releases whatever handle came back.
         SetHandle(ret);
@@ -634,10 +634,10 @@ internal partial class CoreDynamicEntityDataSource : CoreWrapperBase, ICoreInsta
 
     public unsafe CoreError ConnectionError { get
     {
-        long nativeCallTrace = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_getConnectionError", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_getConnectionError", Handle);
         IntPtr error;
         IntPtr ret = CoreRT_DynamicEntityDataSource_getConnectionError(this, &error);
-        InteropTrace.Log.EndNativeCall(nativeCallTrace, ret, error);
+        InteropTrace.Log.EndNativeCall(callId, ret, error);
         // Wrapped before the error check, so the returned handle has a wrapper that owns it even
         // if the check throws.
         CoreError retWrapper = CoreError.PrivateCreateFromHandle(ret);
@@ -650,10 +650,10 @@ internal partial class CoreDynamicEntityDataSource : CoreWrapperBase, ICoreInsta
 
     public unsafe CoreConnectionStatus ConnectionStatus { get
     {
-        long nativeCallTrace = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_getConnectionStatus", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_getConnectionStatus", Handle);
         IntPtr error;
         CoreConnectionStatus ret = CoreRT_DynamicEntityDataSource_getConnectionStatus(this, &error);
-        InteropTrace.Log.EndNativeCall(nativeCallTrace, IntPtr.Zero, error);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
         GC.KeepAlive(this);
         Interop.CheckError(error, true);
         return ret;
@@ -663,10 +663,10 @@ internal partial class CoreDynamicEntityDataSource : CoreWrapperBase, ICoreInsta
 
     public unsafe CoreError LoadError { get
     {
-        long nativeCallTrace = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_getLoadError", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_getLoadError", Handle);
         IntPtr error;
         IntPtr ret = CoreRT_DynamicEntityDataSource_getLoadError(this, &error);
-        InteropTrace.Log.EndNativeCall(nativeCallTrace, ret, error);
+        InteropTrace.Log.EndNativeCall(callId, ret, error);
         CoreError retWrapper = CoreError.PrivateCreateFromHandle(ret);
         GC.KeepAlive(this);
         Interop.CheckError(error, true);
@@ -675,10 +675,10 @@ internal partial class CoreDynamicEntityDataSource : CoreWrapperBase, ICoreInsta
 
     public unsafe CoreLoadStatus LoadStatus { get
     {
-        long nativeCallTrace = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_getLoadStatus", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_getLoadStatus", Handle);
         IntPtr error;
         CoreLoadStatus ret = CoreRT_DynamicEntityDataSource_getLoadStatus(this, &error);
-        InteropTrace.Log.EndNativeCall(nativeCallTrace, IntPtr.Zero, error);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
         GC.KeepAlive(this);
         Interop.CheckError(error, true);
         return ret;
@@ -690,30 +690,30 @@ internal partial class CoreDynamicEntityDataSource : CoreWrapperBase, ICoreInsta
     /// </summary>
     public unsafe int MaximumReconnectionAttempts { get
     {
-        long nativeCallTrace = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_getMaximumReconnectionAttempts", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_getMaximumReconnectionAttempts", Handle);
         IntPtr error;
         int ret = CoreRT_DynamicEntityDataSource_getMaximumReconnectionAttempts(this, &error);
-        InteropTrace.Log.EndNativeCall(nativeCallTrace, IntPtr.Zero, error);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
         GC.KeepAlive(this);
         Interop.CheckError(error, true);
         return ret;
     } 
     set
     {
-        long nativeCallTrace = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_setMaximumReconnectionAttempts", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_setMaximumReconnectionAttempts", Handle);
         IntPtr error;
         CoreRT_DynamicEntityDataSource_setMaximumReconnectionAttempts(this, value, &error);
-        InteropTrace.Log.EndNativeCall(nativeCallTrace, IntPtr.Zero, error);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
         GC.KeepAlive(this);
         Interop.CheckError(error, true);
     } }
 
     internal unsafe CoreDynamicEntityDataSourceType ObjectType { get
     {
-        long nativeCallTrace = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_getObjectType", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_getObjectType", Handle);
         IntPtr error;
         CoreDynamicEntityDataSourceType ret = CoreRT_DynamicEntityDataSource_getObjectType(this, &error);
-        InteropTrace.Log.EndNativeCall(nativeCallTrace, IntPtr.Zero, error);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
         GC.KeepAlive(this);
         Interop.CheckError(error, true);
         return ret;
@@ -721,10 +721,10 @@ internal partial class CoreDynamicEntityDataSource : CoreWrapperBase, ICoreInsta
 
     public unsafe CoreDynamicEntityDataSourcePurgeOptions PurgeOptions { get
     {
-        long nativeCallTrace = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_getPurgeOptions", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_getPurgeOptions", Handle);
         IntPtr error;
         IntPtr ret = CoreRT_DynamicEntityDataSource_getPurgeOptions(this, &error);
-        InteropTrace.Log.EndNativeCall(nativeCallTrace, ret, error);
+        InteropTrace.Log.EndNativeCall(callId, ret, error);
         CoreDynamicEntityDataSourcePurgeOptions retWrapper = CoreDynamicEntityDataSourcePurgeOptions.PrivateCreateFromHandle(ret);
         GC.KeepAlive(this);
         Interop.CheckError(error, true);
@@ -733,20 +733,20 @@ internal partial class CoreDynamicEntityDataSource : CoreWrapperBase, ICoreInsta
 
     public unsafe double ReconnectionInterval { get
     {
-        long nativeCallTrace = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_getReconnectionInterval", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_getReconnectionInterval", Handle);
         IntPtr error;
         double ret = CoreRT_DynamicEntityDataSource_getReconnectionInterval(this, &error);
-        InteropTrace.Log.EndNativeCall(nativeCallTrace, IntPtr.Zero, error);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
         GC.KeepAlive(this);
         Interop.CheckError(error, true);
         return ret;
     } 
     set
     {
-        long nativeCallTrace = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_setReconnectionInterval", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_setReconnectionInterval", Handle);
         IntPtr error;
         CoreRT_DynamicEntityDataSource_setReconnectionInterval(this, value, &error);
-        InteropTrace.Log.EndNativeCall(nativeCallTrace, IntPtr.Zero, error);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
         GC.KeepAlive(this);
         Interop.CheckError(error, true);
     } }
@@ -761,14 +761,14 @@ internal partial class CoreDynamicEntityDataSource : CoreWrapperBase, ICoreInsta
         // The target is null when the wrapper has been collected. In that case the listener is
         // skipped and the trace records a zero handle.
         CoreDynamicEntityDataSource? target = GCHandle.FromIntPtr(targetHandle).Target as CoreDynamicEntityDataSource;
-        long targetHandleTrace = InteropTrace.Log.BeginCallback("DynamicEntityDataSource_connectionRequested", (target != null) ? target.Handle : IntPtr.Zero);
+        long callId = InteropTrace.Log.BeginCallback("DynamicEntityDataSource_connectionRequested", (target != null) ? target.Handle : IntPtr.Zero);
         if (target != null && target._weakConnectionRequestedEventCallback != null && target._weakConnectionRequestedEventCallback.TryGetTarget(out ICoreCallback_DynamicEntityDataSource_ConnectionRequested? callback))
         {
             callback.ConnectionRequested();
         }
         // Keeps the wrapper alive until the listener returns.
         GC.KeepAlive(target);
-        InteropTrace.Log.EndCallback(targetHandleTrace);
+        InteropTrace.Log.EndCallback(callId);
     }
 
     [UnmanagedCallersOnly(CallConvs = new[] { typeof(CallConvCdecl) })]
@@ -776,26 +776,26 @@ internal partial class CoreDynamicEntityDataSource : CoreWrapperBase, ICoreInsta
     {
         CoreDynamicEntityDataSource? target = GCHandle.FromIntPtr(targetHandle).Target as CoreDynamicEntityDataSource;
         CoreConnectionStatus connectionStatus_convertedParameter = connectionStatus;
-        long targetHandleTrace = InteropTrace.Log.BeginCallback("DynamicEntityDataSource_connectionStatusChanged", (target != null) ? target.Handle : IntPtr.Zero);
+        long callId = InteropTrace.Log.BeginCallback("DynamicEntityDataSource_connectionStatusChanged", (target != null) ? target.Handle : IntPtr.Zero);
         if (target != null && target._weakConnectionStatusChangedEventCallback != null && target._weakConnectionStatusChangedEventCallback.TryGetTarget(out ICoreCallback_DynamicEntityDataSource_ConnectionStatusChanged? callback))
         {
             callback.ConnectionStatusChanged(connectionStatus_convertedParameter);
         }
         GC.KeepAlive(target);
-        InteropTrace.Log.EndCallback(targetHandleTrace);
+        InteropTrace.Log.EndCallback(callId);
     }
 
     [UnmanagedCallersOnly(CallConvs = new[] { typeof(CallConvCdecl) })]
     private static void OnPrivateDynamicEntityDataSource_DisconnectionRequestedEvent(IntPtr targetHandle)
     {
         CoreDynamicEntityDataSource? target = GCHandle.FromIntPtr(targetHandle).Target as CoreDynamicEntityDataSource;
-        long targetHandleTrace = InteropTrace.Log.BeginCallback("DynamicEntityDataSource_disconnectionRequested", (target != null) ? target.Handle : IntPtr.Zero);
+        long callId = InteropTrace.Log.BeginCallback("DynamicEntityDataSource_disconnectionRequested", (target != null) ? target.Handle : IntPtr.Zero);
         if (target != null && target._weakDisconnectionRequestedEventCallback != null && target._weakDisconnectionRequestedEventCallback.TryGetTarget(out ICoreCallback_DynamicEntityDataSource_DisconnectionRequested? callback))
         {
             callback.DisconnectionRequested();
         }
         GC.KeepAlive(target);
-        InteropTrace.Log.EndCallback(targetHandleTrace);
+        InteropTrace.Log.EndCallback(callId);
     }
 
     [UnmanagedCallersOnly(CallConvs = new[] { typeof(CallConvCdecl) })]
@@ -805,8 +805,8 @@ internal partial class CoreDynamicEntityDataSource : CoreWrapperBase, ICoreInsta
         // The wrapper is built before the listener check so the received handle always has an
         // owner. The listener takes it when one is present; otherwise it is disposed below.
         CoreDynamicEntityObservationInfo? dynamicEntityObservationInfo_convertedParameter = CoreDynamicEntityObservationInfo.PrivateCreateFromHandle(dynamicEntityObservationInfo);
-        long targetHandleTrace = InteropTrace.Log.BeginCallback("DynamicEntityDataSource_dynamicEntityObservationPurged", (target != null) ? target.Handle : IntPtr.Zero);
-        InteropTrace.Log.HandleReceived(targetHandleTrace, "CoreDynamicEntityObservationInfo", dynamicEntityObservationInfo);
+        long callId = InteropTrace.Log.BeginCallback("DynamicEntityDataSource_dynamicEntityObservationPurged", (target != null) ? target.Handle : IntPtr.Zero);
+        InteropTrace.Log.HandleReceived(callId, "CoreDynamicEntityObservationInfo", dynamicEntityObservationInfo);
         if (target != null && target._weakDynamicEntityObservationPurgedEventCallback != null && target._weakDynamicEntityObservationPurgedEventCallback.TryGetTarget(out ICoreCallback_DynamicEntityDataSource_DynamicEntityObservationPurged? callback))
         {
             callback.DynamicEntityObservationPurged(dynamicEntityObservationInfo_convertedParameter);
@@ -818,7 +818,7 @@ internal partial class CoreDynamicEntityDataSource : CoreWrapperBase, ICoreInsta
             dynamicEntityObservationInfo_convertedParameter?.Dispose();
         }
         GC.KeepAlive(target);
-        InteropTrace.Log.EndCallback(targetHandleTrace);
+        InteropTrace.Log.EndCallback(callId);
     }
 
     [UnmanagedCallersOnly(CallConvs = new[] { typeof(CallConvCdecl) })]
@@ -828,8 +828,8 @@ internal partial class CoreDynamicEntityDataSource : CoreWrapperBase, ICoreInsta
         // Same ownership rule as the purged handler: the info passes to the listener, or it is
         // disposed below.
         CoreDynamicEntityObservationInfo? dynamicEntityObservationInfo_convertedParameter = CoreDynamicEntityObservationInfo.PrivateCreateFromHandle(dynamicEntityObservationInfo);
-        long targetHandleTrace = InteropTrace.Log.BeginCallback("DynamicEntityDataSource_dynamicEntityObservationReceived", (target != null) ? target.Handle : IntPtr.Zero);
-        InteropTrace.Log.HandleReceived(targetHandleTrace, "CoreDynamicEntityObservationInfo", dynamicEntityObservationInfo);
+        long callId = InteropTrace.Log.BeginCallback("DynamicEntityDataSource_dynamicEntityObservationReceived", (target != null) ? target.Handle : IntPtr.Zero);
+        InteropTrace.Log.HandleReceived(callId, "CoreDynamicEntityObservationInfo", dynamicEntityObservationInfo);
         if (target != null && target._weakDynamicEntityObservationReceivedEventCallback != null && target._weakDynamicEntityObservationReceivedEventCallback.TryGetTarget(out ICoreCallback_DynamicEntityDataSource_DynamicEntityObservationReceived? callback))
         {
             callback.DynamicEntityObservationReceived(dynamicEntityObservationInfo_convertedParameter);
@@ -839,7 +839,7 @@ internal partial class CoreDynamicEntityDataSource : CoreWrapperBase, ICoreInsta
             dynamicEntityObservationInfo_convertedParameter?.Dispose();
         }
         GC.KeepAlive(target);
-        InteropTrace.Log.EndCallback(targetHandleTrace);
+        InteropTrace.Log.EndCallback(callId);
     }
 
     [UnmanagedCallersOnly(CallConvs = new[] { typeof(CallConvCdecl) })]
@@ -848,8 +848,8 @@ internal partial class CoreDynamicEntityDataSource : CoreWrapperBase, ICoreInsta
         CoreDynamicEntityDataSource? target = GCHandle.FromIntPtr(targetHandle).Target as CoreDynamicEntityDataSource;
         // Same ownership rule: the info passes to the listener, or it is disposed below.
         CoreDynamicEntityInfo? dynamicEntityInfo_convertedParameter = CoreDynamicEntityInfo.PrivateCreateFromHandle(dynamicEntityInfo);
-        long targetHandleTrace = InteropTrace.Log.BeginCallback("DynamicEntityDataSource_dynamicEntityPurged", (target != null) ? target.Handle : IntPtr.Zero);
-        InteropTrace.Log.HandleReceived(targetHandleTrace, "CoreDynamicEntityInfo", dynamicEntityInfo);
+        long callId = InteropTrace.Log.BeginCallback("DynamicEntityDataSource_dynamicEntityPurged", (target != null) ? target.Handle : IntPtr.Zero);
+        InteropTrace.Log.HandleReceived(callId, "CoreDynamicEntityInfo", dynamicEntityInfo);
         if (target != null && target._weakDynamicEntityPurgedEventCallback != null && target._weakDynamicEntityPurgedEventCallback.TryGetTarget(out ICoreCallback_DynamicEntityDataSource_DynamicEntityPurged? callback))
         {
             callback.DynamicEntityPurged(dynamicEntityInfo_convertedParameter);
@@ -859,7 +859,7 @@ internal partial class CoreDynamicEntityDataSource : CoreWrapperBase, ICoreInsta
             dynamicEntityInfo_convertedParameter?.Dispose();
         }
         GC.KeepAlive(target);
-        InteropTrace.Log.EndCallback(targetHandleTrace);
+        InteropTrace.Log.EndCallback(callId);
     }
 
     [UnmanagedCallersOnly(CallConvs = new[] { typeof(CallConvCdecl) })]
@@ -868,8 +868,8 @@ internal partial class CoreDynamicEntityDataSource : CoreWrapperBase, ICoreInsta
         CoreDynamicEntityDataSource? target = GCHandle.FromIntPtr(targetHandle).Target as CoreDynamicEntityDataSource;
         // Same ownership rule: the info passes to the listener, or it is disposed below.
         CoreDynamicEntityInfo? dynamicEntityInfo_convertedParameter = CoreDynamicEntityInfo.PrivateCreateFromHandle(dynamicEntityInfo);
-        long targetHandleTrace = InteropTrace.Log.BeginCallback("DynamicEntityDataSource_dynamicEntityReceived", (target != null) ? target.Handle : IntPtr.Zero);
-        InteropTrace.Log.HandleReceived(targetHandleTrace, "CoreDynamicEntityInfo", dynamicEntityInfo);
+        long callId = InteropTrace.Log.BeginCallback("DynamicEntityDataSource_dynamicEntityReceived", (target != null) ? target.Handle : IntPtr.Zero);
+        InteropTrace.Log.HandleReceived(callId, "CoreDynamicEntityInfo", dynamicEntityInfo);
         if (target != null && target._weakDynamicEntityReceivedEventCallback != null && target._weakDynamicEntityReceivedEventCallback.TryGetTarget(out ICoreCallback_DynamicEntityDataSource_DynamicEntityReceived? callback))
         {
             callback.DynamicEntityReceived(dynamicEntityInfo_convertedParameter);
@@ -879,20 +879,20 @@ internal partial class CoreDynamicEntityDataSource : CoreWrapperBase, ICoreInsta
             dynamicEntityInfo_convertedParameter?.Dispose();
         }
         GC.KeepAlive(target);
-        InteropTrace.Log.EndCallback(targetHandleTrace);
+        InteropTrace.Log.EndCallback(callId);
     }
 
     [UnmanagedCallersOnly(CallConvs = new[] { typeof(CallConvCdecl) })]
     private static void OnPrivateDynamicEntityDataSource_LoadRequestedEvent(IntPtr targetHandle)
     {
         CoreDynamicEntityDataSource? target = GCHandle.FromIntPtr(targetHandle).Target as CoreDynamicEntityDataSource;
-        long targetHandleTrace = InteropTrace.Log.BeginCallback("DynamicEntityDataSource_loadRequested", (target != null) ? target.Handle : IntPtr.Zero);
+        long callId = InteropTrace.Log.BeginCallback("DynamicEntityDataSource_loadRequested", (target != null) ? target.Handle : IntPtr.Zero);
         if (target != null && target._weakLoadRequestedEventCallback != null && target._weakLoadRequestedEventCallback.TryGetTarget(out ICoreCallback_DynamicEntityDataSource_LoadRequested? callback))
         {
             callback.LoadRequested();
         }
         GC.KeepAlive(target);
-        InteropTrace.Log.EndCallback(targetHandleTrace);
+        InteropTrace.Log.EndCallback(callId);
     }
 
     [UnmanagedCallersOnly(CallConvs = new[] { typeof(CallConvCdecl) })]
@@ -902,8 +902,8 @@ internal partial class CoreDynamicEntityDataSource : CoreWrapperBase, ICoreInsta
         // The error wrapper passes to the listener, or it is disposed below when no listener is
         // alive.
         CoreError? loadError_convertedParameter = CoreError.PrivateCreateFromHandle(loadError);
-        long targetHandleTrace = InteropTrace.Log.BeginCallback("Loadable_doneLoading", (target != null) ? target.Handle : IntPtr.Zero);
-        InteropTrace.Log.HandleReceived(targetHandleTrace, "CoreError", loadError);
+        long callId = InteropTrace.Log.BeginCallback("Loadable_doneLoading", (target != null) ? target.Handle : IntPtr.Zero);
+        InteropTrace.Log.HandleReceived(callId, "CoreError", loadError);
         if (target != null && target._weakDoneLoadingCallback != null && target._weakDoneLoadingCallback.TryGetTarget(out ICoreCallback_Loadable_DoneLoading? callback))
         {
             callback.DoneLoading(loadError_convertedParameter);
@@ -913,7 +913,7 @@ internal partial class CoreDynamicEntityDataSource : CoreWrapperBase, ICoreInsta
             loadError_convertedParameter?.Dispose();
         }
         GC.KeepAlive(target);
-        InteropTrace.Log.EndCallback(targetHandleTrace);
+        InteropTrace.Log.EndCallback(callId);
     }
 
     [UnmanagedCallersOnly(CallConvs = new[] { typeof(CallConvCdecl) })]
@@ -921,21 +921,21 @@ internal partial class CoreDynamicEntityDataSource : CoreWrapperBase, ICoreInsta
     {
         CoreDynamicEntityDataSource? target = GCHandle.FromIntPtr(targetHandle).Target as CoreDynamicEntityDataSource;
         CoreLoadStatus loadStatus_convertedParameter = loadStatus;
-        long targetHandleTrace = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", (target != null) ? target.Handle : IntPtr.Zero);
+        long callId = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", (target != null) ? target.Handle : IntPtr.Zero);
         if (target != null && target._weakLoadStatusChangedCallback != null && target._weakLoadStatusChangedCallback.TryGetTarget(out ICoreCallback_Loadable_LoadStatusChanged? callback))
         {
             callback.LoadStatusChanged(loadStatus_convertedParameter);
         }
         GC.KeepAlive(target);
-        InteropTrace.Log.EndCallback(targetHandleTrace);
+        InteropTrace.Log.EndCallback(callId);
     }
 
     public unsafe void AddObservation(CoreGeometry geometry, CoreDictionary attributes)
     {
-        long nativeCallTrace = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_addObservation", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_addObservation", Handle);
         IntPtr error;
         CoreRT_DynamicEntityDataSource_addObservation(this, geometry, attributes, &error);
-        InteropTrace.Log.EndNativeCall(nativeCallTrace, IntPtr.Zero, error);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
         GC.KeepAlive(this);
         // Only the raw handles of geometry and attributes reach native code, so nothing else roots
         // their wrappers during the call.
@@ -946,24 +946,24 @@ internal partial class CoreDynamicEntityDataSource : CoreWrapperBase, ICoreInsta
 
     public unsafe void CancelLoad()
     {
-        long nativeCallTrace = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_cancelLoad", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_cancelLoad", Handle);
         IntPtr error;
         CoreRT_DynamicEntityDataSource_cancelLoad(this, &error);
-        InteropTrace.Log.EndNativeCall(nativeCallTrace, IntPtr.Zero, error);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
         GC.KeepAlive(this);
         Interop.CheckError(error, true);
     }
 
     public unsafe CoreTask ConnectAsync()
     {
-        long nativeCallTrace = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_connectAsync", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_connectAsync", Handle);
         // A strong handle keeps this wrapper, and with it the native object, alive while the task
         // runs, even if the caller drops every other reference. The completion handler frees it,
         // or it is freed at once when no task wrapper comes back.
         GCHandle thisHandle = GCHandle.Alloc(this);
         IntPtr error;
         IntPtr ret = CoreRT_DynamicEntityDataSource_connectAsync(this, &error);
-        InteropTrace.Log.EndNativeCall(nativeCallTrace, ret, error);
+        InteropTrace.Log.EndNativeCall(callId, ret, error);
         CoreTask retWrapper = CoreTask.PrivateCreateFromHandle(ret);
         if (retWrapper != null)
         {
@@ -989,11 +989,11 @@ internal partial class CoreDynamicEntityDataSource : CoreWrapperBase, ICoreInsta
     /// </summary>
     public unsafe CoreTask DeleteEntityAsync(string entityId)
     {
-        long nativeCallTrace = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_deleteEntityAsync", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_deleteEntityAsync", Handle);
         GCHandle thisHandle = GCHandle.Alloc(this);
         IntPtr error;
         IntPtr ret = CoreRT_DynamicEntityDataSource_deleteEntityAsyncNative(this, Interop.PassStringToCore(entityId), &error);
-        InteropTrace.Log.EndNativeCall(nativeCallTrace, ret, error);
+        InteropTrace.Log.EndNativeCall(callId, ret, error);
         CoreTask retWrapper = CoreTask.PrivateCreateFromHandle(ret);
         if (retWrapper != null)
         {
@@ -1017,11 +1017,11 @@ internal partial class CoreDynamicEntityDataSource : CoreWrapperBase, ICoreInsta
     /// </summary>
     public unsafe CoreTask DisconnectAsync()
     {
-        long nativeCallTrace = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_disconnectAsync", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_disconnectAsync", Handle);
         GCHandle thisHandle = GCHandle.Alloc(this);
         IntPtr error;
         IntPtr ret = CoreRT_DynamicEntityDataSource_disconnectAsync(this, &error);
-        InteropTrace.Log.EndNativeCall(nativeCallTrace, ret, error);
+        InteropTrace.Log.EndNativeCall(callId, ret, error);
         CoreTask retWrapper = CoreTask.PrivateCreateFromHandle(ret);
         if (retWrapper != null)
         {
@@ -1042,10 +1042,10 @@ internal partial class CoreDynamicEntityDataSource : CoreWrapperBase, ICoreInsta
 
     public unsafe void Load()
     {
-        long nativeCallTrace = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_load", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_load", Handle);
         IntPtr error;
         CoreRT_DynamicEntityDataSource_load(this, &error);
-        InteropTrace.Log.EndNativeCall(nativeCallTrace, IntPtr.Zero, error);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
         GC.KeepAlive(this);
         Interop.CheckError(error, true);
     }
@@ -1055,11 +1055,11 @@ internal partial class CoreDynamicEntityDataSource : CoreWrapperBase, ICoreInsta
     /// </summary>
     public unsafe CoreTask PurgeAllAsync()
     {
-        long nativeCallTrace = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_purgeAllAsync", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_purgeAllAsync", Handle);
         GCHandle thisHandle = GCHandle.Alloc(this);
         IntPtr error;
         IntPtr ret = CoreRT_DynamicEntityDataSource_purgeAllAsync(this, &error);
-        InteropTrace.Log.EndNativeCall(nativeCallTrace, ret, error);
+        InteropTrace.Log.EndNativeCall(callId, ret, error);
         CoreTask retWrapper = CoreTask.PrivateCreateFromHandle(ret);
         if (retWrapper != null)
         {
@@ -1084,11 +1084,11 @@ internal partial class CoreDynamicEntityDataSource : CoreWrapperBase, ICoreInsta
     /// </summary>
     public unsafe CoreTask QueryDynamicEntitiesAsync(CoreDynamicEntityQueryParameters parameters)
     {
-        long nativeCallTrace = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_queryDynamicEntitiesAsync", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_queryDynamicEntitiesAsync", Handle);
         GCHandle thisHandle = GCHandle.Alloc(this);
         IntPtr error;
         IntPtr ret = CoreRT_DynamicEntityDataSource_queryDynamicEntitiesAsync(this, parameters, &error);
-        InteropTrace.Log.EndNativeCall(nativeCallTrace, ret, error);
+        InteropTrace.Log.EndNativeCall(callId, ret, error);
         CoreTask retWrapper = CoreTask.PrivateCreateFromHandle(ret);
         // Kept alive past the call, because only its raw handle reaches native code.
         GC.KeepAlive(parameters);
@@ -1111,20 +1111,20 @@ internal partial class CoreDynamicEntityDataSource : CoreWrapperBase, ICoreInsta
 
     public unsafe void RetryLoad()
     {
-        long nativeCallTrace = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_retryLoad", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_retryLoad", Handle);
         IntPtr error;
         CoreRT_DynamicEntityDataSource_retryLoad(this, &error);
-        InteropTrace.Log.EndNativeCall(nativeCallTrace, IntPtr.Zero, error);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
         GC.KeepAlive(this);
         Interop.CheckError(error, true);
     }
 
     internal unsafe void SetConnectionStatusAndError(CoreConnectionStatus status, int statusCode, CoreClientReference userDefinedError)
     {
-        long nativeCallTrace = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_setConnectionStatusAndError", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_setConnectionStatusAndError", Handle);
         IntPtr error;
         CoreRT_DynamicEntityDataSource_setConnectionStatusAndError(this, status, statusCode, userDefinedError, &error);
-        InteropTrace.Log.EndNativeCall(nativeCallTrace, IntPtr.Zero, error);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
         GC.KeepAlive(this);
         GC.KeepAlive(userDefinedError);
         Interop.CheckError(error, true);
@@ -1136,11 +1136,11 @@ internal partial class CoreDynamicEntityDataSource : CoreWrapperBase, ICoreInsta
     /// </summary>
     internal unsafe void SetConnectionStatusAndError(CoreConnectionStatus status, CoreClientReference userDefinedError, bool reconnect)
     {
-        long nativeCallTrace = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_setConnectionStatusAndErrorWithReconnect", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_setConnectionStatusAndErrorWithReconnect", Handle);
         IntPtr error;
         // The native side takes the flag as a signed byte, so true becomes 1 and false becomes 0.
         CoreRT_DynamicEntityDataSource_setConnectionStatusAndErrorWithReconnect(this, status, userDefinedError, (sbyte)(reconnect ? 1 : 0), &error);
-        InteropTrace.Log.EndNativeCall(nativeCallTrace, IntPtr.Zero, error);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
         GC.KeepAlive(this);
         GC.KeepAlive(userDefinedError);
         Interop.CheckError(error, true);
@@ -1152,10 +1152,10 @@ internal partial class CoreDynamicEntityDataSource : CoreWrapperBase, ICoreInsta
     /// </summary>
     internal unsafe void SetLoadInfoAndError(CoreDynamicEntityDataSourceInfo dynamicEntityDataSourceInfo, CoreClientReference userDefinedError)
     {
-        long nativeCallTrace = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_setLoadInfoAndError", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_setLoadInfoAndError", Handle);
         IntPtr error;
         CoreRT_DynamicEntityDataSource_setLoadInfoAndError(this, dynamicEntityDataSourceInfo, userDefinedError, &error);
-        InteropTrace.Log.EndNativeCall(nativeCallTrace, IntPtr.Zero, error);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
         GC.KeepAlive(this);
         GC.KeepAlive(dynamicEntityDataSourceInfo);
         GC.KeepAlive(userDefinedError);
@@ -1182,9 +1182,9 @@ internal partial class CoreDynamicEntityDataSource : CoreWrapperBase, ICoreInsta
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_setDoneLoadingCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_setDoneLoadingCallback", Handle);
             CoreRT_DynamicEntityDataSource_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -1209,9 +1209,9 @@ internal partial class CoreDynamicEntityDataSource : CoreWrapperBase, ICoreInsta
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_setLoadStatusChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_setLoadStatusChangedCallback", Handle);
             CoreRT_DynamicEntityDataSource_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -1236,9 +1236,9 @@ internal partial class CoreDynamicEntityDataSource : CoreWrapperBase, ICoreInsta
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_setConnectionRequestedEventCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_setConnectionRequestedEventCallback", Handle);
             CoreRT_DynamicEntityDataSource_setConnectionRequestedEventCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -1263,9 +1263,9 @@ internal partial class CoreDynamicEntityDataSource : CoreWrapperBase, ICoreInsta
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_setConnectionStatusChangedEventCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_setConnectionStatusChangedEventCallback", Handle);
             CoreRT_DynamicEntityDataSource_setConnectionStatusChangedEventCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -1290,9 +1290,9 @@ internal partial class CoreDynamicEntityDataSource : CoreWrapperBase, ICoreInsta
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_setDisconnectionRequestedEventCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_setDisconnectionRequestedEventCallback", Handle);
             CoreRT_DynamicEntityDataSource_setDisconnectionRequestedEventCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -1317,9 +1317,9 @@ internal partial class CoreDynamicEntityDataSource : CoreWrapperBase, ICoreInsta
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_setDynamicEntityObservationPurgedEventCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_setDynamicEntityObservationPurgedEventCallback", Handle);
             CoreRT_DynamicEntityDataSource_setDynamicEntityObservationPurgedEventCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -1344,9 +1344,9 @@ internal partial class CoreDynamicEntityDataSource : CoreWrapperBase, ICoreInsta
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_setDynamicEntityObservationReceivedEventCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_setDynamicEntityObservationReceivedEventCallback", Handle);
             CoreRT_DynamicEntityDataSource_setDynamicEntityObservationReceivedEventCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -1371,9 +1371,9 @@ internal partial class CoreDynamicEntityDataSource : CoreWrapperBase, ICoreInsta
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_setDynamicEntityPurgedEventCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_setDynamicEntityPurgedEventCallback", Handle);
             CoreRT_DynamicEntityDataSource_setDynamicEntityPurgedEventCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -1398,9 +1398,9 @@ internal partial class CoreDynamicEntityDataSource : CoreWrapperBase, ICoreInsta
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_setDynamicEntityReceivedEventCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_setDynamicEntityReceivedEventCallback", Handle);
             CoreRT_DynamicEntityDataSource_setDynamicEntityReceivedEventCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -1425,9 +1425,9 @@ internal partial class CoreDynamicEntityDataSource : CoreWrapperBase, ICoreInsta
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_setLoadRequestedEventCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityDataSource_setLoadRequestedEventCallback", Handle);
             CoreRT_DynamicEntityDataSource_setLoadRequestedEventCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

@@ -55,9 +55,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            var traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_DynamicEntityDataSourceInfo_destroy), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_DynamicEntityDataSourceInfo_destroy), Handle);
             CoreRT_DynamicEntityDataSourceInfo_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(traceId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -98,9 +98,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreDynamicEntityDataSourceInfo(string entityIdFieldName, CoreArray fields) : this(IntPtr.Zero)
         {
             IntPtr __exception;
-            var traceIdCOQ = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_DynamicEntityDataSourceInfo_createWithIdFieldNameAndFields), IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_DynamicEntityDataSourceInfo_createWithIdFieldNameAndFields), IntPtr.Zero);
             var __retOPG = CoreRT_DynamicEntityDataSourceInfo_createWithIdFieldNameAndFields(Interop.PassStringToCore(entityIdFieldName), fields, &__exception);
-            InteropTrace.Log.EndNativeCall(traceIdCOQ, __retOPG, __exception);
+            InteropTrace.Log.EndNativeCall(callId, __retOPG, __exception);
             // Only the array's handle crosses to native code. This keeps the managed array
             // reachable until the call has returned.
             GC.KeepAlive(fields);
@@ -116,11 +116,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __exception;
-                var traceIdCOR = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_DynamicEntityDataSourceInfo_getDescription), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_DynamicEntityDataSourceInfo_getDescription), Handle);
                 // The native string is converted before the error check. The trace records a zero
                 // handle because the result is not an object handle.
                 var __retOPH = Interop.ConvertString(CoreRT_DynamicEntityDataSourceInfo_getDescription(this, &__exception));
-                InteropTrace.Log.EndNativeCall(traceIdCOR, IntPtr.Zero, __exception);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __exception);
                 // This keeps the wrapper reachable until the native call returns. Without it, the
                 // object could be collected while its handle is still in use.
                 GC.KeepAlive(this);
@@ -130,9 +130,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __exception;
-                var traceIdCOS = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_DynamicEntityDataSourceInfo_setDescription), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_DynamicEntityDataSourceInfo_setDescription), Handle);
                 CoreRT_DynamicEntityDataSourceInfo_setDescription(this, Interop.PassStringToCore(value), &__exception);
-                InteropTrace.Log.EndNativeCall(traceIdCOS, IntPtr.Zero, __exception);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __exception);
                 GC.KeepAlive(this);
                 Interop.CheckError(__exception);
             }
@@ -143,9 +143,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __exception;
-                var traceIdCOT = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_DynamicEntityDataSourceInfo_getEntityIdFieldName), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_DynamicEntityDataSourceInfo_getEntityIdFieldName), Handle);
                 var __retOPK = Interop.ConvertString(CoreRT_DynamicEntityDataSourceInfo_getEntityIdFieldName(this, &__exception));
-                InteropTrace.Log.EndNativeCall(traceIdCOT, IntPtr.Zero, __exception);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __exception);
                 GC.KeepAlive(this);
                 Interop.CheckError(__exception);
                 return __retOPK;
@@ -157,9 +157,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __exception;
-                var traceIdCOU = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_DynamicEntityDataSourceInfo_getFields), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_DynamicEntityDataSourceInfo_getFields), Handle);
                 var __retOPL = CoreRT_DynamicEntityDataSourceInfo_getFields(this, &__exception);
-                InteropTrace.Log.EndNativeCall(traceIdCOU, __retOPL, __exception);
+                InteropTrace.Log.EndNativeCall(callId, __retOPL, __exception);
                 // A zero handle becomes null, so callers must allow for a missing field list.
                 var marCAR = CoreArray.PrivateCreateFromHandle(__retOPL);
                 GC.KeepAlive(this);
@@ -173,9 +173,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __exception;
-                var traceIdCOV = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_DynamicEntityDataSourceInfo_getFullExtent), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_DynamicEntityDataSourceInfo_getFullExtent), Handle);
                 var __retOPM = CoreRT_DynamicEntityDataSourceInfo_getFullExtent(this, &__exception);
-                InteropTrace.Log.EndNativeCall(traceIdCOV, __retOPM, __exception);
+                InteropTrace.Log.EndNativeCall(callId, __retOPM, __exception);
                 // This is null when the native side returns no extent.
                 var marCAS = CoreEnvelope.PrivateCreateFromHandle(__retOPM);
                 GC.KeepAlive(this);
@@ -185,9 +185,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __exception;
-                var traceIdCOW = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_DynamicEntityDataSourceInfo_setFullExtent), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_DynamicEntityDataSourceInfo_setFullExtent), Handle);
                 CoreRT_DynamicEntityDataSourceInfo_setFullExtent(this, value, &__exception);
-                InteropTrace.Log.EndNativeCall(traceIdCOW, IntPtr.Zero, __exception);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __exception);
                 GC.KeepAlive(this);
                 // The envelope crosses as a handle, so it must also stay reachable until the call
                 // returns.
@@ -201,9 +201,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __exception;
-                var traceIdCOX = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_DynamicEntityDataSourceInfo_getSpatialReference), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_DynamicEntityDataSourceInfo_getSpatialReference), Handle);
                 var __retOPN = CoreRT_DynamicEntityDataSourceInfo_getSpatialReference(this, &__exception);
-                InteropTrace.Log.EndNativeCall(traceIdCOX, __retOPN, __exception);
+                InteropTrace.Log.EndNativeCall(callId, __retOPN, __exception);
                 // This is null when the native side returns no spatial reference.
                 var marCAT = CoreSpatialReference.PrivateCreateFromHandle(__retOPN);
                 GC.KeepAlive(this);
@@ -213,9 +213,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __exception;
-                var traceIdCOY = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_DynamicEntityDataSourceInfo_setSpatialReference), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_DynamicEntityDataSourceInfo_setSpatialReference), Handle);
                 CoreRT_DynamicEntityDataSourceInfo_setSpatialReference(this, value, &__exception);
-                InteropTrace.Log.EndNativeCall(traceIdCOY, IntPtr.Zero, __exception);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __exception);
                 GC.KeepAlive(this);
                 // The spatial reference crosses as a handle, so it is kept reachable alongside
                 // this wrapper.

@@ -42,9 +42,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            var traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_DynamicEntityDataSourcePurgeOptions_destroy), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_DynamicEntityDataSourcePurgeOptions_destroy), Handle);
             CoreRT_DynamicEntityDataSourcePurgeOptions_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(traceId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -85,9 +85,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __exception;
-                var traceIdCPO = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_DynamicEntityDataSourcePurgeOptions_getMaximumDuration), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_DynamicEntityDataSourcePurgeOptions_getMaximumDuration), Handle);
                 var __retOSR = CoreRT_DynamicEntityDataSourcePurgeOptions_getMaximumDuration(this, &__exception);
-                InteropTrace.Log.EndNativeCall(traceIdCPO, IntPtr.Zero, __exception);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __exception);
                 // This keeps the wrapper reachable until the native call has returned.
                 GC.KeepAlive(this);
                 Interop.CheckError(__exception);
@@ -96,9 +96,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __exception;
-                var traceIdCPP = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_DynamicEntityDataSourcePurgeOptions_setMaximumDuration), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_DynamicEntityDataSourcePurgeOptions_setMaximumDuration), Handle);
                 CoreRT_DynamicEntityDataSourcePurgeOptions_setMaximumDuration(this, value, &__exception);
-                InteropTrace.Log.EndNativeCall(traceIdCPP, IntPtr.Zero, __exception);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __exception);
                 GC.KeepAlive(this);
                 Interop.CheckError(__exception);
             }
@@ -113,9 +113,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __exception;
-                var traceIdCPQ = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_DynamicEntityDataSourcePurgeOptions_getMaximumObservations), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_DynamicEntityDataSourcePurgeOptions_getMaximumObservations), Handle);
                 var __retOSS = CoreRT_DynamicEntityDataSourcePurgeOptions_getMaximumObservations(this, &__exception);
-                InteropTrace.Log.EndNativeCall(traceIdCPQ, IntPtr.Zero, __exception);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __exception);
                 GC.KeepAlive(this);
                 Interop.CheckError(__exception);
                 return __retOSS;
@@ -123,9 +123,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __exception;
-                var traceIdCPR = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_DynamicEntityDataSourcePurgeOptions_setMaximumObservations), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_DynamicEntityDataSourcePurgeOptions_setMaximumObservations), Handle);
                 CoreRT_DynamicEntityDataSourcePurgeOptions_setMaximumObservations(this, value, &__exception);
-                InteropTrace.Log.EndNativeCall(traceIdCPR, IntPtr.Zero, __exception);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __exception);
                 GC.KeepAlive(this);
                 Interop.CheckError(__exception);
             }
@@ -140,9 +140,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __exception;
-                var traceIdCPS = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_DynamicEntityDataSourcePurgeOptions_getMaximumObservationsPerTrack), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_DynamicEntityDataSourcePurgeOptions_getMaximumObservationsPerTrack), Handle);
                 var __retOST = CoreRT_DynamicEntityDataSourcePurgeOptions_getMaximumObservationsPerTrack(this, &__exception);
-                InteropTrace.Log.EndNativeCall(traceIdCPS, IntPtr.Zero, __exception);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __exception);
                 GC.KeepAlive(this);
                 Interop.CheckError(__exception);
                 return __retOST;
@@ -150,9 +150,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __exception;
-                var traceIdCPT = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_DynamicEntityDataSourcePurgeOptions_setMaximumObservationsPerTrack), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_DynamicEntityDataSourcePurgeOptions_setMaximumObservationsPerTrack), Handle);
                 CoreRT_DynamicEntityDataSourcePurgeOptions_setMaximumObservationsPerTrack(this, value, &__exception);
-                InteropTrace.Log.EndNativeCall(traceIdCPT, IntPtr.Zero, __exception);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __exception);
                 GC.KeepAlive(this);
                 Interop.CheckError(__exception);
             }

@@ -50,9 +50,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             // The trace activity is opened with the handle before destroy so the log can pair the
             // destroy call with the handle it released.
-            var scopedActivity = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityFilter_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityFilter_destroy", Handle);
             CoreRT_DynamicEntityFilter_destroy(this, out errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(scopedActivity, this.Handle);
+            InteropTrace.Log.HandleDestroyed(callId, this.Handle);
         }
 
         protected override void DisposeCallbacks()
@@ -87,9 +87,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             System.IntPtr handle;
             System.IntPtr outError;
-            var scopedActivity = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityFilter_create", System.IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityFilter_create", System.IntPtr.Zero);
             handle = CoreRT_DynamicEntityFilter_create(out outError);
-            InteropTrace.Log.EndNativeCall(scopedActivity, handle, outError);
+            InteropTrace.Log.EndNativeCall(callId, handle, outError);
             // The handle is stored before the error check so that Dispose, when the create call
             // failed, has a handle to release.
             SetHandle(handle);
@@ -107,9 +107,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr outError;
-                var scopedActivity = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityFilter_getGeometry", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityFilter_getGeometry", this.Handle);
                 System.IntPtr resultGetAsHandle = CoreRT_DynamicEntityFilter_getGeometry(this, out outError);
-                InteropTrace.Log.EndNativeCall(scopedActivity, resultGetAsHandle, outError);
+                InteropTrace.Log.EndNativeCall(callId, resultGetAsHandle, outError);
                 // A zero handle from the engine becomes null here, so an unset geometry reads back
                 // as null.
                 CoreGeometry result = CoreGeometry.PrivateCreateFromHandle(resultGetAsHandle);
@@ -124,11 +124,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr outError;
-                var scopedActivity = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityFilter_setGeometry", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityFilter_setGeometry", this.Handle);
                 // The wrapper is passed where the import expects a handle, so the handle value is
                 // taken from it at the call.
                 CoreRT_DynamicEntityFilter_setGeometry(this, value, out outError);
-                InteropTrace.Log.EndNativeCall(scopedActivity, System.IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outError);
                 System.GC.KeepAlive(this);
                 // The value is kept alive as well, so its native object is not destroyed while the
                 // engine is reading it.
@@ -145,9 +145,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr outError;
-                var scopedActivity = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityFilter_getOutSpatialReference", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityFilter_getOutSpatialReference", this.Handle);
                 System.IntPtr resultGetAsHandle = CoreRT_DynamicEntityFilter_getOutSpatialReference(this, out outError);
-                InteropTrace.Log.EndNativeCall(scopedActivity, resultGetAsHandle, outError);
+                InteropTrace.Log.EndNativeCall(callId, resultGetAsHandle, outError);
                 // A zero handle comes back as null, meaning no spatial reference has been set and
                 // the map's spatial reference applies to the geometry.
                 CoreSpatialReference result = CoreSpatialReference.PrivateCreateFromHandle(resultGetAsHandle);
@@ -158,9 +158,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr outError;
-                var scopedActivity = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityFilter_setOutSpatialReference", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityFilter_setOutSpatialReference", this.Handle);
                 CoreRT_DynamicEntityFilter_setOutSpatialReference(this, value, out outError);
-                InteropTrace.Log.EndNativeCall(scopedActivity, System.IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outError);
                 System.GC.KeepAlive(this);
                 System.GC.KeepAlive(value);
                 Interop.CheckError(outError);
@@ -175,10 +175,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr outError;
-                var scopedActivity = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityFilter_getWhereClause", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityFilter_getWhereClause", this.Handle);
                 // The native string is converted to a managed string before the error check runs.
                 string result = Interop.ConvertString(CoreRT_DynamicEntityFilter_getWhereClause(this, out outError));
-                InteropTrace.Log.EndNativeCall(scopedActivity, System.IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return result;
@@ -186,11 +186,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr outError;
-                var scopedActivity = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityFilter_setWhereClause", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityFilter_setWhereClause", this.Handle);
                 // The string is passed as a byte array made by PassStringToCore; the array is
                 // marshalled in both directions, so the engine may write into the buffer.
                 CoreRT_DynamicEntityFilter_setWhereClause(this, Interop.PassStringToCore(value), out outError);
-                InteropTrace.Log.EndNativeCall(scopedActivity, System.IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
             }

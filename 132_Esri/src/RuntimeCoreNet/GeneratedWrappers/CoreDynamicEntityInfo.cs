@@ -18,9 +18,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            var traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_DynamicEntityInfo_destroy), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_DynamicEntityInfo_destroy), Handle);
             CoreRT_DynamicEntityInfo_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(traceId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         protected override void DisposeCallbacks()
@@ -56,9 +56,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __exception;
-                var traceIdCPD = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_DynamicEntityInfo_getDynamicEntity), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_DynamicEntityInfo_getDynamicEntity), Handle);
                 var __retOSI = CoreRT_DynamicEntityInfo_getDynamicEntity(this, &__exception);
-                InteropTrace.Log.EndNativeCall(traceIdCPD, __retOSI, __exception);
+                InteropTrace.Log.EndNativeCall(callId, __retOSI, __exception);
                 var marCAO = CoreDynamicEntity.PrivateCreateFromHandle(__retOSI);
                 // This keeps the wrapper reachable until the native call has returned.
                 GC.KeepAlive(this);

@@ -45,9 +45,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// trace log and is not passed back to native code.
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle) {
-            var nativeLogToken = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityObservation_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityObservation_destroy", Handle);
             CoreRT_DynamicEntityObservation_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(nativeLogToken, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
         
         /// <summary>
@@ -78,9 +78,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe CoreDictionary Attributes {
             get {
                 IntPtr outErrorHandle;
-                System.Int64 nativeLogToken = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityObservation_getAttributes", Handle);
+                System.Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityObservation_getAttributes", Handle);
                 var __returnValue = CoreRT_DynamicEntityObservation_getAttributes((IntPtr)this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(nativeLogToken, __returnValue, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __returnValue, outErrorHandle);
                 // The null-forgiving operator only silences the compiler, so a zero handle from
                 // native code still yields null here. GC.KeepAlive keeps this wrapper reachable
                 // until the native call has returned, so its handle can't be destroyed mid-call.
@@ -95,17 +95,17 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe CoreGeometry Geometry {
             get {
                 IntPtr outErrorHandle;
-                System.Int64 nativeLogToken = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityObservation_getGeometry", Handle);
+                System.Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityObservation_getGeometry", Handle);
                 var __returnValue = CoreRT_DynamicEntityObservation_getGeometry((IntPtr)this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(nativeLogToken, __returnValue, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __returnValue, outErrorHandle);
                 CoreGeometry returnValue = CoreGeometry.PrivateCreateFromHandle(__returnValue)!; GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
                 return returnValue;
             }            set {
                 IntPtr outErrorHandle;
-                System.Int64 nativeLogToken = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityObservation_setGeometry", Handle);
+                System.Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityObservation_setGeometry", Handle);
                 CoreRT_DynamicEntityObservation_setGeometry((IntPtr)this, value, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(nativeLogToken, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 // Only the raw handle of value crosses to native code, so value is kept alive
                 // alongside this until the call returns.
                 GC.KeepAlive(this); GC.KeepAlive(value);
@@ -116,10 +116,10 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe ulong ObservationId {
             get {
                 IntPtr outErrorHandle;
-                System.Int64 nativeLogToken = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityObservation_getObservationId", Handle);
+                System.Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityObservation_getObservationId", Handle);
                 var __returnValue = CoreRT_DynamicEntityObservation_getObservationId((IntPtr)this, &outErrorHandle);
                 // The ulong result is not a handle, so the trace records IntPtr.Zero in its place.
-                InteropTrace.Log.EndNativeCall(nativeLogToken, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 ulong returnValue = __returnValue; GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
                 return returnValue;
@@ -128,9 +128,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public unsafe CorePoint ComputeCalloutLocation(CorePoint tapLocation, CoreMapView mapView) {
             IntPtr outErrorHandle;
-            System.Int64 nativeLogToken = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityObservation_computeCalloutLocation", Handle);
+            System.Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityObservation_computeCalloutLocation", Handle);
             var __returnValue = CoreRT_DynamicEntityObservation_computeCalloutLocation((IntPtr)this, tapLocation, mapView, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(nativeLogToken, __returnValue, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __returnValue, outErrorHandle);
             // Both arguments cross as raw handles, so each one is kept alive alongside this until
             // the call is done.
             CorePoint returnValue = CorePoint.PrivateCreateFromHandle(__returnValue)!; GC.KeepAlive(this); GC.KeepAlive(tapLocation); GC.KeepAlive(mapView);
@@ -140,9 +140,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public unsafe CoreDynamicEntity GetDynamicEntity() {
             IntPtr outErrorHandle;
-            System.Int64 nativeLogToken = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityObservation_getDynamicEntity", Handle);
+            System.Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityObservation_getDynamicEntity", Handle);
             var __returnValue = CoreRT_DynamicEntityObservation_getDynamicEntity((IntPtr)this, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(nativeLogToken, __returnValue, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __returnValue, outErrorHandle);
             CoreDynamicEntity returnValue = CoreDynamicEntity.PrivateCreateFromHandle(__returnValue)!; GC.KeepAlive(this);
             Interop.CheckError(outErrorHandle);
             return returnValue;

@@ -20,9 +20,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         private CoreDynamicEntityObservationInfo(IntPtr handle) : base(handle) {}
 
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle) {
-            var nativeLogToken = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityObservationInfo_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityObservationInfo_destroy", Handle);
             CoreRT_DynamicEntityObservationInfo_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(nativeLogToken, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
         
         protected override void DisposeCallbacks() {}
@@ -42,9 +42,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe CoreDynamicEntityObservation Observation {
             get {
                 IntPtr outErrorHandle;
-                System.Int64 nativeLogToken = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityObservationInfo_getObservation", Handle);
+                System.Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityObservationInfo_getObservation", Handle);
                 var __returnValue = CoreRT_DynamicEntityObservationInfo_getObservation((IntPtr)this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(nativeLogToken, __returnValue, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __returnValue, outErrorHandle);
                 // A zero handle from native code becomes null despite the non-nullable type. The
                 // wrapper is built before the error check, and this is kept alive so its handle
                 // outlives the call.

@@ -36,9 +36,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         protected override void PrivateDestroyHandle(out System.IntPtr errorInfoHandle)
         {
-            var scopedActivity = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityPurgeOptions_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityPurgeOptions_destroy", Handle);
             CoreRT_DynamicEntityPurgeOptions_destroy(this, out errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(scopedActivity, this.Handle);
+            InteropTrace.Log.HandleDestroyed(callId, this.Handle);
         }
 
         protected override void DisposeCallbacks()
@@ -76,11 +76,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr outError;
-                var scopedActivity = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityPurgeOptions_getMaximumDuration", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityPurgeOptions_getMaximumDuration", Handle);
                 // A double is returned directly and needs no wrapper, but this object is still
                 // kept alive until the call is over.
                 double result = CoreRT_DynamicEntityPurgeOptions_getMaximumDuration(this, out outError);
-                InteropTrace.Log.EndNativeCall(scopedActivity, System.IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return result;
@@ -88,11 +88,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr outError;
-                var scopedActivity = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityPurgeOptions_setMaximumDuration", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityPurgeOptions_setMaximumDuration", Handle);
                 // The value is given in seconds; this wrapper does not check its range, so any
                 // limit is enforced by the engine through outError.
                 CoreRT_DynamicEntityPurgeOptions_setMaximumDuration(this, value, out outError);
-                InteropTrace.Log.EndNativeCall(scopedActivity, System.IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
             }
@@ -106,9 +106,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr outError;
-                var scopedActivity = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityPurgeOptions_getMaximumObservations", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityPurgeOptions_getMaximumObservations", Handle);
                 long result = CoreRT_DynamicEntityPurgeOptions_getMaximumObservations(this, out outError);
-                InteropTrace.Log.EndNativeCall(scopedActivity, System.IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return result;
@@ -116,11 +116,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr outError;
-                var scopedActivity = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityPurgeOptions_setMaximumObservations", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityPurgeOptions_setMaximumObservations", Handle);
                 // The value is passed as a 64-bit count per entity; any range check happens
                 // natively and comes back through outError.
                 CoreRT_DynamicEntityPurgeOptions_setMaximumObservations(this, value, out outError);
-                InteropTrace.Log.EndNativeCall(scopedActivity, System.IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
             }

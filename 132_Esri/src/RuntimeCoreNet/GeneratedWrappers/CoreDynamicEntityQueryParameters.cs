@@ -52,9 +52,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         private CoreDynamicEntityQueryParameters(IntPtr handle) : base(handle) {}
 
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle) {
-            var nativeLogToken = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityQueryParameters_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityQueryParameters_destroy", Handle);
             CoreRT_DynamicEntityQueryParameters_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(nativeLogToken, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
         
         protected override void DisposeCallbacks() {}
@@ -78,9 +78,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             IntPtr __returnValue;
             IntPtr outErrorHandle;
             // The trace logs default as the handle because no native object exists yet.
-            System.Int64 nativeLogToken = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityQueryParameters_create", default);
+            System.Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityQueryParameters_create", default);
             __returnValue = CoreRT_DynamicEntityQueryParameters_create(&outErrorHandle);
-            InteropTrace.Log.EndNativeCall(nativeLogToken, __returnValue, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __returnValue, outErrorHandle);
             SetHandle(__returnValue);
             // On a native error, the new handle is disposed before CheckError throws. A
             // constructor that fails therefore leaves no live native object held by an unreachable
@@ -94,18 +94,18 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe CoreGeometry Geometry {
             get {
                 IntPtr outErrorHandle;
-                System.Int64 nativeLogToken = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityQueryParameters_getGeometry", Handle);
+                System.Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityQueryParameters_getGeometry", Handle);
                 var __returnValue = CoreRT_DynamicEntityQueryParameters_getGeometry((IntPtr)this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(nativeLogToken, __returnValue, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __returnValue, outErrorHandle);
                 // A zero geometry handle yields null here despite the non-nullable type.
                 CoreGeometry returnValue = CoreGeometry.PrivateCreateFromHandle(__returnValue)!; GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
                 return returnValue;
             }            set {
                 IntPtr outErrorHandle;
-                System.Int64 nativeLogToken = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityQueryParameters_setGeometry", Handle);
+                System.Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityQueryParameters_setGeometry", Handle);
                 CoreRT_DynamicEntityQueryParameters_setGeometry((IntPtr)this, value, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(nativeLogToken, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 // The geometry crosses as a raw handle, so it is kept alive until the native call
                 // returns.
                 GC.KeepAlive(this); GC.KeepAlive(value);
@@ -116,18 +116,18 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe CoreSpatialRelationship SpatialRelationship {
             get {
                 IntPtr outErrorHandle;
-                System.Int64 nativeLogToken = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityQueryParameters_getSpatialRelationship", Handle);
+                System.Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityQueryParameters_getSpatialRelationship", Handle);
                 var __returnValue = CoreRT_DynamicEntityQueryParameters_getSpatialRelationship((IntPtr)this, &outErrorHandle);
                 // The enum result is not a handle, so IntPtr.Zero is logged in its place.
-                InteropTrace.Log.EndNativeCall(nativeLogToken, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 CoreSpatialRelationship returnValue = __returnValue; GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
                 return returnValue;
             }            set {
                 IntPtr outErrorHandle;
-                System.Int64 nativeLogToken = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityQueryParameters_setSpatialRelationship", Handle);
+                System.Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityQueryParameters_setSpatialRelationship", Handle);
                 CoreRT_DynamicEntityQueryParameters_setSpatialRelationship((IntPtr)this, value, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(nativeLogToken, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 // Only this is kept alive, because the enum value is passed by value rather than
                 // as a handle.
                 GC.KeepAlive(this);
@@ -138,18 +138,18 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe CoreVector TrackIds {
             get {
                 IntPtr outErrorHandle;
-                System.Int64 nativeLogToken = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityQueryParameters_getTrackIds", Handle);
+                System.Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityQueryParameters_getTrackIds", Handle);
                 var __returnValue = CoreRT_DynamicEntityQueryParameters_getTrackIds((IntPtr)this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(nativeLogToken, __returnValue, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __returnValue, outErrorHandle);
                 // A zero track-ID handle yields null despite the non-nullable type.
                 CoreVector returnValue = CoreVector.PrivateCreateFromHandle(__returnValue)!; GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
                 return returnValue;
             }            set {
                 IntPtr outErrorHandle;
-                System.Int64 nativeLogToken = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityQueryParameters_setTrackIds", Handle);
+                System.Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityQueryParameters_setTrackIds", Handle);
                 CoreRT_DynamicEntityQueryParameters_setTrackIds((IntPtr)this, value, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(nativeLogToken, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 // The vector crosses as a raw handle, so it is kept alive until the native call
                 // returns.
                 GC.KeepAlive(this); GC.KeepAlive(value);
@@ -160,21 +160,21 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe System.String WhereClause {
             get {
                 IntPtr outErrorHandle;
-                System.Int64 nativeLogToken = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityQueryParameters_getWhereClause", Handle);
+                System.Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityQueryParameters_getWhereClause", Handle);
                 // The native string is converted before the trace call ends, so the logged span
                 // includes the conversion.
                 System.String returnValue = Interop.ConvertString(CoreRT_DynamicEntityQueryParameters_getWhereClause((IntPtr)this, &outErrorHandle));
-                InteropTrace.Log.EndNativeCall(nativeLogToken, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
                 return returnValue;
             }            set {
                 IntPtr outErrorHandle;
-                System.Int64 nativeLogToken = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityQueryParameters_setWhereClause", Handle);
+                System.Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityQueryParameters_setWhereClause", Handle);
                 // The string crosses as the byte pointer that PassStringToCore returns. What a
                 // null value turns into depends on that helper.
                 CoreRT_DynamicEntityQueryParameters_setWhereClause((IntPtr)this, Interop.PassStringToCore(value), &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(nativeLogToken, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
             }

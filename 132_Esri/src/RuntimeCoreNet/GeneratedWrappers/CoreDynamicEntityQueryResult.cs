@@ -19,9 +19,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         private CoreDynamicEntityQueryResult(IntPtr handle) : base(handle) {}
 
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle) {
-            var nativeLogToken = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityQueryResult_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityQueryResult_destroy", Handle);
             CoreRT_DynamicEntityQueryResult_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(nativeLogToken, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
         
         protected override void DisposeCallbacks() {}
@@ -44,9 +44,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         public unsafe CoreIterator Iterator() {
             IntPtr outErrorHandle;
-            System.Int64 nativeLogToken = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityQueryResult_iterator", Handle);
+            System.Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityQueryResult_iterator", Handle);
             var __returnValue = CoreRT_DynamicEntityQueryResult_iterator((IntPtr)this, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(nativeLogToken, __returnValue, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __returnValue, outErrorHandle);
             // this is kept alive so the result's handle cannot be destroyed while the iterator is
             // being created.
             CoreIterator returnValue = CoreIterator.PrivateCreateFromHandle(__returnValue)!; GC.KeepAlive(this);

@@ -67,9 +67,9 @@ internal sealed unsafe partial class CoreENCCell : CoreWrapperBase, ICoreLoadabl
 
    protected override void PrivateDestroyHandle(IntPtr* errorInfoHandle)
    {
-      long __num = InteropTrace.Log.BeginNativeCall("CoreRT_ENCCell_destroy", Handle);
+      long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCCell_destroy", Handle);
       CoreRT_ENCCell_destroy(this, errorInfoHandle);
-      InteropTrace.Log.HandleDestroyed(__num, Handle);
+      InteropTrace.Log.HandleDestroyed(callId, Handle);
    }
    /// <summary>
    /// Clears both callbacks first, then frees the disposer's strong handle. The IsAllocated check
@@ -120,9 +120,9 @@ internal sealed unsafe partial class CoreENCCell : CoreWrapperBase, ICoreLoadabl
    {
       IntPtr __result, __exceptionInfoHandle;
 
-      long opId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCCell_createWithDataset", IntPtr.Zero);
+      long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCCell_createWithDataset", IntPtr.Zero);
       __result = CoreRT_ENCCell_createWithDataset(encDataSet, &__exceptionInfoHandle);
-      InteropTrace.Log.EndNativeCall(opId, __result, __exceptionInfoHandle);
+      InteropTrace.Log.EndNativeCall(callId, __result, __exceptionInfoHandle);
 
       // Keeps the dataset wrapper reachable until the native create call has returned, so its
       // finalizer cannot release the native dataset mid-call.
@@ -143,10 +143,10 @@ internal sealed unsafe partial class CoreENCCell : CoreWrapperBase, ICoreLoadabl
    {
       IntPtr __result, __exceptionInfoHandle;
 
-      long opId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCCell_createWithPath", IntPtr.Zero);
+      long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCCell_createWithPath", IntPtr.Zero);
       // The path crosses to native code as a UTF-8 string, per the LPUTF8Str marshalling.
       __result = CoreRT_ENCCell_createWithPath(Interop.PassStringToCore(path), &__exceptionInfoHandle);
-      InteropTrace.Log.EndNativeCall(opId, __result, __exceptionInfoHandle);
+      InteropTrace.Log.EndNativeCall(callId, __result, __exceptionInfoHandle);
 
 
       SetHandle(__result);
@@ -162,9 +162,9 @@ internal sealed unsafe partial class CoreENCCell : CoreWrapperBase, ICoreLoadabl
       {
          IntPtr __exceptionInfoHandle;
 
-         long opId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCCell_getDataset", Handle);
+         long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCCell_getDataset", Handle);
          IntPtr result = CoreRT_ENCCell_getDataset(this, &__exceptionInfoHandle);
-         InteropTrace.Log.EndNativeCall(opId, result, __exceptionInfoHandle);
+         InteropTrace.Log.EndNativeCall(callId, result, __exceptionInfoHandle);
 
          // Null when the native side returns a zero handle.
          CoreENCDataset __result = CoreENCDataset.PrivateCreateFromHandle(result);
@@ -183,9 +183,9 @@ internal sealed unsafe partial class CoreENCCell : CoreWrapperBase, ICoreLoadabl
       {
          IntPtr __exceptionInfoHandle;
 
-         long opId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCCell_getLoadError", Handle);
+         long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCCell_getLoadError", Handle);
          IntPtr result = CoreRT_ENCCell_getLoadError(this, &__exceptionInfoHandle);
-         InteropTrace.Log.EndNativeCall(opId, result, __exceptionInfoHandle);
+         InteropTrace.Log.EndNativeCall(callId, result, __exceptionInfoHandle);
 
          // Null when the native side returns a zero handle.
          CoreError __result = CoreError.PrivateCreateFromHandle(result);
@@ -201,10 +201,10 @@ internal sealed unsafe partial class CoreENCCell : CoreWrapperBase, ICoreLoadabl
       {
          IntPtr __exceptionInfoHandle;
 
-         long opId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCCell_getLoadStatus", Handle);
+         long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCCell_getLoadStatus", Handle);
          var result = CoreRT_ENCCell_getLoadStatus(this, &__exceptionInfoHandle);
          // The status is an enum, not a handle, so IntPtr.Zero is traced as the result.
-         InteropTrace.Log.EndNativeCall(opId, IntPtr.Zero, __exceptionInfoHandle);
+         InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __exceptionInfoHandle);
 
          var __result = result;
          GC.KeepAlive(this);
@@ -219,9 +219,9 @@ internal sealed unsafe partial class CoreENCCell : CoreWrapperBase, ICoreLoadabl
       {
          IntPtr __exceptionInfoHandle;
 
-         long opId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCCell_getLoadWarnings", Handle);
+         long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCCell_getLoadWarnings", Handle);
          IntPtr result = CoreRT_ENCCell_getLoadWarnings(this, &__exceptionInfoHandle);
-         InteropTrace.Log.EndNativeCall(opId, result, __exceptionInfoHandle);
+         InteropTrace.Log.EndNativeCall(callId, result, __exceptionInfoHandle);
 
          CoreArray __result = CoreArray.PrivateCreateFromHandle(result);
          GC.KeepAlive(this);
@@ -236,10 +236,10 @@ internal sealed unsafe partial class CoreENCCell : CoreWrapperBase, ICoreLoadabl
       {
          IntPtr __exceptionInfoHandle;
 
-         long opId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCCell_getPath", Handle);
+         long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCCell_getPath", Handle);
          var result = CoreRT_ENCCell_getPath(this, &__exceptionInfoHandle);
          string __result = Interop.ConvertString(result);
-         InteropTrace.Log.EndNativeCall(opId, IntPtr.Zero, __exceptionInfoHandle);
+         InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __exceptionInfoHandle);
 
          GC.KeepAlive(this);
 
@@ -263,8 +263,8 @@ internal sealed unsafe partial class CoreENCCell : CoreWrapperBase, ICoreLoadabl
       // is disposed here when no live listener exists.
       CoreError __loadError = CoreError.PrivateCreateFromHandle(loadError);
       
-      long opId = InteropTrace.Log.BeginCallback("Loadable_doneLoading", target?.Handle ?? IntPtr.Zero);
-      InteropTrace.Log.HandleReceived(opId, InteropTrace.UnknownTypeName, loadError);
+      long callId = InteropTrace.Log.BeginCallback("Loadable_doneLoading", target?.Handle ?? IntPtr.Zero);
+      InteropTrace.Log.HandleReceived(callId, InteropTrace.UnknownTypeName, loadError);
 
       ICoreCallback_Loadable_DoneLoading __callbackTarget;
       if (target is not null && target._weakDoneLoadingCallback?.TryGetTarget(out __callbackTarget) is true)
@@ -273,7 +273,7 @@ internal sealed unsafe partial class CoreENCCell : CoreWrapperBase, ICoreLoadabl
          __loadError?.Dispose();
 
       GC.KeepAlive(target);
-      InteropTrace.Log.EndCallback(opId);
+      InteropTrace.Log.EndCallback(callId);
    }
 
    [UnmanagedCallersOnly(CallConvs = new Type[] { typeof(System.Runtime.CompilerServices.CallConvCdecl) })]
@@ -282,7 +282,7 @@ internal sealed unsafe partial class CoreENCCell : CoreWrapperBase, ICoreLoadabl
       CoreENCCell target = GCHandle.FromIntPtr(targetHandle).Target as CoreENCCell;
       CoreLoadStatus __loadStatus = loadStatus;
       
-      long opId = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", target?.Handle ?? IntPtr.Zero);
+      long callId = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", target?.Handle ?? IntPtr.Zero);
 
       ICoreCallback_Loadable_LoadStatusChanged __callbackTarget;
       // Status changes with no live listener are dropped. Nothing needs releasing, since the
@@ -291,15 +291,15 @@ internal sealed unsafe partial class CoreENCCell : CoreWrapperBase, ICoreLoadabl
          __callbackTarget.LoadStatusChanged(__loadStatus);
 
       GC.KeepAlive(target);
-      InteropTrace.Log.EndCallback(opId);
+      InteropTrace.Log.EndCallback(callId);
    }
    public void CancelLoad()
    {
       IntPtr __exceptionInfoHandle;
 
-      long opId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCCell_cancelLoad", Handle);
+      long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCCell_cancelLoad", Handle);
       CoreRT_ENCCell_cancelLoad(this, &__exceptionInfoHandle);
-      InteropTrace.Log.EndNativeCall(opId, IntPtr.Zero, __exceptionInfoHandle);
+      InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __exceptionInfoHandle);
 
       GC.KeepAlive(this);
 
@@ -309,9 +309,9 @@ internal sealed unsafe partial class CoreENCCell : CoreWrapperBase, ICoreLoadabl
    {
       IntPtr __exceptionInfoHandle;
 
-      long opId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCCell_load", Handle);
+      long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCCell_load", Handle);
       CoreRT_ENCCell_load(this, &__exceptionInfoHandle);
-      InteropTrace.Log.EndNativeCall(opId, IntPtr.Zero, __exceptionInfoHandle);
+      InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __exceptionInfoHandle);
 
       GC.KeepAlive(this);
 
@@ -321,9 +321,9 @@ internal sealed unsafe partial class CoreENCCell : CoreWrapperBase, ICoreLoadabl
    {
       IntPtr __exceptionInfoHandle;
 
-      long opId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCCell_retryLoad", Handle);
+      long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCCell_retryLoad", Handle);
       CoreRT_ENCCell_retryLoad(this, &__exceptionInfoHandle);
-      InteropTrace.Log.EndNativeCall(opId, IntPtr.Zero, __exceptionInfoHandle);
+      InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __exceptionInfoHandle);
 
       GC.KeepAlive(this);
 
@@ -350,9 +350,9 @@ internal sealed unsafe partial class CoreENCCell : CoreWrapperBase, ICoreLoadabl
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_ENCCell_setDoneLoadingCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCCell_setDoneLoadingCallback", Handle);
             CoreRT_ENCCell_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -377,9 +377,9 @@ internal sealed unsafe partial class CoreENCCell : CoreWrapperBase, ICoreLoadabl
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_ENCCell_setLoadStatusChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCCell_setLoadStatusChangedCallback", Handle);
             CoreRT_ENCCell_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

@@ -40,9 +40,9 @@ internal sealed unsafe class CoreENCDataset : CoreWrapperBase
 
    protected override void PrivateDestroyHandle(IntPtr* errorInfoHandle)
    {
-      long __num = InteropTrace.Log.BeginNativeCall("CoreRT_ENCDataset_destroy", Handle);
+      long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCDataset_destroy", Handle);
       CoreRT_ENCDataset_destroy(this, errorInfoHandle);
-      InteropTrace.Log.HandleDestroyed(__num, Handle);
+      InteropTrace.Log.HandleDestroyed(callId, Handle);
    }
    protected override void DisposeCallbacks()
    {
@@ -69,9 +69,9 @@ internal sealed unsafe class CoreENCDataset : CoreWrapperBase
    {
       IntPtr __result, __exceptionInfoHandle;
 
-      long opId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCDataset_create", IntPtr.Zero);
+      long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCDataset_create", IntPtr.Zero);
       __result = CoreRT_ENCDataset_create(&__exceptionInfoHandle);
-      InteropTrace.Log.EndNativeCall(opId, __result, __exceptionInfoHandle);
+      InteropTrace.Log.EndNativeCall(callId, __result, __exceptionInfoHandle);
 
 
       // The handle is set before the error check so Dispose releases any partly created native
@@ -89,9 +89,9 @@ internal sealed unsafe class CoreENCDataset : CoreWrapperBase
       {
          IntPtr __exceptionInfoHandle;
 
-         long opId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCDataset_getAuthorized", Handle);
+         long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCDataset_getAuthorized", Handle);
          var result = CoreRT_ENCDataset_getAuthorized(this, &__exceptionInfoHandle);
-         InteropTrace.Log.EndNativeCall(opId, IntPtr.Zero, __exceptionInfoHandle);
+         InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __exceptionInfoHandle);
 
          // The native flag arrives as a byte, and any nonzero value is true: 1 and 255 both read
          // as true.
@@ -110,10 +110,10 @@ internal sealed unsafe class CoreENCDataset : CoreWrapperBase
       {
          IntPtr __exceptionInfoHandle;
 
-         long opId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCDataset_getDescription", Handle);
+         long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCDataset_getDescription", Handle);
          var result = CoreRT_ENCDataset_getDescription(this, &__exceptionInfoHandle);
          string __result = Interop.ConvertString(result);
-         InteropTrace.Log.EndNativeCall(opId, IntPtr.Zero, __exceptionInfoHandle);
+         InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __exceptionInfoHandle);
 
          GC.KeepAlive(this);
 
@@ -127,9 +127,9 @@ internal sealed unsafe class CoreENCDataset : CoreWrapperBase
       {
          IntPtr __exceptionInfoHandle;
 
-         long opId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCDataset_getExtent", Handle);
+         long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCDataset_getExtent", Handle);
          IntPtr result = CoreRT_ENCDataset_getExtent(this, &__exceptionInfoHandle);
-         InteropTrace.Log.EndNativeCall(opId, result, __exceptionInfoHandle);
+         InteropTrace.Log.EndNativeCall(callId, result, __exceptionInfoHandle);
 
          // Null when the native side returns a zero handle.
          CoreEnvelope __result = CoreEnvelope.PrivateCreateFromHandle(result);
@@ -145,10 +145,10 @@ internal sealed unsafe class CoreENCDataset : CoreWrapperBase
       {
          IntPtr __exceptionInfoHandle;
 
-         long opId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCDataset_getName", Handle);
+         long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCDataset_getName", Handle);
          var result = CoreRT_ENCDataset_getName(this, &__exceptionInfoHandle);
          string __result = Interop.ConvertString(result);
-         InteropTrace.Log.EndNativeCall(opId, IntPtr.Zero, __exceptionInfoHandle);
+         InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __exceptionInfoHandle);
 
          GC.KeepAlive(this);
 
@@ -162,10 +162,10 @@ internal sealed unsafe class CoreENCDataset : CoreWrapperBase
       {
          IntPtr __exceptionInfoHandle;
 
-         long opId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCDataset_getVolumeName", Handle);
+         long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCDataset_getVolumeName", Handle);
          var result = CoreRT_ENCDataset_getVolumeName(this, &__exceptionInfoHandle);
          string __result = Interop.ConvertString(result);
-         InteropTrace.Log.EndNativeCall(opId, IntPtr.Zero, __exceptionInfoHandle);
+         InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __exceptionInfoHandle);
 
          GC.KeepAlive(this);
 

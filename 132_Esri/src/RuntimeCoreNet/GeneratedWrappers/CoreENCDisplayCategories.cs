@@ -39,9 +39,9 @@ internal sealed unsafe class CoreENCDisplayCategories : CoreWrapperBase
 
    protected override void PrivateDestroyHandle(IntPtr* errorInfoHandle)
    {
-      long __num = InteropTrace.Log.BeginNativeCall("CoreRT_ENCDisplayCategories_destroy", Handle);
+      long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCDisplayCategories_destroy", Handle);
       CoreRT_ENCDisplayCategories_destroy(this, errorInfoHandle);
-      InteropTrace.Log.HandleDestroyed(__num, Handle);
+      InteropTrace.Log.HandleDestroyed(callId, Handle);
    }
    /// <summary>
    /// No callbacks are registered, so there is nothing to clear.
@@ -72,9 +72,9 @@ internal sealed unsafe class CoreENCDisplayCategories : CoreWrapperBase
       {
          IntPtr __exceptionInfoHandle;
 
-         long opId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCDisplayCategories_getDisplayBase", Handle);
+         long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCDisplayCategories_getDisplayBase", Handle);
          var result = CoreRT_ENCDisplayCategories_getDisplayBase(this, &__exceptionInfoHandle);
-         InteropTrace.Log.EndNativeCall(opId, IntPtr.Zero, __exceptionInfoHandle);
+         InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __exceptionInfoHandle);
 
          // Any nonzero byte reads as true, so a native 2 still gives true.
          bool __result = result != 0;
@@ -87,10 +87,10 @@ internal sealed unsafe class CoreENCDisplayCategories : CoreWrapperBase
       {
          IntPtr __exceptionInfoHandle;
 
-         long opId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCDisplayCategories_setDisplayBase", Handle);
+         long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCDisplayCategories_setDisplayBase", Handle);
          // Only 1 or 0 is ever sent to native code, for true and false.
          CoreRT_ENCDisplayCategories_setDisplayBase(this, value ? (byte)1 : (byte)0, &__exceptionInfoHandle);
-         InteropTrace.Log.EndNativeCall(opId, IntPtr.Zero, __exceptionInfoHandle);
+         InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __exceptionInfoHandle);
 
          // Keeps the wrapper reachable until the native setter returns. Otherwise the finalizer
          // could destroy the native object while it is being written.
@@ -105,9 +105,9 @@ internal sealed unsafe class CoreENCDisplayCategories : CoreWrapperBase
       {
          IntPtr __exceptionInfoHandle;
 
-         long opId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCDisplayCategories_getOtherDisplay", Handle);
+         long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCDisplayCategories_getOtherDisplay", Handle);
          var result = CoreRT_ENCDisplayCategories_getOtherDisplay(this, &__exceptionInfoHandle);
-         InteropTrace.Log.EndNativeCall(opId, IntPtr.Zero, __exceptionInfoHandle);
+         InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __exceptionInfoHandle);
 
          bool __result = result != 0;
          GC.KeepAlive(this);
@@ -119,10 +119,10 @@ internal sealed unsafe class CoreENCDisplayCategories : CoreWrapperBase
       {
          IntPtr __exceptionInfoHandle;
 
-         long opId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCDisplayCategories_setOtherDisplay", Handle);
+         long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCDisplayCategories_setOtherDisplay", Handle);
          // Same 1/0 encoding as DisplayBase.
          CoreRT_ENCDisplayCategories_setOtherDisplay(this, value ? (byte)1 : (byte)0, &__exceptionInfoHandle);
-         InteropTrace.Log.EndNativeCall(opId, IntPtr.Zero, __exceptionInfoHandle);
+         InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __exceptionInfoHandle);
 
          GC.KeepAlive(this);
 
@@ -135,9 +135,9 @@ internal sealed unsafe class CoreENCDisplayCategories : CoreWrapperBase
       {
          IntPtr __exceptionInfoHandle;
 
-         long opId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCDisplayCategories_getStandardDisplay", Handle);
+         long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCDisplayCategories_getStandardDisplay", Handle);
          var result = CoreRT_ENCDisplayCategories_getStandardDisplay(this, &__exceptionInfoHandle);
-         InteropTrace.Log.EndNativeCall(opId, IntPtr.Zero, __exceptionInfoHandle);
+         InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __exceptionInfoHandle);
 
          bool __result = result != 0;
          GC.KeepAlive(this);
@@ -149,10 +149,10 @@ internal sealed unsafe class CoreENCDisplayCategories : CoreWrapperBase
       {
          IntPtr __exceptionInfoHandle;
 
-         long opId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCDisplayCategories_setStandardDisplay", Handle);
+         long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCDisplayCategories_setStandardDisplay", Handle);
          // Same 1/0 encoding as DisplayBase.
          CoreRT_ENCDisplayCategories_setStandardDisplay(this, value ? (byte)1 : (byte)0, &__exceptionInfoHandle);
-         InteropTrace.Log.EndNativeCall(opId, IntPtr.Zero, __exceptionInfoHandle);
+         InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __exceptionInfoHandle);
 
          GC.KeepAlive(this);
 

@@ -36,9 +36,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            long destroyCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCDisplaySettings_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCDisplaySettings_destroy", Handle);
             CoreRT_ENCDisplaySettings_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(destroyCallId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>

@@ -43,9 +43,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            long destroyCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCEnvironmentSettings_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCEnvironmentSettings_destroy", Handle);
             CoreRT_ENCEnvironmentSettings_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(destroyCallId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>

@@ -60,9 +60,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         protected override unsafe void PrivateDestroyHandle(
             global::System.IntPtr* errorInfoHandle)
         {
-            var __beginNativeCall = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ENCFeature_destroy", Handle);
+            var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ENCFeature_destroy", Handle);
             CoreRT_ENCFeature_destroy(this, errorInfoHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(__beginNativeCall, Handle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -104,10 +104,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 global::System.IntPtr __error;
-                var __beginNativeCall = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ENCFeature_getAcronym", Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ENCFeature_getAcronym", Handle);
                 var __tmpResult = RuntimeCoreNet.GeneratedWrappers.Interop.ConvertString(CoreRT_ENCFeature_getAcronym(this, &__error));
                 // String results are not handles, so the trace records IntPtr.Zero as the result.
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__beginNativeCall, global::System.IntPtr.Zero, __error);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, __error);
                 // Keeps this wrapper reachable until the native call has returned, so finalization
                 // cannot release its handle mid-call.
                 global::System.GC.KeepAlive(this);
@@ -123,9 +123,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 global::System.IntPtr __error;
-                var __beginNativeCall = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ENCFeature_getAttributes", Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ENCFeature_getAttributes", Handle);
                 var __tmpResult = CoreRT_ENCFeature_getAttributes(this, &__error);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__beginNativeCall, __tmpResult, __error);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __tmpResult, __error);
                 // The dictionary wrapper is built before the error check. If the check throws, the
                 // wrapper is never returned.
                 var __nonNullableResult = CoreDictionary.PrivateCreateFromHandle(__tmpResult);
@@ -141,9 +141,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 global::System.IntPtr __error;
-                var __beginNativeCall = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ENCFeature_getDescription", Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ENCFeature_getDescription", Handle);
                 var __tmpResult = RuntimeCoreNet.GeneratedWrappers.Interop.ConvertString(CoreRT_ENCFeature_getDescription(this, &__error));
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__beginNativeCall, global::System.IntPtr.Zero, __error);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, __error);
                 global::System.GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__error, throwOnFailure: true);
                 return __tmpResult;
@@ -156,9 +156,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 global::System.IntPtr __error;
-                var __beginNativeCall = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ENCFeature_getGeometry", Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ENCFeature_getGeometry", Handle);
                 var __tmpResult = CoreRT_ENCFeature_getGeometry(this, &__error);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__beginNativeCall, __tmpResult, __error);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __tmpResult, __error);
                 var __nonNullableResult = CoreGeometry.PrivateCreateFromHandle(__tmpResult);
                 global::System.GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__error, throwOnFailure: true);
@@ -168,10 +168,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 global::System.IntPtr __error;
-                var __beginNativeCall = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ENCFeature_setGeometry", Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ENCFeature_setGeometry", Handle);
                 // The geometry wrapper is passed where a native handle is expected.
                 CoreRT_ENCFeature_setGeometry(this, value, &__error);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__beginNativeCall, global::System.IntPtr.Zero, __error);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, __error);
                 global::System.GC.KeepAlive(this);
                 // The new geometry must also stay reachable until native code has taken it.
                 global::System.GC.KeepAlive(value);
@@ -188,11 +188,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             CoreMapView mapView)
         {
             global::System.IntPtr __error;
-            var __beginNativeCall = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ENCFeature_computeCalloutLocation", Handle);
+            var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ENCFeature_computeCalloutLocation", Handle);
             // Both arguments go to native code as handles. All three wrappers are kept alive below
             // until the call has returned.
             var __tmpResult = CoreRT_ENCFeature_computeCalloutLocation(this, tapLocation, mapView, &__error);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__beginNativeCall, __tmpResult, __error);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __tmpResult, __error);
             var __nonNullableResult = CorePoint.PrivateCreateFromHandle(__tmpResult);
             global::System.GC.KeepAlive(this);
             global::System.GC.KeepAlive(tapLocation);
@@ -208,11 +208,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             string? acronym)
         {
             global::System.IntPtr __error;
-            var __beginNativeCall = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ENCFeature_getAttributeDescription", Handle);
+            var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ENCFeature_getAttributeDescription", Handle);
             // The acronym is converted inside the call expression and passed as a buffer rather
             // than a wrapper, so only this wrapper is kept alive afterwards.
             var __tmpResult = RuntimeCoreNet.GeneratedWrappers.Interop.ConvertString(CoreRT_ENCFeature_getAttributeDescription(this, RuntimeCoreNet.GeneratedWrappers.Interop.PassStringToCore(acronym), &__error));
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__beginNativeCall, global::System.IntPtr.Zero, __error);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, __error);
             global::System.GC.KeepAlive(this);
             RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__error, throwOnFailure: true);
             return __tmpResult;

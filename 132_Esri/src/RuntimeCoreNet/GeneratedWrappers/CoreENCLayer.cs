@@ -81,9 +81,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             global::System.IntPtr tmpResult, error;
             // No handle exists yet, so the call is traced against a zero handle.
-            var __beginNativeCall = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ENCLayer_createWithCell", global::System.IntPtr.Zero);
+            var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ENCLayer_createWithCell", global::System.IntPtr.Zero);
             tmpResult = CoreRT_ENCLayer_createWithCell(encCell, &error);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__beginNativeCall, tmpResult, error);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, tmpResult, error);
             // Keeps the cell wrapper alive until native creation returns.
             global::System.GC.KeepAlive(encCell);
             // The handle is stored before the error check so that Dispose below can release
@@ -106,9 +106,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 global::System.IntPtr __error;
-                var __beginNativeCall = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ENCLayer_getCell", Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ENCLayer_getCell", Handle);
                 var __tmpResult = CoreRT_ENCLayer_getCell(this, &__error);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__beginNativeCall, __tmpResult, __error);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __tmpResult, __error);
                 var __nonNullableResult = CoreENCCell.PrivateCreateFromHandle(__tmpResult);
                 global::System.GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__error, throwOnFailure: true);
@@ -120,9 +120,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void ClearSelection()
         {
             global::System.IntPtr __error;
-            var __beginNativeCall = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ENCLayer_clearSelection", Handle);
+            var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ENCLayer_clearSelection", Handle);
             CoreRT_ENCLayer_clearSelection(this, &__error);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__beginNativeCall, global::System.IntPtr.Zero, __error);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, __error);
             global::System.GC.KeepAlive(this);
             RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__error, throwOnFailure: true);
         }
@@ -133,9 +133,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // Static, so no layer handle is passed or kept alive. The settings are read without
             // reference to any one layer.
             global::System.IntPtr tmpResult, error;
-            var __beginNativeCall = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ENCLayer_getEnvironmentSettings", global::System.IntPtr.Zero);
+            var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ENCLayer_getEnvironmentSettings", global::System.IntPtr.Zero);
             tmpResult = CoreRT_ENCLayer_getEnvironmentSettings(&error);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__beginNativeCall, tmpResult, error);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, tmpResult, error);
             var retVal_nonNullable = CoreENCEnvironmentSettings.PrivateCreateFromHandle(
                 tmpResult
             );
@@ -149,10 +149,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             CoreENCFeature encFeature)
         {
             global::System.IntPtr __error;
-            var __beginNativeCall = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ENCLayer_selectFeature", Handle);
+            var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ENCLayer_selectFeature", Handle);
             // Keeps the feature wrapper, as well as the layer, alive until selection returns.
             CoreRT_ENCLayer_selectFeature(this, encFeature, &__error);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__beginNativeCall, global::System.IntPtr.Zero, __error);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, __error);
             global::System.GC.KeepAlive(this);
             global::System.GC.KeepAlive(encFeature);
             RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__error, throwOnFailure: true);

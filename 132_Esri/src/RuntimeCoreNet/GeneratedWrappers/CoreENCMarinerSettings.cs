@@ -339,11 +339,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
             // The trace entry opened here is closed by HandleDestroyed rather than EndNativeCall.
-            var __traceId__ = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_destroy", Handle);
             CoreRT_ENCMarinerSettings_destroy(this, errorInfoHandle);
             // Logged after the destroy call. Handle is read here only as a number for the trace,
             // and the native object behind it must not be used after this point.
-            InteropTrace.Log.HandleDestroyed(__traceId__, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -391,7 +391,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // into it. Starting at zero keeps the check below from seeing a stale value.
                 IntPtr __err = IntPtr.Zero;
                 
-                var __traceId__ = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_getAreaSymbolizationType", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_getAreaSymbolizationType", Handle);
 
                 // `this` goes where an IntPtr is expected, so an implicit conversion to the native
                 // handle applies. A returned integer with no named member comes back unchanged.
@@ -400,7 +400,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // IntPtr.Zero is passed as the result because this call returns no handle. The
                 // trace is closed before the error check, so a failing call still gets a complete
                 // trace entry.
-                InteropTrace.Log.EndNativeCall(__traceId__, IntPtr.Zero, __err);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __err);
 
                 // Keeps the wrapper reachable until the native call has returned. Without it, the
                 // garbage collector could treat the object as dead while native code is still
@@ -415,12 +415,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __err = IntPtr.Zero;
                 
-                var __traceId__ = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_setAreaSymbolizationType", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_setAreaSymbolizationType", Handle);
 
                 // An undefined enum value is sent as is. Only a native error, surfacing in the
                 // check below, can reject it.
                 CoreRT_ENCMarinerSettings_setAreaSymbolizationType(this, value, &__err);
-                InteropTrace.Log.EndNativeCall(__traceId__, IntPtr.Zero, __err);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __err);
 
                 GC.KeepAlive(this);
                 Interop.CheckError(__err, true);
@@ -433,11 +433,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __err = IntPtr.Zero;
                 
-                var __traceId__ = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_getColorScheme", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_getColorScheme", Handle);
 
                 var __result = CoreRT_ENCMarinerSettings_getColorScheme(this, &__err);
                 
-                InteropTrace.Log.EndNativeCall(__traceId__, IntPtr.Zero, __err);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __err);
 
                 GC.KeepAlive(this);
                 Interop.CheckError(__err, true);
@@ -447,10 +447,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __err = IntPtr.Zero;
                 
-                var __traceId__ = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_setColorScheme", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_setColorScheme", Handle);
 
                 CoreRT_ENCMarinerSettings_setColorScheme(this, value, &__err);
-                InteropTrace.Log.EndNativeCall(__traceId__, IntPtr.Zero, __err);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __err);
 
                 GC.KeepAlive(this);
                 Interop.CheckError(__err, true);
@@ -467,13 +467,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __err = IntPtr.Zero;
                 
-                var __traceId__ = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_getDataQuality", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_getDataQuality", Handle);
 
                 // Any non-zero byte reads as true, not only 1. For example, 2 or -1 from native
                 // code both give true.
                 var __result = CoreRT_ENCMarinerSettings_getDataQuality(this, &__err) != 0;
                 
-                InteropTrace.Log.EndNativeCall(__traceId__, IntPtr.Zero, __err);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __err);
 
                 GC.KeepAlive(this);
                 Interop.CheckError(__err, true);
@@ -483,11 +483,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __err = IntPtr.Zero;
                 
-                var __traceId__ = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_setDataQuality", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_setDataQuality", Handle);
 
                 // Always sends exactly 1 or 0, whatever the bool's internal representation.
                 CoreRT_ENCMarinerSettings_setDataQuality(this, (sbyte)(value ? 1 : 0), &__err);
-                InteropTrace.Log.EndNativeCall(__traceId__, IntPtr.Zero, __err);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __err);
 
                 GC.KeepAlive(this);
                 Interop.CheckError(__err, true);
@@ -505,11 +505,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __err = IntPtr.Zero;
                 
-                var __traceId__ = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_getDeepContour", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_getDeepContour", Handle);
 
                 var __result = CoreRT_ENCMarinerSettings_getDeepContour(this, &__err);
                 
-                InteropTrace.Log.EndNativeCall(__traceId__, IntPtr.Zero, __err);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __err);
 
                 GC.KeepAlive(this);
                 Interop.CheckError(__err, true);
@@ -519,10 +519,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __err = IntPtr.Zero;
                 
-                var __traceId__ = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_setDeepContour", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_setDeepContour", Handle);
 
                 CoreRT_ENCMarinerSettings_setDeepContour(this, value, &__err);
-                InteropTrace.Log.EndNativeCall(__traceId__, IntPtr.Zero, __err);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __err);
 
                 GC.KeepAlive(this);
                 Interop.CheckError(__err, true);
@@ -539,13 +539,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __err = IntPtr.Zero;
                 
-                var __traceId__ = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_getDisplayCategories", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_getDisplayCategories", Handle);
 
                 var __result0 = CoreRT_ENCMarinerSettings_getDisplayCategories(this, &__err);
                 
                 // Unlike the other properties, this passes the returned handle to the trace, so
                 // the trace entry records which native object was handed out.
-                InteropTrace.Log.EndNativeCall(__traceId__, __result0, __err);
+                InteropTrace.Log.EndNativeCall(callId, __result0, __err);
 
                 // The wrapper is built before the error check. If the check throws, the wrapper is
                 // never returned to the caller.
@@ -566,11 +566,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __err = IntPtr.Zero;
                 
-                var __traceId__ = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_getDisplayDepthUnits", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_getDisplayDepthUnits", Handle);
 
                 var __result = CoreRT_ENCMarinerSettings_getDisplayDepthUnits(this, &__err);
                 
-                InteropTrace.Log.EndNativeCall(__traceId__, IntPtr.Zero, __err);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __err);
 
                 GC.KeepAlive(this);
                 Interop.CheckError(__err, true);
@@ -580,10 +580,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __err = IntPtr.Zero;
                 
-                var __traceId__ = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_setDisplayDepthUnits", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_setDisplayDepthUnits", Handle);
 
                 CoreRT_ENCMarinerSettings_setDisplayDepthUnits(this, value, &__err);
-                InteropTrace.Log.EndNativeCall(__traceId__, IntPtr.Zero, __err);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __err);
 
                 GC.KeepAlive(this);
                 Interop.CheckError(__err, true);
@@ -600,11 +600,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __err = IntPtr.Zero;
                 
-                var __traceId__ = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_getDisplayNOBJNM", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_getDisplayNOBJNM", Handle);
 
                 var __result = CoreRT_ENCMarinerSettings_getDisplayNOBJNM(this, &__err) != 0;
                 
-                InteropTrace.Log.EndNativeCall(__traceId__, IntPtr.Zero, __err);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __err);
 
                 GC.KeepAlive(this);
                 Interop.CheckError(__err, true);
@@ -614,10 +614,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __err = IntPtr.Zero;
                 
-                var __traceId__ = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_setDisplayNOBJNM", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_setDisplayNOBJNM", Handle);
 
                 CoreRT_ENCMarinerSettings_setDisplayNOBJNM(this, (sbyte)(value ? 1 : 0), &__err);
-                InteropTrace.Log.EndNativeCall(__traceId__, IntPtr.Zero, __err);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __err);
 
                 GC.KeepAlive(this);
                 Interop.CheckError(__err, true);
@@ -634,11 +634,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __err = IntPtr.Zero;
                 
-                var __traceId__ = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_getHonorSCAMIN", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_getHonorSCAMIN", Handle);
 
                 var __result = CoreRT_ENCMarinerSettings_getHonorSCAMIN(this, &__err) != 0;
                 
-                InteropTrace.Log.EndNativeCall(__traceId__, IntPtr.Zero, __err);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __err);
 
                 GC.KeepAlive(this);
                 Interop.CheckError(__err, true);
@@ -648,10 +648,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __err = IntPtr.Zero;
                 
-                var __traceId__ = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_setHonorSCAMIN", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_setHonorSCAMIN", Handle);
 
                 CoreRT_ENCMarinerSettings_setHonorSCAMIN(this, (sbyte)(value ? 1 : 0), &__err);
-                InteropTrace.Log.EndNativeCall(__traceId__, IntPtr.Zero, __err);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __err);
 
                 GC.KeepAlive(this);
                 Interop.CheckError(__err, true);
@@ -667,11 +667,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __err = IntPtr.Zero;
                 
-                var __traceId__ = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_getIsolatedDangers", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_getIsolatedDangers", Handle);
 
                 var __result = CoreRT_ENCMarinerSettings_getIsolatedDangers(this, &__err) != 0;
                 
-                InteropTrace.Log.EndNativeCall(__traceId__, IntPtr.Zero, __err);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __err);
 
                 GC.KeepAlive(this);
                 Interop.CheckError(__err, true);
@@ -681,10 +681,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __err = IntPtr.Zero;
                 
-                var __traceId__ = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_setIsolatedDangers", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_setIsolatedDangers", Handle);
 
                 CoreRT_ENCMarinerSettings_setIsolatedDangers(this, (sbyte)(value ? 1 : 0), &__err);
-                InteropTrace.Log.EndNativeCall(__traceId__, IntPtr.Zero, __err);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __err);
 
                 GC.KeepAlive(this);
                 Interop.CheckError(__err, true);
@@ -697,11 +697,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __err = IntPtr.Zero;
                 
-                var __traceId__ = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_getLabelContours", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_getLabelContours", Handle);
 
                 var __result = CoreRT_ENCMarinerSettings_getLabelContours(this, &__err) != 0;
                 
-                InteropTrace.Log.EndNativeCall(__traceId__, IntPtr.Zero, __err);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __err);
 
                 GC.KeepAlive(this);
                 Interop.CheckError(__err, true);
@@ -711,10 +711,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __err = IntPtr.Zero;
                 
-                var __traceId__ = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_setLabelContours", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_setLabelContours", Handle);
 
                 CoreRT_ENCMarinerSettings_setLabelContours(this, (sbyte)(value ? 1 : 0), &__err);
-                InteropTrace.Log.EndNativeCall(__traceId__, IntPtr.Zero, __err);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __err);
 
                 GC.KeepAlive(this);
                 Interop.CheckError(__err, true);
@@ -727,11 +727,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __err = IntPtr.Zero;
                 
-                var __traceId__ = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_getLabelSafetyContours", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_getLabelSafetyContours", Handle);
 
                 var __result = CoreRT_ENCMarinerSettings_getLabelSafetyContours(this, &__err) != 0;
                 
-                InteropTrace.Log.EndNativeCall(__traceId__, IntPtr.Zero, __err);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __err);
 
                 GC.KeepAlive(this);
                 Interop.CheckError(__err, true);
@@ -741,10 +741,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __err = IntPtr.Zero;
                 
-                var __traceId__ = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_setLabelSafetyContours", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_setLabelSafetyContours", Handle);
 
                 CoreRT_ENCMarinerSettings_setLabelSafetyContours(this, (sbyte)(value ? 1 : 0), &__err);
-                InteropTrace.Log.EndNativeCall(__traceId__, IntPtr.Zero, __err);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __err);
 
                 GC.KeepAlive(this);
                 Interop.CheckError(__err, true);
@@ -757,11 +757,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __err = IntPtr.Zero;
                 
-                var __traceId__ = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_getLowAccuracy", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_getLowAccuracy", Handle);
 
                 var __result = CoreRT_ENCMarinerSettings_getLowAccuracy(this, &__err) != 0;
                 
-                InteropTrace.Log.EndNativeCall(__traceId__, IntPtr.Zero, __err);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __err);
 
                 GC.KeepAlive(this);
                 Interop.CheckError(__err, true);
@@ -771,10 +771,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __err = IntPtr.Zero;
                 
-                var __traceId__ = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_setLowAccuracy", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_setLowAccuracy", Handle);
 
                 CoreRT_ENCMarinerSettings_setLowAccuracy(this, (sbyte)(value ? 1 : 0), &__err);
-                InteropTrace.Log.EndNativeCall(__traceId__, IntPtr.Zero, __err);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __err);
 
                 GC.KeepAlive(this);
                 Interop.CheckError(__err, true);
@@ -791,11 +791,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __err = IntPtr.Zero;
                 
-                var __traceId__ = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_getPointSymbolizationType", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_getPointSymbolizationType", Handle);
 
                 var __result = CoreRT_ENCMarinerSettings_getPointSymbolizationType(this, &__err);
                 
-                InteropTrace.Log.EndNativeCall(__traceId__, IntPtr.Zero, __err);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __err);
 
                 GC.KeepAlive(this);
                 Interop.CheckError(__err, true);
@@ -805,10 +805,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __err = IntPtr.Zero;
                 
-                var __traceId__ = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_setPointSymbolizationType", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_setPointSymbolizationType", Handle);
 
                 CoreRT_ENCMarinerSettings_setPointSymbolizationType(this, value, &__err);
-                InteropTrace.Log.EndNativeCall(__traceId__, IntPtr.Zero, __err);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __err);
 
                 GC.KeepAlive(this);
                 Interop.CheckError(__err, true);
@@ -826,11 +826,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __err = IntPtr.Zero;
                 
-                var __traceId__ = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_getSafetyContour", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_getSafetyContour", Handle);
 
                 var __result = CoreRT_ENCMarinerSettings_getSafetyContour(this, &__err);
                 
-                InteropTrace.Log.EndNativeCall(__traceId__, IntPtr.Zero, __err);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __err);
 
                 GC.KeepAlive(this);
                 Interop.CheckError(__err, true);
@@ -840,10 +840,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __err = IntPtr.Zero;
                 
-                var __traceId__ = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_setSafetyContour", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_setSafetyContour", Handle);
 
                 CoreRT_ENCMarinerSettings_setSafetyContour(this, value, &__err);
-                InteropTrace.Log.EndNativeCall(__traceId__, IntPtr.Zero, __err);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __err);
 
                 GC.KeepAlive(this);
                 Interop.CheckError(__err, true);
@@ -860,11 +860,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __err = IntPtr.Zero;
                 
-                var __traceId__ = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_getShallowContour", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_getShallowContour", Handle);
 
                 var __result = CoreRT_ENCMarinerSettings_getShallowContour(this, &__err);
                 
-                InteropTrace.Log.EndNativeCall(__traceId__, IntPtr.Zero, __err);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __err);
 
                 GC.KeepAlive(this);
                 Interop.CheckError(__err, true);
@@ -874,10 +874,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __err = IntPtr.Zero;
                 
-                var __traceId__ = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_setShallowContour", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_setShallowContour", Handle);
 
                 CoreRT_ENCMarinerSettings_setShallowContour(this, value, &__err);
-                InteropTrace.Log.EndNativeCall(__traceId__, IntPtr.Zero, __err);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __err);
 
                 GC.KeepAlive(this);
                 Interop.CheckError(__err, true);
@@ -890,11 +890,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __err = IntPtr.Zero;
                 
-                var __traceId__ = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_getShallowDepthPattern", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_getShallowDepthPattern", Handle);
 
                 var __result = CoreRT_ENCMarinerSettings_getShallowDepthPattern(this, &__err) != 0;
                 
-                InteropTrace.Log.EndNativeCall(__traceId__, IntPtr.Zero, __err);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __err);
 
                 GC.KeepAlive(this);
                 Interop.CheckError(__err, true);
@@ -904,10 +904,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __err = IntPtr.Zero;
                 
-                var __traceId__ = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_setShallowDepthPattern", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_setShallowDepthPattern", Handle);
 
                 CoreRT_ENCMarinerSettings_setShallowDepthPattern(this, (sbyte)(value ? 1 : 0), &__err);
-                InteropTrace.Log.EndNativeCall(__traceId__, IntPtr.Zero, __err);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __err);
 
                 GC.KeepAlive(this);
                 Interop.CheckError(__err, true);
@@ -923,11 +923,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __err = IntPtr.Zero;
                 
-                var __traceId__ = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_getTwoDepthShades", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_getTwoDepthShades", Handle);
 
                 var __result = CoreRT_ENCMarinerSettings_getTwoDepthShades(this, &__err) != 0;
                 
-                InteropTrace.Log.EndNativeCall(__traceId__, IntPtr.Zero, __err);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __err);
 
                 GC.KeepAlive(this);
                 Interop.CheckError(__err, true);
@@ -937,10 +937,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __err = IntPtr.Zero;
                 
-                var __traceId__ = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_setTwoDepthShades", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_setTwoDepthShades", Handle);
 
                 CoreRT_ENCMarinerSettings_setTwoDepthShades(this, (sbyte)(value ? 1 : 0), &__err);
-                InteropTrace.Log.EndNativeCall(__traceId__, IntPtr.Zero, __err);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __err);
 
                 GC.KeepAlive(this);
                 Interop.CheckError(__err, true);
@@ -957,11 +957,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void ResetToDefaults()
         {
             IntPtr __err = IntPtr.Zero;
-            var __traceId__ = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_resetToDefaults", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_resetToDefaults", Handle);
             // Follows the same order as the property accessors. The trace closes before the
             // keep-alive and error check, so a failed reset is still fully traced.
             CoreRT_ENCMarinerSettings_resetToDefaults(this, &__err);
-            InteropTrace.Log.EndNativeCall(__traceId__, IntPtr.Zero, __err);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __err);
 
             GC.KeepAlive(this);
             Interop.CheckError(__err, true);

@@ -89,9 +89,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         // Handle destroyer method
         protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
         {
-            long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCTextGroupVisibilitySettings_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCTextGroupVisibilitySettings_destroy", Handle);
             CoreRT_ENCTextGroupVisibilitySettings_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(traceId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         // Dispose callbacks (to be implemented by the generated class when firing dispose event are needed)
@@ -126,9 +126,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint errInfo;
-                long __traceTd = InteropTrace.Log.BeginNativeCall("CoreRT_ENCTextGroupVisibilitySettings_getBerthNumber", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCTextGroupVisibilitySettings_getBerthNumber", Handle);
                 bool result = CoreRT_ENCTextGroupVisibilitySettings_getBerthNumber(this, &errInfo) != 0;
-                InteropTrace.Log.EndNativeCall(__traceTd, System.IntPtr.Zero, errInfo);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfo);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errInfo);
                 return result;
@@ -136,9 +136,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint errInfo;
-                long __traceTd = InteropTrace.Log.BeginNativeCall("CoreRT_ENCTextGroupVisibilitySettings_setBerthNumber", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCTextGroupVisibilitySettings_setBerthNumber", Handle);
                 CoreRT_ENCTextGroupVisibilitySettings_setBerthNumber(this, value ? (sbyte)1 : (sbyte)0, &errInfo);
-                InteropTrace.Log.EndNativeCall(__traceTd, System.IntPtr.Zero, errInfo);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfo);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errInfo);
             }
@@ -151,9 +151,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint errInfo;
-                long __traceTd = InteropTrace.Log.BeginNativeCall("CoreRT_ENCTextGroupVisibilitySettings_getCurrentVelocity", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCTextGroupVisibilitySettings_getCurrentVelocity", Handle);
                 bool result = CoreRT_ENCTextGroupVisibilitySettings_getCurrentVelocity(this, &errInfo) != 0;
-                InteropTrace.Log.EndNativeCall(__traceTd, System.IntPtr.Zero, errInfo);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfo);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errInfo);
                 return result;
@@ -161,9 +161,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint errInfo;
-                long __traceTd = InteropTrace.Log.BeginNativeCall("CoreRT_ENCTextGroupVisibilitySettings_setCurrentVelocity", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCTextGroupVisibilitySettings_setCurrentVelocity", Handle);
                 CoreRT_ENCTextGroupVisibilitySettings_setCurrentVelocity(this, value ? (sbyte)1 : (sbyte)0, &errInfo);
-                InteropTrace.Log.EndNativeCall(__traceTd, System.IntPtr.Zero, errInfo);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfo);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errInfo);
             }
@@ -176,9 +176,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint errInfo;
-                long __traceTd = InteropTrace.Log.BeginNativeCall("CoreRT_ENCTextGroupVisibilitySettings_getGeographicNames", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCTextGroupVisibilitySettings_getGeographicNames", Handle);
                 bool result = CoreRT_ENCTextGroupVisibilitySettings_getGeographicNames(this, &errInfo) != 0;
-                InteropTrace.Log.EndNativeCall(__traceTd, System.IntPtr.Zero, errInfo);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfo);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errInfo);
                 return result;
@@ -186,9 +186,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint errInfo;
-                long __traceTd = InteropTrace.Log.BeginNativeCall("CoreRT_ENCTextGroupVisibilitySettings_setGeographicNames", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCTextGroupVisibilitySettings_setGeographicNames", Handle);
                 CoreRT_ENCTextGroupVisibilitySettings_setGeographicNames(this, value ? (sbyte)1 : (sbyte)0, &errInfo);
-                InteropTrace.Log.EndNativeCall(__traceTd, System.IntPtr.Zero, errInfo);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfo);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errInfo);
             }
@@ -201,9 +201,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint errInfo;
-                long __traceTd = InteropTrace.Log.BeginNativeCall("CoreRT_ENCTextGroupVisibilitySettings_getHeightOfIsletOrLandFeature", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCTextGroupVisibilitySettings_getHeightOfIsletOrLandFeature", Handle);
                 bool result = CoreRT_ENCTextGroupVisibilitySettings_getHeightOfIsletOrLandFeature(this, &errInfo) != 0;
-                InteropTrace.Log.EndNativeCall(__traceTd, System.IntPtr.Zero, errInfo);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfo);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errInfo);
                 return result;
@@ -211,9 +211,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint errInfo;
-                long __traceTd = InteropTrace.Log.BeginNativeCall("CoreRT_ENCTextGroupVisibilitySettings_setHeightOfIsletOrLandFeature", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCTextGroupVisibilitySettings_setHeightOfIsletOrLandFeature", Handle);
                 CoreRT_ENCTextGroupVisibilitySettings_setHeightOfIsletOrLandFeature(this, value ? (sbyte)1 : (sbyte)0, &errInfo);
-                InteropTrace.Log.EndNativeCall(__traceTd, System.IntPtr.Zero, errInfo);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfo);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errInfo);
             }
@@ -226,9 +226,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint errInfo;
-                long __traceTd = InteropTrace.Log.BeginNativeCall("CoreRT_ENCTextGroupVisibilitySettings_getImportantText", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCTextGroupVisibilitySettings_getImportantText", Handle);
                 bool result = CoreRT_ENCTextGroupVisibilitySettings_getImportantText(this, &errInfo) != 0;
-                InteropTrace.Log.EndNativeCall(__traceTd, System.IntPtr.Zero, errInfo);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfo);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errInfo);
                 return result;
@@ -236,9 +236,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint errInfo;
-                long __traceTd = InteropTrace.Log.BeginNativeCall("CoreRT_ENCTextGroupVisibilitySettings_setImportantText", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCTextGroupVisibilitySettings_setImportantText", Handle);
                 CoreRT_ENCTextGroupVisibilitySettings_setImportantText(this, value ? (sbyte)1 : (sbyte)0, &errInfo);
-                InteropTrace.Log.EndNativeCall(__traceTd, System.IntPtr.Zero, errInfo);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfo);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errInfo);
             }
@@ -251,9 +251,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint errInfo;
-                long __traceTd = InteropTrace.Log.BeginNativeCall("CoreRT_ENCTextGroupVisibilitySettings_getLightDescription", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCTextGroupVisibilitySettings_getLightDescription", Handle);
                 bool result = CoreRT_ENCTextGroupVisibilitySettings_getLightDescription(this, &errInfo) != 0;
-                InteropTrace.Log.EndNativeCall(__traceTd, System.IntPtr.Zero, errInfo);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfo);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errInfo);
                 return result;
@@ -261,9 +261,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint errInfo;
-                long __traceTd = InteropTrace.Log.BeginNativeCall("CoreRT_ENCTextGroupVisibilitySettings_setLightDescription", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCTextGroupVisibilitySettings_setLightDescription", Handle);
                 CoreRT_ENCTextGroupVisibilitySettings_setLightDescription(this, value ? (sbyte)1 : (sbyte)0, &errInfo);
-                InteropTrace.Log.EndNativeCall(__traceTd, System.IntPtr.Zero, errInfo);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfo);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errInfo);
             }
@@ -276,9 +276,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint errInfo;
-                long __traceTd = InteropTrace.Log.BeginNativeCall("CoreRT_ENCTextGroupVisibilitySettings_getMagneticVariationAndSweptDepth", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCTextGroupVisibilitySettings_getMagneticVariationAndSweptDepth", Handle);
                 bool result = CoreRT_ENCTextGroupVisibilitySettings_getMagneticVariationAndSweptDepth(this, &errInfo) != 0;
-                InteropTrace.Log.EndNativeCall(__traceTd, System.IntPtr.Zero, errInfo);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfo);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errInfo);
                 return result;
@@ -286,9 +286,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint errInfo;
-                long __traceTd = InteropTrace.Log.BeginNativeCall("CoreRT_ENCTextGroupVisibilitySettings_setMagneticVariationAndSweptDepth", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCTextGroupVisibilitySettings_setMagneticVariationAndSweptDepth", Handle);
                 CoreRT_ENCTextGroupVisibilitySettings_setMagneticVariationAndSweptDepth(this, value ? (sbyte)1 : (sbyte)0, &errInfo);
-                InteropTrace.Log.EndNativeCall(__traceTd, System.IntPtr.Zero, errInfo);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfo);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errInfo);
             }
@@ -301,9 +301,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint errInfo;
-                long __traceTd = InteropTrace.Log.BeginNativeCall("CoreRT_ENCTextGroupVisibilitySettings_getNamesForPositionReporting", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCTextGroupVisibilitySettings_getNamesForPositionReporting", Handle);
                 bool result = CoreRT_ENCTextGroupVisibilitySettings_getNamesForPositionReporting(this, &errInfo) != 0;
-                InteropTrace.Log.EndNativeCall(__traceTd, System.IntPtr.Zero, errInfo);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfo);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errInfo);
                 return result;
@@ -311,9 +311,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint errInfo;
-                long __traceTd = InteropTrace.Log.BeginNativeCall("CoreRT_ENCTextGroupVisibilitySettings_setNamesForPositionReporting", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCTextGroupVisibilitySettings_setNamesForPositionReporting", Handle);
                 CoreRT_ENCTextGroupVisibilitySettings_setNamesForPositionReporting(this, value ? (sbyte)1 : (sbyte)0, &errInfo);
-                InteropTrace.Log.EndNativeCall(__traceTd, System.IntPtr.Zero, errInfo);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfo);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errInfo);
             }
@@ -326,9 +326,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint errInfo;
-                long __traceTd = InteropTrace.Log.BeginNativeCall("CoreRT_ENCTextGroupVisibilitySettings_getNatureOfSeabed", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCTextGroupVisibilitySettings_getNatureOfSeabed", Handle);
                 bool result = CoreRT_ENCTextGroupVisibilitySettings_getNatureOfSeabed(this, &errInfo) != 0;
-                InteropTrace.Log.EndNativeCall(__traceTd, System.IntPtr.Zero, errInfo);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfo);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errInfo);
                 return result;
@@ -336,9 +336,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint errInfo;
-                long __traceTd = InteropTrace.Log.BeginNativeCall("CoreRT_ENCTextGroupVisibilitySettings_setNatureOfSeabed", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCTextGroupVisibilitySettings_setNatureOfSeabed", Handle);
                 CoreRT_ENCTextGroupVisibilitySettings_setNatureOfSeabed(this, value ? (sbyte)1 : (sbyte)0, &errInfo);
-                InteropTrace.Log.EndNativeCall(__traceTd, System.IntPtr.Zero, errInfo);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfo);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errInfo);
             }
@@ -351,9 +351,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint errInfo;
-                long __traceTd = InteropTrace.Log.BeginNativeCall("CoreRT_ENCTextGroupVisibilitySettings_getNoteOnChartData", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCTextGroupVisibilitySettings_getNoteOnChartData", Handle);
                 bool result = CoreRT_ENCTextGroupVisibilitySettings_getNoteOnChartData(this, &errInfo) != 0;
-                InteropTrace.Log.EndNativeCall(__traceTd, System.IntPtr.Zero, errInfo);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfo);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errInfo);
                 return result;
@@ -361,9 +361,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint errInfo;
-                long __traceTd = InteropTrace.Log.BeginNativeCall("CoreRT_ENCTextGroupVisibilitySettings_setNoteOnChartData", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCTextGroupVisibilitySettings_setNoteOnChartData", Handle);
                 CoreRT_ENCTextGroupVisibilitySettings_setNoteOnChartData(this, value ? (sbyte)1 : (sbyte)0, &errInfo);
-                InteropTrace.Log.EndNativeCall(__traceTd, System.IntPtr.Zero, errInfo);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfo);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errInfo);
             }
@@ -374,9 +374,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void ResetToDefaults()
         {
             nint errInfo;
-            long __traceTd = InteropTrace.Log.BeginNativeCall("CoreRT_ENCTextGroupVisibilitySettings_resetToDefaults", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCTextGroupVisibilitySettings_resetToDefaults", Handle);
             CoreRT_ENCTextGroupVisibilitySettings_resetToDefaults(this, &errInfo);
-            InteropTrace.Log.EndNativeCall(__traceTd, System.IntPtr.Zero, errInfo);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfo);
             System.GC.KeepAlive(this);
             Interop.CheckError(errInfo);
         }

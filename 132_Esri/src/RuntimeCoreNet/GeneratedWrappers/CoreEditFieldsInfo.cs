@@ -37,9 +37,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         private CoreEditFieldsInfo(IntPtr handle) : base(handle) {}
 
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle) {
-            var nativeLogToken = InteropTrace.Log.BeginNativeCall("CoreRT_EditFieldsInfo_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_EditFieldsInfo_destroy", Handle);
             CoreRT_EditFieldsInfo_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(nativeLogToken, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
         
         protected override void DisposeCallbacks() {}
@@ -59,12 +59,12 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe System.String CreationDateField {
             get {
                 IntPtr outErrorHandle;
-                System.Int64 nativeLogToken = InteropTrace.Log.BeginNativeCall("CoreRT_EditFieldsInfo_getCreationDateField", Handle);
+                System.Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_EditFieldsInfo_getCreationDateField", Handle);
                 // The native string is converted before the trace ends and before CheckError runs.
                 // Conversion therefore happens even when the call reported an error.
                 System.String returnValue = Interop.ConvertString(CoreRT_EditFieldsInfo_getCreationDateField((IntPtr)this, &outErrorHandle));
                 // No handle is returned, so the trace records IntPtr.Zero in its place.
-                InteropTrace.Log.EndNativeCall(nativeLogToken, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 // Keeps this reachable until the native read and the conversion finish, so the
                 // handle cannot be destroyed mid-call.
                 GC.KeepAlive(this);
@@ -78,11 +78,11 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe System.String CreatorField {
             get {
                 IntPtr outErrorHandle;
-                System.Int64 nativeLogToken = InteropTrace.Log.BeginNativeCall("CoreRT_EditFieldsInfo_getCreatorField", Handle);
+                System.Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_EditFieldsInfo_getCreatorField", Handle);
                 // Follows the same order as the other field-name getters: convert, trace, keep
                 // alive, then check for errors.
                 System.String returnValue = Interop.ConvertString(CoreRT_EditFieldsInfo_getCreatorField((IntPtr)this, &outErrorHandle));
-                InteropTrace.Log.EndNativeCall(nativeLogToken, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
                 return returnValue;
@@ -92,9 +92,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe System.String EditDateField {
             get {
                 IntPtr outErrorHandle;
-                System.Int64 nativeLogToken = InteropTrace.Log.BeginNativeCall("CoreRT_EditFieldsInfo_getEditDateField", Handle);
+                System.Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_EditFieldsInfo_getEditDateField", Handle);
                 System.String returnValue = Interop.ConvertString(CoreRT_EditFieldsInfo_getEditDateField((IntPtr)this, &outErrorHandle));
-                InteropTrace.Log.EndNativeCall(nativeLogToken, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
                 return returnValue;
@@ -104,9 +104,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe System.String EditorField {
             get {
                 IntPtr outErrorHandle;
-                System.Int64 nativeLogToken = InteropTrace.Log.BeginNativeCall("CoreRT_EditFieldsInfo_getEditorField", Handle);
+                System.Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_EditFieldsInfo_getEditorField", Handle);
                 System.String returnValue = Interop.ConvertString(CoreRT_EditFieldsInfo_getEditorField((IntPtr)this, &outErrorHandle));
-                InteropTrace.Log.EndNativeCall(nativeLogToken, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
                 return returnValue;
@@ -116,11 +116,11 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe System.String Realm {
             get {
                 IntPtr outErrorHandle;
-                System.Int64 nativeLogToken = InteropTrace.Log.BeginNativeCall("CoreRT_EditFieldsInfo_getRealm", Handle);
+                System.Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_EditFieldsInfo_getRealm", Handle);
                 // The realm is read like the four field names. An error from native code still
                 // surfaces only at CheckError, after conversion.
                 System.String returnValue = Interop.ConvertString(CoreRT_EditFieldsInfo_getRealm((IntPtr)this, &outErrorHandle));
-                InteropTrace.Log.EndNativeCall(nativeLogToken, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
                 return returnValue;

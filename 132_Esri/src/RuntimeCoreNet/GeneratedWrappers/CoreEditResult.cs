@@ -41,9 +41,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         //
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            var logToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_EditResult_destroy", this.Handle);
+            var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_EditResult_destroy", this.Handle);
             CoreRT_EditResult_destroy((IntPtr)this, errorInfoHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(logToken, this.Handle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(callId, this.Handle);
         }
 
         //
@@ -70,9 +70,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // The type is read from the raw pointer before any wrapper exists, so the matching
             // derived class can be chosen. No keep-alive is needed because no managed object holds
             // the pointer yet.
-            var logToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_EditResult_getObjectType", ptr);
+            var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_EditResult_getObjectType", ptr);
             var objType = CoreRT_EditResult_getObjectType(ptr, &errorInfoHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(logToken, IntPtr.Zero, errorInfoHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             // The error check comes before the switch, so a failed type query is reported before
             // any wrapper is built.
             Interop.CheckError(errorInfoHandle);
@@ -115,9 +115,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var logToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_EditResult_getCompletedWithErrors", this.Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_EditResult_getCompletedWithErrors", this.Handle);
                 var _tmp = CoreRT_EditResult_getCompletedWithErrors((IntPtr)this, &errorInfoHandle) != 0;
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(logToken, IntPtr.Zero, errorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
                 return _tmp;
@@ -132,9 +132,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var logToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_EditResult_getEditOperation", this.Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_EditResult_getEditOperation", this.Handle);
                 var _tmp = CoreRT_EditResult_getEditOperation((IntPtr)this, &errorInfoHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(logToken, IntPtr.Zero, errorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
                 return _tmp;
@@ -149,11 +149,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var logToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_EditResult_getError", this.Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_EditResult_getError", this.Handle);
                 var _handle = CoreRT_EditResult_getError((IntPtr)this, &errorInfoHandle);
                 // Unlike the value getters, this passes the returned handle to the trace, so the
                 // log records which error handle came back.
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(logToken, _handle, errorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, _handle, errorInfoHandle);
                 // The returned handle is wrapped before the error check runs.
                 var _tmp = CoreError.PrivateCreateFromHandle(_handle);
                 GC.KeepAlive(this);
@@ -170,11 +170,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var logToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_EditResult_getGlobalId", this.Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_EditResult_getGlobalId", this.Handle);
                 // The native string is converted to a managed string inside the same call window,
                 // before the keep-alive and the error check.
                 var _tmp = Interop.ConvertString(CoreRT_EditResult_getGlobalId((IntPtr)this, &errorInfoHandle));
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(logToken, IntPtr.Zero, errorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
                 return _tmp;
@@ -189,9 +189,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var logToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_EditResult_getObjectId", this.Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_EditResult_getObjectId", this.Handle);
                 var _tmp = CoreRT_EditResult_getObjectId((IntPtr)this, &errorInfoHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(logToken, IntPtr.Zero, errorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
                 return _tmp;
@@ -208,9 +208,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 IntPtr errorInfoHandle;
                 // This is the same native type query that PrivateCreateFromHandle runs on the raw
                 // pointer, here issued through the live wrapper.
-                var logToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_EditResult_getObjectType", this.Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_EditResult_getObjectType", this.Handle);
                 var _tmp = CoreRT_EditResult_getObjectType((IntPtr)this, &errorInfoHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(logToken, IntPtr.Zero, errorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
                 return _tmp;

@@ -44,11 +44,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             // The trace gets the handle before it is destroyed, so the destroy entry can be
             // matched to the entry that created the same handle.
-            var logToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_EditorTrackingInfo_destroy", this.Handle);
+            var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_EditorTrackingInfo_destroy", this.Handle);
             CoreRT_EditorTrackingInfo_destroy((IntPtr)this, errorInfoHandle);
             // The handle here only labels the trace entry. The native object is already destroyed,
             // so the value must not be passed to native code again.
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(logToken, this.Handle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(callId, this.Handle);
         }
 
         //
@@ -92,11 +92,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var logToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_EditorTrackingInfo_getAllowAnonymousToDelete", this.Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_EditorTrackingInfo_getAllowAnonymousToDelete", this.Handle);
                 // The cast hands only the raw handle to native code, and nothing in the call
                 // itself keeps this wrapper reachable.
                 var _tmp = CoreRT_EditorTrackingInfo_getAllowAnonymousToDelete((IntPtr)this, &errorInfoHandle) != 0;
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(logToken, IntPtr.Zero, errorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 // Keeps the wrapper reachable until the native call has returned. Without it the
                 // collector could finalize the wrapper and destroy the handle while the call is
                 // still using it.
@@ -118,9 +118,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 IntPtr errorInfoHandle;
                 // This getter and the ones below use the same call, trace, keep-alive and check
                 // order as AllowAnonymousToDelete.
-                var logToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_EditorTrackingInfo_getAllowAnonymousToUpdate", this.Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_EditorTrackingInfo_getAllowAnonymousToUpdate", this.Handle);
                 var _tmp = CoreRT_EditorTrackingInfo_getAllowAnonymousToUpdate((IntPtr)this, &errorInfoHandle) != 0;
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(logToken, IntPtr.Zero, errorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
                 return _tmp;
@@ -135,9 +135,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var logToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_EditorTrackingInfo_getAllowOthersToDelete", this.Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_EditorTrackingInfo_getAllowOthersToDelete", this.Handle);
                 var _tmp = CoreRT_EditorTrackingInfo_getAllowOthersToDelete((IntPtr)this, &errorInfoHandle) != 0;
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(logToken, IntPtr.Zero, errorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
                 return _tmp;
@@ -152,9 +152,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var logToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_EditorTrackingInfo_getAllowOthersToUpdate", this.Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_EditorTrackingInfo_getAllowOthersToUpdate", this.Handle);
                 var _tmp = CoreRT_EditorTrackingInfo_getAllowOthersToUpdate((IntPtr)this, &errorInfoHandle) != 0;
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(logToken, IntPtr.Zero, errorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
                 return _tmp;
@@ -169,9 +169,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var logToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_EditorTrackingInfo_getEditorTrackingEnabled", this.Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_EditorTrackingInfo_getEditorTrackingEnabled", this.Handle);
                 var _tmp = CoreRT_EditorTrackingInfo_getEditorTrackingEnabled((IntPtr)this, &errorInfoHandle) != 0;
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(logToken, IntPtr.Zero, errorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
                 return _tmp;
@@ -186,9 +186,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var logToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_EditorTrackingInfo_getOwnershipBasedAccessControlEnabled", this.Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_EditorTrackingInfo_getOwnershipBasedAccessControlEnabled", this.Handle);
                 var _tmp = CoreRT_EditorTrackingInfo_getOwnershipBasedAccessControlEnabled((IntPtr)this, &errorInfoHandle) != 0;
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(logToken, IntPtr.Zero, errorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
                 return _tmp;

@@ -175,7 +175,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             nint exceptionHandle;
             // The scope token ties this begin to the matching end, so both sides of the call
             // appear as one traced native call.
-            long __scope = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromOfflineCapability");
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromOfflineCapability");
             // The explicit conversion hands over only the native handle. After this the managed
             // wrapper is not used again, so without a later reference the runtime could collect it
             // during the call.
@@ -183,7 +183,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // The trace closes before the result is wrapped or checked. A call that failed is
             // still logged with its raw result and error slot, and the log entry appears even if a
             // later step throws.
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
             // The raw handle is wrapped before the error is checked. Whatever the native side
             // returned then has a managed owner before any exception can leave this method.
             var __result = PrivateCreateFromHandle(__result0);
@@ -204,9 +204,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreElement FromOfflineMapCapabilities(CoreOfflineMapCapabilities value)
         {
             nint exceptionHandle;
-            long __scope = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromOfflineMapCapabilities");
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromOfflineMapCapabilities");
             var __result0 = CoreRT_Element_fromOfflineMapCapabilities((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
             var __result = PrivateCreateFromHandle(__result0);
             // This has the same reason as the other KeepAlive calls: the wrapper must outlive the
             // native call that reads its handle.
@@ -221,9 +221,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreElement FromOfflineMapParametersKey(CoreOfflineMapParametersKey value)
         {
             nint exceptionHandle;
-            long __scope = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromOfflineMapParametersKey");
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromOfflineMapParametersKey");
             var __result0 = CoreRT_Element_fromOfflineMapParametersKey((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
             Interop.CheckError(exceptionHandle);
@@ -236,9 +236,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreElement FromOfflineMapSyncLayerResult(CoreOfflineMapSyncLayerResult value)
         {
             nint exceptionHandle;
-            long __scope = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromOfflineMapSyncLayerResult");
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromOfflineMapSyncLayerResult");
             var __result0 = CoreRT_Element_fromOfflineMapSyncLayerResult((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
             Interop.CheckError(exceptionHandle);
@@ -250,9 +250,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreElement FromOfflineMapSyncParameters(CoreOfflineMapSyncParameters value)
         {
             nint exceptionHandle;
-            long __scope = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromOfflineMapSyncParameters");
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromOfflineMapSyncParameters");
             var __result0 = CoreRT_Element_fromOfflineMapSyncParameters((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
             Interop.CheckError(exceptionHandle);
@@ -264,9 +264,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreElement FromOfflineMapUpdatesInfo(CoreOfflineMapUpdatesInfo value)
         {
             nint exceptionHandle;
-            long __scope = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromOfflineMapUpdatesInfo");
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromOfflineMapUpdatesInfo");
             var __result0 = CoreRT_Element_fromOfflineMapUpdatesInfo((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
             Interop.CheckError(exceptionHandle);
@@ -279,9 +279,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreElement FromOrderBy(CoreOrderBy value)
         {
             nint exceptionHandle;
-            long __scope = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromOrderBy");
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromOrderBy");
             var __result0 = CoreRT_Element_fromOrderBy((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
             Interop.CheckError(exceptionHandle);
@@ -293,9 +293,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreElement FromPointBarrier(CorePointBarrier value)
         {
             nint exceptionHandle;
-            long __scope = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromPointBarrier");
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromPointBarrier");
             var __result0 = CoreRT_Element_fromPointBarrier((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
             Interop.CheckError(exceptionHandle);
@@ -304,9 +304,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreElement FromPolygonBarrier(CorePolygonBarrier value)
         {
             nint exceptionHandle;
-            long __scope = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromPolygonBarrier");
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromPolygonBarrier");
             var __result0 = CoreRT_Element_fromPolygonBarrier((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
             Interop.CheckError(exceptionHandle);
@@ -315,9 +315,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreElement FromPolylineBarrier(CorePolylineBarrier value)
         {
             nint exceptionHandle;
-            long __scope = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromPolylineBarrier");
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromPolylineBarrier");
             var __result0 = CoreRT_Element_fromPolylineBarrier((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
             Interop.CheckError(exceptionHandle);
@@ -330,9 +330,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreElement FromPopup(CorePopup value)
         {
             nint exceptionHandle;
-            long __scope = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromPopup");
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromPopup");
             var __result0 = CoreRT_Element_fromPopup((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
             Interop.CheckError(exceptionHandle);
@@ -341,9 +341,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreElement FromPopupAttachment(CorePopupAttachment value)
         {
             nint exceptionHandle;
-            long __scope = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromPopupAttachment");
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromPopupAttachment");
             var __result0 = CoreRT_Element_fromPopupAttachment((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
             Interop.CheckError(exceptionHandle);
@@ -352,9 +352,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreElement FromPopupElement(CorePopupElement value)
         {
             nint exceptionHandle;
-            long __scope = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromPopupElement");
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromPopupElement");
             var __result0 = CoreRT_Element_fromPopupElement((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
             Interop.CheckError(exceptionHandle);
@@ -363,9 +363,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreElement FromPopupExpression(CorePopupExpression value)
         {
             nint exceptionHandle;
-            long __scope = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromPopupExpression");
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromPopupExpression");
             var __result0 = CoreRT_Element_fromPopupExpression((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
             Interop.CheckError(exceptionHandle);
@@ -377,9 +377,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreElement FromPopupExpressionEvaluation(CorePopupExpressionEvaluation value)
         {
             nint exceptionHandle;
-            long __scope = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromPopupExpressionEvaluation");
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromPopupExpressionEvaluation");
             var __result0 = CoreRT_Element_fromPopupExpressionEvaluation((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
             Interop.CheckError(exceptionHandle);
@@ -388,9 +388,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreElement FromPopupField(CorePopupField value)
         {
             nint exceptionHandle;
-            long __scope = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromPopupField");
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromPopupField");
             var __result0 = CoreRT_Element_fromPopupField((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
             Interop.CheckError(exceptionHandle);
@@ -399,9 +399,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreElement FromPopupMedia(CorePopupMedia value)
         {
             nint exceptionHandle;
-            long __scope = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromPopupMedia");
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromPopupMedia");
             var __result0 = CoreRT_Element_fromPopupMedia((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
             Interop.CheckError(exceptionHandle);
@@ -414,9 +414,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreElement FromPopupRelatedFeaturesSortOrder(CorePopupRelatedFeaturesSortOrder value)
         {
             nint exceptionHandle;
-            long __scope = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromPopupRelatedFeaturesSortOrder");
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromPopupRelatedFeaturesSortOrder");
             var __result0 = CoreRT_Element_fromPopupRelatedFeaturesSortOrder((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
             Interop.CheckError(exceptionHandle);
@@ -428,9 +428,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreElement FromPortal(CorePortal value)
         {
             nint exceptionHandle;
-            long __scope = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromPortal");
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromPortal");
             var __result0 = CoreRT_Element_fromPortal((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
             Interop.CheckError(exceptionHandle);
@@ -439,9 +439,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreElement FromPortalItem(CorePortalItem value)
         {
             nint exceptionHandle;
-            long __scope = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromPortalItem");
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromPortalItem");
             var __result0 = CoreRT_Element_fromPortalItem((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
             Interop.CheckError(exceptionHandle);
@@ -450,9 +450,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreElement FromPreplannedMapArea(CorePreplannedMapArea value)
         {
             nint exceptionHandle;
-            long __scope = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromPreplannedMapArea");
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromPreplannedMapArea");
             var __result0 = CoreRT_Element_fromPreplannedMapArea((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
             Interop.CheckError(exceptionHandle);
@@ -461,9 +461,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreElement FromQueryParameters(CoreQueryParameters value)
         {
             nint exceptionHandle;
-            long __scope = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromQueryParameters");
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromQueryParameters");
             var __result0 = CoreRT_Element_fromQueryParameters((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
             Interop.CheckError(exceptionHandle);
@@ -475,9 +475,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreElement FromRasterCell(CoreRasterCell value)
         {
             nint exceptionHandle;
-            long __scope = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromRasterCell");
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromRasterCell");
             var __result0 = CoreRT_Element_fromRasterCell((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
             Interop.CheckError(exceptionHandle);
@@ -489,9 +489,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreElement FromRelatedFeatureQueryResult(CoreRelatedFeatureQueryResult value)
         {
             nint exceptionHandle;
-            long __scope = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromRelatedFeatureQueryResult");
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromRelatedFeatureQueryResult");
             var __result0 = CoreRT_Element_fromRelatedFeatureQueryResult((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
             Interop.CheckError(exceptionHandle);
@@ -505,11 +505,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreElement FromRelationshipConstraintViolation(CoreRelationshipConstraintViolationType value)
         {
             nint exceptionHandle;
-            long __scope = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromRelationshipConstraintViolation");
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromRelationshipConstraintViolation");
             // The enum value goes straight to the native entry point with no conversion to a
             // handle.
             var __result0 = CoreRT_Element_fromRelationshipConstraintViolation(value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
             // Wrapping still comes before the error check, so a returned handle gets an owner even
             // on failure.
             var __result = PrivateCreateFromHandle(__result0);
@@ -522,9 +522,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreElement FromRelationshipInfo(CoreRelationshipInfo value)
         {
             nint exceptionHandle;
-            long __scope = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromRelationshipInfo");
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromRelationshipInfo");
             var __result0 = CoreRT_Element_fromRelationshipInfo((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
             Interop.CheckError(exceptionHandle);
@@ -536,9 +536,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreElement FromRenderingRuleInfo(CoreRenderingRuleInfo value)
         {
             nint exceptionHandle;
-            long __scope = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromRenderingRuleInfo");
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromRenderingRuleInfo");
             var __result0 = CoreRT_Element_fromRenderingRuleInfo((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
             Interop.CheckError(exceptionHandle);
@@ -550,9 +550,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreElement FromRequestAttachment(CoreRequestAttachment value)
         {
             nint exceptionHandle;
-            long __scope = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromRequestAttachment");
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromRequestAttachment");
             var __result0 = CoreRT_Element_fromRequestAttachment((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
             Interop.CheckError(exceptionHandle);
@@ -564,9 +564,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreElement FromRestrictionAttribute(CoreRestrictionAttribute value)
         {
             nint exceptionHandle;
-            long __scope = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromRestrictionAttribute");
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromRestrictionAttribute");
             var __result0 = CoreRT_Element_fromRestrictionAttribute((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
             Interop.CheckError(exceptionHandle);
@@ -579,9 +579,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreElement FromRoute(CoreRoute value)
         {
             nint exceptionHandle;
-            long __scope = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromRoute");
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromRoute");
             var __result0 = CoreRT_Element_fromRoute((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
             Interop.CheckError(exceptionHandle);
@@ -590,9 +590,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreElement FromRouteParameters(CoreRouteParameters value)
         {
             nint exceptionHandle;
-            long __scope = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromRouteParameters");
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromRouteParameters");
             var __result0 = CoreRT_Element_fromRouteParameters((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
             Interop.CheckError(exceptionHandle);
@@ -601,9 +601,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreElement FromRouteResult(CoreRouteResult value)
         {
             nint exceptionHandle;
-            long __scope = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromRouteResult");
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromRouteResult");
             var __result0 = CoreRT_Element_fromRouteResult((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
             Interop.CheckError(exceptionHandle);
@@ -615,9 +615,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreElement FromScaleRangeDisplayFilter(CoreScaleRangeDisplayFilter value)
         {
             nint exceptionHandle;
-            long __scope = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromScaleRangeDisplayFilter");
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromScaleRangeDisplayFilter");
             var __result0 = CoreRT_Element_fromScaleRangeDisplayFilter((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
             Interop.CheckError(exceptionHandle);
@@ -629,9 +629,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreElement FromScene(CoreScene value)
         {
             nint exceptionHandle;
-            long __scope = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromScene");
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromScene");
             var __result0 = CoreRT_Element_fromScene((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
             Interop.CheckError(exceptionHandle);
@@ -644,9 +644,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreElement FromServiceAreaFacility(CoreServiceAreaFacility value)
         {
             nint exceptionHandle;
-            long __scope = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromServiceAreaFacility");
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromServiceAreaFacility");
             var __result0 = CoreRT_Element_fromServiceAreaFacility((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
             Interop.CheckError(exceptionHandle);
@@ -655,9 +655,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreElement FromServiceAreaParameters(CoreServiceAreaParameters value)
         {
             nint exceptionHandle;
-            long __scope = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromServiceAreaParameters");
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromServiceAreaParameters");
             var __result0 = CoreRT_Element_fromServiceAreaParameters((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
             Interop.CheckError(exceptionHandle);
@@ -666,9 +666,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreElement FromServiceAreaPolygon(CoreServiceAreaPolygon value)
         {
             nint exceptionHandle;
-            long __scope = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromServiceAreaPolygon");
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromServiceAreaPolygon");
             var __result0 = CoreRT_Element_fromServiceAreaPolygon((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
             Interop.CheckError(exceptionHandle);
@@ -677,9 +677,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreElement FromServiceAreaPolyline(CoreServiceAreaPolyline value)
         {
             nint exceptionHandle;
-            long __scope = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromServiceAreaPolyline");
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromServiceAreaPolyline");
             var __result0 = CoreRT_Element_fromServiceAreaPolyline((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
             Interop.CheckError(exceptionHandle);
@@ -688,9 +688,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreElement FromServiceAreaResult(CoreServiceAreaResult value)
         {
             nint exceptionHandle;
-            long __scope = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromServiceAreaResult");
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromServiceAreaResult");
             var __result0 = CoreRT_Element_fromServiceAreaResult((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
             Interop.CheckError(exceptionHandle);
@@ -702,9 +702,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreElement FromServiceFeatureTable(CoreServiceFeatureTable value)
         {
             nint exceptionHandle;
-            long __scope = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromServiceFeatureTable");
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromServiceFeatureTable");
             var __result0 = CoreRT_Element_fromServiceFeatureTable((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
             Interop.CheckError(exceptionHandle);
@@ -716,9 +716,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreElement FromServiceGeodatabase(CoreServiceGeodatabase value)
         {
             nint exceptionHandle;
-            long __scope = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromServiceGeodatabase");
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromServiceGeodatabase");
             var __result0 = CoreRT_Element_fromServiceGeodatabase((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
             Interop.CheckError(exceptionHandle);
@@ -730,9 +730,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreElement FromSnapRules(CoreSnapRules value)
         {
             nint exceptionHandle;
-            long __scope = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromSnapRules");
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromSnapRules");
             var __result0 = CoreRT_Element_fromSnapRules((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
             Interop.CheckError(exceptionHandle);
@@ -741,9 +741,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreElement FromSnapSourceSettings(CoreSnapSourceSettings value)
         {
             nint exceptionHandle;
-            long __scope = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromSnapSourceSettings");
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromSnapSourceSettings");
             var __result0 = CoreRT_Element_fromSnapSourceSettings((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
             Interop.CheckError(exceptionHandle);
@@ -756,9 +756,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreElement FromSpatialReference(CoreSpatialReference value)
         {
             nint exceptionHandle;
-            long __scope = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromSpatialReference");
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromSpatialReference");
             var __result0 = CoreRT_Element_fromSpatialReference((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
             Interop.CheckError(exceptionHandle);
@@ -770,9 +770,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreElement FromStatisticDefinition(CoreStatisticDefinition value)
         {
             nint exceptionHandle;
-            long __scope = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromStatisticDefinition");
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromStatisticDefinition");
             var __result0 = CoreRT_Element_fromStatisticDefinition((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
             Interop.CheckError(exceptionHandle);
@@ -781,9 +781,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreElement FromStatisticRecord(CoreStatisticRecord value)
         {
             nint exceptionHandle;
-            long __scope = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromStatisticRecord");
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromStatisticRecord");
             var __result0 = CoreRT_Element_fromStatisticRecord((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
             Interop.CheckError(exceptionHandle);
@@ -792,9 +792,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreElement FromStatisticsQueryParameters(CoreStatisticsQueryParameters value)
         {
             nint exceptionHandle;
-            long __scope = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromStatisticsQueryParameters");
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromStatisticsQueryParameters");
             var __result0 = CoreRT_Element_fromStatisticsQueryParameters((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
             Interop.CheckError(exceptionHandle);
@@ -803,9 +803,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreElement FromStatisticsQueryResult(CoreStatisticsQueryResult value)
         {
             nint exceptionHandle;
-            long __scope = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromStatisticsQueryResult");
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromStatisticsQueryResult");
             var __result0 = CoreRT_Element_fromStatisticsQueryResult((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
             Interop.CheckError(exceptionHandle);
@@ -817,9 +817,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreElement FromStop(CoreStop value)
         {
             nint exceptionHandle;
-            long __scope = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromStop");
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromStop");
             var __result0 = CoreRT_Element_fromStop((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
             Interop.CheckError(exceptionHandle);
@@ -833,11 +833,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreElement FromString(string value)
         {
             nint exceptionHandle;
-            long __scope = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromString");
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromString");
             // Interop.PassStringToCore prepares the managed string for the native call. Any
             // handling of a null or empty value happens there, not in this method.
             var __result0 = CoreRT_Element_fromString(Interop.PassStringToCore(value), &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
             // As in the other factories, the result is wrapped before the error check, so it is
             // owned even when the call reports an error.
             var __result = PrivateCreateFromHandle(__result0);
@@ -852,9 +852,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreElement FromSubtypeSublayer(CoreSubtypeSublayer value)
         {
             nint exceptionHandle;
-            long __scope = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromSubtypeSublayer");
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromSubtypeSublayer");
             var __result0 = CoreRT_Element_fromSubtypeSublayer((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__scope, __result0, exceptionHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
             Interop.CheckError(exceptionHandle);

@@ -171,14 +171,14 @@ internal sealed partial class CoreElement : CoreWrapperBase
 		// The index returned here pairs this call with its EndNativeCall entry. The native
 		// function name is passed as a literal, so it must be edited together with the extern call
 		// below.
-		long logIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsOfflineMapParametersKey", base.Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsOfflineMapParametersKey", base.Handle);
 		// (nint)this hands over the element's native handle. From this point the managed object is
 		// no longer used until GC.KeepAlive, so the keep-alive call below is what stops it being
 		// collected mid-call.
 		IntPtr ptr = CoreRT_Element_getValueAsOfflineMapParametersKey((nint)this, &ex);
 		// The trace is closed with both the returned pointer and the error pointer before anything
 		// can throw. A failed call is therefore still logged with its outcome.
-		InteropTrace.Log.EndNativeCall(logIdx, ptr, ex);
+		InteropTrace.Log.EndNativeCall(callId, ptr, ex);
 		// The wrap happens before the error check. Whatever pointer the native side returned is
 		// handed to the wrapper even when ex reports a failure, and CheckError then throws
 		// afterwards.
@@ -196,11 +196,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
 	public unsafe CoreOfflineMapSyncLayerResult GetValueAsOfflineMapSyncLayerResult()
 	{
 		IntPtr ex;
-		long logIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsOfflineMapSyncLayerResult", base.Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsOfflineMapSyncLayerResult", base.Handle);
 		// Same sequence as GetValueAsOfflineMapParametersKey; only the native function and the
 		// wrapper type differ.
 		IntPtr ptr = CoreRT_Element_getValueAsOfflineMapSyncLayerResult((nint)this, &ex);
-		InteropTrace.Log.EndNativeCall(logIdx, ptr, ex);
+		InteropTrace.Log.EndNativeCall(callId, ptr, ex);
 		CoreOfflineMapSyncLayerResult result = CoreOfflineMapSyncLayerResult.PrivateCreateFromHandle(ptr);
 		GC.KeepAlive(this);
 		Interop.CheckError(ex);
@@ -210,9 +210,9 @@ internal sealed partial class CoreElement : CoreWrapperBase
 	public unsafe CoreOfflineMapSyncParameters GetValueAsOfflineMapSyncParameters()
 	{
 		IntPtr ex;
-		long logIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsOfflineMapSyncParameters", base.Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsOfflineMapSyncParameters", base.Handle);
 		IntPtr ptr = CoreRT_Element_getValueAsOfflineMapSyncParameters((nint)this, &ex);
-		InteropTrace.Log.EndNativeCall(logIdx, ptr, ex);
+		InteropTrace.Log.EndNativeCall(callId, ptr, ex);
 		CoreOfflineMapSyncParameters result = CoreOfflineMapSyncParameters.PrivateCreateFromHandle(ptr);
 		GC.KeepAlive(this);
 		Interop.CheckError(ex);
@@ -222,9 +222,9 @@ internal sealed partial class CoreElement : CoreWrapperBase
 	public unsafe CoreOfflineMapUpdatesInfo GetValueAsOfflineMapUpdatesInfo()
 	{
 		IntPtr ex;
-		long logIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsOfflineMapUpdatesInfo", base.Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsOfflineMapUpdatesInfo", base.Handle);
 		IntPtr ptr = CoreRT_Element_getValueAsOfflineMapUpdatesInfo((nint)this, &ex);
-		InteropTrace.Log.EndNativeCall(logIdx, ptr, ex);
+		InteropTrace.Log.EndNativeCall(callId, ptr, ex);
 		CoreOfflineMapUpdatesInfo result = CoreOfflineMapUpdatesInfo.PrivateCreateFromHandle(ptr);
 		GC.KeepAlive(this);
 		Interop.CheckError(ex);
@@ -237,9 +237,9 @@ internal sealed partial class CoreElement : CoreWrapperBase
 	public unsafe CoreOrderBy GetValueAsOrderBy()
 	{
 		IntPtr ex;
-		long logIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsOrderBy", base.Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsOrderBy", base.Handle);
 		IntPtr ptr = CoreRT_Element_getValueAsOrderBy((nint)this, &ex);
-		InteropTrace.Log.EndNativeCall(logIdx, ptr, ex);
+		InteropTrace.Log.EndNativeCall(callId, ptr, ex);
 		CoreOrderBy result = CoreOrderBy.PrivateCreateFromHandle(ptr);
 		GC.KeepAlive(this);
 		Interop.CheckError(ex);
@@ -249,9 +249,9 @@ internal sealed partial class CoreElement : CoreWrapperBase
 	public unsafe CorePointBarrier GetValueAsPointBarrier()
 	{
 		IntPtr ex;
-		long logIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsPointBarrier", base.Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsPointBarrier", base.Handle);
 		IntPtr ptr = CoreRT_Element_getValueAsPointBarrier((nint)this, &ex);
-		InteropTrace.Log.EndNativeCall(logIdx, ptr, ex);
+		InteropTrace.Log.EndNativeCall(callId, ptr, ex);
 		CorePointBarrier result = CorePointBarrier.PrivateCreateFromHandle(ptr);
 		GC.KeepAlive(this);
 		Interop.CheckError(ex);
@@ -261,9 +261,9 @@ internal sealed partial class CoreElement : CoreWrapperBase
 	public unsafe CorePolygonBarrier GetValueAsPolygonBarrier()
 	{
 		IntPtr ex;
-		long logIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsPolygonBarrier", base.Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsPolygonBarrier", base.Handle);
 		IntPtr ptr = CoreRT_Element_getValueAsPolygonBarrier((nint)this, &ex);
-		InteropTrace.Log.EndNativeCall(logIdx, ptr, ex);
+		InteropTrace.Log.EndNativeCall(callId, ptr, ex);
 		CorePolygonBarrier result = CorePolygonBarrier.PrivateCreateFromHandle(ptr);
 		GC.KeepAlive(this);
 		Interop.CheckError(ex);
@@ -273,9 +273,9 @@ internal sealed partial class CoreElement : CoreWrapperBase
 	public unsafe CorePolylineBarrier GetValueAsPolylineBarrier()
 	{
 		IntPtr ex;
-		long logIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsPolylineBarrier", base.Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsPolylineBarrier", base.Handle);
 		IntPtr ptr = CoreRT_Element_getValueAsPolylineBarrier((nint)this, &ex);
-		InteropTrace.Log.EndNativeCall(logIdx, ptr, ex);
+		InteropTrace.Log.EndNativeCall(callId, ptr, ex);
 		CorePolylineBarrier result = CorePolylineBarrier.PrivateCreateFromHandle(ptr);
 		GC.KeepAlive(this);
 		Interop.CheckError(ex);
@@ -288,9 +288,9 @@ internal sealed partial class CoreElement : CoreWrapperBase
 	public unsafe CorePopup GetValueAsPopup()
 	{
 		IntPtr ex;
-		long logIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsPopup", base.Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsPopup", base.Handle);
 		IntPtr ptr = CoreRT_Element_getValueAsPopup((nint)this, &ex);
-		InteropTrace.Log.EndNativeCall(logIdx, ptr, ex);
+		InteropTrace.Log.EndNativeCall(callId, ptr, ex);
 		CorePopup result = CorePopup.PrivateCreateFromHandle(ptr);
 		GC.KeepAlive(this);
 		Interop.CheckError(ex);
@@ -300,9 +300,9 @@ internal sealed partial class CoreElement : CoreWrapperBase
 	public unsafe CorePopupAttachment GetValueAsPopupAttachment()
 	{
 		IntPtr ex;
-		long logIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsPopupAttachment", base.Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsPopupAttachment", base.Handle);
 		IntPtr ptr = CoreRT_Element_getValueAsPopupAttachment((nint)this, &ex);
-		InteropTrace.Log.EndNativeCall(logIdx, ptr, ex);
+		InteropTrace.Log.EndNativeCall(callId, ptr, ex);
 		CorePopupAttachment result = CorePopupAttachment.PrivateCreateFromHandle(ptr);
 		GC.KeepAlive(this);
 		Interop.CheckError(ex);
@@ -312,9 +312,9 @@ internal sealed partial class CoreElement : CoreWrapperBase
 	public unsafe CorePopupElement GetValueAsPopupElement()
 	{
 		IntPtr ex;
-		long logIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsPopupElement", base.Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsPopupElement", base.Handle);
 		IntPtr ptr = CoreRT_Element_getValueAsPopupElement((nint)this, &ex);
-		InteropTrace.Log.EndNativeCall(logIdx, ptr, ex);
+		InteropTrace.Log.EndNativeCall(callId, ptr, ex);
 		CorePopupElement result = CorePopupElement.PrivateCreateFromHandle(ptr);
 		GC.KeepAlive(this);
 		Interop.CheckError(ex);
@@ -324,9 +324,9 @@ internal sealed partial class CoreElement : CoreWrapperBase
 	public unsafe CorePopupExpression GetValueAsPopupExpression()
 	{
 		IntPtr ex;
-		long logIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsPopupExpression", base.Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsPopupExpression", base.Handle);
 		IntPtr ptr = CoreRT_Element_getValueAsPopupExpression((nint)this, &ex);
-		InteropTrace.Log.EndNativeCall(logIdx, ptr, ex);
+		InteropTrace.Log.EndNativeCall(callId, ptr, ex);
 		CorePopupExpression result = CorePopupExpression.PrivateCreateFromHandle(ptr);
 		GC.KeepAlive(this);
 		Interop.CheckError(ex);
@@ -336,9 +336,9 @@ internal sealed partial class CoreElement : CoreWrapperBase
 	public unsafe CorePopupExpressionEvaluation GetValueAsPopupExpressionEvaluation()
 	{
 		IntPtr ex;
-		long logIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsPopupExpressionEvaluation", base.Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsPopupExpressionEvaluation", base.Handle);
 		IntPtr ptr = CoreRT_Element_getValueAsPopupExpressionEvaluation((nint)this, &ex);
-		InteropTrace.Log.EndNativeCall(logIdx, ptr, ex);
+		InteropTrace.Log.EndNativeCall(callId, ptr, ex);
 		CorePopupExpressionEvaluation result = CorePopupExpressionEvaluation.PrivateCreateFromHandle(ptr);
 		GC.KeepAlive(this);
 		Interop.CheckError(ex);
@@ -348,9 +348,9 @@ internal sealed partial class CoreElement : CoreWrapperBase
 	public unsafe CorePopupField GetValueAsPopupField()
 	{
 		IntPtr ex;
-		long logIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsPopupField", base.Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsPopupField", base.Handle);
 		IntPtr ptr = CoreRT_Element_getValueAsPopupField((nint)this, &ex);
-		InteropTrace.Log.EndNativeCall(logIdx, ptr, ex);
+		InteropTrace.Log.EndNativeCall(callId, ptr, ex);
 		CorePopupField result = CorePopupField.PrivateCreateFromHandle(ptr);
 		GC.KeepAlive(this);
 		Interop.CheckError(ex);
@@ -360,9 +360,9 @@ internal sealed partial class CoreElement : CoreWrapperBase
 	public unsafe CorePopupMedia GetValueAsPopupMedia()
 	{
 		IntPtr ex;
-		long logIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsPopupMedia", base.Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsPopupMedia", base.Handle);
 		IntPtr ptr = CoreRT_Element_getValueAsPopupMedia((nint)this, &ex);
-		InteropTrace.Log.EndNativeCall(logIdx, ptr, ex);
+		InteropTrace.Log.EndNativeCall(callId, ptr, ex);
 		CorePopupMedia result = CorePopupMedia.PrivateCreateFromHandle(ptr);
 		GC.KeepAlive(this);
 		Interop.CheckError(ex);
@@ -372,9 +372,9 @@ internal sealed partial class CoreElement : CoreWrapperBase
 	public unsafe CorePopupRelatedFeaturesSortOrder GetValueAsPopupRelatedFeaturesSortOrder()
 	{
 		IntPtr ex;
-		long logIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsPopupRelatedFeaturesSortOrder", base.Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsPopupRelatedFeaturesSortOrder", base.Handle);
 		IntPtr ptr = CoreRT_Element_getValueAsPopupRelatedFeaturesSortOrder((nint)this, &ex);
-		InteropTrace.Log.EndNativeCall(logIdx, ptr, ex);
+		InteropTrace.Log.EndNativeCall(callId, ptr, ex);
 		CorePopupRelatedFeaturesSortOrder result = CorePopupRelatedFeaturesSortOrder.PrivateCreateFromHandle(ptr);
 		GC.KeepAlive(this);
 		Interop.CheckError(ex);
@@ -387,9 +387,9 @@ internal sealed partial class CoreElement : CoreWrapperBase
 	public unsafe CorePortal GetValueAsPortal()
 	{
 		IntPtr ex;
-		long logIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsPortal", base.Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsPortal", base.Handle);
 		IntPtr ptr = CoreRT_Element_getValueAsPortal((nint)this, &ex);
-		InteropTrace.Log.EndNativeCall(logIdx, ptr, ex);
+		InteropTrace.Log.EndNativeCall(callId, ptr, ex);
 		CorePortal result = CorePortal.PrivateCreateFromHandle(ptr);
 		GC.KeepAlive(this);
 		Interop.CheckError(ex);
@@ -399,9 +399,9 @@ internal sealed partial class CoreElement : CoreWrapperBase
 	public unsafe CorePortalItem GetValueAsPortalItem()
 	{
 		IntPtr ex;
-		long logIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsPortalItem", base.Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsPortalItem", base.Handle);
 		IntPtr ptr = CoreRT_Element_getValueAsPortalItem((nint)this, &ex);
-		InteropTrace.Log.EndNativeCall(logIdx, ptr, ex);
+		InteropTrace.Log.EndNativeCall(callId, ptr, ex);
 		CorePortalItem result = CorePortalItem.PrivateCreateFromHandle(ptr);
 		GC.KeepAlive(this);
 		Interop.CheckError(ex);
@@ -411,9 +411,9 @@ internal sealed partial class CoreElement : CoreWrapperBase
 	public unsafe CorePreplannedMapArea GetValueAsPreplannedMapArea()
 	{
 		IntPtr ex;
-		long logIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsPreplannedMapArea", base.Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsPreplannedMapArea", base.Handle);
 		IntPtr ptr = CoreRT_Element_getValueAsPreplannedMapArea((nint)this, &ex);
-		InteropTrace.Log.EndNativeCall(logIdx, ptr, ex);
+		InteropTrace.Log.EndNativeCall(callId, ptr, ex);
 		CorePreplannedMapArea result = CorePreplannedMapArea.PrivateCreateFromHandle(ptr);
 		GC.KeepAlive(this);
 		Interop.CheckError(ex);
@@ -423,9 +423,9 @@ internal sealed partial class CoreElement : CoreWrapperBase
 	public unsafe CoreQueryParameters GetValueAsQueryParameters()
 	{
 		IntPtr ex;
-		long logIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsQueryParameters", base.Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsQueryParameters", base.Handle);
 		IntPtr ptr = CoreRT_Element_getValueAsQueryParameters((nint)this, &ex);
-		InteropTrace.Log.EndNativeCall(logIdx, ptr, ex);
+		InteropTrace.Log.EndNativeCall(callId, ptr, ex);
 		CoreQueryParameters result = CoreQueryParameters.PrivateCreateFromHandle(ptr);
 		GC.KeepAlive(this);
 		Interop.CheckError(ex);
@@ -435,9 +435,9 @@ internal sealed partial class CoreElement : CoreWrapperBase
 	public unsafe CoreRasterCell GetValueAsRasterCell()
 	{
 		IntPtr ex;
-		long logIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsRasterCell", base.Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsRasterCell", base.Handle);
 		IntPtr ptr = CoreRT_Element_getValueAsRasterCell((nint)this, &ex);
-		InteropTrace.Log.EndNativeCall(logIdx, ptr, ex);
+		InteropTrace.Log.EndNativeCall(callId, ptr, ex);
 		CoreRasterCell result = CoreRasterCell.PrivateCreateFromHandle(ptr);
 		GC.KeepAlive(this);
 		Interop.CheckError(ex);
@@ -447,9 +447,9 @@ internal sealed partial class CoreElement : CoreWrapperBase
 	public unsafe CoreRelatedFeatureQueryResult GetValueAsRelatedFeatureQueryResult()
 	{
 		IntPtr ex;
-		long logIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsRelatedFeatureQueryResult", base.Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsRelatedFeatureQueryResult", base.Handle);
 		IntPtr ptr = CoreRT_Element_getValueAsRelatedFeatureQueryResult((nint)this, &ex);
-		InteropTrace.Log.EndNativeCall(logIdx, ptr, ex);
+		InteropTrace.Log.EndNativeCall(callId, ptr, ex);
 		CoreRelatedFeatureQueryResult result = CoreRelatedFeatureQueryResult.PrivateCreateFromHandle(ptr);
 		GC.KeepAlive(this);
 		Interop.CheckError(ex);
@@ -463,12 +463,12 @@ internal sealed partial class CoreElement : CoreWrapperBase
 	public unsafe CoreRelationshipConstraintViolationType GetValueAsRelationshipConstraintViolation()
 	{
 		IntPtr ex;
-		long logIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsRelationshipConstraintViolation", base.Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsRelationshipConstraintViolation", base.Handle);
 		// The enum comes back directly from the native call. Its value is meaningful only if
 		// CheckError below does not throw.
 		CoreRelationshipConstraintViolationType result = CoreRT_Element_getValueAsRelationshipConstraintViolation((nint)this, &ex);
 		// 0 is logged as the result because there is no pointer to record for an enum return.
-		InteropTrace.Log.EndNativeCall(logIdx, 0, ex);
+		InteropTrace.Log.EndNativeCall(callId, 0, ex);
 		// The keep-alive is still needed: the native call received this element's handle, even
 		// though the result holds no reference to it.
 		GC.KeepAlive(this);
@@ -479,9 +479,9 @@ internal sealed partial class CoreElement : CoreWrapperBase
 	public unsafe CoreRelationshipInfo GetValueAsRelationshipInfo()
 	{
 		IntPtr ex;
-		long logIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsRelationshipInfo", base.Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsRelationshipInfo", base.Handle);
 		IntPtr ptr = CoreRT_Element_getValueAsRelationshipInfo((nint)this, &ex);
-		InteropTrace.Log.EndNativeCall(logIdx, ptr, ex);
+		InteropTrace.Log.EndNativeCall(callId, ptr, ex);
 		CoreRelationshipInfo result = CoreRelationshipInfo.PrivateCreateFromHandle(ptr);
 		GC.KeepAlive(this);
 		Interop.CheckError(ex);
@@ -491,9 +491,9 @@ internal sealed partial class CoreElement : CoreWrapperBase
 	public unsafe CoreRenderingRuleInfo GetValueAsRenderingRuleInfo()
 	{
 		IntPtr ex;
-		long logIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsRenderingRuleInfo", base.Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsRenderingRuleInfo", base.Handle);
 		IntPtr ptr = CoreRT_Element_getValueAsRenderingRuleInfo((nint)this, &ex);
-		InteropTrace.Log.EndNativeCall(logIdx, ptr, ex);
+		InteropTrace.Log.EndNativeCall(callId, ptr, ex);
 		CoreRenderingRuleInfo result = CoreRenderingRuleInfo.PrivateCreateFromHandle(ptr);
 		GC.KeepAlive(this);
 		Interop.CheckError(ex);
@@ -503,9 +503,9 @@ internal sealed partial class CoreElement : CoreWrapperBase
 	public unsafe CoreRequestAttachment GetValueAsRequestAttachment()
 	{
 		IntPtr ex;
-		long logIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsRequestAttachment", base.Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsRequestAttachment", base.Handle);
 		IntPtr ptr = CoreRT_Element_getValueAsRequestAttachment((nint)this, &ex);
-		InteropTrace.Log.EndNativeCall(logIdx, ptr, ex);
+		InteropTrace.Log.EndNativeCall(callId, ptr, ex);
 		CoreRequestAttachment result = CoreRequestAttachment.PrivateCreateFromHandle(ptr);
 		GC.KeepAlive(this);
 		Interop.CheckError(ex);
@@ -515,9 +515,9 @@ internal sealed partial class CoreElement : CoreWrapperBase
 	public unsafe CoreRestrictionAttribute GetValueAsRestrictionAttribute()
 	{
 		IntPtr ex;
-		long logIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsRestrictionAttribute", base.Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsRestrictionAttribute", base.Handle);
 		IntPtr ptr = CoreRT_Element_getValueAsRestrictionAttribute((nint)this, &ex);
-		InteropTrace.Log.EndNativeCall(logIdx, ptr, ex);
+		InteropTrace.Log.EndNativeCall(callId, ptr, ex);
 		CoreRestrictionAttribute result = CoreRestrictionAttribute.PrivateCreateFromHandle(ptr);
 		GC.KeepAlive(this);
 		Interop.CheckError(ex);
@@ -530,9 +530,9 @@ internal sealed partial class CoreElement : CoreWrapperBase
 	public unsafe CoreRoute GetValueAsRoute()
 	{
 		IntPtr ex;
-		long logIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsRoute", base.Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsRoute", base.Handle);
 		IntPtr ptr = CoreRT_Element_getValueAsRoute((nint)this, &ex);
-		InteropTrace.Log.EndNativeCall(logIdx, ptr, ex);
+		InteropTrace.Log.EndNativeCall(callId, ptr, ex);
 		CoreRoute result = CoreRoute.PrivateCreateFromHandle(ptr);
 		GC.KeepAlive(this);
 		Interop.CheckError(ex);
@@ -542,9 +542,9 @@ internal sealed partial class CoreElement : CoreWrapperBase
 	public unsafe CoreRouteParameters GetValueAsRouteParameters()
 	{
 		IntPtr ex;
-		long logIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsRouteParameters", base.Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsRouteParameters", base.Handle);
 		IntPtr ptr = CoreRT_Element_getValueAsRouteParameters((nint)this, &ex);
-		InteropTrace.Log.EndNativeCall(logIdx, ptr, ex);
+		InteropTrace.Log.EndNativeCall(callId, ptr, ex);
 		CoreRouteParameters result = CoreRouteParameters.PrivateCreateFromHandle(ptr);
 		GC.KeepAlive(this);
 		Interop.CheckError(ex);
@@ -554,9 +554,9 @@ internal sealed partial class CoreElement : CoreWrapperBase
 	public unsafe CoreRouteResult GetValueAsRouteResult()
 	{
 		IntPtr ex;
-		long logIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsRouteResult", base.Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsRouteResult", base.Handle);
 		IntPtr ptr = CoreRT_Element_getValueAsRouteResult((nint)this, &ex);
-		InteropTrace.Log.EndNativeCall(logIdx, ptr, ex);
+		InteropTrace.Log.EndNativeCall(callId, ptr, ex);
 		CoreRouteResult result = CoreRouteResult.PrivateCreateFromHandle(ptr);
 		GC.KeepAlive(this);
 		Interop.CheckError(ex);
@@ -566,9 +566,9 @@ internal sealed partial class CoreElement : CoreWrapperBase
 	public unsafe CoreScaleRangeDisplayFilter GetValueAsScaleRangeDisplayFilter()
 	{
 		IntPtr ex;
-		long logIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsScaleRangeDisplayFilter", base.Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsScaleRangeDisplayFilter", base.Handle);
 		IntPtr ptr = CoreRT_Element_getValueAsScaleRangeDisplayFilter((nint)this, &ex);
-		InteropTrace.Log.EndNativeCall(logIdx, ptr, ex);
+		InteropTrace.Log.EndNativeCall(callId, ptr, ex);
 		CoreScaleRangeDisplayFilter result = CoreScaleRangeDisplayFilter.PrivateCreateFromHandle(ptr);
 		GC.KeepAlive(this);
 		Interop.CheckError(ex);
@@ -578,9 +578,9 @@ internal sealed partial class CoreElement : CoreWrapperBase
 	public unsafe CoreScene GetValueAsScene()
 	{
 		IntPtr ex;
-		long logIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsScene", base.Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsScene", base.Handle);
 		IntPtr ptr = CoreRT_Element_getValueAsScene((nint)this, &ex);
-		InteropTrace.Log.EndNativeCall(logIdx, ptr, ex);
+		InteropTrace.Log.EndNativeCall(callId, ptr, ex);
 		CoreScene result = CoreScene.PrivateCreateFromHandle(ptr);
 		GC.KeepAlive(this);
 		Interop.CheckError(ex);
@@ -590,9 +590,9 @@ internal sealed partial class CoreElement : CoreWrapperBase
 	public unsafe CoreServiceAreaFacility GetValueAsServiceAreaFacility()
 	{
 		IntPtr ex;
-		long logIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsServiceAreaFacility", base.Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsServiceAreaFacility", base.Handle);
 		IntPtr ptr = CoreRT_Element_getValueAsServiceAreaFacility((nint)this, &ex);
-		InteropTrace.Log.EndNativeCall(logIdx, ptr, ex);
+		InteropTrace.Log.EndNativeCall(callId, ptr, ex);
 		CoreServiceAreaFacility result = CoreServiceAreaFacility.PrivateCreateFromHandle(ptr);
 		GC.KeepAlive(this);
 		Interop.CheckError(ex);
@@ -602,9 +602,9 @@ internal sealed partial class CoreElement : CoreWrapperBase
 	public unsafe CoreServiceAreaParameters GetValueAsServiceAreaParameters()
 	{
 		IntPtr ex;
-		long logIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsServiceAreaParameters", base.Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsServiceAreaParameters", base.Handle);
 		IntPtr ptr = CoreRT_Element_getValueAsServiceAreaParameters((nint)this, &ex);
-		InteropTrace.Log.EndNativeCall(logIdx, ptr, ex);
+		InteropTrace.Log.EndNativeCall(callId, ptr, ex);
 		CoreServiceAreaParameters result = CoreServiceAreaParameters.PrivateCreateFromHandle(ptr);
 		GC.KeepAlive(this);
 		Interop.CheckError(ex);
@@ -614,9 +614,9 @@ internal sealed partial class CoreElement : CoreWrapperBase
 	public unsafe CoreServiceAreaPolygon GetValueAsServiceAreaPolygon()
 	{
 		IntPtr ex;
-		long logIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsServiceAreaPolygon", base.Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsServiceAreaPolygon", base.Handle);
 		IntPtr ptr = CoreRT_Element_getValueAsServiceAreaPolygon((nint)this, &ex);
-		InteropTrace.Log.EndNativeCall(logIdx, ptr, ex);
+		InteropTrace.Log.EndNativeCall(callId, ptr, ex);
 		CoreServiceAreaPolygon result = CoreServiceAreaPolygon.PrivateCreateFromHandle(ptr);
 		GC.KeepAlive(this);
 		Interop.CheckError(ex);
@@ -626,9 +626,9 @@ internal sealed partial class CoreElement : CoreWrapperBase
 	public unsafe CoreServiceAreaPolyline GetValueAsServiceAreaPolyline()
 	{
 		IntPtr ex;
-		long logIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsServiceAreaPolyline", base.Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsServiceAreaPolyline", base.Handle);
 		IntPtr ptr = CoreRT_Element_getValueAsServiceAreaPolyline((nint)this, &ex);
-		InteropTrace.Log.EndNativeCall(logIdx, ptr, ex);
+		InteropTrace.Log.EndNativeCall(callId, ptr, ex);
 		CoreServiceAreaPolyline result = CoreServiceAreaPolyline.PrivateCreateFromHandle(ptr);
 		GC.KeepAlive(this);
 		Interop.CheckError(ex);
@@ -638,9 +638,9 @@ internal sealed partial class CoreElement : CoreWrapperBase
 	public unsafe CoreServiceAreaResult GetValueAsServiceAreaResult()
 	{
 		IntPtr ex;
-		long logIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsServiceAreaResult", base.Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsServiceAreaResult", base.Handle);
 		IntPtr ptr = CoreRT_Element_getValueAsServiceAreaResult((nint)this, &ex);
-		InteropTrace.Log.EndNativeCall(logIdx, ptr, ex);
+		InteropTrace.Log.EndNativeCall(callId, ptr, ex);
 		CoreServiceAreaResult result = CoreServiceAreaResult.PrivateCreateFromHandle(ptr);
 		GC.KeepAlive(this);
 		Interop.CheckError(ex);
@@ -650,9 +650,9 @@ internal sealed partial class CoreElement : CoreWrapperBase
 	public unsafe CoreServiceFeatureTable GetValueAsServiceFeatureTable()
 	{
 		IntPtr ex;
-		long logIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsServiceFeatureTable", base.Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsServiceFeatureTable", base.Handle);
 		IntPtr ptr = CoreRT_Element_getValueAsServiceFeatureTable((nint)this, &ex);
-		InteropTrace.Log.EndNativeCall(logIdx, ptr, ex);
+		InteropTrace.Log.EndNativeCall(callId, ptr, ex);
 		CoreServiceFeatureTable result = CoreServiceFeatureTable.PrivateCreateFromHandle(ptr);
 		GC.KeepAlive(this);
 		Interop.CheckError(ex);
@@ -662,9 +662,9 @@ internal sealed partial class CoreElement : CoreWrapperBase
 	public unsafe CoreServiceVersionInfo GetValueAsServiceVersionInfo()
 	{
 		IntPtr ex;
-		long logIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsServiceVersionInfo", base.Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsServiceVersionInfo", base.Handle);
 		IntPtr ptr = CoreRT_Element_getValueAsServiceVersionInfo((nint)this, &ex);
-		InteropTrace.Log.EndNativeCall(logIdx, ptr, ex);
+		InteropTrace.Log.EndNativeCall(callId, ptr, ex);
 		CoreServiceVersionInfo result = CoreServiceVersionInfo.PrivateCreateFromHandle(ptr);
 		GC.KeepAlive(this);
 		Interop.CheckError(ex);
@@ -674,9 +674,9 @@ internal sealed partial class CoreElement : CoreWrapperBase
 	public unsafe CoreSnapRules GetValueAsSnapRules()
 	{
 		IntPtr ex;
-		long logIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsSnapRules", base.Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsSnapRules", base.Handle);
 		IntPtr ptr = CoreRT_Element_getValueAsSnapRules((nint)this, &ex);
-		InteropTrace.Log.EndNativeCall(logIdx, ptr, ex);
+		InteropTrace.Log.EndNativeCall(callId, ptr, ex);
 		CoreSnapRules result = CoreSnapRules.PrivateCreateFromHandle(ptr);
 		GC.KeepAlive(this);
 		Interop.CheckError(ex);
@@ -686,9 +686,9 @@ internal sealed partial class CoreElement : CoreWrapperBase
 	public unsafe CoreSnapSourceSettings GetValueAsSnapSourceSettings()
 	{
 		IntPtr ex;
-		long logIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsSnapSourceSettings", base.Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsSnapSourceSettings", base.Handle);
 		IntPtr ptr = CoreRT_Element_getValueAsSnapSourceSettings((nint)this, &ex);
-		InteropTrace.Log.EndNativeCall(logIdx, ptr, ex);
+		InteropTrace.Log.EndNativeCall(callId, ptr, ex);
 		CoreSnapSourceSettings result = CoreSnapSourceSettings.PrivateCreateFromHandle(ptr);
 		GC.KeepAlive(this);
 		Interop.CheckError(ex);
@@ -701,9 +701,9 @@ internal sealed partial class CoreElement : CoreWrapperBase
 	public unsafe CoreSpatialReference GetValueAsSpatialReference()
 	{
 		IntPtr ex;
-		long logIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsSpatialReference", base.Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsSpatialReference", base.Handle);
 		IntPtr ptr = CoreRT_Element_getValueAsSpatialReference((nint)this, &ex);
-		InteropTrace.Log.EndNativeCall(logIdx, ptr, ex);
+		InteropTrace.Log.EndNativeCall(callId, ptr, ex);
 		CoreSpatialReference result = CoreSpatialReference.PrivateCreateFromHandle(ptr);
 		GC.KeepAlive(this);
 		Interop.CheckError(ex);
@@ -713,9 +713,9 @@ internal sealed partial class CoreElement : CoreWrapperBase
 	public unsafe CoreStatisticDefinition GetValueAsStatisticDefinition()
 	{
 		IntPtr ex;
-		long logIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsStatisticDefinition", base.Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsStatisticDefinition", base.Handle);
 		IntPtr ptr = CoreRT_Element_getValueAsStatisticDefinition((nint)this, &ex);
-		InteropTrace.Log.EndNativeCall(logIdx, ptr, ex);
+		InteropTrace.Log.EndNativeCall(callId, ptr, ex);
 		CoreStatisticDefinition result = CoreStatisticDefinition.PrivateCreateFromHandle(ptr);
 		GC.KeepAlive(this);
 		Interop.CheckError(ex);
@@ -725,9 +725,9 @@ internal sealed partial class CoreElement : CoreWrapperBase
 	public unsafe CoreStatisticRecord GetValueAsStatisticRecord()
 	{
 		IntPtr ex;
-		long logIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsStatisticRecord", base.Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsStatisticRecord", base.Handle);
 		IntPtr ptr = CoreRT_Element_getValueAsStatisticRecord((nint)this, &ex);
-		InteropTrace.Log.EndNativeCall(logIdx, ptr, ex);
+		InteropTrace.Log.EndNativeCall(callId, ptr, ex);
 		CoreStatisticRecord result = CoreStatisticRecord.PrivateCreateFromHandle(ptr);
 		GC.KeepAlive(this);
 		Interop.CheckError(ex);
@@ -737,9 +737,9 @@ internal sealed partial class CoreElement : CoreWrapperBase
 	public unsafe CoreStatisticsQueryParameters GetValueAsStatisticsQueryParameters()
 	{
 		IntPtr ex;
-		long logIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsStatisticsQueryParameters", base.Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsStatisticsQueryParameters", base.Handle);
 		IntPtr ptr = CoreRT_Element_getValueAsStatisticsQueryParameters((nint)this, &ex);
-		InteropTrace.Log.EndNativeCall(logIdx, ptr, ex);
+		InteropTrace.Log.EndNativeCall(callId, ptr, ex);
 		CoreStatisticsQueryParameters result = CoreStatisticsQueryParameters.PrivateCreateFromHandle(ptr);
 		GC.KeepAlive(this);
 		Interop.CheckError(ex);
@@ -749,9 +749,9 @@ internal sealed partial class CoreElement : CoreWrapperBase
 	public unsafe CoreStatisticsQueryResult GetValueAsStatisticsQueryResult()
 	{
 		IntPtr ex;
-		long logIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsStatisticsQueryResult", base.Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsStatisticsQueryResult", base.Handle);
 		IntPtr ptr = CoreRT_Element_getValueAsStatisticsQueryResult((nint)this, &ex);
-		InteropTrace.Log.EndNativeCall(logIdx, ptr, ex);
+		InteropTrace.Log.EndNativeCall(callId, ptr, ex);
 		CoreStatisticsQueryResult result = CoreStatisticsQueryResult.PrivateCreateFromHandle(ptr);
 		GC.KeepAlive(this);
 		Interop.CheckError(ex);
@@ -761,9 +761,9 @@ internal sealed partial class CoreElement : CoreWrapperBase
 	public unsafe CoreStop GetValueAsStop()
 	{
 		IntPtr ex;
-		long logIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsStop", base.Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsStop", base.Handle);
 		IntPtr ptr = CoreRT_Element_getValueAsStop((nint)this, &ex);
-		InteropTrace.Log.EndNativeCall(logIdx, ptr, ex);
+		InteropTrace.Log.EndNativeCall(callId, ptr, ex);
 		CoreStop result = CoreStop.PrivateCreateFromHandle(ptr);
 		GC.KeepAlive(this);
 		Interop.CheckError(ex);
@@ -777,14 +777,14 @@ internal sealed partial class CoreElement : CoreWrapperBase
 	public unsafe string GetValueAsString()
 	{
 		IntPtr ex;
-		long logIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsString", base.Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsString", base.Handle);
 		// Interop.ConvertString receives the native return value directly, without first testing
 		// ex. The string is built even when the native call reported an error, and is discarded
 		// only when CheckError throws.
 		string result = Interop.ConvertString(CoreRT_Element_getValueAsString((nint)this, &ex));
 		// 0 is logged in place of the native string pointer, so the trace does not record which
 		// string was returned.
-		InteropTrace.Log.EndNativeCall(logIdx, 0, ex);
+		InteropTrace.Log.EndNativeCall(callId, 0, ex);
 		// This element must stay reachable until the conversion above has finished with the native
 		// result, and this call guarantees that up to here.
 		GC.KeepAlive(this);
@@ -800,9 +800,9 @@ internal sealed partial class CoreElement : CoreWrapperBase
 	public unsafe CoreSubtypeSublayer GetValueAsSubtypeSublayer()
 	{
 		IntPtr ex;
-		long logIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsSubtypeSublayer", base.Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsSubtypeSublayer", base.Handle);
 		IntPtr ptr = CoreRT_Element_getValueAsSubtypeSublayer((nint)this, &ex);
-		InteropTrace.Log.EndNativeCall(logIdx, ptr, ex);
+		InteropTrace.Log.EndNativeCall(callId, ptr, ex);
 		CoreSubtypeSublayer result = CoreSubtypeSublayer.PrivateCreateFromHandle(ptr);
 		GC.KeepAlive(this);
 		Interop.CheckError(ex);

@@ -166,7 +166,7 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsUtilityTierGroup", this.Handle);
+        var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsUtilityTierGroup", this.Handle);
 
         // ByRefError is not initialised here. The native call writes it through the pointer, and
         // CheckError reads it afterwards.
@@ -174,7 +174,7 @@ internal sealed partial class CoreElement : CoreWrapperBase
 
         // The trace is closed with the raw handle and the error pointer before any exception can
         // be thrown, so every BeginNativeCall is paired with an EndNativeCall.
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, _result, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, _result, ByRefError);
 
         // The returned handle is wrapped before the error check. The same order is used in every
         // getter below.
@@ -199,11 +199,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsUtilityTraceFunction", this.Handle);
+        var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsUtilityTraceFunction", this.Handle);
 
         var _result = CoreRT_Element_getValueAsUtilityTraceFunction(this, &ByRefError);
 
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, _result, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, _result, ByRefError);
 
         var _resultObj = CoreUtilityTraceFunction.PrivateCreateFromHandle(_result);
 
@@ -217,11 +217,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsUtilityTraceFunctionBarrier", this.Handle);
+        var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsUtilityTraceFunctionBarrier", this.Handle);
 
         var _result = CoreRT_Element_getValueAsUtilityTraceFunctionBarrier(this, &ByRefError);
 
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, _result, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, _result, ByRefError);
 
         var _resultObj = CoreUtilityTraceFunctionBarrier.PrivateCreateFromHandle(_result);
 
@@ -235,11 +235,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsUtilityTraceFunctionOutput", this.Handle);
+        var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsUtilityTraceFunctionOutput", this.Handle);
 
         var _result = CoreRT_Element_getValueAsUtilityTraceFunctionOutput(this, &ByRefError);
 
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, _result, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, _result, ByRefError);
 
         var _resultObj = CoreUtilityTraceFunctionOutput.PrivateCreateFromHandle(_result);
 
@@ -257,11 +257,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsUtilityTraceResult", this.Handle);
+        var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsUtilityTraceResult", this.Handle);
 
         var _result = CoreRT_Element_getValueAsUtilityTraceResult(this, &ByRefError);
 
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, _result, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, _result, ByRefError);
 
         var _resultObj = CoreUtilityTraceResult.PrivateCreateFromHandle(_result);
 
@@ -279,12 +279,12 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsUtilityTraceResultType", this.Handle);
+        var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsUtilityTraceResultType", this.Handle);
 
         var _result = CoreRT_Element_getValueAsUtilityTraceResultType(this, &ByRefError);
 
         // default is logged in place of a handle because the result here is not a native handle.
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, default, ByRefError);
 
         GC.KeepAlive(this);
         Interop.CheckError(ByRefError);
@@ -299,11 +299,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsVector", this.Handle);
+        var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsVector", this.Handle);
 
         var _result = CoreRT_Element_getValueAsVector(this, &ByRefError);
 
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, _result, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, _result, ByRefError);
 
         var _resultObj = CoreVector.PrivateCreateFromHandle(_result);
 
@@ -317,11 +317,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsVectorMarkerSymbolElement", this.Handle);
+        var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsVectorMarkerSymbolElement", this.Handle);
 
         var _result = CoreRT_Element_getValueAsVectorMarkerSymbolElement(this, &ByRefError);
 
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, _result, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, _result, ByRefError);
 
         var _resultObj = CoreVectorMarkerSymbolElement.PrivateCreateFromHandle(_result);
 
@@ -338,11 +338,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsVectorTileCache", this.Handle);
+        var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsVectorTileCache", this.Handle);
 
         var _result = CoreRT_Element_getValueAsVectorTileCache(this, &ByRefError);
 
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, _result, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, _result, ByRefError);
 
         var _resultObj = CoreVectorTileCache.PrivateCreateFromHandle(_result);
 
@@ -356,11 +356,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsVirtualLighting", this.Handle);
+        var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsVirtualLighting", this.Handle);
 
         var _result = CoreRT_Element_getValueAsVirtualLighting(this, &ByRefError);
 
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, _result, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, _result, ByRefError);
 
         var _resultObj = CoreVirtualLighting.PrivateCreateFromHandle(_result);
 
@@ -377,11 +377,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsWFSFeatureTable", this.Handle);
+        var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsWFSFeatureTable", this.Handle);
 
         var _result = CoreRT_Element_getValueAsWFSFeatureTable(this, &ByRefError);
 
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, _result, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, _result, ByRefError);
 
         var _resultObj = CoreWFSFeatureTable.PrivateCreateFromHandle(_result);
 
@@ -395,11 +395,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsWFSLayerInfo", this.Handle);
+        var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsWFSLayerInfo", this.Handle);
 
         var _result = CoreRT_Element_getValueAsWFSLayerInfo(this, &ByRefError);
 
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, _result, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, _result, ByRefError);
 
         var _resultObj = CoreWFSLayerInfo.PrivateCreateFromHandle(_result);
 
@@ -416,11 +416,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsWMSFeature", this.Handle);
+        var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsWMSFeature", this.Handle);
 
         var _result = CoreRT_Element_getValueAsWMSFeature(this, &ByRefError);
 
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, _result, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, _result, ByRefError);
 
         var _resultObj = CoreWMSFeature.PrivateCreateFromHandle(_result);
 
@@ -434,11 +434,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsWMSLayerInfo", this.Handle);
+        var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsWMSLayerInfo", this.Handle);
 
         var _result = CoreRT_Element_getValueAsWMSLayerInfo(this, &ByRefError);
 
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, _result, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, _result, ByRefError);
 
         var _resultObj = CoreWMSLayerInfo.PrivateCreateFromHandle(_result);
 
@@ -452,11 +452,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsWMSSublayer", this.Handle);
+        var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsWMSSublayer", this.Handle);
 
         var _result = CoreRT_Element_getValueAsWMSSublayer(this, &ByRefError);
 
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, _result, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, _result, ByRefError);
 
         var _resultObj = CoreWMSSublayer.PrivateCreateFromHandle(_result);
 
@@ -473,11 +473,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsWMTSLayerInfo", this.Handle);
+        var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsWMTSLayerInfo", this.Handle);
 
         var _result = CoreRT_Element_getValueAsWMTSLayerInfo(this, &ByRefError);
 
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, _result, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, _result, ByRefError);
 
         var _resultObj = CoreWMTSLayerInfo.PrivateCreateFromHandle(_result);
 
@@ -491,11 +491,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsWMTSTileMatrix", this.Handle);
+        var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsWMTSTileMatrix", this.Handle);
 
         var _result = CoreRT_Element_getValueAsWMTSTileMatrix(this, &ByRefError);
 
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, _result, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, _result, ByRefError);
 
         var _resultObj = CoreWMTSTileMatrix.PrivateCreateFromHandle(_result);
 
@@ -509,11 +509,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsWMTSTileMatrixSet", this.Handle);
+        var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsWMTSTileMatrixSet", this.Handle);
 
         var _result = CoreRT_Element_getValueAsWMTSTileMatrixSet(this, &ByRefError);
 
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, _result, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, _result, ByRefError);
 
         var _resultObj = CoreWMTSTileMatrixSet.PrivateCreateFromHandle(_result);
 
@@ -530,11 +530,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsWifiReading", this.Handle);
+        var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsWifiReading", this.Handle);
 
         var _result = CoreRT_Element_getValueAsWifiReading(this, &ByRefError);
 
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, _result, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, _result, ByRefError);
 
         var _resultObj = CoreWifiReading.PrivateCreateFromHandle(_result);
 
@@ -548,11 +548,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsWorldview", this.Handle);
+        var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsWorldview", this.Handle);
 
         var _result = CoreRT_Element_getValueAsWorldview(this, &ByRefError);
 
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, _result, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, _result, ByRefError);
 
         var _resultObj = CoreWorldview.PrivateCreateFromHandle(_result);
 
@@ -570,12 +570,12 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_isEmpty", this.Handle);
+        var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_isEmpty", this.Handle);
 
         // The native result is an integer flag, and only zero maps to false.
         var _result = CoreRT_Element_isEmpty(this, &ByRefError) != 0;
 
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, default, ByRefError);
 
         GC.KeepAlive(this);
         Interop.CheckError(ByRefError);
@@ -591,11 +591,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_isEqual", this.Handle);
+        var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_isEqual", this.Handle);
 
         var _result = CoreRT_Element_isEqual(this, element2, &ByRefError) != 0;
 
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, default, ByRefError);
 
         GC.KeepAlive(this);
         // element2 is passed only as a handle, so without this its wrapper could be finalised
@@ -614,11 +614,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromAggregateField", this.Handle);
+        var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromAggregateField", this.Handle);
 
         CoreRT_Element_setValueFromAggregateField(this, value, &ByRefError);
 
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, default, ByRefError);
 
         GC.KeepAlive(this);
         // The argument's wrapper is kept alive as well, because only its handle reaches the native
@@ -631,11 +631,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromAggregateGeoElement", this.Handle);
+        var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromAggregateGeoElement", this.Handle);
 
         CoreRT_Element_setValueFromAggregateGeoElement(this, value, &ByRefError);
 
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, default, ByRefError);
 
         GC.KeepAlive(this);
         GC.KeepAlive(value);
@@ -646,11 +646,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromAggregationFeatureReduction", this.Handle);
+        var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromAggregationFeatureReduction", this.Handle);
 
         CoreRT_Element_setValueFromAggregationFeatureReduction(this, value, &ByRefError);
 
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, default, ByRefError);
 
         GC.KeepAlive(this);
         GC.KeepAlive(value);
@@ -661,11 +661,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromAnalysis", this.Handle);
+        var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromAnalysis", this.Handle);
 
         CoreRT_Element_setValueFromAnalysis(this, value, &ByRefError);
 
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, default, ByRefError);
 
         GC.KeepAlive(this);
         GC.KeepAlive(value);
@@ -676,11 +676,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromAnalysisOverlay", this.Handle);
+        var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromAnalysisOverlay", this.Handle);
 
         CoreRT_Element_setValueFromAnalysisOverlay(this, value, &ByRefError);
 
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, default, ByRefError);
 
         GC.KeepAlive(this);
         GC.KeepAlive(value);
@@ -691,11 +691,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromAnnotationSublayer", this.Handle);
+        var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromAnnotationSublayer", this.Handle);
 
         CoreRT_Element_setValueFromAnnotationSublayer(this, value, &ByRefError);
 
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, default, ByRefError);
 
         GC.KeepAlive(this);
         GC.KeepAlive(value);
@@ -706,11 +706,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromArcGISCredential", this.Handle);
+        var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromArcGISCredential", this.Handle);
 
         CoreRT_Element_setValueFromArcGISCredential(this, value, &ByRefError);
 
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, default, ByRefError);
 
         GC.KeepAlive(this);
         GC.KeepAlive(value);
@@ -721,11 +721,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromArcGISFeatureTable", this.Handle);
+        var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromArcGISFeatureTable", this.Handle);
 
         CoreRT_Element_setValueFromArcGISFeatureTable(this, value, &ByRefError);
 
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, default, ByRefError);
 
         GC.KeepAlive(this);
         GC.KeepAlive(value);
@@ -736,11 +736,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromArcGISSublayer", this.Handle);
+        var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromArcGISSublayer", this.Handle);
 
         CoreRT_Element_setValueFromArcGISSublayer(this, value, &ByRefError);
 
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, default, ByRefError);
 
         GC.KeepAlive(this);
         GC.KeepAlive(value);
@@ -751,11 +751,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromArcGISTokenInfo", this.Handle);
+        var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromArcGISTokenInfo", this.Handle);
 
         CoreRT_Element_setValueFromArcGISTokenInfo(this, value, &ByRefError);
 
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, default, ByRefError);
 
         GC.KeepAlive(this);
         GC.KeepAlive(value);
@@ -766,11 +766,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromArcadeEvaluationResult", this.Handle);
+        var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromArcadeEvaluationResult", this.Handle);
 
         CoreRT_Element_setValueFromArcadeEvaluationResult(this, value, &ByRefError);
 
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, default, ByRefError);
 
         GC.KeepAlive(this);
         GC.KeepAlive(value);
@@ -785,11 +785,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromArray", this.Handle);
+        var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromArray", this.Handle);
 
         CoreRT_Element_setValueFromArray(this, value, &ByRefError);
 
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, default, ByRefError);
 
         GC.KeepAlive(this);
         GC.KeepAlive(value);
@@ -803,11 +803,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromAttachment", this.Handle);
+        var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromAttachment", this.Handle);
 
         CoreRT_Element_setValueFromAttachment(this, value, &ByRefError);
 
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, default, ByRefError);
 
         GC.KeepAlive(this);
         GC.KeepAlive(value);
@@ -818,11 +818,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromAttributeParameterValue", this.Handle);
+        var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromAttributeParameterValue", this.Handle);
 
         CoreRT_Element_setValueFromAttributeParameterValue(this, value, &ByRefError);
 
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, default, ByRefError);
 
         GC.KeepAlive(this);
         GC.KeepAlive(value);
@@ -833,11 +833,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromBasemapStyleInfo", this.Handle);
+        var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromBasemapStyleInfo", this.Handle);
 
         CoreRT_Element_setValueFromBasemapStyleInfo(this, value, &ByRefError);
 
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, default, ByRefError);
 
         GC.KeepAlive(this);
         GC.KeepAlive(value);
@@ -848,11 +848,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromBasemapStyleLanguageInfo", this.Handle);
+        var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromBasemapStyleLanguageInfo", this.Handle);
 
         CoreRT_Element_setValueFromBasemapStyleLanguageInfo(this, value, &ByRefError);
 
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, default, ByRefError);
 
         GC.KeepAlive(this);
         GC.KeepAlive(value);
@@ -866,11 +866,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromBasemapStyleLanguageStrategy", this.Handle);
+        var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromBasemapStyleLanguageStrategy", this.Handle);
 
         CoreRT_Element_setValueFromBasemapStyleLanguageStrategy(this, value, &ByRefError);
 
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, default, ByRefError);
 
         GC.KeepAlive(this);
         Interop.CheckError(ByRefError);
@@ -880,11 +880,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromBeaconInfo", this.Handle);
+        var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromBeaconInfo", this.Handle);
 
         CoreRT_Element_setValueFromBeaconInfo(this, value, &ByRefError);
 
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, default, ByRefError);
 
         GC.KeepAlive(this);
         GC.KeepAlive(value);
@@ -895,11 +895,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromBookmark", this.Handle);
+        var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromBookmark", this.Handle);
 
         CoreRT_Element_setValueFromBookmark(this, value, &ByRefError);
 
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, default, ByRefError);
 
         GC.KeepAlive(this);
         GC.KeepAlive(value);
@@ -913,12 +913,12 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromBool", this.Handle);
+        var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromBool", this.Handle);
 
         // The native side takes the flag as a signed byte, with true as 1 and false as 0.
         CoreRT_Element_setValueFromBool(this, value == true ? (sbyte)1 : (sbyte)0, &ByRefError);
 
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, default, ByRefError);
 
         GC.KeepAlive(this);
         Interop.CheckError(ByRefError);
@@ -933,7 +933,7 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromBuffer", this.Handle);
+        var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromBuffer", this.Handle);
 
         // The length is taken once as an int and passed next to the pointer, so the native side
         // reads exactly value.Length bytes.
@@ -944,7 +944,7 @@ internal sealed partial class CoreElement : CoreWrapperBase
         {
             CoreRT_Element_setValueFromBuffer(this, valuePtr, valueSize, &ByRefError);
 
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, default, ByRefError);
         }
         // This comes after the fixed block because the buffer no longer needs pinning, but the
         // wrapper must still live until the native call has returned.
@@ -956,11 +956,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromChartImage", this.Handle);
+        var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromChartImage", this.Handle);
 
         CoreRT_Element_setValueFromChartImage(this, value, &ByRefError);
 
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, default, ByRefError);
 
         GC.KeepAlive(this);
         GC.KeepAlive(value);
@@ -971,11 +971,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromClassBreak", this.Handle);
+        var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromClassBreak", this.Handle);
 
         CoreRT_Element_setValueFromClassBreak(this, value, &ByRefError);
 
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, default, ByRefError);
 
         GC.KeepAlive(this);
         GC.KeepAlive(value);
@@ -986,11 +986,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromClientReference", this.Handle);
+        var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromClientReference", this.Handle);
 
         CoreRT_Element_setValueFromClientReference(this, value, &ByRefError);
 
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, default, ByRefError);
 
         GC.KeepAlive(this);
         GC.KeepAlive(value);
@@ -1001,11 +1001,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromClientResponse", this.Handle);
+        var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromClientResponse", this.Handle);
 
         CoreRT_Element_setValueFromClientResponse(this, value, &ByRefError);
 
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, default, ByRefError);
 
         GC.KeepAlive(this);
         GC.KeepAlive(value);
@@ -1019,11 +1019,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromClosestFacilityParameters", this.Handle);
+        var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromClosestFacilityParameters", this.Handle);
 
         CoreRT_Element_setValueFromClosestFacilityParameters(this, value, &ByRefError);
 
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, default, ByRefError);
 
         GC.KeepAlive(this);
         GC.KeepAlive(value);
@@ -1034,11 +1034,11 @@ internal sealed partial class CoreElement : CoreWrapperBase
     {
         nint ByRefError;
 
-        var trackingHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromClosestFacilityResult", this.Handle);
+        var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromClosestFacilityResult", this.Handle);
 
         CoreRT_Element_setValueFromClosestFacilityResult(this, value, &ByRefError);
 
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(trackingHandle, default, ByRefError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, default, ByRefError);
 
         GC.KeepAlive(this);
         GC.KeepAlive(value);

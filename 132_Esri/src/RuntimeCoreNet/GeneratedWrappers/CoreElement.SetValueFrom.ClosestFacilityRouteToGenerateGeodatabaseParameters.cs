@@ -167,12 +167,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr error;
             // The token returned here pairs this begin entry with the end entry below. The handle
             // is logged so the trace can tell which element was written.
-            long _traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromClosestFacilityRoute", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromClosestFacilityRoute", Handle);
             CoreRT_Element_setValueFromClosestFacilityRoute(this, value, &error);
             // Always reached before CheckError, so a failing call is traced as finished too. The
             // result slot is IntPtr.Zero because a setter returns nothing, and the raw error
             // pointer is logged as it is.
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(_traceToken, IntPtr.Zero, error);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             // Keeping this wrapper reachable until after the native call stops the collector from
             // finalizing it, and releasing its handle, while native code still uses that handle.
             // Moving the KeepAlive above the call would reopen that window.
@@ -192,9 +192,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetValueFromCodedValue(CoreCodedValue value)
         {
             IntPtr error;
-            long _traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromCodedValue", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromCodedValue", Handle);
             CoreRT_Element_setValueFromCodedValue(this, value, &error);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(_traceToken, IntPtr.Zero, error);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(error);
@@ -206,9 +206,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetValueFromCodedValueDescription(CoreCodedValueDescription value)
         {
             IntPtr error;
-            long _traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromCodedValueDescription", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromCodedValueDescription", Handle);
             CoreRT_Element_setValueFromCodedValueDescription(this, value, &error);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(_traceToken, IntPtr.Zero, error);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(error);
@@ -219,9 +219,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetValueFromColor(CoreColor value)
         {
             IntPtr error;
-            long _traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromColor", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromColor", Handle);
             CoreRT_Element_setValueFromColor(this, value, &error);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(_traceToken, IntPtr.Zero, error);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(error);
@@ -232,9 +232,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetValueFromContingency(CoreContingency value)
         {
             IntPtr error;
-            long _traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromContingency", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromContingency", Handle);
             CoreRT_Element_setValueFromContingency(this, value, &error);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(_traceToken, IntPtr.Zero, error);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(error);
@@ -246,9 +246,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetValueFromContingencyConstraintViolation(CoreContingencyConstraintViolation value)
         {
             IntPtr error;
-            long _traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromContingencyConstraintViolation", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromContingencyConstraintViolation", Handle);
             CoreRT_Element_setValueFromContingencyConstraintViolation(this, value, &error);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(_traceToken, IntPtr.Zero, error);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(error);
@@ -259,9 +259,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetValueFromContingentValue(CoreContingentValue value)
         {
             IntPtr error;
-            long _traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromContingentValue", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromContingentValue", Handle);
             CoreRT_Element_setValueFromContingentValue(this, value, &error);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(_traceToken, IntPtr.Zero, error);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(error);
@@ -272,9 +272,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetValueFromCostAttribute(CoreCostAttribute value)
         {
             IntPtr error;
-            long _traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromCostAttribute", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromCostAttribute", Handle);
             CoreRT_Element_setValueFromCostAttribute(this, value, &error);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(_traceToken, IntPtr.Zero, error);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(error);
@@ -286,9 +286,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetValueFromDateOnly(CoreDateOnly value)
         {
             IntPtr error;
-            long _traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromDateOnly", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromDateOnly", Handle);
             CoreRT_Element_setValueFromDateOnly(this, value, &error);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(_traceToken, IntPtr.Zero, error);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(error);
@@ -300,9 +300,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetValueFromDateTime(CoreDateTime value)
         {
             IntPtr error;
-            long _traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromDateTime", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromDateTime", Handle);
             CoreRT_Element_setValueFromDateTime(this, value, &error);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(_traceToken, IntPtr.Zero, error);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(error);
@@ -313,9 +313,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetValueFromDatumTransformation(CoreDatumTransformation value)
         {
             IntPtr error;
-            long _traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromDatumTransformation", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromDatumTransformation", Handle);
             CoreRT_Element_setValueFromDatumTransformation(this, value, &error);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(_traceToken, IntPtr.Zero, error);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(error);
@@ -327,9 +327,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetValueFromDictionary(CoreDictionary value)
         {
             IntPtr error;
-            long _traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromDictionary", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromDictionary", Handle);
             CoreRT_Element_setValueFromDictionary(this, value, &error);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(_traceToken, IntPtr.Zero, error);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(error);
@@ -340,9 +340,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetValueFromDictionarySymbolStyleConfiguration(CoreDictionarySymbolStyleConfiguration value)
         {
             IntPtr error;
-            long _traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromDictionarySymbolStyleConfiguration", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromDictionarySymbolStyleConfiguration", Handle);
             CoreRT_Element_setValueFromDictionarySymbolStyleConfiguration(this, value, &error);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(_traceToken, IntPtr.Zero, error);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(error);
@@ -353,9 +353,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetValueFromDirectionEvent(CoreDirectionEvent value)
         {
             IntPtr error;
-            long _traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromDirectionEvent", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromDirectionEvent", Handle);
             CoreRT_Element_setValueFromDirectionEvent(this, value, &error);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(_traceToken, IntPtr.Zero, error);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(error);
@@ -366,9 +366,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetValueFromDirectionManeuver(CoreDirectionManeuver value)
         {
             IntPtr error;
-            long _traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromDirectionManeuver", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromDirectionManeuver", Handle);
             CoreRT_Element_setValueFromDirectionManeuver(this, value, &error);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(_traceToken, IntPtr.Zero, error);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(error);
@@ -379,9 +379,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetValueFromDirectionMessage(CoreDirectionMessage value)
         {
             IntPtr error;
-            long _traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromDirectionMessage", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromDirectionMessage", Handle);
             CoreRT_Element_setValueFromDirectionMessage(this, value, &error);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(_traceToken, IntPtr.Zero, error);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(error);
@@ -392,9 +392,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetValueFromDisplayFilter(CoreDisplayFilter value)
         {
             IntPtr error;
-            long _traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromDisplayFilter", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromDisplayFilter", Handle);
             CoreRT_Element_setValueFromDisplayFilter(this, value, &error);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(_traceToken, IntPtr.Zero, error);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(error);
@@ -405,9 +405,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetValueFromDistanceSymbolRange(CoreDistanceSymbolRange value)
         {
             IntPtr error;
-            long _traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromDistanceSymbolRange", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromDistanceSymbolRange", Handle);
             CoreRT_Element_setValueFromDistanceSymbolRange(this, value, &error);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(_traceToken, IntPtr.Zero, error);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(error);
@@ -419,9 +419,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetValueFromDomain(CoreDomain value)
         {
             IntPtr error;
-            long _traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromDomain", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromDomain", Handle);
             CoreRT_Element_setValueFromDomain(this, value, &error);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(_traceToken, IntPtr.Zero, error);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(error);
@@ -433,9 +433,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetValueFromDownloadPreplannedOfflineMapParameters(CoreDownloadPreplannedOfflineMapParameters value)
         {
             IntPtr error;
-            long _traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromDownloadPreplannedOfflineMapParameters", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromDownloadPreplannedOfflineMapParameters", Handle);
             CoreRT_Element_setValueFromDownloadPreplannedOfflineMapParameters(this, value, &error);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(_traceToken, IntPtr.Zero, error);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(error);
@@ -446,9 +446,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetValueFromDynamicEntity(CoreDynamicEntity value)
         {
             IntPtr error;
-            long _traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromDynamicEntity", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromDynamicEntity", Handle);
             CoreRT_Element_setValueFromDynamicEntity(this, value, &error);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(_traceToken, IntPtr.Zero, error);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(error);
@@ -459,9 +459,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetValueFromDynamicEntityObservation(CoreDynamicEntityObservation value)
         {
             IntPtr error;
-            long _traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromDynamicEntityObservation", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromDynamicEntityObservation", Handle);
             CoreRT_Element_setValueFromDynamicEntityObservation(this, value, &error);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(_traceToken, IntPtr.Zero, error);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(error);
@@ -472,9 +472,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetValueFromENCDataset(CoreENCDataset value)
         {
             IntPtr error;
-            long _traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromENCDataset", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromENCDataset", Handle);
             CoreRT_Element_setValueFromENCDataset(this, value, &error);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(_traceToken, IntPtr.Zero, error);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(error);
@@ -485,9 +485,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetValueFromENCFeature(CoreENCFeature value)
         {
             IntPtr error;
-            long _traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromENCFeature", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromENCFeature", Handle);
             CoreRT_Element_setValueFromENCFeature(this, value, &error);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(_traceToken, IntPtr.Zero, error);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(error);
@@ -498,9 +498,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetValueFromEditResult(CoreEditResult value)
         {
             IntPtr error;
-            long _traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromEditResult", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromEditResult", Handle);
             CoreRT_Element_setValueFromEditResult(this, value, &error);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(_traceToken, IntPtr.Zero, error);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(error);
@@ -511,9 +511,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetValueFromElevationSource(CoreElevationSource value)
         {
             IntPtr error;
-            long _traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromElevationSource", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromElevationSource", Handle);
             CoreRT_Element_setValueFromElevationSource(this, value, &error);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(_traceToken, IntPtr.Zero, error);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(error);
@@ -525,9 +525,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetValueFromError(CoreError value)
         {
             IntPtr error;
-            long _traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromError", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromError", Handle);
             CoreRT_Element_setValueFromError(this, value, &error);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(_traceToken, IntPtr.Zero, error);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             // This checks the call's own error pointer, not the error object that was stored.
@@ -539,9 +539,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetValueFromEstimateTileCacheSizeResult(CoreEstimateTileCacheSizeResult value)
         {
             IntPtr error;
-            long _traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromEstimateTileCacheSizeResult", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromEstimateTileCacheSizeResult", Handle);
             CoreRT_Element_setValueFromEstimateTileCacheSizeResult(this, value, &error);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(_traceToken, IntPtr.Zero, error);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(error);
@@ -552,9 +552,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetValueFromExportTileCacheParameters(CoreExportTileCacheParameters value)
         {
             IntPtr error;
-            long _traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromExportTileCacheParameters", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromExportTileCacheParameters", Handle);
             CoreRT_Element_setValueFromExportTileCacheParameters(this, value, &error);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(_traceToken, IntPtr.Zero, error);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(error);
@@ -565,9 +565,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetValueFromExportVectorTilesParameters(CoreExportVectorTilesParameters value)
         {
             IntPtr error;
-            long _traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromExportVectorTilesParameters", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromExportVectorTilesParameters", Handle);
             CoreRT_Element_setValueFromExportVectorTilesParameters(this, value, &error);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(_traceToken, IntPtr.Zero, error);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(error);
@@ -578,9 +578,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetValueFromExtensionLicense(CoreExtensionLicense value)
         {
             IntPtr error;
-            long _traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromExtensionLicense", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromExtensionLicense", Handle);
             CoreRT_Element_setValueFromExtensionLicense(this, value, &error);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(_traceToken, IntPtr.Zero, error);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(error);
@@ -591,9 +591,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetValueFromFacility(CoreFacility value)
         {
             IntPtr error;
-            long _traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromFacility", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromFacility", Handle);
             CoreRT_Element_setValueFromFacility(this, value, &error);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(_traceToken, IntPtr.Zero, error);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(error);
@@ -604,9 +604,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetValueFromFeature(CoreFeature value)
         {
             IntPtr error;
-            long _traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromFeature", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromFeature", Handle);
             CoreRT_Element_setValueFromFeature(this, value, &error);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(_traceToken, IntPtr.Zero, error);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(error);
@@ -617,9 +617,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetValueFromFeatureCollectionTable(CoreFeatureCollectionTable value)
         {
             IntPtr error;
-            long _traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromFeatureCollectionTable", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromFeatureCollectionTable", Handle);
             CoreRT_Element_setValueFromFeatureCollectionTable(this, value, &error);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(_traceToken, IntPtr.Zero, error);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(error);
@@ -630,9 +630,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetValueFromFeatureEditResult(CoreFeatureEditResult value)
         {
             IntPtr error;
-            long _traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromFeatureEditResult", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromFeatureEditResult", Handle);
             CoreRT_Element_setValueFromFeatureEditResult(this, value, &error);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(_traceToken, IntPtr.Zero, error);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(error);
@@ -643,9 +643,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetValueFromFeatureQueryResult(CoreFeatureQueryResult value)
         {
             IntPtr error;
-            long _traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromFeatureQueryResult", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromFeatureQueryResult", Handle);
             CoreRT_Element_setValueFromFeatureQueryResult(this, value, &error);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(_traceToken, IntPtr.Zero, error);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(error);
@@ -656,9 +656,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetValueFromFeatureSubtype(CoreFeatureSubtype value)
         {
             IntPtr error;
-            long _traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromFeatureSubtype", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromFeatureSubtype", Handle);
             CoreRT_Element_setValueFromFeatureSubtype(this, value, &error);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(_traceToken, IntPtr.Zero, error);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(error);
@@ -669,9 +669,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetValueFromFeatureTable(CoreFeatureTable value)
         {
             IntPtr error;
-            long _traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromFeatureTable", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromFeatureTable", Handle);
             CoreRT_Element_setValueFromFeatureTable(this, value, &error);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(_traceToken, IntPtr.Zero, error);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(error);
@@ -682,9 +682,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetValueFromFeatureTemplate(CoreFeatureTemplate value)
         {
             IntPtr error;
-            long _traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromFeatureTemplate", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromFeatureTemplate", Handle);
             CoreRT_Element_setValueFromFeatureTemplate(this, value, &error);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(_traceToken, IntPtr.Zero, error);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(error);
@@ -695,9 +695,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetValueFromFeatureType(CoreFeatureType value)
         {
             IntPtr error;
-            long _traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromFeatureType", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromFeatureType", Handle);
             CoreRT_Element_setValueFromFeatureType(this, value, &error);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(_traceToken, IntPtr.Zero, error);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(error);
@@ -708,9 +708,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetValueFromField(CoreField value)
         {
             IntPtr error;
-            long _traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromField", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromField", Handle);
             CoreRT_Element_setValueFromField(this, value, &error);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(_traceToken, IntPtr.Zero, error);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(error);
@@ -721,9 +721,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetValueFromFieldDescription(CoreFieldDescription value)
         {
             IntPtr error;
-            long _traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromFieldDescription", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromFieldDescription", Handle);
             CoreRT_Element_setValueFromFieldDescription(this, value, &error);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(_traceToken, IntPtr.Zero, error);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(error);
@@ -734,9 +734,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetValueFromFieldGroup(CoreFieldGroup value)
         {
             IntPtr error;
-            long _traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromFieldGroup", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromFieldGroup", Handle);
             CoreRT_Element_setValueFromFieldGroup(this, value, &error);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(_traceToken, IntPtr.Zero, error);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(error);
@@ -748,9 +748,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetValueFromFloat32(float value)
         {
             IntPtr error;
-            long _traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromFloat32", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromFloat32", Handle);
             CoreRT_Element_setValueFromFloat32(this, value, &error);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(_traceToken, IntPtr.Zero, error);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             // The only managed object whose handle reaches native code in this call is this
             // wrapper.
             GC.KeepAlive(this);
@@ -763,9 +763,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetValueFromFloat64(double value)
         {
             IntPtr error;
-            long _traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromFloat64", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromFloat64", Handle);
             CoreRT_Element_setValueFromFloat64(this, value, &error);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(_traceToken, IntPtr.Zero, error);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             // Only this wrapper is held, because a double has no handle that could be released
             // during the call.
             GC.KeepAlive(this);
@@ -777,9 +777,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetValueFromFloorFacility(CoreFloorFacility value)
         {
             IntPtr error;
-            long _traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromFloorFacility", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromFloorFacility", Handle);
             CoreRT_Element_setValueFromFloorFacility(this, value, &error);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(_traceToken, IntPtr.Zero, error);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(error);
@@ -790,9 +790,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetValueFromFloorLevel(CoreFloorLevel value)
         {
             IntPtr error;
-            long _traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromFloorLevel", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromFloorLevel", Handle);
             CoreRT_Element_setValueFromFloorLevel(this, value, &error);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(_traceToken, IntPtr.Zero, error);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(error);
@@ -803,9 +803,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetValueFromFloorSite(CoreFloorSite value)
         {
             IntPtr error;
-            long _traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromFloorSite", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromFloorSite", Handle);
             CoreRT_Element_setValueFromFloorSite(this, value, &error);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(_traceToken, IntPtr.Zero, error);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(error);
@@ -817,9 +817,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetValueFromGUID(CoreGUID value)
         {
             IntPtr error;
-            long _traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromGUID", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromGUID", Handle);
             CoreRT_Element_setValueFromGUID(this, value, &error);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(_traceToken, IntPtr.Zero, error);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(error);
@@ -831,9 +831,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetValueFromGenerateGeodatabaseParameters(CoreGenerateGeodatabaseParameters value)
         {
             IntPtr error;
-            long _traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromGenerateGeodatabaseParameters", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromGenerateGeodatabaseParameters", Handle);
             CoreRT_Element_setValueFromGenerateGeodatabaseParameters(this, value, &error);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(_traceToken, IntPtr.Zero, error);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(error);

@@ -170,7 +170,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             const string spanId = "CoreRT_Element_setValueFromGenerateLayerOption";
             // The span opens with this element's handle just before the native call. That way it
             // times only the native work and records which element was changed.
-            var spanHandle = InteropTrace.Log.BeginNativeCall(spanId, Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(spanId, Handle);
             // Both wrappers are passed directly, and only their native handles cross the boundary.
             // From here on nothing managed refers to the wrapper objects, so the collector could
             // treat them as dead.
@@ -178,7 +178,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // The span is closed before the error check so that a failed call still ends its span
             // and logs the error. If CheckError moved above this line, every throwing call would
             // leave its span open. IntPtr.Zero is passed because this setter returns no handle.
-            InteropTrace.Log.EndNativeCall(spanHandle, System.IntPtr.Zero, nativeError);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, nativeError);
             // Keeps this wrapper reachable until the native call has returned. Without it, the
             // wrapper could be finalized during the call and release the handle the native side is
             // still using.
@@ -198,9 +198,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             NativeError nativeError;
             const string spanId = "CoreRT_Element_setValueFromGenerateOfflineMapParameterOverrides";
-            var spanHandle = InteropTrace.Log.BeginNativeCall(spanId, Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(spanId, Handle);
             CoreRT_Element_setValueFromGenerateOfflineMapParameterOverrides(this, value, &nativeError);
-            InteropTrace.Log.EndNativeCall(spanHandle, System.IntPtr.Zero, nativeError);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, nativeError);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(nativeError);
@@ -213,9 +213,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             NativeError nativeError;
             const string spanId = "CoreRT_Element_setValueFromGenerateOfflineMapParameters";
-            var spanHandle = InteropTrace.Log.BeginNativeCall(spanId, Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(spanId, Handle);
             CoreRT_Element_setValueFromGenerateOfflineMapParameters(this, value, &nativeError);
-            InteropTrace.Log.EndNativeCall(spanHandle, System.IntPtr.Zero, nativeError);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, nativeError);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(nativeError);
@@ -228,9 +228,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             NativeError nativeError;
             const string spanId = "CoreRT_Element_setValueFromGeoPackageFeatureTable";
-            var spanHandle = InteropTrace.Log.BeginNativeCall(spanId, Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(spanId, Handle);
             CoreRT_Element_setValueFromGeoPackageFeatureTable(this, value, &nativeError);
-            InteropTrace.Log.EndNativeCall(spanHandle, System.IntPtr.Zero, nativeError);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, nativeError);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(nativeError);
@@ -243,9 +243,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             NativeError nativeError;
             const string spanId = "CoreRT_Element_setValueFromGeoPackageRaster";
-            var spanHandle = InteropTrace.Log.BeginNativeCall(spanId, Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(spanId, Handle);
             CoreRT_Element_setValueFromGeoPackageRaster(this, value, &nativeError);
-            InteropTrace.Log.EndNativeCall(spanHandle, System.IntPtr.Zero, nativeError);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, nativeError);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(nativeError);
@@ -258,9 +258,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             NativeError nativeError;
             const string spanId = "CoreRT_Element_setValueFromGeocodeResult";
-            var spanHandle = InteropTrace.Log.BeginNativeCall(spanId, Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(spanId, Handle);
             CoreRT_Element_setValueFromGeocodeResult(this, value, &nativeError);
-            InteropTrace.Log.EndNativeCall(spanHandle, System.IntPtr.Zero, nativeError);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, nativeError);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(nativeError);
@@ -273,9 +273,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             NativeError nativeError;
             const string spanId = "CoreRT_Element_setValueFromGeodatabase";
-            var spanHandle = InteropTrace.Log.BeginNativeCall(spanId, Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(spanId, Handle);
             CoreRT_Element_setValueFromGeodatabase(this, value, &nativeError);
-            InteropTrace.Log.EndNativeCall(spanHandle, System.IntPtr.Zero, nativeError);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, nativeError);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(nativeError);
@@ -287,9 +287,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             NativeError nativeError;
             const string spanId = "CoreRT_Element_setValueFromGeodatabaseDeltaInfo";
-            var spanHandle = InteropTrace.Log.BeginNativeCall(spanId, Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(spanId, Handle);
             CoreRT_Element_setValueFromGeodatabaseDeltaInfo(this, value, &nativeError);
-            InteropTrace.Log.EndNativeCall(spanHandle, System.IntPtr.Zero, nativeError);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, nativeError);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(nativeError);
@@ -302,9 +302,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             NativeError nativeError;
             const string spanId = "CoreRT_Element_setValueFromGeodatabaseFeatureTable";
-            var spanHandle = InteropTrace.Log.BeginNativeCall(spanId, Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(spanId, Handle);
             CoreRT_Element_setValueFromGeodatabaseFeatureTable(this, value, &nativeError);
-            InteropTrace.Log.EndNativeCall(spanHandle, System.IntPtr.Zero, nativeError);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, nativeError);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(nativeError);
@@ -316,9 +316,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             NativeError nativeError;
             const string spanId = "CoreRT_Element_setValueFromGeographicTransformationStep";
-            var spanHandle = InteropTrace.Log.BeginNativeCall(spanId, Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(spanId, Handle);
             CoreRT_Element_setValueFromGeographicTransformationStep(this, value, &nativeError);
-            InteropTrace.Log.EndNativeCall(spanHandle, System.IntPtr.Zero, nativeError);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, nativeError);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(nativeError);
@@ -330,9 +330,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             NativeError nativeError;
             const string spanId = "CoreRT_Element_setValueFromGeometricEffect";
-            var spanHandle = InteropTrace.Log.BeginNativeCall(spanId, Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(spanId, Handle);
             CoreRT_Element_setValueFromGeometricEffect(this, value, &nativeError);
-            InteropTrace.Log.EndNativeCall(spanHandle, System.IntPtr.Zero, nativeError);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, nativeError);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(nativeError);
@@ -345,9 +345,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             NativeError nativeError;
             const string spanId = "CoreRT_Element_setValueFromGeometry";
-            var spanHandle = InteropTrace.Log.BeginNativeCall(spanId, Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(spanId, Handle);
             CoreRT_Element_setValueFromGeometry(this, value, &nativeError);
-            InteropTrace.Log.EndNativeCall(spanHandle, System.IntPtr.Zero, nativeError);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, nativeError);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(nativeError);
@@ -359,9 +359,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             NativeError nativeError;
             const string spanId = "CoreRT_Element_setValueFromGeometryEditorElement";
-            var spanHandle = InteropTrace.Log.BeginNativeCall(spanId, Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(spanId, Handle);
             CoreRT_Element_setValueFromGeometryEditorElement(this, value, &nativeError);
-            InteropTrace.Log.EndNativeCall(spanHandle, System.IntPtr.Zero, nativeError);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, nativeError);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(nativeError);
@@ -373,9 +373,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             NativeError nativeError;
             const string spanId = "CoreRT_Element_setValueFromGeoprocessingFeatureSet";
-            var spanHandle = InteropTrace.Log.BeginNativeCall(spanId, Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(spanId, Handle);
             CoreRT_Element_setValueFromGeoprocessingFeatureSet(this, value, &nativeError);
-            InteropTrace.Log.EndNativeCall(spanHandle, System.IntPtr.Zero, nativeError);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, nativeError);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(nativeError);
@@ -388,9 +388,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             NativeError nativeError;
             const string spanId = "CoreRT_Element_setValueFromGeoprocessingParameter";
-            var spanHandle = InteropTrace.Log.BeginNativeCall(spanId, Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(spanId, Handle);
             CoreRT_Element_setValueFromGeoprocessingParameter(this, value, &nativeError);
-            InteropTrace.Log.EndNativeCall(spanHandle, System.IntPtr.Zero, nativeError);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, nativeError);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(nativeError);
@@ -402,9 +402,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             NativeError nativeError;
             const string spanId = "CoreRT_Element_setValueFromGeoprocessingParameterInfo";
-            var spanHandle = InteropTrace.Log.BeginNativeCall(spanId, Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(spanId, Handle);
             CoreRT_Element_setValueFromGeoprocessingParameterInfo(this, value, &nativeError);
-            InteropTrace.Log.EndNativeCall(spanHandle, System.IntPtr.Zero, nativeError);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, nativeError);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(nativeError);
@@ -417,9 +417,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             NativeError nativeError;
             const string spanId = "CoreRT_Element_setValueFromGeoprocessingParameters";
-            var spanHandle = InteropTrace.Log.BeginNativeCall(spanId, Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(spanId, Handle);
             CoreRT_Element_setValueFromGeoprocessingParameters(this, value, &nativeError);
-            InteropTrace.Log.EndNativeCall(spanHandle, System.IntPtr.Zero, nativeError);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, nativeError);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(nativeError);
@@ -431,9 +431,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             NativeError nativeError;
             const string spanId = "CoreRT_Element_setValueFromGraphic";
-            var spanHandle = InteropTrace.Log.BeginNativeCall(spanId, Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(spanId, Handle);
             CoreRT_Element_setValueFromGraphic(this, value, &nativeError);
-            InteropTrace.Log.EndNativeCall(spanHandle, System.IntPtr.Zero, nativeError);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, nativeError);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(nativeError);
@@ -446,9 +446,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             NativeError nativeError;
             const string spanId = "CoreRT_Element_setValueFromGraphicsOverlay";
-            var spanHandle = InteropTrace.Log.BeginNativeCall(spanId, Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(spanId, Handle);
             CoreRT_Element_setValueFromGraphicsOverlay(this, value, &nativeError);
-            InteropTrace.Log.EndNativeCall(spanHandle, System.IntPtr.Zero, nativeError);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, nativeError);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(nativeError);
@@ -460,9 +460,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             NativeError nativeError;
             const string spanId = "CoreRT_Element_setValueFromHorizontalVerticalTransformationStep";
-            var spanHandle = InteropTrace.Log.BeginNativeCall(spanId, Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(spanId, Handle);
             CoreRT_Element_setValueFromHorizontalVerticalTransformationStep(this, value, &nativeError);
-            InteropTrace.Log.EndNativeCall(spanHandle, System.IntPtr.Zero, nativeError);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, nativeError);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(nativeError);
@@ -474,9 +474,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             NativeError nativeError;
             const string spanId = "CoreRT_Element_setValueFromIAPConfiguration";
-            var spanHandle = InteropTrace.Log.BeginNativeCall(spanId, Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(spanId, Handle);
             CoreRT_Element_setValueFromIAPConfiguration(this, value, &nativeError);
-            InteropTrace.Log.EndNativeCall(spanHandle, System.IntPtr.Zero, nativeError);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, nativeError);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(nativeError);
@@ -488,9 +488,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             NativeError nativeError;
             const string spanId = "CoreRT_Element_setValueFromIAPCredential";
-            var spanHandle = InteropTrace.Log.BeginNativeCall(spanId, Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(spanId, Handle);
             CoreRT_Element_setValueFromIAPCredential(this, value, &nativeError);
-            InteropTrace.Log.EndNativeCall(spanHandle, System.IntPtr.Zero, nativeError);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, nativeError);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(nativeError);
@@ -502,9 +502,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             NativeError nativeError;
             const string spanId = "CoreRT_Element_setValueFromIAPTokenInfo";
-            var spanHandle = InteropTrace.Log.BeginNativeCall(spanId, Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(spanId, Handle);
             CoreRT_Element_setValueFromIAPTokenInfo(this, value, &nativeError);
-            InteropTrace.Log.EndNativeCall(spanHandle, System.IntPtr.Zero, nativeError);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, nativeError);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(nativeError);
@@ -516,9 +516,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             NativeError nativeError;
             const string spanId = "CoreRT_Element_setValueFromIdInfo";
-            var spanHandle = InteropTrace.Log.BeginNativeCall(spanId, Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(spanId, Handle);
             CoreRT_Element_setValueFromIdInfo(this, value, &nativeError);
-            InteropTrace.Log.EndNativeCall(spanHandle, System.IntPtr.Zero, nativeError);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, nativeError);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(nativeError);
@@ -530,9 +530,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             NativeError nativeError;
             const string spanId = "CoreRT_Element_setValueFromIdentifyGeometryEditorResult";
-            var spanHandle = InteropTrace.Log.BeginNativeCall(spanId, Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(spanId, Handle);
             CoreRT_Element_setValueFromIdentifyGeometryEditorResult(this, value, &nativeError);
-            InteropTrace.Log.EndNativeCall(spanHandle, System.IntPtr.Zero, nativeError);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, nativeError);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(nativeError);
@@ -544,9 +544,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             NativeError nativeError;
             const string spanId = "CoreRT_Element_setValueFromIdentifyGraphicsOverlayResult";
-            var spanHandle = InteropTrace.Log.BeginNativeCall(spanId, Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(spanId, Handle);
             CoreRT_Element_setValueFromIdentifyGraphicsOverlayResult(this, value, &nativeError);
-            InteropTrace.Log.EndNativeCall(spanHandle, System.IntPtr.Zero, nativeError);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, nativeError);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(nativeError);
@@ -558,9 +558,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             NativeError nativeError;
             const string spanId = "CoreRT_Element_setValueFromIdentifyLayerResult";
-            var spanHandle = InteropTrace.Log.BeginNativeCall(spanId, Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(spanId, Handle);
             CoreRT_Element_setValueFromIdentifyLayerResult(this, value, &nativeError);
-            InteropTrace.Log.EndNativeCall(spanHandle, System.IntPtr.Zero, nativeError);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, nativeError);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(nativeError);
@@ -572,9 +572,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             NativeError nativeError;
             const string spanId = "CoreRT_Element_setValueFromImage";
-            var spanHandle = InteropTrace.Log.BeginNativeCall(spanId, Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(spanId, Handle);
             CoreRT_Element_setValueFromImage(this, value, &nativeError);
-            InteropTrace.Log.EndNativeCall(spanHandle, System.IntPtr.Zero, nativeError);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, nativeError);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(nativeError);
@@ -586,9 +586,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             NativeError nativeError;
             const string spanId = "CoreRT_Element_setValueFromImageFrame";
-            var spanHandle = InteropTrace.Log.BeginNativeCall(spanId, Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(spanId, Handle);
             CoreRT_Element_setValueFromImageFrame(this, value, &nativeError);
-            InteropTrace.Log.EndNativeCall(spanHandle, System.IntPtr.Zero, nativeError);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, nativeError);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(nativeError);
@@ -600,9 +600,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             NativeError nativeError;
             const string spanId = "CoreRT_Element_setValueFromImageOverlay";
-            var spanHandle = InteropTrace.Log.BeginNativeCall(spanId, Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(spanId, Handle);
             CoreRT_Element_setValueFromImageOverlay(this, value, &nativeError);
-            InteropTrace.Log.EndNativeCall(spanHandle, System.IntPtr.Zero, nativeError);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, nativeError);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(nativeError);
@@ -614,9 +614,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             NativeError nativeError;
             const string spanId = "CoreRT_Element_setValueFromIncident";
-            var spanHandle = InteropTrace.Log.BeginNativeCall(spanId, Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(spanId, Handle);
             CoreRT_Element_setValueFromIncident(this, value, &nativeError);
-            InteropTrace.Log.EndNativeCall(spanHandle, System.IntPtr.Zero, nativeError);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, nativeError);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(nativeError);
@@ -630,9 +630,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             NativeError nativeError;
             const string spanId = "CoreRT_Element_setValueFromInt16";
-            var spanHandle = InteropTrace.Log.BeginNativeCall(spanId, Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(spanId, Handle);
             CoreRT_Element_setValueFromInt16(this, value, &nativeError);
-            InteropTrace.Log.EndNativeCall(spanHandle, System.IntPtr.Zero, nativeError);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, nativeError);
             GC.KeepAlive(this);
             Interop.CheckError(nativeError);
         }
@@ -644,9 +644,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             NativeError nativeError;
             const string spanId = "CoreRT_Element_setValueFromInt32";
-            var spanHandle = InteropTrace.Log.BeginNativeCall(spanId, Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(spanId, Handle);
             CoreRT_Element_setValueFromInt32(this, value, &nativeError);
-            InteropTrace.Log.EndNativeCall(spanHandle, System.IntPtr.Zero, nativeError);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, nativeError);
             GC.KeepAlive(this);
             Interop.CheckError(nativeError);
         }
@@ -658,9 +658,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             NativeError nativeError;
             const string spanId = "CoreRT_Element_setValueFromInt64";
-            var spanHandle = InteropTrace.Log.BeginNativeCall(spanId, Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(spanId, Handle);
             CoreRT_Element_setValueFromInt64(this, value, &nativeError);
-            InteropTrace.Log.EndNativeCall(spanHandle, System.IntPtr.Zero, nativeError);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, nativeError);
             GC.KeepAlive(this);
             Interop.CheckError(nativeError);
         }
@@ -672,9 +672,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             NativeError nativeError;
             const string spanId = "CoreRT_Element_setValueFromInt8";
-            var spanHandle = InteropTrace.Log.BeginNativeCall(spanId, Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(spanId, Handle);
             CoreRT_Element_setValueFromInt8(this, value, &nativeError);
-            InteropTrace.Log.EndNativeCall(spanHandle, System.IntPtr.Zero, nativeError);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, nativeError);
             GC.KeepAlive(this);
             Interop.CheckError(nativeError);
         }
@@ -685,9 +685,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             NativeError nativeError;
             const string spanId = "CoreRT_Element_setValueFromItemResourceCache";
-            var spanHandle = InteropTrace.Log.BeginNativeCall(spanId, Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(spanId, Handle);
             CoreRT_Element_setValueFromItemResourceCache(this, value, &nativeError);
-            InteropTrace.Log.EndNativeCall(spanHandle, System.IntPtr.Zero, nativeError);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, nativeError);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(nativeError);
@@ -699,9 +699,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             NativeError nativeError;
             const string spanId = "CoreRT_Element_setValueFromJob";
-            var spanHandle = InteropTrace.Log.BeginNativeCall(spanId, Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(spanId, Handle);
             CoreRT_Element_setValueFromJob(this, value, &nativeError);
-            InteropTrace.Log.EndNativeCall(spanHandle, System.IntPtr.Zero, nativeError);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, nativeError);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(nativeError);
@@ -713,9 +713,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             NativeError nativeError;
             const string spanId = "CoreRT_Element_setValueFromJobMessage";
-            var spanHandle = InteropTrace.Log.BeginNativeCall(spanId, Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(spanId, Handle);
             CoreRT_Element_setValueFromJobMessage(this, value, &nativeError);
-            InteropTrace.Log.EndNativeCall(spanHandle, System.IntPtr.Zero, nativeError);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, nativeError);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(nativeError);
@@ -727,9 +727,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             NativeError nativeError;
             const string spanId = "CoreRT_Element_setValueFromKMLGeometry";
-            var spanHandle = InteropTrace.Log.BeginNativeCall(spanId, Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(spanId, Handle);
             CoreRT_Element_setValueFromKMLGeometry(this, value, &nativeError);
-            InteropTrace.Log.EndNativeCall(spanHandle, System.IntPtr.Zero, nativeError);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, nativeError);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(nativeError);
@@ -741,9 +741,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             NativeError nativeError;
             const string spanId = "CoreRT_Element_setValueFromKMLNode";
-            var spanHandle = InteropTrace.Log.BeginNativeCall(spanId, Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(spanId, Handle);
             CoreRT_Element_setValueFromKMLNode(this, value, &nativeError);
-            InteropTrace.Log.EndNativeCall(spanHandle, System.IntPtr.Zero, nativeError);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, nativeError);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(nativeError);
@@ -755,9 +755,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             NativeError nativeError;
             const string spanId = "CoreRT_Element_setValueFromKMLSchema";
-            var spanHandle = InteropTrace.Log.BeginNativeCall(spanId, Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(spanId, Handle);
             CoreRT_Element_setValueFromKMLSchema(this, value, &nativeError);
-            InteropTrace.Log.EndNativeCall(spanHandle, System.IntPtr.Zero, nativeError);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, nativeError);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(nativeError);
@@ -769,9 +769,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             NativeError nativeError;
             const string spanId = "CoreRT_Element_setValueFromKMLSchemaData";
-            var spanHandle = InteropTrace.Log.BeginNativeCall(spanId, Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(spanId, Handle);
             CoreRT_Element_setValueFromKMLSchemaData(this, value, &nativeError);
-            InteropTrace.Log.EndNativeCall(spanHandle, System.IntPtr.Zero, nativeError);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, nativeError);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(nativeError);
@@ -783,9 +783,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             NativeError nativeError;
             const string spanId = "CoreRT_Element_setValueFromKMLSimpleField";
-            var spanHandle = InteropTrace.Log.BeginNativeCall(spanId, Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(spanId, Handle);
             CoreRT_Element_setValueFromKMLSimpleField(this, value, &nativeError);
-            InteropTrace.Log.EndNativeCall(spanHandle, System.IntPtr.Zero, nativeError);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, nativeError);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(nativeError);
@@ -797,9 +797,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             NativeError nativeError;
             const string spanId = "CoreRT_Element_setValueFromKMLTrack";
-            var spanHandle = InteropTrace.Log.BeginNativeCall(spanId, Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(spanId, Handle);
             CoreRT_Element_setValueFromKMLTrack(this, value, &nativeError);
-            InteropTrace.Log.EndNativeCall(spanHandle, System.IntPtr.Zero, nativeError);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, nativeError);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(nativeError);
@@ -811,9 +811,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             NativeError nativeError;
             const string spanId = "CoreRT_Element_setValueFromKMLTrackElement";
-            var spanHandle = InteropTrace.Log.BeginNativeCall(spanId, Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(spanId, Handle);
             CoreRT_Element_setValueFromKMLTrackElement(this, value, &nativeError);
-            InteropTrace.Log.EndNativeCall(spanHandle, System.IntPtr.Zero, nativeError);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, nativeError);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(nativeError);
@@ -825,9 +825,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             NativeError nativeError;
             const string spanId = "CoreRT_Element_setValueFromLabelDefinition";
-            var spanHandle = InteropTrace.Log.BeginNativeCall(spanId, Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(spanId, Handle);
             CoreRT_Element_setValueFromLabelDefinition(this, value, &nativeError);
-            InteropTrace.Log.EndNativeCall(spanHandle, System.IntPtr.Zero, nativeError);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, nativeError);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(nativeError);
@@ -839,9 +839,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             NativeError nativeError;
             const string spanId = "CoreRT_Element_setValueFromLabelStackSeparator";
-            var spanHandle = InteropTrace.Log.BeginNativeCall(spanId, Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(spanId, Handle);
             CoreRT_Element_setValueFromLabelStackSeparator(this, value, &nativeError);
-            InteropTrace.Log.EndNativeCall(spanHandle, System.IntPtr.Zero, nativeError);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, nativeError);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(nativeError);
@@ -853,9 +853,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             NativeError nativeError;
             const string spanId = "CoreRT_Element_setValueFromLabelingInfo";
-            var spanHandle = InteropTrace.Log.BeginNativeCall(spanId, Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(spanId, Handle);
             CoreRT_Element_setValueFromLabelingInfo(this, value, &nativeError);
-            InteropTrace.Log.EndNativeCall(spanHandle, System.IntPtr.Zero, nativeError);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, nativeError);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(nativeError);
@@ -868,9 +868,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             NativeError nativeError;
             const string spanId = "CoreRT_Element_setValueFromLayer";
-            var spanHandle = InteropTrace.Log.BeginNativeCall(spanId, Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(spanId, Handle);
             CoreRT_Element_setValueFromLayer(this, value, &nativeError);
-            InteropTrace.Log.EndNativeCall(spanHandle, System.IntPtr.Zero, nativeError);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, nativeError);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(nativeError);
@@ -883,9 +883,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             NativeError nativeError;
             const string spanId = "CoreRT_Element_setValueFromLegendInfo";
-            var spanHandle = InteropTrace.Log.BeginNativeCall(spanId, Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(spanId, Handle);
             CoreRT_Element_setValueFromLegendInfo(this, value, &nativeError);
-            InteropTrace.Log.EndNativeCall(spanHandle, System.IntPtr.Zero, nativeError);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, nativeError);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(nativeError);

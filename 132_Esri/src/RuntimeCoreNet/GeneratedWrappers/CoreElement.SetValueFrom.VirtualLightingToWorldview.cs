@@ -18,13 +18,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             var _nativeException = IntPtr.Zero;
             // The returned call handle ties this begin entry to the matching EndNativeCall; pass
             // it back unchanged.
-            var _callHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromVirtualLighting", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromVirtualLighting", Handle);
             // The (IntPtr) casts pass raw handles, so the native call holds no managed reference
             // to either object while it runs.
             CoreRT_Element_setValueFromVirtualLighting((IntPtr)this, (IntPtr)value, &_nativeException);
             // Logs the error handle before CheckError can throw, so failed calls still get their
             // end entry.
-            InteropTrace.Log.EndNativeCall(_callHandle, IntPtr.Zero, _nativeException);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _nativeException);
             // Keeps this element reachable until after the native call returns, so a finalizer
             // cannot release its handle while native code is still using it.
             GC.KeepAlive(this);
@@ -43,9 +43,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetValueFromWFSFeatureTable(CoreWFSFeatureTable value)
         {
             var _nativeException = IntPtr.Zero;
-            var _callHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromWFSFeatureTable", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromWFSFeatureTable", Handle);
             CoreRT_Element_setValueFromWFSFeatureTable((IntPtr)this, (IntPtr)value, &_nativeException);
-            InteropTrace.Log.EndNativeCall(_callHandle, IntPtr.Zero, _nativeException);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _nativeException);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(_nativeException, true);
@@ -54,9 +54,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetValueFromWFSLayerInfo(CoreWFSLayerInfo value)
         {
             var _nativeException = IntPtr.Zero;
-            var _callHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromWFSLayerInfo", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromWFSLayerInfo", Handle);
             CoreRT_Element_setValueFromWFSLayerInfo((IntPtr)this, (IntPtr)value, &_nativeException);
-            InteropTrace.Log.EndNativeCall(_callHandle, IntPtr.Zero, _nativeException);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _nativeException);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(_nativeException, true);
@@ -69,9 +69,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetValueFromWMSFeature(CoreWMSFeature value)
         {
             var _nativeException = IntPtr.Zero;
-            var _callHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromWMSFeature", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromWMSFeature", Handle);
             CoreRT_Element_setValueFromWMSFeature((IntPtr)this, (IntPtr)value, &_nativeException);
-            InteropTrace.Log.EndNativeCall(_callHandle, IntPtr.Zero, _nativeException);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _nativeException);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(_nativeException, true);
@@ -80,9 +80,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetValueFromWMSLayerInfo(CoreWMSLayerInfo value)
         {
             var _nativeException = IntPtr.Zero;
-            var _callHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromWMSLayerInfo", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromWMSLayerInfo", Handle);
             CoreRT_Element_setValueFromWMSLayerInfo((IntPtr)this, (IntPtr)value, &_nativeException);
-            InteropTrace.Log.EndNativeCall(_callHandle, IntPtr.Zero, _nativeException);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _nativeException);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(_nativeException, true);
@@ -91,9 +91,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetValueFromWMSSublayer(CoreWMSSublayer value)
         {
             var _nativeException = IntPtr.Zero;
-            var _callHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromWMSSublayer", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromWMSSublayer", Handle);
             CoreRT_Element_setValueFromWMSSublayer((IntPtr)this, (IntPtr)value, &_nativeException);
-            InteropTrace.Log.EndNativeCall(_callHandle, IntPtr.Zero, _nativeException);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _nativeException);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(_nativeException, true);
@@ -102,9 +102,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetValueFromWMTSLayerInfo(CoreWMTSLayerInfo value)
         {
             var _nativeException = IntPtr.Zero;
-            var _callHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromWMTSLayerInfo", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromWMTSLayerInfo", Handle);
             CoreRT_Element_setValueFromWMTSLayerInfo((IntPtr)this, (IntPtr)value, &_nativeException);
-            InteropTrace.Log.EndNativeCall(_callHandle, IntPtr.Zero, _nativeException);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _nativeException);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(_nativeException, true);
@@ -116,9 +116,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetValueFromWMTSTileMatrix(CoreWMTSTileMatrix value)
         {
             var _nativeException = IntPtr.Zero;
-            var _callHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromWMTSTileMatrix", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromWMTSTileMatrix", Handle);
             CoreRT_Element_setValueFromWMTSTileMatrix((IntPtr)this, (IntPtr)value, &_nativeException);
-            InteropTrace.Log.EndNativeCall(_callHandle, IntPtr.Zero, _nativeException);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _nativeException);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(_nativeException, true);
@@ -127,9 +127,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetValueFromWMTSTileMatrixSet(CoreWMTSTileMatrixSet value)
         {
             var _nativeException = IntPtr.Zero;
-            var _callHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromWMTSTileMatrixSet", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromWMTSTileMatrixSet", Handle);
             CoreRT_Element_setValueFromWMTSTileMatrixSet((IntPtr)this, (IntPtr)value, &_nativeException);
-            InteropTrace.Log.EndNativeCall(_callHandle, IntPtr.Zero, _nativeException);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _nativeException);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(_nativeException, true);
@@ -138,9 +138,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetValueFromWifiReading(CoreWifiReading value)
         {
             var _nativeException = IntPtr.Zero;
-            var _callHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromWifiReading", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromWifiReading", Handle);
             CoreRT_Element_setValueFromWifiReading((IntPtr)this, (IntPtr)value, &_nativeException);
-            InteropTrace.Log.EndNativeCall(_callHandle, IntPtr.Zero, _nativeException);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _nativeException);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(_nativeException, true);
@@ -152,9 +152,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetValueFromWorldview(CoreWorldview value)
         {
             var _nativeException = IntPtr.Zero;
-            var _callHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromWorldview", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromWorldview", Handle);
             CoreRT_Element_setValueFromWorldview((IntPtr)this, (IntPtr)value, &_nativeException);
-            InteropTrace.Log.EndNativeCall(_callHandle, IntPtr.Zero, _nativeException);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _nativeException);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(_nativeException, true);

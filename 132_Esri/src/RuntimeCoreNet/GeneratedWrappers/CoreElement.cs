@@ -16,9 +16,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             int offsetMinutes = System.Math.Abs(value.Offset.Minutes);
             
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromDateTimeOffset", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromDateTimeOffset", Handle);
             CoreRT_Element_setValueFromDateTimeOffset(Handle, unixMilliseconds, offsetHours, offsetMinutes, &outErrorHandle); 
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, System.IntPtr.Zero, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorHandle);
             // Keeps this wrapper reachable until the native call has returned, so finalization
             // cannot destroy Handle while native code still uses it.
             System.GC.KeepAlive(this);
@@ -42,12 +42,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             int offsetMinutes = System.Math.Abs(value.Offset.Minutes);
             
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromDateTimeOffset", System.IntPtr.Zero);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromDateTimeOffset", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromDateTimeOffset(unixMilliseconds, offsetHours, offsetMinutes, &outErrorHandle);
             // A nonzero ret is passed to the trace even when an error is also reported.
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, ret, outErrorHandle);
 
             // The returned handle is wrapped before the error check, so any handle native code
             // returned is owned by a wrapper before an exception is thrown. A zero handle gives
@@ -88,13 +88,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public System.DateTimeOffset GetValueAsDateTimeOffset()
         {
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsDateTimeOffset", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsDateTimeOffset", Handle);
             // The out parameters are zeroed first, so the values are defined even if native code
             // does not write them.
             int offsetHours = 0;
             int offsetMinutes = 0;
             long nativeValue = CoreRT_Element_getValueAsDateTimeOffset(Handle, out offsetHours, out offsetMinutes, &outErrorHandle); 
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, System.IntPtr.Zero, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorHandle);
             System.GC.KeepAlive(this);
             
             
@@ -121,9 +121,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private void SetValueFromUnixMilliseconds(long value)
         {
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromUnixMilliseconds", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_setValueFromUnixMilliseconds", Handle);
             CoreRT_Element_setValueFromUnixMilliseconds(Handle, value, &outErrorHandle); 
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, System.IntPtr.Zero, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorHandle);
             System.GC.KeepAlive(this);
             
             
@@ -158,11 +158,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromUnixMilliseconds", System.IntPtr.Zero);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromUnixMilliseconds", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromUnixMilliseconds(value, &outErrorHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, ret, outErrorHandle);
 
             // Null when native code returns a zero handle. The error check below then decides
             // whether to throw.
@@ -344,9 +344,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             // Destruction is traced through HandleDestroyed rather than EndNativeCall. Any error
             // is reported through errorInfoHandle to the caller in the base class.
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_destroy", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_destroy", Handle);
             CoreRT_Element_destroy(Handle, errorInfoHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(eventId, Handle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         // Releases circular References
@@ -385,9 +385,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             System.IntPtr handle;
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_create", System.IntPtr.Zero);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_create", System.IntPtr.Zero);
             handle = CoreRT_Element_create(&outErrorHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, handle, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, handle, outErrorHandle);
             // The handle is set before the error check, so Dispose below can release whatever
             // native code returned.
             SetHandle(handle);
@@ -410,9 +410,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr outErrorHandle;
-                long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getObjectType", Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_getObjectType", Handle);
                 var ret = CoreRT_Element_getObjectType(Handle, &outErrorHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, System.IntPtr.Zero, outErrorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorHandle);
                 System.GC.KeepAlive(this);
                 
                 
@@ -428,9 +428,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 public void Clear()
         {
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_clear", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_clear", Handle);
             CoreRT_Element_clear(Handle, &outErrorHandle); 
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, System.IntPtr.Zero, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorHandle);
             System.GC.KeepAlive(this);
 
             
@@ -451,11 +451,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromAggregateField", System.IntPtr.Zero);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromAggregateField", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromAggregateField(value, &outErrorHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             // Keeps the argument reachable until after the native call, so its handle cannot be
@@ -473,11 +473,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromAggregateGeoElement", System.IntPtr.Zero);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromAggregateGeoElement", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromAggregateGeoElement(value, &outErrorHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);
@@ -493,11 +493,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromAggregationFeatureReduction", System.IntPtr.Zero);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromAggregationFeatureReduction", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromAggregationFeatureReduction(value, &outErrorHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);
@@ -513,11 +513,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromAnalysis", System.IntPtr.Zero);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromAnalysis", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromAnalysis(value, &outErrorHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);
@@ -533,11 +533,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromAnalysisOverlay", System.IntPtr.Zero);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromAnalysisOverlay", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromAnalysisOverlay(value, &outErrorHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);
@@ -553,11 +553,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromAnnotationSublayer", System.IntPtr.Zero);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromAnnotationSublayer", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromAnnotationSublayer(value, &outErrorHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);
@@ -573,11 +573,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromArcGISCredential", System.IntPtr.Zero);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromArcGISCredential", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromArcGISCredential(value, &outErrorHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);
@@ -593,11 +593,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromArcGISFeatureTable", System.IntPtr.Zero);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromArcGISFeatureTable", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromArcGISFeatureTable(value, &outErrorHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);
@@ -613,11 +613,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromArcGISSublayer", System.IntPtr.Zero);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromArcGISSublayer", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromArcGISSublayer(value, &outErrorHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);
@@ -633,11 +633,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromArcGISTokenInfo", System.IntPtr.Zero);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromArcGISTokenInfo", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromArcGISTokenInfo(value, &outErrorHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);
@@ -653,11 +653,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromArcadeEvaluationResult", System.IntPtr.Zero);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromArcadeEvaluationResult", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromArcadeEvaluationResult(value, &outErrorHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);
@@ -673,11 +673,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromArray", System.IntPtr.Zero);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromArray", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromArray(value, &outErrorHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);
@@ -693,11 +693,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromAttachment", System.IntPtr.Zero);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromAttachment", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromAttachment(value, &outErrorHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);
@@ -713,11 +713,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromAttributeParameterValue", System.IntPtr.Zero);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromAttributeParameterValue", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromAttributeParameterValue(value, &outErrorHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);
@@ -733,11 +733,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromBasemapStyleInfo", System.IntPtr.Zero);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromBasemapStyleInfo", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromBasemapStyleInfo(value, &outErrorHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);
@@ -753,11 +753,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromBasemapStyleLanguageInfo", System.IntPtr.Zero);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromBasemapStyleLanguageInfo", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromBasemapStyleLanguageInfo(value, &outErrorHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);
@@ -773,11 +773,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromBasemapStyleLanguageStrategy", System.IntPtr.Zero);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromBasemapStyleLanguageStrategy", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromBasemapStyleLanguageStrategy(value, &outErrorHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             
@@ -791,11 +791,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromBeaconInfo", System.IntPtr.Zero);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromBeaconInfo", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromBeaconInfo(value, &outErrorHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);
@@ -811,11 +811,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromBookmark", System.IntPtr.Zero);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromBookmark", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromBookmark(value, &outErrorHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);
@@ -834,11 +834,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromBool", System.IntPtr.Zero);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromBool", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromBool(value ? (sbyte)1 : (sbyte)0, &outErrorHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             
@@ -855,7 +855,7 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromBuffer", System.IntPtr.Zero);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromBuffer", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             int param_length = value.Length;
@@ -867,7 +867,7 @@ public void Clear()
                 ret = CoreRT_Element_fromBuffer(param_pointer, param_length, &outErrorHandle);
                 // The trace ends inside the pinned block, right after the call that uses the
                 // pointer.
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, ret, outErrorHandle);
             }
 
             CoreElement result = PrivateCreateFromHandle(ret);
@@ -882,11 +882,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromChartImage", System.IntPtr.Zero);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromChartImage", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromChartImage(value, &outErrorHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);
@@ -902,11 +902,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromClassBreak", System.IntPtr.Zero);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromClassBreak", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromClassBreak(value, &outErrorHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);
@@ -922,11 +922,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromClientReference", System.IntPtr.Zero);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromClientReference", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromClientReference(value, &outErrorHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);
@@ -942,11 +942,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromClientResponse", System.IntPtr.Zero);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromClientResponse", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromClientResponse(value, &outErrorHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);
@@ -962,11 +962,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromClosestFacilityParameters", System.IntPtr.Zero);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromClosestFacilityParameters", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromClosestFacilityParameters(value, &outErrorHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);
@@ -982,11 +982,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromClosestFacilityResult", System.IntPtr.Zero);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromClosestFacilityResult", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromClosestFacilityResult(value, &outErrorHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);
@@ -1002,11 +1002,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromClosestFacilityRoute", System.IntPtr.Zero);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromClosestFacilityRoute", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromClosestFacilityRoute(value, &outErrorHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);
@@ -1022,11 +1022,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromCodedValue", System.IntPtr.Zero);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromCodedValue", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromCodedValue(value, &outErrorHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);
@@ -1042,11 +1042,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromCodedValueDescription", System.IntPtr.Zero);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromCodedValueDescription", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromCodedValueDescription(value, &outErrorHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);
@@ -1062,11 +1062,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromColor", System.IntPtr.Zero);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromColor", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromColor(value, &outErrorHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);
@@ -1082,11 +1082,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromContingency", System.IntPtr.Zero);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromContingency", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromContingency(value, &outErrorHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);
@@ -1102,11 +1102,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromContingencyConstraintViolation", System.IntPtr.Zero);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromContingencyConstraintViolation", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromContingencyConstraintViolation(value, &outErrorHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);
@@ -1122,11 +1122,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromContingentValue", System.IntPtr.Zero);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromContingentValue", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromContingentValue(value, &outErrorHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);
@@ -1142,11 +1142,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromCostAttribute", System.IntPtr.Zero);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromCostAttribute", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromCostAttribute(value, &outErrorHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);
@@ -1166,11 +1166,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromDateOnly", System.IntPtr.Zero);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromDateOnly", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromDateOnly(value, &outErrorHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);
@@ -1190,11 +1190,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromDateTime", System.IntPtr.Zero);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromDateTime", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromDateTime(value, &outErrorHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);
@@ -1210,11 +1210,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromDatumTransformation", System.IntPtr.Zero);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromDatumTransformation", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromDatumTransformation(value, &outErrorHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);
@@ -1234,11 +1234,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromDictionary", System.IntPtr.Zero);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromDictionary", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromDictionary(value, &outErrorHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);
@@ -1254,11 +1254,11 @@ public void Clear()
         {
 
             System.IntPtr outErrorHandle;
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromDictionarySymbolStyleConfiguration", System.IntPtr.Zero);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromDictionarySymbolStyleConfiguration", System.IntPtr.Zero);
             // Makes a call into native code, passing it the raw handle and other arguments, then
             // returning a raw handle and an error handle.
             System.IntPtr ret = CoreRT_Element_fromDictionarySymbolStyleConfiguration(value, &outErrorHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, ret, outErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, ret, outErrorHandle);
 
             CoreElement result = PrivateCreateFromHandle(ret);
             System.GC.KeepAlive(value);

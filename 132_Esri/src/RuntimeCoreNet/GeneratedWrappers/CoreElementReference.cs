@@ -34,9 +34,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         //
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            var logToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ElementReference_destroy", this.Handle);
+            var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ElementReference_destroy", this.Handle);
             CoreRT_ElementReference_destroy((IntPtr)this, errorInfoHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(logToken, this.Handle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(callId, this.Handle);
         }
 
         //
@@ -76,10 +76,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreElement GetValue()
         {
             IntPtr errorInfoHandle;
-            var logToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ElementReference_getValue", this.Handle);
+            var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ElementReference_getValue", this.Handle);
             var _handle = CoreRT_ElementReference_getValue((IntPtr)this, &errorInfoHandle);
             // The returned element handle is passed to the trace so the log can follow it.
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(logToken, _handle, errorInfoHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, _handle, errorInfoHandle);
             // The element wrapper is built before the error check runs.
             var _tmp = CoreElement.PrivateCreateFromHandle(_handle);
             GC.KeepAlive(this);
@@ -93,11 +93,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetValue(CoreElement value)
         {
             IntPtr errorInfoHandle;
-            var logToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ElementReference_setValue", this.Handle);
+            var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ElementReference_setValue", this.Handle);
             // Both the reference and the element cross as raw handles, so the call itself keeps
             // neither wrapper reachable.
             CoreRT_ElementReference_setValue((IntPtr)this, (IntPtr)value, &errorInfoHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(logToken, IntPtr.Zero, errorInfoHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             GC.KeepAlive(this);
             // Keeps the element wrapper alive until the setter returns. Otherwise its handle could
             // be destroyed while native code is still reading it.

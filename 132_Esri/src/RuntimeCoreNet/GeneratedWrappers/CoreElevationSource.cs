@@ -99,10 +99,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var outErrorInfoHandle = IntPtr.Zero;
-                var traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ElevationSource_getIsEnabled), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ElevationSource_getIsEnabled), Handle);
                 // The native side returns a signed byte, and any nonzero value means enabled.
                 var cResult = CoreRT_ElevationSource_getIsEnabled(Handle, &outErrorInfoHandle) != 0;
-                InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, outErrorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorInfoHandle);
                 // Keeps the wrapper alive until the native call has returned, so finalization
                 // cannot destroy the handle during the call.
                 GC.KeepAlive(this);
@@ -113,10 +113,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 var outErrorInfoHandle = IntPtr.Zero;
-                var traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ElevationSource_setIsEnabled), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ElevationSource_setIsEnabled), Handle);
                 // The native setter expects 1 for true and 0 for false.
                 CoreRT_ElevationSource_setIsEnabled(Handle, (sbyte)(value ? 1 : 0), &outErrorInfoHandle);
-                InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, outErrorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorInfoHandle);
             }
@@ -126,9 +126,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var outErrorInfoHandle = IntPtr.Zero;
-                var traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ElevationSource_getLoadError), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ElevationSource_getLoadError), Handle);
                 var cResult = CoreRT_ElevationSource_getLoadError(Handle, &outErrorInfoHandle);
-                InteropTrace.Log.EndNativeCall(traceId, cResult, outErrorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, cResult, outErrorInfoHandle);
                 // The returned handle is wrapped before the error check. It may be null when there
                 // is no load error.
                 var result = CoreError.PrivateCreateFromHandle(cResult);
@@ -142,9 +142,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var outErrorInfoHandle = IntPtr.Zero;
-                var traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ElevationSource_getLoadStatus), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ElevationSource_getLoadStatus), Handle);
                 var cResult = CoreRT_ElevationSource_getLoadStatus(Handle, &outErrorInfoHandle);
-                InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, outErrorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorInfoHandle);
                 return cResult;
@@ -155,11 +155,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var outErrorInfoHandle = IntPtr.Zero;
-                var traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ElevationSource_getName), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ElevationSource_getName), Handle);
                 // The native string is converted to managed form before the trace end and the
                 // error check run.
                 var result = RuntimeCoreNet.GeneratedWrappers.Interop.ConvertString(CoreRT_ElevationSource_getName(Handle, &outErrorInfoHandle));
-                InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, outErrorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorInfoHandle);
                 return result;
@@ -167,9 +167,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 var outErrorInfoHandle = IntPtr.Zero;
-                var traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ElevationSource_setName), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ElevationSource_setName), Handle);
                 CoreRT_ElevationSource_setName(Handle, RuntimeCoreNet.GeneratedWrappers.Interop.PassStringToCore(value), &outErrorInfoHandle);
-                InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, outErrorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorInfoHandle);
             }
@@ -184,9 +184,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var outErrorInfoHandle = IntPtr.Zero;
-                var traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ElevationSource_getObjectType), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ElevationSource_getObjectType), Handle);
                 var cResult = CoreRT_ElevationSource_getObjectType(Handle, &outErrorInfoHandle);
-                InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, outErrorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorInfoHandle);
                 return cResult;
@@ -281,9 +281,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             if (instance != null)
             {
                 var outErrorInfoHandle = IntPtr.Zero;
-                var traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ElevationSource_destroy), handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ElevationSource_destroy), handle);
                 CoreRT_ElevationSource_destroy(handle, &outErrorInfoHandle);
-                InteropTrace.Log.HandleDestroyed(traceId, handle);
+                InteropTrace.Log.HandleDestroyed(callId, handle);
                 Interop.CheckError(outErrorInfoHandle);
                 return instance;
             }
@@ -308,9 +308,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         protected static unsafe long GetCoreInstanceId(System.IntPtr handle)
         {
             var outErrorInfoHandle = IntPtr.Zero;
-            var traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ElevationSource_getInstanceId), handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ElevationSource_getInstanceId), handle);
             var result = CoreRT_ElevationSource_getInstanceId(handle, &outErrorInfoHandle);
-            InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, outErrorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorInfoHandle);
             // No KeepAlive is needed here, because this static helper works on a raw handle and
             // not on a wrapper.
             Interop.CheckError(outErrorInfoHandle);
@@ -329,9 +329,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // Unregistering comes before the native destroy, so id lookups stop returning this
                 // wrapper while its handle is being released.
                 _referenceTable.UnregisterInstance(InstanceId);
-                var traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ElevationSource_destroy), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ElevationSource_destroy), Handle);
                 CoreRT_ElevationSource_destroy(this, errorInfoHandle);
-                InteropTrace.Log.HandleDestroyed(traceId, Handle);
+                InteropTrace.Log.HandleDestroyed(callId, Handle);
                 // A zero handle makes any later destroy call a no-op.
                 SetHandle(IntPtr.Zero);
             }
@@ -394,9 +394,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 }
             }
             var outErrorInfoHandle = IntPtr.Zero;
-            var traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ElevationSource_getObjectType), ptr);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ElevationSource_getObjectType), ptr);
             var cResult = CoreRT_ElevationSource_getObjectType(ptr, &outErrorInfoHandle);
-            InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, outErrorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorInfoHandle);
             Interop.CheckError(outErrorInfoHandle);
             {
                 switch (cResult)
@@ -430,8 +430,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // The error wrapper is created before the listener check so that it is released even
             // when nobody listens.
             var cresult_loadError = CoreError.PrivateCreateFromHandle(loadError);
-            var traceId = InteropTrace.Log.BeginCallback("Loadable_doneLoading", target != null ? target.Handle : IntPtr.Zero);
-            InteropTrace.Log.HandleReceived(traceId, "CoreError", loadError);
+            var callId = InteropTrace.Log.BeginCallback("Loadable_doneLoading", target != null ? target.Handle : IntPtr.Zero);
+            InteropTrace.Log.HandleReceived(callId, "CoreError", loadError);
 
             ICoreCallback_Loadable_DoneLoading cb;
             // Listeners are held weakly, so a subscriber that has been collected simply stops
@@ -449,7 +449,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 cresult_loadError?.Dispose();
             }
             GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(traceId);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         /// <summary>
@@ -459,9 +459,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void CancelLoad()
         {
             var outErrorInfoHandle = IntPtr.Zero;
-            var traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ElevationSource_cancelLoad), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ElevationSource_cancelLoad), Handle);
             CoreRT_ElevationSource_cancelLoad(Handle, &outErrorInfoHandle);
-            InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, outErrorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorInfoHandle);
             GC.KeepAlive(this);
             Interop.CheckError(outErrorInfoHandle);
         }
@@ -469,9 +469,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void Load()
         {
             var outErrorInfoHandle = IntPtr.Zero;
-            var traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ElevationSource_load), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ElevationSource_load), Handle);
             CoreRT_ElevationSource_load(Handle, &outErrorInfoHandle);
-            InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, outErrorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorInfoHandle);
             GC.KeepAlive(this);
             Interop.CheckError(outErrorInfoHandle);
         }
@@ -479,9 +479,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void RetryLoad()
         {
             var outErrorInfoHandle = IntPtr.Zero;
-            var traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ElevationSource_retryLoad), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ElevationSource_retryLoad), Handle);
             CoreRT_ElevationSource_retryLoad(Handle, &outErrorInfoHandle);
-            InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, outErrorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorInfoHandle);
             GC.KeepAlive(this);
             Interop.CheckError(outErrorInfoHandle);
         }
@@ -497,7 +497,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             var target = GCHandle.FromIntPtr(targetHandle).Target as CoreElevationSource; // Loadable
 
             var cresult_loadStatus = loadStatus;
-            var traceId = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", target != null ? target.Handle : IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", target != null ? target.Handle : IntPtr.Zero);
 
             ICoreCallback_Loadable_LoadStatusChanged cb;
             if (target != null && target._weakLoadStatusChangedCallback != null && target._weakLoadStatusChangedCallback.TryGetTarget(out cb))
@@ -505,7 +505,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 cb.LoadStatusChanged(cresult_loadStatus);
             }
             GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(traceId);
+            InteropTrace.Log.EndCallback(callId);
         }
         #endregion // CoreLoadable
     
@@ -529,9 +529,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_ElevationSource_setDoneLoadingCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ElevationSource_setDoneLoadingCallback", Handle);
             CoreRT_ElevationSource_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -556,9 +556,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_ElevationSource_setLoadStatusChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ElevationSource_setLoadStatusChangedCallback", Handle);
             CoreRT_ElevationSource_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

@@ -19,10 +19,10 @@ namespace RuntimeCoreNet.GeneratedWrappers {
     }
 
     protected override unsafe void PrivateDestroyHandle(global::System.IntPtr* errorInfoHandle) {
-      long nativeCallToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ElevationSourceViewState_destroy", Handle);
+      long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ElevationSourceViewState_destroy", Handle);
       global::RuntimeCoreNet.GeneratedWrappers.CoreElevationSourceViewState.CoreRT_ElevationSourceViewState_destroy(this, errorInfoHandle);
       // Handle is only used as a trace identifier here; the native object is already gone.
-      RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(nativeCallToken, Handle);
+      RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(callId, Handle);
     }
 
     /// <summary>
@@ -52,9 +52,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
     public unsafe global::RuntimeCoreNet.GeneratedWrappers.CoreError Error {
       get  {
         global::System.IntPtr errorInfoHandle;
-        long nativeCallToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ElevationSourceViewState_getError", Handle);
+        long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ElevationSourceViewState_getError", Handle);
           global::System.IntPtr ret = global::RuntimeCoreNet.GeneratedWrappers.CoreElevationSourceViewState.CoreRT_ElevationSourceViewState_getError(this, &errorInfoHandle);
-          RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(nativeCallToken, ret, errorInfoHandle);
+          RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, ret, errorInfoHandle);
         // The returned handle is wrapped before the error check runs; a zero handle gives null, so
         // a state with no error yields null here.
         global::RuntimeCoreNet.GeneratedWrappers.CoreError __retVal = global::RuntimeCoreNet.GeneratedWrappers.CoreError.PrivateCreateFromHandle(ret);
@@ -71,11 +71,11 @@ namespace RuntimeCoreNet.GeneratedWrappers {
     public unsafe global::RuntimeCoreNet.GeneratedWrappers.CoreElevationSourceViewStatus Status {
       get  {
         global::System.IntPtr errorInfoHandle;
-        long nativeCallToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ElevationSourceViewState_getStatus", Handle);
+        long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ElevationSourceViewState_getStatus", Handle);
           global::RuntimeCoreNet.GeneratedWrappers.CoreElevationSourceViewStatus ret = global::RuntimeCoreNet.GeneratedWrappers.CoreElevationSourceViewState.CoreRT_ElevationSourceViewState_getStatus(this, &errorInfoHandle);
           // Status is an enum value, not a handle, so there is no returned handle to trace and
           // zero is logged instead.
-          RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(nativeCallToken, global::System.IntPtr.Zero, errorInfoHandle);
+          RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, errorInfoHandle);
         global::System.GC.KeepAlive(this);
         RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, true);
         return ret;

@@ -69,9 +69,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr _errInfoHandle;
-                var _logCallId = InteropTrace.Log.BeginNativeCall("CoreRT_EllipticArcSegment_getCenterPoint", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_EllipticArcSegment_getCenterPoint", Handle);
                 var _returnValue = CoreRT_EllipticArcSegment_getCenterPoint(Handle, &_errInfoHandle);
-                InteropTrace.Log.EndNativeCall(_logCallId, _returnValue, _errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, _returnValue, _errInfoHandle);
                 var _managedReturnValue = CorePoint.PrivateCreateFromHandle(_returnValue);
                 GC.KeepAlive(this);
                 Interop.CheckError(_errInfoHandle, throwOnFailure: true);
@@ -84,9 +84,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr _errInfoHandle;
-                var _logCallId = InteropTrace.Log.BeginNativeCall("CoreRT_EllipticArcSegment_getCentralAngle", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_EllipticArcSegment_getCentralAngle", Handle);
                 var _returnValue = CoreRT_EllipticArcSegment_getCentralAngle(Handle, &_errInfoHandle);
-                InteropTrace.Log.EndNativeCall(_logCallId, IntPtr.Zero, _errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _errInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(_errInfoHandle, throwOnFailure: true);
                 return _returnValue;
@@ -98,9 +98,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr _errInfoHandle;
-                var _logCallId = InteropTrace.Log.BeginNativeCall("CoreRT_EllipticArcSegment_getEndAngle", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_EllipticArcSegment_getEndAngle", Handle);
                 var _returnValue = CoreRT_EllipticArcSegment_getEndAngle(Handle, &_errInfoHandle);
-                InteropTrace.Log.EndNativeCall(_logCallId, IntPtr.Zero, _errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _errInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(_errInfoHandle, throwOnFailure: true);
                 return _returnValue;
@@ -112,9 +112,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr _errInfoHandle;
-                var _logCallId = InteropTrace.Log.BeginNativeCall("CoreRT_EllipticArcSegment_getIsCircular", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_EllipticArcSegment_getIsCircular", Handle);
                 var _returnValue = (CoreRT_EllipticArcSegment_getIsCircular(Handle, &_errInfoHandle) != 0);
-                InteropTrace.Log.EndNativeCall(_logCallId, IntPtr.Zero, _errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _errInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(_errInfoHandle, throwOnFailure: true);
                 return _returnValue;
@@ -126,9 +126,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr _errInfoHandle;
-                var _logCallId = InteropTrace.Log.BeginNativeCall("CoreRT_EllipticArcSegment_getIsCounterClockwise", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_EllipticArcSegment_getIsCounterClockwise", Handle);
                 var _returnValue = (CoreRT_EllipticArcSegment_getIsCounterClockwise(Handle, &_errInfoHandle) != 0);
-                InteropTrace.Log.EndNativeCall(_logCallId, IntPtr.Zero, _errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _errInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(_errInfoHandle, throwOnFailure: true);
                 return _returnValue;
@@ -140,9 +140,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr _errInfoHandle;
-                var _logCallId = InteropTrace.Log.BeginNativeCall("CoreRT_EllipticArcSegment_getMinorMajorRatio", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_EllipticArcSegment_getMinorMajorRatio", Handle);
                 var _returnValue = CoreRT_EllipticArcSegment_getMinorMajorRatio(Handle, &_errInfoHandle);
-                InteropTrace.Log.EndNativeCall(_logCallId, IntPtr.Zero, _errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _errInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(_errInfoHandle, throwOnFailure: true);
                 return _returnValue;
@@ -154,9 +154,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr _errInfoHandle;
-                var _logCallId = InteropTrace.Log.BeginNativeCall("CoreRT_EllipticArcSegment_getRotationAngle", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_EllipticArcSegment_getRotationAngle", Handle);
                 var _returnValue = CoreRT_EllipticArcSegment_getRotationAngle(Handle, &_errInfoHandle);
-                InteropTrace.Log.EndNativeCall(_logCallId, IntPtr.Zero, _errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _errInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(_errInfoHandle, throwOnFailure: true);
                 return _returnValue;
@@ -168,9 +168,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr _errInfoHandle;
-                var _logCallId = InteropTrace.Log.BeginNativeCall("CoreRT_EllipticArcSegment_getSemiMajorAxis", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_EllipticArcSegment_getSemiMajorAxis", Handle);
                 var _returnValue = CoreRT_EllipticArcSegment_getSemiMajorAxis(Handle, &_errInfoHandle);
-                InteropTrace.Log.EndNativeCall(_logCallId, IntPtr.Zero, _errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _errInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(_errInfoHandle, throwOnFailure: true);
                 return _returnValue;
@@ -182,9 +182,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr _errInfoHandle;
-                var _logCallId = InteropTrace.Log.BeginNativeCall("CoreRT_EllipticArcSegment_getSemiMinorAxis", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_EllipticArcSegment_getSemiMinorAxis", Handle);
                 var _returnValue = CoreRT_EllipticArcSegment_getSemiMinorAxis(Handle, &_errInfoHandle);
-                InteropTrace.Log.EndNativeCall(_logCallId, IntPtr.Zero, _errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _errInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(_errInfoHandle, throwOnFailure: true);
                 return _returnValue;
@@ -196,9 +196,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr _errInfoHandle;
-                var _logCallId = InteropTrace.Log.BeginNativeCall("CoreRT_EllipticArcSegment_getStartAngle", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_EllipticArcSegment_getStartAngle", Handle);
                 var _returnValue = CoreRT_EllipticArcSegment_getStartAngle(Handle, &_errInfoHandle);
-                InteropTrace.Log.EndNativeCall(_logCallId, IntPtr.Zero, _errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _errInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(_errInfoHandle, throwOnFailure: true);
                 return _returnValue;

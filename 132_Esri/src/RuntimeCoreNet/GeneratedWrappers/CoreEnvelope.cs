@@ -107,10 +107,10 @@ public unsafe CoreEnvelope(CorePoint center, Double width, Double height) : this
 
     
     // No handle exists yet, so the trace entry gets zero in place of this.Handle.
-    var logHandle_Interop_3 = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Envelope_createWithCenterPoint), IntPtr.Zero);
+    var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Envelope_createWithCenterPoint), IntPtr.Zero);
     var result_native = CoreRT_Envelope_createWithCenterPoint(center, width, height, &errorHandle_native);
     
-    RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(logHandle_Interop_3, result_native, errorHandle_native);
+    RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, result_native, errorHandle_native);
     // Keeps the managed point reachable until the native call has returned, so it cannot be
     // collected and release its handle while native code still reads it.
     GC.KeepAlive(center);
@@ -139,10 +139,10 @@ public unsafe CoreEnvelope(CorePoint center, Double width, Double height, Double
     var errorHandle_native = new IntPtr();
 
     
-    var logHandle_Interop_4 = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Envelope_createWithCenterPointAndDepth), IntPtr.Zero);
+    var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Envelope_createWithCenterPointAndDepth), IntPtr.Zero);
     var result_native = CoreRT_Envelope_createWithCenterPointAndDepth(center, width, height, depth, &errorHandle_native);
     
-    RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(logHandle_Interop_4, result_native, errorHandle_native);
+    RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, result_native, errorHandle_native);
     GC.KeepAlive(center);
 
 
@@ -165,10 +165,10 @@ public unsafe CoreEnvelope(CorePoint min, CorePoint max) : this(System.IntPtr.Ze
     var errorHandle_native = new IntPtr();
 
     
-    var logHandle_Interop_5 = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Envelope_createWithPoints), IntPtr.Zero);
+    var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Envelope_createWithPoints), IntPtr.Zero);
     var result_native = CoreRT_Envelope_createWithPoints(min, max, &errorHandle_native);
     
-    RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(logHandle_Interop_5, result_native, errorHandle_native);
+    RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, result_native, errorHandle_native);
     GC.KeepAlive(min);
     GC.KeepAlive(max);
 
@@ -193,10 +193,10 @@ public unsafe CoreEnvelope(Double xMin, Double yMin, Double xMax, Double yMax) :
     var errorHandle_native = new IntPtr();
 
     
-    var logHandle_Interop_6 = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Envelope_createWithXY), IntPtr.Zero);
+    var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Envelope_createWithXY), IntPtr.Zero);
     var result_native = CoreRT_Envelope_createWithXY(xMin, yMin, xMax, yMax, &errorHandle_native);
     
-    RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(logHandle_Interop_6, result_native, errorHandle_native);
+    RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, result_native, errorHandle_native);
 
 
     SetHandle(result_native);
@@ -218,10 +218,10 @@ public unsafe CoreEnvelope(Double xMin, Double yMin, Double xMax, Double yMax, C
     var errorHandle_native = new IntPtr();
 
     
-    var logHandle_Interop_7 = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Envelope_createWithXYSpatialReference), IntPtr.Zero);
+    var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Envelope_createWithXYSpatialReference), IntPtr.Zero);
     var result_native = CoreRT_Envelope_createWithXYSpatialReference(xMin, yMin, xMax, yMax, spatialReference, &errorHandle_native);
     
-    RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(logHandle_Interop_7, result_native, errorHandle_native);
+    RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, result_native, errorHandle_native);
     GC.KeepAlive(spatialReference);
 
 
@@ -244,10 +244,10 @@ public unsafe CoreEnvelope(Double xMin, Double yMin, Double xMax, Double yMax, D
     var errorHandle_native = new IntPtr();
 
     
-    var logHandle_Interop_8 = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Envelope_createWithXYZ), IntPtr.Zero);
+    var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Envelope_createWithXYZ), IntPtr.Zero);
     var result_native = CoreRT_Envelope_createWithXYZ(xMin, yMin, xMax, yMax, zMin, zMax, &errorHandle_native);
     
-    RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(logHandle_Interop_8, result_native, errorHandle_native);
+    RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, result_native, errorHandle_native);
 
 
     SetHandle(result_native);
@@ -265,10 +265,10 @@ public unsafe CoreEnvelope(Double xMin, Double yMin, Double xMax, Double yMax, D
     var errorHandle_native = new IntPtr();
 
     
-    var logHandle_Interop_9 = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Envelope_createWithXYZSpatialReference), IntPtr.Zero);
+    var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Envelope_createWithXYZSpatialReference), IntPtr.Zero);
     var result_native = CoreRT_Envelope_createWithXYZSpatialReference(xMin, yMin, xMax, yMax, zMin, zMax, spatialReference, &errorHandle_native);
     
-    RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(logHandle_Interop_9, result_native, errorHandle_native);
+    RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, result_native, errorHandle_native);
     GC.KeepAlive(spatialReference);
 
 
@@ -291,11 +291,11 @@ public unsafe CorePoint Center
 
     
     // Passes this.Handle so the trace can tie the call to this envelope.
-    var logHandle_Interop_15489_15489_61993 = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Envelope_getCenter), this.Handle);
+    var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Envelope_getCenter), this.Handle);
     var result_native = CoreRT_Envelope_getCenter(this, &errorHandle_native);
     
     // Unlike the double getters, the returned handle itself is logged here.
-    RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(logHandle_Interop_15489_15489_61993, result_native, errorHandle_native);
+    RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, result_native, errorHandle_native);
     // The wrapper is built before the error check, so a handle returned alongside an error is
     // already owned by a managed object. A zero handle yields null.
     var result = CorePoint.PrivateCreateFromHandle(result_native);
@@ -321,12 +321,12 @@ public unsafe Double Depth
     var errorHandle_native = new IntPtr();
 
     
-    var logHandle_Interop_15489_61993 = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Envelope_getDepth), this.Handle);
+    var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Envelope_getDepth), this.Handle);
     var result_native = CoreRT_Envelope_getDepth(this, &errorHandle_native);
     
     // The result is a double, not a handle, so the trace gets zero in the result slot. Every
     // double getter below follows the same pattern.
-    RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(logHandle_Interop_15489_61993, IntPtr.Zero, errorHandle_native);
+    RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle_native);
     GC.KeepAlive(this);
 
     
@@ -346,10 +346,10 @@ public unsafe Double Height
     var errorHandle_native = new IntPtr();
 
     
-    var logHandle_Interop_15490_61993 = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Envelope_getHeight), this.Handle);
+    var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Envelope_getHeight), this.Handle);
     var result_native = CoreRT_Envelope_getHeight(this, &errorHandle_native);
     
-    RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(logHandle_Interop_15490_61993, IntPtr.Zero, errorHandle_native);
+    RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle_native);
     GC.KeepAlive(this);
 
     
@@ -369,10 +369,10 @@ public unsafe Double MMax
     var errorHandle_native = new IntPtr();
 
     
-    var logHandle_Interop_15491_61993 = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Envelope_getMMax), this.Handle);
+    var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Envelope_getMMax), this.Handle);
     var result_native = CoreRT_Envelope_getMMax(this, &errorHandle_native);
     
-    RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(logHandle_Interop_15491_61993, IntPtr.Zero, errorHandle_native);
+    RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle_native);
     GC.KeepAlive(this);
 
     
@@ -392,10 +392,10 @@ public unsafe Double MMin
     var errorHandle_native = new IntPtr();
 
     
-    var logHandle_Interop_15492_61993 = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Envelope_getMMin), this.Handle);
+    var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Envelope_getMMin), this.Handle);
     var result_native = CoreRT_Envelope_getMMin(this, &errorHandle_native);
     
-    RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(logHandle_Interop_15492_61993, IntPtr.Zero, errorHandle_native);
+    RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle_native);
     GC.KeepAlive(this);
 
     
@@ -415,10 +415,10 @@ public unsafe Double Width
     var errorHandle_native = new IntPtr();
 
     
-    var logHandle_Interop_15493_61993 = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Envelope_getWidth), this.Handle);
+    var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Envelope_getWidth), this.Handle);
     var result_native = CoreRT_Envelope_getWidth(this, &errorHandle_native);
     
-    RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(logHandle_Interop_15493_61993, IntPtr.Zero, errorHandle_native);
+    RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle_native);
     GC.KeepAlive(this);
 
     
@@ -438,10 +438,10 @@ public unsafe Double XMax
     var errorHandle_native = new IntPtr();
 
     
-    var logHandle_Interop_15494_61993 = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Envelope_getXMax), this.Handle);
+    var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Envelope_getXMax), this.Handle);
     var result_native = CoreRT_Envelope_getXMax(this, &errorHandle_native);
     
-    RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(logHandle_Interop_15494_61993, IntPtr.Zero, errorHandle_native);
+    RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle_native);
     GC.KeepAlive(this);
 
     
@@ -461,10 +461,10 @@ public unsafe Double XMin
     var errorHandle_native = new IntPtr();
 
     
-    var logHandle_Interop_15495_61993 = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Envelope_getXMin), this.Handle);
+    var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Envelope_getXMin), this.Handle);
     var result_native = CoreRT_Envelope_getXMin(this, &errorHandle_native);
     
-    RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(logHandle_Interop_15495_61993, IntPtr.Zero, errorHandle_native);
+    RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle_native);
     GC.KeepAlive(this);
 
     
@@ -484,10 +484,10 @@ public unsafe Double YMax
     var errorHandle_native = new IntPtr();
 
     
-    var logHandle_Interop_15496_61993 = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Envelope_getYMax), this.Handle);
+    var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Envelope_getYMax), this.Handle);
     var result_native = CoreRT_Envelope_getYMax(this, &errorHandle_native);
     
-    RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(logHandle_Interop_15496_61993, IntPtr.Zero, errorHandle_native);
+    RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle_native);
     GC.KeepAlive(this);
 
     
@@ -507,10 +507,10 @@ public unsafe Double YMin
     var errorHandle_native = new IntPtr();
 
     
-    var logHandle_Interop_15497_61993 = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Envelope_getYMin), this.Handle);
+    var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Envelope_getYMin), this.Handle);
     var result_native = CoreRT_Envelope_getYMin(this, &errorHandle_native);
     
-    RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(logHandle_Interop_15497_61993, IntPtr.Zero, errorHandle_native);
+    RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle_native);
     GC.KeepAlive(this);
 
     
@@ -530,10 +530,10 @@ public unsafe Double ZMax
     var errorHandle_native = new IntPtr();
 
     
-    var logHandle_Interop_15498_61993 = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Envelope_getZMax), this.Handle);
+    var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Envelope_getZMax), this.Handle);
     var result_native = CoreRT_Envelope_getZMax(this, &errorHandle_native);
     
-    RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(logHandle_Interop_15498_61993, IntPtr.Zero, errorHandle_native);
+    RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle_native);
     GC.KeepAlive(this);
 
     
@@ -553,10 +553,10 @@ public unsafe Double ZMin
     var errorHandle_native = new IntPtr();
 
     
-    var logHandle_Interop_15499_61993 = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Envelope_getZMin), this.Handle);
+    var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Envelope_getZMin), this.Handle);
     var result_native = CoreRT_Envelope_getZMin(this, &errorHandle_native);
     
-    RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(logHandle_Interop_15499_61993, IntPtr.Zero, errorHandle_native);
+    RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle_native);
     GC.KeepAlive(this);
 
     
@@ -579,10 +579,10 @@ public unsafe static CoreEnvelope CreateWithM(Double xMin, Double yMin, Double x
     var errorHandle_native = new IntPtr();
 
     
-    var logHandle_Interop_15500 = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Envelope_createWithM), IntPtr.Zero);
+    var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Envelope_createWithM), IntPtr.Zero);
     var result_native = CoreRT_Envelope_createWithM(xMin, yMin, xMax, yMax, mMin, mMax, &errorHandle_native);
     
-    RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(logHandle_Interop_15500, result_native, errorHandle_native);
+    RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, result_native, errorHandle_native);
     // Wrapped before the error check, as in Center.
     var result = CoreEnvelope.PrivateCreateFromHandle(result_native);
 
@@ -605,10 +605,10 @@ public unsafe static CoreEnvelope CreateWithM(Double xMin, Double yMin, Double x
     var errorHandle_native = new IntPtr();
 
     
-    var logHandle_Interop_15501 = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Envelope_createWithMSpatialReference), IntPtr.Zero);
+    var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Envelope_createWithMSpatialReference), IntPtr.Zero);
     var result_native = CoreRT_Envelope_createWithMSpatialReference(xMin, yMin, xMax, yMax, mMin, mMax, spatialReference, &errorHandle_native);
     
-    RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(logHandle_Interop_15501, result_native, errorHandle_native);
+    RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, result_native, errorHandle_native);
     var result = CoreEnvelope.PrivateCreateFromHandle(result_native);
     GC.KeepAlive(spatialReference);
 
@@ -631,10 +631,10 @@ public unsafe static CoreEnvelope CreateWithM(Double xMin, Double yMin, Double x
     var errorHandle_native = new IntPtr();
 
     
-    var logHandle_Interop_15502 = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Envelope_createWithZM), IntPtr.Zero);
+    var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Envelope_createWithZM), IntPtr.Zero);
     var result_native = CoreRT_Envelope_createWithZM(xMin, yMin, xMax, yMax, zMin, zMax, mMin, mMax, &errorHandle_native);
     
-    RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(logHandle_Interop_15502, result_native, errorHandle_native);
+    RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, result_native, errorHandle_native);
     var result = CoreEnvelope.PrivateCreateFromHandle(result_native);
 
 
@@ -656,10 +656,10 @@ public unsafe static CoreEnvelope CreateWithM(Double xMin, Double yMin, Double x
     var errorHandle_native = new IntPtr();
 
     
-    var logHandle_Interop_15503 = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Envelope_createWithZMSpatialReference), IntPtr.Zero);
+    var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Envelope_createWithZMSpatialReference), IntPtr.Zero);
     var result_native = CoreRT_Envelope_createWithZMSpatialReference(xMin, yMin, xMax, yMax, zMin, zMax, mMin, mMax, spatialReference, &errorHandle_native);
     
-    RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(logHandle_Interop_15503, result_native, errorHandle_native);
+    RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, result_native, errorHandle_native);
     var result = CoreEnvelope.PrivateCreateFromHandle(result_native);
     GC.KeepAlive(spatialReference);
 

@@ -28,13 +28,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
       // holds its function pointer.
       s_delegateSetRequestRequiredCallback = new PrivateCoreRequest_GlobalRequestRequired(OnPrivateCoreRequest_GlobalRequestRequired);
 
-      long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_setRequestRequiredCallback", IntPtr.Zero);
+      long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_setRequestRequiredCallback", IntPtr.Zero);
       IntPtr callbackHandle =
         CoreRT_ArcGISRuntimeEnvironment_setRequestRequiredCallback(s_delegateSetRequestRequiredCallback, 
           IntPtr.Zero, 
           out IntPtr outErr
         );
-      InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, outErr);
+      InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErr);
 
       // Checked only after the trace has ended, so the native call is logged even when it reports
       // an error.
@@ -46,8 +46,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
     private static void OnPrivateCoreRequest_GlobalRequestRequired(IntPtr user_data, IntPtr request)
     {
       // Tracing opens before the handle is wrapped and closes after the handler returns.
-      long traceId = InteropTrace.Log.BeginCallback("Request_globalRequestRequired", IntPtr.Zero);
-      InteropTrace.Log.HandleReceived(traceId, "CoreRequest", request);
+      long callId = InteropTrace.Log.BeginCallback("Request_globalRequestRequired", IntPtr.Zero);
+      InteropTrace.Log.HandleReceived(callId, "CoreRequest", request);
       // The native CoreRequest object is temporary and only alive for the duration of this call,
       // so any fields need to be retrieved here and cached as needed in the .NET object.
       CoreRequest csharperequest = CoreRequest.PrivateCreateFromHandle(request);
@@ -56,7 +56,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
       {
         s_setRequestRequiredCallback?.RequestRequired(csharperequest);
       }
-      InteropTrace.Log.EndCallback(traceId);
+      InteropTrace.Log.EndCallback(callId);
     }
   }
 }

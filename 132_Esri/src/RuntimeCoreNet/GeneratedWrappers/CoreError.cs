@@ -51,11 +51,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_Error_destroy", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Error_destroy", this.Handle);
             // Passing this where an IntPtr is expected relies on the wrapper converting implicitly
             // to its handle.
             CoreRT_Error_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(traceId, this.Handle);
+            InteropTrace.Log.HandleDestroyed(callId, this.Handle);
         }
 
         /// <summary>
@@ -98,9 +98,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 // Filled by the native call, and read only after that call returns.
                 IntPtr errorInfoHandle;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_Error_getAdditionalInformation", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Error_getAdditionalInformation", this.Handle);
                 var tempReturnValue = CoreRT_Error_getAdditionalInformation(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(traceId, tempReturnValue, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, tempReturnValue, errorInfoHandle);
                 // The null-forgiving operator only silences the compiler; a zero handle still
                 // yields null here.
                 var result = CoreDictionary.PrivateCreateFromHandle(tempReturnValue)!;
@@ -123,11 +123,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_Error_getAdditionalMessage", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Error_getAdditionalMessage", this.Handle);
                 var result = Interop.ConvertString(CoreRT_Error_getAdditionalMessage(this, &errorInfoHandle))!;
                 // The trace gets IntPtr.Zero because the return value is a string, not a handle.
                 // The string is converted before the call is logged as ended.
-                InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true, default);
                 return result;
@@ -143,9 +143,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_Error_getCode", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Error_getCode", this.Handle);
                 var result = CoreRT_Error_getCode(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true, default);
                 return result;
@@ -161,9 +161,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_Error_getDomain", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Error_getDomain", this.Handle);
                 var result = CoreRT_Error_getDomain(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true, default);
                 return result;
@@ -179,9 +179,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_Error_getMessage", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Error_getMessage", this.Handle);
                 var result = Interop.ConvertString(CoreRT_Error_getMessage(this, &errorInfoHandle))!;
-                InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true, default);
                 return result;
@@ -197,9 +197,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_Error_getUnderlyingError", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Error_getUnderlyingError", this.Handle);
                 var tempReturnValue = CoreRT_Error_getUnderlyingError(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(traceId, tempReturnValue, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, tempReturnValue, errorInfoHandle);
                 // A zero handle means there is no nested error, and gives null. Each read builds a
                 // new wrapper.
                 var result = CoreError.PrivateCreateFromHandle(tempReturnValue)!;
@@ -218,11 +218,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_Error_getUserDefinedFailure", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Error_getUserDefinedFailure", this.Handle);
                 // Returned as a raw pointer and not wrapped, so this getter ties no wrapper's
                 // lifetime to it. The trace records IntPtr.Zero rather than this value.
                 var result = CoreRT_Error_getUserDefinedFailure(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true, default);
                 return result;

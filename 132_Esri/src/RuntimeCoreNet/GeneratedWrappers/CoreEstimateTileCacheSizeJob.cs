@@ -56,9 +56,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_EstimateTileCacheSizeJob_getResult", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_EstimateTileCacheSizeJob_getResult", this.Handle);
                 var tempReturnValue = CoreRT_EstimateTileCacheSizeJob_getResult(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(traceId, tempReturnValue, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, tempReturnValue, errorInfoHandle);
                 // A zero handle, meaning there is no result yet, yields null despite the
                 // null-forgiving operator.
                 var result = CoreEstimateTileCacheSizeResult.PrivateCreateFromHandle(tempReturnValue)!;

@@ -30,9 +30,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_EstimateTileCacheSizeResult_destroy", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_EstimateTileCacheSizeResult_destroy", this.Handle);
             CoreRT_EstimateTileCacheSizeResult_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(traceId, this.Handle);
+            InteropTrace.Log.HandleDestroyed(callId, this.Handle);
         }
 
         /// <summary>
@@ -74,11 +74,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_EstimateTileCacheSizeResult_getFileSize", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_EstimateTileCacheSizeResult_getFileSize", this.Handle);
                 // The value is an unsigned byte count. To show megabytes, divide by 1,048,576; for
                 // example, 5,242,880 bytes is 5 MB.
                 var result = CoreRT_EstimateTileCacheSizeResult_getFileSize(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true, default);
                 return result;
@@ -94,11 +94,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_EstimateTileCacheSizeResult_getTileCount", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_EstimateTileCacheSizeResult_getTileCount", this.Handle);
                 // UInt32 caps the count at 4,294,967,295. Because the value is unsigned,
                 // subtracting a larger count from it wraps around instead of going negative.
                 var result = CoreRT_EstimateTileCacheSizeResult_getTileCount(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true, default);
                 return result;

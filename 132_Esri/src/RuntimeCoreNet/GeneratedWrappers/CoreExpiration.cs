@@ -33,9 +33,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_Expiration_destroy", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Expiration_destroy", this.Handle);
             CoreRT_Expiration_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(traceId, this.Handle);
+            InteropTrace.Log.HandleDestroyed(callId, this.Handle);
         }
 
         /// <summary>
@@ -72,9 +72,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_Expiration_getDateTime", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Expiration_getDateTime", this.Handle);
                 var tempReturnValue = CoreRT_Expiration_getDateTime(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(traceId, tempReturnValue, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, tempReturnValue, errorInfoHandle);
                 // A zero handle from the engine gives null here. Each read builds a new date
                 // wrapper.
                 var result = CoreDateTime.PrivateCreateFromHandle(tempReturnValue)!;
@@ -93,11 +93,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_Expiration_getIsExpired", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Expiration_getIsExpired", this.Handle);
                 // The engine returns a signed byte, and any nonzero value counts as expired, so 1
                 // and -1 both give true.
                 var result = CoreRT_Expiration_getIsExpired(this, &errorInfoHandle) != 0;
-                InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true, default);
                 return result;
@@ -109,11 +109,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_Expiration_getMessage", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Expiration_getMessage", this.Handle);
                 // The null-forgiving operator only silences the compiler. Whatever ConvertString
                 // returns, null included, is passed straight through to this nullable property.
                 var result = Interop.ConvertString(CoreRT_Expiration_getMessage(this, &errorInfoHandle))!;
-                InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true, default);
                 return result;
@@ -129,11 +129,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_Expiration_getType", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Expiration_getType", this.Handle);
                 // The native value is cast to the enum without validation, so it may hold a number
                 // that has no named member.
                 var result = CoreRT_Expiration_getType(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true, default);
                 return result;

@@ -55,9 +55,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportTileCacheJob_getResult", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportTileCacheJob_getResult", this.Handle);
                 var tempReturnValue = CoreRT_ExportTileCacheJob_getResult(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(traceId, tempReturnValue, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, tempReturnValue, errorInfoHandle);
                 // A zero handle, meaning no tile cache has been produced, yields null despite the
                 // null-forgiving operator.
                 var result = CoreTileCache.PrivateCreateFromHandle(tempReturnValue)!;

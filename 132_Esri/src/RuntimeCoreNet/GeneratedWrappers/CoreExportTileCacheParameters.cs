@@ -110,9 +110,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
       if (parameters != null) {
         unsafe {
           IntPtr errorInfoHandle;
-          var destroyCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ExportTileCacheParameters_destroy), handle);
+          var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ExportTileCacheParameters_destroy), handle);
           CoreRT_ExportTileCacheParameters_destroy(handle, &errorInfoHandle);
-          InteropTrace.Log.HandleDestroyed(destroyCallId, handle);
+          InteropTrace.Log.HandleDestroyed(callId, handle);
           Interop.CheckError(errorInfoHandle, true, default(GCHandle));
         }
         return parameters;

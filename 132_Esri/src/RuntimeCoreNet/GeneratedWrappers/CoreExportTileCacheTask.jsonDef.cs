@@ -27,9 +27,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_ExportTileCacheTask_setDoneLoadingCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportTileCacheTask_setDoneLoadingCallback", Handle);
             CoreRT_ExportTileCacheTask_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -54,9 +54,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_ExportTileCacheTask_setLoadStatusChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportTileCacheTask_setLoadStatusChangedCallback", Handle);
             CoreRT_ExportTileCacheTask_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -74,8 +74,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // The error is wrapped before the listener check. This way the native error has a
             // managed owner on every path, including when nobody is listening.
             CoreError loadError_callbackManaged = CoreError.PrivateCreateFromHandle(loadError);
-            long callbackId = InteropTrace.Log.BeginCallback("Loadable_doneLoading", target?.Handle ?? IntPtr.Zero);
-            InteropTrace.Log.HandleReceived(callbackId, "CoreError", loadError);
+            long callId = InteropTrace.Log.BeginCallback("Loadable_doneLoading", target?.Handle ?? IntPtr.Zero);
+            InteropTrace.Log.HandleReceived(callId, "CoreError", loadError);
             ICoreCallback_Loadable_DoneLoading delegateTarget;
             // The listener is held only weakly, so a collected listener falls through to the else
             // branch just like an unset one.
@@ -94,7 +94,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // Keeps the target reachable until the listener has returned. Without this, it could
             // be collected part way through the callback.
             GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(callbackId);
+            InteropTrace.Log.EndCallback(callId);
         }
         /// <summary>
         /// Static cdecl entry for status changes. A missing target or collected listener simply
@@ -105,14 +105,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             CoreExportTileCacheTask target = GCHandle.FromIntPtr(targetHandle).Target as CoreExportTileCacheTask;
             CoreLoadStatus loadStatus_callbackManaged = loadStatus;
-            long callbackId = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", target?.Handle ?? IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", target?.Handle ?? IntPtr.Zero);
             ICoreCallback_Loadable_LoadStatusChanged delegateTarget;
             if (target is { _weakLoadStatusChangedCallback: not null } && target._weakLoadStatusChangedCallback.TryGetTarget(out delegateTarget))
             {
                 delegateTarget.LoadStatusChanged(loadStatus_callbackManaged);
             }
             GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(callbackId);
+            InteropTrace.Log.EndCallback(callId);
         }
         /// <summary>
         /// Every entry point below is resolved from this library by its exact exported name.
@@ -213,12 +213,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         // Destruction and callback cleanup
         protected unsafe override void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            long invokeTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportTileCacheTask_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportTileCacheTask_destroy", Handle);
             // `this` is passed where an IntPtr is expected, which relies on the wrapper's implicit
             // conversion. Any error goes into the caller's errorInfoHandle and is not checked
             // here.
             CoreRT_ExportTileCacheTask_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(invokeTraceId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>

@@ -18,7 +18,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // Null when the handle's target has been collected or is of another type. The trace
             // then records IntPtr.Zero.
             CoreExportVectorTilesJob target = GCHandle.FromIntPtr(targetHandle).Target as CoreExportVectorTilesJob;
-            long callbackId = InteropTrace.Log.BeginCallback("ExportVectorTilesJob_ensurePortalItemHasRequestHandler", target?.Handle ?? IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginCallback("ExportVectorTilesJob_ensurePortalItemHasRequestHandler", target?.Handle ?? IntPtr.Zero);
             ICoreCallback_ExportVectorTilesJob_EnsurePortalItemHasRequestHandler delegateTarget;
             if (target is { _weakEnsurePortalItemHasRequestHandlerCallback: not null } && target._weakEnsurePortalItemHasRequestHandlerCallback.TryGetTarget(out delegateTarget))
             {
@@ -26,7 +26,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             // Keeps the job wrapper reachable until the listener has returned.
             GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(callbackId);
+            InteropTrace.Log.EndCallback(callId);
         }
         /// <summary>
         /// Same native library as the other wrappers; entry points are matched by exact name.
@@ -211,9 +211,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesJob_setEnsurePortalItemHasRequestHandlerCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesJob_setEnsurePortalItemHasRequestHandlerCallback", Handle);
             CoreRT_ExportVectorTilesJob_setEnsurePortalItemHasRequestHandlerCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

@@ -124,9 +124,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             if (instance != null)
             {
                 IntPtr outError;
-                var instBeginCall = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesParameters_destroy", handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesParameters_destroy", handle);
                 CoreRT_ExportVectorTilesParameters_destroy(handle, &outError);
-                InteropTrace.Log.HandleDestroyed(instBeginCall, handle);
+                InteropTrace.Log.HandleDestroyed(callId, handle);
                 // The destroy is traced before any error is thrown.
                 Interop.CheckError(outError);
                 return instance;
@@ -156,9 +156,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static unsafe long GetCoreInstanceId(IntPtr handle)
         {
             IntPtr outError;
-            var instBeginCall = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesParameters_getInstanceId", handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesParameters_getInstanceId", handle);
             var retVal = CoreRT_ExportVectorTilesParameters_getInstanceId(handle, &outError);
-            InteropTrace.Log.EndNativeCall(instBeginCall, IntPtr.Zero, outError);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
             Interop.CheckError(outError);
             return retVal;
         }
@@ -177,9 +177,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // Removed from the table before the handle is freed, so lookups by id stop finding
                 // this wrapper first.
                 _referenceTable.UnregisterInstance(InstanceId);
-                var instBeginCall = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesParameters_destroy", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesParameters_destroy", Handle);
                 CoreRT_ExportVectorTilesParameters_destroy(this, errorInfoHandle);
-                InteropTrace.Log.HandleDestroyed(instBeginCall, Handle);
+                InteropTrace.Log.HandleDestroyed(callId, Handle);
                 // Zeroing the handle makes a second destroy a no-op.
                 SetHandle(IntPtr.Zero);
             }
@@ -219,9 +219,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreExportVectorTilesParameters() : this(IntPtr.Zero)
         {
             IntPtr outError;
-            var instBeginCall = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesParameters_create", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesParameters_create", IntPtr.Zero);
             var retVal = CoreRT_ExportVectorTilesParameters_create(&outError);
-            InteropTrace.Log.EndNativeCall(instBeginCall, retVal, outError);
+            InteropTrace.Log.EndNativeCall(callId, retVal, outError);
             // The handle is stored before the error check so Dispose can free a partly created
             // object.
             SetHandle(retVal);
@@ -239,9 +239,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outError;
-                var instBeginCall = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesParameters_getAreaOfInterest", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesParameters_getAreaOfInterest", Handle);
                 var retVal = CoreRT_ExportVectorTilesParameters_getAreaOfInterest(this, &outError);
-                InteropTrace.Log.EndNativeCall(instBeginCall, retVal, outError);
+                InteropTrace.Log.EndNativeCall(callId, retVal, outError);
                 // Wrapped before the error check. A zero handle yields null.
                 var tempRetVal = CoreGeometry.PrivateCreateFromHandle(retVal);
                 // Keeps this wrapper reachable until the native call has returned, so its handle
@@ -253,9 +253,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outError;
-                var instBeginCall = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesParameters_setAreaOfInterest", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesParameters_setAreaOfInterest", Handle);
                 CoreRT_ExportVectorTilesParameters_setAreaOfInterest(this, value, &outError);
-                InteropTrace.Log.EndNativeCall(instBeginCall, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
                 GC.KeepAlive(this);
                 // The passed geometry must also stay alive until the native call has returned.
                 GC.KeepAlive(value);
@@ -268,9 +268,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outError;
-                var instBeginCall = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesParameters_getEsriVectorTilesDownloadOption", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesParameters_getEsriVectorTilesDownloadOption", Handle);
                 var retVal = CoreRT_ExportVectorTilesParameters_getEsriVectorTilesDownloadOption(this, &outError);
-                InteropTrace.Log.EndNativeCall(instBeginCall, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return retVal;
@@ -278,9 +278,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outError;
-                var instBeginCall = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesParameters_setEsriVectorTilesDownloadOption", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesParameters_setEsriVectorTilesDownloadOption", Handle);
                 CoreRT_ExportVectorTilesParameters_setEsriVectorTilesDownloadOption(this, value, &outError);
-                InteropTrace.Log.EndNativeCall(instBeginCall, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(outError);
             }
@@ -296,9 +296,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outError;
-                var instBeginCall = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesParameters_getMaxLevel", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesParameters_getMaxLevel", Handle);
                 var retVal = CoreRT_ExportVectorTilesParameters_getMaxLevel(this, &outError);
-                InteropTrace.Log.EndNativeCall(instBeginCall, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return retVal;
@@ -306,9 +306,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outError;
-                var instBeginCall = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesParameters_setMaxLevel", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesParameters_setMaxLevel", Handle);
                 CoreRT_ExportVectorTilesParameters_setMaxLevel(this, value, &outError);
-                InteropTrace.Log.EndNativeCall(instBeginCall, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(outError);
             }

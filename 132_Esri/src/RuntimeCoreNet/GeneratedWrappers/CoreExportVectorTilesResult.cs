@@ -31,9 +31,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            var instBeginCall = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesResult_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesResult_destroy", Handle);
             CoreRT_ExportVectorTilesResult_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(instBeginCall, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
         protected override void DisposeCallbacks()
         {
@@ -64,9 +64,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outError;
-                var instBeginCall = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesResult_getItemResourceCache", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesResult_getItemResourceCache", Handle);
                 var retVal = CoreRT_ExportVectorTilesResult_getItemResourceCache(this, &outError);
-                InteropTrace.Log.EndNativeCall(instBeginCall, retVal, outError);
+                InteropTrace.Log.EndNativeCall(callId, retVal, outError);
                 // Wrapped before the error check. A zero handle yields null.
                 var tempRetVal = CoreItemResourceCache.PrivateCreateFromHandle(retVal);
                 // Keeps the result alive until the native getter has returned.
@@ -81,9 +81,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outError;
-                var instBeginCall = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesResult_getVectorTileCache", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesResult_getVectorTileCache", Handle);
                 var retVal = CoreRT_ExportVectorTilesResult_getVectorTileCache(this, &outError);
-                InteropTrace.Log.EndNativeCall(instBeginCall, retVal, outError);
+                InteropTrace.Log.EndNativeCall(callId, retVal, outError);
                 var tempRetVal = CoreVectorTileCache.PrivateCreateFromHandle(retVal);
                 GC.KeepAlive(this);
                 Interop.CheckError(outError);

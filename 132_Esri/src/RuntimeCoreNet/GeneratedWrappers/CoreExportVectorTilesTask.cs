@@ -107,9 +107,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            var logCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesTask_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesTask_destroy", Handle);
             CoreRT_ExportVectorTilesTask_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(logCallId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -179,9 +179,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr __outErrorHandle_native;
 
             // The wrapper owns no handle yet, so the trace entry is logged against zero.
-            var logCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesTask_createWithPortalItem", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesTask_createWithPortalItem", IntPtr.Zero);
             __retVal = CoreRT_ExportVectorTilesTask_createWithPortalItem(portalItem, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(logCallId, __retVal, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, __outErrorHandle_native);
             // Keeps the portal item wrapper reachable until the native call has returned, so its
             // handle cannot be released mid-call.
             GC.KeepAlive(portalItem);
@@ -208,11 +208,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr __retVal;
             IntPtr __outErrorHandle_native;
 
-            var logCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesTask_createWithURL", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesTask_createWithURL", IntPtr.Zero);
             // Same sequence as the portal item constructor. The URL goes across as a native string
             // pointer, so no managed argument needs to be kept alive.
             __retVal = CoreRT_ExportVectorTilesTask_createWithURL(Interop.PassStringToCore(url), &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(logCallId, __retVal, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, __outErrorHandle_native);
 
             SetHandle(__retVal);
 
@@ -236,9 +236,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __outErrorHandle_native;
 
-                var logCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesTask_getAPIKey", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesTask_getAPIKey", Handle);
                 string __retVal = Interop.ConvertString(CoreRT_ExportVectorTilesTask_getAPIKey(this, &__outErrorHandle_native));
-                InteropTrace.Log.EndNativeCall(logCallId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
 
                 // Keeps this wrapper reachable until the native call has returned. `this` is not
                 // used again after being passed as the handle, and finalizing it mid-call would
@@ -251,11 +251,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __outErrorHandle_native;
 
-                var logCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesTask_setAPIKey", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesTask_setAPIKey", Handle);
                 // Same reachability rule as the getter applies to this wrapper during the native
                 // setter.
                 CoreRT_ExportVectorTilesTask_setAPIKey(this, Interop.PassStringToCore(value), &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(logCallId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
 
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
@@ -275,9 +275,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __outErrorHandle_native;
 
-                var logCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesTask_getURL", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesTask_getURL", Handle);
                 string __retVal = Interop.ConvertString(CoreRT_ExportVectorTilesTask_getURL(this, &__outErrorHandle_native));
-                InteropTrace.Log.EndNativeCall(logCallId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
 
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
@@ -299,10 +299,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __outErrorHandle_native;
 
-                var logCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesTask_getHasStyleResources", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesTask_getHasStyleResources", Handle);
                 // The native flag is a signed byte, and any non-zero value reads as true.
                 bool __retVal = CoreRT_ExportVectorTilesTask_getHasStyleResources(this, &__outErrorHandle_native) != 0;
-                InteropTrace.Log.EndNativeCall(logCallId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
 
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
@@ -323,9 +323,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __outErrorHandle_native;
 
-                var logCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesTask_getLoadError", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesTask_getLoadError", Handle);
                 IntPtr __retVal = CoreRT_ExportVectorTilesTask_getLoadError(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(logCallId, __retVal, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __retVal, __outErrorHandle_native);
 
                 // A zero handle means no load error and yields null. Otherwise each read creates a
                 // new wrapper over the returned handle.
@@ -349,9 +349,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __outErrorHandle_native;
 
-                var logCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesTask_getLoadStatus", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesTask_getLoadStatus", Handle);
                 RuntimeCoreNet.GeneratedWrappers.CoreLoadStatus __retVal = CoreRT_ExportVectorTilesTask_getLoadStatus(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(logCallId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
 
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
@@ -372,9 +372,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __outErrorHandle_native;
 
-                var logCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesTask_getPortalItem", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesTask_getPortalItem", Handle);
                 IntPtr __retVal = CoreRT_ExportVectorTilesTask_getPortalItem(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(logCallId, __retVal, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __retVal, __outErrorHandle_native);
 
                 // Null when the native side returns a zero handle. Each read creates a new
                 // wrapper.
@@ -399,9 +399,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __outErrorHandle_native;
 
-                var logCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesTask_getVectorTileSourceInfo", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesTask_getVectorTileSourceInfo", Handle);
                 IntPtr __retVal = CoreRT_ExportVectorTilesTask_getVectorTileSourceInfo(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(logCallId, __retVal, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __retVal, __outErrorHandle_native);
 
                 // Null when the native side returns a zero handle. Each read creates a new
                 // wrapper.
@@ -420,9 +420,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr __outErrorHandle_native;
 
-            var logCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesTask_cancelLoad", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesTask_cancelLoad", Handle);
             CoreRT_ExportVectorTilesTask_cancelLoad(this, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(logCallId, IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
 
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
@@ -445,13 +445,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
             GCHandle thisHandle;
 
-            var logCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesTask_createDefaultExportVectorTilesParametersAsync", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesTask_createDefaultExportVectorTilesParametersAsync", Handle);
             // Allocated before the native call so this wrapper is rooted for the whole call and
             // for the lifetime of the returned task. That is why there is no GC.KeepAlive(this) in
             // this method.
             thisHandle = GCHandle.Alloc(this);
             __retVal = CoreRT_ExportVectorTilesTask_createDefaultExportVectorTilesParametersAsync(this, areaOfInterest, maxScale, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(logCallId, __retVal, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, __outErrorHandle_native);
             // Null when the native call returned a zero handle. In that case no Completed event
             // can fire, so the handle has to be freed directly.
             CoreTask csharpRetVal = CoreTask.PrivateCreateFromHandle(__retVal);
@@ -499,9 +499,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr __retVal;
             IntPtr __outErrorHandle_native;
 
-            var logCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesTask_exportStyleResourceCache", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesTask_exportStyleResourceCache", Handle);
             __retVal = CoreRT_ExportVectorTilesTask_exportStyleResourceCache(this, Interop.PassStringToCore(itemResourceCachePath), &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(logCallId, __retVal, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, __outErrorHandle_native);
 
             // Null when the native call returned a zero handle.
             CoreExportVectorTilesJob csharpRetVal = CoreExportVectorTilesJob.PrivateCreateFromHandle(__retVal);
@@ -529,9 +529,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr __retVal;
             IntPtr __outErrorHandle_native;
 
-            var logCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesTask_exportVectorTiles", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesTask_exportVectorTiles", Handle);
             __retVal = CoreRT_ExportVectorTilesTask_exportVectorTiles(this, parameters, Interop.PassStringToCore(downloadFilePath), &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(logCallId, __retVal, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, __outErrorHandle_native);
 
             CoreExportVectorTilesJob csharpRetVal = CoreExportVectorTilesJob.PrivateCreateFromHandle(__retVal);
             // Both this wrapper and the parameters wrapper are kept reachable until after the
@@ -567,9 +567,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
             // Maps to a different native entry point from the two-path overload. Both output paths
             // are passed to the same job.
-            var logCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesTask_exportVectorTilesWithItemResourceCache", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesTask_exportVectorTilesWithItemResourceCache", Handle);
             __retVal = CoreRT_ExportVectorTilesTask_exportVectorTilesWithItemResourceCache(this, parameters, Interop.PassStringToCore(vectorTileCachePath), Interop.PassStringToCore(itemResourceCachePath), &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(logCallId, __retVal, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, __outErrorHandle_native);
 
             CoreExportVectorTilesJob csharpRetVal = CoreExportVectorTilesJob.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(this);
@@ -587,9 +587,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr __outErrorHandle_native;
 
-            var logCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesTask_load", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesTask_load", Handle);
             CoreRT_ExportVectorTilesTask_load(this, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(logCallId, IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
 
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
@@ -603,9 +603,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr __outErrorHandle_native;
 
-            var logCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesTask_retryLoad", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesTask_retryLoad", Handle);
             CoreRT_ExportVectorTilesTask_retryLoad(this, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(logCallId, IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
 
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
@@ -632,19 +632,19 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // reference.
                 _weakDoneLoadingCallback = new WeakReference<ICoreCallback_Loadable_DoneLoading>(callback);
 
-                var logCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesTask_setDoneLoadingCallback", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesTask_setDoneLoadingCallback", Handle);
                 // The target is the weak handle address, not this object, so the registration does
                 // not keep the wrapper alive.
                 CoreRT_ExportVectorTilesTask_setDoneLoadingCallback(this, &OnPrivateLoadable_DoneLoading, GCHandle.ToIntPtr(_weakThisHandle), &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(logCallId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
             }
             else
             {
-                var logCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesTask_setDoneLoadingCallback", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesTask_setDoneLoadingCallback", Handle);
                 // The native registration is cleared first and the field only afterwards, so the
                 // native side stops calling before the listener reference is dropped.
                 CoreRT_ExportVectorTilesTask_setDoneLoadingCallback(this, null, IntPtr.Zero, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(logCallId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
 
                 _weakDoneLoadingCallback = null;
             }
@@ -670,15 +670,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 _weakEnsurePortalItemHasRequestHandlerCallback = new WeakReference<ICoreCallback_ExportVectorTilesTask_EnsurePortalItemHasRequestHandler>(callback);
 
-                var logCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesTask_setEnsurePortalItemHasRequestHandlerCallback", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesTask_setEnsurePortalItemHasRequestHandlerCallback", Handle);
                 CoreRT_ExportVectorTilesTask_setEnsurePortalItemHasRequestHandlerCallback(this, &OnPrivateExportVectorTilesTask_EnsurePortalItemHasRequestHandler, GCHandle.ToIntPtr(_weakThisHandle), &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(logCallId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
             }
             else
             {
-                var logCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesTask_setEnsurePortalItemHasRequestHandlerCallback", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesTask_setEnsurePortalItemHasRequestHandlerCallback", Handle);
                 CoreRT_ExportVectorTilesTask_setEnsurePortalItemHasRequestHandlerCallback(this, null, IntPtr.Zero, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(logCallId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
 
                 _weakEnsurePortalItemHasRequestHandlerCallback = null;
             }
@@ -699,7 +699,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // Target is null once the wrapper has been collected. Calls for a collected wrapper or
             // for an unset or collected listener are silently dropped.
             var target = GCHandle.FromIntPtr(targetHandle).Target as CoreExportVectorTilesTask;
-            var logCallId = InteropTrace.Log.BeginCallback("ExportVectorTilesTask_ensurePortalItemHasRequestHandler", target?.Handle ?? IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginCallback("ExportVectorTilesTask_ensurePortalItemHasRequestHandler", target?.Handle ?? IntPtr.Zero);
             if (target != null && target._weakEnsurePortalItemHasRequestHandlerCallback != null)
             {
                 if(target._weakEnsurePortalItemHasRequestHandlerCallback.TryGetTarget(out var callback))
@@ -708,7 +708,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 }
             }
             GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(logCallId);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         [UnmanagedCallersOnly(CallConvs = new[] { typeof(System.Runtime.CompilerServices.CallConvCdecl) })]
@@ -719,8 +719,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // Wrapped before any check so every path either hands the error to the listener or
             // disposes it here. A zero handle yields null.
             RuntimeCoreNet.GeneratedWrappers.CoreError? csharpLoadError = RuntimeCoreNet.GeneratedWrappers.CoreError.PrivateCreateFromHandle(loadError);
-            var logCallId = InteropTrace.Log.BeginCallback("Loadable_doneLoading", target?.Handle ?? IntPtr.Zero);
-            InteropTrace.Log.HandleReceived(logCallId, "CoreError", loadError);
+            var callId = InteropTrace.Log.BeginCallback("Loadable_doneLoading", target?.Handle ?? IntPtr.Zero);
+            InteropTrace.Log.HandleReceived(callId, "CoreError", loadError);
             if (target != null && target._weakDoneLoadingCallback != null)
             {
                 if(target._weakDoneLoadingCallback.TryGetTarget(out var callback))
@@ -739,7 +739,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 csharpLoadError?.Dispose();
             }
             GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(logCallId);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         [UnmanagedCallersOnly(CallConvs = new[] { typeof(System.Runtime.CompilerServices.CallConvCdecl) })]
@@ -750,7 +750,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // The status is a plain enum value. Unlike DoneLoading, there is nothing to dispose
             // when no listener receives it.
             RuntimeCoreNet.GeneratedWrappers.CoreLoadStatus csharpLoadStatus = loadStatus;
-            var logCallId = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", target?.Handle ?? IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", target?.Handle ?? IntPtr.Zero);
             if (target != null && target._weakLoadStatusChangedCallback != null)
             {
                 if(target._weakLoadStatusChangedCallback.TryGetTarget(out var callback))
@@ -759,7 +759,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 }
             }
             GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(logCallId);
+            InteropTrace.Log.EndCallback(callId);
         }
         
         /// <summary>
@@ -779,15 +779,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 _weakLoadStatusChangedCallback = new WeakReference<ICoreCallback_Loadable_LoadStatusChanged>(callback);
 
-                var logCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesTask_setLoadStatusChangedCallback", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesTask_setLoadStatusChangedCallback", Handle);
                 CoreRT_ExportVectorTilesTask_setLoadStatusChangedCallback(this, &OnPrivateLoadable_LoadStatusChanged, GCHandle.ToIntPtr(_weakThisHandle), &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(logCallId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
             }
             else
             {
-                var logCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesTask_setLoadStatusChangedCallback", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesTask_setLoadStatusChangedCallback", Handle);
                 CoreRT_ExportVectorTilesTask_setLoadStatusChangedCallback(this, null, IntPtr.Zero, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(logCallId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
 
                 _weakLoadStatusChangedCallback = null;
             }

@@ -74,9 +74,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr __outErrorHandle_native;
 
             // The wrapper owns no handle yet, so the trace entry is logged against zero.
-            var logCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ExpressionPopupElement_createWithPopupExpression", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExpressionPopupElement_createWithPopupExpression", IntPtr.Zero);
             __retVal = CoreRT_ExpressionPopupElement_createWithPopupExpression(popupExpression, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(logCallId, __retVal, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, __outErrorHandle_native);
             // Keeps the expression wrapper reachable until the native call has returned, so its
             // handle stays valid.
             GC.KeepAlive(popupExpression);
@@ -103,9 +103,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __outErrorHandle_native;
 
-                var logCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ExpressionPopupElement_getPopupExpression", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExpressionPopupElement_getPopupExpression", Handle);
                 IntPtr __retVal = CoreRT_ExpressionPopupElement_getPopupExpression(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(logCallId, __retVal, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __retVal, __outErrorHandle_native);
 
                 // Each read builds a new wrapper over the returned handle. It is null when the
                 // native side returns zero.
@@ -118,9 +118,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __outErrorHandle_native;
 
-                var logCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ExpressionPopupElement_setPopupExpression", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExpressionPopupElement_setPopupExpression", Handle);
                 CoreRT_ExpressionPopupElement_setPopupExpression(this, value, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(logCallId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
 
                 GC.KeepAlive(this);
                 // The expression wrapper is kept reachable until the native setter returns, so its

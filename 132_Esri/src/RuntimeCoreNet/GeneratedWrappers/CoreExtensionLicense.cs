@@ -47,9 +47,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            long token = InteropTrace.Log.BeginNativeCall("CoreRT_ExtensionLicense_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExtensionLicense_destroy", Handle);
             CoreRT_ExtensionLicense_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(token, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -95,9 +95,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                long token = InteropTrace.Log.BeginNativeCall("CoreRT_ExtensionLicense_getExpiry", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExtensionLicense_getExpiry", Handle);
                 IntPtr expiryHandle = CoreRT_ExtensionLicense_getExpiry(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(token, expiryHandle, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, expiryHandle, outErrorHandle);
 
                 // The returned handle is wrapped before the error check. A handle that comes back
                 // together with an error is then still owned by a managed object and is not left
@@ -121,12 +121,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                long token = InteropTrace.Log.BeginNativeCall("CoreRT_ExtensionLicense_getIsPermanent", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExtensionLicense_getIsPermanent", Handle);
                 // The native flag arrives as a signed byte, and any non-zero value counts as true.
                 bool result = CoreRT_ExtensionLicense_getIsPermanent(this, &outErrorHandle) != 0;
                 // Calls that return plain values pass IntPtr.Zero to the trace. Only calls that
                 // return a handle log it.
-                InteropTrace.Log.EndNativeCall(token, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
@@ -143,9 +143,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                long token = InteropTrace.Log.BeginNativeCall("CoreRT_ExtensionLicense_getLicenseStatus", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExtensionLicense_getLicenseStatus", Handle);
                 CoreLicenseStatus result = CoreRT_ExtensionLicense_getLicenseStatus(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(token, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
@@ -162,9 +162,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                long token = InteropTrace.Log.BeginNativeCall("CoreRT_ExtensionLicense_getName", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExtensionLicense_getName", Handle);
                 string result = Interop.ConvertString(CoreRT_ExtensionLicense_getName(this, &outErrorHandle));
-                InteropTrace.Log.EndNativeCall(token, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 
                 GC.KeepAlive(this);
                 // The error is checked after tracing, so the call is recorded even when CheckError

@@ -107,9 +107,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            long token = InteropTrace.Log.BeginNativeCall("CoreRT_Facility_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Facility_destroy", Handle);
             CoreRT_Facility_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(token, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -158,12 +158,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // returns.
             IntPtr outErrorHandle;
             // No instance handle exists yet, so the trace records IntPtr.Zero as the target.
-            long token = InteropTrace.Log.BeginNativeCall("CoreRT_Facility_createWithPoint", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Facility_createWithPoint", IntPtr.Zero);
             // The point travels only as its native handle. It must stay reachable until the call
             // returns, which is why KeepAlive(point) follows.
             var result = CoreRT_Facility_createWithPoint(point, &outErrorHandle);
             GC.KeepAlive(point);
-            InteropTrace.Log.EndNativeCall(token, result, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, outErrorHandle);
 
             // The handle is attached even when the create failed, so that Dispose below can
             // release whatever the native side returned.
@@ -189,26 +189,26 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                long token = InteropTrace.Log.BeginNativeCall("CoreRT_Facility_getCurbApproach", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Facility_getCurbApproach", Handle);
                 CoreCurbApproach result = CoreRT_Facility_getCurbApproach(this, &outErrorHandle);
                 // Keeps the wrapper reachable past the native call, so its handle cannot be
                 // destroyed mid-call. The same step follows every native call in this class.
                 GC.KeepAlive(this);
 
-                InteropTrace.Log.EndNativeCall(token, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 Interop.CheckError(outErrorHandle);
                 return result;
             }
             set
             {
                 IntPtr outErrorHandle;
-                long token = InteropTrace.Log.BeginNativeCall("CoreRT_Facility_setCurbApproach", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Facility_setCurbApproach", Handle);
                 // Values go to native code with no managed-side check. Any rejection comes back
                 // through the error handle and is thrown by CheckError below.
                 CoreRT_Facility_setCurbApproach(this, value, &outErrorHandle);
                 GC.KeepAlive(this);
 
-                InteropTrace.Log.EndNativeCall(token, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 Interop.CheckError(outErrorHandle);
             }
         }
@@ -222,22 +222,22 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                long token = InteropTrace.Log.BeginNativeCall("CoreRT_Facility_getCurrentBearing", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Facility_getCurrentBearing", Handle);
                 double result = CoreRT_Facility_getCurrentBearing(this, &outErrorHandle);
                 GC.KeepAlive(this);
 
-                InteropTrace.Log.EndNativeCall(token, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 Interop.CheckError(outErrorHandle);
                 return result;
             }
             set
             {
                 IntPtr outErrorHandle;
-                long token = InteropTrace.Log.BeginNativeCall("CoreRT_Facility_setCurrentBearing", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Facility_setCurrentBearing", Handle);
                 CoreRT_Facility_setCurrentBearing(this, value, &outErrorHandle);
                 GC.KeepAlive(this);
 
-                InteropTrace.Log.EndNativeCall(token, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 Interop.CheckError(outErrorHandle);
             }
         }
@@ -251,22 +251,22 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                long token = InteropTrace.Log.BeginNativeCall("CoreRT_Facility_getCurrentBearingTolerance", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Facility_getCurrentBearingTolerance", Handle);
                 double result = CoreRT_Facility_getCurrentBearingTolerance(this, &outErrorHandle);
                 GC.KeepAlive(this);
 
-                InteropTrace.Log.EndNativeCall(token, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 Interop.CheckError(outErrorHandle);
                 return result;
             }
             set
             {
                 IntPtr outErrorHandle;
-                long token = InteropTrace.Log.BeginNativeCall("CoreRT_Facility_setCurrentBearingTolerance", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Facility_setCurrentBearingTolerance", Handle);
                 CoreRT_Facility_setCurrentBearingTolerance(this, value, &outErrorHandle);
                 GC.KeepAlive(this);
 
-                InteropTrace.Log.EndNativeCall(token, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 Interop.CheckError(outErrorHandle);
             }
         }
@@ -282,11 +282,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                long token = InteropTrace.Log.BeginNativeCall("CoreRT_Facility_getDistanceToNetworkLocation", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Facility_getDistanceToNetworkLocation", Handle);
                 double result = CoreRT_Facility_getDistanceToNetworkLocation(this, &outErrorHandle);
                 GC.KeepAlive(this);
 
-                InteropTrace.Log.EndNativeCall(token, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 Interop.CheckError(outErrorHandle);
                 return result;
             }
@@ -301,26 +301,26 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                long token = InteropTrace.Log.BeginNativeCall("CoreRT_Facility_getFacilityId", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Facility_getFacilityId", Handle);
                 // The identifier is a 32-bit int passed straight through, with no range check on
                 // the managed side.
                 int result = CoreRT_Facility_getFacilityId(this, &outErrorHandle);
                 GC.KeepAlive(this);
 
-                InteropTrace.Log.EndNativeCall(token, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 Interop.CheckError(outErrorHandle);
                 return result;
             }
             set
             {
                 IntPtr outErrorHandle;
-                long token = InteropTrace.Log.BeginNativeCall("CoreRT_Facility_setFacilityId", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Facility_setFacilityId", Handle);
                 // Any int is handed to native code unchecked. A rejected value surfaces as a
                 // CoreError from CheckError.
                 CoreRT_Facility_setFacilityId(this, value, &outErrorHandle);
                 GC.KeepAlive(this);
 
-                InteropTrace.Log.EndNativeCall(token, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 Interop.CheckError(outErrorHandle);
             }
         }
@@ -336,11 +336,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                long token = InteropTrace.Log.BeginNativeCall("CoreRT_Facility_getGeometry", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Facility_getGeometry", Handle);
                 IntPtr pointHandle = CoreRT_Facility_getGeometry(this, &outErrorHandle);
                 GC.KeepAlive(this);
 
-                InteropTrace.Log.EndNativeCall(token, pointHandle, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, pointHandle, outErrorHandle);
                 // Each read wraps the handle in a new CorePoint, so two reads give two distinct
                 // managed objects, and a zero handle gives null. Wrapping happens before the error
                 // check, so a handle returned with an error is still owned.
@@ -359,22 +359,22 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                long token = InteropTrace.Log.BeginNativeCall("CoreRT_Facility_getImpedanceCutoff", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Facility_getImpedanceCutoff", Handle);
                 double result = CoreRT_Facility_getImpedanceCutoff(this, &outErrorHandle);
                 GC.KeepAlive(this);
 
-                InteropTrace.Log.EndNativeCall(token, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 Interop.CheckError(outErrorHandle);
                 return result;
             }
             set
             {
                 IntPtr outErrorHandle;
-                long token = InteropTrace.Log.BeginNativeCall("CoreRT_Facility_setImpedanceCutoff", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Facility_setImpedanceCutoff", Handle);
                 CoreRT_Facility_setImpedanceCutoff(this, value, &outErrorHandle);
                 GC.KeepAlive(this);
 
-                InteropTrace.Log.EndNativeCall(token, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 Interop.CheckError(outErrorHandle);
             }
         }
@@ -390,11 +390,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                long token = InteropTrace.Log.BeginNativeCall("CoreRT_Facility_getLocationStatus", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Facility_getLocationStatus", Handle);
                 CoreLocationStatus result = CoreRT_Facility_getLocationStatus(this, &outErrorHandle);
                 GC.KeepAlive(this);
 
-                InteropTrace.Log.EndNativeCall(token, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 Interop.CheckError(outErrorHandle);
                 return result;
             }
@@ -409,26 +409,26 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                long token = InteropTrace.Log.BeginNativeCall("CoreRT_Facility_getName", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Facility_getName", Handle);
                 // The native string result is converted to a managed string before the error check
                 // runs. If CheckError then throws, the converted value is discarded.
                 string result = Interop.ConvertString(CoreRT_Facility_getName(this, &outErrorHandle));
                 GC.KeepAlive(this);
 
-                InteropTrace.Log.EndNativeCall(token, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 Interop.CheckError(outErrorHandle);
                 return result;
             }
             set
             {
                 IntPtr outErrorHandle;
-                long token = InteropTrace.Log.BeginNativeCall("CoreRT_Facility_setName", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Facility_setName", Handle);
                 // The managed string is converted for the native call at the point of the call.
                 // The trace and error check run only after the native side has received it.
                 CoreRT_Facility_setName(this, Interop.PassStringToCore(value), &outErrorHandle);
                 GC.KeepAlive(this);
 
-                InteropTrace.Log.EndNativeCall(token, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 Interop.CheckError(outErrorHandle);
             }
         }
@@ -442,22 +442,22 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                long token = InteropTrace.Log.BeginNativeCall("CoreRT_Facility_getNavigationLatency", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Facility_getNavigationLatency", Handle);
                 double result = CoreRT_Facility_getNavigationLatency(this, &outErrorHandle);
                 GC.KeepAlive(this);
 
-                InteropTrace.Log.EndNativeCall(token, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 Interop.CheckError(outErrorHandle);
                 return result;
             }
             set
             {
                 IntPtr outErrorHandle;
-                long token = InteropTrace.Log.BeginNativeCall("CoreRT_Facility_setNavigationLatency", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Facility_setNavigationLatency", Handle);
                 CoreRT_Facility_setNavigationLatency(this, value, &outErrorHandle);
                 GC.KeepAlive(this);
 
-                InteropTrace.Log.EndNativeCall(token, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 Interop.CheckError(outErrorHandle);
             }
         }
@@ -471,22 +471,22 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                long token = InteropTrace.Log.BeginNativeCall("CoreRT_Facility_getNavigationSpeed", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Facility_getNavigationSpeed", Handle);
                 double result = CoreRT_Facility_getNavigationSpeed(this, &outErrorHandle);
                 GC.KeepAlive(this);
 
-                InteropTrace.Log.EndNativeCall(token, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 Interop.CheckError(outErrorHandle);
                 return result;
             }
             set
             {
                 IntPtr outErrorHandle;
-                long token = InteropTrace.Log.BeginNativeCall("CoreRT_Facility_setNavigationSpeed", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Facility_setNavigationSpeed", Handle);
                 CoreRT_Facility_setNavigationSpeed(this, value, &outErrorHandle);
                 GC.KeepAlive(this);
 
-                InteropTrace.Log.EndNativeCall(token, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 Interop.CheckError(outErrorHandle);
             }
         }
@@ -500,11 +500,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                long token = InteropTrace.Log.BeginNativeCall("CoreRT_Facility_getNetworkLocation", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Facility_getNetworkLocation", Handle);
                 IntPtr networklocationHandle = CoreRT_Facility_getNetworkLocation(this, &outErrorHandle);
                 GC.KeepAlive(this);
 
-                InteropTrace.Log.EndNativeCall(token, networklocationHandle, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, networklocationHandle, outErrorHandle);
                 // As with Geometry, each read yields a new wrapper, a zero handle gives null, and
                 // wrapping precedes the error check.
                 CoreNetworkLocation result = CoreNetworkLocation.PrivateCreateFromHandle(networklocationHandle);
@@ -514,7 +514,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outErrorHandle;
-                long token = InteropTrace.Log.BeginNativeCall("CoreRT_Facility_setNetworkLocation", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Facility_setNetworkLocation", Handle);
                 // The assigned location is passed as its native handle rather than as a managed
                 // reference.
                 CoreRT_Facility_setNetworkLocation(this, value, &outErrorHandle);
@@ -523,7 +523,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // its own handle could be released while native code is reading it.
                 GC.KeepAlive(value);
 
-                InteropTrace.Log.EndNativeCall(token, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 // Tracing comes first, so a failed assignment is still logged before CheckError
                 // throws.
                 Interop.CheckError(outErrorHandle);
@@ -537,13 +537,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public double GetAddedCost(string attributeName)
         {
             IntPtr outErrorHandle;
-            long token = InteropTrace.Log.BeginNativeCall("CoreRT_Facility_getAddedCost", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Facility_getAddedCost", Handle);
             // The attribute name is converted for native code. The returned cost is trusted only
             // after CheckError passes.
             double result = CoreRT_Facility_getAddedCost(this, Interop.PassStringToCore(attributeName), &outErrorHandle);
             GC.KeepAlive(this);
 
-            InteropTrace.Log.EndNativeCall(token, IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
             Interop.CheckError(outErrorHandle);
             return result;
         }
@@ -555,13 +555,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public void SetAddedCost(string attributeName, double addedCost)
         {
             IntPtr outErrorHandle;
-            long token = InteropTrace.Log.BeginNativeCall("CoreRT_Facility_setAddedCost", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Facility_setAddedCost", Handle);
             // The name and cost are passed together in one native call. Failure surfaces only
             // through the error handle, so the cost is not applied on the managed side.
             CoreRT_Facility_setAddedCost(this, Interop.PassStringToCore(attributeName), addedCost, &outErrorHandle);
             GC.KeepAlive(this);
 
-            InteropTrace.Log.EndNativeCall(token, IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
             Interop.CheckError(outErrorHandle);
         }
         #endregion

@@ -298,9 +298,9 @@ internal unsafe CoreFeatureObjectType ObjectType
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Feature_setGeometryOrAttributesChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Feature_setGeometryOrAttributesChangedCallback", Handle);
             CoreRT_Feature_setGeometryOrAttributesChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

@@ -98,9 +98,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
         {
-        long __trace_handle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_FeatureCollection_destroy", this.Handle);
+        long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_FeatureCollection_destroy", this.Handle);
             CoreRT_FeatureCollection_destroy(this, errorInfoHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(__trace_handle, this.Handle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(callId, this.Handle);
         }
 
         /// <summary>
@@ -175,9 +175,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 nint __result_native;
 nint __outErrorHandle_native;
 
-long __trace_handle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_FeatureCollection_create", System.IntPtr.Zero);
+long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_FeatureCollection_create", System.IntPtr.Zero);
             __result_native = CoreRT_FeatureCollection_create(&__outErrorHandle_native);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__trace_handle, __result_native, __outErrorHandle_native);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_native);
             // The handle is set before the error check, so Dispose can release whatever native
             // object came back even on failure.
             SetHandle(__result_native);
@@ -200,9 +200,9 @@ Interop.CheckError(__outErrorHandle_native, true, default);}
 nint __result_native;
 nint __outErrorHandle_native;
 
-long __trace_handle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_FeatureCollection_createWithItem", System.IntPtr.Zero);
+long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_FeatureCollection_createWithItem", System.IntPtr.Zero);
             __result_native = CoreRT_FeatureCollection_createWithItem(item, &__outErrorHandle_native);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__trace_handle, __result_native, __outErrorHandle_native);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_native);
             // The item is passed as a raw handle. Without this call, its wrapper could be
             // finalized while the native create call is still using it.
             System.GC.KeepAlive(item);
@@ -224,9 +224,9 @@ Interop.CheckError(__outErrorHandle_native, true, default);}
 nint __result_native;
 nint __outErrorHandle_native;
 
-long __trace_handle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_FeatureCollection_createWithTables", System.IntPtr.Zero);
+long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_FeatureCollection_createWithTables", System.IntPtr.Zero);
             __result_native = CoreRT_FeatureCollection_createWithTables(featureCollectionTables, &__outErrorHandle_native);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__trace_handle, __result_native, __outErrorHandle_native);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_native);
             // Keeps the tables vector wrapper reachable until the native create call returns, for
             // the same reason as the item constructor.
             System.GC.KeepAlive(featureCollectionTables);
@@ -246,9 +246,9 @@ public unsafe RuntimeCoreNet.GeneratedWrappers.CoreItem Item
 nint __result_native;
 nint __outErrorHandle_native;
 
-long __trace_handle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_FeatureCollection_getItem", this.Handle);
+long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_FeatureCollection_getItem", this.Handle);
             __result_native = CoreRT_FeatureCollection_getItem(this, &__outErrorHandle_native);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__trace_handle, __result_native, __outErrorHandle_native);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_native);
             // A zero result from native code becomes a null Item.
             var __result = CoreItem.PrivateCreateFromHandle(__result_native);
             // The native call used only the raw handle, so this keeps the wrapper, and through it
@@ -261,10 +261,10 @@ long __trace_handle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNat
     set
     {
         nint __outErrorHandle_native;
-long __trace_handle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_FeatureCollection_setItem", this.Handle);
+long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_FeatureCollection_setItem", this.Handle);
             CoreRT_FeatureCollection_setItem(this, value, &__outErrorHandle_native);
             // A setter returns nothing, so the trace is closed with a zero result handle.
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__trace_handle, System.IntPtr.Zero, __outErrorHandle_native);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             // The new item is passed as a raw handle and must stay reachable until the setter call
             // has returned.
@@ -281,9 +281,9 @@ public unsafe RuntimeCoreNet.GeneratedWrappers.CoreError LoadError
 nint __result_native;
 nint __outErrorHandle_native;
 
-long __trace_handle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_FeatureCollection_getLoadError", this.Handle);
+long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_FeatureCollection_getLoadError", this.Handle);
             __result_native = CoreRT_FeatureCollection_getLoadError(this, &__outErrorHandle_native);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__trace_handle, __result_native, __outErrorHandle_native);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_native);
             var __result = CoreError.PrivateCreateFromHandle(__result_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native, true, default);
@@ -299,9 +299,9 @@ public unsafe RuntimeCoreNet.GeneratedWrappers.CoreLoadStatus LoadStatus
 nint __outErrorHandle_native;
 // The status comes back by value as an enum, with no wrapper to create. The trace therefore
 // records a zero result handle.
-long __trace_handle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_FeatureCollection_getLoadStatus", this.Handle);
+long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_FeatureCollection_getLoadStatus", this.Handle);
             var __result = CoreRT_FeatureCollection_getLoadStatus(this, &__outErrorHandle_native);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__trace_handle, System.IntPtr.Zero, __outErrorHandle_native);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native, true, default);
         
@@ -316,9 +316,9 @@ public unsafe RuntimeCoreNet.GeneratedWrappers.CoreVector Tables
 nint __result_native;
 nint __outErrorHandle_native;
 
-long __trace_handle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_FeatureCollection_getTables", this.Handle);
+long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_FeatureCollection_getTables", this.Handle);
             __result_native = CoreRT_FeatureCollection_getTables(this, &__outErrorHandle_native);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__trace_handle, __result_native, __outErrorHandle_native);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_native);
             // A zero result becomes null rather than an empty vector.
             var __result = CoreVector.PrivateCreateFromHandle(__result_native);
             System.GC.KeepAlive(this);
@@ -336,9 +336,9 @@ public unsafe RuntimeCoreNet.GeneratedWrappers.CoreDictionary UnknownJSON
 nint __result_native;
 nint __outErrorHandle_native;
 
-long __trace_handle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_FeatureCollection_getUnknownJSON", this.Handle);
+long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_FeatureCollection_getUnknownJSON", this.Handle);
             __result_native = CoreRT_FeatureCollection_getUnknownJSON(this, &__outErrorHandle_native);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__trace_handle, __result_native, __outErrorHandle_native);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_native);
             var __result = CoreDictionary.PrivateCreateFromHandle(__result_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native, true, default);
@@ -355,9 +355,9 @@ public unsafe RuntimeCoreNet.GeneratedWrappers.CoreDictionary UnsupportedJSON
 nint __result_native;
 nint __outErrorHandle_native;
 
-long __trace_handle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_FeatureCollection_getUnsupportedJSON", this.Handle);
+long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_FeatureCollection_getUnsupportedJSON", this.Handle);
             __result_native = CoreRT_FeatureCollection_getUnsupportedJSON(this, &__outErrorHandle_native);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__trace_handle, __result_native, __outErrorHandle_native);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_native);
             var __result = CoreDictionary.PrivateCreateFromHandle(__result_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native, true, default);
@@ -379,7 +379,7 @@ var target_ref = System.Runtime.InteropServices.GCHandle.FromIntPtr(targetHandle
             var target = target_ref.Target as CoreFeatureCollection;
             var _loadError = CoreError.PrivateCreateFromHandle(loadError);
 
-long __trace_handle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginCallback("Loadable_doneLoading", target != null ? target.Handle : System.IntPtr.Zero);RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleReceived(__trace_handle, "CoreError", loadError);
+long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginCallback("Loadable_doneLoading", target != null ? target.Handle : System.IntPtr.Zero);RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleReceived(callId, "CoreError", loadError);
 
             // Ownership of the error wrapper passes to the callback. If the wrapper is gone, no
             // callback is set, or the weak reference to the callback has been cleared, nothing
@@ -396,7 +396,7 @@ long __trace_handle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginCal
             }
     // Keeps the wrapper reachable until the user callback has returned, so it is not finalized in
     // the middle of the callback.
-    System.GC.KeepAlive(target);RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndCallback(__trace_handle);
+    System.GC.KeepAlive(target);RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndCallback(callId);
 }
 
         [System.Runtime.InteropServices.UnmanagedCallersOnly(CallConvs = new[] { typeof(System.Runtime.CompilerServices.CallConvCdecl) })]
@@ -407,22 +407,22 @@ var target_ref = System.Runtime.InteropServices.GCHandle.FromIntPtr(targetHandle
             var target = target_ref.Target as CoreFeatureCollection;
             var _loadStatus = loadStatus;
 
-long __trace_handle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", target != null ? target.Handle : System.IntPtr.Zero);
+long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", target != null ? target.Handle : System.IntPtr.Zero);
             // The status is a plain enum value, so when no callback takes it there is nothing to
             // release.
             if (target != null && target._weakLoadStatusChangedCallback != null && target._weakLoadStatusChangedCallback.TryGetTarget(out ICoreCallback_Loadable_LoadStatusChanged callback))
             {
                 callback.LoadStatusChanged(_loadStatus);
             }
-    System.GC.KeepAlive(target);RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndCallback(__trace_handle);
+    System.GC.KeepAlive(target);RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndCallback(callId);
 }
 
 public unsafe void CancelLoad()
 {nint __outErrorHandle_native;
-long __trace_handle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_FeatureCollection_cancelLoad", this.Handle);
+long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_FeatureCollection_cancelLoad", this.Handle);
             // Cancelling keeps the same pattern: keep the wrapper alive, then check the error.
             CoreRT_FeatureCollection_cancelLoad(this, &__outErrorHandle_native);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__trace_handle, System.IntPtr.Zero, __outErrorHandle_native);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native, true, default);
         
@@ -434,11 +434,11 @@ public static unsafe RuntimeCoreNet.GeneratedWrappers.CoreFeatureCollection From
 nint __result_native;
 nint __outErrorHandle_native;
 
-long __trace_handle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_FeatureCollection_fromJSON", System.IntPtr.Zero);
+long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_FeatureCollection_fromJSON", System.IntPtr.Zero);
             // No managed wrapper is passed in, so there is nothing to keep alive. A zero result
             // becomes null through PrivateCreateFromHandle.
             __result_native = CoreRT_FeatureCollection_fromJSON(Interop.PassStringToCore(json), &__outErrorHandle_native);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__trace_handle, __result_native, __outErrorHandle_native);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_native);
             // The wrapper is built before the error check, and the check itself does not dispose
             // it.
             var __result = PrivateCreateFromHandle(__result_native);
@@ -452,9 +452,9 @@ long __trace_handle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNat
         /// </summary>
 public unsafe void Load()
 {nint __outErrorHandle_native;
-long __trace_handle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_FeatureCollection_load", this.Handle);
+long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_FeatureCollection_load", this.Handle);
             CoreRT_FeatureCollection_load(this, &__outErrorHandle_native);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__trace_handle, System.IntPtr.Zero, __outErrorHandle_native);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native, true, default);
         
@@ -466,9 +466,9 @@ long __trace_handle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNat
 public unsafe void RetryLoad()
 {nint __outErrorHandle_native;
 // Traced and error-checked like Load; only the native entry point differs.
-long __trace_handle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_FeatureCollection_retryLoad", this.Handle);
+long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_FeatureCollection_retryLoad", this.Handle);
             CoreRT_FeatureCollection_retryLoad(this, &__outErrorHandle_native);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__trace_handle, System.IntPtr.Zero, __outErrorHandle_native);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native, true, default);
         
@@ -478,11 +478,11 @@ public unsafe string ToJSON()
 {
 
 nint __outErrorHandle_native;
-long __trace_handle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_FeatureCollection_toJSON", this.Handle);
+long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_FeatureCollection_toJSON", this.Handle);
             // The interop string is converted to a managed string straight away, before the trace
             // ends and before the error check.
             var __result = Interop.ConvertString(CoreRT_FeatureCollection_toJSON(this, &__outErrorHandle_native));
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__trace_handle, System.IntPtr.Zero, __outErrorHandle_native);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native, true, default);
         
@@ -509,9 +509,9 @@ long __trace_handle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNat
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureCollection_setDoneLoadingCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureCollection_setDoneLoadingCallback", Handle);
             CoreRT_FeatureCollection_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -536,9 +536,9 @@ long __trace_handle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNat
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureCollection_setLoadStatusChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureCollection_setLoadStatusChangedCallback", Handle);
             CoreRT_FeatureCollection_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

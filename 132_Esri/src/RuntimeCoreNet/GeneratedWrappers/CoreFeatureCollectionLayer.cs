@@ -70,9 +70,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 nint __result_native;
 nint __outErrorHandle_native;
 
-long __trace_handle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_FeatureCollectionLayer_createWithFeatureCollection", System.IntPtr.Zero);
+long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_FeatureCollectionLayer_createWithFeatureCollection", System.IntPtr.Zero);
             __result_native = CoreRT_FeatureCollectionLayer_createWithFeatureCollection(featureCollection, &__outErrorHandle_native);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__trace_handle, __result_native, __outErrorHandle_native);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_native);
             // The collection is passed as a raw handle and must stay reachable until the native
             // create call returns.
             System.GC.KeepAlive(featureCollection);
@@ -98,9 +98,9 @@ public unsafe RuntimeCoreNet.GeneratedWrappers.CoreFeatureCollection FeatureColl
 nint __result_native;
 nint __outErrorHandle_native;
 
-long __trace_handle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_FeatureCollectionLayer_getFeatureCollection", this.Handle);
+long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_FeatureCollectionLayer_getFeatureCollection", this.Handle);
             __result_native = CoreRT_FeatureCollectionLayer_getFeatureCollection(this, &__outErrorHandle_native);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__trace_handle, __result_native, __outErrorHandle_native);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_native);
             // CoreFeatureCollection does no lookup, so each read of this property returns a new
             // wrapper object.
             var __result = CoreFeatureCollection.PrivateCreateFromHandle(__result_native);
@@ -118,9 +118,9 @@ public unsafe RuntimeCoreNet.GeneratedWrappers.CoreArrayObservable Layers
 nint __result_native;
 nint __outErrorHandle_native;
 
-long __trace_handle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_FeatureCollectionLayer_getLayers", this.Handle);
+long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_FeatureCollectionLayer_getLayers", this.Handle);
             __result_native = CoreRT_FeatureCollectionLayer_getLayers(this, &__outErrorHandle_native);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__trace_handle, __result_native, __outErrorHandle_native);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_native);
             // A zero result becomes a null collection.
             var __result = CoreArrayObservable.PrivateCreateFromHandle(__result_native);
             System.GC.KeepAlive(this);

@@ -76,11 +76,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
     
         protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
         {
-            long __navTok = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureForm_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureForm_destroy", Handle);
             // The wrapper itself is passed, which marshals to its handle. The handle is read again
             // afterwards only to log the destroyed value.
             CoreRT_FeatureForm_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(__navTok, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         protected override void DisposeCallbacks()
@@ -141,9 +141,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             this(System.IntPtr.Zero)
         {
             System.IntPtr __errorInfoHandle;
-            long __navTok = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureForm_create", System.IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureForm_create", System.IntPtr.Zero);
             var __retVal = CoreRT_FeatureForm_create(feature, definition, &__errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(__navTok, __retVal, __errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, __errorInfoHandle);
             // Only the raw handles cross into native code, so the argument wrappers must stay
             // reachable until the call returns or their native objects could be released mid-call.
             System.GC.KeepAlive(feature);
@@ -163,9 +163,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             this(System.IntPtr.Zero)
         {
             System.IntPtr __errorInfoHandle;
-            long __navTok = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureForm_createWithoutDefinition", System.IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureForm_createWithoutDefinition", System.IntPtr.Zero);
             var __retVal = CoreRT_FeatureForm_createWithoutDefinition(feature, &__errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(__navTok, __retVal, __errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, __errorInfoHandle);
             System.GC.KeepAlive(feature);
             // The handle is stored before the error check so that a partially created native
             // object is released through Dispose, not leaked.
@@ -183,9 +183,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __errorInfoHandle;
-                long __navTok = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureForm_getDefaultAttachmentsElement", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureForm_getDefaultAttachmentsElement", Handle);
                 var __retVal = CoreRT_FeatureForm_getDefaultAttachmentsElement(this, &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(__navTok, __retVal, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, __retVal, __errorInfoHandle);
                 GeneratedWrappers.CoreAttachmentsFormElement result = GeneratedWrappers.CoreAttachmentsFormElement.PrivateCreateFromHandle(__retVal);
                 // Keeps this wrapper, and so its native handle, alive past the native call. It
                 // comes after the result is wrapped so the returned handle is taken while the form
@@ -203,9 +203,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __errorInfoHandle;
-                long __navTok = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureForm_getDefinition", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureForm_getDefinition", Handle);
                 var __retVal = CoreRT_FeatureForm_getDefinition(this, &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(__navTok, __retVal, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, __retVal, __errorInfoHandle);
                 GeneratedWrappers.CoreFeatureFormDefinition result = GeneratedWrappers.CoreFeatureFormDefinition.PrivateCreateFromHandle(__retVal);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle);
@@ -218,11 +218,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __errorInfoHandle;
-                long __navTok = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureForm_getDescription", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureForm_getDescription", Handle);
                 var __retVal = Interop.ConvertString(CoreRT_FeatureForm_getDescription(this, &__errorInfoHandle));
                 // Zero is logged as the return value because the result is a converted string, not
                 // a native handle.
-                InteropTrace.Log.EndNativeCall(__navTok, System.IntPtr.Zero, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __errorInfoHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle);
                 return __retVal;
@@ -234,9 +234,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __errorInfoHandle;
-                long __navTok = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureForm_getElements", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureForm_getElements", Handle);
                 var __retVal = CoreRT_FeatureForm_getElements(this, &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(__navTok, __retVal, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, __retVal, __errorInfoHandle);
                 GeneratedWrappers.CoreArray result = GeneratedWrappers.CoreArray.PrivateCreateFromHandle(__retVal);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle);
@@ -249,9 +249,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __errorInfoHandle;
-                long __navTok = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureForm_getFeature", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureForm_getFeature", Handle);
                 var __retVal = CoreRT_FeatureForm_getFeature(this, &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(__navTok, __retVal, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, __retVal, __errorInfoHandle);
                 GeneratedWrappers.CoreArcGISFeature result = GeneratedWrappers.CoreArcGISFeature.PrivateCreateFromHandle(__retVal);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle);
@@ -264,11 +264,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __errorInfoHandle;
-                long __navTok = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureForm_getHasEdits", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureForm_getHasEdits", Handle);
                 // Native code returns the flag as a signed byte. Any non-zero value, such as 1 or
                 // -1, reads as true.
                 var __retVal = CoreRT_FeatureForm_getHasEdits(this, &__errorInfoHandle) != 0;
-                InteropTrace.Log.EndNativeCall(__navTok, System.IntPtr.Zero, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __errorInfoHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle);
                 return __retVal;
@@ -280,10 +280,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __errorInfoHandle;
-                long __navTok = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureForm_getPreserveFieldValuesWhenHidden", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureForm_getPreserveFieldValuesWhenHidden", Handle);
                 // Same conversion as HasEdits: any non-zero byte is true.
                 var __retVal = CoreRT_FeatureForm_getPreserveFieldValuesWhenHidden(this, &__errorInfoHandle) != 0;
-                InteropTrace.Log.EndNativeCall(__navTok, System.IntPtr.Zero, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __errorInfoHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle);
                 return __retVal;
@@ -295,9 +295,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __errorInfoHandle;
-                long __navTok = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureForm_getTitle", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureForm_getTitle", Handle);
                 var __retVal = Interop.ConvertString(CoreRT_FeatureForm_getTitle(this, &__errorInfoHandle));
-                InteropTrace.Log.EndNativeCall(__navTok, System.IntPtr.Zero, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __errorInfoHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle);
                 return __retVal;
@@ -309,9 +309,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __errorInfoHandle;
-                long __navTok = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureForm_getValidationErrors", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureForm_getValidationErrors", Handle);
                 var __retVal = CoreRT_FeatureForm_getValidationErrors(this, &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(__navTok, __retVal, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, __retVal, __errorInfoHandle);
                 GeneratedWrappers.CoreDictionary result = GeneratedWrappers.CoreDictionary.PrivateCreateFromHandle(__retVal);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle);
@@ -331,7 +331,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // notification is then dropped rather than raised on a dead object.
             var target = System.Runtime.InteropServices.GCHandle.FromIntPtr(targetHandle).Target as CoreFeatureForm;
             var bConverted = hasEdits != 0;
-            long __navTok = InteropTrace.Log.BeginCallback("FeatureForm_hasEditsChanged", target?.Handle ?? System.IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginCallback("FeatureForm_hasEditsChanged", target?.Handle ?? System.IntPtr.Zero);
 
             GeneratedWrappers.ICoreCallback_FeatureForm_HasEditsChanged handler;
             // Handlers are held through WeakReference, so the form never keeps a subscriber alive.
@@ -344,7 +344,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // Keeps the wrapper reachable until the handler has returned, because nothing else on
             // this path roots it during the call.
             System.GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(__navTok);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         [System.Runtime.InteropServices.UnmanagedCallersOnly(CallConvs = [typeof(System.Runtime.CompilerServices.CallConvCdecl)])]
@@ -354,7 +354,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // Converted before the target lookup so the native string is read while the callback
             // frame is active, even if the result is then unused.
             var titleConverted = Interop.ConvertString(title);
-            long __navTok = InteropTrace.Log.BeginCallback("FeatureForm_titleChanged", target?.Handle ?? System.IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginCallback("FeatureForm_titleChanged", target?.Handle ?? System.IntPtr.Zero);
 
             GeneratedWrappers.ICoreCallback_FeatureForm_TitleChanged handler;
             if (target != null && target._weakTitleChangedCallback != null && target._weakTitleChangedCallback.TryGetTarget(out handler))
@@ -363,7 +363,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             System.GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(__navTok);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         [System.Runtime.InteropServices.UnmanagedCallersOnly(CallConvs = [typeof(System.Runtime.CompilerServices.CallConvCdecl)])]
@@ -373,8 +373,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // The dictionary wrapper is created before the target lookup, so each notification
             // yields exactly one wrapper whose owner must be settled below.
             var errorsConverted = GeneratedWrappers.CoreDictionary.PrivateCreateFromHandle(errors);
-            long __navTok = InteropTrace.Log.BeginCallback("FeatureForm_validationErrorsChanged", target?.Handle ?? System.IntPtr.Zero);
-            InteropTrace.Log.HandleReceived(__navTok, "CoreDictionary", errors);
+            long callId = InteropTrace.Log.BeginCallback("FeatureForm_validationErrorsChanged", target?.Handle ?? System.IntPtr.Zero);
+            InteropTrace.Log.HandleReceived(callId, "CoreDictionary", errors);
 
             GeneratedWrappers.ICoreCallback_FeatureForm_ValidationErrorsChanged handler;
             if (target != null && target._weakValidationErrorsChangedCallback != null && target._weakValidationErrorsChangedCallback.TryGetTarget(out handler))
@@ -392,15 +392,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             System.GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(__navTok);
+            InteropTrace.Log.EndCallback(callId);
         }
         
         public unsafe void DiscardEdits()
         {
             System.IntPtr __errorInfoHandle;
-            long __navTok = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureForm_discardEdits", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureForm_discardEdits", Handle);
             CoreRT_FeatureForm_discardEdits(this, &__errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(__navTok, System.IntPtr.Zero, __errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __errorInfoHandle);
             System.GC.KeepAlive(this);
             Interop.CheckError(__errorInfoHandle);
         }
@@ -409,12 +409,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe GeneratedWrappers.CoreTask EvaluateExpressionsAsync()
         {
             System.IntPtr __errorInfoHandle;
-            long __navTok = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureForm_evaluateExpressionsAsync", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureForm_evaluateExpressionsAsync", Handle);
             // A strong handle roots this wrapper for the life of the native task, so the form
             // cannot be collected while the task still refers to it.
             var thisHandle = System.Runtime.InteropServices.GCHandle.Alloc(this);
             var __retVal = CoreRT_FeatureForm_evaluateExpressionsAsync(this, &__errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(__navTok, __retVal, __errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, __errorInfoHandle);
             var result = GeneratedWrappers.CoreTask.PrivateCreateFromHandle(__retVal);
             if (result != null)
             {
@@ -444,12 +444,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe GeneratedWrappers.CoreTask FinishEditingAsync()
         {
             System.IntPtr __errorInfoHandle;
-            long __navTok = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureForm_finishEditingAsync", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureForm_finishEditingAsync", Handle);
             // Same rooting as EvaluateExpressionsAsync: the wrapper stays reachable until the
             // finish-editing task completes.
             var thisHandle = System.Runtime.InteropServices.GCHandle.Alloc(this);
             var __retVal = CoreRT_FeatureForm_finishEditingAsync(this, &__errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(__navTok, __retVal, __errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, __errorInfoHandle);
             var result = GeneratedWrappers.CoreTask.PrivateCreateFromHandle(__retVal);
             if (result != null)
             {
@@ -497,9 +497,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             System.IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureForm_setHasEditsChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureForm_setHasEditsChangedCallback", Handle);
             CoreRT_FeatureForm_setHasEditsChangedCallback((System.IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -525,9 +525,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             System.IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureForm_setTitleChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureForm_setTitleChangedCallback", Handle);
             CoreRT_FeatureForm_setTitleChangedCallback((System.IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -553,9 +553,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             System.IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureForm_setValidationErrorsChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureForm_setValidationErrorsChangedCallback", Handle);
             CoreRT_FeatureForm_setValidationErrorsChangedCallback((System.IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

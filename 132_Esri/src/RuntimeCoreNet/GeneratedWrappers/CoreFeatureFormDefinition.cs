@@ -133,9 +133,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 // Need to destroy the original handle, because this instance has already been created previously
                 IntPtr __error_out;
-                var _intptr_com_esri_arcgisruntime_arcgisservices_FeatureFormDefinition_getCPtr_csout_1 = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureFormDefinition_destroy", handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureFormDefinition_destroy", handle);
                 CoreRT_FeatureFormDefinition_destroy(handle, &__error_out);
-                InteropTrace.Log.HandleDestroyed(_intptr_com_esri_arcgisruntime_arcgisservices_FeatureFormDefinition_getCPtr_csout_1, handle);
+                InteropTrace.Log.HandleDestroyed(callId, handle);
                // The duplicate handle is already released by the time this check runs, so an error
                // raised here never leaves it alive.
                Interop.CheckError(__error_out);
@@ -171,10 +171,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static unsafe System.Int64 GetCoreInstanceId(IntPtr handle)
         {
             IntPtr __error_out;
-            var _intptr_com_esri_arcgisruntime_arcgisservices_FeatureFormDefinition_getCPtr_csout_1 = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureFormDefinition_getInstanceId", handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureFormDefinition_getInstanceId", handle);
             var _int64_com_esri_arcgisruntime_arcgisservices_FeatureFormDefinition_getCPtr_csout_2 = CoreRT_FeatureFormDefinition_getInstanceId(handle, &__error_out);
             // The result is an id rather than a handle, so zero is logged in the result slot.
-            InteropTrace.Log.EndNativeCall(_intptr_com_esri_arcgisruntime_arcgisservices_FeatureFormDefinition_getCPtr_csout_1, IntPtr.Zero, __error_out);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __error_out);
             Interop.CheckError(__error_out);
 
             return _int64_com_esri_arcgisruntime_arcgisservices_FeatureFormDefinition_getCPtr_csout_2;
@@ -196,9 +196,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // longer return a wrapper whose handle is going away.
                 _referenceTable.UnregisterInstance(InstanceId);
 
-                var _intptr_com_esri_arcgisruntime_arcgisservices_FeatureFormDefinition_getCPtr_csout_1 = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureFormDefinition_destroy", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureFormDefinition_destroy", Handle);
                 CoreRT_FeatureFormDefinition_destroy(this, errorInfoHandle);
-                InteropTrace.Log.HandleDestroyed(_intptr_com_esri_arcgisruntime_arcgisservices_FeatureFormDefinition_getCPtr_csout_1, Handle);
+                InteropTrace.Log.HandleDestroyed(callId, Handle);
 
                 // Zeroing the handle makes any later destroy call a no-op.
                 SetHandle(IntPtr.Zero);
@@ -254,9 +254,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __error_out;
-                var _intptr_com_esri_arcgisruntime_arcgisservices_FeatureFormDefinition_getCPtr_csout_1 = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureFormDefinition_getDescription", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureFormDefinition_getDescription", Handle);
                 var _string_com_esri_arcgisruntime_arcgisservices_FeatureFormDefinition_getCPtr_csout_2 = Interop.ConvertString(CoreRT_FeatureFormDefinition_getDescription(this, &__error_out));
-                InteropTrace.Log.EndNativeCall(_intptr_com_esri_arcgisruntime_arcgisservices_FeatureFormDefinition_getCPtr_csout_1, IntPtr.Zero, __error_out);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __error_out);
                 // Keeps this wrapper reachable until the native call that uses its handle has
                 // returned. It runs before the error check, so it also applies when that check
                 // throws.
@@ -277,9 +277,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __error_out;
-                var _intptr_com_esri_arcgisruntime_arcgisservices_FeatureFormDefinition_getCPtr_csout_1 = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureFormDefinition_getTitle", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureFormDefinition_getTitle", Handle);
                 var _string_com_esri_arcgisruntime_arcgisservices_FeatureFormDefinition_getCPtr_csout_2 = Interop.ConvertString(CoreRT_FeatureFormDefinition_getTitle(this, &__error_out));
-                InteropTrace.Log.EndNativeCall(_intptr_com_esri_arcgisruntime_arcgisservices_FeatureFormDefinition_getCPtr_csout_1, IntPtr.Zero, __error_out);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __error_out);
                 GC.KeepAlive(this);
                 Interop.CheckError(__error_out);
 
@@ -300,9 +300,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __error_out;
-                var _intptr_com_esri_arcgisruntime_arcgisservices_FeatureFormDefinition_getCPtr_csout_1 = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureFormDefinition_getUnknownJSON", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureFormDefinition_getUnknownJSON", Handle);
                 var _intptr_com_esri_arcgisruntime_arcgisservices_FeatureFormDefinition_getCPtr_csout_2 = CoreRT_FeatureFormDefinition_getUnknownJSON(this, &__error_out);
-                InteropTrace.Log.EndNativeCall(_intptr_com_esri_arcgisruntime_arcgisservices_FeatureFormDefinition_getCPtr_csout_1, _intptr_com_esri_arcgisruntime_arcgisservices_FeatureFormDefinition_getCPtr_csout_2, __error_out);
+                InteropTrace.Log.EndNativeCall(callId, _intptr_com_esri_arcgisruntime_arcgisservices_FeatureFormDefinition_getCPtr_csout_2, __error_out);
                 // The returned handle is wrapped before the error check, so it is owned by a
                 // wrapper even when the check then throws.
                 CoreDictionary _intptr_com_esri_arcgisruntime_arcgisservices_FeatureFormDefinition_getCPtr_csout_2_conv = CoreDictionary.PrivateCreateFromHandle(_intptr_com_esri_arcgisruntime_arcgisservices_FeatureFormDefinition_getCPtr_csout_2);
@@ -325,9 +325,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __error_out;
-                var _intptr_com_esri_arcgisruntime_arcgisservices_FeatureFormDefinition_getCPtr_csout_1 = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureFormDefinition_getUnsupportedJSON", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureFormDefinition_getUnsupportedJSON", Handle);
                 var _intptr_com_esri_arcgisruntime_arcgisservices_FeatureFormDefinition_getCPtr_csout_2 = CoreRT_FeatureFormDefinition_getUnsupportedJSON(this, &__error_out);
-                InteropTrace.Log.EndNativeCall(_intptr_com_esri_arcgisruntime_arcgisservices_FeatureFormDefinition_getCPtr_csout_1, _intptr_com_esri_arcgisruntime_arcgisservices_FeatureFormDefinition_getCPtr_csout_2, __error_out);
+                InteropTrace.Log.EndNativeCall(callId, _intptr_com_esri_arcgisruntime_arcgisservices_FeatureFormDefinition_getCPtr_csout_2, __error_out);
                 CoreDictionary _intptr_com_esri_arcgisruntime_arcgisservices_FeatureFormDefinition_getCPtr_csout_2_conv = CoreDictionary.PrivateCreateFromHandle(_intptr_com_esri_arcgisruntime_arcgisservices_FeatureFormDefinition_getCPtr_csout_2);
                 GC.KeepAlive(this);
                 Interop.CheckError(__error_out);
@@ -340,9 +340,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr __error_out;
             // There is no instance handle yet, so zero is logged as the target.
-            var _intptr_com_esri_arcgisruntime_arcgisservices_FeatureFormDefinition_getCPtr_csout_1 = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureFormDefinition_fromJSON", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureFormDefinition_fromJSON", IntPtr.Zero);
             var _intptr_com_esri_arcgisruntime_arcgisservices_FeatureFormDefinition_getCPtr_csout_2 = CoreRT_FeatureFormDefinition_fromJSON(Interop.PassStringToCore(json), &__error_out);
-            InteropTrace.Log.EndNativeCall(_intptr_com_esri_arcgisruntime_arcgisservices_FeatureFormDefinition_getCPtr_csout_1, _intptr_com_esri_arcgisruntime_arcgisservices_FeatureFormDefinition_getCPtr_csout_2, __error_out);
+            InteropTrace.Log.EndNativeCall(callId, _intptr_com_esri_arcgisruntime_arcgisservices_FeatureFormDefinition_getCPtr_csout_2, __error_out);
             // The handle is wrapped, or destroyed as a duplicate, before the error check. A zero
             // handle produces null here, and then the error check decides whether the call throws.
             CoreFeatureFormDefinition _intptr_com_esri_arcgisruntime_arcgisservices_FeatureFormDefinition_getCPtr_csout_2_conv = CoreFeatureFormDefinition.PrivateCreateFromHandle(_intptr_com_esri_arcgisruntime_arcgisservices_FeatureFormDefinition_getCPtr_csout_2);
@@ -354,9 +354,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe string ToJSON()
         {
             IntPtr __error_out;
-            var _intptr_com_esri_arcgisruntime_arcgisservices_FeatureFormDefinition_getCPtr_csout_1 = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureFormDefinition_toJSON", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureFormDefinition_toJSON", Handle);
             var _string_com_esri_arcgisruntime_arcgisservices_FeatureFormDefinition_getCPtr_csout_2 = Interop.ConvertString(CoreRT_FeatureFormDefinition_toJSON(this, &__error_out));
-            InteropTrace.Log.EndNativeCall(_intptr_com_esri_arcgisruntime_arcgisservices_FeatureFormDefinition_getCPtr_csout_1, IntPtr.Zero, __error_out);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __error_out);
             GC.KeepAlive(this);
             Interop.CheckError(__error_out);
 

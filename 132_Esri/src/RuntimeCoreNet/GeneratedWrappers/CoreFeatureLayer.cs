@@ -251,9 +251,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             System.IntPtr __outErrorHandle_native;
             // No native object exists yet, so the trace entry opens with a zero handle. The handle
             // that comes back is recorded when the call ends.
-            var __instanceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_create", System.IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_create", System.IntPtr.Zero);
             __resultHandle_native = CoreRT_FeatureLayer_create(&__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__instanceId, __resultHandle_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __resultHandle_native, __outErrorHandle_native);
             // The handle is stored before the error check so that Dispose below has it to release,
             // even when the native create call returned a handle and also reported an error. If
             // SetHandle came after the check, that returned handle would have no owner. Every
@@ -279,9 +279,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             System.IntPtr __outErrorHandle_native;
             // A CoreItem on its own maps to createWithFeatureLayerItem. The overload that also
             // takes layerId maps to a different entry point.
-            var __instanceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_createWithFeatureLayerItem", System.IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_createWithFeatureLayerItem", System.IntPtr.Zero);
             __resultHandle_native = CoreRT_FeatureLayer_createWithFeatureLayerItem(item, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__instanceId, __resultHandle_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __resultHandle_native, __outErrorHandle_native);
             // item crosses to native only as a handle converted from its wrapper. KeepAlive keeps
             // that wrapper reachable until the native call has returned, so it cannot be finalized
             // and release its native object mid-call.
@@ -300,9 +300,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             System.IntPtr __resultHandle_native;
             System.IntPtr __outErrorHandle_native;
-            var __instanceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_createWithFeatureTable", System.IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_createWithFeatureTable", System.IntPtr.Zero);
             __resultHandle_native = CoreRT_FeatureLayer_createWithFeatureTable(featureTable, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__instanceId, __resultHandle_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __resultHandle_native, __outErrorHandle_native);
             // featureTable is kept alive past the native call for the same reason, because only
             // its handle crossed.
             System.GC.KeepAlive(featureTable);
@@ -320,10 +320,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             System.IntPtr __resultHandle_native;
             System.IntPtr __outErrorHandle_native;
-            var __instanceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_createWithItem", System.IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_createWithItem", System.IntPtr.Zero);
             // layerId is forwarded as is, with no managed range check.
             __resultHandle_native = CoreRT_FeatureLayer_createWithItem(item, layerId, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__instanceId, __resultHandle_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __resultHandle_native, __outErrorHandle_native);
             System.GC.KeepAlive(item);
             SetHandle(__resultHandle_native);
             if (__outErrorHandle_native != System.IntPtr.Zero)
@@ -342,10 +342,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // Despite its name, __resultHandle_native receives the native error handle. The
                 // string itself comes back as the return value.
                 System.IntPtr __resultHandle_native;
-                var __instanceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getDefinitionExpression", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getDefinitionExpression", Handle);
                 // The interop string is converted to a managed string before the error is checked.
                 var __result = Interop.ConvertString(CoreRT_FeatureLayer_getDefinitionExpression(this, &__resultHandle_native));
-                InteropTrace.Log.EndNativeCall(__instanceId, System.IntPtr.Zero, __resultHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __resultHandle_native);
                 // KeepAlive(this) follows the native call so this wrapper, and with it its native
                 // handle, stays reachable for the whole call even if the caller dropped its last
                 // reference. Every member here repeats this.
@@ -359,11 +359,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr __outErrorHandle_native;
-                var __instanceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_setDefinitionExpression", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_setDefinitionExpression", Handle);
                 // The managed string reaches the native setter as a byte pointer produced by
                 // PassStringToCore.
                 CoreRT_FeatureLayer_setDefinitionExpression(this, Interop.PassStringToCore(value), &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__instanceId, System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
             }
@@ -374,11 +374,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __resultHandle_native;
-                var __instanceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getDisplayFilterDefinition", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getDisplayFilterDefinition", Handle);
                 // The variable with the trailing underscore is the returned object handle. The one
                 // without it receives the error handle through the out pointer.
                 var __resultHandle_native_ = CoreRT_FeatureLayer_getDisplayFilterDefinition(this, &__resultHandle_native);
-                InteropTrace.Log.EndNativeCall(__instanceId, __resultHandle_native_, __resultHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __resultHandle_native_, __resultHandle_native);
                 // The wrapper is built from the returned handle before CheckError runs. The handle
                 // is passed to PrivateCreateFromHandle unchecked.
                 var __result = CoreDisplayFilterDefinition.PrivateCreateFromHandle(__resultHandle_native_);
@@ -390,9 +390,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr __outErrorHandle_native;
-                var __instanceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_setDisplayFilterDefinition", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_setDisplayFilterDefinition", Handle);
                 CoreRT_FeatureLayer_setDisplayFilterDefinition(this, value, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__instanceId, System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 System.GC.KeepAlive(this);
                 // value crossed only as a raw handle, so its wrapper is kept alive until the
                 // native setter has returned. Setters that take a bool, enum, long or double skip
@@ -407,9 +407,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __resultHandle_native;
-                var __instanceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getFeatureFormDefinition", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getFeatureFormDefinition", Handle);
                 var __resultHandle_native_ = CoreRT_FeatureLayer_getFeatureFormDefinition(this, &__resultHandle_native);
-                InteropTrace.Log.EndNativeCall(__instanceId, __resultHandle_native_, __resultHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __resultHandle_native_, __resultHandle_native);
                 var __result = CoreFeatureFormDefinition.PrivateCreateFromHandle(__resultHandle_native_);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__resultHandle_native);
@@ -422,9 +422,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __resultHandle_native;
-                var __instanceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getFeatureReduction", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getFeatureReduction", Handle);
                 var __resultHandle_native_ = CoreRT_FeatureLayer_getFeatureReduction(this, &__resultHandle_native);
-                InteropTrace.Log.EndNativeCall(__instanceId, __resultHandle_native_, __resultHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __resultHandle_native_, __resultHandle_native);
                 var __result = CoreFeatureReduction.PrivateCreateFromHandle(__resultHandle_native_);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__resultHandle_native);
@@ -434,9 +434,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr __outErrorHandle_native;
-                var __instanceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_setFeatureReduction", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_setFeatureReduction", Handle);
                 CoreRT_FeatureLayer_setFeatureReduction(this, value, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__instanceId, System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 System.GC.KeepAlive(this);
                 System.GC.KeepAlive(value);
                 Interop.CheckError(__outErrorHandle_native);
@@ -448,9 +448,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __resultHandle_native;
-                var __instanceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getFeatureTable", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getFeatureTable", Handle);
                 var __resultHandle_native_ = CoreRT_FeatureLayer_getFeatureTable(this, &__resultHandle_native);
-                InteropTrace.Log.EndNativeCall(__instanceId, __resultHandle_native_, __resultHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __resultHandle_native_, __resultHandle_native);
                 var __result = CoreFeatureTable.PrivateCreateFromHandle(__resultHandle_native_);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__resultHandle_native);
@@ -461,11 +461,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr __outErrorHandle_native;
-                var __instanceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_setFeatureTable", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_setFeatureTable", Handle);
                 // The table crosses only as a raw handle, so its wrapper is kept alive past the
                 // native setter.
                 CoreRT_FeatureLayer_setFeatureTable(this, value, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__instanceId, System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 System.GC.KeepAlive(this);
                 System.GC.KeepAlive(value);
                 Interop.CheckError(__outErrorHandle_native);
@@ -477,9 +477,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __resultHandle_native;
-                var __instanceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getFloorDefinition", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getFloorDefinition", Handle);
                 var __resultHandle_native_ = CoreRT_FeatureLayer_getFloorDefinition(this, &__resultHandle_native);
-                InteropTrace.Log.EndNativeCall(__instanceId, __resultHandle_native_, __resultHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __resultHandle_native_, __resultHandle_native);
                 var __result = CoreLayerFloorDefinition.PrivateCreateFromHandle(__resultHandle_native_);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__resultHandle_native);
@@ -489,9 +489,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr __outErrorHandle_native;
-                var __instanceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_setFloorDefinition", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_setFloorDefinition", Handle);
                 CoreRT_FeatureLayer_setFloorDefinition(this, value, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__instanceId, System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 System.GC.KeepAlive(this);
                 System.GC.KeepAlive(value);
                 Interop.CheckError(__outErrorHandle_native);
@@ -505,9 +505,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __resultHandle_native;
-                var __instanceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getFullTimeExtent", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getFullTimeExtent", Handle);
                 var __resultHandle_native_ = CoreRT_FeatureLayer_getFullTimeExtent(this, &__resultHandle_native);
-                InteropTrace.Log.EndNativeCall(__instanceId, __resultHandle_native_, __resultHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __resultHandle_native_, __resultHandle_native);
                 var __result = CoreTimeExtent.PrivateCreateFromHandle(__resultHandle_native_);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__resultHandle_native);
@@ -520,11 +520,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __resultHandle_native;
-                var __instanceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getIsPopupEnabled", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getIsPopupEnabled", Handle);
                 // The native boolean is an sbyte, and any non-zero value reads as true, not just
                 // 1.
                 var __result = CoreRT_FeatureLayer_getIsPopupEnabled(this, &__resultHandle_native) != 0;
-                InteropTrace.Log.EndNativeCall(__instanceId, System.IntPtr.Zero, __resultHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __resultHandle_native);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__resultHandle_native);
                 return __result;
@@ -533,10 +533,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr __outErrorHandle_native;
-                var __instanceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_setIsPopupEnabled", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_setIsPopupEnabled", Handle);
                 // The value is written back as exactly 1 or 0.
                 CoreRT_FeatureLayer_setIsPopupEnabled(this, value ? (sbyte)1 : (sbyte)0, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__instanceId, System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
             }
@@ -547,9 +547,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __resultHandle_native;
-                var __instanceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getIsTimeFilteringEnabled", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getIsTimeFilteringEnabled", Handle);
                 var __result = CoreRT_FeatureLayer_getIsTimeFilteringEnabled(this, &__resultHandle_native) != 0;
-                InteropTrace.Log.EndNativeCall(__instanceId, System.IntPtr.Zero, __resultHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __resultHandle_native);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__resultHandle_native);
                 return __result;
@@ -558,9 +558,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr __outErrorHandle_native;
-                var __instanceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_setIsTimeFilteringEnabled", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_setIsTimeFilteringEnabled", Handle);
                 CoreRT_FeatureLayer_setIsTimeFilteringEnabled(this, value ? (sbyte)1 : (sbyte)0, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__instanceId, System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
             }
@@ -571,9 +571,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __resultHandle_native;
-                var __instanceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getLabelDefinitions", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getLabelDefinitions", Handle);
                 var __resultHandle_native_ = CoreRT_FeatureLayer_getLabelDefinitions(this, &__resultHandle_native);
-                InteropTrace.Log.EndNativeCall(__instanceId, __resultHandle_native_, __resultHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __resultHandle_native_, __resultHandle_native);
                 var __result = CoreVector.PrivateCreateFromHandle(__resultHandle_native_);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__resultHandle_native);
@@ -583,11 +583,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr __outErrorHandle_native;
-                var __instanceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_setLabelDefinitions", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_setLabelDefinitions", Handle);
                 // The label definitions cross as one CoreVector handle, and that vector's wrapper
                 // is kept alive until the setter returns.
                 CoreRT_FeatureLayer_setLabelDefinitions(this, value, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__instanceId, System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 System.GC.KeepAlive(this);
                 System.GC.KeepAlive(value);
                 Interop.CheckError(__outErrorHandle_native);
@@ -599,9 +599,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __resultHandle_native;
-                var __instanceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getLabelsEnabled", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getLabelsEnabled", Handle);
                 var __result = CoreRT_FeatureLayer_getLabelsEnabled(this, &__resultHandle_native) != 0;
-                InteropTrace.Log.EndNativeCall(__instanceId, System.IntPtr.Zero, __resultHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __resultHandle_native);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__resultHandle_native);
                 return __result;
@@ -610,9 +610,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr __outErrorHandle_native;
-                var __instanceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_setLabelsEnabled", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_setLabelsEnabled", Handle);
                 CoreRT_FeatureLayer_setLabelsEnabled(this, value ? (sbyte)1 : (sbyte)0, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__instanceId, System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
             }
@@ -623,9 +623,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __resultHandle_native;
-                var __instanceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getPopupDefinition", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getPopupDefinition", Handle);
                 var __resultHandle_native_ = CoreRT_FeatureLayer_getPopupDefinition(this, &__resultHandle_native);
-                InteropTrace.Log.EndNativeCall(__instanceId, __resultHandle_native_, __resultHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __resultHandle_native_, __resultHandle_native);
                 var __result = CorePopupDefinition.PrivateCreateFromHandle(__resultHandle_native_);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__resultHandle_native);
@@ -635,9 +635,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr __outErrorHandle_native;
-                var __instanceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_setPopupDefinition", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_setPopupDefinition", Handle);
                 CoreRT_FeatureLayer_setPopupDefinition(this, value, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__instanceId, System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 System.GC.KeepAlive(this);
                 System.GC.KeepAlive(value);
                 Interop.CheckError(__outErrorHandle_native);
@@ -649,11 +649,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __resultHandle_native;
-                var __instanceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getRefreshInterval", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getRefreshInterval", Handle);
                 // The value passes through as a raw long in both directions, with no unit
                 // conversion or range check in this wrapper.
                 var __result = CoreRT_FeatureLayer_getRefreshInterval(this, &__resultHandle_native);
-                InteropTrace.Log.EndNativeCall(__instanceId, System.IntPtr.Zero, __resultHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __resultHandle_native);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__resultHandle_native);
                 return __result;
@@ -662,10 +662,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr __outErrorHandle_native;
-                var __instanceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_setRefreshInterval", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_setRefreshInterval", Handle);
                 // The interval goes to native code as given, including zero or negative values.
                 CoreRT_FeatureLayer_setRefreshInterval(this, value, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__instanceId, System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
             }
@@ -676,9 +676,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __resultHandle_native;
-                var __instanceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getRenderer", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getRenderer", Handle);
                 var __resultHandle_native_ = CoreRT_FeatureLayer_getRenderer(this, &__resultHandle_native);
-                InteropTrace.Log.EndNativeCall(__instanceId, __resultHandle_native_, __resultHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __resultHandle_native_, __resultHandle_native);
                 var __result = CoreRenderer.PrivateCreateFromHandle(__resultHandle_native_);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__resultHandle_native);
@@ -688,9 +688,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr __outErrorHandle_native;
-                var __instanceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_setRenderer", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_setRenderer", Handle);
                 CoreRT_FeatureLayer_setRenderer(this, value, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__instanceId, System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 System.GC.KeepAlive(this);
                 System.GC.KeepAlive(value);
                 Interop.CheckError(__outErrorHandle_native);
@@ -702,12 +702,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __resultHandle_native;
-                var __instanceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getRenderingMode", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getRenderingMode", Handle);
                 // The enum crosses by value, so the numbers of CoreFeatureRenderingMode must match
                 // the native ones. An unknown native value arrives as an undefined enum value
                 // rather than as an error.
                 CoreFeatureRenderingMode __result = CoreRT_FeatureLayer_getRenderingMode(this, &__resultHandle_native);
-                InteropTrace.Log.EndNativeCall(__instanceId, System.IntPtr.Zero, __resultHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __resultHandle_native);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__resultHandle_native);
                 return __result;
@@ -716,9 +716,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr __outErrorHandle_native;
-                var __instanceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_setRenderingMode", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_setRenderingMode", Handle);
                 CoreRT_FeatureLayer_setRenderingMode(this, value, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__instanceId, System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
             }
@@ -729,9 +729,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __resultHandle_native;
-                var __instanceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getScaleSymbols", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getScaleSymbols", Handle);
                 var __result = CoreRT_FeatureLayer_getScaleSymbols(this, &__resultHandle_native) != 0;
-                InteropTrace.Log.EndNativeCall(__instanceId, System.IntPtr.Zero, __resultHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __resultHandle_native);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__resultHandle_native);
                 return __result;
@@ -740,9 +740,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr __outErrorHandle_native;
-                var __instanceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_setScaleSymbols", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_setScaleSymbols", Handle);
                 CoreRT_FeatureLayer_setScaleSymbols(this, value ? (sbyte)1 : (sbyte)0, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__instanceId, System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
             }
@@ -753,9 +753,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __resultHandle_native;
-                var __instanceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getSceneProperties", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getSceneProperties", Handle);
                 var __resultHandle_native_ = CoreRT_FeatureLayer_getSceneProperties(this, &__resultHandle_native);
-                InteropTrace.Log.EndNativeCall(__instanceId, __resultHandle_native_, __resultHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __resultHandle_native_, __resultHandle_native);
                 var __result = CoreLayerSceneProperties.PrivateCreateFromHandle(__resultHandle_native_);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__resultHandle_native);
@@ -765,9 +765,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr __outErrorHandle_native;
-                var __instanceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_setSceneProperties", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_setSceneProperties", Handle);
                 CoreRT_FeatureLayer_setSceneProperties(this, value, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__instanceId, System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 System.GC.KeepAlive(this);
                 System.GC.KeepAlive(value);
                 Interop.CheckError(__outErrorHandle_native);
@@ -780,9 +780,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __resultHandle_native;
-                var __instanceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getSelectionColor", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getSelectionColor", Handle);
                 var __resultHandle_native_ = CoreRT_FeatureLayer_getSelectionColor(this, &__resultHandle_native);
-                InteropTrace.Log.EndNativeCall(__instanceId, __resultHandle_native_, __resultHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __resultHandle_native_, __resultHandle_native);
                 var __result = CoreColor.PrivateCreateFromHandle(__resultHandle_native_);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__resultHandle_native);
@@ -792,9 +792,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr __outErrorHandle_native;
-                var __instanceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_setSelectionColor", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_setSelectionColor", Handle);
                 CoreRT_FeatureLayer_setSelectionColor(this, value, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__instanceId, System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 System.GC.KeepAlive(this);
                 System.GC.KeepAlive(value);
                 Interop.CheckError(__outErrorHandle_native);
@@ -807,9 +807,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __resultHandle_native;
-                var __instanceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getSelectionWidth", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getSelectionWidth", Handle);
                 var __result = CoreRT_FeatureLayer_getSelectionWidth(this, &__resultHandle_native);
-                InteropTrace.Log.EndNativeCall(__instanceId, System.IntPtr.Zero, __resultHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __resultHandle_native);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__resultHandle_native);
                 return __result;
@@ -818,11 +818,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr __outErrorHandle_native;
-                var __instanceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_setSelectionWidth", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_setSelectionWidth", Handle);
                 // A double crosses by value, so no KeepAlive is needed for it, only for this
                 // wrapper.
                 CoreRT_FeatureLayer_setSelectionWidth(this, value, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__instanceId, System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
             }
@@ -833,9 +833,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __resultHandle_native;
-                var __instanceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getSupportsTimeFiltering", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getSupportsTimeFiltering", Handle);
                 var __result = CoreRT_FeatureLayer_getSupportsTimeFiltering(this, &__resultHandle_native) != 0;
-                InteropTrace.Log.EndNativeCall(__instanceId, System.IntPtr.Zero, __resultHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __resultHandle_native);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__resultHandle_native);
                 return __result;
@@ -847,11 +847,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __resultHandle_native;
-                var __instanceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getTilingMode", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getTilingMode", Handle);
                 // The same rule applies to CoreFeatureTilingMode: its numeric values must match
                 // the native enum.
                 CoreFeatureTilingMode __result = CoreRT_FeatureLayer_getTilingMode(this, &__resultHandle_native);
-                InteropTrace.Log.EndNativeCall(__instanceId, System.IntPtr.Zero, __resultHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __resultHandle_native);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__resultHandle_native);
                 return __result;
@@ -860,9 +860,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr __outErrorHandle_native;
-                var __instanceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_setTilingMode", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_setTilingMode", Handle);
                 CoreRT_FeatureLayer_setTilingMode(this, value, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__instanceId, System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
             }
@@ -873,9 +873,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __resultHandle_native;
-                var __instanceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getTimeInterval", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getTimeInterval", Handle);
                 var __resultHandle_native_ = CoreRT_FeatureLayer_getTimeInterval(this, &__resultHandle_native);
-                InteropTrace.Log.EndNativeCall(__instanceId, __resultHandle_native_, __resultHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __resultHandle_native_, __resultHandle_native);
                 var __result = CoreTimeValue.PrivateCreateFromHandle(__resultHandle_native_);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__resultHandle_native);
@@ -888,9 +888,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __resultHandle_native;
-                var __instanceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getTimeOffset", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getTimeOffset", Handle);
                 var __resultHandle_native_ = CoreRT_FeatureLayer_getTimeOffset(this, &__resultHandle_native);
-                InteropTrace.Log.EndNativeCall(__instanceId, __resultHandle_native_, __resultHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __resultHandle_native_, __resultHandle_native);
                 var __result = CoreTimeValue.PrivateCreateFromHandle(__resultHandle_native_);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__resultHandle_native);
@@ -900,11 +900,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr __outErrorHandle_native;
-                var __instanceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_setTimeOffset", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_setTimeOffset", Handle);
                 // The time offset crosses as a handle, not as a number, so its wrapper must stay
                 // reachable for the call.
                 CoreRT_FeatureLayer_setTimeOffset(this, value, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__instanceId, System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 System.GC.KeepAlive(this);
                 System.GC.KeepAlive(value);
                 Interop.CheckError(__outErrorHandle_native);
@@ -917,9 +917,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __resultHandle_native;
-                var __instanceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getUnknownJSON", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getUnknownJSON", Handle);
                 var __resultHandle_native_ = CoreRT_FeatureLayer_getUnknownJSON(this, &__resultHandle_native);
-                InteropTrace.Log.EndNativeCall(__instanceId, __resultHandle_native_, __resultHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __resultHandle_native_, __resultHandle_native);
                 var __result = CoreDictionary.PrivateCreateFromHandle(__resultHandle_native_);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__resultHandle_native);
@@ -933,9 +933,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __resultHandle_native;
-                var __instanceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getUnsupportedJSON", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getUnsupportedJSON", Handle);
                 var __resultHandle_native_ = CoreRT_FeatureLayer_getUnsupportedJSON(this, &__resultHandle_native);
-                InteropTrace.Log.EndNativeCall(__instanceId, __resultHandle_native_, __resultHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __resultHandle_native_, __resultHandle_native);
                 var __result = CoreDictionary.PrivateCreateFromHandle(__resultHandle_native_);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__resultHandle_native);
@@ -957,7 +957,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // rather than an exception.
             var wrapper = System.Runtime.InteropServices.GCHandle.FromIntPtr(targetHandle).Target as CoreFeatureLayer;
             // The callback is still traced when the wrapper is gone, using a zero handle.
-            var __instanceId = InteropTrace.Log.BeginCallback("TimeAware_fullTimeExtentChanged", wrapper != null ? wrapper.Handle : System.IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginCallback("TimeAware_fullTimeExtentChanged", wrapper != null ? wrapper.Handle : System.IntPtr.Zero);
             ICoreCallback_TimeAware_FullTimeExtentChanged delegateHandler;
             // The handler is held weakly. The notice is dropped without error when no handler was
             // set, when the handler has been collected, or when the wrapper is null.
@@ -976,17 +976,17 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
             // This keeps the wrapper reachable until the handler has returned.
             System.GC.KeepAlive(wrapper);
-            InteropTrace.Log.EndCallback(__instanceId);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         public unsafe void ClearSelection()
         {
             System.IntPtr __outErrorHandle_native;
-            var __instanceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_clearSelection", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_clearSelection", Handle);
             // This takes no argument beyond the layer itself, so only this wrapper needs to stay
             // reachable.
             CoreRT_FeatureLayer_clearSelection(this, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__instanceId, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -999,7 +999,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreTask GetSelectedFeaturesAsync()
         {
             System.IntPtr __resultHandle_native;
-            var __instanceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getSelectedFeatures", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getSelectedFeatures", Handle);
             // This roots the wrapper, without pinning it, so the layer stays reachable while the
             // native task runs, even if the caller drops every reference. The handle is freed on
             // task completion, or at once when no task comes back. It is also handed to
@@ -1008,7 +1008,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // There is no KeepAlive(this) here, because the GCHandle above already keeps the
             // wrapper reachable across the native call.
             var __resultHandle_native_ = CoreRT_FeatureLayer_getSelectedFeatures(this, &__resultHandle_native);
-            InteropTrace.Log.EndNativeCall(__instanceId, __resultHandle_native_, __resultHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __resultHandle_native_, __resultHandle_native);
             var __result = CoreTask.PrivateCreateFromHandle(__resultHandle_native_);
             if (__result != null)
             {
@@ -1042,10 +1042,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void ResetFeaturesVisible()
         {
             System.IntPtr __outErrorHandle_native;
-            var __instanceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_resetFeaturesVisible", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_resetFeaturesVisible", Handle);
             // As with ClearSelection, only the layer's own handle crosses.
             CoreRT_FeatureLayer_resetFeaturesVisible(this, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__instanceId, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -1053,10 +1053,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void ResetRenderer()
         {
             System.IntPtr __outErrorHandle_native;
-            var __instanceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_resetRenderer", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_resetRenderer", Handle);
             // As with ClearSelection, only the layer's own handle crosses.
             CoreRT_FeatureLayer_resetRenderer(this, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__instanceId, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -1064,9 +1064,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SelectFeature(CoreFeature feature)
         {
             System.IntPtr __outErrorHandle_native;
-            var __instanceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_selectFeature", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_selectFeature", Handle);
             CoreRT_FeatureLayer_selectFeature(this, feature, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__instanceId, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             // The feature wrapper is kept alive past the call because only its handle reached
             // native code.
@@ -1077,11 +1077,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SelectFeatures(CoreVector features)
         {
             System.IntPtr __outErrorHandle_native;
-            var __instanceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_selectFeatures", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_selectFeatures", Handle);
             // The whole vector crosses as one handle, so a single KeepAlive on the vector covers
             // its elements from the managed side.
             CoreRT_FeatureLayer_selectFeatures(this, features, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__instanceId, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             System.GC.KeepAlive(features);
             Interop.CheckError(__outErrorHandle_native);
@@ -1092,12 +1092,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             System.IntPtr __resultHandle_native;
             // This overload uses a different entry point from SelectFeatures(CoreVector) and
             // returns a task instead of completing synchronously.
-            var __instanceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_selectFeaturesWithQuery", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_selectFeaturesWithQuery", Handle);
             var __thisHandle = GCHandle.Alloc(this);
             // mode crosses by value, so the numbers of CoreSelectionMode must match the native
             // enum.
             var __resultHandle_native_ = CoreRT_FeatureLayer_selectFeaturesWithQuery(this, parameters, mode, &__resultHandle_native);
-            InteropTrace.Log.EndNativeCall(__instanceId, __resultHandle_native_, __resultHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __resultHandle_native_, __resultHandle_native);
             var __result = CoreTask.PrivateCreateFromHandle(__resultHandle_native_);
             // parameters crossed only as a raw handle, so its wrapper is kept alive until the
             // native call that starts the query has returned.
@@ -1124,11 +1124,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetFeatureVisible(CoreFeature feature, bool visible)
         {
             System.IntPtr __outErrorHandle_native;
-            var __instanceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_setFeatureVisible", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_setFeatureVisible", Handle);
             // visible is sent as exactly 1 or 0. Only the feature's handle crosses, which is why
             // the feature wrapper is kept alive below.
             CoreRT_FeatureLayer_setFeatureVisible(this, feature, visible ? (sbyte)1 : (sbyte)0, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__instanceId, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             System.GC.KeepAlive(feature);
             Interop.CheckError(__outErrorHandle_native);
@@ -1137,11 +1137,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetFeaturesVisible(CoreVector features, bool visible)
         {
             System.IntPtr __outErrorHandle_native;
-            var __instanceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_setFeaturesVisible", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_setFeaturesVisible", Handle);
             // features crosses as the handle of a CoreVector, and one visible flag applies to
             // every element.
             CoreRT_FeatureLayer_setFeaturesVisible(this, features, visible ? (sbyte)1 : (sbyte)0, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__instanceId, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             System.GC.KeepAlive(features);
             Interop.CheckError(__outErrorHandle_native);
@@ -1150,11 +1150,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void UnselectFeature(CoreFeature feature)
         {
             System.IntPtr __outErrorHandle_native;
-            var __instanceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_unselectFeature", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_unselectFeature", Handle);
             // As with SelectFeature, only the feature's handle crosses, so its wrapper is kept
             // alive past the call.
             CoreRT_FeatureLayer_unselectFeature(this, feature, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__instanceId, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             System.GC.KeepAlive(feature);
             Interop.CheckError(__outErrorHandle_native);
@@ -1163,11 +1163,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void UnselectFeatures(CoreVector features)
         {
             System.IntPtr __outErrorHandle_native;
-            var __instanceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_unselectFeatures", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_unselectFeatures", Handle);
             // The vector crosses as one handle, and its wrapper is kept alive until the native
             // call returns.
             CoreRT_FeatureLayer_unselectFeatures(this, features, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__instanceId, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             System.GC.KeepAlive(features);
             Interop.CheckError(__outErrorHandle_native);
@@ -1193,9 +1193,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_setFullTimeExtentChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_setFullTimeExtentChangedCallback", Handle);
             CoreRT_FeatureLayer_setFullTimeExtentChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

@@ -44,9 +44,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(System.IntPtr* errorInfoHandle)
         {
-            var openEvent = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureQueryResult_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureQueryResult_destroy", Handle);
             CoreRT_FeatureQueryResult_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(openEvent, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -84,11 +84,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr outErrorInfoHandle;
-                var openEvent = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureQueryResult_getFields", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureQueryResult_getFields", this.Handle);
                 // `this` is passed where an IntPtr is expected, which relies on an implicit
                 // conversion from the wrapper type.
                 var _result = CoreRT_FeatureQueryResult_getFields(this, &outErrorInfoHandle);
-                InteropTrace.Log.EndNativeCall(openEvent, _result, outErrorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, _result, outErrorInfoHandle);
                 var result_unwrapped = CoreArray.PrivateCreateFromHandle(_result);
                 // Keeps this wrapper reachable until the native call has returned, so it cannot be
                 // collected while its handle is in use.
@@ -105,10 +105,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr outErrorInfoHandle;
-                var openEvent = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureQueryResult_getGeometryType", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureQueryResult_getGeometryType", this.Handle);
                 var _result = CoreRT_FeatureQueryResult_getGeometryType(this, &outErrorInfoHandle);
                 // No handle comes back here, so IntPtr.Zero is traced in place of a result.
-                InteropTrace.Log.EndNativeCall(openEvent, System.IntPtr.Zero, outErrorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorInfoHandle);
                 var result_unwrapped = _result;
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorInfoHandle);
@@ -121,9 +121,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr outErrorInfoHandle;
-                var openEvent = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureQueryResult_getIsTransferLimitExceeded", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureQueryResult_getIsTransferLimitExceeded", this.Handle);
                 var _result = CoreRT_FeatureQueryResult_getIsTransferLimitExceeded(this, &outErrorInfoHandle);
-                InteropTrace.Log.EndNativeCall(openEvent, System.IntPtr.Zero, outErrorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorInfoHandle);
                 // Any nonzero byte from native code counts as true, not only 1.
                 var result_unwrapped = _result != 0;
                 GC.KeepAlive(this);
@@ -137,9 +137,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr outErrorInfoHandle;
-                var openEvent = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureQueryResult_getSpatialReference", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureQueryResult_getSpatialReference", this.Handle);
                 var _result = CoreRT_FeatureQueryResult_getSpatialReference(this, &outErrorInfoHandle);
-                InteropTrace.Log.EndNativeCall(openEvent, _result, outErrorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, _result, outErrorInfoHandle);
                 var result_unwrapped = CoreSpatialReference.PrivateCreateFromHandle(_result);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorInfoHandle);
@@ -154,9 +154,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreIterator Iterator()
         {
             System.IntPtr outErrorInfoHandle;
-            var openEvent = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureQueryResult_iterator", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureQueryResult_iterator", this.Handle);
             var _result = CoreRT_FeatureQueryResult_iterator(this, &outErrorInfoHandle);
-            InteropTrace.Log.EndNativeCall(openEvent, _result, outErrorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, _result, outErrorInfoHandle);
             var _result_unwrapped = CoreIterator.PrivateCreateFromHandle(_result);
             GC.KeepAlive(this);
             Interop.CheckError(outErrorInfoHandle);

@@ -33,9 +33,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         protected override unsafe void PrivateDestroyHandle(System.IntPtr* errorInfoHandle)
         {
-            var openEvent = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureReduction_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureReduction_destroy", Handle);
             CoreRT_FeatureReduction_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(openEvent, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         protected override void DisposeCallbacks()
@@ -51,9 +51,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             if (ptr == System.IntPtr.Zero) return null;
             CoreFeatureReduction result;
             System.IntPtr outErrorInfoHandle;
-            var openEvent = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureReduction_getObjectType", ptr);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureReduction_getObjectType", ptr);
             var objectTypeHandle = CoreRT_FeatureReduction_getObjectType(ptr, &outErrorInfoHandle);
-            InteropTrace.Log.EndNativeCall(openEvent, System.IntPtr.Zero, outErrorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorInfoHandle);
             // The error is checked before dispatching, so a failed type query throws instead of
             // having its value compared as a type.
             Interop.CheckError(outErrorInfoHandle);
@@ -76,9 +76,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr outErrorInfoHandle;
-                var openEvent = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureReduction_getEnabled", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureReduction_getEnabled", this.Handle);
                 var _result = CoreRT_FeatureReduction_getEnabled(this, &outErrorInfoHandle);
-                InteropTrace.Log.EndNativeCall(openEvent, System.IntPtr.Zero, outErrorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorInfoHandle);
                 var result_unwrapped = _result != 0;
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorInfoHandle);
@@ -87,10 +87,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr outErrorInfoHandle;
-                var openEvent = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureReduction_setEnabled", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureReduction_setEnabled", this.Handle);
                 // Native code takes the flag as a signed byte: true is sent as 1 and false as 0.
                 CoreRT_FeatureReduction_setEnabled(this, value ? (sbyte)1 : (sbyte)0, &outErrorInfoHandle);
-                InteropTrace.Log.EndNativeCall(openEvent, System.IntPtr.Zero, outErrorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorInfoHandle);
             }
@@ -104,9 +104,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr outErrorInfoHandle;
-                var openEvent = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureReduction_getObjectType", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureReduction_getObjectType", this.Handle);
                 var _result = CoreRT_FeatureReduction_getObjectType(this, &outErrorInfoHandle);
-                InteropTrace.Log.EndNativeCall(openEvent, System.IntPtr.Zero, outErrorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorInfoHandle);
                 var result_unwrapped = _result;
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorInfoHandle);

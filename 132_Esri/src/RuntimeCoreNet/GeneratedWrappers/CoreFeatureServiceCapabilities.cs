@@ -46,9 +46,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(System.IntPtr* errorInfoHandle)
         {
-            var openEvent = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureServiceCapabilities_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureServiceCapabilities_destroy", Handle);
             CoreRT_FeatureServiceCapabilities_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(openEvent, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -85,9 +85,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr outErrorInfoHandle;
-                var openEvent = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureServiceCapabilities_getSupportsCreate", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureServiceCapabilities_getSupportsCreate", this.Handle);
                 var _result = CoreRT_FeatureServiceCapabilities_getSupportsCreate(this, &outErrorInfoHandle);
-                InteropTrace.Log.EndNativeCall(openEvent, System.IntPtr.Zero, outErrorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorInfoHandle);
                 // The native flag is an sbyte, and any nonzero value maps to true.
                 var result_unwrapped = _result != 0;
                 // Keeps the wrapper alive past the native call, so collection cannot release its
@@ -105,9 +105,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr outErrorInfoHandle;
-                var openEvent = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureServiceCapabilities_getSupportsDelete", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureServiceCapabilities_getSupportsDelete", this.Handle);
                 var _result = CoreRT_FeatureServiceCapabilities_getSupportsDelete(this, &outErrorInfoHandle);
-                InteropTrace.Log.EndNativeCall(openEvent, System.IntPtr.Zero, outErrorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorInfoHandle);
                 var result_unwrapped = _result != 0;
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorInfoHandle);
@@ -124,9 +124,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr outErrorInfoHandle;
-                var openEvent = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureServiceCapabilities_getSupportsEditing", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureServiceCapabilities_getSupportsEditing", this.Handle);
                 var _result = CoreRT_FeatureServiceCapabilities_getSupportsEditing(this, &outErrorInfoHandle);
-                InteropTrace.Log.EndNativeCall(openEvent, System.IntPtr.Zero, outErrorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorInfoHandle);
                 var result_unwrapped = _result != 0;
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorInfoHandle);
@@ -139,9 +139,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr outErrorInfoHandle;
-                var openEvent = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureServiceCapabilities_getSupportsQuery", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureServiceCapabilities_getSupportsQuery", this.Handle);
                 var _result = CoreRT_FeatureServiceCapabilities_getSupportsQuery(this, &outErrorInfoHandle);
-                InteropTrace.Log.EndNativeCall(openEvent, System.IntPtr.Zero, outErrorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorInfoHandle);
                 var result_unwrapped = _result != 0;
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorInfoHandle);
@@ -154,9 +154,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr outErrorInfoHandle;
-                var openEvent = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureServiceCapabilities_getSupportsSync", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureServiceCapabilities_getSupportsSync", this.Handle);
                 var _result = CoreRT_FeatureServiceCapabilities_getSupportsSync(this, &outErrorInfoHandle);
-                InteropTrace.Log.EndNativeCall(openEvent, System.IntPtr.Zero, outErrorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorInfoHandle);
                 var result_unwrapped = _result != 0;
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorInfoHandle);
@@ -169,9 +169,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr outErrorInfoHandle;
-                var openEvent = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureServiceCapabilities_getSupportsUpdate", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureServiceCapabilities_getSupportsUpdate", this.Handle);
                 var _result = CoreRT_FeatureServiceCapabilities_getSupportsUpdate(this, &outErrorInfoHandle);
-                InteropTrace.Log.EndNativeCall(openEvent, System.IntPtr.Zero, outErrorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorInfoHandle);
                 var result_unwrapped = _result != 0;
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorInfoHandle);

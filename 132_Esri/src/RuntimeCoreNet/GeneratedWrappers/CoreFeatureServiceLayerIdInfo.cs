@@ -61,9 +61,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr outErrorInfoHandle;
-                var openEvent = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureServiceLayerIdInfo_getDefaultVisibility", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureServiceLayerIdInfo_getDefaultVisibility", this.Handle);
                 var _result = CoreRT_FeatureServiceLayerIdInfo_getDefaultVisibility(this, &outErrorInfoHandle);
-                InteropTrace.Log.EndNativeCall(openEvent, System.IntPtr.Zero, outErrorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorInfoHandle);
                 // A nonzero native byte means the layer is visible by default.
                 var result_unwrapped = _result != 0;
                 GC.KeepAlive(this);
@@ -77,9 +77,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr outErrorInfoHandle;
-                var openEvent = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureServiceLayerIdInfo_getGeometryType", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureServiceLayerIdInfo_getGeometryType", this.Handle);
                 var _result = CoreRT_FeatureServiceLayerIdInfo_getGeometryType(this, &outErrorInfoHandle);
-                InteropTrace.Log.EndNativeCall(openEvent, System.IntPtr.Zero, outErrorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorInfoHandle);
                 // The enum value is returned exactly as native code gave it. It is not checked
                 // against the defined CoreGeometryType members.
                 var result_unwrapped = _result;
@@ -98,9 +98,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr outErrorInfoHandle;
-                var openEvent = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureServiceLayerIdInfo_getMaxScale", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureServiceLayerIdInfo_getMaxScale", this.Handle);
                 var _result = CoreRT_FeatureServiceLayerIdInfo_getMaxScale(this, &outErrorInfoHandle);
-                InteropTrace.Log.EndNativeCall(openEvent, System.IntPtr.Zero, outErrorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorInfoHandle);
                 var result_unwrapped = _result;
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorInfoHandle);
@@ -117,9 +117,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr outErrorInfoHandle;
-                var openEvent = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureServiceLayerIdInfo_getMinScale", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureServiceLayerIdInfo_getMinScale", this.Handle);
                 var _result = CoreRT_FeatureServiceLayerIdInfo_getMinScale(this, &outErrorInfoHandle);
-                InteropTrace.Log.EndNativeCall(openEvent, System.IntPtr.Zero, outErrorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorInfoHandle);
                 var result_unwrapped = _result;
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorInfoHandle);
@@ -132,9 +132,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr outErrorInfoHandle;
-                var openEvent = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureServiceLayerIdInfo_getServiceType", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureServiceLayerIdInfo_getServiceType", this.Handle);
                 var _result = CoreRT_FeatureServiceLayerIdInfo_getServiceType(this, &outErrorInfoHandle);
-                InteropTrace.Log.EndNativeCall(openEvent, System.IntPtr.Zero, outErrorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorInfoHandle);
                 // ServiceType is likewise returned unchecked, even if the native value is not a
                 // defined member of the enum.
                 var result_unwrapped = _result;

@@ -261,9 +261,9 @@ internal partial class CoreFeatureTable : CoreWrapperBase, ICoreInstanceId, ICor
 		if (existing != null)
 		{
 			nint errorHandle;
-			long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_destroy", handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_destroy", handle);
 			CoreRT_FeatureTable_destroy(handle, &errorHandle);
-			InteropTrace.Log.HandleDestroyed(traceId, handle);
+			InteropTrace.Log.HandleDestroyed(callId, handle);
 			Interop.CheckError(errorHandle, true, default(GCHandle));
 			return existing;
 		}
@@ -292,9 +292,9 @@ internal partial class CoreFeatureTable : CoreWrapperBase, ICoreInstanceId, ICor
 	protected static unsafe long GetCoreInstanceId(nint handle)
 	{
 		nint errorHandle;
-		long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_getInstanceId", handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_getInstanceId", handle);
 		long instanceId = CoreRT_FeatureTable_getInstanceId(handle, &errorHandle);
-		InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, errorHandle);
+		InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 		Interop.CheckError(errorHandle, true, default(GCHandle));
 		return instanceId;
 	}
@@ -313,9 +313,9 @@ internal partial class CoreFeatureTable : CoreWrapperBase, ICoreInstanceId, ICor
 				_instanceOwner = null;
 			}
 			_referenceTable.UnregisterInstance(InstanceId);
-			long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_destroy", Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_destroy", Handle);
 			CoreRT_FeatureTable_destroy((nint)this, errorInfoHandle);
-			InteropTrace.Log.HandleDestroyed(traceId, Handle);
+			InteropTrace.Log.HandleDestroyed(callId, Handle);
 			SetHandle(IntPtr.Zero);
 			return;
 		}
@@ -371,9 +371,9 @@ internal partial class CoreFeatureTable : CoreWrapperBase, ICoreInstanceId, ICor
 		nint errorHandle;
 		// The object type is read from the raw pointer because no wrapper exists yet. It picks the
 		// most derived wrapper class, so callers can downcast the result.
-		long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_getObjectType", ptr);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_getObjectType", ptr);
 		CoreFeatureTableType objectType = CoreRT_FeatureTable_getObjectType(ptr, &errorHandle);
-		InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, errorHandle);
+		InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 		Interop.CheckError(errorHandle, true, default(GCHandle));
 		switch (objectType)
 		{
@@ -417,11 +417,11 @@ internal partial class CoreFeatureTable : CoreWrapperBase, ICoreInstanceId, ICor
 		get
 		{
 			nint errorHandle;
-			long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_getDisplayName", Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_getDisplayName", Handle);
 			string result = Interop.ConvertString(CoreRT_FeatureTable_getDisplayName((nint)this, &errorHandle));
 			// The end of the call is traced before the error check, so failed calls are logged
 			// too.
-			InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 			// Keeps this wrapper from being finalized, which would destroy its native object,
 			// before the native call has returned. After the cast only the raw handle is in use.
 			GC.KeepAlive(this);
@@ -431,9 +431,9 @@ internal partial class CoreFeatureTable : CoreWrapperBase, ICoreInstanceId, ICor
 		set
 		{
 			nint errorHandle;
-			long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_setDisplayName", Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_setDisplayName", Handle);
 			CoreRT_FeatureTable_setDisplayName((nint)this, Interop.PassStringToCore(value), &errorHandle);
-			InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(errorHandle, true, default(GCHandle));
 		}
@@ -444,9 +444,9 @@ internal partial class CoreFeatureTable : CoreWrapperBase, ICoreInstanceId, ICor
 		get
 		{
 			nint errorHandle;
-			long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_getExtent", Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_getExtent", Handle);
 			nint resultHandle = CoreRT_FeatureTable_getExtent((nint)this, &errorHandle);
-			InteropTrace.Log.EndNativeCall(traceId, resultHandle, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, resultHandle, errorHandle);
 			CoreEnvelope result = CoreEnvelope.PrivateCreateFromHandle(resultHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(errorHandle, true, default(GCHandle));
@@ -460,9 +460,9 @@ internal partial class CoreFeatureTable : CoreWrapperBase, ICoreInstanceId, ICor
 		get
 		{
 			nint errorHandle;
-			long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_getFeatureLayer", Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_getFeatureLayer", Handle);
 			nint resultHandle = CoreRT_FeatureTable_getFeatureLayer((nint)this, &errorHandle);
-			InteropTrace.Log.EndNativeCall(traceId, resultHandle, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, resultHandle, errorHandle);
 			CoreFeatureLayer result = CoreFeatureLayer.PrivateCreateFromHandle(resultHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(errorHandle, true, default(GCHandle));
@@ -475,9 +475,9 @@ internal partial class CoreFeatureTable : CoreWrapperBase, ICoreInstanceId, ICor
 		get
 		{
 			nint errorHandle;
-			long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_getFields", Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_getFields", Handle);
 			nint resultHandle = CoreRT_FeatureTable_getFields((nint)this, &errorHandle);
-			InteropTrace.Log.EndNativeCall(traceId, resultHandle, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, resultHandle, errorHandle);
 			CoreArray result = CoreArray.PrivateCreateFromHandle(resultHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(errorHandle, true, default(GCHandle));
@@ -490,9 +490,9 @@ internal partial class CoreFeatureTable : CoreWrapperBase, ICoreInstanceId, ICor
 		get
 		{
 			nint errorHandle;
-			long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_getGeometryType", Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_getGeometryType", Handle);
 			CoreGeometryType result = CoreRT_FeatureTable_getGeometryType((nint)this, &errorHandle);
-			InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(errorHandle, true, default(GCHandle));
 			return result;
@@ -504,10 +504,10 @@ internal partial class CoreFeatureTable : CoreWrapperBase, ICoreInstanceId, ICor
 		get
 		{
 			nint errorHandle;
-			long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_getHasGeometry", Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_getHasGeometry", Handle);
 			// The native boolean arrives as a signed byte; any nonzero value means true.
 			bool result = CoreRT_FeatureTable_getHasGeometry((nint)this, &errorHandle) != 0;
-			InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(errorHandle, true, default(GCHandle));
 			return result;
@@ -519,9 +519,9 @@ internal partial class CoreFeatureTable : CoreWrapperBase, ICoreInstanceId, ICor
 		get
 		{
 			nint errorHandle;
-			long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_getHasM", Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_getHasM", Handle);
 			bool result = CoreRT_FeatureTable_getHasM((nint)this, &errorHandle) != 0;
-			InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(errorHandle, true, default(GCHandle));
 			return result;
@@ -533,9 +533,9 @@ internal partial class CoreFeatureTable : CoreWrapperBase, ICoreInstanceId, ICor
 		get
 		{
 			nint errorHandle;
-			long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_getHasZ", Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_getHasZ", Handle);
 			bool result = CoreRT_FeatureTable_getHasZ((nint)this, &errorHandle) != 0;
-			InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(errorHandle, true, default(GCHandle));
 			return result;
@@ -549,9 +549,9 @@ internal partial class CoreFeatureTable : CoreWrapperBase, ICoreInstanceId, ICor
 		get
 		{
 			nint errorHandle;
-			long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_getIsEditable", Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_getIsEditable", Handle);
 			bool result = CoreRT_FeatureTable_getIsEditable((nint)this, &errorHandle) != 0;
-			InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(errorHandle, true, default(GCHandle));
 			return result;
@@ -563,9 +563,9 @@ internal partial class CoreFeatureTable : CoreWrapperBase, ICoreInstanceId, ICor
 		get
 		{
 			nint errorHandle;
-			long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_getIsPopupEnabled", Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_getIsPopupEnabled", Handle);
 			bool result = CoreRT_FeatureTable_getIsPopupEnabled((nint)this, &errorHandle) != 0;
-			InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(errorHandle, true, default(GCHandle));
 			return result;
@@ -573,10 +573,10 @@ internal partial class CoreFeatureTable : CoreWrapperBase, ICoreInstanceId, ICor
 		set
 		{
 			nint errorHandle;
-			long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_setIsPopupEnabled", Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_setIsPopupEnabled", Handle);
 			// The native side takes the boolean as a signed byte, 1 or 0.
 			CoreRT_FeatureTable_setIsPopupEnabled((nint)this, (sbyte)(value ? 1 : 0), &errorHandle);
-			InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(errorHandle, true, default(GCHandle));
 		}
@@ -587,9 +587,9 @@ internal partial class CoreFeatureTable : CoreWrapperBase, ICoreInstanceId, ICor
 		get
 		{
 			nint errorHandle;
-			long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_getLayer", Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_getLayer", Handle);
 			nint resultHandle = CoreRT_FeatureTable_getLayer((nint)this, &errorHandle);
-			InteropTrace.Log.EndNativeCall(traceId, resultHandle, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, resultHandle, errorHandle);
 			CoreLayer result = CoreLayer.PrivateCreateFromHandle(resultHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(errorHandle, true, default(GCHandle));
@@ -602,9 +602,9 @@ internal partial class CoreFeatureTable : CoreWrapperBase, ICoreInstanceId, ICor
 		get
 		{
 			nint errorHandle;
-			long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_getLoadError", Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_getLoadError", Handle);
 			nint resultHandle = CoreRT_FeatureTable_getLoadError((nint)this, &errorHandle);
-			InteropTrace.Log.EndNativeCall(traceId, resultHandle, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, resultHandle, errorHandle);
 			CoreError result = CoreError.PrivateCreateFromHandle(resultHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(errorHandle, true, default(GCHandle));
@@ -617,9 +617,9 @@ internal partial class CoreFeatureTable : CoreWrapperBase, ICoreInstanceId, ICor
 		get
 		{
 			nint errorHandle;
-			long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_getLoadStatus", Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_getLoadStatus", Handle);
 			CoreLoadStatus result = CoreRT_FeatureTable_getLoadStatus((nint)this, &errorHandle);
-			InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(errorHandle, true, default(GCHandle));
 			return result;
@@ -631,9 +631,9 @@ internal partial class CoreFeatureTable : CoreWrapperBase, ICoreInstanceId, ICor
 		get
 		{
 			nint errorHandle;
-			long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_getNumberOfFeatures", Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_getNumberOfFeatures", Handle);
 			long result = CoreRT_FeatureTable_getNumberOfFeatures((nint)this, &errorHandle);
-			InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(errorHandle, true, default(GCHandle));
 			return result;
@@ -648,9 +648,9 @@ internal partial class CoreFeatureTable : CoreWrapperBase, ICoreInstanceId, ICor
 		get
 		{
 			nint errorHandle;
-			long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_getObjectType", Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_getObjectType", Handle);
 			CoreFeatureTableType result = CoreRT_FeatureTable_getObjectType((nint)this, &errorHandle);
-			InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(errorHandle, true, default(GCHandle));
 			return result;
@@ -662,9 +662,9 @@ internal partial class CoreFeatureTable : CoreWrapperBase, ICoreInstanceId, ICor
 		get
 		{
 			nint errorHandle;
-			long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_getPopupDefinition", Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_getPopupDefinition", Handle);
 			nint resultHandle = CoreRT_FeatureTable_getPopupDefinition((nint)this, &errorHandle);
-			InteropTrace.Log.EndNativeCall(traceId, resultHandle, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, resultHandle, errorHandle);
 			CorePopupDefinition result = CorePopupDefinition.PrivateCreateFromHandle(resultHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(errorHandle, true, default(GCHandle));
@@ -673,9 +673,9 @@ internal partial class CoreFeatureTable : CoreWrapperBase, ICoreInstanceId, ICor
 		set
 		{
 			nint errorHandle;
-			long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_setPopupDefinition", Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_setPopupDefinition", Handle);
 			CoreRT_FeatureTable_setPopupDefinition((nint)this, (nint)value, &errorHandle);
-			InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 			GC.KeepAlive(this);
 			// The popup definition is kept alive as well, because only its handle was passed.
 			GC.KeepAlive(value);
@@ -688,9 +688,9 @@ internal partial class CoreFeatureTable : CoreWrapperBase, ICoreInstanceId, ICor
 		get
 		{
 			nint errorHandle;
-			long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_getSpatialReference", Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_getSpatialReference", Handle);
 			nint resultHandle = CoreRT_FeatureTable_getSpatialReference((nint)this, &errorHandle);
-			InteropTrace.Log.EndNativeCall(traceId, resultHandle, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, resultHandle, errorHandle);
 			CoreSpatialReference result = CoreSpatialReference.PrivateCreateFromHandle(resultHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(errorHandle, true, default(GCHandle));
@@ -703,9 +703,9 @@ internal partial class CoreFeatureTable : CoreWrapperBase, ICoreInstanceId, ICor
 		get
 		{
 			nint errorHandle;
-			long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_getTableName", Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_getTableName", Handle);
 			string result = Interop.ConvertString(CoreRT_FeatureTable_getTableName((nint)this, &errorHandle));
-			InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(errorHandle, true, default(GCHandle));
 			return result;
@@ -725,8 +725,8 @@ internal partial class CoreFeatureTable : CoreWrapperBase, ICoreInstanceId, ICor
 		// The error wrapper is created before the listener check so the native error handle always
 		// gets an owner.
 		CoreError error = CoreError.PrivateCreateFromHandle(loadError);
-		long traceId = InteropTrace.Log.BeginCallback("Loadable_doneLoading", table != null ? table.Handle : IntPtr.Zero);
-		InteropTrace.Log.HandleReceived(traceId, "CoreError", loadError);
+		long callId = InteropTrace.Log.BeginCallback("Loadable_doneLoading", table != null ? table.Handle : IntPtr.Zero);
+		InteropTrace.Log.HandleReceived(callId, "CoreError", loadError);
 		// Listeners are reached through weak references, so registering one does not keep it
 		// alive. A listener that has been collected is skipped without notice.
 		if (table != null && table._weakDoneLoadingCallback != null && table._weakDoneLoadingCallback.TryGetTarget(out ICoreCallback_Loadable_DoneLoading callback))
@@ -740,7 +740,7 @@ internal partial class CoreFeatureTable : CoreWrapperBase, ICoreInstanceId, ICor
 			error?.Dispose();
 		}
 		GC.KeepAlive(table);
-		InteropTrace.Log.EndCallback(traceId);
+		InteropTrace.Log.EndCallback(callId);
 	}
 
 	[UnmanagedCallersOnly(CallConvs = new[] { typeof(CallConvCdecl) })]
@@ -749,25 +749,25 @@ internal partial class CoreFeatureTable : CoreWrapperBase, ICoreInstanceId, ICor
 		// Same lookup as the done-loading callback. Load status is a plain value, so nothing needs
 		// disposing when no listener is found.
 		CoreFeatureTable table = GCHandle.FromIntPtr(targetHandle).Target as CoreFeatureTable;
-		long traceId = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", table != null ? table.Handle : IntPtr.Zero);
+		long callId = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", table != null ? table.Handle : IntPtr.Zero);
 		if (table != null && table._weakLoadStatusChangedCallback != null && table._weakLoadStatusChangedCallback.TryGetTarget(out ICoreCallback_Loadable_LoadStatusChanged callback))
 		{
 			callback.LoadStatusChanged(loadStatus);
 		}
 		GC.KeepAlive(table);
-		InteropTrace.Log.EndCallback(traceId);
+		InteropTrace.Log.EndCallback(callId);
 	}
 
 	public unsafe CoreTask AddFeatureAsync(CoreFeature feature)
 	{
 		nint errorHandle;
-		long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_addFeature", Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_addFeature", Handle);
 		// This strong handle keeps the wrapper, and so its native object, alive while the task
 		// runs, even if the caller drops every other reference. It takes the place of the
 		// GC.KeepAlive(this) used by the synchronous members.
 		GCHandle thisHandle = GCHandle.Alloc(this);
 		nint taskHandle = CoreRT_FeatureTable_addFeature((nint)this, (nint)feature, &errorHandle);
-		InteropTrace.Log.EndNativeCall(traceId, taskHandle, errorHandle);
+		InteropTrace.Log.EndNativeCall(callId, taskHandle, errorHandle);
 		CoreTask result = CoreTask.PrivateCreateFromHandle(taskHandle);
 		// The feature must stay alive until the native call returns, because only its handle value
 		// was passed.
@@ -809,10 +809,10 @@ internal partial class CoreFeatureTable : CoreWrapperBase, ICoreInstanceId, ICor
 	public unsafe CoreTask AddFeaturesAsync(CoreVector features)
 	{
 		nint errorHandle;
-		long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_addFeatures", Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_addFeatures", Handle);
 		GCHandle thisHandle = GCHandle.Alloc(this);
 		nint taskHandle = CoreRT_FeatureTable_addFeatures((nint)this, (nint)features, &errorHandle);
-		InteropTrace.Log.EndNativeCall(traceId, taskHandle, errorHandle);
+		InteropTrace.Log.EndNativeCall(callId, taskHandle, errorHandle);
 		CoreTask result = CoreTask.PrivateCreateFromHandle(taskHandle);
 		GC.KeepAlive(features);
 		if (result != null)
@@ -839,9 +839,9 @@ internal partial class CoreFeatureTable : CoreWrapperBase, ICoreInstanceId, ICor
 	public unsafe bool CanAdd()
 	{
 		nint errorHandle;
-		long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_canAdd", Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_canAdd", Handle);
 		bool result = CoreRT_FeatureTable_canAdd((nint)this, &errorHandle) != 0;
-		InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, errorHandle);
+		InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 		GC.KeepAlive(this);
 		Interop.CheckError(errorHandle, true, default(GCHandle));
 		return result;
@@ -850,9 +850,9 @@ internal partial class CoreFeatureTable : CoreWrapperBase, ICoreInstanceId, ICor
 	public unsafe bool CanDelete(CoreFeature feature)
 	{
 		nint errorHandle;
-		long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_canDelete", Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_canDelete", Handle);
 		bool result = CoreRT_FeatureTable_canDelete((nint)this, (nint)feature, &errorHandle) != 0;
-		InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, errorHandle);
+		InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 		GC.KeepAlive(this);
 		// The feature is kept alive until the native check returns, because only its handle was
 		// passed.
@@ -864,9 +864,9 @@ internal partial class CoreFeatureTable : CoreWrapperBase, ICoreInstanceId, ICor
 	public unsafe bool CanEditGeometry()
 	{
 		nint errorHandle;
-		long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_canEditGeometry", Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_canEditGeometry", Handle);
 		bool result = CoreRT_FeatureTable_canEditGeometry((nint)this, &errorHandle) != 0;
-		InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, errorHandle);
+		InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 		GC.KeepAlive(this);
 		Interop.CheckError(errorHandle, true, default(GCHandle));
 		return result;
@@ -875,9 +875,9 @@ internal partial class CoreFeatureTable : CoreWrapperBase, ICoreInstanceId, ICor
 	public unsafe bool CanUpdate(CoreFeature feature)
 	{
 		nint errorHandle;
-		long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_canUpdate", Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_canUpdate", Handle);
 		bool result = CoreRT_FeatureTable_canUpdate((nint)this, (nint)feature, &errorHandle) != 0;
-		InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, errorHandle);
+		InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 		GC.KeepAlive(this);
 		GC.KeepAlive(feature);
 		Interop.CheckError(errorHandle, true, default(GCHandle));
@@ -887,9 +887,9 @@ internal partial class CoreFeatureTable : CoreWrapperBase, ICoreInstanceId, ICor
 	public unsafe void CancelLoad()
 	{
 		nint errorHandle;
-		long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_cancelLoad", Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_cancelLoad", Handle);
 		CoreRT_FeatureTable_cancelLoad((nint)this, &errorHandle);
-		InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, errorHandle);
+		InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 		GC.KeepAlive(this);
 		Interop.CheckError(errorHandle, true, default(GCHandle));
 	}
@@ -897,9 +897,9 @@ internal partial class CoreFeatureTable : CoreWrapperBase, ICoreInstanceId, ICor
 	public unsafe CoreFeature CreateFeature()
 	{
 		nint errorHandle;
-		long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_createFeature", Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_createFeature", Handle);
 		nint resultHandle = CoreRT_FeatureTable_createFeature((nint)this, &errorHandle);
-		InteropTrace.Log.EndNativeCall(traceId, resultHandle, errorHandle);
+		InteropTrace.Log.EndNativeCall(callId, resultHandle, errorHandle);
 		CoreFeature result = CoreFeature.PrivateCreateFromHandle(resultHandle);
 		GC.KeepAlive(this);
 		Interop.CheckError(errorHandle, true, default(GCHandle));
@@ -909,9 +909,9 @@ internal partial class CoreFeatureTable : CoreWrapperBase, ICoreInstanceId, ICor
 	public unsafe CoreFeature CreateFeature(CoreDictionary attributes, CoreGeometry geometry)
 	{
 		nint errorHandle;
-		long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_createFeatureWithAttributes", Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_createFeatureWithAttributes", Handle);
 		nint resultHandle = CoreRT_FeatureTable_createFeatureWithAttributes((nint)this, (nint)attributes, (nint)geometry, &errorHandle);
-		InteropTrace.Log.EndNativeCall(traceId, resultHandle, errorHandle);
+		InteropTrace.Log.EndNativeCall(callId, resultHandle, errorHandle);
 		CoreFeature result = CoreFeature.PrivateCreateFromHandle(resultHandle);
 		GC.KeepAlive(this);
 		// Attributes and geometry are passed as raw handles, so both are kept alive until the call
@@ -929,10 +929,10 @@ internal partial class CoreFeatureTable : CoreWrapperBase, ICoreInstanceId, ICor
 	public unsafe CoreTask DeleteFeatureAsync(CoreFeature feature)
 	{
 		nint errorHandle;
-		long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_deleteFeature", Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_deleteFeature", Handle);
 		GCHandle thisHandle = GCHandle.Alloc(this);
 		nint taskHandle = CoreRT_FeatureTable_deleteFeature((nint)this, (nint)feature, &errorHandle);
-		InteropTrace.Log.EndNativeCall(traceId, taskHandle, errorHandle);
+		InteropTrace.Log.EndNativeCall(callId, taskHandle, errorHandle);
 		CoreTask result = CoreTask.PrivateCreateFromHandle(taskHandle);
 		GC.KeepAlive(feature);
 		if (result != null)
@@ -962,10 +962,10 @@ internal partial class CoreFeatureTable : CoreWrapperBase, ICoreInstanceId, ICor
 	public unsafe CoreTask DeleteFeaturesAsync(CoreVector features)
 	{
 		nint errorHandle;
-		long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_deleteFeatures", Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_deleteFeatures", Handle);
 		GCHandle thisHandle = GCHandle.Alloc(this);
 		nint taskHandle = CoreRT_FeatureTable_deleteFeatures((nint)this, (nint)features, &errorHandle);
-		InteropTrace.Log.EndNativeCall(traceId, taskHandle, errorHandle);
+		InteropTrace.Log.EndNativeCall(callId, taskHandle, errorHandle);
 		CoreTask result = CoreTask.PrivateCreateFromHandle(taskHandle);
 		GC.KeepAlive(features);
 		if (result != null)
@@ -992,9 +992,9 @@ internal partial class CoreFeatureTable : CoreWrapperBase, ICoreInstanceId, ICor
 	public unsafe CorePopupDefinition GetPopupDefinition(CoreFeature feature)
 	{
 		nint errorHandle;
-		long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_getPopupDefinitionWithFeature", Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_getPopupDefinitionWithFeature", Handle);
 		nint resultHandle = CoreRT_FeatureTable_getPopupDefinitionWithFeature((nint)this, (nint)feature, &errorHandle);
-		InteropTrace.Log.EndNativeCall(traceId, resultHandle, errorHandle);
+		InteropTrace.Log.EndNativeCall(callId, resultHandle, errorHandle);
 		CorePopupDefinition result = CorePopupDefinition.PrivateCreateFromHandle(resultHandle);
 		GC.KeepAlive(this);
 		// The feature is passed as a raw handle, so it is kept alive until the call returns.
@@ -1006,9 +1006,9 @@ internal partial class CoreFeatureTable : CoreWrapperBase, ICoreInstanceId, ICor
 	public unsafe void Load()
 	{
 		nint errorHandle;
-		long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_load", Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_load", Handle);
 		CoreRT_FeatureTable_load((nint)this, &errorHandle);
-		InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, errorHandle);
+		InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 		GC.KeepAlive(this);
 		Interop.CheckError(errorHandle, true, default(GCHandle));
 	}
@@ -1020,10 +1020,10 @@ internal partial class CoreFeatureTable : CoreWrapperBase, ICoreInstanceId, ICor
 	public unsafe CoreTask QueryExtentAsync(CoreQueryParameters queryParameters)
 	{
 		nint errorHandle;
-		long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_queryExtent", Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_queryExtent", Handle);
 		GCHandle thisHandle = GCHandle.Alloc(this);
 		nint taskHandle = CoreRT_FeatureTable_queryExtent((nint)this, (nint)queryParameters, &errorHandle);
-		InteropTrace.Log.EndNativeCall(traceId, taskHandle, errorHandle);
+		InteropTrace.Log.EndNativeCall(callId, taskHandle, errorHandle);
 		CoreTask result = CoreTask.PrivateCreateFromHandle(taskHandle);
 		GC.KeepAlive(queryParameters);
 		if (result != null)
@@ -1053,10 +1053,10 @@ internal partial class CoreFeatureTable : CoreWrapperBase, ICoreInstanceId, ICor
 	public unsafe CoreTask QueryFeatureCountAsync(CoreQueryParameters queryParameters)
 	{
 		nint errorHandle;
-		long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_queryFeatureCount", Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_queryFeatureCount", Handle);
 		GCHandle thisHandle = GCHandle.Alloc(this);
 		nint taskHandle = CoreRT_FeatureTable_queryFeatureCount((nint)this, (nint)queryParameters, &errorHandle);
-		InteropTrace.Log.EndNativeCall(traceId, taskHandle, errorHandle);
+		InteropTrace.Log.EndNativeCall(callId, taskHandle, errorHandle);
 		CoreTask result = CoreTask.PrivateCreateFromHandle(taskHandle);
 		GC.KeepAlive(queryParameters);
 		if (result != null)
@@ -1087,10 +1087,10 @@ internal partial class CoreFeatureTable : CoreWrapperBase, ICoreInstanceId, ICor
 	public unsafe CoreTask QueryFeaturesAsync(CoreQueryParameters parameters)
 	{
 		nint errorHandle;
-		long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_queryFeatures", Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_queryFeatures", Handle);
 		GCHandle thisHandle = GCHandle.Alloc(this);
 		nint taskHandle = CoreRT_FeatureTable_queryFeatures((nint)this, (nint)parameters, &errorHandle);
-		InteropTrace.Log.EndNativeCall(traceId, taskHandle, errorHandle);
+		InteropTrace.Log.EndNativeCall(callId, taskHandle, errorHandle);
 		CoreTask result = CoreTask.PrivateCreateFromHandle(taskHandle);
 		GC.KeepAlive(parameters);
 		if (result != null)
@@ -1121,10 +1121,10 @@ internal partial class CoreFeatureTable : CoreWrapperBase, ICoreInstanceId, ICor
 	public unsafe CoreTask QueryStatisticsAsync(CoreStatisticsQueryParameters statisticsQueryParameters)
 	{
 		nint errorHandle;
-		long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_queryStatistics", Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_queryStatistics", Handle);
 		GCHandle thisHandle = GCHandle.Alloc(this);
 		nint taskHandle = CoreRT_FeatureTable_queryStatistics((nint)this, (nint)statisticsQueryParameters, &errorHandle);
-		InteropTrace.Log.EndNativeCall(traceId, taskHandle, errorHandle);
+		InteropTrace.Log.EndNativeCall(callId, taskHandle, errorHandle);
 		CoreTask result = CoreTask.PrivateCreateFromHandle(taskHandle);
 		GC.KeepAlive(statisticsQueryParameters);
 		if (result != null)
@@ -1151,9 +1151,9 @@ internal partial class CoreFeatureTable : CoreWrapperBase, ICoreInstanceId, ICor
 	public unsafe void RetryLoad()
 	{
 		nint errorHandle;
-		long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_retryLoad", Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_retryLoad", Handle);
 		CoreRT_FeatureTable_retryLoad((nint)this, &errorHandle);
-		InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, errorHandle);
+		InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 		GC.KeepAlive(this);
 		Interop.CheckError(errorHandle, true, default(GCHandle));
 	}
@@ -1165,10 +1165,10 @@ internal partial class CoreFeatureTable : CoreWrapperBase, ICoreInstanceId, ICor
 	public unsafe CoreTask UpdateFeatureAsync(CoreFeature feature)
 	{
 		nint errorHandle;
-		long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_updateFeature", Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_updateFeature", Handle);
 		GCHandle thisHandle = GCHandle.Alloc(this);
 		nint taskHandle = CoreRT_FeatureTable_updateFeature((nint)this, (nint)feature, &errorHandle);
-		InteropTrace.Log.EndNativeCall(traceId, taskHandle, errorHandle);
+		InteropTrace.Log.EndNativeCall(callId, taskHandle, errorHandle);
 		CoreTask result = CoreTask.PrivateCreateFromHandle(taskHandle);
 		GC.KeepAlive(feature);
 		if (result != null)
@@ -1198,10 +1198,10 @@ internal partial class CoreFeatureTable : CoreWrapperBase, ICoreInstanceId, ICor
 	public unsafe CoreTask UpdateFeaturesAsync(CoreVector features)
 	{
 		nint errorHandle;
-		long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_updateFeatures", Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_updateFeatures", Handle);
 		GCHandle thisHandle = GCHandle.Alloc(this);
 		nint taskHandle = CoreRT_FeatureTable_updateFeatures((nint)this, (nint)features, &errorHandle);
-		InteropTrace.Log.EndNativeCall(traceId, taskHandle, errorHandle);
+		InteropTrace.Log.EndNativeCall(callId, taskHandle, errorHandle);
 		CoreTask result = CoreTask.PrivateCreateFromHandle(taskHandle);
 		GC.KeepAlive(features);
 		if (result != null)
@@ -1245,9 +1245,9 @@ internal partial class CoreFeatureTable : CoreWrapperBase, ICoreInstanceId, ICor
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_setDoneLoadingCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_setDoneLoadingCallback", Handle);
             CoreRT_FeatureTable_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -1272,9 +1272,9 @@ internal partial class CoreFeatureTable : CoreWrapperBase, ICoreInstanceId, ICor
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_setLoadStatusChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTable_setLoadStatusChangedCallback", Handle);
             CoreRT_FeatureTable_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

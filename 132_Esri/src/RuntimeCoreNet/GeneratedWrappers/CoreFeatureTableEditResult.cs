@@ -53,9 +53,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // BeginNativeCall and HandleDestroyed share one trace id, so each release pairs up in
             // the log. Native errors are left in errorInfoHandle for the caller to check, not
             // thrown here.
-            long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTableEditResult_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTableEditResult_destroy", Handle);
             CoreRT_FeatureTableEditResult_destroy((CoreWrapperBase)this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(__traceId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -92,9 +92,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native = default;
-                long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTableEditResult_getEditResults", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTableEditResult_getEditResults", Handle);
                 var returnValue_native = CoreRT_FeatureTableEditResult_getEditResults((CoreWrapperBase)this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__traceId, returnValue_native, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, returnValue_native, __outErrorHandle_native);
                 // The handle is wrapped before the error check, and a zero result becomes null.
                 var returnValue = CoreArray.PrivateCreateFromHandle(returnValue_native);
                 // Keeps this wrapper reachable until the native call has returned, so finalization
@@ -112,9 +112,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native = default;
-                long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTableEditResult_getFeatureTable", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTableEditResult_getFeatureTable", Handle);
                 var returnValue_native = CoreRT_FeatureTableEditResult_getFeatureTable((CoreWrapperBase)this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__traceId, returnValue_native, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, returnValue_native, __outErrorHandle_native);
                 var returnValue = CoreFeatureTable.PrivateCreateFromHandle(returnValue_native);
                 GC.KeepAlive(this);
 

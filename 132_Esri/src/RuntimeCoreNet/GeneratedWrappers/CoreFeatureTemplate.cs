@@ -70,9 +70,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             // The trace id from BeginNativeCall is closed by HandleDestroyed, pairing each release
             // in the log. Errors stay in errorInfoHandle for the caller.
-            long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTemplate_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTemplate_destroy", Handle);
             CoreRT_FeatureTemplate_destroy((CoreWrapperBase)this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(__traceId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -108,14 +108,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native = default;
-                long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTemplate_getDescription", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTemplate_getDescription", Handle);
                 // The cast goes through the base class conversion, so the native call receives
                 // this wrapper's handle.
                 var returnValue_native = CoreRT_FeatureTemplate_getDescription((CoreWrapperBase)this, &__outErrorHandle_native);
                 // The native string is converted before the trace ends. The trace gets IntPtr.Zero
                 // because the result is text, not an object handle.
                 var returnValue = Interop.ConvertString(returnValue_native);
-                InteropTrace.Log.EndNativeCall(__traceId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 // Holds this wrapper alive past the native call, so its handle cannot be finalized
                 // while in use.
                 GC.KeepAlive(this);
@@ -131,12 +131,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native = default;
-                long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTemplate_getDrawingTool", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTemplate_getDrawingTool", Handle);
                 var returnValue_native = CoreRT_FeatureTemplate_getDrawingTool((CoreWrapperBase)this, &__outErrorHandle_native);
                 // The drawing tool is used exactly as native code returned it, with no conversion
                 // step.
                 var returnValue = returnValue_native;
-                InteropTrace.Log.EndNativeCall(__traceId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
 
                 // Throws CoreRuntimeException on error.
@@ -150,12 +150,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native = default;
-                long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTemplate_getName", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTemplate_getName", Handle);
                 var returnValue_native = CoreRT_FeatureTemplate_getName((CoreWrapperBase)this, &__outErrorHandle_native);
                 // Same order as Description: convert first, then close the trace with IntPtr.Zero,
                 // since no handle is returned.
                 var returnValue = Interop.ConvertString(returnValue_native);
-                InteropTrace.Log.EndNativeCall(__traceId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
 
                 // Throws CoreRuntimeException on error.
@@ -169,11 +169,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native = default;
-                long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTemplate_getPrototypeAttributes", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTemplate_getPrototypeAttributes", Handle);
                 var returnValue_native = CoreRT_FeatureTemplate_getPrototypeAttributes((CoreWrapperBase)this, &__outErrorHandle_native);
                 // Here the raw handle is traced, unlike in the string getters, because the result
                 // is a native object.
-                InteropTrace.Log.EndNativeCall(__traceId, returnValue_native, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, returnValue_native, __outErrorHandle_native);
                 // A zero handle from native code turns into null, so callers must allow for a
                 // missing dictionary.
                 var returnValue = CoreDictionary.PrivateCreateFromHandle(returnValue_native);

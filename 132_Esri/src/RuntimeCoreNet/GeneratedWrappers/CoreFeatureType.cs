@@ -70,9 +70,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             // The release is traced by a begin call and HandleDestroyed under one id. Native
             // errors are written to errorInfoHandle and left for the caller.
-            long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureType_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureType_destroy", Handle);
             CoreRT_FeatureType_destroy((CoreWrapperBase)this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(__traceId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -108,9 +108,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native = default;
-                long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureType_getDomains", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureType_getDomains", Handle);
                 var returnValue_native = CoreRT_FeatureType_getDomains((CoreWrapperBase)this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__traceId, returnValue_native, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, returnValue_native, __outErrorHandle_native);
                 // Null when native code returns no dictionary.
                 var returnValue = CoreDictionary.PrivateCreateFromHandle(returnValue_native);
                 // Prevents finalization of this wrapper, and so destruction of its handle, until
@@ -128,9 +128,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native = default;
-                long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureType_getId", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureType_getId", Handle);
                 var returnValue_native = CoreRT_FeatureType_getId((CoreWrapperBase)this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__traceId, returnValue_native, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, returnValue_native, __outErrorHandle_native);
                 // The id is wrapped as a CoreElement. A zero handle becomes null, so the id can be
                 // missing.
                 var returnValue = CoreElement.PrivateCreateFromHandle(returnValue_native);
@@ -147,12 +147,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native = default;
-                long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureType_getName", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureType_getName", Handle);
                 var returnValue_native = CoreRT_FeatureType_getName((CoreWrapperBase)this, &__outErrorHandle_native);
                 // The string is converted before the trace closes. The trace receives IntPtr.Zero
                 // because the result is not a handle.
                 var returnValue = Interop.ConvertString(returnValue_native);
-                InteropTrace.Log.EndNativeCall(__traceId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
 
                 // Throws CoreRuntimeException on error.
@@ -166,11 +166,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native = default;
-                long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureType_getTemplates", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureType_getTemplates", Handle);
                 var returnValue_native = CoreRT_FeatureType_getTemplates((CoreWrapperBase)this, &__outErrorHandle_native);
                 // The raw array handle is logged before wrapping, so the trace shows what native
                 // code returned.
-                InteropTrace.Log.EndNativeCall(__traceId, returnValue_native, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, returnValue_native, __outErrorHandle_native);
                 // Each read builds a new CoreArray wrapper, so repeated reads do not share one
                 // managed array.
                 var returnValue = CoreArray.PrivateCreateFromHandle(returnValue_native);

@@ -135,11 +135,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // The error slot starts at zero. Any nonzero value after the call marks a failure.
             IntPtr __outErrorHandle_native = default;
             // No handle exists yet, so the trace starts against IntPtr.Zero.
-            long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_FenceGeotrigger_createWithFeedAndRuleAndFence", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FenceGeotrigger_createWithFeedAndRuleAndFence", IntPtr.Zero);
             // Only the handles of feed and fenceParameters cross into native code. The rule type
             // passes as a plain value.
             var returnValue_native = CoreRT_FenceGeotrigger_createWithFeedAndRuleAndFence((CoreWrapperBase)feed, ruleType, (CoreWrapperBase)fenceParameters, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__traceId, returnValue_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, returnValue_native, __outErrorHandle_native);
             // Feed and fence parameters are kept alive until after the call. Native code saw only
             // their handles, and their finalizers could otherwise release them mid-call.
             GC.KeepAlive(feed);
@@ -167,11 +167,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr __outErrorHandle_native = default;
             // Same sequence as the three-argument constructor, with a message expression and a
             // name added.
-            long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_FenceGeotrigger_createWithFeedRuleFenceMessageExpressionAndName", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FenceGeotrigger_createWithFeedRuleFenceMessageExpressionAndName", IntPtr.Zero);
             // The name is marshalled by Interop.PassStringToCore. The other wrapper arguments pass
             // as handles.
             var returnValue_native = CoreRT_FenceGeotrigger_createWithFeedRuleFenceMessageExpressionAndName((CoreWrapperBase)feed, ruleType, (CoreWrapperBase)fenceParameters, (CoreWrapperBase)messageExpression, Interop.PassStringToCore(name), &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__traceId, returnValue_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, returnValue_native, __outErrorHandle_native);
             GC.KeepAlive(feed);
             GC.KeepAlive(fenceParameters);
             // All three wrapper arguments stay reachable until native code has returned.
@@ -196,13 +196,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native = default;
-                long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_FenceGeotrigger_getEnterExitSpatialRelationship", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FenceGeotrigger_getEnterExitSpatialRelationship", Handle);
                 // The enum value is returned as native code gave it, with no check against its
                 // defined members.
                 var returnValue_native = CoreRT_FenceGeotrigger_getEnterExitSpatialRelationship((CoreWrapperBase)this, &__outErrorHandle_native);
                 var returnValue = returnValue_native;
                 // The result is an enum, not a handle, so the trace records IntPtr.Zero.
-                InteropTrace.Log.EndNativeCall(__traceId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
 
                 // Throws CoreRuntimeException on error.
@@ -213,11 +213,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __outErrorHandle_native = default;
-                long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_FenceGeotrigger_setEnterExitSpatialRelationship", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FenceGeotrigger_setEnterExitSpatialRelationship", Handle);
                 // The value is passed straight through. Any rejection comes back as an error
                 // handle and is thrown below.
                 CoreRT_FenceGeotrigger_setEnterExitSpatialRelationship((CoreWrapperBase)this, value, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__traceId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 // Keeps this wrapper alive until the setter's native call returns.
                 GC.KeepAlive(this);
 
@@ -231,10 +231,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native = default;
-                long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_FenceGeotrigger_getFeedAccuracyMode", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FenceGeotrigger_getFeedAccuracyMode", Handle);
                 var returnValue_native = CoreRT_FenceGeotrigger_getFeedAccuracyMode((CoreWrapperBase)this, &__outErrorHandle_native);
                 var returnValue = returnValue_native;
-                InteropTrace.Log.EndNativeCall(__traceId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
 
                 // Throws CoreRuntimeException on error.
@@ -245,11 +245,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __outErrorHandle_native = default;
-                long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_FenceGeotrigger_setFeedAccuracyMode", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FenceGeotrigger_setFeedAccuracyMode", Handle);
                 // Native code decides whether the mode is accepted. Nothing is checked on the
                 // managed side first.
                 CoreRT_FenceGeotrigger_setFeedAccuracyMode((CoreWrapperBase)this, value, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__traceId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
 
                 // Throws CoreRuntimeException on error.
@@ -262,9 +262,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native = default;
-                long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_FenceGeotrigger_getFenceParameters", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FenceGeotrigger_getFenceParameters", Handle);
                 var returnValue_native = CoreRT_FenceGeotrigger_getFenceParameters((CoreWrapperBase)this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__traceId, returnValue_native, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, returnValue_native, __outErrorHandle_native);
                 // Wrapped through CoreFenceParameters.PrivateCreateFromHandle, so a zero handle
                 // yields null.
                 var returnValue = CoreFenceParameters.PrivateCreateFromHandle(returnValue_native);
@@ -281,10 +281,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native = default;
-                long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_FenceGeotrigger_getRuleType", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FenceGeotrigger_getRuleType", Handle);
                 var returnValue_native = CoreRT_FenceGeotrigger_getRuleType((CoreWrapperBase)this, &__outErrorHandle_native);
                 var returnValue = returnValue_native;
-                InteropTrace.Log.EndNativeCall(__traceId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
 
                 // Throws CoreRuntimeException on error.
@@ -295,11 +295,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __outErrorHandle_native = default;
-                long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_FenceGeotrigger_setRuleType", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FenceGeotrigger_setRuleType", Handle);
                 // Same pass-through as the other setters. A native error is thrown only after the
                 // trace closes.
                 CoreRT_FenceGeotrigger_setRuleType((CoreWrapperBase)this, value, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__traceId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
 
                 // Throws CoreRuntimeException on error.

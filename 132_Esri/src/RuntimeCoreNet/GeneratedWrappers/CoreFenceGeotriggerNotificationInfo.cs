@@ -84,9 +84,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native = default;
-                long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_FenceGeotriggerNotificationInfo_getFenceGeoElement", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FenceGeotriggerNotificationInfo_getFenceGeoElement", Handle);
                 var returnValue_native = CoreRT_FenceGeotriggerNotificationInfo_getFenceGeoElement((CoreWrapperBase)this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__traceId, returnValue_native, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, returnValue_native, __outErrorHandle_native);
                 // The geo element may be absent: a zero handle becomes null rather than an empty
                 // wrapper.
                 var returnValue = CoreElement.PrivateCreateFromHandle(returnValue_native);
@@ -105,11 +105,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native = default;
-                long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_FenceGeotriggerNotificationInfo_getFenceGeometry", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FenceGeotriggerNotificationInfo_getFenceGeometry", Handle);
                 var returnValue_native = CoreRT_FenceGeotriggerNotificationInfo_getFenceGeometry((CoreWrapperBase)this, &__outErrorHandle_native);
                 // The raw geometry handle is traced before wrapping, so the log shows exactly what
                 // native code returned.
-                InteropTrace.Log.EndNativeCall(__traceId, returnValue_native, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, returnValue_native, __outErrorHandle_native);
                 // Each read produces a new geometry wrapper, and a zero handle gives null.
                 var returnValue = CoreGeometry.PrivateCreateFromHandle(returnValue_native);
                 GC.KeepAlive(this);
@@ -125,12 +125,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native = default;
-                long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_FenceGeotriggerNotificationInfo_getFenceId", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FenceGeotriggerNotificationInfo_getFenceId", Handle);
                 var returnValue_native = CoreRT_FenceGeotriggerNotificationInfo_getFenceId((CoreWrapperBase)this, &__outErrorHandle_native);
                 // Converted to a managed string before the trace closes. The trace gets
                 // IntPtr.Zero because no object handle is returned.
                 var returnValue = Interop.ConvertString(returnValue_native);
-                InteropTrace.Log.EndNativeCall(__traceId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
 
                 // Throws CoreRuntimeException on error.
@@ -144,13 +144,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native = default;
-                long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_FenceGeotriggerNotificationInfo_getFenceNotificationType", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FenceGeotriggerNotificationInfo_getFenceNotificationType", Handle);
                 var returnValue_native = CoreRT_FenceGeotriggerNotificationInfo_getFenceNotificationType((CoreWrapperBase)this, &__outErrorHandle_native);
                 // The notification type comes back as an enum value and is returned without
                 // conversion.
                 var returnValue = returnValue_native;
                 // Traced with IntPtr.Zero because the result is a value, not a handle.
-                InteropTrace.Log.EndNativeCall(__traceId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
 
                 // Throws CoreRuntimeException on error.

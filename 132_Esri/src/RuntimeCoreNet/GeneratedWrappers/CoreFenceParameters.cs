@@ -36,9 +36,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
         {
-            var listenerId = InteropTrace.Log.BeginNativeCall("CoreRT_FenceParameters_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FenceParameters_destroy", Handle);
             CoreRT_FenceParameters_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(listenerId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
         
         protected override void DisposeCallbacks()
@@ -54,9 +54,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             CoreFenceParameters result;
 
             nint __errorInfoHandle_forObjectType;
-            var listenerIdForObjectType = InteropTrace.Log.BeginNativeCall("CoreRT_FenceParameters_getObjectType", ptr);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FenceParameters_getObjectType", ptr);
             var objectType = CoreRT_FenceParameters_getObjectType(ptr, &__errorInfoHandle_forObjectType);
-            InteropTrace.Log.EndNativeCall(listenerIdForObjectType, IntPtr.Zero, __errorInfoHandle_forObjectType);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_forObjectType);
             // Checked before the switch so that a failed type query is not dispatched on an
             // unreliable value.
             Interop.CheckError(__errorInfoHandle_forObjectType, true);
@@ -83,9 +83,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get {
                 nint __errorInfoHandle;
-                var listenerId = InteropTrace.Log.BeginNativeCall("CoreRT_FenceParameters_getBufferDistance", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FenceParameters_getBufferDistance", Handle);
                 var __result = CoreRT_FenceParameters_getBufferDistance(this, &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(listenerId, IntPtr.Zero, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
                 // Keeps this wrapper reachable until the native call has returned. Without it, the
                 // wrapper could be collected mid-call and the handle destroyed while still in use.
                 GC.KeepAlive(this);
@@ -97,9 +97,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get {
                 nint __errorInfoHandle;
-                var listenerId = InteropTrace.Log.BeginNativeCall("CoreRT_FenceParameters_getObjectType", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FenceParameters_getObjectType", Handle);
                 var __result = CoreRT_FenceParameters_getObjectType(this, &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(listenerId, IntPtr.Zero, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle, true);
                 return __result;
@@ -112,11 +112,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreFenceParameters CreateFromGeoElement(CoreElement geoElement, double bufferDistance)
         {
             nint __errorInfoHandle;
-            var listenerId = InteropTrace.Log.BeginNativeCall("CoreRT_FenceParameters_createFromGeoElement", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FenceParameters_createFromGeoElement", IntPtr.Zero);
             var __result = CoreRT_FenceParameters_createFromGeoElement(geoElement, bufferDistance, &__errorInfoHandle);
             // The new handle is passed to the trace here. Getters pass IntPtr.Zero because they
             // return no handle.
-            InteropTrace.Log.EndNativeCall(listenerId, __result, __errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result, __errorInfoHandle);
             var ret = PrivateCreateFromHandle(__result);
             // Only the element's handle crosses into native code, so the element is kept reachable
             // until the call has finished.

@@ -88,9 +88,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
         {
-            var listenerId = InteropTrace.Log.BeginNativeCall("CoreRT_Field_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Field_destroy", Handle);
             CoreRT_Field_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(listenerId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
         
         protected override void DisposeCallbacks()
@@ -125,9 +125,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreField(CoreFieldType fieldType, string name, string alias, int length, CoreDomain domain, bool isEditable, bool isNullable) : this(IntPtr.Zero)
         {
             nint __errorInfoHandle;
-            var listenerId = InteropTrace.Log.BeginNativeCall("CoreRT_Field_createWith", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Field_createWith", IntPtr.Zero);
             var __result = CoreRT_Field_createWith(fieldType, Interop.PassStringToCore(name), Interop.PassStringToCore(alias), length, domain, (sbyte)(isEditable ? 1 : 0), (sbyte)(isNullable ? 1 : 0), &__errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(listenerId, __result, __errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result, __errorInfoHandle);
             // The handle is attached even when an error was reported, so that Dispose below can
             // release whatever the failed call returned.
             SetHandle(__result);
@@ -149,9 +149,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get {
                 nint __errorInfoHandle;
-                var listenerId = InteropTrace.Log.BeginNativeCall("CoreRT_Field_getAlias", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Field_getAlias", Handle);
                 var __result = CoreRT_Field_getAlias(this, &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(listenerId, IntPtr.Zero, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
                 // The native string is converted before the error check, matching the order used
                 // by every getter here.
                 string ret = Interop.ConvertString(__result);
@@ -167,11 +167,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get {
                 nint __errorInfoHandle;
-                var listenerId = InteropTrace.Log.BeginNativeCall("CoreRT_Field_getDomain", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Field_getDomain", Handle);
                 var __result = CoreRT_Field_getDomain(this, &__errorInfoHandle);
                 // The domain handle is passed to the trace, unlike the scalar getters, which pass
                 // IntPtr.Zero.
-                InteropTrace.Log.EndNativeCall(listenerId, __result, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, __errorInfoHandle);
                 var ret = CoreDomain.PrivateCreateFromHandle(__result);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle, true);
@@ -185,9 +185,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get {
                 nint __errorInfoHandle;
-                var listenerId = InteropTrace.Log.BeginNativeCall("CoreRT_Field_getEditable", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Field_getEditable", Handle);
                 var __result = CoreRT_Field_getEditable(this, &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(listenerId, IntPtr.Zero, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
                 // Any nonzero byte counts as true, not just the 1 that the constructor sends.
                 var ret = __result != 0;
                 GC.KeepAlive(this);
@@ -199,9 +199,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get {
                 nint __errorInfoHandle;
-                var listenerId = InteropTrace.Log.BeginNativeCall("CoreRT_Field_getFieldType", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Field_getFieldType", Handle);
                 var __result = CoreRT_Field_getFieldType(this, &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(listenerId, IntPtr.Zero, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle, true);
                 return __result;
@@ -215,9 +215,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get {
                 nint __errorInfoHandle;
-                var listenerId = InteropTrace.Log.BeginNativeCall("CoreRT_Field_getLength", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Field_getLength", Handle);
                 var __result = CoreRT_Field_getLength(this, &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(listenerId, IntPtr.Zero, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle, true);
                 return __result;
@@ -227,9 +227,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get {
                 nint __errorInfoHandle;
-                var listenerId = InteropTrace.Log.BeginNativeCall("CoreRT_Field_getName", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Field_getName", Handle);
                 var __result = CoreRT_Field_getName(this, &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(listenerId, IntPtr.Zero, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
                 string ret = Interop.ConvertString(__result);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle, true);
@@ -243,9 +243,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get {
                 nint __errorInfoHandle;
-                var listenerId = InteropTrace.Log.BeginNativeCall("CoreRT_Field_getNullable", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Field_getNullable", Handle);
                 var __result = CoreRT_Field_getNullable(this, &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(listenerId, IntPtr.Zero, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
                 // Any nonzero byte counts as true, not just the 1 that the constructor sends.
                 var ret = __result != 0;
                 GC.KeepAlive(this);
@@ -260,9 +260,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreField CreateBigInt(string name, string alias)
         {
             nint __errorInfoHandle;
-            var listenerId = InteropTrace.Log.BeginNativeCall("CoreRT_Field_createBigInt", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Field_createBigInt", IntPtr.Zero);
             var __result = CoreRT_Field_createBigInt(Interop.PassStringToCore(name), Interop.PassStringToCore(alias), &__errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(listenerId, __result, __errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result, __errorInfoHandle);
             // The wrapper is created before the error check, so that a handle returned alongside
             // an error is still owned by a wrapper.
             var ret = PrivateCreateFromHandle(__result);
@@ -272,9 +272,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreField CreateDate(string name, string alias)
         {
             nint __errorInfoHandle;
-            var listenerId = InteropTrace.Log.BeginNativeCall("CoreRT_Field_createDate", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Field_createDate", IntPtr.Zero);
             var __result = CoreRT_Field_createDate(Interop.PassStringToCore(name), Interop.PassStringToCore(alias), &__errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(listenerId, __result, __errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result, __errorInfoHandle);
             var ret = PrivateCreateFromHandle(__result);
             Interop.CheckError(__errorInfoHandle, true);
             return ret;
@@ -282,9 +282,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreField CreateDateOnly(string name, string alias)
         {
             nint __errorInfoHandle;
-            var listenerId = InteropTrace.Log.BeginNativeCall("CoreRT_Field_createDateOnly", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Field_createDateOnly", IntPtr.Zero);
             var __result = CoreRT_Field_createDateOnly(Interop.PassStringToCore(name), Interop.PassStringToCore(alias), &__errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(listenerId, __result, __errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result, __errorInfoHandle);
             var ret = PrivateCreateFromHandle(__result);
             Interop.CheckError(__errorInfoHandle, true);
             return ret;
@@ -292,9 +292,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreField CreateDouble(string name, string alias)
         {
             nint __errorInfoHandle;
-            var listenerId = InteropTrace.Log.BeginNativeCall("CoreRT_Field_createDouble", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Field_createDouble", IntPtr.Zero);
             var __result = CoreRT_Field_createDouble(Interop.PassStringToCore(name), Interop.PassStringToCore(alias), &__errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(listenerId, __result, __errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result, __errorInfoHandle);
             var ret = PrivateCreateFromHandle(__result);
             Interop.CheckError(__errorInfoHandle, true);
             return ret;
@@ -302,9 +302,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreField CreateFloat(string name, string alias)
         {
             nint __errorInfoHandle;
-            var listenerId = InteropTrace.Log.BeginNativeCall("CoreRT_Field_createFloat", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Field_createFloat", IntPtr.Zero);
             var __result = CoreRT_Field_createFloat(Interop.PassStringToCore(name), Interop.PassStringToCore(alias), &__errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(listenerId, __result, __errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result, __errorInfoHandle);
             var ret = PrivateCreateFromHandle(__result);
             Interop.CheckError(__errorInfoHandle, true);
             return ret;
@@ -312,9 +312,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreField CreateLongInt(string name, string alias)
         {
             nint __errorInfoHandle;
-            var listenerId = InteropTrace.Log.BeginNativeCall("CoreRT_Field_createLongInt", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Field_createLongInt", IntPtr.Zero);
             var __result = CoreRT_Field_createLongInt(Interop.PassStringToCore(name), Interop.PassStringToCore(alias), &__errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(listenerId, __result, __errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result, __errorInfoHandle);
             var ret = PrivateCreateFromHandle(__result);
             Interop.CheckError(__errorInfoHandle, true);
             return ret;
@@ -322,9 +322,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreField CreateShortInt(string name, string alias)
         {
             nint __errorInfoHandle;
-            var listenerId = InteropTrace.Log.BeginNativeCall("CoreRT_Field_createShortInt", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Field_createShortInt", IntPtr.Zero);
             var __result = CoreRT_Field_createShortInt(Interop.PassStringToCore(name), Interop.PassStringToCore(alias), &__errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(listenerId, __result, __errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result, __errorInfoHandle);
             var ret = PrivateCreateFromHandle(__result);
             Interop.CheckError(__errorInfoHandle, true);
             return ret;
@@ -335,9 +335,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreField CreateText(string name, string alias, int length)
         {
             nint __errorInfoHandle;
-            var listenerId = InteropTrace.Log.BeginNativeCall("CoreRT_Field_createText", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Field_createText", IntPtr.Zero);
             var __result = CoreRT_Field_createText(Interop.PassStringToCore(name), Interop.PassStringToCore(alias), length, &__errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(listenerId, __result, __errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result, __errorInfoHandle);
             var ret = PrivateCreateFromHandle(__result);
             Interop.CheckError(__errorInfoHandle, true);
             return ret;
@@ -345,9 +345,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreField CreateTimeOnly(string name, string alias)
         {
             nint __errorInfoHandle;
-            var listenerId = InteropTrace.Log.BeginNativeCall("CoreRT_Field_createTimeOnly", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Field_createTimeOnly", IntPtr.Zero);
             var __result = CoreRT_Field_createTimeOnly(Interop.PassStringToCore(name), Interop.PassStringToCore(alias), &__errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(listenerId, __result, __errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result, __errorInfoHandle);
             var ret = PrivateCreateFromHandle(__result);
             Interop.CheckError(__errorInfoHandle, true);
             return ret;
@@ -355,9 +355,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreField CreateTimestampOffset(string name, string alias)
         {
             nint __errorInfoHandle;
-            var listenerId = InteropTrace.Log.BeginNativeCall("CoreRT_Field_createTimestampOffset", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Field_createTimestampOffset", IntPtr.Zero);
             var __result = CoreRT_Field_createTimestampOffset(Interop.PassStringToCore(name), Interop.PassStringToCore(alias), &__errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(listenerId, __result, __errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result, __errorInfoHandle);
             var ret = PrivateCreateFromHandle(__result);
             Interop.CheckError(__errorInfoHandle, true);
             return ret;
@@ -369,9 +369,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreField FromJSON(string json)
         {
             nint __errorInfoHandle;
-            var listenerId = InteropTrace.Log.BeginNativeCall("CoreRT_Field_fromJSON", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Field_fromJSON", IntPtr.Zero);
             var __result = CoreRT_Field_fromJSON(Interop.PassStringToCore(json), &__errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(listenerId, __result, __errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result, __errorInfoHandle);
             var ret = PrivateCreateFromHandle(__result);
             Interop.CheckError(__errorInfoHandle, true);
             return ret;
@@ -382,9 +382,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe string ToJSON()
         {
             nint __errorInfoHandle;
-            var listenerId = InteropTrace.Log.BeginNativeCall("CoreRT_Field_toJSON", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Field_toJSON", Handle);
             var __result = CoreRT_Field_toJSON(this, &__errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(listenerId, IntPtr.Zero, __errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
             // Converted before GC.KeepAlive and the error check, the same order the string getters
             // use.
             string ret = Interop.ConvertString(__result);

@@ -135,9 +135,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             nint handle;
             nint errorHandle;
             // The trace gets a zero handle because no native object exists yet.
-            var nativeCallHandle = InteropTrace.Log.BeginNativeCall("CoreRT_FieldDescription_createWithNameAndType", global::System.IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldDescription_createWithNameAndType", global::System.IntPtr.Zero);
             handle = CoreRT_FieldDescription_createWithNameAndType(Interop.PassStringToCore(name), fieldType, &errorHandle);
-            InteropTrace.Log.EndNativeCall(nativeCallHandle, handle, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, handle, errorHandle);
             // The handle must be set before the error check, otherwise the Dispose below would
             // have nothing to destroy.
             SetHandle(handle);
@@ -162,9 +162,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint errorHandle;
-                var nativeCallHandle = InteropTrace.Log.BeginNativeCall("CoreRT_FieldDescription_getAlias", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldDescription_getAlias", Handle);
                 string ret = Interop.ConvertString(CoreRT_FieldDescription_getAlias(Handle, &errorHandle));
-                InteropTrace.Log.EndNativeCall(nativeCallHandle, global::System.IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, errorHandle);
                 // Keeps this wrapper reachable until the native call has returned, so finalization
                 // cannot destroy the handle while the call is still using it. Every accessor below
                 // repeats this for the same reason.
@@ -178,9 +178,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint errorHandle;
-                var nativeCallHandle = InteropTrace.Log.BeginNativeCall("CoreRT_FieldDescription_setAlias", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldDescription_setAlias", Handle);
                 CoreRT_FieldDescription_setAlias(Handle, Interop.PassStringToCore(value), &errorHandle);
-                InteropTrace.Log.EndNativeCall(nativeCallHandle, global::System.IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, throwOnFailure: true);
             }
@@ -191,9 +191,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint errorHandle;
-                var nativeCallHandle = InteropTrace.Log.BeginNativeCall("CoreRT_FieldDescription_getDomainName", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldDescription_getDomainName", Handle);
                 string ret = Interop.ConvertString(CoreRT_FieldDescription_getDomainName(Handle, &errorHandle));
-                InteropTrace.Log.EndNativeCall(nativeCallHandle, global::System.IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, throwOnFailure: true);
                 return ret;
@@ -202,9 +202,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint errorHandle;
-                var nativeCallHandle = InteropTrace.Log.BeginNativeCall("CoreRT_FieldDescription_setDomainName", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldDescription_setDomainName", Handle);
                 CoreRT_FieldDescription_setDomainName(Handle, Interop.PassStringToCore(value), &errorHandle);
-                InteropTrace.Log.EndNativeCall(nativeCallHandle, global::System.IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, throwOnFailure: true);
             }
@@ -215,10 +215,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint errorHandle;
-                var nativeCallHandle = InteropTrace.Log.BeginNativeCall("CoreRT_FieldDescription_getEditable", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldDescription_getEditable", Handle);
                 // Any nonzero byte from the native side reads as true, not only 1.
                 bool ret = CoreRT_FieldDescription_getEditable(Handle, &errorHandle) != 0;
-                InteropTrace.Log.EndNativeCall(nativeCallHandle, global::System.IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, throwOnFailure: true);
                 return ret;
@@ -227,10 +227,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint errorHandle;
-                var nativeCallHandle = InteropTrace.Log.BeginNativeCall("CoreRT_FieldDescription_setEditable", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldDescription_setEditable", Handle);
                 // Sends exactly 1 or 0 to the native side, never any other value.
                 CoreRT_FieldDescription_setEditable(Handle, value ? (sbyte)1 : (sbyte)0, &errorHandle);
-                InteropTrace.Log.EndNativeCall(nativeCallHandle, global::System.IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, throwOnFailure: true);
             }
@@ -241,9 +241,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint errorHandle;
-                var nativeCallHandle = InteropTrace.Log.BeginNativeCall("CoreRT_FieldDescription_getFieldType", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldDescription_getFieldType", Handle);
                 CoreFieldType ret = CoreRT_FieldDescription_getFieldType(Handle, &errorHandle);
-                InteropTrace.Log.EndNativeCall(nativeCallHandle, global::System.IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, throwOnFailure: true);
                 return ret;
@@ -252,9 +252,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint errorHandle;
-                var nativeCallHandle = InteropTrace.Log.BeginNativeCall("CoreRT_FieldDescription_setFieldType", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldDescription_setFieldType", Handle);
                 CoreRT_FieldDescription_setFieldType(Handle, value, &errorHandle);
-                InteropTrace.Log.EndNativeCall(nativeCallHandle, global::System.IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, throwOnFailure: true);
             }
@@ -265,9 +265,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint errorHandle;
-                var nativeCallHandle = InteropTrace.Log.BeginNativeCall("CoreRT_FieldDescription_getLength", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldDescription_getLength", Handle);
                 int ret = CoreRT_FieldDescription_getLength(Handle, &errorHandle);
-                InteropTrace.Log.EndNativeCall(nativeCallHandle, global::System.IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, throwOnFailure: true);
                 return ret;
@@ -276,11 +276,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint errorHandle;
-                var nativeCallHandle = InteropTrace.Log.BeginNativeCall("CoreRT_FieldDescription_setLength", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldDescription_setLength", Handle);
                 // No range check is done here. A negative or oversized value reaches the native
                 // side unchanged, and only a native error stops it.
                 CoreRT_FieldDescription_setLength(Handle, value, &errorHandle);
-                InteropTrace.Log.EndNativeCall(nativeCallHandle, global::System.IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, throwOnFailure: true);
             }
@@ -291,9 +291,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint errorHandle;
-                var nativeCallHandle = InteropTrace.Log.BeginNativeCall("CoreRT_FieldDescription_getName", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldDescription_getName", Handle);
                 string ret = Interop.ConvertString(CoreRT_FieldDescription_getName(Handle, &errorHandle));
-                InteropTrace.Log.EndNativeCall(nativeCallHandle, global::System.IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, throwOnFailure: true);
                 return ret;
@@ -302,9 +302,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint errorHandle;
-                var nativeCallHandle = InteropTrace.Log.BeginNativeCall("CoreRT_FieldDescription_setName", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldDescription_setName", Handle);
                 CoreRT_FieldDescription_setName(Handle, Interop.PassStringToCore(value), &errorHandle);
-                InteropTrace.Log.EndNativeCall(nativeCallHandle, global::System.IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, throwOnFailure: true);
             }
@@ -315,9 +315,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint errorHandle;
-                var nativeCallHandle = InteropTrace.Log.BeginNativeCall("CoreRT_FieldDescription_getNullable", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldDescription_getNullable", Handle);
                 bool ret = CoreRT_FieldDescription_getNullable(Handle, &errorHandle) != 0;
-                InteropTrace.Log.EndNativeCall(nativeCallHandle, global::System.IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, throwOnFailure: true);
                 return ret;
@@ -326,9 +326,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint errorHandle;
-                var nativeCallHandle = InteropTrace.Log.BeginNativeCall("CoreRT_FieldDescription_setNullable", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldDescription_setNullable", Handle);
                 CoreRT_FieldDescription_setNullable(Handle, value ? (sbyte)1 : (sbyte)0, &errorHandle);
-                InteropTrace.Log.EndNativeCall(nativeCallHandle, global::System.IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, throwOnFailure: true);
             }

@@ -451,9 +451,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_FieldFormElement_setIsEditableChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldFormElement_setIsEditableChangedCallback", Handle);
             CoreRT_FieldFormElement_setIsEditableChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -478,9 +478,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_FieldFormElement_setIsRequiredChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldFormElement_setIsRequiredChangedCallback", Handle);
             CoreRT_FieldFormElement_setIsRequiredChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -505,9 +505,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_FieldFormElement_setValidationErrorsChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldFormElement_setValidationErrorsChangedCallback", Handle);
             CoreRT_FieldFormElement_setValidationErrorsChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -532,9 +532,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_FieldFormElement_setValueChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldFormElement_setValueChangedCallback", Handle);
             CoreRT_FieldFormElement_setValueChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

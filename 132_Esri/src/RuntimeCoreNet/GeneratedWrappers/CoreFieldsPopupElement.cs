@@ -67,9 +67,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr nativeResult;
             IntPtr __outErrorHandle_native;
-            var log___ = InteropTrace.Log.BeginNativeCall("CoreRT_FieldsPopupElement_createWithPopupFields", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldsPopupElement_createWithPopupFields", IntPtr.Zero);
             nativeResult = CoreRT_FieldsPopupElement_createWithPopupFields((CoreWrapperBase)fields, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(log___, nativeResult, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, nativeResult, __outErrorHandle_native);
             // After the cast only a raw handle reaches native code, so this keeps the array
             // wrapper from being collected or finalized mid-call.
             GC.KeepAlive(fields);
@@ -90,10 +90,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 string ret_cs_native;
                 IntPtr error_native;
-                var log___ = InteropTrace.Log.BeginNativeCall("CoreRT_FieldsPopupElement_getDescription", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldsPopupElement_getDescription", Handle);
                 CoreInteropString ret_native = CoreRT_FieldsPopupElement_getDescription((CoreWrapperBase)this, &error_native);
                 // The result is a string, not a handle, so zero is logged as the result.
-                InteropTrace.Log.EndNativeCall(log___, IntPtr.Zero, error_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error_native);
                 ret_cs_native = Interop.ConvertString(ret_native);
                 GC.KeepAlive(this);
                 // Conversion runs before the check, so the returned string is already turned into
@@ -104,9 +104,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __outErrorHandle_native;
-                var log___ = InteropTrace.Log.BeginNativeCall("CoreRT_FieldsPopupElement_setDescription", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldsPopupElement_setDescription", Handle);
                 CoreRT_FieldsPopupElement_setDescription((CoreWrapperBase)this, Interop.PassStringToCore(value), &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(log___, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
             }
@@ -118,9 +118,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr nativeResult;
                 IntPtr __outErrorHandle_native;
-                var log___ = InteropTrace.Log.BeginNativeCall("CoreRT_FieldsPopupElement_getFields", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldsPopupElement_getFields", Handle);
                 nativeResult = CoreRT_FieldsPopupElement_getFields((CoreWrapperBase)this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(log___, nativeResult, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, nativeResult, __outErrorHandle_native);
                 // A zero native result becomes null here, so Fields can be null even when no error
                 // is reported.
                 CoreVector ret_cs = CoreVector.PrivateCreateFromHandle(nativeResult);
@@ -136,9 +136,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr nativeResult;
                 IntPtr __outErrorHandle_native;
-                var log___ = InteropTrace.Log.BeginNativeCall("CoreRT_FieldsPopupElement_getFormattedValues", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldsPopupElement_getFormattedValues", Handle);
                 nativeResult = CoreRT_FieldsPopupElement_getFormattedValues((CoreWrapperBase)this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(log___, nativeResult, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, nativeResult, __outErrorHandle_native);
                 // Same rule as Fields: a zero result gives null.
                 CoreArray ret_cs = CoreArray.PrivateCreateFromHandle(nativeResult);
                 GC.KeepAlive(this);
@@ -153,9 +153,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr nativeResult;
                 IntPtr __outErrorHandle_native;
-                var log___ = InteropTrace.Log.BeginNativeCall("CoreRT_FieldsPopupElement_getLabels", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldsPopupElement_getLabels", Handle);
                 nativeResult = CoreRT_FieldsPopupElement_getLabels((CoreWrapperBase)this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(log___, nativeResult, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, nativeResult, __outErrorHandle_native);
                 CoreArray ret_cs = CoreArray.PrivateCreateFromHandle(nativeResult);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
@@ -169,9 +169,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 string ret_cs_native;
                 IntPtr error_native;
-                var log___ = InteropTrace.Log.BeginNativeCall("CoreRT_FieldsPopupElement_getTitle", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldsPopupElement_getTitle", Handle);
                 CoreInteropString ret_native = CoreRT_FieldsPopupElement_getTitle((CoreWrapperBase)this, &error_native);
-                InteropTrace.Log.EndNativeCall(log___, IntPtr.Zero, error_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error_native);
                 ret_cs_native = Interop.ConvertString(ret_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(error_native);
@@ -180,9 +180,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __outErrorHandle_native;
-                var log___ = InteropTrace.Log.BeginNativeCall("CoreRT_FieldsPopupElement_setTitle", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldsPopupElement_setTitle", Handle);
                 CoreRT_FieldsPopupElement_setTitle((CoreWrapperBase)this, Interop.PassStringToCore(value), &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(log___, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
             }

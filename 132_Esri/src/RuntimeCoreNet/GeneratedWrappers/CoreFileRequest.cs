@@ -69,9 +69,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 string ret_cs_native;
                 IntPtr error_native;
-                var log___ = InteropTrace.Log.BeginNativeCall("CoreRT_FileRequest_getFilePath", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FileRequest_getFilePath", Handle);
                 CoreInteropString ret_native = CoreRT_FileRequest_getFilePath((CoreWrapperBase)this, &error_native);
-                InteropTrace.Log.EndNativeCall(log___, IntPtr.Zero, error_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error_native);
                 ret_cs_native = Interop.ConvertString(ret_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(error_native);
@@ -85,9 +85,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 bool ret_cs_native;
                 IntPtr error_native;
-                var log___ = InteropTrace.Log.BeginNativeCall("CoreRT_FileRequest_getIsPaused", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FileRequest_getIsPaused", Handle);
                 sbyte ret_native = CoreRT_FileRequest_getIsPaused((CoreWrapperBase)this, &error_native);
-                InteropTrace.Log.EndNativeCall(log___, IntPtr.Zero, error_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error_native);
                 // Native booleans arrive as a signed byte, and any nonzero value is true.
                 ret_cs_native = (ret_native != 0);
                 GC.KeepAlive(this);
@@ -105,9 +105,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 string ret_cs_native;
                 IntPtr error_native;
-                var log___ = InteropTrace.Log.BeginNativeCall("CoreRT_FileRequest_getPersistentRequestId", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FileRequest_getPersistentRequestId", Handle);
                 CoreInteropString ret_native = CoreRT_FileRequest_getPersistentRequestId((CoreWrapperBase)this, &error_native);
-                InteropTrace.Log.EndNativeCall(log___, IntPtr.Zero, error_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error_native);
                 ret_cs_native = Interop.ConvertString(ret_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(error_native);
@@ -116,9 +116,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __outErrorHandle_native;
-                var log___ = InteropTrace.Log.BeginNativeCall("CoreRT_FileRequest_setPersistentRequestId", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FileRequest_setPersistentRequestId", Handle);
                 CoreRT_FileRequest_setPersistentRequestId((CoreWrapperBase)this, Interop.PassStringToCore(value), &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(log___, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
             }
@@ -135,14 +135,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // targetHandle is a GCHandle to the wrapper. If its target is gone or is not a
             // CoreFileRequest, the listener is skipped and only the trace is written.
             CoreFileRequest? thisObject = GCHandle.FromIntPtr(targetHandle).Target as CoreFileRequest;
-            var log___ = InteropTrace.Log.BeginCallback("FileRequest_isPausedChanged", thisObject?.Handle ?? IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginCallback("FileRequest_isPausedChanged", thisObject?.Handle ?? IntPtr.Zero);
             if (thisObject is not null && thisObject._weakIsPausedChangedCallback is not null && thisObject._weakIsPausedChangedCallback.TryGetTarget(out ICoreCallback_FileRequest_IsPausedChanged? callback))
             {
                 callback!.IsPausedChanged();
             }
             // Keeps the wrapper reachable until the listener has returned.
             GC.KeepAlive(thisObject);
-            InteropTrace.Log.EndCallback(log___);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         /// <summary>
@@ -152,9 +152,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetCurrentBytesReceived(long bytesSoFar)
         {
             IntPtr __outErrorHandle_native;
-            var log___ = InteropTrace.Log.BeginNativeCall("CoreRT_FileRequest_setCurrentBytesReceived", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FileRequest_setCurrentBytesReceived", Handle);
             CoreRT_FileRequest_setCurrentBytesReceived((CoreWrapperBase)this, bytesSoFar, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(log___, IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -162,9 +162,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetTotalBytesToReceive(long totalBytes)
         {
             IntPtr __outErrorHandle_native;
-            var log___ = InteropTrace.Log.BeginNativeCall("CoreRT_FileRequest_setTotalBytesToReceive", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FileRequest_setTotalBytesToReceive", Handle);
             CoreRT_FileRequest_setTotalBytesToReceive((CoreWrapperBase)this, totalBytes, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(log___, IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -189,9 +189,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_FileRequest_setIsPausedChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FileRequest_setIsPausedChangedCallback", Handle);
             CoreRT_FileRequest_setIsPausedChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

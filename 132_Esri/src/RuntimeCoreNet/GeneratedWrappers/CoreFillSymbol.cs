@@ -51,9 +51,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr nativeResult;
                 IntPtr __outErrorHandle_native;
-                var log___ = InteropTrace.Log.BeginNativeCall("CoreRT_FillSymbol_getColor", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FillSymbol_getColor", Handle);
                 nativeResult =  CoreRT_FillSymbol_getColor((CoreWrapperBase)this, &__outErrorHandle_native);        
-                InteropTrace.Log.EndNativeCall(log___, nativeResult, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, nativeResult, __outErrorHandle_native);
                 CoreColor ret_cs = CoreColor.PrivateCreateFromHandle(nativeResult);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
@@ -62,9 +62,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __outErrorHandle_native;
-                var log___ = InteropTrace.Log.BeginNativeCall("CoreRT_FillSymbol_setColor", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FillSymbol_setColor", Handle);
                 CoreRT_FillSymbol_setColor((CoreWrapperBase)this, (CoreWrapperBase)value, &__outErrorHandle_native);        
-                InteropTrace.Log.EndNativeCall(log___, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 // The colour wrapper must stay reachable until native code has finished with its
                 // handle.
@@ -79,9 +79,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr nativeResult;
                 IntPtr __outErrorHandle_native;
-                var log___ = InteropTrace.Log.BeginNativeCall("CoreRT_FillSymbol_getOutline", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FillSymbol_getOutline", Handle);
                 nativeResult =  CoreRT_FillSymbol_getOutline((CoreWrapperBase)this, &__outErrorHandle_native);        
-                InteropTrace.Log.EndNativeCall(log___, nativeResult, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, nativeResult, __outErrorHandle_native);
                 CoreLineSymbol ret_cs = CoreLineSymbol.PrivateCreateFromHandle(nativeResult);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
@@ -90,9 +90,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __outErrorHandle_native;
-                var log___ = InteropTrace.Log.BeginNativeCall("CoreRT_FillSymbol_setOutline", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FillSymbol_setOutline", Handle);
                 CoreRT_FillSymbol_setOutline((CoreWrapperBase)this, (CoreWrapperBase)value, &__outErrorHandle_native);        
-                InteropTrace.Log.EndNativeCall(log___, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 // Same for the outline wrapper.
                 GC.KeepAlive(value);
@@ -108,9 +108,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             bool ret_cs_native;
             IntPtr __outErrorHandle_native;
-            var log___ = InteropTrace.Log.BeginNativeCall("CoreRT_FillSymbol_isEqual", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FillSymbol_isEqual", Handle);
             sbyte ret_native = CoreRT_FillSymbol_isEqual((CoreWrapperBase)this, (CoreWrapperBase)fillSymbol2, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(log___, IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
             // Any nonzero byte means equal.
             ret_cs_native = (ret_native != 0);
             GC.KeepAlive(this);

@@ -125,9 +125,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             if (instance != null)
             {
                 System.IntPtr errorInfoHandle;
-                long eventId1 = InteropTrace.Log.BeginNativeCall("CoreRT_FloorFacility_destroy", handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FloorFacility_destroy", handle);
                 CoreRT_FloorFacility_destroy(handle, &errorInfoHandle);
-                InteropTrace.Log.HandleDestroyed(eventId1, handle);
+                InteropTrace.Log.HandleDestroyed(callId, handle);
                 Interop.CheckError(errorInfoHandle, true);
 
                 return instance;
@@ -212,9 +212,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static long GetCoreInstanceId(System.IntPtr handle)
         {
             System.IntPtr errorInfoHandle;
-            long eventId3 = InteropTrace.Log.BeginNativeCall("CoreRT_FloorFacility_getInstanceId", handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FloorFacility_getInstanceId", handle);
             var retVal = CoreRT_FloorFacility_getInstanceId(handle, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(eventId3, System.IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
             Interop.CheckError(errorInfoHandle, true);
             return retVal;
         }
@@ -236,9 +236,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 }
 
                 _referenceTable.UnregisterInstance(InstanceId);
-                long eventId2 = InteropTrace.Log.BeginNativeCall("CoreRT_FloorFacility_destroy", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FloorFacility_destroy", Handle);
                 CoreRT_FloorFacility_destroy(this, errorInfoHandle);
-                InteropTrace.Log.HandleDestroyed(eventId2, Handle);
+                InteropTrace.Log.HandleDestroyed(callId, Handle);
 
                 SetHandle(System.IntPtr.Zero);
             }
@@ -285,9 +285,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 System.IntPtr errorInfoHandle;
                 // Results that are not handles are traced with IntPtr.Zero in place of a result
                 // handle.
-                long eventId5 = InteropTrace.Log.BeginNativeCall("CoreRT_FloorFacility_getFacilityId", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FloorFacility_getFacilityId", Handle);
                 var result = Interop.ConvertString(CoreRT_FloorFacility_getFacilityId(this, &errorInfoHandle));
-                InteropTrace.Log.EndNativeCall(eventId5, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 // Keeps this wrapper, and so its handle, from being finalized while the native
                 // call may still be using it.
                 System.GC.KeepAlive(this);
@@ -301,9 +301,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorInfoHandle;
-                long eventId7 = InteropTrace.Log.BeginNativeCall("CoreRT_FloorFacility_getGeometry", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FloorFacility_getGeometry", Handle);
                 var result = CoreRT_FloorFacility_getGeometry(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(eventId7, result, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, result, errorInfoHandle);
                 // The handle is wrapped before the error check, so it is taken into a wrapper
                 // before any error is acted on.
                 var returnValue = CoreGeometry.PrivateCreateFromHandle(result);
@@ -323,9 +323,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorInfoHandle;
-                long eventId9 = InteropTrace.Log.BeginNativeCall("CoreRT_FloorFacility_getLevels", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FloorFacility_getLevels", Handle);
                 var result = CoreRT_FloorFacility_getLevels(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(eventId9, result, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, result, errorInfoHandle);
                 var returnValue = CoreArray.PrivateCreateFromHandle(result);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
@@ -338,9 +338,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorInfoHandle;
-                long eventId11 = InteropTrace.Log.BeginNativeCall("CoreRT_FloorFacility_getName", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FloorFacility_getName", Handle);
                 var result = Interop.ConvertString(CoreRT_FloorFacility_getName(this, &errorInfoHandle));
-                InteropTrace.Log.EndNativeCall(eventId11, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
                 return result;
@@ -352,9 +352,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorInfoHandle;
-                long eventId13 = InteropTrace.Log.BeginNativeCall("CoreRT_FloorFacility_getSite", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FloorFacility_getSite", Handle);
                 var result = CoreRT_FloorFacility_getSite(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(eventId13, result, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, result, errorInfoHandle);
                 var returnValue = CoreFloorSite.PrivateCreateFromHandle(result);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);

@@ -169,9 +169,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             if (instance != null)
             {
                 System.IntPtr errorInfoHandle;
-                long eventId1 = InteropTrace.Log.BeginNativeCall("CoreRT_FloorLevel_destroy", handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FloorLevel_destroy", handle);
                 CoreRT_FloorLevel_destroy(handle, &errorInfoHandle);
-                InteropTrace.Log.HandleDestroyed(eventId1, handle);
+                InteropTrace.Log.HandleDestroyed(callId, handle);
                 Interop.CheckError(errorInfoHandle, true);
 
                 return instance;
@@ -258,9 +258,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static long GetCoreInstanceId(System.IntPtr handle)
         {
             System.IntPtr errorInfoHandle;
-            long eventId3 = InteropTrace.Log.BeginNativeCall("CoreRT_FloorLevel_getInstanceId", handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FloorLevel_getInstanceId", handle);
             var retVal = CoreRT_FloorLevel_getInstanceId(handle, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(eventId3, System.IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
             Interop.CheckError(errorInfoHandle, true);
             return retVal;
         }
@@ -282,9 +282,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 }
 
                 _referenceTable.UnregisterInstance(InstanceId);
-                long eventId2 = InteropTrace.Log.BeginNativeCall("CoreRT_FloorLevel_destroy", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FloorLevel_destroy", Handle);
                 CoreRT_FloorLevel_destroy(this, errorInfoHandle);
-                InteropTrace.Log.HandleDestroyed(eventId2, Handle);
+                InteropTrace.Log.HandleDestroyed(callId, Handle);
 
                 SetHandle(System.IntPtr.Zero);
             }
@@ -328,9 +328,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorInfoHandle;
-                long eventId5 = InteropTrace.Log.BeginNativeCall("CoreRT_FloorLevel_getFacility", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FloorLevel_getFacility", Handle);
                 var result = CoreRT_FloorLevel_getFacility(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(eventId5, result, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, result, errorInfoHandle);
                 // Resolved through the facility's own reference table, so repeated reads return
                 // the same CoreFloorFacility while it stays registered.
                 var returnValue = CoreFloorFacility.PrivateCreateFromHandle(result);
@@ -346,9 +346,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorInfoHandle;
-                long eventId7 = InteropTrace.Log.BeginNativeCall("CoreRT_FloorLevel_getGeometry", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FloorLevel_getGeometry", Handle);
                 var result = CoreRT_FloorLevel_getGeometry(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(eventId7, result, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, result, errorInfoHandle);
                 // The geometry handle gets its wrapper before the error check, so the handle is
                 // already held when any error is handled.
                 var returnValue = CoreGeometry.PrivateCreateFromHandle(result);
@@ -368,11 +368,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorInfoHandle;
-                long eventId10 = InteropTrace.Log.BeginNativeCall("CoreRT_FloorLevel_getIsVisible", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FloorLevel_getIsVisible", Handle);
                 // The native side returns a signed byte, and any nonzero value reads as true.
                 var result = CoreRT_FloorLevel_getIsVisible(this, &errorInfoHandle) != 0;
                 // For value results the trace records IntPtr.Zero, since no handle is returned.
-                InteropTrace.Log.EndNativeCall(eventId10, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
                 return result;
@@ -380,10 +380,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr errorInfoHandle;
-                long eventId11 = InteropTrace.Log.BeginNativeCall("CoreRT_FloorLevel_setIsVisible", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FloorLevel_setIsVisible", Handle);
                 // Only 0 or 1 is ever sent to the native side.
                 CoreRT_FloorLevel_setIsVisible(this, value ? (sbyte)1 : (sbyte)0, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(eventId11, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 // The level must stay alive through the native write as well as through reads.
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
@@ -395,9 +395,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorInfoHandle;
-                long eventId13 = InteropTrace.Log.BeginNativeCall("CoreRT_FloorLevel_getLevelId", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FloorLevel_getLevelId", Handle);
                 var result = Interop.ConvertString(CoreRT_FloorLevel_getLevelId(this, &errorInfoHandle));
-                InteropTrace.Log.EndNativeCall(eventId13, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
                 return result;
@@ -413,9 +413,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorInfoHandle;
-                long eventId15 = InteropTrace.Log.BeginNativeCall("CoreRT_FloorLevel_getLevelNumber", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FloorLevel_getLevelNumber", Handle);
                 var result = CoreRT_FloorLevel_getLevelNumber(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(eventId15, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
                 return result;
@@ -427,9 +427,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorInfoHandle;
-                long eventId17 = InteropTrace.Log.BeginNativeCall("CoreRT_FloorLevel_getLongName", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FloorLevel_getLongName", Handle);
                 var result = Interop.ConvertString(CoreRT_FloorLevel_getLongName(this, &errorInfoHandle));
-                InteropTrace.Log.EndNativeCall(eventId17, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
                 return result;
@@ -441,9 +441,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorInfoHandle;
-                long eventId19 = InteropTrace.Log.BeginNativeCall("CoreRT_FloorLevel_getShortName", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FloorLevel_getShortName", Handle);
                 var result = Interop.ConvertString(CoreRT_FloorLevel_getShortName(this, &errorInfoHandle));
-                InteropTrace.Log.EndNativeCall(eventId19, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
                 return result;
@@ -455,9 +455,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorInfoHandle;
-                long eventId21 = InteropTrace.Log.BeginNativeCall("CoreRT_FloorLevel_getVerticalOrder", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FloorLevel_getVerticalOrder", Handle);
                 var result = CoreRT_FloorLevel_getVerticalOrder(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(eventId21, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
                 return result;

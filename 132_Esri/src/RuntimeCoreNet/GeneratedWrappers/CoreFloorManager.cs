@@ -163,9 +163,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __errorInfo;
 
-                var __probeActivation = InteropTrace.Log.BeginNativeCall("CoreRT_FloorManager_destroy", handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FloorManager_destroy", handle);
                 CoreRT_FloorManager_destroy(handle, &__errorInfo);
-                InteropTrace.Log.HandleDestroyed(__probeActivation, handle);
+                InteropTrace.Log.HandleDestroyed(callId, handle);
                 Interop.CheckError(__errorInfo);
 
                 return item;
@@ -201,11 +201,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr __errorInfo;
 
-            var __probeActivation = InteropTrace.Log.BeginNativeCall("CoreRT_FloorManager_getInstanceId", handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FloorManager_getInstanceId", handle);
             var __result = CoreRT_FloorManager_getInstanceId(handle, &__errorInfo);
 
             // IntPtr.Zero is logged because the result is an id, not a handle.
-            InteropTrace.Log.EndNativeCall(__probeActivation, IntPtr.Zero, __errorInfo);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
 
             Interop.CheckError(__errorInfo);
 
@@ -228,9 +228,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
                 _referenceTable.UnregisterInstance(InstanceId);
 
-                var __probeActivation = InteropTrace.Log.BeginNativeCall("CoreRT_FloorManager_destroy", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FloorManager_destroy", Handle);
                 CoreRT_FloorManager_destroy(this, errorInfoHandle);
-                InteropTrace.Log.HandleDestroyed(__probeActivation, Handle);
+                InteropTrace.Log.HandleDestroyed(callId, Handle);
 
                 SetHandle(IntPtr.Zero);
             }
@@ -304,13 +304,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __errorInfo;
 
-                var __probeActivation = InteropTrace.Log.BeginNativeCall("CoreRT_FloorManager_getFacilities", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FloorManager_getFacilities", Handle);
                 // The wrapper is passed as the handle. The GC.KeepAlive below keeps it from being
                 // finalized, and its handle destroyed, until the call and the wrapping of the
                 // result are done.
                 var ____result = CoreRT_FloorManager_getFacilities(this, &__errorInfo);
 
-                InteropTrace.Log.EndNativeCall(__probeActivation, ____result, __errorInfo);
+                InteropTrace.Log.EndNativeCall(callId, ____result, __errorInfo);
                 // The result is wrapped before the error check, so a returned handle is already
                 // owned by a wrapper if CheckError throws.
                 var __result = CoreArray.PrivateCreateFromHandle(____result);
@@ -327,10 +327,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __errorInfo;
 
-                var __probeActivation = InteropTrace.Log.BeginNativeCall("CoreRT_FloorManager_getFacilityLayer", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FloorManager_getFacilityLayer", Handle);
                 var ____result = CoreRT_FloorManager_getFacilityLayer(this, &__errorInfo);
 
-                InteropTrace.Log.EndNativeCall(__probeActivation, ____result, __errorInfo);
+                InteropTrace.Log.EndNativeCall(callId, ____result, __errorInfo);
                 var __result = CoreLayer.PrivateCreateFromHandle(____result);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfo);
@@ -347,10 +347,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __errorInfo;
 
-                var __probeActivation = InteropTrace.Log.BeginNativeCall("CoreRT_FloorManager_getLevelLayer", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FloorManager_getLevelLayer", Handle);
                 var ____result = CoreRT_FloorManager_getLevelLayer(this, &__errorInfo);
 
-                InteropTrace.Log.EndNativeCall(__probeActivation, ____result, __errorInfo);
+                InteropTrace.Log.EndNativeCall(callId, ____result, __errorInfo);
                 var __result = CoreLayer.PrivateCreateFromHandle(____result);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfo);
@@ -365,10 +365,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __errorInfo;
 
-                var __probeActivation = InteropTrace.Log.BeginNativeCall("CoreRT_FloorManager_getLevels", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FloorManager_getLevels", Handle);
                 var ____result = CoreRT_FloorManager_getLevels(this, &__errorInfo);
 
-                InteropTrace.Log.EndNativeCall(__probeActivation, ____result, __errorInfo);
+                InteropTrace.Log.EndNativeCall(callId, ____result, __errorInfo);
                 var __result = CoreArray.PrivateCreateFromHandle(____result);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfo);
@@ -383,10 +383,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __errorInfo;
 
-                var __probeActivation = InteropTrace.Log.BeginNativeCall("CoreRT_FloorManager_getLoadError", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FloorManager_getLoadError", Handle);
                 var ____result = CoreRT_FloorManager_getLoadError(this, &__errorInfo);
 
-                InteropTrace.Log.EndNativeCall(__probeActivation, ____result, __errorInfo);
+                InteropTrace.Log.EndNativeCall(callId, ____result, __errorInfo);
                 var __result = CoreError.PrivateCreateFromHandle(____result);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfo);
@@ -401,11 +401,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __errorInfo;
 
-                var __probeActivation = InteropTrace.Log.BeginNativeCall("CoreRT_FloorManager_getLoadStatus", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FloorManager_getLoadStatus", Handle);
                 // IntPtr.Zero is logged below because the result is an enum, not a handle.
                 var __result = CoreRT_FloorManager_getLoadStatus(this, &__errorInfo);
 
-                InteropTrace.Log.EndNativeCall(__probeActivation, IntPtr.Zero, __errorInfo);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfo);
 
@@ -419,10 +419,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __errorInfo;
 
-                var __probeActivation = InteropTrace.Log.BeginNativeCall("CoreRT_FloorManager_getSiteLayer", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FloorManager_getSiteLayer", Handle);
                 var ____result = CoreRT_FloorManager_getSiteLayer(this, &__errorInfo);
 
-                InteropTrace.Log.EndNativeCall(__probeActivation, ____result, __errorInfo);
+                InteropTrace.Log.EndNativeCall(callId, ____result, __errorInfo);
                 var __result = CoreLayer.PrivateCreateFromHandle(____result);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfo);
@@ -437,10 +437,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __errorInfo;
 
-                var __probeActivation = InteropTrace.Log.BeginNativeCall("CoreRT_FloorManager_getSites", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FloorManager_getSites", Handle);
                 var ____result = CoreRT_FloorManager_getSites(this, &__errorInfo);
 
-                InteropTrace.Log.EndNativeCall(__probeActivation, ____result, __errorInfo);
+                InteropTrace.Log.EndNativeCall(callId, ____result, __errorInfo);
                 var __result = CoreArray.PrivateCreateFromHandle(____result);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfo);
@@ -468,8 +468,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // listener receives it; otherwise it is disposed below.
             var __loadError = CoreError.PrivateCreateFromHandle(loadError);
 
-            var __probeActivation = InteropTrace.Log.BeginCallback("Loadable_doneLoading", target?.Handle ?? IntPtr.Zero);
-            InteropTrace.Log.HandleReceived(__probeActivation, "CoreError", loadError);
+            var callId = InteropTrace.Log.BeginCallback("Loadable_doneLoading", target?.Handle ?? IntPtr.Zero);
+            InteropTrace.Log.HandleReceived(callId, "CoreError", loadError);
             if (target is not null && target._weakDoneLoadingCallback is not null && target._weakDoneLoadingCallback.TryGetTarget(out var cb))
             {
                 cb.DoneLoading(__loadError);
@@ -480,7 +480,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(__probeActivation);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         [UnmanagedCallersOnly(CallConvs = new[] { typeof(CallConvCdecl) })]
@@ -489,7 +489,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             var target = GCHandle.FromIntPtr(targetHandle).Target as CoreFloorManager;
             var __loadStatus = loadStatus;
 
-            var __probeActivation = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", target?.Handle ?? IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", target?.Handle ?? IntPtr.Zero);
 
             // With no live listener the status is dropped. Being a plain value, it needs no
             // release.
@@ -499,7 +499,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(__probeActivation);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         /// <summary>
@@ -510,10 +510,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr __errorInfo;
 
-            var __probeActivation = InteropTrace.Log.BeginNativeCall("CoreRT_FloorManager_cancelLoad", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FloorManager_cancelLoad", Handle);
             CoreRT_FloorManager_cancelLoad(this, &__errorInfo);
 
-            InteropTrace.Log.EndNativeCall(__probeActivation, IntPtr.Zero, __errorInfo);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
             GC.KeepAlive(this);
             Interop.CheckError(__errorInfo);
         }
@@ -522,10 +522,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr __errorInfo;
 
-            var __probeActivation = InteropTrace.Log.BeginNativeCall("CoreRT_FloorManager_load", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FloorManager_load", Handle);
             CoreRT_FloorManager_load(this, &__errorInfo);
 
-            InteropTrace.Log.EndNativeCall(__probeActivation, IntPtr.Zero, __errorInfo);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
             GC.KeepAlive(this);
             Interop.CheckError(__errorInfo);
         }
@@ -534,10 +534,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr __errorInfo;
 
-            var __probeActivation = InteropTrace.Log.BeginNativeCall("CoreRT_FloorManager_retryLoad", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FloorManager_retryLoad", Handle);
             CoreRT_FloorManager_retryLoad(this, &__errorInfo);
 
-            InteropTrace.Log.EndNativeCall(__probeActivation, IntPtr.Zero, __errorInfo);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
             GC.KeepAlive(this);
             Interop.CheckError(__errorInfo);
         }
@@ -562,9 +562,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_FloorManager_setDoneLoadingCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FloorManager_setDoneLoadingCallback", Handle);
             CoreRT_FloorManager_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -589,9 +589,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_FloorManager_setLoadStatusChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FloorManager_setLoadStatusChangedCallback", Handle);
             CoreRT_FloorManager_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

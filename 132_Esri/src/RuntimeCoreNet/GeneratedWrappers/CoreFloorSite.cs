@@ -114,9 +114,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __errorInfo;
 
-                var __probeActivation = InteropTrace.Log.BeginNativeCall("CoreRT_FloorSite_destroy", handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FloorSite_destroy", handle);
                 CoreRT_FloorSite_destroy(handle, &__errorInfo);
-                InteropTrace.Log.HandleDestroyed(__probeActivation, handle);
+                InteropTrace.Log.HandleDestroyed(callId, handle);
                 Interop.CheckError(__errorInfo);
 
                 return item;
@@ -147,10 +147,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr __errorInfo;
 
-            var __probeActivation = InteropTrace.Log.BeginNativeCall("CoreRT_FloorSite_getInstanceId", handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FloorSite_getInstanceId", handle);
             var __result = CoreRT_FloorSite_getInstanceId(handle, &__errorInfo);
 
-            InteropTrace.Log.EndNativeCall(__probeActivation, IntPtr.Zero, __errorInfo);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
 
             Interop.CheckError(__errorInfo);
 
@@ -172,9 +172,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
                 _referenceTable.UnregisterInstance(InstanceId);
 
-                var __probeActivation = InteropTrace.Log.BeginNativeCall("CoreRT_FloorSite_destroy", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FloorSite_destroy", Handle);
                 CoreRT_FloorSite_destroy(this, errorInfoHandle);
-                InteropTrace.Log.HandleDestroyed(__probeActivation, Handle);
+                InteropTrace.Log.HandleDestroyed(callId, Handle);
 
                 SetHandle(IntPtr.Zero);
             }
@@ -221,13 +221,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __errorInfo;
 
-                var __probeActivation = InteropTrace.Log.BeginNativeCall("CoreRT_FloorSite_getFacilities", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FloorSite_getFacilities", Handle);
                 // The GC.KeepAlive below keeps this wrapper, and so its handle, alive through the
                 // native call. The result is wrapped before CheckError, so the returned handle has
                 // an owner if that check throws.
                 var ____result = CoreRT_FloorSite_getFacilities(this, &__errorInfo);
 
-                InteropTrace.Log.EndNativeCall(__probeActivation, ____result, __errorInfo);
+                InteropTrace.Log.EndNativeCall(callId, ____result, __errorInfo);
                 var __result = CoreArray.PrivateCreateFromHandle(____result);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfo);
@@ -242,10 +242,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __errorInfo;
 
-                var __probeActivation = InteropTrace.Log.BeginNativeCall("CoreRT_FloorSite_getGeometry", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FloorSite_getGeometry", Handle);
                 var ____result = CoreRT_FloorSite_getGeometry(this, &__errorInfo);
 
-                InteropTrace.Log.EndNativeCall(__probeActivation, ____result, __errorInfo);
+                InteropTrace.Log.EndNativeCall(callId, ____result, __errorInfo);
                 var __result = CoreGeometry.PrivateCreateFromHandle(____result);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfo);
@@ -262,12 +262,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __errorInfo;
 
-                var __probeActivation = InteropTrace.Log.BeginNativeCall("CoreRT_FloorSite_getName", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FloorSite_getName", Handle);
                 // The native string is converted inside the trace window and before the error
                 // check, so the conversion runs whether or not CheckError then throws.
                 var __result = Interop.ConvertString(CoreRT_FloorSite_getName(this, &__errorInfo));
 
-                InteropTrace.Log.EndNativeCall(__probeActivation, IntPtr.Zero, __errorInfo);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfo);
 
@@ -281,10 +281,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __errorInfo;
 
-                var __probeActivation = InteropTrace.Log.BeginNativeCall("CoreRT_FloorSite_getSiteId", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FloorSite_getSiteId", Handle);
                 var __result = Interop.ConvertString(CoreRT_FloorSite_getSiteId(this, &__errorInfo));
 
-                InteropTrace.Log.EndNativeCall(__probeActivation, IntPtr.Zero, __errorInfo);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfo);
 

@@ -92,9 +92,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             if (ptr != null)
             {
                 IntPtr innerErrorHandle;
-                var destroyHandleTrace = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FormAttachment_destroy), handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FormAttachment_destroy), handle);
                 CoreRT_FormAttachment_destroy(handle, &innerErrorHandle);
-                InteropTrace.Log.HandleDestroyed(destroyHandleTrace, handle);
+                InteropTrace.Log.HandleDestroyed(callId, handle);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(innerErrorHandle, throwOnFailure: true);
                 return ptr;
             }
@@ -126,9 +126,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static unsafe Int64 GetCoreInstanceId(IntPtr handle)
         {
             IntPtr innerErrorHandle;
-            var returnValueTrace = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FormAttachment_getInstanceId), handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FormAttachment_getInstanceId), handle);
             Int64 returnValue = CoreRT_FormAttachment_getInstanceId(handle, &innerErrorHandle);
-            InteropTrace.Log.EndNativeCall(returnValueTrace, IntPtr.Zero, innerErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, innerErrorHandle);
             RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(innerErrorHandle, throwOnFailure: true);
             return returnValue;
         }
@@ -148,9 +148,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 }
                 _referenceTable.UnregisterInstance(InstanceId);
 
-                var destroyHandleTrace = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FormAttachment_destroy), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FormAttachment_destroy), Handle);
                 CoreRT_FormAttachment_destroy(this, errorInfoHandle);
-                InteropTrace.Log.HandleDestroyed(destroyHandleTrace, Handle);
+                InteropTrace.Log.HandleDestroyed(callId, Handle);
                 // Zeroing the handle sends any later destroy call to the else branch, so the
                 // native object is never destroyed twice.
                 SetHandle(IntPtr.Zero);
@@ -221,9 +221,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr innerErrorHandle;
-                var returnValueTrace = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FormAttachment_getAttachment), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FormAttachment_getAttachment), Handle);
                 IntPtr ptr = CoreRT_FormAttachment_getAttachment(this, &innerErrorHandle);
-                InteropTrace.Log.EndNativeCall(returnValueTrace, ptr, innerErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, ptr, innerErrorHandle);
                 CoreAttachment? returnValue = CoreAttachment.PrivateCreateFromHandle(ptr);
                 // KeepAlive after the native call keeps the wrapper, and so its handle, alive
                 // until the call returns. The child wrapper is created before the error check, so
@@ -239,9 +239,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr innerErrorHandle;
-                var returnValueTrace = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FormAttachment_getContentType), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FormAttachment_getContentType), Handle);
                 String? returnValue = RuntimeCoreNet.GeneratedWrappers.Interop.ConvertString(CoreRT_FormAttachment_getContentType(this, &innerErrorHandle));
-                InteropTrace.Log.EndNativeCall(returnValueTrace, IntPtr.Zero, innerErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, innerErrorHandle);
                 GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(innerErrorHandle, throwOnFailure: true);
                 return returnValue!;
@@ -253,9 +253,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr innerErrorHandle;
-                var returnValueTrace = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FormAttachment_getFilePath), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FormAttachment_getFilePath), Handle);
                 String? returnValue = RuntimeCoreNet.GeneratedWrappers.Interop.ConvertString(CoreRT_FormAttachment_getFilePath(this, &innerErrorHandle));
-                InteropTrace.Log.EndNativeCall(returnValueTrace, IntPtr.Zero, innerErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, innerErrorHandle);
                 GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(innerErrorHandle, throwOnFailure: true);
                 return returnValue!;
@@ -269,11 +269,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr innerErrorHandle;
-                var returnValueTrace = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FormAttachment_getIsLocal), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FormAttachment_getIsLocal), Handle);
                 SByte value = CoreRT_FormAttachment_getIsLocal(this, &innerErrorHandle);
                 // Any nonzero byte from native code counts as true.
                 Boolean returnValue = value != 0;
-                InteropTrace.Log.EndNativeCall(returnValueTrace, IntPtr.Zero, innerErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, innerErrorHandle);
                 GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(innerErrorHandle, throwOnFailure: true);
                 return returnValue;
@@ -285,9 +285,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr innerErrorHandle;
-                var returnValueTrace = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FormAttachment_getLoadError), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FormAttachment_getLoadError), Handle);
                 IntPtr ptr = CoreRT_FormAttachment_getLoadError(this, &innerErrorHandle);
-                InteropTrace.Log.EndNativeCall(returnValueTrace, ptr, innerErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, ptr, innerErrorHandle);
                 CoreError? returnValue = CoreError.PrivateCreateFromHandle(ptr);
                 GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(innerErrorHandle, throwOnFailure: true);
@@ -300,9 +300,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr innerErrorHandle;
-                var returnValueTrace = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FormAttachment_getLoadStatus), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FormAttachment_getLoadStatus), Handle);
                 CoreLoadStatus returnValue = CoreRT_FormAttachment_getLoadStatus(this, &innerErrorHandle);
-                InteropTrace.Log.EndNativeCall(returnValueTrace, IntPtr.Zero, innerErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, innerErrorHandle);
                 GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(innerErrorHandle, throwOnFailure: true);
                 return returnValue;
@@ -314,9 +314,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr innerErrorHandle;
-                var returnValueTrace = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FormAttachment_getName), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FormAttachment_getName), Handle);
                 String? returnValue = RuntimeCoreNet.GeneratedWrappers.Interop.ConvertString(CoreRT_FormAttachment_getName(this, &innerErrorHandle));
-                InteropTrace.Log.EndNativeCall(returnValueTrace, IntPtr.Zero, innerErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, innerErrorHandle);
                 GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(innerErrorHandle, throwOnFailure: true);
                 return returnValue!;
@@ -324,11 +324,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr innerErrorHandle;
-                var returnValueTrace = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FormAttachment_setName), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FormAttachment_setName), Handle);
                 // The managed string is converted by PassStringToCore into the byte pointer that
                 // the DllImport declaration expects.
                 CoreRT_FormAttachment_setName(this, RuntimeCoreNet.GeneratedWrappers.Interop.PassStringToCore(value), &innerErrorHandle);
-                InteropTrace.Log.EndNativeCall(returnValueTrace, IntPtr.Zero, innerErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, innerErrorHandle);
                 GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(innerErrorHandle, throwOnFailure: true);
             }
@@ -339,9 +339,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr innerErrorHandle;
-                var returnValueTrace = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FormAttachment_getSize), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FormAttachment_getSize), Handle);
                 Int64 returnValue = CoreRT_FormAttachment_getSize(this, &innerErrorHandle);
-                InteropTrace.Log.EndNativeCall(returnValueTrace, IntPtr.Zero, innerErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, innerErrorHandle);
                 GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(innerErrorHandle, throwOnFailure: true);
                 return returnValue;
@@ -353,9 +353,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr innerErrorHandle;
-                var returnValueTrace = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FormAttachment_getType), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FormAttachment_getType), Handle);
                 CoreFormAttachmentType returnValue = CoreRT_FormAttachment_getType(this, &innerErrorHandle);
-                InteropTrace.Log.EndNativeCall(returnValueTrace, IntPtr.Zero, innerErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, innerErrorHandle);
                 GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(innerErrorHandle, throwOnFailure: true);
                 return returnValue;
@@ -384,8 +384,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
             CoreFormAttachment? hostObject = GCHandle.FromIntPtr(targetHandle).Target as CoreFormAttachment;
             CoreError? loadErrorConvertedValue = CoreError.PrivateCreateFromHandle(loadError);
             // If the host has been collected, the trace records a zero handle.
-            var callbackTrace = InteropTrace.Log.BeginCallback("Loadable_doneLoading", hostObject?.Handle ?? System.IntPtr.Zero);
-            InteropTrace.Log.HandleReceived(callbackTrace, nameof(CoreError), loadError);
+            var callId = InteropTrace.Log.BeginCallback("Loadable_doneLoading", hostObject?.Handle ?? System.IntPtr.Zero);
+            InteropTrace.Log.HandleReceived(callId, nameof(CoreError), loadError);
             // Only a weak reference to the listener is kept, so registering one here does not keep
             // it alive.
             if (hostObject?._weakDoneLoadingCallback != null && hostObject._weakDoneLoadingCallback.TryGetTarget(out ICoreCallback_Loadable_DoneLoading? callback))
@@ -400,7 +400,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             // Keeps the host reachable until the listener call has finished.
             GC.KeepAlive(hostObject);
-            InteropTrace.Log.EndCallback(callbackTrace);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         // Callback container properties.
@@ -413,22 +413,22 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // disposing when no listener is present.
             CoreFormAttachment? hostObject = GCHandle.FromIntPtr(targetHandle).Target as CoreFormAttachment;
             CoreLoadStatus loadStatusConvertedValue = loadStatus;
-            var callbackTrace = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", hostObject?.Handle ?? System.IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", hostObject?.Handle ?? System.IntPtr.Zero);
             if (hostObject?._weakLoadStatusChangedCallback != null && hostObject._weakLoadStatusChangedCallback.TryGetTarget(out ICoreCallback_Loadable_LoadStatusChanged? callback))
             {
                 callback!.LoadStatusChanged(loadStatusConvertedValue);
             }
             GC.KeepAlive(hostObject);
-            InteropTrace.Log.EndCallback(callbackTrace);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         // API methods
         public unsafe void CancelLoad()
         {
             IntPtr innerErrorHandle;
-            var returnValueTrace = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FormAttachment_cancelLoad), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FormAttachment_cancelLoad), Handle);
             CoreRT_FormAttachment_cancelLoad(this, &innerErrorHandle);
-            InteropTrace.Log.EndNativeCall(returnValueTrace, IntPtr.Zero, innerErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, innerErrorHandle);
             GC.KeepAlive(this);
             RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(innerErrorHandle, throwOnFailure: true);
         }
@@ -436,11 +436,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreTask? CreateFullImageAsync()
         {
             IntPtr innerErrorHandle;
-            var returnValueTrace = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FormAttachment_createFullImageAsync), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FormAttachment_createFullImageAsync), Handle);
             // Mark as locked in case C++ needs to keep a reference
             var thisHandle = GCHandle.Alloc(this);
             IntPtr ptr = CoreRT_FormAttachment_createFullImageAsync(this, &innerErrorHandle);
-            InteropTrace.Log.EndNativeCall(returnValueTrace, ptr, innerErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, ptr, innerErrorHandle);
             CoreTask? returnValue = CoreTask.PrivateCreateFromHandle(ptr);
             // Unlock the native object if the task completes
             if (returnValue != null)
@@ -474,11 +474,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreTask? CreateThumbnailAsync(int width, int height)
         {
             IntPtr innerErrorHandle;
-            var returnValueTrace = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FormAttachment_createThumbnailAsync), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FormAttachment_createThumbnailAsync), Handle);
             // Mark as locked in case C++ needs to keep a reference
             var thisHandle = GCHandle.Alloc(this);
             IntPtr ptr = CoreRT_FormAttachment_createThumbnailAsync(this, width, height, &innerErrorHandle);
-            InteropTrace.Log.EndNativeCall(returnValueTrace, ptr, innerErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, ptr, innerErrorHandle);
             CoreTask? returnValue = CoreTask.PrivateCreateFromHandle(ptr);
             // Unlock the native object if the task completes
             if (returnValue != null)
@@ -509,9 +509,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void Load()
         {
             IntPtr innerErrorHandle;
-            var returnValueTrace = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FormAttachment_load), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FormAttachment_load), Handle);
             CoreRT_FormAttachment_load(this, &innerErrorHandle);
-            InteropTrace.Log.EndNativeCall(returnValueTrace, IntPtr.Zero, innerErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, innerErrorHandle);
             GC.KeepAlive(this);
             RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(innerErrorHandle, throwOnFailure: true);
         }
@@ -522,9 +522,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void RetryLoad()
         {
             IntPtr innerErrorHandle;
-            var returnValueTrace = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FormAttachment_retryLoad), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FormAttachment_retryLoad), Handle);
             CoreRT_FormAttachment_retryLoad(this, &innerErrorHandle);
-            InteropTrace.Log.EndNativeCall(returnValueTrace, IntPtr.Zero, innerErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, innerErrorHandle);
             GC.KeepAlive(this);
             RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(innerErrorHandle, throwOnFailure: true);
         }
@@ -617,9 +617,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_FormAttachment_setDoneLoadingCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FormAttachment_setDoneLoadingCallback", Handle);
             CoreRT_FormAttachment_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -644,9 +644,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_FormAttachment_setLoadStatusChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FormAttachment_setLoadStatusChangedCallback", Handle);
             CoreRT_FormAttachment_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

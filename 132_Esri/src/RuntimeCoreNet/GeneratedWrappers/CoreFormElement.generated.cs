@@ -146,9 +146,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 IntPtr errorInfoHandle;
                 // Tracing brackets the destroy before CheckError, so the destroy is logged even
                 // when CheckError throws.
-                long destroyCallId = InteropTrace.Log.BeginNativeCall("CoreRT_FormElement_destroy", handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FormElement_destroy", handle);
                 CoreRT_FormElement_destroy(handle, &errorInfoHandle);
-                InteropTrace.Log.HandleDestroyed(destroyCallId, handle);
+                InteropTrace.Log.HandleDestroyed(callId, handle);
                 Interop.CheckError(errorInfoHandle);
                 return instance;
             }
@@ -206,9 +206,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 }
 
                 _referenceTable.UnregisterInstance(InstanceId);
-                long destroyCallId = InteropTrace.Log.BeginNativeCall("CoreRT_FormElement_destroy", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FormElement_destroy", Handle);
                 CoreRT_FormElement_destroy(this, errorInfoHandle);
-                InteropTrace.Log.HandleDestroyed(destroyCallId, Handle);
+                InteropTrace.Log.HandleDestroyed(callId, Handle);
                 SetHandle(IntPtr.Zero);
             }
             else
@@ -601,9 +601,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_FormElement_setIsVisibleChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FormElement_setIsVisibleChangedCallback", Handle);
             CoreRT_FormElement_setIsVisibleChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

@@ -42,9 +42,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            long destroyCallId = InteropTrace.Log.BeginNativeCall("CoreRT_FormExpressionEvaluationError_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FormExpressionEvaluationError_destroy", Handle);
             CoreRT_FormExpressionEvaluationError_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(destroyCallId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         protected override void DisposeCallbacks()

@@ -41,9 +41,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            long destroyCallId = InteropTrace.Log.BeginNativeCall("CoreRT_FormInput_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FormInput_destroy", Handle);
             CoreRT_FormInput_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(destroyCallId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         protected override void DisposeCallbacks()

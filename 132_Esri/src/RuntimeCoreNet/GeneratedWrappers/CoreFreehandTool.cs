@@ -27,9 +27,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreFreehandTool() : this(IntPtr.Zero)
         {
             IntPtr errorInfoHandle;
-            long nativeCallTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_FreehandTool_create", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FreehandTool_create", IntPtr.Zero);
             IntPtr _ret = CoreRT_FreehandTool_create(&errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(nativeCallTraceHandle, _ret, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, _ret, errorInfoHandle);
             SetHandle(_ret);
             if (errorInfoHandle != IntPtr.Zero)
             {
@@ -46,9 +46,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long nativeCallTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_FreehandTool_getConfiguration", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FreehandTool_getConfiguration", Handle);
                 IntPtr nativeCallResult = CoreRT_FreehandTool_getConfiguration(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(nativeCallTraceHandle, nativeCallResult, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, nativeCallResult, errorInfoHandle);
                 CoreInteractionConfiguration _ret = CoreInteractionConfiguration.PrivateCreateFromHandle(nativeCallResult);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true, default(System.Runtime.InteropServices.GCHandle));
@@ -57,9 +57,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoHandle;
-                long nativeCallTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_FreehandTool_setConfiguration", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FreehandTool_setConfiguration", Handle);
                 CoreRT_FreehandTool_setConfiguration(this, value, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(nativeCallTraceHandle, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(errorInfoHandle, true, default(System.Runtime.InteropServices.GCHandle));

@@ -40,11 +40,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            long native_interopTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_GUID_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GUID_destroy", Handle);
             CoreRT_GUID_destroy(this, errorInfoHandle);
             // This logs HandleDestroyed instead of EndNativeCall. Any error stays in the caller's
             // slot, and it is not checked here.
-            InteropTrace.Log.HandleDestroyed(native_interopTraceId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -84,12 +84,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             // Create the native instance.
             IntPtr native_errorInfoHandle;
-            long native_interopTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_GUID_createFromString", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GUID_createFromString", IntPtr.Zero);
             // The string is handed over as a byte pointer produced by Interop.PassStringToCore. A
             // parse failure comes back in native_errorInfoHandle, and the wrapper is disposed
             // before CheckError runs.
             IntPtr ret = CoreRT_GUID_createFromString(Interop.PassStringToCore(guidString), out native_errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(native_interopTraceId, ret, native_errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, ret, native_errorInfoHandle);
             SetHandle(ret);
 
             if (native_errorInfoHandle != IntPtr.Zero) { Dispose(); }
@@ -102,10 +102,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             // Get the value.
             IntPtr native_errorInfoHandle;
-            long native_interopTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_GUID_hash", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GUID_hash", Handle);
             // The hash is a full 64-bit value from native code, not a 32-bit .NET hash code.
             long ret = CoreRT_GUID_hash(this, out native_errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(native_interopTraceId, IntPtr.Zero, native_errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, native_errorInfoHandle);
             System.GC.KeepAlive(this);
             Interop.CheckError(native_errorInfoHandle);
             return ret;
@@ -119,10 +119,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             // Get the value.
             IntPtr native_errorInfoHandle;
-            long native_interopTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_GUID_isEqual", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GUID_isEqual", Handle);
             // Any non-zero byte from native code means equal.
             bool ret = CoreRT_GUID_isEqual(this, guid2, out native_errorInfoHandle) != 0;
-            InteropTrace.Log.EndNativeCall(native_interopTraceId, IntPtr.Zero, native_errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, native_errorInfoHandle);
             System.GC.KeepAlive(this);
             // guid2 is kept reachable until the native comparison has read it.
             System.GC.KeepAlive(guid2);
@@ -137,11 +137,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             // Get the value.
             IntPtr native_errorInfoHandle;
-            long native_interopTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_GUID_toCoreString", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GUID_toCoreString", Handle);
             // The native string result is converted to a managed string straight away, before the
             // call is logged as finished.
             string ret = Interop.ConvertString(CoreRT_GUID_toCoreString(this, out native_errorInfoHandle));
-            InteropTrace.Log.EndNativeCall(native_interopTraceId, IntPtr.Zero, native_errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, native_errorInfoHandle);
             System.GC.KeepAlive(this);
             Interop.CheckError(native_errorInfoHandle);
             return ret;

@@ -42,9 +42,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateGeodatabaseJob_getResult", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateGeodatabaseJob_getResult", this.Handle);
                 var tempReturnValue = CoreRT_GenerateGeodatabaseJob_getResult(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(traceId, tempReturnValue, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, tempReturnValue, errorInfoHandle);
                 var result = CoreGeodatabase.PrivateCreateFromHandle(tempReturnValue);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true, default);

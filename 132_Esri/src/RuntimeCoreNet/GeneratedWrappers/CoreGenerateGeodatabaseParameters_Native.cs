@@ -329,9 +329,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 // this handle is a duplicat of one we already have, so destroy one
                 IntPtr errPtr;
-                long cid = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateGeodatabaseParameters_destroy", handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateGeodatabaseParameters_destroy", handle);
                 CoreRT_GenerateGeodatabaseParameters_destroy(handle, &errPtr);
-                InteropTrace.Log.HandleDestroyed(cid, handle);
+                InteropTrace.Log.HandleDestroyed(callId, handle);
                 Interop.CheckError(errPtr);
                 return instance;
             }
@@ -357,9 +357,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static unsafe long GetCoreInstanceId(IntPtr handle)
         {
             IntPtr errPtr;
-            long cid = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateGeodatabaseParameters_getInstanceId", handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateGeodatabaseParameters_getInstanceId", handle);
             var result = CoreRT_GenerateGeodatabaseParameters_getInstanceId(handle, &errPtr);
-            InteropTrace.Log.EndNativeCall(cid, IntPtr.Zero, errPtr);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errPtr);
             Interop.CheckError(errPtr);
             return result;
         }
@@ -373,9 +373,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                     _instanceOwner = null;
                 }
                 _referenceTable.UnregisterInstance(InstanceId);
-                long cid = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateGeodatabaseParameters_destroy", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateGeodatabaseParameters_destroy", Handle);
                 CoreRT_GenerateGeodatabaseParameters_destroy(this, errorInfoHandle);
-                InteropTrace.Log.HandleDestroyed(cid, Handle);
+                InteropTrace.Log.HandleDestroyed(callId, Handle);
                 SetHandle(IntPtr.Zero);
             }
             else
@@ -409,10 +409,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreGenerateGeodatabaseParameters() : this(IntPtr.Zero)
         {
             IntPtr outErrorPtr;
-            var cid = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateGeodatabaseParameters_create",IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateGeodatabaseParameters_create",IntPtr.Zero);
             // attach to native code
             var result = CoreRT_GenerateGeodatabaseParameters_create(&outErrorPtr);
-            InteropTrace.Log.EndNativeCall(cid, result, outErrorPtr);
+            InteropTrace.Log.EndNativeCall(callId, result, outErrorPtr);
             SetHandle(result);
             if (outErrorPtr != IntPtr.Zero)
             {
@@ -430,9 +430,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorPtr;
-                long cid = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateGeodatabaseParameters_getAttachmentSyncDirection", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateGeodatabaseParameters_getAttachmentSyncDirection", Handle);
                 var result = CoreRT_GenerateGeodatabaseParameters_getAttachmentSyncDirection(this, &outErrorPtr);
-                InteropTrace.Log.EndNativeCall(cid, IntPtr.Zero, outErrorPtr);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorPtr);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorPtr);
                 return result;
@@ -440,9 +440,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outErrorPtr;
-                long cid = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateGeodatabaseParameters_setAttachmentSyncDirection", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateGeodatabaseParameters_setAttachmentSyncDirection", Handle);
                 CoreRT_GenerateGeodatabaseParameters_setAttachmentSyncDirection(this, value, &outErrorPtr);
-                InteropTrace.Log.EndNativeCall(cid, IntPtr.Zero, outErrorPtr);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorPtr);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorPtr);
             }
@@ -453,9 +453,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorPtr;
-                long cid = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateGeodatabaseParameters_getExtent", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateGeodatabaseParameters_getExtent", Handle);
                IntPtr result = CoreRT_GenerateGeodatabaseParameters_getExtent(this, &outErrorPtr);
-                InteropTrace.Log.EndNativeCall(cid, result, outErrorPtr);
+                InteropTrace.Log.EndNativeCall(callId, result, outErrorPtr);
                 CoreGeometry tempResult = CoreGeometry.PrivateCreateFromHandle(result);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorPtr);
@@ -464,9 +464,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outErrorPtr;
-                long cid = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateGeodatabaseParameters_setExtent", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateGeodatabaseParameters_setExtent", Handle);
                 CoreRT_GenerateGeodatabaseParameters_setExtent(this, value, &outErrorPtr);
-                InteropTrace.Log.EndNativeCall(cid, IntPtr.Zero, outErrorPtr);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorPtr);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(outErrorPtr);
@@ -480,9 +480,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorPtr;
-                long cid = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateGeodatabaseParameters_getLayerOptions", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateGeodatabaseParameters_getLayerOptions", Handle);
                IntPtr result = CoreRT_GenerateGeodatabaseParameters_getLayerOptions(this, &outErrorPtr);
-                InteropTrace.Log.EndNativeCall(cid, result, outErrorPtr);
+                InteropTrace.Log.EndNativeCall(callId, result, outErrorPtr);
                 CoreVector tempResult = CoreVector.PrivateCreateFromHandle(result);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorPtr);
@@ -491,9 +491,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outErrorPtr;
-                long cid = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateGeodatabaseParameters_setLayerOptions", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateGeodatabaseParameters_setLayerOptions", Handle);
                 CoreRT_GenerateGeodatabaseParameters_setLayerOptions(this, value, &outErrorPtr);
-                InteropTrace.Log.EndNativeCall(cid, IntPtr.Zero, outErrorPtr);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorPtr);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(outErrorPtr);
@@ -505,9 +505,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorPtr;
-                long cid = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateGeodatabaseParameters_getOutSpatialReference", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateGeodatabaseParameters_getOutSpatialReference", Handle);
                 IntPtr result = CoreRT_GenerateGeodatabaseParameters_getOutSpatialReference(this, &outErrorPtr);
-                InteropTrace.Log.EndNativeCall(cid, result, outErrorPtr);
+                InteropTrace.Log.EndNativeCall(callId, result, outErrorPtr);
                 CoreSpatialReference tempResult = CoreSpatialReference.PrivateCreateFromHandle(result);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorPtr);
@@ -516,9 +516,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outErrorPtr;
-                long cid = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateGeodatabaseParameters_setOutSpatialReference", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateGeodatabaseParameters_setOutSpatialReference", Handle);
                 CoreRT_GenerateGeodatabaseParameters_setOutSpatialReference(this, value, &outErrorPtr);
-                InteropTrace.Log.EndNativeCall(cid, IntPtr.Zero, outErrorPtr);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorPtr);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(outErrorPtr);
@@ -530,9 +530,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorPtr;
-                long cid = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateGeodatabaseParameters_getReturnAttachments", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateGeodatabaseParameters_getReturnAttachments", Handle);
                 bool result = CoreRT_GenerateGeodatabaseParameters_getReturnAttachments(this, &outErrorPtr) != 0;
-                InteropTrace.Log.EndNativeCall(cid, IntPtr.Zero, outErrorPtr);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorPtr);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorPtr);
                 return result;
@@ -540,9 +540,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outErrorPtr;
-                long cid = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateGeodatabaseParameters_setReturnAttachments", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateGeodatabaseParameters_setReturnAttachments", Handle);
                 CoreRT_GenerateGeodatabaseParameters_setReturnAttachments(this, (sbyte)(value ? 1 : 0), &outErrorPtr);
-                InteropTrace.Log.EndNativeCall(cid, IntPtr.Zero, outErrorPtr);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorPtr);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorPtr);
             }
@@ -553,9 +553,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorPtr;
-                long cid = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateGeodatabaseParameters_getSyncAnnotations", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateGeodatabaseParameters_getSyncAnnotations", Handle);
                 bool result = CoreRT_GenerateGeodatabaseParameters_getSyncAnnotations(this, &outErrorPtr) != 0;
-                InteropTrace.Log.EndNativeCall(cid, IntPtr.Zero, outErrorPtr);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorPtr);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorPtr);
                 return result;
@@ -563,9 +563,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outErrorPtr;
-                long cid = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateGeodatabaseParameters_setSyncAnnotations", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateGeodatabaseParameters_setSyncAnnotations", Handle);
                 CoreRT_GenerateGeodatabaseParameters_setSyncAnnotations(this, (sbyte)(value ? 1 : 0), &outErrorPtr);
-                InteropTrace.Log.EndNativeCall(cid, IntPtr.Zero, outErrorPtr);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorPtr);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorPtr);
             }
@@ -576,9 +576,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorPtr;
-                long cid = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateGeodatabaseParameters_getSyncAttributeRules", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateGeodatabaseParameters_getSyncAttributeRules", Handle);
                 bool result = CoreRT_GenerateGeodatabaseParameters_getSyncAttributeRules(this, &outErrorPtr) != 0;
-                InteropTrace.Log.EndNativeCall(cid, IntPtr.Zero, outErrorPtr);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorPtr);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorPtr);
                 return result;
@@ -586,9 +586,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outErrorPtr;
-                long cid = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateGeodatabaseParameters_setSyncAttributeRules", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateGeodatabaseParameters_setSyncAttributeRules", Handle);
                 CoreRT_GenerateGeodatabaseParameters_setSyncAttributeRules(this, (sbyte)(value ? 1 : 0), &outErrorPtr);
-                InteropTrace.Log.EndNativeCall(cid, IntPtr.Zero, outErrorPtr);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorPtr);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorPtr);
             }
@@ -599,9 +599,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorPtr;
-                long cid = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateGeodatabaseParameters_getSyncContingentValues", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateGeodatabaseParameters_getSyncContingentValues", Handle);
                 bool result = CoreRT_GenerateGeodatabaseParameters_getSyncContingentValues(this, &outErrorPtr) != 0;
-                InteropTrace.Log.EndNativeCall(cid, IntPtr.Zero, outErrorPtr);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorPtr);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorPtr);
                 return result;
@@ -609,9 +609,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outErrorPtr;
-                long cid = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateGeodatabaseParameters_setSyncContingentValues", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateGeodatabaseParameters_setSyncContingentValues", Handle);
                 CoreRT_GenerateGeodatabaseParameters_setSyncContingentValues(this, (sbyte)(value ? 1 : 0), &outErrorPtr);
-                InteropTrace.Log.EndNativeCall(cid, IntPtr.Zero, outErrorPtr);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorPtr);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorPtr);
             }
@@ -622,9 +622,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorPtr;
-                long cid = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateGeodatabaseParameters_getSyncDimensions", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateGeodatabaseParameters_getSyncDimensions", Handle);
                 bool result = CoreRT_GenerateGeodatabaseParameters_getSyncDimensions(this, &outErrorPtr) != 0;
-                InteropTrace.Log.EndNativeCall(cid, IntPtr.Zero, outErrorPtr);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorPtr);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorPtr);
                 return result;
@@ -632,9 +632,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outErrorPtr;
-                long cid = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateGeodatabaseParameters_setSyncDimensions", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateGeodatabaseParameters_setSyncDimensions", Handle);
                 CoreRT_GenerateGeodatabaseParameters_setSyncDimensions(this, (sbyte)(value ? 1 : 0), &outErrorPtr);
-                InteropTrace.Log.EndNativeCall(cid, IntPtr.Zero, outErrorPtr);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorPtr);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorPtr);
             }
@@ -645,9 +645,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorPtr;
-                long cid = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateGeodatabaseParameters_getSyncModel", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateGeodatabaseParameters_getSyncModel", Handle);
                 var result = CoreRT_GenerateGeodatabaseParameters_getSyncModel(this, &outErrorPtr);
-                InteropTrace.Log.EndNativeCall(cid, IntPtr.Zero, outErrorPtr);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorPtr);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorPtr);
                 return result;
@@ -655,9 +655,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outErrorPtr;
-                long cid = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateGeodatabaseParameters_setSyncModel", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateGeodatabaseParameters_setSyncModel", Handle);
                 CoreRT_GenerateGeodatabaseParameters_setSyncModel(this, value, &outErrorPtr);
-                InteropTrace.Log.EndNativeCall(cid, IntPtr.Zero, outErrorPtr);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorPtr);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorPtr);
             }
@@ -668,9 +668,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorPtr;
-                long cid = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateGeodatabaseParameters_getUtilityNetworkSyncMode", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateGeodatabaseParameters_getUtilityNetworkSyncMode", Handle);
                 var result = CoreRT_GenerateGeodatabaseParameters_getUtilityNetworkSyncMode(this, &outErrorPtr);
-                InteropTrace.Log.EndNativeCall(cid, IntPtr.Zero, outErrorPtr);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorPtr);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorPtr);
                 return result;
@@ -678,9 +678,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outErrorPtr;
-                long cid = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateGeodatabaseParameters_setUtilityNetworkSyncMode", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateGeodatabaseParameters_setUtilityNetworkSyncMode", Handle);
                 CoreRT_GenerateGeodatabaseParameters_setUtilityNetworkSyncMode(this, value, &outErrorPtr);
-                InteropTrace.Log.EndNativeCall(cid, IntPtr.Zero, outErrorPtr);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorPtr);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorPtr);
             }

@@ -103,9 +103,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            long __nativeCallKey = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateLayerOption_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateLayerOption_destroy", Handle);
             CoreRT_GenerateLayerOption_destroy((IntPtr)this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(__nativeCallKey, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -147,9 +147,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr returnHandle;
             IntPtr getErrorHandle;
-            long __nativeCallKey = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateLayerOption_create", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateLayerOption_create", IntPtr.Zero);
             returnHandle = CoreRT_GenerateLayerOption_create((IntPtr*)&getErrorHandle);
-            InteropTrace.Log.EndNativeCall(__nativeCallKey, returnHandle, getErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, returnHandle, getErrorHandle);
             // The handle is adopted before the error check so that Dispose can release any native
             // object returned along with an error.
             SetHandle(returnHandle);
@@ -168,9 +168,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr returnHandle;
             IntPtr getErrorHandle;
-            long __nativeCallKey = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateLayerOption_createWithLayerId", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateLayerOption_createWithLayerId", IntPtr.Zero);
             returnHandle = CoreRT_GenerateLayerOption_createWithLayerId(layerId, (IntPtr*)&getErrorHandle);
-            InteropTrace.Log.EndNativeCall(__nativeCallKey, returnHandle, getErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, returnHandle, getErrorHandle);
             SetHandle(returnHandle);
             if (getErrorHandle != IntPtr.Zero)
             {
@@ -188,9 +188,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr returnHandle;
             IntPtr getErrorHandle;
-            long __nativeCallKey = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateLayerOption_createWithLayerIdIncludeRelated", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateLayerOption_createWithLayerIdIncludeRelated", IntPtr.Zero);
             returnHandle = CoreRT_GenerateLayerOption_createWithLayerIdIncludeRelated(layerId, (System.SByte)(includeRelated ? 1 : 0), (IntPtr*)&getErrorHandle);
-            InteropTrace.Log.EndNativeCall(__nativeCallKey, returnHandle, getErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, returnHandle, getErrorHandle);
             SetHandle(returnHandle);
             if (getErrorHandle != IntPtr.Zero)
             {
@@ -208,9 +208,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr returnHandle;
             IntPtr getErrorHandle;
-            long __nativeCallKey = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateLayerOption_createWithLayerIdWhereClause", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateLayerOption_createWithLayerIdWhereClause", IntPtr.Zero);
             returnHandle = CoreRT_GenerateLayerOption_createWithLayerIdWhereClause(layerId, Interop.PassStringToCore(whereClause), (IntPtr*)&getErrorHandle);
-            InteropTrace.Log.EndNativeCall(__nativeCallKey, returnHandle, getErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, returnHandle, getErrorHandle);
             SetHandle(returnHandle);
             if (getErrorHandle != IntPtr.Zero)
             {
@@ -229,10 +229,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr getErrorHandle;
-                long __nativeCallKey = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateLayerOption_getIncludeRelated", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateLayerOption_getIncludeRelated", Handle);
                 System.Boolean ret = CoreRT_GenerateLayerOption_getIncludeRelated((IntPtr)this, (IntPtr*)&getErrorHandle) != 0;
                 // This call returns no handle, so the trace records IntPtr.Zero as its result.
-                InteropTrace.Log.EndNativeCall(__nativeCallKey, IntPtr.Zero, getErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, getErrorHandle);
                 // Keeps the wrapper reachable until the native call returns. Otherwise the
                 // collector could finalize it and destroy the handle while only the raw pointer is
                 // still in use.
@@ -245,9 +245,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr getErrorHandle;
-                long __nativeCallKey = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateLayerOption_setIncludeRelated", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateLayerOption_setIncludeRelated", Handle);
                 CoreRT_GenerateLayerOption_setIncludeRelated((IntPtr)this, (System.SByte)(value ? 1 : 0), (IntPtr*)&getErrorHandle);
-                InteropTrace.Log.EndNativeCall(__nativeCallKey, IntPtr.Zero, getErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, getErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(getErrorHandle, true);
             }
@@ -258,9 +258,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr getErrorHandle;
-                long __nativeCallKey = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateLayerOption_getLayerId", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateLayerOption_getLayerId", Handle);
                 System.Int64 ret = CoreRT_GenerateLayerOption_getLayerId((IntPtr)this, (IntPtr*)&getErrorHandle);
-                InteropTrace.Log.EndNativeCall(__nativeCallKey, IntPtr.Zero, getErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, getErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(getErrorHandle, true);
                 return ret;
@@ -268,9 +268,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr getErrorHandle;
-                long __nativeCallKey = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateLayerOption_setLayerId", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateLayerOption_setLayerId", Handle);
                 CoreRT_GenerateLayerOption_setLayerId((IntPtr)this, value, (IntPtr*)&getErrorHandle);
-                InteropTrace.Log.EndNativeCall(__nativeCallKey, IntPtr.Zero, getErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, getErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(getErrorHandle, true);
             }
@@ -284,9 +284,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr getErrorHandle;
-                long __nativeCallKey = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateLayerOption_getQueryOption", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateLayerOption_getQueryOption", Handle);
                 CoreGenerateLayerQueryOption ret = CoreRT_GenerateLayerOption_getQueryOption((IntPtr)this, (IntPtr*)&getErrorHandle);
-                InteropTrace.Log.EndNativeCall(__nativeCallKey, IntPtr.Zero, getErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, getErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(getErrorHandle, true);
                 return ret;
@@ -294,9 +294,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr getErrorHandle;
-                long __nativeCallKey = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateLayerOption_setQueryOption", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateLayerOption_setQueryOption", Handle);
                 CoreRT_GenerateLayerOption_setQueryOption((IntPtr)this, value, (IntPtr*)&getErrorHandle);
-                InteropTrace.Log.EndNativeCall(__nativeCallKey, IntPtr.Zero, getErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, getErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(getErrorHandle, true);
             }
@@ -307,9 +307,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr getErrorHandle;
-                long __nativeCallKey = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateLayerOption_getUseGeometry", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateLayerOption_getUseGeometry", Handle);
                 System.Boolean ret = CoreRT_GenerateLayerOption_getUseGeometry((IntPtr)this, (IntPtr*)&getErrorHandle) != 0;
-                InteropTrace.Log.EndNativeCall(__nativeCallKey, IntPtr.Zero, getErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, getErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(getErrorHandle, true);
                 return ret;
@@ -317,9 +317,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr getErrorHandle;
-                long __nativeCallKey = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateLayerOption_setUseGeometry", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateLayerOption_setUseGeometry", Handle);
                 CoreRT_GenerateLayerOption_setUseGeometry((IntPtr)this, (System.SByte)(value ? 1 : 0), (IntPtr*)&getErrorHandle);
-                InteropTrace.Log.EndNativeCall(__nativeCallKey, IntPtr.Zero, getErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, getErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(getErrorHandle, true);
             }
@@ -334,9 +334,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr getErrorHandle;
-                long __nativeCallKey = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateLayerOption_getWhereClause", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateLayerOption_getWhereClause", Handle);
                 System.String ret = Interop.ConvertString(CoreRT_GenerateLayerOption_getWhereClause((IntPtr)this, (IntPtr*)&getErrorHandle));
-                InteropTrace.Log.EndNativeCall(__nativeCallKey, IntPtr.Zero, getErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, getErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(getErrorHandle, true);
                 return ret;
@@ -344,9 +344,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr getErrorHandle;
-                long __nativeCallKey = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateLayerOption_setWhereClause", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateLayerOption_setWhereClause", Handle);
                 CoreRT_GenerateLayerOption_setWhereClause((IntPtr)this, Interop.PassStringToCore(value), (IntPtr*)&getErrorHandle);
-                InteropTrace.Log.EndNativeCall(__nativeCallKey, IntPtr.Zero, getErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, getErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(getErrorHandle, true);
             }

@@ -88,9 +88,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr getErrorHandle;
-                long __nativeCallKey = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateOfflineMapJob_getDownloadDirectoryPath", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateOfflineMapJob_getDownloadDirectoryPath", Handle);
                 System.String ret = Interop.ConvertString(CoreRT_GenerateOfflineMapJob_getDownloadDirectoryPath((IntPtr)this, (IntPtr*)&getErrorHandle));
-                InteropTrace.Log.EndNativeCall(__nativeCallKey, IntPtr.Zero, getErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, getErrorHandle);
                 GC.KeepAlive(this);
                 // Checked after the string is converted, so a failed call has already gone through
                 // Interop.ConvertString.
@@ -104,11 +104,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr getErrorHandle;
-                long __nativeCallKey = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateOfflineMapJob_getJobs", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateOfflineMapJob_getJobs", Handle);
                 IntPtr retPtr = CoreRT_GenerateOfflineMapJob_getJobs((IntPtr)this, (IntPtr*)&getErrorHandle);
                 // Unlike the value getters, this passes the returned handle to the trace so it can
                 // follow the child object.
-                InteropTrace.Log.EndNativeCall(__nativeCallKey, retPtr, getErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, retPtr, getErrorHandle);
                 // The wrapper is built before the error check, so a failed call still wraps
                 // whatever handle came back.
                 CoreArrayObservable ret = CoreArrayObservable.PrivateCreateFromHandle(retPtr);
@@ -125,9 +125,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr getErrorHandle;
-                long __nativeCallKey = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateOfflineMapJob_getOnlineMap", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateOfflineMapJob_getOnlineMap", Handle);
                 IntPtr retPtr = CoreRT_GenerateOfflineMapJob_getOnlineMap((IntPtr)this, (IntPtr*)&getErrorHandle);
-                InteropTrace.Log.EndNativeCall(__nativeCallKey, retPtr, getErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, retPtr, getErrorHandle);
                 CoreMap ret = CoreMap.PrivateCreateFromHandle(retPtr);
                 GC.KeepAlive(this);
                 Interop.CheckError(getErrorHandle, true);
@@ -140,9 +140,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr getErrorHandle;
-                long __nativeCallKey = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateOfflineMapJob_getParameterOverrides", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateOfflineMapJob_getParameterOverrides", Handle);
                 IntPtr retPtr = CoreRT_GenerateOfflineMapJob_getParameterOverrides((IntPtr)this, (IntPtr*)&getErrorHandle);
-                InteropTrace.Log.EndNativeCall(__nativeCallKey, retPtr, getErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, retPtr, getErrorHandle);
                 CoreGenerateOfflineMapParameterOverrides ret = CoreGenerateOfflineMapParameterOverrides.PrivateCreateFromHandle(retPtr);
                 GC.KeepAlive(this);
                 Interop.CheckError(getErrorHandle, true);
@@ -155,9 +155,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr getErrorHandle;
-                long __nativeCallKey = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateOfflineMapJob_getParameters", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateOfflineMapJob_getParameters", Handle);
                 IntPtr retPtr = CoreRT_GenerateOfflineMapJob_getParameters((IntPtr)this, (IntPtr*)&getErrorHandle);
-                InteropTrace.Log.EndNativeCall(__nativeCallKey, retPtr, getErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, retPtr, getErrorHandle);
                 CoreGenerateOfflineMapParameters ret = CoreGenerateOfflineMapParameters.PrivateCreateFromHandle(retPtr);
                 GC.KeepAlive(this);
                 Interop.CheckError(getErrorHandle, true);
@@ -170,9 +170,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr getErrorHandle;
-                long __nativeCallKey = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateOfflineMapJob_getResult", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateOfflineMapJob_getResult", Handle);
                 IntPtr retPtr = CoreRT_GenerateOfflineMapJob_getResult((IntPtr)this, (IntPtr*)&getErrorHandle);
-                InteropTrace.Log.EndNativeCall(__nativeCallKey, retPtr, getErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, retPtr, getErrorHandle);
                 CoreGenerateOfflineMapResult ret = CoreGenerateOfflineMapResult.PrivateCreateFromHandle(retPtr);
                 GC.KeepAlive(this);
                 Interop.CheckError(getErrorHandle, true);
@@ -185,9 +185,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr getErrorHandle;
-                long __nativeCallKey = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateOfflineMapJob_getTask", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateOfflineMapJob_getTask", Handle);
                 IntPtr retPtr = CoreRT_GenerateOfflineMapJob_getTask((IntPtr)this, (IntPtr*)&getErrorHandle);
-                InteropTrace.Log.EndNativeCall(__nativeCallKey, retPtr, getErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, retPtr, getErrorHandle);
                 CoreOfflineMapTask ret = CoreOfflineMapTask.PrivateCreateFromHandle(retPtr);
                 GC.KeepAlive(this);
                 Interop.CheckError(getErrorHandle, true);

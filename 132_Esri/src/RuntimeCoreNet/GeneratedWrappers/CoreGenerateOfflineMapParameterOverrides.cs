@@ -21,9 +21,9 @@ internal sealed partial class CoreGenerateOfflineMapParameterOverrides : CoreWra
     /// </summary>
     protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
     {
-        var __interopId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateOfflineMapParameterOverrides_destroy", Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateOfflineMapParameterOverrides_destroy", Handle);
         CoreRT_GenerateOfflineMapParameterOverrides_destroy((nint)this, errorInfoHandle);
-        InteropTrace.Log.HandleDestroyed(__interopId, Handle);
+        InteropTrace.Log.HandleDestroyed(callId, Handle);
     }
     [LibraryImport ("RuntimeCoreNet200_8_2.dll")]
     private static unsafe partial nint CoreRT_GenerateOfflineMapParameterOverrides_getExportTileCacheParameters(nint thisHandle, nint* outErrorHandle);
@@ -33,12 +33,12 @@ internal sealed partial class CoreGenerateOfflineMapParameterOverrides : CoreWra
     {
         get
         {
-            var __interopId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateOfflineMapParameterOverrides_getExportTileCacheParameters", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateOfflineMapParameterOverrides_getExportTileCacheParameters", Handle);
             // This starts at zero and is passed by address, so the native call can write an error
             // handle into it.
             nint _errorInfo = default(nint);
             var result = CoreRT_GenerateOfflineMapParameterOverrides_getExportTileCacheParameters((nint)this, &_errorInfo);
-            InteropTrace.Log.EndNativeCall(__interopId, result, _errorInfo);
+            InteropTrace.Log.EndNativeCall(callId, result, _errorInfo);
             // The returned handle is wrapped before the error check. If an error is then raised,
             // the handle already has a wrapper holding it.
             var __returnValue = CoreDictionary.PrivateCreateFromHandle(result);
@@ -53,11 +53,11 @@ internal sealed partial class CoreGenerateOfflineMapParameterOverrides : CoreWra
         }
         set
         {
-            var __interopId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateOfflineMapParameterOverrides_setExportTileCacheParameters", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateOfflineMapParameterOverrides_setExportTileCacheParameters", Handle);
             nint _errorInfo = default(nint);
             CoreRT_GenerateOfflineMapParameterOverrides_setExportTileCacheParameters((nint)this, (nint)value, &_errorInfo);
             // The setter has no native return value, so zero is logged as the result.
-            InteropTrace.Log.EndNativeCall(__interopId, nint.Zero, _errorInfo);
+            InteropTrace.Log.EndNativeCall(callId, nint.Zero, _errorInfo);
             GC.KeepAlive(this);
             // The setter passes the value only as a raw handle, so nothing else keeps its wrapper
             // reachable. Without this, it could be finalized and its native dictionary freed
@@ -74,10 +74,10 @@ internal sealed partial class CoreGenerateOfflineMapParameterOverrides : CoreWra
     {
         get
         {
-            var __interopId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateOfflineMapParameterOverrides_getExportVectorTilesParameters", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateOfflineMapParameterOverrides_getExportVectorTilesParameters", Handle);
             nint _errorInfo = default(nint);
             var result = CoreRT_GenerateOfflineMapParameterOverrides_getExportVectorTilesParameters((nint)this, &_errorInfo);
-            InteropTrace.Log.EndNativeCall(__interopId, result, _errorInfo);
+            InteropTrace.Log.EndNativeCall(callId, result, _errorInfo);
             var __returnValue = CoreDictionary.PrivateCreateFromHandle(result);
             GC.KeepAlive(this);
             Interop.CheckError(_errorInfo);
@@ -85,10 +85,10 @@ internal sealed partial class CoreGenerateOfflineMapParameterOverrides : CoreWra
         }
         set
         {
-            var __interopId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateOfflineMapParameterOverrides_setExportVectorTilesParameters", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateOfflineMapParameterOverrides_setExportVectorTilesParameters", Handle);
             nint _errorInfo = default(nint);
             CoreRT_GenerateOfflineMapParameterOverrides_setExportVectorTilesParameters((nint)this, (nint)value, &_errorInfo);
-            InteropTrace.Log.EndNativeCall(__interopId, nint.Zero, _errorInfo);
+            InteropTrace.Log.EndNativeCall(callId, nint.Zero, _errorInfo);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(_errorInfo);
@@ -102,10 +102,10 @@ internal sealed partial class CoreGenerateOfflineMapParameterOverrides : CoreWra
     {
         get
         {
-            var __interopId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateOfflineMapParameterOverrides_getGenerateGeodatabaseParameters", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateOfflineMapParameterOverrides_getGenerateGeodatabaseParameters", Handle);
             nint _errorInfo = default(nint);
             var result = CoreRT_GenerateOfflineMapParameterOverrides_getGenerateGeodatabaseParameters((nint)this, &_errorInfo);
-            InteropTrace.Log.EndNativeCall(__interopId, result, _errorInfo);
+            InteropTrace.Log.EndNativeCall(callId, result, _errorInfo);
             var __returnValue = CoreDictionary.PrivateCreateFromHandle(result);
             GC.KeepAlive(this);
             Interop.CheckError(_errorInfo);
@@ -113,10 +113,10 @@ internal sealed partial class CoreGenerateOfflineMapParameterOverrides : CoreWra
         }
         set
         {
-            var __interopId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateOfflineMapParameterOverrides_setGenerateGeodatabaseParameters", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateOfflineMapParameterOverrides_setGenerateGeodatabaseParameters", Handle);
             nint _errorInfo = default(nint);
             CoreRT_GenerateOfflineMapParameterOverrides_setGenerateGeodatabaseParameters((nint)this, (nint)value, &_errorInfo);
-            InteropTrace.Log.EndNativeCall(__interopId, nint.Zero, _errorInfo);
+            InteropTrace.Log.EndNativeCall(callId, nint.Zero, _errorInfo);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(_errorInfo);
@@ -131,10 +131,10 @@ internal sealed partial class CoreGenerateOfflineMapParameterOverrides : CoreWra
     {
         get
         {
-            var __interopId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateOfflineMapParameterOverrides_getOnlineLayers", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateOfflineMapParameterOverrides_getOnlineLayers", Handle);
             nint _errorInfo = default(nint);
             var result = CoreRT_GenerateOfflineMapParameterOverrides_getOnlineLayers((nint)this, &_errorInfo);
-            InteropTrace.Log.EndNativeCall(__interopId, result, _errorInfo);
+            InteropTrace.Log.EndNativeCall(callId, result, _errorInfo);
             var __returnValue = CoreVector.PrivateCreateFromHandle(result);
             GC.KeepAlive(this);
             Interop.CheckError(_errorInfo);
@@ -147,10 +147,10 @@ internal sealed partial class CoreGenerateOfflineMapParameterOverrides : CoreWra
     {
         get
         {
-            var __interopId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateOfflineMapParameterOverrides_getOnlineTables", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateOfflineMapParameterOverrides_getOnlineTables", Handle);
             nint _errorInfo = default(nint);
             var result = CoreRT_GenerateOfflineMapParameterOverrides_getOnlineTables((nint)this, &_errorInfo);
-            InteropTrace.Log.EndNativeCall(__interopId, result, _errorInfo);
+            InteropTrace.Log.EndNativeCall(callId, result, _errorInfo);
             var __returnValue = CoreVector.PrivateCreateFromHandle(result);
             GC.KeepAlive(this);
             Interop.CheckError(_errorInfo);

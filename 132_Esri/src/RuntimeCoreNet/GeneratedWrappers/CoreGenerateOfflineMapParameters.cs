@@ -147,11 +147,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			// The handle is read before the destroy call, so the trace can still record which
 			// handle was released after the native object is gone.
 			var nativeHandle_ = Handle;
-			var callId_ = InteropTrace.Log.BeginNativeCall(nativeFunctionName_, nativeHandle_);
+			var callId = InteropTrace.Log.BeginNativeCall(nativeFunctionName_, nativeHandle_);
 			// After this call the native object no longer exists; its handle must not be passed to
 			// the engine again.
 			CoreRT_GenerateOfflineMapParameters_destroy((IntPtr)this, errorInfoHandle);
-			InteropTrace.Log.HandleDestroyed(callId_, nativeHandle_);
+			InteropTrace.Log.HandleDestroyed(callId, nativeHandle_);
 		}
 
         /// <summary>
@@ -195,11 +195,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			IntPtr errorHandle_ = IntPtr.Zero;
 			var nativeFunctionName_ = "CoreRT_GenerateOfflineMapParameters_create";
 			var nativeHandle_ = System.IntPtr.Zero;
-			var callId_ = InteropTrace.Log.BeginNativeCall(nativeFunctionName_, nativeHandle_);
+			var callId = InteropTrace.Log.BeginNativeCall(nativeFunctionName_, nativeHandle_);
 			var returnNativeValue_ = CoreRT_GenerateOfflineMapParameters_create(&errorHandle_);
 			// The returned handle goes to the trace, so a created object can be matched with its
 			// later destruction. Accessors that return plain values pass zero here instead.
-			InteropTrace.Log.EndNativeCall(callId_, returnNativeValue_, errorHandle_);
+			InteropTrace.Log.EndNativeCall(callId, returnNativeValue_, errorHandle_);
             // SetHandle runs before the error test, so a handle the engine returned together with
             // an error is already stored when Dispose below runs. Swapping these lines would leave
             // that handle with no managed owner.
@@ -228,9 +228,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			IntPtr errorHandle_ = IntPtr.Zero;
 			var nativeFunctionName_ = "CoreRT_GenerateOfflineMapParameters_createWithAreaOfInterestAndMinScaleAndMaxScale";
 			var nativeHandle_ = System.IntPtr.Zero;
-			var callId_ = InteropTrace.Log.BeginNativeCall(nativeFunctionName_, nativeHandle_);
+			var callId = InteropTrace.Log.BeginNativeCall(nativeFunctionName_, nativeHandle_);
 			var returnNativeValue_ = CoreRT_GenerateOfflineMapParameters_createWithAreaOfInterestAndMinScaleAndMaxScale((IntPtr)areaOfInterest, minScale, maxScale, &errorHandle_);
-			InteropTrace.Log.EndNativeCall(callId_, returnNativeValue_, errorHandle_);
+			InteropTrace.Log.EndNativeCall(callId, returnNativeValue_, errorHandle_);
             // The geometry crosses only as a raw handle, which the runtime does not track. Keeping
             // the wrapper alive until after the call stops it from being collected, and its native
             // geometry released, while the engine may still be reading it.
@@ -259,9 +259,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				IntPtr errorHandle_ = IntPtr.Zero;
 				var nativeFunctionName_ = "CoreRT_GenerateOfflineMapParameters_getAreaOfInterest";
 				var nativeHandle_ = Handle;
-				var callId_ = InteropTrace.Log.BeginNativeCall(nativeFunctionName_, nativeHandle_);
+				var callId = InteropTrace.Log.BeginNativeCall(nativeFunctionName_, nativeHandle_);
 				var returnNativeValue_ = CoreRT_GenerateOfflineMapParameters_getAreaOfInterest((IntPtr)this, &errorHandle_);
-				InteropTrace.Log.EndNativeCall(callId_, returnNativeValue_, errorHandle_);
+				InteropTrace.Log.EndNativeCall(callId, returnNativeValue_, errorHandle_);
                 // The returned handle is wrapped before the error check. A handle that comes back
                 // alongside an error therefore still gets a managed owner before CheckError runs.
                 CoreGeometry returnValue_ = CoreGeometry.PrivateCreateFromHandle(returnNativeValue_);
@@ -277,9 +277,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				IntPtr errorHandle_ = IntPtr.Zero;
 				var nativeFunctionName_ = "CoreRT_GenerateOfflineMapParameters_setAreaOfInterest";
 				var nativeHandle_ = Handle;
-				var callId_ = InteropTrace.Log.BeginNativeCall(nativeFunctionName_, nativeHandle_);
+				var callId = InteropTrace.Log.BeginNativeCall(nativeFunctionName_, nativeHandle_);
 				CoreRT_GenerateOfflineMapParameters_setAreaOfInterest((IntPtr)this, (IntPtr)value, &errorHandle_);
-				InteropTrace.Log.EndNativeCall(callId_, System.IntPtr.Zero, errorHandle_);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle_);
                 GC.KeepAlive(this);
                 // The assigned geometry also crossed only as a raw handle, so it must stay
                 // reachable until the native setter has returned.
@@ -300,9 +300,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				IntPtr errorHandle_ = IntPtr.Zero;
 				var nativeFunctionName_ = "CoreRT_GenerateOfflineMapParameters_getAttachmentSyncDirection";
 				var nativeHandle_ = Handle;
-				var callId_ = InteropTrace.Log.BeginNativeCall(nativeFunctionName_, nativeHandle_);
+				var callId = InteropTrace.Log.BeginNativeCall(nativeFunctionName_, nativeHandle_);
 				var returnNativeValue_ = CoreRT_GenerateOfflineMapParameters_getAttachmentSyncDirection((IntPtr)this, &errorHandle_);
-				InteropTrace.Log.EndNativeCall(callId_, System.IntPtr.Zero, errorHandle_);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle_);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle_, true, default(GCHandle));
                 return returnNativeValue_;
@@ -312,9 +312,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				IntPtr errorHandle_ = IntPtr.Zero;
 				var nativeFunctionName_ = "CoreRT_GenerateOfflineMapParameters_setAttachmentSyncDirection";
 				var nativeHandle_ = Handle;
-				var callId_ = InteropTrace.Log.BeginNativeCall(nativeFunctionName_, nativeHandle_);
+				var callId = InteropTrace.Log.BeginNativeCall(nativeFunctionName_, nativeHandle_);
 				CoreRT_GenerateOfflineMapParameters_setAttachmentSyncDirection((IntPtr)this, value, &errorHandle_);
-				InteropTrace.Log.EndNativeCall(callId_, System.IntPtr.Zero, errorHandle_);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle_);
                 GC.KeepAlive(this);
         	    Interop.CheckError(errorHandle_, true, default(GCHandle));
         	    return;
@@ -328,9 +328,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				IntPtr errorHandle_ = IntPtr.Zero;
 				var nativeFunctionName_ = "CoreRT_GenerateOfflineMapParameters_getContinueOnErrors";
 				var nativeHandle_ = Handle;
-				var callId_ = InteropTrace.Log.BeginNativeCall(nativeFunctionName_, nativeHandle_);
+				var callId = InteropTrace.Log.BeginNativeCall(nativeFunctionName_, nativeHandle_);
 				var returnNativeValue_ = CoreRT_GenerateOfflineMapParameters_getContinueOnErrors((IntPtr)this, &errorHandle_);
-				InteropTrace.Log.EndNativeCall(callId_, System.IntPtr.Zero, errorHandle_);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle_);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle_, true, default(GCHandle));
                 // The engine reports booleans as a signed byte. Any nonzero value reads as true,
@@ -342,11 +342,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				IntPtr errorHandle_ = IntPtr.Zero;
 				var nativeFunctionName_ = "CoreRT_GenerateOfflineMapParameters_setContinueOnErrors";
 				var nativeHandle_ = Handle;
-				var callId_ = InteropTrace.Log.BeginNativeCall(nativeFunctionName_, nativeHandle_);
+				var callId = InteropTrace.Log.BeginNativeCall(nativeFunctionName_, nativeHandle_);
 				// Booleans are sent as exactly 1 or 0. This is the counterpart of the nonzero test
 				// in the getter.
 				CoreRT_GenerateOfflineMapParameters_setContinueOnErrors((IntPtr)this, (sbyte)(value ? 1 : 0), &errorHandle_);
-				InteropTrace.Log.EndNativeCall(callId_, System.IntPtr.Zero, errorHandle_);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle_);
                 GC.KeepAlive(this);
         	    Interop.CheckError(errorHandle_, true, default(GCHandle));
         	    return;
@@ -364,9 +364,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				IntPtr errorHandle_ = IntPtr.Zero;
 				var nativeFunctionName_ = "CoreRT_GenerateOfflineMapParameters_getDestinationTableRowFilter";
 				var nativeHandle_ = Handle;
-				var callId_ = InteropTrace.Log.BeginNativeCall(nativeFunctionName_, nativeHandle_);
+				var callId = InteropTrace.Log.BeginNativeCall(nativeFunctionName_, nativeHandle_);
 				var returnNativeValue_ = CoreRT_GenerateOfflineMapParameters_getDestinationTableRowFilter((IntPtr)this, &errorHandle_);
-				InteropTrace.Log.EndNativeCall(callId_, System.IntPtr.Zero, errorHandle_);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle_);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle_, true, default(GCHandle));
                 return returnNativeValue_;
@@ -376,9 +376,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				IntPtr errorHandle_ = IntPtr.Zero;
 				var nativeFunctionName_ = "CoreRT_GenerateOfflineMapParameters_setDestinationTableRowFilter";
 				var nativeHandle_ = Handle;
-				var callId_ = InteropTrace.Log.BeginNativeCall(nativeFunctionName_, nativeHandle_);
+				var callId = InteropTrace.Log.BeginNativeCall(nativeFunctionName_, nativeHandle_);
 				CoreRT_GenerateOfflineMapParameters_setDestinationTableRowFilter((IntPtr)this, value, &errorHandle_);
-				InteropTrace.Log.EndNativeCall(callId_, System.IntPtr.Zero, errorHandle_);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle_);
                 GC.KeepAlive(this);
         	    Interop.CheckError(errorHandle_, true, default(GCHandle));
         	    return;
@@ -395,9 +395,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				IntPtr errorHandle_ = IntPtr.Zero;
 				var nativeFunctionName_ = "CoreRT_GenerateOfflineMapParameters_getEsriVectorTilesDownloadOption";
 				var nativeHandle_ = Handle;
-				var callId_ = InteropTrace.Log.BeginNativeCall(nativeFunctionName_, nativeHandle_);
+				var callId = InteropTrace.Log.BeginNativeCall(nativeFunctionName_, nativeHandle_);
 				var returnNativeValue_ = CoreRT_GenerateOfflineMapParameters_getEsriVectorTilesDownloadOption((IntPtr)this, &errorHandle_);
-				InteropTrace.Log.EndNativeCall(callId_, System.IntPtr.Zero, errorHandle_);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle_);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle_, true, default(GCHandle));
                 return returnNativeValue_;
@@ -407,9 +407,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				IntPtr errorHandle_ = IntPtr.Zero;
 				var nativeFunctionName_ = "CoreRT_GenerateOfflineMapParameters_setEsriVectorTilesDownloadOption";
 				var nativeHandle_ = Handle;
-				var callId_ = InteropTrace.Log.BeginNativeCall(nativeFunctionName_, nativeHandle_);
+				var callId = InteropTrace.Log.BeginNativeCall(nativeFunctionName_, nativeHandle_);
 				CoreRT_GenerateOfflineMapParameters_setEsriVectorTilesDownloadOption((IntPtr)this, value, &errorHandle_);
-				InteropTrace.Log.EndNativeCall(callId_, System.IntPtr.Zero, errorHandle_);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle_);
                 GC.KeepAlive(this);
         	    Interop.CheckError(errorHandle_, true, default(GCHandle));
         	    return;
@@ -423,9 +423,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				IntPtr errorHandle_ = IntPtr.Zero;
 				var nativeFunctionName_ = "CoreRT_GenerateOfflineMapParameters_getIncludeBasemap";
 				var nativeHandle_ = Handle;
-				var callId_ = InteropTrace.Log.BeginNativeCall(nativeFunctionName_, nativeHandle_);
+				var callId = InteropTrace.Log.BeginNativeCall(nativeFunctionName_, nativeHandle_);
 				var returnNativeValue_ = CoreRT_GenerateOfflineMapParameters_getIncludeBasemap((IntPtr)this, &errorHandle_);
-				InteropTrace.Log.EndNativeCall(callId_, System.IntPtr.Zero, errorHandle_);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle_);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle_, true, default(GCHandle));
                 // Any nonzero byte from the engine means true.
@@ -436,10 +436,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				IntPtr errorHandle_ = IntPtr.Zero;
 				var nativeFunctionName_ = "CoreRT_GenerateOfflineMapParameters_setIncludeBasemap";
 				var nativeHandle_ = Handle;
-				var callId_ = InteropTrace.Log.BeginNativeCall(nativeFunctionName_, nativeHandle_);
+				var callId = InteropTrace.Log.BeginNativeCall(nativeFunctionName_, nativeHandle_);
 				// Sent as exactly 1 or 0.
 				CoreRT_GenerateOfflineMapParameters_setIncludeBasemap((IntPtr)this, (sbyte)(value ? 1 : 0), &errorHandle_);
-				InteropTrace.Log.EndNativeCall(callId_, System.IntPtr.Zero, errorHandle_);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle_);
                 GC.KeepAlive(this);
         	    Interop.CheckError(errorHandle_, true, default(GCHandle));
         	    return;
@@ -453,9 +453,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				IntPtr errorHandle_ = IntPtr.Zero;
 				var nativeFunctionName_ = "CoreRT_GenerateOfflineMapParameters_getIsDefinitionExpressionFilterEnabled";
 				var nativeHandle_ = Handle;
-				var callId_ = InteropTrace.Log.BeginNativeCall(nativeFunctionName_, nativeHandle_);
+				var callId = InteropTrace.Log.BeginNativeCall(nativeFunctionName_, nativeHandle_);
 				var returnNativeValue_ = CoreRT_GenerateOfflineMapParameters_getIsDefinitionExpressionFilterEnabled((IntPtr)this, &errorHandle_);
-				InteropTrace.Log.EndNativeCall(callId_, System.IntPtr.Zero, errorHandle_);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle_);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle_, true, default(GCHandle));
                 // Any nonzero byte from the engine means true.
@@ -466,10 +466,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				IntPtr errorHandle_ = IntPtr.Zero;
 				var nativeFunctionName_ = "CoreRT_GenerateOfflineMapParameters_setIsDefinitionExpressionFilterEnabled";
 				var nativeHandle_ = Handle;
-				var callId_ = InteropTrace.Log.BeginNativeCall(nativeFunctionName_, nativeHandle_);
+				var callId = InteropTrace.Log.BeginNativeCall(nativeFunctionName_, nativeHandle_);
 				// Sent as exactly 1 or 0.
 				CoreRT_GenerateOfflineMapParameters_setIsDefinitionExpressionFilterEnabled((IntPtr)this, (sbyte)(value ? 1 : 0), &errorHandle_);
-				InteropTrace.Log.EndNativeCall(callId_, System.IntPtr.Zero, errorHandle_);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle_);
                 GC.KeepAlive(this);
         	    Interop.CheckError(errorHandle_, true, default(GCHandle));
         	    return;
@@ -483,9 +483,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				IntPtr errorHandle_ = IntPtr.Zero;
 				var nativeFunctionName_ = "CoreRT_GenerateOfflineMapParameters_getItemInfo";
 				var nativeHandle_ = Handle;
-				var callId_ = InteropTrace.Log.BeginNativeCall(nativeFunctionName_, nativeHandle_);
+				var callId = InteropTrace.Log.BeginNativeCall(nativeFunctionName_, nativeHandle_);
 				var returnNativeValue_ = CoreRT_GenerateOfflineMapParameters_getItemInfo((IntPtr)this, &errorHandle_);
-				InteropTrace.Log.EndNativeCall(callId_, returnNativeValue_, errorHandle_);
+				InteropTrace.Log.EndNativeCall(callId, returnNativeValue_, errorHandle_);
                 // The handle is wrapped before the error check, as in AreaOfInterest, so a
                 // returned handle is never left without an owner.
                 CoreOfflineMapItemInfo returnValue_ = CoreOfflineMapItemInfo.PrivateCreateFromHandle(returnNativeValue_);
@@ -498,9 +498,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				IntPtr errorHandle_ = IntPtr.Zero;
 				var nativeFunctionName_ = "CoreRT_GenerateOfflineMapParameters_setItemInfo";
 				var nativeHandle_ = Handle;
-				var callId_ = InteropTrace.Log.BeginNativeCall(nativeFunctionName_, nativeHandle_);
+				var callId = InteropTrace.Log.BeginNativeCall(nativeFunctionName_, nativeHandle_);
 				CoreRT_GenerateOfflineMapParameters_setItemInfo((IntPtr)this, (IntPtr)value, &errorHandle_);
-				InteropTrace.Log.EndNativeCall(callId_, System.IntPtr.Zero, errorHandle_);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle_);
                 GC.KeepAlive(this);
                 // The assigned item info crossed only as a raw handle and must outlive the native
                 // setter.
@@ -521,9 +521,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				IntPtr errorHandle_ = IntPtr.Zero;
 				var nativeFunctionName_ = "CoreRT_GenerateOfflineMapParameters_getMaxScale";
 				var nativeHandle_ = Handle;
-				var callId_ = InteropTrace.Log.BeginNativeCall(nativeFunctionName_, nativeHandle_);
+				var callId = InteropTrace.Log.BeginNativeCall(nativeFunctionName_, nativeHandle_);
 				var returnNativeValue_ = CoreRT_GenerateOfflineMapParameters_getMaxScale((IntPtr)this, &errorHandle_);
-				InteropTrace.Log.EndNativeCall(callId_, System.IntPtr.Zero, errorHandle_);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle_);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle_, true, default(GCHandle));
                 return returnNativeValue_;
@@ -533,9 +533,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				IntPtr errorHandle_ = IntPtr.Zero;
 				var nativeFunctionName_ = "CoreRT_GenerateOfflineMapParameters_setMaxScale";
 				var nativeHandle_ = Handle;
-				var callId_ = InteropTrace.Log.BeginNativeCall(nativeFunctionName_, nativeHandle_);
+				var callId = InteropTrace.Log.BeginNativeCall(nativeFunctionName_, nativeHandle_);
 				CoreRT_GenerateOfflineMapParameters_setMaxScale((IntPtr)this, value, &errorHandle_);
-				InteropTrace.Log.EndNativeCall(callId_, System.IntPtr.Zero, errorHandle_);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle_);
                 GC.KeepAlive(this);
         	    Interop.CheckError(errorHandle_, true, default(GCHandle));
         	    return;
@@ -554,9 +554,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				IntPtr errorHandle_ = IntPtr.Zero;
 				var nativeFunctionName_ = "CoreRT_GenerateOfflineMapParameters_getMinScale";
 				var nativeHandle_ = Handle;
-				var callId_ = InteropTrace.Log.BeginNativeCall(nativeFunctionName_, nativeHandle_);
+				var callId = InteropTrace.Log.BeginNativeCall(nativeFunctionName_, nativeHandle_);
 				var returnNativeValue_ = CoreRT_GenerateOfflineMapParameters_getMinScale((IntPtr)this, &errorHandle_);
-				InteropTrace.Log.EndNativeCall(callId_, System.IntPtr.Zero, errorHandle_);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle_);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle_, true, default(GCHandle));
                 return returnNativeValue_;
@@ -566,9 +566,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				IntPtr errorHandle_ = IntPtr.Zero;
 				var nativeFunctionName_ = "CoreRT_GenerateOfflineMapParameters_setMinScale";
 				var nativeHandle_ = Handle;
-				var callId_ = InteropTrace.Log.BeginNativeCall(nativeFunctionName_, nativeHandle_);
+				var callId = InteropTrace.Log.BeginNativeCall(nativeFunctionName_, nativeHandle_);
 				CoreRT_GenerateOfflineMapParameters_setMinScale((IntPtr)this, value, &errorHandle_);
-				InteropTrace.Log.EndNativeCall(callId_, System.IntPtr.Zero, errorHandle_);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle_);
                 GC.KeepAlive(this);
         	    Interop.CheckError(errorHandle_, true, default(GCHandle));
         	    return;
@@ -585,9 +585,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				IntPtr errorHandle_ = IntPtr.Zero;
 				var nativeFunctionName_ = "CoreRT_GenerateOfflineMapParameters_getOnlineOnlyServicesOption";
 				var nativeHandle_ = Handle;
-				var callId_ = InteropTrace.Log.BeginNativeCall(nativeFunctionName_, nativeHandle_);
+				var callId = InteropTrace.Log.BeginNativeCall(nativeFunctionName_, nativeHandle_);
 				var returnNativeValue_ = CoreRT_GenerateOfflineMapParameters_getOnlineOnlyServicesOption((IntPtr)this, &errorHandle_);
-				InteropTrace.Log.EndNativeCall(callId_, System.IntPtr.Zero, errorHandle_);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle_);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle_, true, default(GCHandle));
                 return returnNativeValue_;
@@ -597,9 +597,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				IntPtr errorHandle_ = IntPtr.Zero;
 				var nativeFunctionName_ = "CoreRT_GenerateOfflineMapParameters_setOnlineOnlyServicesOption";
 				var nativeHandle_ = Handle;
-				var callId_ = InteropTrace.Log.BeginNativeCall(nativeFunctionName_, nativeHandle_);
+				var callId = InteropTrace.Log.BeginNativeCall(nativeFunctionName_, nativeHandle_);
 				CoreRT_GenerateOfflineMapParameters_setOnlineOnlyServicesOption((IntPtr)this, value, &errorHandle_);
-				InteropTrace.Log.EndNativeCall(callId_, System.IntPtr.Zero, errorHandle_);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle_);
                 GC.KeepAlive(this);
         	    Interop.CheckError(errorHandle_, true, default(GCHandle));
         	    return;
@@ -617,9 +617,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				IntPtr errorHandle_ = IntPtr.Zero;
 				var nativeFunctionName_ = "CoreRT_GenerateOfflineMapParameters_getReferenceBasemapDirectory";
 				var nativeHandle_ = Handle;
-				var callId_ = InteropTrace.Log.BeginNativeCall(nativeFunctionName_, nativeHandle_);
+				var callId = InteropTrace.Log.BeginNativeCall(nativeFunctionName_, nativeHandle_);
 				var returnNativeValue_ = CoreRT_GenerateOfflineMapParameters_getReferenceBasemapDirectory((IntPtr)this, &errorHandle_);
-				InteropTrace.Log.EndNativeCall(callId_, System.IntPtr.Zero, errorHandle_);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle_);
                 GC.KeepAlive(this);
                 // The native string is converted while the wrapper is still known to be alive, and
                 // before CheckError. The converted value is then returned only if no error was
@@ -633,9 +633,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				IntPtr errorHandle_ = IntPtr.Zero;
 				var nativeFunctionName_ = "CoreRT_GenerateOfflineMapParameters_setReferenceBasemapDirectory";
 				var nativeHandle_ = Handle;
-				var callId_ = InteropTrace.Log.BeginNativeCall(nativeFunctionName_, nativeHandle_);
+				var callId = InteropTrace.Log.BeginNativeCall(nativeFunctionName_, nativeHandle_);
 				CoreRT_GenerateOfflineMapParameters_setReferenceBasemapDirectory((IntPtr)this, Interop.PassStringToCore(value), &errorHandle_);
-				InteropTrace.Log.EndNativeCall(callId_, System.IntPtr.Zero, errorHandle_);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle_);
                 GC.KeepAlive(this);
         	    Interop.CheckError(errorHandle_, true, default(GCHandle));
         	    return;
@@ -652,9 +652,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				IntPtr errorHandle_ = IntPtr.Zero;
 				var nativeFunctionName_ = "CoreRT_GenerateOfflineMapParameters_getReferenceBasemapFilename";
 				var nativeHandle_ = Handle;
-				var callId_ = InteropTrace.Log.BeginNativeCall(nativeFunctionName_, nativeHandle_);
+				var callId = InteropTrace.Log.BeginNativeCall(nativeFunctionName_, nativeHandle_);
 				var returnNativeValue_ = CoreRT_GenerateOfflineMapParameters_getReferenceBasemapFilename((IntPtr)this, &errorHandle_);
-				InteropTrace.Log.EndNativeCall(callId_, System.IntPtr.Zero, errorHandle_);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle_);
                 GC.KeepAlive(this);
                 // The conversion happens before the error check, as for ReferenceBasemapDirectory.
                 string returnValue_ = Interop.ConvertString(returnNativeValue_);
@@ -666,9 +666,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				IntPtr errorHandle_ = IntPtr.Zero;
 				var nativeFunctionName_ = "CoreRT_GenerateOfflineMapParameters_setReferenceBasemapFilename";
 				var nativeHandle_ = Handle;
-				var callId_ = InteropTrace.Log.BeginNativeCall(nativeFunctionName_, nativeHandle_);
+				var callId = InteropTrace.Log.BeginNativeCall(nativeFunctionName_, nativeHandle_);
 				CoreRT_GenerateOfflineMapParameters_setReferenceBasemapFilename((IntPtr)this, Interop.PassStringToCore(value), &errorHandle_);
-				InteropTrace.Log.EndNativeCall(callId_, System.IntPtr.Zero, errorHandle_);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle_);
                 GC.KeepAlive(this);
         	    Interop.CheckError(errorHandle_, true, default(GCHandle));
         	    return;
@@ -685,9 +685,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				IntPtr errorHandle_ = IntPtr.Zero;
 				var nativeFunctionName_ = "CoreRT_GenerateOfflineMapParameters_getReturnLayerAttachmentOption";
 				var nativeHandle_ = Handle;
-				var callId_ = InteropTrace.Log.BeginNativeCall(nativeFunctionName_, nativeHandle_);
+				var callId = InteropTrace.Log.BeginNativeCall(nativeFunctionName_, nativeHandle_);
 				var returnNativeValue_ = CoreRT_GenerateOfflineMapParameters_getReturnLayerAttachmentOption((IntPtr)this, &errorHandle_);
-				InteropTrace.Log.EndNativeCall(callId_, System.IntPtr.Zero, errorHandle_);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle_);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle_, true, default(GCHandle));
                 return returnNativeValue_;
@@ -697,9 +697,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				IntPtr errorHandle_ = IntPtr.Zero;
 				var nativeFunctionName_ = "CoreRT_GenerateOfflineMapParameters_setReturnLayerAttachmentOption";
 				var nativeHandle_ = Handle;
-				var callId_ = InteropTrace.Log.BeginNativeCall(nativeFunctionName_, nativeHandle_);
+				var callId = InteropTrace.Log.BeginNativeCall(nativeFunctionName_, nativeHandle_);
 				CoreRT_GenerateOfflineMapParameters_setReturnLayerAttachmentOption((IntPtr)this, value, &errorHandle_);
-				InteropTrace.Log.EndNativeCall(callId_, System.IntPtr.Zero, errorHandle_);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle_);
                 GC.KeepAlive(this);
         	    Interop.CheckError(errorHandle_, true, default(GCHandle));
         	    return;
@@ -713,9 +713,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				IntPtr errorHandle_ = IntPtr.Zero;
 				var nativeFunctionName_ = "CoreRT_GenerateOfflineMapParameters_getReturnSchemaOnlyForEditableLayers";
 				var nativeHandle_ = Handle;
-				var callId_ = InteropTrace.Log.BeginNativeCall(nativeFunctionName_, nativeHandle_);
+				var callId = InteropTrace.Log.BeginNativeCall(nativeFunctionName_, nativeHandle_);
 				var returnNativeValue_ = CoreRT_GenerateOfflineMapParameters_getReturnSchemaOnlyForEditableLayers((IntPtr)this, &errorHandle_);
-				InteropTrace.Log.EndNativeCall(callId_, System.IntPtr.Zero, errorHandle_);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle_);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle_, true, default(GCHandle));
                 // Any nonzero byte from the engine means true.
@@ -726,10 +726,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				IntPtr errorHandle_ = IntPtr.Zero;
 				var nativeFunctionName_ = "CoreRT_GenerateOfflineMapParameters_setReturnSchemaOnlyForEditableLayers";
 				var nativeHandle_ = Handle;
-				var callId_ = InteropTrace.Log.BeginNativeCall(nativeFunctionName_, nativeHandle_);
+				var callId = InteropTrace.Log.BeginNativeCall(nativeFunctionName_, nativeHandle_);
 				// Sent as exactly 1 or 0.
 				CoreRT_GenerateOfflineMapParameters_setReturnSchemaOnlyForEditableLayers((IntPtr)this, (sbyte)(value ? 1 : 0), &errorHandle_);
-				InteropTrace.Log.EndNativeCall(callId_, System.IntPtr.Zero, errorHandle_);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle_);
                 GC.KeepAlive(this);
         	    Interop.CheckError(errorHandle_, true, default(GCHandle));
         	    return;
@@ -746,9 +746,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				IntPtr errorHandle_ = IntPtr.Zero;
 				var nativeFunctionName_ = "CoreRT_GenerateOfflineMapParameters_getUpdateMode";
 				var nativeHandle_ = Handle;
-				var callId_ = InteropTrace.Log.BeginNativeCall(nativeFunctionName_, nativeHandle_);
+				var callId = InteropTrace.Log.BeginNativeCall(nativeFunctionName_, nativeHandle_);
 				var returnNativeValue_ = CoreRT_GenerateOfflineMapParameters_getUpdateMode((IntPtr)this, &errorHandle_);
-				InteropTrace.Log.EndNativeCall(callId_, System.IntPtr.Zero, errorHandle_);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle_);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle_, true, default(GCHandle));
                 return returnNativeValue_;
@@ -758,9 +758,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				IntPtr errorHandle_ = IntPtr.Zero;
 				var nativeFunctionName_ = "CoreRT_GenerateOfflineMapParameters_setUpdateMode";
 				var nativeHandle_ = Handle;
-				var callId_ = InteropTrace.Log.BeginNativeCall(nativeFunctionName_, nativeHandle_);
+				var callId = InteropTrace.Log.BeginNativeCall(nativeFunctionName_, nativeHandle_);
 				CoreRT_GenerateOfflineMapParameters_setUpdateMode((IntPtr)this, value, &errorHandle_);
-				InteropTrace.Log.EndNativeCall(callId_, System.IntPtr.Zero, errorHandle_);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle_);
                 GC.KeepAlive(this);
         	    Interop.CheckError(errorHandle_, true, default(GCHandle));
         	    return;

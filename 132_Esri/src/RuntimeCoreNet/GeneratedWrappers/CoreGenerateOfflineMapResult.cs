@@ -42,9 +42,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
         {
-            var timestamp = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateOfflineMapResult_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateOfflineMapResult_destroy", Handle);
             CoreRT_GenerateOfflineMapResult_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(timestamp, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -85,10 +85,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint errorInfoHandle;
-                var timestamp = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateOfflineMapResult_getHasErrors", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateOfflineMapResult_getHasErrors", Handle);
                 // The native flag arrives as an sbyte, and any non-zero value reads as true.
                 var result = CoreRT_GenerateOfflineMapResult_getHasErrors(this, &errorInfoHandle) != 0;
-                InteropTrace.Log.EndNativeCall(timestamp, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 // Keeps this wrapper reachable until the native call has returned. Otherwise it
                 // could be finalized and its handle destroyed while the engine is still reading
                 // it.
@@ -108,10 +108,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint errorInfoHandle;
-                var timestamp = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateOfflineMapResult_getLayerErrors", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateOfflineMapResult_getLayerErrors", Handle);
                 var nativeResult = CoreRT_GenerateOfflineMapResult_getLayerErrors(this, &errorInfoHandle);
                 // The returned handle is recorded in the trace before it is wrapped.
-                InteropTrace.Log.EndNativeCall(timestamp, nativeResult, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, nativeResult, errorInfoHandle);
                 // The handle is wrapped before the error check. If CheckError throws, this wrapper
                 // is never returned.
                 var result = CoreDictionary.PrivateCreateFromHandle(nativeResult);
@@ -129,9 +129,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint errorInfoHandle;
-                var timestamp = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateOfflineMapResult_getMobileMapPackage", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateOfflineMapResult_getMobileMapPackage", Handle);
                 var nativeResult = CoreRT_GenerateOfflineMapResult_getMobileMapPackage(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(timestamp, nativeResult, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, nativeResult, errorInfoHandle);
                 // Same order as the other getters: trace, wrap, keep alive, then check.
                 var result = CoreMobileMapPackage.PrivateCreateFromHandle(nativeResult);
                 GC.KeepAlive(this);
@@ -149,9 +149,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint errorInfoHandle;
-                var timestamp = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateOfflineMapResult_getOfflineMap", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateOfflineMapResult_getOfflineMap", Handle);
                 var nativeResult = CoreRT_GenerateOfflineMapResult_getOfflineMap(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(timestamp, nativeResult, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, nativeResult, errorInfoHandle);
                 // Same order as the other getters: trace, wrap, keep alive, then check.
                 var result = CoreMap.PrivateCreateFromHandle(nativeResult);
                 GC.KeepAlive(this);
@@ -168,9 +168,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint errorInfoHandle;
-                var timestamp = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateOfflineMapResult_getTableErrors", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateOfflineMapResult_getTableErrors", Handle);
                 var nativeResult = CoreRT_GenerateOfflineMapResult_getTableErrors(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(timestamp, nativeResult, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, nativeResult, errorInfoHandle);
                 // The table dictionary is wrapped the same way as the layer dictionary.
                 var result = CoreDictionary.PrivateCreateFromHandle(nativeResult);
                 GC.KeepAlive(this);

@@ -108,9 +108,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             var _errorInfoHandle = new IntPtr();
             // No handle exists yet, so zero is logged as the subject of the call.
-            long _callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoElementLineOfSight_createWithGeoElements", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoElementLineOfSight_createWithGeoElements", IntPtr.Zero);
             var _result = CoreRT_GeoElementLineOfSight_createWithGeoElements(observerGeoElement, targetGeoElement, &_errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(_callId, _result, _errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, _result, _errorInfoHandle);
             // Keeps both element wrappers reachable until the create call has finished using their
             // handles. Without this they could be finalized mid-call.
             GC.KeepAlive(observerGeoElement);

@@ -91,9 +91,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public CoreGeoElementViewshed(CoreElement geoElement, double horizontalAngle, double verticalAngle, double minDistance, double maxDistance, double headingOffset, double pitchOffset) : this(IntPtr.Zero)
         {
-            var _diagnosticsHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeoElementViewshed_createWithGeoElement", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoElementViewshed_createWithGeoElement", IntPtr.Zero);
             var _result = CoreRT_GeoElementViewshed_createWithGeoElement((IntPtr)geoElement, horizontalAngle, verticalAngle, minDistance, maxDistance, headingOffset, pitchOffset, out var _outError);
-            InteropTrace.Log.EndNativeCall(_diagnosticsHandle, _result, _outError);
+            InteropTrace.Log.EndNativeCall(callId, _result, _outError);
             // Keeps the element's wrapper alive until the native call has used its raw pointer;
             // otherwise a finalizer could release it mid-call.
             GC.KeepAlive(geoElement);
@@ -120,9 +120,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var _diagnosticsHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeoElementViewshed_getGeoElement", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoElementViewshed_getGeoElement", Handle);
                 var _result = CoreRT_GeoElementViewshed_getGeoElement((IntPtr)this, out var _outErrorInfo);
-                InteropTrace.Log.EndNativeCall(_diagnosticsHandle, _result, _outErrorInfo);
+                InteropTrace.Log.EndNativeCall(callId, _result, _outErrorInfo);
                 // The result is wrapped before the error check, so a handle returned alongside an
                 // error still gets a wrapper.
                 var _returnValue = CoreElement.PrivateCreateFromHandle(_result);
@@ -140,11 +140,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var _diagnosticsHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeoElementViewshed_getHeadingOffset", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoElementViewshed_getHeadingOffset", Handle);
                 var _result = CoreRT_GeoElementViewshed_getHeadingOffset((IntPtr)this, out var _outErrorInfo);
                 // The result is a double, not a handle, so IntPtr.Zero goes to the trace in its
                 // place.
-                InteropTrace.Log.EndNativeCall(_diagnosticsHandle, IntPtr.Zero, _outErrorInfo);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorInfo);
                 // Stops this wrapper being finalized, and its handle destroyed, while the native
                 // getter is still running.
                 GC.KeepAlive(this);
@@ -156,9 +156,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // error check.
             set
             {
-                var _diagnosticsHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeoElementViewshed_setHeadingOffset", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoElementViewshed_setHeadingOffset", Handle);
                 CoreRT_GeoElementViewshed_setHeadingOffset((IntPtr)this, value, out var _outErrorInfo);
-                InteropTrace.Log.EndNativeCall(_diagnosticsHandle, IntPtr.Zero, _outErrorInfo);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorInfo);
                 GC.KeepAlive(this);
                 Interop.CheckError(_outErrorInfo);
             }
@@ -168,9 +168,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var _diagnosticsHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeoElementViewshed_getOffsetX", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoElementViewshed_getOffsetX", Handle);
                 var _result = CoreRT_GeoElementViewshed_getOffsetX((IntPtr)this, out var _outErrorInfo);
-                InteropTrace.Log.EndNativeCall(_diagnosticsHandle, IntPtr.Zero, _outErrorInfo);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorInfo);
                 GC.KeepAlive(this);
                 Interop.CheckError(_outErrorInfo);
                 return _result;
@@ -178,9 +178,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
             set
             {
-                var _diagnosticsHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeoElementViewshed_setOffsetX", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoElementViewshed_setOffsetX", Handle);
                 CoreRT_GeoElementViewshed_setOffsetX((IntPtr)this, value, out var _outErrorInfo);
-                InteropTrace.Log.EndNativeCall(_diagnosticsHandle, IntPtr.Zero, _outErrorInfo);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorInfo);
                 GC.KeepAlive(this);
                 Interop.CheckError(_outErrorInfo);
             }
@@ -190,9 +190,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var _diagnosticsHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeoElementViewshed_getOffsetY", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoElementViewshed_getOffsetY", Handle);
                 var _result = CoreRT_GeoElementViewshed_getOffsetY((IntPtr)this, out var _outErrorInfo);
-                InteropTrace.Log.EndNativeCall(_diagnosticsHandle, IntPtr.Zero, _outErrorInfo);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorInfo);
                 GC.KeepAlive(this);
                 Interop.CheckError(_outErrorInfo);
                 return _result;
@@ -200,9 +200,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
             set
             {
-                var _diagnosticsHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeoElementViewshed_setOffsetY", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoElementViewshed_setOffsetY", Handle);
                 CoreRT_GeoElementViewshed_setOffsetY((IntPtr)this, value, out var _outErrorInfo);
-                InteropTrace.Log.EndNativeCall(_diagnosticsHandle, IntPtr.Zero, _outErrorInfo);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorInfo);
                 GC.KeepAlive(this);
                 Interop.CheckError(_outErrorInfo);
             }
@@ -212,9 +212,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var _diagnosticsHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeoElementViewshed_getOffsetZ", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoElementViewshed_getOffsetZ", Handle);
                 var _result = CoreRT_GeoElementViewshed_getOffsetZ((IntPtr)this, out var _outErrorInfo);
-                InteropTrace.Log.EndNativeCall(_diagnosticsHandle, IntPtr.Zero, _outErrorInfo);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorInfo);
                 GC.KeepAlive(this);
                 Interop.CheckError(_outErrorInfo);
                 return _result;
@@ -222,9 +222,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
             set
             {
-                var _diagnosticsHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeoElementViewshed_setOffsetZ", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoElementViewshed_setOffsetZ", Handle);
                 CoreRT_GeoElementViewshed_setOffsetZ((IntPtr)this, value, out var _outErrorInfo);
-                InteropTrace.Log.EndNativeCall(_diagnosticsHandle, IntPtr.Zero, _outErrorInfo);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorInfo);
                 GC.KeepAlive(this);
                 Interop.CheckError(_outErrorInfo);
             }
@@ -234,9 +234,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var _diagnosticsHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeoElementViewshed_getPitchOffset", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoElementViewshed_getPitchOffset", Handle);
                 var _result = CoreRT_GeoElementViewshed_getPitchOffset((IntPtr)this, out var _outErrorInfo);
-                InteropTrace.Log.EndNativeCall(_diagnosticsHandle, IntPtr.Zero, _outErrorInfo);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorInfo);
                 GC.KeepAlive(this);
                 Interop.CheckError(_outErrorInfo);
                 return _result;
@@ -244,9 +244,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
             set
             {
-                var _diagnosticsHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeoElementViewshed_setPitchOffset", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoElementViewshed_setPitchOffset", Handle);
                 CoreRT_GeoElementViewshed_setPitchOffset((IntPtr)this, value, out var _outErrorInfo);
-                InteropTrace.Log.EndNativeCall(_diagnosticsHandle, IntPtr.Zero, _outErrorInfo);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorInfo);
                 GC.KeepAlive(this);
                 Interop.CheckError(_outErrorInfo);
             }

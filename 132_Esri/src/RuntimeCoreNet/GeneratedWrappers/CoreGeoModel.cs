@@ -18,9 +18,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // end, wrap the result, GC.KeepAlive, then CheckError. The trace end comes before
                 // CheckError so failed calls are still logged. KeepAlive keeps this wrapper
                 // reachable until the native call has returned.
-                var traceNbHandle_6 = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_getBasemap", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_getBasemap", Handle);
                 var interopVarRetVal_6 = CoreRT_GeoModel_getBasemap(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(traceNbHandle_6, interopVarRetVal_6, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, interopVarRetVal_6, outErrorHandle);
                 var retVal = CoreBasemap.PrivateCreateFromHandle(interopVarRetVal_6);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle, true);
@@ -29,9 +29,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outErrorHandle;
-                var traceNbHandle_7 = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_setBasemap", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_setBasemap", Handle);
                 CoreRT_GeoModel_setBasemap(this, value, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(traceNbHandle_7, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 // The value is kept alive as well, because only its handle crosses to native code.
                 GC.KeepAlive(value);
@@ -44,9 +44,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                var traceNbHandle_14 = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_getBookmarks", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_getBookmarks", Handle);
                 var interopVarRetVal_14 = CoreRT_GeoModel_getBookmarks(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(traceNbHandle_14, interopVarRetVal_14, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, interopVarRetVal_14, outErrorHandle);
                 var retVal = CoreVector.PrivateCreateFromHandle(interopVarRetVal_14);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle, true);
@@ -55,9 +55,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outErrorHandle;
-                var traceNbHandle_15 = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_setBookmarks", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_setBookmarks", Handle);
                 CoreRT_GeoModel_setBookmarks(this, value, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(traceNbHandle_15, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(outErrorHandle, true);
@@ -69,9 +69,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                var traceNbHandle_16 = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_getFloorDefinition", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_getFloorDefinition", Handle);
                 var interopVarRetVal_16 = CoreRT_GeoModel_getFloorDefinition(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(traceNbHandle_16, interopVarRetVal_16, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, interopVarRetVal_16, outErrorHandle);
                 var retVal = CoreGeoModelFloorDefinition.PrivateCreateFromHandle(interopVarRetVal_16);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle, true);
@@ -80,9 +80,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outErrorHandle;
-                var traceNbHandle_17 = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_setFloorDefinition", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_setFloorDefinition", Handle);
                 CoreRT_GeoModel_setFloorDefinition(this, value, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(traceNbHandle_17, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(outErrorHandle, true);
@@ -94,9 +94,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                var traceNbHandle_20 = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_getFloorManager", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_getFloorManager", Handle);
                 var interopVarRetVal_20 = CoreRT_GeoModel_getFloorManager(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(traceNbHandle_20, interopVarRetVal_20, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, interopVarRetVal_20, outErrorHandle);
                 var retVal = CoreFloorManager.PrivateCreateFromHandle(interopVarRetVal_20);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle, true);
@@ -109,9 +109,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                var traceNbHandle_21 = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_getGeotriggersInfo", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_getGeotriggersInfo", Handle);
                 var interopVarRetVal_21 = CoreRT_GeoModel_getGeotriggersInfo(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(traceNbHandle_21, interopVarRetVal_21, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, interopVarRetVal_21, outErrorHandle);
                 var retVal = CoreGeotriggersInfo.PrivateCreateFromHandle(interopVarRetVal_21);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle, true);
@@ -124,9 +124,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                var traceNbHandle_24 = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_getInitialViewpoint", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_getInitialViewpoint", Handle);
                 var interopVarRetVal_24 = CoreRT_GeoModel_getInitialViewpoint(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(traceNbHandle_24, interopVarRetVal_24, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, interopVarRetVal_24, outErrorHandle);
                 var retVal = CoreViewpoint.PrivateCreateFromHandle(interopVarRetVal_24);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle, true);
@@ -135,9 +135,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outErrorHandle;
-                var traceNbHandle_25 = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_setInitialViewpoint", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_setInitialViewpoint", Handle);
                 CoreRT_GeoModel_setInitialViewpoint(this, value, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(traceNbHandle_25, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(outErrorHandle, true);
@@ -155,9 +155,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                var traceNbHandle_26 = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_getItem", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_getItem", Handle);
                 var interopVarRetVal_26 = CoreRT_GeoModel_getItem(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(traceNbHandle_26, interopVarRetVal_26, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, interopVarRetVal_26, outErrorHandle);
                 var retVal = CoreItem.PrivateCreateFromHandle(interopVarRetVal_26);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle, true);
@@ -166,9 +166,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outErrorHandle;
-                var traceNbHandle_27 = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_setItem", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_setItem", Handle);
                 CoreRT_GeoModel_setItem(this, value, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(traceNbHandle_27, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(outErrorHandle, true);
@@ -180,9 +180,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                var traceNbHandle_30 = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_getLoadError", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_getLoadError", Handle);
                 var interopVarRetVal_30 = CoreRT_GeoModel_getLoadError(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(traceNbHandle_30, interopVarRetVal_30, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, interopVarRetVal_30, outErrorHandle);
                 var retVal = CoreError.PrivateCreateFromHandle(interopVarRetVal_30);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle, true);
@@ -195,9 +195,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                var traceNbHandle_36 = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_getLoadSettings", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_getLoadSettings", Handle);
                 var interopVarRetVal_36 = CoreRT_GeoModel_getLoadSettings(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(traceNbHandle_36, interopVarRetVal_36, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, interopVarRetVal_36, outErrorHandle);
                 var retVal = CoreLoadSettings.PrivateCreateFromHandle(interopVarRetVal_36);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle, true);
@@ -206,9 +206,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outErrorHandle;
-                var traceNbHandle_37 = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_setLoadSettings", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_setLoadSettings", Handle);
                 CoreRT_GeoModel_setLoadSettings(this, value, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(traceNbHandle_37, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(outErrorHandle, true);
@@ -220,9 +220,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                var traceNbHandle_40 = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_getLoadStatus", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_getLoadStatus", Handle);
                 var retVal = CoreRT_GeoModel_getLoadStatus(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(traceNbHandle_40, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle, true);
                 return retVal;
@@ -234,9 +234,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                var traceNbHandle_43 = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_getObjectType", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_getObjectType", Handle);
                 var retVal = CoreRT_GeoModel_getObjectType(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(traceNbHandle_43, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle, true);
                 return retVal;
@@ -248,9 +248,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                var traceNbHandle_44 = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_getOperationalLayers", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_getOperationalLayers", Handle);
                 var interopVarRetVal_44 = CoreRT_GeoModel_getOperationalLayers(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(traceNbHandle_44, interopVarRetVal_44, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, interopVarRetVal_44, outErrorHandle);
                 var retVal = CoreVector.PrivateCreateFromHandle(interopVarRetVal_44);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle, true);
@@ -259,9 +259,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outErrorHandle;
-                var traceNbHandle_45 = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_setOperationalLayers", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_setOperationalLayers", Handle);
                 CoreRT_GeoModel_setOperationalLayers(this, value, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(traceNbHandle_45, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(outErrorHandle, true);
@@ -273,9 +273,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                var traceNbHandle_46 = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_getSpatialReference", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_getSpatialReference", Handle);
                 var interopVarRetVal_46 = CoreRT_GeoModel_getSpatialReference(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(traceNbHandle_46, interopVarRetVal_46, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, interopVarRetVal_46, outErrorHandle);
                 var retVal = CoreSpatialReference.PrivateCreateFromHandle(interopVarRetVal_46);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle, true);
@@ -288,9 +288,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                var traceNbHandle_47 = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_getTables", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_getTables", Handle);
                 var interopVarRetVal_47 = CoreRT_GeoModel_getTables(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(traceNbHandle_47, interopVarRetVal_47, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, interopVarRetVal_47, outErrorHandle);
                 var retVal = CoreVector.PrivateCreateFromHandle(interopVarRetVal_47);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle, true);
@@ -299,9 +299,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outErrorHandle;
-                var traceNbHandle_48 = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_setTables", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_setTables", Handle);
                 CoreRT_GeoModel_setTables(this, value, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(traceNbHandle_48, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(outErrorHandle, true);
@@ -313,9 +313,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                var traceNbHandle_49 = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_getTransportationNetworks", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_getTransportationNetworks", Handle);
                 var interopVarRetVal_49 = CoreRT_GeoModel_getTransportationNetworks(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(traceNbHandle_49, interopVarRetVal_49, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, interopVarRetVal_49, outErrorHandle);
                 var retVal = CoreArray.PrivateCreateFromHandle(interopVarRetVal_49);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle, true);
@@ -328,11 +328,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                var traceNbHandle_52 = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_getUnusedJSON", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_getUnusedJSON", Handle);
                 // ConvertString runs before the trace end and CheckError, so the string is read
                 // even when an error is reported.
                 var retVal = Interop.ConvertString(CoreRT_GeoModel_getUnusedJSON(this, &outErrorHandle));
-                InteropTrace.Log.EndNativeCall(traceNbHandle_52, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle, true);
                 return retVal;
@@ -344,9 +344,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                var traceNbHandle_55 = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_getVersion", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_getVersion", Handle);
                 var retVal = Interop.ConvertString(CoreRT_GeoModel_getVersion(this, &outErrorHandle));
-                InteropTrace.Log.EndNativeCall(traceNbHandle_55, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle, true);
                 return retVal;
@@ -356,9 +356,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void CancelLoad()
         {
             IntPtr outErrorHandle;
-            var traceNbHandle_56 = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_cancelLoad", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_cancelLoad", Handle);
             CoreRT_GeoModel_cancelLoad(this, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(traceNbHandle_56, IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(outErrorHandle, true);
         }
@@ -366,9 +366,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreGeoModel Clone()
         {
             IntPtr outErrorHandle;
-            var traceNbHandle_57 = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_clone", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_clone", Handle);
             var interopVarRetVal_57 = CoreRT_GeoModel_clone(this, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(traceNbHandle_57, interopVarRetVal_57, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, interopVarRetVal_57, outErrorHandle);
             // Goes through PrivateCreateFromHandle, so cloning a scene yields a CoreScene wrapper
             // and a zero handle yields null.
             var retVal = PrivateCreateFromHandle(interopVarRetVal_57);
@@ -380,11 +380,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe bool IsEqual(CoreGeoModel otherGeoModel)
         {
             IntPtr outErrorHandle;
-            var traceNbHandle_58 = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_isEqual", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_isEqual", Handle);
             // Native code returns a byte, and any nonzero value counts as true. The other model is
             // kept alive for the duration of the call.
             var retVal = CoreRT_GeoModel_isEqual(this, otherGeoModel, &outErrorHandle) != 0;
-            InteropTrace.Log.EndNativeCall(traceNbHandle_58, IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
             GC.KeepAlive(this);
             GC.KeepAlive(otherGeoModel);
             Interop.CheckError(outErrorHandle, true);
@@ -394,9 +394,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void Load()
         {
             IntPtr outErrorHandle;
-            var traceNbHandle_59 = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_load", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_load", Handle);
             CoreRT_GeoModel_load(this, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(traceNbHandle_59, IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(outErrorHandle, true);
         }
@@ -404,9 +404,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void RetryLoad()
         {
             IntPtr outErrorHandle;
-            var traceNbHandle_60 = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_retryLoad", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_retryLoad", Handle);
             CoreRT_GeoModel_retryLoad(this, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(traceNbHandle_60, IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(outErrorHandle, true);
         }
@@ -476,9 +476,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr outErrorHandle;
             // The type is read through the raw pointer because no wrapper exists yet to pass as
             // this.
-            var traceNbHandle_objectType = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_getObjectType", ptr);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_getObjectType", ptr);
             var objectType = CoreRT_GeoModel_getObjectType(ptr, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(traceNbHandle_objectType, IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
             Interop.CheckError(outErrorHandle, true);
             switch (objectType)
             {
@@ -529,9 +529,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             if (instance != null)
             {
                 IntPtr outErrorHandle;
-                var traceNbHandle_106 = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_destroy", handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_destroy", handle);
                 CoreRT_GeoModel_destroy(handle, &outErrorHandle);
-                InteropTrace.Log.HandleDestroyed(traceNbHandle_106, handle);
+                InteropTrace.Log.HandleDestroyed(callId, handle);
                 Interop.CheckError(outErrorHandle, true);
                 return instance;
             }
@@ -582,9 +582,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         protected static unsafe long GetCoreInstanceId(IntPtr handle)
         {
             IntPtr errPtr;
-            var traceNbHandle_113 = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_getInstanceId", handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_getInstanceId", handle);
             var result = CoreRT_GeoModel_getInstanceId(handle, &errPtr);
-            InteropTrace.Log.EndNativeCall(traceNbHandle_113, IntPtr.Zero, errPtr);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errPtr);
             Interop.CheckError(errPtr, true);
             return result;
         }
@@ -609,9 +609,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
                 _referenceTable.UnregisterInstance(InstanceId);
                 
-                var traceNbHandle_114 = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_destroy", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_destroy", Handle);
                 CoreRT_GeoModel_destroy(this, errorInfoHandle);
-                InteropTrace.Log.HandleDestroyed(traceNbHandle_114, Handle);
+                InteropTrace.Log.HandleDestroyed(callId, Handle);
                 SetHandle(IntPtr.Zero);
             }
             else
@@ -679,8 +679,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // a weak handle.
             CoreGeoModel instance = (GCHandle.FromIntPtr(targetHandle).Target as CoreGeoModel);
             CoreBasemap oldBasemap_ = CoreBasemap.PrivateCreateFromHandle(oldBasemap);
-            long traceHandleCb_164 = InteropTrace.Log.BeginCallback("GeoModel_basemapChanged", instance != null ? instance.Handle : IntPtr.Zero);
-            InteropTrace.Log.HandleReceived(traceHandleCb_164, "CoreBasemap", oldBasemap);
+            long callId = InteropTrace.Log.BeginCallback("GeoModel_basemapChanged", instance != null ? instance.Handle : IntPtr.Zero);
+            InteropTrace.Log.HandleReceived(callId, "CoreBasemap", oldBasemap);
             // When a subscriber is alive, the old basemap wrapper is handed to it. Otherwise the
             // wrapper is disposed here so its native handle is released. The subscriber is held
             // through a WeakReference, so registering it does not keep it alive.
@@ -690,7 +690,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 oldBasemap_?.Dispose();
             // Keeps the wrapper reachable until the subscriber call has returned.
             GC.KeepAlive(instance);
-            InteropTrace.Log.EndCallback(traceHandleCb_164);
+            InteropTrace.Log.EndCallback(callId);
         }
         private WeakReference<ICoreCallback_Loadable_DoneLoading> _weakDoneLoadingCallback;
 
@@ -699,8 +699,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             CoreGeoModel instance = (GCHandle.FromIntPtr(targetHandle).Target as CoreGeoModel);
             CoreError loadError_ = CoreError.PrivateCreateFromHandle(loadError);
-            long traceHandleCb_169 = InteropTrace.Log.BeginCallback("Loadable_doneLoading", instance != null ? instance.Handle : IntPtr.Zero);
-            InteropTrace.Log.HandleReceived(traceHandleCb_169, "CoreError", loadError);
+            long callId = InteropTrace.Log.BeginCallback("Loadable_doneLoading", instance != null ? instance.Handle : IntPtr.Zero);
+            InteropTrace.Log.HandleReceived(callId, "CoreError", loadError);
             // This follows the same rule as the basemap callback: the error wrapper goes to a live
             // subscriber, or it is disposed here.
             if (instance != null && instance._weakDoneLoadingCallback != null && instance._weakDoneLoadingCallback.TryGetTarget(out var callback))
@@ -708,7 +708,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             else
                 loadError_?.Dispose();
             GC.KeepAlive(instance);
-            InteropTrace.Log.EndCallback(traceHandleCb_169);
+            InteropTrace.Log.EndCallback(callId);
         }
         private WeakReference<ICoreCallback_Loadable_LoadStatusChanged> _weakLoadStatusChangedCallback;
 
@@ -719,11 +719,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // Load status arrives by value, so nothing needs disposing when no subscriber is
             // alive.
             CoreLoadStatus loadStatus_ = loadStatus;
-            long traceHandleCb_170 = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", instance != null ? instance.Handle : IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", instance != null ? instance.Handle : IntPtr.Zero);
             if (instance != null && instance._weakLoadStatusChangedCallback != null && instance._weakLoadStatusChangedCallback.TryGetTarget(out var callback))
                 callback.LoadStatusChanged(loadStatus_);
             GC.KeepAlive(instance);
-            InteropTrace.Log.EndCallback(traceHandleCb_170);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         #endregion
@@ -859,9 +859,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_setDoneLoadingCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_setDoneLoadingCallback", Handle);
             CoreRT_GeoModel_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -886,9 +886,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_setLoadStatusChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_setLoadStatusChangedCallback", Handle);
             CoreRT_GeoModel_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -913,9 +913,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_setBasemapChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModel_setBasemapChangedCallback", Handle);
             CoreRT_GeoModel_setBasemapChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

@@ -40,9 +40,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
         {
-            long __methodId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModelFloorDefinition_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModelFloorDefinition_destroy", Handle);
             CoreRT_GeoModelFloorDefinition_destroy(Handle, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(__methodId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
             protected override void DisposeCallbacks() {
@@ -65,9 +65,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreGeoModelFloorDefinition(CoreFacilityLayerDefinition facilityLayerDefinition,CoreLevelLayerDefinition levelLayerDefinition,CoreSiteLayerDefinition siteLayerDefinition) : this(default(nint))
         {
             nint errorInfoHandle;
-            long __id = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModelFloorDefinition_createWithProperties", default);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModelFloorDefinition_createWithProperties", default);
             nint returnValue = CoreRT_GeoModelFloorDefinition_createWithProperties((nint)facilityLayerDefinition, (nint)levelLayerDefinition, (nint)siteLayerDefinition, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(__id, returnValue, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, returnValue, errorInfoHandle);
             System.GC.KeepAlive(facilityLayerDefinition);
             System.GC.KeepAlive(levelLayerDefinition);
             System.GC.KeepAlive(siteLayerDefinition);
@@ -87,10 +87,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
       {
         get
           {
-                    long __id = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModelFloorDefinition_getFacilityLayerDefinition", Handle);
+                    long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModelFloorDefinition_getFacilityLayerDefinition", Handle);
                     nint errorInfoHandle;
             nint returnValue = CoreRT_GeoModelFloorDefinition_getFacilityLayerDefinition(Handle, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(__id, returnValue, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, returnValue, errorInfoHandle);
 CoreFacilityLayerDefinition? returnWrapper = CoreFacilityLayerDefinition.PrivateCreateFromHandle(returnValue)!;
             System.GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle);
@@ -102,10 +102,10 @@ CoreFacilityLayerDefinition? returnWrapper = CoreFacilityLayerDefinition.Private
       {
         get
           {
-                    long __id = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModelFloorDefinition_getLevelLayerDefinition", Handle);
+                    long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModelFloorDefinition_getLevelLayerDefinition", Handle);
                     nint errorInfoHandle;
             nint returnValue = CoreRT_GeoModelFloorDefinition_getLevelLayerDefinition(Handle, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(__id, returnValue, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, returnValue, errorInfoHandle);
 CoreLevelLayerDefinition? returnWrapper = CoreLevelLayerDefinition.PrivateCreateFromHandle(returnValue)!;
             System.GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle);
@@ -117,10 +117,10 @@ CoreLevelLayerDefinition? returnWrapper = CoreLevelLayerDefinition.PrivateCreate
       {
         get
           {
-                    long __id = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModelFloorDefinition_getSiteLayerDefinition", Handle);
+                    long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModelFloorDefinition_getSiteLayerDefinition", Handle);
                     nint errorInfoHandle;
             nint returnValue = CoreRT_GeoModelFloorDefinition_getSiteLayerDefinition(Handle, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(__id, returnValue, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, returnValue, errorInfoHandle);
 CoreSiteLayerDefinition? returnWrapper = CoreSiteLayerDefinition.PrivateCreateFromHandle(returnValue)!;
             System.GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle);
@@ -133,10 +133,10 @@ CoreSiteLayerDefinition? returnWrapper = CoreSiteLayerDefinition.PrivateCreateFr
       {
         get
           {
-                    long __id = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModelFloorDefinition_getUnknownJSON", Handle);
+                    long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModelFloorDefinition_getUnknownJSON", Handle);
                     nint errorInfoHandle;
             nint returnValue = CoreRT_GeoModelFloorDefinition_getUnknownJSON(Handle, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(__id, returnValue, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, returnValue, errorInfoHandle);
 CoreDictionary? returnWrapper = CoreDictionary.PrivateCreateFromHandle(returnValue)!;
             System.GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle);
@@ -149,10 +149,10 @@ CoreDictionary? returnWrapper = CoreDictionary.PrivateCreateFromHandle(returnVal
       {
         get
           {
-                    long __id = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModelFloorDefinition_getUnsupportedJSON", Handle);
+                    long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModelFloorDefinition_getUnsupportedJSON", Handle);
                     nint errorInfoHandle;
             nint returnValue = CoreRT_GeoModelFloorDefinition_getUnsupportedJSON(Handle, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(__id, returnValue, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, returnValue, errorInfoHandle);
 CoreDictionary? returnWrapper = CoreDictionary.PrivateCreateFromHandle(returnValue)!;
             System.GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle);
@@ -167,10 +167,10 @@ CoreDictionary? returnWrapper = CoreDictionary.PrivateCreateFromHandle(returnVal
       private static unsafe partial nint CoreRT_GeoModelFloorDefinition_fromJSON(string json, nint* outErrorHandle);
         public static unsafe CoreGeoModelFloorDefinition?  FromJSON(string json) 
       {
-           long __id = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModelFloorDefinition_fromJSON", default);
+           long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModelFloorDefinition_fromJSON", default);
             nint errorInfoHandle;
             nint returnValue = CoreRT_GeoModelFloorDefinition_fromJSON(Interop.PassStringToCore(json), &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(__id, returnValue, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, returnValue, errorInfoHandle);
 CoreGeoModelFloorDefinition? returnWrapper = PrivateCreateFromHandle(returnValue);
             Interop.CheckError(errorInfoHandle);
             return returnWrapper;
@@ -178,10 +178,10 @@ CoreGeoModelFloorDefinition? returnWrapper = PrivateCreateFromHandle(returnValue
 
             public unsafe string ToJSON()
             {
-                    long __id = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModelFloorDefinition_toJSON", Handle);
+                    long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoModelFloorDefinition_toJSON", Handle);
                     nint errorInfoHandle;
             string returnValue = Interop.ConvertString(CoreRT_GeoModelFloorDefinition_toJSON(Handle, &errorInfoHandle));
-            InteropTrace.Log.EndNativeCall(__id, nint.Zero, errorInfoHandle);System.GC.KeepAlive(this);
+            InteropTrace.Log.EndNativeCall(callId, nint.Zero, errorInfoHandle);System.GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle);
             return returnValue;
             }

@@ -111,10 +111,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             if (returnInstance != null) 
             {
                 // Destroy duplicate wrapper, preserving instance on dotnet side.
-                long __id = InteropTrace.Log.BeginNativeCall("CoreRT_GeoPackage_destroy", handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoPackage_destroy", handle);
                 nint errorInfoHandle;
                 CoreRT_GeoPackage_destroy(handle, &errorInfoHandle);
-                InteropTrace.Log.HandleDestroyed(__id, handle);
+                InteropTrace.Log.HandleDestroyed(callId, handle);
                 Interop.CheckError(errorInfoHandle);
                 return returnInstance;
             }
@@ -137,10 +137,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
             private static unsafe long GetCoreInstanceId(nint handle)
         {
-            long __id = InteropTrace.Log.BeginNativeCall("CoreRT_GeoPackage_getInstanceId", handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoPackage_getInstanceId", handle);
             nint errorInfoHandle;
             long __result = CoreRT_GeoPackage_getInstanceId(handle, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(__id, nint.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, nint.Zero, errorInfoHandle);
             Interop.CheckError(errorInfoHandle);
             return __result;
         }
@@ -154,9 +154,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                     _instanceOwner = null;
                 }
                 _referenceTable.UnregisterInstance(InstanceId);
-                long __methodId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoPackage_destroy", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoPackage_destroy", Handle);
                 CoreRT_GeoPackage_destroy(Handle, errorInfoHandle);
-                InteropTrace.Log.HandleDestroyed(__methodId, Handle);
+                InteropTrace.Log.HandleDestroyed(callId, Handle);
                 SetHandle(default(nint));
             }
             else
@@ -200,9 +200,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreGeoPackage(string path) : this(default(nint))
         {
             nint errorInfoHandle;
-            long __id = InteropTrace.Log.BeginNativeCall("CoreRT_GeoPackage_createWithPath", default);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoPackage_createWithPath", default);
             nint returnValue = CoreRT_GeoPackage_createWithPath(Interop.PassStringToCore(path), &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(__id, returnValue, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, returnValue, errorInfoHandle);
             SetHandle(returnValue);
             if (errorInfoHandle != default(nint))
             {
@@ -220,10 +220,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
       {
         get
           {
-                    long __id = InteropTrace.Log.BeginNativeCall("CoreRT_GeoPackage_getGeoPackageFeatureTables", Handle);
+                    long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoPackage_getGeoPackageFeatureTables", Handle);
                     nint errorInfoHandle;
             nint returnValue = CoreRT_GeoPackage_getGeoPackageFeatureTables(Handle, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(__id, returnValue, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, returnValue, errorInfoHandle);
 CoreArray? returnWrapper = CoreArray.PrivateCreateFromHandle(returnValue)!;
             System.GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle);
@@ -235,10 +235,10 @@ CoreArray? returnWrapper = CoreArray.PrivateCreateFromHandle(returnValue)!;
       {
         get
           {
-                    long __id = InteropTrace.Log.BeginNativeCall("CoreRT_GeoPackage_getGeoPackageRasters", Handle);
+                    long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoPackage_getGeoPackageRasters", Handle);
                     nint errorInfoHandle;
             nint returnValue = CoreRT_GeoPackage_getGeoPackageRasters(Handle, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(__id, returnValue, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, returnValue, errorInfoHandle);
 CoreArray? returnWrapper = CoreArray.PrivateCreateFromHandle(returnValue)!;
             System.GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle);
@@ -252,10 +252,10 @@ CoreArray? returnWrapper = CoreArray.PrivateCreateFromHandle(returnValue)!;
       {
         get
           {
-                    long __id = InteropTrace.Log.BeginNativeCall("CoreRT_GeoPackage_getLoadError", Handle);
+                    long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoPackage_getLoadError", Handle);
                     nint errorInfoHandle;
             nint returnValue = CoreRT_GeoPackage_getLoadError(Handle, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(__id, returnValue, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, returnValue, errorInfoHandle);
 CoreError? returnWrapper = CoreError.PrivateCreateFromHandle(returnValue)!;
             System.GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle);
@@ -267,10 +267,10 @@ CoreError? returnWrapper = CoreError.PrivateCreateFromHandle(returnValue)!;
       {
         get
           {
-                    long __id = InteropTrace.Log.BeginNativeCall("CoreRT_GeoPackage_getLoadStatus", Handle);
+                    long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoPackage_getLoadStatus", Handle);
                     nint errorInfoHandle;
             CoreLoadStatus returnValue = CoreRT_GeoPackage_getLoadStatus(Handle, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(__id, nint.Zero, errorInfoHandle);System.GC.KeepAlive(this);
+            InteropTrace.Log.EndNativeCall(callId, nint.Zero, errorInfoHandle);System.GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle);
             return returnValue;
       }
@@ -280,10 +280,10 @@ CoreError? returnWrapper = CoreError.PrivateCreateFromHandle(returnValue)!;
       {
         get
           {
-                    long __id = InteropTrace.Log.BeginNativeCall("CoreRT_GeoPackage_getPath", Handle);
+                    long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoPackage_getPath", Handle);
                     nint errorInfoHandle;
             string returnValue = Interop.ConvertString(CoreRT_GeoPackage_getPath(Handle, &errorInfoHandle));
-            InteropTrace.Log.EndNativeCall(__id, nint.Zero, errorInfoHandle);System.GC.KeepAlive(this);
+            InteropTrace.Log.EndNativeCall(callId, nint.Zero, errorInfoHandle);System.GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle);
             return returnValue;
       }
@@ -298,8 +298,8 @@ CoreError? returnWrapper = CoreError.PrivateCreateFromHandle(returnValue)!;
                     {
                       CoreGeoPackage? thisWrapper = System.Runtime.InteropServices.GCHandle.FromIntPtr(targetHandle).Target as CoreGeoPackage;
                       CoreError? loadErrorWrapper = CoreError.PrivateCreateFromHandle(loadError);
-                      long __id = InteropTrace.Log.BeginCallback("Loadable_doneLoading", thisWrapper != null ? thisWrapper.Handle : default);
-                      InteropTrace.Log.HandleReceived(__id, "CoreError", loadError);
+                      long callId = InteropTrace.Log.BeginCallback("Loadable_doneLoading", thisWrapper != null ? thisWrapper.Handle : default);
+                      InteropTrace.Log.HandleReceived(callId, "CoreError", loadError);
             ICoreCallback_Loadable_DoneLoading? callbackTarget;
                       if ((thisWrapper != null) && (thisWrapper._weakDoneLoadingCallback != null) && thisWrapper._weakDoneLoadingCallback.TryGetTarget(out callbackTarget))
                             {
@@ -310,14 +310,14 @@ CoreError? returnWrapper = CoreError.PrivateCreateFromHandle(returnValue)!;
                                     loadErrorWrapper?.Dispose();
                             }
                       System.GC.KeepAlive(thisWrapper);
-                      InteropTrace.Log.EndCallback(__id);
+                      InteropTrace.Log.EndCallback(callId);
                     }
                     [UnmanagedCallersOnly(CallConvs = new[] { typeof(System.Runtime.CompilerServices.CallConvCdecl) })]
                     private static void OnPrivateLoadable_LoadStatusChanged(nint targetHandle, CoreLoadStatus loadStatus)
                     {
                       CoreGeoPackage? thisWrapper = System.Runtime.InteropServices.GCHandle.FromIntPtr(targetHandle).Target as CoreGeoPackage;
                       CoreLoadStatus loadStatusWrapper = loadStatus;
-                      long __id = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", thisWrapper != null ? thisWrapper.Handle : default);
+                      long callId = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", thisWrapper != null ? thisWrapper.Handle : default);
             ICoreCallback_Loadable_LoadStatusChanged? callbackTarget;
                       if ((thisWrapper != null) && (thisWrapper._weakLoadStatusChangedCallback != null) && thisWrapper._weakLoadStatusChangedCallback.TryGetTarget(out callbackTarget))
                             {
@@ -325,7 +325,7 @@ CoreError? returnWrapper = CoreError.PrivateCreateFromHandle(returnValue)!;
                             }
                       
                       System.GC.KeepAlive(thisWrapper);
-                      InteropTrace.Log.EndCallback(__id);
+                      InteropTrace.Log.EndCallback(callId);
                     }
 
       #endregion
@@ -334,37 +334,37 @@ CoreError? returnWrapper = CoreError.PrivateCreateFromHandle(returnValue)!;
 
         public unsafe void CancelLoad()
         {
-                    long __id = InteropTrace.Log.BeginNativeCall("CoreRT_GeoPackage_cancelLoad", Handle);
+                    long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoPackage_cancelLoad", Handle);
                     nint errorInfoHandle;
             CoreRT_GeoPackage_cancelLoad(Handle, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(__id, nint.Zero, errorInfoHandle);System.GC.KeepAlive(this);
+            InteropTrace.Log.EndNativeCall(callId, nint.Zero, errorInfoHandle);System.GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle);
         }
 
         public unsafe void Close()
         {
-                    long __id = InteropTrace.Log.BeginNativeCall("CoreRT_GeoPackage_close", Handle);
+                    long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoPackage_close", Handle);
                     nint errorInfoHandle;
             CoreRT_GeoPackage_close(Handle, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(__id, nint.Zero, errorInfoHandle);System.GC.KeepAlive(this);
+            InteropTrace.Log.EndNativeCall(callId, nint.Zero, errorInfoHandle);System.GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle);
         }
 
         public unsafe void Load()
         {
-                    long __id = InteropTrace.Log.BeginNativeCall("CoreRT_GeoPackage_load", Handle);
+                    long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoPackage_load", Handle);
                     nint errorInfoHandle;
             CoreRT_GeoPackage_load(Handle, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(__id, nint.Zero, errorInfoHandle);System.GC.KeepAlive(this);
+            InteropTrace.Log.EndNativeCall(callId, nint.Zero, errorInfoHandle);System.GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle);
         }
 
         public unsafe void RetryLoad()
         {
-                    long __id = InteropTrace.Log.BeginNativeCall("CoreRT_GeoPackage_retryLoad", Handle);
+                    long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoPackage_retryLoad", Handle);
                     nint errorInfoHandle;
             CoreRT_GeoPackage_retryLoad(Handle, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(__id, nint.Zero, errorInfoHandle);System.GC.KeepAlive(this);
+            InteropTrace.Log.EndNativeCall(callId, nint.Zero, errorInfoHandle);System.GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle);
         }
 
@@ -391,9 +391,9 @@ CoreError? returnWrapper = CoreError.PrivateCreateFromHandle(returnValue)!;
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_GeoPackage_setDoneLoadingCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoPackage_setDoneLoadingCallback", Handle);
             CoreRT_GeoPackage_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -418,9 +418,9 @@ CoreError? returnWrapper = CoreError.PrivateCreateFromHandle(returnValue)!;
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_GeoPackage_setLoadStatusChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoPackage_setLoadStatusChangedCallback", Handle);
             CoreRT_GeoPackage_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

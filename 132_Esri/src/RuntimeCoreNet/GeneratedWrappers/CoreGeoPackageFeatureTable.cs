@@ -69,9 +69,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                 global::System.IntPtr errorHandle;
                 // Traced before and after the native call. Zero is logged as the return value
                 // because the result is a string, not a handle.
-                long nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_GeoPackageFeatureTable_getDescription", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoPackageFeatureTable_getDescription", Handle);
                 global::System.String result = Interop.ConvertString(CoreRT_GeoPackageFeatureTable_getDescription((global::System.IntPtr)this, &errorHandle)); 
-                InteropTrace.Log.EndNativeCall(nativeCallToken, global::System.IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, errorHandle);
                 // Keeps this wrapper reachable until the native call has returned, so it cannot be
                 // finalized while native code still uses its handle.
                 global::System.GC.KeepAlive(this);
@@ -88,9 +88,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             get
             {
                 global::System.IntPtr errorHandle;
-                long nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_GeoPackageFeatureTable_getGeoPackage", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoPackageFeatureTable_getGeoPackage", Handle);
                 global::System.IntPtr __PtrRetVal = CoreRT_GeoPackageFeatureTable_getGeoPackage((global::System.IntPtr)this, &errorHandle);
-                InteropTrace.Log.EndNativeCall(nativeCallToken, __PtrRetVal, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __PtrRetVal, errorHandle);
                 // A zero pointer yields null rather than a wrapper.
                 global::RuntimeCoreNet.GeneratedWrappers.CoreGeoPackage result = CoreGeoPackage.PrivateCreateFromHandle(__PtrRetVal);
                 global::System.GC.KeepAlive(this);

@@ -59,9 +59,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                 global::System.IntPtr errorHandle;
                 // The same order applies as in the other getters: trace, call, trace, keep-alive,
                 // then raise any native error.
-                long nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_GeoPackageRaster_getDescription", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoPackageRaster_getDescription", Handle);
                 global::System.String result = Interop.ConvertString(CoreRT_GeoPackageRaster_getDescription((global::System.IntPtr)this, &errorHandle)); 
-                InteropTrace.Log.EndNativeCall(nativeCallToken, global::System.IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, errorHandle);
                 // Must follow the native call. Until the call returns, the wrapper and the handle
                 // it owns have to stay reachable.
                 global::System.GC.KeepAlive(this);
@@ -76,9 +76,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             get
             {
                 global::System.IntPtr errorHandle;
-                long nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_GeoPackageRaster_getGeoPackage", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoPackageRaster_getGeoPackage", Handle);
                 global::System.IntPtr __PtrRetVal = CoreRT_GeoPackageRaster_getGeoPackage((global::System.IntPtr)this, &errorHandle);
-                InteropTrace.Log.EndNativeCall(nativeCallToken, __PtrRetVal, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __PtrRetVal, errorHandle);
                 // Null when the native side returns a zero pointer.
                 global::RuntimeCoreNet.GeneratedWrappers.CoreGeoPackage result = CoreGeoPackage.PrivateCreateFromHandle(__PtrRetVal);
                 global::System.GC.KeepAlive(this);

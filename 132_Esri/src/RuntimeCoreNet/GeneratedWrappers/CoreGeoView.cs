@@ -208,9 +208,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            long __tracingId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_destroy", Handle);
             CoreRT_GeoView_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(__tracingId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -270,10 +270,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // checked before the switch, so a failed query throws instead of its result being used
             // as a type.
             IntPtr __outError;
-            long __tracingId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_getObjectType", ptr);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_getObjectType", ptr);
             CoreGeoViewType __retVal = CoreRT_GeoView_getObjectType(ptr, &__outError);
             // The result is an enum, not a handle, so the trace records zero.
-            InteropTrace.Log.EndNativeCall(__tracingId, IntPtr.Zero, __outError);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
             Interop.CheckError(__outError);
 
             switch (__retVal)
@@ -295,11 +295,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outError;
-                long __tracingId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_getAttributionText", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_getAttributionText", Handle);
                 // The native string is converted before the error check, so if the call failed the
                 // converted value is simply thrown away.
                 string __retVal = Interop.ConvertString(CoreRT_GeoView_getAttributionText(this, &__outError));
-                InteropTrace.Log.EndNativeCall(__tracingId, IntPtr.Zero, __outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
                 // Only the raw handle reaches native code. Without this call the wrapper could
                 // become unreachable and be collected while the native call is still running.
                 // Every synchronous member below ends with the same keep-alive.
@@ -316,9 +316,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outError;
-                long __tracingId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_getDrawStatus", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_getDrawStatus", Handle);
                 CoreDrawStatus __retVal = CoreRT_GeoView_getDrawStatus(this, &__outError);
-                InteropTrace.Log.EndNativeCall(__tracingId, IntPtr.Zero, __outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outError);
                 return __retVal;
@@ -330,10 +330,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outError;
-                long __tracingId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_getGraphicsOverlays", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_getGraphicsOverlays", Handle);
                 IntPtr __retValHandle = CoreRT_GeoView_getGraphicsOverlays(this, &__outError);
                 // Returned handles are passed to the trace so that it can follow them.
-                InteropTrace.Log.EndNativeCall(__tracingId, __retValHandle, __outError);
+                InteropTrace.Log.EndNativeCall(callId, __retValHandle, __outError);
                 // The ! only silences the nullable warning. A zero handle from native still yields
                 // null here, and the same holds for every wrapped getter result below.
                 CoreVector __retVal = CoreVector.PrivateCreateFromHandle(__retValHandle)!;
@@ -345,9 +345,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __outError;
-                long __tracingId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setGraphicsOverlays", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setGraphicsOverlays", Handle);
                 CoreRT_GeoView_setGraphicsOverlays(this, value, &__outError);
-                InteropTrace.Log.EndNativeCall(__tracingId, IntPtr.Zero, __outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
                 GC.KeepAlive(this);
                 // Keeps the argument's wrapper reachable until the native call returns, since only
                 // its raw handle was passed.
@@ -361,9 +361,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outError;
-                long __tracingId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_getGrid", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_getGrid", Handle);
                 IntPtr __retValHandle = CoreRT_GeoView_getGrid(this, &__outError);
-                InteropTrace.Log.EndNativeCall(__tracingId, __retValHandle, __outError);
+                InteropTrace.Log.EndNativeCall(callId, __retValHandle, __outError);
                 CoreGrid __retVal = CoreGrid.PrivateCreateFromHandle(__retValHandle)!;
                 GC.KeepAlive(this);
                 Interop.CheckError(__outError);
@@ -373,9 +373,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __outError;
-                long __tracingId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setGrid", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setGrid", Handle);
                 CoreRT_GeoView_setGrid(this, value, &__outError);
-                InteropTrace.Log.EndNativeCall(__tracingId, IntPtr.Zero, __outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(__outError);
@@ -387,9 +387,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outError;
-                long __tracingId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_getHeight", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_getHeight", Handle);
                 int __retVal = CoreRT_GeoView_getHeight(this, &__outError);
-                InteropTrace.Log.EndNativeCall(__tracingId, IntPtr.Zero, __outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outError);
                 return __retVal;
@@ -401,9 +401,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outError;
-                long __tracingId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_getImageOverlays", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_getImageOverlays", Handle);
                 IntPtr __retValHandle = CoreRT_GeoView_getImageOverlays(this, &__outError);
-                InteropTrace.Log.EndNativeCall(__tracingId, __retValHandle, __outError);
+                InteropTrace.Log.EndNativeCall(callId, __retValHandle, __outError);
                 CoreVector __retVal = CoreVector.PrivateCreateFromHandle(__retValHandle)!;
                 GC.KeepAlive(this);
                 Interop.CheckError(__outError);
@@ -413,9 +413,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __outError;
-                long __tracingId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setImageOverlays", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setImageOverlays", Handle);
                 CoreRT_GeoView_setImageOverlays(this, value, &__outError);
-                InteropTrace.Log.EndNativeCall(__tracingId, IntPtr.Zero, __outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(__outError);
@@ -427,10 +427,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outError;
-                long __tracingId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_getIsAttributionTextVisible", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_getIsAttributionTextVisible", Handle);
                 // Any nonzero byte reads as true.
                 bool __retVal = CoreRT_GeoView_getIsAttributionTextVisible(this, &__outError) != 0;
-                InteropTrace.Log.EndNativeCall(__tracingId, IntPtr.Zero, __outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outError);
                 return __retVal;
@@ -439,10 +439,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __outError;
-                long __tracingId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setIsAttributionTextVisible", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setIsAttributionTextVisible", Handle);
                 // Sends exactly 0 or 1.
                 CoreRT_GeoView_setIsAttributionTextVisible(this, (sbyte)(value ? 1 : 0), &__outError);
-                InteropTrace.Log.EndNativeCall(__tracingId, IntPtr.Zero, __outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outError);
             }
@@ -453,9 +453,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outError;
-                long __tracingId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_getIsInteracting", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_getIsInteracting", Handle);
                 bool __retVal = CoreRT_GeoView_getIsInteracting(this, &__outError) != 0;
-                InteropTrace.Log.EndNativeCall(__tracingId, IntPtr.Zero, __outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outError);
                 return __retVal;
@@ -464,9 +464,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __outError;
-                long __tracingId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setIsInteracting", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setIsInteracting", Handle);
                 CoreRT_GeoView_setIsInteracting(this, (sbyte)(value ? 1 : 0), &__outError);
-                InteropTrace.Log.EndNativeCall(__tracingId, IntPtr.Zero, __outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outError);
             }
@@ -477,9 +477,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outError;
-                long __tracingId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_getIsNavigating", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_getIsNavigating", Handle);
                 bool __retVal = CoreRT_GeoView_getIsNavigating(this, &__outError) != 0;
-                InteropTrace.Log.EndNativeCall(__tracingId, IntPtr.Zero, __outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outError);
                 return __retVal;
@@ -491,9 +491,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outError;
-                long __tracingId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_getIsWrapAroundEnabled", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_getIsWrapAroundEnabled", Handle);
                 bool __retVal = CoreRT_GeoView_getIsWrapAroundEnabled(this, &__outError) != 0;
-                InteropTrace.Log.EndNativeCall(__tracingId, IntPtr.Zero, __outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outError);
                 return __retVal;
@@ -505,9 +505,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outError;
-                long __tracingId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_getLabeling", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_getLabeling", Handle);
                 IntPtr __retValHandle = CoreRT_GeoView_getLabeling(this, &__outError);
-                InteropTrace.Log.EndNativeCall(__tracingId, __retValHandle, __outError);
+                InteropTrace.Log.EndNativeCall(callId, __retValHandle, __outError);
                 CoreViewLabelProperties __retVal = CoreViewLabelProperties.PrivateCreateFromHandle(__retValHandle)!;
                 GC.KeepAlive(this);
                 Interop.CheckError(__outError);
@@ -517,9 +517,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __outError;
-                long __tracingId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setLabeling", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setLabeling", Handle);
                 CoreRT_GeoView_setLabeling(this, value, &__outError);
-                InteropTrace.Log.EndNativeCall(__tracingId, IntPtr.Zero, __outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(__outError);
@@ -535,9 +535,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outError;
-                long __tracingId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_getObjectType", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_getObjectType", Handle);
                 CoreGeoViewType __retVal = CoreRT_GeoView_getObjectType(this, &__outError);
-                InteropTrace.Log.EndNativeCall(__tracingId, IntPtr.Zero, __outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outError);
                 return __retVal;
@@ -549,9 +549,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outError;
-                long __tracingId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_getSelectionProperties", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_getSelectionProperties", Handle);
                 IntPtr __retValHandle = CoreRT_GeoView_getSelectionProperties(this, &__outError);
-                InteropTrace.Log.EndNativeCall(__tracingId, __retValHandle, __outError);
+                InteropTrace.Log.EndNativeCall(callId, __retValHandle, __outError);
                 CoreSelectionProperties __retVal = CoreSelectionProperties.PrivateCreateFromHandle(__retValHandle)!;
                 GC.KeepAlive(this);
                 Interop.CheckError(__outError);
@@ -561,9 +561,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __outError;
-                long __tracingId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setSelectionProperties", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setSelectionProperties", Handle);
                 CoreRT_GeoView_setSelectionProperties(this, value, &__outError);
-                InteropTrace.Log.EndNativeCall(__tracingId, IntPtr.Zero, __outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(__outError);
@@ -575,9 +575,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outError;
-                long __tracingId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_getSketchOverlay", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_getSketchOverlay", Handle);
                 IntPtr __retValHandle = CoreRT_GeoView_getSketchOverlay(this, &__outError);
-                InteropTrace.Log.EndNativeCall(__tracingId, __retValHandle, __outError);
+                InteropTrace.Log.EndNativeCall(callId, __retValHandle, __outError);
                 CoreGraphicsOverlay __retVal = CoreGraphicsOverlay.PrivateCreateFromHandle(__retValHandle)!;
                 GC.KeepAlive(this);
                 Interop.CheckError(__outError);
@@ -587,9 +587,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __outError;
-                long __tracingId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setSketchOverlay", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setSketchOverlay", Handle);
                 CoreRT_GeoView_setSketchOverlay(this, value, &__outError);
-                InteropTrace.Log.EndNativeCall(__tracingId, IntPtr.Zero, __outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(__outError);
@@ -601,9 +601,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outError;
-                long __tracingId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_getSpatialReference", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_getSpatialReference", Handle);
                 IntPtr __retValHandle = CoreRT_GeoView_getSpatialReference(this, &__outError);
-                InteropTrace.Log.EndNativeCall(__tracingId, __retValHandle, __outError);
+                InteropTrace.Log.EndNativeCall(callId, __retValHandle, __outError);
                 CoreSpatialReference __retVal = CoreSpatialReference.PrivateCreateFromHandle(__retValHandle)!;
                 GC.KeepAlive(this);
                 Interop.CheckError(__outError);
@@ -616,9 +616,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outError;
-                long __tracingId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_getTimeExtent", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_getTimeExtent", Handle);
                 IntPtr __retValHandle = CoreRT_GeoView_getTimeExtent(this, &__outError);
-                InteropTrace.Log.EndNativeCall(__tracingId, __retValHandle, __outError);
+                InteropTrace.Log.EndNativeCall(callId, __retValHandle, __outError);
                 CoreTimeExtent __retVal = CoreTimeExtent.PrivateCreateFromHandle(__retValHandle)!;
                 GC.KeepAlive(this);
                 Interop.CheckError(__outError);
@@ -628,9 +628,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __outError;
-                long __tracingId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setTimeExtent", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setTimeExtent", Handle);
                 CoreRT_GeoView_setTimeExtent(this, value, &__outError);
-                InteropTrace.Log.EndNativeCall(__tracingId, IntPtr.Zero, __outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(__outError);
@@ -642,9 +642,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outError;
-                long __tracingId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_getWidth", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_getWidth", Handle);
                 int __retVal = CoreRT_GeoView_getWidth(this, &__outError);
-                InteropTrace.Log.EndNativeCall(__tracingId, IntPtr.Zero, __outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outError);
                 return __retVal;
@@ -663,7 +663,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // targetHandle is treated as a GCHandle to a CoreGeoView. If the view behind a weak
             // handle has been collected, Target is null and the handler only writes the trace.
             CoreGeoView? target = GCHandle.FromIntPtr(targetHandle).Target as CoreGeoView;
-            long __tracingId = InteropTrace.Log.BeginCallback("GeoView_attributionChanged", target?.Handle ?? IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginCallback("GeoView_attributionChanged", target?.Handle ?? IntPtr.Zero);
             
             // The listener is held through a weak reference. Once it has been collected, the
             // notification is dropped with no error.
@@ -673,21 +673,21 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             // Keeps the view reachable until the listener has returned.
             GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(__tracingId);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         [UnmanagedCallersOnly(CallConvs = new[] { typeof(CallConvCdecl) })]
         private static void OnPrivateGeoView_DrawRequested(IntPtr targetHandle)
         {
             CoreGeoView? target = GCHandle.FromIntPtr(targetHandle).Target as CoreGeoView;
-            long __tracingId = InteropTrace.Log.BeginCallback("GeoView_drawRequested", target?.Handle ?? IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginCallback("GeoView_drawRequested", target?.Handle ?? IntPtr.Zero);
             
             if (target?._weakDrawRequestedCallback is not null && target._weakDrawRequestedCallback.TryGetTarget(out ICoreCallback_GeoView_DrawRequested? callback))
             {
                 callback.DrawRequested();
             }
             GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(__tracingId);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         [UnmanagedCallersOnly(CallConvs = new[] { typeof(CallConvCdecl) })]
@@ -695,7 +695,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             CoreGeoView? target = GCHandle.FromIntPtr(targetHandle).Target as CoreGeoView;
             CoreDrawStatus __status = status;
-            long __tracingId = InteropTrace.Log.BeginCallback("GeoView_drawStatusChanged", target?.Handle ?? IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginCallback("GeoView_drawStatusChanged", target?.Handle ?? IntPtr.Zero);
             
             if (target?._weakDrawStatusChangedCallback is not null && target._weakDrawStatusChangedCallback.TryGetTarget(out ICoreCallback_GeoView_DrawStatusChanged? callback))
             {
@@ -704,7 +704,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 callback.DrawStatusChanged(__status);
             }
             GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(__tracingId);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         [UnmanagedCallersOnly(CallConvs = new[] { typeof(CallConvCdecl) })]
@@ -716,10 +716,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // wrapper.
             CoreLayer? __layer = CoreLayer.PrivateCreateFromHandle(layer);
             CoreLayerViewState? __layerViewState = CoreLayerViewState.PrivateCreateFromHandle(layerViewState);
-            long __tracingId = InteropTrace.Log.BeginCallback("GeoView_layerViewStateChanged", target?.Handle ?? IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginCallback("GeoView_layerViewStateChanged", target?.Handle ?? IntPtr.Zero);
             // The raw handles are traced even when they are zero.
-            InteropTrace.Log.HandleReceived(__tracingId, nameof(CoreLayer), layer);
-            InteropTrace.Log.HandleReceived(__tracingId, nameof(CoreLayerViewState), layerViewState);
+            InteropTrace.Log.HandleReceived(callId, nameof(CoreLayer), layer);
+            InteropTrace.Log.HandleReceived(callId, nameof(CoreLayerViewState), layerViewState);
             
             if (target?._weakLayerViewStateChangedCallback is not null && target._weakLayerViewStateChangedCallback.TryGetTarget(out ICoreCallback_GeoView_LayerViewStateChanged? callback))
             {
@@ -736,7 +736,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 __layerViewState?.Dispose();
             }
             GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(__tracingId);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         [UnmanagedCallersOnly(CallConvs = new[] { typeof(CallConvCdecl) })]
@@ -745,56 +745,56 @@ namespace RuntimeCoreNet.GeneratedWrappers
             CoreGeoView? target = GCHandle.FromIntPtr(targetHandle).Target as CoreGeoView;
             // Any nonzero byte counts as true.
             bool __isNavigating = isNavigating != 0;
-            long __tracingId = InteropTrace.Log.BeginCallback("GeoView_navigationChanged", target?.Handle ?? IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginCallback("GeoView_navigationChanged", target?.Handle ?? IntPtr.Zero);
             
             if (target?._weakNavigationChangedCallback is not null && target._weakNavigationChangedCallback.TryGetTarget(out ICoreCallback_GeoView_NavigationChanged? callback))
             {
                 callback.NavigationChanged(__isNavigating);
             }
             GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(__tracingId);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         [UnmanagedCallersOnly(CallConvs = new[] { typeof(CallConvCdecl) })]
         private static void OnPrivateGeoView_SpatialReferenceChanged(IntPtr targetHandle)
         {
             CoreGeoView? target = GCHandle.FromIntPtr(targetHandle).Target as CoreGeoView;
-            long __tracingId = InteropTrace.Log.BeginCallback("GeoView_spatialReferenceChanged", target?.Handle ?? IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginCallback("GeoView_spatialReferenceChanged", target?.Handle ?? IntPtr.Zero);
             
             if (target?._weakSpatialReferenceChangedCallback is not null && target._weakSpatialReferenceChangedCallback.TryGetTarget(out ICoreCallback_GeoView_SpatialReferenceChanged? callback))
             {
                 callback.SpatialReferenceChanged();
             }
             GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(__tracingId);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         [UnmanagedCallersOnly(CallConvs = new[] { typeof(CallConvCdecl) })]
         private static void OnPrivateGeoView_TimeExtentChanged(IntPtr targetHandle)
         {
             CoreGeoView? target = GCHandle.FromIntPtr(targetHandle).Target as CoreGeoView;
-            long __tracingId = InteropTrace.Log.BeginCallback("GeoView_timeExtentChanged", target?.Handle ?? IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginCallback("GeoView_timeExtentChanged", target?.Handle ?? IntPtr.Zero);
             
             if (target?._weakTimeExtentChangedCallback is not null && target._weakTimeExtentChangedCallback.TryGetTarget(out ICoreCallback_GeoView_TimeExtentChanged? callback))
             {
                 callback.TimeExtentChanged();
             }
             GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(__tracingId);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         [UnmanagedCallersOnly(CallConvs = new[] { typeof(CallConvCdecl) })]
         private static void OnPrivateGeoView_ViewpointChanged(IntPtr targetHandle)
         {
             CoreGeoView? target = GCHandle.FromIntPtr(targetHandle).Target as CoreGeoView;
-            long __tracingId = InteropTrace.Log.BeginCallback("GeoView_viewpointChanged", target?.Handle ?? IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginCallback("GeoView_viewpointChanged", target?.Handle ?? IntPtr.Zero);
             
             if (target?._weakViewpointChangedCallback is not null && target._weakViewpointChangedCallback.TryGetTarget(out ICoreCallback_GeoView_ViewpointChanged? callback))
             {
                 callback.ViewpointChanged();
             }
             GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(__tracingId);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         /// <summary>
@@ -804,9 +804,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         internal unsafe void Draw(CoreDevice device)
         {
             IntPtr __outError;
-            long __tracingId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_draw", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_draw", Handle);
             CoreRT_GeoView_draw(this, device, &__outError);
-            InteropTrace.Log.EndNativeCall(__tracingId, IntPtr.Zero, __outError);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
             GC.KeepAlive(this);
             GC.KeepAlive(device);
             Interop.CheckError(__outError);
@@ -820,9 +820,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // Completed handler below or right away when no task wrapper comes back.
             GCHandle __thisHandle = GCHandle.Alloc(this);
             IntPtr __outError;
-            long __tracingId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_exportImageAsync", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_exportImageAsync", Handle);
             IntPtr __retValHandle = CoreRT_GeoView_exportImageAsync(this, &__outError);
-            InteropTrace.Log.EndNativeCall(__tracingId, __retValHandle, __outError);
+            InteropTrace.Log.EndNativeCall(callId, __retValHandle, __outError);
             CoreTask? __promiseRetVal = CoreTask.PrivateCreateFromHandle(__retValHandle);
             if (__promiseRetVal is not null)
             {
@@ -864,9 +864,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         internal unsafe void GeometryEditorInteractionCancel()
         {
             IntPtr __outError;
-            long __tracingId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_geometryEditorInteractionCancel", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_geometryEditorInteractionCancel", Handle);
             CoreRT_GeoView_geometryEditorInteractionCancel(this, &__outError);
-            InteropTrace.Log.EndNativeCall(__tracingId, IntPtr.Zero, __outError);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
             GC.KeepAlive(this);
             Interop.CheckError(__outError);
         }
@@ -874,9 +874,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         internal unsafe void GeometryEditorInteractionDragEnd(CoreCoordinate2D screenPoint)
         {
             IntPtr __outError;
-            long __tracingId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_geometryEditorInteractionDragEnd", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_geometryEditorInteractionDragEnd", Handle);
             CoreRT_GeoView_geometryEditorInteractionDragEnd(this, screenPoint, &__outError);
-            InteropTrace.Log.EndNativeCall(__tracingId, IntPtr.Zero, __outError);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
             GC.KeepAlive(this);
             Interop.CheckError(__outError);
         }
@@ -884,9 +884,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         internal unsafe void GeometryEditorInteractionDragMove(CoreCoordinate2D screenPoint)
         {
             IntPtr __outError;
-            long __tracingId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_geometryEditorInteractionDragMove", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_geometryEditorInteractionDragMove", Handle);
             CoreRT_GeoView_geometryEditorInteractionDragMove(this, screenPoint, &__outError);
-            InteropTrace.Log.EndNativeCall(__tracingId, IntPtr.Zero, __outError);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
             GC.KeepAlive(this);
             Interop.CheckError(__outError);
         }
@@ -894,10 +894,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         internal unsafe bool GeometryEditorInteractionDragStart(CoreCoordinate2D screenPoint, CoreInteractionDeviceType interactionDevice)
         {
             IntPtr __outError;
-            long __tracingId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_geometryEditorInteractionDragStart", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_geometryEditorInteractionDragStart", Handle);
             // The native result comes back as a byte, and any nonzero value means true.
             bool __retVal = CoreRT_GeoView_geometryEditorInteractionDragStart(this, screenPoint, interactionDevice, &__outError) != 0;
-            InteropTrace.Log.EndNativeCall(__tracingId, IntPtr.Zero, __outError);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
             GC.KeepAlive(this);
             Interop.CheckError(__outError);
             return __retVal;
@@ -906,9 +906,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         internal unsafe bool GeometryEditorInteractionLongPress(CoreCoordinate2D screenPoint, CoreInteractionDeviceType interactionDevice)
         {
             IntPtr __outError;
-            long __tracingId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_geometryEditorInteractionLongPress", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_geometryEditorInteractionLongPress", Handle);
             bool __retVal = CoreRT_GeoView_geometryEditorInteractionLongPress(this, screenPoint, interactionDevice, &__outError) != 0;
-            InteropTrace.Log.EndNativeCall(__tracingId, IntPtr.Zero, __outError);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
             GC.KeepAlive(this);
             Interop.CheckError(__outError);
             return __retVal;
@@ -917,9 +917,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         internal unsafe void GeometryEditorInteractionMouseExit()
         {
             IntPtr __outError;
-            long __tracingId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_geometryEditorInteractionMouseExit", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_geometryEditorInteractionMouseExit", Handle);
             CoreRT_GeoView_geometryEditorInteractionMouseExit(this, &__outError);
-            InteropTrace.Log.EndNativeCall(__tracingId, IntPtr.Zero, __outError);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
             GC.KeepAlive(this);
             Interop.CheckError(__outError);
         }
@@ -927,9 +927,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         internal unsafe void GeometryEditorInteractionMouseMove(CoreCoordinate2D screenPoint, CoreInteractionDeviceType interactionDevice)
         {
             IntPtr __outError;
-            long __tracingId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_geometryEditorInteractionMouseMove", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_geometryEditorInteractionMouseMove", Handle);
             CoreRT_GeoView_geometryEditorInteractionMouseMove(this, screenPoint, interactionDevice, &__outError);
-            InteropTrace.Log.EndNativeCall(__tracingId, IntPtr.Zero, __outError);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
             GC.KeepAlive(this);
             Interop.CheckError(__outError);
         }
@@ -937,9 +937,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         internal unsafe bool GeometryEditorInteractionTap(CoreCoordinate2D screenPoint, CoreInteractionDeviceType interactionDevice)
         {
             IntPtr __outError;
-            long __tracingId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_geometryEditorInteractionTap", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_geometryEditorInteractionTap", Handle);
             bool __retVal = CoreRT_GeoView_geometryEditorInteractionTap(this, screenPoint, interactionDevice, &__outError) != 0;
-            InteropTrace.Log.EndNativeCall(__tracingId, IntPtr.Zero, __outError);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
             GC.KeepAlive(this);
             Interop.CheckError(__outError);
             return __retVal;
@@ -948,9 +948,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreViewpoint GetCurrentViewpoint(CoreViewpointType viewpointType)
         {
             IntPtr __outError;
-            long __tracingId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_getCurrentViewpoint", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_getCurrentViewpoint", Handle);
             IntPtr __retValHandle = CoreRT_GeoView_getCurrentViewpoint(this, viewpointType, &__outError);
-            InteropTrace.Log.EndNativeCall(__tracingId, __retValHandle, __outError);
+            InteropTrace.Log.EndNativeCall(callId, __retValHandle, __outError);
             CoreViewpoint __retVal = CoreViewpoint.PrivateCreateFromHandle(__retValHandle)!;
             GC.KeepAlive(this);
             Interop.CheckError(__outError);
@@ -964,9 +964,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreLayerViewState GetLayerViewState(CoreLayer layer)
         {
             IntPtr __outError;
-            long __tracingId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_getLayerViewState", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_getLayerViewState", Handle);
             IntPtr __retValHandle = CoreRT_GeoView_getLayerViewState(this, layer, &__outError);
-            InteropTrace.Log.EndNativeCall(__tracingId, __retValHandle, __outError);
+            InteropTrace.Log.EndNativeCall(callId, __retValHandle, __outError);
             CoreLayerViewState __retVal = CoreLayerViewState.PrivateCreateFromHandle(__retValHandle)!;
             GC.KeepAlive(this);
             GC.KeepAlive(layer);
@@ -977,9 +977,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         internal unsafe void HasValidSize()
         {
             IntPtr __outError;
-            long __tracingId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_hasValidSize", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_hasValidSize", Handle);
             CoreRT_GeoView_hasValidSize(this, &__outError);
-            InteropTrace.Log.EndNativeCall(__tracingId, IntPtr.Zero, __outError);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
             GC.KeepAlive(this);
             Interop.CheckError(__outError);
         }
@@ -990,9 +990,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // the task completes.
             GCHandle __thisHandle = GCHandle.Alloc(this);
             IntPtr __outError;
-            long __tracingId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_identifyGraphicsOverlay", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_identifyGraphicsOverlay", Handle);
             IntPtr __retValHandle = CoreRT_GeoView_identifyGraphicsOverlay(this, graphicsOverlay, screenPoint, tolerance, (sbyte)(returnPopupsOnly ? 1 : 0), &__outError);
-            InteropTrace.Log.EndNativeCall(__tracingId, __retValHandle, __outError);
+            InteropTrace.Log.EndNativeCall(callId, __retValHandle, __outError);
             CoreTask? __promiseRetVal = CoreTask.PrivateCreateFromHandle(__retValHandle);
             // Keeps the overlay wrapper reachable only until the native call returns, since only
             // its raw handle is passed. Unlike the view, it is not rooted for the life of the
@@ -1024,11 +1024,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             GCHandle __thisHandle = GCHandle.Alloc(this);
             IntPtr __outError;
-            long __tracingId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_identifyGraphicsOverlayWithMaxResults", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_identifyGraphicsOverlayWithMaxResults", Handle);
             // maximumResults is passed through unchecked, so zero or negative values reach the
             // native call exactly as given.
             IntPtr __retValHandle = CoreRT_GeoView_identifyGraphicsOverlayWithMaxResults(this, graphicsOverlay, screenPoint, tolerance, (sbyte)(returnPopupsOnly ? 1 : 0), maximumResults, &__outError);
-            InteropTrace.Log.EndNativeCall(__tracingId, __retValHandle, __outError);
+            InteropTrace.Log.EndNativeCall(callId, __retValHandle, __outError);
             CoreTask? __promiseRetVal = CoreTask.PrivateCreateFromHandle(__retValHandle);
             GC.KeepAlive(graphicsOverlay);
             if (__promiseRetVal is not null)
@@ -1060,9 +1060,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             GCHandle __thisHandle = GCHandle.Alloc(this);
             IntPtr __outError;
-            long __tracingId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_identifyGraphicsOverlays", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_identifyGraphicsOverlays", Handle);
             IntPtr __retValHandle = CoreRT_GeoView_identifyGraphicsOverlays(this, screenPoint, tolerance, (sbyte)(returnPopupsOnly ? 1 : 0), &__outError);
-            InteropTrace.Log.EndNativeCall(__tracingId, __retValHandle, __outError);
+            InteropTrace.Log.EndNativeCall(callId, __retValHandle, __outError);
             CoreTask? __promiseRetVal = CoreTask.PrivateCreateFromHandle(__retValHandle);
             if (__promiseRetVal is not null)
             {
@@ -1090,11 +1090,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             GCHandle __thisHandle = GCHandle.Alloc(this);
             IntPtr __outError;
-            long __tracingId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_identifyGraphicsOverlaysWithMaxResults", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_identifyGraphicsOverlaysWithMaxResults", Handle);
             // maximumResultsPerOverlay is passed through unchecked, just as maximumResults is in
             // the single-overlay overload.
             IntPtr __retValHandle = CoreRT_GeoView_identifyGraphicsOverlaysWithMaxResults(this, screenPoint, tolerance, (sbyte)(returnPopupsOnly ? 1 : 0), maximumResultsPerOverlay, &__outError);
-            InteropTrace.Log.EndNativeCall(__tracingId, __retValHandle, __outError);
+            InteropTrace.Log.EndNativeCall(callId, __retValHandle, __outError);
             CoreTask? __promiseRetVal = CoreTask.PrivateCreateFromHandle(__retValHandle);
             if (__promiseRetVal is not null)
             {
@@ -1126,9 +1126,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             GCHandle __thisHandle = GCHandle.Alloc(this);
             IntPtr __outError;
-            long __tracingId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_identifyLayer", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_identifyLayer", Handle);
             IntPtr __retValHandle = CoreRT_GeoView_identifyLayer(this, layer, screenPoint, tolerance, (sbyte)(returnPopupsOnly ? 1 : 0), &__outError);
-            InteropTrace.Log.EndNativeCall(__tracingId, __retValHandle, __outError);
+            InteropTrace.Log.EndNativeCall(callId, __retValHandle, __outError);
             CoreTask? __promiseRetVal = CoreTask.PrivateCreateFromHandle(__retValHandle);
             // Only the raw layer handle was passed, so the wrapper has to stay reachable until the
             // call returns.
@@ -1159,9 +1159,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             GCHandle __thisHandle = GCHandle.Alloc(this);
             IntPtr __outError;
-            long __tracingId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_identifyLayerWithMaxResults", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_identifyLayerWithMaxResults", Handle);
             IntPtr __retValHandle = CoreRT_GeoView_identifyLayerWithMaxResults(this, layer, screenPoint, tolerance, (sbyte)(returnPopupsOnly ? 1 : 0), maximumResults, &__outError);
-            InteropTrace.Log.EndNativeCall(__tracingId, __retValHandle, __outError);
+            InteropTrace.Log.EndNativeCall(callId, __retValHandle, __outError);
             CoreTask? __promiseRetVal = CoreTask.PrivateCreateFromHandle(__retValHandle);
             GC.KeepAlive(layer);
             if (__promiseRetVal is not null)
@@ -1193,9 +1193,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             GCHandle __thisHandle = GCHandle.Alloc(this);
             IntPtr __outError;
-            long __tracingId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_identifyLayers", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_identifyLayers", Handle);
             IntPtr __retValHandle = CoreRT_GeoView_identifyLayers(this, screenPoint, tolerance, (sbyte)(returnPopupsOnly ? 1 : 0), &__outError);
-            InteropTrace.Log.EndNativeCall(__tracingId, __retValHandle, __outError);
+            InteropTrace.Log.EndNativeCall(callId, __retValHandle, __outError);
             CoreTask? __promiseRetVal = CoreTask.PrivateCreateFromHandle(__retValHandle);
             if (__promiseRetVal is not null)
             {
@@ -1223,10 +1223,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             GCHandle __thisHandle = GCHandle.Alloc(this);
             IntPtr __outError;
-            long __tracingId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_identifyLayersWithMaxResults", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_identifyLayersWithMaxResults", Handle);
             // maximumResultsPerLayer is passed through unchecked.
             IntPtr __retValHandle = CoreRT_GeoView_identifyLayersWithMaxResults(this, screenPoint, tolerance, (sbyte)(returnPopupsOnly ? 1 : 0), maximumResultsPerLayer, &__outError);
-            InteropTrace.Log.EndNativeCall(__tracingId, __retValHandle, __outError);
+            InteropTrace.Log.EndNativeCall(callId, __retValHandle, __outError);
             CoreTask? __promiseRetVal = CoreTask.PrivateCreateFromHandle(__retValHandle);
             if (__promiseRetVal is not null)
             {
@@ -1256,9 +1256,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         internal unsafe void InteractionZoomInAnimated(CoreCoordinate2D screenPoint, double zoomFactor)
         {
             IntPtr __outError;
-            long __tracingId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_interactionZoomInAnimated", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_interactionZoomInAnimated", Handle);
             CoreRT_GeoView_interactionZoomInAnimated(this, screenPoint, zoomFactor, &__outError);
-            InteropTrace.Log.EndNativeCall(__tracingId, IntPtr.Zero, __outError);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
             GC.KeepAlive(this);
             Interop.CheckError(__outError);
         }
@@ -1266,9 +1266,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         internal unsafe void InteractionZoomOutAnimated(CoreCoordinate2D screenPoint, double zoomFactor)
         {
             IntPtr __outError;
-            long __tracingId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_interactionZoomOutAnimated", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_interactionZoomOutAnimated", Handle);
             CoreRT_GeoView_interactionZoomOutAnimated(this, screenPoint, zoomFactor, &__outError);
-            InteropTrace.Log.EndNativeCall(__tracingId, IntPtr.Zero, __outError);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
             GC.KeepAlive(this);
             Interop.CheckError(__outError);
         }
@@ -1276,9 +1276,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         internal unsafe bool IsPaused()
         {
             IntPtr __outError;
-            long __tracingId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_isPaused", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_isPaused", Handle);
             bool __retVal = CoreRT_GeoView_isPaused(this, &__outError) != 0;
-            InteropTrace.Log.EndNativeCall(__tracingId, IntPtr.Zero, __outError);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
             GC.KeepAlive(this);
             Interop.CheckError(__outError);
             return __retVal;
@@ -1291,9 +1291,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         internal unsafe void Pause(CoreDevice device, CoreGraphicsHardwareResources resources)
         {
             IntPtr __outError;
-            long __tracingId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_pause", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_pause", Handle);
             CoreRT_GeoView_pause(this, device, resources, &__outError);
-            InteropTrace.Log.EndNativeCall(__tracingId, IntPtr.Zero, __outError);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
             GC.KeepAlive(this);
             GC.KeepAlive(device);
             Interop.CheckError(__outError);
@@ -1302,9 +1302,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         internal unsafe void Pulse()
         {
             IntPtr __outError;
-            long __tracingId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_pulse", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_pulse", Handle);
             CoreRT_GeoView_pulse(this, &__outError);
-            InteropTrace.Log.EndNativeCall(__tracingId, IntPtr.Zero, __outError);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
             GC.KeepAlive(this);
             Interop.CheckError(__outError);
         }
@@ -1315,9 +1315,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         internal unsafe void Resize(int width, int height)
         {
             IntPtr __outError;
-            long __tracingId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_resize", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_resize", Handle);
             CoreRT_GeoView_resize(this, width, height, &__outError);
-            InteropTrace.Log.EndNativeCall(__tracingId, IntPtr.Zero, __outError);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
             GC.KeepAlive(this);
             Interop.CheckError(__outError);
         }
@@ -1328,9 +1328,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         internal unsafe void Resume(CoreDevice device)
         {
             IntPtr __outError;
-            long __tracingId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_resume", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_resume", Handle);
             CoreRT_GeoView_resume(this, device, &__outError);
-            InteropTrace.Log.EndNativeCall(__tracingId, IntPtr.Zero, __outError);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
             GC.KeepAlive(this);
             GC.KeepAlive(device);
             Interop.CheckError(__outError);
@@ -1342,9 +1342,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // through the native call itself.
             GCHandle __thisHandle = GCHandle.Alloc(this);
             IntPtr __outError;
-            long __tracingId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setBookmarkAsync", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setBookmarkAsync", Handle);
             IntPtr __retValHandle = CoreRT_GeoView_setBookmarkAsync(this, bookmark, &__outError);
-            InteropTrace.Log.EndNativeCall(__tracingId, __retValHandle, __outError);
+            InteropTrace.Log.EndNativeCall(callId, __retValHandle, __outError);
             CoreTask? __promiseRetVal = CoreTask.PrivateCreateFromHandle(__retValHandle);
             GC.KeepAlive(bookmark);
             if (__promiseRetVal is not null)
@@ -1375,9 +1375,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         internal unsafe void SetPulseRate(uint pulsesPerSecond)
         {
             IntPtr __outError;
-            long __tracingId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setPulseRate", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setPulseRate", Handle);
             CoreRT_GeoView_setPulseRate(this, pulsesPerSecond, &__outError);
-            InteropTrace.Log.EndNativeCall(__tracingId, IntPtr.Zero, __outError);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
             GC.KeepAlive(this);
             Interop.CheckError(__outError);
         }
@@ -1388,9 +1388,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         internal unsafe void SetScreenScale(float screenScale)
         {
             IntPtr __outError;
-            long __tracingId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setScreenScale", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setScreenScale", Handle);
             CoreRT_GeoView_setScreenScale(this, screenScale, &__outError);
-            InteropTrace.Log.EndNativeCall(__tracingId, IntPtr.Zero, __outError);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
             GC.KeepAlive(this);
             Interop.CheckError(__outError);
         }
@@ -1402,9 +1402,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetViewpoint(CoreViewpoint viewpoint)
         {
             IntPtr __outError;
-            long __tracingId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setViewpoint", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setViewpoint", Handle);
             CoreRT_GeoView_setViewpoint(this, viewpoint, &__outError);
-            InteropTrace.Log.EndNativeCall(__tracingId, IntPtr.Zero, __outError);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
             GC.KeepAlive(this);
             GC.KeepAlive(viewpoint);
             Interop.CheckError(__outError);
@@ -1414,9 +1414,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             GCHandle __thisHandle = GCHandle.Alloc(this);
             IntPtr __outError;
-            long __tracingId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setViewpointAsync", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setViewpointAsync", Handle);
             IntPtr __retValHandle = CoreRT_GeoView_setViewpointAsync(this, viewpoint, &__outError);
-            InteropTrace.Log.EndNativeCall(__tracingId, __retValHandle, __outError);
+            InteropTrace.Log.EndNativeCall(callId, __retValHandle, __outError);
             CoreTask? __promiseRetVal = CoreTask.PrivateCreateFromHandle(__retValHandle);
             // The viewpoint wrapper is kept reachable through the native call but is not rooted
             // for the life of the task.
@@ -1450,9 +1450,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             GCHandle __thisHandle = GCHandle.Alloc(this);
             IntPtr __outError;
-            long __tracingId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setViewpointWithDurationAsync", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setViewpointWithDurationAsync", Handle);
             IntPtr __retValHandle = CoreRT_GeoView_setViewpointWithDurationAsync(this, viewpoint, durationSeconds, &__outError);
-            InteropTrace.Log.EndNativeCall(__tracingId, __retValHandle, __outError);
+            InteropTrace.Log.EndNativeCall(callId, __retValHandle, __outError);
             CoreTask? __promiseRetVal = CoreTask.PrivateCreateFromHandle(__retValHandle);
             GC.KeepAlive(viewpoint);
             if (__promiseRetVal is not null)
@@ -1497,9 +1497,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setAttributionChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setAttributionChangedCallback", Handle);
             CoreRT_GeoView_setAttributionChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -1524,9 +1524,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setDrawRequestedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setDrawRequestedCallback", Handle);
             CoreRT_GeoView_setDrawRequestedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -1551,9 +1551,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setDrawStatusChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setDrawStatusChangedCallback", Handle);
             CoreRT_GeoView_setDrawStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -1578,9 +1578,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setLayerViewStateChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setLayerViewStateChangedCallback", Handle);
             CoreRT_GeoView_setLayerViewStateChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -1605,9 +1605,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setNavigationChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setNavigationChangedCallback", Handle);
             CoreRT_GeoView_setNavigationChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -1632,9 +1632,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setSpatialReferenceChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setSpatialReferenceChangedCallback", Handle);
             CoreRT_GeoView_setSpatialReferenceChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -1659,9 +1659,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setTimeExtentChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setTimeExtentChangedCallback", Handle);
             CoreRT_GeoView_setTimeExtentChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -1686,9 +1686,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setViewpointChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setViewpointChangedCallback", Handle);
             CoreRT_GeoView_setViewpointChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

@@ -27,10 +27,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
         {
-            long p = InteropTrace.Log.BeginNativeCall("CoreRT_GeoViewViewState_destroy", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoViewViewState_destroy", this.Handle);
             // The native object is freed here, and the handle must not be used again afterwards.
             CoreRT_GeoViewViewState_destroy((nint)this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(p, this.Handle);
+            InteropTrace.Log.HandleDestroyed(callId, this.Handle);
         }
 
         protected override void DisposeCallbacks()
@@ -61,9 +61,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint other;
-                long p = InteropTrace.Log.BeginNativeCall("CoreRT_GeoViewViewState_getError", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoViewViewState_getError", this.Handle);
                 nint r_native = CoreRT_GeoViewViewState_getError((nint)this, &other);
-                InteropTrace.Log.EndNativeCall(p, r_native, other);
+                InteropTrace.Log.EndNativeCall(callId, r_native, other);
                 CoreError ret = CoreError.PrivateCreateFromHandle(r_native);
                 // Keeps this wrapper reachable until the native call has returned, so its
                 // finalizer cannot free the handle while the call is still using it.
@@ -82,11 +82,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint other;
-                long p = InteropTrace.Log.BeginNativeCall("CoreRT_GeoViewViewState_getStatus", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoViewViewState_getStatus", this.Handle);
                 CoreGeoViewViewStatus r_native = CoreRT_GeoViewViewState_getStatus((nint)this, &other);
                 // The status is a value and not a handle, so the trace records zero as the
                 // returned handle.
-                InteropTrace.Log.EndNativeCall(p, IntPtr.Zero, other);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, other);
                 GC.KeepAlive(this);
                 Interop.CheckError(other, true);
 

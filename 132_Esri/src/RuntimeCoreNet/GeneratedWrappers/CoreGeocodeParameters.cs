@@ -112,9 +112,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
         {
-            var timestamp = InteropTrace.Log.BeginNativeCall("CoreRT_GeocodeParameters_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeocodeParameters_destroy", Handle);
             CoreRT_GeocodeParameters_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(timestamp, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -157,9 +157,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             nint nativeResult;
             nint errorInfoHandle;
             // No handle exists before create, so the trace records the call against zero.
-            var timestamp = InteropTrace.Log.BeginNativeCall("CoreRT_GeocodeParameters_create", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeocodeParameters_create", IntPtr.Zero);
             nativeResult = CoreRT_GeocodeParameters_create(&errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(timestamp, nativeResult, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, nativeResult, errorInfoHandle);
             // The handle is installed before the error test so that Dispose below has something to
             // release.
             SetHandle(nativeResult);
@@ -179,11 +179,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint errorInfoHandle;
-                var timestamp = InteropTrace.Log.BeginNativeCall("CoreRT_GeocodeParameters_getCategories", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeocodeParameters_getCategories", Handle);
                 // The vector handle comes from the engine. Wrapping it follows the same trace,
                 // wrap, keep-alive, check order used by every getter.
                 var result = CoreRT_GeocodeParameters_getCategories(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(timestamp, result, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, result, errorInfoHandle);
                 var ret = CoreVector.PrivateCreateFromHandle(result);
                 // Keeps this wrapper from being finalized, and its handle destroyed, while the
                 // native getter runs.
@@ -197,10 +197,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint errorInfoHandle;
-                var timestamp = InteropTrace.Log.BeginNativeCall("CoreRT_GeocodeParameters_setCategories", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeocodeParameters_setCategories", Handle);
                 // The vector is passed as its native handle.
                 CoreRT_GeocodeParameters_setCategories(this, value, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(timestamp, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 // The caller's vector is kept alive too. Its finalizer must not destroy the handle
                 // the setter is still reading.
@@ -217,11 +217,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint errorInfoHandle;
-                var timestamp = InteropTrace.Log.BeginNativeCall("CoreRT_GeocodeParameters_getCountryCode", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeocodeParameters_getCountryCode", Handle);
                 // The native string is converted inside the traced window, so the logged duration
                 // includes the conversion.
                 var result = Interop.ConvertString(CoreRT_GeocodeParameters_getCountryCode(this, &errorInfoHandle));
-                InteropTrace.Log.EndNativeCall(timestamp, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
                 return result;
@@ -230,11 +230,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint errorInfoHandle;
-                var timestamp = InteropTrace.Log.BeginNativeCall("CoreRT_GeocodeParameters_setCountryCode", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeocodeParameters_setCountryCode", Handle);
                 // The string goes through Interop.PassStringToCore before the native call. No
                 // format check on the code is made in this wrapper.
                 NativeSetCountryCode(this, Interop.PassStringToCore(value), &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(timestamp, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
             }
@@ -248,10 +248,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint errorInfoHandle;
-                var timestamp = InteropTrace.Log.BeginNativeCall("CoreRT_GeocodeParameters_getForStorage", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeocodeParameters_getForStorage", Handle);
                 // The stored flag is an sbyte, and any non-zero value reads as true.
                 var result = CoreRT_GeocodeParameters_getForStorage(this, &errorInfoHandle) != 0;
-                InteropTrace.Log.EndNativeCall(timestamp, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
                 return result;
@@ -260,11 +260,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint errorInfoHandle;
-                var timestamp = InteropTrace.Log.BeginNativeCall("CoreRT_GeocodeParameters_setForStorage", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeocodeParameters_setForStorage", Handle);
                 // The bool is written explicitly as 1 or 0 to match the sbyte the getter reads
                 // back.
                 CoreRT_GeocodeParameters_setForStorage(this, (sbyte)(value ? 1 : 0), &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(timestamp, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
             }
@@ -278,9 +278,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint errorInfoHandle;
-                var timestamp = InteropTrace.Log.BeginNativeCall("CoreRT_GeocodeParameters_getMaxResults", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeocodeParameters_getMaxResults", Handle);
                 var result = CoreRT_GeocodeParameters_getMaxResults(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(timestamp, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
                 return result;
@@ -289,11 +289,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint errorInfoHandle;
-                var timestamp = InteropTrace.Log.BeginNativeCall("CoreRT_GeocodeParameters_setMaxResults", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeocodeParameters_setMaxResults", Handle);
                 // The value is passed through unchanged. This wrapper has no range check, so any
                 // limit the engine applies surfaces only through CheckError.
                 CoreRT_GeocodeParameters_setMaxResults(this, value, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(timestamp, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
             }
@@ -307,9 +307,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint errorInfoHandle;
-                var timestamp = InteropTrace.Log.BeginNativeCall("CoreRT_GeocodeParameters_getMinScore", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeocodeParameters_getMinScore", Handle);
                 var result = CoreRT_GeocodeParameters_getMinScore(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(timestamp, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
                 return result;
@@ -318,11 +318,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint errorInfoHandle;
-                var timestamp = InteropTrace.Log.BeginNativeCall("CoreRT_GeocodeParameters_setMinScore", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeocodeParameters_setMinScore", Handle);
                 // The score is passed through unchanged. Any bound the engine enforces is reported
                 // only through CheckError.
                 CoreRT_GeocodeParameters_setMinScore(this, value, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(timestamp, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
             }
@@ -336,10 +336,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint errorInfoHandle;
-                var timestamp = InteropTrace.Log.BeginNativeCall("CoreRT_GeocodeParameters_getOutputLanguageCode", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeocodeParameters_getOutputLanguageCode", Handle);
                 // Converted before EndNativeCall, as with CountryCode.
                 var result = Interop.ConvertString(CoreRT_GeocodeParameters_getOutputLanguageCode(this, &errorInfoHandle));
-                InteropTrace.Log.EndNativeCall(timestamp, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
                 return result;
@@ -348,10 +348,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint errorInfoHandle;
-                var timestamp = InteropTrace.Log.BeginNativeCall("CoreRT_GeocodeParameters_setOutputLanguageCode", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeocodeParameters_setOutputLanguageCode", Handle);
                 // Same string path as the CountryCode setter.
                 NativeSetOutputLanguageCode(this, Interop.PassStringToCore(value), &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(timestamp, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
             }
@@ -365,10 +365,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint errorInfoHandle;
-                var timestamp = InteropTrace.Log.BeginNativeCall("CoreRT_GeocodeParameters_getOutputSpatialReference", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeocodeParameters_getOutputSpatialReference", Handle);
                 var result = CoreRT_GeocodeParameters_getOutputSpatialReference(this, &errorInfoHandle);
                 // Unlike the scalar getters, this one records the returned handle in the trace.
-                InteropTrace.Log.EndNativeCall(timestamp, result, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, result, errorInfoHandle);
                 var ret = CoreSpatialReference.PrivateCreateFromHandle(result);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
@@ -378,10 +378,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint errorInfoHandle;
-                var timestamp = InteropTrace.Log.BeginNativeCall("CoreRT_GeocodeParameters_setOutputSpatialReference", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeocodeParameters_setOutputSpatialReference", Handle);
                 // The spatial reference is passed as its native handle.
                 CoreRT_GeocodeParameters_setOutputSpatialReference(this, value, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(timestamp, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 // Both wrappers stay reachable until the call returns, so neither handle can be
                 // destroyed mid-call.
@@ -399,10 +399,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint errorInfoHandle;
-                var timestamp = InteropTrace.Log.BeginNativeCall("CoreRT_GeocodeParameters_getPreferredSearchLocation", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeocodeParameters_getPreferredSearchLocation", Handle);
                 var result = CoreRT_GeocodeParameters_getPreferredSearchLocation(this, &errorInfoHandle);
                 // The returned point handle is traced before wrapping.
-                InteropTrace.Log.EndNativeCall(timestamp, result, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, result, errorInfoHandle);
                 var ret = CorePoint.PrivateCreateFromHandle(result);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
@@ -412,10 +412,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint errorInfoHandle;
-                var timestamp = InteropTrace.Log.BeginNativeCall("CoreRT_GeocodeParameters_setPreferredSearchLocation", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeocodeParameters_setPreferredSearchLocation", Handle);
                 // The point is passed as its native handle.
                 CoreRT_GeocodeParameters_setPreferredSearchLocation(this, value, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(timestamp, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 // Keeps the point's handle valid for the length of the native call.
                 GC.KeepAlive(value);
@@ -432,9 +432,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint errorInfoHandle;
-                var timestamp = InteropTrace.Log.BeginNativeCall("CoreRT_GeocodeParameters_getResultAttributeNames", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeocodeParameters_getResultAttributeNames", Handle);
                 var result = CoreRT_GeocodeParameters_getResultAttributeNames(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(timestamp, result, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, result, errorInfoHandle);
                 // The attribute-name vector is wrapped like Categories.
                 var ret = CoreVector.PrivateCreateFromHandle(result);
                 GC.KeepAlive(this);
@@ -445,9 +445,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint errorInfoHandle;
-                var timestamp = InteropTrace.Log.BeginNativeCall("CoreRT_GeocodeParameters_setResultAttributeNames", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeocodeParameters_setResultAttributeNames", Handle);
                 CoreRT_GeocodeParameters_setResultAttributeNames(this, value, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(timestamp, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 // The vector must outlive the native call that reads its handle.
                 GC.KeepAlive(value);
@@ -464,9 +464,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint errorInfoHandle;
-                var timestamp = InteropTrace.Log.BeginNativeCall("CoreRT_GeocodeParameters_getSearchArea", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeocodeParameters_getSearchArea", Handle);
                 var result = CoreRT_GeocodeParameters_getSearchArea(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(timestamp, result, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, result, errorInfoHandle);
                 // Returned as CoreGeometry, the base type, whatever geometry was stored.
                 var ret = CoreGeometry.PrivateCreateFromHandle(result);
                 GC.KeepAlive(this);
@@ -477,11 +477,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint errorInfoHandle;
-                var timestamp = InteropTrace.Log.BeginNativeCall("CoreRT_GeocodeParameters_setSearchArea", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeocodeParameters_setSearchArea", Handle);
                 // This wrapper does not check the geometry type. Any rejection by the engine
                 // surfaces through CheckError below.
                 CoreRT_GeocodeParameters_setSearchArea(this, value, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(timestamp, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 // Keeps the geometry's handle valid until the setter returns.
                 GC.KeepAlive(value);

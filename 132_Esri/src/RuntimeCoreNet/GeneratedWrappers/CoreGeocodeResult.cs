@@ -53,9 +53,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            long _interopTraceEvent = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeocodeResult_destroy), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeocodeResult_destroy), Handle);
             CoreRT_GeocodeResult_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(_interopTraceEvent, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
         
         /// <summary>
@@ -92,9 +92,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             get
             {
                 IntPtr _errorHandle;
-                long _interopTraceEvent = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeocodeResult_getAttributes), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeocodeResult_getAttributes), Handle);
                 IntPtr _handle = CoreRT_GeocodeResult_getAttributes(this, &_errorHandle);
-                InteropTrace.Log.EndNativeCall(_interopTraceEvent, _handle, _errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, _handle, _errorHandle);
                 // The wrapper is built before the error check, so a zero handle from the engine
                 // yields null here rather than an exception.
                 CoreDictionary returnValue = CoreDictionary.PrivateCreateFromHandle(_handle);
@@ -114,9 +114,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                 IntPtr _errorHandle;
                 // Follows the same order as Attributes: trace, call, trace, wrap, keep alive, then
                 // check the error.
-                long _interopTraceEvent = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeocodeResult_getDisplayLocation), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeocodeResult_getDisplayLocation), Handle);
                 IntPtr _handle = CoreRT_GeocodeResult_getDisplayLocation(this, &_errorHandle);
-                InteropTrace.Log.EndNativeCall(_interopTraceEvent, _handle, _errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, _handle, _errorHandle);
                 CorePoint returnValue = CorePoint.PrivateCreateFromHandle(_handle);
                 GC.KeepAlive(this);
                 Interop.CheckError(_errorHandle, true, default(GCHandle));
@@ -128,9 +128,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             get
             {
                 IntPtr _errorHandle;
-                long _interopTraceEvent = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeocodeResult_getExtent), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeocodeResult_getExtent), Handle);
                 IntPtr _handle = CoreRT_GeocodeResult_getExtent(this, &_errorHandle);
-                InteropTrace.Log.EndNativeCall(_interopTraceEvent, _handle, _errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, _handle, _errorHandle);
                 CoreEnvelope returnValue = CoreEnvelope.PrivateCreateFromHandle(_handle);
                 GC.KeepAlive(this);
                 Interop.CheckError(_errorHandle, true, default(GCHandle));
@@ -142,9 +142,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             get
             {
                 IntPtr _errorHandle;
-                long _interopTraceEvent = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeocodeResult_getInputLocation), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeocodeResult_getInputLocation), Handle);
                 IntPtr _handle = CoreRT_GeocodeResult_getInputLocation(this, &_errorHandle);
-                InteropTrace.Log.EndNativeCall(_interopTraceEvent, _handle, _errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, _handle, _errorHandle);
                 CorePoint returnValue = CorePoint.PrivateCreateFromHandle(_handle);
                 GC.KeepAlive(this);
                 Interop.CheckError(_errorHandle, true, default(GCHandle));
@@ -156,11 +156,11 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             get
             {
                 IntPtr _errorHandle;
-                long _interopTraceEvent = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeocodeResult_getLabel), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeocodeResult_getLabel), Handle);
                 // The native string is converted at once, so the trace end receives no handle and
                 // records IntPtr.Zero.
                 string returnValue = Interop.ConvertString(CoreRT_GeocodeResult_getLabel(this, &_errorHandle));
-                InteropTrace.Log.EndNativeCall(_interopTraceEvent, IntPtr.Zero, _errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(_errorHandle, true, default(GCHandle));
                 return returnValue;
@@ -171,9 +171,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             get
             {
                 IntPtr _errorHandle;
-                long _interopTraceEvent = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeocodeResult_getRouteLocation), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeocodeResult_getRouteLocation), Handle);
                 IntPtr _handle = CoreRT_GeocodeResult_getRouteLocation(this, &_errorHandle);
-                InteropTrace.Log.EndNativeCall(_interopTraceEvent, _handle, _errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, _handle, _errorHandle);
                 CorePoint returnValue = CorePoint.PrivateCreateFromHandle(_handle);
                 GC.KeepAlive(this);
                 Interop.CheckError(_errorHandle, true, default(GCHandle));
@@ -185,10 +185,10 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             get
             {
                 IntPtr _errorHandle;
-                long _interopTraceEvent = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeocodeResult_getScore), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeocodeResult_getScore), Handle);
                 // A plain double comes back, so there is no handle to wrap or log.
                 double returnValue = CoreRT_GeocodeResult_getScore(this, &_errorHandle);
-                InteropTrace.Log.EndNativeCall(_interopTraceEvent, IntPtr.Zero, _errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(_errorHandle, true, default(GCHandle));
                 return returnValue;

@@ -105,13 +105,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // However we cannot assume that arguments will go unused, or are safe to ignore.
                 // So we need to ensure correctness here by destroying the argument handle.
                 var errorInfoHandle = default(IntPtr);
-                long beginMs = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_destroy), handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_destroy), handle);
                 // When a wrapper for this instance id already exists, it keeps its own handle. The
                 // handle that arrived with this return value is then an extra native reference.
                 // Destroying it here stops that reference from leaking while the existing wrapper
                 // is returned.
                 CoreRT_Geodatabase_destroy(handle, &errorInfoHandle);
-                InteropTrace.Log.HandleDestroyed(beginMs, handle);
+                InteropTrace.Log.HandleDestroyed(callId, handle);
                 // The error is checked only after the trace entry is closed, so a failed destroy
                 // still leaves a complete log pair.
                 Interop.CheckError(errorInfoHandle);
@@ -152,9 +152,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static unsafe long GetCoreInstanceId(IntPtr handle)
         {
             var errorInfoHandle = default(IntPtr);
-            long beginMs = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_getInstanceId), handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_getInstanceId), handle);
             var result = CoreRT_Geodatabase_getInstanceId(handle, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(beginMs, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             Interop.CheckError(errorInfoHandle);
             return result;
         }
@@ -173,9 +173,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // out this wrapper once its handle is being freed.
                 _referenceTable.UnregisterInstance(InstanceId);
 
-                long beginMs = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_destroy), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_destroy), Handle);
                 CoreRT_Geodatabase_destroy(this, errorInfoHandle);
-                InteropTrace.Log.HandleDestroyed(beginMs, Handle);
+                InteropTrace.Log.HandleDestroyed(callId, Handle);
                 // Clearing the handle sends a second call to the else branch, so the same native
                 // object is never destroyed twice.
                 SetHandle(IntPtr.Zero);
@@ -251,9 +251,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             this(nint.Zero)
         {
             var errorInfoHandle = default(IntPtr);
-            long beginMs = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_createWithPath), IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_createWithPath), IntPtr.Zero);
             var thisHandle = CoreRT_Geodatabase_createWithPath(Interop.PassStringToCore(path), &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(beginMs, thisHandle, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, thisHandle, errorInfoHandle);
             // The handle is stored before the error check so that Dispose can release a native
             // object created despite the error.
             SetHandle(thisHandle);
@@ -279,9 +279,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var errorInfoHandle = default(IntPtr);
-                long beginMs = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_getDomains), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_getDomains), Handle);
                 var _value = CoreRT_Geodatabase_getDomains(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(beginMs, _value, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, _value, errorInfoHandle);
                 var cs__value = CoreArrayObservable.PrivateCreateFromHandle(_value);
                 // Keeps the wrapper from being collected while the native call and the wrapping of
                 // its result still use its handle. Every getter and method here follows the same
@@ -300,11 +300,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var errorInfoHandle = default(IntPtr);
-                long beginMs = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_getGenerateGeodatabaseExtent), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_getGenerateGeodatabaseExtent), Handle);
 #pragma warning disable CS0612 // suppress warning about using obsolete method from C#
                 var _value = CoreRT_Geodatabase_getGenerateGeodatabaseExtent(this, &errorInfoHandle);
 #pragma warning restore CS0612 // suppress warning about using obsolete method from C#
-                InteropTrace.Log.EndNativeCall(beginMs, _value, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, _value, errorInfoHandle);
                 var cs__value = CoreEnvelope.PrivateCreateFromHandle(_value);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
@@ -317,9 +317,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var errorInfoHandle = default(IntPtr);
-                long beginMs = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_getGenerateGeodatabaseGeometry), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_getGenerateGeodatabaseGeometry), Handle);
                 var _value = CoreRT_Geodatabase_getGenerateGeodatabaseGeometry(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(beginMs, _value, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, _value, errorInfoHandle);
                 var cs__value = CoreGeometry.PrivateCreateFromHandle(_value);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
@@ -332,9 +332,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var errorInfoHandle = default(IntPtr);
-                long beginMs = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_getGeodatabaseAnnotationTables), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_getGeodatabaseAnnotationTables), Handle);
                 var _value = CoreRT_Geodatabase_getGeodatabaseAnnotationTables(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(beginMs, _value, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, _value, errorInfoHandle);
                 var cs__value = CoreArray.PrivateCreateFromHandle(_value);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
@@ -347,9 +347,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var errorInfoHandle = default(IntPtr);
-                long beginMs = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_getGeodatabaseDimensionTables), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_getGeodatabaseDimensionTables), Handle);
                 var _value = CoreRT_Geodatabase_getGeodatabaseDimensionTables(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(beginMs, _value, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, _value, errorInfoHandle);
                 var cs__value = CoreArray.PrivateCreateFromHandle(_value);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
@@ -362,9 +362,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var errorInfoHandle = default(IntPtr);
-                long beginMs = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_getGeodatabaseFeatureTables), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_getGeodatabaseFeatureTables), Handle);
                 var _value = CoreRT_Geodatabase_getGeodatabaseFeatureTables(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(beginMs, _value, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, _value, errorInfoHandle);
                 var cs__value = CoreArray.PrivateCreateFromHandle(_value);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
@@ -377,10 +377,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var errorInfoHandle = default(IntPtr);
-                long beginMs = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_getInTransaction), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_getInTransaction), Handle);
                 // The native side returns booleans as sbyte; nonzero means true.
                 var _value = CoreRT_Geodatabase_getInTransaction(this, &errorInfoHandle) != 0;
-                InteropTrace.Log.EndNativeCall(beginMs, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
                 return _value;
@@ -398,9 +398,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var errorInfoHandle = default(IntPtr);
-                long beginMs = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_getIsSyncEnabled), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_getIsSyncEnabled), Handle);
                 var _value = CoreRT_Geodatabase_getIsSyncEnabled(this, &errorInfoHandle) != 0;
-                InteropTrace.Log.EndNativeCall(beginMs, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
                 return _value;
@@ -412,9 +412,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var errorInfoHandle = default(IntPtr);
-                long beginMs = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_getLoadError), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_getLoadError), Handle);
                 var _value = CoreRT_Geodatabase_getLoadError(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(beginMs, _value, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, _value, errorInfoHandle);
                 var cs__value = CoreError.PrivateCreateFromHandle(_value);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
@@ -427,10 +427,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var errorInfoHandle = default(IntPtr);
-                long beginMs = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_getLoadStatus), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_getLoadStatus), Handle);
                 var _value = CoreRT_Geodatabase_getLoadStatus(this, &errorInfoHandle);
                 // Value results carry no handle, so the trace records IntPtr.Zero in place of one.
-                InteropTrace.Log.EndNativeCall(beginMs, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
                 return _value;
@@ -442,9 +442,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var errorInfoHandle = default(IntPtr);
-                long beginMs = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_getMinServerGeneration), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_getMinServerGeneration), Handle);
                 var _value = CoreRT_Geodatabase_getMinServerGeneration(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(beginMs, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
                 return _value;
@@ -456,9 +456,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var errorInfoHandle = default(IntPtr);
-                long beginMs = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_getPath), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_getPath), Handle);
                 var _value = Interop.ConvertString(CoreRT_Geodatabase_getPath(this, &errorInfoHandle)); // default FreeGetString = false
-                InteropTrace.Log.EndNativeCall(beginMs, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
                 return _value;
@@ -470,9 +470,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var errorInfoHandle = default(IntPtr);
-                long beginMs = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_getServiceURL), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_getServiceURL), Handle);
                 var _value = Interop.ConvertString(CoreRT_Geodatabase_getServiceURL(this, &errorInfoHandle)); // default FreeGetString = false
-                InteropTrace.Log.EndNativeCall(beginMs, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
                 return _value;
@@ -484,9 +484,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var errorInfoHandle = default(IntPtr);
-                long beginMs = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_getSyncId), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_getSyncId), Handle);
                 var _value = CoreRT_Geodatabase_getSyncId(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(beginMs, _value, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, _value, errorInfoHandle);
                 var cs__value = CoreGUID.PrivateCreateFromHandle(_value);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
@@ -499,9 +499,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var errorInfoHandle = default(IntPtr);
-                long beginMs = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_getSyncModel), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_getSyncModel), Handle);
                 var _value = CoreRT_Geodatabase_getSyncModel(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(beginMs, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
                 return _value;
@@ -513,9 +513,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var errorInfoHandle = default(IntPtr);
-                long beginMs = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_getUtilityNetworks), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_getUtilityNetworks), Handle);
                 var _value = CoreRT_Geodatabase_getUtilityNetworks(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(beginMs, _value, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, _value, errorInfoHandle);
                 var cs__value = CoreArray.PrivateCreateFromHandle(_value);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
@@ -538,7 +538,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             var target = GCHandle.FromIntPtr(targetHandle).Target as CoreGeodatabase;
             // Native booleans arrive as sbyte; any nonzero value means true.
             var cs_inTransaction = inTransaction != 0;
-            long beginMs = InteropTrace.Log.BeginCallback("Geodatabase_transactionStatusChanged", target is null ? IntPtr.Zero : target.Handle);
+            long callId = InteropTrace.Log.BeginCallback("Geodatabase_transactionStatusChanged", target is null ? IntPtr.Zero : target.Handle);
             // Listeners are held weakly, so a listener that has been collected misses the event
             // without any error.
             if (target?._weakTransactionStatusChangedCallback?.TryGetTarget(out var callback) == true)
@@ -547,7 +547,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             // Keeps the wrapper reachable until the listener call has returned.
             GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(beginMs);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         [UnmanagedCallersOnly(CallConvs = new[] { typeof(System.Runtime.CompilerServices.CallConvCdecl) })]
@@ -557,8 +557,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // The error wrapper is created before the target check so that the else branch can
             // release it when nobody receives it.
             var cs_loadError = CoreError.PrivateCreateFromHandle(loadError);
-            long beginMs = InteropTrace.Log.BeginCallback("Loadable_doneLoading", target is null ? IntPtr.Zero : target.Handle);
-            InteropTrace.Log.HandleReceived(beginMs, "CoreError", loadError);
+            long callId = InteropTrace.Log.BeginCallback("Loadable_doneLoading", target is null ? IntPtr.Zero : target.Handle);
+            InteropTrace.Log.HandleReceived(callId, "CoreError", loadError);
             if (target?._weakDoneLoadingCallback?.TryGetTarget(out var callback) == true)
             {
                 // The listener receives the error wrapper and is responsible for disposing it.
@@ -570,7 +570,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 cs_loadError?.Dispose();
             }
             GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(beginMs);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         [UnmanagedCallersOnly(CallConvs = new[] { typeof(System.Runtime.CompilerServices.CallConvCdecl) })]
@@ -578,13 +578,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             var target = GCHandle.FromIntPtr(targetHandle).Target as CoreGeodatabase;
             var cs_loadStatus = loadStatus;
-            long beginMs = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", target is null ? IntPtr.Zero : target.Handle);
+            long callId = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", target is null ? IntPtr.Zero : target.Handle);
             if (target?._weakLoadStatusChangedCallback?.TryGetTarget(out var callback) == true)
             {
                 callback.LoadStatusChanged(cs_loadStatus);
             }
             GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(beginMs);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         /// <summary>
@@ -601,9 +601,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void BeginTransaction()
         {
             var errorInfoHandle = default(IntPtr);
-            long beginMs = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_beginTransaction), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_beginTransaction), Handle);
             CoreRT_Geodatabase_beginTransaction(this, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(beginMs, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle);
         }
@@ -611,9 +611,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void CancelLoad()
         {
             var errorInfoHandle = default(IntPtr);
-            long beginMs = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_cancelLoad), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_cancelLoad), Handle);
             CoreRT_Geodatabase_cancelLoad(this, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(beginMs, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle);
         }
@@ -621,9 +621,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void Close()
         {
             var errorInfoHandle = default(IntPtr);
-            long beginMs = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_close), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_close), Handle);
             CoreRT_Geodatabase_close(this, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(beginMs, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle);
         }
@@ -631,9 +631,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void CommitTransaction()
         {
             var errorInfoHandle = default(IntPtr);
-            long beginMs = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_commitTransaction), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_commitTransaction), Handle);
             CoreRT_Geodatabase_commitTransaction(this, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(beginMs, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle);
         }
@@ -645,9 +645,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreTask CreateAsync(String path)
         {
             var errorInfoHandle = default(IntPtr);
-            long beginMs = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_createAsync), IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_createAsync), IntPtr.Zero);
             var _value = CoreRT_Geodatabase_createAsync(Interop.PassStringToCore(path), &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(beginMs, _value, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, _value, errorInfoHandle);
             var cs__value = CoreTask.PrivateCreateFromHandle(_value);
             Interop.CheckError(errorInfoHandle);
             return cs__value;
@@ -656,13 +656,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreTask CreateDomainAsync(CoreDomainDescription domainDescription)
         {
             var errorInfoHandle = default(IntPtr);
-            long beginMs = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_createDomainAsync), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_createDomainAsync), Handle);
             // A normal GCHandle keeps this wrapper alive while the native task runs, even if the
             // caller drops every other reference. It is freed when the task completes, or at once
             // when no task comes back.
             var thisHandle = GCHandle.Alloc(this);
             var _value = CoreRT_Geodatabase_createDomainAsync(this, domainDescription, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(beginMs, _value, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, _value, errorInfoHandle);
             var result = CoreTask.PrivateCreateFromHandle(_value);
             // Keeps the description alive until the native call that reads it has returned. This
             // wrapper needs no KeepAlive, because the GCHandle above already holds it.
@@ -693,10 +693,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreTask CreateTableAsync(CoreTableDescription tableDescription)
         {
             var errorInfoHandle = default(IntPtr);
-            long beginMs = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_createTableAsync), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_createTableAsync), Handle);
             var thisHandle = GCHandle.Alloc(this);
             var _value = CoreRT_Geodatabase_createTableAsync(this, tableDescription, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(beginMs, _value, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, _value, errorInfoHandle);
             var result = CoreTask.PrivateCreateFromHandle(_value);
             GC.KeepAlive(tableDescription);
 
@@ -721,10 +721,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreTask DeleteDomainAsync(String domainName)
         {
             var errorInfoHandle = default(IntPtr);
-            long beginMs = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_deleteDomainAsync), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_deleteDomainAsync), Handle);
             var thisHandle = GCHandle.Alloc(this);
             var _value = CoreRT_Geodatabase_deleteDomainAsync(this, Interop.PassStringToCore(domainName), &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(beginMs, _value, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, _value, errorInfoHandle);
             var result = CoreTask.PrivateCreateFromHandle(_value);
 
             if (result != null)
@@ -748,10 +748,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreTask DeleteTableAsync(String tableName)
         {
             var errorInfoHandle = default(IntPtr);
-            long beginMs = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_deleteTableAsync), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_deleteTableAsync), Handle);
             var thisHandle = GCHandle.Alloc(this);
             var _value = CoreRT_Geodatabase_deleteTableAsync(this, Interop.PassStringToCore(tableName), &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(beginMs, _value, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, _value, errorInfoHandle);
             var result = CoreTask.PrivateCreateFromHandle(_value);
 
             if (result != null)
@@ -775,9 +775,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreGeodatabaseFeatureTable GetGeodatabaseAnnotationTable(String tableName)
         {
             var errorInfoHandle = default(IntPtr);
-            long beginMs = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_getGeodatabaseAnnotationTable), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_getGeodatabaseAnnotationTable), Handle);
             var _value = CoreRT_Geodatabase_getGeodatabaseAnnotationTable(this, Interop.PassStringToCore(tableName), &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(beginMs, _value, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, _value, errorInfoHandle);
             var cs__value = CoreGeodatabaseFeatureTable.PrivateCreateFromHandle(_value);
             GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle);
@@ -787,9 +787,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreGeodatabaseFeatureTable GetGeodatabaseAnnotationTable(Int64 serviceLayerId)
         {
             var errorInfoHandle = default(IntPtr);
-            long beginMs = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_getGeodatabaseAnnotationTableByServiceLayerId), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_getGeodatabaseAnnotationTableByServiceLayerId), Handle);
             var _value = CoreRT_Geodatabase_getGeodatabaseAnnotationTableByServiceLayerId(this, serviceLayerId, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(beginMs, _value, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, _value, errorInfoHandle);
             var cs__value = CoreGeodatabaseFeatureTable.PrivateCreateFromHandle(_value);
             GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle);
@@ -799,9 +799,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreGeodatabaseFeatureTable GetGeodatabaseDimensionTable(String tableName)
         {
             var errorInfoHandle = default(IntPtr);
-            long beginMs = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_getGeodatabaseDimensionTable), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_getGeodatabaseDimensionTable), Handle);
             var _value = CoreRT_Geodatabase_getGeodatabaseDimensionTable(this, Interop.PassStringToCore(tableName), &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(beginMs, _value, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, _value, errorInfoHandle);
             var cs__value = CoreGeodatabaseFeatureTable.PrivateCreateFromHandle(_value);
             GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle);
@@ -811,9 +811,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreGeodatabaseFeatureTable GetGeodatabaseDimensionTable(Int64 serviceLayerId)
         {
             var errorInfoHandle = default(IntPtr);
-            long beginMs = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_getGeodatabaseDimensionTableByServiceLayerId), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_getGeodatabaseDimensionTableByServiceLayerId), Handle);
             var _value = CoreRT_Geodatabase_getGeodatabaseDimensionTableByServiceLayerId(this, serviceLayerId, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(beginMs, _value, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, _value, errorInfoHandle);
             var cs__value = CoreGeodatabaseFeatureTable.PrivateCreateFromHandle(_value);
             GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle);
@@ -823,9 +823,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreGeodatabaseFeatureTable GetGeodatabaseFeatureTable(String tableName)
         {
             var errorInfoHandle = default(IntPtr);
-            long beginMs = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_getGeodatabaseFeatureTable), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_getGeodatabaseFeatureTable), Handle);
             var _value = CoreRT_Geodatabase_getGeodatabaseFeatureTable(this, Interop.PassStringToCore(tableName), &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(beginMs, _value, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, _value, errorInfoHandle);
             var cs__value = CoreGeodatabaseFeatureTable.PrivateCreateFromHandle(_value);
             GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle);
@@ -835,9 +835,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreGeodatabaseFeatureTable GetGeodatabaseFeatureTable(Int64 serviceLayerId)
         {
             var errorInfoHandle = default(IntPtr);
-            long beginMs = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_getGeodatabaseFeatureTableByServiceLayerId), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_getGeodatabaseFeatureTableByServiceLayerId), Handle);
             var _value = CoreRT_Geodatabase_getGeodatabaseFeatureTableByServiceLayerId(this, serviceLayerId, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(beginMs, _value, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, _value, errorInfoHandle);
             var cs__value = CoreGeodatabaseFeatureTable.PrivateCreateFromHandle(_value);
             GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle);
@@ -847,9 +847,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreUtilityNetwork GetUtilityNetwork(String utilityNetworkName)
         {
             var errorInfoHandle = default(IntPtr);
-            long beginMs = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_getUtilityNetwork), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_getUtilityNetwork), Handle);
             var _value = CoreRT_Geodatabase_getUtilityNetwork(this, Interop.PassStringToCore(utilityNetworkName), &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(beginMs, _value, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, _value, errorInfoHandle);
             var cs__value = CoreUtilityNetwork.PrivateCreateFromHandle(_value);
             GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle);
@@ -859,9 +859,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe bool HasLocalEdits()
         {
             var errorInfoHandle = default(IntPtr);
-            long beginMs = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_hasLocalEdits), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_hasLocalEdits), Handle);
             var _value = CoreRT_Geodatabase_hasLocalEdits(this, &errorInfoHandle) != 0;
-            InteropTrace.Log.EndNativeCall(beginMs, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle);
             return _value;
@@ -870,9 +870,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void Load()
         {
             var errorInfoHandle = default(IntPtr);
-            long beginMs = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_load), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_load), Handle);
             CoreRT_Geodatabase_load(this, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(beginMs, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle);
         }
@@ -880,9 +880,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void RetryLoad()
         {
             var errorInfoHandle = default(IntPtr);
-            long beginMs = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_retryLoad), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_retryLoad), Handle);
             CoreRT_Geodatabase_retryLoad(this, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(beginMs, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle);
         }
@@ -890,9 +890,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void RollbackTransaction()
         {
             var errorInfoHandle = default(IntPtr);
-            long beginMs = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_rollbackTransaction), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Geodatabase_rollbackTransaction), Handle);
             CoreRT_Geodatabase_rollbackTransaction(this, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(beginMs, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle);
         }
@@ -1061,9 +1061,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Geodatabase_setDoneLoadingCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Geodatabase_setDoneLoadingCallback", Handle);
             CoreRT_Geodatabase_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -1088,9 +1088,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Geodatabase_setLoadStatusChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Geodatabase_setLoadStatusChangedCallback", Handle);
             CoreRT_Geodatabase_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -1115,9 +1115,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Geodatabase_setTransactionStatusChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Geodatabase_setTransactionStatusChangedCallback", Handle);
             CoreRT_Geodatabase_setTransactionStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

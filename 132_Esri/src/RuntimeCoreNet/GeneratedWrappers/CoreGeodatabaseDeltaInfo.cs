@@ -35,10 +35,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            long handleId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodatabaseDeltaInfo_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodatabaseDeltaInfo_destroy", Handle);
             // Destroy errors are written to the caller's pointer and are not checked here.
             CoreRT_GeodatabaseDeltaInfo_destroy((IntPtr)this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(handleId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         protected override void DisposeCallbacks()
@@ -70,13 +70,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                long handleId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodatabaseDeltaInfo_getDownloadDeltaPath", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodatabaseDeltaInfo_getDownloadDeltaPath", Handle);
                 // The string is converted before the error is checked, so conversion runs even
                 // when the native call reported an error.
                 string opResult = Interop.ConvertString(CoreRT_GeodatabaseDeltaInfo_getDownloadDeltaPath(this, &outErrorHandle));
                 // The result slot is zero because this call returns a string, not a handle to
                 // trace.
-                InteropTrace.Log.EndNativeCall(handleId, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 // Keeps this wrapper reachable until the native call has returned, so finalization
                 // cannot destroy its handle in the middle of the call.
                 GC.KeepAlive(this);
@@ -92,11 +92,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                long handleId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodatabaseDeltaInfo_getFeatureServiceURL", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodatabaseDeltaInfo_getFeatureServiceURL", Handle);
                 // Same order as DownloadDeltaPath: convert, trace, keep alive, then check the
                 // error.
                 string opResult = Interop.ConvertString(CoreRT_GeodatabaseDeltaInfo_getFeatureServiceURL(this, &outErrorHandle));
-                InteropTrace.Log.EndNativeCall(handleId, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle, true);
                 return opResult;
@@ -108,9 +108,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                long handleId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodatabaseDeltaInfo_getGeodatabasePath", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodatabaseDeltaInfo_getGeodatabasePath", Handle);
                 string opResult = Interop.ConvertString(CoreRT_GeodatabaseDeltaInfo_getGeodatabasePath(this, &outErrorHandle));
-                InteropTrace.Log.EndNativeCall(handleId, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle, true);
                 return opResult;
@@ -122,9 +122,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                long handleId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodatabaseDeltaInfo_getUploadDeltaPath", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodatabaseDeltaInfo_getUploadDeltaPath", Handle);
                 string opResult = Interop.ConvertString(CoreRT_GeodatabaseDeltaInfo_getUploadDeltaPath(this, &outErrorHandle));
-                InteropTrace.Log.EndNativeCall(handleId, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle, true);
                 return opResult;

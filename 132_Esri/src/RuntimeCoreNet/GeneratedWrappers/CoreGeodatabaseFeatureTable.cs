@@ -56,9 +56,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr hResult, outErrorHandle;
             // Starts with a zero handle. The native table is built from table and relationshipInfo
             // and attached below.
-            long handleId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodatabaseFeatureTable_createFromTable", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodatabaseFeatureTable_createFromTable", IntPtr.Zero);
             hResult = CoreRT_GeodatabaseFeatureTable_createFromTable(table, relationshipInfo, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(handleId, hResult, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, hResult, outErrorHandle);
             GC.KeepAlive(table);
             GC.KeepAlive(relationshipInfo);
             // The handle is set before the error check so that Dispose can release whatever the
@@ -80,9 +80,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                long handleId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodatabaseFeatureTable_getGeodatabase", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodatabaseFeatureTable_getGeodatabase", Handle);
                 IntPtr result = CoreRT_GeodatabaseFeatureTable_getGeodatabase(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(handleId, result, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, result, outErrorHandle);
                 // A zero result gives a null geodatabase. It is wrapped before the error is
                 // checked.
                 CoreGeodatabase opResult = CoreGeodatabase.PrivateCreateFromHandle(result);
@@ -95,10 +95,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe bool HasLocalEditsSince(CoreDateTime date)
         {
             IntPtr outErrorHandle;
-            long handleId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodatabaseFeatureTable_hasLocalEditsSince", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodatabaseFeatureTable_hasLocalEditsSince", Handle);
             // The native boolean comes back as an sbyte, and any nonzero value means true.
             bool opResult = CoreRT_GeodatabaseFeatureTable_hasLocalEditsSince(this, date, &outErrorHandle) != 0;
-            InteropTrace.Log.EndNativeCall(handleId, IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
             GC.KeepAlive(this);
             // date must stay reachable until the native call has read its handle.
             GC.KeepAlive(date);

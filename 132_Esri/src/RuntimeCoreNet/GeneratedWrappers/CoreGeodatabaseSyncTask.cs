@@ -27,9 +27,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_GeodatabaseSyncTask_setDoneLoadingCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodatabaseSyncTask_setDoneLoadingCallback", Handle);
             CoreRT_GeodatabaseSyncTask_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -54,9 +54,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_GeodatabaseSyncTask_setLoadStatusChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodatabaseSyncTask_setLoadStatusChangedCallback", Handle);
             CoreRT_GeodatabaseSyncTask_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -124,9 +124,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreGeodatabaseSyncTask(string url) : this (IntPtr.Zero) {
             IntPtr errorHandle;
             // Traced with a zero handle because the native object does not exist yet.
-            long token1 = InteropTrace.Log.BeginNativeCall("CoreRT_GeodatabaseSyncTask_createWithURL", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodatabaseSyncTask_createWithURL", IntPtr.Zero);
             IntPtr handle = CoreRT_GeodatabaseSyncTask_createWithURL(Interop.PassStringToCore(url), &errorHandle);
-            InteropTrace.Log.EndNativeCall(token1, handle, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, handle, errorHandle);
             // The handle is stored before the error check so that Dispose can release a native
             // object returned together with an error. Only after that cleanup is the error passed
             // to CheckError.
@@ -141,9 +141,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         // PrivateDestroyHandle:
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            long token1 = InteropTrace.Log.BeginNativeCall("CoreRT_GeodatabaseSyncTask_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodatabaseSyncTask_destroy", Handle);
             CoreRT_GeodatabaseSyncTask_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(token1, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         // DisposeCallbacks
@@ -183,12 +183,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe string APIKey {
             get {
                 IntPtr errorHandle;
-                long token1 = InteropTrace.Log.BeginNativeCall("CoreRT_GeodatabaseSyncTask_getAPIKey", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodatabaseSyncTask_getAPIKey", Handle);
                 CoreInteropString cis1 = CoreRT_GeodatabaseSyncTask_getAPIKey(this, &errorHandle);
                 // The native string is converted before the trace ends and before the error is
                 // checked.
                 string result1 = Interop.ConvertString(cis1);
-                InteropTrace.Log.EndNativeCall(token1, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 // Keeps this wrapper, and so its native handle, alive until the native call has
                 // returned. Every member below does the same after its native call.
                 GC.KeepAlive(this);
@@ -197,9 +197,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             set {
                 IntPtr errorHandle;
-                long token1 = InteropTrace.Log.BeginNativeCall("CoreRT_GeodatabaseSyncTask_setAPIKey", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodatabaseSyncTask_setAPIKey", Handle);
                 CoreRT_GeodatabaseSyncTask_setAPIKey(this, Interop.PassStringToCore(value), &errorHandle);
-                InteropTrace.Log.EndNativeCall(token1, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
             }            
@@ -212,10 +212,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe string URL {
             get {
                 IntPtr errorHandle;
-                long token1 = InteropTrace.Log.BeginNativeCall("CoreRT_GeodatabaseSyncTask_getURL", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodatabaseSyncTask_getURL", Handle);
                 CoreInteropString cis1 = CoreRT_GeodatabaseSyncTask_getURL(this, &errorHandle);
                 string result1 = Interop.ConvertString(cis1);
-                InteropTrace.Log.EndNativeCall(token1, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
                 return result1;                  
@@ -229,9 +229,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreArcGISFeatureServiceInfo FeatureServiceInfo {
             get {
                 IntPtr errorHandle;
-                long token1 = InteropTrace.Log.BeginNativeCall("CoreRT_GeodatabaseSyncTask_getFeatureServiceInfo", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodatabaseSyncTask_getFeatureServiceInfo", Handle);
                 IntPtr handle = CoreRT_GeodatabaseSyncTask_getFeatureServiceInfo(this, &errorHandle);
-                InteropTrace.Log.EndNativeCall(token1, handle, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, handle, errorHandle);
                 CoreArcGISFeatureServiceInfo result1 = CoreArcGISFeatureServiceInfo.PrivateCreateFromHandle(handle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
@@ -246,9 +246,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreError LoadError {
             get {
                 IntPtr errorHandle;
-                long token1 = InteropTrace.Log.BeginNativeCall("CoreRT_GeodatabaseSyncTask_getLoadError", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodatabaseSyncTask_getLoadError", Handle);
                 IntPtr handle = CoreRT_GeodatabaseSyncTask_getLoadError(this, &errorHandle);
-                InteropTrace.Log.EndNativeCall(token1, handle, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, handle, errorHandle);
                 CoreError result1 = CoreError.PrivateCreateFromHandle(handle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
@@ -263,9 +263,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreLoadStatus LoadStatus {
             get {
                 IntPtr errorHandle;
-                long token1 = InteropTrace.Log.BeginNativeCall("CoreRT_GeodatabaseSyncTask_getLoadStatus", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodatabaseSyncTask_getLoadStatus", Handle);
                 CoreLoadStatus result1 = CoreRT_GeodatabaseSyncTask_getLoadStatus(this, &errorHandle);
-                InteropTrace.Log.EndNativeCall(token1, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
                 return result1;
@@ -283,8 +283,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // The error wrapper is created up front. It is then either handed to the listener or
             // disposed below.
             CoreError ptr_loadError = CoreError.PrivateCreateFromHandle(loadError);
-            long token1 = InteropTrace.Log.BeginCallback("Loadable_doneLoading", target != null ? target.Handle : IntPtr.Zero);
-            InteropTrace.Log.HandleReceived(token1, "CoreError", loadError);
+            long callId = InteropTrace.Log.BeginCallback("Loadable_doneLoading", target != null ? target.Handle : IntPtr.Zero);
+            InteropTrace.Log.HandleReceived(callId, "CoreError", loadError);
             ICoreCallback_Loadable_DoneLoading callback1;
             if (target != null && target._weakDoneLoadingCallback != null && target._weakDoneLoadingCallback.TryGetTarget(out callback1))
             {
@@ -300,7 +300,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             // Keeps the wrapper alive until the listener has returned.
             GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(token1);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         // Setter:
@@ -315,14 +315,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
             var target = GCHandle.FromIntPtr(targetHandle).Target as CoreGeodatabaseSyncTask;
             // A plain value, so nothing needs disposing when no listener is set.
             CoreLoadStatus ptr_loadStatus = loadStatus;
-            long token1 = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", target != null ? target.Handle : IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", target != null ? target.Handle : IntPtr.Zero);
             ICoreCallback_Loadable_LoadStatusChanged callback1;
             if (target != null && target._weakLoadStatusChangedCallback != null && target._weakLoadStatusChangedCallback.TryGetTarget(out callback1))
             {
                 callback1.LoadStatusChanged(ptr_loadStatus);
             }
             GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(token1);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         // Setter:
@@ -336,9 +336,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static extern unsafe void CoreRT_GeodatabaseSyncTask_cancelLoad(IntPtr thisHandle, IntPtr* outErrorHandle);
         public unsafe void CancelLoad() {
             IntPtr errorHandle;
-            long token1 = InteropTrace.Log.BeginNativeCall("CoreRT_GeodatabaseSyncTask_cancelLoad", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodatabaseSyncTask_cancelLoad", Handle);
             CoreRT_GeodatabaseSyncTask_cancelLoad(this, &errorHandle);
-            InteropTrace.Log.EndNativeCall(token1, IntPtr.Zero, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle);
         }
@@ -352,13 +352,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public unsafe CoreTask CreateDefaultGenerateGeodatabaseParametersAsync(CoreGeometry extent) {
             IntPtr errorHandle;
-            long token1 = InteropTrace.Log.BeginNativeCall("CoreRT_GeodatabaseSyncTask_createDefaultGenerateGeodatabaseParametersAsync", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodatabaseSyncTask_createDefaultGenerateGeodatabaseParametersAsync", Handle);
             // A strong handle keeps this wrapper from being collected while the native operation
             // runs, even if the caller drops every reference to it. It is released only when the
             // returned task completes.
             GCHandle thisHandle = GCHandle.Alloc(this);
             IntPtr handle = CoreRT_GeodatabaseSyncTask_createDefaultGenerateGeodatabaseParametersAsync(this, extent, &errorHandle);
-            InteropTrace.Log.EndNativeCall(token1, handle, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, handle, errorHandle);
             CoreTask result1 = CoreTask.PrivateCreateFromHandle(handle);
             // Only the extent needs an explicit KeepAlive here. This wrapper is already held by
             // the strong handle.
@@ -397,10 +397,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public unsafe CoreTask CreateDefaultSyncGeodatabaseParametersAsync(CoreGeodatabase geodatabase) {
             IntPtr errorHandle;
-            long token1 = InteropTrace.Log.BeginNativeCall("CoreRT_GeodatabaseSyncTask_createDefaultSyncGeodatabaseParametersAsync", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodatabaseSyncTask_createDefaultSyncGeodatabaseParametersAsync", Handle);
             GCHandle thisHandle = GCHandle.Alloc(this);
             IntPtr handle = CoreRT_GeodatabaseSyncTask_createDefaultSyncGeodatabaseParametersAsync(this, geodatabase, &errorHandle);
-            InteropTrace.Log.EndNativeCall(token1, handle, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, handle, errorHandle);
             CoreTask result1 = CoreTask.PrivateCreateFromHandle(handle);
             GC.KeepAlive(geodatabase);
             if (result1 != null)
@@ -430,10 +430,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public unsafe CoreTask CreateDefaultSyncGeodatabaseParametersAsync(CoreGeodatabase geodatabase, CoreSyncDirection syncDirection) {
             IntPtr errorHandle;
-            long token1 = InteropTrace.Log.BeginNativeCall("CoreRT_GeodatabaseSyncTask_createDefaultSyncGeodatabaseParametersWithSyncDirectionAsync", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodatabaseSyncTask_createDefaultSyncGeodatabaseParametersWithSyncDirectionAsync", Handle);
             GCHandle thisHandle = GCHandle.Alloc(this);
             IntPtr handle = CoreRT_GeodatabaseSyncTask_createDefaultSyncGeodatabaseParametersWithSyncDirectionAsync(this, geodatabase, syncDirection, &errorHandle);
-            InteropTrace.Log.EndNativeCall(token1, handle, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, handle, errorHandle);
             CoreTask result1 = CoreTask.PrivateCreateFromHandle(handle);
             GC.KeepAlive(geodatabase);
             if (result1 != null)
@@ -463,9 +463,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreTask ExportDeltaAsync(CoreGeodatabase geodatabase, string outputPath) {
             IntPtr errorHandle;
-            long token1 = InteropTrace.Log.BeginNativeCall("CoreRT_GeodatabaseSyncTask_exportDeltaAsync", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodatabaseSyncTask_exportDeltaAsync", IntPtr.Zero);
             IntPtr handle = CoreRT_GeodatabaseSyncTask_exportDeltaAsync(geodatabase, Interop.PassStringToCore(outputPath), &errorHandle);
-            InteropTrace.Log.EndNativeCall(token1, handle, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, handle, errorHandle);
             CoreTask result1 = CoreTask.PrivateCreateFromHandle(handle);
             GC.KeepAlive(geodatabase);
             Interop.CheckError(errorHandle);
@@ -480,9 +480,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public unsafe CoreGenerateGeodatabaseJob GenerateGeodatabase(CoreGenerateGeodatabaseParameters parameters, string pathToGeodatabaseFile) {
             IntPtr errorHandle;
-            long token1 = InteropTrace.Log.BeginNativeCall("CoreRT_GeodatabaseSyncTask_generateGeodatabase", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodatabaseSyncTask_generateGeodatabase", Handle);
             IntPtr handle = CoreRT_GeodatabaseSyncTask_generateGeodatabase(this, parameters, Interop.PassStringToCore(pathToGeodatabaseFile), &errorHandle);
-            InteropTrace.Log.EndNativeCall(token1, handle, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, handle, errorHandle);
             CoreGenerateGeodatabaseJob result1 = CoreGenerateGeodatabaseJob.PrivateCreateFromHandle(handle);
             GC.KeepAlive(this);
             GC.KeepAlive(parameters);
@@ -498,9 +498,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreTask ImportDeltaAsync(CoreGeodatabase geodatabase, string inputPath) {
             IntPtr errorHandle;
-            long token1 = InteropTrace.Log.BeginNativeCall("CoreRT_GeodatabaseSyncTask_importDeltaAsync", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodatabaseSyncTask_importDeltaAsync", IntPtr.Zero);
             IntPtr handle = CoreRT_GeodatabaseSyncTask_importDeltaAsync(geodatabase, Interop.PassStringToCore(inputPath), &errorHandle);
-            InteropTrace.Log.EndNativeCall(token1, handle, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, handle, errorHandle);
             CoreTask result1 = CoreTask.PrivateCreateFromHandle(handle);
             GC.KeepAlive(geodatabase);
             Interop.CheckError(errorHandle);
@@ -512,9 +512,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static extern unsafe void CoreRT_GeodatabaseSyncTask_load(IntPtr thisHandle, IntPtr* outErrorHandle);
         public unsafe void Load() {
             IntPtr errorHandle;
-            long token1 = InteropTrace.Log.BeginNativeCall("CoreRT_GeodatabaseSyncTask_load", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodatabaseSyncTask_load", Handle);
             CoreRT_GeodatabaseSyncTask_load(this, &errorHandle);
-            InteropTrace.Log.EndNativeCall(token1, IntPtr.Zero, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle);
         }
@@ -528,10 +528,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public unsafe CoreTask RegisterSyncEnabledGeodatabaseAsync(CoreGeodatabase geodatabase) {
             IntPtr errorHandle;
-            long token1 = InteropTrace.Log.BeginNativeCall("CoreRT_GeodatabaseSyncTask_registerSyncEnabledGeodatabaseAsync", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodatabaseSyncTask_registerSyncEnabledGeodatabaseAsync", Handle);
             GCHandle thisHandle = GCHandle.Alloc(this);
             IntPtr handle = CoreRT_GeodatabaseSyncTask_registerSyncEnabledGeodatabaseAsync(this, geodatabase, &errorHandle);
-            InteropTrace.Log.EndNativeCall(token1, handle, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, handle, errorHandle);
             CoreTask result1 = CoreTask.PrivateCreateFromHandle(handle);
             GC.KeepAlive(geodatabase);
             if (result1 != null)
@@ -558,9 +558,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static extern unsafe void CoreRT_GeodatabaseSyncTask_retryLoad(IntPtr thisHandle, IntPtr* outErrorHandle);
         public unsafe void RetryLoad() {
             IntPtr errorHandle;
-            long token1 = InteropTrace.Log.BeginNativeCall("CoreRT_GeodatabaseSyncTask_retryLoad", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodatabaseSyncTask_retryLoad", Handle);
             CoreRT_GeodatabaseSyncTask_retryLoad(this, &errorHandle);
-            InteropTrace.Log.EndNativeCall(token1, IntPtr.Zero, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle);
         }
@@ -574,9 +574,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public unsafe CoreSyncGeodatabaseJob SyncGeodatabase(CoreSyncGeodatabaseParameters parameters, CoreGeodatabase geodatabase) {
             IntPtr errorHandle;
-            long token1 = InteropTrace.Log.BeginNativeCall("CoreRT_GeodatabaseSyncTask_syncGeodatabase", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodatabaseSyncTask_syncGeodatabase", Handle);
             IntPtr handle = CoreRT_GeodatabaseSyncTask_syncGeodatabase(this, parameters, geodatabase, &errorHandle);
-            InteropTrace.Log.EndNativeCall(token1, handle, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, handle, errorHandle);
             CoreSyncGeodatabaseJob result1 = CoreSyncGeodatabaseJob.PrivateCreateFromHandle(handle);
             GC.KeepAlive(this);
             GC.KeepAlive(parameters);
@@ -590,10 +590,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static extern unsafe IntPtr CoreRT_GeodatabaseSyncTask_syncGeodatabaseWithSyncDirection(IntPtr thisHandle, CoreSyncDirection syncDirection, sbyte rollbackOnFailure, IntPtr geodatabase, IntPtr* outErrorHandle);
         public unsafe CoreSyncGeodatabaseJob SyncGeodatabase(CoreSyncDirection syncDirection, bool rollbackOnFailure, CoreGeodatabase geodatabase) {
             IntPtr errorHandle;
-            long token1 = InteropTrace.Log.BeginNativeCall("CoreRT_GeodatabaseSyncTask_syncGeodatabaseWithSyncDirection", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodatabaseSyncTask_syncGeodatabaseWithSyncDirection", Handle);
             // The bool crosses the boundary as a single signed byte, 1 for true and 0 for false.
             IntPtr handle = CoreRT_GeodatabaseSyncTask_syncGeodatabaseWithSyncDirection(this, syncDirection, (sbyte)(rollbackOnFailure ? 1 : 0), geodatabase, &errorHandle);
-            InteropTrace.Log.EndNativeCall(token1, handle, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, handle, errorHandle);
             CoreSyncGeodatabaseJob result1 = CoreSyncGeodatabaseJob.PrivateCreateFromHandle(handle);
             GC.KeepAlive(this);
             GC.KeepAlive(geodatabase);
@@ -610,10 +610,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public unsafe CoreTask UnregisterGeodatabaseAsync(CoreGeodatabase geodatabase) {
             IntPtr errorHandle;
-            long token1 = InteropTrace.Log.BeginNativeCall("CoreRT_GeodatabaseSyncTask_unregisterGeodatabaseAsync", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodatabaseSyncTask_unregisterGeodatabaseAsync", Handle);
             GCHandle thisHandle = GCHandle.Alloc(this);
             IntPtr handle = CoreRT_GeodatabaseSyncTask_unregisterGeodatabaseAsync(this, geodatabase, &errorHandle);
-            InteropTrace.Log.EndNativeCall(token1, handle, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, handle, errorHandle);
             CoreTask result1 = CoreTask.PrivateCreateFromHandle(handle);
             GC.KeepAlive(geodatabase);
             if (result1 != null)
@@ -643,10 +643,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public unsafe CoreTask UnregisterGeodatabaseAsync(CoreGUID syncId) {
             IntPtr errorHandle;
-            long token1 = InteropTrace.Log.BeginNativeCall("CoreRT_GeodatabaseSyncTask_unregisterGeodatabaseWithSyncIdAsync", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodatabaseSyncTask_unregisterGeodatabaseWithSyncIdAsync", Handle);
             GCHandle thisHandle = GCHandle.Alloc(this);
             IntPtr handle = CoreRT_GeodatabaseSyncTask_unregisterGeodatabaseWithSyncIdAsync(this, syncId, &errorHandle);
-            InteropTrace.Log.EndNativeCall(token1, handle, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, handle, errorHandle);
             CoreTask result1 = CoreTask.PrivateCreateFromHandle(handle);
             // The GUID wrapper is kept alive for the call in place of a geodatabase.
             GC.KeepAlive(syncId);

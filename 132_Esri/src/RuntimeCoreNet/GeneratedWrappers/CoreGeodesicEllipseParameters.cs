@@ -98,12 +98,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
         {
-            long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicEllipseParameters_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicEllipseParameters_destroy", Handle);
             CoreRT_GeodesicEllipseParameters_destroy(this, errorInfoHandle);
 
             // Logged after the native destroy, so the trace only marks the handle gone once the
             // call has been made.
-            InteropTrace.Log.HandleDestroyed(__traceId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -143,9 +143,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             nint thisHandleResult;
             nint outError;
-            long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicEllipseParameters_create", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicEllipseParameters_create", IntPtr.Zero);
             thisHandleResult = CoreRT_GeodesicEllipseParameters_create(&outError);
-            InteropTrace.Log.EndNativeCall(__traceId, thisHandleResult, outError);
+            InteropTrace.Log.EndNativeCall(callId, thisHandleResult, outError);
 
             // Set before the error check for the same reason as in the full constructor: Dispose
             // can then release a handle returned alongside an error.
@@ -166,9 +166,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             nint thisHandleResult;
             nint outError;
-            long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicEllipseParameters_createWith", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicEllipseParameters_createWith", IntPtr.Zero);
             thisHandleResult = CoreRT_GeodesicEllipseParameters_createWith(axisDirection, angularUnit, center, linearUnit, maxPointCount, maxSegmentLength, geometryType, semiAxis1Length, semiAxis2Length, &outError);
-            InteropTrace.Log.EndNativeCall(__traceId, thisHandleResult, outError);
+            InteropTrace.Log.EndNativeCall(callId, thisHandleResult, outError);
             // The native call sees only raw handles, so these wrappers must stay reachable until
             // it returns; otherwise a finalizer could destroy a handle mid-call.
             GC.KeepAlive(angularUnit);
@@ -195,9 +195,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             nint thisHandleResult;
             nint outError;
-            long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicEllipseParameters_createWithCenterAndAxisLengths", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicEllipseParameters_createWithCenterAndAxisLengths", IntPtr.Zero);
             thisHandleResult = CoreRT_GeodesicEllipseParameters_createWithCenterAndAxisLengths(center, semiAxis1Length, semiAxis2Length, &outError);
-            InteropTrace.Log.EndNativeCall(__traceId, thisHandleResult, outError);
+            InteropTrace.Log.EndNativeCall(callId, thisHandleResult, outError);
             // Keeps the point wrapper alive until the native call holding its raw handle has
             // returned.
             GC.KeepAlive(center);
@@ -215,11 +215,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint outError;
-                long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicEllipseParameters_getAngularUnit", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicEllipseParameters_getAngularUnit", Handle);
                 nint __result = CoreRT_GeodesicEllipseParameters_getAngularUnit(this, &outError);
                 // Handle-returning getters pass the result to the trace, while value-returning
                 // ones pass zero, so the trace records only real handles.
-                InteropTrace.Log.EndNativeCall(__traceId, __result, outError);
+                InteropTrace.Log.EndNativeCall(callId, __result, outError);
                 // The returned handle is wrapped before the error is reported, and this object is
                 // kept alive until after the native call that read from it.
                 var __retVal = CoreAngularUnit.PrivateCreateFromHandle(__result);
@@ -230,11 +230,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint outError;
-                long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicEllipseParameters_setAngularUnit", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicEllipseParameters_setAngularUnit", Handle);
                 // The unit wrapper converts to its native handle here, which is why it is kept
                 // alive below along with this object.
                 CoreRT_GeodesicEllipseParameters_setAngularUnit(this, value, &outError);
-                InteropTrace.Log.EndNativeCall(__traceId, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(outError);
@@ -246,9 +246,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint outError;
-                long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicEllipseParameters_getAxisDirection", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicEllipseParameters_getAxisDirection", Handle);
                 double __result = CoreRT_GeodesicEllipseParameters_getAxisDirection(this, &outError);
-                InteropTrace.Log.EndNativeCall(__traceId, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
                 var __retVal = __result;
                 // Value getters also keep this object alive until after the native read, so the
                 // handle cannot be finalized while the call runs.
@@ -259,11 +259,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint outError;
-                long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicEllipseParameters_setAxisDirection", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicEllipseParameters_setAxisDirection", Handle);
                 // A double is copied into the call, so unlike the unit and point setters there is
                 // no argument wrapper to keep alive.
                 CoreRT_GeodesicEllipseParameters_setAxisDirection(this, value, &outError);
-                InteropTrace.Log.EndNativeCall(__traceId, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(outError);
             }
@@ -274,9 +274,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint outError;
-                long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicEllipseParameters_getCenter", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicEllipseParameters_getCenter", Handle);
                 nint __result = CoreRT_GeodesicEllipseParameters_getCenter(this, &outError);
-                InteropTrace.Log.EndNativeCall(__traceId, __result, outError);
+                InteropTrace.Log.EndNativeCall(callId, __result, outError);
                 // Wraps the point handle the native side returned; getting Center twice produces
                 // two separate wrappers.
                 var __retVal = CorePoint.PrivateCreateFromHandle(__result);
@@ -287,11 +287,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint outError;
-                long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicEllipseParameters_setCenter", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicEllipseParameters_setCenter", Handle);
                 // Passes the point's handle; the point wrapper is kept alive below until the call
                 // completes.
                 CoreRT_GeodesicEllipseParameters_setCenter(this, value, &outError);
-                InteropTrace.Log.EndNativeCall(__traceId, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(outError);
@@ -303,9 +303,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint outError;
-                long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicEllipseParameters_getGeometryType", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicEllipseParameters_getGeometryType", Handle);
                 CoreGeometryType __result = CoreRT_GeodesicEllipseParameters_getGeometryType(this, &outError);
-                InteropTrace.Log.EndNativeCall(__traceId, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
                 var __retVal = __result;
                 GC.KeepAlive(this);
                 Interop.CheckError(outError);
@@ -314,11 +314,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint outError;
-                long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicEllipseParameters_setGeometryType", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicEllipseParameters_setGeometryType", Handle);
                 // Sent as the enum's underlying integer; an undefined value is passed through
                 // unchanged, and only the native side can reject it.
                 CoreRT_GeodesicEllipseParameters_setGeometryType(this, value, &outError);
-                InteropTrace.Log.EndNativeCall(__traceId, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(outError);
             }
@@ -329,9 +329,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint outError;
-                long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicEllipseParameters_getLinearUnit", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicEllipseParameters_getLinearUnit", Handle);
                 nint __result = CoreRT_GeodesicEllipseParameters_getLinearUnit(this, &outError);
-                InteropTrace.Log.EndNativeCall(__traceId, __result, outError);
+                InteropTrace.Log.EndNativeCall(callId, __result, outError);
                 var __retVal = CoreLinearUnit.PrivateCreateFromHandle(__result);
                 GC.KeepAlive(this);
                 Interop.CheckError(outError);
@@ -340,11 +340,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint outError;
-                long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicEllipseParameters_setLinearUnit", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicEllipseParameters_setLinearUnit", Handle);
                 // The linear unit is passed by handle and kept alive below, the same way as the
                 // angular unit.
                 CoreRT_GeodesicEllipseParameters_setLinearUnit(this, value, &outError);
-                InteropTrace.Log.EndNativeCall(__traceId, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(outError);
@@ -356,9 +356,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint outError;
-                long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicEllipseParameters_getMaxPointCount", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicEllipseParameters_getMaxPointCount", Handle);
                 uint __result = CoreRT_GeodesicEllipseParameters_getMaxPointCount(this, &outError);
-                InteropTrace.Log.EndNativeCall(__traceId, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
                 var __retVal = __result;
                 GC.KeepAlive(this);
                 Interop.CheckError(outError);
@@ -367,11 +367,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint outError;
-                long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicEllipseParameters_setMaxPointCount", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicEllipseParameters_setMaxPointCount", Handle);
                 // The parameter is unsigned, so negative counts cannot be passed; any upper or
                 // zero limit is left to the native side.
                 CoreRT_GeodesicEllipseParameters_setMaxPointCount(this, value, &outError);
-                InteropTrace.Log.EndNativeCall(__traceId, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(outError);
             }
@@ -382,9 +382,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint outError;
-                long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicEllipseParameters_getMaxSegmentLength", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicEllipseParameters_getMaxSegmentLength", Handle);
                 double __result = CoreRT_GeodesicEllipseParameters_getMaxSegmentLength(this, &outError);
-                InteropTrace.Log.EndNativeCall(__traceId, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
                 var __retVal = __result;
                 GC.KeepAlive(this);
                 Interop.CheckError(outError);
@@ -393,11 +393,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint outError;
-                long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicEllipseParameters_setMaxSegmentLength", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicEllipseParameters_setMaxSegmentLength", Handle);
                 // No range check happens in managed code; whether zero, negative or NaN lengths
                 // are accepted is decided by the native call and reported through the error.
                 CoreRT_GeodesicEllipseParameters_setMaxSegmentLength(this, value, &outError);
-                InteropTrace.Log.EndNativeCall(__traceId, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(outError);
             }
@@ -408,9 +408,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint outError;
-                long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicEllipseParameters_getSemiAxis1Length", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicEllipseParameters_getSemiAxis1Length", Handle);
                 double __result = CoreRT_GeodesicEllipseParameters_getSemiAxis1Length(this, &outError);
-                InteropTrace.Log.EndNativeCall(__traceId, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
                 var __retVal = __result;
                 GC.KeepAlive(this);
                 Interop.CheckError(outError);
@@ -419,11 +419,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint outError;
-                long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicEllipseParameters_setSemiAxis1Length", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicEllipseParameters_setSemiAxis1Length", Handle);
                 // The two semi-axis lengths are set independently, so nothing here requires the
                 // first to be larger than the second.
                 CoreRT_GeodesicEllipseParameters_setSemiAxis1Length(this, value, &outError);
-                InteropTrace.Log.EndNativeCall(__traceId, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(outError);
             }
@@ -434,9 +434,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint outError;
-                long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicEllipseParameters_getSemiAxis2Length", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicEllipseParameters_getSemiAxis2Length", Handle);
                 double __result = CoreRT_GeodesicEllipseParameters_getSemiAxis2Length(this, &outError);
-                InteropTrace.Log.EndNativeCall(__traceId, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
                 var __retVal = __result;
                 GC.KeepAlive(this);
                 Interop.CheckError(outError);
@@ -445,9 +445,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint outError;
-                long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicEllipseParameters_setSemiAxis2Length", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicEllipseParameters_setSemiAxis2Length", Handle);
                 CoreRT_GeodesicEllipseParameters_setSemiAxis2Length(this, value, &outError);
-                InteropTrace.Log.EndNativeCall(__traceId, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(outError);
             }

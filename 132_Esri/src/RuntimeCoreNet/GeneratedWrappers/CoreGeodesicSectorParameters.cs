@@ -130,13 +130,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            var contextId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicSectorParameters_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicSectorParameters_destroy", Handle);
 
             CoreRT_GeodesicSectorParameters_destroy(this, errorInfoHandle);
 
             // Logged after the destroy call so the trace records which handle was released. Handle
             // is read here only for the log entry.
-            InteropTrace.Log.HandleDestroyed(contextId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -178,13 +178,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
             // The context id pairs this entry with the matching EndNativeCall. IntPtr.Zero stands
             // in for the owner handle because no native object exists yet.
-            var contextId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicSectorParameters_create", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicSectorParameters_create", IntPtr.Zero);
 
             // The engine writes a failure into errorInfoHandle instead of throwing across the
             // native boundary. It must be checked before the result is used.
             var funcResult = CoreRT_GeodesicSectorParameters_create(&errorInfoHandle);
 
-            InteropTrace.Log.EndNativeCall(contextId, funcResult, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, funcResult, errorInfoHandle);
 
 
             // The handle is stored before the error check so that Dispose on the next line has a
@@ -208,11 +208,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr errorInfoHandle;
 
-            var contextId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicSectorParameters_createWith", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicSectorParameters_createWith", IntPtr.Zero);
 
             var funcResult = CoreRT_GeodesicSectorParameters_createWith(axisDirection, angularUnit, center, linearUnit, maxPointCount, maxSegmentLength, geometryType, sectorAngle, semiAxis1Length, semiAxis2Length, startDirection, &errorInfoHandle);
 
-            InteropTrace.Log.EndNativeCall(contextId, funcResult, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, funcResult, errorInfoHandle);
 
             // The unit and point wrappers reach the engine only as raw handles, so during the
             // native call nothing keeps the managed objects themselves reachable. These calls hold
@@ -237,11 +237,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // This overload sets only the centre, the axis lengths, the sweep and the start
             // direction. Every other setting keeps the engine's default: for example, polygon
             // output and a positive-infinity segment length, as the property remarks state.
-            var contextId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicSectorParameters_createWithCenterAndAxisLengthsAndSectorAngleAndStartDirection", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicSectorParameters_createWithCenterAndAxisLengthsAndSectorAngleAndStartDirection", IntPtr.Zero);
 
             var funcResult = CoreRT_GeodesicSectorParameters_createWithCenterAndAxisLengthsAndSectorAngleAndStartDirection(center, semiAxis1Length, semiAxis2Length, sectorAngle, startDirection, &errorInfoHandle);
 
-            InteropTrace.Log.EndNativeCall(contextId, funcResult, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, funcResult, errorInfoHandle);
 
             // Keeps the centre point's wrapper reachable until the engine has read it through its
             // handle, for the same reason as in the longer overload.
@@ -262,11 +262,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var contextId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicSectorParameters_getAngularUnit", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicSectorParameters_getAngularUnit", Handle);
 
                 var funcResult = CoreRT_GeodesicSectorParameters_getAngularUnit(this, &errorInfoHandle);
 
-                InteropTrace.Log.EndNativeCall(contextId, funcResult, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, funcResult, errorInfoHandle);
 
                 // The returned handle is wrapped before the error check. What a zero handle turns
                 // into is decided by CoreAngularUnit's own factory.
@@ -286,11 +286,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoHandle;
-                var contextId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicSectorParameters_setAngularUnit", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicSectorParameters_setAngularUnit", Handle);
 
                 CoreRT_GeodesicSectorParameters_setAngularUnit(this, value, &errorInfoHandle);
 
-                InteropTrace.Log.EndNativeCall(contextId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
 
                  GC.KeepAlive(this);
                  // The unit is passed as a handle, so its wrapper must stay reachable until the
@@ -311,13 +311,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var contextId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicSectorParameters_getAxisDirection", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicSectorParameters_getAxisDirection", Handle);
 
                 var funcResult = CoreRT_GeodesicSectorParameters_getAxisDirection(this, &errorInfoHandle);
 
                 // A scalar result is not a handle, so IntPtr.Zero is logged in its place. Only
                 // getters that return a native object pass funcResult to the trace.
-                InteropTrace.Log.EndNativeCall(contextId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
 
 
                  GC.KeepAlive(this);
@@ -328,13 +328,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoHandle;
-                var contextId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicSectorParameters_setAxisDirection", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicSectorParameters_setAxisDirection", Handle);
 
                 // Read in AngularUnit. It rotates the ellipse itself, while StartDirection and
                 // SectorAngle choose which slice of it is drawn.
                 CoreRT_GeodesicSectorParameters_setAxisDirection(this, value, &errorInfoHandle);
 
-                InteropTrace.Log.EndNativeCall(contextId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
 
 
                  GC.KeepAlive(this);
@@ -353,11 +353,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var contextId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicSectorParameters_getCenter", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicSectorParameters_getCenter", Handle);
 
                 var funcResult = CoreRT_GeodesicSectorParameters_getCenter(this, &errorInfoHandle);
 
-                InteropTrace.Log.EndNativeCall(contextId, funcResult, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, funcResult, errorInfoHandle);
 
                 CorePoint returnValUnmarshaled = CorePoint.PrivateCreateFromHandle(funcResult);
 
@@ -369,13 +369,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoHandle;
-                var contextId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicSectorParameters_setCenter", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicSectorParameters_setCenter", Handle);
 
                 // Longitude and latitude must be finite, per the remarks. This is not checked
                 // here, and a rejection comes back through errorInfoHandle.
                 CoreRT_GeodesicSectorParameters_setCenter(this, value, &errorInfoHandle);
 
-                InteropTrace.Log.EndNativeCall(contextId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
 
                  GC.KeepAlive(this);
                  // Keeps the passed point reachable until the engine has read it through its
@@ -398,11 +398,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var contextId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicSectorParameters_getGeometryType", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicSectorParameters_getGeometryType", Handle);
 
                 var funcResult = CoreRT_GeodesicSectorParameters_getGeometryType(this, &errorInfoHandle);
 
-                InteropTrace.Log.EndNativeCall(contextId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
 
 
                  GC.KeepAlive(this);
@@ -413,13 +413,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoHandle;
-                var contextId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicSectorParameters_setGeometryType", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicSectorParameters_setGeometryType", Handle);
 
                 // The enum is passed by its underlying value, so its members must line up with the
                 // engine's numbering.
                 CoreRT_GeodesicSectorParameters_setGeometryType(this, value, &errorInfoHandle);
 
-                InteropTrace.Log.EndNativeCall(contextId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
 
 
                  GC.KeepAlive(this);
@@ -436,11 +436,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var contextId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicSectorParameters_getLinearUnit", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicSectorParameters_getLinearUnit", Handle);
 
                 var funcResult = CoreRT_GeodesicSectorParameters_getLinearUnit(this, &errorInfoHandle);
 
-                InteropTrace.Log.EndNativeCall(contextId, funcResult, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, funcResult, errorInfoHandle);
 
                 CoreLinearUnit returnValUnmarshaled = CoreLinearUnit.PrivateCreateFromHandle(funcResult);
 
@@ -452,13 +452,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoHandle;
-                var contextId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicSectorParameters_setLinearUnit", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicSectorParameters_setLinearUnit", Handle);
 
                 // The linear unit governs SemiAxis1Length, SemiAxis2Length and MaxSegmentLength.
                 // Changing it does not rescale values already set; they are read in the new unit.
                 CoreRT_GeodesicSectorParameters_setLinearUnit(this, value, &errorInfoHandle);
 
-                InteropTrace.Log.EndNativeCall(contextId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
 
                  GC.KeepAlive(this);
                  GC.KeepAlive(value);
@@ -479,11 +479,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var contextId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicSectorParameters_getMaxPointCount", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicSectorParameters_getMaxPointCount", Handle);
 
                 var funcResult = CoreRT_GeodesicSectorParameters_getMaxPointCount(this, &errorInfoHandle);
 
-                InteropTrace.Log.EndNativeCall(contextId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
 
 
                  GC.KeepAlive(this);
@@ -494,13 +494,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoHandle;
-                var contextId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicSectorParameters_setMaxPointCount", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicSectorParameters_setMaxPointCount", Handle);
 
                 // The value is a uint, so a negative count cannot reach the engine. The lower
                 // bound of 2 from the remarks is not checked here and is left to the engine.
                 CoreRT_GeodesicSectorParameters_setMaxPointCount(this, value, &errorInfoHandle);
 
-                InteropTrace.Log.EndNativeCall(contextId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
 
 
                  GC.KeepAlive(this);
@@ -520,11 +520,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var contextId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicSectorParameters_getMaxSegmentLength", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicSectorParameters_getMaxSegmentLength", Handle);
 
                 var funcResult = CoreRT_GeodesicSectorParameters_getMaxSegmentLength(this, &errorInfoHandle);
 
-                InteropTrace.Log.EndNativeCall(contextId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
 
 
                  GC.KeepAlive(this);
@@ -535,14 +535,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoHandle;
-                var contextId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicSectorParameters_setMaxSegmentLength", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicSectorParameters_setMaxSegmentLength", Handle);
 
                 // The value is passed through unchecked, including NaN and negatives. The remarks
                 // forbid negatives, so any rejection comes back through errorInfoHandle. It is
                 // read in LinearUnit, so 500 means 500 metres only when that unit is metres.
                 CoreRT_GeodesicSectorParameters_setMaxSegmentLength(this, value, &errorInfoHandle);
 
-                InteropTrace.Log.EndNativeCall(contextId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
 
 
                  GC.KeepAlive(this);
@@ -564,11 +564,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var contextId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicSectorParameters_getSectorAngle", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicSectorParameters_getSectorAngle", Handle);
 
                 var funcResult = CoreRT_GeodesicSectorParameters_getSectorAngle(this, &errorInfoHandle);
 
-                InteropTrace.Log.EndNativeCall(contextId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
 
 
                  GC.KeepAlive(this);
@@ -579,7 +579,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoHandle;
-                var contextId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicSectorParameters_setSectorAngle", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicSectorParameters_setSectorAngle", Handle);
 
                 // Example of the sign rule: with StartDirection 0 and SectorAngle 90, the sector
                 // sweeps counterclockwise to 90. With -90 it sweeps clockwise to -90, which is the
@@ -587,7 +587,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // made here.
                 CoreRT_GeodesicSectorParameters_setSectorAngle(this, value, &errorInfoHandle);
 
-                InteropTrace.Log.EndNativeCall(contextId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
 
 
                  GC.KeepAlive(this);
@@ -605,11 +605,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var contextId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicSectorParameters_getSemiAxis1Length", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicSectorParameters_getSemiAxis1Length", Handle);
 
                 var funcResult = CoreRT_GeodesicSectorParameters_getSemiAxis1Length(this, &errorInfoHandle);
 
-                InteropTrace.Log.EndNativeCall(contextId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
 
 
                  GC.KeepAlive(this);
@@ -620,13 +620,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoHandle;
-                var contextId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicSectorParameters_setSemiAxis1Length", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicSectorParameters_setSemiAxis1Length", Handle);
 
                 // Passed to the engine as given, in LinearUnit. This setter does not compare it
                 // with SemiAxis2Length.
                 CoreRT_GeodesicSectorParameters_setSemiAxis1Length(this, value, &errorInfoHandle);
 
-                InteropTrace.Log.EndNativeCall(contextId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
 
 
                  GC.KeepAlive(this);
@@ -644,11 +644,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var contextId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicSectorParameters_getSemiAxis2Length", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicSectorParameters_getSemiAxis2Length", Handle);
 
                 var funcResult = CoreRT_GeodesicSectorParameters_getSemiAxis2Length(this, &errorInfoHandle);
 
-                InteropTrace.Log.EndNativeCall(contextId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
 
 
                  GC.KeepAlive(this);
@@ -659,13 +659,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoHandle;
-                var contextId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicSectorParameters_setSemiAxis2Length", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicSectorParameters_setSemiAxis2Length", Handle);
 
                 // Passed to the engine as given, in LinearUnit. This setter does not compare it
                 // with SemiAxis1Length.
                 CoreRT_GeodesicSectorParameters_setSemiAxis2Length(this, value, &errorInfoHandle);
 
-                InteropTrace.Log.EndNativeCall(contextId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
 
 
                  GC.KeepAlive(this);
@@ -682,11 +682,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                var contextId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicSectorParameters_getStartDirection", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicSectorParameters_getStartDirection", Handle);
 
                 var funcResult = CoreRT_GeodesicSectorParameters_getStartDirection(this, &errorInfoHandle);
 
-                InteropTrace.Log.EndNativeCall(contextId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
 
 
                  GC.KeepAlive(this);
@@ -697,14 +697,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoHandle;
-                var contextId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicSectorParameters_setStartDirection", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodesicSectorParameters_setStartDirection", Handle);
 
                 // Read in AngularUnit, like SectorAngle and AxisDirection. The sector runs from
                 // this direction to StartDirection + SectorAngle; for example, a start of 45 and a
                 // sector of 60 end at 105.
                 CoreRT_GeodesicSectorParameters_setStartDirection(this, value, &errorInfoHandle);
 
-                InteropTrace.Log.EndNativeCall(contextId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
 
 
                  GC.KeepAlive(this);

@@ -48,9 +48,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public CoreGeographicTransformation(CoreGeographicTransformationStep step) : this(IntPtr.Zero)
         {
-            var _diagnosticsHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeographicTransformation_createWithStep", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeographicTransformation_createWithStep", IntPtr.Zero);
             var _result = CoreRT_GeographicTransformation_createWithStep((IntPtr)step, out var _outError);
-            InteropTrace.Log.EndNativeCall(_diagnosticsHandle, _result, _outError);
+            InteropTrace.Log.EndNativeCall(callId, _result, _outError);
             GC.KeepAlive(step);
             // The handle is set before the error check so Dispose can release a partly built
             // native object.
@@ -69,9 +69,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public CoreGeographicTransformation(CoreArray steps) : this(IntPtr.Zero)
         {
-            var _diagnosticsHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeographicTransformation_createWithSteps", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeographicTransformation_createWithSteps", IntPtr.Zero);
             var _result = CoreRT_GeographicTransformation_createWithSteps((IntPtr)steps, out var _outError);
-            InteropTrace.Log.EndNativeCall(_diagnosticsHandle, _result, _outError);
+            InteropTrace.Log.EndNativeCall(callId, _result, _outError);
             GC.KeepAlive(steps);
             SetHandle(_result);
             if (_outError != IntPtr.Zero)
@@ -89,9 +89,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var _diagnosticsHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeographicTransformation_getSteps", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeographicTransformation_getSteps", Handle);
                 var _result = CoreRT_GeographicTransformation_getSteps((IntPtr)this, out var _outErrorInfo);
-                InteropTrace.Log.EndNativeCall(_diagnosticsHandle, _result, _outErrorInfo);
+                InteropTrace.Log.EndNativeCall(callId, _result, _outErrorInfo);
                 var _returnValue = CoreArray.PrivateCreateFromHandle(_result);
                 GC.KeepAlive(this);
                 Interop.CheckError(_outErrorInfo);

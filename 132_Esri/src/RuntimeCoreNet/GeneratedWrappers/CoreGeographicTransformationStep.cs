@@ -54,9 +54,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
          /// </summary>
          protected unsafe override void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            var diagnosticsDestroyHandler = InteropTrace.Log.BeginNativeCall("CoreRT_GeographicTransformationStep_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeographicTransformationStep_destroy", Handle);
             CoreRT_GeographicTransformationStep_destroy((IntPtr)this, out *errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(diagnosticsDestroyHandler, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -94,9 +94,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public CoreGeographicTransformationStep(int wkid) : this(IntPtr.Zero)
         {
-            var _diagnosticsHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeographicTransformationStep_createWithWKID", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeographicTransformationStep_createWithWKID", IntPtr.Zero);
             var _result = CoreRT_GeographicTransformationStep_createWithWKID(wkid, out var _outError);
-            InteropTrace.Log.EndNativeCall(_diagnosticsHandle, _result, _outError);
+            InteropTrace.Log.EndNativeCall(callId, _result, _outError);
             SetHandle(_result);
             // The handle is stored first so Dispose can free a native step that came back with an
             // error.
@@ -114,9 +114,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // from Interop.PassStringToCore.
             unsafe
             {
-            var _diagnosticsHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeographicTransformationStep_createWithWKText", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeographicTransformationStep_createWithWKText", IntPtr.Zero);
             var _result = CoreRT_GeographicTransformationStep_createWithWKText(Interop.PassStringToCore(wkText), out var _outError);
-            InteropTrace.Log.EndNativeCall(_diagnosticsHandle, _result, _outError);
+            InteropTrace.Log.EndNativeCall(callId, _result, _outError);
             SetHandle(_result);
             if (_outError != IntPtr.Zero)
             {
@@ -131,9 +131,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var _diagnosticsHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeographicTransformationStep_getWKID", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeographicTransformationStep_getWKID", Handle);
                 var _result = CoreRT_GeographicTransformationStep_getWKID((IntPtr)this, out var _outErrorInfo);
-                InteropTrace.Log.EndNativeCall(_diagnosticsHandle, IntPtr.Zero, _outErrorInfo);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorInfo);
                 GC.KeepAlive(this);
                 Interop.CheckError(_outErrorInfo);
                 return _result;
@@ -144,12 +144,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var _diagnosticsHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeographicTransformationStep_getWKText", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeographicTransformationStep_getWKText", Handle);
                 var _result = CoreRT_GeographicTransformationStep_getWKText((IntPtr)this, out var _outErrorInfo);
                 // The native string is converted before the error check, so conversion runs even
                 // when an error is reported.
                 string _returnValue = Interop.ConvertString(_result);
-                InteropTrace.Log.EndNativeCall(_diagnosticsHandle, IntPtr.Zero, _outErrorInfo);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorInfo);
                 GC.KeepAlive(this);
                 Interop.CheckError(_outErrorInfo);
                 return _returnValue;
@@ -160,9 +160,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var _diagnosticsHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeographicTransformationStep_getIsInverse", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeographicTransformationStep_getIsInverse", Handle);
                 var _result = CoreRT_GeographicTransformationStep_getIsInverse((IntPtr)this, out var _outErrorInfo);
-                InteropTrace.Log.EndNativeCall(_diagnosticsHandle, IntPtr.Zero, _outErrorInfo);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorInfo);
                 GC.KeepAlive(this);
                 Interop.CheckError(_outErrorInfo);
                 // Native booleans arrive as sbyte; any non-zero value counts as true.
@@ -177,9 +177,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var _diagnosticsHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeographicTransformationStep_getIsMissingProjectionEngineFiles", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeographicTransformationStep_getIsMissingProjectionEngineFiles", Handle);
                 var _result = CoreRT_GeographicTransformationStep_getIsMissingProjectionEngineFiles((IntPtr)this, out var _outErrorInfo);
-                InteropTrace.Log.EndNativeCall(_diagnosticsHandle, IntPtr.Zero, _outErrorInfo);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorInfo);
                 GC.KeepAlive(this);
                 Interop.CheckError(_outErrorInfo);
                 return _result != 0;
@@ -193,9 +193,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var _diagnosticsHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeographicTransformationStep_getProjectionEngineFilenames", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeographicTransformationStep_getProjectionEngineFilenames", Handle);
                 var _result = CoreRT_GeographicTransformationStep_getProjectionEngineFilenames((IntPtr)this, out var _outErrorInfo);
-                InteropTrace.Log.EndNativeCall(_diagnosticsHandle, _result, _outErrorInfo);
+                InteropTrace.Log.EndNativeCall(callId, _result, _outErrorInfo);
                 var _returnValue = CoreArray.PrivateCreateFromHandle(_result);
                 GC.KeepAlive(this);
                 Interop.CheckError(_outErrorInfo);
@@ -209,9 +209,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public long GetHash()
         {
-            var _diagnosticsHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeographicTransformationStep_getHash", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeographicTransformationStep_getHash", Handle);
             var _result = CoreRT_GeographicTransformationStep_getHash((IntPtr)this, out var _outErrorInfo);
-            InteropTrace.Log.EndNativeCall(_diagnosticsHandle, IntPtr.Zero, _outErrorInfo);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorInfo);
             GC.KeepAlive(this);
             Interop.CheckError(_outErrorInfo);
             return _result;
@@ -223,9 +223,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public CoreGeographicTransformationStep GetInverse()
         {
-            var _diagnosticsHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeographicTransformationStep_getInverse", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeographicTransformationStep_getInverse", Handle);
             var _result = CoreRT_GeographicTransformationStep_getInverse((IntPtr)this, out var _outErrorInfo);
-            InteropTrace.Log.EndNativeCall(_diagnosticsHandle, _result, _outErrorInfo);
+            InteropTrace.Log.EndNativeCall(callId, _result, _outErrorInfo);
             var _returnValue = PrivateCreateFromHandle(_result);
             GC.KeepAlive(this);
             Interop.CheckError(_outErrorInfo);
@@ -238,9 +238,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public bool IsEqual(CoreGeographicTransformationStep rightGeographicTransformationStep)
         {
-            var _diagnosticsHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeographicTransformationStep_isEqual", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeographicTransformationStep_isEqual", Handle);
             var _result = CoreRT_GeographicTransformationStep_isEqual((IntPtr)this, (IntPtr)rightGeographicTransformationStep, out var _outErrorInfo);
-            InteropTrace.Log.EndNativeCall(_diagnosticsHandle, IntPtr.Zero, _outErrorInfo);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorInfo);
             GC.KeepAlive(this);
             GC.KeepAlive(rightGeographicTransformationStep);
             Interop.CheckError(_outErrorInfo);

@@ -21,9 +21,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            var nativeCallContext = InteropTrace.Log.BeginNativeCall("CoreRT_GeometricEffect_destroy", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometricEffect_destroy", this.Handle);
             CoreRT_GeometricEffect_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(nativeCallContext, this.Handle);
+            InteropTrace.Log.HandleDestroyed(callId, this.Handle);
         }
         protected override void DisposeCallbacks() {}
 
@@ -37,9 +37,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             if (ptr == IntPtr.Zero) { return null; }
 
             IntPtr errHandle;
-            var nativeCallContext = InteropTrace.Log.BeginNativeCall("CoreRT_GeometricEffect_getObjectType", ptr);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometricEffect_getObjectType", ptr);
             var objectType = CoreRT_GeometricEffect_getObjectType(ptr, &errHandle);
-            InteropTrace.Log.EndNativeCall(nativeCallContext, default, errHandle);
+            InteropTrace.Log.EndNativeCall(callId, default, errHandle);
             Interop.CheckError(errHandle);
 
             CoreGeometricEffect result;
@@ -61,9 +61,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errHandle;
-                var nativeCallContext = InteropTrace.Log.BeginNativeCall("CoreRT_GeometricEffect_getObjectType", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometricEffect_getObjectType", this.Handle);
                 var __result = CoreRT_GeometricEffect_getObjectType(this, &errHandle);
-                InteropTrace.Log.EndNativeCall(nativeCallContext, default, errHandle);
+                InteropTrace.Log.EndNativeCall(callId, default, errHandle);
                 // Keeps the wrapper reachable until the native call has returned, so finalization
                 // cannot release the handle while native code is using it.
                 GC.KeepAlive(this);
@@ -76,9 +76,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe long GetHash()
         {
             IntPtr errHandle;
-            var nativeCallContext = InteropTrace.Log.BeginNativeCall("CoreRT_GeometricEffect_getHash", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometricEffect_getHash", this.Handle);
             var __result = CoreRT_GeometricEffect_getHash(this, &errHandle);
-            InteropTrace.Log.EndNativeCall(nativeCallContext, default, errHandle);
+            InteropTrace.Log.EndNativeCall(callId, default, errHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errHandle);
             return __result;
@@ -89,9 +89,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe bool IsEqual(CoreGeometricEffect geometricEffect2)
         {
             IntPtr errHandle;
-            var nativeCallContext = InteropTrace.Log.BeginNativeCall("CoreRT_GeometricEffect_isEqual", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometricEffect_isEqual", this.Handle);
             var __result = CoreRT_GeometricEffect_isEqual(this, geometricEffect2, &errHandle);
-            InteropTrace.Log.EndNativeCall(nativeCallContext, default, errHandle);
+            InteropTrace.Log.EndNativeCall(callId, default, errHandle);
             GC.KeepAlive(this);
             // Both wrappers are passed to native code as handles, so both must stay reachable
             // until the call returns.

@@ -35,9 +35,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            var nativeCallContext = InteropTrace.Log.BeginNativeCall("CoreRT_Geometry_destroy", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Geometry_destroy", this.Handle);
             CoreRT_Geometry_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(nativeCallContext, this.Handle);
+            InteropTrace.Log.HandleDestroyed(callId, this.Handle);
         }
         protected override void DisposeCallbacks() {}
 
@@ -51,9 +51,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             if (ptr == IntPtr.Zero) { return null; }
 
             IntPtr errHandle;
-            var nativeCallContext = InteropTrace.Log.BeginNativeCall("CoreRT_Geometry_getObjectType", ptr);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Geometry_getObjectType", ptr);
             var objectType = CoreRT_Geometry_getObjectType(ptr, &errHandle);
-            InteropTrace.Log.EndNativeCall(nativeCallContext, default, errHandle);
+            InteropTrace.Log.EndNativeCall(callId, default, errHandle);
             // The error is raised before the switch, so the switch only sees a type value from a
             // call that succeeded.
             Interop.CheckError(errHandle);
@@ -89,9 +89,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errHandle;
-                var nativeCallContext = InteropTrace.Log.BeginNativeCall("CoreRT_Geometry_getDimension", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Geometry_getDimension", this.Handle);
                 var __result = CoreRT_Geometry_getDimension(this, &errHandle);
-                InteropTrace.Log.EndNativeCall(nativeCallContext, default, errHandle);
+                InteropTrace.Log.EndNativeCall(callId, default, errHandle);
                 // Every getter in this class follows this order. The trace is closed before
                 // CheckError, so failed calls are still logged. KeepAlive after the call keeps the
                 // handle valid for the whole native call.
@@ -107,11 +107,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errHandle;
-                var nativeCallContext = InteropTrace.Log.BeginNativeCall("CoreRT_Geometry_getExtent", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Geometry_getExtent", this.Handle);
                 var __result = CoreRT_Geometry_getExtent(this, &errHandle);
                 // Calls that return a handle pass it to the trace, while calls that return a value
                 // pass default.
-                InteropTrace.Log.EndNativeCall(nativeCallContext, __result, errHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, errHandle);
                 // The returned handle is wrapped before CheckError. As a result, it is already
                 // held by a managed object if the check throws.
                 var managedResult = CoreEnvelope.PrivateCreateFromHandle(__result);
@@ -128,9 +128,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errHandle;
-                var nativeCallContext = InteropTrace.Log.BeginNativeCall("CoreRT_Geometry_getHasCurves", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Geometry_getHasCurves", this.Handle);
                 var __result = CoreRT_Geometry_getHasCurves(this, &errHandle);
-                InteropTrace.Log.EndNativeCall(nativeCallContext, default, errHandle);
+                InteropTrace.Log.EndNativeCall(callId, default, errHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errHandle);
                 return __result;
@@ -144,9 +144,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errHandle;
-                var nativeCallContext = InteropTrace.Log.BeginNativeCall("CoreRT_Geometry_getHasM", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Geometry_getHasM", this.Handle);
                 var __result = CoreRT_Geometry_getHasM(this, &errHandle);
-                InteropTrace.Log.EndNativeCall(nativeCallContext, default, errHandle);
+                InteropTrace.Log.EndNativeCall(callId, default, errHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errHandle);
                 return __result;
@@ -160,9 +160,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errHandle;
-                var nativeCallContext = InteropTrace.Log.BeginNativeCall("CoreRT_Geometry_getHasZ", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Geometry_getHasZ", this.Handle);
                 var __result = CoreRT_Geometry_getHasZ(this, &errHandle);
-                InteropTrace.Log.EndNativeCall(nativeCallContext, default, errHandle);
+                InteropTrace.Log.EndNativeCall(callId, default, errHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errHandle);
                 return __result;
@@ -176,9 +176,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errHandle;
-                var nativeCallContext = InteropTrace.Log.BeginNativeCall("CoreRT_Geometry_getIsEmpty", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Geometry_getIsEmpty", this.Handle);
                 var __result = CoreRT_Geometry_getIsEmpty(this, &errHandle);
-                InteropTrace.Log.EndNativeCall(nativeCallContext, default, errHandle);
+                InteropTrace.Log.EndNativeCall(callId, default, errHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errHandle);
                 return __result;
@@ -195,9 +195,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errHandle;
-                var nativeCallContext = InteropTrace.Log.BeginNativeCall("CoreRT_Geometry_getObjectType", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Geometry_getObjectType", this.Handle);
                 var __result = CoreRT_Geometry_getObjectType(this, &errHandle);
-                InteropTrace.Log.EndNativeCall(nativeCallContext, default, errHandle);
+                InteropTrace.Log.EndNativeCall(callId, default, errHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errHandle);
                 return __result;
@@ -210,9 +210,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errHandle;
-                var nativeCallContext = InteropTrace.Log.BeginNativeCall("CoreRT_Geometry_getSpatialReference", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Geometry_getSpatialReference", this.Handle);
                 var __result = CoreRT_Geometry_getSpatialReference(this, &errHandle);
-                InteropTrace.Log.EndNativeCall(nativeCallContext, __result, errHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, errHandle);
                 var managedResult = CoreSpatialReference.PrivateCreateFromHandle(__result);
                 GC.KeepAlive(this);
                 Interop.CheckError(errHandle);
@@ -228,9 +228,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errHandle;
-                var nativeCallContext = InteropTrace.Log.BeginNativeCall("CoreRT_Geometry_getUnknownJSON", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Geometry_getUnknownJSON", this.Handle);
                 var __result = CoreRT_Geometry_getUnknownJSON(this, &errHandle);
-                InteropTrace.Log.EndNativeCall(nativeCallContext, __result, errHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, errHandle);
                 var managedResult = CoreDictionary.PrivateCreateFromHandle(__result);
                 GC.KeepAlive(this);
                 Interop.CheckError(errHandle);
@@ -246,9 +246,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errHandle;
-                var nativeCallContext = InteropTrace.Log.BeginNativeCall("CoreRT_Geometry_getUnsupportedJSON", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Geometry_getUnsupportedJSON", this.Handle);
                 var __result = CoreRT_Geometry_getUnsupportedJSON(this, &errHandle);
-                InteropTrace.Log.EndNativeCall(nativeCallContext, __result, errHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, errHandle);
                 var managedResult = CoreDictionary.PrivateCreateFromHandle(__result);
                 GC.KeepAlive(this);
                 Interop.CheckError(errHandle);
@@ -265,9 +265,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe bool Equals(CoreGeometry right, double tolerance)
         {
             IntPtr errHandle;
-            var nativeCallContext = InteropTrace.Log.BeginNativeCall("CoreRT_Geometry_equalsWithTolerance", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Geometry_equalsWithTolerance", this.Handle);
             var __result = CoreRT_Geometry_equalsWithTolerance(this, right, tolerance, &errHandle);
-            InteropTrace.Log.EndNativeCall(nativeCallContext, default, errHandle);
+            InteropTrace.Log.EndNativeCall(callId, default, errHandle);
             GC.KeepAlive(this);
             GC.KeepAlive(right);
             Interop.CheckError(errHandle);
@@ -283,9 +283,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreGeometry FromJSON(string json)
         {
             IntPtr errHandle;
-            var nativeCallContext = InteropTrace.Log.BeginNativeCall("CoreRT_Geometry_fromJSON", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Geometry_fromJSON", IntPtr.Zero);
             var __result = CoreRT_Geometry_fromJSON(Interop.PassStringToCore(json), &errHandle);
-            InteropTrace.Log.EndNativeCall(nativeCallContext, __result, errHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result, errHandle);
             var managedResult = CoreGeometry.PrivateCreateFromHandle(__result);
             Interop.CheckError(errHandle);
             return managedResult;
@@ -295,9 +295,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreGeometry FromJSON(string inputJson, CoreSpatialReference spatialReference)
         {
             IntPtr errHandle;
-            var nativeCallContext = InteropTrace.Log.BeginNativeCall("CoreRT_Geometry_fromJSONWithSpatialReference", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Geometry_fromJSONWithSpatialReference", IntPtr.Zero);
             var __result = CoreRT_Geometry_fromJSONWithSpatialReference(Interop.PassStringToCore(inputJson), spatialReference, &errHandle);
-            InteropTrace.Log.EndNativeCall(nativeCallContext, __result, errHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result, errHandle);
             var managedResult = CoreGeometry.PrivateCreateFromHandle(__result);
             // The spatial reference is passed as a handle and must stay reachable until the call
             // returns. There is no instance to keep alive here.
@@ -313,9 +313,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe long GetHash()
         {
             IntPtr errHandle;
-            var nativeCallContext = InteropTrace.Log.BeginNativeCall("CoreRT_Geometry_getHash", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Geometry_getHash", this.Handle);
             var __result = CoreRT_Geometry_getHash(this, &errHandle);
-            InteropTrace.Log.EndNativeCall(nativeCallContext, default, errHandle);
+            InteropTrace.Log.EndNativeCall(callId, default, errHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errHandle);
             return __result;
@@ -330,9 +330,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe bool Equals(CoreGeometry right)
         {
             IntPtr errHandle;
-            var nativeCallContext = InteropTrace.Log.BeginNativeCall("CoreRT_Geometry_isEqual", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Geometry_isEqual", this.Handle);
             var __result = CoreRT_Geometry_isEqual(this, right, &errHandle);
-            InteropTrace.Log.EndNativeCall(nativeCallContext, default, errHandle);
+            InteropTrace.Log.EndNativeCall(callId, default, errHandle);
             GC.KeepAlive(this);
             GC.KeepAlive(right);
             Interop.CheckError(errHandle);
@@ -343,12 +343,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe string ToJSON()
         {
             IntPtr errHandle;
-            var nativeCallContext = InteropTrace.Log.BeginNativeCall("CoreRT_Geometry_toJSON", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Geometry_toJSON", this.Handle);
             var __result = CoreRT_Geometry_toJSON(this, &errHandle);
             // The native string is converted right after the call, before the trace is closed and
             // before CheckError can throw.
             var managedResult = Interop.ConvertString(__result);
-            InteropTrace.Log.EndNativeCall(nativeCallContext, default, errHandle);
+            InteropTrace.Log.EndNativeCall(callId, default, errHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errHandle);
             return managedResult;

@@ -73,9 +73,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
 		{
 			// The handle is read only for tracing; the native destroy call releases it.
-			long eventId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryBuilder_destroy", Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryBuilder_destroy", Handle);
 			CoreRT_GeometryBuilder_destroy(this, errorInfoHandle);
-			InteropTrace.Log.HandleDestroyed(eventId, Handle);
+			InteropTrace.Log.HandleDestroyed(callId, Handle);
 		}
 
 		protected override void DisposeCallbacks() { }
@@ -89,13 +89,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				return default;
 			}
 
-			long eventId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryBuilder_getObjectType", ptr);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryBuilder_getObjectType", ptr);
 			IntPtr errorInfoHandle;
 			// Uses the raw pointer because no wrapper exists yet, so there is nothing to keep
 			// alive.
 			CoreGeometryBuilderType corebuilderType = CoreRT_GeometryBuilder_getObjectType(ptr, &errorInfoHandle);
 			// The result is an enum, not a handle, so default is logged in its place.
-			InteropTrace.Log.EndNativeCall(eventId, default, errorInfoHandle);
+			InteropTrace.Log.EndNativeCall(callId, default, errorInfoHandle);
 			Interop.CheckError(errorInfoHandle);
 
 			// Picks the concrete wrapper from the native builder kind. Any kind without a case
@@ -115,10 +115,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			get
 			{
-				long eventId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryBuilder_getExtent", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryBuilder_getExtent", Handle);
 				IntPtr errorInfoHandle;
 				nint result = CoreRT_GeometryBuilder_getExtent(this, &errorInfoHandle);
-				InteropTrace.Log.EndNativeCall(eventId, result, errorInfoHandle);
+				InteropTrace.Log.EndNativeCall(callId, result, errorInfoHandle);
 				CoreEnvelope returnResult = CoreEnvelope.PrivateCreateFromHandle(result);
 				// Keeps this wrapper reachable until the native call has returned. Without it, the
 				// wrapper could be collected while the call still uses its handle.
@@ -134,11 +134,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			get
 			{
-				long eventId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryBuilder_getHasCurves", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryBuilder_getHasCurves", Handle);
 				IntPtr errorInfoHandle;
 				// The native side returns a signed byte, and any nonzero value counts as true.
 				bool returnResult = CoreRT_GeometryBuilder_getHasCurves(this, &errorInfoHandle) != 0;
-				InteropTrace.Log.EndNativeCall(eventId, default, errorInfoHandle);
+				InteropTrace.Log.EndNativeCall(callId, default, errorInfoHandle);
 				GC.KeepAlive(this);
 				Interop.CheckError(errorInfoHandle);
 				return returnResult;
@@ -149,10 +149,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			get
 			{
-				long eventId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryBuilder_getHasM", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryBuilder_getHasM", Handle);
 				IntPtr errorInfoHandle;
 				bool returnResult = CoreRT_GeometryBuilder_getHasM(this, &errorInfoHandle) != 0;
-				InteropTrace.Log.EndNativeCall(eventId, default, errorInfoHandle);
+				InteropTrace.Log.EndNativeCall(callId, default, errorInfoHandle);
 				GC.KeepAlive(this);
 				Interop.CheckError(errorInfoHandle);
 				return returnResult;
@@ -163,10 +163,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			get
 			{
-				long eventId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryBuilder_getHasZ", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryBuilder_getHasZ", Handle);
 				IntPtr errorInfoHandle;
 				bool returnResult = CoreRT_GeometryBuilder_getHasZ(this, &errorInfoHandle) != 0;
-				InteropTrace.Log.EndNativeCall(eventId, default, errorInfoHandle);
+				InteropTrace.Log.EndNativeCall(callId, default, errorInfoHandle);
 				GC.KeepAlive(this);
 				Interop.CheckError(errorInfoHandle);
 				return returnResult;
@@ -177,10 +177,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			get
 			{
-				long eventId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryBuilder_getIsEmpty", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryBuilder_getIsEmpty", Handle);
 				IntPtr errorInfoHandle;
 				bool returnResult = CoreRT_GeometryBuilder_getIsEmpty(this, &errorInfoHandle) != 0;
-				InteropTrace.Log.EndNativeCall(eventId, default, errorInfoHandle);
+				InteropTrace.Log.EndNativeCall(callId, default, errorInfoHandle);
 				GC.KeepAlive(this);
 				Interop.CheckError(errorInfoHandle);
 				return returnResult;
@@ -191,10 +191,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			get
 			{
-				long eventId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryBuilder_getIsSketchValid", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryBuilder_getIsSketchValid", Handle);
 				IntPtr errorInfoHandle;
 				bool returnResult = CoreRT_GeometryBuilder_getIsSketchValid(this, &errorInfoHandle) != 0;
-				InteropTrace.Log.EndNativeCall(eventId, default, errorInfoHandle);
+				InteropTrace.Log.EndNativeCall(callId, default, errorInfoHandle);
 				GC.KeepAlive(this);
 				Interop.CheckError(errorInfoHandle);
 				return returnResult;
@@ -205,10 +205,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			get
 			{
-				long eventId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryBuilder_getObjectType", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryBuilder_getObjectType", Handle);
 				IntPtr errorInfoHandle;
 				CoreGeometryBuilderType returnResult = CoreRT_GeometryBuilder_getObjectType(this, &errorInfoHandle);
-				InteropTrace.Log.EndNativeCall(eventId, default, errorInfoHandle);
+				InteropTrace.Log.EndNativeCall(callId, default, errorInfoHandle);
 				GC.KeepAlive(this);
 				Interop.CheckError(errorInfoHandle);
 				return returnResult;
@@ -219,10 +219,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			get
 			{
-				long eventId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryBuilder_getSpatialReference", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryBuilder_getSpatialReference", Handle);
 				IntPtr errorInfoHandle;
 				nint result = CoreRT_GeometryBuilder_getSpatialReference(this, &errorInfoHandle);
-				InteropTrace.Log.EndNativeCall(eventId, result, errorInfoHandle);
+				InteropTrace.Log.EndNativeCall(callId, result, errorInfoHandle);
 				CoreSpatialReference returnResult = CoreSpatialReference.PrivateCreateFromHandle(result);
 				GC.KeepAlive(this);
 				Interop.CheckError(errorInfoHandle);
@@ -235,10 +235,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public static unsafe CoreGeometryBuilder Create(CoreGeometry geometry)
 		{
 			// Logs a zero handle because no builder instance exists yet.
-			long eventId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryBuilder_createFromGeometry", IntPtr.Zero);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryBuilder_createFromGeometry", IntPtr.Zero);
 			IntPtr errorInfoHandle;
 			nint result = CoreRT_GeometryBuilder_createFromGeometry(geometry, &errorInfoHandle);
-			InteropTrace.Log.EndNativeCall(eventId, result, errorInfoHandle);
+			InteropTrace.Log.EndNativeCall(callId, result, errorInfoHandle);
 			// The result is wrapped before the error check. A zero handle from a failed call
 			// becomes null, and CheckError then raises the native error.
 			CoreGeometryBuilder returnResult = CoreGeometryBuilder.PrivateCreateFromHandle(result);
@@ -250,10 +250,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
 		public static unsafe CoreGeometryBuilder Create(CoreGeometryType geometryType, CoreSpatialReference spatialReference)
 		{
-			long eventId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryBuilder_createFromGeometryTypeAndSpatialReference", IntPtr.Zero);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryBuilder_createFromGeometryTypeAndSpatialReference", IntPtr.Zero);
 			IntPtr errorInfoHandle;
 			nint result = CoreRT_GeometryBuilder_createFromGeometryTypeAndSpatialReference(geometryType, spatialReference, &errorInfoHandle);
-			InteropTrace.Log.EndNativeCall(eventId, result, errorInfoHandle);
+			InteropTrace.Log.EndNativeCall(callId, result, errorInfoHandle);
 			CoreGeometryBuilder returnResult = CoreGeometryBuilder.PrivateCreateFromHandle(result);
 			// The spatial reference must stay reachable until the native create call returns.
 			GC.KeepAlive(spatialReference);
@@ -265,10 +265,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
 		public unsafe void ReplaceGeometry(CoreGeometry geometry)
 		{
-			long eventId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryBuilder_replaceGeometry", Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryBuilder_replaceGeometry", Handle);
 			IntPtr errorInfoHandle;
 			CoreRT_GeometryBuilder_replaceGeometry(this, geometry, &errorInfoHandle);
-			InteropTrace.Log.EndNativeCall(eventId, default, errorInfoHandle);
+			InteropTrace.Log.EndNativeCall(callId, default, errorInfoHandle);
 			GC.KeepAlive(this);
 			// Both the builder and the incoming geometry must stay reachable until the native call
 			// returns.
@@ -278,10 +278,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
 		public unsafe CoreGeometry ToGeometry()
 		{
-			long eventId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryBuilder_toGeometry", Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryBuilder_toGeometry", Handle);
 			IntPtr errorInfoHandle;
 			nint result = CoreRT_GeometryBuilder_toGeometry(this, &errorInfoHandle);
-			InteropTrace.Log.EndNativeCall(eventId, result, errorInfoHandle);
+			InteropTrace.Log.EndNativeCall(callId, result, errorInfoHandle);
 			CoreGeometry returnResult = CoreGeometry.PrivateCreateFromHandle(result);
 			GC.KeepAlive(this);
 			Interop.CheckError(errorInfoHandle);

@@ -341,11 +341,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
 		{
 			
-			long __key = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_destroy", Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_destroy", Handle);
 #pragma warning disable SYSLIB1054
 			CoreRT_GeometryEditor_destroy(Handle, errorInfoHandle);
 #pragma warning restore SYSLIB1054
-			InteropTrace.Log.HandleDestroyed(__key, Handle);
+			InteropTrace.Log.HandleDestroyed(callId, Handle);
 		}
 		protected override void DisposeCallbacks()
 		{
@@ -400,11 +400,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			
 			IntPtr errorHandle;
-			 long __key = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_create", IntPtr.Zero);
+			 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_create", IntPtr.Zero);
 #pragma warning disable SYSLIB1054
 			var returnValue = CoreRT_GeometryEditor_create(&errorHandle);
 #pragma warning restore SYSLIB1054
-			InteropTrace.Log.EndNativeCall(__key, returnValue, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
 			SetHandle(returnValue);
 			if (errorHandle != IntPtr.Zero)
 				Dispose();
@@ -423,11 +423,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
 			
 				IntPtr errorHandle;
-				 long __key = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_getCanRedo", Handle);
+				 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_getCanRedo", Handle);
 #pragma warning disable SYSLIB1054
 				var returnValue = CoreRT_GeometryEditor_getCanRedo(Handle, &errorHandle) != 0;
 #pragma warning restore SYSLIB1054
-				InteropTrace.Log.EndNativeCall(__key, IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle, true);
 				return returnValue;
@@ -444,11 +444,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
 			
 				IntPtr errorHandle;
-				 long __key = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_getCanUndo", Handle);
+				 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_getCanUndo", Handle);
 #pragma warning disable SYSLIB1054
 				var returnValue = CoreRT_GeometryEditor_getCanUndo(Handle, &errorHandle) != 0;
 #pragma warning restore SYSLIB1054
-				InteropTrace.Log.EndNativeCall(__key, IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle, true);
 				return returnValue;
@@ -461,11 +461,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
 			
 				IntPtr errorHandle;
-				 long __key = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_getGeometry", Handle);
+				 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_getGeometry", Handle);
 #pragma warning disable SYSLIB1054
 				var returnValue = CoreRT_GeometryEditor_getGeometry(Handle, &errorHandle);
 #pragma warning restore SYSLIB1054
-				InteropTrace.Log.EndNativeCall(__key, returnValue, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
 				var result = CoreGeometry.PrivateCreateFromHandle(returnValue);
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle, true);
@@ -479,11 +479,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
 			
 				IntPtr errorHandle;
-				 long __key = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_getHoveredElement", Handle);
+				 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_getHoveredElement", Handle);
 #pragma warning disable SYSLIB1054
 				var returnValue = CoreRT_GeometryEditor_getHoveredElement(Handle, &errorHandle);
 #pragma warning restore SYSLIB1054
-				InteropTrace.Log.EndNativeCall(__key, returnValue, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
 				var result = CoreElement.PrivateCreateFromHandle(returnValue);
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle, true);
@@ -501,11 +501,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
 			
 				IntPtr errorHandle;
-				 long __key = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_getIsStarted", Handle);
+				 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_getIsStarted", Handle);
 #pragma warning disable SYSLIB1054
 				var returnValue = CoreRT_GeometryEditor_getIsStarted(Handle, &errorHandle) != 0;
 #pragma warning restore SYSLIB1054
-				InteropTrace.Log.EndNativeCall(__key, IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle, true);
 				return returnValue;
@@ -522,11 +522,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
 			
 				IntPtr errorHandle;
-				 long __key = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_getIsVisible", Handle);
+				 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_getIsVisible", Handle);
 #pragma warning disable SYSLIB1054
 				var returnValue = CoreRT_GeometryEditor_getIsVisible(Handle, &errorHandle) != 0;
 #pragma warning restore SYSLIB1054
-				InteropTrace.Log.EndNativeCall(__key, IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle, true);
 				return returnValue;
@@ -535,11 +535,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
 			
 				IntPtr errorHandle;
-				 long __key = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_setIsVisible", Handle);
+				 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_setIsVisible", Handle);
 #pragma warning disable SYSLIB1054
 				CoreRT_GeometryEditor_setIsVisible(Handle, (sbyte)(value ? 1 : 0), &errorHandle);
 #pragma warning restore SYSLIB1054
-				InteropTrace.Log.EndNativeCall(__key, IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle, true);
 			}
@@ -551,11 +551,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
 			
 				IntPtr errorHandle;
-				 long __key = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_getPickedUpElement", Handle);
+				 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_getPickedUpElement", Handle);
 #pragma warning disable SYSLIB1054
 				var returnValue = CoreRT_GeometryEditor_getPickedUpElement(Handle, &errorHandle);
 #pragma warning restore SYSLIB1054
-				InteropTrace.Log.EndNativeCall(__key, returnValue, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
 				var result = CoreGeometryEditorElement.PrivateCreateFromHandle(returnValue);
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle, true);
@@ -569,11 +569,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
 			
 				IntPtr errorHandle;
-				 long __key = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_getSelectedElement", Handle);
+				 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_getSelectedElement", Handle);
 #pragma warning disable SYSLIB1054
 				var returnValue = CoreRT_GeometryEditor_getSelectedElement(Handle, &errorHandle);
 #pragma warning restore SYSLIB1054
-				InteropTrace.Log.EndNativeCall(__key, returnValue, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
 				var result = CoreGeometryEditorElement.PrivateCreateFromHandle(returnValue);
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle, true);
@@ -587,11 +587,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
 			
 				IntPtr errorHandle;
-				 long __key = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_getSnapSettings", Handle);
+				 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_getSnapSettings", Handle);
 #pragma warning disable SYSLIB1054
 				var returnValue = CoreRT_GeometryEditor_getSnapSettings(Handle, &errorHandle);
 #pragma warning restore SYSLIB1054
-				InteropTrace.Log.EndNativeCall(__key, returnValue, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
 				var result = CoreSnapSettings.PrivateCreateFromHandle(returnValue);
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle, true);
@@ -601,11 +601,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
 			
 				IntPtr errorHandle;
-				 long __key = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_setSnapSettings", Handle);
+				 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_setSnapSettings", Handle);
 #pragma warning disable SYSLIB1054
 				CoreRT_GeometryEditor_setSnapSettings(Handle, value, &errorHandle);
 #pragma warning restore SYSLIB1054
-				InteropTrace.Log.EndNativeCall(__key, IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 				GC.KeepAlive(this);
 				GC.KeepAlive(value);
 				Interop.CheckError(errorHandle, true);
@@ -618,11 +618,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
 			
 				IntPtr errorHandle;
-				 long __key = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_getTool", Handle);
+				 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_getTool", Handle);
 #pragma warning disable SYSLIB1054
 				var returnValue = CoreRT_GeometryEditor_getTool(Handle, &errorHandle);
 #pragma warning restore SYSLIB1054
-				InteropTrace.Log.EndNativeCall(__key, returnValue, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
 				var result = CoreGeometryEditorTool.PrivateCreateFromHandle(returnValue);
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle, true);
@@ -632,11 +632,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
 			
 				IntPtr errorHandle;
-				 long __key = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_setTool", Handle);
+				 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_setTool", Handle);
 #pragma warning disable SYSLIB1054
 				CoreRT_GeometryEditor_setTool(Handle, value, &errorHandle);
 #pragma warning restore SYSLIB1054
-				InteropTrace.Log.EndNativeCall(__key, IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 				GC.KeepAlive(this);
 				GC.KeepAlive(value);
 				Interop.CheckError(errorHandle, true);
@@ -655,14 +655,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			var target = GCHandle.FromIntPtr(targetHandle).Target as CoreGeometryEditor;
 			var canRedoValue = canRedo != 0;
-			long __key = InteropTrace.Log.BeginCallback("GeometryEditor_canRedoChanged", target != null ? target.Handle : IntPtr.Zero);
+			long callId = InteropTrace.Log.BeginCallback("GeometryEditor_canRedoChanged", target != null ? target.Handle : IntPtr.Zero);
 			
 			ICoreCallback_GeometryEditor_CanRedoChanged callback;
 			if (target != null && target._weakCanRedoChangedCallback != null && target._weakCanRedoChangedCallback.TryGetTarget(out callback))
 				callback.CanRedoChanged(canRedoValue);
 			
 			GC.KeepAlive(target);
-InteropTrace.Log.EndCallback(__key);
+InteropTrace.Log.EndCallback(callId);
 		}
 
 		[UnmanagedCallersOnly(CallConvs = new Type[] { typeof(CallConvCdecl) })]
@@ -670,14 +670,14 @@ InteropTrace.Log.EndCallback(__key);
 		{
 			var target = GCHandle.FromIntPtr(targetHandle).Target as CoreGeometryEditor;
 			var canUndoValue = canUndo != 0;
-			long __key = InteropTrace.Log.BeginCallback("GeometryEditor_canUndoChanged", target != null ? target.Handle : IntPtr.Zero);
+			long callId = InteropTrace.Log.BeginCallback("GeometryEditor_canUndoChanged", target != null ? target.Handle : IntPtr.Zero);
 			
 			ICoreCallback_GeometryEditor_CanUndoChanged callback;
 			if (target != null && target._weakCanUndoChangedCallback != null && target._weakCanUndoChangedCallback.TryGetTarget(out callback))
 				callback.CanUndoChanged(canUndoValue);
 			
 			GC.KeepAlive(target);
-InteropTrace.Log.EndCallback(__key);
+InteropTrace.Log.EndCallback(callId);
 		}
 
 		[UnmanagedCallersOnly(CallConvs = new Type[] { typeof(CallConvCdecl) })]
@@ -685,8 +685,8 @@ InteropTrace.Log.EndCallback(__key);
 		{
 			var target = GCHandle.FromIntPtr(targetHandle).Target as CoreGeometryEditor;
 			var geometryWrapper = CoreGeometry.PrivateCreateFromHandle(geometry);
-			long __key = InteropTrace.Log.BeginCallback("GeometryEditor_geometryChanged", target != null ? target.Handle : IntPtr.Zero);
-			InteropTrace.Log.HandleReceived(__key, "CoreGeometry", geometry);
+			long callId = InteropTrace.Log.BeginCallback("GeometryEditor_geometryChanged", target != null ? target.Handle : IntPtr.Zero);
+			InteropTrace.Log.HandleReceived(callId, "CoreGeometry", geometry);
 			ICoreCallback_GeometryEditor_GeometryChanged callback;
 			if (target != null && target._weakGeometryChangedCallback != null && target._weakGeometryChangedCallback.TryGetTarget(out callback))
 				callback.GeometryChanged(geometryWrapper);
@@ -694,7 +694,7 @@ InteropTrace.Log.EndCallback(__key);
 				geometryWrapper?.Dispose();
 			
 			GC.KeepAlive(target);
-			InteropTrace.Log.EndCallback(__key);
+			InteropTrace.Log.EndCallback(callId);
 		}
 
 		[UnmanagedCallersOnly(CallConvs = new Type[] { typeof(CallConvCdecl) })]
@@ -702,8 +702,8 @@ InteropTrace.Log.EndCallback(__key);
 		{
 			var target = GCHandle.FromIntPtr(targetHandle).Target as CoreGeometryEditor;
 			var hoveredElementWrapper = CoreElement.PrivateCreateFromHandle(hoveredElement);
-			long __key = InteropTrace.Log.BeginCallback("GeometryEditor_hoveredElementChanged", target != null ? target.Handle : IntPtr.Zero);
-			InteropTrace.Log.HandleReceived(__key, "CoreElement", hoveredElement);
+			long callId = InteropTrace.Log.BeginCallback("GeometryEditor_hoveredElementChanged", target != null ? target.Handle : IntPtr.Zero);
+			InteropTrace.Log.HandleReceived(callId, "CoreElement", hoveredElement);
 			ICoreCallback_GeometryEditor_HoveredElementChanged callback;
 			if (target != null && target._weakHoveredElementChangedCallback != null && target._weakHoveredElementChangedCallback.TryGetTarget(out callback))
 				callback.HoveredElementChanged(hoveredElementWrapper);
@@ -711,7 +711,7 @@ InteropTrace.Log.EndCallback(__key);
 				hoveredElementWrapper?.Dispose();
 			
 			GC.KeepAlive(target);
-			InteropTrace.Log.EndCallback(__key);
+			InteropTrace.Log.EndCallback(callId);
 		}
 
 		[UnmanagedCallersOnly(CallConvs = new Type[] { typeof(CallConvCdecl) })]
@@ -719,14 +719,14 @@ InteropTrace.Log.EndCallback(__key);
 		{
 			var target = GCHandle.FromIntPtr(targetHandle).Target as CoreGeometryEditor;
 			var isStartedValue = isStarted != 0;
-			long __key = InteropTrace.Log.BeginCallback("GeometryEditor_isStartedChanged", target != null ? target.Handle : IntPtr.Zero);
+			long callId = InteropTrace.Log.BeginCallback("GeometryEditor_isStartedChanged", target != null ? target.Handle : IntPtr.Zero);
 			
 			ICoreCallback_GeometryEditor_IsStartedChanged callback;
 			if (target != null && target._weakIsStartedChangedCallback != null && target._weakIsStartedChangedCallback.TryGetTarget(out callback))
 				callback.IsStartedChanged(isStartedValue);
 			
 			GC.KeepAlive(target);
-InteropTrace.Log.EndCallback(__key);
+InteropTrace.Log.EndCallback(callId);
 		}
 
 		[UnmanagedCallersOnly(CallConvs = new Type[] { typeof(CallConvCdecl) })]
@@ -734,8 +734,8 @@ InteropTrace.Log.EndCallback(__key);
 		{
 			var target = GCHandle.FromIntPtr(targetHandle).Target as CoreGeometryEditor;
 			var pickedUpElementWrapper = CoreGeometryEditorElement.PrivateCreateFromHandle(pickedUpElement);
-			long __key = InteropTrace.Log.BeginCallback("GeometryEditor_pickedUpElementChanged", target != null ? target.Handle : IntPtr.Zero);
-			InteropTrace.Log.HandleReceived(__key, "CoreGeometryEditorElement", pickedUpElement);
+			long callId = InteropTrace.Log.BeginCallback("GeometryEditor_pickedUpElementChanged", target != null ? target.Handle : IntPtr.Zero);
+			InteropTrace.Log.HandleReceived(callId, "CoreGeometryEditorElement", pickedUpElement);
 			ICoreCallback_GeometryEditor_PickedUpElementChanged callback;
 			if (target != null && target._weakPickedUpElementChangedCallback != null && target._weakPickedUpElementChangedCallback.TryGetTarget(out callback))
 				callback.PickedUpElementChanged(pickedUpElementWrapper);
@@ -743,7 +743,7 @@ InteropTrace.Log.EndCallback(__key);
 				pickedUpElementWrapper?.Dispose();
 			
 			GC.KeepAlive(target);
-			InteropTrace.Log.EndCallback(__key);
+			InteropTrace.Log.EndCallback(callId);
 		}
 
 		[UnmanagedCallersOnly(CallConvs = new Type[] { typeof(CallConvCdecl) })]
@@ -751,8 +751,8 @@ InteropTrace.Log.EndCallback(__key);
 		{
 			var target = GCHandle.FromIntPtr(targetHandle).Target as CoreGeometryEditor;
 			var geometryEditorElementWrapper = CoreGeometryEditorElement.PrivateCreateFromHandle(geometryEditorElement);
-			long __key = InteropTrace.Log.BeginCallback("GeometryEditor_selectedElementChanged", target != null ? target.Handle : IntPtr.Zero);
-			InteropTrace.Log.HandleReceived(__key, "CoreGeometryEditorElement", geometryEditorElement);
+			long callId = InteropTrace.Log.BeginCallback("GeometryEditor_selectedElementChanged", target != null ? target.Handle : IntPtr.Zero);
+			InteropTrace.Log.HandleReceived(callId, "CoreGeometryEditorElement", geometryEditorElement);
 			ICoreCallback_GeometryEditor_SelectedElementChanged callback;
 			if (target != null && target._weakSelectedElementChangedCallback != null && target._weakSelectedElementChangedCallback.TryGetTarget(out callback))
 				callback.SelectedElementChanged(geometryEditorElementWrapper);
@@ -760,7 +760,7 @@ InteropTrace.Log.EndCallback(__key);
 				geometryEditorElementWrapper?.Dispose();
 			
 			GC.KeepAlive(target);
-			InteropTrace.Log.EndCallback(__key);
+			InteropTrace.Log.EndCallback(callId);
 		}
 
 		[UnmanagedCallersOnly(CallConvs = new Type[] { typeof(CallConvCdecl) })]
@@ -768,8 +768,8 @@ InteropTrace.Log.EndCallback(__key);
 		{
 			var target = GCHandle.FromIntPtr(targetHandle).Target as CoreGeometryEditor;
 			var snapChangedInfoWrapper = CoreSnapChangedInfo.PrivateCreateFromHandle(snapChangedInfo);
-			long __key = InteropTrace.Log.BeginCallback("GeometryEditor_snapChanged", target != null ? target.Handle : IntPtr.Zero);
-			InteropTrace.Log.HandleReceived(__key, "CoreSnapChangedInfo", snapChangedInfo);
+			long callId = InteropTrace.Log.BeginCallback("GeometryEditor_snapChanged", target != null ? target.Handle : IntPtr.Zero);
+			InteropTrace.Log.HandleReceived(callId, "CoreSnapChangedInfo", snapChangedInfo);
 			ICoreCallback_GeometryEditor_SnapChanged callback;
 			if (target != null && target._weakSnapChangedCallback != null && target._weakSnapChangedCallback.TryGetTarget(out callback))
 				callback.SnapChanged(snapChangedInfoWrapper);
@@ -777,7 +777,7 @@ InteropTrace.Log.EndCallback(__key);
 				snapChangedInfoWrapper?.Dispose();
 			
 			GC.KeepAlive(target);
-			InteropTrace.Log.EndCallback(__key);
+			InteropTrace.Log.EndCallback(callId);
 		}
 #endregion AUTOGEN-CALLBACK Callback stuff
 
@@ -790,11 +790,11 @@ InteropTrace.Log.EndCallback(__key);
 		{
 			
 			IntPtr errorHandle;
-			 long __key = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_cancelCurrentAction", Handle);
+			 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_cancelCurrentAction", Handle);
 #pragma warning disable SYSLIB1054
 			CoreRT_GeometryEditor_cancelCurrentAction(Handle, &errorHandle);
 #pragma warning restore SYSLIB1054
-			InteropTrace.Log.EndNativeCall(__key, IntPtr.Zero, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(errorHandle, true);
 		}
@@ -806,11 +806,11 @@ InteropTrace.Log.EndCallback(__key);
 		{
 			
 			IntPtr errorHandle;
-			 long __key = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_clearGeometry", Handle);
+			 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_clearGeometry", Handle);
 #pragma warning disable SYSLIB1054
 			CoreRT_GeometryEditor_clearGeometry(Handle, &errorHandle);
 #pragma warning restore SYSLIB1054
-			InteropTrace.Log.EndNativeCall(__key, IntPtr.Zero, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(errorHandle, true);
 		}
@@ -822,11 +822,11 @@ InteropTrace.Log.EndCallback(__key);
 		{
 			
 			IntPtr errorHandle;
-			 long __key = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_clearSelection", Handle);
+			 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_clearSelection", Handle);
 #pragma warning disable SYSLIB1054
 			CoreRT_GeometryEditor_clearSelection(Handle, &errorHandle);
 #pragma warning restore SYSLIB1054
-			InteropTrace.Log.EndNativeCall(__key, IntPtr.Zero, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(errorHandle, true);
 		}
@@ -838,11 +838,11 @@ InteropTrace.Log.EndCallback(__key);
 		{
 			
 			IntPtr errorHandle;
-			 long __key = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_deleteSelectedElement", Handle);
+			 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_deleteSelectedElement", Handle);
 #pragma warning disable SYSLIB1054
 			CoreRT_GeometryEditor_deleteSelectedElement(Handle, &errorHandle);
 #pragma warning restore SYSLIB1054
-			InteropTrace.Log.EndNativeCall(__key, IntPtr.Zero, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(errorHandle, true);
 		}
@@ -854,11 +854,11 @@ InteropTrace.Log.EndCallback(__key);
 		{
 			
 			IntPtr errorHandle;
-			 long __key = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_insertVertex", Handle);
+			 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_insertVertex", Handle);
 #pragma warning disable SYSLIB1054
 			CoreRT_GeometryEditor_insertVertex(Handle, point, &errorHandle);
 #pragma warning restore SYSLIB1054
-			InteropTrace.Log.EndNativeCall(__key, IntPtr.Zero, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 			GC.KeepAlive(this);
 			GC.KeepAlive(point);
 			Interop.CheckError(errorHandle, true);
@@ -871,11 +871,11 @@ InteropTrace.Log.EndCallback(__key);
 		{
 			
 			IntPtr errorHandle;
-			 long __key = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_moveSelectedElement", Handle);
+			 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_moveSelectedElement", Handle);
 #pragma warning disable SYSLIB1054
 			CoreRT_GeometryEditor_moveSelectedElement(Handle, newPoint, &errorHandle);
 #pragma warning restore SYSLIB1054
-			InteropTrace.Log.EndNativeCall(__key, IntPtr.Zero, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 			GC.KeepAlive(this);
 			GC.KeepAlive(newPoint);
 			Interop.CheckError(errorHandle, true);
@@ -888,11 +888,11 @@ InteropTrace.Log.EndCallback(__key);
 		{
 			
 			IntPtr errorHandle;
-			 long __key = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_moveSelectedElementWithDelta", Handle);
+			 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_moveSelectedElementWithDelta", Handle);
 #pragma warning disable SYSLIB1054
 			CoreRT_GeometryEditor_moveSelectedElementWithDelta(Handle, deltaX, deltaY, &errorHandle);
 #pragma warning restore SYSLIB1054
-			InteropTrace.Log.EndNativeCall(__key, IntPtr.Zero, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(errorHandle, true);
 		}
@@ -904,11 +904,11 @@ InteropTrace.Log.EndCallback(__key);
 		{
 			
 			IntPtr errorHandle;
-			 long __key = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_redo", Handle);
+			 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_redo", Handle);
 #pragma warning disable SYSLIB1054
 			CoreRT_GeometryEditor_redo(Handle, &errorHandle);
 #pragma warning restore SYSLIB1054
-			InteropTrace.Log.EndNativeCall(__key, IntPtr.Zero, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(errorHandle, true);
 		}
@@ -920,11 +920,11 @@ InteropTrace.Log.EndCallback(__key);
 		{
 			
 			IntPtr errorHandle;
-			 long __key = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_replaceGeometry", Handle);
+			 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_replaceGeometry", Handle);
 #pragma warning disable SYSLIB1054
 			CoreRT_GeometryEditor_replaceGeometry(Handle, geometry, &errorHandle);
 #pragma warning restore SYSLIB1054
-			InteropTrace.Log.EndNativeCall(__key, IntPtr.Zero, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 			GC.KeepAlive(this);
 			GC.KeepAlive(geometry);
 			Interop.CheckError(errorHandle, true);
@@ -937,11 +937,11 @@ InteropTrace.Log.EndCallback(__key);
 		{
 			
 			IntPtr errorHandle;
-			 long __key = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_rotateSelectedElement", Handle);
+			 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_rotateSelectedElement", Handle);
 #pragma warning disable SYSLIB1054
 			CoreRT_GeometryEditor_rotateSelectedElement(Handle, angle, origin, &errorHandle);
 #pragma warning restore SYSLIB1054
-			InteropTrace.Log.EndNativeCall(__key, IntPtr.Zero, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 			GC.KeepAlive(this);
 			GC.KeepAlive(origin);
 			Interop.CheckError(errorHandle, true);
@@ -954,11 +954,11 @@ InteropTrace.Log.EndCallback(__key);
 		{
 			
 			IntPtr errorHandle;
-			 long __key = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_scaleSelectedElement", Handle);
+			 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_scaleSelectedElement", Handle);
 #pragma warning disable SYSLIB1054
 			CoreRT_GeometryEditor_scaleSelectedElement(Handle, scaleX, scaleY, origin, &errorHandle);
 #pragma warning restore SYSLIB1054
-			InteropTrace.Log.EndNativeCall(__key, IntPtr.Zero, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 			GC.KeepAlive(this);
 			GC.KeepAlive(origin);
 			Interop.CheckError(errorHandle, true);
@@ -971,11 +971,11 @@ InteropTrace.Log.EndCallback(__key);
 		{
 			
 			IntPtr errorHandle;
-			 long __key = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_selectGeometry", Handle);
+			 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_selectGeometry", Handle);
 #pragma warning disable SYSLIB1054
 			CoreRT_GeometryEditor_selectGeometry(Handle, &errorHandle);
 #pragma warning restore SYSLIB1054
-			InteropTrace.Log.EndNativeCall(__key, IntPtr.Zero, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(errorHandle, true);
 		}
@@ -989,11 +989,11 @@ InteropTrace.Log.EndCallback(__key);
 		{
 			
 			IntPtr errorHandle;
-			 long __key = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_selectMidVertex", Handle);
+			 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_selectMidVertex", Handle);
 #pragma warning disable SYSLIB1054
 			CoreRT_GeometryEditor_selectMidVertex(Handle, partIndex, segmentIndex, &errorHandle);
 #pragma warning restore SYSLIB1054
-			InteropTrace.Log.EndNativeCall(__key, IntPtr.Zero, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(errorHandle, true);
 		}
@@ -1005,11 +1005,11 @@ InteropTrace.Log.EndCallback(__key);
 		{
 			
 			IntPtr errorHandle;
-			 long __key = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_selectPart", Handle);
+			 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_selectPart", Handle);
 #pragma warning disable SYSLIB1054
 			CoreRT_GeometryEditor_selectPart(Handle, partIndex, &errorHandle);
 #pragma warning restore SYSLIB1054
-			InteropTrace.Log.EndNativeCall(__key, IntPtr.Zero, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(errorHandle, true);
 		}
@@ -1021,11 +1021,11 @@ InteropTrace.Log.EndCallback(__key);
 		{
 			
 			IntPtr errorHandle;
-			 long __key = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_selectVertex", Handle);
+			 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_selectVertex", Handle);
 #pragma warning disable SYSLIB1054
 			CoreRT_GeometryEditor_selectVertex(Handle, partIndex, vertexIndex, &errorHandle);
 #pragma warning restore SYSLIB1054
-			InteropTrace.Log.EndNativeCall(__key, IntPtr.Zero, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(errorHandle, true);
 		}
@@ -1037,11 +1037,11 @@ InteropTrace.Log.EndCallback(__key);
 		{
 			
 			IntPtr errorHandle;
-			 long __key = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_startWithGeometry", Handle);
+			 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_startWithGeometry", Handle);
 #pragma warning disable SYSLIB1054
 			CoreRT_GeometryEditor_startWithGeometry(Handle, initialGeometry, &errorHandle);
 #pragma warning restore SYSLIB1054
-			InteropTrace.Log.EndNativeCall(__key, IntPtr.Zero, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 			GC.KeepAlive(this);
 			GC.KeepAlive(initialGeometry);
 			Interop.CheckError(errorHandle, true);
@@ -1054,11 +1054,11 @@ InteropTrace.Log.EndCallback(__key);
 		{
 			
 			IntPtr errorHandle;
-			 long __key = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_startWithGeometryType", Handle);
+			 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_startWithGeometryType", Handle);
 #pragma warning disable SYSLIB1054
 			CoreRT_GeometryEditor_startWithGeometryType(Handle, geometryType, &errorHandle);
 #pragma warning restore SYSLIB1054
-			InteropTrace.Log.EndNativeCall(__key, IntPtr.Zero, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(errorHandle, true);
 		}
@@ -1070,11 +1070,11 @@ InteropTrace.Log.EndCallback(__key);
 		{
 			
 			IntPtr errorHandle;
-			 long __key = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_stop", Handle);
+			 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_stop", Handle);
 #pragma warning disable SYSLIB1054
 			var returnValue = CoreRT_GeometryEditor_stop(Handle, &errorHandle);
 #pragma warning restore SYSLIB1054
-			InteropTrace.Log.EndNativeCall(__key, returnValue, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
 			var result = CoreGeometry.PrivateCreateFromHandle(returnValue);
 			GC.KeepAlive(this);
 			Interop.CheckError(errorHandle, true);
@@ -1088,11 +1088,11 @@ InteropTrace.Log.EndCallback(__key);
 		{
 			
 			IntPtr errorHandle;
-			 long __key = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_undo", Handle);
+			 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_undo", Handle);
 #pragma warning disable SYSLIB1054
 			CoreRT_GeometryEditor_undo(Handle, &errorHandle);
 #pragma warning restore SYSLIB1054
-			InteropTrace.Log.EndNativeCall(__key, IntPtr.Zero, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(errorHandle, true);
 		}
@@ -1119,9 +1119,9 @@ InteropTrace.Log.EndCallback(__key);
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_setSnapChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_setSnapChangedCallback", Handle);
             CoreRT_GeometryEditor_setSnapChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -1146,9 +1146,9 @@ InteropTrace.Log.EndCallback(__key);
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_setSelectedElementChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_setSelectedElementChangedCallback", Handle);
             CoreRT_GeometryEditor_setSelectedElementChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -1173,9 +1173,9 @@ InteropTrace.Log.EndCallback(__key);
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_setPickedUpElementChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_setPickedUpElementChangedCallback", Handle);
             CoreRT_GeometryEditor_setPickedUpElementChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -1200,9 +1200,9 @@ InteropTrace.Log.EndCallback(__key);
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_setIsStartedChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_setIsStartedChangedCallback", Handle);
             CoreRT_GeometryEditor_setIsStartedChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -1227,9 +1227,9 @@ InteropTrace.Log.EndCallback(__key);
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_setHoveredElementChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_setHoveredElementChangedCallback", Handle);
             CoreRT_GeometryEditor_setHoveredElementChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -1254,9 +1254,9 @@ InteropTrace.Log.EndCallback(__key);
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_setGeometryChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_setGeometryChangedCallback", Handle);
             CoreRT_GeometryEditor_setGeometryChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -1281,9 +1281,9 @@ InteropTrace.Log.EndCallback(__key);
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_setCanUndoChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_setCanUndoChangedCallback", Handle);
             CoreRT_GeometryEditor_setCanUndoChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -1308,9 +1308,9 @@ InteropTrace.Log.EndCallback(__key);
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_setCanRedoChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditor_setCanRedoChangedCallback", Handle);
             CoreRT_GeometryEditor_setCanRedoChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

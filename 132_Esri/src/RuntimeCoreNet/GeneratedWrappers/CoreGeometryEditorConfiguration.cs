@@ -85,9 +85,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override void PrivateDestroyHandle(out System.IntPtr errorInfoHandle)
         {
-            var scopedActivity = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorConfiguration_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorConfiguration_destroy", Handle);
             CoreRT_GeometryEditorConfiguration_destroy(this, out errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(scopedActivity, this.Handle);
+            InteropTrace.Log.HandleDestroyed(callId, this.Handle);
         }
 
         protected override void DisposeCallbacks()
@@ -124,9 +124,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             System.IntPtr handle;
             System.IntPtr outError;
-            var scopedActivity = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorConfiguration_create", System.IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorConfiguration_create", System.IntPtr.Zero);
             handle = CoreRT_GeometryEditorConfiguration_create(out outError);
-            InteropTrace.Log.EndNativeCall(scopedActivity, handle, outError);
+            InteropTrace.Log.EndNativeCall(callId, handle, outError);
             // The handle is set before any failure check, so Dispose can destroy whatever the
             // create call left behind.
             SetHandle(handle);
@@ -144,11 +144,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr outError;
-                var scopedActivity = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorConfiguration_getAllowGeometrySelection", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorConfiguration_getAllowGeometrySelection", Handle);
                 // The one-byte native result is turned into a managed bool by the I1 return
                 // marshalling on the import.
                 bool result = CoreRT_GeometryEditorConfiguration_getAllowGeometrySelection(this, out outError);
-                InteropTrace.Log.EndNativeCall(scopedActivity, System.IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return result;
@@ -156,9 +156,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr outError;
-                var scopedActivity = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorConfiguration_setAllowGeometrySelection", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorConfiguration_setAllowGeometrySelection", Handle);
                 CoreRT_GeometryEditorConfiguration_setAllowGeometrySelection(this, value, out outError);
-                InteropTrace.Log.EndNativeCall(scopedActivity, System.IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
             }
@@ -172,9 +172,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr outError;
-                var scopedActivity = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorConfiguration_getAllowMidVertexSelection", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorConfiguration_getAllowMidVertexSelection", Handle);
                 bool result = CoreRT_GeometryEditorConfiguration_getAllowMidVertexSelection(this, out outError);
-                InteropTrace.Log.EndNativeCall(scopedActivity, System.IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return result;
@@ -182,9 +182,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr outError;
-                var scopedActivity = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorConfiguration_setAllowMidVertexSelection", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorConfiguration_setAllowMidVertexSelection", Handle);
                 CoreRT_GeometryEditorConfiguration_setAllowMidVertexSelection(this, value, out outError);
-                InteropTrace.Log.EndNativeCall(scopedActivity, System.IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
             }
@@ -198,9 +198,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr outError;
-                var scopedActivity = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorConfiguration_getAllowPartSelection", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorConfiguration_getAllowPartSelection", Handle);
                 bool result = CoreRT_GeometryEditorConfiguration_getAllowPartSelection(this, out outError);
-                InteropTrace.Log.EndNativeCall(scopedActivity, System.IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return result;
@@ -208,9 +208,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr outError;
-                var scopedActivity = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorConfiguration_setAllowPartSelection", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorConfiguration_setAllowPartSelection", Handle);
                 CoreRT_GeometryEditorConfiguration_setAllowPartSelection(this, value, out outError);
-                InteropTrace.Log.EndNativeCall(scopedActivity, System.IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
             }
@@ -224,9 +224,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr outError;
-                var scopedActivity = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorConfiguration_getAllowSelectionMove", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorConfiguration_getAllowSelectionMove", Handle);
                 bool result = CoreRT_GeometryEditorConfiguration_getAllowSelectionMove(this, out outError);
-                InteropTrace.Log.EndNativeCall(scopedActivity, System.IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return result;
@@ -234,9 +234,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr outError;
-                var scopedActivity = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorConfiguration_setAllowSelectionMove", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorConfiguration_setAllowSelectionMove", Handle);
                 CoreRT_GeometryEditorConfiguration_setAllowSelectionMove(this, value, out outError);
-                InteropTrace.Log.EndNativeCall(scopedActivity, System.IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
             }
@@ -250,9 +250,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr outError;
-                var scopedActivity = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorConfiguration_getAllowVertexSelection", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorConfiguration_getAllowVertexSelection", Handle);
                 bool result = CoreRT_GeometryEditorConfiguration_getAllowVertexSelection(this, out outError);
-                InteropTrace.Log.EndNativeCall(scopedActivity, System.IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return result;
@@ -260,9 +260,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr outError;
-                var scopedActivity = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorConfiguration_setAllowVertexSelection", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorConfiguration_setAllowVertexSelection", Handle);
                 CoreRT_GeometryEditorConfiguration_setAllowVertexSelection(this, value, out outError);
-                InteropTrace.Log.EndNativeCall(scopedActivity, System.IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
             }
@@ -277,11 +277,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr outError;
-                var scopedActivity = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorConfiguration_getInteractionMode", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorConfiguration_getInteractionMode", Handle);
                 // The raw integer from the engine is cast to the enum without a check, so a value
                 // with no named member can come back unchanged.
                 CoreGeometryEditorInteractionMode result = CoreRT_GeometryEditorConfiguration_getInteractionMode(this, out outError);
-                InteropTrace.Log.EndNativeCall(scopedActivity, System.IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return result;
@@ -289,11 +289,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr outError;
-                var scopedActivity = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorConfiguration_setInteractionMode", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorConfiguration_setInteractionMode", Handle);
                 // The enum is passed as its integer value; an undefined value is not checked here,
                 // and any rejection arrives through outError.
                 CoreRT_GeometryEditorConfiguration_setInteractionMode(this, value, out outError);
-                InteropTrace.Log.EndNativeCall(scopedActivity, System.IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
             }
@@ -307,9 +307,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr outError;
-                var scopedActivity = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorConfiguration_getRequireSelectionBeforeMove", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorConfiguration_getRequireSelectionBeforeMove", Handle);
                 bool result = CoreRT_GeometryEditorConfiguration_getRequireSelectionBeforeMove(this, out outError);
-                InteropTrace.Log.EndNativeCall(scopedActivity, System.IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return result;
@@ -317,11 +317,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr outError;
-                var scopedActivity = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorConfiguration_setRequireSelectionBeforeMove", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorConfiguration_setRequireSelectionBeforeMove", Handle);
                 // The setting is stored on the native object; whether it affects an editor already
                 // using this configuration depends on the engine.
                 CoreRT_GeometryEditorConfiguration_setRequireSelectionBeforeMove(this, value, out outError);
-                InteropTrace.Log.EndNativeCall(scopedActivity, System.IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
             }

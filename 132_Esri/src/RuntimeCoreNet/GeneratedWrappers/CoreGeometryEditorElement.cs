@@ -77,9 +77,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            var _traceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorElement_destroy",Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorElement_destroy",Handle);
             CoreRT_GeometryEditorElement_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(_traceHandle, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -100,13 +100,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 return null;
 
             // Determine type
-            var _traceHandle0 = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorElement_getObjectType",ptr);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorElement_getObjectType",ptr);
             IntPtr nativeError0;
             // The raw pointer is queried directly because no wrapper exists yet. The error is
             // checked before the switch, so a failed query throws the native error instead of
             // falling into NotSupportedException on a meaningless value.
             CoreGeometryEditorElementType elementType = CoreRT_GeometryEditorElement_getObjectType(ptr, &nativeError0);
-            InteropTrace.Log.EndNativeCall(_traceHandle0, IntPtr.Zero, nativeError0);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, nativeError0);
             CheckError(nativeError0);
 
             CoreGeometryEditorElement retval;
@@ -145,10 +145,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe bool CanDelete {
             get
             {
-                var _traceHandle0 = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorElement_getCanDelete",Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorElement_getCanDelete",Handle);
                 IntPtr nativeError0;
                 bool retval = CoreRT_GeometryEditorElement_getCanDelete(this, &nativeError0) != 0;
-                InteropTrace.Log.EndNativeCall(_traceHandle0, IntPtr.Zero, nativeError0);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, nativeError0);
                 // Keeps this wrapper reachable until the native call has returned, so its handle
                 // cannot be destroyed while still in use.
                 GC.KeepAlive(this);
@@ -165,10 +165,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe bool CanMove {
             get
             {
-                var _traceHandle0 = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorElement_getCanMove",Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorElement_getCanMove",Handle);
                 IntPtr nativeError0;
                 bool retval = CoreRT_GeometryEditorElement_getCanMove(this, &nativeError0) != 0;
-                InteropTrace.Log.EndNativeCall(_traceHandle0, IntPtr.Zero, nativeError0);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, nativeError0);
                 GC.KeepAlive(this);
                 CheckError(nativeError0);
                 return retval;
@@ -181,10 +181,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe bool CanRotate {
             get
             {
-                var _traceHandle0 = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorElement_getCanRotate",Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorElement_getCanRotate",Handle);
                 IntPtr nativeError0;
                 bool retval = CoreRT_GeometryEditorElement_getCanRotate(this, &nativeError0) != 0;
-                InteropTrace.Log.EndNativeCall(_traceHandle0, IntPtr.Zero, nativeError0);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, nativeError0);
                 GC.KeepAlive(this);
                 CheckError(nativeError0);
                 return retval;
@@ -197,10 +197,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe bool CanScale {
             get
             {
-                var _traceHandle0 = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorElement_getCanScale",Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorElement_getCanScale",Handle);
                 IntPtr nativeError0;
                 bool retval = CoreRT_GeometryEditorElement_getCanScale(this, &nativeError0) != 0;
-                InteropTrace.Log.EndNativeCall(_traceHandle0, IntPtr.Zero, nativeError0);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, nativeError0);
                 GC.KeepAlive(this);
                 CheckError(nativeError0);
                 return retval;
@@ -213,10 +213,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreEnvelope Extent {
             get
             {
-                var _traceHandle0 = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorElement_getExtent",Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorElement_getExtent",Handle);
                 IntPtr nativeError0;
                 IntPtr retval_native = CoreRT_GeometryEditorElement_getExtent(this, &nativeError0);
-                InteropTrace.Log.EndNativeCall(_traceHandle0, retval_native, nativeError0);
+                InteropTrace.Log.EndNativeCall(callId, retval_native, nativeError0);
                 // The wrapper is built before the error check. A zero native handle gives a null
                 // envelope.
                 var retval = CoreEnvelope.PrivateCreateFromHandle(retval_native);
@@ -233,10 +233,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // The same query that PrivateCreateFromHandle uses to pick the subclass.
             get
             {
-                var _traceHandle0 = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorElement_getObjectType",Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorElement_getObjectType",Handle);
                 IntPtr nativeError0;
                 CoreGeometryEditorElementType retval = CoreRT_GeometryEditorElement_getObjectType(this, &nativeError0);
-                InteropTrace.Log.EndNativeCall(_traceHandle0, IntPtr.Zero, nativeError0);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, nativeError0);
                 GC.KeepAlive(this);
                 CheckError(nativeError0);
                 return retval;

@@ -64,10 +64,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreGeometry Geometry {
             get
             {
-                var _traceHandle0 = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorGeometry_getGeometry",Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorGeometry_getGeometry",Handle);
                 IntPtr nativeError0;
                 IntPtr retval_native = CoreRT_GeometryEditorGeometry_getGeometry(this, &nativeError0);
-                InteropTrace.Log.EndNativeCall(_traceHandle0, retval_native, nativeError0);
+                InteropTrace.Log.EndNativeCall(callId, retval_native, nativeError0);
                 // A zero native handle gives a null geometry. The error check still runs
                 // afterwards.
                 var retval = CoreGeometry.PrivateCreateFromHandle(retval_native);

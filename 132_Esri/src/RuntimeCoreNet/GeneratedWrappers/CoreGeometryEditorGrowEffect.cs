@@ -73,9 +73,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 /// destroyed once the call returns.
 /// </summary>
 protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle) {
-long traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeometryEditorGrowEffect_destroy), this.Handle);
+long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeometryEditorGrowEffect_destroy), this.Handle);
 CoreRT_GeometryEditorGrowEffect_destroy(this, errorInfoHandle);
-InteropTrace.Log.HandleDestroyed(traceId, Handle);
+InteropTrace.Log.HandleDestroyed(callId, Handle);
 }
 /// <summary>
 /// Nothing to release here, since this effect registers no native callbacks.
@@ -110,9 +110,9 @@ return new CoreGeometryEditorGrowEffect(handle);
 nint result;
 nint onError;
 // Zero is passed as the trace handle because no native object exists until create returns.
-long traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeometryEditorGrowEffect_create), System.IntPtr.Zero);
+long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeometryEditorGrowEffect_create), System.IntPtr.Zero);
 result = CoreRT_GeometryEditorGrowEffect_create(&onError);
-InteropTrace.Log.EndNativeCall(traceId, result, onError);
+InteropTrace.Log.EndNativeCall(callId, result, onError);
 SetHandle(result);
 // The handle is stored before the error check so that Dispose can release whatever native object
 // the failed create may have returned; only then is the native error raised as an exception.
@@ -131,10 +131,10 @@ Interop.CheckError(onError);
             get
             {
                 nint errorPtr;
-                long traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeometryEditorGrowEffect_getApplyToMidVertices), this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeometryEditorGrowEffect_getApplyToMidVertices), this.Handle);
                 // The native side returns an sbyte; any nonzero value counts as true, not just 1.
                 var result = CoreRT_GeometryEditorGrowEffect_getApplyToMidVertices(this, &errorPtr) != 0;
-                InteropTrace.Log.EndNativeCall(traceId, System.IntPtr.Zero, errorPtr);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorPtr);
               // Keeps this wrapper reachable until the native call has returned, so it cannot be
               // finalized and its handle destroyed while the native side is still using it.
               System.GC.KeepAlive(this);
@@ -146,10 +146,10 @@ Interop.CheckError(onError);
             set
             {
                 nint errorPtr;
-                long traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeometryEditorGrowEffect_setApplyToMidVertices), this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeometryEditorGrowEffect_setApplyToMidVertices), this.Handle);
                 // Convert.ToSByte maps true to 1 and false to 0, the form the native setter takes.
                 CoreRT_GeometryEditorGrowEffect_setApplyToMidVertices(this, System.Convert.ToSByte(value), &errorPtr);
-                InteropTrace.Log.EndNativeCall(traceId, System.IntPtr.Zero, errorPtr);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorPtr);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errorPtr);
             }
@@ -165,10 +165,10 @@ Interop.CheckError(onError);
             get
             {
                 nint errorPtr;
-                long traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeometryEditorGrowEffect_getApplyToVertices), this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeometryEditorGrowEffect_getApplyToVertices), this.Handle);
                 // Same mapping as the mid-vertex getter: any nonzero byte reads as true.
                 var result = CoreRT_GeometryEditorGrowEffect_getApplyToVertices(this, &errorPtr) != 0;
-                InteropTrace.Log.EndNativeCall(traceId, System.IntPtr.Zero, errorPtr);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorPtr);
               // Same reason as in the mid-vertex getter: the wrapper must outlive the native call.
               System.GC.KeepAlive(this);
               Interop.CheckError(errorPtr);
@@ -177,9 +177,9 @@ Interop.CheckError(onError);
             set
             {
                 nint errorPtr;
-                long traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeometryEditorGrowEffect_setApplyToVertices), this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeometryEditorGrowEffect_setApplyToVertices), this.Handle);
                 CoreRT_GeometryEditorGrowEffect_setApplyToVertices(this, System.Convert.ToSByte(value), &errorPtr);
-                InteropTrace.Log.EndNativeCall(traceId, System.IntPtr.Zero, errorPtr);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorPtr);
                 // Keeps the wrapper alive until the native setter has finished with the handle.
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errorPtr);

@@ -74,13 +74,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe long PartIndex {
             get
             {
-                var _traceHandle0 = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorMidVertex_getPartIndex",Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorMidVertex_getPartIndex",Handle);
                 IntPtr nativeError0;
                 // PartIndex locates the part within the geometry, and SegmentIndex locates the
                 // segment within that part. Together the pair identifies this mid vertex, for
                 // example part 0, segment 2.
                 long retval = CoreRT_GeometryEditorMidVertex_getPartIndex(this, &nativeError0);
-                InteropTrace.Log.EndNativeCall(_traceHandle0, IntPtr.Zero, nativeError0);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, nativeError0);
                 GC.KeepAlive(this);
                 CheckError(nativeError0);
                 return retval;
@@ -93,10 +93,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CorePoint Point {
             get
             {
-                var _traceHandle0 = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorMidVertex_getPoint",Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorMidVertex_getPoint",Handle);
                 IntPtr nativeError0;
                 IntPtr retval_native = CoreRT_GeometryEditorMidVertex_getPoint(this, &nativeError0);
-                InteropTrace.Log.EndNativeCall(_traceHandle0, retval_native, nativeError0);
+                InteropTrace.Log.EndNativeCall(callId, retval_native, nativeError0);
                 // Null when the native point handle is zero.
                 var retval = CorePoint.PrivateCreateFromHandle(retval_native);
                 GC.KeepAlive(this);
@@ -111,12 +111,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe long SegmentIndex {
             get
             {
-                var _traceHandle0 = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorMidVertex_getSegmentIndex",Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorMidVertex_getSegmentIndex",Handle);
                 IntPtr nativeError0;
                 // This index is only meaningful together with PartIndex, because it is relative to
                 // the containing part.
                 long retval = CoreRT_GeometryEditorMidVertex_getSegmentIndex(this, &nativeError0);
-                InteropTrace.Log.EndNativeCall(_traceHandle0, IntPtr.Zero, nativeError0);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, nativeError0);
                 GC.KeepAlive(this);
                 CheckError(nativeError0);
                 return retval;

@@ -68,10 +68,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreImmutablePart Part {
             get
             {
-                var _traceHandle0 = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorPart_getPart",Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorPart_getPart",Handle);
                 IntPtr nativeError0;
                 IntPtr retval_native = CoreRT_GeometryEditorPart_getPart(this, &nativeError0);
-                InteropTrace.Log.EndNativeCall(_traceHandle0, retval_native, nativeError0);
+                InteropTrace.Log.EndNativeCall(callId, retval_native, nativeError0);
                 // A zero native handle gives a null part.
                 var retval = CoreImmutablePart.PrivateCreateFromHandle(retval_native);
                 GC.KeepAlive(this);
@@ -86,12 +86,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe long PartIndex {
             get
             {
-                var _traceHandle0 = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorPart_getPartIndex",Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorPart_getPartIndex",Handle);
                 IntPtr nativeError0;
                 // The -1 value described above passes through unchanged. Nothing here converts it
                 // or throws.
                 long retval = CoreRT_GeometryEditorPart_getPartIndex(this, &nativeError0);
-                InteropTrace.Log.EndNativeCall(_traceHandle0, IntPtr.Zero, nativeError0);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, nativeError0);
                 GC.KeepAlive(this);
                 CheckError(nativeError0);
                 return retval;

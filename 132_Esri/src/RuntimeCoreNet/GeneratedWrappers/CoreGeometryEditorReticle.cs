@@ -66,9 +66,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            var _traceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorReticle_destroy",Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorReticle_destroy",Handle);
             CoreRT_GeometryEditorReticle_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(_traceHandle, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -109,9 +109,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // The base was built with a zero handle. The real handle only exists after the create
             // call below.
             IntPtr _handle, nativeError0;
-            var _traceHandle0 = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorReticle_create",IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorReticle_create",IntPtr.Zero);
             _handle = CoreRT_GeometryEditorReticle_create(&nativeError0);
-            InteropTrace.Log.EndNativeCall(_traceHandle0, _handle, nativeError0);
+            InteropTrace.Log.EndNativeCall(callId, _handle, nativeError0);
             // The handle is attached before the error test so that Dispose can release whatever
             // the native call returned, even on failure.
             SetHandle(_handle);
@@ -132,12 +132,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe float Height {
             get
             {
-                var _traceHandle0 = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorReticle_getHeight",Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorReticle_getHeight",Handle);
                 IntPtr nativeError0;
                 // This reflects the size passed to SetImageWithSize when one was set. It is not
                 // necessarily the image's own pixel height.
                 float retval = CoreRT_GeometryEditorReticle_getHeight(this, &nativeError0);
-                InteropTrace.Log.EndNativeCall(_traceHandle0, IntPtr.Zero, nativeError0);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, nativeError0);
                 GC.KeepAlive(this);
                 CheckError(nativeError0);
                 return retval;
@@ -150,10 +150,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreImage Image {
             get
             {
-                var _traceHandle0 = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorReticle_getImage",Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorReticle_getImage",Handle);
                 IntPtr nativeError0;
                 IntPtr retval_native = CoreRT_GeometryEditorReticle_getImage(this, &nativeError0);
-                InteropTrace.Log.EndNativeCall(_traceHandle0, retval_native, nativeError0);
+                InteropTrace.Log.EndNativeCall(callId, retval_native, nativeError0);
                 // A zero native image handle gives null.
                 var retval = CoreImage.PrivateCreateFromHandle(retval_native);
                 GC.KeepAlive(this);
@@ -168,10 +168,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe float Width {
             get
             {
-                var _traceHandle0 = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorReticle_getWidth",Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorReticle_getWidth",Handle);
                 IntPtr nativeError0;
                 float retval = CoreRT_GeometryEditorReticle_getWidth(this, &nativeError0);
-                InteropTrace.Log.EndNativeCall(_traceHandle0, IntPtr.Zero, nativeError0);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, nativeError0);
                 GC.KeepAlive(this);
                 CheckError(nativeError0);
                 return retval;
@@ -183,11 +183,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public unsafe void SetImage(CoreImage image) {
             IntPtr nativeError0;
-            var _traceHandle0 = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorReticle_setImage",Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorReticle_setImage",Handle);
             // The wrapper converts to its native handle for the call. The reticle then refers to
             // that native image.
             CoreRT_GeometryEditorReticle_setImage(this, image, &nativeError0);
-            InteropTrace.Log.EndNativeCall(_traceHandle0, IntPtr.Zero, nativeError0);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, nativeError0);
             GC.KeepAlive(this);
             // Keeps the image wrapper reachable until the call returns, so its native image is not
             // freed while it is being passed.
@@ -200,11 +200,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public unsafe void SetImageWithSize(CoreImage image, float width, float height) {
             IntPtr nativeError0;
-            var _traceHandle0 = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorReticle_setImageWithSize",Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorReticle_setImageWithSize",Handle);
             // For example, SetImageWithSize(img, 24, 24) asks for a 24 by 24 drawing size. Width
             // and Height then report values that take that size into account.
             CoreRT_GeometryEditorReticle_setImageWithSize(this, image, width, height, &nativeError0);
-            InteropTrace.Log.EndNativeCall(_traceHandle0, IntPtr.Zero, nativeError0);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, nativeError0);
             GC.KeepAlive(this);
             // Keeps the image wrapper reachable for the duration of the native call, as in
             // SetImage.

@@ -145,13 +145,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
         {
             // The trace starts before destroy, while Handle still refers to a live native object.
-            var nativeCall = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_destroy", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_destroy", this.Handle);
             // `this` is passed where the import takes an nint, which relies on the wrapper's
             // implicit conversion to a handle.
             CoreRT_GeometryEditorStyle_destroy(this, errorInfoHandle);
             // Logged after the native call, so the trace records the handle as destroyed only once
             // destroy has returned.
-            InteropTrace.Log.HandleDestroyed(nativeCall, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         protected override void DisposeCallbacks()
@@ -191,9 +191,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             nint resultValue;
             nint exceptionHandle;
             // No handle exists yet, so the trace records zero as the target.
-            var nativeCall = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_create", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_create", IntPtr.Zero);
             resultValue = CoreRT_GeometryEditorStyle_create(&exceptionHandle);
-            InteropTrace.Log.EndNativeCall(nativeCall, resultValue, exceptionHandle);
+            InteropTrace.Log.EndNativeCall(callId, resultValue, exceptionHandle);
             // The handle is set before the error check so that Dispose below can see whatever
             // create returned, even when create also reported an error.
             SetHandle(resultValue);
@@ -217,11 +217,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint exceptionHandle;
-                var nativeCall = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_getBoundingBoxHandleSymbol", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_getBoundingBoxHandleSymbol", this.Handle);
                 // Only the raw handle reaches native code. Nothing in the native call keeps this
                 // wrapper reachable, which is why KeepAlive follows.
                 nint resultValue = CoreRT_GeometryEditorStyle_getBoundingBoxHandleSymbol(this, &exceptionHandle);
-                InteropTrace.Log.EndNativeCall(nativeCall, resultValue, exceptionHandle);
+                InteropTrace.Log.EndNativeCall(callId, resultValue, exceptionHandle);
                 // The returned handle is wrapped before the error check, so the wrapper exists
                 // even when the call reported an error.
                 var result = CoreSymbol.PrivateCreateFromHandle(resultValue);
@@ -236,12 +236,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint exceptionHandle;
-                var nativeCall = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_setBoundingBoxHandleSymbol", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_setBoundingBoxHandleSymbol", this.Handle);
                 // The value is converted to its handle for the call, so the symbol wrapper itself
                 // is not referenced by native code.
                 CoreRT_GeometryEditorStyle_setBoundingBoxHandleSymbol(this, value, &exceptionHandle);
                 // A setter has no result, so zero is logged in its place.
-                InteropTrace.Log.EndNativeCall(nativeCall, IntPtr.Zero, exceptionHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, exceptionHandle);
                 GC.KeepAlive(this);
                 // Keeps the passed symbol reachable until the native setter has returned. Without
                 // this, only the converted handle would still be in use.
@@ -260,9 +260,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint exceptionHandle;
-                var nativeCall = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_getBoundingBoxSymbol", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_getBoundingBoxSymbol", this.Handle);
                 nint resultValue = CoreRT_GeometryEditorStyle_getBoundingBoxSymbol(this, &exceptionHandle);
-                InteropTrace.Log.EndNativeCall(nativeCall, resultValue, exceptionHandle);
+                InteropTrace.Log.EndNativeCall(callId, resultValue, exceptionHandle);
                 var result = CoreSymbol.PrivateCreateFromHandle(resultValue);
                 GC.KeepAlive(this);
                 Interop.CheckError(exceptionHandle, true);
@@ -271,9 +271,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint exceptionHandle;
-                var nativeCall = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_setBoundingBoxSymbol", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_setBoundingBoxSymbol", this.Handle);
                 CoreRT_GeometryEditorStyle_setBoundingBoxSymbol(this, value, &exceptionHandle);
-                InteropTrace.Log.EndNativeCall(nativeCall, IntPtr.Zero, exceptionHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, exceptionHandle);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(exceptionHandle, true);
@@ -288,9 +288,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint exceptionHandle;
-                var nativeCall = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_getFeedbackLineSymbol", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_getFeedbackLineSymbol", this.Handle);
                 nint resultValue = CoreRT_GeometryEditorStyle_getFeedbackLineSymbol(this, &exceptionHandle);
-                InteropTrace.Log.EndNativeCall(nativeCall, resultValue, exceptionHandle);
+                InteropTrace.Log.EndNativeCall(callId, resultValue, exceptionHandle);
                 var result = CoreSymbol.PrivateCreateFromHandle(resultValue);
                 GC.KeepAlive(this);
                 Interop.CheckError(exceptionHandle, true);
@@ -299,9 +299,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint exceptionHandle;
-                var nativeCall = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_setFeedbackLineSymbol", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_setFeedbackLineSymbol", this.Handle);
                 CoreRT_GeometryEditorStyle_setFeedbackLineSymbol(this, value, &exceptionHandle);
-                InteropTrace.Log.EndNativeCall(nativeCall, IntPtr.Zero, exceptionHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, exceptionHandle);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(exceptionHandle, true);
@@ -316,9 +316,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint exceptionHandle;
-                var nativeCall = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_getFeedbackVertexSymbol", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_getFeedbackVertexSymbol", this.Handle);
                 nint resultValue = CoreRT_GeometryEditorStyle_getFeedbackVertexSymbol(this, &exceptionHandle);
-                InteropTrace.Log.EndNativeCall(nativeCall, resultValue, exceptionHandle);
+                InteropTrace.Log.EndNativeCall(callId, resultValue, exceptionHandle);
                 var result = CoreSymbol.PrivateCreateFromHandle(resultValue);
                 GC.KeepAlive(this);
                 Interop.CheckError(exceptionHandle, true);
@@ -327,9 +327,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint exceptionHandle;
-                var nativeCall = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_setFeedbackVertexSymbol", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_setFeedbackVertexSymbol", this.Handle);
                 CoreRT_GeometryEditorStyle_setFeedbackVertexSymbol(this, value, &exceptionHandle);
-                InteropTrace.Log.EndNativeCall(nativeCall, IntPtr.Zero, exceptionHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, exceptionHandle);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(exceptionHandle, true);
@@ -344,9 +344,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint exceptionHandle;
-                var nativeCall = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_getFillSymbol", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_getFillSymbol", this.Handle);
                 nint resultValue = CoreRT_GeometryEditorStyle_getFillSymbol(this, &exceptionHandle);
-                InteropTrace.Log.EndNativeCall(nativeCall, resultValue, exceptionHandle);
+                InteropTrace.Log.EndNativeCall(callId, resultValue, exceptionHandle);
                 var result = CoreSymbol.PrivateCreateFromHandle(resultValue);
                 GC.KeepAlive(this);
                 Interop.CheckError(exceptionHandle, true);
@@ -355,9 +355,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint exceptionHandle;
-                var nativeCall = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_setFillSymbol", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_setFillSymbol", this.Handle);
                 CoreRT_GeometryEditorStyle_setFillSymbol(this, value, &exceptionHandle);
-                InteropTrace.Log.EndNativeCall(nativeCall, IntPtr.Zero, exceptionHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, exceptionHandle);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(exceptionHandle, true);
@@ -373,9 +373,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint exceptionHandle;
-                var nativeCall = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_getGrowEffect", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_getGrowEffect", this.Handle);
                 nint resultValue = CoreRT_GeometryEditorStyle_getGrowEffect(this, &exceptionHandle);
-                InteropTrace.Log.EndNativeCall(nativeCall, resultValue, exceptionHandle);
+                InteropTrace.Log.EndNativeCall(callId, resultValue, exceptionHandle);
                 // Uses the grow effect type's own factory. The `!` below adds no null check, the
                 // same as in the symbol getters.
                 var result = CoreGeometryEditorGrowEffect.PrivateCreateFromHandle(resultValue);
@@ -386,9 +386,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint exceptionHandle;
-                var nativeCall = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_setGrowEffect", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_setGrowEffect", this.Handle);
                 CoreRT_GeometryEditorStyle_setGrowEffect(this, value, &exceptionHandle);
-                InteropTrace.Log.EndNativeCall(nativeCall, IntPtr.Zero, exceptionHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, exceptionHandle);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(exceptionHandle, true);
@@ -403,9 +403,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint exceptionHandle;
-                var nativeCall = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_getLineSymbol", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_getLineSymbol", this.Handle);
                 nint resultValue = CoreRT_GeometryEditorStyle_getLineSymbol(this, &exceptionHandle);
-                InteropTrace.Log.EndNativeCall(nativeCall, resultValue, exceptionHandle);
+                InteropTrace.Log.EndNativeCall(callId, resultValue, exceptionHandle);
                 var result = CoreSymbol.PrivateCreateFromHandle(resultValue);
                 GC.KeepAlive(this);
                 Interop.CheckError(exceptionHandle, true);
@@ -414,9 +414,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint exceptionHandle;
-                var nativeCall = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_setLineSymbol", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_setLineSymbol", this.Handle);
                 CoreRT_GeometryEditorStyle_setLineSymbol(this, value, &exceptionHandle);
-                InteropTrace.Log.EndNativeCall(nativeCall, IntPtr.Zero, exceptionHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, exceptionHandle);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(exceptionHandle, true);
@@ -431,9 +431,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint exceptionHandle;
-                var nativeCall = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_getMidVertexSymbol", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_getMidVertexSymbol", this.Handle);
                 nint resultValue = CoreRT_GeometryEditorStyle_getMidVertexSymbol(this, &exceptionHandle);
-                InteropTrace.Log.EndNativeCall(nativeCall, resultValue, exceptionHandle);
+                InteropTrace.Log.EndNativeCall(callId, resultValue, exceptionHandle);
                 var result = CoreSymbol.PrivateCreateFromHandle(resultValue);
                 GC.KeepAlive(this);
                 Interop.CheckError(exceptionHandle, true);
@@ -442,9 +442,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint exceptionHandle;
-                var nativeCall = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_setMidVertexSymbol", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_setMidVertexSymbol", this.Handle);
                 CoreRT_GeometryEditorStyle_setMidVertexSymbol(this, value, &exceptionHandle);
-                InteropTrace.Log.EndNativeCall(nativeCall, IntPtr.Zero, exceptionHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, exceptionHandle);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(exceptionHandle, true);
@@ -459,9 +459,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint exceptionHandle;
-                var nativeCall = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_getMultipleSnapCandidatesSymbol", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_getMultipleSnapCandidatesSymbol", this.Handle);
                 nint resultValue = CoreRT_GeometryEditorStyle_getMultipleSnapCandidatesSymbol(this, &exceptionHandle);
-                InteropTrace.Log.EndNativeCall(nativeCall, resultValue, exceptionHandle);
+                InteropTrace.Log.EndNativeCall(callId, resultValue, exceptionHandle);
                 var result = CoreSymbol.PrivateCreateFromHandle(resultValue);
                 GC.KeepAlive(this);
                 Interop.CheckError(exceptionHandle, true);
@@ -470,9 +470,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint exceptionHandle;
-                var nativeCall = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_setMultipleSnapCandidatesSymbol", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_setMultipleSnapCandidatesSymbol", this.Handle);
                 CoreRT_GeometryEditorStyle_setMultipleSnapCandidatesSymbol(this, value, &exceptionHandle);
-                InteropTrace.Log.EndNativeCall(nativeCall, IntPtr.Zero, exceptionHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, exceptionHandle);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(exceptionHandle, true);
@@ -489,10 +489,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint exceptionHandle;
-                var nativeCall = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_getOpacity", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_getOpacity", this.Handle);
                 var result = CoreRT_GeometryEditorStyle_getOpacity(this, &exceptionHandle);
                 // The float result cannot be logged as a handle, so zero is traced in its place.
-                InteropTrace.Log.EndNativeCall(nativeCall, IntPtr.Zero, exceptionHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, exceptionHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(exceptionHandle, true);
                 return result;
@@ -500,10 +500,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint exceptionHandle;
-                var nativeCall = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_setOpacity", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_setOpacity", this.Handle);
                 // The float is passed by value.
                 CoreRT_GeometryEditorStyle_setOpacity(this, value, &exceptionHandle);
-                InteropTrace.Log.EndNativeCall(nativeCall, IntPtr.Zero, exceptionHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, exceptionHandle);
                 // Only this wrapper needs KeepAlive here, because a float has no lifetime to
                 // protect.
                 GC.KeepAlive(this);
@@ -519,9 +519,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint exceptionHandle;
-                var nativeCall = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_getRotateHandleSymbol", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_getRotateHandleSymbol", this.Handle);
                 nint resultValue = CoreRT_GeometryEditorStyle_getRotateHandleSymbol(this, &exceptionHandle);
-                InteropTrace.Log.EndNativeCall(nativeCall, resultValue, exceptionHandle);
+                InteropTrace.Log.EndNativeCall(callId, resultValue, exceptionHandle);
                 var result = CoreSymbol.PrivateCreateFromHandle(resultValue);
                 GC.KeepAlive(this);
                 Interop.CheckError(exceptionHandle, true);
@@ -530,9 +530,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint exceptionHandle;
-                var nativeCall = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_setRotateHandleSymbol", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_setRotateHandleSymbol", this.Handle);
                 CoreRT_GeometryEditorStyle_setRotateHandleSymbol(this, value, &exceptionHandle);
-                InteropTrace.Log.EndNativeCall(nativeCall, IntPtr.Zero, exceptionHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, exceptionHandle);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(exceptionHandle, true);
@@ -547,9 +547,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint exceptionHandle;
-                var nativeCall = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_getSelectedMidVertexSymbol", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_getSelectedMidVertexSymbol", this.Handle);
                 nint resultValue = CoreRT_GeometryEditorStyle_getSelectedMidVertexSymbol(this, &exceptionHandle);
-                InteropTrace.Log.EndNativeCall(nativeCall, resultValue, exceptionHandle);
+                InteropTrace.Log.EndNativeCall(callId, resultValue, exceptionHandle);
                 var result = CoreSymbol.PrivateCreateFromHandle(resultValue);
                 GC.KeepAlive(this);
                 Interop.CheckError(exceptionHandle, true);
@@ -558,9 +558,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint exceptionHandle;
-                var nativeCall = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_setSelectedMidVertexSymbol", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_setSelectedMidVertexSymbol", this.Handle);
                 CoreRT_GeometryEditorStyle_setSelectedMidVertexSymbol(this, value, &exceptionHandle);
-                InteropTrace.Log.EndNativeCall(nativeCall, IntPtr.Zero, exceptionHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, exceptionHandle);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(exceptionHandle, true);
@@ -575,9 +575,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint exceptionHandle;
-                var nativeCall = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_getSelectedVertexSymbol", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_getSelectedVertexSymbol", this.Handle);
                 nint resultValue = CoreRT_GeometryEditorStyle_getSelectedVertexSymbol(this, &exceptionHandle);
-                InteropTrace.Log.EndNativeCall(nativeCall, resultValue, exceptionHandle);
+                InteropTrace.Log.EndNativeCall(callId, resultValue, exceptionHandle);
                 var result = CoreSymbol.PrivateCreateFromHandle(resultValue);
                 GC.KeepAlive(this);
                 Interop.CheckError(exceptionHandle, true);
@@ -586,9 +586,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint exceptionHandle;
-                var nativeCall = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_setSelectedVertexSymbol", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_setSelectedVertexSymbol", this.Handle);
                 CoreRT_GeometryEditorStyle_setSelectedVertexSymbol(this, value, &exceptionHandle);
-                InteropTrace.Log.EndNativeCall(nativeCall, IntPtr.Zero, exceptionHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, exceptionHandle);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(exceptionHandle, true);
@@ -603,9 +603,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint exceptionHandle;
-                var nativeCall = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_getSnappedToLineSymbol", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_getSnappedToLineSymbol", this.Handle);
                 nint resultValue = CoreRT_GeometryEditorStyle_getSnappedToLineSymbol(this, &exceptionHandle);
-                InteropTrace.Log.EndNativeCall(nativeCall, resultValue, exceptionHandle);
+                InteropTrace.Log.EndNativeCall(callId, resultValue, exceptionHandle);
                 var result = CoreSymbol.PrivateCreateFromHandle(resultValue);
                 GC.KeepAlive(this);
                 Interop.CheckError(exceptionHandle, true);
@@ -614,9 +614,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint exceptionHandle;
-                var nativeCall = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_setSnappedToLineSymbol", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_setSnappedToLineSymbol", this.Handle);
                 CoreRT_GeometryEditorStyle_setSnappedToLineSymbol(this, value, &exceptionHandle);
-                InteropTrace.Log.EndNativeCall(nativeCall, IntPtr.Zero, exceptionHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, exceptionHandle);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(exceptionHandle, true);
@@ -631,9 +631,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint exceptionHandle;
-                var nativeCall = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_getSnappedToVertexSymbol", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_getSnappedToVertexSymbol", this.Handle);
                 nint resultValue = CoreRT_GeometryEditorStyle_getSnappedToVertexSymbol(this, &exceptionHandle);
-                InteropTrace.Log.EndNativeCall(nativeCall, resultValue, exceptionHandle);
+                InteropTrace.Log.EndNativeCall(callId, resultValue, exceptionHandle);
                 var result = CoreSymbol.PrivateCreateFromHandle(resultValue);
                 GC.KeepAlive(this);
                 Interop.CheckError(exceptionHandle, true);
@@ -642,9 +642,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint exceptionHandle;
-                var nativeCall = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_setSnappedToVertexSymbol", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_setSnappedToVertexSymbol", this.Handle);
                 CoreRT_GeometryEditorStyle_setSnappedToVertexSymbol(this, value, &exceptionHandle);
-                InteropTrace.Log.EndNativeCall(nativeCall, IntPtr.Zero, exceptionHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, exceptionHandle);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(exceptionHandle, true);
@@ -659,9 +659,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint exceptionHandle;
-                var nativeCall = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_getVertexSymbol", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_getVertexSymbol", this.Handle);
                 nint resultValue = CoreRT_GeometryEditorStyle_getVertexSymbol(this, &exceptionHandle);
-                InteropTrace.Log.EndNativeCall(nativeCall, resultValue, exceptionHandle);
+                InteropTrace.Log.EndNativeCall(callId, resultValue, exceptionHandle);
                 var result = CoreSymbol.PrivateCreateFromHandle(resultValue);
                 GC.KeepAlive(this);
                 Interop.CheckError(exceptionHandle, true);
@@ -670,9 +670,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint exceptionHandle;
-                var nativeCall = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_setVertexSymbol", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_setVertexSymbol", this.Handle);
                 CoreRT_GeometryEditorStyle_setVertexSymbol(this, value, &exceptionHandle);
-                InteropTrace.Log.EndNativeCall(nativeCall, IntPtr.Zero, exceptionHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, exceptionHandle);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(exceptionHandle, true);
@@ -687,9 +687,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint exceptionHandle;
-                var nativeCall = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_getVertexTextSymbol", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_getVertexTextSymbol", this.Handle);
                 nint resultValue = CoreRT_GeometryEditorStyle_getVertexTextSymbol(this, &exceptionHandle);
-                InteropTrace.Log.EndNativeCall(nativeCall, resultValue, exceptionHandle);
+                InteropTrace.Log.EndNativeCall(callId, resultValue, exceptionHandle);
                 var result = CoreSymbol.PrivateCreateFromHandle(resultValue);
                 GC.KeepAlive(this);
                 Interop.CheckError(exceptionHandle, true);
@@ -698,9 +698,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint exceptionHandle;
-                var nativeCall = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_setVertexTextSymbol", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorStyle_setVertexTextSymbol", this.Handle);
                 CoreRT_GeometryEditorStyle_setVertexTextSymbol(this, value, &exceptionHandle);
-                InteropTrace.Log.EndNativeCall(nativeCall, IntPtr.Zero, exceptionHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, exceptionHandle);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(exceptionHandle, true);

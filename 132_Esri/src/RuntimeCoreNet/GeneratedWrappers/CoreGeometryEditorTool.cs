@@ -31,11 +31,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
 		protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
 		{
-			long traceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorTool_destroy", Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorTool_destroy", Handle);
 			// The wrapper itself is passed as the native handle argument, so the conversion to
 			// IntPtr happens at the call.
 			CoreRT_GeometryEditorTool_destroy(this, errorInfoHandle);
-			InteropTrace.Log.HandleDestroyed(traceHandle, Handle);
+			InteropTrace.Log.HandleDestroyed(callId, Handle);
 		}
 
 
@@ -67,11 +67,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
 			// Get the type of the instance.
 			IntPtr errPtr;
-			long traceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorTool_getObjectType", ptr);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorTool_getObjectType", ptr);
 			// The raw pointer is used because no wrapper exists yet; the type must be known before
 			// the right subclass can be built.
 			CoreGeometryEditorToolType type = CoreRT_GeometryEditorTool_getObjectType(ptr, &errPtr);
-			InteropTrace.Log.EndNativeCall(traceHandle, IntPtr.Zero, errPtr);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errPtr);
 			// The error is checked after the trace ends, so a failed call is still logged before
 			// it throws.
 			Interop.CheckError(errPtr);
@@ -123,9 +123,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr errPtr;
-				long traceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorTool_getObjectType", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorTool_getObjectType", Handle);
 				CoreGeometryEditorToolType result = CoreRT_GeometryEditorTool_getObjectType(this, &errPtr);
-				InteropTrace.Log.EndNativeCall(traceHandle, IntPtr.Zero, errPtr);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errPtr);
 				// Keeps this wrapper reachable until the native call returns, so its handle cannot
 				// be destroyed mid-call.
 				System.GC.KeepAlive(this);
@@ -144,9 +144,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr errPtr;
-				long traceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorTool_getStyle", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorTool_getStyle", Handle);
 				IntPtr nativeReturn = CoreRT_GeometryEditorTool_getStyle(this, &errPtr);
-				InteropTrace.Log.EndNativeCall(traceHandle, nativeReturn, errPtr);
+				InteropTrace.Log.EndNativeCall(callId, nativeReturn, errPtr);
 				// The returned handle is wrapped before the error check, and the trace records the
 				// raw handle.
 				CoreGeometryEditorStyle result = CoreGeometryEditorStyle.PrivateCreateFromHandle(nativeReturn);
@@ -157,9 +157,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				IntPtr errPtr;
-				long traceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorTool_setStyle", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorTool_setStyle", Handle);
 				CoreRT_GeometryEditorTool_setStyle(this, value, &errPtr);
-				InteropTrace.Log.EndNativeCall(traceHandle, IntPtr.Zero, errPtr);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errPtr);
 				System.GC.KeepAlive(this);
 				// The style's handle went to native code, so the style must stay reachable through
 				// the call as well.

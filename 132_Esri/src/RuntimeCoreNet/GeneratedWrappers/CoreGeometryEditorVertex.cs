@@ -66,9 +66,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr errPtr;
-				long traceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorVertex_getPartIndex", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorVertex_getPartIndex", Handle);
 				long result = CoreRT_GeometryEditorVertex_getPartIndex(this, &errPtr);
-				InteropTrace.Log.EndNativeCall(traceHandle, IntPtr.Zero, errPtr);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errPtr);
 				// Holds the wrapper alive until the native call has finished with its handle.
 				System.GC.KeepAlive(this);
 				Interop.CheckError(errPtr);
@@ -82,9 +82,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr errPtr;
-				long traceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorVertex_getPoint", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorVertex_getPoint", Handle);
 				IntPtr nativeReturn = CoreRT_GeometryEditorVertex_getPoint(this, &errPtr);
-				InteropTrace.Log.EndNativeCall(traceHandle, nativeReturn, errPtr);
+				InteropTrace.Log.EndNativeCall(callId, nativeReturn, errPtr);
 				// The point is wrapped before the error check, so the wrap happens even when the
 				// call reports an error.
 				CorePoint result = CorePoint.PrivateCreateFromHandle(nativeReturn);
@@ -100,9 +100,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr errPtr;
-				long traceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorVertex_getVertexIndex", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorVertex_getVertexIndex", Handle);
 				long result = CoreRT_GeometryEditorVertex_getVertexIndex(this, &errPtr);
-				InteropTrace.Log.EndNativeCall(traceHandle, IntPtr.Zero, errPtr);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errPtr);
 				System.GC.KeepAlive(this);
 				Interop.CheckError(errPtr);
 				return result;

@@ -55,9 +55,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe CoreGeoprocessingBoolean() : this(global::System.IntPtr.Zero)
         {
             global::System.IntPtr errorHandle;
-            long nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingBoolean_create", global::System.IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingBoolean_create", global::System.IntPtr.Zero);
             global::System.IntPtr __PtrRetVal = CoreRT_GeoprocessingBoolean_create(&errorHandle);
-            InteropTrace.Log.EndNativeCall(nativeCallToken, __PtrRetVal, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __PtrRetVal, errorHandle);
             // The handle is attached even on failure so that the Dispose below has it to release.
             SetHandle(__PtrRetVal);
             if (errorHandle != global::System.IntPtr.Zero)
@@ -73,10 +73,10 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe CoreGeoprocessingBoolean(global::System.Boolean value) : this(global::System.IntPtr.Zero)
         {
             global::System.IntPtr errorHandle;
-            long nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingBoolean_createWithValue", global::System.IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingBoolean_createWithValue", global::System.IntPtr.Zero);
             // Maps true to 1 and false to 0.
             global::System.IntPtr __PtrRetVal = CoreRT_GeoprocessingBoolean_createWithValue((sbyte)(value ? 1 : 0), &errorHandle);
-            InteropTrace.Log.EndNativeCall(nativeCallToken, __PtrRetVal, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __PtrRetVal, errorHandle);
             SetHandle(__PtrRetVal);
             if (errorHandle != global::System.IntPtr.Zero)
             {
@@ -99,11 +99,11 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             get
             {
                 global::System.IntPtr errorHandle;
-                long nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingBoolean_getValue", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingBoolean_getValue", Handle);
                 // Any non-zero byte reads as true. For example, a native 2 or -1 gives true, not
                 // only 1.
                 global::System.Boolean result = CoreRT_GeoprocessingBoolean_getValue((global::System.IntPtr)this, &errorHandle) != 0;
-                InteropTrace.Log.EndNativeCall(nativeCallToken, global::System.IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, errorHandle);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, true, default(global::System.Runtime.InteropServices.GCHandle));
                 return result;
@@ -112,10 +112,10 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             set
             {
                 global::System.IntPtr errorHandle;
-                long nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingBoolean_setValue", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingBoolean_setValue", Handle);
                 // Encoded the same way as in the constructor: true is 1, false is 0.
                 CoreRT_GeoprocessingBoolean_setValue((global::System.IntPtr)this, (sbyte)(value ? 1 : 0), &errorHandle);
-                InteropTrace.Log.EndNativeCall(nativeCallToken, global::System.IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, errorHandle);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, true, default(global::System.Runtime.InteropServices.GCHandle));
             }

@@ -65,9 +65,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe CoreGeoprocessingDataFile() : this(global::System.IntPtr.Zero)
         {
             global::System.IntPtr errorHandle;
-            long nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingDataFile_create", global::System.IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingDataFile_create", global::System.IntPtr.Zero);
             global::System.IntPtr __PtrRetVal = CoreRT_GeoprocessingDataFile_create(&errorHandle);
-            InteropTrace.Log.EndNativeCall(nativeCallToken, __PtrRetVal, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __PtrRetVal, errorHandle);
             SetHandle(__PtrRetVal);
             if (errorHandle != global::System.IntPtr.Zero)
             {
@@ -82,9 +82,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe CoreGeoprocessingDataFile(global::System.String url) : this(global::System.IntPtr.Zero)
         {
             global::System.IntPtr errorHandle;
-            long nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingDataFile_createWithURL", global::System.IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingDataFile_createWithURL", global::System.IntPtr.Zero);
             global::System.IntPtr __PtrRetVal = CoreRT_GeoprocessingDataFile_createWithURL(Interop.PassStringToCore(url), &errorHandle);
-            InteropTrace.Log.EndNativeCall(nativeCallToken, __PtrRetVal, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __PtrRetVal, errorHandle);
             SetHandle(__PtrRetVal);
             if (errorHandle != global::System.IntPtr.Zero)
             {
@@ -100,12 +100,12 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe CoreTask FetchFileAsync(global::System.String filePath)
         {
             global::System.IntPtr errorHandle;
-            long nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingDataFile_fetchFileAsync", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingDataFile_fetchFileAsync", Handle);
             // A normal GC handle roots this wrapper so it survives until the native task finishes,
             // even if the caller drops every other reference.
             global::System.Runtime.InteropServices.GCHandle thisHandle = global::System.Runtime.InteropServices.GCHandle.Alloc(this);
             global::System.IntPtr __PtrRetVal = CoreRT_GeoprocessingDataFile_fetchFileAsync((global::System.IntPtr)this, Interop.PassStringToCore(filePath), &errorHandle);
-            InteropTrace.Log.EndNativeCall(nativeCallToken, __PtrRetVal, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __PtrRetVal, errorHandle);
             // Null when the native side started no task.
             CoreTask result = CoreTask.PrivateCreateFromHandle(__PtrRetVal);
             if (result != null)
@@ -149,9 +149,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                 global::System.IntPtr errorHandle;
                 // Each string getter traces the call, keeps this alive past it, and raises any
                 // native error only after the string has been converted.
-                long nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingDataFile_getURL", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingDataFile_getURL", Handle);
                 global::System.String result = Interop.ConvertString(CoreRT_GeoprocessingDataFile_getURL((global::System.IntPtr)this, &errorHandle)); 
-                InteropTrace.Log.EndNativeCall(nativeCallToken, global::System.IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, errorHandle);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, true, default(global::System.Runtime.InteropServices.GCHandle));
                 return result;
@@ -162,9 +162,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                 global::System.IntPtr errorHandle;
                 // Each string setter hands the value over through PassStringToCore, then keeps
                 // this alive until the call has returned.
-                long nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingDataFile_setURL", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingDataFile_setURL", Handle);
                 CoreRT_GeoprocessingDataFile_setURL((global::System.IntPtr)this, Interop.PassStringToCore(value), &errorHandle);
-                InteropTrace.Log.EndNativeCall(nativeCallToken, global::System.IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, errorHandle);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, true, default(global::System.Runtime.InteropServices.GCHandle));
             }
@@ -174,9 +174,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             get
             {
                 global::System.IntPtr errorHandle;
-                long nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingDataFile_getInputFilePath", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingDataFile_getInputFilePath", Handle);
                 global::System.String result = Interop.ConvertString(CoreRT_GeoprocessingDataFile_getInputFilePath((global::System.IntPtr)this, &errorHandle)); 
-                InteropTrace.Log.EndNativeCall(nativeCallToken, global::System.IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, errorHandle);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, true, default(global::System.Runtime.InteropServices.GCHandle));
                 return result;
@@ -185,9 +185,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             set
             {
                 global::System.IntPtr errorHandle;
-                long nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingDataFile_setInputFilePath", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingDataFile_setInputFilePath", Handle);
                 CoreRT_GeoprocessingDataFile_setInputFilePath((global::System.IntPtr)this, Interop.PassStringToCore(value), &errorHandle);
-                InteropTrace.Log.EndNativeCall(nativeCallToken, global::System.IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, errorHandle);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, true, default(global::System.Runtime.InteropServices.GCHandle));
             }
@@ -197,9 +197,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             get
             {
                 global::System.IntPtr errorHandle;
-                long nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingDataFile_getUploadId", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingDataFile_getUploadId", Handle);
                 global::System.String result = Interop.ConvertString(CoreRT_GeoprocessingDataFile_getUploadId((global::System.IntPtr)this, &errorHandle)); 
-                InteropTrace.Log.EndNativeCall(nativeCallToken, global::System.IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, errorHandle);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, true, default(global::System.Runtime.InteropServices.GCHandle));
                 return result;
@@ -208,9 +208,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             set
             {
                 global::System.IntPtr errorHandle;
-                long nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingDataFile_setUploadId", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingDataFile_setUploadId", Handle);
                 CoreRT_GeoprocessingDataFile_setUploadId((global::System.IntPtr)this, Interop.PassStringToCore(value), &errorHandle);
-                InteropTrace.Log.EndNativeCall(nativeCallToken, global::System.IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, errorHandle);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, true, default(global::System.Runtime.InteropServices.GCHandle));
             }

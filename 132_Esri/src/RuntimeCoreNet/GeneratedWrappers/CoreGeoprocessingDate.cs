@@ -55,9 +55,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe CoreGeoprocessingDate() : this(global::System.IntPtr.Zero)
         {
             global::System.IntPtr errorHandle;
-            long nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingDate_create", global::System.IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingDate_create", global::System.IntPtr.Zero);
             global::System.IntPtr __PtrRetVal = CoreRT_GeoprocessingDate_create(&errorHandle);
-            InteropTrace.Log.EndNativeCall(nativeCallToken, __PtrRetVal, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __PtrRetVal, errorHandle);
             SetHandle(__PtrRetVal);
             if (errorHandle != global::System.IntPtr.Zero)
             {
@@ -72,9 +72,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe CoreGeoprocessingDate(global::RuntimeCoreNet.GeneratedWrappers.CoreDateTime value) : this(global::System.IntPtr.Zero)
         {
             global::System.IntPtr errorHandle;
-            long nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingDate_createWithValue", global::System.IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingDate_createWithValue", global::System.IntPtr.Zero);
             global::System.IntPtr __PtrRetVal = CoreRT_GeoprocessingDate_createWithValue((global::System.IntPtr)value, &errorHandle);
-            InteropTrace.Log.EndNativeCall(nativeCallToken, __PtrRetVal, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __PtrRetVal, errorHandle);
             // Without this, value could be collected after its handle is read and before the
             // native create has finished using it.
             global::System.GC.KeepAlive(value);
@@ -102,9 +102,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             get
             {
                 global::System.IntPtr errorHandle;
-                long nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingDate_getValue", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingDate_getValue", Handle);
                 global::System.IntPtr __PtrRetVal = CoreRT_GeoprocessingDate_getValue((global::System.IntPtr)this, &errorHandle);
-                InteropTrace.Log.EndNativeCall(nativeCallToken, __PtrRetVal, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __PtrRetVal, errorHandle);
                 // Wraps the returned handle in a new CoreDateTime. A zero pointer yields null.
                 global::RuntimeCoreNet.GeneratedWrappers.CoreDateTime result = CoreDateTime.PrivateCreateFromHandle(__PtrRetVal);
                 global::System.GC.KeepAlive(this);
@@ -115,11 +115,11 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             set
             {
                 global::System.IntPtr errorHandle;
-                long nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingDate_setValue", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingDate_setValue", Handle);
                 // Only the raw handles are passed, so both this and value are kept alive below
                 // until the call has returned.
                 CoreRT_GeoprocessingDate_setValue((global::System.IntPtr)this, (global::System.IntPtr)value, &errorHandle);
-                InteropTrace.Log.EndNativeCall(nativeCallToken, global::System.IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, errorHandle);
                 global::System.GC.KeepAlive(this);
                 global::System.GC.KeepAlive(value);
                 Interop.CheckError(errorHandle, true, default(global::System.Runtime.InteropServices.GCHandle));

@@ -54,9 +54,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe CoreGeoprocessingDouble() : this(global::System.IntPtr.Zero)
         {
             global::System.IntPtr errorHandle;
-            long nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingDouble_create", global::System.IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingDouble_create", global::System.IntPtr.Zero);
             global::System.IntPtr __PtrRetVal = CoreRT_GeoprocessingDouble_create(&errorHandle);
-            InteropTrace.Log.EndNativeCall(nativeCallToken, __PtrRetVal, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __PtrRetVal, errorHandle);
             SetHandle(__PtrRetVal);
             if (errorHandle != global::System.IntPtr.Zero)
             {
@@ -71,9 +71,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe CoreGeoprocessingDouble(double value) : this(global::System.IntPtr.Zero)
         {
             global::System.IntPtr errorHandle;
-            long nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingDouble_createWithValue", global::System.IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingDouble_createWithValue", global::System.IntPtr.Zero);
             global::System.IntPtr __PtrRetVal = CoreRT_GeoprocessingDouble_createWithValue(value, &errorHandle);
-            InteropTrace.Log.EndNativeCall(nativeCallToken, __PtrRetVal, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __PtrRetVal, errorHandle);
             SetHandle(__PtrRetVal);
             if (errorHandle != global::System.IntPtr.Zero)
             {
@@ -96,10 +96,10 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             get
             {
                 global::System.IntPtr errorHandle;
-                long nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingDouble_getValue", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingDouble_getValue", Handle);
                 // Returned as read. The managed side applies no check.
                 double result = CoreRT_GeoprocessingDouble_getValue((global::System.IntPtr)this, &errorHandle);
-                InteropTrace.Log.EndNativeCall(nativeCallToken, global::System.IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, errorHandle);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, true, default(global::System.Runtime.InteropServices.GCHandle));
                 return result;
@@ -108,11 +108,11 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             set
             {
                 global::System.IntPtr errorHandle;
-                long nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingDouble_setValue", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingDouble_setValue", Handle);
                 // Passed unchanged. For example, NaN or infinity is not filtered out on the
                 // managed side.
                 CoreRT_GeoprocessingDouble_setValue((global::System.IntPtr)this, value, &errorHandle);
-                InteropTrace.Log.EndNativeCall(nativeCallToken, global::System.IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, errorHandle);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, true, default(global::System.Runtime.InteropServices.GCHandle));
             }

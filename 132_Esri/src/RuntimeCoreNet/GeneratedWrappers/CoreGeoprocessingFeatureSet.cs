@@ -36,9 +36,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
         {
-            long tracingHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingFeatureSet_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingFeatureSet_destroy", Handle);
             CoreRT_GeoprocessingFeatureSet_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(tracingHandle, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -74,9 +74,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint error;
-                long tracingHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingFeatureSet_getFields", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingFeatureSet_getFields", Handle);
                 nint __retval_native = CoreRT_GeoprocessingFeatureSet_getFields(this, &error);
-                InteropTrace.Log.EndNativeCall(tracingHandle, __retval_native, error);
+                InteropTrace.Log.EndNativeCall(callId, __retval_native, error);
                 CoreArray? __retval = CoreArray.PrivateCreateFromHandle(__retval_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(error, true);
@@ -89,11 +89,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint error;
-                long tracingHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingFeatureSet_getGeometryType", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingFeatureSet_getGeometryType", Handle);
                 // The enum value comes straight from native code and is not checked against the
                 // defined members.
                 CoreGeometryType result = CoreRT_GeoprocessingFeatureSet_getGeometryType(this, &error);
-                InteropTrace.Log.EndNativeCall(tracingHandle, IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
                 GC.KeepAlive(this);
                 Interop.CheckError(error, true);
                 return result;
@@ -105,10 +105,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint error;
-                long tracingHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingFeatureSet_getIsTransferLimitExceeded", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingFeatureSet_getIsTransferLimitExceeded", Handle);
                 // Any nonzero byte from native code counts as true.
                 bool result = CoreRT_GeoprocessingFeatureSet_getIsTransferLimitExceeded(this, &error) != 0;
-                InteropTrace.Log.EndNativeCall(tracingHandle, IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
                 GC.KeepAlive(this);
                 Interop.CheckError(error, true);
                 return result;
@@ -120,9 +120,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint error;
-                long tracingHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingFeatureSet_getSpatialReference", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingFeatureSet_getSpatialReference", Handle);
                 nint __retval_native = CoreRT_GeoprocessingFeatureSet_getSpatialReference(this, &error);
-                InteropTrace.Log.EndNativeCall(tracingHandle, __retval_native, error);
+                InteropTrace.Log.EndNativeCall(callId, __retval_native, error);
                 CoreSpatialReference? __retval = CoreSpatialReference.PrivateCreateFromHandle(__retval_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(error, true);
@@ -137,9 +137,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreIterator? Iterator()
         {
             nint error;
-            long tracingHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingFeatureSet_iterator", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingFeatureSet_iterator", Handle);
             nint __retval_native = CoreRT_GeoprocessingFeatureSet_iterator(this, &error);
-            InteropTrace.Log.EndNativeCall(tracingHandle, __retval_native, error);
+            InteropTrace.Log.EndNativeCall(callId, __retval_native, error);
             CoreIterator? __retval = CoreIterator.PrivateCreateFromHandle(__retval_native);
             GC.KeepAlive(this);
             Interop.CheckError(error, true);

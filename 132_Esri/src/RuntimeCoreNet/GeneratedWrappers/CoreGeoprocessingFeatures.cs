@@ -71,9 +71,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             nint error;
             // The trace gets a zero handle because no native instance exists until the create call
             // returns.
-            long tracingHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingFeatures_create", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingFeatures_create", IntPtr.Zero);
             nint result = CoreRT_GeoprocessingFeatures_create(&error);
-            InteropTrace.Log.EndNativeCall(tracingHandle, result, error);
+            InteropTrace.Log.EndNativeCall(callId, result, error);
             // The handle is stored before the error check. If creation reported an error but still
             // returned something, Dispose can release it before CheckError throws.
             SetHandle(result);
@@ -85,9 +85,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreGeoprocessingFeatures(CoreElement featureSet) : this(IntPtr.Zero)
         {
             nint error;
-            long tracingHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingFeatures_createWithFeatureSet", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingFeatures_createWithFeatureSet", IntPtr.Zero);
             nint result = CoreRT_GeoprocessingFeatures_createWithFeatureSet(featureSet, &error);
-            InteropTrace.Log.EndNativeCall(tracingHandle, result, error);
+            InteropTrace.Log.EndNativeCall(callId, result, error);
             // Only the raw handle reaches native code, so featureSet must stay reachable until the
             // call returns. Otherwise its finalizer could free the native object mid-call.
             GC.KeepAlive(featureSet);
@@ -100,9 +100,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreGeoprocessingFeatures(string url) : this(IntPtr.Zero)
         {
             nint error;
-            long tracingHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingFeatures_createWithURL", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingFeatures_createWithURL", IntPtr.Zero);
             nint result = CoreRT_GeoprocessingFeatures_createWithURL(Interop.PassStringToCore(url), &error);
-            InteropTrace.Log.EndNativeCall(tracingHandle, result, error);
+            InteropTrace.Log.EndNativeCall(callId, result, error);
             SetHandle(result);
             if (error != IntPtr.Zero)
                 Dispose();
@@ -114,9 +114,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint error;
-                long tracingHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingFeatures_getURL", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingFeatures_getURL", Handle);
                 string result = Interop.ConvertString(CoreRT_GeoprocessingFeatures_getURL(this, &error));
-                InteropTrace.Log.EndNativeCall(tracingHandle, IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
                 GC.KeepAlive(this);
                 Interop.CheckError(error, true);
                 return result;
@@ -124,9 +124,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint error;
-                long tracingHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingFeatures_setURL", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingFeatures_setURL", Handle);
                 CoreRT_GeoprocessingFeatures_setURL(this, Interop.PassStringToCore(value), &error);
-                InteropTrace.Log.EndNativeCall(tracingHandle, IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
                 GC.KeepAlive(this);
                 Interop.CheckError(error, true);
             }
@@ -137,10 +137,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint error;
-                long tracingHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingFeatures_getCanFetchOutputFeatures", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingFeatures_getCanFetchOutputFeatures", Handle);
                 // The native side returns a byte, and any nonzero value counts as true.
                 bool result = CoreRT_GeoprocessingFeatures_getCanFetchOutputFeatures(this, &error) != 0;
-                InteropTrace.Log.EndNativeCall(tracingHandle, IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
                 GC.KeepAlive(this);
                 Interop.CheckError(error, true);
                 return result;
@@ -152,9 +152,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint error;
-                long tracingHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingFeatures_getFeatures", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingFeatures_getFeatures", Handle);
                 nint __retval_native = CoreRT_GeoprocessingFeatures_getFeatures(this, &error);
-                InteropTrace.Log.EndNativeCall(tracingHandle, __retval_native, error);
+                InteropTrace.Log.EndNativeCall(callId, __retval_native, error);
                 CoreElement? __retval = CoreElement.PrivateCreateFromHandle(__retval_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(error, true);
@@ -163,13 +163,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint error;
-                long tracingHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingFeatures_setFeatures", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingFeatures_setFeatures", Handle);
                 // Both arguments are reduced to raw handles here, so both wrappers are kept alive
                 // below until the call has returned.
                 nint __thisHandle_native = this;
                 nint __value_native = value;
                 CoreRT_GeoprocessingFeatures_setFeatures(__thisHandle_native, __value_native, &error);
-                InteropTrace.Log.EndNativeCall(tracingHandle, IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(error, true);
@@ -179,12 +179,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreTask FetchOutputFeaturesAsync()
         {
             nint error;
-            long tracingHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingFeatures_fetchOutputFeaturesAsync", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingFeatures_fetchOutputFeaturesAsync", Handle);
             // Roots this wrapper for the life of the native async operation, so it is not
             // collected while that operation is still running.
             System.Runtime.InteropServices.GCHandle gcHandle = System.Runtime.InteropServices.GCHandle.Alloc(this);
             nint __retval_native = CoreRT_GeoprocessingFeatures_fetchOutputFeaturesAsync(this, &error);
-            InteropTrace.Log.EndNativeCall(tracingHandle, __retval_native, error);
+            InteropTrace.Log.EndNativeCall(callId, __retval_native, error);
             CoreTask? __retval = CoreTask.PrivateCreateFromHandle(__retval_native);
             if (__retval != null)
             {

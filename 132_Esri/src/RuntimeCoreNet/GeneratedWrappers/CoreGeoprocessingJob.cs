@@ -50,9 +50,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint error;
-                long tracingHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingJob_getParameters", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingJob_getParameters", Handle);
                 nint result = CoreRT_GeoprocessingJob_getParameters(this, &error);
-                InteropTrace.Log.EndNativeCall(tracingHandle, result, error);
+                InteropTrace.Log.EndNativeCall(callId, result, error);
                 // Null when native code returns a zero handle.
                 CoreGeoprocessingParameters? retval = CoreGeoprocessingParameters.PrivateCreateFromHandle(result);
                 GC.KeepAlive(this);
@@ -66,9 +66,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint error;
-                long tracingHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingJob_getResult", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingJob_getResult", Handle);
                 nint result = CoreRT_GeoprocessingJob_getResult(this, &error);
-                InteropTrace.Log.EndNativeCall(tracingHandle, result, error);
+                InteropTrace.Log.EndNativeCall(callId, result, error);
                 // Null when native code returns a zero handle.
                 CoreGeoprocessingResult? retval = CoreGeoprocessingResult.PrivateCreateFromHandle(result);
                 GC.KeepAlive(this);

@@ -71,9 +71,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             nint error;
             // The trace gets a zero handle because no instance exists until the create call
             // returns.
-            long tracingHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingLinearUnit_create", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingLinearUnit_create", IntPtr.Zero);
             nint result = CoreRT_GeoprocessingLinearUnit_create(&error);
-            InteropTrace.Log.EndNativeCall(tracingHandle, result, error);
+            InteropTrace.Log.EndNativeCall(callId, result, error);
             // The handle is stored before the error check so Dispose can release anything returned
             // alongside an error before CheckError throws.
             SetHandle(result);
@@ -85,11 +85,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreGeoprocessingLinearUnit(double distance) : this(IntPtr.Zero)
         {
             nint error;
-            long tracingHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingLinearUnit_createWithDistance", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingLinearUnit_createWithDistance", IntPtr.Zero);
             // No range check happens here. Negative, zero or NaN distances reach native code as
             // given, and any rejection comes back only through the error slot.
             nint result = CoreRT_GeoprocessingLinearUnit_createWithDistance(distance, &error);
-            InteropTrace.Log.EndNativeCall(tracingHandle, result, error);
+            InteropTrace.Log.EndNativeCall(callId, result, error);
             SetHandle(result);
             if (error != IntPtr.Zero)
                 Dispose();
@@ -99,9 +99,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreGeoprocessingLinearUnit(double distance, CoreGeoprocessingLinearUnits geoprocessingUnit) : this(IntPtr.Zero)
         {
             nint error;
-            long tracingHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingLinearUnit_createWithDistanceAndGeoprocessingUnit", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingLinearUnit_createWithDistanceAndGeoprocessingUnit", IntPtr.Zero);
             nint result = CoreRT_GeoprocessingLinearUnit_createWithDistanceAndGeoprocessingUnit(distance, geoprocessingUnit, &error);
-            InteropTrace.Log.EndNativeCall(tracingHandle, result, error);
+            InteropTrace.Log.EndNativeCall(callId, result, error);
             SetHandle(result);
             if (error != IntPtr.Zero)
                 Dispose();
@@ -111,9 +111,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreGeoprocessingLinearUnit(double distance, CoreLinearUnit unit) : this(IntPtr.Zero)
         {
             nint error;
-            long tracingHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingLinearUnit_createWithDistanceAndUnit", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingLinearUnit_createWithDistanceAndUnit", IntPtr.Zero);
             nint result = CoreRT_GeoprocessingLinearUnit_createWithDistanceAndUnit(distance, unit, &error);
-            InteropTrace.Log.EndNativeCall(tracingHandle, result, error);
+            InteropTrace.Log.EndNativeCall(callId, result, error);
             // Only unit's raw handle was passed, so it must stay reachable until the native call
             // has returned.
             GC.KeepAlive(unit);
@@ -126,11 +126,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreGeoprocessingLinearUnit(double distance, CoreLinearUnitId unitId) : this(IntPtr.Zero)
         {
             nint error;
-            long tracingHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingLinearUnit_createWithDistanceAndUnitId", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingLinearUnit_createWithDistanceAndUnitId", IntPtr.Zero);
             // The unit id is passed as the enum value it holds, without validation in this
             // wrapper.
             nint result = CoreRT_GeoprocessingLinearUnit_createWithDistanceAndUnitId(distance, unitId, &error);
-            InteropTrace.Log.EndNativeCall(tracingHandle, result, error);
+            InteropTrace.Log.EndNativeCall(callId, result, error);
             SetHandle(result);
             if (error != IntPtr.Zero)
                 Dispose();
@@ -142,10 +142,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint error;
-                long tracingHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingLinearUnit_getDistance", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingLinearUnit_getDistance", Handle);
                 // Returned as native code holds it, with no conversion between units.
                 double result = CoreRT_GeoprocessingLinearUnit_getDistance(this, &error);
-                InteropTrace.Log.EndNativeCall(tracingHandle, IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
                 GC.KeepAlive(this);
                 Interop.CheckError(error, true);
                 return result;
@@ -153,11 +153,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint error;
-                long tracingHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingLinearUnit_setDistance", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingLinearUnit_setDistance", Handle);
                 // Changes only the number. The unit stays as it was, so 5 in meters becomes 7 in
                 // meters, not 7 in any other unit.
                 CoreRT_GeoprocessingLinearUnit_setDistance(this, value, &error);
-                InteropTrace.Log.EndNativeCall(tracingHandle, IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
                 GC.KeepAlive(this);
                 Interop.CheckError(error, true);
             }
@@ -172,9 +172,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint error;
-                long tracingHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingLinearUnit_getUnit", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingLinearUnit_getUnit", Handle);
                 CoreGeoprocessingLinearUnits result = CoreRT_GeoprocessingLinearUnit_getUnit(this, &error);
-                InteropTrace.Log.EndNativeCall(tracingHandle, IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
                 GC.KeepAlive(this);
                 Interop.CheckError(error, true);
                 return result;
@@ -182,11 +182,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint error;
-                long tracingHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingLinearUnit_setUnit", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingLinearUnit_setUnit", Handle);
                 // The enum value is passed unchecked, and an out-of-range value is reported only
                 // through the native error.
                 CoreRT_GeoprocessingLinearUnit_setUnit(this, value, &error);
-                InteropTrace.Log.EndNativeCall(tracingHandle, IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
                 GC.KeepAlive(this);
                 Interop.CheckError(error, true);
             }
@@ -198,9 +198,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreLinearUnit? GetLinearUnit()
         {
             nint error;
-            long tracingHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingLinearUnit_getLinearUnit", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingLinearUnit_getLinearUnit", Handle);
             nint __retval_native = CoreRT_GeoprocessingLinearUnit_getLinearUnit(this, &error);
-            InteropTrace.Log.EndNativeCall(tracingHandle, __retval_native, error);
+            InteropTrace.Log.EndNativeCall(callId, __retval_native, error);
             CoreLinearUnit? __retval = CoreLinearUnit.PrivateCreateFromHandle(__retval_native);
             GC.KeepAlive(this);
             Interop.CheckError(error, true);

@@ -66,9 +66,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             System.IntPtr tempResult;
             System.IntPtr errorHandle;
-            long beginLogHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingLong_create", System.IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingLong_create", System.IntPtr.Zero);
             tempResult = CoreRT_GeoprocessingLong_create(&errorHandle);
-            InteropTrace.Log.EndNativeCall(beginLogHandle, tempResult, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, tempResult, errorHandle);
             // The handle is set before the error check so that Dispose can release whatever the
             // native create produced. CheckError then receives the error after that cleanup.
             SetHandle(tempResult);
@@ -83,9 +83,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             System.IntPtr tempResult;
             System.IntPtr errorHandle;
-            long beginLogHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingLong_createWithValue", System.IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingLong_createWithValue", System.IntPtr.Zero);
             tempResult = CoreRT_GeoprocessingLong_createWithValue(value, &errorHandle);
-            InteropTrace.Log.EndNativeCall(beginLogHandle, tempResult, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, tempResult, errorHandle);
             SetHandle(tempResult);
             if (errorHandle != (System.IntPtr)0)
             {
@@ -103,9 +103,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorHandle;
-                long log = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingLong_getValue", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingLong_getValue", Handle);
                 System.Int32 returnValue = CoreRT_GeoprocessingLong_getValue(this, &errorHandle);
-                InteropTrace.Log.EndNativeCall(log, (System.IntPtr)0, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, (System.IntPtr)0, errorHandle);
                 // Keeps the wrapper reachable until the native call returns, so its handle cannot
                 // be released while the call still uses it.
                 System.GC.KeepAlive(this);
@@ -115,9 +115,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr errorHandle;
-                long log = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingLong_setValue", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingLong_setValue", Handle);
                 CoreRT_GeoprocessingLong_setValue(this, value, &errorHandle);
-                InteropTrace.Log.EndNativeCall(log, (System.IntPtr)0, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, (System.IntPtr)0, errorHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, true);
             }

@@ -75,9 +75,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             System.IntPtr tempResult;
             System.IntPtr errorHandle;
-            long beginLogHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingMultiValue_createWithType", System.IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingMultiValue_createWithType", System.IntPtr.Zero);
             tempResult = CoreRT_GeoprocessingMultiValue_createWithType(parameterType, &errorHandle);
-            InteropTrace.Log.EndNativeCall(beginLogHandle, tempResult, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, tempResult, errorHandle);
             // The handle is set before the error check so that Dispose can release a partly
             // created native object before CheckError sees the error.
             SetHandle(tempResult);
@@ -96,9 +96,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             System.IntPtr tempResult;
             System.IntPtr errorHandle;
-            long beginLogHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingMultiValue_createWithValues", System.IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingMultiValue_createWithValues", System.IntPtr.Zero);
             tempResult = CoreRT_GeoprocessingMultiValue_createWithValues(parameterType, values, &errorHandle);
-            InteropTrace.Log.EndNativeCall(beginLogHandle, tempResult, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, tempResult, errorHandle);
             // Keeps the vector reachable until the native call has read its handle. Without this,
             // the vector could be finalized and its handle freed during the call.
             System.GC.KeepAlive(values);
@@ -118,9 +118,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorHandle;
-                long log = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingMultiValue_getValueParameterType", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingMultiValue_getValueParameterType", Handle);
                 RuntimeCoreNet.GeneratedWrappers.CoreGeoprocessingParameterType returnValue = CoreRT_GeoprocessingMultiValue_getValueParameterType(this, &errorHandle);
-                InteropTrace.Log.EndNativeCall(log, (System.IntPtr)0, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, (System.IntPtr)0, errorHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, true);
                 return returnValue;
@@ -136,9 +136,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorHandle;
-                long log = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingMultiValue_getValues", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingMultiValue_getValues", Handle);
                 System.IntPtr tempResult = CoreRT_GeoprocessingMultiValue_getValues(this, &errorHandle);
-                InteropTrace.Log.EndNativeCall(log, tempResult, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, tempResult, errorHandle);
                 RuntimeCoreNet.GeneratedWrappers.CoreVector returnValue = RuntimeCoreNet.GeneratedWrappers.CoreVector.PrivateCreateFromHandle(tempResult);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, true);
@@ -147,9 +147,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr errorHandle;
-                long log = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingMultiValue_setValues", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingMultiValue_setValues", Handle);
                 CoreRT_GeoprocessingMultiValue_setValues(this, value, &errorHandle);
-                InteropTrace.Log.EndNativeCall(log, (System.IntPtr)0, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, (System.IntPtr)0, errorHandle);
                 System.GC.KeepAlive(this);
                 // Both this parameter and the assigned vector must stay reachable until the native
                 // setter has returned. Otherwise either handle could be released while it is still

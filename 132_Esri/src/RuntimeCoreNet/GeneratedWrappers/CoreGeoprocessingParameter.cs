@@ -33,9 +33,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(System.IntPtr* errorInfoHandle)
         {
-            long beginLogHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingParameter_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingParameter_destroy", Handle);
             CoreRT_GeoprocessingParameter_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(beginLogHandle, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -57,10 +57,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             // This works on the raw pointer because no wrapper exists yet, so no KeepAlive is
             // needed.
-            long beginLogHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingParameter_getObjectType", ptr);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingParameter_getObjectType", ptr);
             System.IntPtr errorHandle;
             RuntimeCoreNet.GeneratedWrappers.CoreGeoprocessingParameterType tmptype = CoreRT_GeoprocessingParameter_getObjectType(ptr, &errorHandle);
-            InteropTrace.Log.EndNativeCall(beginLogHandle, (System.IntPtr)0, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, (System.IntPtr)0, errorHandle);
             // Checked before the switch so that a failed type query is reported rather than read
             // as a type value.
             Interop.CheckError(errorHandle, true);
@@ -104,9 +104,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorHandle;
-                long log = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingParameter_getObjectType", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingParameter_getObjectType", Handle);
                 RuntimeCoreNet.GeneratedWrappers.CoreGeoprocessingParameterType returnValue = CoreRT_GeoprocessingParameter_getObjectType(this, &errorHandle);
-                InteropTrace.Log.EndNativeCall(log, (System.IntPtr)0, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, (System.IntPtr)0, errorHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, true);
                 return returnValue;

@@ -93,9 +93,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(System.IntPtr* errorInfoHandle)
         {
-            long beginLogHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingParameterInfo_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingParameterInfo_destroy", Handle);
             CoreRT_GeoprocessingParameterInfo_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(beginLogHandle, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -136,9 +136,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorHandle;
-                long log = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingParameterInfo_getCategory", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingParameterInfo_getCategory", Handle);
                 string returnValue = Interop.ConvertString(CoreRT_GeoprocessingParameterInfo_getCategory(this, &errorHandle));
-                InteropTrace.Log.EndNativeCall(log, (System.IntPtr)0, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, (System.IntPtr)0, errorHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, true);
                 return returnValue;
@@ -154,9 +154,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorHandle;
-                long log = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingParameterInfo_getChoiceList", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingParameterInfo_getChoiceList", Handle);
                 System.IntPtr tempResult = CoreRT_GeoprocessingParameterInfo_getChoiceList(this, &errorHandle);
-                InteropTrace.Log.EndNativeCall(log, tempResult, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, tempResult, errorHandle);
                 RuntimeCoreNet.GeneratedWrappers.CoreArray returnValue = RuntimeCoreNet.GeneratedWrappers.CoreArray.PrivateCreateFromHandle(tempResult);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, true);
@@ -173,9 +173,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorHandle;
-                long log = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingParameterInfo_getDataType", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingParameterInfo_getDataType", Handle);
                 RuntimeCoreNet.GeneratedWrappers.CoreGeoprocessingParameterType returnValue = CoreRT_GeoprocessingParameterInfo_getDataType(this, &errorHandle);
-                InteropTrace.Log.EndNativeCall(log, (System.IntPtr)0, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, (System.IntPtr)0, errorHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, true);
                 return returnValue;
@@ -193,9 +193,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorHandle;
-                long log = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingParameterInfo_getDefaultParameter", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingParameterInfo_getDefaultParameter", Handle);
                 System.IntPtr tempResult = CoreRT_GeoprocessingParameterInfo_getDefaultParameter(this, &errorHandle);
-                InteropTrace.Log.EndNativeCall(log, tempResult, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, tempResult, errorHandle);
                 // The factory makes its own native call to read the type, which it checks on its
                 // own, before this getter's error is checked.
                 RuntimeCoreNet.GeneratedWrappers.CoreGeoprocessingParameter returnValue = RuntimeCoreNet.GeneratedWrappers.CoreGeoprocessingParameter.PrivateCreateFromHandle(tempResult);
@@ -210,9 +210,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorHandle;
-                long log = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingParameterInfo_getDescription", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingParameterInfo_getDescription", Handle);
                 string returnValue = Interop.ConvertString(CoreRT_GeoprocessingParameterInfo_getDescription(this, &errorHandle));
-                InteropTrace.Log.EndNativeCall(log, (System.IntPtr)0, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, (System.IntPtr)0, errorHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, true);
                 return returnValue;
@@ -227,9 +227,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorHandle;
-                long log = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingParameterInfo_getDirection", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingParameterInfo_getDirection", Handle);
                 RuntimeCoreNet.GeneratedWrappers.CoreGeoprocessingParameterDirection returnValue = CoreRT_GeoprocessingParameterInfo_getDirection(this, &errorHandle);
-                InteropTrace.Log.EndNativeCall(log, (System.IntPtr)0, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, (System.IntPtr)0, errorHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, true);
                 return returnValue;
@@ -241,9 +241,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorHandle;
-                long log = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingParameterInfo_getDisplayName", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingParameterInfo_getDisplayName", Handle);
                 string returnValue = Interop.ConvertString(CoreRT_GeoprocessingParameterInfo_getDisplayName(this, &errorHandle));
-                InteropTrace.Log.EndNativeCall(log, (System.IntPtr)0, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, (System.IntPtr)0, errorHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, true);
                 return returnValue;
@@ -258,9 +258,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorHandle;
-                long log = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingParameterInfo_getFeaturesRequireGeometry", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingParameterInfo_getFeaturesRequireGeometry", Handle);
                 bool returnValue = CoreRT_GeoprocessingParameterInfo_getFeaturesRequireGeometry(this, &errorHandle) != 0;
-                InteropTrace.Log.EndNativeCall(log, (System.IntPtr)0, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, (System.IntPtr)0, errorHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, true);
                 return returnValue;
@@ -275,9 +275,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorHandle;
-                long log = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingParameterInfo_getIsRequired", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingParameterInfo_getIsRequired", Handle);
                 bool returnValue = CoreRT_GeoprocessingParameterInfo_getIsRequired(this, &errorHandle) != 0;
-                InteropTrace.Log.EndNativeCall(log, (System.IntPtr)0, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, (System.IntPtr)0, errorHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, true);
                 return returnValue;
@@ -293,9 +293,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorHandle;
-                long log = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingParameterInfo_getMultiValueDataType", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingParameterInfo_getMultiValueDataType", Handle);
                 RuntimeCoreNet.GeneratedWrappers.CoreGeoprocessingParameterType returnValue = CoreRT_GeoprocessingParameterInfo_getMultiValueDataType(this, &errorHandle);
-                InteropTrace.Log.EndNativeCall(log, (System.IntPtr)0, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, (System.IntPtr)0, errorHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, true);
                 return returnValue;
@@ -307,9 +307,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorHandle;
-                long log = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingParameterInfo_getName", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingParameterInfo_getName", Handle);
                 string returnValue = Interop.ConvertString(CoreRT_GeoprocessingParameterInfo_getName(this, &errorHandle));
-                InteropTrace.Log.EndNativeCall(log, (System.IntPtr)0, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, (System.IntPtr)0, errorHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, true);
                 return returnValue;

@@ -112,9 +112,9 @@ private static extern unsafe void CoreRT_GeoprocessingParameters_setReturnZ(
 {
   System.IntPtr errorInfoHandle;
   // Zero stands in for the traced handle because no native object exists before the create call.
-  var interopTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingParameters_createWithExecutionType", System.IntPtr.Zero);
+  var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingParameters_createWithExecutionType", System.IntPtr.Zero);
   var retVal = CoreRT_GeoprocessingParameters_createWithExecutionType(type, &errorInfoHandle);
-  InteropTrace.Log.EndNativeCall(interopTraceHandle, retVal, errorInfoHandle);
+  InteropTrace.Log.EndNativeCall(callId, retVal, errorInfoHandle);
   // The handle is stored before the error check so that Dispose below has a native object to
   // release if creation reported an error.
   SetHandle(retVal);
@@ -134,9 +134,9 @@ private static extern unsafe void CoreRT_GeoprocessingParameters_setReturnZ(
 /// </summary>
 protected override unsafe void PrivateDestroyHandle (System.IntPtr* errorInfoHandle)
 {
-  var interopTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingParameters_destroy", Handle);
+  var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingParameters_destroy", Handle);
   CoreRT_GeoprocessingParameters_destroy(this, errorInfoHandle);
-  InteropTrace.Log.HandleDestroyed(interopTraceHandle, Handle);
+  InteropTrace.Log.HandleDestroyed(callId, Handle);
 }
 
 /// <summary>
@@ -173,11 +173,11 @@ internal static CoreGeoprocessingParameters PrivateCreateFromHandleInternal_Core
 public unsafe CoreGeoprocessingExecutionType ExecutionType {
 get {
   System.IntPtr errorInfoHandle;
-  var interopTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingParameters_getExecutionType", Handle);
+  var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingParameters_getExecutionType", Handle);
   var retVal = CoreRT_GeoprocessingParameters_getExecutionType(this, &errorInfoHandle);
   // The native call returns an enum, not a handle, so the trace gets zero in place of a return
   // handle.
-  InteropTrace.Log.EndNativeCall(interopTraceHandle, System.IntPtr.Zero, errorInfoHandle);
+  InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
   // Keeps the wrapper reachable until the native call has returned. Without this, finalization
   // could destroy the handle while native code is still using it.
   System.GC.KeepAlive(this);
@@ -189,9 +189,9 @@ get {
 public unsafe CoreDictionary Inputs {
 get {
   System.IntPtr errorInfoHandle;
-  var interopTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingParameters_getInputs", Handle);
+  var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingParameters_getInputs", Handle);
   var retVal = CoreRT_GeoprocessingParameters_getInputs(this, &errorInfoHandle);
-  InteropTrace.Log.EndNativeCall(interopTraceHandle, retVal, errorInfoHandle);
+  InteropTrace.Log.EndNativeCall(callId, retVal, errorInfoHandle);
   // The native handle is wrapped before the error check, and a zero handle comes back as null.
   var managedRetVal = CoreDictionary.PrivateCreateFromHandle(retVal);
   System.GC.KeepAlive(this);
@@ -200,12 +200,12 @@ get {
 }
 set {
   System.IntPtr errorInfoHandle;
-  var interopTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingParameters_setInputs", Handle);
+  var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingParameters_setInputs", Handle);
   CoreRT_GeoprocessingParameters_setInputs(
     this,
     value,
     &errorInfoHandle);
-  InteropTrace.Log.EndNativeCall(interopTraceHandle, System.IntPtr.Zero, errorInfoHandle);
+  InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
   System.GC.KeepAlive(this);
   // The wrapper passed in must also stay reachable until the native setter returns, because only
   // its handle crosses to native code.
@@ -217,9 +217,9 @@ set {
 public unsafe CoreSpatialReference OutputSpatialReference {
 get {
   System.IntPtr errorInfoHandle;
-  var interopTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingParameters_getOutputSpatialReference", Handle);
+  var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingParameters_getOutputSpatialReference", Handle);
   var retVal = CoreRT_GeoprocessingParameters_getOutputSpatialReference(this, &errorInfoHandle);
-  InteropTrace.Log.EndNativeCall(interopTraceHandle, retVal, errorInfoHandle);
+  InteropTrace.Log.EndNativeCall(callId, retVal, errorInfoHandle);
   var managedRetVal = CoreSpatialReference.PrivateCreateFromHandle(retVal);
   System.GC.KeepAlive(this);
   Interop.CheckError(errorInfoHandle, true, default);
@@ -227,12 +227,12 @@ get {
 }
 set {
   System.IntPtr errorInfoHandle;
-  var interopTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingParameters_setOutputSpatialReference", Handle);
+  var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingParameters_setOutputSpatialReference", Handle);
   CoreRT_GeoprocessingParameters_setOutputSpatialReference(
     this,
     value,
     &errorInfoHandle);
-  InteropTrace.Log.EndNativeCall(interopTraceHandle, System.IntPtr.Zero, errorInfoHandle);
+  InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
   System.GC.KeepAlive(this);
   System.GC.KeepAlive(value);
   Interop.CheckError(errorInfoHandle, true, default);
@@ -242,9 +242,9 @@ set {
 public unsafe CoreSpatialReference ProcessSpatialReference {
 get {
   System.IntPtr errorInfoHandle;
-  var interopTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingParameters_getProcessSpatialReference", Handle);
+  var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingParameters_getProcessSpatialReference", Handle);
   var retVal = CoreRT_GeoprocessingParameters_getProcessSpatialReference(this, &errorInfoHandle);
-  InteropTrace.Log.EndNativeCall(interopTraceHandle, retVal, errorInfoHandle);
+  InteropTrace.Log.EndNativeCall(callId, retVal, errorInfoHandle);
   var managedRetVal = CoreSpatialReference.PrivateCreateFromHandle(retVal);
   System.GC.KeepAlive(this);
   Interop.CheckError(errorInfoHandle, true, default);
@@ -252,12 +252,12 @@ get {
 }
 set {
   System.IntPtr errorInfoHandle;
-  var interopTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingParameters_setProcessSpatialReference", Handle);
+  var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingParameters_setProcessSpatialReference", Handle);
   CoreRT_GeoprocessingParameters_setProcessSpatialReference(
     this,
     value,
     &errorInfoHandle);
-  InteropTrace.Log.EndNativeCall(interopTraceHandle, System.IntPtr.Zero, errorInfoHandle);
+  InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
   System.GC.KeepAlive(this);
   System.GC.KeepAlive(value);
   Interop.CheckError(errorInfoHandle, true, default);
@@ -267,9 +267,9 @@ set {
 public unsafe bool ReturnM {
 get {
   System.IntPtr errorInfoHandle;
-  var interopTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingParameters_getReturnM", Handle);
+  var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingParameters_getReturnM", Handle);
   var retVal = CoreRT_GeoprocessingParameters_getReturnM(this, &errorInfoHandle);
-  InteropTrace.Log.EndNativeCall(interopTraceHandle, System.IntPtr.Zero, errorInfoHandle);
+  InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
   // The native side reports the flag as a signed byte, and any nonzero value reads as true.
   bool managedRetVal = retVal != 0;
   System.GC.KeepAlive(this);
@@ -278,12 +278,12 @@ get {
 }
 set {
   System.IntPtr errorInfoHandle;
-  var interopTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingParameters_setReturnM", Handle);
+  var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingParameters_setReturnM", Handle);
   CoreRT_GeoprocessingParameters_setReturnM(
     this,
     (sbyte) (value ? 1 : 0),
     &errorInfoHandle);
-  InteropTrace.Log.EndNativeCall(interopTraceHandle, System.IntPtr.Zero, errorInfoHandle);
+  InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
   System.GC.KeepAlive(this);
   Interop.CheckError(errorInfoHandle, true, default);
 }
@@ -296,9 +296,9 @@ set {
 public unsafe bool ReturnZ {
 get {
   System.IntPtr errorInfoHandle;
-  var interopTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingParameters_getReturnZ", Handle);
+  var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingParameters_getReturnZ", Handle);
   var retVal = CoreRT_GeoprocessingParameters_getReturnZ(this, &errorInfoHandle);
-  InteropTrace.Log.EndNativeCall(interopTraceHandle, System.IntPtr.Zero, errorInfoHandle);
+  InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
   bool managedRetVal = retVal != 0;
   System.GC.KeepAlive(this);
   Interop.CheckError(errorInfoHandle, true, default);
@@ -306,12 +306,12 @@ get {
 }
 set {
   System.IntPtr errorInfoHandle;
-  var interopTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingParameters_setReturnZ", Handle);
+  var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingParameters_setReturnZ", Handle);
   CoreRT_GeoprocessingParameters_setReturnZ(
     this,
     (sbyte) (value ? 1 : 0),
     &errorInfoHandle);
-  InteropTrace.Log.EndNativeCall(interopTraceHandle, System.IntPtr.Zero, errorInfoHandle);
+  InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
   System.GC.KeepAlive(this);
   Interop.CheckError(errorInfoHandle, true, default);
 }

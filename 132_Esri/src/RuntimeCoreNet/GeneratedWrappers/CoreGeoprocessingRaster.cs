@@ -75,9 +75,9 @@ internal static CoreGeoprocessingRaster PrivateCreateFromHandleInternal_CoreGeop
   public unsafe CoreGeoprocessingRaster(): this(System.IntPtr.Zero)
 {
   System.IntPtr errorInfoHandle;
-  var interopTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingRaster_create", System.IntPtr.Zero);
+  var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingRaster_create", System.IntPtr.Zero);
   var retVal = CoreRT_GeoprocessingRaster_create(&errorInfoHandle);
-  InteropTrace.Log.EndNativeCall(interopTraceHandle, retVal, errorInfoHandle);
+  InteropTrace.Log.EndNativeCall(callId, retVal, errorInfoHandle);
   // Stored first so that Dispose can release an object that was returned together with an error.
   SetHandle(retVal);
   if (errorInfoHandle != System.IntPtr.Zero) {
@@ -93,12 +93,12 @@ internal static CoreGeoprocessingRaster PrivateCreateFromHandleInternal_CoreGeop
   public unsafe CoreGeoprocessingRaster(string url, string format): this(System.IntPtr.Zero)
 {
   System.IntPtr errorInfoHandle;
-  var interopTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingRaster_createWithURLAndFormat", System.IntPtr.Zero);
+  var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingRaster_createWithURLAndFormat", System.IntPtr.Zero);
   var retVal = CoreRT_GeoprocessingRaster_createWithURLAndFormat(
     Interop.PassStringToCore(url),
     Interop.PassStringToCore(format),
     &errorInfoHandle);
-  InteropTrace.Log.EndNativeCall(interopTraceHandle, retVal, errorInfoHandle);
+  InteropTrace.Log.EndNativeCall(callId, retVal, errorInfoHandle);
   SetHandle(retVal);
   if (errorInfoHandle != System.IntPtr.Zero) {
     Dispose();
@@ -111,10 +111,10 @@ internal static CoreGeoprocessingRaster PrivateCreateFromHandleInternal_CoreGeop
 public unsafe string Format {
 get {
   System.IntPtr errorInfoHandle;
-  var interopTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingRaster_getFormat", Handle);
+  var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingRaster_getFormat", Handle);
   var retVal = CoreRT_GeoprocessingRaster_getFormat(this, &errorInfoHandle);
   // The format comes back as a string, not a handle, so the trace records zero.
-  InteropTrace.Log.EndNativeCall(interopTraceHandle, System.IntPtr.Zero, errorInfoHandle);
+  InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
   // Converted to a managed string before the error check. The value is returned only if the check
   // lets execution continue.
   var managedRetVal = Interop.ConvertString(retVal);
@@ -124,12 +124,12 @@ get {
 }
 set {
   System.IntPtr errorInfoHandle;
-  var interopTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingRaster_setFormat", Handle);
+  var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingRaster_setFormat", Handle);
   CoreRT_GeoprocessingRaster_setFormat(
     this,
     Interop.PassStringToCore(value),
     &errorInfoHandle);
-  InteropTrace.Log.EndNativeCall(interopTraceHandle, System.IntPtr.Zero, errorInfoHandle);
+  InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
   System.GC.KeepAlive(this);
   Interop.CheckError(errorInfoHandle, true, default);
 }

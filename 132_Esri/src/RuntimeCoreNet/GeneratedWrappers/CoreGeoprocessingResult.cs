@@ -46,9 +46,9 @@ private static extern unsafe System.IntPtr CoreRT_GeoprocessingResult_getOutputs
 /// </summary>
 protected override unsafe void PrivateDestroyHandle (System.IntPtr* errorInfoHandle)
 {
-  var interopTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingResult_destroy", Handle);
+  var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingResult_destroy", Handle);
   CoreRT_GeoprocessingResult_destroy(this, errorInfoHandle);
-  InteropTrace.Log.HandleDestroyed(interopTraceHandle, Handle);
+  InteropTrace.Log.HandleDestroyed(callId, Handle);
 }
 
 protected override void DisposeCallbacks ()
@@ -81,9 +81,9 @@ internal static CoreGeoprocessingResult PrivateCreateFromHandleInternal_CoreGeop
 public unsafe CoreArcGISMapImageLayer MapImageLayer {
 get {
   System.IntPtr errorInfoHandle;
-  var interopTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingResult_getMapImageLayer", Handle);
+  var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingResult_getMapImageLayer", Handle);
   var retVal = CoreRT_GeoprocessingResult_getMapImageLayer(this, &errorInfoHandle);
-  InteropTrace.Log.EndNativeCall(interopTraceHandle, retVal, errorInfoHandle);
+  InteropTrace.Log.EndNativeCall(callId, retVal, errorInfoHandle);
   // A zero layer handle becomes null, so a result with no map image layer yields null here.
   var managedRetVal = CoreArcGISMapImageLayer.PrivateCreateFromHandle(retVal);
   System.GC.KeepAlive(this);
@@ -95,9 +95,9 @@ get {
 public unsafe CoreDictionary Outputs {
 get {
   System.IntPtr errorInfoHandle;
-  var interopTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingResult_getOutputs", Handle);
+  var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingResult_getOutputs", Handle);
   var retVal = CoreRT_GeoprocessingResult_getOutputs(this, &errorInfoHandle);
-  InteropTrace.Log.EndNativeCall(interopTraceHandle, retVal, errorInfoHandle);
+  InteropTrace.Log.EndNativeCall(callId, retVal, errorInfoHandle);
   // Outputs follow the same rule: a zero handle from native code yields null instead of an empty
   // dictionary.
   var managedRetVal = CoreDictionary.PrivateCreateFromHandle(retVal);

@@ -74,9 +74,9 @@ internal static CoreGeoprocessingString PrivateCreateFromHandleInternal_CoreGeop
   public unsafe CoreGeoprocessingString(): this(System.IntPtr.Zero)
 {
   System.IntPtr errorInfoHandle;
-  var interopTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingString_create", System.IntPtr.Zero);
+  var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingString_create", System.IntPtr.Zero);
   var retVal = CoreRT_GeoprocessingString_create(&errorInfoHandle);
-  InteropTrace.Log.EndNativeCall(interopTraceHandle, retVal, errorInfoHandle);
+  InteropTrace.Log.EndNativeCall(callId, retVal, errorInfoHandle);
   // Stored before the error check so that Dispose has something to release if creation failed.
   SetHandle(retVal);
   if (errorInfoHandle != System.IntPtr.Zero) {
@@ -92,11 +92,11 @@ internal static CoreGeoprocessingString PrivateCreateFromHandleInternal_CoreGeop
   public unsafe CoreGeoprocessingString(string value): this(System.IntPtr.Zero)
 {
   System.IntPtr errorInfoHandle;
-  var interopTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingString_createWithValue", System.IntPtr.Zero);
+  var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingString_createWithValue", System.IntPtr.Zero);
   var retVal = CoreRT_GeoprocessingString_createWithValue(
     Interop.PassStringToCore(value),
     &errorInfoHandle);
-  InteropTrace.Log.EndNativeCall(interopTraceHandle, retVal, errorInfoHandle);
+  InteropTrace.Log.EndNativeCall(callId, retVal, errorInfoHandle);
   SetHandle(retVal);
   if (errorInfoHandle != System.IntPtr.Zero) {
     Dispose();
@@ -109,10 +109,10 @@ internal static CoreGeoprocessingString PrivateCreateFromHandleInternal_CoreGeop
 public unsafe string Value {
 get {
   System.IntPtr errorInfoHandle;
-  var interopTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingString_getValue", Handle);
+  var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingString_getValue", Handle);
   var retVal = CoreRT_GeoprocessingString_getValue(this, &errorInfoHandle);
   // The return value is a string, not a handle, so the trace gets zero.
-  InteropTrace.Log.EndNativeCall(interopTraceHandle, System.IntPtr.Zero, errorInfoHandle);
+  InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
   // Converted to a managed string before the error check. The result is returned only if the check
   // lets execution continue.
   var managedRetVal = Interop.ConvertString(retVal);
@@ -122,12 +122,12 @@ get {
 }
 set {
   System.IntPtr errorInfoHandle;
-  var interopTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingString_setValue", Handle);
+  var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingString_setValue", Handle);
   CoreRT_GeoprocessingString_setValue(
     this,
     Interop.PassStringToCore(value),
     &errorInfoHandle);
-  InteropTrace.Log.EndNativeCall(interopTraceHandle, System.IntPtr.Zero, errorInfoHandle);
+  InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
   // Only this wrapper is kept alive here, because the value crosses as converted string data
   // rather than as a wrapper's handle.
   System.GC.KeepAlive(this);

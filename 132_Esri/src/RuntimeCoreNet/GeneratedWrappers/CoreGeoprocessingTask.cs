@@ -29,9 +29,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingTask_setDoneLoadingCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingTask_setDoneLoadingCallback", Handle);
             CoreRT_GeoprocessingTask_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -56,9 +56,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingTask_setLoadStatusChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingTask_setLoadStatusChangedCallback", Handle);
             CoreRT_GeoprocessingTask_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -128,9 +128,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            var __log_token = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeoprocessingTask_destroy), this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeoprocessingTask_destroy), this.Handle);
             CoreRT_GeoprocessingTask_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(__log_token, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         protected override void DisposeCallbacks()
@@ -188,9 +188,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreGeoprocessingTask(string url) : this(IntPtr.Zero)
         {
             IntPtr ___outErrorHandle;
-            var __log_token = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeoprocessingTask_createWithURL), IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeoprocessingTask_createWithURL), IntPtr.Zero);
             var __result = CoreRT_GeoprocessingTask_createWithURL(Interop.PassStringToCore(url), &___outErrorHandle);
-            InteropTrace.Log.EndNativeCall(__log_token, __result, ___outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result, ___outErrorHandle);
             // The result is attached even when an error is reported, so the Dispose below can
             // release whatever the native side returned.
             SetHandle(__result);
@@ -212,11 +212,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr ___outErrorHandle;
-                var __log_token = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeoprocessingTask_getURL), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeoprocessingTask_getURL), Handle);
                 // The string is converted before the error check and is returned only if that
                 // check passes.
                 var __return = Interop.ConvertString(CoreRT_GeoprocessingTask_getURL(this, &___outErrorHandle));
-                InteropTrace.Log.EndNativeCall(__log_token, IntPtr.Zero, ___outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, ___outErrorHandle);
                 // Keeps the wrapper reachable until the native call has returned, so it cannot be
                 // collected while its handle is in use.
                 GC.KeepAlive(this);
@@ -230,9 +230,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr ___outErrorHandle;
-                var __log_token = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeoprocessingTask_getGeoprocessingTaskInfo), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeoprocessingTask_getGeoprocessingTaskInfo), Handle);
                 var __result = CoreRT_GeoprocessingTask_getGeoprocessingTaskInfo(this, &___outErrorHandle);
-                InteropTrace.Log.EndNativeCall(__log_token, __result, ___outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, ___outErrorHandle);
                 // A zero handle yields null. The wrapper is built before the error check.
                 var __return = CoreGeoprocessingTaskInfo.PrivateCreateFromHandle(__result);
                 GC.KeepAlive(this);
@@ -246,9 +246,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr ___outErrorHandle;
-                var __log_token = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeoprocessingTask_getLoadError), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeoprocessingTask_getLoadError), Handle);
                 var __result = CoreRT_GeoprocessingTask_getLoadError(this, &___outErrorHandle);
-                InteropTrace.Log.EndNativeCall(__log_token, __result, ___outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, ___outErrorHandle);
                 // Null when the native side returns no error object.
                 var __return = CoreError.PrivateCreateFromHandle(__result);
                 GC.KeepAlive(this);
@@ -262,9 +262,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr ___outErrorHandle;
-                var __log_token = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeoprocessingTask_getLoadStatus), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeoprocessingTask_getLoadStatus), Handle);
                 var __return = CoreRT_GeoprocessingTask_getLoadStatus(this, &___outErrorHandle);
-                InteropTrace.Log.EndNativeCall(__log_token, IntPtr.Zero, ___outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, ___outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(___outErrorHandle);
                 return __return;
@@ -281,8 +281,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // Target is null if the wrapper has already been collected.
             var __target = GCHandle.FromIntPtr(targetHandle).Target as CoreGeoprocessingTask;
             var __loadError = CoreError.PrivateCreateFromHandle(loadError);
-            var __log_token = InteropTrace.Log.BeginCallback("Loadable_doneLoading", __target != null ? __target.Handle : IntPtr.Zero);
-            InteropTrace.Log.HandleReceived(__log_token, "CoreError", loadError);
+            var callId = InteropTrace.Log.BeginCallback("Loadable_doneLoading", __target != null ? __target.Handle : IntPtr.Zero);
+            InteropTrace.Log.HandleReceived(callId, "CoreError", loadError);
             // The listener is held weakly, so a collected listener is skipped just like a missing
             // one.
             if (__target != null && __target._weakDoneLoadingCallback != null && __target._weakDoneLoadingCallback.TryGetTarget(out var target))
@@ -296,7 +296,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 __loadError?.Dispose();
             }
             GC.KeepAlive(__target);
-            InteropTrace.Log.EndCallback(__log_token);
+            InteropTrace.Log.EndCallback(callId);
         }
 
 
@@ -305,14 +305,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             var __target = GCHandle.FromIntPtr(targetHandle).Target as CoreGeoprocessingTask;
             var __loadStatus = loadStatus;
-            var __log_token = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", __target != null ? __target.Handle : IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", __target != null ? __target.Handle : IntPtr.Zero);
             // The status is a plain value, so nothing needs releasing when no listener takes it.
             if (__target != null && __target._weakLoadStatusChangedCallback != null && __target._weakLoadStatusChangedCallback.TryGetTarget(out var target))
             {
                 target.LoadStatusChanged(__loadStatus);
             }
             GC.KeepAlive(__target);
-            InteropTrace.Log.EndCallback(__log_token);
+            InteropTrace.Log.EndCallback(callId);
         }
 
 
@@ -324,9 +324,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void CancelLoad()
         {
             IntPtr ___outErrorHandle;
-            var __log_token = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeoprocessingTask_cancelLoad), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeoprocessingTask_cancelLoad), Handle);
             CoreRT_GeoprocessingTask_cancelLoad(this, &___outErrorHandle);
-            InteropTrace.Log.EndNativeCall(__log_token, IntPtr.Zero, ___outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, ___outErrorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(___outErrorHandle);
         }
@@ -334,12 +334,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreTask CreateDefaultParametersAsync()
         {
             IntPtr __outErrorHandle;
-            var __log_token = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeoprocessingTask_createDefaultParametersAsync), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeoprocessingTask_createDefaultParametersAsync), Handle);
             // A strong handle keeps this wrapper alive for the whole asynchronous operation.
             // GC.KeepAlive would cover only this call.
             GCHandle thisHandle = GCHandle.Alloc(this);
             var __result = CoreRT_GeoprocessingTask_createDefaultParametersAsync(this, &__outErrorHandle);
-            InteropTrace.Log.EndNativeCall(__log_token, __result, __outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle);
             var __return = CoreTask.PrivateCreateFromHandle(__result);
             if (__return != null)
             {
@@ -370,9 +370,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreGeoprocessingJob CreateJob(CoreGeoprocessingParameters parameters)
         {
             IntPtr ___outErrorHandle;
-            var __log_token = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeoprocessingTask_createJob), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeoprocessingTask_createJob), Handle);
             var __result = CoreRT_GeoprocessingTask_createJob(this, parameters, &___outErrorHandle);
-            InteropTrace.Log.EndNativeCall(__log_token, __result, ___outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result, ___outErrorHandle);
             var __return = CoreGeoprocessingJob.PrivateCreateFromHandle(__result);
             GC.KeepAlive(this);
             // The handle of the parameters is passed to native code as well, so they are kept
@@ -385,9 +385,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void Load()  
         {
             IntPtr ___outErrorHandle;
-            var __log_token = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeoprocessingTask_load), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeoprocessingTask_load), Handle);
             CoreRT_GeoprocessingTask_load(this, &___outErrorHandle);
-            InteropTrace.Log.EndNativeCall(__log_token, IntPtr.Zero, ___outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, ___outErrorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(___outErrorHandle);
         }
@@ -395,9 +395,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void RetryLoad()
         {
             IntPtr ___outErrorHandle;
-            var __log_token = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeoprocessingTask_retryLoad), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeoprocessingTask_retryLoad), Handle);
             CoreRT_GeoprocessingTask_retryLoad(this, &___outErrorHandle);
-            InteropTrace.Log.EndNativeCall(__log_token, IntPtr.Zero, ___outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, ___outErrorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(___outErrorHandle);
         }

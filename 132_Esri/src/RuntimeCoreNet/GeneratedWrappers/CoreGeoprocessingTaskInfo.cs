@@ -53,9 +53,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            var __log_token = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeoprocessingTaskInfo_destroy), this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeoprocessingTaskInfo_destroy), this.Handle);
             CoreRT_GeoprocessingTaskInfo_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(__log_token, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -95,11 +95,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr ___outErrorHandle;
-                var __log_token = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeoprocessingTaskInfo_getURL), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeoprocessingTaskInfo_getURL), Handle);
                 // The string is converted before the error check and is returned only if that
                 // check passes.
                 var __return = Interop.ConvertString(CoreRT_GeoprocessingTaskInfo_getURL(this, &___outErrorHandle));
-                InteropTrace.Log.EndNativeCall(__log_token, IntPtr.Zero, ___outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, ___outErrorHandle);
                 // Keeps this wrapper reachable until the native call returns, so its handle stays
                 // valid during the call.
                 GC.KeepAlive(this);
@@ -116,9 +116,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr ___outErrorHandle;
-                var __log_token = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeoprocessingTaskInfo_getCategory), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeoprocessingTaskInfo_getCategory), Handle);
                 var __return = Interop.ConvertString(CoreRT_GeoprocessingTaskInfo_getCategory(this, &___outErrorHandle));
-                InteropTrace.Log.EndNativeCall(__log_token, IntPtr.Zero, ___outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, ___outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(___outErrorHandle);
                 return __return;
@@ -133,9 +133,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr ___outErrorHandle;
-                var __log_token = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeoprocessingTaskInfo_getDescription), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeoprocessingTaskInfo_getDescription), Handle);
                 var __return = Interop.ConvertString(CoreRT_GeoprocessingTaskInfo_getDescription(this, &___outErrorHandle));
-                InteropTrace.Log.EndNativeCall(__log_token, IntPtr.Zero, ___outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, ___outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(___outErrorHandle);
                 return __return;
@@ -150,9 +150,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr ___outErrorHandle;
-                var __log_token = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeoprocessingTaskInfo_getDisplayName), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeoprocessingTaskInfo_getDisplayName), Handle);
                 var __return = Interop.ConvertString(CoreRT_GeoprocessingTaskInfo_getDisplayName(this, &___outErrorHandle));
-                InteropTrace.Log.EndNativeCall(__log_token, IntPtr.Zero, ___outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, ___outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(___outErrorHandle);
                 return __return;
@@ -167,10 +167,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr ___outErrorHandle;
-                var __log_token = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeoprocessingTaskInfo_getExecutionType), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeoprocessingTaskInfo_getExecutionType), Handle);
                 // The enum comes back by value and needs no conversion or release.
                 var __return = CoreRT_GeoprocessingTaskInfo_getExecutionType(this, &___outErrorHandle);
-                InteropTrace.Log.EndNativeCall(__log_token, IntPtr.Zero, ___outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, ___outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(___outErrorHandle);
                 return __return;
@@ -185,9 +185,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr ___outErrorHandle;
-                var __log_token = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeoprocessingTaskInfo_getHelpURL), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeoprocessingTaskInfo_getHelpURL), Handle);
                 var __return = Interop.ConvertString(CoreRT_GeoprocessingTaskInfo_getHelpURL(this, &___outErrorHandle));
-                InteropTrace.Log.EndNativeCall(__log_token, IntPtr.Zero, ___outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, ___outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(___outErrorHandle);
                 return __return;
@@ -202,9 +202,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr ___outErrorHandle;
-                var __log_token = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeoprocessingTaskInfo_getName), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeoprocessingTaskInfo_getName), Handle);
                 var __return = Interop.ConvertString(CoreRT_GeoprocessingTaskInfo_getName(this, &___outErrorHandle));
-                InteropTrace.Log.EndNativeCall(__log_token, IntPtr.Zero, ___outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, ___outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(___outErrorHandle);
                 return __return;
@@ -219,9 +219,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr ___outErrorHandle;
-                var __log_token = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeoprocessingTaskInfo_getParameterInfos), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeoprocessingTaskInfo_getParameterInfos), Handle);
                 var __result = CoreRT_GeoprocessingTaskInfo_getParameterInfos(this, &___outErrorHandle);
-                InteropTrace.Log.EndNativeCall(__log_token, __result, ___outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, ___outErrorHandle);
                 var __return = CoreArray.PrivateCreateFromHandle(__result);
                 GC.KeepAlive(this);
                 Interop.CheckError(___outErrorHandle);

@@ -194,9 +194,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         protected static unsafe long GetCoreInstanceId(IntPtr handle)
         {
             IntPtr error;
-            long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_Geotrigger_getInstanceId", handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Geotrigger_getInstanceId", handle);
             long propValue = (long)CoreRT_Geotrigger_getInstanceId(handle, &error);
-            InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, error);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             Interop.CheckError(error, true);
             return propValue;
         }
@@ -257,9 +257,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr getObjectTypeError;
-            long getObjectTypeTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_Geotrigger_getObjectType", ptr);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Geotrigger_getObjectType", ptr);
             CoreGeotriggerType getObjectTypePropValue = CoreRT_Geotrigger_getObjectType(ptr, &getObjectTypeError);
-            InteropTrace.Log.EndNativeCall(getObjectTypeTraceId, IntPtr.Zero, getObjectTypeError);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, getObjectTypeError);
             Interop.CheckError(getObjectTypeError, true);
             CoreGeotrigger derivedNative;
             switch (getObjectTypePropValue)
@@ -281,9 +281,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr propertyReadError;
-                long propertyTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_Geotrigger_getFeed", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Geotrigger_getFeed", Handle);
                 IntPtr result = CoreRT_Geotrigger_getFeed(this, &propertyReadError);
-                InteropTrace.Log.EndNativeCall(propertyTraceId, result, propertyReadError);
+                InteropTrace.Log.EndNativeCall(callId, result, propertyReadError);
                 CoreGeotriggerFeed propValue = CoreGeotriggerFeed.PrivateCreateFromHandle(result);
                 // Keeps this wrapper, and so its handle, from being finalized until the native
                 // call has returned.
@@ -300,9 +300,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr propertyReadError;
-                long propertyTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_Geotrigger_getGeotriggerId", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Geotrigger_getGeotriggerId", Handle);
                 string propValue = Interop.ConvertString(CoreRT_Geotrigger_getGeotriggerId(this, &propertyReadError));
-                InteropTrace.Log.EndNativeCall(propertyTraceId, IntPtr.Zero, propertyReadError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, propertyReadError);
                 GC.KeepAlive(this);
                 Interop.CheckError(propertyReadError, true);
                 return propValue;
@@ -314,9 +314,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr propertyReadError;
-                long propertyTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_Geotrigger_getMessageExpression", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Geotrigger_getMessageExpression", Handle);
                 IntPtr result = CoreRT_Geotrigger_getMessageExpression(this, &propertyReadError);
-                InteropTrace.Log.EndNativeCall(propertyTraceId, result, propertyReadError);
+                InteropTrace.Log.EndNativeCall(callId, result, propertyReadError);
                 CoreArcadeExpression propValue = CoreArcadeExpression.PrivateCreateFromHandle(result);
                 GC.KeepAlive(this);
                 Interop.CheckError(propertyReadError, true);
@@ -326,9 +326,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr propertyWriteError;
-                long propertyTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_Geotrigger_setMessageExpression", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Geotrigger_setMessageExpression", Handle);
                 CoreRT_Geotrigger_setMessageExpression(this, value, &propertyWriteError);
-                InteropTrace.Log.EndNativeCall(propertyTraceId, IntPtr.Zero, propertyWriteError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, propertyWriteError);
                 GC.KeepAlive(this);
                 // Only value's handle crosses into native code, so value itself must stay
                 // reachable until the call returns.
@@ -342,9 +342,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr propertyReadError;
-                long propertyTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_Geotrigger_getName", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Geotrigger_getName", Handle);
                 string propValue = Interop.ConvertString(CoreRT_Geotrigger_getName(this, &propertyReadError));
-                InteropTrace.Log.EndNativeCall(propertyTraceId, IntPtr.Zero, propertyReadError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, propertyReadError);
                 GC.KeepAlive(this);
                 Interop.CheckError(propertyReadError, true);
                 return propValue;
@@ -353,10 +353,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr propertyWriteError;
-                long propertyTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_Geotrigger_setName", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Geotrigger_setName", Handle);
                 // The string is marshalled as UTF-8 through the LibraryImport declaration.
                 CoreRT_Geotrigger_setName(this, Interop.PassStringToCore(value), &propertyWriteError);
-                InteropTrace.Log.EndNativeCall(propertyTraceId, IntPtr.Zero, propertyWriteError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, propertyWriteError);
                 GC.KeepAlive(this);
                 Interop.CheckError(propertyWriteError, true);
             }
@@ -370,9 +370,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr propertyReadError;
-                long propertyTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_Geotrigger_getObjectType", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Geotrigger_getObjectType", Handle);
                 CoreGeotriggerType propValue = CoreRT_Geotrigger_getObjectType(this, &propertyReadError);
-                InteropTrace.Log.EndNativeCall(propertyTraceId, IntPtr.Zero, propertyReadError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, propertyReadError);
                 GC.KeepAlive(this);
                 Interop.CheckError(propertyReadError, true);
                 return propValue;
@@ -384,9 +384,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr propertyReadError;
-                long propertyTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_Geotrigger_getRequestedActions", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Geotrigger_getRequestedActions", Handle);
                 IntPtr result = CoreRT_Geotrigger_getRequestedActions(this, &propertyReadError);
-                InteropTrace.Log.EndNativeCall(propertyTraceId, result, propertyReadError);
+                InteropTrace.Log.EndNativeCall(callId, result, propertyReadError);
                 CoreVector propValue = CoreVector.PrivateCreateFromHandle(result);
                 GC.KeepAlive(this);
                 Interop.CheckError(propertyReadError, true);
@@ -396,9 +396,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr propertyWriteError;
-                long propertyTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_Geotrigger_setRequestedActions", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Geotrigger_setRequestedActions", Handle);
                 CoreRT_Geotrigger_setRequestedActions(this, value, &propertyWriteError);
-                InteropTrace.Log.EndNativeCall(propertyTraceId, IntPtr.Zero, propertyWriteError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, propertyWriteError);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(propertyWriteError, true);

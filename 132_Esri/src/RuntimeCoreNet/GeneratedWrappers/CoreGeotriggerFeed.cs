@@ -60,9 +60,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr getObjectTypeError;
-            long getObjectTypeTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_GeotriggerFeed_getObjectType", ptr);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeotriggerFeed_getObjectType", ptr);
             CoreGeotriggerFeedType getObjectTypePropValue = CoreRT_GeotriggerFeed_getObjectType(ptr, &getObjectTypeError);
-            InteropTrace.Log.EndNativeCall(getObjectTypeTraceId, IntPtr.Zero, getObjectTypeError);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, getObjectTypeError);
             // Throws before the switch if the type query failed, so the dispatch never runs on an
             // invalid type value.
             Interop.CheckError(getObjectTypeError, true);
@@ -88,9 +88,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr propertyReadError;
-                long propertyTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_GeotriggerFeed_getObjectType", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeotriggerFeed_getObjectType", Handle);
                 CoreGeotriggerFeedType propValue = CoreRT_GeotriggerFeed_getObjectType(this, &propertyReadError);
-                InteropTrace.Log.EndNativeCall(propertyTraceId, IntPtr.Zero, propertyReadError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, propertyReadError);
                 GC.KeepAlive(this);
                 Interop.CheckError(propertyReadError, true);
                 return propValue;

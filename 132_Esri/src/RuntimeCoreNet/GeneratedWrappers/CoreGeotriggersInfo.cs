@@ -85,9 +85,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(System.IntPtr* errorInfoHandle)
         {
-            long traceLoggingID = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_GeotriggersInfo_destroy", this.Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_GeotriggersInfo_destroy", this.Handle);
             CoreRT_GeotriggersInfo_destroy(this, errorInfoHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(traceLoggingID, this.Handle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(callId, this.Handle);
         }
         /// <summary>
         /// Both listeners are cleared first. Free is guarded because GCHandle.Free throws
@@ -144,9 +144,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 System.IntPtr errorScopeOwner;
     
-                long traceLoggingID = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_GeotriggersInfo_getGeotriggers", this.Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_GeotriggersInfo_getGeotriggers", this.Handle);
                 System.IntPtr retVal = CoreRT_GeotriggersInfo_getGeotriggers(this, &errorScopeOwner);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(traceLoggingID, retVal, errorScopeOwner);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, retVal, errorScopeOwner);
     
                 CoreVector ret = CoreVector.PrivateCreateFromHandle(retVal);
                 // Keeps this wrapper reachable until after the native call and the wrapping of its
@@ -168,9 +168,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 System.IntPtr errorScopeOwner;
     
-                long traceLoggingID = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_GeotriggersInfo_getLoadError", this.Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_GeotriggersInfo_getLoadError", this.Handle);
                 System.IntPtr retVal = CoreRT_GeotriggersInfo_getLoadError(this, &errorScopeOwner);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(traceLoggingID, retVal, errorScopeOwner);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, retVal, errorScopeOwner);
     
                 CoreError ret = CoreError.PrivateCreateFromHandle(retVal);
                 System.GC.KeepAlive(this);
@@ -187,11 +187,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 System.IntPtr errorScopeOwner;
     
-                long traceLoggingID = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_GeotriggersInfo_getLoadStatus", this.Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_GeotriggersInfo_getLoadStatus", this.Handle);
                 CoreLoadStatus retVal = CoreRT_GeotriggersInfo_getLoadStatus(this, &errorScopeOwner);
                 // The status is returned by value, so there is no handle to record and zero is
                 // logged in its place.
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(traceLoggingID, System.IntPtr.Zero, errorScopeOwner);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorScopeOwner);
     
                 System.GC.KeepAlive(this);
     
@@ -217,8 +217,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
             CoreGeotriggersInfo thisObject = System.Runtime.InteropServices.GCHandle.FromIntPtr(targetHandle).Target as CoreGeotriggersInfo;
             CoreError arg0 = CoreError.PrivateCreateFromHandle(loadError);
             // When the wrapper is gone, zero is logged as the handle.
-            long traceLoggingID = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginCallback("Loadable_doneLoading", thisObject != null ? thisObject.Handle : System.IntPtr.Zero);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleReceived(traceLoggingID, "CoreError", loadError);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginCallback("Loadable_doneLoading", thisObject != null ? thisObject.Handle : System.IntPtr.Zero);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleReceived(callId, "CoreError", loadError);
             ICoreCallback_Loadable_DoneLoading callback;
             if (thisObject != null
                 && thisObject._weakDoneLoadingCallback != null
@@ -236,7 +236,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // finalized while the notification is running.
             System.GC.KeepAlive(thisObject);
     
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndCallback(traceLoggingID);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndCallback(callId);
         }
         #endregion // DoneLoading/OnPrivateLoadable_DoneLoading
         #region LoadStatusChanged/OnPrivateLoadable_LoadStatusChanged
@@ -245,7 +245,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             CoreGeotriggersInfo thisObject = System.Runtime.InteropServices.GCHandle.FromIntPtr(targetHandle).Target as CoreGeotriggersInfo;
             CoreLoadStatus arg0 = loadStatus;
-            long traceLoggingID = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", thisObject != null ? thisObject.Handle : System.IntPtr.Zero);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", thisObject != null ? thisObject.Handle : System.IntPtr.Zero);
             ICoreCallback_Loadable_LoadStatusChanged callback;
             if (thisObject != null
                 && thisObject._weakLoadStatusChangedCallback != null
@@ -257,7 +257,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             System.GC.KeepAlive(thisObject);
     
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndCallback(traceLoggingID);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndCallback(callId);
         }
         #endregion // LoadStatusChanged/OnPrivateLoadable_LoadStatusChanged
         #endregion
@@ -267,9 +267,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             System.IntPtr errorScopeOwner;
     
-            long traceLoggingID = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_GeotriggersInfo_cancelLoad", this.Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_GeotriggersInfo_cancelLoad", this.Handle);
             CoreRT_GeotriggersInfo_cancelLoad(this, &errorScopeOwner);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(traceLoggingID, System.IntPtr.Zero, errorScopeOwner);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorScopeOwner);
     
             System.GC.KeepAlive(this);
     
@@ -281,9 +281,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             System.IntPtr errorScopeOwner;
     
-            long traceLoggingID = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_GeotriggersInfo_load", this.Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_GeotriggersInfo_load", this.Handle);
             CoreRT_GeotriggersInfo_load(this, &errorScopeOwner);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(traceLoggingID, System.IntPtr.Zero, errorScopeOwner);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorScopeOwner);
     
             System.GC.KeepAlive(this);
     
@@ -295,9 +295,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             System.IntPtr errorScopeOwner;
     
-            long traceLoggingID = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_GeotriggersInfo_retryLoad", this.Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_GeotriggersInfo_retryLoad", this.Handle);
             CoreRT_GeotriggersInfo_retryLoad(this, &errorScopeOwner);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(traceLoggingID, System.IntPtr.Zero, errorScopeOwner);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorScopeOwner);
     
             System.GC.KeepAlive(this);
     
@@ -327,9 +327,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_GeotriggersInfo_setDoneLoadingCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeotriggersInfo_setDoneLoadingCallback", Handle);
             CoreRT_GeotriggersInfo_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -354,9 +354,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_GeotriggersInfo_setLoadStatusChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeotriggersInfo_setLoadStatusChangedCallback", Handle);
             CoreRT_GeotriggersInfo_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

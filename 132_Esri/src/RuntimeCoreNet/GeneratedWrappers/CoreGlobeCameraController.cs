@@ -60,9 +60,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreGlobeCameraController() : this(IntPtr.Zero)
         {
             IntPtr errorInfoHandle;
-            long invokeId = InteropTrace.Log.BeginNativeCall("CoreRT_GlobeCameraController_create", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GlobeCameraController_create", IntPtr.Zero);
             IntPtr resultHandle = CoreRT_GlobeCameraController_create(&errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(invokeId, resultHandle, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, resultHandle, errorInfoHandle);
             SetHandle(resultHandle);
             if (errorInfoHandle != IntPtr.Zero)
             {

@@ -171,9 +171,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             if (existingInstance != null)
             {
                 IntPtr errorInfoHandle;
-                long invokeId_destroyDupeHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Graphic_destroy", handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Graphic_destroy", handle);
                 CoreRT_Graphic_destroy(handle, &errorInfoHandle);
-                InteropTrace.Log.HandleDestroyed(invokeId_destroyDupeHandle, handle);
+                InteropTrace.Log.HandleDestroyed(callId, handle);
                 // The duplicate handle has already been passed to destroy when this throws.
                 Interop.CheckError(errorInfoHandle);
                 return existingInstance;
@@ -207,9 +207,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static unsafe long GetCoreInstanceId(IntPtr handle)
         {
             IntPtr errorInfoHandle;
-            long invokeId = InteropTrace.Log.BeginNativeCall("CoreRT_Graphic_getInstanceId", handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Graphic_getInstanceId", handle);
             long result = CoreRT_Graphic_getInstanceId(handle, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(invokeId, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             Interop.CheckError(errorInfoHandle);
             return result;
         }
@@ -236,9 +236,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
                 _referenceTable.UnregisterInstance(InstanceId);
 
-                long invokeId = InteropTrace.Log.BeginNativeCall("CoreRT_Graphic_destroy", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Graphic_destroy", Handle);
                 CoreRT_Graphic_destroy(Handle, errorInfoHandle);
-                InteropTrace.Log.HandleDestroyed(invokeId, Handle);
+                InteropTrace.Log.HandleDestroyed(callId, Handle);
 
                 // Zeroing the handle sends any later call to the else branch, so the native object
                 // is destroyed only once.
@@ -288,9 +288,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreGraphic() : this(IntPtr.Zero)
         {
             IntPtr errorInfoHandle;
-            long invokeId = InteropTrace.Log.BeginNativeCall("CoreRT_Graphic_create", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Graphic_create", IntPtr.Zero);
             IntPtr resultHandle = CoreRT_Graphic_create(&errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(invokeId, resultHandle, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, resultHandle, errorInfoHandle);
             // The handle is set before the error check, so Dispose can release a handle returned
             // together with an error.
             SetHandle(resultHandle);
@@ -308,9 +308,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreGraphic(CoreGeometry geometry) : this(IntPtr.Zero)
         {
             IntPtr errorInfoHandle;
-            long invokeId = InteropTrace.Log.BeginNativeCall("CoreRT_Graphic_createWithGeometry", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Graphic_createWithGeometry", IntPtr.Zero);
             IntPtr resultHandle = CoreRT_Graphic_createWithGeometry(geometry, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(invokeId, resultHandle, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, resultHandle, errorInfoHandle);
             // The geometry wrapper is passed as its handle. Keeping it alive until the call
             // returns stops it being finalized, and its native object freed, while native code is
             // still using it.
@@ -328,9 +328,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreGraphic(CoreGeometry geometry, CoreDictionary attributes) : this(IntPtr.Zero)
         {
             IntPtr errorInfoHandle;
-            long invokeId = InteropTrace.Log.BeginNativeCall("CoreRT_Graphic_createWithGeometryAndAttributes", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Graphic_createWithGeometryAndAttributes", IntPtr.Zero);
             IntPtr resultHandle = CoreRT_Graphic_createWithGeometryAndAttributes(geometry, attributes, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(invokeId, resultHandle, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, resultHandle, errorInfoHandle);
             GC.KeepAlive(geometry);
             GC.KeepAlive(attributes);
             SetHandle(resultHandle);
@@ -346,9 +346,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreGraphic(CoreGeometry geometry, CoreSymbol symbol) : this(IntPtr.Zero)
         {
             IntPtr errorInfoHandle;
-            long invokeId = InteropTrace.Log.BeginNativeCall("CoreRT_Graphic_createWithGeometryAndSymbol", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Graphic_createWithGeometryAndSymbol", IntPtr.Zero);
             IntPtr resultHandle = CoreRT_Graphic_createWithGeometryAndSymbol(geometry, symbol, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(invokeId, resultHandle, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, resultHandle, errorInfoHandle);
             GC.KeepAlive(geometry);
             GC.KeepAlive(symbol);
             SetHandle(resultHandle);
@@ -370,11 +370,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long invokeId = InteropTrace.Log.BeginNativeCall("CoreRT_Graphic_getAttributes", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Graphic_getAttributes", Handle);
                 // `this` is passed where the native call expects a handle. GC.KeepAlive(this)
                 // below keeps the wrapper reachable until the call has returned.
                 IntPtr result = CoreRT_Graphic_getAttributes(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(invokeId, result, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, result, errorInfoHandle);
                 // A zero result gives null. A non-zero one goes through the geometry wrapper's own
                 // factory.
                 CoreDictionary ret_cs = CoreDictionary.PrivateCreateFromHandle(result);
@@ -391,9 +391,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long invokeId = InteropTrace.Log.BeginNativeCall("CoreRT_Graphic_getGeometry", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Graphic_getGeometry", Handle);
                 IntPtr result = CoreRT_Graphic_getGeometry(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(invokeId, result, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, result, errorInfoHandle);
                 CoreGeometry ret_cs = CoreGeometry.PrivateCreateFromHandle(result);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
@@ -403,9 +403,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoHandle;
-                long invokeId = InteropTrace.Log.BeginNativeCall("CoreRT_Graphic_setGeometry", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Graphic_setGeometry", Handle);
                 CoreRT_Graphic_setGeometry(this, value, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(invokeId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(errorInfoHandle);
@@ -418,9 +418,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long invokeId = InteropTrace.Log.BeginNativeCall("CoreRT_Graphic_getGraphicsOverlay", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Graphic_getGraphicsOverlay", Handle);
                 IntPtr result = CoreRT_Graphic_getGraphicsOverlay(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(invokeId, result, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, result, errorInfoHandle);
                 // Null when the native side returns no overlay handle.
                 CoreGraphicsOverlay ret_cs = CoreGraphicsOverlay.PrivateCreateFromHandle(result);
                 GC.KeepAlive(this);
@@ -442,9 +442,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long invokeId = InteropTrace.Log.BeginNativeCall("CoreRT_Graphic_getIsSelected", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Graphic_getIsSelected", Handle);
                 sbyte result = CoreRT_Graphic_getIsSelected(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(invokeId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 // Any non-zero byte reads as true.
                 var ret_cs = Convert.ToBoolean(result);
                 GC.KeepAlive(this);
@@ -455,10 +455,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoHandle;
-                long invokeId = InteropTrace.Log.BeginNativeCall("CoreRT_Graphic_setIsSelected", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Graphic_setIsSelected", Handle);
                 // Sent as 1 for true and 0 for false.
                 CoreRT_Graphic_setIsSelected(this, Convert.ToSByte(value), &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(invokeId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
             }
@@ -470,9 +470,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long invokeId = InteropTrace.Log.BeginNativeCall("CoreRT_Graphic_getIsVisible", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Graphic_getIsVisible", Handle);
                 sbyte result = CoreRT_Graphic_getIsVisible(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(invokeId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 var ret_cs = Convert.ToBoolean(result);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
@@ -482,9 +482,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoHandle;
-                long invokeId = InteropTrace.Log.BeginNativeCall("CoreRT_Graphic_setIsVisible", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Graphic_setIsVisible", Handle);
                 CoreRT_Graphic_setIsVisible(this, Convert.ToSByte(value), &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(invokeId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
             }
@@ -495,9 +495,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long invokeId = InteropTrace.Log.BeginNativeCall("CoreRT_Graphic_getSymbol", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Graphic_getSymbol", Handle);
                 IntPtr result = CoreRT_Graphic_getSymbol(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(invokeId, result, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, result, errorInfoHandle);
                 CoreSymbol ret_cs = CoreSymbol.PrivateCreateFromHandle(result);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
@@ -507,9 +507,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoHandle;
-                long invokeId = InteropTrace.Log.BeginNativeCall("CoreRT_Graphic_setSymbol", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Graphic_setSymbol", Handle);
                 CoreRT_Graphic_setSymbol(this, value, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(invokeId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(errorInfoHandle);
@@ -522,9 +522,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long invokeId = InteropTrace.Log.BeginNativeCall("CoreRT_Graphic_getZIndex", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Graphic_getZIndex", Handle);
                 int result = CoreRT_Graphic_getZIndex(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(invokeId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 int ret_cs = result;
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
@@ -534,9 +534,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoHandle;
-                long invokeId = InteropTrace.Log.BeginNativeCall("CoreRT_Graphic_setZIndex", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Graphic_setZIndex", Handle);
                 CoreRT_Graphic_setZIndex(this, value, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(invokeId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
             }
@@ -552,9 +552,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CorePoint ComputeCalloutLocation(CorePoint tapLocation, CoreMapView mapView)
         {
             IntPtr errorInfoHandle;
-            long invokeId = InteropTrace.Log.BeginNativeCall("CoreRT_Graphic_computeCalloutLocation", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Graphic_computeCalloutLocation", Handle);
             IntPtr result = CoreRT_Graphic_computeCalloutLocation(this, tapLocation, mapView, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(invokeId, result, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorInfoHandle);
             CorePoint ret_cs = CorePoint.PrivateCreateFromHandle(result);
             GC.KeepAlive(this);
             GC.KeepAlive(tapLocation);
@@ -567,10 +567,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe bool IsEqual(CoreGraphic graphic2)
         {
             IntPtr errorInfoHandle;
-            long invokeId = InteropTrace.Log.BeginNativeCall("CoreRT_Graphic_isEqual", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Graphic_isEqual", Handle);
             // Equality is decided by the native call, not by comparing managed references.
             sbyte result = CoreRT_Graphic_isEqual(this, graphic2, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(invokeId, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             var ret_cs = Convert.ToBoolean(result);
             GC.KeepAlive(this);
             GC.KeepAlive(graphic2);
@@ -589,9 +589,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         internal unsafe void SetPointGeometry(double x, double y, double z, double m, bool hasZ, bool hasM, CoreSpatialReference spatialReference)
         {
             IntPtr errorInfoHandle;
-            long invokeId = InteropTrace.Log.BeginNativeCall("CoreRT_Graphic_setPointGeometry", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Graphic_setPointGeometry", Handle);
             CoreRT_Graphic_setPointGeometry(this, x, y, z, m, Convert.ToSByte(hasZ), Convert.ToSByte(hasM), spatialReference, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(invokeId, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             GC.KeepAlive(this);
             GC.KeepAlive(spatialReference);
             Interop.CheckError(errorInfoHandle);

@@ -52,9 +52,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr error;
 
-            long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicFenceParameters_createWithBufferDistance", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicFenceParameters_createWithBufferDistance", IntPtr.Zero);
             IntPtr result = CoreRT_GraphicFenceParameters_createWithBufferDistance(bufferDistance, &error);
-            InteropTrace.Log.EndNativeCall(traceId, result, error);
+            InteropTrace.Log.EndNativeCall(callId, result, error);
 
             // The handle is stored before the error check, so that Dispose on failure acts on
             // whatever the native call returned. CheckError then raises the exception.
@@ -73,9 +73,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr error;
 
-            long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicFenceParameters_createWithGraphics", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicFenceParameters_createWithGraphics", IntPtr.Zero);
             IntPtr result = CoreRT_GraphicFenceParameters_createWithGraphics(graphics, &error);
-            InteropTrace.Log.EndNativeCall(traceId, result, error);
+            InteropTrace.Log.EndNativeCall(callId, result, error);
             // Keeps the graphics wrapper reachable until the native call has returned, so it
             // cannot be finalized while native code still uses it.
             GC.KeepAlive(graphics);
@@ -95,9 +95,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr error;
 
-            long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicFenceParameters_createWithGraphicsAndBufferDistance", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicFenceParameters_createWithGraphicsAndBufferDistance", IntPtr.Zero);
             IntPtr result = CoreRT_GraphicFenceParameters_createWithGraphicsAndBufferDistance(graphics, bufferDistance, &error);
-            InteropTrace.Log.EndNativeCall(traceId, result, error);
+            InteropTrace.Log.EndNativeCall(callId, result, error);
             GC.KeepAlive(graphics);
 
             SetHandle(result);
@@ -118,9 +118,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr error;
 
-                long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicFenceParameters_getGraphics", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GraphicFenceParameters_getGraphics", Handle);
                 IntPtr result = CoreRT_GraphicFenceParameters_getGraphics(this, &error);
-                InteropTrace.Log.EndNativeCall(traceId, result, error);
+                InteropTrace.Log.EndNativeCall(callId, result, error);
 
                 // A zero result gives a null wrapper rather than an exception.
                 CoreVector resultWrapper = CoreVector.PrivateCreateFromHandle(result);

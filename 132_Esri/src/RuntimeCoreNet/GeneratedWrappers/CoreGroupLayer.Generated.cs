@@ -96,9 +96,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr native_errorInfoHandle;
             // Zero is logged as the handle because no native object exists until the create call
             // returns.
-            long native_interopTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_GroupLayer_create", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GroupLayer_create", IntPtr.Zero);
             IntPtr ret = CoreRT_GroupLayer_create(out native_errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(native_interopTraceId, ret, native_errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, ret, native_errorInfoHandle);
             // The handle is stored before the error check so that Dispose below can release
             // whatever the native call produced.
             SetHandle(ret);
@@ -120,9 +120,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             // Create the native instance and keep the child layers alive.
             IntPtr native_errorInfoHandle;
-            long native_interopTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_GroupLayer_createWithLayers", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GroupLayer_createWithLayers", IntPtr.Zero);
             IntPtr ret = CoreRT_GroupLayer_createWithLayers(childLayers, out native_errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(native_interopTraceId, ret, native_errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, ret, native_errorInfoHandle);
             // Only the vector's handle crosses to native code. Keeping the managed vector
             // reachable until after the call stops it from being collected and releasing the
             // native vector mid-call.
@@ -145,9 +145,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 // Get the value.
                 IntPtr native_errorInfoHandle;
-                long native_interopTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_GroupLayer_getLayers", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GroupLayer_getLayers", Handle);
                 IntPtr ret = CoreRT_GroupLayer_getLayers(this, out native_errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(native_interopTraceId, ret, native_errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, ret, native_errorInfoHandle);
                 // The returned handle is wrapped before the error check, through the vector's own
                 // factory.
                 var ManagedRet = CoreVector.PrivateCreateFromHandle(ret);
@@ -160,9 +160,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr native_errorInfoHandle;
-                long native_interopTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_GroupLayer_setLayers", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GroupLayer_setLayers", Handle);
                 CoreRT_GroupLayer_setLayers(this, value, out native_errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(native_interopTraceId, IntPtr.Zero, native_errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, native_errorInfoHandle);
                 System.GC.KeepAlive(this);
                 // The incoming vector is kept alive for the same reason as this. Only its handle
                 // is passed to native code.
@@ -180,9 +180,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 // Get the value.
                 IntPtr native_errorInfoHandle;
-                long native_interopTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_GroupLayer_getShowChildrenInLegend", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GroupLayer_getShowChildrenInLegend", Handle);
                 bool ret = CoreRT_GroupLayer_getShowChildrenInLegend(this, out native_errorInfoHandle) != 0;
-                InteropTrace.Log.EndNativeCall(native_interopTraceId, IntPtr.Zero, native_errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, native_errorInfoHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(native_errorInfoHandle);
                 return ret;
@@ -190,10 +190,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr native_errorInfoHandle;
-                long native_interopTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_GroupLayer_setShowChildrenInLegend", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GroupLayer_setShowChildrenInLegend", Handle);
                 // The bool is sent as a signed byte: true as 1, false as 0.
                 CoreRT_GroupLayer_setShowChildrenInLegend(this, (sbyte)(value ? 1 : 0), out native_errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(native_interopTraceId, IntPtr.Zero, native_errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, native_errorInfoHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(native_errorInfoHandle);
             }
@@ -208,11 +208,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 // Get the value.
                 IntPtr native_errorInfoHandle;
-                long native_interopTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_GroupLayer_getVisibilityMode", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GroupLayer_getVisibilityMode", Handle);
                 // The enum crosses the boundary by value. Its numeric members must match the
                 // native enumeration exactly.
                 CoreGroupVisibilityMode ret = CoreRT_GroupLayer_getVisibilityMode(this, out native_errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(native_interopTraceId, IntPtr.Zero, native_errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, native_errorInfoHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(native_errorInfoHandle);
                 return ret;
@@ -220,9 +220,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr native_errorInfoHandle;
-                long native_interopTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_GroupLayer_setVisibilityMode", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GroupLayer_setVisibilityMode", Handle);
                 CoreRT_GroupLayer_setVisibilityMode(this, value, out native_errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(native_interopTraceId, IntPtr.Zero, native_errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, native_errorInfoHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(native_errorInfoHandle);
             }

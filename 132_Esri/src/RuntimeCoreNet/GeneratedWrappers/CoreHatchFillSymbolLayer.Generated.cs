@@ -65,9 +65,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             // Create the native instance.
             IntPtr native_errorInfoHandle;
-            long native_interopTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_HatchFillSymbolLayer_create", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_HatchFillSymbolLayer_create", IntPtr.Zero);
             IntPtr ret = CoreRT_HatchFillSymbolLayer_create(out native_errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(native_interopTraceId, ret, native_errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, ret, native_errorInfoHandle);
             // The handle is stored first so that Dispose can release it if the native side
             // reported an error.
             SetHandle(ret);
@@ -85,11 +85,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             // Create the native instance and keep the polyline symbol alive.
             IntPtr native_errorInfoHandle;
-            long native_interopTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_HatchFillSymbolLayer_createWithMultilayerPolylineSymbolAndAngle", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_HatchFillSymbolLayer_createWithMultilayerPolylineSymbolAndAngle", IntPtr.Zero);
             // The angle goes to native code unchanged. Nothing here limits its range, so 45 and
             // 405 both arrive as given.
             IntPtr ret = CoreRT_HatchFillSymbolLayer_createWithMultilayerPolylineSymbolAndAngle(multilayerPolylineSymbol, angle, out native_errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(native_interopTraceId, ret, native_errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, ret, native_errorInfoHandle);
             // The polyline symbol must stay reachable until the native call has taken its handle.
             System.GC.KeepAlive(multilayerPolylineSymbol);
             SetHandle(ret);
@@ -109,9 +109,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 // Get the value.
                 IntPtr native_errorInfoHandle;
-                long native_interopTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_HatchFillSymbolLayer_getAngle", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_HatchFillSymbolLayer_getAngle", Handle);
                 double ret = CoreRT_HatchFillSymbolLayer_getAngle(this, out native_errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(native_interopTraceId, IntPtr.Zero, native_errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, native_errorInfoHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(native_errorInfoHandle);
                 return ret;
@@ -119,11 +119,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr native_errorInfoHandle;
-                long native_interopTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_HatchFillSymbolLayer_setAngle", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_HatchFillSymbolLayer_setAngle", Handle);
                 // No validation is done on this side. Whatever range rule exists is enforced, if
                 // at all, by native code through the error handle.
                 CoreRT_HatchFillSymbolLayer_setAngle(this, value, out native_errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(native_interopTraceId, IntPtr.Zero, native_errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, native_errorInfoHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(native_errorInfoHandle);
             }
@@ -138,9 +138,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 // Get the value.
                 IntPtr native_errorInfoHandle;
-                long native_interopTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_HatchFillSymbolLayer_getPolyline", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_HatchFillSymbolLayer_getPolyline", Handle);
                 IntPtr ret = CoreRT_HatchFillSymbolLayer_getPolyline(this, out native_errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(native_interopTraceId, ret, native_errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, ret, native_errorInfoHandle);
                 // The handle is wrapped through the symbol's own factory before the error check.
                 var ManagedRet = CoreMultilayerPolylineSymbol.PrivateCreateFromHandle(ret);
                 System.GC.KeepAlive(this);
@@ -150,9 +150,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr native_errorInfoHandle;
-                long native_interopTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_HatchFillSymbolLayer_setPolyline", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_HatchFillSymbolLayer_setPolyline", Handle);
                 CoreRT_HatchFillSymbolLayer_setPolyline(this, value, out native_errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(native_interopTraceId, IntPtr.Zero, native_errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, native_errorInfoHandle);
                 System.GC.KeepAlive(this);
                 // The assigned symbol is kept alive past the call, because native code receives
                 // only its handle.
@@ -170,9 +170,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 // Get the value.
                 IntPtr native_errorInfoHandle;
-                long native_interopTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_HatchFillSymbolLayer_getSeparation", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_HatchFillSymbolLayer_getSeparation", Handle);
                 double ret = CoreRT_HatchFillSymbolLayer_getSeparation(this, out native_errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(native_interopTraceId, IntPtr.Zero, native_errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, native_errorInfoHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(native_errorInfoHandle);
                 return ret;
@@ -180,11 +180,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr native_errorInfoHandle;
-                long native_interopTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_HatchFillSymbolLayer_setSeparation", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_HatchFillSymbolLayer_setSeparation", Handle);
                 // The distance is passed as given. Zero or negative values are not rejected here;
                 // only the native error handle can report them.
                 CoreRT_HatchFillSymbolLayer_setSeparation(this, value, out native_errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(native_interopTraceId, IntPtr.Zero, native_errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, native_errorInfoHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(native_errorInfoHandle);
             }

@@ -44,11 +44,11 @@ internal class CoreHillshadeRenderer : CoreRasterRenderer
     {
        nint __result;
        nint __outErrorHandle_native;
-       var __traceGuid = InteropTrace.Log.BeginNativeCall("CoreRT_HillshadeRenderer_createWithParameters", System.IntPtr.Zero);
+       var callId = InteropTrace.Log.BeginNativeCall("CoreRT_HillshadeRenderer_createWithParameters", System.IntPtr.Zero);
 
        __result = CoreRT_HillshadeRenderer_createWithParameters(altitude, azimuth, zFactor, slopeType, pixelSizeFactor, pixelSizePower, nbits, &__outErrorHandle_native);
 
-       InteropTrace.Log.EndNativeCall(__traceGuid, __result, __outErrorHandle_native);
+       InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle_native);
 
        SetHandle(__result);
        if (__outErrorHandle_native != System.IntPtr.Zero)
@@ -73,9 +73,9 @@ internal class CoreHillshadeRenderer : CoreRasterRenderer
        get
        {
           nint __outErrorHandle_native;
-          var __traceGuid = InteropTrace.Log.BeginNativeCall("CoreRT_HillshadeRenderer_getAltitude", Handle);
+          var callId = InteropTrace.Log.BeginNativeCall("CoreRT_HillshadeRenderer_getAltitude", Handle);
           var __result = CoreRT_HillshadeRenderer_getAltitude(this, &__outErrorHandle_native);
-          InteropTrace.Log.EndNativeCall(__traceGuid, System.IntPtr.Zero, __outErrorHandle_native);
+          InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
 
        System.GC.KeepAlive(this);
 
@@ -99,9 +99,9 @@ internal class CoreHillshadeRenderer : CoreRasterRenderer
        get
        {
           nint __outErrorHandle_native;
-          var __traceGuid = InteropTrace.Log.BeginNativeCall("CoreRT_HillshadeRenderer_getAzimuth", Handle);
+          var callId = InteropTrace.Log.BeginNativeCall("CoreRT_HillshadeRenderer_getAzimuth", Handle);
           var __result = CoreRT_HillshadeRenderer_getAzimuth(this, &__outErrorHandle_native);
-          InteropTrace.Log.EndNativeCall(__traceGuid, System.IntPtr.Zero, __outErrorHandle_native);
+          InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
 
        System.GC.KeepAlive(this);
 
@@ -125,9 +125,9 @@ internal class CoreHillshadeRenderer : CoreRasterRenderer
        get
        {
           nint __outErrorHandle_native;
-          var __traceGuid = InteropTrace.Log.BeginNativeCall("CoreRT_HillshadeRenderer_getOutputBitDepth", Handle);
+          var callId = InteropTrace.Log.BeginNativeCall("CoreRT_HillshadeRenderer_getOutputBitDepth", Handle);
           var __result = CoreRT_HillshadeRenderer_getOutputBitDepth(this, &__outErrorHandle_native);
-          InteropTrace.Log.EndNativeCall(__traceGuid, System.IntPtr.Zero, __outErrorHandle_native);
+          InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
 
        System.GC.KeepAlive(this);
 
@@ -151,9 +151,9 @@ internal class CoreHillshadeRenderer : CoreRasterRenderer
        get
        {
           nint __outErrorHandle_native;
-          var __traceGuid = InteropTrace.Log.BeginNativeCall("CoreRT_HillshadeRenderer_getPixelSizeFactor", Handle);
+          var callId = InteropTrace.Log.BeginNativeCall("CoreRT_HillshadeRenderer_getPixelSizeFactor", Handle);
           var __result = CoreRT_HillshadeRenderer_getPixelSizeFactor(this, &__outErrorHandle_native);
-          InteropTrace.Log.EndNativeCall(__traceGuid, System.IntPtr.Zero, __outErrorHandle_native);
+          InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
 
        System.GC.KeepAlive(this);
 
@@ -177,9 +177,9 @@ internal class CoreHillshadeRenderer : CoreRasterRenderer
        get
        {
           nint __outErrorHandle_native;
-          var __traceGuid = InteropTrace.Log.BeginNativeCall("CoreRT_HillshadeRenderer_getPixelSizePower", Handle);
+          var callId = InteropTrace.Log.BeginNativeCall("CoreRT_HillshadeRenderer_getPixelSizePower", Handle);
           var __result = CoreRT_HillshadeRenderer_getPixelSizePower(this, &__outErrorHandle_native);
-          InteropTrace.Log.EndNativeCall(__traceGuid, System.IntPtr.Zero, __outErrorHandle_native);
+          InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
 
        System.GC.KeepAlive(this);
 
@@ -203,9 +203,9 @@ internal class CoreHillshadeRenderer : CoreRasterRenderer
        get
        {
           nint __outErrorHandle_native;
-          var __traceGuid = InteropTrace.Log.BeginNativeCall("CoreRT_HillshadeRenderer_getSlopeType", Handle);
+          var callId = InteropTrace.Log.BeginNativeCall("CoreRT_HillshadeRenderer_getSlopeType", Handle);
           var __result = CoreRT_HillshadeRenderer_getSlopeType(this, &__outErrorHandle_native);
-          InteropTrace.Log.EndNativeCall(__traceGuid, System.IntPtr.Zero, __outErrorHandle_native);
+          InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
 
        System.GC.KeepAlive(this);
 
@@ -229,9 +229,9 @@ internal class CoreHillshadeRenderer : CoreRasterRenderer
        get
        {
           nint __outErrorHandle_native;
-          var __traceGuid = InteropTrace.Log.BeginNativeCall("CoreRT_HillshadeRenderer_getZFactor", Handle);
+          var callId = InteropTrace.Log.BeginNativeCall("CoreRT_HillshadeRenderer_getZFactor", Handle);
           var __result = CoreRT_HillshadeRenderer_getZFactor(this, &__outErrorHandle_native);
-          InteropTrace.Log.EndNativeCall(__traceGuid, System.IntPtr.Zero, __outErrorHandle_native);
+          InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
 
        System.GC.KeepAlive(this);
 

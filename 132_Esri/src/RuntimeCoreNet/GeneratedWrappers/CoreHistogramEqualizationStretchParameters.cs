@@ -42,11 +42,11 @@ internal sealed class CoreHistogramEqualizationStretchParameters : CoreStretchPa
     {
        nint __result;
        nint __outErrorHandle_native;
-       var __traceGuid = InteropTrace.Log.BeginNativeCall("CoreRT_HistogramEqualizationStretchParameters_create", System.IntPtr.Zero);
+       var callId = InteropTrace.Log.BeginNativeCall("CoreRT_HistogramEqualizationStretchParameters_create", System.IntPtr.Zero);
 
        __result = CoreRT_HistogramEqualizationStretchParameters_create(&__outErrorHandle_native);
 
-       InteropTrace.Log.EndNativeCall(__traceGuid, __result, __outErrorHandle_native);
+       InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle_native);
 
        SetHandle(__result);
        if (__outErrorHandle_native != System.IntPtr.Zero)

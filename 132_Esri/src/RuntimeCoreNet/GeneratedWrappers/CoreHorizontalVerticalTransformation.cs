@@ -51,11 +51,11 @@ internal sealed class CoreHorizontalVerticalTransformation : CoreDatumTransforma
     {
        nint __result;
        nint __outErrorHandle_native;
-       var __traceGuid = InteropTrace.Log.BeginNativeCall("CoreRT_HorizontalVerticalTransformation_createWithStep", System.IntPtr.Zero);
+       var callId = InteropTrace.Log.BeginNativeCall("CoreRT_HorizontalVerticalTransformation_createWithStep", System.IntPtr.Zero);
 
        __result = CoreRT_HorizontalVerticalTransformation_createWithStep(step, &__outErrorHandle_native);
 
-       InteropTrace.Log.EndNativeCall(__traceGuid, __result, __outErrorHandle_native);
+       InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle_native);
 
        System.GC.KeepAlive(step);
 
@@ -76,11 +76,11 @@ internal sealed class CoreHorizontalVerticalTransformation : CoreDatumTransforma
     {
        nint __result;
        nint __outErrorHandle_native;
-       var __traceGuid = InteropTrace.Log.BeginNativeCall("CoreRT_HorizontalVerticalTransformation_createWithSteps", System.IntPtr.Zero);
+       var callId = InteropTrace.Log.BeginNativeCall("CoreRT_HorizontalVerticalTransformation_createWithSteps", System.IntPtr.Zero);
 
        __result = CoreRT_HorizontalVerticalTransformation_createWithSteps(steps, &__outErrorHandle_native);
 
-       InteropTrace.Log.EndNativeCall(__traceGuid, __result, __outErrorHandle_native);
+       InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle_native);
 
        System.GC.KeepAlive(steps);
 
@@ -107,9 +107,9 @@ internal sealed class CoreHorizontalVerticalTransformation : CoreDatumTransforma
        get
        {
           nint __outErrorHandle_native;
-          var __traceGuid = InteropTrace.Log.BeginNativeCall("CoreRT_HorizontalVerticalTransformation_getSteps", Handle);
+          var callId = InteropTrace.Log.BeginNativeCall("CoreRT_HorizontalVerticalTransformation_getSteps", Handle);
           var __result = CoreRT_HorizontalVerticalTransformation_getSteps(this, &__outErrorHandle_native);
-          InteropTrace.Log.EndNativeCall(__traceGuid, __result, __outErrorHandle_native);
+          InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle_native);
           var __wrapperResult = CoreArray.PrivateCreateFromHandle(__result);
 
        System.GC.KeepAlive(this);

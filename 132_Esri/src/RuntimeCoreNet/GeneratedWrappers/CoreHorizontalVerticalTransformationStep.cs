@@ -95,10 +95,10 @@ internal sealed partial class CoreHorizontalVerticalTransformationStep : CoreWra
     }
     protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
     {
-       var __traceGuid = InteropTrace.Log.BeginNativeCall("CoreRT_HorizontalVerticalTransformationStep_destroy", Handle);
+       var callId = InteropTrace.Log.BeginNativeCall("CoreRT_HorizontalVerticalTransformationStep_destroy", Handle);
 
        CoreRT_HorizontalVerticalTransformationStep_destroy(this, errorInfoHandle);
-       InteropTrace.Log.HandleDestroyed(__traceGuid, Handle);
+       InteropTrace.Log.HandleDestroyed(callId, Handle);
     }
 
     protected override void DisposeCallbacks()
@@ -131,11 +131,11 @@ internal sealed partial class CoreHorizontalVerticalTransformationStep : CoreWra
     {
        nint __result;
        nint __outErrorHandle_native;
-       var __traceGuid = InteropTrace.Log.BeginNativeCall("CoreRT_HorizontalVerticalTransformationStep_createWithWKID", System.IntPtr.Zero);
+       var callId = InteropTrace.Log.BeginNativeCall("CoreRT_HorizontalVerticalTransformationStep_createWithWKID", System.IntPtr.Zero);
 
        __result = CoreRT_HorizontalVerticalTransformationStep_createWithWKID(wkid, &__outErrorHandle_native);
 
-       InteropTrace.Log.EndNativeCall(__traceGuid, __result, __outErrorHandle_native);
+       InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle_native);
 
        SetHandle(__result);
        if (__outErrorHandle_native != System.IntPtr.Zero)
@@ -154,11 +154,11 @@ internal sealed partial class CoreHorizontalVerticalTransformationStep : CoreWra
     {
        nint __result;
        nint __outErrorHandle_native;
-       var __traceGuid = InteropTrace.Log.BeginNativeCall("CoreRT_HorizontalVerticalTransformationStep_createWithWKText", System.IntPtr.Zero);
+       var callId = InteropTrace.Log.BeginNativeCall("CoreRT_HorizontalVerticalTransformationStep_createWithWKText", System.IntPtr.Zero);
 
        __result = CoreRT_HorizontalVerticalTransformationStep_createWithWKText(Interop.PassStringToCore(wkText), &__outErrorHandle_native);
 
-       InteropTrace.Log.EndNativeCall(__traceGuid, __result, __outErrorHandle_native);
+       InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle_native);
 
        SetHandle(__result);
        if (__outErrorHandle_native != System.IntPtr.Zero)
@@ -176,9 +176,9 @@ internal sealed partial class CoreHorizontalVerticalTransformationStep : CoreWra
        get
        {
           nint __outErrorHandle_native;
-          var __traceGuid = InteropTrace.Log.BeginNativeCall("CoreRT_HorizontalVerticalTransformationStep_getWKID", Handle);
+          var callId = InteropTrace.Log.BeginNativeCall("CoreRT_HorizontalVerticalTransformationStep_getWKID", Handle);
           var __result = CoreRT_HorizontalVerticalTransformationStep_getWKID(this, &__outErrorHandle_native);
-          InteropTrace.Log.EndNativeCall(__traceGuid, System.IntPtr.Zero, __outErrorHandle_native);
+          InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
 
        System.GC.KeepAlive(this);
 
@@ -195,9 +195,9 @@ internal sealed partial class CoreHorizontalVerticalTransformationStep : CoreWra
        get
        {
           nint __outErrorHandle_native;
-          var __traceGuid = InteropTrace.Log.BeginNativeCall("CoreRT_HorizontalVerticalTransformationStep_getWKText", Handle);
+          var callId = InteropTrace.Log.BeginNativeCall("CoreRT_HorizontalVerticalTransformationStep_getWKText", Handle);
           var __result = Interop.ConvertString(CoreRT_HorizontalVerticalTransformationStep_getWKText(this, &__outErrorHandle_native));
-          InteropTrace.Log.EndNativeCall(__traceGuid, System.IntPtr.Zero, __outErrorHandle_native);
+          InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
 
        System.GC.KeepAlive(this);
 
@@ -214,9 +214,9 @@ internal sealed partial class CoreHorizontalVerticalTransformationStep : CoreWra
        get
        {
           nint __outErrorHandle_native;
-          var __traceGuid = InteropTrace.Log.BeginNativeCall("CoreRT_HorizontalVerticalTransformationStep_getIsInverse", Handle);
+          var callId = InteropTrace.Log.BeginNativeCall("CoreRT_HorizontalVerticalTransformationStep_getIsInverse", Handle);
           var __result = CoreRT_HorizontalVerticalTransformationStep_getIsInverse(this, &__outErrorHandle_native) != 0;
-          InteropTrace.Log.EndNativeCall(__traceGuid, System.IntPtr.Zero, __outErrorHandle_native);
+          InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
 
        System.GC.KeepAlive(this);
 
@@ -233,9 +233,9 @@ internal sealed partial class CoreHorizontalVerticalTransformationStep : CoreWra
        get
        {
           nint __outErrorHandle_native;
-          var __traceGuid = InteropTrace.Log.BeginNativeCall("CoreRT_HorizontalVerticalTransformationStep_getIsMissingProjectionEngineFiles", Handle);
+          var callId = InteropTrace.Log.BeginNativeCall("CoreRT_HorizontalVerticalTransformationStep_getIsMissingProjectionEngineFiles", Handle);
           var __result = CoreRT_HorizontalVerticalTransformationStep_getIsMissingProjectionEngineFiles(this, &__outErrorHandle_native) != 0;
-          InteropTrace.Log.EndNativeCall(__traceGuid, System.IntPtr.Zero, __outErrorHandle_native);
+          InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
 
        System.GC.KeepAlive(this);
 
@@ -252,9 +252,9 @@ internal sealed partial class CoreHorizontalVerticalTransformationStep : CoreWra
        get
        {
           nint __outErrorHandle_native;
-          var __traceGuid = InteropTrace.Log.BeginNativeCall("CoreRT_HorizontalVerticalTransformationStep_getProjectionEngineFilenames", Handle);
+          var callId = InteropTrace.Log.BeginNativeCall("CoreRT_HorizontalVerticalTransformationStep_getProjectionEngineFilenames", Handle);
           var __result = CoreRT_HorizontalVerticalTransformationStep_getProjectionEngineFilenames(this, &__outErrorHandle_native);
-          InteropTrace.Log.EndNativeCall(__traceGuid, __result, __outErrorHandle_native);
+          InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle_native);
           var __wrapperResult = CoreArray.PrivateCreateFromHandle(__result);
 
        System.GC.KeepAlive(this);
@@ -273,9 +273,9 @@ internal sealed partial class CoreHorizontalVerticalTransformationStep : CoreWra
     public unsafe long GetHash()
     {
        nint __outErrorHandle_native;
-       var __traceGuid = InteropTrace.Log.BeginNativeCall("CoreRT_HorizontalVerticalTransformationStep_getHash", Handle);
+       var callId = InteropTrace.Log.BeginNativeCall("CoreRT_HorizontalVerticalTransformationStep_getHash", Handle);
        var __result = CoreRT_HorizontalVerticalTransformationStep_getHash(this, &__outErrorHandle_native);
-       InteropTrace.Log.EndNativeCall(__traceGuid, System.IntPtr.Zero, __outErrorHandle_native);
+       InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
        System.GC.KeepAlive(this);
        Interop.CheckError(__outErrorHandle_native);
        return __result;
@@ -288,9 +288,9 @@ internal sealed partial class CoreHorizontalVerticalTransformationStep : CoreWra
     public unsafe CoreHorizontalVerticalTransformationStep? GetInverse()
     {
        nint __outErrorHandle_native;
-       var __traceGuid = InteropTrace.Log.BeginNativeCall("CoreRT_HorizontalVerticalTransformationStep_getInverse", Handle);
+       var callId = InteropTrace.Log.BeginNativeCall("CoreRT_HorizontalVerticalTransformationStep_getInverse", Handle);
        var __result = CoreRT_HorizontalVerticalTransformationStep_getInverse(this, &__outErrorHandle_native);
-       InteropTrace.Log.EndNativeCall(__traceGuid, __result, __outErrorHandle_native);
+       InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle_native);
        var __wrapperResult = PrivateCreateFromHandle(__result);
        System.GC.KeepAlive(this);
        Interop.CheckError(__outErrorHandle_native);
@@ -305,9 +305,9 @@ internal sealed partial class CoreHorizontalVerticalTransformationStep : CoreWra
     public unsafe bool IsEqual(CoreHorizontalVerticalTransformationStep rightHorizontalVerticalTransformationStep)
     {
        nint __outErrorHandle_native;
-       var __traceGuid = InteropTrace.Log.BeginNativeCall("CoreRT_HorizontalVerticalTransformationStep_isEqual", Handle);
+       var callId = InteropTrace.Log.BeginNativeCall("CoreRT_HorizontalVerticalTransformationStep_isEqual", Handle);
        var __result = CoreRT_HorizontalVerticalTransformationStep_isEqual(this, rightHorizontalVerticalTransformationStep, &__outErrorHandle_native) != 0;
-       InteropTrace.Log.EndNativeCall(__traceGuid, System.IntPtr.Zero, __outErrorHandle_native);
+       InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
        System.GC.KeepAlive(this);
        System.GC.KeepAlive(rightHorizontalVerticalTransformationStep);
        Interop.CheckError(__outErrorHandle_native);

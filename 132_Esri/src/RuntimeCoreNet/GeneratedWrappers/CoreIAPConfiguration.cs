@@ -104,9 +104,9 @@ using RuntimeCoreNet;
         /// after the call only to log it, not to use the object.
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle) {
-            long _log_ = InteropTrace.Log.BeginNativeCall("CoreRT_IAPConfiguration_destroy", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPConfiguration_destroy", this.Handle);
             CoreRT_IAPConfiguration_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(_log_, this.Handle);
+            InteropTrace.Log.HandleDestroyed(callId, this.Handle);
         }
 
         /// <summary>
@@ -142,9 +142,9 @@ using RuntimeCoreNet;
             get {
                 /* PROPERTY GET FOR IAPClientId */
                 IntPtr _outErrorHandle_;
-                long _log_ = InteropTrace.Log.BeginNativeCall("CoreRT_IAPConfiguration_getIAPClientId", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPConfiguration_getIAPClientId", this.Handle);
                 string _result_ = Interop.ConvertString(CoreRT_IAPConfiguration_getIAPClientId(this, &_outErrorHandle_));
-                InteropTrace.Log.EndNativeCall(_log_, IntPtr.Zero, _outErrorHandle_);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorHandle_);
                 // Keeping the wrapper reachable until after the native call returns stops the
                 // garbage collector from reclaiming it, and destroying its handle, while native
                 // code still reads from it. The same call appears after every instance call in
@@ -162,9 +162,9 @@ using RuntimeCoreNet;
             get {
                 /* PROPERTY GET FOR AuthorizationPromptType */
                 IntPtr _outErrorHandle_;
-                long _log_ = InteropTrace.Log.BeginNativeCall("CoreRT_IAPConfiguration_getAuthorizationPromptType", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPConfiguration_getAuthorizationPromptType", this.Handle);
                 CoreIAPAuthorizationPromptType _result_ = CoreRT_IAPConfiguration_getAuthorizationPromptType(this, &_outErrorHandle_);
-                InteropTrace.Log.EndNativeCall(_log_, IntPtr.Zero, _outErrorHandle_);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorHandle_);
                 GC.KeepAlive(this);
                 Interop.CheckError(_outErrorHandle_, true);
                 return _result_;
@@ -175,9 +175,9 @@ using RuntimeCoreNet;
             get {
                 /* PROPERTY GET FOR AuthorizeURL */
                 IntPtr _outErrorHandle_;
-                long _log_ = InteropTrace.Log.BeginNativeCall("CoreRT_IAPConfiguration_getAuthorizeURL", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPConfiguration_getAuthorizeURL", this.Handle);
                 string _result_ = Interop.ConvertString(CoreRT_IAPConfiguration_getAuthorizeURL(this, &_outErrorHandle_));
-                InteropTrace.Log.EndNativeCall(_log_, IntPtr.Zero, _outErrorHandle_);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorHandle_);
                 GC.KeepAlive(this);
                 Interop.CheckError(_outErrorHandle_, true);
                 return _result_;
@@ -188,9 +188,9 @@ using RuntimeCoreNet;
             get {
                 /* PROPERTY GET FOR ClientId */
                 IntPtr _outErrorHandle_;
-                long _log_ = InteropTrace.Log.BeginNativeCall("CoreRT_IAPConfiguration_getClientId", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPConfiguration_getClientId", this.Handle);
                 string _result_ = Interop.ConvertString(CoreRT_IAPConfiguration_getClientId(this, &_outErrorHandle_));
-                InteropTrace.Log.EndNativeCall(_log_, IntPtr.Zero, _outErrorHandle_);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorHandle_);
                 GC.KeepAlive(this);
                 Interop.CheckError(_outErrorHandle_, true);
                 return _result_;
@@ -201,9 +201,9 @@ using RuntimeCoreNet;
             get {
                 /* PROPERTY GET FOR ClientSecret */
                 IntPtr _outErrorHandle_;
-                long _log_ = InteropTrace.Log.BeginNativeCall("CoreRT_IAPConfiguration_getClientSecret", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPConfiguration_getClientSecret", this.Handle);
                 string _result_ = Interop.ConvertString(CoreRT_IAPConfiguration_getClientSecret(this, &_outErrorHandle_));
-                InteropTrace.Log.EndNativeCall(_log_, IntPtr.Zero, _outErrorHandle_);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorHandle_);
                 GC.KeepAlive(this);
                 Interop.CheckError(_outErrorHandle_, true);
                 return _result_;
@@ -218,11 +218,11 @@ using RuntimeCoreNet;
             get {
                 /* PROPERTY GET FOR HostsBehindProxy */
                 IntPtr _outErrorHandle_;
-                long _log_ = InteropTrace.Log.BeginNativeCall("CoreRT_IAPConfiguration_getHostsBehindProxy", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPConfiguration_getHostsBehindProxy", this.Handle);
                 IntPtr _nativeOut_ = CoreRT_IAPConfiguration_getHostsBehindProxy(this, &_outErrorHandle_);
                 // Object-returning calls log the returned handle, while string and value calls log
                 // zero. That way the trace ties only real native objects to this call.
-                InteropTrace.Log.EndNativeCall(_log_, _nativeOut_, _outErrorHandle_);
+                InteropTrace.Log.EndNativeCall(callId, _nativeOut_, _outErrorHandle_);
                 // The array handle is wrapped before the error check, so any returned handle
                 // already has a managed owner when CheckError throws.
                 CoreArray _result_ = CoreArray.PrivateCreateFromHandle(_nativeOut_);
@@ -236,9 +236,9 @@ using RuntimeCoreNet;
             get {
                 /* PROPERTY GET FOR LogoutURL */
                 IntPtr _outErrorHandle_;
-                long _log_ = InteropTrace.Log.BeginNativeCall("CoreRT_IAPConfiguration_getLogoutURL", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPConfiguration_getLogoutURL", this.Handle);
                 string _result_ = Interop.ConvertString(CoreRT_IAPConfiguration_getLogoutURL(this, &_outErrorHandle_));
-                InteropTrace.Log.EndNativeCall(_log_, IntPtr.Zero, _outErrorHandle_);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorHandle_);
                 GC.KeepAlive(this);
                 Interop.CheckError(_outErrorHandle_, true);
                 return _result_;
@@ -249,9 +249,9 @@ using RuntimeCoreNet;
             get {
                 /* PROPERTY GET FOR RedirectURL */
                 IntPtr _outErrorHandle_;
-                long _log_ = InteropTrace.Log.BeginNativeCall("CoreRT_IAPConfiguration_getRedirectURL", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPConfiguration_getRedirectURL", this.Handle);
                 string _result_ = Interop.ConvertString(CoreRT_IAPConfiguration_getRedirectURL(this, &_outErrorHandle_));
-                InteropTrace.Log.EndNativeCall(_log_, IntPtr.Zero, _outErrorHandle_);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorHandle_);
                 GC.KeepAlive(this);
                 Interop.CheckError(_outErrorHandle_, true);
                 return _result_;
@@ -262,9 +262,9 @@ using RuntimeCoreNet;
             get {
                 /* PROPERTY GET FOR Scopes */
                 IntPtr _outErrorHandle_;
-                long _log_ = InteropTrace.Log.BeginNativeCall("CoreRT_IAPConfiguration_getScopes", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPConfiguration_getScopes", this.Handle);
                 IntPtr _nativeOut_ = CoreRT_IAPConfiguration_getScopes(this, &_outErrorHandle_);
-                InteropTrace.Log.EndNativeCall(_log_, _nativeOut_, _outErrorHandle_);
+                InteropTrace.Log.EndNativeCall(callId, _nativeOut_, _outErrorHandle_);
                 CoreArray _result_ = CoreArray.PrivateCreateFromHandle(_nativeOut_);
                 GC.KeepAlive(this);
                 Interop.CheckError(_outErrorHandle_, true);
@@ -276,9 +276,9 @@ using RuntimeCoreNet;
             get {
                 /* PROPERTY GET FOR TokenURL */
                 IntPtr _outErrorHandle_;
-                long _log_ = InteropTrace.Log.BeginNativeCall("CoreRT_IAPConfiguration_getTokenURL", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPConfiguration_getTokenURL", this.Handle);
                 string _result_ = Interop.ConvertString(CoreRT_IAPConfiguration_getTokenURL(this, &_outErrorHandle_));
-                InteropTrace.Log.EndNativeCall(_log_, IntPtr.Zero, _outErrorHandle_);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorHandle_);
                 GC.KeepAlive(this);
                 Interop.CheckError(_outErrorHandle_, true);
                 return _result_;
@@ -294,9 +294,9 @@ using RuntimeCoreNet;
             get {
                 /* PROPERTY GET FOR UnknownJSON */
                 IntPtr _outErrorHandle_;
-                long _log_ = InteropTrace.Log.BeginNativeCall("CoreRT_IAPConfiguration_getUnknownJSON", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPConfiguration_getUnknownJSON", this.Handle);
                 IntPtr _nativeOut_ = CoreRT_IAPConfiguration_getUnknownJSON(this, &_outErrorHandle_);
-                InteropTrace.Log.EndNativeCall(_log_, _nativeOut_, _outErrorHandle_);
+                InteropTrace.Log.EndNativeCall(callId, _nativeOut_, _outErrorHandle_);
                 CoreDictionary _result_ = CoreDictionary.PrivateCreateFromHandle(_nativeOut_);
                 GC.KeepAlive(this);
                 Interop.CheckError(_outErrorHandle_, true);
@@ -313,9 +313,9 @@ using RuntimeCoreNet;
             get {
                 /* PROPERTY GET FOR UnsupportedJSON */
                 IntPtr _outErrorHandle_;
-                long _log_ = InteropTrace.Log.BeginNativeCall("CoreRT_IAPConfiguration_getUnsupportedJSON", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPConfiguration_getUnsupportedJSON", this.Handle);
                 IntPtr _nativeOut_ = CoreRT_IAPConfiguration_getUnsupportedJSON(this, &_outErrorHandle_);
-                InteropTrace.Log.EndNativeCall(_log_, _nativeOut_, _outErrorHandle_);
+                InteropTrace.Log.EndNativeCall(callId, _nativeOut_, _outErrorHandle_);
                 CoreDictionary _result_ = CoreDictionary.PrivateCreateFromHandle(_nativeOut_);
                 GC.KeepAlive(this);
                 Interop.CheckError(_outErrorHandle_, true);
@@ -329,11 +329,11 @@ using RuntimeCoreNet;
         /// </summary>
         public unsafe bool CanBeUsedForURL(string url) {
             IntPtr _outErrorHandle_;
-            long _log_ = InteropTrace.Log.BeginNativeCall("CoreRT_IAPConfiguration_canBeUsedForURL", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPConfiguration_canBeUsedForURL", this.Handle);
             // The URL string is converted for the native call right at the call site. Nothing
             // keeps a reference to it once the call returns.
             bool _result_ =  CoreRT_IAPConfiguration_canBeUsedForURL(this, Interop.PassStringToCore(url), &_outErrorHandle_) != 0;
-            InteropTrace.Log.EndNativeCall(_log_, IntPtr.Zero, _outErrorHandle_);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorHandle_);
             GC.KeepAlive(this);
             Interop.CheckError(_outErrorHandle_, true);
             return _result_;
@@ -347,9 +347,9 @@ using RuntimeCoreNet;
         public static unsafe CoreIAPConfiguration Create(string authorizeUrl, string tokenUrl, string logoutUrl, string clientId, string clientSecret, string redirectUrl, string iapClientId, CoreArray scopes, CoreArray hostsBehindProxy, CoreIAPAuthorizationPromptType authorizationPromptType) {
             IntPtr _outErrorHandle_;
             // Static factories log against a zero handle because no instance exists yet.
-            long _log_ = InteropTrace.Log.BeginNativeCall("CoreRT_IAPConfiguration_create", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPConfiguration_create", IntPtr.Zero);
             IntPtr _nativeOut_ =  CoreRT_IAPConfiguration_create(Interop.PassStringToCore(authorizeUrl), Interop.PassStringToCore(tokenUrl), Interop.PassStringToCore(logoutUrl), Interop.PassStringToCore(clientId), Interop.PassStringToCore(clientSecret), Interop.PassStringToCore(redirectUrl), Interop.PassStringToCore(iapClientId), scopes, hostsBehindProxy, authorizationPromptType, &_outErrorHandle_);
-            InteropTrace.Log.EndNativeCall(_log_, _nativeOut_, _outErrorHandle_);
+            InteropTrace.Log.EndNativeCall(callId, _nativeOut_, _outErrorHandle_);
             // The new handle gets its wrapper before the error check, so a handle returned
             // alongside an error still has an owner.
             CoreIAPConfiguration _result_ = PrivateCreateFromHandle(_nativeOut_);
@@ -368,9 +368,9 @@ using RuntimeCoreNet;
         /// </summary>
         public static unsafe CoreTask CreateAsync(string path) {
             IntPtr _outErrorHandle_;
-            long _log_ = InteropTrace.Log.BeginNativeCall("CoreRT_IAPConfiguration_createAsync", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPConfiguration_createAsync", IntPtr.Zero);
             IntPtr _nativeOut_ =  CoreRT_IAPConfiguration_createAsync(Interop.PassStringToCore(path), &_outErrorHandle_);
-            InteropTrace.Log.EndNativeCall(_log_, _nativeOut_, _outErrorHandle_);
+            InteropTrace.Log.EndNativeCall(callId, _nativeOut_, _outErrorHandle_);
             // The task is wrapped before the error check, matching the other factories.
             CoreTask _result_ = CoreTask.PrivateCreateFromHandle(_nativeOut_);
             Interop.CheckError(_outErrorHandle_, true);
@@ -383,9 +383,9 @@ using RuntimeCoreNet;
         /// </summary>
         public static unsafe CoreIAPConfiguration CreateForMicrosoft(string tenantId, string clientId, string redirectUrl, CoreArray hostsBehindProxy, CoreIAPAuthorizationPromptType authorizationPromptType) {
             IntPtr _outErrorHandle_;
-            long _log_ = InteropTrace.Log.BeginNativeCall("CoreRT_IAPConfiguration_createForMicrosoft", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPConfiguration_createForMicrosoft", IntPtr.Zero);
             IntPtr _nativeOut_ =  CoreRT_IAPConfiguration_createForMicrosoft(Interop.PassStringToCore(tenantId), Interop.PassStringToCore(clientId), Interop.PassStringToCore(redirectUrl), hostsBehindProxy, authorizationPromptType, &_outErrorHandle_);
-            InteropTrace.Log.EndNativeCall(_log_, _nativeOut_, _outErrorHandle_);
+            InteropTrace.Log.EndNativeCall(callId, _nativeOut_, _outErrorHandle_);
             CoreIAPConfiguration _result_ = PrivateCreateFromHandle(_nativeOut_);
             // hostsBehindProxy crosses only as a handle, so its wrapper is kept alive for the
             // length of the call.
@@ -400,9 +400,9 @@ using RuntimeCoreNet;
         /// </summary>
         public static unsafe CoreIAPConfiguration FromJSON(string json) {
             IntPtr _outErrorHandle_;
-            long _log_ = InteropTrace.Log.BeginNativeCall("CoreRT_IAPConfiguration_fromJSON", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPConfiguration_fromJSON", IntPtr.Zero);
             IntPtr _nativeOut_ =  CoreRT_IAPConfiguration_fromJSON(Interop.PassStringToCore(json), &_outErrorHandle_);
-            InteropTrace.Log.EndNativeCall(_log_, _nativeOut_, _outErrorHandle_);
+            InteropTrace.Log.EndNativeCall(callId, _nativeOut_, _outErrorHandle_);
             CoreIAPConfiguration _result_ = PrivateCreateFromHandle(_nativeOut_);
             Interop.CheckError(_outErrorHandle_, true);
             return _result_;
@@ -414,9 +414,9 @@ using RuntimeCoreNet;
         /// </summary>
         public unsafe long Hash() {
             IntPtr _outErrorHandle_;
-            long _log_ = InteropTrace.Log.BeginNativeCall("CoreRT_IAPConfiguration_hash", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPConfiguration_hash", this.Handle);
             long _result_ =  CoreRT_IAPConfiguration_hash(this, &_outErrorHandle_);
-            InteropTrace.Log.EndNativeCall(_log_, IntPtr.Zero, _outErrorHandle_);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorHandle_);
             GC.KeepAlive(this);
             Interop.CheckError(_outErrorHandle_, true);
             return _result_;
@@ -429,9 +429,9 @@ using RuntimeCoreNet;
         /// </summary>
         public unsafe bool IsEqual(CoreIAPConfiguration other) {
             IntPtr _outErrorHandle_;
-            long _log_ = InteropTrace.Log.BeginNativeCall("CoreRT_IAPConfiguration_isEqual", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPConfiguration_isEqual", this.Handle);
             bool _result_ =  CoreRT_IAPConfiguration_isEqual(this, other, &_outErrorHandle_) != 0;
-            InteropTrace.Log.EndNativeCall(_log_, IntPtr.Zero, _outErrorHandle_);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorHandle_);
             GC.KeepAlive(this);
             GC.KeepAlive(other);
             Interop.CheckError(_outErrorHandle_, true);
@@ -444,9 +444,9 @@ using RuntimeCoreNet;
         /// </summary>
         public unsafe string ToJSON() {
             IntPtr _outErrorHandle_;
-            long _log_ = InteropTrace.Log.BeginNativeCall("CoreRT_IAPConfiguration_toJSON", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPConfiguration_toJSON", this.Handle);
             string _result_ =  Interop.ConvertString(CoreRT_IAPConfiguration_toJSON(this, &_outErrorHandle_));
-            InteropTrace.Log.EndNativeCall(_log_, IntPtr.Zero, _outErrorHandle_);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorHandle_);
             GC.KeepAlive(this);
             Interop.CheckError(_outErrorHandle_, true);
             return _result_;

@@ -105,9 +105,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         // The trace span brackets only the native call. String results log IntPtr.Zero because no
         // native handle is returned.
-        long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPCredential_getAuthorizationCode", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPCredential_getAuthorizationCode", Handle);
         string csharpResult = Interop.ConvertString(CoreRT_IAPCredential_getAuthorizationCode(this, &error));
-        InteropTrace.Log.EndNativeCall(trackingId, IntPtr.Zero, error);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
 
         // Keeps this wrapper reachable until the native call and string conversion are done.
         // Otherwise the handle could be released while native code still uses it.
@@ -131,9 +131,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         IntPtr error;
 
-        long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPCredential_getConfiguration", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPCredential_getConfiguration", Handle);
         IntPtr nativeResult = CoreRT_IAPCredential_getConfiguration(this, &error);
-        InteropTrace.Log.EndNativeCall(trackingId, nativeResult, error);
+        InteropTrace.Log.EndNativeCall(callId, nativeResult, error);
 
         // A zero result becomes a null configuration, not an exception.
         CoreIAPConfiguration result = CoreIAPConfiguration.PrivateCreateFromHandle(nativeResult);
@@ -155,9 +155,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
       IntPtr error;
 
       // Static call, so there is no instance handle to trace and zero is logged.
-      long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPCredential_createAsync", IntPtr.Zero);
+      long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPCredential_createAsync", IntPtr.Zero);
       IntPtr nativeResult = CoreRT_IAPCredential_createAsync(configuration, &error);
-      InteropTrace.Log.EndNativeCall(trackingId, nativeResult, error);
+      InteropTrace.Log.EndNativeCall(callId, nativeResult, error);
 
       // A zero task handle yields a null CoreTask. The error check below decides whether that is
       // reported.
@@ -179,9 +179,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
       IntPtr error;
 
-      long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPCredential_createWithLoginContextAsync", IntPtr.Zero);
+      long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPCredential_createWithLoginContextAsync", IntPtr.Zero);
       IntPtr nativeResult = CoreRT_IAPCredential_createWithLoginContextAsync(configuration, loginContext, &error);
-      InteropTrace.Log.EndNativeCall(trackingId, nativeResult, error);
+      InteropTrace.Log.EndNativeCall(callId, nativeResult, error);
 
       CoreTask result = CoreTask.PrivateCreateFromHandle(nativeResult);
 
@@ -202,12 +202,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
       IntPtr error;
 
-      long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPCredential_getTokenInfoAsync", Handle);
+      long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPCredential_getTokenInfoAsync", Handle);
       // Pins this credential against collection for the lifetime of the native task, not just the
       // call. It is allocated before the call so no gap exists.
       GCHandle thisHandle = GCHandle.Alloc(this);
       IntPtr nativeResult = CoreRT_IAPCredential_getTokenInfoAsync(this, &error);
-      InteropTrace.Log.EndNativeCall(trackingId, nativeResult, error);
+      InteropTrace.Log.EndNativeCall(callId, nativeResult, error);
 
       CoreTask result = CoreTask.PrivateCreateFromHandle(nativeResult);
 
@@ -245,11 +245,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
       IntPtr error;
 
-      long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPCredential_invalidateAsync", Handle);
+      long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPCredential_invalidateAsync", Handle);
       // Keeps the credential alive until the invalidate task completes, as in GetTokenInfoAsync.
       GCHandle thisHandle = GCHandle.Alloc(this);
       IntPtr nativeResult = CoreRT_IAPCredential_invalidateAsync(this, &error);
-      InteropTrace.Log.EndNativeCall(trackingId, nativeResult, error);
+      InteropTrace.Log.EndNativeCall(callId, nativeResult, error);
 
       CoreTask result = CoreTask.PrivateCreateFromHandle(nativeResult);
 
@@ -282,12 +282,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
       IntPtr error;
 
-      long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPCredential_invalidateWithLogoutContextAsync", Handle);
+      long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPCredential_invalidateWithLogoutContextAsync", Handle);
       // Same pinning scheme as InvalidateAsync. The logout context, by contrast, only needs to
       // live through the synchronous call below.
       GCHandle thisHandle = GCHandle.Alloc(this);
       IntPtr nativeResult = CoreRT_IAPCredential_invalidateWithLogoutContextAsync(this, logoutContext, &error);
-      InteropTrace.Log.EndNativeCall(trackingId, nativeResult, error);
+      InteropTrace.Log.EndNativeCall(callId, nativeResult, error);
 
       CoreTask result = CoreTask.PrivateCreateFromHandle(nativeResult);
 

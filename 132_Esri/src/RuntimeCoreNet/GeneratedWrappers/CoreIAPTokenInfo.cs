@@ -69,9 +69,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
     /// </summary>
     protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
     {
-      long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPTokenInfo_destroy", Handle);
+      long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPTokenInfo_destroy", Handle);
       CoreRT_IAPTokenInfo_destroy(this, errorInfoHandle);
-      InteropTrace.Log.HandleDestroyed(trackingId, Handle);
+      InteropTrace.Log.HandleDestroyed(callId, Handle);
     }
 
     /// <summary>
@@ -116,11 +116,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         IntPtr error;
 
-        long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPTokenInfo_getAccessToken", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPTokenInfo_getAccessToken", Handle);
         // The string is converted before KeepAlive, so the native object is still alive while its
         // text is copied.
         string csharpResult = Interop.ConvertString(CoreRT_IAPTokenInfo_getAccessToken(this, &error));
-        InteropTrace.Log.EndNativeCall(trackingId, IntPtr.Zero, error);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
 
         GC.KeepAlive(this);
         Interop.CheckError(error);
@@ -140,9 +140,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         IntPtr error;
 
-        long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPTokenInfo_getExpirationDate", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPTokenInfo_getExpirationDate", Handle);
         IntPtr nativeResult = CoreRT_IAPTokenInfo_getExpirationDate(this, &error);
-        InteropTrace.Log.EndNativeCall(trackingId, nativeResult, error);
+        InteropTrace.Log.EndNativeCall(callId, nativeResult, error);
 
         // A zero date handle becomes null. Callers should expect no expiration date.
         CoreDateTime result = CoreDateTime.PrivateCreateFromHandle(nativeResult);
@@ -165,9 +165,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         IntPtr error;
 
-        long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPTokenInfo_getIdToken", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPTokenInfo_getIdToken", Handle);
         string csharpResult = Interop.ConvertString(CoreRT_IAPTokenInfo_getIdToken(this, &error));
-        InteropTrace.Log.EndNativeCall(trackingId, IntPtr.Zero, error);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
 
         GC.KeepAlive(this);
         Interop.CheckError(error);
@@ -187,9 +187,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         IntPtr error;
 
-        long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPTokenInfo_getIdTokenExpirationDate", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPTokenInfo_getIdTokenExpirationDate", Handle);
         IntPtr nativeResult = CoreRT_IAPTokenInfo_getIdTokenExpirationDate(this, &error);
-        InteropTrace.Log.EndNativeCall(trackingId, nativeResult, error);
+        InteropTrace.Log.EndNativeCall(callId, nativeResult, error);
 
         // As with ExpirationDate, a zero handle gives null rather than a default date.
         CoreDateTime result = CoreDateTime.PrivateCreateFromHandle(nativeResult);
@@ -212,9 +212,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         IntPtr error;
 
-        long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPTokenInfo_getRefreshToken", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPTokenInfo_getRefreshToken", Handle);
         string csharpResult = Interop.ConvertString(CoreRT_IAPTokenInfo_getRefreshToken(this, &error));
-        InteropTrace.Log.EndNativeCall(trackingId, IntPtr.Zero, error);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
 
         GC.KeepAlive(this);
         Interop.CheckError(error);
@@ -234,9 +234,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         IntPtr error;
 
-        long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPTokenInfo_getScopes", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPTokenInfo_getScopes", Handle);
         IntPtr nativeResult = CoreRT_IAPTokenInfo_getScopes(this, &error);
-        InteropTrace.Log.EndNativeCall(trackingId, nativeResult, error);
+        InteropTrace.Log.EndNativeCall(callId, nativeResult, error);
 
         // Returns a new array wrapper per read. A zero handle gives null.
         CoreArray result = CoreArray.PrivateCreateFromHandle(nativeResult);
@@ -259,9 +259,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         IntPtr error;
 
-        long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPTokenInfo_getTokenType", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPTokenInfo_getTokenType", Handle);
         string csharpResult = Interop.ConvertString(CoreRT_IAPTokenInfo_getTokenType(this, &error));
-        InteropTrace.Log.EndNativeCall(trackingId, IntPtr.Zero, error);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
 
         GC.KeepAlive(this);
         Interop.CheckError(error);
@@ -279,11 +279,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
       IntPtr error;
 
-      long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPTokenInfo_hash", Handle);
+      long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPTokenInfo_hash", Handle);
       // The hash comes from the native object, so equal token infos in different wrappers hash
       // alike only as the native side defines it.
       long csharpResult = CoreRT_IAPTokenInfo_hash(this, &error);
-      InteropTrace.Log.EndNativeCall(trackingId, IntPtr.Zero, error);
+      InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
 
       GC.KeepAlive(this);
       Interop.CheckError(error);
@@ -300,10 +300,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
       IntPtr error;
 
-      long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPTokenInfo_isEqual", Handle);
+      long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPTokenInfo_isEqual", Handle);
       // Both wrappers must stay alive during the comparison, hence the two KeepAlive calls.
       bool csharpResult = CoreRT_IAPTokenInfo_isEqual(this, other, &error) != 0;
-      InteropTrace.Log.EndNativeCall(trackingId, IntPtr.Zero, error);
+      InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
 
       GC.KeepAlive(this);
       GC.KeepAlive(other);

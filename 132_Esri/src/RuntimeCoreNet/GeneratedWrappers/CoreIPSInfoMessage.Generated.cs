@@ -22,11 +22,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         protected override void PrivateDestroyHandle(nint* errorInfoHandle)
         {
-            var opId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_IPSInfoMessage_destroy", Handle);
+            var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_IPSInfoMessage_destroy", Handle);
             CoreRT_IPSInfoMessage_destroy(this, errorInfoHandle);
             // Logged after the destroy call, with the same handle that was traced when the call
             // began.
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(opId, Handle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -65,12 +65,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint nativeReturnValueOut;
-                var opId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_IPSInfoMessage_getMessage", Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_IPSInfoMessage_getMessage", Handle);
                 var nativeReturnValue = CoreRT_IPSInfoMessage_getMessage(this, &nativeReturnValueOut);
                 string returnValue = Interop.ConvertString(nativeReturnValue);
                 // The result is a string rather than a native handle, so zero is traced as the
                 // returned handle.
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(opId, IntPtr.Zero, nativeReturnValueOut);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, nativeReturnValueOut);
                 // Keeps this wrapper reachable until the native call has returned, so its handle
                 // cannot be destroyed while native code is still using it.
                 global::System.GC.KeepAlive(this);
@@ -90,9 +90,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint nativeReturnValueOut;
-                var opId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_IPSInfoMessage_getTimestamp", Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_IPSInfoMessage_getTimestamp", Handle);
                 var nativeReturnValue = CoreRT_IPSInfoMessage_getTimestamp(this, &nativeReturnValueOut);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(opId, nativeReturnValue, nativeReturnValueOut);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, nativeReturnValue, nativeReturnValueOut);
                 CoreDateTime returnValue = CoreDateTime.PrivateCreateFromHandle(nativeReturnValue);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(nativeReturnValueOut);

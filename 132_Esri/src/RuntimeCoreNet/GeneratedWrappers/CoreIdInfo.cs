@@ -25,9 +25,9 @@ internal class CoreIdInfo : CoreWrapperBase
 
         protected unsafe override void PrivateDestroyHandle(System.IntPtr* errorInfoHandle)
         {
-            long callTime = InteropTrace.Log.BeginNativeCall("CoreRT_IdInfo_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IdInfo_destroy", Handle);
             CoreRT_IdInfo_destroy((System.IntPtr)this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(callTime, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         protected override void DisposeCallbacks()
@@ -48,10 +48,10 @@ internal class CoreIdInfo : CoreWrapperBase
 
             // The type is read from the raw pointer because no wrapper exists yet. If this call
             // fails, it throws before any wrapper is created for ptr.
-            long callTime0 = InteropTrace.Log.BeginNativeCall("CoreRT_IdInfo_getObjectType", ptr);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IdInfo_getObjectType", ptr);
             System.IntPtr error0;
             CoreIdInfoType objectType = CoreRT_IdInfo_getObjectType(ptr, &error0);
-            InteropTrace.Log.EndNativeCall(callTime0, System.IntPtr.Zero, error0);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error0);
             Interop.CheckError(error0);
 
             CoreIdInfo toReturn;
@@ -120,9 +120,9 @@ internal class CoreIdInfo : CoreWrapperBase
         private unsafe long PrivateGetId()
         {
             System.IntPtr error;
-            long callTime = InteropTrace.Log.BeginNativeCall("CoreRT_IdInfo_getId", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IdInfo_getId", Handle);
             long __result = CoreRT_IdInfo_getId((System.IntPtr)this, &error);
-            InteropTrace.Log.EndNativeCall(callTime, System.IntPtr.Zero, error);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
             System.GC.KeepAlive(this);
             Interop.CheckError(error);
             return __result;
@@ -131,9 +131,9 @@ internal class CoreIdInfo : CoreWrapperBase
         private unsafe string? PrivateGetName()
         {
             System.IntPtr error;
-            long callTime = InteropTrace.Log.BeginNativeCall("CoreRT_IdInfo_getName", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IdInfo_getName", Handle);
             string? __result = Interop.ConvertString(CoreRT_IdInfo_getName((System.IntPtr)this, &error));
-            InteropTrace.Log.EndNativeCall(callTime, System.IntPtr.Zero, error);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
             System.GC.KeepAlive(this);
             Interop.CheckError(error);
             return __result;
@@ -142,9 +142,9 @@ internal class CoreIdInfo : CoreWrapperBase
         private unsafe CoreIdInfoType PrivateGetObjectType()
         {
             System.IntPtr error;
-            long callTime = InteropTrace.Log.BeginNativeCall("CoreRT_IdInfo_getObjectType", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IdInfo_getObjectType", Handle);
             CoreIdInfoType __result = CoreRT_IdInfo_getObjectType((System.IntPtr)this, &error);
-            InteropTrace.Log.EndNativeCall(callTime, System.IntPtr.Zero, error);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
             System.GC.KeepAlive(this);
             Interop.CheckError(error);
             return __result;

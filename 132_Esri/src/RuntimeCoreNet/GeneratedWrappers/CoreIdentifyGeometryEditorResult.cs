@@ -29,9 +29,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
     /// </summary>
     protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
     {
-      long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_IdentifyGeometryEditorResult_destroy", Handle);
+      long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IdentifyGeometryEditorResult_destroy", Handle);
       CoreRT_IdentifyGeometryEditorResult_destroy(this, errorInfoHandle);
-      InteropTrace.Log.HandleDestroyed(trackingId, Handle);
+      InteropTrace.Log.HandleDestroyed(callId, Handle);
     }
 
     /// <summary>
@@ -76,9 +76,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         IntPtr error;
 
-        long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_IdentifyGeometryEditorResult_getElements", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IdentifyGeometryEditorResult_getElements", Handle);
         IntPtr nativeResult = CoreRT_IdentifyGeometryEditorResult_getElements(this, &error);
-        InteropTrace.Log.EndNativeCall(trackingId, nativeResult, error);
+        InteropTrace.Log.EndNativeCall(callId, nativeResult, error);
 
         // Each read builds a new array wrapper over the native element array. A zero handle gives
         // null.

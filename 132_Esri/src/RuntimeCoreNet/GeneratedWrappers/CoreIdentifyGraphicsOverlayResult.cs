@@ -44,13 +44,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            long timeStamp = InteropTrace.Log.BeginNativeCall("CoreRT_IdentifyGraphicsOverlayResult_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IdentifyGraphicsOverlayResult_destroy", Handle);
             // Any failure from destroy lands in errorInfoHandle for the caller to inspect; this
             // method does not check it.
             CoreRT_IdentifyGraphicsOverlayResult_destroy(this, errorInfoHandle);
             // The same timestamp pairs this trace entry with its BeginNativeCall; Handle is only
             // logged here, not passed back to native code.
-            InteropTrace.Log.HandleDestroyed(timeStamp, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -89,10 +89,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 // Every read makes a fresh native call; the other getters follow the same steps in
                 // the same order.
-                var callTimestamp = InteropTrace.Log.BeginNativeCall("CoreRT_IdentifyGraphicsOverlayResult_getError", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_IdentifyGraphicsOverlayResult_getError", Handle);
                 IntPtr outErrorHandle;
                 var __result = CoreRT_IdentifyGraphicsOverlayResult_getError(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(callTimestamp, __result, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, outErrorHandle);
 
                 var propertyResult = CoreError.PrivateCreateFromHandle(__result);
                 // Keeps this wrapper reachable until the native call and wrapping are done, so it
@@ -118,10 +118,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var callTimestamp = InteropTrace.Log.BeginNativeCall("CoreRT_IdentifyGraphicsOverlayResult_getGeoElements", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_IdentifyGraphicsOverlayResult_getGeoElements", Handle);
                 IntPtr outErrorHandle;
                 var __result = CoreRT_IdentifyGraphicsOverlayResult_getGeoElements(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(callTimestamp, __result, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, outErrorHandle);
 
                 var propertyResult = CoreArray.PrivateCreateFromHandle(__result);
                 GC.KeepAlive(this);
@@ -143,10 +143,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var callTimestamp = InteropTrace.Log.BeginNativeCall("CoreRT_IdentifyGraphicsOverlayResult_getGraphics", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_IdentifyGraphicsOverlayResult_getGraphics", Handle);
                 IntPtr outErrorHandle;
                 var __result = CoreRT_IdentifyGraphicsOverlayResult_getGraphics(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(callTimestamp, __result, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, outErrorHandle);
 
                 var propertyResult = CoreArray.PrivateCreateFromHandle(__result);
                 GC.KeepAlive(this);
@@ -168,10 +168,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var callTimestamp = InteropTrace.Log.BeginNativeCall("CoreRT_IdentifyGraphicsOverlayResult_getGraphicsOverlay", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_IdentifyGraphicsOverlayResult_getGraphicsOverlay", Handle);
                 IntPtr outErrorHandle;
                 var __result = CoreRT_IdentifyGraphicsOverlayResult_getGraphicsOverlay(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(callTimestamp, __result, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, outErrorHandle);
 
                 var propertyResult = CoreGraphicsOverlay.PrivateCreateFromHandle(__result);
                 GC.KeepAlive(this);
@@ -193,10 +193,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var callTimestamp = InteropTrace.Log.BeginNativeCall("CoreRT_IdentifyGraphicsOverlayResult_getPopups", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_IdentifyGraphicsOverlayResult_getPopups", Handle);
                 IntPtr outErrorHandle;
                 var __result = CoreRT_IdentifyGraphicsOverlayResult_getPopups(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(callTimestamp, __result, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, outErrorHandle);
 
                 var propertyResult = CoreArray.PrivateCreateFromHandle(__result);
                 GC.KeepAlive(this);

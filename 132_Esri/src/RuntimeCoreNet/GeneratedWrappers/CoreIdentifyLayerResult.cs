@@ -42,9 +42,9 @@ internal sealed class CoreIdentifyLayerResult : CoreWrapperBase
         /// </summary>
         protected unsafe override void PrivateDestroyHandle(System.IntPtr* errorInfoHandle)
         {
-            long callTime = InteropTrace.Log.BeginNativeCall("CoreRT_IdentifyLayerResult_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IdentifyLayerResult_destroy", Handle);
             CoreRT_IdentifyLayerResult_destroy((System.IntPtr)this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(callTime, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         protected override void DisposeCallbacks()
@@ -123,11 +123,11 @@ internal sealed class CoreIdentifyLayerResult : CoreWrapperBase
         private unsafe CoreError PrivateGetError()
         {
             System.IntPtr error;
-            long callTime = InteropTrace.Log.BeginNativeCall("CoreRT_IdentifyLayerResult_getError", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IdentifyLayerResult_getError", Handle);
             // The native side writes its error handle through the pointer. Zero means the call
             // succeeded.
             System.IntPtr __result = CoreRT_IdentifyLayerResult_getError((System.IntPtr)this, &error);
-            InteropTrace.Log.EndNativeCall(callTime, __result, error);
+            InteropTrace.Log.EndNativeCall(callId, __result, error);
             // The returned handle is wrapped before the error check, so a non-zero result already
             // has a managed wrapper if CheckError throws.
             CoreError toReturn = CoreError.PrivateCreateFromHandle(__result);
@@ -143,9 +143,9 @@ internal sealed class CoreIdentifyLayerResult : CoreWrapperBase
         private unsafe CoreArray PrivateGetGeoElements()
         {
             System.IntPtr error;
-            long callTime = InteropTrace.Log.BeginNativeCall("CoreRT_IdentifyLayerResult_getGeoElements", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IdentifyLayerResult_getGeoElements", Handle);
             System.IntPtr __result = CoreRT_IdentifyLayerResult_getGeoElements((System.IntPtr)this, &error);
-            InteropTrace.Log.EndNativeCall(callTime, __result, error);
+            InteropTrace.Log.EndNativeCall(callId, __result, error);
             CoreArray toReturn = CoreArray.PrivateCreateFromHandle(__result);
             System.GC.KeepAlive(this);
             Interop.CheckError(error);
@@ -155,12 +155,12 @@ internal sealed class CoreIdentifyLayerResult : CoreWrapperBase
         private unsafe bool PrivateGetIsTransferLimitExceeded()
         {
             System.IntPtr error;
-            long callTime = InteropTrace.Log.BeginNativeCall("CoreRT_IdentifyLayerResult_getIsTransferLimitExceeded", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IdentifyLayerResult_getIsTransferLimitExceeded", Handle);
             // The native flag comes back as a signed byte, and any non-zero value counts as true.
             bool __result = CoreRT_IdentifyLayerResult_getIsTransferLimitExceeded((System.IntPtr)this, &error) != 0;
             // The call returns a value rather than a handle, so the trace logs IntPtr.Zero as the
             // result.
-            InteropTrace.Log.EndNativeCall(callTime, System.IntPtr.Zero, error);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
             System.GC.KeepAlive(this);
             Interop.CheckError(error);
             return __result;
@@ -169,9 +169,9 @@ internal sealed class CoreIdentifyLayerResult : CoreWrapperBase
         private unsafe CoreElement PrivateGetLayerContent()
         {
             System.IntPtr error;
-            long callTime = InteropTrace.Log.BeginNativeCall("CoreRT_IdentifyLayerResult_getLayerContent", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IdentifyLayerResult_getLayerContent", Handle);
             System.IntPtr __result = CoreRT_IdentifyLayerResult_getLayerContent((System.IntPtr)this, &error);
-            InteropTrace.Log.EndNativeCall(callTime, __result, error);
+            InteropTrace.Log.EndNativeCall(callId, __result, error);
             CoreElement toReturn = CoreElement.PrivateCreateFromHandle(__result);
             System.GC.KeepAlive(this);
             Interop.CheckError(error);
@@ -181,9 +181,9 @@ internal sealed class CoreIdentifyLayerResult : CoreWrapperBase
         private unsafe CoreArray PrivateGetPopups()
         {
             System.IntPtr error;
-            long callTime = InteropTrace.Log.BeginNativeCall("CoreRT_IdentifyLayerResult_getPopups", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IdentifyLayerResult_getPopups", Handle);
             System.IntPtr __result = CoreRT_IdentifyLayerResult_getPopups((System.IntPtr)this, &error);
-            InteropTrace.Log.EndNativeCall(callTime, __result, error);
+            InteropTrace.Log.EndNativeCall(callId, __result, error);
             CoreArray toReturn = CoreArray.PrivateCreateFromHandle(__result);
             System.GC.KeepAlive(this);
             Interop.CheckError(error);
@@ -193,9 +193,9 @@ internal sealed class CoreIdentifyLayerResult : CoreWrapperBase
         private unsafe CoreArray PrivateGetSublayerResults()
         {
             System.IntPtr error;
-            long callTime = InteropTrace.Log.BeginNativeCall("CoreRT_IdentifyLayerResult_getSublayerResults", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IdentifyLayerResult_getSublayerResults", Handle);
             System.IntPtr __result = CoreRT_IdentifyLayerResult_getSublayerResults((System.IntPtr)this, &error);
-            InteropTrace.Log.EndNativeCall(callTime, __result, error);
+            InteropTrace.Log.EndNativeCall(callId, __result, error);
             CoreArray toReturn = CoreArray.PrivateCreateFromHandle(__result);
             System.GC.KeepAlive(this);
             Interop.CheckError(error);

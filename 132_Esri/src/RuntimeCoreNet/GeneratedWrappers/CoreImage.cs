@@ -40,9 +40,9 @@ internal sealed class CoreImage : CoreWrapperBase
 
         protected unsafe override void PrivateDestroyHandle(System.IntPtr* errorInfoHandle)
         {
-            long callTime = InteropTrace.Log.BeginNativeCall("CoreRT_Image_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Image_destroy", Handle);
             CoreRT_Image_destroy((System.IntPtr)this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(callTime, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         protected override void DisposeCallbacks()
@@ -79,9 +79,9 @@ internal sealed class CoreImage : CoreWrapperBase
             {
                 System.IntPtr error0;
                 // The trace starts with a zero handle because no native object exists yet.
-                long callTime0 = InteropTrace.Log.BeginNativeCall("CoreRT_Image_create", System.IntPtr.Zero);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Image_create", System.IntPtr.Zero);
                 System.IntPtr result = CoreRT_Image_create(height, width, data1, data.Length, &error0);
-                InteropTrace.Log.EndNativeCall(callTime0, result, error0);
+                InteropTrace.Log.EndNativeCall(callId, result, error0);
                 // The handle is set before the error check, so Dispose below can act on whatever
                 // was returned along with an error.
                 SetHandle(result);
@@ -98,10 +98,10 @@ internal sealed class CoreImage : CoreWrapperBase
         public unsafe CoreImage(System.String filePath) : this(System.IntPtr.Zero)
         {
             System.IntPtr error0;
-            long callTime0 = InteropTrace.Log.BeginNativeCall("CoreRT_Image_createFromFile", System.IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Image_createFromFile", System.IntPtr.Zero);
             // The path goes through PassStringToCore rather than a pinned buffer.
             System.IntPtr result = CoreRT_Image_createFromFile(Interop.PassStringToCore(filePath), &error0);
-            InteropTrace.Log.EndNativeCall(callTime0, result, error0);
+            InteropTrace.Log.EndNativeCall(callId, result, error0);
             SetHandle(result);
             if (error0 != System.IntPtr.Zero)
             {
@@ -118,9 +118,9 @@ internal sealed class CoreImage : CoreWrapperBase
             fixed (byte* data2 = &System.Runtime.InteropServices.MemoryMarshal.GetReference(data))
             {
                 System.IntPtr error0;
-                long callTime0 = InteropTrace.Log.BeginNativeCall("CoreRT_Image_createWithBuffer", System.IntPtr.Zero);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Image_createWithBuffer", System.IntPtr.Zero);
                 System.IntPtr result = CoreRT_Image_createWithBuffer(data2, data.Length, &error0);
-                InteropTrace.Log.EndNativeCall(callTime0, result, error0);
+                InteropTrace.Log.EndNativeCall(callId, result, error0);
                 SetHandle(result);
                 if (error0 != System.IntPtr.Zero)
                 {
@@ -170,9 +170,9 @@ internal sealed class CoreImage : CoreWrapperBase
         private unsafe byte[]? PrivateGetBuffer()
         {
             System.IntPtr error;
-            long callTime = InteropTrace.Log.BeginNativeCall("CoreRT_Image_getBuffer", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Image_getBuffer", Handle);
             byte[]? __result = Interop.ConvertByteArray(CoreRT_Image_getBuffer((System.IntPtr)this, &error));
-            InteropTrace.Log.EndNativeCall(callTime, System.IntPtr.Zero, error);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
             System.GC.KeepAlive(this);
             Interop.CheckError(error);
             return __result;
@@ -181,9 +181,9 @@ internal sealed class CoreImage : CoreWrapperBase
         private unsafe byte[]? PrivateGetEncodedBuffer()
         {
             System.IntPtr error;
-            long callTime = InteropTrace.Log.BeginNativeCall("CoreRT_Image_getEncodedBuffer", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Image_getEncodedBuffer", Handle);
             byte[]? __result = Interop.ConvertByteArray(CoreRT_Image_getEncodedBuffer((System.IntPtr)this, &error));
-            InteropTrace.Log.EndNativeCall(callTime, System.IntPtr.Zero, error);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
             System.GC.KeepAlive(this);
             Interop.CheckError(error);
             return __result;
@@ -192,9 +192,9 @@ internal sealed class CoreImage : CoreWrapperBase
         private unsafe int PrivateGetHeight()
         {
             System.IntPtr error;
-            long callTime = InteropTrace.Log.BeginNativeCall("CoreRT_Image_getHeight", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Image_getHeight", Handle);
             int __result = CoreRT_Image_getHeight((System.IntPtr)this, &error);
-            InteropTrace.Log.EndNativeCall(callTime, System.IntPtr.Zero, error);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
             System.GC.KeepAlive(this);
             Interop.CheckError(error);
             return __result;
@@ -203,9 +203,9 @@ internal sealed class CoreImage : CoreWrapperBase
         private unsafe int PrivateGetWidth()
         {
             System.IntPtr error;
-            long callTime = InteropTrace.Log.BeginNativeCall("CoreRT_Image_getWidth", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Image_getWidth", Handle);
             int __result = CoreRT_Image_getWidth((System.IntPtr)this, &error);
-            InteropTrace.Log.EndNativeCall(callTime, System.IntPtr.Zero, error);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
             System.GC.KeepAlive(this);
             Interop.CheckError(error);
             return __result;
@@ -214,11 +214,11 @@ internal sealed class CoreImage : CoreWrapperBase
         private unsafe bool PrivateIsEqual(CoreImage otherImage)
         {
             System.IntPtr error;
-            long callTime = InteropTrace.Log.BeginNativeCall("CoreRT_Image_isEqual", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Image_isEqual", Handle);
             // Both handles go to native code, so both wrappers are kept alive below. A non-zero
             // byte means the images are equal.
             bool __result = CoreRT_Image_isEqual((System.IntPtr)this, (System.IntPtr)otherImage, &error) != 0;
-            InteropTrace.Log.EndNativeCall(callTime, System.IntPtr.Zero, error);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
             System.GC.KeepAlive(this);
             System.GC.KeepAlive(otherImage);
             Interop.CheckError(error);

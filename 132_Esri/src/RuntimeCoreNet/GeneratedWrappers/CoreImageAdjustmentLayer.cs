@@ -96,11 +96,11 @@ internal class CoreImageAdjustmentLayer : CoreLayer
         private unsafe float PrivateGetBrightness()
         {
             System.IntPtr error;
-            long callTime = InteropTrace.Log.BeginNativeCall("CoreRT_ImageAdjustmentLayer_getBrightness", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageAdjustmentLayer_getBrightness", Handle);
             // A float comes back rather than a handle, so the trace logs IntPtr.Zero as the
             // result.
             float __result = CoreRT_ImageAdjustmentLayer_getBrightness((System.IntPtr)this, &error);
-            InteropTrace.Log.EndNativeCall(callTime, System.IntPtr.Zero, error);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
             System.GC.KeepAlive(this);
             Interop.CheckError(error);
             return __result;
@@ -109,9 +109,9 @@ internal class CoreImageAdjustmentLayer : CoreLayer
         private unsafe float PrivateGetContrast()
         {
             System.IntPtr error;
-            long callTime = InteropTrace.Log.BeginNativeCall("CoreRT_ImageAdjustmentLayer_getContrast", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageAdjustmentLayer_getContrast", Handle);
             float __result = CoreRT_ImageAdjustmentLayer_getContrast((System.IntPtr)this, &error);
-            InteropTrace.Log.EndNativeCall(callTime, System.IntPtr.Zero, error);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
             System.GC.KeepAlive(this);
             Interop.CheckError(error);
             return __result;
@@ -120,9 +120,9 @@ internal class CoreImageAdjustmentLayer : CoreLayer
         private unsafe float PrivateGetGamma()
         {
             System.IntPtr error;
-            long callTime = InteropTrace.Log.BeginNativeCall("CoreRT_ImageAdjustmentLayer_getGamma", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageAdjustmentLayer_getGamma", Handle);
             float __result = CoreRT_ImageAdjustmentLayer_getGamma((System.IntPtr)this, &error);
-            InteropTrace.Log.EndNativeCall(callTime, System.IntPtr.Zero, error);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
             System.GC.KeepAlive(this);
             Interop.CheckError(error);
             return __result;
@@ -131,11 +131,11 @@ internal class CoreImageAdjustmentLayer : CoreLayer
         private unsafe void PrivateSetBrightness(float value)
         {
             System.IntPtr error;
-            long callTime = InteropTrace.Log.BeginNativeCall("CoreRT_ImageAdjustmentLayer_setBrightness", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageAdjustmentLayer_setBrightness", Handle);
             // The value is passed unchanged. The keep-alive comes before CheckError, so the layer
             // stays reachable for the whole call even when it throws.
             CoreRT_ImageAdjustmentLayer_setBrightness((System.IntPtr)this, value, &error);
-            InteropTrace.Log.EndNativeCall(callTime, System.IntPtr.Zero, error);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
             System.GC.KeepAlive(this);
             Interop.CheckError(error);
         }
@@ -143,9 +143,9 @@ internal class CoreImageAdjustmentLayer : CoreLayer
         private unsafe void PrivateSetContrast(float value)
         {
             System.IntPtr error;
-            long callTime = InteropTrace.Log.BeginNativeCall("CoreRT_ImageAdjustmentLayer_setContrast", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageAdjustmentLayer_setContrast", Handle);
             CoreRT_ImageAdjustmentLayer_setContrast((System.IntPtr)this, value, &error);
-            InteropTrace.Log.EndNativeCall(callTime, System.IntPtr.Zero, error);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
             System.GC.KeepAlive(this);
             Interop.CheckError(error);
         }
@@ -153,9 +153,9 @@ internal class CoreImageAdjustmentLayer : CoreLayer
         private unsafe void PrivateSetGamma(float value)
         {
             System.IntPtr error;
-            long callTime = InteropTrace.Log.BeginNativeCall("CoreRT_ImageAdjustmentLayer_setGamma", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageAdjustmentLayer_setGamma", Handle);
             CoreRT_ImageAdjustmentLayer_setGamma((System.IntPtr)this, value, &error);
-            InteropTrace.Log.EndNativeCall(callTime, System.IntPtr.Zero, error);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
             System.GC.KeepAlive(this);
             Interop.CheckError(error);
         }

@@ -108,10 +108,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            long beginNativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageFrame_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageFrame_destroy", Handle);
             CoreRT_ImageFrame_destroy(this, errorInfoHandle);
             // Handle is read again after destroy only for the trace record.
-            InteropTrace.Log.HandleDestroyed(beginNativeCallId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -185,10 +185,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // call produced is released through the normal path. Dispose runs first because an
             // exception from CheckError would leave no later chance to release it.
             IntPtr __outErrorHandle;
-            long beginNativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageFrame_createWithURI", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageFrame_createWithURI", IntPtr.Zero);
             var __retVal = CoreRT_ImageFrame_createWithURI(Interop.PassStringToCore(uri), &__outErrorHandle);
             
-            InteropTrace.Log.EndNativeCall(beginNativeCallId, __retVal, __outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, __outErrorHandle);
             this.SetHandle(__retVal);
             if (__outErrorHandle != IntPtr.Zero) {
                 Dispose();
@@ -204,7 +204,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             : this(IntPtr.Zero)
         {
             IntPtr __outErrorHandle;
-            long beginNativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageFrame_createWithImageEnvelope", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageFrame_createWithImageEnvelope", IntPtr.Zero);
             var __retVal = CoreRT_ImageFrame_createWithImageEnvelope(image, extent, &__outErrorHandle);
             // image is handed over as a raw handle. Without these KeepAlive calls its wrapper
             // could be finalized during the native call and its native object destroyed underneath
@@ -212,7 +212,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             GC.KeepAlive(image);
             GC.KeepAlive(extent);
             
-            InteropTrace.Log.EndNativeCall(beginNativeCallId, __retVal, __outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, __outErrorHandle);
             this.SetHandle(__retVal);
             if (__outErrorHandle != IntPtr.Zero) {
                 Dispose();
@@ -227,12 +227,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             : this(IntPtr.Zero)
         {
             IntPtr __outErrorHandle;
-            long beginNativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageFrame_createWithImagePolygon", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageFrame_createWithImagePolygon", IntPtr.Zero);
             var __retVal = CoreRT_ImageFrame_createWithImagePolygon(image, quadrilateral, &__outErrorHandle);
             GC.KeepAlive(image);
             GC.KeepAlive(quadrilateral);
             
-            InteropTrace.Log.EndNativeCall(beginNativeCallId, __retVal, __outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, __outErrorHandle);
             this.SetHandle(__retVal);
             if (__outErrorHandle != IntPtr.Zero) {
                 Dispose();
@@ -247,13 +247,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             : this(IntPtr.Zero)
         {
             IntPtr __outErrorHandle;
-            long beginNativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageFrame_createWithURIPolygon", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageFrame_createWithURIPolygon", IntPtr.Zero);
             // The string is already converted to a native pointer, so only the polygon wrapper
             // needs KeepAlive.
             var __retVal = CoreRT_ImageFrame_createWithURIPolygon(Interop.PassStringToCore(uri), quadrilateral, &__outErrorHandle);
             GC.KeepAlive(quadrilateral);
             
-            InteropTrace.Log.EndNativeCall(beginNativeCallId, __retVal, __outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, __outErrorHandle);
             this.SetHandle(__retVal);
             if (__outErrorHandle != IntPtr.Zero) {
                 Dispose();
@@ -269,11 +269,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             : this(IntPtr.Zero)
         {
             IntPtr __outErrorHandle;
-            long beginNativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageFrame_createWithURIEnvelope", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageFrame_createWithURIEnvelope", IntPtr.Zero);
             var __retVal = CoreRT_ImageFrame_createWithURIEnvelope(Interop.PassStringToCore(uri), extent, &__outErrorHandle);
             GC.KeepAlive(extent);
             
-            InteropTrace.Log.EndNativeCall(beginNativeCallId, __retVal, __outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, __outErrorHandle);
             this.SetHandle(__retVal);
             if (__outErrorHandle != IntPtr.Zero) {
                 Dispose();
@@ -289,11 +289,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle;
-                long beginNativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageFrame_getURI", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageFrame_getURI", Handle);
                 String __retVal = Interop.ConvertString(CoreRT_ImageFrame_getURI(this, &__outErrorHandle));
                 // The result is a string rather than a handle, so zero is traced as the returned
                 // handle.
-                InteropTrace.Log.EndNativeCall(beginNativeCallId, IntPtr.Zero, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle);
                 GC.KeepAlive(this);
                 
                 Interop.CheckError(__outErrorHandle);
@@ -309,9 +309,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle;
-                long beginNativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageFrame_getExtent", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageFrame_getExtent", Handle);
                 IntPtr __retVal_handle = CoreRT_ImageFrame_getExtent(this, &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(beginNativeCallId, __retVal_handle, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __retVal_handle, __outErrorHandle);
                 // The wrapper is made before CheckError. If native returns a zero handle, __retVal
                 // is null despite the `!`, and is only returned if CheckError does not raise. Each
                 // call builds a new wrapper.
@@ -331,9 +331,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle;
-                long beginNativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageFrame_getImage", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageFrame_getImage", Handle);
                 IntPtr __retVal_handle = CoreRT_ImageFrame_getImage(this, &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(beginNativeCallId, __retVal_handle, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __retVal_handle, __outErrorHandle);
                 CoreImage __retVal = CoreImage.PrivateCreateFromHandle(__retVal_handle)!;
                 GC.KeepAlive(this);
                 
@@ -350,9 +350,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle;
-                long beginNativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageFrame_getLoadError", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageFrame_getLoadError", Handle);
                 IntPtr __retVal_handle = CoreRT_ImageFrame_getLoadError(this, &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(beginNativeCallId, __retVal_handle, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __retVal_handle, __outErrorHandle);
                 CoreError __retVal = CoreError.PrivateCreateFromHandle(__retVal_handle)!;
                 GC.KeepAlive(this);
                 
@@ -369,9 +369,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle;
-                long beginNativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageFrame_getLoadStatus", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageFrame_getLoadStatus", Handle);
                 CoreLoadStatus __retVal = CoreRT_ImageFrame_getLoadStatus(this, &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(beginNativeCallId, IntPtr.Zero, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle);
                 GC.KeepAlive(this);
                 
                 Interop.CheckError(__outErrorHandle);
@@ -387,9 +387,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle;
-                long beginNativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageFrame_getQuadrilateral", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageFrame_getQuadrilateral", Handle);
                 IntPtr __retVal_handle = CoreRT_ImageFrame_getQuadrilateral(this, &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(beginNativeCallId, __retVal_handle, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __retVal_handle, __outErrorHandle);
                 // Nullable: a zero handle from native yields null here.
                 CorePolygon? __retVal = CorePolygon.PrivateCreateFromHandle(__retVal_handle);
                 GC.KeepAlive(this);
@@ -415,15 +415,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // The error is wrapped before the checks, so the wrapper exists on every path. It goes
             // to the listener when one is reached, and is disposed here otherwise.
             CoreError? loadError_cs = CoreError.PrivateCreateFromHandle(loadError);
-            long callbackId = InteropTrace.Log.BeginCallback("Loadable_doneLoading", target?.Handle ?? IntPtr.Zero);
-            InteropTrace.Log.HandleReceived(callbackId, "CoreError", loadError);
+            long callId = InteropTrace.Log.BeginCallback("Loadable_doneLoading", target?.Handle ?? IntPtr.Zero);
+            InteropTrace.Log.HandleReceived(callId, "CoreError", loadError);
             if (target != null && target._weakDoneLoadingCallback != null && target._weakDoneLoadingCallback.TryGetTarget(out var callbackTarget))
                 callbackTarget.DoneLoading(loadError_cs);
             else
                 loadError_cs?.Dispose();
             // Keeps the frame reachable until the listener call returns.
             GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(callbackId);
+            InteropTrace.Log.EndCallback(callId);
         }
         
         [UnmanagedCallersOnly(CallConvs = new Type[] { typeof(CallConvCdecl) })]
@@ -432,19 +432,19 @@ namespace RuntimeCoreNet.GeneratedWrappers
             var target = GCHandle.FromIntPtr(targetHandle).Target as CoreImageFrame;
             // An enum passed by value, so nothing needs disposal when no listener receives it.
             CoreLoadStatus loadStatus_cs = loadStatus;
-            long callbackId = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", target?.Handle ?? IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", target?.Handle ?? IntPtr.Zero);
             if (target != null && target._weakLoadStatusChangedCallback != null && target._weakLoadStatusChangedCallback.TryGetTarget(out var callbackTarget))
                 callbackTarget.LoadStatusChanged(loadStatus_cs);
             GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(callbackId);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         public void CancelLoad()
         {
             IntPtr __outErrorHandle;
-            long beginNativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageFrame_cancelLoad", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageFrame_cancelLoad", Handle);
             CoreRT_ImageFrame_cancelLoad(this, &__outErrorHandle);
-            InteropTrace.Log.EndNativeCall(beginNativeCallId, IntPtr.Zero, __outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle);
             // Each call keeps the wrapper alive across the native call, then checks the error only
             // after tracing.
             GC.KeepAlive(this);
@@ -455,9 +455,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public void Load()
         {
             IntPtr __outErrorHandle;
-            long beginNativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageFrame_load", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageFrame_load", Handle);
             CoreRT_ImageFrame_load(this, &__outErrorHandle);
-            InteropTrace.Log.EndNativeCall(beginNativeCallId, IntPtr.Zero, __outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle);
             GC.KeepAlive(this);
             
             Interop.CheckError(__outErrorHandle);
@@ -466,9 +466,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public void RetryLoad()
         {
             IntPtr __outErrorHandle;
-            long beginNativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageFrame_retryLoad", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageFrame_retryLoad", Handle);
             CoreRT_ImageFrame_retryLoad(this, &__outErrorHandle);
-            InteropTrace.Log.EndNativeCall(beginNativeCallId, IntPtr.Zero, __outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle);
             GC.KeepAlive(this);
             
             Interop.CheckError(__outErrorHandle);
@@ -494,9 +494,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_ImageFrame_setDoneLoadingCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageFrame_setDoneLoadingCallback", Handle);
             CoreRT_ImageFrame_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -521,9 +521,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_ImageFrame_setLoadStatusChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageFrame_setLoadStatusChangedCallback", Handle);
             CoreRT_ImageFrame_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

@@ -70,9 +70,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            long beginNativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageOverlay_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageOverlay_destroy", Handle);
             CoreRT_ImageOverlay_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(beginNativeCallId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -121,10 +121,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // Same order as the frame constructors: the handle is set before Dispose, and Dispose
             // runs before CheckError so an error does not leave a live native object behind.
             IntPtr __outErrorHandle;
-            long beginNativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageOverlay_create", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageOverlay_create", IntPtr.Zero);
             var __retVal = CoreRT_ImageOverlay_create(&__outErrorHandle);
             
-            InteropTrace.Log.EndNativeCall(beginNativeCallId, __retVal, __outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, __outErrorHandle);
             this.SetHandle(__retVal);
             if (__outErrorHandle != IntPtr.Zero) {
                 Dispose();
@@ -139,13 +139,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             : this(IntPtr.Zero)
         {
             IntPtr __outErrorHandle;
-            long beginNativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageOverlay_createWithImageFrame", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageOverlay_createWithImageFrame", IntPtr.Zero);
             var __retVal = CoreRT_ImageOverlay_createWithImageFrame(imageFrame, &__outErrorHandle);
             // imageFrame goes to native as a raw handle; KeepAlive stops its wrapper from being
             // finalized before the call returns.
             GC.KeepAlive(imageFrame);
             
-            InteropTrace.Log.EndNativeCall(beginNativeCallId, __retVal, __outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, __outErrorHandle);
             this.SetHandle(__retVal);
             if (__outErrorHandle != IntPtr.Zero) {
                 Dispose();
@@ -161,9 +161,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle;
-                long beginNativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageOverlay_getExtent", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageOverlay_getExtent", Handle);
                 IntPtr __retVal_handle = CoreRT_ImageOverlay_getExtent(this, &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(beginNativeCallId, __retVal_handle, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __retVal_handle, __outErrorHandle);
                 CoreEnvelope __retVal = CoreEnvelope.PrivateCreateFromHandle(__retVal_handle)!;
                 GC.KeepAlive(this);
                 
@@ -180,9 +180,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle;
-                long beginNativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageOverlay_getImageFrame", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageOverlay_getImageFrame", Handle);
                 IntPtr __retVal_handle = CoreRT_ImageOverlay_getImageFrame(this, &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(beginNativeCallId, __retVal_handle, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __retVal_handle, __outErrorHandle);
                 // Each get builds a new CoreImageFrame wrapper, so it is not the instance passed
                 // to the setter. A zero handle gives null despite the `!`.
                 CoreImageFrame __retVal = CoreImageFrame.PrivateCreateFromHandle(__retVal_handle)!;
@@ -194,9 +194,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __outErrorHandle;
-                long beginNativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageOverlay_setImageFrame", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageOverlay_setImageFrame", Handle);
                 CoreRT_ImageOverlay_setImageFrame(this, value, &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(beginNativeCallId, IntPtr.Zero, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle);
                 GC.KeepAlive(this);
                 // value is passed as a raw handle; keeping it alive prevents its finalizer from
                 // destroying the native frame mid-call.
@@ -214,9 +214,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle;
-                long beginNativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageOverlay_getIsVisible", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageOverlay_getIsVisible", Handle);
                 bool __retVal = CoreRT_ImageOverlay_getIsVisible(this, &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(beginNativeCallId, IntPtr.Zero, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle);
                 GC.KeepAlive(this);
                 
                 Interop.CheckError(__outErrorHandle);
@@ -225,9 +225,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __outErrorHandle;
-                long beginNativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageOverlay_setIsVisible", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageOverlay_setIsVisible", Handle);
                 CoreRT_ImageOverlay_setIsVisible(this, value, &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(beginNativeCallId, IntPtr.Zero, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle);
                 GC.KeepAlive(this);
                 
                 Interop.CheckError(__outErrorHandle);
@@ -242,9 +242,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle;
-                long beginNativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageOverlay_getOpacity", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageOverlay_getOpacity", Handle);
                 float __retVal = CoreRT_ImageOverlay_getOpacity(this, &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(beginNativeCallId, IntPtr.Zero, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle);
                 GC.KeepAlive(this);
                 
                 Interop.CheckError(__outErrorHandle);
@@ -253,10 +253,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __outErrorHandle;
-                long beginNativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageOverlay_setOpacity", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageOverlay_setOpacity", Handle);
                 // Passed on unchecked; this wrapper applies no range.
                 CoreRT_ImageOverlay_setOpacity(this, value, &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(beginNativeCallId, IntPtr.Zero, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle);
                 GC.KeepAlive(this);
                 
                 Interop.CheckError(__outErrorHandle);

@@ -60,9 +60,9 @@ internal sealed class CoreImageServiceRaster : CoreRaster {
     // The zero-handle constructor has already run, so the native object is created here and
     // attached afterwards with SetHandle.
     nint _ret; nint __outErrorHandle;
-    long __logId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageServiceRaster_createWithURL", System.IntPtr.Zero);
+    long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageServiceRaster_createWithURL", System.IntPtr.Zero);
      _ret = CoreImageServiceRaster.CoreRT_ImageServiceRaster_createWithURL(Interop.PassStringToCore(url), &__outErrorHandle);
-    InteropTrace.Log.EndNativeCall(__logId, _ret, __outErrorHandle);
+    InteropTrace.Log.EndNativeCall(callId, _ret, __outErrorHandle);
     // The handle is attached before the error check so that, if creation reported an error,
     // Dispose below releases whatever creation returned.
     SetHandle(_ret);
@@ -80,11 +80,11 @@ public unsafe string URL
     get
 {
     nint __outErrorHandle;
-    long __logId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageServiceRaster_getURL", Handle);
+    long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageServiceRaster_getURL", Handle);
     CoreInteropString _nativeRetVal = CoreRT_ImageServiceRaster_getURL(this, &__outErrorHandle);
     // The native string is converted before the trace entry is closed and before the error check.
     string _retVal = Interop.ConvertString(_nativeRetVal);
-    InteropTrace.Log.EndNativeCall(__logId, System.IntPtr.Zero, __outErrorHandle);
+    InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle);
     // Keeps this wrapper reachable until the native call has returned, so its handle cannot be
     // released while native code is using it.
     System.GC.KeepAlive(this);
@@ -98,9 +98,9 @@ public unsafe CoreMosaicRule MosaicRule
     get
 {
     nint __outErrorHandle;
-    long __logId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageServiceRaster_getMosaicRule", Handle);
+    long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageServiceRaster_getMosaicRule", Handle);
     nint _retVal = CoreRT_ImageServiceRaster_getMosaicRule(this, &__outErrorHandle);
-    InteropTrace.Log.EndNativeCall(__logId, _retVal, __outErrorHandle);
+    InteropTrace.Log.EndNativeCall(callId, _retVal, __outErrorHandle);
     // A zero native result becomes a null rule.
     CoreMosaicRule _marshalledRetVal = CoreMosaicRule.PrivateCreateFromHandle(_retVal);
     System.GC.KeepAlive(this);
@@ -110,11 +110,11 @@ public unsafe CoreMosaicRule MosaicRule
     set
 {
     nint __outErrorHandle;
-    long __logId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageServiceRaster_setMosaicRule", Handle);
+    long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageServiceRaster_setMosaicRule", Handle);
     // Both this and value are passed as their native handles, and both are kept alive below until
     // the call has returned.
     CoreRT_ImageServiceRaster_setMosaicRule(this, value, &__outErrorHandle);
-    InteropTrace.Log.EndNativeCall(__logId, System.IntPtr.Zero, __outErrorHandle);
+    InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle);
     System.GC.KeepAlive(this);
     System.GC.KeepAlive(value);
     Interop.CheckError(__outErrorHandle, true);
@@ -126,9 +126,9 @@ public unsafe CoreRenderingRule RenderingRule
     get
 {
     nint __outErrorHandle;
-    long __logId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageServiceRaster_getRenderingRule", Handle);
+    long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageServiceRaster_getRenderingRule", Handle);
     nint _retVal = CoreRT_ImageServiceRaster_getRenderingRule(this, &__outErrorHandle);
-    InteropTrace.Log.EndNativeCall(__logId, _retVal, __outErrorHandle);
+    InteropTrace.Log.EndNativeCall(callId, _retVal, __outErrorHandle);
     CoreRenderingRule _marshalledRetVal = CoreRenderingRule.PrivateCreateFromHandle(_retVal);
     System.GC.KeepAlive(this);
     Interop.CheckError(__outErrorHandle, true);
@@ -137,9 +137,9 @@ public unsafe CoreRenderingRule RenderingRule
     set
 {
     nint __outErrorHandle;
-    long __logId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageServiceRaster_setRenderingRule", Handle);
+    long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageServiceRaster_setRenderingRule", Handle);
     CoreRT_ImageServiceRaster_setRenderingRule(this, value, &__outErrorHandle);
-    InteropTrace.Log.EndNativeCall(__logId, System.IntPtr.Zero, __outErrorHandle);
+    InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle);
     System.GC.KeepAlive(this);
     System.GC.KeepAlive(value);
     Interop.CheckError(__outErrorHandle, true);
@@ -151,9 +151,9 @@ public unsafe CoreArcGISImageServiceInfo ServiceInfo
     get
 {
     nint __outErrorHandle;
-    long __logId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageServiceRaster_getServiceInfo", Handle);
+    long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageServiceRaster_getServiceInfo", Handle);
     nint _retVal = CoreRT_ImageServiceRaster_getServiceInfo(this, &__outErrorHandle);
-    InteropTrace.Log.EndNativeCall(__logId, _retVal, __outErrorHandle);
+    InteropTrace.Log.EndNativeCall(callId, _retVal, __outErrorHandle);
     // A zero native result gives null, as in the other getters.
     CoreArcGISImageServiceInfo _marshalledRetVal = CoreArcGISImageServiceInfo.PrivateCreateFromHandle(_retVal);
     System.GC.KeepAlive(this);

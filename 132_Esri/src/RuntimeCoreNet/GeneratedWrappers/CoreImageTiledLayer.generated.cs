@@ -76,9 +76,9 @@ private System.WeakReference<ICoreCallback_Layer_Tile> _weakTileRequestCallback 
   public unsafe CoreImageTiledLayer(CoreTileInfo tileInfo, CoreEnvelope fullExtent) : this(System.IntPtr.Zero)
   {
     nint _ret; nint __outErrorHandle;
-    long __logId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageTiledLayer_createWithInfoFullExtent", System.IntPtr.Zero);
+    long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageTiledLayer_createWithInfoFullExtent", System.IntPtr.Zero);
      _ret = CoreRT_ImageTiledLayer_createWithInfoFullExtent(tileInfo, fullExtent, &__outErrorHandle);
-    InteropTrace.Log.EndNativeCall(__logId, _ret, __outErrorHandle);
+    InteropTrace.Log.EndNativeCall(callId, _ret, __outErrorHandle);
     // Keeps both arguments reachable until native creation has used their handles.
     System.GC.KeepAlive(tileInfo);
     System.GC.KeepAlive(fullExtent);
@@ -99,9 +99,9 @@ public unsafe CoreNoDataTileBehavior NoDataTileBehavior
     get
 {
     nint __outErrorHandle;
-    long __logId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageTiledLayer_getNoDataTileBehavior", Handle);
+    long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageTiledLayer_getNoDataTileBehavior", Handle);
     CoreNoDataTileBehavior _retVal = CoreRT_ImageTiledLayer_getNoDataTileBehavior(this, &__outErrorHandle);
-    InteropTrace.Log.EndNativeCall(__logId, System.IntPtr.Zero, __outErrorHandle);
+    InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle);
     System.GC.KeepAlive(this);
     Interop.CheckError(__outErrorHandle, true);
     return _retVal;
@@ -109,9 +109,9 @@ public unsafe CoreNoDataTileBehavior NoDataTileBehavior
     set
 {
     nint __outErrorHandle;
-    long __logId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageTiledLayer_setNoDataTileBehavior", Handle);
+    long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageTiledLayer_setNoDataTileBehavior", Handle);
     CoreRT_ImageTiledLayer_setNoDataTileBehavior(this, value, &__outErrorHandle);
-    InteropTrace.Log.EndNativeCall(__logId, System.IntPtr.Zero, __outErrorHandle);
+    InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle);
     System.GC.KeepAlive(this);
     Interop.CheckError(__outErrorHandle, true);
 }
@@ -122,9 +122,9 @@ public unsafe CoreTileInfo TileInfo
     get
 {
     nint __outErrorHandle;
-    long __logId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageTiledLayer_getTileInfo", Handle);
+    long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageTiledLayer_getTileInfo", Handle);
     nint _retVal = CoreRT_ImageTiledLayer_getTileInfo(this, &__outErrorHandle);
-    InteropTrace.Log.EndNativeCall(__logId, _retVal, __outErrorHandle);
+    InteropTrace.Log.EndNativeCall(callId, _retVal, __outErrorHandle);
     CoreTileInfo _marshalledRetVal = CoreTileInfo.PrivateCreateFromHandle(_retVal);
     System.GC.KeepAlive(this);
     Interop.CheckError(__outErrorHandle, true);
@@ -134,9 +134,9 @@ public unsafe CoreTileInfo TileInfo
     set
 {
     nint __outErrorHandle;
-    long __logId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageTiledLayer_setTileInfo", Handle);
+    long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageTiledLayer_setTileInfo", Handle);
     CoreRT_ImageTiledLayer_setTileInfo(this, value, &__outErrorHandle);
-    InteropTrace.Log.EndNativeCall(__logId, System.IntPtr.Zero, __outErrorHandle);
+    InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle);
     System.GC.KeepAlive(this);
     System.GC.KeepAlive(value);
     Interop.CheckError(__outErrorHandle, true);
@@ -157,8 +157,8 @@ public unsafe CoreTileInfo TileInfo
     // The key is wrapped before the receiver checks so it is owned on every path: either handed to
     // the callback or disposed here.
     var _marshalledTileKey = CoreTileKey.PrivateCreateFromHandle(tileKey);
-    long __logId = InteropTrace.Log.BeginCallback("Layer_tile", target != null ? target.Handle : System.IntPtr.Zero);
-    InteropTrace.Log.HandleReceived(__logId, "CoreTileKey", tileKey);
+    long callId = InteropTrace.Log.BeginCallback("Layer_tile", target != null ? target.Handle : System.IntPtr.Zero);
+    InteropTrace.Log.HandleReceived(callId, "CoreTileKey", tileKey);
     if (target != null && target._weakCancelTileRequestCallback != null && target._weakCancelTileRequestCallback.TryGetTarget(out callback))
     {
         // The callback receives the tile key and becomes responsible for it; it is not disposed on
@@ -171,7 +171,7 @@ public unsafe CoreTileInfo TileInfo
     }
     // Keeps the layer reachable until the callback has finished.
     System.GC.KeepAlive(target);
-    InteropTrace.Log.EndCallback(__logId);
+    InteropTrace.Log.EndCallback(callId);
   }
 
   /// <summary>
@@ -184,8 +184,8 @@ public unsafe CoreTileInfo TileInfo
     var target = System.Runtime.InteropServices.GCHandle.FromIntPtr(targetHandle).Target as CoreImageTiledLayer;
     ICoreCallback_Layer_Tile callback;
     var _marshalledTileKey = CoreTileKey.PrivateCreateFromHandle(tileKey);
-    long __logId = InteropTrace.Log.BeginCallback("Layer_tile", target != null ? target.Handle : System.IntPtr.Zero);
-    InteropTrace.Log.HandleReceived(__logId, "CoreTileKey", tileKey);
+    long callId = InteropTrace.Log.BeginCallback("Layer_tile", target != null ? target.Handle : System.IntPtr.Zero);
+    InteropTrace.Log.HandleReceived(callId, "CoreTileKey", tileKey);
     if (target != null && target._weakTileRequestCallback != null && target._weakTileRequestCallback.TryGetTarget(out callback))
     {
         callback.Tile(_marshalledTileKey);
@@ -195,15 +195,15 @@ public unsafe CoreTileInfo TileInfo
         _marshalledTileKey?.Dispose();
     }
     System.GC.KeepAlive(target);
-    InteropTrace.Log.EndCallback(__logId);
+    InteropTrace.Log.EndCallback(callId);
   }
 public unsafe void SetAttribution(string attribution)
 {
     nint __outErrorHandle;
-    long __logId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageTiledLayer_setAttribution", Handle);
+    long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageTiledLayer_setAttribution", Handle);
     // The converted string goes straight to native code as a byte pointer.
     CoreImageTiledLayer.CoreRT_ImageTiledLayer_setAttribution(this, Interop.PassStringToCore(attribution), &__outErrorHandle);
-    InteropTrace.Log.EndNativeCall(__logId, System.IntPtr.Zero, __outErrorHandle);
+    InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle);
     System.GC.KeepAlive(this);
     Interop.CheckError(__outErrorHandle, true);
 }
@@ -212,9 +212,9 @@ public unsafe void SetAttribution(string attribution)
 public unsafe void SetFullExtent(CoreEnvelope fullExtent)
 {
     nint __outErrorHandle;
-    long __logId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageTiledLayer_setFullExtent", Handle);
+    long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageTiledLayer_setFullExtent", Handle);
     CoreRT_ImageTiledLayer_setFullExtent(this, fullExtent, &__outErrorHandle);
-    InteropTrace.Log.EndNativeCall(__logId, System.IntPtr.Zero, __outErrorHandle);
+    InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle);
     System.GC.KeepAlive(this);
     System.GC.KeepAlive(fullExtent);
     Interop.CheckError(__outErrorHandle, true);
@@ -223,9 +223,9 @@ public unsafe void SetFullExtent(CoreEnvelope fullExtent)
   internal unsafe void SetNoDataTile(CoreTileKey tileKey)
 {
     nint __outErrorHandle;
-    long __logId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageTiledLayer_setNoDataTile", Handle);
+    long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageTiledLayer_setNoDataTile", Handle);
     CoreRT_ImageTiledLayer_setNoDataTile(this, tileKey, &__outErrorHandle);
-    InteropTrace.Log.EndNativeCall(__logId, System.IntPtr.Zero, __outErrorHandle);
+    InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle);
     System.GC.KeepAlive(this);
     // Keeps the tile key reachable until native code has used its handle.
     System.GC.KeepAlive(tileKey);
@@ -235,7 +235,7 @@ public unsafe void SetFullExtent(CoreEnvelope fullExtent)
   internal unsafe void SetTile(CoreTileKey tileKey, System.ReadOnlySpan<byte> data)
 {
     nint __outErrorHandle;
-    long __logId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageTiledLayer_setTile", Handle);
+    long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageTiledLayer_setTile", Handle);
     // The span's int length is passed where native code takes a long.
     var __dataLength_native = data.Length;
     // GetReference is used instead of indexing, so an empty span is pinned without throwing. The
@@ -245,7 +245,7 @@ public unsafe void SetFullExtent(CoreEnvelope fullExtent)
     // The pointer is valid only inside this fixed block, so the native call, trace close and error
     // check all stay inside it.
     CoreRT_ImageTiledLayer_setTile(this, tileKey, __data_native, __dataLength_native, &__outErrorHandle);
-        InteropTrace.Log.EndNativeCall(__logId, System.IntPtr.Zero, __outErrorHandle);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle);
         System.GC.KeepAlive(this);
         System.GC.KeepAlive(tileKey);
         Interop.CheckError(__outErrorHandle, true);
@@ -259,9 +259,9 @@ public unsafe void SetFullExtent(CoreEnvelope fullExtent)
   internal unsafe void SetTile(CoreTileKey tileKey, CoreClientReference userDefinedError)
 {
     nint __outErrorHandle;
-    long __logId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageTiledLayer_setTileWithResponse", Handle);
+    long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageTiledLayer_setTileWithResponse", Handle);
     CoreRT_ImageTiledLayer_setTileWithResponse(this, tileKey, userDefinedError, &__outErrorHandle);
-    InteropTrace.Log.EndNativeCall(__logId, System.IntPtr.Zero, __outErrorHandle);
+    InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle);
     System.GC.KeepAlive(this);
     System.GC.KeepAlive(tileKey);
     System.GC.KeepAlive(userDefinedError);
@@ -288,9 +288,9 @@ public unsafe void SetFullExtent(CoreEnvelope fullExtent)
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_ImageTiledLayer_setCancelTileRequestCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageTiledLayer_setCancelTileRequestCallback", Handle);
             CoreRT_ImageTiledLayer_setCancelTileRequestCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -315,9 +315,9 @@ public unsafe void SetFullExtent(CoreEnvelope fullExtent)
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_ImageTiledLayer_setTileRequestCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageTiledLayer_setTileRequestCallback", Handle);
             CoreRT_ImageTiledLayer_setTileRequestCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

@@ -121,9 +121,9 @@ internal sealed partial class CoreImmutablePart : CoreWrapperBase
     /// </summary>
     protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
     {
-        var callEvent = InteropTrace.Log.BeginNativeCall("CoreRT_ImmutablePart_destroy", Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImmutablePart_destroy", Handle);
         CoreRT_ImmutablePart_destroy(this, errorInfoHandle);
-        InteropTrace.Log.HandleDestroyed(callEvent, Handle);
+        InteropTrace.Log.HandleDestroyed(callId, Handle);
     }
 
     /// <summary>
@@ -170,13 +170,13 @@ internal sealed partial class CoreImmutablePart : CoreWrapperBase
                 IntPtr outErrorHandle;
                 // The trace event is opened right before the native call and closed right after
                 // it, before any wrapping or error check.
-                var __callEvent = InteropTrace.Log.BeginNativeCall("CoreRT_ImmutablePart_getEndPoint", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImmutablePart_getEndPoint", Handle);
                 // The wrapper is passed where the native signature expects an IntPtr, through its
                 // conversion to its handle.
                 var __result = CoreRT_ImmutablePart_getEndPoint(this, &outErrorHandle);
                 // Calls that return a handle give the raw result to the trace, while calls that
                 // return a scalar pass IntPtr.Zero instead.
-                InteropTrace.Log.EndNativeCall(__callEvent, __result, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, outErrorHandle);
                 // Wrapping happens before the error check, so a non-zero handle returned alongside
                 // an error is already held by a wrapper when CheckError throws. A zero result
                 // yields null.
@@ -201,11 +201,11 @@ internal sealed partial class CoreImmutablePart : CoreWrapperBase
             unsafe
             {
                 IntPtr outErrorHandle;
-                var __callEvent = InteropTrace.Log.BeginNativeCall("CoreRT_ImmutablePart_getHasCurves", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImmutablePart_getHasCurves", Handle);
                 // Same conversion as the import: any non-zero byte is true.
                 var __result = CoreRT_ImmutablePart_getHasCurves(this, &outErrorHandle) != 0;
                 // The result is not a handle, so IntPtr.Zero is logged in its place.
-                InteropTrace.Log.EndNativeCall(__callEvent, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 var __result_wrapped = __result;
 
                 GC.KeepAlive(this);
@@ -225,9 +225,9 @@ internal sealed partial class CoreImmutablePart : CoreWrapperBase
             unsafe
             {
                 IntPtr outErrorHandle;
-                var __callEvent = InteropTrace.Log.BeginNativeCall("CoreRT_ImmutablePart_getIsEmpty", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImmutablePart_getIsEmpty", Handle);
                 var __result = CoreRT_ImmutablePart_getIsEmpty(this, &outErrorHandle) != 0;
-                InteropTrace.Log.EndNativeCall(__callEvent, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 var __result_wrapped = __result;
 
                 GC.KeepAlive(this);
@@ -247,11 +247,11 @@ internal sealed partial class CoreImmutablePart : CoreWrapperBase
             unsafe
             {
                 IntPtr outErrorHandle;
-                var __callEvent = InteropTrace.Log.BeginNativeCall("CoreRT_ImmutablePart_getPointCount", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImmutablePart_getPointCount", Handle);
                 // The count is a 64-bit value taken as is from the native side, with no conversion
                 // or bounds applied.
                 var __result = CoreRT_ImmutablePart_getPointCount(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(__callEvent, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 var __result_unwrapped = __result;
 
                 GC.KeepAlive(this);
@@ -271,9 +271,9 @@ internal sealed partial class CoreImmutablePart : CoreWrapperBase
             unsafe
             {
                 IntPtr outErrorHandle;
-                var __callEvent = InteropTrace.Log.BeginNativeCall("CoreRT_ImmutablePart_getSegmentCount", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImmutablePart_getSegmentCount", Handle);
                 var __result = CoreRT_ImmutablePart_getSegmentCount(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(__callEvent, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 var __result_unwrapped = __result;
 
                 GC.KeepAlive(this);
@@ -293,9 +293,9 @@ internal sealed partial class CoreImmutablePart : CoreWrapperBase
             unsafe
             {
                 IntPtr outErrorHandle;
-                var __callEvent = InteropTrace.Log.BeginNativeCall("CoreRT_ImmutablePart_getSpatialReference", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImmutablePart_getSpatialReference", Handle);
                 var __result = CoreRT_ImmutablePart_getSpatialReference(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(__callEvent, __result, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, outErrorHandle);
                 // Returns null when the native call returns a zero handle.
                 var __result_wrapped = CoreSpatialReference.PrivateCreateFromHandle(__result);
 
@@ -316,9 +316,9 @@ internal sealed partial class CoreImmutablePart : CoreWrapperBase
             unsafe
             {
                 IntPtr outErrorHandle;
-                var __callEvent = InteropTrace.Log.BeginNativeCall("CoreRT_ImmutablePart_getStartPoint", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImmutablePart_getStartPoint", Handle);
                 var __result = CoreRT_ImmutablePart_getStartPoint(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(__callEvent, __result, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, outErrorHandle);
                 // Same shape as EndPoint, so it is null when the native call returns a zero
                 // handle.
                 var __result_wrapped = CorePoint.PrivateCreateFromHandle(__result);
@@ -338,11 +338,11 @@ internal sealed partial class CoreImmutablePart : CoreWrapperBase
         unsafe
         {
             IntPtr outErrorHandle;
-            var __callEvent = InteropTrace.Log.BeginNativeCall("CoreRT_ImmutablePart_getEndPointIndexFromSegmentIndex", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImmutablePart_getEndPointIndexFromSegmentIndex", Handle);
             // The index is not checked on the managed side. Whatever the native call reports about
             // it comes back through outErrorHandle and is raised by CheckError.
             var __result = CoreRT_ImmutablePart_getEndPointIndexFromSegmentIndex(this, segmentIndex, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(__callEvent, IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
             var __result_unwrapped = __result;
 
             GC.KeepAlive(this);
@@ -359,9 +359,9 @@ internal sealed partial class CoreImmutablePart : CoreWrapperBase
         unsafe
         {
             IntPtr outErrorHandle;
-            var __callEvent = InteropTrace.Log.BeginNativeCall("CoreRT_ImmutablePart_getPoint", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImmutablePart_getPoint", Handle);
             var __result = CoreRT_ImmutablePart_getPoint(this, pointIndex, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(__callEvent, __result, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result, outErrorHandle);
             var __result_wrapped = CorePoint.PrivateCreateFromHandle(__result);
 
             GC.KeepAlive(this);
@@ -378,11 +378,11 @@ internal sealed partial class CoreImmutablePart : CoreWrapperBase
         unsafe
         {
             IntPtr outErrorHandle;
-            var __callEvent = InteropTrace.Log.BeginNativeCall("CoreRT_ImmutablePart_getPoints", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImmutablePart_getPoints", Handle);
             // Returns a separate collection wrapper around its own handle, or null when the native
             // call returns zero.
             var __result = CoreRT_ImmutablePart_getPoints(this, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(__callEvent, __result, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result, outErrorHandle);
             var __result_wrapped = CoreImmutablePointCollection.PrivateCreateFromHandle(__result);
 
             GC.KeepAlive(this);
@@ -399,11 +399,11 @@ internal sealed partial class CoreImmutablePart : CoreWrapperBase
         unsafe
         {
             IntPtr outErrorHandle;
-            var __callEvent = InteropTrace.Log.BeginNativeCall("CoreRT_ImmutablePart_getSegment", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImmutablePart_getSegment", Handle);
             // The index is passed through unchecked, as in the other index methods, and the result
             // is null for a zero handle.
             var __result = CoreRT_ImmutablePart_getSegment(this, segmentIndex, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(__callEvent, __result, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result, outErrorHandle);
             var __result_wrapped = CoreSegment.PrivateCreateFromHandle(__result);
 
             GC.KeepAlive(this);
@@ -420,9 +420,9 @@ internal sealed partial class CoreImmutablePart : CoreWrapperBase
         unsafe
         {
             IntPtr outErrorHandle;
-            var __callEvent = InteropTrace.Log.BeginNativeCall("CoreRT_ImmutablePart_getSegmentIndexFromEndPointIndex", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImmutablePart_getSegmentIndexFromEndPointIndex", Handle);
             var __result = CoreRT_ImmutablePart_getSegmentIndexFromEndPointIndex(this, pointIndex, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(__callEvent, IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
             var __result_unwrapped = __result;
 
             GC.KeepAlive(this);
@@ -443,11 +443,11 @@ internal sealed partial class CoreImmutablePart : CoreWrapperBase
         unsafe
         {
             IntPtr outErrorHandle;
-            var __callEvent = InteropTrace.Log.BeginNativeCall("CoreRT_ImmutablePart_getSegmentIndexFromPointIndex", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImmutablePart_getSegmentIndexFromPointIndex", Handle);
             // There is no return value here, so only the two out values and the error handle carry
             // information back.
             CoreRT_ImmutablePart_getSegmentIndexFromPointIndex(this, pointIndex, out outStartPointSegmentIndex, out outEndPointSegmentIndex, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(__callEvent, IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 
             GC.KeepAlive(this);
             // Handle any errors reported from the native layer
@@ -462,9 +462,9 @@ internal sealed partial class CoreImmutablePart : CoreWrapperBase
         unsafe
         {
             IntPtr outErrorHandle;
-            var __callEvent = InteropTrace.Log.BeginNativeCall("CoreRT_ImmutablePart_getSegmentIndexFromStartPointIndex", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImmutablePart_getSegmentIndexFromStartPointIndex", Handle);
             var __result = CoreRT_ImmutablePart_getSegmentIndexFromStartPointIndex(this, pointIndex, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(__callEvent, IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
             var __result_unwrapped = __result;
 
             GC.KeepAlive(this);
@@ -481,9 +481,9 @@ internal sealed partial class CoreImmutablePart : CoreWrapperBase
         unsafe
         {
             IntPtr outErrorHandle;
-            var __callEvent = InteropTrace.Log.BeginNativeCall("CoreRT_ImmutablePart_getStartPointIndexFromSegmentIndex", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImmutablePart_getStartPointIndexFromSegmentIndex", Handle);
             var __result = CoreRT_ImmutablePart_getStartPointIndexFromSegmentIndex(this, segmentIndex, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(__callEvent, IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
             var __result_unwrapped = __result;
 
             GC.KeepAlive(this);

@@ -57,9 +57,9 @@ internal sealed class CoreImmutablePartCollection : CoreWrapperBase
     /// </summary>
     protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
     {
-        var callEvent = InteropTrace.Log.BeginNativeCall("CoreRT_ImmutablePartCollection_destroy", Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImmutablePartCollection_destroy", Handle);
         CoreRT_ImmutablePartCollection_destroy(this, errorInfoHandle);
-        InteropTrace.Log.HandleDestroyed(callEvent, Handle);
+        InteropTrace.Log.HandleDestroyed(callId, Handle);
     }
 
     protected override void DisposeCallbacks()
@@ -98,10 +98,10 @@ internal sealed class CoreImmutablePartCollection : CoreWrapperBase
             unsafe
             {
                 IntPtr outErrorHandle;
-                var __callEvent = InteropTrace.Log.BeginNativeCall("CoreRT_ImmutablePartCollection_getIsEmpty", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImmutablePartCollection_getIsEmpty", Handle);
                 // Any non-zero byte from the native flag reads as true.
                 var __result = CoreRT_ImmutablePartCollection_getIsEmpty(this, &outErrorHandle) != 0;
-                InteropTrace.Log.EndNativeCall(__callEvent, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 var __result_wrapped = __result;
 
                 GC.KeepAlive(this);
@@ -121,10 +121,10 @@ internal sealed class CoreImmutablePartCollection : CoreWrapperBase
             unsafe
             {
                 IntPtr outErrorHandle;
-                var __callEvent = InteropTrace.Log.BeginNativeCall("CoreRT_ImmutablePartCollection_getSize", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImmutablePartCollection_getSize", Handle);
                 // Size is a 64-bit value taken as is from the native side.
                 var __result = CoreRT_ImmutablePartCollection_getSize(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(__callEvent, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 var __result_unwrapped = __result;
 
                 GC.KeepAlive(this);
@@ -144,9 +144,9 @@ internal sealed class CoreImmutablePartCollection : CoreWrapperBase
             unsafe
             {
                 IntPtr outErrorHandle;
-                var __callEvent = InteropTrace.Log.BeginNativeCall("CoreRT_ImmutablePartCollection_getSpatialReference", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImmutablePartCollection_getSpatialReference", Handle);
                 var __result = CoreRT_ImmutablePartCollection_getSpatialReference(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(__callEvent, __result, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, outErrorHandle);
                 var __result_wrapped = CoreSpatialReference.PrivateCreateFromHandle(__result);
 
                 GC.KeepAlive(this);
@@ -164,11 +164,11 @@ internal sealed class CoreImmutablePartCollection : CoreWrapperBase
         unsafe
         {
             IntPtr outErrorHandle;
-            var __callEvent = InteropTrace.Log.BeginNativeCall("CoreRT_ImmutablePartCollection_getPart", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImmutablePartCollection_getPart", Handle);
             // The index is not checked here, and anything the native call reports about it comes
             // back through outErrorHandle.
             var __result = CoreRT_ImmutablePartCollection_getPart(this, index, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(__callEvent, __result, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result, outErrorHandle);
             // Each call creates a new wrapper for the returned handle, and a zero handle gives
             // null.
             var __result_wrapped = CoreImmutablePart.PrivateCreateFromHandle(__result);
@@ -187,10 +187,10 @@ internal sealed class CoreImmutablePartCollection : CoreWrapperBase
         unsafe
         {
             IntPtr outErrorHandle;
-            var __callEvent = InteropTrace.Log.BeginNativeCall("CoreRT_ImmutablePartCollection_indexOf", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImmutablePartCollection_indexOf", Handle);
             // The argument wrapper is converted to its handle for the call.
             var __result = CoreRT_ImmutablePartCollection_indexOf(this, immutablePart, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(__callEvent, IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
             var __result_unwrapped = __result;
 
             GC.KeepAlive(this);

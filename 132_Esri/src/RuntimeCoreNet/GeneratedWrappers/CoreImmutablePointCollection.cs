@@ -57,9 +57,9 @@ internal sealed class CoreImmutablePointCollection : CoreWrapperBase
     /// </summary>
     protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
     {
-        var callEvent = InteropTrace.Log.BeginNativeCall("CoreRT_ImmutablePointCollection_destroy", Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImmutablePointCollection_destroy", Handle);
         CoreRT_ImmutablePointCollection_destroy(this, errorInfoHandle);
-        InteropTrace.Log.HandleDestroyed(callEvent, Handle);
+        InteropTrace.Log.HandleDestroyed(callId, Handle);
     }
 
     protected override void DisposeCallbacks()
@@ -98,10 +98,10 @@ internal sealed class CoreImmutablePointCollection : CoreWrapperBase
             unsafe
             {
                 IntPtr outErrorHandle;
-                var __callEvent = InteropTrace.Log.BeginNativeCall("CoreRT_ImmutablePointCollection_getIsEmpty", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImmutablePointCollection_getIsEmpty", Handle);
                 // The native flag is a signed byte, and any non-zero value reads as true.
                 var __result = CoreRT_ImmutablePointCollection_getIsEmpty(this, &outErrorHandle) != 0;
-                InteropTrace.Log.EndNativeCall(__callEvent, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 var __result_wrapped = __result;
 
                 GC.KeepAlive(this);
@@ -121,10 +121,10 @@ internal sealed class CoreImmutablePointCollection : CoreWrapperBase
             unsafe
             {
                 IntPtr outErrorHandle;
-                var __callEvent = InteropTrace.Log.BeginNativeCall("CoreRT_ImmutablePointCollection_getSize", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImmutablePointCollection_getSize", Handle);
                 // Size is returned as the native 64-bit value, with no conversion.
                 var __result = CoreRT_ImmutablePointCollection_getSize(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(__callEvent, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 var __result_unwrapped = __result;
 
                 GC.KeepAlive(this);
@@ -144,9 +144,9 @@ internal sealed class CoreImmutablePointCollection : CoreWrapperBase
             unsafe
             {
                 IntPtr outErrorHandle;
-                var __callEvent = InteropTrace.Log.BeginNativeCall("CoreRT_ImmutablePointCollection_getSpatialReference", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImmutablePointCollection_getSpatialReference", Handle);
                 var __result = CoreRT_ImmutablePointCollection_getSpatialReference(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(__callEvent, __result, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, outErrorHandle);
                 // Returns null when the native call returns a zero handle.
                 var __result_wrapped = CoreSpatialReference.PrivateCreateFromHandle(__result);
 
@@ -165,9 +165,9 @@ internal sealed class CoreImmutablePointCollection : CoreWrapperBase
         unsafe
         {
             IntPtr outErrorHandle;
-            var __callEvent = InteropTrace.Log.BeginNativeCall("CoreRT_ImmutablePointCollection_getPoint", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImmutablePointCollection_getPoint", Handle);
             var __result = CoreRT_ImmutablePointCollection_getPoint(this, index, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(__callEvent, __result, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result, outErrorHandle);
             // The index is passed through unchecked, and a zero handle comes back as null rather
             // than a wrapper.
             var __result_wrapped = CorePoint.PrivateCreateFromHandle(__result);
@@ -186,10 +186,10 @@ internal sealed class CoreImmutablePointCollection : CoreWrapperBase
         unsafe
         {
             IntPtr outErrorHandle;
-            var __callEvent = InteropTrace.Log.BeginNativeCall("CoreRT_ImmutablePointCollection_indexOf", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImmutablePointCollection_indexOf", Handle);
             // The point wrapper is converted to its handle for the call.
             var __result = CoreRT_ImmutablePointCollection_indexOf(this, point, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(__callEvent, IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
             var __result_unwrapped = __result;
 
             GC.KeepAlive(this);

@@ -143,10 +143,10 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public CoreIncident(CorePoint point)
             : this(IntPtr.Zero) {
-            var interopCallId = InteropTrace.Log.BeginNativeCall("CoreRT_Incident_createWithPoint", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Incident_createWithPoint", IntPtr.Zero);
             IntPtr ptrOutError;
             var _outPtr = CoreRT_Incident_createWithPoint(point, out ptrOutError);
-            InteropTrace.Log.EndNativeCall(interopCallId, _outPtr, ptrOutError);
+            InteropTrace.Log.EndNativeCall(callId, _outPtr, ptrOutError);
             // The call receives only the point's raw handle. Keeping the point reachable until
             // here stops it from being finalized, and its native object freed, while the create
             // call still reads it.
@@ -166,9 +166,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public CoreCurbApproach CurbApproach {
             get {
                 IntPtr ptrOutError;
-                var interopCallId = InteropTrace.Log.BeginNativeCall("CoreRT_Incident_getCurbApproach", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Incident_getCurbApproach", Handle);
                 var _outValue = CoreRT_Incident_getCurbApproach(this, out ptrOutError);
-                InteropTrace.Log.EndNativeCall(interopCallId, IntPtr.Zero, ptrOutError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, ptrOutError);
                 // Only the raw handle crosses into native code. Without this, the wrapper could be
                 // collected and finalized during the call, destroying the incident while native
                 // code still uses it. Every member below repeats this after its native call.
@@ -179,9 +179,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
             set {
                 IntPtr ptrOutError;
-                var interopCallId = InteropTrace.Log.BeginNativeCall("CoreRT_Incident_setCurbApproach", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Incident_setCurbApproach", Handle);
                 CoreRT_Incident_setCurbApproach(this, value, out ptrOutError);
-                InteropTrace.Log.EndNativeCall(interopCallId, IntPtr.Zero, ptrOutError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, ptrOutError);
                 GC.KeepAlive(this);
                 Interop.CheckError(ptrOutError);
             }
@@ -190,9 +190,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public double CurrentBearing {
             get {
                 IntPtr ptrOutError;
-                var interopCallId = InteropTrace.Log.BeginNativeCall("CoreRT_Incident_getCurrentBearing", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Incident_getCurrentBearing", Handle);
                 var _outValue = CoreRT_Incident_getCurrentBearing(this, out ptrOutError);
-                InteropTrace.Log.EndNativeCall(interopCallId, IntPtr.Zero, ptrOutError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, ptrOutError);
                 GC.KeepAlive(this);
                 Interop.CheckError(ptrOutError);
                 return _outValue;
@@ -200,9 +200,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
             set {
                 IntPtr ptrOutError;
-                var interopCallId = InteropTrace.Log.BeginNativeCall("CoreRT_Incident_setCurrentBearing", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Incident_setCurrentBearing", Handle);
                 CoreRT_Incident_setCurrentBearing(this, value, out ptrOutError);
-                InteropTrace.Log.EndNativeCall(interopCallId, IntPtr.Zero, ptrOutError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, ptrOutError);
                 GC.KeepAlive(this);
                 Interop.CheckError(ptrOutError);
             }
@@ -211,9 +211,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public double CurrentBearingTolerance {
             get {
                 IntPtr ptrOutError;
-                var interopCallId = InteropTrace.Log.BeginNativeCall("CoreRT_Incident_getCurrentBearingTolerance", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Incident_getCurrentBearingTolerance", Handle);
                 var _outValue = CoreRT_Incident_getCurrentBearingTolerance(this, out ptrOutError);
-                InteropTrace.Log.EndNativeCall(interopCallId, IntPtr.Zero, ptrOutError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, ptrOutError);
                 GC.KeepAlive(this);
                 Interop.CheckError(ptrOutError);
                 return _outValue;
@@ -221,9 +221,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
             set {
                 IntPtr ptrOutError;
-                var interopCallId = InteropTrace.Log.BeginNativeCall("CoreRT_Incident_setCurrentBearingTolerance", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Incident_setCurrentBearingTolerance", Handle);
                 CoreRT_Incident_setCurrentBearingTolerance(this, value, out ptrOutError);
-                InteropTrace.Log.EndNativeCall(interopCallId, IntPtr.Zero, ptrOutError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, ptrOutError);
                 GC.KeepAlive(this);
                 Interop.CheckError(ptrOutError);
             }
@@ -236,9 +236,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public double DistanceToNetworkLocation {
             get {
                 IntPtr ptrOutError;
-                var interopCallId = InteropTrace.Log.BeginNativeCall("CoreRT_Incident_getDistanceToNetworkLocation", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Incident_getDistanceToNetworkLocation", Handle);
                 var _outValue = CoreRT_Incident_getDistanceToNetworkLocation(this, out ptrOutError);
-                InteropTrace.Log.EndNativeCall(interopCallId, IntPtr.Zero, ptrOutError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, ptrOutError);
                 GC.KeepAlive(this);
                 Interop.CheckError(ptrOutError);
                 return _outValue;
@@ -248,11 +248,11 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public CorePoint Geometry {
             get {
                 IntPtr ptrOutError;
-                var interopCallId = InteropTrace.Log.BeginNativeCall("CoreRT_Incident_getGeometry", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Incident_getGeometry", Handle);
                 var _outValue = CoreRT_Incident_getGeometry(this, out ptrOutError);
                 // For calls that return a handle, the trace records that handle. Calls returning
                 // plain values record IntPtr.Zero instead.
-                InteropTrace.Log.EndNativeCall(interopCallId, _outValue, ptrOutError);
+                InteropTrace.Log.EndNativeCall(callId, _outValue, ptrOutError);
                 // The returned handle is wrapped before the error check, so it is owned by a
                 // wrapper even if an error is then raised. A zero handle gives a null geometry
                 // rather than a wrapper around zero.
@@ -266,9 +266,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public double ImpedanceCutoff {
             get {
                 IntPtr ptrOutError;
-                var interopCallId = InteropTrace.Log.BeginNativeCall("CoreRT_Incident_getImpedanceCutoff", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Incident_getImpedanceCutoff", Handle);
                 var _outValue = CoreRT_Incident_getImpedanceCutoff(this, out ptrOutError);
-                InteropTrace.Log.EndNativeCall(interopCallId, IntPtr.Zero, ptrOutError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, ptrOutError);
                 GC.KeepAlive(this);
                 Interop.CheckError(ptrOutError);
                 return _outValue;
@@ -276,9 +276,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
             set {
                 IntPtr ptrOutError;
-                var interopCallId = InteropTrace.Log.BeginNativeCall("CoreRT_Incident_setImpedanceCutoff", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Incident_setImpedanceCutoff", Handle);
                 CoreRT_Incident_setImpedanceCutoff(this, value, out ptrOutError);
-                InteropTrace.Log.EndNativeCall(interopCallId, IntPtr.Zero, ptrOutError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, ptrOutError);
                 GC.KeepAlive(this);
                 Interop.CheckError(ptrOutError);
             }
@@ -287,9 +287,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public int IncidentId {
             get {
                 IntPtr ptrOutError;
-                var interopCallId = InteropTrace.Log.BeginNativeCall("CoreRT_Incident_getIncidentId", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Incident_getIncidentId", Handle);
                 var _outValue = CoreRT_Incident_getIncidentId(this, out ptrOutError);
-                InteropTrace.Log.EndNativeCall(interopCallId, IntPtr.Zero, ptrOutError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, ptrOutError);
                 GC.KeepAlive(this);
                 Interop.CheckError(ptrOutError);
                 return _outValue;
@@ -297,9 +297,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
             set {
                 IntPtr ptrOutError;
-                var interopCallId = InteropTrace.Log.BeginNativeCall("CoreRT_Incident_setIncidentId", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Incident_setIncidentId", Handle);
                 CoreRT_Incident_setIncidentId(this, value, out ptrOutError);
-                InteropTrace.Log.EndNativeCall(interopCallId, IntPtr.Zero, ptrOutError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, ptrOutError);
                 GC.KeepAlive(this);
                 Interop.CheckError(ptrOutError);
             }
@@ -308,9 +308,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public CoreLocationStatus LocationStatus {
             get {
                 IntPtr ptrOutError;
-                var interopCallId = InteropTrace.Log.BeginNativeCall("CoreRT_Incident_getLocationStatus", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Incident_getLocationStatus", Handle);
                 var _outValue = CoreRT_Incident_getLocationStatus(this, out ptrOutError);
-                InteropTrace.Log.EndNativeCall(interopCallId, IntPtr.Zero, ptrOutError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, ptrOutError);
                 GC.KeepAlive(this);
                 Interop.CheckError(ptrOutError);
                 return _outValue;
@@ -320,11 +320,11 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public string Name {
             get {
                 IntPtr ptrOutError;
-                var interopCallId = InteropTrace.Log.BeginNativeCall("CoreRT_Incident_getName", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Incident_getName", Handle);
                 // The returned interop string is converted to a managed string before the call is
                 // traced and the error checked.
                 var _outValue = Interop.ConvertString(CoreRT_Incident_getName(this, out ptrOutError));
-                InteropTrace.Log.EndNativeCall(interopCallId, IntPtr.Zero, ptrOutError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, ptrOutError);
                 GC.KeepAlive(this);
                 Interop.CheckError(ptrOutError);
                 return _outValue;
@@ -332,9 +332,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
             set {
                 IntPtr ptrOutError;
-                var interopCallId = InteropTrace.Log.BeginNativeCall("CoreRT_Incident_setName", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Incident_setName", Handle);
                 CoreRT_Incident_setName(this, Interop.PassStringToCore(value), out ptrOutError);
-                InteropTrace.Log.EndNativeCall(interopCallId, IntPtr.Zero, ptrOutError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, ptrOutError);
                 GC.KeepAlive(this);
                 Interop.CheckError(ptrOutError);
             }
@@ -343,9 +343,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public double NavigationLatency {
             get {
                 IntPtr ptrOutError;
-                var interopCallId = InteropTrace.Log.BeginNativeCall("CoreRT_Incident_getNavigationLatency", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Incident_getNavigationLatency", Handle);
                 var _outValue = CoreRT_Incident_getNavigationLatency(this, out ptrOutError);
-                InteropTrace.Log.EndNativeCall(interopCallId, IntPtr.Zero, ptrOutError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, ptrOutError);
                 GC.KeepAlive(this);
                 Interop.CheckError(ptrOutError);
                 return _outValue;
@@ -353,9 +353,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
             set {
                 IntPtr ptrOutError;
-                var interopCallId = InteropTrace.Log.BeginNativeCall("CoreRT_Incident_setNavigationLatency", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Incident_setNavigationLatency", Handle);
                 CoreRT_Incident_setNavigationLatency(this, value, out ptrOutError);
-                InteropTrace.Log.EndNativeCall(interopCallId, IntPtr.Zero, ptrOutError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, ptrOutError);
                 GC.KeepAlive(this);
                 Interop.CheckError(ptrOutError);
             }
@@ -364,9 +364,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public double NavigationSpeed {
             get {
                 IntPtr ptrOutError;
-                var interopCallId = InteropTrace.Log.BeginNativeCall("CoreRT_Incident_getNavigationSpeed", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Incident_getNavigationSpeed", Handle);
                 var _outValue = CoreRT_Incident_getNavigationSpeed(this, out ptrOutError);
-                InteropTrace.Log.EndNativeCall(interopCallId, IntPtr.Zero, ptrOutError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, ptrOutError);
                 GC.KeepAlive(this);
                 Interop.CheckError(ptrOutError);
                 return _outValue;
@@ -374,9 +374,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
             set {
                 IntPtr ptrOutError;
-                var interopCallId = InteropTrace.Log.BeginNativeCall("CoreRT_Incident_setNavigationSpeed", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Incident_setNavigationSpeed", Handle);
                 CoreRT_Incident_setNavigationSpeed(this, value, out ptrOutError);
-                InteropTrace.Log.EndNativeCall(interopCallId, IntPtr.Zero, ptrOutError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, ptrOutError);
                 GC.KeepAlive(this);
                 Interop.CheckError(ptrOutError);
             }
@@ -385,9 +385,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public CoreNetworkLocation NetworkLocation {
             get {
                 IntPtr ptrOutError;
-                var interopCallId = InteropTrace.Log.BeginNativeCall("CoreRT_Incident_getNetworkLocation", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Incident_getNetworkLocation", Handle);
                 var _outValue = CoreRT_Incident_getNetworkLocation(this, out ptrOutError);
-                InteropTrace.Log.EndNativeCall(interopCallId, _outValue, ptrOutError);
+                InteropTrace.Log.EndNativeCall(callId, _outValue, ptrOutError);
                 // A zero handle from native code yields null rather than a wrapper around a zero
                 // handle.
                 var _outValueWrapped = CoreNetworkLocation.PrivateCreateFromHandle(_outValue);
@@ -398,9 +398,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
             set {
                 IntPtr ptrOutError;
-                var interopCallId = InteropTrace.Log.BeginNativeCall("CoreRT_Incident_setNetworkLocation", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Incident_setNetworkLocation", Handle);
                 CoreRT_Incident_setNetworkLocation(this, value, out ptrOutError);
-                InteropTrace.Log.EndNativeCall(interopCallId, IntPtr.Zero, ptrOutError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, ptrOutError);
                 GC.KeepAlive(this);
                 // The setter passes the network location's handle as well as this one's, so both
                 // wrappers must stay reachable until the native call has returned.
@@ -416,9 +416,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public int TargetFacilityCount {
             get {
                 IntPtr ptrOutError;
-                var interopCallId = InteropTrace.Log.BeginNativeCall("CoreRT_Incident_getTargetFacilityCount", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Incident_getTargetFacilityCount", Handle);
                 var _outValue = CoreRT_Incident_getTargetFacilityCount(this, out ptrOutError);
-                InteropTrace.Log.EndNativeCall(interopCallId, IntPtr.Zero, ptrOutError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, ptrOutError);
                 GC.KeepAlive(this);
                 Interop.CheckError(ptrOutError);
                 return _outValue;
@@ -426,9 +426,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
             set {
                 IntPtr ptrOutError;
-                var interopCallId = InteropTrace.Log.BeginNativeCall("CoreRT_Incident_setTargetFacilityCount", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Incident_setTargetFacilityCount", Handle);
                 CoreRT_Incident_setTargetFacilityCount(this, value, out ptrOutError);
-                InteropTrace.Log.EndNativeCall(interopCallId, IntPtr.Zero, ptrOutError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, ptrOutError);
                 GC.KeepAlive(this);
                 Interop.CheckError(ptrOutError);
             }
@@ -440,9 +440,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         public double GetAddedCost(string attributeName) {
             IntPtr ptrOutError;
-            var interopCallId = InteropTrace.Log.BeginNativeCall("CoreRT_Incident_getAddedCost", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Incident_getAddedCost", Handle);
             var _outValue = CoreRT_Incident_getAddedCost(this, Interop.PassStringToCore(attributeName), out ptrOutError);
-            InteropTrace.Log.EndNativeCall(interopCallId, IntPtr.Zero, ptrOutError);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, ptrOutError);
             GC.KeepAlive(this);
             Interop.CheckError(ptrOutError);
             return _outValue;
@@ -454,9 +454,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         public void SetAddedCost(string attributeName, double addedCost) {
             IntPtr ptrOutError;
-            var interopCallId = InteropTrace.Log.BeginNativeCall("CoreRT_Incident_setAddedCost", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Incident_setAddedCost", Handle);
             CoreRT_Incident_setAddedCost(this, Interop.PassStringToCore(attributeName), addedCost, out ptrOutError);
-            InteropTrace.Log.EndNativeCall(interopCallId, IntPtr.Zero, ptrOutError);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, ptrOutError);
             GC.KeepAlive(this);
             Interop.CheckError(ptrOutError);
         }

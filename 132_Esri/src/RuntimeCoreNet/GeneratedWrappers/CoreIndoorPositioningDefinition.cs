@@ -83,9 +83,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            long eventId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorPositioningDefinition_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorPositioningDefinition_destroy", Handle);
             CoreRT_IndoorPositioningDefinition_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(eventId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -142,10 +142,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle = 0;
-                long eventId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorPositioningDefinition_getConfiguration", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorPositioningDefinition_getConfiguration", this.Handle);
                 // Returns null when the native side reports no configuration.
                 var retVal = CoreRT_IndoorPositioningDefinition_getConfiguration(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(eventId, retVal, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, retVal, outErrorHandle);
                 var creator = CoreIndoorsLocationDataSourceConfiguration.PrivateCreateFromHandle(retVal);
                 // Keeps this wrapper reachable until the native call has returned, so it cannot be
                 // finalized and its handle destroyed mid-call. The returned handle is wrapped
@@ -157,9 +157,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outErrorHandle = 0;
-                long eventId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorPositioningDefinition_setConfiguration", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorPositioningDefinition_setConfiguration", this.Handle);
                 CoreRT_IndoorPositioningDefinition_setConfiguration(this, value, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(eventId, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 // The new configuration must also stay alive until the native setter has finished
                 // reading it.
@@ -173,10 +173,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle = 0;
-                long eventId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorPositioningDefinition_getDataOrigin", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorPositioningDefinition_getDataOrigin", this.Handle);
                 var retVal = CoreRT_IndoorPositioningDefinition_getDataOrigin(this, &outErrorHandle);
                 // Value results log IntPtr.Zero, while handle results log the returned handle.
-                InteropTrace.Log.EndNativeCall(eventId, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
                 return retVal;
@@ -188,11 +188,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle = 0;
-                long eventId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorPositioningDefinition_getIsBluetoothCapable", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorPositioningDefinition_getIsBluetoothCapable", this.Handle);
                 // The native boolean arrives as a signed byte, and any nonzero value counts as
                 // true.
                 var retVal = CoreRT_IndoorPositioningDefinition_getIsBluetoothCapable(this, &outErrorHandle) != 0;
-                InteropTrace.Log.EndNativeCall(eventId, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
                 return retVal;
@@ -204,9 +204,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle = 0;
-                long eventId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorPositioningDefinition_getIsWifiCapable", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorPositioningDefinition_getIsWifiCapable", this.Handle);
                 var retVal = CoreRT_IndoorPositioningDefinition_getIsWifiCapable(this, &outErrorHandle) != 0;
-                InteropTrace.Log.EndNativeCall(eventId, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
                 return retVal;
@@ -218,11 +218,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle = 0;
-                long eventId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorPositioningDefinition_getLoadError", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorPositioningDefinition_getLoadError", this.Handle);
                 // Returns null when native reports a zero handle, which is how "no error" reaches
                 // the caller.
                 var retVal = CoreRT_IndoorPositioningDefinition_getLoadError(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(eventId, retVal, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, retVal, outErrorHandle);
                 var creator = CoreError.PrivateCreateFromHandle(retVal);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
@@ -235,9 +235,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle = 0;
-                long eventId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorPositioningDefinition_getLoadStatus", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorPositioningDefinition_getLoadStatus", this.Handle);
                 var retVal = CoreRT_IndoorPositioningDefinition_getLoadStatus(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(eventId, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
                 return retVal;
@@ -249,9 +249,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle = 0;
-                long eventId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorPositioningDefinition_getPositioningTableInfo", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorPositioningDefinition_getPositioningTableInfo", this.Handle);
                 var retVal = CoreRT_IndoorPositioningDefinition_getPositioningTableInfo(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(eventId, retVal, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, retVal, outErrorHandle);
                 var creator = CoreIndoorPositioningTableInfo.PrivateCreateFromHandle(retVal);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
@@ -264,11 +264,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle = 0;
-                long eventId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorPositioningDefinition_getServiceGeodatabaseURL", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorPositioningDefinition_getServiceGeodatabaseURL", this.Handle);
                 // The native string is converted before the trace ends and before any error is
                 // thrown.
                 var retVal = Interop.ConvertString(CoreRT_IndoorPositioningDefinition_getServiceGeodatabaseURL(this, &outErrorHandle));
-                InteropTrace.Log.EndNativeCall(eventId, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
                 return retVal;
@@ -283,8 +283,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // back null.
             var targetThisObject = GCHandle.FromIntPtr(targetHandle).Target as CoreIndoorPositioningDefinition;
             var paramloadError = CoreError.PrivateCreateFromHandle(loadError);
-            long eventId = InteropTrace.Log.BeginCallback("Loadable_doneLoading", targetThisObject != null ? targetThisObject.Handle : IntPtr.Zero);
-            InteropTrace.Log.HandleReceived(eventId, "CoreError", loadError);
+            long callId = InteropTrace.Log.BeginCallback("Loadable_doneLoading", targetThisObject != null ? targetThisObject.Handle : IntPtr.Zero);
+            InteropTrace.Log.HandleReceived(callId, "CoreError", loadError);
             ICoreCallback_Loadable_DoneLoading delegate_target;
             // Ownership of the error wrapper passes to the listener when one is found.
             if ((targetThisObject != null) && (targetThisObject._weakDoneLoadingCallback != null) && targetThisObject._weakDoneLoadingCallback.TryGetTarget(out delegate_target))
@@ -294,7 +294,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // Keeps the target reachable for the whole dispatch, so it is not collected while the
             // listener runs.
             GC.KeepAlive(targetThisObject);
-            InteropTrace.Log.EndCallback(eventId);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         /// <exclude />
@@ -305,22 +305,22 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // The status is a plain value, so there is nothing to release when no listener
             // receives it.
             var paramloadStatus = loadStatus;
-            long eventId = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", targetThisObject != null ? targetThisObject.Handle : IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", targetThisObject != null ? targetThisObject.Handle : IntPtr.Zero);
             ICoreCallback_Loadable_LoadStatusChanged delegate_target;
             // Dropped silently when the target or its listener has already been collected.
             if ((targetThisObject != null) && (targetThisObject._weakLoadStatusChangedCallback != null) && targetThisObject._weakLoadStatusChangedCallback.TryGetTarget(out delegate_target))
                 delegate_target.LoadStatusChanged(paramloadStatus);
             GC.KeepAlive(targetThisObject);
-            InteropTrace.Log.EndCallback(eventId);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         // Methods
         public unsafe void CancelLoad()
         {
             IntPtr outErrorHandle = 0;
-            long eventId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorPositioningDefinition_cancelLoad", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorPositioningDefinition_cancelLoad", this.Handle);
             CoreRT_IndoorPositioningDefinition_cancelLoad(this, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(eventId, IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(outErrorHandle);
         }
@@ -328,11 +328,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void Load()
         {
             IntPtr outErrorHandle = 0;
-            long eventId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorPositioningDefinition_load", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorPositioningDefinition_load", this.Handle);
             // Starts loading. Results are reported through the done-loading and status-changed
             // callbacks, not through the return value.
             CoreRT_IndoorPositioningDefinition_load(this, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(eventId, IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(outErrorHandle);
         }
@@ -340,11 +340,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void RetryLoad()
         {
             IntPtr outErrorHandle = 0;
-            long eventId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorPositioningDefinition_retryLoad", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorPositioningDefinition_retryLoad", this.Handle);
             // Native errors from any of these methods surface only through CheckError, after the
             // trace has ended and the wrapper has been kept alive.
             CoreRT_IndoorPositioningDefinition_retryLoad(this, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(eventId, IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(outErrorHandle);
         }
@@ -369,9 +369,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorPositioningDefinition_setDoneLoadingCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorPositioningDefinition_setDoneLoadingCallback", Handle);
             CoreRT_IndoorPositioningDefinition_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -396,9 +396,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorPositioningDefinition_setLoadStatusChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorPositioningDefinition_setLoadStatusChangedCallback", Handle);
             CoreRT_IndoorPositioningDefinition_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

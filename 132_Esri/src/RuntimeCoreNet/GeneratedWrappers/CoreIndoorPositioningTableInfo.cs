@@ -26,9 +26,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            long eventId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorPositioningTableInfo_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorPositioningTableInfo_destroy", Handle);
             CoreRT_IndoorPositioningTableInfo_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(eventId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -65,9 +65,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle = 0;
-                long eventId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorPositioningTableInfo_getGlobalId", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorPositioningTableInfo_getGlobalId", this.Handle);
                 var retVal = CoreRT_IndoorPositioningTableInfo_getGlobalId(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(eventId, retVal, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, retVal, outErrorHandle);
                 // Null when the native side returns a zero handle. The GUID is wrapped before
                 // errors are checked.
                 var creator = CoreGUID.PrivateCreateFromHandle(retVal);
@@ -84,9 +84,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle = 0;
-                long eventId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorPositioningTableInfo_getTable", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorPositioningTableInfo_getTable", this.Handle);
                 var retVal = CoreRT_IndoorPositioningTableInfo_getTable(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(eventId, retVal, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, retVal, outErrorHandle);
                 // A null table means the native side returned no table. Any native error is raised
                 // only after wrapping.
                 var creator = CoreFeatureTable.PrivateCreateFromHandle(retVal);

@@ -194,9 +194,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         public unsafe CoreIndoorsLocationDataSource(CoreIndoorPositioningDefinition definition) : this(IntPtr.Zero) {
             IntPtr error;
-            var traceHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_IndoorsLocationDataSource_createWithIndoorPositioningDefinition), IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_IndoorsLocationDataSource_createWithIndoorPositioningDefinition), IntPtr.Zero);
             var response = CoreRT_IndoorsLocationDataSource_createWithIndoorPositioningDefinition(definition, &error);
-            InteropTrace.Log.EndNativeCall(traceHandle, response, error);
+            InteropTrace.Log.EndNativeCall(callId, response, error);
             // Keeps the definition's wrapper reachable until the native call has returned, so its
             // finalizer cannot release the native object mid-call.
             GC.KeepAlive(definition);
@@ -221,9 +221,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         internal unsafe CoreIndoorsLocationDataSource(string databasePath) : this(IntPtr.Zero) {
             IntPtr error;
-            var traceHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_IndoorsLocationDataSource_createWithPath), IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_IndoorsLocationDataSource_createWithPath), IntPtr.Zero);
             var response = CoreRT_IndoorsLocationDataSource_createWithPath(Interop.PassStringToCore(databasePath), &error);
-            InteropTrace.Log.EndNativeCall(traceHandle, response, error);
+            InteropTrace.Log.EndNativeCall(callId, response, error);
 
             this.SetHandle(response);
             if (error != IntPtr.Zero) {
@@ -242,9 +242,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         [Obsolete("200.7.0 Replaced by ref@IndoorsLocationDataSource.IndoorsLocationDataSource(IndoorPositioningDefinition).")]
         public unsafe CoreIndoorsLocationDataSource(CoreFeatureTable positioningTable, CoreArcGISFeatureTable pathwaysTable) : this(IntPtr.Zero) {
             IntPtr error;
-            var traceHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_IndoorsLocationDataSource_createWithPositioningTable), IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_IndoorsLocationDataSource_createWithPositioningTable), IntPtr.Zero);
             var response = CoreRT_IndoorsLocationDataSource_createWithPositioningTable(positioningTable, pathwaysTable, &error);
-            InteropTrace.Log.EndNativeCall(traceHandle, response, error);
+            InteropTrace.Log.EndNativeCall(callId, response, error);
             GC.KeepAlive(positioningTable);
             GC.KeepAlive(pathwaysTable);
 
@@ -265,9 +265,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         [Obsolete("200.7.0 Replaced by ref@IndoorsLocationDataSource.IndoorsLocationDataSource(IndoorPositioningDefinition).")]
         public unsafe CoreIndoorsLocationDataSource(CoreFeatureTable positioningTable, CoreArcGISFeatureTable pathwaysTable, CoreArcGISFeatureTable levelsTable, CoreGUID positioningId) : this(IntPtr.Zero) {
             IntPtr error;
-            var traceHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_IndoorsLocationDataSource_createWithPositioningTableAndLevelsTableAndPositioningId), IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_IndoorsLocationDataSource_createWithPositioningTableAndLevelsTableAndPositioningId), IntPtr.Zero);
             var response = CoreRT_IndoorsLocationDataSource_createWithPositioningTableAndLevelsTableAndPositioningId(positioningTable, pathwaysTable, levelsTable, positioningId, &error);
-            InteropTrace.Log.EndNativeCall(traceHandle, response, error);
+            InteropTrace.Log.EndNativeCall(callId, response, error);
             GC.KeepAlive(positioningTable);
             GC.KeepAlive(pathwaysTable);
             GC.KeepAlive(levelsTable);
@@ -289,9 +289,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         [Obsolete("200.7.0 Replaced by ref@IndoorsLocationDataSource.IndoorsLocationDataSource(IndoorPositioningDefinition).")]
         public unsafe CoreIndoorsLocationDataSource(CoreFeatureTable positioningTable, CoreArcGISFeatureTable pathwaysTable, CoreGUID positioningId) : this(IntPtr.Zero) {
             IntPtr error;
-            var traceHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_IndoorsLocationDataSource_createWithPositioningTableAndPositioningId), IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_IndoorsLocationDataSource_createWithPositioningTableAndPositioningId), IntPtr.Zero);
             var response = CoreRT_IndoorsLocationDataSource_createWithPositioningTableAndPositioningId(positioningTable, pathwaysTable, positioningId, &error);
-            InteropTrace.Log.EndNativeCall(traceHandle, response, error);
+            InteropTrace.Log.EndNativeCall(callId, response, error);
             GC.KeepAlive(positioningTable);
             GC.KeepAlive(pathwaysTable);
             GC.KeepAlive(positioningId);
@@ -313,9 +313,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe CoreIndoorsLocationDataSourceConfiguration Configuration {
             get {
                 IntPtr error;
-                var traceHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_IndoorsLocationDataSource_getConfiguration), this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_IndoorsLocationDataSource_getConfiguration), this.Handle);
                 var response = CoreRT_IndoorsLocationDataSource_getConfiguration(this, &error);
-                InteropTrace.Log.EndNativeCall(traceHandle, response, error);
+                InteropTrace.Log.EndNativeCall(callId, response, error);
                 var result = CoreIndoorsLocationDataSourceConfiguration.PrivateCreateFromHandle(response);
                 // KeepAlive(this) sits after the native call so this wrapper and its handle cannot
                 // be finalized while the call runs. Every method below follows the same rule.
@@ -329,9 +329,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             // returns nothing, so the trace logs IntPtr.Zero as the response.
             set {
                 IntPtr error;
-                var traceHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_IndoorsLocationDataSource_setConfiguration), this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_IndoorsLocationDataSource_setConfiguration), this.Handle);
                 CoreRT_IndoorsLocationDataSource_setConfiguration(this, value, &error);
-                InteropTrace.Log.EndNativeCall(traceHandle, IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
 
@@ -343,9 +343,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe CoreArcGISFeatureTable LevelsTable {
             get {
                 IntPtr error;
-                var traceHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_IndoorsLocationDataSource_getLevelsTable), this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_IndoorsLocationDataSource_getLevelsTable), this.Handle);
                 var response = CoreRT_IndoorsLocationDataSource_getLevelsTable(this, &error);
-                InteropTrace.Log.EndNativeCall(traceHandle, response, error);
+                InteropTrace.Log.EndNativeCall(callId, response, error);
                 var result = CoreArcGISFeatureTable.PrivateCreateFromHandle(response);
                 GC.KeepAlive(this);
 
@@ -358,9 +358,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe CoreArcGISFeatureTable PathwaysTable {
             get {
                 IntPtr error;
-                var traceHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_IndoorsLocationDataSource_getPathwaysTable), this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_IndoorsLocationDataSource_getPathwaysTable), this.Handle);
                 var response = CoreRT_IndoorsLocationDataSource_getPathwaysTable(this, &error);
-                InteropTrace.Log.EndNativeCall(traceHandle, response, error);
+                InteropTrace.Log.EndNativeCall(callId, response, error);
                 var result = CoreArcGISFeatureTable.PrivateCreateFromHandle(response);
                 GC.KeepAlive(this);
 
@@ -373,9 +373,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe CoreGUID PositioningId {
             get {
                 IntPtr error;
-                var traceHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_IndoorsLocationDataSource_getPositioningId), this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_IndoorsLocationDataSource_getPositioningId), this.Handle);
                 var response = CoreRT_IndoorsLocationDataSource_getPositioningId(this, &error);
-                InteropTrace.Log.EndNativeCall(traceHandle, response, error);
+                InteropTrace.Log.EndNativeCall(callId, response, error);
                 var result = CoreGUID.PrivateCreateFromHandle(response);
                 GC.KeepAlive(this);
 
@@ -388,9 +388,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe CoreFeatureTable PositioningTable {
             get {
                 IntPtr error;
-                var traceHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_IndoorsLocationDataSource_getPositioningTable), this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_IndoorsLocationDataSource_getPositioningTable), this.Handle);
                 var response = CoreRT_IndoorsLocationDataSource_getPositioningTable(this, &error);
-                InteropTrace.Log.EndNativeCall(traceHandle, response, error);
+                InteropTrace.Log.EndNativeCall(callId, response, error);
                 var result = CoreFeatureTable.PrivateCreateFromHandle(response);
                 GC.KeepAlive(this);
 
@@ -403,9 +403,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe CoreError Warning {
             get {
                 IntPtr error;
-                var traceHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_IndoorsLocationDataSource_getWarning), this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_IndoorsLocationDataSource_getWarning), this.Handle);
                 var response = CoreRT_IndoorsLocationDataSource_getWarning(this, &error);
-                InteropTrace.Log.EndNativeCall(traceHandle, response, error);
+                InteropTrace.Log.EndNativeCall(callId, response, error);
                 var result = CoreError.PrivateCreateFromHandle(response);
                 GC.KeepAlive(this);
 
@@ -514,9 +514,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         internal unsafe CoreArray GetiBeaconUUIDs() {
             IntPtr error;
-            var traceHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_IndoorsLocationDataSource_getiBeaconUUIDs), this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_IndoorsLocationDataSource_getiBeaconUUIDs), this.Handle);
             var response = CoreRT_IndoorsLocationDataSource_getiBeaconUUIDs(this, &error);
-            InteropTrace.Log.EndNativeCall(traceHandle, response, error);
+            InteropTrace.Log.EndNativeCall(callId, response, error);
             var result = CoreArray.PrivateCreateFromHandle(response);
             GC.KeepAlive(this);
 
@@ -531,9 +531,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         internal unsafe void HandleDisableSensorRequest(CoreSensorType sensorType, CoreClientReference userDefinedError) {
             IntPtr error;
-            var traceHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_IndoorsLocationDataSource_handleDisableSensorRequest), this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_IndoorsLocationDataSource_handleDisableSensorRequest), this.Handle);
             CoreRT_IndoorsLocationDataSource_handleDisableSensorRequest(this, sensorType, userDefinedError, &error);
-            InteropTrace.Log.EndNativeCall(traceHandle, IntPtr.Zero, error);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             GC.KeepAlive(userDefinedError);
 
@@ -547,9 +547,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         [Obsolete("200.7.0 Replaced by ref@IndoorsLocationDataSource.handleEnableSensorRequest(SensorType, SensorSupportStatus, ClientReference).")]
         internal unsafe void HandleEnableSensorRequest(CoreSensorType sensorType, CoreClientReference userDefinedError) {
             IntPtr error;
-            var traceHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_IndoorsLocationDataSource_handleEnableSensorRequest), this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_IndoorsLocationDataSource_handleEnableSensorRequest), this.Handle);
             CoreRT_IndoorsLocationDataSource_handleEnableSensorRequest(this, sensorType, userDefinedError, &error);
-            InteropTrace.Log.EndNativeCall(traceHandle, IntPtr.Zero, error);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             GC.KeepAlive(userDefinedError);
 
@@ -563,9 +563,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         internal unsafe void HandleEnableSensorRequest(CoreSensorType sensorType, CoreSensorSupportStatus sensorSupportStatus, CoreClientReference userDefinedError) {
             IntPtr error;
-            var traceHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_IndoorsLocationDataSource_handleEnableSensorRequestWithSensorSupportStatus), this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_IndoorsLocationDataSource_handleEnableSensorRequestWithSensorSupportStatus), this.Handle);
             CoreRT_IndoorsLocationDataSource_handleEnableSensorRequestWithSensorSupportStatus(this, sensorType, sensorSupportStatus, userDefinedError, &error);
-            InteropTrace.Log.EndNativeCall(traceHandle, IntPtr.Zero, error);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             GC.KeepAlive(userDefinedError);
 
@@ -580,9 +580,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         internal unsafe void PushAccelerometerReading(CoreDateTime timestamp, double x, double y, double z) {
             IntPtr error;
-            var traceHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_IndoorsLocationDataSource_pushAccelerometerReading), this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_IndoorsLocationDataSource_pushAccelerometerReading), this.Handle);
             CoreRT_IndoorsLocationDataSource_pushAccelerometerReading(this, timestamp, x, y, z, &error);
-            InteropTrace.Log.EndNativeCall(traceHandle, IntPtr.Zero, error);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             GC.KeepAlive(timestamp);
 
@@ -592,9 +592,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         internal unsafe void PushAppleIPSLocation(CoreLocation appleIpsLocation) {
             IntPtr error;
-            var traceHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_IndoorsLocationDataSource_pushAppleIPSLocation), this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_IndoorsLocationDataSource_pushAppleIPSLocation), this.Handle);
             CoreRT_IndoorsLocationDataSource_pushAppleIPSLocation(this, appleIpsLocation, &error);
-            InteropTrace.Log.EndNativeCall(traceHandle, IntPtr.Zero, error);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             GC.KeepAlive(appleIpsLocation);
 
@@ -604,9 +604,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         internal unsafe void PushGPSLocation(CoreLocation gpsLocation) {
             IntPtr error;
-            var traceHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_IndoorsLocationDataSource_pushGPSLocation), this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_IndoorsLocationDataSource_pushGPSLocation), this.Handle);
             CoreRT_IndoorsLocationDataSource_pushGPSLocation(this, gpsLocation, &error);
-            InteropTrace.Log.EndNativeCall(traceHandle, IntPtr.Zero, error);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             GC.KeepAlive(gpsLocation);
 
@@ -616,9 +616,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         internal unsafe void PushGyroscopeReading(CoreDateTime timestamp, double x, double y, double z) {
             IntPtr error;
-            var traceHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_IndoorsLocationDataSource_pushGyroscopeReading), this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_IndoorsLocationDataSource_pushGyroscopeReading), this.Handle);
             CoreRT_IndoorsLocationDataSource_pushGyroscopeReading(this, timestamp, x, y, z, &error);
-            InteropTrace.Log.EndNativeCall(traceHandle, IntPtr.Zero, error);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             GC.KeepAlive(timestamp);
 
@@ -628,9 +628,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         internal unsafe void PushMagnetometerReading(CoreDateTime timestamp, double x, double y, double z) {
             IntPtr error;
-            var traceHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_IndoorsLocationDataSource_pushMagnetometerReading), this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_IndoorsLocationDataSource_pushMagnetometerReading), this.Handle);
             CoreRT_IndoorsLocationDataSource_pushMagnetometerReading(this, timestamp, x, y, z, &error);
-            InteropTrace.Log.EndNativeCall(traceHandle, IntPtr.Zero, error);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             GC.KeepAlive(timestamp);
 
@@ -644,9 +644,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         internal unsafe void PushWifiScan(CoreDateTime timestamp, CoreArray wifiReadings) {
             IntPtr error;
-            var traceHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_IndoorsLocationDataSource_pushWifiScan), this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_IndoorsLocationDataSource_pushWifiScan), this.Handle);
             CoreRT_IndoorsLocationDataSource_pushWifiScan(this, timestamp, wifiReadings, &error);
-            InteropTrace.Log.EndNativeCall(traceHandle, IntPtr.Zero, error);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             GC.KeepAlive(timestamp);
             GC.KeepAlive(wifiReadings);
@@ -657,9 +657,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         internal unsafe void PushiBeaconReading(CoreDateTime timestamp, string name, int rssi) {
             IntPtr error;
-            var traceHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_IndoorsLocationDataSource_pushiBeaconReading), this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_IndoorsLocationDataSource_pushiBeaconReading), this.Handle);
             CoreRT_IndoorsLocationDataSource_pushiBeaconReading(this, timestamp, Interop.PassStringToCore(name), rssi, &error);
-            InteropTrace.Log.EndNativeCall(traceHandle, IntPtr.Zero, error);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             GC.KeepAlive(timestamp);
 
@@ -673,9 +673,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         internal unsafe void ReportSensorWarning(CoreClientReference userDefinedError) {
             IntPtr error;
-            var traceHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_IndoorsLocationDataSource_reportSensorWarning), this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_IndoorsLocationDataSource_reportSensorWarning), this.Handle);
             CoreRT_IndoorsLocationDataSource_reportSensorWarning(this, userDefinedError, &error);
-            InteropTrace.Log.EndNativeCall(traceHandle, IntPtr.Zero, error);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             GC.KeepAlive(userDefinedError);
 
@@ -703,9 +703,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorsLocationDataSource_setMessageReceivedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorsLocationDataSource_setMessageReceivedCallback", Handle);
             CoreRT_IndoorsLocationDataSource_setMessageReceivedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -730,9 +730,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorsLocationDataSource_setRequestDisableSensorCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorsLocationDataSource_setRequestDisableSensorCallback", Handle);
             CoreRT_IndoorsLocationDataSource_setRequestDisableSensorCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -757,9 +757,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorsLocationDataSource_setRequestEnableSensorCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorsLocationDataSource_setRequestEnableSensorCallback", Handle);
             CoreRT_IndoorsLocationDataSource_setRequestEnableSensorCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -784,9 +784,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorsLocationDataSource_setStartFinishedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorsLocationDataSource_setStartFinishedCallback", Handle);
             CoreRT_IndoorsLocationDataSource_setStartFinishedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -811,9 +811,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorsLocationDataSource_setWarningChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorsLocationDataSource_setWarningChangedCallback", Handle);
             CoreRT_IndoorsLocationDataSource_setWarningChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

@@ -129,9 +129,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             if (result is not null)
             {
                 IntPtr errorHandle;
-                var logInfo = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorsLocationDataSourceConfiguration_destroy", handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorsLocationDataSourceConfiguration_destroy", handle);
                 CoreRT_IndoorsLocationDataSourceConfiguration_destroy(handle, &errorHandle);
-                InteropTrace.Log.HandleDestroyed(logInfo, handle);
+                InteropTrace.Log.HandleDestroyed(callId, handle);
                 Interop.CheckError(errorHandle);
                 return result;
             }
@@ -160,9 +160,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         private static unsafe Int64 GetCoreInstanceId(IntPtr handle)
         {
             IntPtr errorHandle;
-            var logInfo = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorsLocationDataSourceConfiguration_getInstanceId", handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorsLocationDataSourceConfiguration_getInstanceId", handle);
             var result = CoreRT_IndoorsLocationDataSourceConfiguration_getInstanceId(handle, &errorHandle);
-            InteropTrace.Log.EndNativeCall(logInfo, IntPtr.Zero, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             Interop.CheckError(errorHandle);
             return result;
         }
@@ -182,9 +182,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                     _instanceOwner = null;
                 }
                 _referenceTable.UnregisterInstance(InstanceId);
-                var logInfo = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorsLocationDataSourceConfiguration_destroy", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorsLocationDataSourceConfiguration_destroy", Handle);
                 CoreRT_IndoorsLocationDataSourceConfiguration_destroy(this, errorInfoHandle);
-                InteropTrace.Log.HandleDestroyed(logInfo, Handle);
+                InteropTrace.Log.HandleDestroyed(callId, Handle);
                 SetHandle(IntPtr.Zero);
             }
             else{
@@ -279,9 +279,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         {
             IntPtr resultHandle;
             IntPtr errorHandle;
-            var logInfo = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorsLocationDataSourceConfiguration_create", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorsLocationDataSourceConfiguration_create", IntPtr.Zero);
             resultHandle = CoreRT_IndoorsLocationDataSourceConfiguration_create(&errorHandle);
-            InteropTrace.Log.EndNativeCall(logInfo, resultHandle, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, resultHandle, errorHandle);
     		// The handle is stored before the error check so that Dispose can destroy whatever
     		// create returned. CheckError then throws, and the instance is never registered.
     		SetHandle(resultHandle);
@@ -301,9 +301,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             get
             {
                 IntPtr errorHandle;
-                var logInfo = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorsLocationDataSourceConfiguration_getAreInfoMessagesEnabled", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorsLocationDataSourceConfiguration_getAreInfoMessagesEnabled", Handle);
                 var result = CoreRT_IndoorsLocationDataSourceConfiguration_getAreInfoMessagesEnabled(this, &errorHandle) != 0;
-                InteropTrace.Log.EndNativeCall(logInfo, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 // Keeps this wrapper, and with it the native handle, reachable until the native
                 // call has returned. Without it, finalization could destroy the handle in the
                 // middle of the call. The error is raised only after the trace entry is closed.
@@ -314,10 +314,10 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             set
             {
                 IntPtr errorHandle;
-                var logInfo = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorsLocationDataSourceConfiguration_setAreInfoMessagesEnabled", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorsLocationDataSourceConfiguration_setAreInfoMessagesEnabled", Handle);
                 // The bool is narrowed to exactly 1 or 0 for the native side.
                 CoreRT_IndoorsLocationDataSourceConfiguration_setAreInfoMessagesEnabled(this, (sbyte)(value ? 1 : 0), &errorHandle);
-                InteropTrace.Log.EndNativeCall(logInfo, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
             }
@@ -333,9 +333,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             get
             {
                 IntPtr errorHandle;
-                var logInfo = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorsLocationDataSourceConfiguration_getIsAppleIPSEnabled", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorsLocationDataSourceConfiguration_getIsAppleIPSEnabled", Handle);
                 var result = CoreRT_IndoorsLocationDataSourceConfiguration_getIsAppleIPSEnabled(this, &errorHandle) != 0;
-                InteropTrace.Log.EndNativeCall(logInfo, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
                 return result;
@@ -343,9 +343,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             set
             {
                 IntPtr errorHandle;
-                var logInfo = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorsLocationDataSourceConfiguration_setIsAppleIPSEnabled", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorsLocationDataSourceConfiguration_setIsAppleIPSEnabled", Handle);
                 CoreRT_IndoorsLocationDataSourceConfiguration_setIsAppleIPSEnabled(this, (sbyte)(value ? 1 : 0), &errorHandle);
-                InteropTrace.Log.EndNativeCall(logInfo, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
             }
@@ -356,9 +356,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             get
             {
                 IntPtr errorHandle;
-                var logInfo = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorsLocationDataSourceConfiguration_getIsGNSSEnabled", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorsLocationDataSourceConfiguration_getIsGNSSEnabled", Handle);
                 var result = CoreRT_IndoorsLocationDataSourceConfiguration_getIsGNSSEnabled(this, &errorHandle) != 0;
-                InteropTrace.Log.EndNativeCall(logInfo, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
                 return result;
@@ -366,9 +366,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             set
             {
                 IntPtr errorHandle;
-                var logInfo = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorsLocationDataSourceConfiguration_setIsGNSSEnabled", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorsLocationDataSourceConfiguration_setIsGNSSEnabled", Handle);
                 CoreRT_IndoorsLocationDataSourceConfiguration_setIsGNSSEnabled(this, (sbyte)(value ? 1 : 0), &errorHandle);
-                InteropTrace.Log.EndNativeCall(logInfo, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
             }
@@ -379,9 +379,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             get
             {
                 IntPtr errorHandle;
-                var logInfo = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorsLocationDataSourceConfiguration_getIsIPSAreaSnappingEnabled", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorsLocationDataSourceConfiguration_getIsIPSAreaSnappingEnabled", Handle);
                 var result = CoreRT_IndoorsLocationDataSourceConfiguration_getIsIPSAreaSnappingEnabled(this, &errorHandle) != 0;
-                InteropTrace.Log.EndNativeCall(logInfo, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
                 return result;
@@ -389,9 +389,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             set
             {
                 IntPtr errorHandle;
-                var logInfo = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorsLocationDataSourceConfiguration_setIsIPSAreaSnappingEnabled", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorsLocationDataSourceConfiguration_setIsIPSAreaSnappingEnabled", Handle);
                 CoreRT_IndoorsLocationDataSourceConfiguration_setIsIPSAreaSnappingEnabled(this, (sbyte)(value ? 1 : 0), &errorHandle);
-                InteropTrace.Log.EndNativeCall(logInfo, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
             }
@@ -402,9 +402,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             get
             {
                 IntPtr errorHandle;
-                var logInfo = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorsLocationDataSourceConfiguration_getIsMotionSmoothingEnabled", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorsLocationDataSourceConfiguration_getIsMotionSmoothingEnabled", Handle);
                 var result = CoreRT_IndoorsLocationDataSourceConfiguration_getIsMotionSmoothingEnabled(this, &errorHandle) != 0;
-                InteropTrace.Log.EndNativeCall(logInfo, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
                 return result;
@@ -412,9 +412,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             set
             {
                 IntPtr errorHandle;
-                var logInfo = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorsLocationDataSourceConfiguration_setIsMotionSmoothingEnabled", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorsLocationDataSourceConfiguration_setIsMotionSmoothingEnabled", Handle);
                 CoreRT_IndoorsLocationDataSourceConfiguration_setIsMotionSmoothingEnabled(this, (sbyte)(value ? 1 : 0), &errorHandle);
-                InteropTrace.Log.EndNativeCall(logInfo, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
             }
@@ -425,9 +425,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             get
             {
                 IntPtr errorHandle;
-                var logInfo = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorsLocationDataSourceConfiguration_getIsPathSnappingEnabled", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorsLocationDataSourceConfiguration_getIsPathSnappingEnabled", Handle);
                 var result = CoreRT_IndoorsLocationDataSourceConfiguration_getIsPathSnappingEnabled(this, &errorHandle) != 0;
-                InteropTrace.Log.EndNativeCall(logInfo, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
                 return result;
@@ -435,9 +435,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             set
             {
                 IntPtr errorHandle;
-                var logInfo = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorsLocationDataSourceConfiguration_setIsPathSnappingEnabled", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorsLocationDataSourceConfiguration_setIsPathSnappingEnabled", Handle);
                 CoreRT_IndoorsLocationDataSourceConfiguration_setIsPathSnappingEnabled(this, (sbyte)(value ? 1 : 0), &errorHandle);
-                InteropTrace.Log.EndNativeCall(logInfo, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
             }
@@ -448,9 +448,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             get
             {
                 IntPtr errorHandle;
-                var logInfo = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorsLocationDataSourceConfiguration_getIsStationarySmoothingEnabled", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorsLocationDataSourceConfiguration_getIsStationarySmoothingEnabled", Handle);
                 var result = CoreRT_IndoorsLocationDataSourceConfiguration_getIsStationarySmoothingEnabled(this, &errorHandle) != 0;
-                InteropTrace.Log.EndNativeCall(logInfo, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
                 return result;
@@ -458,9 +458,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             set
             {
                 IntPtr errorHandle;
-                var logInfo = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorsLocationDataSourceConfiguration_setIsStationarySmoothingEnabled", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorsLocationDataSourceConfiguration_setIsStationarySmoothingEnabled", Handle);
                 CoreRT_IndoorsLocationDataSourceConfiguration_setIsStationarySmoothingEnabled(this, (sbyte)(value ? 1 : 0), &errorHandle);
-                InteropTrace.Log.EndNativeCall(logInfo, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
             }
@@ -476,9 +476,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             get
             {
                 IntPtr errorHandle;
-                var logInfo = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorsLocationDataSourceConfiguration_getPathSnappingDistance", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorsLocationDataSourceConfiguration_getPathSnappingDistance", Handle);
                 var result = CoreRT_IndoorsLocationDataSourceConfiguration_getPathSnappingDistance(this, &errorHandle);
-                InteropTrace.Log.EndNativeCall(logInfo, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
                 return result;
@@ -486,9 +486,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             set
             {
                 IntPtr errorHandle;
-                var logInfo = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorsLocationDataSourceConfiguration_setPathSnappingDistance", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorsLocationDataSourceConfiguration_setPathSnappingDistance", Handle);
                 CoreRT_IndoorsLocationDataSourceConfiguration_setPathSnappingDistance(this, value, &errorHandle);
-                InteropTrace.Log.EndNativeCall(logInfo, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
             }
@@ -499,9 +499,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             get
             {
                 IntPtr errorHandle;
-                var logInfo = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorsLocationDataSourceConfiguration_getPathSnappingUnit", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorsLocationDataSourceConfiguration_getPathSnappingUnit", Handle);
                 IntPtr resultHandle = CoreRT_IndoorsLocationDataSourceConfiguration_getPathSnappingUnit(this, &errorHandle);
-                InteropTrace.Log.EndNativeCall(logInfo, resultHandle, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, resultHandle, errorHandle);
                 // The unit wrapper is built before the error check, so a handle returned together
                 // with an error is still taken into a wrapper.
                 CoreLinearUnit result = CoreLinearUnit.PrivateCreateFromHandle(resultHandle);
@@ -512,9 +512,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             set
             {
                 IntPtr errorHandle;
-                var logInfo = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorsLocationDataSourceConfiguration_setPathSnappingUnit", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorsLocationDataSourceConfiguration_setPathSnappingUnit", Handle);
                 CoreRT_IndoorsLocationDataSourceConfiguration_setPathSnappingUnit(this, value, &errorHandle);
-                InteropTrace.Log.EndNativeCall(logInfo, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 // Keeps the unit wrapper's handle alive for the duration of the native call, just
                 // as this wrapper is kept alive.
@@ -530,9 +530,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe CoreIndoorsLocationDataSourceConfiguration Clone()
         {
             IntPtr errorHandle;
-            var logInfo = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorsLocationDataSourceConfiguration_clone", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorsLocationDataSourceConfiguration_clone", Handle);
             IntPtr resultHandle = CoreRT_IndoorsLocationDataSourceConfiguration_clone(this, &errorHandle);
-            InteropTrace.Log.EndNativeCall(logInfo, resultHandle, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, resultHandle, errorHandle);
             // Goes through the reference table. If the id of the returned native object is already
             // registered, that wrapper is reused and the extra handle is destroyed.
             CoreIndoorsLocationDataSourceConfiguration result = CoreIndoorsLocationDataSourceConfiguration.PrivateCreateFromHandle(resultHandle);

@@ -52,9 +52,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            long __trace_token_ = InteropTrace.Log.BeginNativeCall("CoreRT_Insets_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Insets_destroy", Handle);
             CoreRT_Insets_destroy((IntPtr)this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(__trace_token_, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -96,9 +96,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         : this(IntPtr.Zero)
         {
             IntPtr __outError_;
-            long __trace_token_ = InteropTrace.Log.BeginNativeCall("CoreRT_Insets_create", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Insets_create", IntPtr.Zero);
             IntPtr __result_ = CoreRT_Insets_create(left, right, top, bottom, &__outError_);
-            InteropTrace.Log.EndNativeCall(__trace_token_, __result_, __outError_);
+            InteropTrace.Log.EndNativeCall(callId, __result_, __outError_);
             // The handle is stored even on failure so that Dispose below has something to release.
             SetHandle(__result_);
             if (__outError_ != IntPtr.Zero)
@@ -115,9 +115,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             get
             {
                 IntPtr __outError_;
-                long __trace_token_ = InteropTrace.Log.BeginNativeCall("CoreRT_Insets_getBottom", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Insets_getBottom", Handle);
                 double __result_ = CoreRT_Insets_getBottom((IntPtr)this, &__outError_);
-                InteropTrace.Log.EndNativeCall(__trace_token_, IntPtr.Zero, __outError_);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError_);
                 // Keeps this wrapper reachable until the native call has returned, so finalization
                 // cannot release the handle while the call still uses it. Every accessor below
                 // follows the same pattern.
@@ -128,9 +128,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             set
             {
                 IntPtr __outError_;
-                long __trace_token_ = InteropTrace.Log.BeginNativeCall("CoreRT_Insets_setBottom", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Insets_setBottom", Handle);
                 CoreRT_Insets_setBottom((IntPtr)this, value, &__outError_);
-                InteropTrace.Log.EndNativeCall(__trace_token_, IntPtr.Zero, __outError_);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError_);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(__outError_, true, new GCHandle());
             }
@@ -141,9 +141,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             get
             {
                 IntPtr __outError_;
-                long __trace_token_ = InteropTrace.Log.BeginNativeCall("CoreRT_Insets_getLeft", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Insets_getLeft", Handle);
                 double __result_ = CoreRT_Insets_getLeft((IntPtr)this, &__outError_);
-                InteropTrace.Log.EndNativeCall(__trace_token_, IntPtr.Zero, __outError_);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError_);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(__outError_, true, new GCHandle());
                 return __result_;
@@ -151,9 +151,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             set
             {
                 IntPtr __outError_;
-                long __trace_token_ = InteropTrace.Log.BeginNativeCall("CoreRT_Insets_setLeft", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Insets_setLeft", Handle);
                 CoreRT_Insets_setLeft((IntPtr)this, value, &__outError_);
-                InteropTrace.Log.EndNativeCall(__trace_token_, IntPtr.Zero, __outError_);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError_);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(__outError_, true, new GCHandle());
             }
@@ -164,9 +164,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             get
             {
                 IntPtr __outError_;
-                long __trace_token_ = InteropTrace.Log.BeginNativeCall("CoreRT_Insets_getRight", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Insets_getRight", Handle);
                 double __result_ = CoreRT_Insets_getRight((IntPtr)this, &__outError_);
-                InteropTrace.Log.EndNativeCall(__trace_token_, IntPtr.Zero, __outError_);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError_);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(__outError_, true, new GCHandle());
                 return __result_;
@@ -174,9 +174,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             set
             {
                 IntPtr __outError_;
-                long __trace_token_ = InteropTrace.Log.BeginNativeCall("CoreRT_Insets_setRight", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Insets_setRight", Handle);
                 CoreRT_Insets_setRight((IntPtr)this, value, &__outError_);
-                InteropTrace.Log.EndNativeCall(__trace_token_, IntPtr.Zero, __outError_);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError_);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(__outError_, true, new GCHandle());
             }
@@ -187,9 +187,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             get
             {
                 IntPtr __outError_;
-                long __trace_token_ = InteropTrace.Log.BeginNativeCall("CoreRT_Insets_getTop", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Insets_getTop", Handle);
                 double __result_ = CoreRT_Insets_getTop((IntPtr)this, &__outError_);
-                InteropTrace.Log.EndNativeCall(__trace_token_, IntPtr.Zero, __outError_);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError_);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(__outError_, true, new GCHandle());
                 return __result_;
@@ -197,9 +197,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             set
             {
                 IntPtr __outError_;
-                long __trace_token_ = InteropTrace.Log.BeginNativeCall("CoreRT_Insets_setTop", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Insets_setTop", Handle);
                 CoreRT_Insets_setTop((IntPtr)this, value, &__outError_);
-                InteropTrace.Log.EndNativeCall(__trace_token_, IntPtr.Zero, __outError_);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError_);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(__outError_, true, new GCHandle());
             }
@@ -211,10 +211,10 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe bool GetIsEmpty()
         {
             IntPtr __outError_;
-            long __trace_token_ = InteropTrace.Log.BeginNativeCall("CoreRT_Insets_getIsEmpty", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Insets_getIsEmpty", Handle);
             // The native flag is a signed byte, and any non-zero value counts as true.
             bool __result_ = CoreRT_Insets_getIsEmpty((IntPtr)this, &__outError_) != 0;
-            InteropTrace.Log.EndNativeCall(__trace_token_, IntPtr.Zero, __outError_);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError_);
             global::System.GC.KeepAlive(this);
             Interop.CheckError(__outError_, true, new GCHandle());
             return __result_;

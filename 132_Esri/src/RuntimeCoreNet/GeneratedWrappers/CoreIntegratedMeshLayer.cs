@@ -71,9 +71,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         : this(IntPtr.Zero)
         {
             IntPtr __outError_;
-            long __trace_token_ = InteropTrace.Log.BeginNativeCall("CoreRT_IntegratedMeshLayer_createWithItem", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IntegratedMeshLayer_createWithItem", IntPtr.Zero);
             IntPtr __result_ = CoreRT_IntegratedMeshLayer_createWithItem((IntPtr)item, &__outError_);
-            InteropTrace.Log.EndNativeCall(__trace_token_, __result_, __outError_);
+            InteropTrace.Log.EndNativeCall(callId, __result_, __outError_);
             // Without this, the item could be collected and its handle released while the native
             // create is still reading it.
             global::System.GC.KeepAlive(item);
@@ -93,11 +93,11 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         : this(IntPtr.Zero)
         {
             IntPtr __outError_;
-            long __trace_token_ = InteropTrace.Log.BeginNativeCall("CoreRT_IntegratedMeshLayer_createWithURI", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IntegratedMeshLayer_createWithURI", IntPtr.Zero);
             // The URI is passed through Interop.PassStringToCore. No managed wrapper is handed
             // over, so nothing needs to be kept alive for this call.
             IntPtr __result_ = CoreRT_IntegratedMeshLayer_createWithURI_Native(Interop.PassStringToCore(uri), &__outError_);
-            InteropTrace.Log.EndNativeCall(__trace_token_, __result_, __outError_);
+            InteropTrace.Log.EndNativeCall(callId, __result_, __outError_);
             SetHandle(__result_);
             if (__outError_ != IntPtr.Zero)
             {
@@ -111,11 +111,11 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             get
             {
                 IntPtr __outError_;
-                long __trace_token_ = InteropTrace.Log.BeginNativeCall("CoreRT_IntegratedMeshLayer_getURI", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IntegratedMeshLayer_getURI", Handle);
                 // The native call returns a CoreInteropString, which is converted to a managed
                 // string before the error check.
                 string __result_ = Interop.ConvertString(CoreRT_IntegratedMeshLayer_getURI((IntPtr)this, &__outError_));
-                InteropTrace.Log.EndNativeCall(__trace_token_, IntPtr.Zero, __outError_);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError_);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(__outError_, true, new GCHandle());
                 return __result_;
@@ -127,9 +127,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             get
             {
                 IntPtr __outError_;
-                long __trace_token_ = InteropTrace.Log.BeginNativeCall("CoreRT_IntegratedMeshLayer_getAltitudeOffset", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IntegratedMeshLayer_getAltitudeOffset", Handle);
                 double __result_ = CoreRT_IntegratedMeshLayer_getAltitudeOffset((IntPtr)this, &__outError_);
-                InteropTrace.Log.EndNativeCall(__trace_token_, IntPtr.Zero, __outError_);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError_);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(__outError_, true, new GCHandle());
                 return __result_;
@@ -137,9 +137,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             set
             {
                 IntPtr __outError_;
-                long __trace_token_ = InteropTrace.Log.BeginNativeCall("CoreRT_IntegratedMeshLayer_setAltitudeOffset", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IntegratedMeshLayer_setAltitudeOffset", Handle);
                 CoreRT_IntegratedMeshLayer_setAltitudeOffset((IntPtr)this, value, &__outError_);
-                InteropTrace.Log.EndNativeCall(__trace_token_, IntPtr.Zero, __outError_);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError_);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(__outError_, true, new GCHandle());
             }
@@ -150,9 +150,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             get
             {
                 IntPtr __outError_;
-                long __trace_token_ = InteropTrace.Log.BeginNativeCall("CoreRT_IntegratedMeshLayer_getAltitudeUnit", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IntegratedMeshLayer_getAltitudeUnit", Handle);
                 IntPtr __result_ = CoreRT_IntegratedMeshLayer_getAltitudeUnit((IntPtr)this, &__outError_);
-                InteropTrace.Log.EndNativeCall(__trace_token_, __result_, __outError_);
+                InteropTrace.Log.EndNativeCall(callId, __result_, __outError_);
                 // The returned unit handle is wrapped through
                 // CoreLinearUnit.PrivateCreateFromHandle before the error check runs.
                 CoreLinearUnit __unmarshaledResult = CoreLinearUnit.PrivateCreateFromHandle(__result_);
@@ -163,9 +163,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             set
             {
                 IntPtr __outError_;
-                long __trace_token_ = InteropTrace.Log.BeginNativeCall("CoreRT_IntegratedMeshLayer_setAltitudeUnit", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IntegratedMeshLayer_setAltitudeUnit", Handle);
                 CoreRT_IntegratedMeshLayer_setAltitudeUnit((IntPtr)this, (IntPtr)value, &__outError_);
-                InteropTrace.Log.EndNativeCall(__trace_token_, IntPtr.Zero, __outError_);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError_);
                 global::System.GC.KeepAlive(this);
                 // Keeps the unit wrapper, and so its handle, alive until the native setter has
                 // returned.

@@ -128,11 +128,11 @@ internal sealed class CoreInteractionConfiguration : CoreWrapperBase
     {
         // The trace call records the handle before the native destroy runs, so the event still
         // refers to a live object.
-        long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(@"CoreRT_InteractionConfiguration_destroy", this.Handle);
+        long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(@"CoreRT_InteractionConfiguration_destroy", this.Handle);
         CoreRT_InteractionConfiguration_destroy(this, errorInfoHandle);
         // The handle value logged here no longer refers to a native object. It only serves to
         // match this event with the earlier trace entries for the same handle.
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(eventId, this.Handle);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(callId, this.Handle);
     }
 
     /// <summary>
@@ -176,9 +176,9 @@ internal sealed class CoreInteractionConfiguration : CoreWrapperBase
         // on every path, with zero meaning no error.
         IntPtr errorHandle;
         // No handle exists yet, so the trace entry is started against IntPtr.Zero.
-        long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(@"CoreRT_InteractionConfiguration_create", IntPtr.Zero);
+        long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(@"CoreRT_InteractionConfiguration_create", IntPtr.Zero);
         var outHandle = CoreRT_InteractionConfiguration_create(&errorHandle);
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, outHandle, errorHandle);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, outHandle, errorHandle);
         // The handle is attached before the error check so that Dispose below can reach whatever
         // the native create returned.
         this.SetHandle(outHandle);
@@ -197,10 +197,10 @@ internal sealed class CoreInteractionConfiguration : CoreWrapperBase
         get
         {
             IntPtr errorHandle;
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(@"CoreRT_InteractionConfiguration_getAllowDeletingSelectedElement", this.Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(@"CoreRT_InteractionConfiguration_getAllowDeletingSelectedElement", this.Handle);
             // Any nonzero byte counts as true, so native values other than 1 still read as true.
             var retVal = CoreRT_InteractionConfiguration_getAllowDeletingSelectedElement(this, &errorHandle) != 0;
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, IntPtr.Zero, errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             // Without this, the wrapper could become unreachable once its handle is passed into
             // the native call. The finalizer could then destroy the native object while the call
             // is still using it.
@@ -214,10 +214,10 @@ internal sealed class CoreInteractionConfiguration : CoreWrapperBase
         set
         {
             IntPtr errorHandle;
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(@"CoreRT_InteractionConfiguration_setAllowDeletingSelectedElement", this.Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(@"CoreRT_InteractionConfiguration_setAllowDeletingSelectedElement", this.Handle);
             // True is sent as exactly 1 and false as 0.
             CoreRT_InteractionConfiguration_setAllowDeletingSelectedElement(this, (sbyte)(value ? 1 : 0), &errorHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, IntPtr.Zero, errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle);
         }
@@ -228,9 +228,9 @@ internal sealed class CoreInteractionConfiguration : CoreWrapperBase
         get
         {
             IntPtr errorHandle;
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(@"CoreRT_InteractionConfiguration_getAllowGeometrySelection", this.Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(@"CoreRT_InteractionConfiguration_getAllowGeometrySelection", this.Handle);
             var retVal = CoreRT_InteractionConfiguration_getAllowGeometrySelection(this, &errorHandle) != 0;
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, IntPtr.Zero, errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle);
             return retVal;
@@ -238,9 +238,9 @@ internal sealed class CoreInteractionConfiguration : CoreWrapperBase
         set
         {
             IntPtr errorHandle;
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(@"CoreRT_InteractionConfiguration_setAllowGeometrySelection", this.Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(@"CoreRT_InteractionConfiguration_setAllowGeometrySelection", this.Handle);
             CoreRT_InteractionConfiguration_setAllowGeometrySelection(this, (sbyte)(value ? 1 : 0), &errorHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, IntPtr.Zero, errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle);
         }
@@ -251,9 +251,9 @@ internal sealed class CoreInteractionConfiguration : CoreWrapperBase
         get
         {
             IntPtr errorHandle;
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(@"CoreRT_InteractionConfiguration_getAllowMidVertexSelection", this.Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(@"CoreRT_InteractionConfiguration_getAllowMidVertexSelection", this.Handle);
             var retVal = CoreRT_InteractionConfiguration_getAllowMidVertexSelection(this, &errorHandle) != 0;
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, IntPtr.Zero, errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle);
             return retVal;
@@ -261,9 +261,9 @@ internal sealed class CoreInteractionConfiguration : CoreWrapperBase
         set
         {
             IntPtr errorHandle;
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(@"CoreRT_InteractionConfiguration_setAllowMidVertexSelection", this.Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(@"CoreRT_InteractionConfiguration_setAllowMidVertexSelection", this.Handle);
             CoreRT_InteractionConfiguration_setAllowMidVertexSelection(this, (sbyte)(value ? 1 : 0), &errorHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, IntPtr.Zero, errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle);
         }
@@ -274,9 +274,9 @@ internal sealed class CoreInteractionConfiguration : CoreWrapperBase
         get
         {
             IntPtr errorHandle;
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(@"CoreRT_InteractionConfiguration_getAllowMovingSelectedElement", this.Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(@"CoreRT_InteractionConfiguration_getAllowMovingSelectedElement", this.Handle);
             var retVal = CoreRT_InteractionConfiguration_getAllowMovingSelectedElement(this, &errorHandle) != 0;
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, IntPtr.Zero, errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle);
             return retVal;
@@ -284,9 +284,9 @@ internal sealed class CoreInteractionConfiguration : CoreWrapperBase
         set
         {
             IntPtr errorHandle;
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(@"CoreRT_InteractionConfiguration_setAllowMovingSelectedElement", this.Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(@"CoreRT_InteractionConfiguration_setAllowMovingSelectedElement", this.Handle);
             CoreRT_InteractionConfiguration_setAllowMovingSelectedElement(this, (sbyte)(value ? 1 : 0), &errorHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, IntPtr.Zero, errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle);
         }
@@ -297,9 +297,9 @@ internal sealed class CoreInteractionConfiguration : CoreWrapperBase
         get
         {
             IntPtr errorHandle;
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(@"CoreRT_InteractionConfiguration_getAllowPartCreation", this.Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(@"CoreRT_InteractionConfiguration_getAllowPartCreation", this.Handle);
             var retVal = CoreRT_InteractionConfiguration_getAllowPartCreation(this, &errorHandle) != 0;
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, IntPtr.Zero, errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle);
             return retVal;
@@ -307,9 +307,9 @@ internal sealed class CoreInteractionConfiguration : CoreWrapperBase
         set
         {
             IntPtr errorHandle;
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(@"CoreRT_InteractionConfiguration_setAllowPartCreation", this.Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(@"CoreRT_InteractionConfiguration_setAllowPartCreation", this.Handle);
             CoreRT_InteractionConfiguration_setAllowPartCreation(this, (sbyte)(value ? 1 : 0), &errorHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, IntPtr.Zero, errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle);
         }
@@ -320,9 +320,9 @@ internal sealed class CoreInteractionConfiguration : CoreWrapperBase
         get
         {
             IntPtr errorHandle;
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(@"CoreRT_InteractionConfiguration_getAllowPartSelection", this.Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(@"CoreRT_InteractionConfiguration_getAllowPartSelection", this.Handle);
             var retVal = CoreRT_InteractionConfiguration_getAllowPartSelection(this, &errorHandle) != 0;
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, IntPtr.Zero, errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle);
             return retVal;
@@ -330,9 +330,9 @@ internal sealed class CoreInteractionConfiguration : CoreWrapperBase
         set
         {
             IntPtr errorHandle;
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(@"CoreRT_InteractionConfiguration_setAllowPartSelection", this.Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(@"CoreRT_InteractionConfiguration_setAllowPartSelection", this.Handle);
             CoreRT_InteractionConfiguration_setAllowPartSelection(this, (sbyte)(value ? 1 : 0), &errorHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, IntPtr.Zero, errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle);
         }
@@ -343,9 +343,9 @@ internal sealed class CoreInteractionConfiguration : CoreWrapperBase
         get
         {
             IntPtr errorHandle;
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(@"CoreRT_InteractionConfiguration_getAllowRotatingSelectedElement", this.Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(@"CoreRT_InteractionConfiguration_getAllowRotatingSelectedElement", this.Handle);
             var retVal = CoreRT_InteractionConfiguration_getAllowRotatingSelectedElement(this, &errorHandle) != 0;
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, IntPtr.Zero, errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle);
             return retVal;
@@ -353,9 +353,9 @@ internal sealed class CoreInteractionConfiguration : CoreWrapperBase
         set
         {
             IntPtr errorHandle;
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(@"CoreRT_InteractionConfiguration_setAllowRotatingSelectedElement", this.Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(@"CoreRT_InteractionConfiguration_setAllowRotatingSelectedElement", this.Handle);
             CoreRT_InteractionConfiguration_setAllowRotatingSelectedElement(this, (sbyte)(value ? 1 : 0), &errorHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, IntPtr.Zero, errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle);
         }
@@ -366,9 +366,9 @@ internal sealed class CoreInteractionConfiguration : CoreWrapperBase
         get
         {
             IntPtr errorHandle;
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(@"CoreRT_InteractionConfiguration_getAllowScalingSelectedElement", this.Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(@"CoreRT_InteractionConfiguration_getAllowScalingSelectedElement", this.Handle);
             var retVal = CoreRT_InteractionConfiguration_getAllowScalingSelectedElement(this, &errorHandle) != 0;
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, IntPtr.Zero, errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle);
             return retVal;
@@ -376,9 +376,9 @@ internal sealed class CoreInteractionConfiguration : CoreWrapperBase
         set
         {
             IntPtr errorHandle;
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(@"CoreRT_InteractionConfiguration_setAllowScalingSelectedElement", this.Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(@"CoreRT_InteractionConfiguration_setAllowScalingSelectedElement", this.Handle);
             CoreRT_InteractionConfiguration_setAllowScalingSelectedElement(this, (sbyte)(value ? 1 : 0), &errorHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, IntPtr.Zero, errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle);
         }
@@ -389,9 +389,9 @@ internal sealed class CoreInteractionConfiguration : CoreWrapperBase
         get
         {
             IntPtr errorHandle;
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(@"CoreRT_InteractionConfiguration_getAllowVertexCreation", this.Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(@"CoreRT_InteractionConfiguration_getAllowVertexCreation", this.Handle);
             var retVal = CoreRT_InteractionConfiguration_getAllowVertexCreation(this, &errorHandle) != 0;
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, IntPtr.Zero, errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle);
             return retVal;
@@ -399,9 +399,9 @@ internal sealed class CoreInteractionConfiguration : CoreWrapperBase
         set
         {
             IntPtr errorHandle;
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(@"CoreRT_InteractionConfiguration_setAllowVertexCreation", this.Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(@"CoreRT_InteractionConfiguration_setAllowVertexCreation", this.Handle);
             CoreRT_InteractionConfiguration_setAllowVertexCreation(this, (sbyte)(value ? 1 : 0), &errorHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, IntPtr.Zero, errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle);
         }
@@ -412,9 +412,9 @@ internal sealed class CoreInteractionConfiguration : CoreWrapperBase
         get
         {
             IntPtr errorHandle;
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(@"CoreRT_InteractionConfiguration_getAllowVertexSelection", this.Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(@"CoreRT_InteractionConfiguration_getAllowVertexSelection", this.Handle);
             var retVal = CoreRT_InteractionConfiguration_getAllowVertexSelection(this, &errorHandle) != 0;
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, IntPtr.Zero, errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle);
             return retVal;
@@ -422,9 +422,9 @@ internal sealed class CoreInteractionConfiguration : CoreWrapperBase
         set
         {
             IntPtr errorHandle;
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(@"CoreRT_InteractionConfiguration_setAllowVertexSelection", this.Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(@"CoreRT_InteractionConfiguration_setAllowVertexSelection", this.Handle);
             CoreRT_InteractionConfiguration_setAllowVertexSelection(this, (sbyte)(value ? 1 : 0), &errorHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, IntPtr.Zero, errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle);
         }
@@ -435,9 +435,9 @@ internal sealed class CoreInteractionConfiguration : CoreWrapperBase
         get
         {
             IntPtr errorHandle;
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(@"CoreRT_InteractionConfiguration_getRequireSelectionBeforeMove", this.Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(@"CoreRT_InteractionConfiguration_getRequireSelectionBeforeMove", this.Handle);
             var retVal = CoreRT_InteractionConfiguration_getRequireSelectionBeforeMove(this, &errorHandle) != 0;
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, IntPtr.Zero, errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle);
             return retVal;
@@ -445,9 +445,9 @@ internal sealed class CoreInteractionConfiguration : CoreWrapperBase
         set
         {
             IntPtr errorHandle;
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(@"CoreRT_InteractionConfiguration_setRequireSelectionBeforeMove", this.Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(@"CoreRT_InteractionConfiguration_setRequireSelectionBeforeMove", this.Handle);
             CoreRT_InteractionConfiguration_setRequireSelectionBeforeMove(this, (sbyte)(value ? 1 : 0), &errorHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, IntPtr.Zero, errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle);
         }
@@ -462,9 +462,9 @@ internal sealed class CoreInteractionConfiguration : CoreWrapperBase
         get
         {
             IntPtr errorHandle;
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(@"CoreRT_InteractionConfiguration_getScaleMode", this.Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(@"CoreRT_InteractionConfiguration_getScaleMode", this.Handle);
             var retVal = CoreRT_InteractionConfiguration_getScaleMode(this, &errorHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, IntPtr.Zero, errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle);
             return retVal;
@@ -472,11 +472,11 @@ internal sealed class CoreInteractionConfiguration : CoreWrapperBase
         set
         {
             IntPtr errorHandle;
-            long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(@"CoreRT_InteractionConfiguration_setScaleMode", this.Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(@"CoreRT_InteractionConfiguration_setScaleMode", this.Handle);
             // Any integer value of the enum type is forwarded here, including values that name no
             // member.
             CoreRT_InteractionConfiguration_setScaleMode(this, value, &errorHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, IntPtr.Zero, errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle);
         }
@@ -489,9 +489,9 @@ internal sealed class CoreInteractionConfiguration : CoreWrapperBase
     public unsafe void SetAllowCreation(bool allowCreation)
     {
         IntPtr errorHandle;
-        long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(@"CoreRT_InteractionConfiguration_setAllowCreation", this.Handle);
+        long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(@"CoreRT_InteractionConfiguration_setAllowCreation", this.Handle);
         CoreRT_InteractionConfiguration_setAllowCreation(this, (sbyte)(allowCreation ? 1 : 0), &errorHandle);
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, IntPtr.Zero, errorHandle);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
         GC.KeepAlive(this);
         Interop.CheckError(errorHandle);
     }
@@ -503,9 +503,9 @@ internal sealed class CoreInteractionConfiguration : CoreWrapperBase
     public unsafe void SetAllowDeletion(bool allowDeletion)
     {
         IntPtr errorHandle;
-        long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(@"CoreRT_InteractionConfiguration_setAllowDeletion", this.Handle);
+        long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(@"CoreRT_InteractionConfiguration_setAllowDeletion", this.Handle);
         CoreRT_InteractionConfiguration_setAllowDeletion(this, (sbyte)(allowDeletion ? 1 : 0), &errorHandle);
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, IntPtr.Zero, errorHandle);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
         GC.KeepAlive(this);
         Interop.CheckError(errorHandle);
     }
@@ -516,9 +516,9 @@ internal sealed class CoreInteractionConfiguration : CoreWrapperBase
     public unsafe void SetAllowSelection(bool allowSelection)
     {
         IntPtr errorHandle;
-        long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(@"CoreRT_InteractionConfiguration_setAllowSelection", this.Handle);
+        long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(@"CoreRT_InteractionConfiguration_setAllowSelection", this.Handle);
         CoreRT_InteractionConfiguration_setAllowSelection(this, (sbyte)(allowSelection ? 1 : 0), &errorHandle);
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, IntPtr.Zero, errorHandle);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
         GC.KeepAlive(this);
         Interop.CheckError(errorHandle);
     }
@@ -530,9 +530,9 @@ internal sealed class CoreInteractionConfiguration : CoreWrapperBase
     public unsafe void SetAllowTransformation(bool allowTransformation)
     {
         IntPtr errorHandle;
-        long eventId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(@"CoreRT_InteractionConfiguration_setAllowTransformation", this.Handle);
+        long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(@"CoreRT_InteractionConfiguration_setAllowTransformation", this.Handle);
         CoreRT_InteractionConfiguration_setAllowTransformation(this, (sbyte)(allowTransformation ? 1 : 0), &errorHandle);
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(eventId, IntPtr.Zero, errorHandle);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
         GC.KeepAlive(this);
         Interop.CheckError(errorHandle);
     }

@@ -124,9 +124,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 // Starts at zero so CheckError sees no error unless the native call writes one.
                 IntPtr __errorInfo_native = IntPtr.Zero;
-                var __nativeTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Item_getAccessInformation", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Item_getAccessInformation", Handle);
                 var __result = Interop.ConvertString(CoreRT_Item_getAccessInformation((IntPtr)this, &__errorInfo_native));
-                InteropTrace.Log.EndNativeCall(__nativeTraceHandle, IntPtr.Zero, __errorInfo_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo_native);
                 // Keeps this wrapper reachable until the native call has returned; the call
                 // receives only the raw pointer, which does not keep the object alive.
                 System.GC.KeepAlive(this);
@@ -138,9 +138,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __errorInfo_native = IntPtr.Zero;
-                var __nativeTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Item_setAccessInformation", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Item_setAccessInformation", Handle);
                 CoreRT_Item_setAccessInformation((IntPtr)this, Interop.PassStringToCore(value), &__errorInfo_native);
-                InteropTrace.Log.EndNativeCall(__nativeTraceHandle, IntPtr.Zero, __errorInfo_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo_native);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__errorInfo_native, true);
             }
@@ -154,11 +154,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __errorInfo_native = IntPtr.Zero;
-                var __nativeTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Item_getCreated", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Item_getCreated", Handle);
                 var __result_native = CoreRT_Item_getCreated((IntPtr)this, &__errorInfo_native);
                 // Object-returning getters hand the returned handle to the trace; string getters
                 // pass zero because the string is already converted.
-                InteropTrace.Log.EndNativeCall(__nativeTraceHandle, __result_native, __errorInfo_native);
+                InteropTrace.Log.EndNativeCall(callId, __result_native, __errorInfo_native);
                 // The returned handle gets its wrapper before the error check, so it is already
                 // wrapped if CheckError throws.
                 var __result = CoreDateTime.PrivateCreateFromHandle(__result_native);
@@ -176,9 +176,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __errorInfo_native = IntPtr.Zero;
-                var __nativeTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Item_getDescription", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Item_getDescription", Handle);
                 var __result = Interop.ConvertString(CoreRT_Item_getDescription((IntPtr)this, &__errorInfo_native));
-                InteropTrace.Log.EndNativeCall(__nativeTraceHandle, IntPtr.Zero, __errorInfo_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo_native);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__errorInfo_native, true);
                 return __result;
@@ -186,9 +186,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __errorInfo_native = IntPtr.Zero;
-                var __nativeTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Item_setDescription", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Item_setDescription", Handle);
                 CoreRT_Item_setDescription((IntPtr)this, Interop.PassStringToCore(value), &__errorInfo_native);
-                InteropTrace.Log.EndNativeCall(__nativeTraceHandle, IntPtr.Zero, __errorInfo_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo_native);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__errorInfo_native, true);
             }
@@ -202,9 +202,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __errorInfo_native = IntPtr.Zero;
-                var __nativeTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Item_getExtent", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Item_getExtent", Handle);
                 var __result_native = CoreRT_Item_getExtent((IntPtr)this, &__errorInfo_native);
-                InteropTrace.Log.EndNativeCall(__nativeTraceHandle, __result_native, __errorInfo_native);
+                InteropTrace.Log.EndNativeCall(callId, __result_native, __errorInfo_native);
                 var __result = CoreEnvelope.PrivateCreateFromHandle(__result_native);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__errorInfo_native, true);
@@ -213,11 +213,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __errorInfo_native = IntPtr.Zero;
-                var __nativeTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Item_setExtent", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Item_setExtent", Handle);
                 // Only the raw handle of value is passed, so value must also be kept alive until
                 // the call returns.
                 CoreRT_Item_setExtent((IntPtr)this, (IntPtr)value, &__errorInfo_native);
-                InteropTrace.Log.EndNativeCall(__nativeTraceHandle, IntPtr.Zero, __errorInfo_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo_native);
                 System.GC.KeepAlive(this);
                 // Without this, a value with no other references could be collected while the core
                 // is still reading it.
@@ -241,9 +241,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __errorInfo_native = IntPtr.Zero;
-                var __nativeTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Item_getItemId", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Item_getItemId", Handle);
                 var __result = Interop.ConvertString(CoreRT_Item_getItemId((IntPtr)this, &__errorInfo_native));
-                InteropTrace.Log.EndNativeCall(__nativeTraceHandle, IntPtr.Zero, __errorInfo_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo_native);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__errorInfo_native, true);
                 return __result;
@@ -251,9 +251,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __errorInfo_native = IntPtr.Zero;
-                var __nativeTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Item_setItemId", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Item_setItemId", Handle);
                 CoreRT_Item_setItemId((IntPtr)this, Interop.PassStringToCore(value), &__errorInfo_native);
-                InteropTrace.Log.EndNativeCall(__nativeTraceHandle, IntPtr.Zero, __errorInfo_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo_native);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__errorInfo_native, true);
             }
@@ -267,9 +267,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __errorInfo_native = IntPtr.Zero;
-                var __nativeTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Item_getModified", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Item_getModified", Handle);
                 var __result_native = CoreRT_Item_getModified((IntPtr)this, &__errorInfo_native);
-                InteropTrace.Log.EndNativeCall(__nativeTraceHandle, __result_native, __errorInfo_native);
+                InteropTrace.Log.EndNativeCall(callId, __result_native, __errorInfo_native);
                 var __result = CoreDateTime.PrivateCreateFromHandle(__result_native);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__errorInfo_native, true);
@@ -285,9 +285,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __errorInfo_native = IntPtr.Zero;
-                var __nativeTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Item_getName", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Item_getName", Handle);
                 var __result = Interop.ConvertString(CoreRT_Item_getName((IntPtr)this, &__errorInfo_native));
-                InteropTrace.Log.EndNativeCall(__nativeTraceHandle, IntPtr.Zero, __errorInfo_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo_native);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__errorInfo_native, true);
                 return __result;
@@ -295,9 +295,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __errorInfo_native = IntPtr.Zero;
-                var __nativeTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Item_setName", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Item_setName", Handle);
                 CoreRT_Item_setName((IntPtr)this, Interop.PassStringToCore(value), &__errorInfo_native);
-                InteropTrace.Log.EndNativeCall(__nativeTraceHandle, IntPtr.Zero, __errorInfo_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo_native);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__errorInfo_native, true);
             }
@@ -312,9 +312,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __errorInfo_native = IntPtr.Zero;
-                var __nativeTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Item_getObjectType", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Item_getObjectType", Handle);
                 var __result = CoreRT_Item_getObjectType((IntPtr)this, &__errorInfo_native);
-                InteropTrace.Log.EndNativeCall(__nativeTraceHandle, IntPtr.Zero, __errorInfo_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo_native);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__errorInfo_native, true);
                 return __result;
@@ -329,9 +329,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __errorInfo_native = IntPtr.Zero;
-                var __nativeTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Item_getSnippet", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Item_getSnippet", Handle);
                 var __result = Interop.ConvertString(CoreRT_Item_getSnippet((IntPtr)this, &__errorInfo_native));
-                InteropTrace.Log.EndNativeCall(__nativeTraceHandle, IntPtr.Zero, __errorInfo_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo_native);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__errorInfo_native, true);
                 return __result;
@@ -339,9 +339,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __errorInfo_native = IntPtr.Zero;
-                var __nativeTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Item_setSnippet", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Item_setSnippet", Handle);
                 CoreRT_Item_setSnippet((IntPtr)this, Interop.PassStringToCore(value), &__errorInfo_native);
-                InteropTrace.Log.EndNativeCall(__nativeTraceHandle, IntPtr.Zero, __errorInfo_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo_native);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__errorInfo_native, true);
             }
@@ -355,9 +355,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __errorInfo_native = IntPtr.Zero;
-                var __nativeTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Item_getSpatialReferenceName", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Item_getSpatialReferenceName", Handle);
                 var __result = Interop.ConvertString(CoreRT_Item_getSpatialReferenceName((IntPtr)this, &__errorInfo_native));
-                InteropTrace.Log.EndNativeCall(__nativeTraceHandle, IntPtr.Zero, __errorInfo_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo_native);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__errorInfo_native, true);
                 return __result;
@@ -365,9 +365,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __errorInfo_native = IntPtr.Zero;
-                var __nativeTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Item_setSpatialReferenceName", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Item_setSpatialReferenceName", Handle);
                 CoreRT_Item_setSpatialReferenceName((IntPtr)this, Interop.PassStringToCore(value), &__errorInfo_native);
-                InteropTrace.Log.EndNativeCall(__nativeTraceHandle, IntPtr.Zero, __errorInfo_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo_native);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__errorInfo_native, true);
             }
@@ -381,9 +381,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __errorInfo_native = IntPtr.Zero;
-                var __nativeTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Item_getTags", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Item_getTags", Handle);
                 var __result_native = CoreRT_Item_getTags((IntPtr)this, &__errorInfo_native);
-                InteropTrace.Log.EndNativeCall(__nativeTraceHandle, __result_native, __errorInfo_native);
+                InteropTrace.Log.EndNativeCall(callId, __result_native, __errorInfo_native);
                 var __result = CoreVector.PrivateCreateFromHandle(__result_native);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__errorInfo_native, true);
@@ -392,11 +392,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __errorInfo_native = IntPtr.Zero;
-                var __nativeTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Item_setTags", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Item_setTags", Handle);
                 // As with Extent, the vector is passed by raw handle and kept alive below until
                 // the call returns.
                 CoreRT_Item_setTags((IntPtr)this, (IntPtr)value, &__errorInfo_native);
-                InteropTrace.Log.EndNativeCall(__nativeTraceHandle, IntPtr.Zero, __errorInfo_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo_native);
                 System.GC.KeepAlive(this);
                 System.GC.KeepAlive(value);
                 Interop.CheckError(__errorInfo_native, true);
@@ -411,9 +411,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __errorInfo_native = IntPtr.Zero;
-                var __nativeTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Item_getTermsOfUse", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Item_getTermsOfUse", Handle);
                 var __result = Interop.ConvertString(CoreRT_Item_getTermsOfUse((IntPtr)this, &__errorInfo_native));
-                InteropTrace.Log.EndNativeCall(__nativeTraceHandle, IntPtr.Zero, __errorInfo_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo_native);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__errorInfo_native, true);
                 return __result;
@@ -421,9 +421,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __errorInfo_native = IntPtr.Zero;
-                var __nativeTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Item_setTermsOfUse", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Item_setTermsOfUse", Handle);
                 CoreRT_Item_setTermsOfUse((IntPtr)this, Interop.PassStringToCore(value), &__errorInfo_native);
-                InteropTrace.Log.EndNativeCall(__nativeTraceHandle, IntPtr.Zero, __errorInfo_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo_native);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__errorInfo_native, true);
             }
@@ -437,9 +437,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __errorInfo_native = IntPtr.Zero;
-                var __nativeTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Item_getThumbnail", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Item_getThumbnail", Handle);
                 var __result_native = CoreRT_Item_getThumbnail((IntPtr)this, &__errorInfo_native);
-                InteropTrace.Log.EndNativeCall(__nativeTraceHandle, __result_native, __errorInfo_native);
+                InteropTrace.Log.EndNativeCall(callId, __result_native, __errorInfo_native);
                 var __result = CoreLoadableImage.PrivateCreateFromHandle(__result_native);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__errorInfo_native, true);
@@ -455,9 +455,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __errorInfo_native = IntPtr.Zero;
-                var __nativeTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Item_getTitle", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Item_getTitle", Handle);
                 var __result = Interop.ConvertString(CoreRT_Item_getTitle((IntPtr)this, &__errorInfo_native));
-                InteropTrace.Log.EndNativeCall(__nativeTraceHandle, IntPtr.Zero, __errorInfo_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo_native);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__errorInfo_native, true);
                 return __result;
@@ -465,9 +465,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __errorInfo_native = IntPtr.Zero;
-                var __nativeTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Item_setTitle", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Item_setTitle", Handle);
                 CoreRT_Item_setTitle((IntPtr)this, Interop.PassStringToCore(value), &__errorInfo_native);
-                InteropTrace.Log.EndNativeCall(__nativeTraceHandle, IntPtr.Zero, __errorInfo_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo_native);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__errorInfo_native, true);
             }
@@ -485,9 +485,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __errorInfo_native = IntPtr.Zero;
-                var __nativeTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Item_getTypeKeywords", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Item_getTypeKeywords", Handle);
                 var __result_native = CoreRT_Item_getTypeKeywords((IntPtr)this, &__errorInfo_native);
-                InteropTrace.Log.EndNativeCall(__nativeTraceHandle, __result_native, __errorInfo_native);
+                InteropTrace.Log.EndNativeCall(callId, __result_native, __errorInfo_native);
                 var __result = CoreVector.PrivateCreateFromHandle(__result_native);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__errorInfo_native, true);
@@ -496,9 +496,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __errorInfo_native = IntPtr.Zero;
-                var __nativeTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Item_setTypeKeywords", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Item_setTypeKeywords", Handle);
                 CoreRT_Item_setTypeKeywords((IntPtr)this, (IntPtr)value, &__errorInfo_native);
-                InteropTrace.Log.EndNativeCall(__nativeTraceHandle, IntPtr.Zero, __errorInfo_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo_native);
                 System.GC.KeepAlive(this);
                 System.GC.KeepAlive(value);
                 Interop.CheckError(__errorInfo_native, true);
@@ -510,14 +510,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public CoreTask FetchDataAsync()
         {
-            var __nativeTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Item_fetchData", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Item_fetchData", Handle);
 
             // Explicitly track instances and reference count when async calls are in flight
             GCHandle __thisHandle = GCHandle.Alloc(this);
 
             IntPtr __errorInfo_native = IntPtr.Zero;
             var __result_native = CoreRT_Item_fetchData((IntPtr)this, &__errorInfo_native);
-            InteropTrace.Log.EndNativeCall(__nativeTraceHandle, __result_native, __errorInfo_native);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, __errorInfo_native);
             var __result = CoreTask.PrivateCreateFromHandle(__result_native);
             // A null task means no completion will ever fire, so the handle is freed at once
             // instead of in the handler.
@@ -550,9 +550,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public void SetThumbnail(RuntimeCoreNet.GeneratedWrappers.CoreImage image)
         {
             IntPtr __errorInfo_native = IntPtr.Zero;
-            var __nativeTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Item_setThumbnailWithImage", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Item_setThumbnailWithImage", Handle);
             CoreRT_Item_setThumbnailWithImage((IntPtr)this, (IntPtr)image, &__errorInfo_native);
-            InteropTrace.Log.EndNativeCall(__nativeTraceHandle, IntPtr.Zero, __errorInfo_native);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo_native);
             System.GC.KeepAlive(this);
             // The image is passed by raw handle, so it must stay reachable until the native call
             // returns.
@@ -565,14 +565,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public CoreTask UpdateItemPropertiesAsync()
         {
-            var __nativeTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Item_updateItemPropertiesAsync", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Item_updateItemPropertiesAsync", Handle);
 
             // Explicitly track instances and reference count when async calls are in flight
             GCHandle __thisHandle = GCHandle.Alloc(this);
 
             IntPtr __errorInfo_native = IntPtr.Zero;
             var __result_native = CoreRT_Item_updateItemPropertiesAsync((IntPtr)this, &__errorInfo_native);
-            InteropTrace.Log.EndNativeCall(__nativeTraceHandle, __result_native, __errorInfo_native);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, __errorInfo_native);
             var __result = CoreTask.PrivateCreateFromHandle(__result_native);
             if (__result != null)
             {
@@ -675,9 +675,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // .Net instances wrapping it. In that case when we remove it from
                 // the table we'll need to destroy the underlying object here. 
                 IntPtr errorInfo;
-                var destroy_nativeTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Item_destroy", handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Item_destroy", handle);
                 CoreRT_Item_destroy(handle, &errorInfo);
-                InteropTrace.Log.HandleDestroyed(destroy_nativeTraceHandle, handle);
+                InteropTrace.Log.HandleDestroyed(callId, handle);
                 // Checked after the destroy, so an error here is thrown in place of returning the
                 // existing wrapper.
                 Interop.CheckError(errorInfo, true);
@@ -714,9 +714,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         protected static long GetCoreInstanceId(IntPtr handle)
         {
             IntPtr errorInfo;
-            var nativeTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Item_getInstanceId", handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Item_getInstanceId", handle);
             var instanceId = CoreRT_Item_getInstanceId(handle, &errorInfo);
-            InteropTrace.Log.EndNativeCall(nativeTraceHandle, IntPtr.Zero, errorInfo);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfo);
             Interop.CheckError(errorInfo, true);
             return instanceId;
         }
@@ -736,9 +736,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 }
 
                 _referenceTable.UnregisterInstance(InstanceId);
-                var traceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Item_destroy", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Item_destroy", Handle);
                 CoreRT_Item_destroy((IntPtr)this, errorInfoHandle);
-                InteropTrace.Log.HandleDestroyed(traceHandle, Handle);
+                InteropTrace.Log.HandleDestroyed(callId, Handle);
                 // With the handle zeroed, a second call takes the else branch and destroys
                 // nothing.
                 this.SetHandle(IntPtr.Zero);
@@ -770,9 +770,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 return result;
 
             IntPtr _errorInfo_native_objectType;
-            var getObjectType_nativeTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Item_getObjectType", ptr);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Item_getObjectType", ptr);
             var rtnObjectType = CoreRT_Item_getObjectType(ptr, &_errorInfo_native_objectType);
-            InteropTrace.Log.EndNativeCall(getObjectType_nativeTraceHandle, IntPtr.Zero, _errorInfo_native_objectType);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _errorInfo_native_objectType);
             // Object type errors are raised before the switch, so an unknown type is only reported
             // when the query itself succeeded.
             Interop.CheckError(_errorInfo_native_objectType, true);

@@ -64,9 +64,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            var __tempHandleForLogging = InteropTrace.Log.BeginNativeCall("CoreRT_ItemResourceCache_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ItemResourceCache_destroy", Handle);
             CoreRT_ItemResourceCache_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(__tempHandleForLogging, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         protected override void DisposeCallbacks()
@@ -122,9 +122,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreItemResourceCache(string path) : this(IntPtr.Zero)
         {
             IntPtr errHandle;
-            var __tempHandleForLogging = InteropTrace.Log.BeginNativeCall("CoreRT_ItemResourceCache_createWithPath", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ItemResourceCache_createWithPath", IntPtr.Zero);
             IntPtr handle = CoreRT_ItemResourceCache_createWithPath(Interop.PassStringToCore(path), &errHandle);
-            InteropTrace.Log.EndNativeCall(__tempHandleForLogging, handle, errHandle);
+            InteropTrace.Log.EndNativeCall(callId, handle, errHandle);
             // The handle is attached before Dispose, so a native object returned together with an
             // error is still destroyed.
             SetHandle(handle);
@@ -145,9 +145,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get {
 
                 IntPtr errHandle;
-                var __tempHandleForLogging = InteropTrace.Log.BeginNativeCall("CoreRT_ItemResourceCache_getItem", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ItemResourceCache_getItem", Handle);
                 IntPtr returnValue_clrNative = CoreRT_ItemResourceCache_getItem(this, &errHandle);
-                InteropTrace.Log.EndNativeCall(__tempHandleForLogging, returnValue_clrNative, errHandle);
+                InteropTrace.Log.EndNativeCall(callId, returnValue_clrNative, errHandle);
                 var returnValue = CoreLocalItem.PrivateCreateFromHandle(returnValue_clrNative);
 
                 // Protect our object from GC while we are marshalling to core.
@@ -166,9 +166,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get {
 
                 IntPtr errHandle;
-                var __tempHandleForLogging = InteropTrace.Log.BeginNativeCall("CoreRT_ItemResourceCache_getLoadError", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ItemResourceCache_getLoadError", Handle);
                 IntPtr returnValue_clrNative = CoreRT_ItemResourceCache_getLoadError(this, &errHandle);
-                InteropTrace.Log.EndNativeCall(__tempHandleForLogging, returnValue_clrNative, errHandle);
+                InteropTrace.Log.EndNativeCall(callId, returnValue_clrNative, errHandle);
                 var returnValue = CoreError.PrivateCreateFromHandle(returnValue_clrNative);
 
                 // Protect our object from GC while we are marshalling to core.
@@ -187,10 +187,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get {
 
                 IntPtr errHandle;
-                var __tempHandleForLogging = InteropTrace.Log.BeginNativeCall("CoreRT_ItemResourceCache_getLoadStatus", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ItemResourceCache_getLoadStatus", Handle);
                 var returnValue = CoreRT_ItemResourceCache_getLoadStatus(this, &errHandle);
                 // The status is not a handle, so IntPtr.Zero is logged as the returned value.
-                InteropTrace.Log.EndNativeCall(__tempHandleForLogging, IntPtr.Zero, errHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errHandle);
 
                 // Protect our object from GC while we are marshalling to core.
                 GC.KeepAlive(this);
@@ -208,10 +208,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get {
 
                 IntPtr errHandle;
-                var __tempHandleForLogging = InteropTrace.Log.BeginNativeCall("CoreRT_ItemResourceCache_getPath", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ItemResourceCache_getPath", Handle);
                 // The native string is converted before the call is logged as ended.
                 var returnValue = Interop.ConvertString(CoreRT_ItemResourceCache_getPath(this, &errHandle));
-                InteropTrace.Log.EndNativeCall(__tempHandleForLogging, IntPtr.Zero, errHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errHandle);
 
                 // Protect our object from GC while we are marshalling to core.
                 GC.KeepAlive(this);
@@ -235,8 +235,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // The error wrapper is created before a listener is looked up. It belongs to the
             // listener if one receives it, otherwise it is disposed below.
             var _loadError = CoreError.PrivateCreateFromHandle(loadError);
-            var __tempHandleForLogging = InteropTrace.Log.BeginCallback("Loadable_doneLoading", _this != null ? _this.Handle : IntPtr.Zero);
-            InteropTrace.Log.HandleReceived(__tempHandleForLogging, "CoreError", loadError);
+            var callId = InteropTrace.Log.BeginCallback("Loadable_doneLoading", _this != null ? _this.Handle : IntPtr.Zero);
+            InteropTrace.Log.HandleReceived(callId, "CoreError", loadError);
 
             // Nothing is delivered if the wrapper is gone, no listener was set, or the listener
             // has been collected.
@@ -248,7 +248,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 _loadError?.Dispose();
             // Keeps the instance alive until the callback has fully returned.
             GC.KeepAlive(_this);
-            InteropTrace.Log.EndCallback(__tempHandleForLogging);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         [UnmanagedCallersOnly(CallConvs = new Type[] { typeof(CallConvCdecl) })]
@@ -257,7 +257,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // As in the done-loading callback, a collected instance gives null here.
             var _this = GCHandle.FromIntPtr(targetHandle).Target as CoreItemResourceCache;
             var _loadStatus = loadStatus;
-            var __tempHandleForLogging = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", _this != null ? _this.Handle : IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", _this != null ? _this.Handle : IntPtr.Zero);
 
             // A status is a plain value, so nothing needs disposing when no listener receives it.
             if (_this != null && _this._weakLoadStatusChangedCallback != null && _this._weakLoadStatusChangedCallback.TryGetTarget(out var loadStatusChangedCallback))
@@ -266,7 +266,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             GC.KeepAlive(_this);
-            InteropTrace.Log.EndCallback(__tempHandleForLogging);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         /// <summary>
@@ -278,9 +278,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void CancelLoad()
         {
             IntPtr errHandle;
-            var __tempHandleForLogging = InteropTrace.Log.BeginNativeCall("CoreRT_ItemResourceCache_cancelLoad", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ItemResourceCache_cancelLoad", Handle);
             CoreRT_ItemResourceCache_cancelLoad(this, &errHandle);
-            InteropTrace.Log.EndNativeCall(__tempHandleForLogging, IntPtr.Zero, errHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errHandle);
             // Protect our object from GC while we are marshalling to core.
             GC.KeepAlive(this);
             Interop.CheckError(errHandle);
@@ -289,9 +289,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void Load()
         {
             IntPtr errHandle;
-            var __tempHandleForLogging = InteropTrace.Log.BeginNativeCall("CoreRT_ItemResourceCache_load", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ItemResourceCache_load", Handle);
             CoreRT_ItemResourceCache_load(this, &errHandle);
-            InteropTrace.Log.EndNativeCall(__tempHandleForLogging, IntPtr.Zero, errHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errHandle);
             // Protect our object from GC while we are marshalling to core.
             GC.KeepAlive(this);
             Interop.CheckError(errHandle);
@@ -300,9 +300,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void RetryLoad()
         {
             IntPtr errHandle;
-            var __tempHandleForLogging = InteropTrace.Log.BeginNativeCall("CoreRT_ItemResourceCache_retryLoad", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ItemResourceCache_retryLoad", Handle);
             CoreRT_ItemResourceCache_retryLoad(this, &errHandle);
-            InteropTrace.Log.EndNativeCall(__tempHandleForLogging, IntPtr.Zero, errHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errHandle);
             // Protect our object from GC while we are marshalling to core.
             GC.KeepAlive(this);
             Interop.CheckError(errHandle);
@@ -328,9 +328,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_ItemResourceCache_setDoneLoadingCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ItemResourceCache_setDoneLoadingCallback", Handle);
             CoreRT_ItemResourceCache_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -355,9 +355,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_ItemResourceCache_setLoadStatusChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ItemResourceCache_setLoadStatusChangedCallback", Handle);
             CoreRT_ItemResourceCache_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

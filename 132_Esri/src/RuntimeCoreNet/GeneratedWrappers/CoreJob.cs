@@ -149,10 +149,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 unsafe
                 {
                     IntPtr errorHandle;
-                    long beginTime = InteropTrace.Log.BeginNativeCall("CoreRT_Job_destroy", handle);
+                    long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Job_destroy", handle);
                     // Destroy any new handle because we already have an instance in lookup table.
                     CoreRT_Job_destroy(handle, &errorHandle);
-                    InteropTrace.Log.HandleDestroyed(beginTime, handle);
+                    InteropTrace.Log.HandleDestroyed(callId, handle);
                     Interop.CheckError(errorHandle, true);
                 }
                 // The ptr passed in has already been destroyed at this point, so the caller must
@@ -183,9 +183,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         protected static unsafe long GetCoreInstanceId(IntPtr handle)
         {
             IntPtr errorHandle;
-            long beginTime = InteropTrace.Log.BeginNativeCall("CoreRT_Job_getInstanceId", handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Job_getInstanceId", handle);
             var retVal = CoreRT_Job_getInstanceId(handle, &errorHandle);
-            InteropTrace.Log.EndNativeCall(beginTime, IntPtr.Zero, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             Interop.CheckError(errorHandle, true);
             return retVal;
         }
@@ -210,9 +210,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // wrapper for its ID before its handle goes away.
                 _referenceTable.UnregisterInstance(InstanceId);
 
-                long beginTime = InteropTrace.Log.BeginNativeCall("CoreRT_Job_destroy", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Job_destroy", Handle);
                 CoreRT_Job_destroy(this, errorInfoHandle);
-                InteropTrace.Log.HandleDestroyed(beginTime, Handle);
+                InteropTrace.Log.HandleDestroyed(callId, Handle);
                 // Zeroing the handle sends any later call into the else branch, so the native
                 // destroy runs at most once for this wrapper.
                 SetHandle(IntPtr.Zero);
@@ -274,9 +274,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             CoreJobType objectType;
             {
                 IntPtr errorHandle;
-                long beginTime = InteropTrace.Log.BeginNativeCall("CoreRT_Job_getObjectType", ptr);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Job_getObjectType", ptr);
                 objectType = CoreRT_Job_getObjectType(ptr, &errorHandle);
-                InteropTrace.Log.EndNativeCall(beginTime, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 Interop.CheckError(errorHandle, true);
             }
             // Each subtype receives the instance ID that was already fetched, so it does not query
@@ -319,9 +319,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get {
                 IntPtr errorHandle;
-                long beginTime = InteropTrace.Log.BeginNativeCall("CoreRT_Job_getError", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Job_getError", Handle);
                 var resultPtr = CoreRT_Job_getError(this, &errorHandle);
-                InteropTrace.Log.EndNativeCall(beginTime, resultPtr, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, resultPtr, errorHandle);
                 var retVal = CoreError.PrivateCreateFromHandle(resultPtr);
                 // Keeps the wrapper, and so its native handle, from being finalized before the
                 // native call returns. The result is wrapped before the error check.
@@ -342,9 +342,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get {
                 IntPtr errorHandle;
-                long beginTime = InteropTrace.Log.BeginNativeCall("CoreRT_Job_getMessages", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Job_getMessages", Handle);
                 var resultPtr = CoreRT_Job_getMessages(this, &errorHandle);
-                InteropTrace.Log.EndNativeCall(beginTime, resultPtr, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, resultPtr, errorHandle);
                 // The returned array handle is wrapped before CheckError, which runs afterwards.
                 var retVal = CoreArray.PrivateCreateFromHandle(resultPtr);
                 System.GC.KeepAlive(this);
@@ -359,9 +359,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get {
                 IntPtr errorHandle;
-                long beginTime = InteropTrace.Log.BeginNativeCall("CoreRT_Job_getObjectType", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Job_getObjectType", Handle);
                 var retVal = CoreRT_Job_getObjectType(this, &errorHandle);
-                InteropTrace.Log.EndNativeCall(beginTime, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, true);
                 return retVal;
@@ -374,9 +374,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get {
                 IntPtr errorHandle;
-                long beginTime = InteropTrace.Log.BeginNativeCall("CoreRT_Job_getProgress", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Job_getProgress", Handle);
                 var retVal = CoreRT_Job_getProgress(this, &errorHandle);
-                InteropTrace.Log.EndNativeCall(beginTime, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, true);
                 return retVal;
@@ -389,11 +389,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get {
                 IntPtr errorHandle;
-                long beginTime = InteropTrace.Log.BeginNativeCall("CoreRT_Job_getServerJobId", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Job_getServerJobId", Handle);
                 // The native string is converted before the error check, in the same order as in
                 // the other getters.
                 var retVal = Interop.ConvertString(CoreRT_Job_getServerJobId(this, &errorHandle));
-                InteropTrace.Log.EndNativeCall(beginTime, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, true);
                 return retVal!;
@@ -406,19 +406,19 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get {
                 IntPtr errorHandle;
-                long beginTime = InteropTrace.Log.BeginNativeCall("CoreRT_Job_getServicePollingDelay", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Job_getServicePollingDelay", Handle);
                 var retVal = CoreRT_Job_getServicePollingDelay(this, &errorHandle);
-                InteropTrace.Log.EndNativeCall(beginTime, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, true);
                 return retVal;
             }
             set {
                 IntPtr errorHandle;
-                long beginTime = InteropTrace.Log.BeginNativeCall("CoreRT_Job_setServicePollingDelay", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Job_setServicePollingDelay", Handle);
                 // The value is passed straight to the native side; no range check is made here.
                 CoreRT_Job_setServicePollingDelay(this, value, &errorHandle);
-                InteropTrace.Log.EndNativeCall(beginTime, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, true);
             }
@@ -430,9 +430,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get {
                 IntPtr errorHandle;
-                long beginTime = InteropTrace.Log.BeginNativeCall("CoreRT_Job_getStatus", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Job_getStatus", Handle);
                 var retVal = CoreRT_Job_getStatus(this, &errorHandle);
-                InteropTrace.Log.EndNativeCall(beginTime, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, true);
                 return retVal;
@@ -447,9 +447,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get {
                 IntPtr errorHandle;
-                long beginTime = InteropTrace.Log.BeginNativeCall("CoreRT_Job_getUnknownJSON", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Job_getUnknownJSON", Handle);
                 var resultPtr = CoreRT_Job_getUnknownJSON(this, &errorHandle);
-                InteropTrace.Log.EndNativeCall(beginTime, resultPtr, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, resultPtr, errorHandle);
                 var retVal = CoreDictionary.PrivateCreateFromHandle(resultPtr);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, true);
@@ -465,9 +465,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get {
                 IntPtr errorHandle;
-                long beginTime = InteropTrace.Log.BeginNativeCall("CoreRT_Job_getUnsupportedJSON", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Job_getUnsupportedJSON", Handle);
                 var resultPtr = CoreRT_Job_getUnsupportedJSON(this, &errorHandle);
-                InteropTrace.Log.EndNativeCall(beginTime, resultPtr, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, resultPtr, errorHandle);
                 var retVal = CoreDictionary.PrivateCreateFromHandle(resultPtr);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, true);
@@ -490,14 +490,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // The target handle resolves to null once the wrapper has been collected; the callback
             // then just traces and returns.
             CoreJob? target = GCHandle.FromIntPtr(targetHandle).Target as CoreJob;
-            long beginTime = InteropTrace.Log.BeginCallback("Job_jobDone", target?.Handle ?? IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginCallback("Job_jobDone", target?.Handle ?? IntPtr.Zero);
             ICoreCallback_Job_JobDone? eventHandlerItem = null;
             if (target != null && target._weakJobDoneCallback != null &&
                 target._weakJobDoneCallback.TryGetTarget(out eventHandlerItem))
                 eventHandlerItem!.JobDone();
             // Keeps the wrapper reachable until the handler has returned.
             System.GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(beginTime);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         [UnmanagedCallersOnly(CallConvs = new[] { typeof(CallConvCdecl) })]
@@ -508,8 +508,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // listener, or disposed here when no live listener exists, so the native message is
             // never left without an owner.
             CoreJobMessage? messageObj = CoreJobMessage.PrivateCreateFromHandle(message);
-            long beginTime = InteropTrace.Log.BeginCallback("Job_messageAdded", target?.Handle ?? IntPtr.Zero);
-            InteropTrace.Log.HandleReceived(beginTime, "CoreJobMessage", message);
+            long callId = InteropTrace.Log.BeginCallback("Job_messageAdded", target?.Handle ?? IntPtr.Zero);
+            InteropTrace.Log.HandleReceived(callId, "CoreJobMessage", message);
             ICoreCallback_Job_MessageAdded? eventHandlerItem = null;
             if (target != null && target._weakMessageAddedCallback != null &&
                 target._weakMessageAddedCallback.TryGetTarget(out eventHandlerItem))
@@ -517,20 +517,20 @@ namespace RuntimeCoreNet.GeneratedWrappers
             else
                 messageObj?.Dispose();
             System.GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(beginTime);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         [UnmanagedCallersOnly(CallConvs = new[] { typeof(CallConvCdecl) })]
         private static void OnPrivateJob_ProgressChanged(IntPtr targetHandle)
         {
             CoreJob? target = GCHandle.FromIntPtr(targetHandle).Target as CoreJob;
-            long beginTime = InteropTrace.Log.BeginCallback("Job_progressChanged", target?.Handle ?? IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginCallback("Job_progressChanged", target?.Handle ?? IntPtr.Zero);
             ICoreCallback_Job_ProgressChanged? eventHandlerItem = null;
             if (target != null && target._weakProgressChangedCallback != null &&
                 target._weakProgressChangedCallback.TryGetTarget(out eventHandlerItem))
                 eventHandlerItem!.ProgressChanged();
             System.GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(beginTime);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         [UnmanagedCallersOnly(CallConvs = new[] { typeof(CallConvCdecl) })]
@@ -538,13 +538,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             CoreJob? target = GCHandle.FromIntPtr(targetHandle).Target as CoreJob;
             var statusObj = status;
-            long beginTime = InteropTrace.Log.BeginCallback("Job_statusChanged", target?.Handle ?? IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginCallback("Job_statusChanged", target?.Handle ?? IntPtr.Zero);
             ICoreCallback_Job_StatusChanged? eventHandlerItem = null;
             if (target != null && target._weakStatusChangedCallback != null &&
                 target._weakStatusChangedCallback.TryGetTarget(out eventHandlerItem))
                 eventHandlerItem!.StatusChanged(statusObj);
             System.GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(beginTime);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         #endregion (Private callback methods)
@@ -556,13 +556,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreTask CancelAsync()
         {
             IntPtr errorHandle;
-            long beginTime = InteropTrace.Log.BeginNativeCall("CoreRT_Job_cancelAsync", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Job_cancelAsync", Handle);
             // A normal (strong) GCHandle roots this wrapper while the native cancel runs. It is
             // released either by the Completed handler below or immediately when no task comes
             // back, so each call allocates exactly one handle and frees it once.
             var thisHandle = GCHandle.Alloc(this);
             var resultPtr = CoreRT_Job_cancelAsync(this, &errorHandle);
-            InteropTrace.Log.EndNativeCall(beginTime, resultPtr, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, resultPtr, errorHandle);
             CoreTask? result;
 
             result = CoreTask.PrivateCreateFromHandle(resultPtr);
@@ -601,12 +601,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreTask CheckStatusAsync()
         {
             IntPtr errorHandle;
-            long beginTime = InteropTrace.Log.BeginNativeCall("CoreRT_Job_checkStatusAsync", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Job_checkStatusAsync", Handle);
             // Same rooting scheme as CancelAsync: the wrapper stays reachable until the returned
             // CoreTask completes, or until the check below if no task was returned.
             var thisHandle = GCHandle.Alloc(this);
             var resultPtr = CoreRT_Job_checkStatusAsync(this, &errorHandle);
-            InteropTrace.Log.EndNativeCall(beginTime, resultPtr, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, resultPtr, errorHandle);
             CoreTask? result;
 
             result = CoreTask.PrivateCreateFromHandle(resultPtr);
@@ -640,11 +640,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreJob? FromJSON(string? json)
         {
             IntPtr errorHandle;
-            long beginTime = InteropTrace.Log.BeginNativeCall("CoreRT_Job_fromJSON", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Job_fromJSON", IntPtr.Zero);
             // A null json is allowed by the signature and passed on to the native side as it is.
             var json_native = Interop.PassStringToCore(json);
             var resultPtr = CoreRT_Job_fromJSON(json_native, &errorHandle);
-            InteropTrace.Log.EndNativeCall(beginTime, resultPtr, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, resultPtr, errorHandle);
 
             // The native handle is wrapped before CheckError runs. A zero handle from the native
             // parse yields null.
@@ -658,10 +658,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe bool Pause()
         {
             IntPtr errorHandle;
-            long beginTime = InteropTrace.Log.BeginNativeCall("CoreRT_Job_pause", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Job_pause", Handle);
             // The native side returns a signed byte; any nonzero value counts as true.
             var retVal = CoreRT_Job_pause(this, &errorHandle) != 0;
-            InteropTrace.Log.EndNativeCall(beginTime, IntPtr.Zero, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             System.GC.KeepAlive(this);
             Interop.CheckError(errorHandle, true);
             return retVal;
@@ -672,10 +672,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe bool Start()
         {
             IntPtr errorHandle;
-            long beginTime = InteropTrace.Log.BeginNativeCall("CoreRT_Job_start", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Job_start", Handle);
             // Same as Pause: nonzero from the native start means true.
             var retVal = CoreRT_Job_start(this, &errorHandle) != 0;
-            InteropTrace.Log.EndNativeCall(beginTime, IntPtr.Zero, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             System.GC.KeepAlive(this);
             Interop.CheckError(errorHandle, true);
             return retVal;
@@ -683,11 +683,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe string ToJSON()
         {
             IntPtr errorHandle;
-            long beginTime = InteropTrace.Log.BeginNativeCall("CoreRT_Job_toJSON", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Job_toJSON", Handle);
             // Converted to a managed string before the error check; the ! only silences the
             // nullable analysis.
             var retVal = Interop.ConvertString(CoreRT_Job_toJSON(this, &errorHandle));
-            InteropTrace.Log.EndNativeCall(beginTime, IntPtr.Zero, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             System.GC.KeepAlive(this);
             Interop.CheckError(errorHandle, true);
             return retVal!;
@@ -714,9 +714,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Job_setJobDoneCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Job_setJobDoneCallback", Handle);
             CoreRT_Job_setJobDoneCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -741,9 +741,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Job_setMessageAddedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Job_setMessageAddedCallback", Handle);
             CoreRT_Job_setMessageAddedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -768,9 +768,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Job_setProgressChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Job_setProgressChangedCallback", Handle);
             CoreRT_Job_setProgressChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -795,9 +795,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Job_setStatusChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Job_setStatusChangedCallback", Handle);
             CoreRT_Job_setStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

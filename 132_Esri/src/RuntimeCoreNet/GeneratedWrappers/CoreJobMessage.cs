@@ -18,9 +18,9 @@ internal sealed class CoreJobMessage : CoreWrapperBase
 	/// </summary>
 	protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
 	{
-		var traceToken = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_JobMessage_destroy), Handle);
+		var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_JobMessage_destroy), Handle);
 		CoreRT_JobMessage_destroy(this, errorInfoHandle);
-		InteropTrace.Log.HandleDestroyed(traceToken, Handle);
+		InteropTrace.Log.HandleDestroyed(callId, Handle);
 	}
 
 	/// <summary>
@@ -82,11 +82,11 @@ internal sealed class CoreJobMessage : CoreWrapperBase
 		get
 		{
 			System.IntPtr externalException;
-			var traceToken = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_JobMessage_getMessage), Handle);
+			var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_JobMessage_getMessage), Handle);
 			// The native string is converted before the error is checked, so the conversion runs
 			// even when the call reported an error.
 			var __returnValue = RuntimeCoreNet.GeneratedWrappers.Interop.ConvertString(CoreRT_JobMessage_getMessage(Handle, &externalException));
-			InteropTrace.Log.EndNativeCall(traceToken, System.IntPtr.Zero, externalException);
+			InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, externalException);
 			// Keeps the wrapper reachable until the native call has returned, so finalization
 			// cannot destroy the native object while Handle is in use.
 			System.GC.KeepAlive(this);
@@ -102,9 +102,9 @@ internal sealed class CoreJobMessage : CoreWrapperBase
 		get
 		{
 			System.IntPtr externalException;
-			var traceToken = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_JobMessage_getSeverity), Handle);
+			var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_JobMessage_getSeverity), Handle);
 			var __returnValue = CoreRT_JobMessage_getSeverity(Handle, &externalException);
-			InteropTrace.Log.EndNativeCall(traceToken, System.IntPtr.Zero, externalException);
+			InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, externalException);
 			System.GC.KeepAlive(this);
 			Interop.CheckError(externalException);
 			return (__returnValue);
@@ -116,9 +116,9 @@ internal sealed class CoreJobMessage : CoreWrapperBase
 		get
 		{
 			System.IntPtr externalException;
-			var traceToken = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_JobMessage_getSource), Handle);
+			var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_JobMessage_getSource), Handle);
 			var __returnValue = CoreRT_JobMessage_getSource(Handle, &externalException);
-			InteropTrace.Log.EndNativeCall(traceToken, System.IntPtr.Zero, externalException);
+			InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, externalException);
 			System.GC.KeepAlive(this);
 			Interop.CheckError(externalException);
 			return (__returnValue);
@@ -130,11 +130,11 @@ internal sealed class CoreJobMessage : CoreWrapperBase
 		get
 		{
 			System.IntPtr externalException;
-			var traceToken = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_JobMessage_getTimestamp), Handle);
+			var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_JobMessage_getTimestamp), Handle);
 			// A zero timestamp handle comes back as null. The trace below then records zero as the
 			// returned handle.
 			var __returnValue = RuntimeCoreNet.GeneratedWrappers.CoreDateTime.PrivateCreateFromHandle(CoreRT_JobMessage_getTimestamp(Handle, &externalException));
-			InteropTrace.Log.EndNativeCall(traceToken, __returnValue?.Handle ?? System.IntPtr.Zero, externalException);
+			InteropTrace.Log.EndNativeCall(callId, __returnValue?.Handle ?? System.IntPtr.Zero, externalException);
 			System.GC.KeepAlive(this);
 			Interop.CheckError(externalException);
 			return (__returnValue);

@@ -42,9 +42,9 @@ internal sealed partial class CoreKMLAudioPlayer : CoreWrapperBase
 	/// </summary>
 	protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
 	{
-		var traceToken = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLAudioPlayer_destroy), Handle);
+		var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLAudioPlayer_destroy), Handle);
 		CoreRT_KMLAudioPlayer_destroy(this, errorInfoHandle);
-		InteropTrace.Log.HandleDestroyed(traceToken, Handle);
+		InteropTrace.Log.HandleDestroyed(callId, Handle);
 	}
 
 	/// <summary>
@@ -111,10 +111,10 @@ internal sealed partial class CoreKMLAudioPlayer : CoreWrapperBase
 		System.IntPtr __result;
 		System.IntPtr externalException;
 		// No native object exists yet, so the call is traced against zero.
-		var traceToken0 = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLAudioPlayer_createWithSource), System.IntPtr.Zero);
+		var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLAudioPlayer_createWithSource), System.IntPtr.Zero);
 		__result = CoreRT_KMLAudioPlayer_createWithSource(
 			RuntimeCoreNet.GeneratedWrappers.Interop.PassStringToCore(source), &externalException);
-		InteropTrace.Log.EndNativeCall(traceToken0, __result, externalException);
+		InteropTrace.Log.EndNativeCall(callId, __result, externalException);
 		// The handle is stored even when an error was reported, so the Dispose below can release
 		// whatever the native create returned.
 		SetHandle(__result);
@@ -193,9 +193,9 @@ internal sealed partial class CoreKMLAudioPlayer : CoreWrapperBase
 		get
 		{
 			System.IntPtr externalException;
-			var traceToken = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLAudioPlayer_getCurrentPosition), Handle);
+			var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLAudioPlayer_getCurrentPosition), Handle);
 			var __returnValue = CoreRT_KMLAudioPlayer_getCurrentPosition(Handle, &externalException);
-			InteropTrace.Log.EndNativeCall(traceToken, System.IntPtr.Zero, externalException);
+			InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, externalException);
 			System.GC.KeepAlive(this);
 			Interop.CheckError(externalException);
 			return (__returnValue);
@@ -204,10 +204,10 @@ internal sealed partial class CoreKMLAudioPlayer : CoreWrapperBase
 		set
 		{
 			System.IntPtr externalException;
-			var traceToken = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLAudioPlayer_setCurrentPosition), Handle);
+			var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLAudioPlayer_setCurrentPosition), Handle);
 			// No range check is made here; the position goes to native code as given.
 			CoreRT_KMLAudioPlayer_setCurrentPosition(Handle, value, &externalException);
-			InteropTrace.Log.EndNativeCall(traceToken, System.IntPtr.Zero, externalException);
+			InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, externalException);
 			System.GC.KeepAlive(this);
 			Interop.CheckError(externalException);
 		}
@@ -218,9 +218,9 @@ internal sealed partial class CoreKMLAudioPlayer : CoreWrapperBase
 		get
 		{
 			System.IntPtr externalException;
-			var traceToken = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLAudioPlayer_getSource), Handle);
+			var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLAudioPlayer_getSource), Handle);
 			var __returnValue = RuntimeCoreNet.GeneratedWrappers.Interop.ConvertString(CoreRT_KMLAudioPlayer_getSource(Handle, &externalException));
-			InteropTrace.Log.EndNativeCall(traceToken, System.IntPtr.Zero, externalException);
+			InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, externalException);
 			System.GC.KeepAlive(this);
 			Interop.CheckError(externalException);
 			return (__returnValue);
@@ -232,9 +232,9 @@ internal sealed partial class CoreKMLAudioPlayer : CoreWrapperBase
 		get
 		{
 			System.IntPtr externalException;
-			var traceToken = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLAudioPlayer_getTotalDuration), Handle);
+			var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLAudioPlayer_getTotalDuration), Handle);
 			var __returnValue = CoreRT_KMLAudioPlayer_getTotalDuration(Handle, &externalException);
-			InteropTrace.Log.EndNativeCall(traceToken, System.IntPtr.Zero, externalException);
+			InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, externalException);
 			System.GC.KeepAlive(this);
 			Interop.CheckError(externalException);
 			return (__returnValue);
@@ -243,9 +243,9 @@ internal sealed partial class CoreKMLAudioPlayer : CoreWrapperBase
 		set
 		{
 			System.IntPtr externalException;
-			var traceToken = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLAudioPlayer_setTotalDuration), Handle);
+			var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLAudioPlayer_setTotalDuration), Handle);
 			CoreRT_KMLAudioPlayer_setTotalDuration(Handle, value, &externalException);
-			InteropTrace.Log.EndNativeCall(traceToken, System.IntPtr.Zero, externalException);
+			InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, externalException);
 			System.GC.KeepAlive(this);
 			Interop.CheckError(externalException);
 		}
@@ -261,7 +261,7 @@ internal sealed partial class CoreKMLAudioPlayer : CoreWrapperBase
 		// The as-cast yields null when the weak target has been collected. The trace is still
 		// opened and closed.
 		var instance = (hget.Target as CoreKMLAudioPlayer);
-		var traceToken = InteropTrace.Log.BeginCallback(nameof(OnPrivateKMLAudioPlayer_Destroy), instance != null ? instance.Handle : System.IntPtr.Zero);
+		var callId = InteropTrace.Log.BeginCallback(nameof(OnPrivateKMLAudioPlayer_Destroy), instance != null ? instance.Handle : System.IntPtr.Zero);
 		ICoreCallback_KMLAudioPlayer_DestroyCallback callbackInstance;
 		// The callback object is held only weakly, so registering it does not keep it alive. If
 		// its owner has dropped it, the event is silently ignored.
@@ -275,7 +275,7 @@ internal sealed partial class CoreKMLAudioPlayer : CoreWrapperBase
 		}
 		// Keeps the player reachable until the callback has returned.
 		System.GC.KeepAlive(instance);
-		InteropTrace.Log.EndCallback(traceToken);
+		InteropTrace.Log.EndCallback(callId);
 	}
 
 	// Static method to be invoked by native code
@@ -284,7 +284,7 @@ internal sealed partial class CoreKMLAudioPlayer : CoreWrapperBase
 	{
 		var hget = System.Runtime.InteropServices.GCHandle.FromIntPtr(targetHandle);
 		var instance = (hget.Target as CoreKMLAudioPlayer);
-		var traceToken = InteropTrace.Log.BeginCallback(nameof(OnPrivateKMLAudioPlayer_GetCurrentPosition), instance != null ? instance.Handle : System.IntPtr.Zero);
+		var callId = InteropTrace.Log.BeginCallback(nameof(OnPrivateKMLAudioPlayer_GetCurrentPosition), instance != null ? instance.Handle : System.IntPtr.Zero);
 		ICoreCallback_KMLAudioPlayer_CurrentPositionCallback callbackInstance;
 		if (instance != null
 			&& instance._weakGetCurrentPositionCallback != null
@@ -295,7 +295,7 @@ internal sealed partial class CoreKMLAudioPlayer : CoreWrapperBase
 			callbackInstance.CurrentPositionCallback();
 		}
 		System.GC.KeepAlive(instance);
-		InteropTrace.Log.EndCallback(traceToken);
+		InteropTrace.Log.EndCallback(callId);
 	}
 
 	// Static method to be invoked by native code
@@ -304,7 +304,7 @@ internal sealed partial class CoreKMLAudioPlayer : CoreWrapperBase
 	{
 		var hget = System.Runtime.InteropServices.GCHandle.FromIntPtr(targetHandle);
 		var instance = (hget.Target as CoreKMLAudioPlayer);
-		var traceToken = InteropTrace.Log.BeginCallback(nameof(OnPrivateKMLAudioPlayer_GetTotalDuration), instance != null ? instance.Handle : System.IntPtr.Zero);
+		var callId = InteropTrace.Log.BeginCallback(nameof(OnPrivateKMLAudioPlayer_GetTotalDuration), instance != null ? instance.Handle : System.IntPtr.Zero);
 		ICoreCallback_KMLAudioPlayer_TotalDurationCallback callbackInstance;
 		if (instance != null
 			&& instance._weakGetTotalDurationCallback != null
@@ -315,7 +315,7 @@ internal sealed partial class CoreKMLAudioPlayer : CoreWrapperBase
 			callbackInstance.TotalDurationCallback();
 		}
 		System.GC.KeepAlive(instance);
-		InteropTrace.Log.EndCallback(traceToken);
+		InteropTrace.Log.EndCallback(callId);
 	}
 
 	// Static method to be invoked by native code
@@ -324,7 +324,7 @@ internal sealed partial class CoreKMLAudioPlayer : CoreWrapperBase
 	{
 		var hget = System.Runtime.InteropServices.GCHandle.FromIntPtr(targetHandle);
 		var instance = (hget.Target as CoreKMLAudioPlayer);
-		var traceToken = InteropTrace.Log.BeginCallback(nameof(OnPrivateKMLAudioPlayer_Pause), instance != null ? instance.Handle : System.IntPtr.Zero);
+		var callId = InteropTrace.Log.BeginCallback(nameof(OnPrivateKMLAudioPlayer_Pause), instance != null ? instance.Handle : System.IntPtr.Zero);
 		ICoreCallback_KMLAudioPlayer_PauseCallback callbackInstance;
 		if (instance != null
 			&& instance._weakPauseCallback != null
@@ -335,7 +335,7 @@ internal sealed partial class CoreKMLAudioPlayer : CoreWrapperBase
 			callbackInstance.PauseCallback();
 		}
 		System.GC.KeepAlive(instance);
-		InteropTrace.Log.EndCallback(traceToken);
+		InteropTrace.Log.EndCallback(callId);
 	}
 
 	// Static method to be invoked by native code
@@ -344,7 +344,7 @@ internal sealed partial class CoreKMLAudioPlayer : CoreWrapperBase
 	{
 		var hget = System.Runtime.InteropServices.GCHandle.FromIntPtr(targetHandle);
 		var instance = (hget.Target as CoreKMLAudioPlayer);
-		var traceToken = InteropTrace.Log.BeginCallback(nameof(OnPrivateKMLAudioPlayer_Play), instance != null ? instance.Handle : System.IntPtr.Zero);
+		var callId = InteropTrace.Log.BeginCallback(nameof(OnPrivateKMLAudioPlayer_Play), instance != null ? instance.Handle : System.IntPtr.Zero);
 		ICoreCallback_KMLAudioPlayer_PlayCallback callbackInstance;
 		if (instance != null
 			&& instance._weakPlayCallback != null
@@ -355,7 +355,7 @@ internal sealed partial class CoreKMLAudioPlayer : CoreWrapperBase
 			callbackInstance.PlayCallback();
 		}
 		System.GC.KeepAlive(instance);
-		InteropTrace.Log.EndCallback(traceToken);
+		InteropTrace.Log.EndCallback(callId);
 	}
 
         /// <summary>
@@ -379,9 +379,9 @@ internal sealed partial class CoreKMLAudioPlayer : CoreWrapperBase
             }
 
             System.IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_KMLAudioPlayer_setDestroyCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLAudioPlayer_setDestroyCallback", Handle);
             CoreRT_KMLAudioPlayer_setDestroyCallback((System.IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -407,9 +407,9 @@ internal sealed partial class CoreKMLAudioPlayer : CoreWrapperBase
             }
 
             System.IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_KMLAudioPlayer_setGetCurrentPositionCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLAudioPlayer_setGetCurrentPositionCallback", Handle);
             CoreRT_KMLAudioPlayer_setGetCurrentPositionCallback((System.IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -435,9 +435,9 @@ internal sealed partial class CoreKMLAudioPlayer : CoreWrapperBase
             }
 
             System.IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_KMLAudioPlayer_setGetTotalDurationCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLAudioPlayer_setGetTotalDurationCallback", Handle);
             CoreRT_KMLAudioPlayer_setGetTotalDurationCallback((System.IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -463,9 +463,9 @@ internal sealed partial class CoreKMLAudioPlayer : CoreWrapperBase
             }
 
             System.IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_KMLAudioPlayer_setPauseCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLAudioPlayer_setPauseCallback", Handle);
             CoreRT_KMLAudioPlayer_setPauseCallback((System.IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -491,9 +491,9 @@ internal sealed partial class CoreKMLAudioPlayer : CoreWrapperBase
             }
 
             System.IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_KMLAudioPlayer_setPlayCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLAudioPlayer_setPlayCallback", Handle);
             CoreRT_KMLAudioPlayer_setPlayCallback((System.IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

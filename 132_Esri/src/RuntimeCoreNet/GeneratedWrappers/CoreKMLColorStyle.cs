@@ -18,9 +18,9 @@ internal abstract class CoreKMLColorStyle : CoreWrapperBase
 	/// </summary>
 	protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
 	{
-		var traceToken = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLColorStyle_destroy), Handle);
+		var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLColorStyle_destroy), Handle);
 		CoreRT_KMLColorStyle_destroy(this, errorInfoHandle);
-		InteropTrace.Log.HandleDestroyed(traceToken, Handle);
+		InteropTrace.Log.HandleDestroyed(callId, Handle);
 	}
 
 	/// <summary>
@@ -44,9 +44,9 @@ internal abstract class CoreKMLColorStyle : CoreWrapperBase
 		System.IntPtr __exception;
 		// The type is queried on the raw pointer before any wrapper exists, so there is no wrapper
 		// to keep alive here.
-		var traceToken0 = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLColorStyle_getObjectType), ptr);
+		var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLColorStyle_getObjectType), ptr);
 		RuntimeCoreNet.GeneratedWrappers.CoreKMLStyleType objectType = CoreRT_KMLColorStyle_getObjectType(ptr, &__exception);
-		InteropTrace.Log.EndNativeCall(traceToken0, System.IntPtr.Zero, __exception);
+		InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __exception);
 		// The error is checked before the switch, so a failed query is reported here instead of
 		// reaching the default case with a meaningless type.
 		Interop.CheckError(__exception);
@@ -107,10 +107,10 @@ internal abstract class CoreKMLColorStyle : CoreWrapperBase
 		get
 		{
 			System.IntPtr externalException;
-			var traceToken = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLColorStyle_getColor), Handle);
+			var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLColorStyle_getColor), Handle);
 			// A zero colour handle comes back as null.
 			var __returnValue = RuntimeCoreNet.GeneratedWrappers.CoreColor.PrivateCreateFromHandle(CoreRT_KMLColorStyle_getColor(Handle, &externalException));
-			InteropTrace.Log.EndNativeCall(traceToken, __returnValue?.Handle ?? System.IntPtr.Zero, externalException);
+			InteropTrace.Log.EndNativeCall(callId, __returnValue?.Handle ?? System.IntPtr.Zero, externalException);
 			System.GC.KeepAlive(this);
 			Interop.CheckError(externalException);
 			return (__returnValue);
@@ -119,9 +119,9 @@ internal abstract class CoreKMLColorStyle : CoreWrapperBase
 		set
 		{
 			System.IntPtr externalException;
-			var traceToken = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLColorStyle_setColor), Handle);
+			var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLColorStyle_setColor), Handle);
 			CoreRT_KMLColorStyle_setColor(Handle, value, &externalException);
-			InteropTrace.Log.EndNativeCall(traceToken, System.IntPtr.Zero, externalException);
+			InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, externalException);
 			System.GC.KeepAlive(this);
 			// Keeps the colour wrapper alive until native code has read its handle, so its
 			// finalizer cannot destroy the colour mid-call.
@@ -135,9 +135,9 @@ internal abstract class CoreKMLColorStyle : CoreWrapperBase
 		get
 		{
 			System.IntPtr externalException;
-			var traceToken = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLColorStyle_getColorMode), Handle);
+			var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLColorStyle_getColorMode), Handle);
 			var __returnValue = CoreRT_KMLColorStyle_getColorMode(Handle, &externalException);
-			InteropTrace.Log.EndNativeCall(traceToken, System.IntPtr.Zero, externalException);
+			InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, externalException);
 			System.GC.KeepAlive(this);
 			Interop.CheckError(externalException);
 			return (__returnValue);
@@ -146,9 +146,9 @@ internal abstract class CoreKMLColorStyle : CoreWrapperBase
 		set
 		{
 			System.IntPtr externalException;
-			var traceToken = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLColorStyle_setColorMode), Handle);
+			var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLColorStyle_setColorMode), Handle);
 			CoreRT_KMLColorStyle_setColorMode(Handle, value, &externalException);
-			InteropTrace.Log.EndNativeCall(traceToken, System.IntPtr.Zero, externalException);
+			InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, externalException);
 			System.GC.KeepAlive(this);
 			Interop.CheckError(externalException);
 		}
@@ -163,9 +163,9 @@ internal abstract class CoreKMLColorStyle : CoreWrapperBase
 		get
 		{
 			System.IntPtr externalException;
-			var traceToken = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLColorStyle_getObjectType), Handle);
+			var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLColorStyle_getObjectType), Handle);
 			var __returnValue = CoreRT_KMLColorStyle_getObjectType(Handle, &externalException);
-			InteropTrace.Log.EndNativeCall(traceToken, System.IntPtr.Zero, externalException);
+			InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, externalException);
 			System.GC.KeepAlive(this);
 			Interop.CheckError(externalException);
 			return (__returnValue);

@@ -65,9 +65,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public CoreKMLDataset(string uri) : this(IntPtr.Zero)
         {
             nint __outErrorHandle_native;
-            var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_KMLDataset_createWithURI", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLDataset_createWithURI", IntPtr.Zero);
             var _returnValue = CoreRT_KMLDataset_createWithURI(uri, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallToken, _returnValue, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, _returnValue, __outErrorHandle_native);
             SetHandle(_returnValue);
             if (__outErrorHandle_native != IntPtr.Zero)
                 Dispose();
@@ -76,9 +76,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         protected override void PrivateDestroyHandle(nint* errorInfoHandle)
         {
-            long runtimeCoreCallId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLDataset_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLDataset_destroy", Handle);
             CoreRT_KMLDataset_destroy((nint)this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(runtimeCoreCallId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         protected override void DisposeCallbacks()
@@ -112,9 +112,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __outErrorHandle_native;
-                var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_KMLDataset_getURI", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLDataset_getURI", Handle);
                 var _returnValue = CoreRT_KMLDataset_getURI(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(nativeCallToken, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 var __value_to_managed = Interop.ConvertString(_returnValue);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
@@ -130,9 +130,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __outErrorHandle_native;
-                var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_KMLDataset_getRootNodes", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLDataset_getRootNodes", Handle);
                 var _returnValue = CoreRT_KMLDataset_getRootNodes(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(nativeCallToken, _returnValue, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, _returnValue, __outErrorHandle_native);
                 var __value_to_managed = CoreVector.PrivateCreateFromHandle(_returnValue);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
@@ -148,9 +148,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __outErrorHandle_native;
-                var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_KMLDataset_getLoadError", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLDataset_getLoadError", Handle);
                 var _returnValue = CoreRT_KMLDataset_getLoadError(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(nativeCallToken, _returnValue, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, _returnValue, __outErrorHandle_native);
                 var __value_to_managed = CoreError.PrivateCreateFromHandle(_returnValue);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
@@ -166,9 +166,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __outErrorHandle_native;
-                var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_KMLDataset_getLoadStatus", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLDataset_getLoadStatus", Handle);
                 var _returnValue = CoreRT_KMLDataset_getLoadStatus(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(nativeCallToken, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
                 return _returnValue;
@@ -181,9 +181,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public void CancelLoad()
         {
             nint __outErrorHandle_native;
-            var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_KMLDataset_cancelLoad", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLDataset_cancelLoad", Handle);
             CoreRT_KMLDataset_cancelLoad(this, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallToken, IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -194,9 +194,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public void Load()
         {
             nint __outErrorHandle_native;
-            var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_KMLDataset_load", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLDataset_load", Handle);
             CoreRT_KMLDataset_load(this, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallToken, IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -207,9 +207,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public void RetryLoad()
         {
             nint __outErrorHandle_native;
-            var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_KMLDataset_retryLoad", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLDataset_retryLoad", Handle);
             CoreRT_KMLDataset_retryLoad(this, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallToken, IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -234,9 +234,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             nint __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_KMLDataset_setDoneLoadingCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLDataset_setDoneLoadingCallback", Handle);
             CoreRT_KMLDataset_setDoneLoadingCallback(this, nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -261,9 +261,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             nint __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_KMLDataset_setLoadStatusChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLDataset_setLoadStatusChangedCallback", Handle);
             CoreRT_KMLDataset_setLoadStatusChangedCallback(this, nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -288,9 +288,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             nint __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_KMLDataset_setKMLNodeRefreshStatusChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLDataset_setKMLNodeRefreshStatusChangedCallback", Handle);
             CoreRT_KMLDataset_setKMLNodeRefreshStatusChangedCallback(this, nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -315,9 +315,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             nint __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_KMLDataset_setKMLNetworkLinkMessageReceivedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLDataset_setKMLNetworkLinkMessageReceivedCallback", Handle);
             CoreRT_KMLDataset_setKMLNetworkLinkMessageReceivedCallback(this, nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -342,9 +342,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             nint __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_KMLDataset_setKMLNodeBalloonVisibilityChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLDataset_setKMLNodeBalloonVisibilityChangedCallback", Handle);
             CoreRT_KMLDataset_setKMLNodeBalloonVisibilityChangedCallback(this, nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -354,8 +354,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             var _weakTargetThis = GCHandle.FromIntPtr(targetHandle).Target as CoreKMLDataset;
             var _loadError_to_managed = CoreError.PrivateCreateFromHandle(loadError);
-            var token = InteropTrace.Log.BeginCallback("Loadable_doneLoading", _weakTargetThis?.Handle ?? IntPtr.Zero);
-            InteropTrace.Log.HandleReceived(token, "CoreError", loadError);
+            var callId = InteropTrace.Log.BeginCallback("Loadable_doneLoading", _weakTargetThis?.Handle ?? IntPtr.Zero);
+            InteropTrace.Log.HandleReceived(callId, "CoreError", loadError);
             if (_weakTargetThis != null && _weakTargetThis._weakDoneLoadingCallback != null && _weakTargetThis._weakDoneLoadingCallback.TryGetTarget(out var _cb))
             {
                 _cb.DoneLoading(_loadError_to_managed);
@@ -365,20 +365,20 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 _loadError_to_managed?.Dispose();
             }
             GC.KeepAlive(_weakTargetThis);
-            InteropTrace.Log.EndCallback(token);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         [UnmanagedCallersOnly(CallConvs = new[] { typeof(CallConvCdecl) })]
         private static void OnPrivateLoadable_LoadStatusChanged(nint targetHandle, CoreLoadStatus loadStatus)
         {
             var _weakTargetThis = GCHandle.FromIntPtr(targetHandle).Target as CoreKMLDataset;
-            var token = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", _weakTargetThis?.Handle ?? IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", _weakTargetThis?.Handle ?? IntPtr.Zero);
             if (_weakTargetThis != null && _weakTargetThis._weakLoadStatusChangedCallback != null && _weakTargetThis._weakLoadStatusChangedCallback.TryGetTarget(out var _cb))
             {
                 _cb.LoadStatusChanged(loadStatus);
             }
             GC.KeepAlive(_weakTargetThis);
-            InteropTrace.Log.EndCallback(token);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         [UnmanagedCallersOnly(CallConvs = new[] { typeof(CallConvCdecl) })]
@@ -386,14 +386,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             var _weakTargetThis = GCHandle.FromIntPtr(targetHandle).Target as CoreKMLDataset;
             var _kmlNode_to_managed = CoreKMLNode.PrivateCreateFromHandle(kmlNode);
-            var token = InteropTrace.Log.BeginCallback("KMLDataset_onKMLNodeRefreshStatusChanged", _weakTargetThis?.Handle ?? IntPtr.Zero);
-            InteropTrace.Log.HandleReceived(token, "CoreKMLNode", kmlNode);
+            var callId = InteropTrace.Log.BeginCallback("KMLDataset_onKMLNodeRefreshStatusChanged", _weakTargetThis?.Handle ?? IntPtr.Zero);
+            InteropTrace.Log.HandleReceived(callId, "CoreKMLNode", kmlNode);
             if (_weakTargetThis != null && _weakTargetThis._weakKMLNodeRefreshStatusChangedCallback != null && _weakTargetThis._weakKMLNodeRefreshStatusChangedCallback.TryGetTarget(out var _cb))
             {
                 _cb.OnKMLNodeRefreshStatusChanged(_kmlNode_to_managed, refreshStatus);
             }
             GC.KeepAlive(_weakTargetThis);
-            InteropTrace.Log.EndCallback(token);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         [UnmanagedCallersOnly(CallConvs = new[] { typeof(CallConvCdecl) })]
@@ -402,14 +402,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
             var _weakTargetThis = GCHandle.FromIntPtr(targetHandle).Target as CoreKMLDataset;
             var _networkLink_to_managed = CoreKMLNetworkLink.PrivateCreateFromHandle(networkLink);
             var _message_to_managed = Interop.ConvertString(message);
-            var token = InteropTrace.Log.BeginCallback("KMLDataset_onKMLNetworkLinkMessageReceived", _weakTargetThis?.Handle ?? IntPtr.Zero);
-            InteropTrace.Log.HandleReceived(token, "CoreKMLNetworkLink", networkLink);
+            var callId = InteropTrace.Log.BeginCallback("KMLDataset_onKMLNetworkLinkMessageReceived", _weakTargetThis?.Handle ?? IntPtr.Zero);
+            InteropTrace.Log.HandleReceived(callId, "CoreKMLNetworkLink", networkLink);
             if (_weakTargetThis != null && _weakTargetThis._weakKMLNetworkLinkMessageReceivedCallback != null && _weakTargetThis._weakKMLNetworkLinkMessageReceivedCallback.TryGetTarget(out var _cb))
             {
                 _cb.OnKMLNetworkLinkMessageReceived(_networkLink_to_managed, _message_to_managed);
             }
             GC.KeepAlive(_weakTargetThis);
-            InteropTrace.Log.EndCallback(token);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         [UnmanagedCallersOnly(CallConvs = new[] { typeof(CallConvCdecl) })]
@@ -417,14 +417,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             var _weakTargetThis = GCHandle.FromIntPtr(targetHandle).Target as CoreKMLDataset;
             var _eventTarget_to_managed = CoreKMLNode.PrivateCreateFromHandle(eventTarget);
-            var token = InteropTrace.Log.BeginCallback("KMLDataset_onKMLNodeBalloonVisibilityChanged", _weakTargetThis?.Handle ?? IntPtr.Zero);
-            InteropTrace.Log.HandleReceived(token, "CoreKMLNode", eventTarget);
+            var callId = InteropTrace.Log.BeginCallback("KMLDataset_onKMLNodeBalloonVisibilityChanged", _weakTargetThis?.Handle ?? IntPtr.Zero);
+            InteropTrace.Log.HandleReceived(callId, "CoreKMLNode", eventTarget);
             if (_weakTargetThis != null && _weakTargetThis._weakKMLNodeBalloonVisibilityChangedCallback != null && _weakTargetThis._weakKMLNodeBalloonVisibilityChangedCallback.TryGetTarget(out var _cb))
             {
                 _cb.OnKMLNodeBalloonVisibilityChanged(_eventTarget_to_managed, balloonVisibility != 0);
             }
             GC.KeepAlive(_weakTargetThis);
-            InteropTrace.Log.EndCallback(token);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         private void InitWeakThisHandle()

@@ -21,9 +21,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreKMLDocument() : this(IntPtr.Zero)
         {
             nint __outErrorHandle_native;
-            var __InteropTraceToken_native = InteropTrace.Log.BeginNativeCall("CoreRT_KMLDocument_create", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLDocument_create", IntPtr.Zero);
             var __thisHandle_native = CoreRT_KMLDocument_create(&__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__InteropTraceToken_native, __thisHandle_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __thisHandle_native, __outErrorHandle_native);
             SetHandle(__thisHandle_native);
             if (__outErrorHandle_native != IntPtr.Zero)
                 Dispose();
@@ -39,9 +39,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __outErrorHandle_native;
-                var __InteropTraceToken_native = InteropTrace.Log.BeginNativeCall("CoreRT_KMLDocument_getContainsNonSchemaDataInHierarchy", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLDocument_getContainsNonSchemaDataInHierarchy", Handle);
                 var __result_native = CoreRT_KMLDocument_getContainsNonSchemaDataInHierarchy(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__InteropTraceToken_native, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 var __result = __result_native != 0;
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
@@ -57,9 +57,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __outErrorHandle_native;
-                var __InteropTraceToken_native = InteropTrace.Log.BeginNativeCall("CoreRT_KMLDocument_getContainsSchemaDataInHierarchy", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLDocument_getContainsSchemaDataInHierarchy", Handle);
                 var __result_native = CoreRT_KMLDocument_getContainsSchemaDataInHierarchy(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__InteropTraceToken_native, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 var __result = __result_native != 0;
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
@@ -75,9 +75,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __outErrorHandle_native;
-                var __InteropTraceToken_native = InteropTrace.Log.BeginNativeCall("CoreRT_KMLDocument_getSchemas", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLDocument_getSchemas", Handle);
                 var __result_native = CoreRT_KMLDocument_getSchemas(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__InteropTraceToken_native, __result_native, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_native);
                 var __result = CoreVector.PrivateCreateFromHandle(__result_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);

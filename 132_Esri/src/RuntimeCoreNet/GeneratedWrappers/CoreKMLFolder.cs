@@ -21,9 +21,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreKMLFolder() : this(IntPtr.Zero)
         {
             nint __outErrorHandle_native;
-            var __InteropTraceToken_native = InteropTrace.Log.BeginNativeCall("CoreRT_KMLFolder_create", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLFolder_create", IntPtr.Zero);
             var __thisHandle_native = CoreRT_KMLFolder_create(&__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__InteropTraceToken_native, __thisHandle_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __thisHandle_native, __outErrorHandle_native);
             SetHandle(__thisHandle_native);
             if (__outErrorHandle_native != IntPtr.Zero)
                 Dispose();

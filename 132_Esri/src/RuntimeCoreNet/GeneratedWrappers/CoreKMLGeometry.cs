@@ -60,9 +60,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected unsafe override void PrivateDestroyHandle(nint* errorInfoHandle)
         {
-            long callHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLGeometry_destroy), base.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLGeometry_destroy), base.Handle);
             CoreRT_KMLGeometry_destroy(this, out *errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(callHandle, base.Handle);
+            InteropTrace.Log.HandleDestroyed(callId, base.Handle);
         }
 
         /// <summary>
@@ -101,10 +101,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             nint errorHandle;
             // The native object type is read first so the wrapper matches the most derived class:
             // a KMLTrack handle becomes a CoreKMLTrack, not a plain CoreKMLGeometry.
-            long callHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLGeometry_getObjectType), ptr);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLGeometry_getObjectType), ptr);
             CoreKMLGeometryObjectType objectType = CoreRT_KMLGeometry_getObjectType(ptr, out errorHandle);
             // This call returns no handle, so the trace records IntPtr.Zero as its result.
-            InteropTrace.Log.EndNativeCall(callHandle, IntPtr.Zero, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             Interop.CheckError(errorHandle);
             switch(objectType)
             {
@@ -149,9 +149,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             nint retVal;
             nint errorHandle;
-            long callHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLGeometry_createWithGeometryAndAltitudeMode), IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLGeometry_createWithGeometryAndAltitudeMode), IntPtr.Zero);
             retVal = CoreRT_KMLGeometry_createWithGeometryAndAltitudeMode(geometry, altitudeMode, out errorHandle);
-            InteropTrace.Log.EndNativeCall(callHandle, retVal, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, retVal, errorHandle);
             // Keeps the geometry argument reachable until the native call has returned, so its
             // finalizer cannot destroy the handle the call is reading.
             GC.KeepAlive(geometry);
@@ -168,10 +168,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             nint retVal;
             nint errorHandle;
-            long callHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLGeometry_createWithIsExtruded), IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLGeometry_createWithIsExtruded), IntPtr.Zero);
             // Booleans cross the native boundary as sbyte: true is sent as 1 and false as 0.
             retVal = CoreRT_KMLGeometry_createWithIsExtruded(geometry, altitudeMode, (sbyte)(isExtruded ? 1 : 0), out errorHandle);
-            InteropTrace.Log.EndNativeCall(callHandle, retVal, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, retVal, errorHandle);
             GC.KeepAlive(geometry);
             this.SetHandle(retVal);
             if(errorHandle != IntPtr.Zero) { Dispose(); }
@@ -182,11 +182,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             nint retVal;
             nint errorHandle;
-            long callHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLGeometry_createWithIsExtrudedAndIsTessellated), IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLGeometry_createWithIsExtrudedAndIsTessellated), IntPtr.Zero);
             // Both flags are encoded the same way, for example extruded but not tessellated is
             // sent as 1 and 0.
             retVal = CoreRT_KMLGeometry_createWithIsExtrudedAndIsTessellated(geometry, altitudeMode, (sbyte)(isExtruded ? 1 : 0), (sbyte)(isTessellated ? 1 : 0), out errorHandle);
-            InteropTrace.Log.EndNativeCall(callHandle, retVal, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, retVal, errorHandle);
             GC.KeepAlive(geometry);
             this.SetHandle(retVal);
             if(errorHandle != IntPtr.Zero) { Dispose(); }
@@ -201,9 +201,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint errorHandle;
-                long callHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLGeometry_getAltitudeMode), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLGeometry_getAltitudeMode), Handle);
                 CoreKMLAltitudeMode retVal = CoreRT_KMLGeometry_getAltitudeMode(this, out errorHandle);
-                InteropTrace.Log.EndNativeCall(callHandle, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 // Keeps this wrapper reachable through the native call, so it cannot be collected
                 // and its handle destroyed while the getter still runs.
                 GC.KeepAlive(this);
@@ -220,11 +220,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint errorHandle;
-                long callHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLGeometry_getGeometry), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLGeometry_getGeometry), Handle);
                 nint retVal = CoreRT_KMLGeometry_getGeometry(this, out errorHandle);
                 // This call returns an object, so its handle is traced as the result, unlike the
                 // value getters that log IntPtr.Zero.
-                InteropTrace.Log.EndNativeCall(callHandle, retVal, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, retVal, errorHandle);
                 CoreGeometry managed_retVal = CoreGeometry.PrivateCreateFromHandle(retVal)!;
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
@@ -237,11 +237,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint errorHandle;
-                long callHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLGeometry_getIsExtruded), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLGeometry_getIsExtruded), Handle);
                 // The native side returns an sbyte, and any nonzero value, such as 1 or -1, reads
                 // as true.
                 bool retVal = CoreRT_KMLGeometry_getIsExtruded(this, out errorHandle) != 0;
-                InteropTrace.Log.EndNativeCall(callHandle, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
                 return retVal;
@@ -253,9 +253,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint errorHandle;
-                long callHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLGeometry_getIsTessellated), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLGeometry_getIsTessellated), Handle);
                 bool retVal = CoreRT_KMLGeometry_getIsTessellated(this, out errorHandle) != 0;
-                InteropTrace.Log.EndNativeCall(callHandle, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
                 return retVal;
@@ -271,9 +271,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint errorHandle;
-                long callHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLGeometry_getObjectType), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLGeometry_getObjectType), Handle);
                 CoreKMLGeometryObjectType retVal = CoreRT_KMLGeometry_getObjectType(this, out errorHandle);
-                InteropTrace.Log.EndNativeCall(callHandle, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
                 return retVal;
@@ -288,9 +288,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint errorHandle;
-                long callHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLGeometry_getType), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLGeometry_getType), Handle);
                 CoreKMLGeometryType retVal = CoreRT_KMLGeometry_getType(this, out errorHandle);
-                InteropTrace.Log.EndNativeCall(callHandle, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
                 return retVal;
@@ -303,9 +303,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         internal unsafe long Hash()
         {
             nint errorHandle;
-            long callHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLGeometry_hash), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLGeometry_hash), Handle);
             long retVal = CoreRT_KMLGeometry_hash(this, out errorHandle);
-            InteropTrace.Log.EndNativeCall(callHandle, IntPtr.Zero, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle);
             return retVal;
@@ -320,9 +320,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe bool IsEqual(CoreKMLGeometry other)
         {
             nint errorHandle;
-            long callHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLGeometry_isEqual), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLGeometry_isEqual), Handle);
             bool retVal = CoreRT_KMLGeometry_isEqual(this, other, out errorHandle) != 0;
-            InteropTrace.Log.EndNativeCall(callHandle, IntPtr.Zero, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             // Both wrappers stay reachable until the comparison returns, since the native call
             // reads both handles.
             GC.KeepAlive(this);

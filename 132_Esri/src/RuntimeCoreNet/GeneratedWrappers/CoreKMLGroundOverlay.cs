@@ -101,9 +101,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             nint retVal;
             nint errorHandle;
-            long callHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLGroundOverlay_createWithGeometryIcon), IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLGroundOverlay_createWithGeometryIcon), IntPtr.Zero);
             retVal = CoreRT_KMLGroundOverlay_createWithGeometryIcon(geometry, icon, out errorHandle);
-            InteropTrace.Log.EndNativeCall(callHandle, retVal, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, retVal, errorHandle);
             // Both arguments stay reachable until the native create has returned, since the call
             // reads their handles.
             GC.KeepAlive(geometry);
@@ -128,9 +128,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint errorHandle;
-                long callHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLGroundOverlay_getAltitude), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLGroundOverlay_getAltitude), Handle);
                 double retVal = CoreRT_KMLGroundOverlay_getAltitude(this, out errorHandle);
-                InteropTrace.Log.EndNativeCall(callHandle, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
                 return retVal;
@@ -138,11 +138,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint errorHandle;
-                long callHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLGroundOverlay_setAltitude), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLGroundOverlay_setAltitude), Handle);
                 // Altitude crosses as a plain double, so only this wrapper needs to stay alive; no
                 // argument handle is involved.
                 CoreRT_KMLGroundOverlay_setAltitude(this, value, out errorHandle);
-                InteropTrace.Log.EndNativeCall(callHandle, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
             }
@@ -156,9 +156,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint errorHandle;
-                long callHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLGroundOverlay_getAltitudeMode), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLGroundOverlay_getAltitudeMode), Handle);
                 CoreKMLAltitudeMode retVal = CoreRT_KMLGroundOverlay_getAltitudeMode(this, out errorHandle);
-                InteropTrace.Log.EndNativeCall(callHandle, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
                 return retVal;
@@ -166,9 +166,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint errorHandle;
-                long callHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLGroundOverlay_setAltitudeMode), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLGroundOverlay_setAltitudeMode), Handle);
                 CoreRT_KMLGroundOverlay_setAltitudeMode(this, value, out errorHandle);
-                InteropTrace.Log.EndNativeCall(callHandle, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
             }
@@ -182,11 +182,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint errorHandle;
-                long callHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLGroundOverlay_getColor), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLGroundOverlay_getColor), Handle);
                 nint retVal = CoreRT_KMLGroundOverlay_getColor(this, out errorHandle);
                 // Object-returning getters trace the returned handle, while value getters such as
                 // DrawOrder trace IntPtr.Zero.
-                InteropTrace.Log.EndNativeCall(callHandle, retVal, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, retVal, errorHandle);
                 CoreColor managed_retVal = CoreColor.PrivateCreateFromHandle(retVal)!;
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
@@ -195,9 +195,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint errorHandle;
-                long callHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLGroundOverlay_setColor), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLGroundOverlay_setColor), Handle);
                 CoreRT_KMLGroundOverlay_setColor(this, value, out errorHandle);
-                InteropTrace.Log.EndNativeCall(callHandle, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 // Only the color's handle reaches the native setter, so the color wrapper is kept
                 // alive until the call returns and its handle cannot be destroyed mid-call.
@@ -214,9 +214,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint errorHandle;
-                long callHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLGroundOverlay_getDrawOrder), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLGroundOverlay_getDrawOrder), Handle);
                 int retVal = CoreRT_KMLGroundOverlay_getDrawOrder(this, out errorHandle);
-                InteropTrace.Log.EndNativeCall(callHandle, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
                 return retVal;
@@ -224,11 +224,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint errorHandle;
-                long callHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLGroundOverlay_setDrawOrder), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLGroundOverlay_setDrawOrder), Handle);
                 // The int passes through unchanged, and this setter applies no range check of its
                 // own.
                 CoreRT_KMLGroundOverlay_setDrawOrder(this, value, out errorHandle);
-                InteropTrace.Log.EndNativeCall(callHandle, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
             }
@@ -242,9 +242,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint errorHandle;
-                long callHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLGroundOverlay_getGeometry), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLGroundOverlay_getGeometry), Handle);
                 nint retVal = CoreRT_KMLGroundOverlay_getGeometry(this, out errorHandle);
-                InteropTrace.Log.EndNativeCall(callHandle, retVal, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, retVal, errorHandle);
                 CoreGeometry managed_retVal = CoreGeometry.PrivateCreateFromHandle(retVal)!;
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
@@ -253,9 +253,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint errorHandle;
-                long callHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLGroundOverlay_setGeometry), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLGroundOverlay_setGeometry), Handle);
                 CoreRT_KMLGroundOverlay_setGeometry(this, value, out errorHandle);
-                InteropTrace.Log.EndNativeCall(callHandle, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 // The geometry wrapper is kept alive for the same reason: the setter receives only
                 // its handle.
@@ -269,9 +269,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint errorHandle;
-                long callHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLGroundOverlay_getIcon), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLGroundOverlay_getIcon), Handle);
                 nint retVal = CoreRT_KMLGroundOverlay_getIcon(this, out errorHandle);
-                InteropTrace.Log.EndNativeCall(callHandle, retVal, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, retVal, errorHandle);
                 CoreKMLIcon managed_retVal = CoreKMLIcon.PrivateCreateFromHandle(retVal)!;
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
@@ -280,9 +280,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint errorHandle;
-                long callHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLGroundOverlay_setIcon), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLGroundOverlay_setIcon), Handle);
                 CoreRT_KMLGroundOverlay_setIcon(this, value, out errorHandle);
-                InteropTrace.Log.EndNativeCall(callHandle, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 // The icon wrapper is kept alive because the native setter reads its handle.
                 GC.KeepAlive(value);
@@ -298,9 +298,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint errorHandle;
-                long callHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLGroundOverlay_getRotation), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLGroundOverlay_getRotation), Handle);
                 double retVal = CoreRT_KMLGroundOverlay_getRotation(this, out errorHandle);
-                InteropTrace.Log.EndNativeCall(callHandle, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
                 return retVal;
@@ -308,11 +308,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint errorHandle;
-                long callHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLGroundOverlay_setRotation), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLGroundOverlay_setRotation), Handle);
                 // The value goes to the native side as given, so no wrapping to 0–360 happens here
                 // and 370 is sent as 370.
                 CoreRT_KMLGroundOverlay_setRotation(this, value, out errorHandle);
-                InteropTrace.Log.EndNativeCall(callHandle, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
             }

@@ -31,9 +31,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(System.IntPtr* errorInfoHandle)
         {
-            long startTime = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLIcon_destroy), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLIcon_destroy), Handle);
             CoreRT_KMLIcon_destroy((IntPtr)this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(startTime, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_KMLIcon_getRefreshInterval", ExactSpelling = true)]
@@ -102,9 +102,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             System.IntPtr outErrorHandle;
             // No native object exists yet, so the trace starts against zero; the created handle is
             // reported when the call ends.
-            long __bridgecoresyscalltime = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLIcon_createWithURI), System.IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLIcon_createWithURI), System.IntPtr.Zero);
             result = CoreRT_KMLIcon_createWithURI(Interop.PassStringToCore(uri), &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(__bridgecoresyscalltime, result, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, outErrorHandle);
             // The handle is attached before the error check so that Dispose below can release
             // whatever the native side returned, even on failure.
             SetHandle(result);
@@ -123,12 +123,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                long __bridgecoresyscalltime = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLIcon_getURI), this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLIcon_getURI), this.Handle);
                 CoreInteropString _returnCoreValue = CoreRT_KMLIcon_getURI((IntPtr)this, &outErrorHandle);
                 // The native string is converted to a managed string at once; the error is checked
                 // only afterwards.
                 string _returnValue = Interop.ConvertString(_returnCoreValue);
-                InteropTrace.Log.EndNativeCall(__bridgecoresyscalltime, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 // The cast to IntPtr is the wrapper's last use, so without KeepAlive it could be
                 // collected while the native call still runs. Every accessor in these classes
                 // follows the same pattern.
@@ -144,9 +144,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                long __bridgecoresyscalltime = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLIcon_getRefreshInterval), this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLIcon_getRefreshInterval), this.Handle);
                 ulong _returnCoreValue = CoreRT_KMLIcon_getRefreshInterval((IntPtr)this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(__bridgecoresyscalltime, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle, true);
                 return _returnCoreValue;
@@ -154,11 +154,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outErrorHandle;
-                long __bridgecoresyscalltime = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLIcon_setRefreshInterval), this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLIcon_setRefreshInterval), this.Handle);
                 // The only way a bad value is rejected is through outErrorHandle, which CheckError
                 // inspects after the call.
                 CoreRT_KMLIcon_setRefreshInterval((IntPtr)this, value, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(__bridgecoresyscalltime, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle, true);
             }
@@ -170,9 +170,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                long __bridgecoresyscalltime = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLIcon_getRefreshMode), this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLIcon_getRefreshMode), this.Handle);
                 CoreKMLRefreshMode _returnCoreValue = CoreRT_KMLIcon_getRefreshMode((IntPtr)this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(__bridgecoresyscalltime, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle, true);
                 return _returnCoreValue;
@@ -180,9 +180,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outErrorHandle;
-                long __bridgecoresyscalltime = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLIcon_setRefreshMode), this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLIcon_setRefreshMode), this.Handle);
                 CoreRT_KMLIcon_setRefreshMode((IntPtr)this, value, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(__bridgecoresyscalltime, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle, true);
             }
@@ -194,9 +194,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                long __bridgecoresyscalltime = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLIcon_getViewRefreshMode), this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLIcon_getViewRefreshMode), this.Handle);
                 CoreKMLViewRefreshMode _returnCoreValue = CoreRT_KMLIcon_getViewRefreshMode((IntPtr)this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(__bridgecoresyscalltime, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle, true);
                 return _returnCoreValue;
@@ -204,9 +204,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outErrorHandle;
-                long __bridgecoresyscalltime = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLIcon_setViewRefreshMode), this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLIcon_setViewRefreshMode), this.Handle);
                 CoreRT_KMLIcon_setViewRefreshMode((IntPtr)this, value, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(__bridgecoresyscalltime, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle, true);
             }
@@ -218,9 +218,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                long __bridgecoresyscalltime = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLIcon_getViewRefreshTime), this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLIcon_getViewRefreshTime), this.Handle);
                 ulong _returnCoreValue = CoreRT_KMLIcon_getViewRefreshTime((IntPtr)this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(__bridgecoresyscalltime, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle, true);
                 return _returnCoreValue;
@@ -228,9 +228,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outErrorHandle;
-                long __bridgecoresyscalltime = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLIcon_setViewRefreshTime), this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLIcon_setViewRefreshTime), this.Handle);
                 CoreRT_KMLIcon_setViewRefreshTime((IntPtr)this, value, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(__bridgecoresyscalltime, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle, true);
             }

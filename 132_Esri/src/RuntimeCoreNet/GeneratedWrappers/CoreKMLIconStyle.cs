@@ -78,9 +78,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             System.IntPtr result;
             System.IntPtr outErrorHandle;
             // No handle exists before creation, so the trace begins against zero.
-            long __bridgecoresyscalltime = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLIconStyle_createWithIconAndScale), System.IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLIconStyle_createWithIconAndScale), System.IntPtr.Zero);
             result = CoreRT_KMLIconStyle_createWithIconAndScale((IntPtr)icon, scale, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(__bridgecoresyscalltime, result, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, outErrorHandle);
             // Only the icon's raw handle crossed into native code, so the icon wrapper is kept
             // alive until the create call returns.
             System.GC.KeepAlive(icon);
@@ -100,9 +100,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                long __bridgecoresyscalltime = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLIconStyle_getHeading), this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLIconStyle_getHeading), this.Handle);
                 double _returnCoreValue = CoreRT_KMLIconStyle_getHeading((IntPtr)this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(__bridgecoresyscalltime, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle, true);
                 return _returnCoreValue;
@@ -110,9 +110,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outErrorHandle;
-                long __bridgecoresyscalltime = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLIconStyle_setHeading), this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLIconStyle_setHeading), this.Handle);
                 CoreRT_KMLIconStyle_setHeading((IntPtr)this, value, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(__bridgecoresyscalltime, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle, true);
             }
@@ -126,9 +126,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                long __bridgecoresyscalltime = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLIconStyle_getHotSpot), this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLIconStyle_getHotSpot), this.Handle);
                 IntPtr _returnCoreValue = CoreRT_KMLIconStyle_getHotSpot((IntPtr)this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(__bridgecoresyscalltime, _returnCoreValue, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, _returnCoreValue, outErrorHandle);
                 // Each read builds a new wrapper, so two reads give two distinct objects and
                 // reference equality between them means nothing. A zero handle reads as null.
                 CoreKMLImageCoordinate _returnValue = CoreKMLImageCoordinate.PrivateCreateFromHandle(_returnCoreValue);
@@ -139,11 +139,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outErrorHandle;
-                long __bridgecoresyscalltime = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLIconStyle_setHotSpot), this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLIconStyle_setHotSpot), this.Handle);
                 // Only the coordinate's handle is passed; the native style keeps its own
                 // reference, not the managed wrapper.
                 CoreRT_KMLIconStyle_setHotSpot((IntPtr)this, (IntPtr)value, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(__bridgecoresyscalltime, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 System.GC.KeepAlive(this);
                 // Keeps the assigned coordinate from being collected until the native setter has
                 // finished with its handle.
@@ -158,9 +158,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                long __bridgecoresyscalltime = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLIconStyle_getIcon), this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLIconStyle_getIcon), this.Handle);
                 IntPtr _returnCoreValue = CoreRT_KMLIconStyle_getIcon((IntPtr)this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(__bridgecoresyscalltime, _returnCoreValue, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, _returnCoreValue, outErrorHandle);
                 // A new wrapper is made on every read, and null comes back when the style has no
                 // icon.
                 CoreKMLIcon _returnValue = CoreKMLIcon.PrivateCreateFromHandle(_returnCoreValue);
@@ -171,9 +171,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outErrorHandle;
-                long __bridgecoresyscalltime = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLIconStyle_setIcon), this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLIconStyle_setIcon), this.Handle);
                 CoreRT_KMLIconStyle_setIcon((IntPtr)this, (IntPtr)value, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(__bridgecoresyscalltime, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 System.GC.KeepAlive(this);
                 // The icon wrapper must outlive the native call, because only its raw handle was
                 // passed.
@@ -188,9 +188,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                long __bridgecoresyscalltime = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLIconStyle_getScale), this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLIconStyle_getScale), this.Handle);
                 double _returnCoreValue = CoreRT_KMLIconStyle_getScale((IntPtr)this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(__bridgecoresyscalltime, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle, true);
                 return _returnCoreValue;
@@ -198,9 +198,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outErrorHandle;
-                long __bridgecoresyscalltime = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLIconStyle_setScale), this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLIconStyle_setScale), this.Handle);
                 CoreRT_KMLIconStyle_setScale((IntPtr)this, value, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(__bridgecoresyscalltime, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle, true);
             }

@@ -28,9 +28,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(System.IntPtr* errorInfoHandle)
         {
-            long startTime = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLImageCoordinate_destroy), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLImageCoordinate_destroy), Handle);
             CoreRT_KMLImageCoordinate_destroy((IntPtr)this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(startTime, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_KMLImageCoordinate_getX", ExactSpelling = true)]
@@ -80,9 +80,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             System.IntPtr result;
             System.IntPtr outErrorHandle;
-            long __bridgecoresyscalltime = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLImageCoordinate_createWithValues), System.IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLImageCoordinate_createWithValues), System.IntPtr.Zero);
             result = CoreRT_KMLImageCoordinate_createWithValues(x, y, xUnits, yUnits, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(__bridgecoresyscalltime, result, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, outErrorHandle);
             // Attached before the error check so that Dispose can release a handle returned
             // alongside an error.
             SetHandle(result);
@@ -99,9 +99,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                long __bridgecoresyscalltime = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLImageCoordinate_getX), this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLImageCoordinate_getX), this.Handle);
                 double _returnCoreValue = CoreRT_KMLImageCoordinate_getX((IntPtr)this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(__bridgecoresyscalltime, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 // Prevents collection of the wrapper while the native getter is still using its
                 // handle; X, Y and the unit getters all rely on this.
                 System.GC.KeepAlive(this);
@@ -116,9 +116,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                long __bridgecoresyscalltime = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLImageCoordinate_getXUnits), this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLImageCoordinate_getXUnits), this.Handle);
                 CoreKMLUnitsType _returnCoreValue = CoreRT_KMLImageCoordinate_getXUnits((IntPtr)this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(__bridgecoresyscalltime, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle, true);
                 return _returnCoreValue;
@@ -131,9 +131,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                long __bridgecoresyscalltime = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLImageCoordinate_getY), this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLImageCoordinate_getY), this.Handle);
                 double _returnCoreValue = CoreRT_KMLImageCoordinate_getY((IntPtr)this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(__bridgecoresyscalltime, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle, true);
                 return _returnCoreValue;
@@ -146,9 +146,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                long __bridgecoresyscalltime = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLImageCoordinate_getYUnits), this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLImageCoordinate_getYUnits), this.Handle);
                 CoreKMLUnitsType _returnCoreValue = CoreRT_KMLImageCoordinate_getYUnits((IntPtr)this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(__bridgecoresyscalltime, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle, true);
                 return _returnCoreValue;

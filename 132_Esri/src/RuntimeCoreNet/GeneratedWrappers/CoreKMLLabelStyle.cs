@@ -59,10 +59,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             System.IntPtr result;
             System.IntPtr outErrorHandle;
-            long __bridgecoresyscalltime = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLLabelStyle_createWithColorAndScale), System.IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLLabelStyle_createWithColorAndScale), System.IntPtr.Zero);
             // The colour crosses into native code as a raw handle only.
             result = CoreRT_KMLLabelStyle_createWithColorAndScale((IntPtr)labelColor, scale, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(__bridgecoresyscalltime, result, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, outErrorHandle);
             // Keeps labelColor alive until the native create call has finished reading its handle.
             System.GC.KeepAlive(labelColor);
             // Attached before the error check so that Dispose can release the handle if creation
@@ -81,9 +81,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                long __bridgecoresyscalltime = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLLabelStyle_getScale), this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLLabelStyle_getScale), this.Handle);
                 double _returnCoreValue = CoreRT_KMLLabelStyle_getScale((IntPtr)this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(__bridgecoresyscalltime, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle, true);
                 return _returnCoreValue;
@@ -91,9 +91,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outErrorHandle;
-                long __bridgecoresyscalltime = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLLabelStyle_setScale), this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_KMLLabelStyle_setScale), this.Handle);
                 CoreRT_KMLLabelStyle_setScale((IntPtr)this, value, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(__bridgecoresyscalltime, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle, true);
             }

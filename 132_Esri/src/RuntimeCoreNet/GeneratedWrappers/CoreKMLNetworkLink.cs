@@ -185,11 +185,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             System.IntPtr __outErrorHandle_native;
             // The trace call is given a zero handle because there is no native object to name
             // until createWithURI returns.
-            var __InteropTraceToken_native = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNetworkLink_createWithURI", System.IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNetworkLink_createWithURI", System.IntPtr.Zero);
             __thisHandle_native = CoreRT_KMLNetworkLink_createWithURI(Interop.PassStringToCore(source), &__outErrorHandle_native);
             // The new handle is passed as the traced result. This lets the trace pair the create
             // call with the instance it produced.
-            InteropTrace.Log.EndNativeCall(__InteropTraceToken_native, __thisHandle_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __thisHandle_native, __outErrorHandle_native);
             // The handle is stored before the error check so that Dispose below has a native
             // instance to release. If the order were swapped, a failed create would leave the
             // handle unowned.
@@ -212,9 +212,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var __InteropTraceToken_native = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNetworkLink_getURI", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNetworkLink_getURI", Handle);
                 // The result here is a string, not a handle, so zero is traced as the result.
-                System.IntPtr __outErrorHandle_native;var __result_native = CoreRT_KMLNetworkLink_getURI((this as CoreWrapperBase).Handle, &__outErrorHandle_native);InteropTrace.Log.EndNativeCall(__InteropTraceToken_native, System.IntPtr.Zero, __outErrorHandle_native);
+                System.IntPtr __outErrorHandle_native;var __result_native = CoreRT_KMLNetworkLink_getURI((this as CoreWrapperBase).Handle, &__outErrorHandle_native);InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 // The native string is converted before the error check, so conversion happens on
                 // both the success and the error path.
                 var __result = Interop.ConvertString(__result_native);
@@ -227,10 +227,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             set
             {
-                var __InteropTraceToken_native = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNetworkLink_setURI", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNetworkLink_setURI", Handle);
                 // The managed string is handed to the native side through PassStringToCore. The
                 // trace records zero as the result because the setter returns nothing.
-                System.IntPtr __outErrorHandle_native;CoreRT_KMLNetworkLink_setURI((this as CoreWrapperBase).Handle, Interop.PassStringToCore(value), &__outErrorHandle_native);InteropTrace.Log.EndNativeCall(__InteropTraceToken_native, System.IntPtr.Zero, __outErrorHandle_native);
+                System.IntPtr __outErrorHandle_native;CoreRT_KMLNetworkLink_setURI((this as CoreWrapperBase).Handle, Interop.PassStringToCore(value), &__outErrorHandle_native);InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
             }
@@ -242,8 +242,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var __InteropTraceToken_native = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNetworkLink_getCanFlyToNode", Handle);
-                System.IntPtr __outErrorHandle_native;var __result_native = CoreRT_KMLNetworkLink_getCanFlyToNode((this as CoreWrapperBase).Handle, &__outErrorHandle_native);InteropTrace.Log.EndNativeCall(__InteropTraceToken_native, System.IntPtr.Zero, __outErrorHandle_native);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNetworkLink_getCanFlyToNode", Handle);
+                System.IntPtr __outErrorHandle_native;var __result_native = CoreRT_KMLNetworkLink_getCanFlyToNode((this as CoreWrapperBase).Handle, &__outErrorHandle_native);InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 // The native side sends booleans as sbyte. Any non-zero value reads as true, not
                 // only 1.
                 var __result = (__result_native != 0);
@@ -253,10 +253,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             set
             {
-                var __InteropTraceToken_native = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNetworkLink_setCanFlyToNode", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNetworkLink_setCanFlyToNode", Handle);
                 // A bool is sent to the native side as exactly 1 or 0, matching the sbyte
                 // parameter of the import.
-                System.IntPtr __outErrorHandle_native;CoreRT_KMLNetworkLink_setCanFlyToNode((this as CoreWrapperBase).Handle, (sbyte)(value ? 1 : 0), &__outErrorHandle_native);InteropTrace.Log.EndNativeCall(__InteropTraceToken_native, System.IntPtr.Zero, __outErrorHandle_native);
+                System.IntPtr __outErrorHandle_native;CoreRT_KMLNetworkLink_setCanFlyToNode((this as CoreWrapperBase).Handle, (sbyte)(value ? 1 : 0), &__outErrorHandle_native);InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
             }
@@ -268,10 +268,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var __InteropTraceToken_native = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNetworkLink_getChildNodes", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNetworkLink_getChildNodes", Handle);
                 // This call returns a native handle, so it is passed to EndNativeCall as the
                 // traced result. The calls returning values or nothing pass zero there instead.
-                System.IntPtr __outErrorHandle_native;var __result_native = CoreRT_KMLNetworkLink_getChildNodes((this as CoreWrapperBase).Handle, &__outErrorHandle_native);InteropTrace.Log.EndNativeCall(__InteropTraceToken_native, __result_native, __outErrorHandle_native);
+                System.IntPtr __outErrorHandle_native;var __result_native = CoreRT_KMLNetworkLink_getChildNodes((this as CoreWrapperBase).Handle, &__outErrorHandle_native);InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_native);
                 // The returned handle is wrapped through CoreArray's own factory. The KeepAlive
                 // and error check below follow the same order as the other getters.
                 var __result = CoreArray.PrivateCreateFromHandle(__result_native);
@@ -287,8 +287,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var __InteropTraceToken_native = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNetworkLink_getHasRefreshVisibility", Handle);
-                System.IntPtr __outErrorHandle_native;var __result_native = CoreRT_KMLNetworkLink_getHasRefreshVisibility((this as CoreWrapperBase).Handle, &__outErrorHandle_native);InteropTrace.Log.EndNativeCall(__InteropTraceToken_native, System.IntPtr.Zero, __outErrorHandle_native);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNetworkLink_getHasRefreshVisibility", Handle);
+                System.IntPtr __outErrorHandle_native;var __result_native = CoreRT_KMLNetworkLink_getHasRefreshVisibility((this as CoreWrapperBase).Handle, &__outErrorHandle_native);InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 var __result = (__result_native != 0);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
@@ -296,8 +296,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             set
             {
-                var __InteropTraceToken_native = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNetworkLink_setHasRefreshVisibility", Handle);
-                System.IntPtr __outErrorHandle_native;CoreRT_KMLNetworkLink_setHasRefreshVisibility((this as CoreWrapperBase).Handle, (sbyte)(value ? 1 : 0), &__outErrorHandle_native);InteropTrace.Log.EndNativeCall(__InteropTraceToken_native, System.IntPtr.Zero, __outErrorHandle_native);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNetworkLink_setHasRefreshVisibility", Handle);
+                System.IntPtr __outErrorHandle_native;CoreRT_KMLNetworkLink_setHasRefreshVisibility((this as CoreWrapperBase).Handle, (sbyte)(value ? 1 : 0), &__outErrorHandle_native);InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
             }
@@ -309,8 +309,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var __InteropTraceToken_native = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNetworkLink_getIsOpen", Handle);
-                System.IntPtr __outErrorHandle_native;var __result_native = CoreRT_KMLNetworkLink_getIsOpen((this as CoreWrapperBase).Handle, &__outErrorHandle_native);InteropTrace.Log.EndNativeCall(__InteropTraceToken_native, System.IntPtr.Zero, __outErrorHandle_native);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNetworkLink_getIsOpen", Handle);
+                System.IntPtr __outErrorHandle_native;var __result_native = CoreRT_KMLNetworkLink_getIsOpen((this as CoreWrapperBase).Handle, &__outErrorHandle_native);InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 var __result = (__result_native != 0);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
@@ -318,8 +318,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             set
             {
-                var __InteropTraceToken_native = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNetworkLink_setIsOpen", Handle);
-                System.IntPtr __outErrorHandle_native;CoreRT_KMLNetworkLink_setIsOpen((this as CoreWrapperBase).Handle, (sbyte)(value ? 1 : 0), &__outErrorHandle_native);InteropTrace.Log.EndNativeCall(__InteropTraceToken_native, System.IntPtr.Zero, __outErrorHandle_native);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNetworkLink_setIsOpen", Handle);
+                System.IntPtr __outErrorHandle_native;CoreRT_KMLNetworkLink_setIsOpen((this as CoreWrapperBase).Handle, (sbyte)(value ? 1 : 0), &__outErrorHandle_native);InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
             }
@@ -331,8 +331,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var __InteropTraceToken_native = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNetworkLink_getIsPartiallyVisible", Handle);
-                System.IntPtr __outErrorHandle_native;var __result_native = CoreRT_KMLNetworkLink_getIsPartiallyVisible((this as CoreWrapperBase).Handle, &__outErrorHandle_native);InteropTrace.Log.EndNativeCall(__InteropTraceToken_native, System.IntPtr.Zero, __outErrorHandle_native);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNetworkLink_getIsPartiallyVisible", Handle);
+                System.IntPtr __outErrorHandle_native;var __result_native = CoreRT_KMLNetworkLink_getIsPartiallyVisible((this as CoreWrapperBase).Handle, &__outErrorHandle_native);InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 var __result = (__result_native != 0);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
@@ -346,8 +346,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var __InteropTraceToken_native = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNetworkLink_getListItemType", Handle);
-                System.IntPtr __outErrorHandle_native;var __result_native = CoreRT_KMLNetworkLink_getListItemType((this as CoreWrapperBase).Handle, &__outErrorHandle_native);InteropTrace.Log.EndNativeCall(__InteropTraceToken_native, System.IntPtr.Zero, __outErrorHandle_native);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNetworkLink_getListItemType", Handle);
+                System.IntPtr __outErrorHandle_native;var __result_native = CoreRT_KMLNetworkLink_getListItemType((this as CoreWrapperBase).Handle, &__outErrorHandle_native);InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 // The enum is returned exactly as the native side sent it, with no range check. A
                 // value with no named member in CoreKMLListItemType still passes through.
                 var __result = __result_native;
@@ -357,10 +357,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             set
             {
-                var __InteropTraceToken_native = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNetworkLink_setListItemType", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNetworkLink_setListItemType", Handle);
                 // The enum value is passed to the native side without validation. Any integer cast
                 // to CoreKMLListItemType reaches the native setter unchanged.
-                System.IntPtr __outErrorHandle_native;CoreRT_KMLNetworkLink_setListItemType((this as CoreWrapperBase).Handle, value, &__outErrorHandle_native);InteropTrace.Log.EndNativeCall(__InteropTraceToken_native, System.IntPtr.Zero, __outErrorHandle_native);
+                System.IntPtr __outErrorHandle_native;CoreRT_KMLNetworkLink_setListItemType((this as CoreWrapperBase).Handle, value, &__outErrorHandle_native);InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
             }
@@ -372,8 +372,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var __InteropTraceToken_native = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNetworkLink_getRefreshInterval", Handle);
-                System.IntPtr __outErrorHandle_native;var __result_native = CoreRT_KMLNetworkLink_getRefreshInterval((this as CoreWrapperBase).Handle, &__outErrorHandle_native);InteropTrace.Log.EndNativeCall(__InteropTraceToken_native, System.IntPtr.Zero, __outErrorHandle_native);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNetworkLink_getRefreshInterval", Handle);
+                System.IntPtr __outErrorHandle_native;var __result_native = CoreRT_KMLNetworkLink_getRefreshInterval((this as CoreWrapperBase).Handle, &__outErrorHandle_native);InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 var __result = __result_native;
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
@@ -381,10 +381,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             set
             {
-                var __InteropTraceToken_native = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNetworkLink_setRefreshInterval", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNetworkLink_setRefreshInterval", Handle);
                 // The interval is an unsigned 64-bit value, so a negative interval cannot be
                 // expressed. Zero and very large values are passed on unchecked.
-                System.IntPtr __outErrorHandle_native;CoreRT_KMLNetworkLink_setRefreshInterval((this as CoreWrapperBase).Handle, value, &__outErrorHandle_native);InteropTrace.Log.EndNativeCall(__InteropTraceToken_native, System.IntPtr.Zero, __outErrorHandle_native);
+                System.IntPtr __outErrorHandle_native;CoreRT_KMLNetworkLink_setRefreshInterval((this as CoreWrapperBase).Handle, value, &__outErrorHandle_native);InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
             }
@@ -396,8 +396,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var __InteropTraceToken_native = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNetworkLink_getRefreshMode", Handle);
-                System.IntPtr __outErrorHandle_native;var __result_native = CoreRT_KMLNetworkLink_getRefreshMode((this as CoreWrapperBase).Handle, &__outErrorHandle_native);InteropTrace.Log.EndNativeCall(__InteropTraceToken_native, System.IntPtr.Zero, __outErrorHandle_native);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNetworkLink_getRefreshMode", Handle);
+                System.IntPtr __outErrorHandle_native;var __result_native = CoreRT_KMLNetworkLink_getRefreshMode((this as CoreWrapperBase).Handle, &__outErrorHandle_native);InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 var __result = __result_native;
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
@@ -405,10 +405,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             set
             {
-                var __InteropTraceToken_native = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNetworkLink_setRefreshMode", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNetworkLink_setRefreshMode", Handle);
                 // The refresh mode is passed on without a range check. Any validation happens only
                 // on the native side.
-                System.IntPtr __outErrorHandle_native;CoreRT_KMLNetworkLink_setRefreshMode((this as CoreWrapperBase).Handle, value, &__outErrorHandle_native);InteropTrace.Log.EndNativeCall(__InteropTraceToken_native, System.IntPtr.Zero, __outErrorHandle_native);
+                System.IntPtr __outErrorHandle_native;CoreRT_KMLNetworkLink_setRefreshMode((this as CoreWrapperBase).Handle, value, &__outErrorHandle_native);InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
             }
@@ -422,8 +422,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var __InteropTraceToken_native = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNetworkLink_getViewBoundScale", Handle);
-                System.IntPtr __outErrorHandle_native;var __result_native = CoreRT_KMLNetworkLink_getViewBoundScale((this as CoreWrapperBase).Handle, &__outErrorHandle_native);InteropTrace.Log.EndNativeCall(__InteropTraceToken_native, System.IntPtr.Zero, __outErrorHandle_native);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNetworkLink_getViewBoundScale", Handle);
+                System.IntPtr __outErrorHandle_native;var __result_native = CoreRT_KMLNetworkLink_getViewBoundScale((this as CoreWrapperBase).Handle, &__outErrorHandle_native);InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 var __result = __result_native;
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
@@ -431,11 +431,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             set
             {
-                var __InteropTraceToken_native = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNetworkLink_setViewBoundScale", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNetworkLink_setViewBoundScale", Handle);
                 // The scale is sent unchanged, including zero, negative values and NaN. For
                 // example, per the summary above, 1.5 asks for the view bounds enlarged by half
                 // again and 0.5 asks for half of them.
-                System.IntPtr __outErrorHandle_native;CoreRT_KMLNetworkLink_setViewBoundScale((this as CoreWrapperBase).Handle, value, &__outErrorHandle_native);InteropTrace.Log.EndNativeCall(__InteropTraceToken_native, System.IntPtr.Zero, __outErrorHandle_native);
+                System.IntPtr __outErrorHandle_native;CoreRT_KMLNetworkLink_setViewBoundScale((this as CoreWrapperBase).Handle, value, &__outErrorHandle_native);InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
             }
@@ -447,8 +447,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var __InteropTraceToken_native = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNetworkLink_getViewRefreshMode", Handle);
-                System.IntPtr __outErrorHandle_native;var __result_native = CoreRT_KMLNetworkLink_getViewRefreshMode((this as CoreWrapperBase).Handle, &__outErrorHandle_native);InteropTrace.Log.EndNativeCall(__InteropTraceToken_native, System.IntPtr.Zero, __outErrorHandle_native);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNetworkLink_getViewRefreshMode", Handle);
+                System.IntPtr __outErrorHandle_native;var __result_native = CoreRT_KMLNetworkLink_getViewRefreshMode((this as CoreWrapperBase).Handle, &__outErrorHandle_native);InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 var __result = __result_native;
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
@@ -456,9 +456,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             set
             {
-                var __InteropTraceToken_native = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNetworkLink_setViewRefreshMode", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNetworkLink_setViewRefreshMode", Handle);
                 // The mode is forwarded without validation, like the other enum setters.
-                System.IntPtr __outErrorHandle_native;CoreRT_KMLNetworkLink_setViewRefreshMode((this as CoreWrapperBase).Handle, value, &__outErrorHandle_native);InteropTrace.Log.EndNativeCall(__InteropTraceToken_native, System.IntPtr.Zero, __outErrorHandle_native);
+                System.IntPtr __outErrorHandle_native;CoreRT_KMLNetworkLink_setViewRefreshMode((this as CoreWrapperBase).Handle, value, &__outErrorHandle_native);InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
             }
@@ -470,8 +470,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var __InteropTraceToken_native = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNetworkLink_getViewRefreshTime", Handle);
-                System.IntPtr __outErrorHandle_native;var __result_native = CoreRT_KMLNetworkLink_getViewRefreshTime((this as CoreWrapperBase).Handle, &__outErrorHandle_native);InteropTrace.Log.EndNativeCall(__InteropTraceToken_native, System.IntPtr.Zero, __outErrorHandle_native);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNetworkLink_getViewRefreshTime", Handle);
+                System.IntPtr __outErrorHandle_native;var __result_native = CoreRT_KMLNetworkLink_getViewRefreshTime((this as CoreWrapperBase).Handle, &__outErrorHandle_native);InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 var __result = __result_native;
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
@@ -479,10 +479,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             set
             {
-                var __InteropTraceToken_native = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNetworkLink_setViewRefreshTime", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNetworkLink_setViewRefreshTime", Handle);
                 // The value is in seconds per the summary and is unsigned. Zero is passed through
                 // as is.
-                System.IntPtr __outErrorHandle_native;CoreRT_KMLNetworkLink_setViewRefreshTime((this as CoreWrapperBase).Handle, value, &__outErrorHandle_native);InteropTrace.Log.EndNativeCall(__InteropTraceToken_native, System.IntPtr.Zero, __outErrorHandle_native);
+                System.IntPtr __outErrorHandle_native;CoreRT_KMLNetworkLink_setViewRefreshTime((this as CoreWrapperBase).Handle, value, &__outErrorHandle_native);InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
             }
@@ -494,10 +494,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// <since>200.8.0</since>
         public unsafe void Refresh()
         {
-            var __InteropTraceToken_native = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNetworkLink_refresh", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNetworkLink_refresh", Handle);
             // This forces a refresh through the native side regardless of the refresh mode or
             // interval settings read above.
-            System.IntPtr __outErrorHandle_native;CoreRT_KMLNetworkLink_refresh((this as CoreWrapperBase).Handle, &__outErrorHandle_native);InteropTrace.Log.EndNativeCall(__InteropTraceToken_native, System.IntPtr.Zero, __outErrorHandle_native);
+            System.IntPtr __outErrorHandle_native;CoreRT_KMLNetworkLink_refresh((this as CoreWrapperBase).Handle, &__outErrorHandle_native);InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             // The wrapper is kept alive across the refresh call so its handle stays valid until
             // the native call returns.
             GC.KeepAlive(this);

@@ -404,7 +404,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static void OnPrivateKMLNode_IconUpdate(IntPtr targetHandle)
         {
             CoreKMLNode target = System.Runtime.InteropServices.GCHandle.FromIntPtr(targetHandle).Target as CoreKMLNode;
-            var nativeCaller = InteropTrace.Log.BeginCallback("KMLNode_iconUpdatedCallback", target?.Handle ?? System.IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginCallback("KMLNode_iconUpdatedCallback", target?.Handle ?? System.IntPtr.Zero);
             {
                 ICoreCallback_KMLNode_IconUpdatedCallback callback;
                 // The listener is held weakly, so the node never keeps it alive. A listener that
@@ -416,7 +416,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             // Keeps the wrapper reachable until the listener call and the trace are done with it.
             GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(nativeCaller);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         /// <summary>
@@ -427,7 +427,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static void OnPrivateKMLNode_RefreshStatusChangedEvent(IntPtr targetHandle)
         {
             CoreKMLNode target = System.Runtime.InteropServices.GCHandle.FromIntPtr(targetHandle).Target as CoreKMLNode;
-            var nativeCaller = InteropTrace.Log.BeginCallback("KMLNode_refreshStatusChangedCallback", target?.Handle ?? System.IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginCallback("KMLNode_refreshStatusChangedCallback", target?.Handle ?? System.IntPtr.Zero);
             {
                 ICoreCallback_KMLNode_RefreshStatusChangedCallback callback;
                 if (target != null && target._weakRefreshStatusChangedEventCallback != null && target._weakRefreshStatusChangedEventCallback.TryGetTarget(out callback))
@@ -436,7 +436,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 }
             }
             GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(nativeCaller);
+            InteropTrace.Log.EndCallback(callId);
         }
 
 
@@ -1100,13 +1100,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             EventHandler completedHandler;
 
             System.IntPtr error;
-            var nativeCaller = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_saveAsAsync", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_saveAsAsync", this.Handle);
             // A normal (strong) handle keeps this wrapper alive while the native save runs, even
             // if the caller drops every reference to it. It is freed when the task completes, or
             // immediately if no task is returned.
             var thisHandle = GCHandle.Alloc(this);
             var retVal = CoreRT_KMLNode_saveAsAsync(this, Interop.PassStringToCore(kmzFile), &error);
-            InteropTrace.Log.EndNativeCall(nativeCaller, retVal, error);
+            InteropTrace.Log.EndNativeCall(callId, retVal, error);
 
             var retObj = CoreTask.PrivateCreateFromHandle(retVal);
 
@@ -1160,9 +1160,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_setIconUpdateCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_setIconUpdateCallback", Handle);
             CoreRT_KMLNode_setIconUpdateCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -1187,9 +1187,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_setRefreshStatusChangedEventCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_setRefreshStatusChangedEventCallback", Handle);
             CoreRT_KMLNode_setRefreshStatusChangedEventCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

@@ -50,9 +50,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get { 
                 IntPtr _retVal;
                 IntPtr errorPtr;
-                var logToken = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNonSchemaData_getAttributes", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNonSchemaData_getAttributes", Handle);
                 _retVal = CoreRT_KMLNonSchemaData_getAttributes(this, &errorPtr);
-                InteropTrace.Log.EndNativeCall(logToken, _retVal, errorPtr);
+                InteropTrace.Log.EndNativeCall(callId, _retVal, errorPtr);
                 CoreDictionary _result;
                 _result = CoreDictionary.PrivateCreateFromHandle(_retVal);
                 // Keeps this wrapper reachable until after the native call, so collection cannot
@@ -71,9 +71,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get { 
                 IntPtr _retVal;
                 IntPtr errorPtr;
-                var logToken = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNonSchemaData_getFields", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNonSchemaData_getFields", Handle);
                 _retVal = CoreRT_KMLNonSchemaData_getFields(this, &errorPtr);
-                InteropTrace.Log.EndNativeCall(logToken, _retVal, errorPtr);
+                InteropTrace.Log.EndNativeCall(callId, _retVal, errorPtr);
                 CoreArray _result;
                 _result = CoreArray.PrivateCreateFromHandle(_retVal);
                 System.GC.KeepAlive(this);
@@ -89,9 +89,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void AddField(CoreKMLSimpleField field, CoreElement attributeValue)
         {
             IntPtr errorPtr;
-            var logToken = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNonSchemaData_addTypedField", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNonSchemaData_addTypedField", Handle);
             CoreRT_KMLNonSchemaData_addTypedField(this, field, attributeValue, &errorPtr);
-            InteropTrace.Log.EndNativeCall(logToken, System.IntPtr.Zero, errorPtr);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorPtr);
             System.GC.KeepAlive(this);
             System.GC.KeepAlive(field);
             System.GC.KeepAlive(attributeValue);
@@ -105,9 +105,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void AddField(string name, string attributeValue)
         {
             IntPtr errorPtr;
-            var logToken = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNonSchemaData_addUntypedField", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNonSchemaData_addUntypedField", Handle);
             CoreRT_KMLNonSchemaData_addUntypedField(this, Interop.PassStringToCore(name), Interop.PassStringToCore(attributeValue), &errorPtr);
-            InteropTrace.Log.EndNativeCall(logToken, System.IntPtr.Zero, errorPtr);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorPtr);
             System.GC.KeepAlive(this);
             Interop.CheckError(errorPtr, true, new System.Runtime.InteropServices.GCHandle());
         }
@@ -121,9 +121,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr _retVal;
             IntPtr errorPtr;
-            var logToken = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNonSchemaData_createWithTypedAttributes", System.IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNonSchemaData_createWithTypedAttributes", System.IntPtr.Zero);
             _retVal = CoreRT_KMLNonSchemaData_createWithTypedAttributes(typedAttributes, &errorPtr);
-            InteropTrace.Log.EndNativeCall(logToken, _retVal, errorPtr);
+            InteropTrace.Log.EndNativeCall(callId, _retVal, errorPtr);
             CoreKMLNonSchemaData _result;
             _result = CoreKMLNonSchemaData.PrivateCreateFromHandle(_retVal);
             System.GC.KeepAlive(typedAttributes);
@@ -138,9 +138,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr _retVal;
             IntPtr errorPtr;
-            var logToken = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNonSchemaData_createWithUntypedAttributes", System.IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNonSchemaData_createWithUntypedAttributes", System.IntPtr.Zero);
             _retVal = CoreRT_KMLNonSchemaData_createWithUntypedAttributes(untypedAttributes, &errorPtr);
-            InteropTrace.Log.EndNativeCall(logToken, _retVal, errorPtr);
+            InteropTrace.Log.EndNativeCall(callId, _retVal, errorPtr);
             CoreKMLNonSchemaData _result;
             _result = CoreKMLNonSchemaData.PrivateCreateFromHandle(_retVal);
             System.GC.KeepAlive(untypedAttributes);
@@ -155,9 +155,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr _retVal;
             IntPtr errorPtr;
-            var logToken = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNonSchemaData_getField", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNonSchemaData_getField", Handle);
             _retVal = CoreRT_KMLNonSchemaData_getField(this, Interop.PassStringToCore(name), &errorPtr);
-            InteropTrace.Log.EndNativeCall(logToken, _retVal, errorPtr);
+            InteropTrace.Log.EndNativeCall(callId, _retVal, errorPtr);
             CoreKMLSimpleField _result;
             _result = CoreKMLSimpleField.PrivateCreateFromHandle(_retVal);
             System.GC.KeepAlive(this);
@@ -172,9 +172,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void RemoveField(string name)
         {
             IntPtr errorPtr;
-            var logToken = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNonSchemaData_removeField", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNonSchemaData_removeField", Handle);
             CoreRT_KMLNonSchemaData_removeField(this, Interop.PassStringToCore(name), &errorPtr);
-            InteropTrace.Log.EndNativeCall(logToken, System.IntPtr.Zero, errorPtr);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorPtr);
             System.GC.KeepAlive(this);
             Interop.CheckError(errorPtr, true, new System.Runtime.InteropServices.GCHandle());
         }
@@ -186,9 +186,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetAttributeValue(string attributeName, CoreElement attributeValue)
         {
             IntPtr errorPtr;
-            var logToken = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNonSchemaData_setAttributeValue", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNonSchemaData_setAttributeValue", Handle);
             CoreRT_KMLNonSchemaData_setAttributeValue(this, Interop.PassStringToCore(attributeName), attributeValue, &errorPtr);
-            InteropTrace.Log.EndNativeCall(logToken, System.IntPtr.Zero, errorPtr);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorPtr);
             System.GC.KeepAlive(this);
             System.GC.KeepAlive(attributeValue);
             Interop.CheckError(errorPtr, true, new System.Runtime.InteropServices.GCHandle());

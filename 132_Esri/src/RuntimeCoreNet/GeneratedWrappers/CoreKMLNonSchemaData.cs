@@ -12,9 +12,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            var logToken = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNonSchemaData_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNonSchemaData_destroy", Handle);
             CoreRT_KMLNonSchemaData_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(logToken, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         protected override void DisposeCallbacks()

@@ -47,9 +47,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr _retVal;
             IntPtr errorPtr;
-            var logToken = InteropTrace.Log.BeginNativeCall("CoreRT_KMLOrientation_create", System.IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLOrientation_create", System.IntPtr.Zero);
             _retVal = CoreRT_KMLOrientation_create(heading, tilt, roll, &errorPtr);
-            InteropTrace.Log.EndNativeCall(logToken, _retVal, errorPtr);
+            InteropTrace.Log.EndNativeCall(callId, _retVal, errorPtr);
             // Set before the error test so that Dispose has the returned handle to release.
             SetHandle(_retVal);
             // On error the handle is released here, before CheckError reports it. Unlike the
@@ -66,9 +66,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get { 
                 double _result;
                 IntPtr errorPtr;
-                var logToken = InteropTrace.Log.BeginNativeCall("CoreRT_KMLOrientation_getHeading", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLOrientation_getHeading", Handle);
                 _result = CoreRT_KMLOrientation_getHeading(this, &errorPtr);
-                InteropTrace.Log.EndNativeCall(logToken, System.IntPtr.Zero, errorPtr);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorPtr);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errorPtr, true, new System.Runtime.InteropServices.GCHandle());
                 return _result;
@@ -79,9 +79,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get { 
                 double _result;
                 IntPtr errorPtr;
-                var logToken = InteropTrace.Log.BeginNativeCall("CoreRT_KMLOrientation_getRoll", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLOrientation_getRoll", Handle);
                 _result = CoreRT_KMLOrientation_getRoll(this, &errorPtr);
-                InteropTrace.Log.EndNativeCall(logToken, System.IntPtr.Zero, errorPtr);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorPtr);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errorPtr, true, new System.Runtime.InteropServices.GCHandle());
                 return _result;
@@ -92,9 +92,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get { 
                 double _result;
                 IntPtr errorPtr;
-                var logToken = InteropTrace.Log.BeginNativeCall("CoreRT_KMLOrientation_getTilt", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLOrientation_getTilt", Handle);
                 _result = CoreRT_KMLOrientation_getTilt(this, &errorPtr);
-                InteropTrace.Log.EndNativeCall(logToken, System.IntPtr.Zero, errorPtr);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorPtr);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errorPtr, true, new System.Runtime.InteropServices.GCHandle());
                 return _result;
@@ -108,9 +108,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             long _result;
             IntPtr errorPtr;
-            var logToken = InteropTrace.Log.BeginNativeCall("CoreRT_KMLOrientation_hash", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLOrientation_hash", Handle);
             _result = CoreRT_KMLOrientation_hash(this, &errorPtr);
-            InteropTrace.Log.EndNativeCall(logToken, System.IntPtr.Zero, errorPtr);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorPtr);
             System.GC.KeepAlive(this);
             Interop.CheckError(errorPtr, true, new System.Runtime.InteropServices.GCHandle());
             return _result;
@@ -124,9 +124,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             bool _result;
             IntPtr errorPtr;
-            var logToken = InteropTrace.Log.BeginNativeCall("CoreRT_KMLOrientation_isEqual", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLOrientation_isEqual", Handle);
             _result = CoreRT_KMLOrientation_isEqual(this, other, &errorPtr) != 0;
-            InteropTrace.Log.EndNativeCall(logToken, System.IntPtr.Zero, errorPtr);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorPtr);
             System.GC.KeepAlive(this);
             System.GC.KeepAlive(other);
             Interop.CheckError(errorPtr, true, new System.Runtime.InteropServices.GCHandle());

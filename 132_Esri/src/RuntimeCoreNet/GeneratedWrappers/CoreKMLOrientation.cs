@@ -6,9 +6,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
     {
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            var logToken = InteropTrace.Log.BeginNativeCall("CoreRT_KMLOrientation_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLOrientation_destroy", Handle);
             CoreRT_KMLOrientation_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(logToken, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         protected override void DisposeCallbacks()

@@ -13,9 +13,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr _retVal, errorPtr;
 
-            var logToken = InteropTrace.Log.BeginNativeCall("CoreRT_KMLPlacemark_create", System.IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLPlacemark_create", System.IntPtr.Zero);
             _retVal = CoreRT_KMLPlacemark_create(&errorPtr);
-            InteropTrace.Log.EndNativeCall(logToken, _retVal, errorPtr);
+            InteropTrace.Log.EndNativeCall(callId, _retVal, errorPtr);
 
             // Set before the error test so that Dispose below has the returned handle to release.
             SetHandle(_retVal);
@@ -35,9 +35,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr _retVal, errorPtr;
 
-            var logToken = InteropTrace.Log.BeginNativeCall("CoreRT_KMLPlacemark_createWithGeometry", System.IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLPlacemark_createWithGeometry", System.IntPtr.Zero);
             _retVal = CoreRT_KMLPlacemark_createWithGeometry(geometry, &errorPtr);
-            InteropTrace.Log.EndNativeCall(logToken, _retVal, errorPtr);
+            InteropTrace.Log.EndNativeCall(callId, _retVal, errorPtr);
             // Keeps the geometry wrapper reachable until native has taken it, so collection cannot
             // release its handle during the call.
             System.GC.KeepAlive(geometry);
@@ -57,9 +57,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr _retVal, errorPtr;
 
-                var logToken = InteropTrace.Log.BeginNativeCall("CoreRT_KMLPlacemark_getKMLGeometry", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLPlacemark_getKMLGeometry", Handle);
                 _retVal = CoreRT_KMLPlacemark_getKMLGeometry(this, &errorPtr);
-                InteropTrace.Log.EndNativeCall(logToken, _retVal, errorPtr);
+                InteropTrace.Log.EndNativeCall(callId, _retVal, errorPtr);
                 
                 CoreKMLGeometry _result;
                 // Wrapped before the error check; a zero handle gives null.
@@ -74,9 +74,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr errorPtr;
 
-                var logToken = InteropTrace.Log.BeginNativeCall("CoreRT_KMLPlacemark_setKMLGeometry", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLPlacemark_setKMLGeometry", Handle);
                 CoreRT_KMLPlacemark_setKMLGeometry(this, value, &errorPtr);
-                InteropTrace.Log.EndNativeCall(logToken, System.IntPtr.Zero, errorPtr);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorPtr);
                 // Both this placemark and the new geometry stay reachable until the setter's
                 // native call returns.
                 System.GC.KeepAlive(this);
@@ -91,9 +91,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr _retVal, errorPtr;
 
-                var logToken = InteropTrace.Log.BeginNativeCall("CoreRT_KMLPlacemark_getAttributes", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLPlacemark_getAttributes", Handle);
                 _retVal = CoreRT_KMLPlacemark_getAttributes(this, &errorPtr);
-                InteropTrace.Log.EndNativeCall(logToken, _retVal, errorPtr);
+                InteropTrace.Log.EndNativeCall(callId, _retVal, errorPtr);
                 
                 CoreDictionary _result;
                 _result = CoreDictionary.PrivateCreateFromHandle(_retVal);
@@ -115,9 +115,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr _retVal, errorPtr;
 
-                var logToken = InteropTrace.Log.BeginNativeCall("CoreRT_KMLPlacemark_getGeometries", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLPlacemark_getGeometries", Handle);
                 _retVal = CoreRT_KMLPlacemark_getGeometries(this, &errorPtr);
-                InteropTrace.Log.EndNativeCall(logToken, _retVal, errorPtr);
+                InteropTrace.Log.EndNativeCall(callId, _retVal, errorPtr);
                 
                 CoreVector _result;
                 _result = CoreVector.PrivateCreateFromHandle(_retVal);
@@ -138,9 +138,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr _retVal, errorPtr;
 
-                var logToken = InteropTrace.Log.BeginNativeCall("CoreRT_KMLPlacemark_getGeometry", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLPlacemark_getGeometry", Handle);
                 _retVal = CoreRT_KMLPlacemark_getGeometry(this, &errorPtr);
-                InteropTrace.Log.EndNativeCall(logToken, _retVal, errorPtr);
+                InteropTrace.Log.EndNativeCall(callId, _retVal, errorPtr);
                 
                 CoreGeometry _result;
                 _result = CoreGeometry.PrivateCreateFromHandle(_retVal);
@@ -154,9 +154,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr errorPtr;
 
-                var logToken = InteropTrace.Log.BeginNativeCall("CoreRT_KMLPlacemark_setGeometry", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLPlacemark_setGeometry", Handle);
                 CoreRT_KMLPlacemark_setGeometry(this, value, &errorPtr);
-                InteropTrace.Log.EndNativeCall(logToken, System.IntPtr.Zero, errorPtr);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorPtr);
                 System.GC.KeepAlive(this);
                 System.GC.KeepAlive(value);
                 Interop.CheckError(errorPtr, true, new System.Runtime.InteropServices.GCHandle());
@@ -169,11 +169,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr errorPtr;
 
-                var logToken = InteropTrace.Log.BeginNativeCall("CoreRT_KMLPlacemark_getGraphicType", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLPlacemark_getGraphicType", Handle);
                 // The enum comes back by value, so there is no handle to wrap; zero is logged as
                 // the result.
                 var _retVal = CoreRT_KMLPlacemark_getGraphicType(this, &errorPtr);
-                InteropTrace.Log.EndNativeCall(logToken, System.IntPtr.Zero, errorPtr);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorPtr);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errorPtr, true, new System.Runtime.InteropServices.GCHandle());
                 return _retVal;
@@ -188,9 +188,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr _retVal, errorPtr;
 
-            var logToken = InteropTrace.Log.BeginNativeCall("CoreRT_KMLPlacemark_computeCalloutLocation", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLPlacemark_computeCalloutLocation", Handle);
             _retVal = CoreRT_KMLPlacemark_computeCalloutLocation(this, tapLocation, mapView, &errorPtr);
-            InteropTrace.Log.EndNativeCall(logToken, _retVal, errorPtr);
+            InteropTrace.Log.EndNativeCall(callId, _retVal, errorPtr);
             
             CorePoint _result;
             _result = CorePoint.PrivateCreateFromHandle(_retVal);

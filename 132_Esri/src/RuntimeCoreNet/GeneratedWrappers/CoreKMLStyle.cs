@@ -79,12 +79,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
     protected override unsafe void PrivateDestroyHandle(NativeHandle* errorInfoHandle)
     {
-      var nativeCallInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLStyle_destroy", Handle);
+      var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLStyle_destroy", Handle);
       // Passing this hands the native side the wrapper's raw handle. The trace is closed with
       // HandleDestroyed instead of EndNativeCall because this call ends the handle's life rather
       // than returning a value.
       CoreRT_KMLStyle_destroy(this, errorInfoHandle);
-      InteropTrace.Log.HandleDestroyed(nativeCallInstanceId, Handle);
+      InteropTrace.Log.HandleDestroyed(callId, Handle);
     }
 
     protected override void DisposeCallbacks()
@@ -114,9 +114,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         : this(NativeHandle.Zero)
     {
       NativeHandle outError;
-      var nativeCallInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLStyle_create", NativeHandle.Zero);
+      var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLStyle_create", NativeHandle.Zero);
       var returnNativeHandle = CoreRT_KMLStyle_create(&outError);
-      InteropTrace.Log.EndNativeCall(nativeCallInstanceId, returnNativeHandle, outError);
+      InteropTrace.Log.EndNativeCall(callId, returnNativeHandle, outError);
       // The handle is stored before the error is looked at, so on failure Dispose can release
       // whatever create returned before the error is checked.
       SetHandle(returnNativeHandle);
@@ -130,9 +130,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
       get
       {
         NativeHandle outError;
-        var nativeCallInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLStyle_getIconStyle", Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLStyle_getIconStyle", Handle);
         var returnNativeHandle = CoreRT_KMLStyle_getIconStyle(this, &outError);
-        InteropTrace.Log.EndNativeCall(nativeCallInstanceId, returnNativeHandle, outError);
+        InteropTrace.Log.EndNativeCall(callId, returnNativeHandle, outError);
         // The part is wrapped before the error check. A zero handle from native gives null here.
         var result = CoreKMLIconStyle.PrivateCreateFromHandle(returnNativeHandle);
         // Only the raw handle is used during the native call. Without this line the wrapper could
@@ -144,9 +144,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
       set
       {
         NativeHandle outError;
-        var nativeCallInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLStyle_setIconStyle", Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLStyle_setIconStyle", Handle);
         CoreRT_KMLStyle_setIconStyle(this, value, &outError);
-        InteropTrace.Log.EndNativeCall(nativeCallInstanceId, NativeHandle.Zero, outError);
+        InteropTrace.Log.EndNativeCall(callId, NativeHandle.Zero, outError);
         GC.KeepAlive(this);
         // The assigned part reaches native code only as its raw handle, so it is kept reachable
         // until the setter has returned.
@@ -160,9 +160,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
       get
       {
         NativeHandle outError;
-        var nativeCallInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLStyle_getLabelStyle", Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLStyle_getLabelStyle", Handle);
         var returnNativeHandle = CoreRT_KMLStyle_getLabelStyle(this, &outError);
-        InteropTrace.Log.EndNativeCall(nativeCallInstanceId, returnNativeHandle, outError);
+        InteropTrace.Log.EndNativeCall(callId, returnNativeHandle, outError);
         var result = CoreKMLLabelStyle.PrivateCreateFromHandle(returnNativeHandle);
         GC.KeepAlive(this);
         Interop.CheckError(outError);
@@ -171,9 +171,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
       set
       {
         NativeHandle outError;
-        var nativeCallInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLStyle_setLabelStyle", Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLStyle_setLabelStyle", Handle);
         CoreRT_KMLStyle_setLabelStyle(this, value, &outError);
-        InteropTrace.Log.EndNativeCall(nativeCallInstanceId, NativeHandle.Zero, outError);
+        InteropTrace.Log.EndNativeCall(callId, NativeHandle.Zero, outError);
         GC.KeepAlive(this);
         GC.KeepAlive(value);
         Interop.CheckError(outError);
@@ -185,9 +185,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
       get
       {
         NativeHandle outError;
-        var nativeCallInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLStyle_getLineStyle", Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLStyle_getLineStyle", Handle);
         var returnNativeHandle = CoreRT_KMLStyle_getLineStyle(this, &outError);
-        InteropTrace.Log.EndNativeCall(nativeCallInstanceId, returnNativeHandle, outError);
+        InteropTrace.Log.EndNativeCall(callId, returnNativeHandle, outError);
         var result = CoreKMLLineStyle.PrivateCreateFromHandle(returnNativeHandle);
         GC.KeepAlive(this);
         Interop.CheckError(outError);
@@ -196,9 +196,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
       set
       {
         NativeHandle outError;
-        var nativeCallInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLStyle_setLineStyle", Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLStyle_setLineStyle", Handle);
         CoreRT_KMLStyle_setLineStyle(this, value, &outError);
-        InteropTrace.Log.EndNativeCall(nativeCallInstanceId, NativeHandle.Zero, outError);
+        InteropTrace.Log.EndNativeCall(callId, NativeHandle.Zero, outError);
         GC.KeepAlive(this);
         GC.KeepAlive(value);
         Interop.CheckError(outError);
@@ -210,9 +210,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
       get
       {
         NativeHandle outError;
-        var nativeCallInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLStyle_getPolygonStyle", Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLStyle_getPolygonStyle", Handle);
         var returnNativeHandle = CoreRT_KMLStyle_getPolygonStyle(this, &outError);
-        InteropTrace.Log.EndNativeCall(nativeCallInstanceId, returnNativeHandle, outError);
+        InteropTrace.Log.EndNativeCall(callId, returnNativeHandle, outError);
         var result = CoreKMLPolygonStyle.PrivateCreateFromHandle(returnNativeHandle);
         GC.KeepAlive(this);
         Interop.CheckError(outError);
@@ -221,9 +221,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
       set
       {
         NativeHandle outError;
-        var nativeCallInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLStyle_setPolygonStyle", Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLStyle_setPolygonStyle", Handle);
         CoreRT_KMLStyle_setPolygonStyle(this, value, &outError);
-        InteropTrace.Log.EndNativeCall(nativeCallInstanceId, NativeHandle.Zero, outError);
+        InteropTrace.Log.EndNativeCall(callId, NativeHandle.Zero, outError);
         GC.KeepAlive(this);
         GC.KeepAlive(value);
         Interop.CheckError(outError);

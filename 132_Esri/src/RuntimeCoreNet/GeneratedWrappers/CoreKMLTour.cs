@@ -68,9 +68,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
       get
       {
         NativeHandle outError;
-        var nativeCallInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLTour_getTourStatus", Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLTour_getTourStatus", Handle);
         var result = CoreRT_KMLTour_getTourStatus(this, &outError);
-        InteropTrace.Log.EndNativeCall(nativeCallInstanceId, NativeHandle.Zero, outError);
+        InteropTrace.Log.EndNativeCall(callId, NativeHandle.Zero, outError);
         GC.KeepAlive(this);
         Interop.CheckError(outError);
         return result;
@@ -85,7 +85,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
       var gch = GCHandle.FromIntPtr(targetHandle);
       var targetObject = gch.Target as CoreKMLTour;
       var tourStatusCS = tourStatus;
-      var nativeCallInstanceId = InteropTrace.Log.BeginCallback("KMLTour_tourStatusChangedCallback", targetObject != null ? targetObject.Handle : NativeHandle.Zero);
+      var callId = InteropTrace.Log.BeginCallback("KMLTour_tourStatusChangedCallback", targetObject != null ? targetObject.Handle : NativeHandle.Zero);
       // The finally always pairs EndCallback with BeginCallback. An exception from the listener is
       // not caught, and .NET ends the process rather than let it leave an UnmanagedCallersOnly
       // method.
@@ -100,7 +100,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
       }
       finally
       {
-      InteropTrace.Log.EndCallback(nativeCallInstanceId);
+      InteropTrace.Log.EndCallback(callId);
       }
     }
   
@@ -124,9 +124,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_KMLTour_setTourStatusChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLTour_setTourStatusChangedCallback", Handle);
             CoreRT_KMLTour_setTourStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

@@ -93,9 +93,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
     protected override unsafe void PrivateDestroyHandle(NativeHandle* errorInfoHandle)
     {
-      var nativeCallInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLTourController_destroy", Handle);
+      var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLTourController_destroy", Handle);
       CoreRT_KMLTourController_destroy(this, errorInfoHandle);
-      InteropTrace.Log.HandleDestroyed(nativeCallInstanceId, Handle);
+      InteropTrace.Log.HandleDestroyed(callId, Handle);
     }
 
     /// <summary>
@@ -159,9 +159,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         : this(NativeHandle.Zero)
     {
       NativeHandle outError;
-      var nativeCallInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLTourController_create", NativeHandle.Zero);
+      var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLTourController_create", NativeHandle.Zero);
       var returnNativeHandle = CoreRT_KMLTourController_create(&outError);
-      InteropTrace.Log.EndNativeCall(nativeCallInstanceId, returnNativeHandle, outError);
+      InteropTrace.Log.EndNativeCall(callId, returnNativeHandle, outError);
       // The handle is stored first, so on failure Dispose can release what create returned before
       // the error is checked.
       SetHandle(returnNativeHandle);
@@ -175,10 +175,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
       get
       {
         NativeHandle outError;
-        var nativeCallInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLTourController_getCurrentPosition", Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLTourController_getCurrentPosition", Handle);
         var result = CoreRT_KMLTourController_getCurrentPosition(this, &outError);
         // The result is a double, not a handle, so zero is traced in its place.
-        InteropTrace.Log.EndNativeCall(nativeCallInstanceId, NativeHandle.Zero, outError);
+        InteropTrace.Log.EndNativeCall(callId, NativeHandle.Zero, outError);
         GC.KeepAlive(this);
         Interop.CheckError(outError);
         return result;
@@ -190,9 +190,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
       get
       {
         NativeHandle outError;
-        var nativeCallInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLTourController_getTotalDuration", Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLTourController_getTotalDuration", Handle);
         var result = CoreRT_KMLTourController_getTotalDuration(this, &outError);
-        InteropTrace.Log.EndNativeCall(nativeCallInstanceId, NativeHandle.Zero, outError);
+        InteropTrace.Log.EndNativeCall(callId, NativeHandle.Zero, outError);
         GC.KeepAlive(this);
         Interop.CheckError(outError);
         return result;
@@ -204,9 +204,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
       get
       {
         NativeHandle outError;
-        var nativeCallInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLTourController_getTour", Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLTourController_getTour", Handle);
         var returnNativeHandle = CoreRT_KMLTourController_getTour(this, &outError);
-        InteropTrace.Log.EndNativeCall(nativeCallInstanceId, returnNativeHandle, outError);
+        InteropTrace.Log.EndNativeCall(callId, returnNativeHandle, outError);
         // CoreKMLTour reuses a wrapper from its reference table, so repeated reads of Tour return
         // the same object for the same native tour.
         var result = CoreKMLTour.PrivateCreateFromHandle(returnNativeHandle);
@@ -217,9 +217,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
       set
       {
         NativeHandle outError;
-        var nativeCallInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLTourController_setTour", Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLTourController_setTour", Handle);
         CoreRT_KMLTourController_setTour(this, value, &outError);
-        InteropTrace.Log.EndNativeCall(nativeCallInstanceId, NativeHandle.Zero, outError);
+        InteropTrace.Log.EndNativeCall(callId, NativeHandle.Zero, outError);
         GC.KeepAlive(this);
         // The tour reaches native code only as its raw handle, so it is kept reachable until
         // setTour has returned.
@@ -238,7 +238,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
       var targetObject = gch.Target as CoreKMLTourController;
       // The native string is converted on every call, even when no listener is left to receive it.
       var urlCS = Interop.ConvertString(url);
-      var nativeCallInstanceId = InteropTrace.Log.BeginCallback("KMLTourController_createAudioPlayerCallback", targetObject != null ? targetObject.Handle : NativeHandle.Zero);
+      var callId = InteropTrace.Log.BeginCallback("KMLTourController_createAudioPlayerCallback", targetObject != null ? targetObject.Handle : NativeHandle.Zero);
       // The finally always closes the trace entry. A listener exception is not caught here, and
       // .NET ends the process rather than let it cross back into native code.
       try
@@ -252,7 +252,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
       }
       finally
       {
-      InteropTrace.Log.EndCallback(nativeCallInstanceId);
+      InteropTrace.Log.EndCallback(callId);
       }
     }
     [UnmanagedCallersOnly(CallConvs = new Type[] { typeof(System.Runtime.CompilerServices.CallConvCdecl) })]
@@ -261,7 +261,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
       var gch = GCHandle.FromIntPtr(targetHandle);
       var targetObject = gch.Target as CoreKMLTourController;
       var currentPositionCS = currentPosition;
-      var nativeCallInstanceId = InteropTrace.Log.BeginCallback("KMLTourController_currentPositionChangedCallback", targetObject != null ? targetObject.Handle : NativeHandle.Zero);
+      var callId = InteropTrace.Log.BeginCallback("KMLTourController_currentPositionChangedCallback", targetObject != null ? targetObject.Handle : NativeHandle.Zero);
       try
       {
       ICoreCallback_KMLTourController_CurrentPositionChangedCallback weakTargetObject_currentPositionChangedCallback;
@@ -273,7 +273,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
       }
       finally
       {
-      InteropTrace.Log.EndCallback(nativeCallInstanceId);
+      InteropTrace.Log.EndCallback(callId);
       }
     }
     [UnmanagedCallersOnly(CallConvs = new Type[] { typeof(System.Runtime.CompilerServices.CallConvCdecl) })]
@@ -282,7 +282,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
       var gch = GCHandle.FromIntPtr(targetHandle);
       var targetObject = gch.Target as CoreKMLTourController;
       var totalDurationCS = totalDuration;
-      var nativeCallInstanceId = InteropTrace.Log.BeginCallback("KMLTourController_totalDurationChangedCallback", targetObject != null ? targetObject.Handle : NativeHandle.Zero);
+      var callId = InteropTrace.Log.BeginCallback("KMLTourController_totalDurationChangedCallback", targetObject != null ? targetObject.Handle : NativeHandle.Zero);
       try
       {
       ICoreCallback_KMLTourController_TotalDurationChangedCallback weakTargetObject_totalDurationChangedCallback;
@@ -293,16 +293,16 @@ namespace RuntimeCoreNet.GeneratedWrappers
       }
       finally
       {
-      InteropTrace.Log.EndCallback(nativeCallInstanceId);
+      InteropTrace.Log.EndCallback(callId);
       }
     }
 
     public unsafe void Pause()
     {
       NativeHandle outError;
-      var nativeCallInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLTourController_pause", Handle);
+      var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLTourController_pause", Handle);
       CoreRT_KMLTourController_pause(this, &outError);
-      InteropTrace.Log.EndNativeCall(nativeCallInstanceId, NativeHandle.Zero, outError);
+      InteropTrace.Log.EndNativeCall(callId, NativeHandle.Zero, outError);
       // Keeps the controller reachable through the native call, since only its raw handle is
       // passed.
       GC.KeepAlive(this);
@@ -312,9 +312,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
     public unsafe void Play()
     {
       NativeHandle outError;
-      var nativeCallInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLTourController_play", Handle);
+      var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLTourController_play", Handle);
       CoreRT_KMLTourController_play(this, &outError);
-      InteropTrace.Log.EndNativeCall(nativeCallInstanceId, NativeHandle.Zero, outError);
+      InteropTrace.Log.EndNativeCall(callId, NativeHandle.Zero, outError);
       GC.KeepAlive(this);
       Interop.CheckError(outError);
     }
@@ -322,11 +322,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
     internal unsafe void RegisterAudioPlayer(CoreKMLAudioPlayer currentAudioPlayer)
     {
       NativeHandle outError;
-      var nativeCallInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLTourController_registerAudioPlayer", Handle);
+      var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLTourController_registerAudioPlayer", Handle);
       // The player reaches native code only as its raw handle, so it is kept reachable until
       // registration has returned.
       CoreRT_KMLTourController_registerAudioPlayer(this, currentAudioPlayer, &outError);
-      InteropTrace.Log.EndNativeCall(nativeCallInstanceId, NativeHandle.Zero, outError);
+      InteropTrace.Log.EndNativeCall(callId, NativeHandle.Zero, outError);
       GC.KeepAlive(this);
       GC.KeepAlive(currentAudioPlayer);
       Interop.CheckError(outError);
@@ -335,9 +335,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
     public unsafe void Reset()
     {
       NativeHandle outError;
-      var nativeCallInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLTourController_reset", Handle);
+      var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLTourController_reset", Handle);
       CoreRT_KMLTourController_reset(this, &outError);
-      InteropTrace.Log.EndNativeCall(nativeCallInstanceId, NativeHandle.Zero, outError);
+      InteropTrace.Log.EndNativeCall(callId, NativeHandle.Zero, outError);
       GC.KeepAlive(this);
       Interop.CheckError(outError);
     }
@@ -363,9 +363,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             System.IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_KMLTourController_setCreateAudioPlayerCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLTourController_setCreateAudioPlayerCallback", Handle);
             CoreRT_KMLTourController_setCreateAudioPlayerCallback((System.IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -391,9 +391,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             System.IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_KMLTourController_setCurrentPositionChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLTourController_setCurrentPositionChangedCallback", Handle);
             CoreRT_KMLTourController_setCurrentPositionChangedCallback((System.IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -419,9 +419,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             System.IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_KMLTourController_setTotalDurationChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLTourController_setTotalDurationChangedCallback", Handle);
             CoreRT_KMLTourController_setTotalDurationChangedCallback((System.IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

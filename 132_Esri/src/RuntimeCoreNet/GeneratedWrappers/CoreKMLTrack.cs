@@ -55,9 +55,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr thisHandle;
             // No native object exists yet, so the trace records this call against IntPtr.Zero.
-            long interopTraceCookie = InteropTrace.Log.BeginNativeCall("CoreRT_KMLTrack_create", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLTrack_create", IntPtr.Zero);
             thisHandle = CoreRT_KMLTrack_create(elements, altitudeMode, out var outErrorHandle);
-            InteropTrace.Log.EndNativeCall(interopTraceCookie, thisHandle, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, thisHandle, outErrorHandle);
             // Only the raw handle reaches native code. Keeping elements reachable until the call
             // returns stops a finalizer from freeing the native array during the call.
             GC.KeepAlive(elements);
@@ -87,10 +87,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreKMLTrack(CoreArray elements, CoreKMLAltitudeMode altitudeMode, bool isExtruded, bool isTessellated, CoreKMLModel model) : this(IntPtr.Zero)
         {
             IntPtr thisHandle;
-            long interopTraceCookie = InteropTrace.Log.BeginNativeCall("CoreRT_KMLTrack_createWithExtrusionTessellationAndModel", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLTrack_createWithExtrusionTessellationAndModel", IntPtr.Zero);
             // The native side takes booleans as sbyte: true is sent as 1 and false as 0.
             thisHandle = CoreRT_KMLTrack_createWithExtrusionTessellationAndModel(elements, altitudeMode, isExtruded ? (sbyte)1 : (sbyte)0, isTessellated ? (sbyte)1 : (sbyte)0, model, out var outErrorHandle);
-            InteropTrace.Log.EndNativeCall(interopTraceCookie, thisHandle, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, thisHandle, outErrorHandle);
             GC.KeepAlive(elements);
             // Like elements, model is passed only as a handle and must stay reachable until the
             // native call returns.
@@ -114,11 +114,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                long interopTraceCookie = InteropTrace.Log.BeginNativeCall("CoreRT_KMLTrack_getElements", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLTrack_getElements", Handle);
                 // Passing this sends only its handle. GC.KeepAlive below keeps the wrapper, and so
                 // its native object, alive until the call finishes.
                 var retVal = CoreRT_KMLTrack_getElements(this, out var outErrorHandle);
-                InteropTrace.Log.EndNativeCall(interopTraceCookie, retVal, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, retVal, outErrorHandle);
                 CoreArray result = CoreArray.PrivateCreateFromHandle(retVal);                
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
@@ -140,9 +140,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {                    
             get
             {
-                long interopTraceCookie = InteropTrace.Log.BeginNativeCall("CoreRT_KMLTrack_getExtendedNonSchemaData", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLTrack_getExtendedNonSchemaData", Handle);
                 var retVal = CoreRT_KMLTrack_getExtendedNonSchemaData(this, out var outErrorHandle);
-                InteropTrace.Log.EndNativeCall(interopTraceCookie, retVal, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, retVal, outErrorHandle);
                 CoreKMLNonSchemaData result = CoreKMLNonSchemaData.PrivateCreateFromHandle(retVal);                
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
@@ -153,10 +153,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // alive below until the setter returns.
             set
             {
-                long interopTraceCookie = InteropTrace.Log.BeginNativeCall("CoreRT_KMLTrack_setExtendedNonSchemaData", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLTrack_setExtendedNonSchemaData", Handle);
                 CoreRT_KMLTrack_setExtendedNonSchemaData(this, value, out var outErrorHandle);
                 // The setter has no result, so IntPtr.Zero is traced in its place.
-                InteropTrace.Log.EndNativeCall(interopTraceCookie, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(outErrorHandle);
@@ -174,9 +174,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                long interopTraceCookie = InteropTrace.Log.BeginNativeCall("CoreRT_KMLTrack_getExtendedSchemaData", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLTrack_getExtendedSchemaData", Handle);
                 var retVal = CoreRT_KMLTrack_getExtendedSchemaData(this, out var outErrorHandle);
-                InteropTrace.Log.EndNativeCall(interopTraceCookie, retVal, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, retVal, outErrorHandle);
                 CoreVector result = CoreVector.PrivateCreateFromHandle(retVal);                
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
@@ -195,9 +195,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                long interopTraceCookie = InteropTrace.Log.BeginNativeCall("CoreRT_KMLTrack_getModel", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLTrack_getModel", Handle);
                 var retVal = CoreRT_KMLTrack_getModel(this, out var outErrorHandle);
-                InteropTrace.Log.EndNativeCall(interopTraceCookie, retVal, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, retVal, outErrorHandle);
                 CoreKMLModel result = CoreKMLModel.PrivateCreateFromHandle(retVal);                
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);

@@ -28,11 +28,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {                    
-            long interopTraceCookie = InteropTrace.Log.BeginNativeCall("CoreRT_KMLTrackElement_destroy", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLTrackElement_destroy", this.Handle);
             CoreRT_KMLTrackElement_destroy(this, errorInfoHandle);
             // This is traced after the destroy call, using the same handle value that was passed
             // to it.
-            InteropTrace.Log.HandleDestroyed(interopTraceCookie, this.Handle);
+            InteropTrace.Log.HandleDestroyed(callId, this.Handle);
         }
 
         /// <summary>
@@ -78,9 +78,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr thisHandle;
             // There is no element handle yet, so the trace records the call against IntPtr.Zero.
-            long interopTraceCookie = InteropTrace.Log.BeginNativeCall("CoreRT_KMLTrackElement_create", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLTrackElement_create", IntPtr.Zero);
             thisHandle = CoreRT_KMLTrackElement_create(when, coordinate, angle, out var outErrorHandle);
-            InteropTrace.Log.EndNativeCall(interopTraceCookie, thisHandle, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, thisHandle, outErrorHandle);
             // when, coordinate and angle reach native code only as handles. Each one is kept
             // reachable until create has returned.
             GC.KeepAlive(when);
@@ -109,9 +109,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                long interopTraceCookie = InteropTrace.Log.BeginNativeCall("CoreRT_KMLTrackElement_getAngle", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLTrackElement_getAngle", Handle);
                 var retVal = CoreRT_KMLTrackElement_getAngle(this, out var outErrorHandle);
-                InteropTrace.Log.EndNativeCall(interopTraceCookie, retVal, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, retVal, outErrorHandle);
                 CoreKMLOrientation result = CoreKMLOrientation.PrivateCreateFromHandle(retVal);                
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
@@ -130,9 +130,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                long interopTraceCookie = InteropTrace.Log.BeginNativeCall("CoreRT_KMLTrackElement_getCoordinate", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLTrackElement_getCoordinate", Handle);
                 var retVal = CoreRT_KMLTrackElement_getCoordinate(this, out var outErrorHandle);
-                InteropTrace.Log.EndNativeCall(interopTraceCookie, retVal, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, retVal, outErrorHandle);
                 CorePoint result = CorePoint.PrivateCreateFromHandle(retVal);                
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
@@ -151,12 +151,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                long interopTraceCookie = InteropTrace.Log.BeginNativeCall("CoreRT_KMLTrackElement_getIsAngleInterpolated", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLTrackElement_getIsAngleInterpolated", Handle);
                 // The native side returns an sbyte. Any nonzero value reads as true, not just 1;
                 // for example, 2 gives true and 0 gives false.
                 bool retVal = CoreRT_KMLTrackElement_getIsAngleInterpolated(this, out var outErrorHandle) != 0;
                 // A bool has no handle to record, so IntPtr.Zero is traced as the result.
-                InteropTrace.Log.EndNativeCall(interopTraceCookie, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
                 return retVal;
@@ -174,9 +174,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                long interopTraceCookie = InteropTrace.Log.BeginNativeCall("CoreRT_KMLTrackElement_getIsCoordinateInterpolated", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLTrackElement_getIsCoordinateInterpolated", Handle);
                 bool retVal = CoreRT_KMLTrackElement_getIsCoordinateInterpolated(this, out var outErrorHandle) != 0;
-                InteropTrace.Log.EndNativeCall(interopTraceCookie, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
                 return retVal;
@@ -194,9 +194,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                long interopTraceCookie = InteropTrace.Log.BeginNativeCall("CoreRT_KMLTrackElement_getWhen", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLTrackElement_getWhen", Handle);
                 var retVal = CoreRT_KMLTrackElement_getWhen(this, out var outErrorHandle);
-                InteropTrace.Log.EndNativeCall(interopTraceCookie, retVal, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, retVal, outErrorHandle);
                 CoreDateTime result = CoreDateTime.PrivateCreateFromHandle(retVal);                
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
@@ -215,9 +215,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             // The hash comes from the native element, not from this wrapper's reference. Two
             // wrappers over equal native elements can therefore hash alike.
-            long interopTraceCookie = InteropTrace.Log.BeginNativeCall("CoreRT_KMLTrackElement_hash", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLTrackElement_hash", Handle);
             long retVal = CoreRT_KMLTrackElement_hash(this, out var outErrorHandle);
-            InteropTrace.Log.EndNativeCall(interopTraceCookie, IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(outErrorHandle);
             return retVal;
@@ -233,11 +233,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// <return>A bool.</return>
         public unsafe bool IsEqual(CoreKMLTrackElement other)
         {
-            long interopTraceCookie = InteropTrace.Log.BeginNativeCall("CoreRT_KMLTrackElement_isEqual", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLTrackElement_isEqual", Handle);
             // Equality is decided by the native call from both handles, not by wrapper reference.
             // Here too, any nonzero result counts as true.
             bool retVal = CoreRT_KMLTrackElement_isEqual(this, other, out var outErrorHandle) != 0;
-            InteropTrace.Log.EndNativeCall(interopTraceCookie, IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
             GC.KeepAlive(this);
             // other is passed only as a handle, so it must stay reachable until the comparison
             // returns.

@@ -28,10 +28,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {                    
-            long interopTraceCookie = InteropTrace.Log.BeginNativeCall("CoreRT_KMLViewpoint_destroy", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLViewpoint_destroy", this.Handle);
             CoreRT_KMLViewpoint_destroy(this, errorInfoHandle);
             // This is traced after destroy, with the same handle value that was passed to it.
-            InteropTrace.Log.HandleDestroyed(interopTraceCookie, this.Handle);
+            InteropTrace.Log.HandleDestroyed(callId, this.Handle);
         }
 
         /// <summary>
@@ -74,11 +74,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                long interopTraceCookie = InteropTrace.Log.BeginNativeCall("CoreRT_KMLViewpoint_getAltitudeMode", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLViewpoint_getAltitudeMode", Handle);
                 var retVal = CoreRT_KMLViewpoint_getAltitudeMode(this, out var outErrorHandle);
                 // The enum comes back by value, so nothing is wrapped and IntPtr.Zero is traced as
                 // the result.
-                InteropTrace.Log.EndNativeCall(interopTraceCookie, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
                 return retVal;
@@ -96,11 +96,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                long interopTraceCookie = InteropTrace.Log.BeginNativeCall("CoreRT_KMLViewpoint_getHeading", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLViewpoint_getHeading", Handle);
                 // The native value is returned as it is, with no unit conversion or range check in
                 // this wrapper.
                 double retVal = CoreRT_KMLViewpoint_getHeading(this, out var outErrorHandle);
-                InteropTrace.Log.EndNativeCall(interopTraceCookie, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
                 return retVal;
@@ -118,11 +118,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                long interopTraceCookie = InteropTrace.Log.BeginNativeCall("CoreRT_KMLViewpoint_getLocation", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLViewpoint_getLocation", Handle);
                 // The returned point handle is wrapped before the error check, while this
                 // viewpoint is still held alive by GC.KeepAlive below.
                 var retVal = CoreRT_KMLViewpoint_getLocation(this, out var outErrorHandle);
-                InteropTrace.Log.EndNativeCall(interopTraceCookie, retVal, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, retVal, outErrorHandle);
                 CorePoint result = CorePoint.PrivateCreateFromHandle(retVal);                
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
@@ -141,11 +141,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                long interopTraceCookie = InteropTrace.Log.BeginNativeCall("CoreRT_KMLViewpoint_getPitch", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLViewpoint_getPitch", Handle);
                 // As with Heading, the double is passed through unchanged, and IntPtr.Zero is
                 // traced because no handle comes back.
                 double retVal = CoreRT_KMLViewpoint_getPitch(this, out var outErrorHandle);
-                InteropTrace.Log.EndNativeCall(interopTraceCookie, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
                 return retVal;
@@ -163,9 +163,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                long interopTraceCookie = InteropTrace.Log.BeginNativeCall("CoreRT_KMLViewpoint_getRange", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLViewpoint_getRange", Handle);
                 double retVal = CoreRT_KMLViewpoint_getRange(this, out var outErrorHandle);
-                InteropTrace.Log.EndNativeCall(interopTraceCookie, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
                 return retVal;
@@ -183,9 +183,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                long interopTraceCookie = InteropTrace.Log.BeginNativeCall("CoreRT_KMLViewpoint_getRoll", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLViewpoint_getRoll", Handle);
                 double retVal = CoreRT_KMLViewpoint_getRoll(this, out var outErrorHandle);
-                InteropTrace.Log.EndNativeCall(interopTraceCookie, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
                 return retVal;
@@ -203,9 +203,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                long interopTraceCookie = InteropTrace.Log.BeginNativeCall("CoreRT_KMLViewpoint_getType", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLViewpoint_getType", Handle);
                 var retVal = CoreRT_KMLViewpoint_getType(this, out var outErrorHandle);
-                InteropTrace.Log.EndNativeCall(interopTraceCookie, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
                 return retVal;
@@ -239,11 +239,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             // A static factory has no handle of its own, so the call is traced against
             // IntPtr.Zero.
-            long interopTraceCookie = InteropTrace.Log.BeginNativeCall("CoreRT_KMLViewpoint_createCameraViewpoint", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLViewpoint_createCameraViewpoint", IntPtr.Zero);
             // roll sits in the slot where CreateLookAtViewpoint takes range. Both are doubles, so
             // swapping the two methods or their arguments still compiles.
             var retVal = CoreRT_KMLViewpoint_createCameraViewpoint(cameraLocation, heading, pitch, roll, altitudeMode, out var outErrorHandle);
-            InteropTrace.Log.EndNativeCall(interopTraceCookie, retVal, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, retVal, outErrorHandle);
             CoreKMLViewpoint result = PrivateCreateFromHandle(retVal);            
             // cameraLocation reaches native code only as a handle, so it is kept reachable until
             // the call has returned.
@@ -266,11 +266,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// <return>A non-null CoreKMLViewpoint, that is a valid type (non-empty): a struct Esri::ArcGISRuntime::KML::KMLViewpoint.</return>
         public static unsafe CoreKMLViewpoint CreateLookAtViewpoint(CorePoint lookAtLocation, double heading, double pitch, double range, CoreKMLAltitudeMode altitudeMode)
         {
-            long interopTraceCookie = InteropTrace.Log.BeginNativeCall("CoreRT_KMLViewpoint_createLookAtViewpoint", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLViewpoint_createLookAtViewpoint", IntPtr.Zero);
             // Here range takes the place of roll. heading, pitch and range are all doubles, so the
             // compiler cannot catch them being passed out of order.
             var retVal = CoreRT_KMLViewpoint_createLookAtViewpoint(lookAtLocation, heading, pitch, range, altitudeMode, out var outErrorHandle);
-            InteropTrace.Log.EndNativeCall(interopTraceCookie, retVal, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, retVal, outErrorHandle);
             CoreKMLViewpoint result = PrivateCreateFromHandle(retVal);            
             // lookAtLocation is passed only as a handle, so it is kept reachable until native
             // create returns.
@@ -289,11 +289,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// <return>A non-null CoreKMLViewpoint, that is a valid type (non-empty): a struct Esri::ArcGISRuntime::KML::KMLViewpoint.</return>
         public static unsafe CoreKMLViewpoint CreateWithViewpoint(CoreViewpoint viewpoint)
         {
-            long interopTraceCookie = InteropTrace.Log.BeginNativeCall("CoreRT_KMLViewpoint_createWithViewpoint", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLViewpoint_createWithViewpoint", IntPtr.Zero);
             // The KML viewpoint is built in native code from the general viewpoint's handle. The
             // source is kept alive below only until this call returns.
             var retVal = CoreRT_KMLViewpoint_createWithViewpoint(viewpoint, out var outErrorHandle);
-            InteropTrace.Log.EndNativeCall(interopTraceCookie, retVal, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, retVal, outErrorHandle);
             CoreKMLViewpoint result = PrivateCreateFromHandle(retVal);            
             GC.KeepAlive(viewpoint);
             Interop.CheckError(outErrorHandle);

@@ -36,11 +36,11 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 		public CoreVector ChildNodes {
 			get {
 				var _outErrorHandle = System.IntPtr.Zero;
-				var _nativeCallIndex = InteropTrace.Log.BeginNativeCall("CoreRT_KMLContainer_getChildNodes", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLContainer_getChildNodes", Handle);
 				var _returnValue = CoreRT_KMLContainer_getChildNodes(this, out _outErrorHandle);
 				// Only this getter hands its result to the trace, because here the result is a
 				// native handle; the other calls log IntPtr.Zero.
-				InteropTrace.Log.EndNativeCall(_nativeCallIndex, _returnValue, _outErrorHandle);
+				InteropTrace.Log.EndNativeCall(callId, _returnValue, _outErrorHandle);
 				var _wrappedReturnValue = CoreVector.PrivateCreateFromHandle(_returnValue);
 				// Passing the wrapper to an IntPtr parameter hands over only its raw handle, so
 				// the wrapper must stay reachable until the native call returns.
@@ -52,9 +52,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 			}
 			set {
 				var _outErrorHandle = System.IntPtr.Zero;
-				var _nativeCallIndex = InteropTrace.Log.BeginNativeCall("CoreRT_KMLContainer_setChildNodes", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLContainer_setChildNodes", Handle);
 				CoreRT_KMLContainer_setChildNodes(this, value, out _outErrorHandle);
-				InteropTrace.Log.EndNativeCall(_nativeCallIndex, System.IntPtr.Zero, _outErrorHandle);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, _outErrorHandle);
 				GC.KeepAlive(this);
 				// The vector is passed as a raw handle too, so it is kept alive along with this
 				// container.
@@ -69,9 +69,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 		public Boolean IsOpen {
 			get {
 				var _outErrorHandle = System.IntPtr.Zero;
-				var _nativeCallIndex = InteropTrace.Log.BeginNativeCall("CoreRT_KMLContainer_getIsOpen", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLContainer_getIsOpen", Handle);
 				var _returnValue = CoreRT_KMLContainer_getIsOpen(this, out _outErrorHandle);
-				InteropTrace.Log.EndNativeCall(_nativeCallIndex, System.IntPtr.Zero, _outErrorHandle);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, _outErrorHandle);
 				// The native flag is a signed byte, and any nonzero value counts as true.
 				var _wrappedReturnValue = _returnValue != 0;
 				GC.KeepAlive(this);
@@ -80,10 +80,10 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 			}
 			set {
 				var _outErrorHandle = System.IntPtr.Zero;
-				var _nativeCallIndex = InteropTrace.Log.BeginNativeCall("CoreRT_KMLContainer_setIsOpen", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLContainer_setIsOpen", Handle);
 				// The flag is sent as exactly 1 or 0.
 				CoreRT_KMLContainer_setIsOpen(this, (System.SByte)(value ? 1 : 0), out _outErrorHandle);
-				InteropTrace.Log.EndNativeCall(_nativeCallIndex, System.IntPtr.Zero, _outErrorHandle);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, _outErrorHandle);
 				GC.KeepAlive(this);
 				Interop.CheckError(_outErrorHandle);
 			}
@@ -96,9 +96,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 			// This property is read-only because the native side has no matching setter.
 			get {
 				var _outErrorHandle = System.IntPtr.Zero;
-				var _nativeCallIndex = InteropTrace.Log.BeginNativeCall("CoreRT_KMLContainer_getIsPartiallyVisible", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLContainer_getIsPartiallyVisible", Handle);
 				var _returnValue = CoreRT_KMLContainer_getIsPartiallyVisible(this, out _outErrorHandle);
-				InteropTrace.Log.EndNativeCall(_nativeCallIndex, System.IntPtr.Zero, _outErrorHandle);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, _outErrorHandle);
 				var _wrappedReturnValue = _returnValue != 0;
 				GC.KeepAlive(this);
 				Interop.CheckError(_outErrorHandle);
@@ -112,9 +112,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 		public CoreKMLListItemType ListItemType {
 			get {
 				var _outErrorHandle = System.IntPtr.Zero;
-				var _nativeCallIndex = InteropTrace.Log.BeginNativeCall("CoreRT_KMLContainer_getListItemType", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLContainer_getListItemType", Handle);
 				var _returnValue = CoreRT_KMLContainer_getListItemType(this, out _outErrorHandle);
-				InteropTrace.Log.EndNativeCall(_nativeCallIndex, System.IntPtr.Zero, _outErrorHandle);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, _outErrorHandle);
 				var _wrappedReturnValue = _returnValue;
 				GC.KeepAlive(this);
 				Interop.CheckError(_outErrorHandle);
@@ -122,9 +122,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 			}
 			set {
 				var _outErrorHandle = System.IntPtr.Zero;
-				var _nativeCallIndex = InteropTrace.Log.BeginNativeCall("CoreRT_KMLContainer_setListItemType", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLContainer_setListItemType", Handle);
 				CoreRT_KMLContainer_setListItemType(this, value, out _outErrorHandle);
-				InteropTrace.Log.EndNativeCall(_nativeCallIndex, System.IntPtr.Zero, _outErrorHandle);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, _outErrorHandle);
 				GC.KeepAlive(this);
 				Interop.CheckError(_outErrorHandle);
 			}

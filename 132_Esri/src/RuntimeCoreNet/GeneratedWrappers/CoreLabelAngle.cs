@@ -64,9 +64,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected unsafe override void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            long trace_traceId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelAngle_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelAngle_destroy", Handle);
             CoreRT_LabelAngle_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(trace_traceId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -104,9 +104,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             : this(IntPtr.Zero)
         {
             IntPtr outErrorHandle;
-            long trace_traceId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelAngle_createWithArcadeExpression", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelAngle_createWithArcadeExpression", IntPtr.Zero);
             IntPtr result = CoreRT_LabelAngle_createWithArcadeExpression(arcadeExpression, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(trace_traceId, result, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, outErrorHandle);
             // The expression is passed to native code as a raw handle. Keeping its wrapper
             // reachable until here stops a finalizer from destroying that native object during the
             // call.
@@ -129,9 +129,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             : this(IntPtr.Zero)
         {
             IntPtr outErrorHandle;
-            long trace_traceId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelAngle_createWithArcadeExpressionAndRotationType", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelAngle_createWithArcadeExpressionAndRotationType", IntPtr.Zero);
             IntPtr result = CoreRT_LabelAngle_createWithArcadeExpressionAndRotationType(arcadeExpression, rotationType, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(trace_traceId, result, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, outErrorHandle);
             GC.KeepAlive(arcadeExpression);
             SetHandle(result);
             if (outErrorHandle != IntPtr.Zero)
@@ -144,9 +144,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                long trace_traceId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelAngle_getAngleExpression", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelAngle_getAngleExpression", Handle);
                 IntPtr result = CoreRT_LabelAngle_getAngleExpression(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(trace_traceId, result, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, result, outErrorHandle);
                 // A zero result becomes null here. The wrapper is built before the error check, so
                 // the check sees the same outErrorHandle whether or not an object came back.
                 CoreArcadeExpression? ret = CoreArcadeExpression.PrivateCreateFromHandle(result);
@@ -159,10 +159,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outErrorHandle;
-                long trace_traceId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelAngle_setAngleExpression", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelAngle_setAngleExpression", Handle);
                 CoreRT_LabelAngle_setAngleExpression(this, value, &outErrorHandle);
                 // The setter has no handle result, so the trace records zero.
-                InteropTrace.Log.EndNativeCall(trace_traceId, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 // The new expression's handle was only borrowed for the call, so its wrapper must
                 // stay reachable until the call returns.
@@ -176,10 +176,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                long trace_traceId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelAngle_getRotationType", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelAngle_getRotationType", Handle);
                 CoreLabelAngleRotationType result = CoreRT_LabelAngle_getRotationType(this, &outErrorHandle);
                 // The enum result is not a handle, so the trace records zero instead.
-                InteropTrace.Log.EndNativeCall(trace_traceId, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
                 return result;
@@ -187,9 +187,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outErrorHandle;
-                long trace_traceId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelAngle_setRotationType", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelAngle_setRotationType", Handle);
                 CoreRT_LabelAngle_setRotationType(this, value, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(trace_traceId, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
             }
@@ -204,9 +204,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                long trace_traceId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelAngle_getUnknownJSON", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelAngle_getUnknownJSON", Handle);
                 IntPtr result = CoreRT_LabelAngle_getUnknownJSON(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(trace_traceId, result, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, result, outErrorHandle);
                 CoreDictionary? ret = CoreDictionary.PrivateCreateFromHandle(result);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
@@ -223,9 +223,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                long trace_traceId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelAngle_getUnsupportedJSON", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelAngle_getUnsupportedJSON", Handle);
                 IntPtr result = CoreRT_LabelAngle_getUnsupportedJSON(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(trace_traceId, result, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, result, outErrorHandle);
                 CoreDictionary? ret = CoreDictionary.PrivateCreateFromHandle(result);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
@@ -240,9 +240,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreLabelAngle? Clone()
         {
             IntPtr outErrorHandle;
-            long trace_traceId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelAngle_clone", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelAngle_clone", Handle);
             IntPtr result = CoreRT_LabelAngle_clone(this, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(trace_traceId, result, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, outErrorHandle);
             CoreLabelAngle? ret = CoreLabelAngle.PrivateCreateFromHandle(result);
             GC.KeepAlive(this);
             Interop.CheckError(outErrorHandle);
@@ -256,11 +256,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreLabelAngle? FromJSON(string json)
         {
             IntPtr outErrorHandle;
-            long trace_traceId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelAngle_fromJSON", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelAngle_fromJSON", IntPtr.Zero);
             // The managed string is converted with Interop.PassStringToCore before it reaches
             // native code.
             IntPtr result = CoreRT_LabelAngle_fromJSON(Interop.PassStringToCore(json), &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(trace_traceId, result, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, outErrorHandle);
             CoreLabelAngle? ret = CoreLabelAngle.PrivateCreateFromHandle(result);
             Interop.CheckError(outErrorHandle);
             return ret;
@@ -269,11 +269,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe string? ToJSON()
         {
             IntPtr outErrorHandle;
-            long trace_traceId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelAngle_toJSON", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelAngle_toJSON", Handle);
             // The returned interop string is converted to a managed string before the trace ends
             // and before the error check.
             string? ret = Interop.ConvertString(CoreRT_LabelAngle_toJSON(this, &outErrorHandle));
-            InteropTrace.Log.EndNativeCall(trace_traceId, IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(outErrorHandle);
             return ret;

@@ -290,11 +290,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		/// </summary>
 		protected unsafe override void PrivateDestroyHandle(IntPtr* errorInfoHandle)
 		{
-			long InteropTrace_nativeCallGUID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_destroy", Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_destroy", Handle);
 			CoreRT_LabelDefinition_destroy((IntPtr)this, errorInfoHandle);
 			// The destroy is logged as a handle destruction rather than a normal call end. Handle
 			// is read after the native object is gone, so it serves only as a trace key.
-			InteropTrace.Log.HandleDestroyed(InteropTrace_nativeCallGUID, Handle);
+			InteropTrace.Log.HandleDestroyed(callId, Handle);
 		}
 
 		/// <summary>
@@ -337,9 +337,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			IntPtr errorHandle = System.IntPtr.Zero;
 			// Traced against a zero handle because no native object exists yet for this wrapper.
-			long InteropTrace_nativeCallGUID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_createWithExpressionAndSymbol", System.IntPtr.Zero);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_createWithExpressionAndSymbol", System.IntPtr.Zero);
 			IntPtr handle = CoreRT_LabelDefinition_createWithExpressionAndSymbol((IntPtr)labelExpression, (IntPtr)textSymbol, &errorHandle);
-			InteropTrace.Log.EndNativeCall(InteropTrace_nativeCallGUID, handle, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, handle, errorHandle);
 			// The expression and symbol cross into native code only as raw handles, which the
 			// garbage collector cannot see. Keeping both wrappers reachable until the create call
 			// has returned stops either from being finalized, and its native object destroyed,
@@ -371,13 +371,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr errorHandle = System.IntPtr.Zero;
-				long InteropTrace_nativeCallGUID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_getAngle", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_getAngle", Handle);
 				// The cast extracts the native handle. From here until the keep-alive, the runtime
 				// does not otherwise know this wrapper is in use.
 				IntPtr __result = CoreRT_LabelDefinition_getAngle((IntPtr)this, &errorHandle);
 				// Object results are logged with their handle, so the trace can tie the returned
 				// object to later calls on it.
-				InteropTrace.Log.EndNativeCall(InteropTrace_nativeCallGUID, __result, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, __result, errorHandle);
 				// The result is wrapped before the error check. If the engine returned no angle
 				// object, result is null.
 				CoreLabelAngle result = CoreLabelAngle.PrivateCreateFromHandle(__result);
@@ -395,11 +395,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				IntPtr errorHandle = System.IntPtr.Zero;
-				long InteropTrace_nativeCallGUID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_setAngle", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_setAngle", Handle);
 				// Each set call replaces the angle on the native object. The wrapper keeps no
 				// managed copy, so the getter always asks the engine again.
 				CoreRT_LabelDefinition_setAngle((IntPtr)this, (IntPtr)value, &errorHandle);
-				InteropTrace.Log.EndNativeCall(InteropTrace_nativeCallGUID, System.IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
 				GC.KeepAlive(this);
 				// Only the raw handle of value reached the engine, so value is also kept reachable
@@ -419,11 +419,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr errorHandle = System.IntPtr.Zero;
-				long InteropTrace_nativeCallGUID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_getDeconflictionStrategy", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_getDeconflictionStrategy", Handle);
 				CoreLabelDeconflictionStrategy __result = CoreRT_LabelDefinition_getDeconflictionStrategy((IntPtr)this, &errorHandle);
 				// Value-typed results are logged with a zero handle, since there is no native
 				// object to record.
-				InteropTrace.Log.EndNativeCall(InteropTrace_nativeCallGUID, System.IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle);
@@ -433,11 +433,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				IntPtr errorHandle = System.IntPtr.Zero;
-				long InteropTrace_nativeCallGUID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_setDeconflictionStrategy", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_setDeconflictionStrategy", Handle);
 				// The enum value is passed through unchanged, so a value outside the defined
 				// members is not rejected on the managed side.
 				CoreRT_LabelDefinition_setDeconflictionStrategy((IntPtr)this, value, &errorHandle);
-				InteropTrace.Log.EndNativeCall(InteropTrace_nativeCallGUID, System.IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle);
@@ -454,9 +454,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr errorHandle = System.IntPtr.Zero;
-				long InteropTrace_nativeCallGUID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_getExpression", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_getExpression", Handle);
 				IntPtr __result = CoreRT_LabelDefinition_getExpression((IntPtr)this, &errorHandle);
-				InteropTrace.Log.EndNativeCall(InteropTrace_nativeCallGUID, __result, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, __result, errorHandle);
 				// Each read creates a new wrapper around the returned handle, so two reads may
 				// give distinct managed instances.
 				CoreLabelExpression result = CoreLabelExpression.PrivateCreateFromHandle(__result);
@@ -469,9 +469,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				IntPtr errorHandle = System.IntPtr.Zero;
-				long InteropTrace_nativeCallGUID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_setExpression", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_setExpression", Handle);
 				CoreRT_LabelDefinition_setExpression((IntPtr)this, (IntPtr)value, &errorHandle);
-				InteropTrace.Log.EndNativeCall(InteropTrace_nativeCallGUID, System.IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
 				GC.KeepAlive(this);
 				// The expression wrapper is kept reachable until the engine has finished with its
@@ -491,9 +491,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr errorHandle = System.IntPtr.Zero;
-				long InteropTrace_nativeCallGUID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_getFeatureBoundaryOverlapStrategy", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_getFeatureBoundaryOverlapStrategy", Handle);
 				CoreLabelOverlapStrategy __result = CoreRT_LabelDefinition_getFeatureBoundaryOverlapStrategy((IntPtr)this, &errorHandle);
-				InteropTrace.Log.EndNativeCall(InteropTrace_nativeCallGUID, System.IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle);
@@ -503,11 +503,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				IntPtr errorHandle = System.IntPtr.Zero;
-				long InteropTrace_nativeCallGUID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_setFeatureBoundaryOverlapStrategy", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_setFeatureBoundaryOverlapStrategy", Handle);
 				// The boundary and interior overlap strategies share one enum type but are stored
 				// separately. Setting one does not change the other.
 				CoreRT_LabelDefinition_setFeatureBoundaryOverlapStrategy((IntPtr)this, value, &errorHandle);
-				InteropTrace.Log.EndNativeCall(InteropTrace_nativeCallGUID, System.IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle);
@@ -524,9 +524,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr errorHandle = System.IntPtr.Zero;
-				long InteropTrace_nativeCallGUID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_getFeatureInteriorOverlapStrategy", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_getFeatureInteriorOverlapStrategy", Handle);
 				CoreLabelOverlapStrategy __result = CoreRT_LabelDefinition_getFeatureInteriorOverlapStrategy((IntPtr)this, &errorHandle);
-				InteropTrace.Log.EndNativeCall(InteropTrace_nativeCallGUID, System.IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle);
@@ -536,9 +536,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				IntPtr errorHandle = System.IntPtr.Zero;
-				long InteropTrace_nativeCallGUID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_setFeatureInteriorOverlapStrategy", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_setFeatureInteriorOverlapStrategy", Handle);
 				CoreRT_LabelDefinition_setFeatureInteriorOverlapStrategy((IntPtr)this, value, &errorHandle);
-				InteropTrace.Log.EndNativeCall(InteropTrace_nativeCallGUID, System.IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle);
@@ -555,9 +555,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr errorHandle = System.IntPtr.Zero;
-				long InteropTrace_nativeCallGUID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_getGeometryStrategy", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_getGeometryStrategy", Handle);
 				CoreLabelGeometryStrategy __result = CoreRT_LabelDefinition_getGeometryStrategy((IntPtr)this, &errorHandle);
-				InteropTrace.Log.EndNativeCall(InteropTrace_nativeCallGUID, System.IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle);
@@ -567,9 +567,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				IntPtr errorHandle = System.IntPtr.Zero;
-				long InteropTrace_nativeCallGUID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_setGeometryStrategy", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_setGeometryStrategy", Handle);
 				CoreRT_LabelDefinition_setGeometryStrategy((IntPtr)this, value, &errorHandle);
-				InteropTrace.Log.EndNativeCall(InteropTrace_nativeCallGUID, System.IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle);
@@ -586,9 +586,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr errorHandle = System.IntPtr.Zero;
-				long InteropTrace_nativeCallGUID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_getLabelOverlapStrategy", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_getLabelOverlapStrategy", Handle);
 				CoreLabelOverlapStrategy __result = CoreRT_LabelDefinition_getLabelOverlapStrategy((IntPtr)this, &errorHandle);
-				InteropTrace.Log.EndNativeCall(InteropTrace_nativeCallGUID, System.IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle);
@@ -598,11 +598,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				IntPtr errorHandle = System.IntPtr.Zero;
-				long InteropTrace_nativeCallGUID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_setLabelOverlapStrategy", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_setLabelOverlapStrategy", Handle);
 				// Label overlap is a third, separate setting of the same enum type as the two
 				// feature overlap strategies.
 				CoreRT_LabelDefinition_setLabelOverlapStrategy((IntPtr)this, value, &errorHandle);
-				InteropTrace.Log.EndNativeCall(InteropTrace_nativeCallGUID, System.IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle);
@@ -619,9 +619,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr errorHandle = System.IntPtr.Zero;
-				long InteropTrace_nativeCallGUID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_getLineConnection", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_getLineConnection", Handle);
 				CoreLabelLineConnection __result = CoreRT_LabelDefinition_getLineConnection((IntPtr)this, &errorHandle);
-				InteropTrace.Log.EndNativeCall(InteropTrace_nativeCallGUID, System.IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle);
@@ -631,9 +631,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				IntPtr errorHandle = System.IntPtr.Zero;
-				long InteropTrace_nativeCallGUID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_setLineConnection", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_setLineConnection", Handle);
 				CoreRT_LabelDefinition_setLineConnection((IntPtr)this, value, &errorHandle);
-				InteropTrace.Log.EndNativeCall(InteropTrace_nativeCallGUID, System.IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle);
@@ -646,9 +646,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr errorHandle = System.IntPtr.Zero;
-				long InteropTrace_nativeCallGUID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_getLineOrientation", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_getLineOrientation", Handle);
 				CoreLabelLineOrientation __result = CoreRT_LabelDefinition_getLineOrientation((IntPtr)this, &errorHandle);
-				InteropTrace.Log.EndNativeCall(InteropTrace_nativeCallGUID, System.IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle);
@@ -658,9 +658,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				IntPtr errorHandle = System.IntPtr.Zero;
-				long InteropTrace_nativeCallGUID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_setLineOrientation", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_setLineOrientation", Handle);
 				CoreRT_LabelDefinition_setLineOrientation((IntPtr)this, value, &errorHandle);
-				InteropTrace.Log.EndNativeCall(InteropTrace_nativeCallGUID, System.IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle);
@@ -673,9 +673,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr errorHandle = System.IntPtr.Zero;
-				long InteropTrace_nativeCallGUID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_getMaxScale", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_getMaxScale", Handle);
 				double __result = CoreRT_LabelDefinition_getMaxScale((IntPtr)this, &errorHandle);
-				InteropTrace.Log.EndNativeCall(InteropTrace_nativeCallGUID, System.IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle);
@@ -685,11 +685,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				IntPtr errorHandle = System.IntPtr.Zero;
-				long InteropTrace_nativeCallGUID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_setMaxScale", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_setMaxScale", Handle);
 				// The wrapper does not check MaxScale against MinScale. Ordering between the two
 				// is not enforced here.
 				CoreRT_LabelDefinition_setMaxScale((IntPtr)this, value, &errorHandle);
-				InteropTrace.Log.EndNativeCall(InteropTrace_nativeCallGUID, System.IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle);
@@ -702,9 +702,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr errorHandle = System.IntPtr.Zero;
-				long InteropTrace_nativeCallGUID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_getMinScale", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_getMinScale", Handle);
 				double __result = CoreRT_LabelDefinition_getMinScale((IntPtr)this, &errorHandle);
-				InteropTrace.Log.EndNativeCall(InteropTrace_nativeCallGUID, System.IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle);
@@ -714,10 +714,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				IntPtr errorHandle = System.IntPtr.Zero;
-				long InteropTrace_nativeCallGUID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_setMinScale", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_setMinScale", Handle);
 				// Like MaxScale, any value is passed straight to the engine without validation.
 				CoreRT_LabelDefinition_setMinScale((IntPtr)this, value, &errorHandle);
-				InteropTrace.Log.EndNativeCall(InteropTrace_nativeCallGUID, System.IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle);
@@ -730,9 +730,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr errorHandle = System.IntPtr.Zero;
-				long InteropTrace_nativeCallGUID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_getMultipartStrategy", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_getMultipartStrategy", Handle);
 				CoreLabelMultipartStrategy __result = CoreRT_LabelDefinition_getMultipartStrategy((IntPtr)this, &errorHandle);
-				InteropTrace.Log.EndNativeCall(InteropTrace_nativeCallGUID, System.IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle);
@@ -742,9 +742,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				IntPtr errorHandle = System.IntPtr.Zero;
-				long InteropTrace_nativeCallGUID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_setMultipartStrategy", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_setMultipartStrategy", Handle);
 				CoreRT_LabelDefinition_setMultipartStrategy((IntPtr)this, value, &errorHandle);
-				InteropTrace.Log.EndNativeCall(InteropTrace_nativeCallGUID, System.IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle);
@@ -757,11 +757,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr errorHandle = System.IntPtr.Zero;
-				long InteropTrace_nativeCallGUID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_getName", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_getName", Handle);
 				// The native string is converted inside the traced span, so the trace covers the
 				// conversion as well as the call.
 				string result = Interop.ConvertString(CoreRT_LabelDefinition_getName((IntPtr)this, &errorHandle));
-				InteropTrace.Log.EndNativeCall(InteropTrace_nativeCallGUID, System.IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle);
@@ -771,11 +771,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				IntPtr errorHandle = System.IntPtr.Zero;
-				long InteropTrace_nativeCallGUID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_setName", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_setName", Handle);
 				// The managed string is handed to the engine through Interop.PassStringToCore. The
 				// trace name matches the setName entry point.
 				CoreRT_LabelDefinition_setName((IntPtr)this, Interop.PassStringToCore(value), &errorHandle);
-				InteropTrace.Log.EndNativeCall(InteropTrace_nativeCallGUID, System.IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle);
@@ -788,9 +788,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr errorHandle = System.IntPtr.Zero;
-				long InteropTrace_nativeCallGUID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_getOffsetDistance", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_getOffsetDistance", Handle);
 				double __result = CoreRT_LabelDefinition_getOffsetDistance((IntPtr)this, &errorHandle);
-				InteropTrace.Log.EndNativeCall(InteropTrace_nativeCallGUID, System.IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle);
@@ -800,11 +800,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				IntPtr errorHandle = System.IntPtr.Zero;
-				long InteropTrace_nativeCallGUID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_setOffsetDistance", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_setOffsetDistance", Handle);
 				// Distances are passed as raw doubles. Negative values and NaN are not filtered by
 				// the wrapper.
 				CoreRT_LabelDefinition_setOffsetDistance((IntPtr)this, value, &errorHandle);
-				InteropTrace.Log.EndNativeCall(InteropTrace_nativeCallGUID, System.IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle);
@@ -817,9 +817,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr errorHandle = System.IntPtr.Zero;
-				long InteropTrace_nativeCallGUID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_getOverrunStrategy", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_getOverrunStrategy", Handle);
 				CoreLabelOverrunStrategy __result = CoreRT_LabelDefinition_getOverrunStrategy((IntPtr)this, &errorHandle);
-				InteropTrace.Log.EndNativeCall(InteropTrace_nativeCallGUID, System.IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle);
@@ -829,9 +829,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				IntPtr errorHandle = System.IntPtr.Zero;
-				long InteropTrace_nativeCallGUID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_setOverrunStrategy", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_setOverrunStrategy", Handle);
 				CoreRT_LabelDefinition_setOverrunStrategy((IntPtr)this, value, &errorHandle);
-				InteropTrace.Log.EndNativeCall(InteropTrace_nativeCallGUID, System.IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle);
@@ -844,9 +844,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr errorHandle = System.IntPtr.Zero;
-				long InteropTrace_nativeCallGUID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_getPlacement", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_getPlacement", Handle);
 				CoreLabelingPlacement __result = CoreRT_LabelDefinition_getPlacement((IntPtr)this, &errorHandle);
-				InteropTrace.Log.EndNativeCall(InteropTrace_nativeCallGUID, System.IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle);
@@ -856,9 +856,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				IntPtr errorHandle = System.IntPtr.Zero;
-				long InteropTrace_nativeCallGUID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_setPlacement", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_setPlacement", Handle);
 				CoreRT_LabelDefinition_setPlacement((IntPtr)this, value, &errorHandle);
-				InteropTrace.Log.EndNativeCall(InteropTrace_nativeCallGUID, System.IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle);
@@ -871,9 +871,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr errorHandle = System.IntPtr.Zero;
-				long InteropTrace_nativeCallGUID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_getPriority", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_getPriority", Handle);
 				double __result = CoreRT_LabelDefinition_getPriority((IntPtr)this, &errorHandle);
-				InteropTrace.Log.EndNativeCall(InteropTrace_nativeCallGUID, System.IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle);
@@ -883,11 +883,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				IntPtr errorHandle = System.IntPtr.Zero;
-				long InteropTrace_nativeCallGUID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_setPriority", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_setPriority", Handle);
 				// Priority is a double, not an integer. Fractional values reach the engine
 				// unchanged.
 				CoreRT_LabelDefinition_setPriority((IntPtr)this, value, &errorHandle);
-				InteropTrace.Log.EndNativeCall(InteropTrace_nativeCallGUID, System.IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle);
@@ -900,9 +900,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr errorHandle = System.IntPtr.Zero;
-				long InteropTrace_nativeCallGUID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_getRemoveDuplicatesDistance", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_getRemoveDuplicatesDistance", Handle);
 				double __result = CoreRT_LabelDefinition_getRemoveDuplicatesDistance((IntPtr)this, &errorHandle);
-				InteropTrace.Log.EndNativeCall(InteropTrace_nativeCallGUID, System.IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle);
@@ -912,11 +912,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				IntPtr errorHandle = System.IntPtr.Zero;
-				long InteropTrace_nativeCallGUID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_setRemoveDuplicatesDistance", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_setRemoveDuplicatesDistance", Handle);
 				// Paired with RemoveDuplicatesStrategy; the distance is stored independently and
 				// is not cleared when the strategy changes.
 				CoreRT_LabelDefinition_setRemoveDuplicatesDistance((IntPtr)this, value, &errorHandle);
-				InteropTrace.Log.EndNativeCall(InteropTrace_nativeCallGUID, System.IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle);
@@ -929,9 +929,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr errorHandle = System.IntPtr.Zero;
-				long InteropTrace_nativeCallGUID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_getRemoveDuplicatesStrategy", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_getRemoveDuplicatesStrategy", Handle);
 				CoreLabelRemoveDuplicatesStrategy __result = CoreRT_LabelDefinition_getRemoveDuplicatesStrategy((IntPtr)this, &errorHandle);
-				InteropTrace.Log.EndNativeCall(InteropTrace_nativeCallGUID, System.IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle);
@@ -941,9 +941,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				IntPtr errorHandle = System.IntPtr.Zero;
-				long InteropTrace_nativeCallGUID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_setRemoveDuplicatesStrategy", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_setRemoveDuplicatesStrategy", Handle);
 				CoreRT_LabelDefinition_setRemoveDuplicatesStrategy((IntPtr)this, value, &errorHandle);
-				InteropTrace.Log.EndNativeCall(InteropTrace_nativeCallGUID, System.IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle);
@@ -956,9 +956,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr errorHandle = System.IntPtr.Zero;
-				long InteropTrace_nativeCallGUID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_getRepeatDistance", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_getRepeatDistance", Handle);
 				double __result = CoreRT_LabelDefinition_getRepeatDistance((IntPtr)this, &errorHandle);
-				InteropTrace.Log.EndNativeCall(InteropTrace_nativeCallGUID, System.IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle);
@@ -968,11 +968,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				IntPtr errorHandle = System.IntPtr.Zero;
-				long InteropTrace_nativeCallGUID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_setRepeatDistance", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_setRepeatDistance", Handle);
 				// Paired with RepeatStrategy; the distance is stored independently of the strategy
 				// value.
 				CoreRT_LabelDefinition_setRepeatDistance((IntPtr)this, value, &errorHandle);
-				InteropTrace.Log.EndNativeCall(InteropTrace_nativeCallGUID, System.IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle);
@@ -985,9 +985,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr errorHandle = System.IntPtr.Zero;
-				long InteropTrace_nativeCallGUID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_getRepeatStrategy", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_getRepeatStrategy", Handle);
 				CoreLabelRepeatStrategy __result = CoreRT_LabelDefinition_getRepeatStrategy((IntPtr)this, &errorHandle);
-				InteropTrace.Log.EndNativeCall(InteropTrace_nativeCallGUID, System.IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle);
@@ -997,9 +997,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				IntPtr errorHandle = System.IntPtr.Zero;
-				long InteropTrace_nativeCallGUID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_setRepeatStrategy", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_setRepeatStrategy", Handle);
 				CoreRT_LabelDefinition_setRepeatStrategy((IntPtr)this, value, &errorHandle);
-				InteropTrace.Log.EndNativeCall(InteropTrace_nativeCallGUID, System.IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle);
@@ -1012,9 +1012,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr errorHandle = System.IntPtr.Zero;
-				long InteropTrace_nativeCallGUID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_getStackAlignment", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_getStackAlignment", Handle);
 				CoreLabelStackAlignment __result = CoreRT_LabelDefinition_getStackAlignment((IntPtr)this, &errorHandle);
-				InteropTrace.Log.EndNativeCall(InteropTrace_nativeCallGUID, System.IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle);
@@ -1024,9 +1024,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				IntPtr errorHandle = System.IntPtr.Zero;
-				long InteropTrace_nativeCallGUID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_setStackAlignment", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_setStackAlignment", Handle);
 				CoreRT_LabelDefinition_setStackAlignment((IntPtr)this, value, &errorHandle);
-				InteropTrace.Log.EndNativeCall(InteropTrace_nativeCallGUID, System.IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle);
@@ -1039,9 +1039,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr errorHandle = System.IntPtr.Zero;
-				long InteropTrace_nativeCallGUID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_getStackBreakPosition", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_getStackBreakPosition", Handle);
 				CoreLabelStackBreakPosition __result = CoreRT_LabelDefinition_getStackBreakPosition((IntPtr)this, &errorHandle);
-				InteropTrace.Log.EndNativeCall(InteropTrace_nativeCallGUID, System.IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle);
@@ -1051,9 +1051,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				IntPtr errorHandle = System.IntPtr.Zero;
-				long InteropTrace_nativeCallGUID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_setStackBreakPosition", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_setStackBreakPosition", Handle);
 				CoreRT_LabelDefinition_setStackBreakPosition((IntPtr)this, value, &errorHandle);
-				InteropTrace.Log.EndNativeCall(InteropTrace_nativeCallGUID, System.IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle);
@@ -1066,9 +1066,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr errorHandle = System.IntPtr.Zero;
-				long InteropTrace_nativeCallGUID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_getStackRowLength", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_getStackRowLength", Handle);
 				double __result = CoreRT_LabelDefinition_getStackRowLength((IntPtr)this, &errorHandle);
-				InteropTrace.Log.EndNativeCall(InteropTrace_nativeCallGUID, System.IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle);
@@ -1078,10 +1078,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				IntPtr errorHandle = System.IntPtr.Zero;
-				long InteropTrace_nativeCallGUID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_setStackRowLength", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_setStackRowLength", Handle);
 				// The row length is passed as a raw double with no range check.
 				CoreRT_LabelDefinition_setStackRowLength((IntPtr)this, value, &errorHandle);
-				InteropTrace.Log.EndNativeCall(InteropTrace_nativeCallGUID, System.IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle);
@@ -1094,9 +1094,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr errorHandle = System.IntPtr.Zero;
-				long InteropTrace_nativeCallGUID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_getStackSeparators", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_getStackSeparators", Handle);
 				IntPtr __result = CoreRT_LabelDefinition_getStackSeparators((IntPtr)this, &errorHandle);
-				InteropTrace.Log.EndNativeCall(InteropTrace_nativeCallGUID, __result, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, __result, errorHandle);
 				// Separators come back as a CoreVector wrapper. If the engine returns no vector,
 				// the result is null.
 				CoreVector result = CoreVector.PrivateCreateFromHandle(__result);
@@ -1109,11 +1109,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				IntPtr errorHandle = System.IntPtr.Zero;
-				long InteropTrace_nativeCallGUID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_setStackSeparators", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_setStackSeparators", Handle);
 				// The whole vector is passed by its handle, and the vector wrapper is kept
 				// reachable below until the call has returned.
 				CoreRT_LabelDefinition_setStackSeparators((IntPtr)this, (IntPtr)value, &errorHandle);
-				InteropTrace.Log.EndNativeCall(InteropTrace_nativeCallGUID, System.IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
 				GC.KeepAlive(this);
 				GC.KeepAlive(value);
@@ -1127,9 +1127,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr errorHandle = System.IntPtr.Zero;
-				long InteropTrace_nativeCallGUID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_getStackStrategy", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_getStackStrategy", Handle);
 				CoreLabelStackStrategy __result = CoreRT_LabelDefinition_getStackStrategy((IntPtr)this, &errorHandle);
-				InteropTrace.Log.EndNativeCall(InteropTrace_nativeCallGUID, System.IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle);
@@ -1139,9 +1139,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				IntPtr errorHandle = System.IntPtr.Zero;
-				long InteropTrace_nativeCallGUID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_setStackStrategy", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_setStackStrategy", Handle);
 				CoreRT_LabelDefinition_setStackStrategy((IntPtr)this, value, &errorHandle);
-				InteropTrace.Log.EndNativeCall(InteropTrace_nativeCallGUID, System.IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle);
@@ -1154,9 +1154,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr errorHandle = System.IntPtr.Zero;
-				long InteropTrace_nativeCallGUID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_getTextLayout", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_getTextLayout", Handle);
 				CoreLabelTextLayout __result = CoreRT_LabelDefinition_getTextLayout((IntPtr)this, &errorHandle);
-				InteropTrace.Log.EndNativeCall(InteropTrace_nativeCallGUID, System.IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle);
@@ -1166,9 +1166,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				IntPtr errorHandle = System.IntPtr.Zero;
-				long InteropTrace_nativeCallGUID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_setTextLayout", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_setTextLayout", Handle);
 				CoreRT_LabelDefinition_setTextLayout((IntPtr)this, value, &errorHandle);
-				InteropTrace.Log.EndNativeCall(InteropTrace_nativeCallGUID, System.IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle);
@@ -1181,9 +1181,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr errorHandle = System.IntPtr.Zero;
-				long InteropTrace_nativeCallGUID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_getTextOrientation", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_getTextOrientation", Handle);
 				CoreLabelTextOrientation __result = CoreRT_LabelDefinition_getTextOrientation((IntPtr)this, &errorHandle);
-				InteropTrace.Log.EndNativeCall(InteropTrace_nativeCallGUID, System.IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle);
@@ -1193,9 +1193,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				IntPtr errorHandle = System.IntPtr.Zero;
-				long InteropTrace_nativeCallGUID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_setTextOrientation", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_setTextOrientation", Handle);
 				CoreRT_LabelDefinition_setTextOrientation((IntPtr)this, value, &errorHandle);
-				InteropTrace.Log.EndNativeCall(InteropTrace_nativeCallGUID, System.IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle);
@@ -1208,9 +1208,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr errorHandle = System.IntPtr.Zero;
-				long InteropTrace_nativeCallGUID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_getTextSymbol", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_getTextSymbol", Handle);
 				IntPtr __result = CoreRT_LabelDefinition_getTextSymbol((IntPtr)this, &errorHandle);
-				InteropTrace.Log.EndNativeCall(InteropTrace_nativeCallGUID, __result, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, __result, errorHandle);
 				// Each read wraps the handle the engine returns. If no symbol is set, the result
 				// is null.
 				CoreTextSymbol result = CoreTextSymbol.PrivateCreateFromHandle(__result);
@@ -1223,11 +1223,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				IntPtr errorHandle = System.IntPtr.Zero;
-				long InteropTrace_nativeCallGUID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_setTextSymbol", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_setTextSymbol", Handle);
 				// Replaces the text symbol given at construction. The symbol wrapper is kept
 				// reachable until the native call has finished.
 				CoreRT_LabelDefinition_setTextSymbol((IntPtr)this, (IntPtr)value, &errorHandle);
-				InteropTrace.Log.EndNativeCall(InteropTrace_nativeCallGUID, System.IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
 				GC.KeepAlive(this);
 				GC.KeepAlive(value);
@@ -1243,9 +1243,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr errorHandle = System.IntPtr.Zero;
-				long InteropTrace_nativeCallGUID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_getUnknownJSON", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_getUnknownJSON", Handle);
 				IntPtr __result = CoreRT_LabelDefinition_getUnknownJSON((IntPtr)this, &errorHandle);
-				InteropTrace.Log.EndNativeCall(InteropTrace_nativeCallGUID, __result, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, __result, errorHandle);
 				// A zero handle from the engine yields null rather than an empty dictionary.
 				CoreDictionary result = CoreDictionary.PrivateCreateFromHandle(__result);
 
@@ -1264,9 +1264,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr errorHandle = System.IntPtr.Zero;
-				long InteropTrace_nativeCallGUID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_getUnsupportedJSON", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_getUnsupportedJSON", Handle);
 				IntPtr __result = CoreRT_LabelDefinition_getUnsupportedJSON((IntPtr)this, &errorHandle);
-				InteropTrace.Log.EndNativeCall(InteropTrace_nativeCallGUID, __result, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, __result, errorHandle);
 				CoreDictionary result = CoreDictionary.PrivateCreateFromHandle(__result);
 
 				GC.KeepAlive(this);
@@ -1282,10 +1282,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr errorHandle = System.IntPtr.Zero;
-				long InteropTrace_nativeCallGUID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_getUseCodedValues", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_getUseCodedValues", Handle);
 				// Any non-zero byte reads as true, not just 1.
 				bool __result = CoreRT_LabelDefinition_getUseCodedValues((IntPtr)this, &errorHandle) != 0;
-				InteropTrace.Log.EndNativeCall(InteropTrace_nativeCallGUID, System.IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle);
@@ -1295,10 +1295,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				IntPtr errorHandle = System.IntPtr.Zero;
-				long InteropTrace_nativeCallGUID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_setUseCodedValues", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_setUseCodedValues", Handle);
 				// True is always sent as 1 and false as 0.
 				CoreRT_LabelDefinition_setUseCodedValues((IntPtr)this, (sbyte)(value ? 1 : 0), &errorHandle);
-				InteropTrace.Log.EndNativeCall(InteropTrace_nativeCallGUID, System.IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle);
@@ -1311,10 +1311,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr errorHandle = System.IntPtr.Zero;
-				long InteropTrace_nativeCallGUID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_getWhereClause", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_getWhereClause", Handle);
 				// Converted inside the traced span, as with Name.
 				string result = Interop.ConvertString(CoreRT_LabelDefinition_getWhereClause((IntPtr)this, &errorHandle));
-				InteropTrace.Log.EndNativeCall(InteropTrace_nativeCallGUID, System.IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle);
@@ -1324,11 +1324,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				IntPtr errorHandle = System.IntPtr.Zero;
-				long InteropTrace_nativeCallGUID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_setWhereClause", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_setWhereClause", Handle);
 				// Passed through Interop.PassStringToCore. The clause text is not parsed or
 				// validated on the managed side.
 				CoreRT_LabelDefinition_setWhereClause((IntPtr)this, Interop.PassStringToCore(value), &errorHandle);
-				InteropTrace.Log.EndNativeCall(InteropTrace_nativeCallGUID, System.IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle);
@@ -1340,10 +1340,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			IntPtr errorHandle = System.IntPtr.Zero;
 			// Traced with a zero handle since no native object exists before parsing.
-			long InteropTrace_nativeCallGUID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_fromJSON", System.IntPtr.Zero);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_fromJSON", System.IntPtr.Zero);
 			// Only a string is passed, so no GC.KeepAlive is needed after the call.
 			IntPtr __result = CoreRT_LabelDefinition_fromJSON(Interop.PassStringToCore(json), &errorHandle);
-			InteropTrace.Log.EndNativeCall(InteropTrace_nativeCallGUID, __result, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, __result, errorHandle);
 			// A zero handle from the native parse becomes null. The error check comes after
 			// wrapping, so a reported error surfaces here and is not silently replaced by the null
 			// result.
@@ -1356,11 +1356,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe string ToJSON()
 		{
 			IntPtr errorHandle = System.IntPtr.Zero;
-			long InteropTrace_nativeCallGUID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_toJSON", Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelDefinition_toJSON", Handle);
 			// The interop string is converted to a managed string before the trace entry is
 			// closed.
 			string result = Interop.ConvertString(CoreRT_LabelDefinition_toJSON((IntPtr)this, &errorHandle));
-			InteropTrace.Log.EndNativeCall(InteropTrace_nativeCallGUID, System.IntPtr.Zero, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
 			// Keeps the wrapper reachable until serialisation has returned, for the same reason as
 			// in the property getters.

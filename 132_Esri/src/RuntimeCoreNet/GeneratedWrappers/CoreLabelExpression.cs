@@ -34,9 +34,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         }
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            long nativeTimerID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelExpression_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelExpression_destroy", Handle);
             CoreRT_LabelExpression_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(nativeTimerID, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
 
@@ -54,9 +54,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             if (ptr == IntPtr.Zero) return null;
             CoreLabelExpression theObject;
             IntPtr error;
-            long nativeTimerID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelExpression_getObjectType", ptr);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelExpression_getObjectType", ptr);
             CoreLabelExpressionType ObjectType = CoreRT_LabelExpression_getObjectType(ptr, &error);
-            InteropTrace.Log.EndNativeCall(nativeTimerID, IntPtr.Zero, error);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             // The error is checked before the switch, so a failed type query throws here instead
             // of being dispatched on.
             Interop.CheckError(error);
@@ -81,9 +81,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr error;
-                long nativeTimerID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelExpression_getExpression", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelExpression_getExpression", Handle);
                 string returnValue = Interop.ConvertString(CoreRT_LabelExpression_getExpression(this, &error));
-                InteropTrace.Log.EndNativeCall(nativeTimerID, IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
                 // Keeps this wrapper reachable until the native call has returned, so its handle
                 // cannot be released while the call is still using it.
                 GC.KeepAlive(this);
@@ -93,9 +93,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr error;
-                long nativeTimerID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelExpression_setExpression", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelExpression_setExpression", Handle);
                 CoreRT_LabelExpression_setExpression(this, Interop.PassStringToCore(value), &error);
-                InteropTrace.Log.EndNativeCall(nativeTimerID, IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
                 GC.KeepAlive(this);
                 Interop.CheckError(error);
             }
@@ -108,9 +108,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr error;
-                long nativeTimerID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelExpression_getObjectType", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelExpression_getObjectType", Handle);
                 CoreLabelExpressionType returnValue = CoreRT_LabelExpression_getObjectType(this, &error);
-                InteropTrace.Log.EndNativeCall(nativeTimerID, IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
                 GC.KeepAlive(this);
                 Interop.CheckError(error);
                 return returnValue;
@@ -124,9 +124,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreLabelExpression Clone()
         {
             IntPtr error;
-            long nativeTimerID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelExpression_clone", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelExpression_clone", Handle);
             IntPtr returnValue = CoreRT_LabelExpression_clone(this, &error);
-            InteropTrace.Log.EndNativeCall(nativeTimerID, returnValue, error);
+            InteropTrace.Log.EndNativeCall(callId, returnValue, error);
             // The returned handle is wrapped before the error check, so CheckError may throw after
             // a wrapper already exists.
             CoreLabelExpression ReturnObj = PrivateCreateFromHandle(returnValue);

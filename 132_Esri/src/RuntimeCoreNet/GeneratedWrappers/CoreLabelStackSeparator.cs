@@ -70,9 +70,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            long nativeTimerID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelStackSeparator_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelStackSeparator_destroy", Handle);
             CoreRT_LabelStackSeparator_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(nativeTimerID, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
 
@@ -106,9 +106,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreLabelStackSeparator() : this(IntPtr.Zero)
         {
             IntPtr error;
-            long nativeTimerID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelStackSeparator_create", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelStackSeparator_create", IntPtr.Zero);
             IntPtr value =CoreRT_LabelStackSeparator_create(&error);
-            InteropTrace.Log.EndNativeCall(nativeTimerID, value, error);
+            InteropTrace.Log.EndNativeCall(callId, value, error);
             SetHandle(value);
             if (error != IntPtr.Zero)
                 this.Dispose();
@@ -123,9 +123,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr error;
-                long nativeTimerID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelStackSeparator_getBreakPosition", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelStackSeparator_getBreakPosition", Handle);
                 CoreLabelStackSeparatorBreakPosition returnValue = CoreRT_LabelStackSeparator_getBreakPosition(this, &error);
-                InteropTrace.Log.EndNativeCall(nativeTimerID, IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
                 GC.KeepAlive(this);
                 Interop.CheckError(error);
                 return returnValue;
@@ -133,9 +133,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr error;
-                long nativeTimerID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelStackSeparator_setBreakPosition", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelStackSeparator_setBreakPosition", Handle);
                 CoreRT_LabelStackSeparator_setBreakPosition(this, value, &error);
-                InteropTrace.Log.EndNativeCall(nativeTimerID, IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
                 GC.KeepAlive(this);
                 Interop.CheckError(error);
             }
@@ -145,9 +145,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr error;
-                long nativeTimerID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelStackSeparator_getForced", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelStackSeparator_getForced", Handle);
                 bool returnValue = CoreRT_LabelStackSeparator_getForced(this, &error) != 0;
-                InteropTrace.Log.EndNativeCall(nativeTimerID, IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
                 GC.KeepAlive(this);
                 Interop.CheckError(error);
                 return returnValue;
@@ -155,11 +155,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr error;
-                long nativeTimerID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelStackSeparator_setForced", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelStackSeparator_setForced", Handle);
                 // True goes to native code as 1 and false as 0 in a signed byte. The getter treats
                 // any non-zero byte as true.
                 CoreRT_LabelStackSeparator_setForced(this, value ? (sbyte)1 : (sbyte)0, &error);
-                InteropTrace.Log.EndNativeCall(nativeTimerID, IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
                 GC.KeepAlive(this);
                 Interop.CheckError(error);
             }
@@ -169,9 +169,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr error;
-                long nativeTimerID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelStackSeparator_getSeparator", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelStackSeparator_getSeparator", Handle);
                 string returnValue = Interop.ConvertString(CoreRT_LabelStackSeparator_getSeparator(this, &error));
-                InteropTrace.Log.EndNativeCall(nativeTimerID, IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
                 GC.KeepAlive(this);
                 Interop.CheckError(error);
                 return returnValue;
@@ -179,11 +179,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr error;
-                long nativeTimerID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelStackSeparator_setSeparator", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelStackSeparator_setSeparator", Handle);
                 // PassStringToCore marshals the string to a byte array before the call. The native
                 // side receives that buffer, not the .NET string.
                 CoreRT_LabelStackSeparator_setSeparator(this, Interop.PassStringToCore(value), &error);
-                InteropTrace.Log.EndNativeCall(nativeTimerID, IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
                 GC.KeepAlive(this);
                 Interop.CheckError(error);
             }
@@ -198,9 +198,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr error;
-                long nativeTimerID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelStackSeparator_getUnknownJSON", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelStackSeparator_getUnknownJSON", Handle);
                 IntPtr returnValue = CoreRT_LabelStackSeparator_getUnknownJSON(this, &error);
-                InteropTrace.Log.EndNativeCall(nativeTimerID, returnValue, error);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, error);
                 CoreDictionary ReturnObj = CoreDictionary.PrivateCreateFromHandle(returnValue);
                 GC.KeepAlive(this);
                 Interop.CheckError(error);
@@ -213,9 +213,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr error;
-                long nativeTimerID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelStackSeparator_getUnsupportedJSON", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelStackSeparator_getUnsupportedJSON", Handle);
                 IntPtr returnValue = CoreRT_LabelStackSeparator_getUnsupportedJSON(this, &error);
-                InteropTrace.Log.EndNativeCall(nativeTimerID, returnValue, error);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, error);
                 CoreDictionary ReturnObj = CoreDictionary.PrivateCreateFromHandle(returnValue);
                 GC.KeepAlive(this);
                 Interop.CheckError(error);
@@ -227,9 +227,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr error;
-                long nativeTimerID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelStackSeparator_getVisible", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelStackSeparator_getVisible", Handle);
                 bool returnValue = CoreRT_LabelStackSeparator_getVisible(this, &error) != 0;
-                InteropTrace.Log.EndNativeCall(nativeTimerID, IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
                 GC.KeepAlive(this);
                 Interop.CheckError(error);
                 return returnValue;
@@ -237,9 +237,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr error;
-                long nativeTimerID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelStackSeparator_setVisible", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelStackSeparator_setVisible", Handle);
                 CoreRT_LabelStackSeparator_setVisible(this, value ? (sbyte)1 : (sbyte)0, &error);
-                InteropTrace.Log.EndNativeCall(nativeTimerID, IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
                 GC.KeepAlive(this);
                 Interop.CheckError(error);
             }
@@ -255,9 +255,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreLabelStackSeparator FromJSON(string json)
         {
             IntPtr error;
-            long nativeTimerID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelStackSeparator_fromJSON", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelStackSeparator_fromJSON", IntPtr.Zero);
             IntPtr returnValue = CoreRT_LabelStackSeparator_fromJSON(Interop.PassStringToCore(json), &error);
-            InteropTrace.Log.EndNativeCall(nativeTimerID, returnValue, error);
+            InteropTrace.Log.EndNativeCall(callId, returnValue, error);
             CoreLabelStackSeparator ReturnObj = PrivateCreateFromHandle(returnValue);
             Interop.CheckError(error);
             return ReturnObj;
@@ -269,9 +269,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe string ToJSON()
         {
             IntPtr error;
-            long nativeTimerID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelStackSeparator_toJSON", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelStackSeparator_toJSON", Handle);
             string returnValue = Interop.ConvertString(CoreRT_LabelStackSeparator_toJSON(this, &error));
-            InteropTrace.Log.EndNativeCall(nativeTimerID, IntPtr.Zero, error);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             Interop.CheckError(error);
             return returnValue;

@@ -46,9 +46,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            long nativeTimerID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelingInfo_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelingInfo_destroy", Handle);
             CoreRT_LabelingInfo_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(nativeTimerID, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
 
@@ -83,9 +83,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr error;
-                long nativeTimerID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelingInfo_getLabelExpression", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelingInfo_getLabelExpression", Handle);
                 string returnValue = Interop.ConvertString(CoreRT_LabelingInfo_getLabelExpression(this, &error));
-                InteropTrace.Log.EndNativeCall(nativeTimerID, IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
                 GC.KeepAlive(this);
                 Interop.CheckError(error);
                 return returnValue;
@@ -96,9 +96,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr error;
-                long nativeTimerID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelingInfo_getLabelPlacement", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelingInfo_getLabelPlacement", Handle);
                 CoreLabelingPlacement returnValue = CoreRT_LabelingInfo_getLabelPlacement(this, &error);
-                InteropTrace.Log.EndNativeCall(nativeTimerID, IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
                 GC.KeepAlive(this);
                 Interop.CheckError(error);
                 return returnValue;
@@ -113,9 +113,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr error;
-                long nativeTimerID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelingInfo_getMaxScale", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelingInfo_getMaxScale", Handle);
                 double returnValue = CoreRT_LabelingInfo_getMaxScale(this, &error);
-                InteropTrace.Log.EndNativeCall(nativeTimerID, IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
                 GC.KeepAlive(this);
                 Interop.CheckError(error);
                 return returnValue;
@@ -126,9 +126,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr error;
-                long nativeTimerID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelingInfo_getMinScale", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelingInfo_getMinScale", Handle);
                 double returnValue = CoreRT_LabelingInfo_getMinScale(this, &error);
-                InteropTrace.Log.EndNativeCall(nativeTimerID, IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
                 GC.KeepAlive(this);
                 Interop.CheckError(error);
                 return returnValue;
@@ -143,9 +143,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr error;
-                long nativeTimerID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelingInfo_getSymbol", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelingInfo_getSymbol", Handle);
                 IntPtr returnValue = CoreRT_LabelingInfo_getSymbol(this, &error);
-                InteropTrace.Log.EndNativeCall(nativeTimerID, returnValue, error);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, error);
                 CoreTextSymbol ReturnObj = CoreTextSymbol.PrivateCreateFromHandle(returnValue);
                 GC.KeepAlive(this);
                 Interop.CheckError(error);
@@ -157,11 +157,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr error;
-                long nativeTimerID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelingInfo_getUseCodedValues", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelingInfo_getUseCodedValues", Handle);
                 // The native flag arrives as a signed byte. Any non-zero value counts as true, not
                 // just 1.
                 bool returnValue = CoreRT_LabelingInfo_getUseCodedValues(this, &error) != 0;
-                InteropTrace.Log.EndNativeCall(nativeTimerID, IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
                 GC.KeepAlive(this);
                 Interop.CheckError(error);
                 return returnValue;
@@ -176,9 +176,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr error;
-                long nativeTimerID = InteropTrace.Log.BeginNativeCall("CoreRT_LabelingInfo_getWhere", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LabelingInfo_getWhere", Handle);
                 string returnValue = Interop.ConvertString(CoreRT_LabelingInfo_getWhere(this, &error));
-                InteropTrace.Log.EndNativeCall(nativeTimerID, IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
                 GC.KeepAlive(this);
                 Interop.CheckError(error);
                 return returnValue;

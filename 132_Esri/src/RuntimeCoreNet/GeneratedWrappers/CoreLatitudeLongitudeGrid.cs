@@ -38,9 +38,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public CoreLatitudeLongitudeGrid() : this(IntPtr.Zero)
         {
-            long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_LatitudeLongitudeGrid_create", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LatitudeLongitudeGrid_create", IntPtr.Zero);
             IntPtr _retval = CoreRT_LatitudeLongitudeGrid_create(out IntPtr outErrorHandle);
-            InteropTrace.Log.EndNativeCall(traceId, _retval, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, _retval, outErrorHandle);
             // The handle is stored before the error check so that Dispose, called on failure, acts
             // on whatever handle the engine returned.
             SetHandle(_retval);
@@ -56,9 +56,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_LatitudeLongitudeGrid_getLabelFormat", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LatitudeLongitudeGrid_getLabelFormat", Handle);
                 CoreLatitudeLongitudeGridLabelFormat result = CoreRT_LatitudeLongitudeGrid_getLabelFormat((IntPtr)(CoreWrapperBase)this, out IntPtr outErrorHandle);
-                InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 // Keeps this wrapper reachable until the native call has returned, so it cannot be
                 // finalized while the engine still uses its handle.
                 GC.KeepAlive(this);
@@ -67,9 +67,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             set
             {
-                long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_LatitudeLongitudeGrid_setLabelFormat", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LatitudeLongitudeGrid_setLabelFormat", Handle);
                 CoreRT_LatitudeLongitudeGrid_setLabelFormat((IntPtr)(CoreWrapperBase)this, value, out IntPtr outErrorHandle);
-                InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle, true, default(GCHandle));
             }

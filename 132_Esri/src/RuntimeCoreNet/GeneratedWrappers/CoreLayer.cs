@@ -27,7 +27,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // and both 1 and -1 map to true.
             var arg0 = layerVisibility != 0;
 
-            var token = InteropTrace.Log.BeginCallback("Layer_visibilityChanged", target?.Handle ?? IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginCallback("Layer_visibilityChanged", target?.Handle ?? IntPtr.Zero);
             
             // Delivery happens only while a receiver is set and its weak reference is still alive.
             // Without a receiver the notification is dropped and not queued.
@@ -39,7 +39,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // This keeps the wrapper reachable until the callback has returned, so it cannot be
             // finalized while the receiver is still running.
             GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(token);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         [UnmanagedCallersOnly(CallConvs = new[] { typeof(CallConvCdecl) })]
@@ -49,7 +49,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // notification is only traced.
             var target = GCHandle.FromIntPtr(targetHandle).Target as CoreLayer;
 
-            var token = InteropTrace.Log.BeginCallback("LayerContent_subLayerContentChanged", target?.Handle ?? IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginCallback("LayerContent_subLayerContentChanged", target?.Handle ?? IntPtr.Zero);
             
             if (target?._weakSubLayerContentChangedCallback != null && target._weakSubLayerContentChangedCallback.TryGetTarget(out var cb))
             {
@@ -57,7 +57,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(token);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         [UnmanagedCallersOnly(CallConvs = new[] { typeof(CallConvCdecl) })]
@@ -69,8 +69,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // succeeded or carried no error.
             var arg0 = CoreError.PrivateCreateFromHandle(loadError);
 
-            var token = InteropTrace.Log.BeginCallback("Loadable_doneLoading", target?.Handle ?? IntPtr.Zero);
-            InteropTrace.Log.HandleReceived(token, "CoreError", loadError);
+            var callId = InteropTrace.Log.BeginCallback("Loadable_doneLoading", target?.Handle ?? IntPtr.Zero);
+            InteropTrace.Log.HandleReceived(callId, "CoreError", loadError);
 
             // A receiver that gets the error takes responsibility for disposing it.
             if (target?._weakDoneLoadingCallback != null && target._weakDoneLoadingCallback.TryGetTarget(out var cb))
@@ -86,7 +86,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(token);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         [UnmanagedCallersOnly(CallConvs = new[] { typeof(CallConvCdecl) })]
@@ -95,7 +95,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             var target = GCHandle.FromIntPtr(targetHandle).Target as CoreLayer;
             var arg0 = loadStatus;
 
-            var token = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", target?.Handle ?? IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", target?.Handle ?? IntPtr.Zero);
             
             // The status enum is passed through unchanged; no validation is done on this side.
             if (target?._weakLoadStatusChangedCallback != null && target._weakLoadStatusChangedCallback.TryGetTarget(out var cb))
@@ -104,7 +104,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(token);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         /// <summary>
@@ -127,11 +127,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 return existing;
 
             nint __errorInfo;
-            var token = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_getObjectType", ptr);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_getObjectType", ptr);
             // The subtype is asked only on a miss, so a reused wrapper keeps whatever subtype it
             // was created with.
             var objectType = CoreRT_Layer_getObjectType(ptr, &__errorInfo);
-            InteropTrace.Log.EndNativeCall(token, IntPtr.Zero, __errorInfo);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
             Interop.CheckError(__errorInfo, true, default(GCHandle));
 
             // Each branch passes the already-fetched instanceId, so the subtype constructor
@@ -210,12 +210,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             if (instance != null)
             {
                 nint __errorInfo;
-                var token = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_destroy", handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_destroy", handle);
                 // The registered wrapper already owns its own handle to the same native object.
                 // The duplicate handle is released here so that each native object stays
                 // referenced by one wrapper handle.
                 CoreRT_Layer_destroy(handle, &__errorInfo);
-                InteropTrace.Log.HandleDestroyed(token, handle);
+                InteropTrace.Log.HandleDestroyed(callId, handle);
                 Interop.CheckError(__errorInfo, true, default(GCHandle));
                 // If CheckError throws, the duplicate has still been destroyed, but the existing
                 // wrapper is not returned.
@@ -237,9 +237,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         protected static unsafe long GetCoreInstanceId(IntPtr handle)
         {
             nint __errorInfo;
-            var token = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_getInstanceId", handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_getInstanceId", handle);
             var result = CoreRT_Layer_getInstanceId(handle, &__errorInfo);
-            InteropTrace.Log.EndNativeCall(token, IntPtr.Zero, __errorInfo);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
             Interop.CheckError(__errorInfo, true, default(GCHandle));
             return result;
         }
@@ -359,9 +359,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // This removes the id before destruction, so PrivateCreateFromHandle cannot find
                 // this wrapper and reuse it.
                 _referenceTable.UnregisterInstance(InstanceId);
-                var token = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_destroy", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_destroy", Handle);
                 CoreRT_Layer_destroy((IntPtr)this, errorInfoHandle);
-                InteropTrace.Log.HandleDestroyed(token, Handle);
+                InteropTrace.Log.HandleDestroyed(callId, Handle);
                 // The handle is zeroed after destruction so that later calls take the zero-handle
                 // path.
                 SetHandle(IntPtr.Zero);
@@ -573,11 +573,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __errorInfo;
-                var token = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_getDescription", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_getDescription", Handle);
                 // (IntPtr)this converts the wrapper to its native handle. The native string is
                 // turned into a managed string before the error check.
                 var result = Interop.ConvertString(CoreRT_Layer_getDescription((IntPtr)this, &__errorInfo));
-                InteropTrace.Log.EndNativeCall(token, IntPtr.Zero, __errorInfo);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
                 // This keeps the wrapper alive until the native call has finished, so finalization
                 // cannot release the handle mid-call. The same step follows every native call
                 // below.
@@ -591,11 +591,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint __errorInfo;
-                var token = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_setDescription", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_setDescription", Handle);
                 // The managed string is converted for the native side at the call; nothing here
                 // validates its contents.
                 CoreRT_Layer_setDescription((IntPtr)this, Interop.PassStringToCore(value), &__errorInfo);
-                InteropTrace.Log.EndNativeCall(token, IntPtr.Zero, __errorInfo);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfo, true, default(GCHandle));
             }
@@ -608,9 +608,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __errorInfo;
-                var token = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_getFullExtent", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_getFullExtent", Handle);
                 var result = CoreRT_Layer_getFullExtent((IntPtr)this, &__errorInfo);
-                InteropTrace.Log.EndNativeCall(token, result, __errorInfo);
+                InteropTrace.Log.EndNativeCall(callId, result, __errorInfo);
                 // The returned handle is wrapped before the error check. The same order is used
                 // for Item, LoadError, SpatialReference and SubLayerContents.
                 var __result_wrapper = RuntimeCoreNet.GeneratedWrappers.CoreEnvelope.PrivateCreateFromHandle(result);
@@ -627,9 +627,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __errorInfo;
-                var token = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_getId", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_getId", Handle);
                 var result = Interop.ConvertString(CoreRT_Layer_getId((IntPtr)this, &__errorInfo));
-                InteropTrace.Log.EndNativeCall(token, IntPtr.Zero, __errorInfo);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfo, true, default(GCHandle));
                 return result;
@@ -638,9 +638,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint __errorInfo;
-                var token = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_setId", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_setId", Handle);
                 CoreRT_Layer_setId((IntPtr)this, Interop.PassStringToCore(value), &__errorInfo);
-                InteropTrace.Log.EndNativeCall(token, IntPtr.Zero, __errorInfo);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfo, true, default(GCHandle));
             }
@@ -658,9 +658,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __errorInfo;
-                var token = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_getIsIdentifyEnabled", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_getIsIdentifyEnabled", Handle);
                 var result = CoreRT_Layer_getIsIdentifyEnabled((IntPtr)this, &__errorInfo) != 0;
-                InteropTrace.Log.EndNativeCall(token, IntPtr.Zero, __errorInfo);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfo, true, default(GCHandle));
                 return result;
@@ -674,10 +674,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __errorInfo;
-                var token = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_getIsVisible", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_getIsVisible", Handle);
                 // A nonzero sbyte means true, as in the callbacks.
                 var result = CoreRT_Layer_getIsVisible((IntPtr)this, &__errorInfo) != 0;
-                InteropTrace.Log.EndNativeCall(token, IntPtr.Zero, __errorInfo);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfo, true, default(GCHandle));
                 return result;
@@ -686,10 +686,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint __errorInfo;
-                var token = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_setIsVisible", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_setIsVisible", Handle);
                 // Booleans are sent as exactly 1 or 0.
                 CoreRT_Layer_setIsVisible((IntPtr)this, (sbyte)(value ? 1 : 0), &__errorInfo);
-                InteropTrace.Log.EndNativeCall(token, IntPtr.Zero, __errorInfo);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfo, true, default(GCHandle));
             }
@@ -702,9 +702,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __errorInfo;
-                var token = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_getItem", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_getItem", Handle);
                 var result = CoreRT_Layer_getItem((IntPtr)this, &__errorInfo);
-                InteropTrace.Log.EndNativeCall(token, result, __errorInfo);
+                InteropTrace.Log.EndNativeCall(callId, result, __errorInfo);
                 var __result_wrapper = RuntimeCoreNet.GeneratedWrappers.CoreItem.PrivateCreateFromHandle(result);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfo, true, default(GCHandle));
@@ -719,9 +719,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __errorInfo;
-                var token = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_getLoadError", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_getLoadError", Handle);
                 var result = CoreRT_Layer_getLoadError((IntPtr)this, &__errorInfo);
-                InteropTrace.Log.EndNativeCall(token, result, __errorInfo);
+                InteropTrace.Log.EndNativeCall(callId, result, __errorInfo);
                 // Reading the load error creates a new wrapper on each access.
                 var __result_wrapper = RuntimeCoreNet.GeneratedWrappers.CoreError.PrivateCreateFromHandle(result);
                 GC.KeepAlive(this);
@@ -737,9 +737,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __errorInfo;
-                var token = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_getLoadStatus", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_getLoadStatus", Handle);
                 var result = CoreRT_Layer_getLoadStatus((IntPtr)this, &__errorInfo);
-                InteropTrace.Log.EndNativeCall(token, IntPtr.Zero, __errorInfo);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfo, true, default(GCHandle));
                 return result;
@@ -753,9 +753,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __errorInfo;
-                var token = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_getMaxScale", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_getMaxScale", Handle);
                 var result = CoreRT_Layer_getMaxScale((IntPtr)this, &__errorInfo);
-                InteropTrace.Log.EndNativeCall(token, IntPtr.Zero, __errorInfo);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfo, true, default(GCHandle));
                 return result;
@@ -764,9 +764,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint __errorInfo;
-                var token = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_setMaxScale", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_setMaxScale", Handle);
                 CoreRT_Layer_setMaxScale((IntPtr)this, value, &__errorInfo);
-                InteropTrace.Log.EndNativeCall(token, IntPtr.Zero, __errorInfo);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfo, true, default(GCHandle));
             }
@@ -779,9 +779,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __errorInfo;
-                var token = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_getMinScale", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_getMinScale", Handle);
                 var result = CoreRT_Layer_getMinScale((IntPtr)this, &__errorInfo);
-                InteropTrace.Log.EndNativeCall(token, IntPtr.Zero, __errorInfo);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfo, true, default(GCHandle));
                 return result;
@@ -790,9 +790,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint __errorInfo;
-                var token = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_setMinScale", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_setMinScale", Handle);
                 CoreRT_Layer_setMinScale((IntPtr)this, value, &__errorInfo);
-                InteropTrace.Log.EndNativeCall(token, IntPtr.Zero, __errorInfo);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfo, true, default(GCHandle));
             }
@@ -805,9 +805,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __errorInfo;
-                var token = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_getName", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_getName", Handle);
                 var result = Interop.ConvertString(CoreRT_Layer_getName((IntPtr)this, &__errorInfo));
-                InteropTrace.Log.EndNativeCall(token, IntPtr.Zero, __errorInfo);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfo, true, default(GCHandle));
                 return result;
@@ -816,9 +816,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint __errorInfo;
-                var token = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_setName", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_setName", Handle);
                 CoreRT_Layer_setName((IntPtr)this, Interop.PassStringToCore(value), &__errorInfo);
-                InteropTrace.Log.EndNativeCall(token, IntPtr.Zero, __errorInfo);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfo, true, default(GCHandle));
             }
@@ -832,9 +832,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __errorInfo;
-                var token = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_getObjectType", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_getObjectType", Handle);
                 var result = CoreRT_Layer_getObjectType((IntPtr)this, &__errorInfo);
-                InteropTrace.Log.EndNativeCall(token, IntPtr.Zero, __errorInfo);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfo, true, default(GCHandle));
                 return result;
@@ -848,9 +848,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __errorInfo;
-                var token = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_getOpacity", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_getOpacity", Handle);
                 var result = CoreRT_Layer_getOpacity((IntPtr)this, &__errorInfo);
-                InteropTrace.Log.EndNativeCall(token, IntPtr.Zero, __errorInfo);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfo, true, default(GCHandle));
                 return result;
@@ -859,9 +859,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint __errorInfo;
-                var token = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_setOpacity", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_setOpacity", Handle);
                 CoreRT_Layer_setOpacity((IntPtr)this, value, &__errorInfo);
-                InteropTrace.Log.EndNativeCall(token, IntPtr.Zero, __errorInfo);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfo, true, default(GCHandle));
             }
@@ -874,9 +874,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __errorInfo;
-                var token = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_getShowInLegend", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_getShowInLegend", Handle);
                 var result = CoreRT_Layer_getShowInLegend((IntPtr)this, &__errorInfo) != 0;
-                InteropTrace.Log.EndNativeCall(token, IntPtr.Zero, __errorInfo);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfo, true, default(GCHandle));
                 return result;
@@ -885,9 +885,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint __errorInfo;
-                var token = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_setShowInLegend", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_setShowInLegend", Handle);
                 CoreRT_Layer_setShowInLegend((IntPtr)this, (sbyte)(value ? 1 : 0), &__errorInfo);
-                InteropTrace.Log.EndNativeCall(token, IntPtr.Zero, __errorInfo);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfo, true, default(GCHandle));
             }
@@ -900,9 +900,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __errorInfo;
-                var token = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_getSpatialReference", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_getSpatialReference", Handle);
                 var result = CoreRT_Layer_getSpatialReference((IntPtr)this, &__errorInfo);
-                InteropTrace.Log.EndNativeCall(token, result, __errorInfo);
+                InteropTrace.Log.EndNativeCall(callId, result, __errorInfo);
                 var __result_wrapper = RuntimeCoreNet.GeneratedWrappers.CoreSpatialReference.PrivateCreateFromHandle(result);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfo, true, default(GCHandle));
@@ -917,9 +917,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __errorInfo;
-                var token = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_getSubLayerContents", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_getSubLayerContents", Handle);
                 var result = CoreRT_Layer_getSubLayerContents((IntPtr)this, &__errorInfo);
-                InteropTrace.Log.EndNativeCall(token, result, __errorInfo);
+                InteropTrace.Log.EndNativeCall(callId, result, __errorInfo);
                 var __result_wrapper = RuntimeCoreNet.GeneratedWrappers.CoreArrayObservable.PrivateCreateFromHandle(result);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfo, true, default(GCHandle));
@@ -935,9 +935,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __errorInfo;
-                var token = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_getAttribution", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_getAttribution", Handle);
                 var result = Interop.ConvertString(CoreRT_Layer_getAttribution((IntPtr)this, &__errorInfo));
-                InteropTrace.Log.EndNativeCall(token, IntPtr.Zero, __errorInfo);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfo, true, default(GCHandle));
                 return result;
@@ -951,9 +951,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __errorInfo;
-                var token = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_getCanChangeVisibility", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_getCanChangeVisibility", Handle);
                 var result = CoreRT_Layer_getCanChangeVisibility((IntPtr)this, &__errorInfo) != 0;
-                InteropTrace.Log.EndNativeCall(token, IntPtr.Zero, __errorInfo);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfo, true, default(GCHandle));
                 return result;
@@ -970,11 +970,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             // Native method invocation
             nint __errorInfo;
-            var token = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_cancelLoad", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_cancelLoad", Handle);
             // The call returns nothing; the outcome shows up in LoadStatus and through the load
             // callbacks.
             CoreRT_Layer_cancelLoad((IntPtr)this, &__errorInfo);
-            InteropTrace.Log.EndNativeCall(token, IntPtr.Zero, __errorInfo);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
             GC.KeepAlive(this);
 
             // Check for error
@@ -988,10 +988,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             // Native method invocation
             nint __errorInfo;
-            var token = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_clone", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_clone", Handle);
             var result = CoreRT_Layer_clone((IntPtr)this, &__errorInfo);
             // The clone's handle is traced before wrapping.
-            InteropTrace.Log.EndNativeCall(token, result, __errorInfo);
+            InteropTrace.Log.EndNativeCall(callId, result, __errorInfo);
 
             // Marshal return value and out parameters.
             var __result_wrapper = PrivateCreateFromHandle(result);
@@ -1013,12 +1013,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             // Native method invocation
             nint __errorInfo;
-            var token = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_fetchLegendInfos", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_fetchLegendInfos", Handle);
             // This normal handle keeps the wrapper reachable during the native call and for as
             // long as the returned task is pending. It stands in for GC.KeepAlive in this method.
             var thisHandle = GCHandle.Alloc(this);
             var result = CoreRT_Layer_fetchLegendInfos((IntPtr)this, &__errorInfo);
-            InteropTrace.Log.EndNativeCall(token, result, __errorInfo);
+            InteropTrace.Log.EndNativeCall(callId, result, __errorInfo);
 
             // Marshal return value and out parameters.
             var __result_wrapper = RuntimeCoreNet.GeneratedWrappers.CoreTask.PrivateCreateFromHandle(result);
@@ -1060,9 +1060,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             // Native method invocation
             nint __errorInfo;
-            var token = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_getHash", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_getHash", Handle);
             var result = CoreRT_Layer_getHash((IntPtr)this, &__errorInfo);
-            InteropTrace.Log.EndNativeCall(token, IntPtr.Zero, __errorInfo);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
             GC.KeepAlive(this);
 
             // Check for error
@@ -1080,9 +1080,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // Native method invocation
             nint __errorInfo;
             // This is traced against a zero handle because the call belongs to no instance.
-            var token = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_invalidId", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_invalidId", IntPtr.Zero);
             var result = CoreRT_Layer_invalidId(&__errorInfo);
-            InteropTrace.Log.EndNativeCall(token, IntPtr.Zero, __errorInfo);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
 
             // Check for error
             Interop.CheckError(__errorInfo, true, default(GCHandle));
@@ -1098,10 +1098,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             // Native method invocation
             nint __errorInfo;
-            var token = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_isEqual", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_isEqual", Handle);
             // Both wrappers are converted to their native handles for the comparison.
             var result = CoreRT_Layer_isEqual((IntPtr)this, (IntPtr)otherLayer, &__errorInfo) != 0;
-            InteropTrace.Log.EndNativeCall(token, IntPtr.Zero, __errorInfo);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
             GC.KeepAlive(this);
             // The second layer must also stay alive until native code is finished with its handle.
             GC.KeepAlive(otherLayer);
@@ -1120,10 +1120,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             // Native method invocation
             nint __errorInfo;
-            var token = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_isVisibleAtScale", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_isVisibleAtScale", Handle);
             // The scale is passed through unchanged; no range check happens here.
             var result = CoreRT_Layer_isVisibleAtScale((IntPtr)this, scale, &__errorInfo) != 0;
-            InteropTrace.Log.EndNativeCall(token, IntPtr.Zero, __errorInfo);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
             GC.KeepAlive(this);
 
             // Check for error
@@ -1140,11 +1140,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             // Native method invocation
             nint __errorInfo;
-            var token = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_load", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_load", Handle);
             // The call returns nothing; the outcome shows up in LoadStatus, in LoadError and
             // through the load callbacks.
             CoreRT_Layer_load((IntPtr)this, &__errorInfo);
-            InteropTrace.Log.EndNativeCall(token, IntPtr.Zero, __errorInfo);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
             GC.KeepAlive(this);
 
             // Check for error
@@ -1158,11 +1158,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             // Native method invocation
             nint __errorInfo;
-            var token = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_retryLoad", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_retryLoad", Handle);
             // As with Load, the outcome of a retry is observed through LoadStatus and the load
             // callbacks, not through a return value.
             CoreRT_Layer_retryLoad((IntPtr)this, &__errorInfo);
-            InteropTrace.Log.EndNativeCall(token, IntPtr.Zero, __errorInfo);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
             GC.KeepAlive(this);
 
             // Check for error
@@ -1190,9 +1190,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_setDoneLoadingCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_setDoneLoadingCallback", Handle);
             CoreRT_Layer_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -1217,9 +1217,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_setLoadStatusChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_setLoadStatusChangedCallback", Handle);
             CoreRT_Layer_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -1244,9 +1244,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_setSubLayerContentChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_setSubLayerContentChangedCallback", Handle);
             CoreRT_Layer_setSubLayerContentChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -1271,9 +1271,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_setVisibilityChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_setVisibilityChangedCallback", Handle);
             CoreRT_Layer_setVisibilityChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

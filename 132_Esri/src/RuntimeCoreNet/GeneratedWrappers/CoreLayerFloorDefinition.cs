@@ -59,9 +59,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             // Handle is read again after the destroy call only to label the trace entry, not to
             // reach the native object.
-            long tokenNativeCall_Destroy = InteropTrace.Log.BeginNativeCall("CoreRT_LayerFloorDefinition_destroy", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LayerFloorDefinition_destroy", this.Handle);
             CoreRT_LayerFloorDefinition_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(tokenNativeCall_Destroy, this.Handle);
+            InteropTrace.Log.HandleDestroyed(callId, this.Handle);
         }
     
 
@@ -99,9 +99,9 @@ internal static CoreLayerFloorDefinition PrivateCreateFromHandleInternal_CoreLay
     {
         IntPtr __result_native;
         IntPtr __outErrorHandle_native;
-        long tokenNativeCall_Create = InteropTrace.Log.BeginNativeCall("CoreRT_LayerFloorDefinition_createWithProperties", IntPtr.Zero);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LayerFloorDefinition_createWithProperties", IntPtr.Zero);
           __result_native = CoreRT_LayerFloorDefinition_createWithProperties(Interop.PassStringToCore(floorField), &__outErrorHandle_native);
-        InteropTrace.Log.EndNativeCall(tokenNativeCall_Create, __result_native, __outErrorHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_native);
         // Stored before the error check so that Dispose can release any handle the engine returned
         // together with an error.
         SetHandle(__result_native);
@@ -121,10 +121,10 @@ public unsafe string FloorField
     get
     {
         IntPtr __outErrorHandle_native;
-        long tokenNativeCall_GetHandle = InteropTrace.Log.BeginNativeCall("CoreRT_LayerFloorDefinition_getFloorField", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LayerFloorDefinition_getFloorField", Handle);
         string ret__result = Interop.ConvertString(CoreRT_LayerFloorDefinition_getFloorField(this, &__outErrorHandle_native));
         // The result is a string, not a handle, so the trace gets IntPtr.Zero in its place.
-        InteropTrace.Log.EndNativeCall(tokenNativeCall_GetHandle, IntPtr.Zero, __outErrorHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
         // Keeps the wrapper reachable until the native call has returned; without it the object
         // could be finalized and its handle destroyed mid-call.
         GC.KeepAlive(this);
@@ -147,9 +147,9 @@ public unsafe CoreDictionary UnknownJSON
     get
     {
         IntPtr __outErrorHandle_native;
-        long tokenNativeCall_GetHandle = InteropTrace.Log.BeginNativeCall("CoreRT_LayerFloorDefinition_getUnknownJSON", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LayerFloorDefinition_getUnknownJSON", Handle);
         IntPtr nativeValue_getUnknownJSON= CoreRT_LayerFloorDefinition_getUnknownJSON(this, &__outErrorHandle_native);
-        InteropTrace.Log.EndNativeCall(tokenNativeCall_GetHandle, nativeValue_getUnknownJSON, __outErrorHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, nativeValue_getUnknownJSON, __outErrorHandle_native);
         // Null when the engine returns a zero handle.
         CoreDictionary ret__result = CoreDictionary.PrivateCreateFromHandle(nativeValue_getUnknownJSON);
         GC.KeepAlive(this);
@@ -167,9 +167,9 @@ public unsafe CoreDictionary UnsupportedJSON
     get
     {
         IntPtr __outErrorHandle_native;
-        long tokenNativeCall_GetHandle = InteropTrace.Log.BeginNativeCall("CoreRT_LayerFloorDefinition_getUnsupportedJSON", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LayerFloorDefinition_getUnsupportedJSON", Handle);
         IntPtr nativeValue_getUnsupportedJSON= CoreRT_LayerFloorDefinition_getUnsupportedJSON(this, &__outErrorHandle_native);
-        InteropTrace.Log.EndNativeCall(tokenNativeCall_GetHandle, nativeValue_getUnsupportedJSON, __outErrorHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, nativeValue_getUnsupportedJSON, __outErrorHandle_native);
         CoreDictionary ret__result = CoreDictionary.PrivateCreateFromHandle(nativeValue_getUnsupportedJSON);
         GC.KeepAlive(this);
         Interop.CheckError(__outErrorHandle_native, true);
@@ -185,9 +185,9 @@ public unsafe CoreDictionary UnsupportedJSON
             
             
             IntPtr __outErrorHandle_native;
-            long tokenNativeCall_StaticFunction = InteropTrace.Log.BeginNativeCall("CoreRT_LayerFloorDefinition_fromJSON", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LayerFloorDefinition_fromJSON", IntPtr.Zero);
               IntPtr __result_native = CoreRT_LayerFloorDefinition_fromJSON(Interop.PassStringToCore(json), &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(tokenNativeCall_StaticFunction, __result_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_native);
             // A zero result with no error gives null, not an empty definition.
             CoreLayerFloorDefinition ret = CoreLayerFloorDefinition.PrivateCreateFromHandle(__result_native);
             Interop.CheckError(__outErrorHandle_native, true);
@@ -200,10 +200,10 @@ public unsafe CoreDictionary UnsupportedJSON
             
             
             IntPtr __outErrorHandle_native;
-            long tokenNativeCall_Function = InteropTrace.Log.BeginNativeCall("CoreRT_LayerFloorDefinition_toJSON", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LayerFloorDefinition_toJSON", Handle);
               // The JSON text comes from the native object each time; no managed copy is kept.
               string ret = Interop.ConvertString(CoreRT_LayerFloorDefinition_toJSON(this, &__outErrorHandle_native));
-            InteropTrace.Log.EndNativeCall(tokenNativeCall_Function, IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native, true);
             return ret;

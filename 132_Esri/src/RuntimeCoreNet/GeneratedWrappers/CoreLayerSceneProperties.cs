@@ -60,9 +60,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            long tokenNativeCall_Destroy = InteropTrace.Log.BeginNativeCall("CoreRT_LayerSceneProperties_destroy", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LayerSceneProperties_destroy", this.Handle);
             CoreRT_LayerSceneProperties_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(tokenNativeCall_Destroy, this.Handle);
+            InteropTrace.Log.HandleDestroyed(callId, this.Handle);
         }
     
 
@@ -94,9 +94,9 @@ internal static CoreLayerSceneProperties PrivateCreateFromHandleInternal_CoreLay
         // only once the native create returns.
         IntPtr __result_native;
         IntPtr __outErrorHandle_native;
-        long tokenNativeCall_Create = InteropTrace.Log.BeginNativeCall("CoreRT_LayerSceneProperties_create", IntPtr.Zero);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LayerSceneProperties_create", IntPtr.Zero);
           __result_native = CoreRT_LayerSceneProperties_create(&__outErrorHandle_native);
-        InteropTrace.Log.EndNativeCall(tokenNativeCall_Create, __result_native, __outErrorHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_native);
         // Set before the error check so Dispose below can release a handle returned together with
         // an error.
         SetHandle(__result_native);
@@ -119,9 +119,9 @@ internal static CoreLayerSceneProperties PrivateCreateFromHandleInternal_CoreLay
         // by value.
         IntPtr __result_native;
         IntPtr __outErrorHandle_native;
-        long tokenNativeCall_Create = InteropTrace.Log.BeginNativeCall("CoreRT_LayerSceneProperties_createWithSurfacePlacement", IntPtr.Zero);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LayerSceneProperties_createWithSurfacePlacement", IntPtr.Zero);
           __result_native = CoreRT_LayerSceneProperties_createWithSurfacePlacement(surfacePlacement, &__outErrorHandle_native);
-        InteropTrace.Log.EndNativeCall(tokenNativeCall_Create, __result_native, __outErrorHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_native);
         SetHandle(__result_native);
         if(__outErrorHandle_native != IntPtr.Zero)
         {
@@ -138,9 +138,9 @@ public unsafe double AltitudeOffset
     get
     {
         IntPtr __outErrorHandle_native;
-        long tokenNativeCall_GetHandle = InteropTrace.Log.BeginNativeCall("CoreRT_LayerSceneProperties_getAltitudeOffset", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LayerSceneProperties_getAltitudeOffset", Handle);
         double ret__result = CoreRT_LayerSceneProperties_getAltitudeOffset(this, &__outErrorHandle_native);
-        InteropTrace.Log.EndNativeCall(tokenNativeCall_GetHandle, IntPtr.Zero, __outErrorHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
         // Keeps the wrapper reachable until the native getter returns, so its handle cannot be
         // destroyed during the call.
         GC.KeepAlive(this);
@@ -150,9 +150,9 @@ public unsafe double AltitudeOffset
     set
     {
         IntPtr __outErrorHandle_native;
-        long tokenNativeCall_SetHandle = InteropTrace.Log.BeginNativeCall("CoreRT_LayerSceneProperties_setAltitudeOffset", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LayerSceneProperties_setAltitudeOffset", Handle);
           CoreRT_LayerSceneProperties_setAltitudeOffset(this, value, &__outErrorHandle_native);
-        InteropTrace.Log.EndNativeCall(tokenNativeCall_SetHandle, IntPtr.Zero, __outErrorHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
         GC.KeepAlive(this);
         // Setter errors are raised only after the trace entry is closed, so failed writes are
         // logged too.
@@ -167,11 +167,11 @@ public unsafe double AltitudeOffset
     get
     {
         IntPtr __outErrorHandle_native;
-        long tokenNativeCall_GetHandle = InteropTrace.Log.BeginNativeCall("CoreRT_LayerSceneProperties_getAltitudeUnit", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LayerSceneProperties_getAltitudeUnit", Handle);
         IntPtr nativeValue_getAltitudeUnit= CoreRT_LayerSceneProperties_getAltitudeUnit(this, &__outErrorHandle_native);
         // The unit is a native handle, so it is passed to the trace, unlike the plain double and
         // enum results.
-        InteropTrace.Log.EndNativeCall(tokenNativeCall_GetHandle, nativeValue_getAltitudeUnit, __outErrorHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, nativeValue_getAltitudeUnit, __outErrorHandle_native);
         // Null when the engine returns a zero handle.
         CoreLinearUnit ret__result = CoreLinearUnit.PrivateCreateFromHandle(nativeValue_getAltitudeUnit);
         GC.KeepAlive(this);
@@ -181,11 +181,11 @@ public unsafe double AltitudeOffset
     set
     {
         IntPtr __outErrorHandle_native;
-        long tokenNativeCall_SetHandle = InteropTrace.Log.BeginNativeCall("CoreRT_LayerSceneProperties_setAltitudeUnit", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LayerSceneProperties_setAltitudeUnit", Handle);
           // value is passed where a nint is expected, which relies on an implicit conversion from
           // CoreLinearUnit to its handle.
           CoreRT_LayerSceneProperties_setAltitudeUnit(this, value, &__outErrorHandle_native);
-        InteropTrace.Log.EndNativeCall(tokenNativeCall_SetHandle, IntPtr.Zero, __outErrorHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
         GC.KeepAlive(this);
         // Also keeps the unit wrapper reachable, so its native handle is not released while the
         // engine is still reading it.
@@ -206,9 +206,9 @@ public unsafe double AltitudeOffset
     get
     {
         IntPtr __outErrorHandle_native;
-        long tokenNativeCall_GetHandle = InteropTrace.Log.BeginNativeCall("CoreRT_LayerSceneProperties_getSurfacePlacement", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LayerSceneProperties_getSurfacePlacement", Handle);
         CoreSurfacePlacement ret__result = CoreRT_LayerSceneProperties_getSurfacePlacement(this, &__outErrorHandle_native);
-        InteropTrace.Log.EndNativeCall(tokenNativeCall_GetHandle, IntPtr.Zero, __outErrorHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
         GC.KeepAlive(this);
         Interop.CheckError(__outErrorHandle_native, true);
         return ret__result;
@@ -216,9 +216,9 @@ public unsafe double AltitudeOffset
     set
     {
         IntPtr __outErrorHandle_native;
-        long tokenNativeCall_SetHandle = InteropTrace.Log.BeginNativeCall("CoreRT_LayerSceneProperties_setSurfacePlacement", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LayerSceneProperties_setSurfacePlacement", Handle);
           CoreRT_LayerSceneProperties_setSurfacePlacement(this, value, &__outErrorHandle_native);
-        InteropTrace.Log.EndNativeCall(tokenNativeCall_SetHandle, IntPtr.Zero, __outErrorHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
         GC.KeepAlive(this);
         Interop.CheckError(__outErrorHandle_native, true);
     }

@@ -68,9 +68,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            long tokenNativeCall_Destroy = InteropTrace.Log.BeginNativeCall("CoreRT_LayerTimeInfo_destroy", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LayerTimeInfo_destroy", this.Handle);
             CoreRT_LayerTimeInfo_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(tokenNativeCall_Destroy, this.Handle);
+            InteropTrace.Log.HandleDestroyed(callId, this.Handle);
         }
     
 
@@ -105,10 +105,10 @@ public unsafe string EndTimeField
     get
     {
         IntPtr __outErrorHandle_native;
-        long tokenNativeCall_GetHandle = InteropTrace.Log.BeginNativeCall("CoreRT_LayerTimeInfo_getEndTimeField", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LayerTimeInfo_getEndTimeField", Handle);
         // The result is a string, so IntPtr.Zero stands in for a handle in the trace.
         string ret__result = Interop.ConvertString(CoreRT_LayerTimeInfo_getEndTimeField(this, &__outErrorHandle_native));
-        InteropTrace.Log.EndNativeCall(tokenNativeCall_GetHandle, IntPtr.Zero, __outErrorHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
         // Keeps the wrapper reachable until the native call returns, so the finalizer cannot
         // destroy the handle mid-call.
         GC.KeepAlive(this);
@@ -126,10 +126,10 @@ public unsafe bool HasLiveData
     get
     {
         IntPtr __outErrorHandle_native;
-        long tokenNativeCall_GetHandle = InteropTrace.Log.BeginNativeCall("CoreRT_LayerTimeInfo_getHasLiveData", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LayerTimeInfo_getHasLiveData", Handle);
         // Any nonzero byte counts as true, for example 1 or -1; only 0 gives false.
         bool ret__result = CoreRT_LayerTimeInfo_getHasLiveData(this, &__outErrorHandle_native) != 0;
-        InteropTrace.Log.EndNativeCall(tokenNativeCall_GetHandle, IntPtr.Zero, __outErrorHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
         GC.KeepAlive(this);
         Interop.CheckError(__outErrorHandle_native, true);
         return ret__result;
@@ -144,10 +144,10 @@ public unsafe CoreTimeValue Interval
     get
     {
         IntPtr __outErrorHandle_native;
-        long tokenNativeCall_GetHandle = InteropTrace.Log.BeginNativeCall("CoreRT_LayerTimeInfo_getInterval", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LayerTimeInfo_getInterval", Handle);
         IntPtr nativeValue_getInterval= CoreRT_LayerTimeInfo_getInterval(this, &__outErrorHandle_native);
         // Unlike the string getters, the returned handle is passed to the trace.
-        InteropTrace.Log.EndNativeCall(tokenNativeCall_GetHandle, nativeValue_getInterval, __outErrorHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, nativeValue_getInterval, __outErrorHandle_native);
         // Null when the engine returns a zero handle.
         CoreTimeValue ret__result = CoreTimeValue.PrivateCreateFromHandle(nativeValue_getInterval);
         GC.KeepAlive(this);
@@ -164,9 +164,9 @@ public unsafe string StartTimeField
     get
     {
         IntPtr __outErrorHandle_native;
-        long tokenNativeCall_GetHandle = InteropTrace.Log.BeginNativeCall("CoreRT_LayerTimeInfo_getStartTimeField", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LayerTimeInfo_getStartTimeField", Handle);
         string ret__result = Interop.ConvertString(CoreRT_LayerTimeInfo_getStartTimeField(this, &__outErrorHandle_native));
-        InteropTrace.Log.EndNativeCall(tokenNativeCall_GetHandle, IntPtr.Zero, __outErrorHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
         GC.KeepAlive(this);
         Interop.CheckError(__outErrorHandle_native, true);
         return ret__result;
@@ -181,9 +181,9 @@ public unsafe CoreTimeExtent TimeExtent
     get
     {
         IntPtr __outErrorHandle_native;
-        long tokenNativeCall_GetHandle = InteropTrace.Log.BeginNativeCall("CoreRT_LayerTimeInfo_getTimeExtent", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LayerTimeInfo_getTimeExtent", Handle);
         IntPtr nativeValue_getTimeExtent= CoreRT_LayerTimeInfo_getTimeExtent(this, &__outErrorHandle_native);
-        InteropTrace.Log.EndNativeCall(tokenNativeCall_GetHandle, nativeValue_getTimeExtent, __outErrorHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, nativeValue_getTimeExtent, __outErrorHandle_native);
         // Null when the engine returns a zero handle.
         CoreTimeExtent ret__result = CoreTimeExtent.PrivateCreateFromHandle(nativeValue_getTimeExtent);
         GC.KeepAlive(this);
@@ -205,10 +205,10 @@ public unsafe long TimeInterval
     get
     {
         IntPtr __outErrorHandle_native;
-        long tokenNativeCall_GetHandle = InteropTrace.Log.BeginNativeCall("CoreRT_LayerTimeInfo_getTimeInterval", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LayerTimeInfo_getTimeInterval", Handle);
         // The 64-bit count is returned unchanged, with no unit attached.
         long ret__result = CoreRT_LayerTimeInfo_getTimeInterval(this, &__outErrorHandle_native);
-        InteropTrace.Log.EndNativeCall(tokenNativeCall_GetHandle, IntPtr.Zero, __outErrorHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
         GC.KeepAlive(this);
         Interop.CheckError(__outErrorHandle_native, true);
         return ret__result;
@@ -223,9 +223,9 @@ public unsafe CoreTimeReference TimeReference
     get
     {
         IntPtr __outErrorHandle_native;
-        long tokenNativeCall_GetHandle = InteropTrace.Log.BeginNativeCall("CoreRT_LayerTimeInfo_getTimeReference", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LayerTimeInfo_getTimeReference", Handle);
         IntPtr nativeValue_getTimeReference= CoreRT_LayerTimeInfo_getTimeReference(this, &__outErrorHandle_native);
-        InteropTrace.Log.EndNativeCall(tokenNativeCall_GetHandle, nativeValue_getTimeReference, __outErrorHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, nativeValue_getTimeReference, __outErrorHandle_native);
         // Null when the engine returns a zero handle.
         CoreTimeReference ret__result = CoreTimeReference.PrivateCreateFromHandle(nativeValue_getTimeReference);
         GC.KeepAlive(this);
@@ -246,10 +246,10 @@ public unsafe CoreTimeUnit TimeUnit
     get
     {
         IntPtr __outErrorHandle_native;
-        long tokenNativeCall_GetHandle = InteropTrace.Log.BeginNativeCall("CoreRT_LayerTimeInfo_getTimeUnit", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LayerTimeInfo_getTimeUnit", Handle);
         // The enum crosses by value, so there is nothing to wrap.
         CoreTimeUnit ret__result = CoreRT_LayerTimeInfo_getTimeUnit(this, &__outErrorHandle_native);
-        InteropTrace.Log.EndNativeCall(tokenNativeCall_GetHandle, IntPtr.Zero, __outErrorHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
         GC.KeepAlive(this);
         Interop.CheckError(__outErrorHandle_native, true);
         return ret__result;
@@ -264,10 +264,10 @@ public unsafe string TrackIdField
     get
     {
         IntPtr __outErrorHandle_native;
-        long tokenNativeCall_GetHandle = InteropTrace.Log.BeginNativeCall("CoreRT_LayerTimeInfo_getTrackIdField", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LayerTimeInfo_getTrackIdField", Handle);
         // Read fresh from the native object on every access; no managed copy is kept.
         string ret__result = Interop.ConvertString(CoreRT_LayerTimeInfo_getTrackIdField(this, &__outErrorHandle_native));
-        InteropTrace.Log.EndNativeCall(tokenNativeCall_GetHandle, IntPtr.Zero, __outErrorHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
         GC.KeepAlive(this);
         Interop.CheckError(__outErrorHandle_native, true);
         return ret__result;

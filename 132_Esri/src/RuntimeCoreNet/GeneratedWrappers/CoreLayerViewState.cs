@@ -18,9 +18,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         private CoreLayerViewState(nint handle) : base(handle) {
         }
         protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle) {
-            long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_LayerViewState_destroy", (IntPtr)Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LayerViewState_destroy", (IntPtr)Handle);
             CoreRT_LayerViewState_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(trackingId, (IntPtr)Handle);
+            InteropTrace.Log.HandleDestroyed(callId, (IntPtr)Handle);
         }
         protected override void DisposeCallbacks() {
         }
@@ -42,9 +42,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe CoreError Error {
             get {
                 nint _outErrorInfoHandle = default;
-                long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_LayerViewState_getError", (IntPtr)Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LayerViewState_getError", (IntPtr)Handle);
                 nint _result_native = CoreRT_LayerViewState_getError(this, &_outErrorInfoHandle);
-                InteropTrace.Log.EndNativeCall(trackingId, _result_native, _outErrorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, _result_native, _outErrorInfoHandle);
                 // Wrapping comes before the error check, so a returned handle already has a
                 // managed owner if the check raises. A zero handle, meaning no error, gives null.
                 var _result = CoreError.PrivateCreateFromHandle(_result_native);
@@ -59,9 +59,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe CoreLayerViewStatus Status {
             get {
                 nint _outErrorInfoHandle = default;
-                long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_LayerViewState_getStatus", (IntPtr)Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LayerViewState_getStatus", (IntPtr)Handle);
                 CoreLayerViewStatus _result = CoreRT_LayerViewState_getStatus(this, &_outErrorInfoHandle);
-                InteropTrace.Log.EndNativeCall(trackingId, default, _outErrorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, default, _outErrorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(_outErrorInfoHandle, true);
                 return _result;

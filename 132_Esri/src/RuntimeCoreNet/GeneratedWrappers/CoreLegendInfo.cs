@@ -22,9 +22,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// Any native failure is left in the caller's error slot and is not checked here.
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle) {
-            long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_LegendInfo_destroy", (IntPtr)Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LegendInfo_destroy", (IntPtr)Handle);
             CoreRT_LegendInfo_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(trackingId, (IntPtr)Handle);
+            InteropTrace.Log.HandleDestroyed(callId, (IntPtr)Handle);
         }
         protected override void DisposeCallbacks() {
         }
@@ -45,11 +45,11 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe string Name {
             get {
                 nint _outErrorInfoHandle = default;
-                long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_LegendInfo_getName", (IntPtr)Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LegendInfo_getName", (IntPtr)Handle);
                 // The native string is converted before the error check, so conversion runs
                 // whether or not an error was reported.
                 string _result = Interop.ConvertString(CoreRT_LegendInfo_getName(this, &_outErrorInfoHandle));
-                InteropTrace.Log.EndNativeCall(trackingId, default, _outErrorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, default, _outErrorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(_outErrorInfoHandle, true);
                 return _result;
@@ -59,9 +59,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe CoreSymbol Symbol {
             get {
                 nint _outErrorInfoHandle = default;
-                long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_LegendInfo_getSymbol", (IntPtr)Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LegendInfo_getSymbol", (IntPtr)Handle);
                 nint _result_native = CoreRT_LegendInfo_getSymbol(this, &_outErrorInfoHandle);
-                InteropTrace.Log.EndNativeCall(trackingId, _result_native, _outErrorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, _result_native, _outErrorInfoHandle);
                 // Null when the native side returns a zero symbol handle. Wrapping before the
                 // check gives any returned handle an owner.
                 var _result = CoreSymbol.PrivateCreateFromHandle(_result_native);
@@ -73,9 +73,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// Gets the hash value for this legend info instance
         public unsafe long GetHash() {
             nint _outErrorInfoHandle = default;
-            long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_LegendInfo_getHash", (IntPtr)Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LegendInfo_getHash", (IntPtr)Handle);
             long _result = CoreRT_LegendInfo_getHash(this, &_outErrorInfoHandle);
-            InteropTrace.Log.EndNativeCall(trackingId, default, _outErrorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, default, _outErrorInfoHandle);
             GC.KeepAlive(this);
             Interop.CheckError(_outErrorInfoHandle, true);
             return _result;
@@ -83,10 +83,10 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// Determines if legend info has the same properties as this object instance
         public unsafe bool IsEqual(CoreLegendInfo info2) {
             nint _outErrorInfoHandle = default;
-            long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_LegendInfo_isEqual", (IntPtr)Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LegendInfo_isEqual", (IntPtr)Handle);
             // The native result is a byte flag, and any nonzero value counts as equal.
             bool _result = CoreRT_LegendInfo_isEqual(this, info2, &_outErrorInfoHandle) != 0;
-            InteropTrace.Log.EndNativeCall(trackingId, default, _outErrorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, default, _outErrorInfoHandle);
             GC.KeepAlive(this);
             // info2 crossed into native code as a raw handle, so it must also stay reachable until
             // the call returns.

@@ -13,9 +13,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe CoreLevelLayerDefinition(string layerId, string levelIdField, string levelNumberField, string shortNameField, string longNameField, string verticalOrderField, string facilityIdField) : this(IntPtr.Zero) {
             nint _outErrorInfoHandle = default;
             // No handle exists yet, so the trace records default in place of one.
-            long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_LevelLayerDefinition_createWithProperties", default);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LevelLayerDefinition_createWithProperties", default);
             nint _result_native = CoreRT_LevelLayerDefinition_createWithProperties(Interop.PassStringToCore(layerId), Interop.PassStringToCore(levelIdField), Interop.PassStringToCore(levelNumberField), Interop.PassStringToCore(shortNameField), Interop.PassStringToCore(longNameField), Interop.PassStringToCore(verticalOrderField), Interop.PassStringToCore(facilityIdField), &_outErrorInfoHandle);
-            InteropTrace.Log.EndNativeCall(trackingId, _result_native, _outErrorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, _result_native, _outErrorInfoHandle);
             // The handle is attached before the error check, so a native object returned together
             // with an error is still owned and can be released.
             this.SetHandle(_result_native);
@@ -69,9 +69,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         private CoreLevelLayerDefinition(nint handle) : base(handle) {
         }
         protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle) {
-            long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_LevelLayerDefinition_destroy", (IntPtr)Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LevelLayerDefinition_destroy", (IntPtr)Handle);
             CoreRT_LevelLayerDefinition_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(trackingId, (IntPtr)Handle);
+            InteropTrace.Log.HandleDestroyed(callId, (IntPtr)Handle);
         }
         protected override void DisposeCallbacks() {
         }
@@ -95,11 +95,11 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe string FacilityIdField {
             get {
                 nint _outErrorInfoHandle = default;
-                long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_LevelLayerDefinition_getFacilityIdField", (IntPtr)Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LevelLayerDefinition_getFacilityIdField", (IntPtr)Handle);
                 // The field getters below all share this shape. They convert the string first,
                 // keep the wrapper alive, and only then check for an error.
                 string _result = Interop.ConvertString(CoreRT_LevelLayerDefinition_getFacilityIdField(this, &_outErrorInfoHandle));
-                InteropTrace.Log.EndNativeCall(trackingId, default, _outErrorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, default, _outErrorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(_outErrorInfoHandle, true);
                 return _result;
@@ -109,9 +109,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe string LayerId {
             get {
                 nint _outErrorInfoHandle = default;
-                long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_LevelLayerDefinition_getLayerId", (IntPtr)Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LevelLayerDefinition_getLayerId", (IntPtr)Handle);
                 string _result = Interop.ConvertString(CoreRT_LevelLayerDefinition_getLayerId(this, &_outErrorInfoHandle));
-                InteropTrace.Log.EndNativeCall(trackingId, default, _outErrorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, default, _outErrorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(_outErrorInfoHandle, true);
                 return _result;
@@ -121,9 +121,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe string LevelIdField {
             get {
                 nint _outErrorInfoHandle = default;
-                long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_LevelLayerDefinition_getLevelIdField", (IntPtr)Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LevelLayerDefinition_getLevelIdField", (IntPtr)Handle);
                 string _result = Interop.ConvertString(CoreRT_LevelLayerDefinition_getLevelIdField(this, &_outErrorInfoHandle));
-                InteropTrace.Log.EndNativeCall(trackingId, default, _outErrorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, default, _outErrorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(_outErrorInfoHandle, true);
                 return _result;
@@ -133,9 +133,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe string LevelNumberField {
             get {
                 nint _outErrorInfoHandle = default;
-                long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_LevelLayerDefinition_getLevelNumberField", (IntPtr)Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LevelLayerDefinition_getLevelNumberField", (IntPtr)Handle);
                 string _result = Interop.ConvertString(CoreRT_LevelLayerDefinition_getLevelNumberField(this, &_outErrorInfoHandle));
-                InteropTrace.Log.EndNativeCall(trackingId, default, _outErrorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, default, _outErrorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(_outErrorInfoHandle, true);
                 return _result;
@@ -145,9 +145,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe string LongNameField {
             get {
                 nint _outErrorInfoHandle = default;
-                long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_LevelLayerDefinition_getLongNameField", (IntPtr)Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LevelLayerDefinition_getLongNameField", (IntPtr)Handle);
                 string _result = Interop.ConvertString(CoreRT_LevelLayerDefinition_getLongNameField(this, &_outErrorInfoHandle));
-                InteropTrace.Log.EndNativeCall(trackingId, default, _outErrorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, default, _outErrorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(_outErrorInfoHandle, true);
                 return _result;
@@ -157,9 +157,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe string ShortNameField {
             get {
                 nint _outErrorInfoHandle = default;
-                long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_LevelLayerDefinition_getShortNameField", (IntPtr)Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LevelLayerDefinition_getShortNameField", (IntPtr)Handle);
                 string _result = Interop.ConvertString(CoreRT_LevelLayerDefinition_getShortNameField(this, &_outErrorInfoHandle));
-                InteropTrace.Log.EndNativeCall(trackingId, default, _outErrorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, default, _outErrorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(_outErrorInfoHandle, true);
                 return _result;
@@ -170,11 +170,11 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe CoreDictionary UnknownJSON {
             get {
                 nint _outErrorInfoHandle = default;
-                long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_LevelLayerDefinition_getUnknownJSON", (IntPtr)Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LevelLayerDefinition_getUnknownJSON", (IntPtr)Handle);
                 // A zero dictionary handle comes back as null, not as an empty dictionary, so
                 // callers must handle both cases.
                 nint _result_native = CoreRT_LevelLayerDefinition_getUnknownJSON(this, &_outErrorInfoHandle);
-                InteropTrace.Log.EndNativeCall(trackingId, _result_native, _outErrorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, _result_native, _outErrorInfoHandle);
                 var _result = CoreDictionary.PrivateCreateFromHandle(_result_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(_outErrorInfoHandle, true);
@@ -186,9 +186,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe CoreDictionary UnsupportedJSON {
             get {
                 nint _outErrorInfoHandle = default;
-                long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_LevelLayerDefinition_getUnsupportedJSON", (IntPtr)Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LevelLayerDefinition_getUnsupportedJSON", (IntPtr)Handle);
                 nint _result_native = CoreRT_LevelLayerDefinition_getUnsupportedJSON(this, &_outErrorInfoHandle);
-                InteropTrace.Log.EndNativeCall(trackingId, _result_native, _outErrorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, _result_native, _outErrorInfoHandle);
                 var _result = CoreDictionary.PrivateCreateFromHandle(_result_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(_outErrorInfoHandle, true);
@@ -199,9 +199,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe string VerticalOrderField {
             get {
                 nint _outErrorInfoHandle = default;
-                long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_LevelLayerDefinition_getVerticalOrderField", (IntPtr)Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LevelLayerDefinition_getVerticalOrderField", (IntPtr)Handle);
                 string _result = Interop.ConvertString(CoreRT_LevelLayerDefinition_getVerticalOrderField(this, &_outErrorInfoHandle));
-                InteropTrace.Log.EndNativeCall(trackingId, default, _outErrorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, default, _outErrorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(_outErrorInfoHandle, true);
                 return _result;
@@ -210,9 +210,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// Creates a level layer definition from JSON data.
         public static unsafe CoreLevelLayerDefinition FromJSON(string json) {
             nint _outErrorInfoHandle = default;
-            long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_LevelLayerDefinition_fromJSON", default);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LevelLayerDefinition_fromJSON", default);
             nint _result_native = CoreRT_LevelLayerDefinition_fromJSON(Interop.PassStringToCore(json), &_outErrorInfoHandle);
-            InteropTrace.Log.EndNativeCall(trackingId, _result_native, _outErrorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, _result_native, _outErrorInfoHandle);
             // Wrapped before the error check, so a handle returned alongside an error already has
             // an owner.
             var _result = CoreLevelLayerDefinition.PrivateCreateFromHandle(_result_native);
@@ -222,11 +222,11 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// Serializes this object into JSON data.
         public unsafe string ToJSON() {
             nint _outErrorInfoHandle = default;
-            long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_LevelLayerDefinition_toJSON", (IntPtr)Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LevelLayerDefinition_toJSON", (IntPtr)Handle);
             // Conversion happens before the error check, and KeepAlive keeps this wrapper alive
             // across the native call.
             string _result = Interop.ConvertString(CoreRT_LevelLayerDefinition_toJSON(this, &_outErrorInfoHandle));
-            InteropTrace.Log.EndNativeCall(trackingId, default, _outErrorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, default, _outErrorInfoHandle);
             GC.KeepAlive(this);
             Interop.CheckError(_outErrorInfoHandle, true);
             return _result;

@@ -11,9 +11,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         public unsafe CoreLevelOfDetail(int level, double resolution, double scale) : this(IntPtr.Zero) {
             nint _outErrorInfoHandle = default;
-            long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_LevelOfDetail_createWith", default);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LevelOfDetail_createWith", default);
             nint _result_native = CoreRT_LevelOfDetail_createWith(level, resolution, scale, &_outErrorInfoHandle);
-            InteropTrace.Log.EndNativeCall(trackingId, _result_native, _outErrorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, _result_native, _outErrorInfoHandle);
             // Attaching the handle before the check lets the Dispose below release any native
             // object returned together with an error.
             this.SetHandle(_result_native);
@@ -37,9 +37,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         private CoreLevelOfDetail(nint handle) : base(handle) {
         }
         protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle) {
-            long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_LevelOfDetail_destroy", (IntPtr)Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LevelOfDetail_destroy", (IntPtr)Handle);
             CoreRT_LevelOfDetail_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(trackingId, (IntPtr)Handle);
+            InteropTrace.Log.HandleDestroyed(callId, (IntPtr)Handle);
         }
         protected override void DisposeCallbacks() {
         }
@@ -63,11 +63,11 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe int Level {
             get {
                 nint _outErrorInfoHandle = default;
-                long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_LevelOfDetail_getLevel", (IntPtr)Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LevelOfDetail_getLevel", (IntPtr)Handle);
                 // Plain values need no wrapping, so the trace gets default in place of a result
                 // handle.
                 int _result = CoreRT_LevelOfDetail_getLevel(this, &_outErrorInfoHandle);
-                InteropTrace.Log.EndNativeCall(trackingId, default, _outErrorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, default, _outErrorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(_outErrorInfoHandle, true);
                 return _result;
@@ -77,11 +77,11 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe double Resolution {
             get {
                 nint _outErrorInfoHandle = default;
-                long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_LevelOfDetail_getResolution", (IntPtr)Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LevelOfDetail_getResolution", (IntPtr)Handle);
                 // Resolution and scale are plain doubles read straight back, with no managed
                 // conversion.
                 double _result = CoreRT_LevelOfDetail_getResolution(this, &_outErrorInfoHandle);
-                InteropTrace.Log.EndNativeCall(trackingId, default, _outErrorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, default, _outErrorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(_outErrorInfoHandle, true);
                 return _result;
@@ -91,9 +91,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe double Scale {
             get {
                 nint _outErrorInfoHandle = default;
-                long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_LevelOfDetail_getScale", (IntPtr)Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LevelOfDetail_getScale", (IntPtr)Handle);
                 double _result = CoreRT_LevelOfDetail_getScale(this, &_outErrorInfoHandle);
-                InteropTrace.Log.EndNativeCall(trackingId, default, _outErrorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, default, _outErrorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(_outErrorInfoHandle, true);
                 return _result;

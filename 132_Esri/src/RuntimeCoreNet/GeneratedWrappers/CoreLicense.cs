@@ -54,9 +54,9 @@ internal sealed class CoreLicense : CoreWrapperBase {
 	/// again.
 	/// </summary>
 	protected override unsafe void PrivateDestroyHandle(System.IntPtr *errorInfoHandle) {
-		long __trackingToken = InteropTrace.Log.BeginNativeCall("CoreRT_License_destroy", Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_License_destroy", Handle);
 		CoreRT_License_destroy((System.IntPtr)this, errorInfoHandle);
-		InteropTrace.Log.HandleDestroyed(__trackingToken, Handle);
+		InteropTrace.Log.HandleDestroyed(callId, Handle);
 	}
 
 	/// <summary>
@@ -90,11 +90,11 @@ internal sealed class CoreLicense : CoreWrapperBase {
 	public unsafe CoreDateTime Expiry {
 		get {
 			System.IntPtr __errorInfoHandle;
-			long __trackingToken = InteropTrace.Log.BeginNativeCall("CoreRT_License_getExpiry", this.Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_License_getExpiry", this.Handle);
 			// The returned handle is passed to native code as a raw IntPtr, which on its own does
 			// not keep this wrapper reachable.
 			System.IntPtr __result = CoreRT_License_getExpiry((System.IntPtr)(CoreWrapperBase)this, &__errorInfoHandle);
-			InteropTrace.Log.EndNativeCall(__trackingToken, __result, __errorInfoHandle);
+			InteropTrace.Log.EndNativeCall(callId, __result, __errorInfoHandle);
 			// The result is wrapped before the error check. A nonzero handle returned together
 			// with an error is then already held by a wrapper when CheckError throws.
 			CoreDateTime __managed__result = CoreDateTime.PrivateCreateFromHandle(__result);
@@ -109,9 +109,9 @@ internal sealed class CoreLicense : CoreWrapperBase {
 	public unsafe CoreArray Extensions {
 		get {
 			System.IntPtr __errorInfoHandle;
-			long __trackingToken = InteropTrace.Log.BeginNativeCall("CoreRT_License_getExtensions", this.Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_License_getExtensions", this.Handle);
 			System.IntPtr __result = CoreRT_License_getExtensions((System.IntPtr)(CoreWrapperBase)this, &__errorInfoHandle);
-			InteropTrace.Log.EndNativeCall(__trackingToken, __result, __errorInfoHandle);
+			InteropTrace.Log.EndNativeCall(callId, __result, __errorInfoHandle);
 			CoreArray __managed__result = CoreArray.PrivateCreateFromHandle(__result);
 			GC.KeepAlive(this);
 			Interop.CheckError(__errorInfoHandle, throwOnFailure:true);
@@ -122,12 +122,12 @@ internal sealed class CoreLicense : CoreWrapperBase {
 	public unsafe bool IsPermanent {
 		get {
 			System.IntPtr __errorInfoHandle;
-			long __trackingToken = InteropTrace.Log.BeginNativeCall("CoreRT_License_getIsPermanent", this.Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_License_getIsPermanent", this.Handle);
 			// The native flag is a signed byte. Convert.ToBoolean maps any nonzero value to true,
 			// so 1 and -1 both give true and only 0 gives false.
 			System.Boolean __result = System.Convert.ToBoolean(CoreRT_License_getIsPermanent((System.IntPtr)(CoreWrapperBase)this, &__errorInfoHandle));
 			// Results that are not handles are logged as IntPtr.Zero.
-			InteropTrace.Log.EndNativeCall(__trackingToken, System.IntPtr.Zero, __errorInfoHandle);
+			InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __errorInfoHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(__errorInfoHandle, throwOnFailure:true);
 			return __result;
@@ -137,9 +137,9 @@ internal sealed class CoreLicense : CoreWrapperBase {
 	public unsafe CoreLicenseLevel LicenseLevel {
 		get {
 			System.IntPtr __errorInfoHandle;
-			long __trackingToken = InteropTrace.Log.BeginNativeCall("CoreRT_License_getLicenseLevel", this.Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_License_getLicenseLevel", this.Handle);
 			CoreLicenseLevel __result = CoreRT_License_getLicenseLevel((System.IntPtr)(CoreWrapperBase)this, &__errorInfoHandle);
-			InteropTrace.Log.EndNativeCall(__trackingToken, System.IntPtr.Zero, __errorInfoHandle);
+			InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __errorInfoHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(__errorInfoHandle, throwOnFailure:true);
 			return __result;
@@ -149,9 +149,9 @@ internal sealed class CoreLicense : CoreWrapperBase {
 	public unsafe CoreLicenseStatus LicenseStatus {
 		get {
 			System.IntPtr __errorInfoHandle;
-			long __trackingToken = InteropTrace.Log.BeginNativeCall("CoreRT_License_getLicenseStatus", this.Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_License_getLicenseStatus", this.Handle);
 			CoreLicenseStatus __result = CoreRT_License_getLicenseStatus((System.IntPtr)(CoreWrapperBase)this, &__errorInfoHandle);
-			InteropTrace.Log.EndNativeCall(__trackingToken, System.IntPtr.Zero, __errorInfoHandle);
+			InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __errorInfoHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(__errorInfoHandle, throwOnFailure:true);
 			return __result;
@@ -161,9 +161,9 @@ internal sealed class CoreLicense : CoreWrapperBase {
 	public unsafe CoreLicenseType LicenseType {
 		get {
 			System.IntPtr __errorInfoHandle;
-			long __trackingToken = InteropTrace.Log.BeginNativeCall("CoreRT_License_getLicenseType", this.Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_License_getLicenseType", this.Handle);
 			CoreLicenseType __result = CoreRT_License_getLicenseType((System.IntPtr)(CoreWrapperBase)this, &__errorInfoHandle);
-			InteropTrace.Log.EndNativeCall(__trackingToken, System.IntPtr.Zero, __errorInfoHandle);
+			InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __errorInfoHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(__errorInfoHandle, throwOnFailure:true);
 			return __result;
@@ -174,11 +174,11 @@ internal sealed class CoreLicense : CoreWrapperBase {
 	// Method: GenerateLocalServerToken
 	internal unsafe string GenerateLocalServerToken() {
 		System.IntPtr __errorInfoHandle;
-		long __trackingToken = InteropTrace.Log.BeginNativeCall("CoreRT_License_generateLocalServerToken", this.Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_License_generateLocalServerToken", this.Handle);
 		// The native string is converted to a managed string before the error check, so the check
 		// runs on a fully marshalled result.
 		string __result = Interop.ConvertString(CoreRT_License_generateLocalServerToken((System.IntPtr)(CoreWrapperBase)this, &__errorInfoHandle));
-		InteropTrace.Log.EndNativeCall(__trackingToken, System.IntPtr.Zero, __errorInfoHandle);
+		InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __errorInfoHandle);
 		GC.KeepAlive(this);
 		// With autoThrow set, a reported error throws here and the token is never returned.
 		Interop.CheckError(__errorInfoHandle, throwOnFailure:true);

@@ -49,9 +49,9 @@ internal sealed class CoreLicenseInfo : CoreWrapperBase, ICoreJSONSerializable {
 	/// The handle is logged before and after destroy so the trace can pair the events.
 	/// </summary>
 	protected override unsafe void PrivateDestroyHandle(System.IntPtr *errorInfoHandle) {
-		long __trackingToken = InteropTrace.Log.BeginNativeCall("CoreRT_LicenseInfo_destroy", Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LicenseInfo_destroy", Handle);
 		CoreRT_LicenseInfo_destroy((System.IntPtr)this, errorInfoHandle);
-		InteropTrace.Log.HandleDestroyed(__trackingToken, Handle);
+		InteropTrace.Log.HandleDestroyed(callId, Handle);
 	}
 
 	/// <summary>
@@ -86,9 +86,9 @@ internal sealed class CoreLicenseInfo : CoreWrapperBase, ICoreJSONSerializable {
 		// Invoke native constructor  
 		System.IntPtr __errorInfoHandle;
 		// No instance handle exists yet, so the call is logged against zero.
-		long __trackingToken = InteropTrace.Log.BeginNativeCall("CoreRT_LicenseInfo_createWithPortalInfo", System.IntPtr.Zero);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LicenseInfo_createWithPortalInfo", System.IntPtr.Zero);
 		System.IntPtr __result = CoreRT_LicenseInfo_createWithPortalInfo(Interop.PassStringToCore(portalInfoJson), &__errorInfoHandle);
-		InteropTrace.Log.EndNativeCall(__trackingToken, __result, __errorInfoHandle);
+		InteropTrace.Log.EndNativeCall(callId, __result, __errorInfoHandle);
 		// Wrap the result if needed and store the handle	
 		SetHandle(__result);
 		// Dispose must run before CheckError, because CheckError throws and the constructor would
@@ -105,9 +105,9 @@ internal sealed class CoreLicenseInfo : CoreWrapperBase, ICoreJSONSerializable {
 	public unsafe CoreDictionary UnknownJSON {
 		get {
 			System.IntPtr __errorInfoHandle;
-			long __trackingToken = InteropTrace.Log.BeginNativeCall("CoreRT_LicenseInfo_getUnknownJSON", this.Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LicenseInfo_getUnknownJSON", this.Handle);
 			System.IntPtr __result = CoreRT_LicenseInfo_getUnknownJSON((System.IntPtr)(CoreWrapperBase)this, &__errorInfoHandle);
-			InteropTrace.Log.EndNativeCall(__trackingToken, __result, __errorInfoHandle);
+			InteropTrace.Log.EndNativeCall(callId, __result, __errorInfoHandle);
 			CoreDictionary __managed__result = CoreDictionary.PrivateCreateFromHandle(__result);
 			GC.KeepAlive(this);
 			Interop.CheckError(__errorInfoHandle, throwOnFailure:true);
@@ -119,9 +119,9 @@ internal sealed class CoreLicenseInfo : CoreWrapperBase, ICoreJSONSerializable {
 	public unsafe CoreDictionary UnsupportedJSON {
 		get {
 			System.IntPtr __errorInfoHandle;
-			long __trackingToken = InteropTrace.Log.BeginNativeCall("CoreRT_LicenseInfo_getUnsupportedJSON", this.Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LicenseInfo_getUnsupportedJSON", this.Handle);
 			System.IntPtr __result = CoreRT_LicenseInfo_getUnsupportedJSON((System.IntPtr)(CoreWrapperBase)this, &__errorInfoHandle);
-			InteropTrace.Log.EndNativeCall(__trackingToken, __result, __errorInfoHandle);
+			InteropTrace.Log.EndNativeCall(callId, __result, __errorInfoHandle);
 			CoreDictionary __managed__result = CoreDictionary.PrivateCreateFromHandle(__result);
 			GC.KeepAlive(this);
 			Interop.CheckError(__errorInfoHandle, throwOnFailure:true);
@@ -134,9 +134,9 @@ internal sealed class CoreLicenseInfo : CoreWrapperBase, ICoreJSONSerializable {
 	public static unsafe CoreLicenseInfo FromJSON(System.String json) {
 		System.IntPtr __errorInfoHandle;
 		// This is static and has no instance to keep alive, so the call is logged against zero.
-		long __trackingToken = InteropTrace.Log.BeginNativeCall("CoreRT_LicenseInfo_fromJSON", System.IntPtr.Zero);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LicenseInfo_fromJSON", System.IntPtr.Zero);
 		System.IntPtr __result = CoreRT_LicenseInfo_fromJSON(Interop.PassStringToCore(json), &__errorInfoHandle);
-		InteropTrace.Log.EndNativeCall(__trackingToken, __result, __errorInfoHandle);
+		InteropTrace.Log.EndNativeCall(callId, __result, __errorInfoHandle);
 		// A zero handle becomes null. If no error was also reported, the caller receives null
 		// rather than an exception.
 		CoreLicenseInfo __managed__result = CoreLicenseInfo.PrivateCreateFromHandle(__result);
@@ -146,9 +146,9 @@ internal sealed class CoreLicenseInfo : CoreWrapperBase, ICoreJSONSerializable {
 	// Method: ToJSON
 	public unsafe string ToJSON() {
 		System.IntPtr __errorInfoHandle;
-		long __trackingToken = InteropTrace.Log.BeginNativeCall("CoreRT_LicenseInfo_toJSON", this.Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LicenseInfo_toJSON", this.Handle);
 		string __result = Interop.ConvertString(CoreRT_LicenseInfo_toJSON((System.IntPtr)(CoreWrapperBase)this, &__errorInfoHandle));
-		InteropTrace.Log.EndNativeCall(__trackingToken, System.IntPtr.Zero, __errorInfoHandle);
+		InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __errorInfoHandle);
 		// Keeps this wrapper alive until the native serialization has returned.
 		GC.KeepAlive(this);
 		Interop.CheckError(__errorInfoHandle, throwOnFailure:true);

@@ -32,9 +32,9 @@ internal sealed class CoreLicenseResult : CoreWrapperBase {
 	/// The handle is logged before and after destroy so the trace can pair the events.
 	/// </summary>
 	protected override unsafe void PrivateDestroyHandle(System.IntPtr *errorInfoHandle) {
-		long __trackingToken = InteropTrace.Log.BeginNativeCall("CoreRT_LicenseResult_destroy", Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LicenseResult_destroy", Handle);
 		CoreRT_LicenseResult_destroy((System.IntPtr)this, errorInfoHandle);
-		InteropTrace.Log.HandleDestroyed(__trackingToken, Handle);
+		InteropTrace.Log.HandleDestroyed(callId, Handle);
 	}
 
 	/// <summary>
@@ -67,9 +67,9 @@ internal sealed class CoreLicenseResult : CoreWrapperBase {
 	public unsafe CoreDictionary ExtensionsStatus {
 		get {
 			System.IntPtr __errorInfoHandle;
-			long __trackingToken = InteropTrace.Log.BeginNativeCall("CoreRT_LicenseResult_getExtensionsStatus", this.Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LicenseResult_getExtensionsStatus", this.Handle);
 			System.IntPtr __result = CoreRT_LicenseResult_getExtensionsStatus((System.IntPtr)(CoreWrapperBase)this, &__errorInfoHandle);
-			InteropTrace.Log.EndNativeCall(__trackingToken, __result, __errorInfoHandle);
+			InteropTrace.Log.EndNativeCall(callId, __result, __errorInfoHandle);
 			// The dictionary is wrapped before the error check. It may be null when the native
 			// call returns a zero handle.
 			CoreDictionary __managed__result = CoreDictionary.PrivateCreateFromHandle(__result);
@@ -83,9 +83,9 @@ internal sealed class CoreLicenseResult : CoreWrapperBase {
 	public unsafe CoreLicenseStatus LicenseStatus {
 		get {
 			System.IntPtr __errorInfoHandle;
-			long __trackingToken = InteropTrace.Log.BeginNativeCall("CoreRT_LicenseResult_getLicenseStatus", this.Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LicenseResult_getLicenseStatus", this.Handle);
 			CoreLicenseStatus __result = CoreRT_LicenseResult_getLicenseStatus((System.IntPtr)(CoreWrapperBase)this, &__errorInfoHandle);
-			InteropTrace.Log.EndNativeCall(__trackingToken, System.IntPtr.Zero, __errorInfoHandle);
+			InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __errorInfoHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(__errorInfoHandle, throwOnFailure:true);
 			return __result;

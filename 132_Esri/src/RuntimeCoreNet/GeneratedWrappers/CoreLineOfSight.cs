@@ -254,9 +254,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_LineOfSight_setTargetVisibilityChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LineOfSight_setTargetVisibilityChangedCallback", Handle);
             CoreRT_LineOfSight_setTargetVisibilityChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

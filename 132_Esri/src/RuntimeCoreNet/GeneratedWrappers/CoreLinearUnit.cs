@@ -65,9 +65,9 @@ internal sealed class CoreLinearUnit : CoreUnit {
 		// Invoke native constructor  
 		System.IntPtr __errorInfoHandle;
 		// No instance handle exists yet, so the call is logged against zero.
-		long __trackingToken = InteropTrace.Log.BeginNativeCall("CoreRT_LinearUnit_createFromAreaUnit", System.IntPtr.Zero);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LinearUnit_createFromAreaUnit", System.IntPtr.Zero);
 		System.IntPtr __result = CoreRT_LinearUnit_createFromAreaUnit((System.IntPtr)(CoreWrapperBase)areaUnit, &__errorInfoHandle);
-		InteropTrace.Log.EndNativeCall(__trackingToken, __result, __errorInfoHandle);
+		InteropTrace.Log.EndNativeCall(callId, __result, __errorInfoHandle);
 		// The area unit's handle went to native code as a raw IntPtr, so the argument is kept
 		// reachable until the native create has returned.
 		GC.KeepAlive(areaUnit);
@@ -85,10 +85,10 @@ internal sealed class CoreLinearUnit : CoreUnit {
 	// Method: ConvertFrom
 	public unsafe System.Double ConvertFrom(CoreLinearUnit fromUnit, System.Double value) {
 		System.IntPtr __errorInfoHandle;
-		long __trackingToken = InteropTrace.Log.BeginNativeCall("CoreRT_LinearUnit_convertFrom", this.Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LinearUnit_convertFrom", this.Handle);
 		// Both units are passed as raw handles, so both must be kept alive below.
 		System.Double __result = CoreRT_LinearUnit_convertFrom((System.IntPtr)(CoreWrapperBase)this, (System.IntPtr)(CoreWrapperBase)fromUnit, (System.Double)value, &__errorInfoHandle);
-		InteropTrace.Log.EndNativeCall(__trackingToken, System.IntPtr.Zero, __errorInfoHandle);
+		InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __errorInfoHandle);
 		GC.KeepAlive(this);
 		// Without this, fromUnit could be finalized during the call and its handle destroyed while
 		// native code still uses it.
@@ -99,9 +99,9 @@ internal sealed class CoreLinearUnit : CoreUnit {
 	// Method: ConvertTo
 	public unsafe System.Double ConvertTo(CoreLinearUnit toUnit, System.Double value) {
 		System.IntPtr __errorInfoHandle;
-		long __trackingToken = InteropTrace.Log.BeginNativeCall("CoreRT_LinearUnit_convertTo", this.Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LinearUnit_convertTo", this.Handle);
 		System.Double __result = CoreRT_LinearUnit_convertTo((System.IntPtr)(CoreWrapperBase)this, (System.IntPtr)(CoreWrapperBase)toUnit, (System.Double)value, &__errorInfoHandle);
-		InteropTrace.Log.EndNativeCall(__trackingToken, System.IntPtr.Zero, __errorInfoHandle);
+		InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __errorInfoHandle);
 		GC.KeepAlive(this);
 		// Without this, toUnit could be finalized during the call and its handle destroyed while
 		// native code still uses it.
@@ -112,10 +112,10 @@ internal sealed class CoreLinearUnit : CoreUnit {
 	// Method: FromMeters
 	public unsafe System.Double FromMeters(System.Double value) {
 		System.IntPtr __errorInfoHandle;
-		long __trackingToken = InteropTrace.Log.BeginNativeCall("CoreRT_LinearUnit_fromMeters", this.Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LinearUnit_fromMeters", this.Handle);
 		// Only this unit's handle is passed, so only this wrapper needs keeping alive.
 		System.Double __result = CoreRT_LinearUnit_fromMeters((System.IntPtr)(CoreWrapperBase)this, (System.Double)value, &__errorInfoHandle);
-		InteropTrace.Log.EndNativeCall(__trackingToken, System.IntPtr.Zero, __errorInfoHandle);
+		InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __errorInfoHandle);
 		GC.KeepAlive(this);
 		Interop.CheckError(__errorInfoHandle, throwOnFailure:true);
 		return __result;
@@ -123,10 +123,10 @@ internal sealed class CoreLinearUnit : CoreUnit {
 	// Method: ToMeters
 	public unsafe System.Double ToMeters(System.Double value) {
 		System.IntPtr __errorInfoHandle;
-		long __trackingToken = InteropTrace.Log.BeginNativeCall("CoreRT_LinearUnit_toMeters", this.Handle);
+		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LinearUnit_toMeters", this.Handle);
 		// Only this unit's handle is passed, so only this wrapper needs keeping alive.
 		System.Double __result = CoreRT_LinearUnit_toMeters((System.IntPtr)(CoreWrapperBase)this, (System.Double)value, &__errorInfoHandle);
-		InteropTrace.Log.EndNativeCall(__trackingToken, System.IntPtr.Zero, __errorInfoHandle);
+		InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __errorInfoHandle);
 		GC.KeepAlive(this);
 		Interop.CheckError(__errorInfoHandle, throwOnFailure:true);
 		return __result;

@@ -78,11 +78,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected unsafe override void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_LoadSettings_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LoadSettings_destroy", Handle);
 
             CoreLoadSettings.CoreRT_LoadSettings_destroy((IntPtr)this, errorInfoHandle);
 
-            InteropTrace.Log.HandleDestroyed(nativeCallToken, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -124,9 +124,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr _result_native;
             IntPtr _outErrorHandle_native;
 
-            var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_LoadSettings_create", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LoadSettings_create", IntPtr.Zero);
             _result_native = CoreLoadSettings.CoreRT_LoadSettings_create(&_outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallToken, _result_native, _outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, _result_native, _outErrorHandle_native);
 
             SetHandle(_result_native);
 
@@ -152,11 +152,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
                 IntPtr _outErrorHandle_native;
 
-                var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_LoadSettings_getFeatureRequestMode", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LoadSettings_getFeatureRequestMode", Handle);
 
                 CoreFeatureRequestMode result = CoreLoadSettings.CoreRT_LoadSettings_getFeatureRequestMode((IntPtr)this, &_outErrorHandle_native);
 
-                InteropTrace.Log.EndNativeCall(nativeCallToken, IntPtr.Zero, _outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorHandle_native);
 
                 // Keep-alive
                 GC.KeepAlive(this);
@@ -171,11 +171,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr _outErrorHandle_native;
 
-                var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_LoadSettings_setFeatureRequestMode", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LoadSettings_setFeatureRequestMode", Handle);
 
                 CoreLoadSettings.CoreRT_LoadSettings_setFeatureRequestMode((IntPtr)this, value, &_outErrorHandle_native);
 
-                InteropTrace.Log.EndNativeCall(nativeCallToken, IntPtr.Zero, _outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorHandle_native);
 
                 // Keep-alive
                 GC.KeepAlive(this);
@@ -194,11 +194,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
                 IntPtr _outErrorHandle_native;
 
-                var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_LoadSettings_getFeatureServiceSessionType", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LoadSettings_getFeatureServiceSessionType", Handle);
 
                 CoreFeatureServiceSessionType result = CoreLoadSettings.CoreRT_LoadSettings_getFeatureServiceSessionType((IntPtr)this, &_outErrorHandle_native);
 
-                InteropTrace.Log.EndNativeCall(nativeCallToken, IntPtr.Zero, _outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorHandle_native);
 
                 // Keep-alive
                 GC.KeepAlive(this);
@@ -213,11 +213,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr _outErrorHandle_native;
 
-                var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_LoadSettings_setFeatureServiceSessionType", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LoadSettings_setFeatureServiceSessionType", Handle);
 
                 CoreLoadSettings.CoreRT_LoadSettings_setFeatureServiceSessionType((IntPtr)this, value, &_outErrorHandle_native);
 
-                InteropTrace.Log.EndNativeCall(nativeCallToken, IntPtr.Zero, _outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorHandle_native);
 
                 // Keep-alive
                 GC.KeepAlive(this);
@@ -236,11 +236,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
                 IntPtr _outErrorHandle_native;
 
-                var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_LoadSettings_getFeatureTilingMode", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LoadSettings_getFeatureTilingMode", Handle);
 
                 CoreFeatureTilingMode result = CoreLoadSettings.CoreRT_LoadSettings_getFeatureTilingMode((IntPtr)this, &_outErrorHandle_native);
 
-                InteropTrace.Log.EndNativeCall(nativeCallToken, IntPtr.Zero, _outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorHandle_native);
 
                 // Keep-alive
                 GC.KeepAlive(this);
@@ -255,11 +255,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr _outErrorHandle_native;
 
-                var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_LoadSettings_setFeatureTilingMode", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LoadSettings_setFeatureTilingMode", Handle);
 
                 CoreLoadSettings.CoreRT_LoadSettings_setFeatureTilingMode((IntPtr)this, value, &_outErrorHandle_native);
 
-                InteropTrace.Log.EndNativeCall(nativeCallToken, IntPtr.Zero, _outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorHandle_native);
 
                 // Keep-alive
                 GC.KeepAlive(this);
@@ -280,11 +280,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
                 IntPtr _outErrorHandle_native;
 
-                var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_LoadSettings_getPreferredPointFeatureRenderingMode", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LoadSettings_getPreferredPointFeatureRenderingMode", Handle);
 
                 CoreFeatureRenderingMode result = CoreLoadSettings.CoreRT_LoadSettings_getPreferredPointFeatureRenderingMode((IntPtr)this, &_outErrorHandle_native);
 
-                InteropTrace.Log.EndNativeCall(nativeCallToken, IntPtr.Zero, _outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorHandle_native);
 
                 // Keep-alive
                 GC.KeepAlive(this);
@@ -298,11 +298,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr _outErrorHandle_native;
 
-                var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_LoadSettings_setPreferredPointFeatureRenderingMode", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LoadSettings_setPreferredPointFeatureRenderingMode", Handle);
 
                 CoreLoadSettings.CoreRT_LoadSettings_setPreferredPointFeatureRenderingMode((IntPtr)this, value, &_outErrorHandle_native);
 
-                InteropTrace.Log.EndNativeCall(nativeCallToken, IntPtr.Zero, _outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorHandle_native);
 
                 // Keep-alive
                 GC.KeepAlive(this);
@@ -322,11 +322,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
                 IntPtr _outErrorHandle_native;
 
-                var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_LoadSettings_getPreferredPolygonFeatureRenderingMode", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LoadSettings_getPreferredPolygonFeatureRenderingMode", Handle);
 
                 CoreFeatureRenderingMode result = CoreLoadSettings.CoreRT_LoadSettings_getPreferredPolygonFeatureRenderingMode((IntPtr)this, &_outErrorHandle_native);
 
-                InteropTrace.Log.EndNativeCall(nativeCallToken, IntPtr.Zero, _outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorHandle_native);
 
                 // Keep-alive
                 GC.KeepAlive(this);
@@ -340,11 +340,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr _outErrorHandle_native;
 
-                var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_LoadSettings_setPreferredPolygonFeatureRenderingMode", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LoadSettings_setPreferredPolygonFeatureRenderingMode", Handle);
 
                 CoreLoadSettings.CoreRT_LoadSettings_setPreferredPolygonFeatureRenderingMode((IntPtr)this, value, &_outErrorHandle_native);
 
-                InteropTrace.Log.EndNativeCall(nativeCallToken, IntPtr.Zero, _outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorHandle_native);
 
                 // Keep-alive
                 GC.KeepAlive(this);
@@ -364,11 +364,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
                 IntPtr _outErrorHandle_native;
 
-                var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_LoadSettings_getPreferredPolylineFeatureRenderingMode", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LoadSettings_getPreferredPolylineFeatureRenderingMode", Handle);
 
                 CoreFeatureRenderingMode result = CoreLoadSettings.CoreRT_LoadSettings_getPreferredPolylineFeatureRenderingMode((IntPtr)this, &_outErrorHandle_native);
 
-                InteropTrace.Log.EndNativeCall(nativeCallToken, IntPtr.Zero, _outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorHandle_native);
 
                 // Keep-alive
                 GC.KeepAlive(this);
@@ -382,11 +382,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr _outErrorHandle_native;
 
-                var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_LoadSettings_setPreferredPolylineFeatureRenderingMode", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LoadSettings_setPreferredPolylineFeatureRenderingMode", Handle);
 
                 CoreLoadSettings.CoreRT_LoadSettings_setPreferredPolylineFeatureRenderingMode((IntPtr)this, value, &_outErrorHandle_native);
 
-                InteropTrace.Log.EndNativeCall(nativeCallToken, IntPtr.Zero, _outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorHandle_native);
 
                 // Keep-alive
                 GC.KeepAlive(this);
@@ -405,13 +405,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
                 IntPtr _outErrorHandle_native;
 
-                var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_LoadSettings_getUseAdvancedSymbology", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LoadSettings_getUseAdvancedSymbology", Handle);
 
                 var _result_native = CoreLoadSettings.CoreRT_LoadSettings_getUseAdvancedSymbology((IntPtr)this, &_outErrorHandle_native);
                 // Any nonzero byte reads as true, for example 1 or -1. Only 0 reads as false.
                 var result = (bool)(_result_native != 0);
 
-                InteropTrace.Log.EndNativeCall(nativeCallToken, IntPtr.Zero, _outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorHandle_native);
 
                 // Keep-alive
                 GC.KeepAlive(this);
@@ -424,12 +424,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr _outErrorHandle_native;
 
-                var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_LoadSettings_setUseAdvancedSymbology", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LoadSettings_setUseAdvancedSymbology", Handle);
 
                 // Always writes exactly 1 or 0, never another nonzero byte.
                 CoreLoadSettings.CoreRT_LoadSettings_setUseAdvancedSymbology((IntPtr)this, (sbyte)(value ? 1 : 0), &_outErrorHandle_native);
 
-                InteropTrace.Log.EndNativeCall(nativeCallToken, IntPtr.Zero, _outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorHandle_native);
 
                 // Keep-alive
                 GC.KeepAlive(this);

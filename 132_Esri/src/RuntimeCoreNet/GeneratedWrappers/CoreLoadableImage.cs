@@ -66,11 +66,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected unsafe override void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_LoadableImage_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LoadableImage_destroy", Handle);
 
             CoreLoadableImage.CoreRT_LoadableImage_destroy((IntPtr)this, errorInfoHandle);
 
-            InteropTrace.Log.HandleDestroyed(nativeCallToken, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -136,11 +136,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr _result_native;
             IntPtr _outErrorHandle_native;
 
-            var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_LoadableImage_createWithImage", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LoadableImage_createWithImage", IntPtr.Zero);
             // Only the raw image pointer crosses into native code. The KeepAlive below stops the
             // image wrapper from being collected and finalized before this call returns.
             _result_native = CoreLoadableImage.CoreRT_LoadableImage_createWithImage(((IntPtr)image), &_outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallToken, _result_native, _outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, _result_native, _outErrorHandle_native);
 
             // Keep-alive
             GC.KeepAlive(image);
@@ -167,9 +167,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr _result_native;
             IntPtr _outErrorHandle_native;
 
-            var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_LoadableImage_createWithURI", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LoadableImage_createWithURI", IntPtr.Zero);
             _result_native = CoreLoadableImage.CoreRT_LoadableImage_createWithURI(Interop.PassStringToCore(uri), &_outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallToken, _result_native, _outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, _result_native, _outErrorHandle_native);
 
             SetHandle(_result_native);
 
@@ -191,11 +191,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
                 // The string is converted before tracing. KeepAlive then keeps this wrapper, and
                 // so its handle, reachable until the native getter has returned.
-                var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_LoadableImage_getURI", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LoadableImage_getURI", Handle);
 
                 string result = Interop.ConvertString(CoreLoadableImage.CoreRT_LoadableImage_getURI((IntPtr)this, &_outErrorHandle_native));
 
-                InteropTrace.Log.EndNativeCall(nativeCallToken, IntPtr.Zero, _outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorHandle_native);
 
                 // Keep-alive
                 GC.KeepAlive(this);
@@ -215,9 +215,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr _outErrorHandle_native;
-                var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_LoadableImage_getImage", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LoadableImage_getImage", Handle);
                 var _result_native = CoreLoadableImage.CoreRT_LoadableImage_getImage((IntPtr)this, &_outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(nativeCallToken, _result_native, _outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, _result_native, _outErrorHandle_native);
 
                 var result = CoreImage.PrivateCreateFromHandle(_result_native);
 
@@ -239,9 +239,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr _outErrorHandle_native;
-                var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_LoadableImage_getLoadError", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LoadableImage_getLoadError", Handle);
                 var _result_native = CoreLoadableImage.CoreRT_LoadableImage_getLoadError((IntPtr)this, &_outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(nativeCallToken, _result_native, _outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, _result_native, _outErrorHandle_native);
 
                 var result = CoreError.PrivateCreateFromHandle(_result_native);
 
@@ -260,11 +260,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr _outErrorHandle_native;
 
-                var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_LoadableImage_getLoadStatus", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LoadableImage_getLoadStatus", Handle);
 
                 CoreLoadStatus result = CoreLoadableImage.CoreRT_LoadableImage_getLoadStatus((IntPtr)this, &_outErrorHandle_native);
 
-                InteropTrace.Log.EndNativeCall(nativeCallToken, IntPtr.Zero, _outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorHandle_native);
 
                 // Keep-alive
                 GC.KeepAlive(this);
@@ -284,8 +284,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // has been collected, so every use below checks targetObj for null.
             CoreLoadableImage targetObj = (GCHandle.FromIntPtr(targetHandle).Target as CoreLoadableImage);
             var loadErrorLocal = CoreError.PrivateCreateFromHandle(loadError);
-            var nativeCallbackToken = InteropTrace.Log.BeginCallback("Loadable_doneLoading", targetObj != null ? (targetObj).Handle : IntPtr.Zero);
-            InteropTrace.Log.HandleReceived(nativeCallbackToken, nameof(CoreError), loadError);
+            var callId = InteropTrace.Log.BeginCallback("Loadable_doneLoading", targetObj != null ? (targetObj).Handle : IntPtr.Zero);
+            InteropTrace.Log.HandleReceived(callId, nameof(CoreError), loadError);
 
             // When a listener is found, the error wrapper goes to it and the listener then owns
             // it. With no target or no listener, the wrapper is disposed here so the native error
@@ -302,7 +302,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
             // Keep-alive
             GC.KeepAlive(targetObj);
-            InteropTrace.Log.EndCallback(nativeCallbackToken);
+            InteropTrace.Log.EndCallback(callId);
 
         }
 
@@ -316,7 +316,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             CoreLoadableImage targetObj = (GCHandle.FromIntPtr(targetHandle).Target as CoreLoadableImage);
             var loadStatusLocal = loadStatus;
-            var nativeCallbackToken = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", targetObj != null ? (targetObj).Handle : IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", targetObj != null ? (targetObj).Handle : IntPtr.Zero);
 
 
             if (targetObj != null && targetObj._weakLoadStatusChangedCallback != null && targetObj._weakLoadStatusChangedCallback.TryGetTarget(out ICoreCallback_Loadable_LoadStatusChanged callbackObj))
@@ -328,7 +328,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
             // Keep-alive
             GC.KeepAlive(targetObj);
-            InteropTrace.Log.EndCallback(nativeCallbackToken);
+            InteropTrace.Log.EndCallback(callId);
 
         }
 
@@ -339,11 +339,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // Tracing ends before CheckError, so a failed cancel is still logged.
             IntPtr _outErrorHandle_native;
 
-            var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_LoadableImage_cancelLoad", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LoadableImage_cancelLoad", Handle);
 
             CoreLoadableImage.CoreRT_LoadableImage_cancelLoad((IntPtr)this, &_outErrorHandle_native);
 
-            InteropTrace.Log.EndNativeCall(nativeCallToken, IntPtr.Zero, _outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorHandle_native);
 
             // Keep-alive
             GC.KeepAlive(this);
@@ -355,11 +355,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr _outErrorHandle_native;
 
-            var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_LoadableImage_load", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LoadableImage_load", Handle);
 
             CoreLoadableImage.CoreRT_LoadableImage_load((IntPtr)this, &_outErrorHandle_native);
 
-            InteropTrace.Log.EndNativeCall(nativeCallToken, IntPtr.Zero, _outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorHandle_native);
 
             // Keep-alive
             GC.KeepAlive(this);
@@ -371,11 +371,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr _outErrorHandle_native;
 
-            var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_LoadableImage_retryLoad", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LoadableImage_retryLoad", Handle);
 
             CoreLoadableImage.CoreRT_LoadableImage_retryLoad((IntPtr)this, &_outErrorHandle_native);
 
-            InteropTrace.Log.EndNativeCall(nativeCallToken, IntPtr.Zero, _outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorHandle_native);
 
             // Keep-alive
             GC.KeepAlive(this);
@@ -403,9 +403,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_LoadableImage_setDoneLoadingCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LoadableImage_setDoneLoadingCallback", Handle);
             CoreRT_LoadableImage_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -430,9 +430,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_LoadableImage_setLoadStatusChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LoadableImage_setLoadStatusChangedCallback", Handle);
             CoreRT_LoadableImage_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

@@ -50,9 +50,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
         {
-            long beginTicks = InteropTrace.Log.BeginNativeCall("CoreRT_LocalFeatureEdit_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalFeatureEdit_destroy", Handle);
             CoreRT_LocalFeatureEdit_destroy((nint)this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(beginTicks, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -90,9 +90,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint outErrorHandle;
-                long beginTicks = InteropTrace.Log.BeginNativeCall("CoreRT_LocalFeatureEdit_getEditDateTime", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalFeatureEdit_getEditDateTime", Handle);
                     nint __result = CoreRT_LocalFeatureEdit_getEditDateTime((nint)this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(beginTicks, __result, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, outErrorHandle);
                 // Wrapping before the error check gives any returned handle an owner, so it can
                 // still be released if CheckError throws.
                 CoreDateTime __result_wrapped = CoreDateTime.PrivateCreateFromHandle(__result);
@@ -110,9 +110,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint outErrorHandle;
-                long beginTicks = InteropTrace.Log.BeginNativeCall("CoreRT_LocalFeatureEdit_getFeature", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalFeatureEdit_getFeature", Handle);
                     nint __result = CoreRT_LocalFeatureEdit_getFeature((nint)this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(beginTicks, __result, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, outErrorHandle);
                 CoreFeature __result_wrapped = CoreFeature.PrivateCreateFromHandle(__result);
                 System.GC.KeepAlive(this);
                 
@@ -126,11 +126,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint outErrorHandle;
-                long beginTicks = InteropTrace.Log.BeginNativeCall("CoreRT_LocalFeatureEdit_getOperation", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalFeatureEdit_getOperation", Handle);
                     CoreEditOperation __result = CoreRT_LocalFeatureEdit_getOperation((nint)this, &outErrorHandle);
                 // The result is an enum passed by value, not a handle, so the trace gets
                 // IntPtr.Zero.
-                InteropTrace.Log.EndNativeCall(beginTicks, System.IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorHandle);
                 System.GC.KeepAlive(this);
                 
                 Interop.CheckError(outErrorHandle, true);

@@ -40,9 +40,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
         {
-            long beginTicks = InteropTrace.Log.BeginNativeCall("CoreRT_LocalFeatureEditsResult_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalFeatureEditsResult_destroy", Handle);
             CoreRT_LocalFeatureEditsResult_destroy((nint)this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(beginTicks, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         protected override void DisposeCallbacks()
@@ -78,9 +78,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreIterator Iterator()
         {
             nint outErrorHandle;
-            long beginTicks = InteropTrace.Log.BeginNativeCall("CoreRT_LocalFeatureEditsResult_iterator", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalFeatureEditsResult_iterator", Handle);
                 nint __result = CoreRT_LocalFeatureEditsResult_iterator((nint)this, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(beginTicks, __result, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result, outErrorHandle);
             CoreIterator __result_wrapped = CoreIterator.PrivateCreateFromHandle(__result);
             // Keeps the result set reachable until the native call returns, so it cannot be
             // destroyed while native code builds the iterator.

@@ -91,12 +91,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint outErrorHandle;
-                long beginTicks = InteropTrace.Log.BeginNativeCall("CoreRT_LocalItem_getOriginalPortalItemId", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalItem_getOriginalPortalItemId", Handle);
                     // The native string is converted to a managed string before the error is
                     // checked. The conversion therefore happens even when the call reported an
                     // error.
                     string __result = Interop.ConvertString(CoreRT_LocalItem_getOriginalPortalItemId((nint)this, &outErrorHandle));
-                InteropTrace.Log.EndNativeCall(beginTicks, System.IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorHandle);
                 System.GC.KeepAlive(this);
                 
                 Interop.CheckError(outErrorHandle, true);
@@ -105,11 +105,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint outErrorHandle;
-                long beginTicks = InteropTrace.Log.BeginNativeCall("CoreRT_LocalItem_setOriginalPortalItemId", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalItem_setOriginalPortalItemId", Handle);
                     // PassStringToCore turns the managed value into the form the native setter
                     // takes.
                     NativeSetOriginalPortalItemId((nint)this, Interop.PassStringToCore(value), &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(beginTicks, System.IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorHandle);
                 // Keeps the item alive until the setter returns, so the finalizer cannot release
                 // it during the native call.
                 System.GC.KeepAlive(this);
@@ -123,9 +123,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint outErrorHandle;
-                long beginTicks = InteropTrace.Log.BeginNativeCall("CoreRT_LocalItem_getPath", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalItem_getPath", Handle);
                     string __result = Interop.ConvertString(CoreRT_LocalItem_getPath((nint)this, &outErrorHandle));
-                InteropTrace.Log.EndNativeCall(beginTicks, System.IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorHandle);
                 System.GC.KeepAlive(this);
                 
                 Interop.CheckError(outErrorHandle, true);
@@ -134,9 +134,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint outErrorHandle;
-                long beginTicks = InteropTrace.Log.BeginNativeCall("CoreRT_LocalItem_setPath", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalItem_setPath", Handle);
                     NativeSetPath((nint)this, Interop.PassStringToCore(value), &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(beginTicks, System.IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorHandle);
                 System.GC.KeepAlive(this);
                 
                 Interop.CheckError(outErrorHandle, true);
@@ -152,9 +152,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint outErrorHandle;
-                long beginTicks = InteropTrace.Log.BeginNativeCall("CoreRT_LocalItem_getPortalURL", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalItem_getPortalURL", Handle);
                     string __result = Interop.ConvertString(CoreRT_LocalItem_getPortalURL((nint)this, &outErrorHandle));
-                InteropTrace.Log.EndNativeCall(beginTicks, System.IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorHandle);
                 System.GC.KeepAlive(this);
                 
                 Interop.CheckError(outErrorHandle, true);
@@ -167,11 +167,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint outErrorHandle;
-                long beginTicks = InteropTrace.Log.BeginNativeCall("CoreRT_LocalItem_getType", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalItem_getType", Handle);
                     CoreLocalItemType __result = CoreRT_LocalItem_getType((nint)this, &outErrorHandle);
                 // Strings and enums come back by value, so the trace is passed IntPtr.Zero instead
                 // of a result handle.
-                InteropTrace.Log.EndNativeCall(beginTicks, System.IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorHandle);
                 System.GC.KeepAlive(this);
                 
                 Interop.CheckError(outErrorHandle, true);
@@ -180,11 +180,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint outErrorHandle;
-                long beginTicks = InteropTrace.Log.BeginNativeCall("CoreRT_LocalItem_setType", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalItem_setType", Handle);
                     // The enum crosses to native code by value with no conversion, so its numeric
                     // values must match the native type.
                     CoreRT_LocalItem_setType((nint)this, value, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(beginTicks, System.IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorHandle);
                 System.GC.KeepAlive(this);
                 
                 Interop.CheckError(outErrorHandle, true);

@@ -155,9 +155,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			IntPtr handle;
 			IntPtr errorHandle;
-			long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalSceneView_create", IntPtr.Zero);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalSceneView_create", IntPtr.Zero);
 			handle = CoreRT_LocalSceneView_create(width, height, screenScale, &errorHandle);
-			InteropTrace.Log.EndNativeCall(trackingId, handle, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, handle, errorHandle);
 			// SetHandle must run before Dispose below. Otherwise a handle returned together with
 			// an error would never be released.
 			SetHandle(handle);
@@ -178,9 +178,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr errorHandle;
-				long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalSceneView_getEnvironment", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalSceneView_getEnvironment", Handle);
 				IntPtr resultHandle = CoreRT_LocalSceneView_getEnvironment((IntPtr)this, &errorHandle);
-				InteropTrace.Log.EndNativeCall(trackingId, resultHandle, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, resultHandle, errorHandle);
 				CoreSceneEnvironment? result = CoreSceneEnvironment.PrivateCreateFromHandle(resultHandle);
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle, true, default(GCHandle));
@@ -189,9 +189,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				IntPtr errorHandle;
-				long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalSceneView_setEnvironment", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalSceneView_setEnvironment", Handle);
 				CoreRT_LocalSceneView_setEnvironment((IntPtr)this, (IntPtr)value!, &errorHandle);
-				InteropTrace.Log.EndNativeCall(trackingId, IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 				GC.KeepAlive(this);
 				// Keeps the wrapper alive until the native call has returned. Without this, its
 				// finalizer could release the handle while native code is still using it.
@@ -205,10 +205,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr errorHandle;
-				long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalSceneView_getIsActive", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalSceneView_getIsActive", Handle);
 				// The native side returns a signed byte. Any nonzero value counts as true.
 				bool result = CoreRT_LocalSceneView_getIsActive((IntPtr)this, &errorHandle) != 0;
-				InteropTrace.Log.EndNativeCall(trackingId, IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle, true, default(GCHandle));
 				return result;
@@ -224,9 +224,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr errorHandle;
-				long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalSceneView_getScene", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalSceneView_getScene", Handle);
 				IntPtr resultHandle = CoreRT_LocalSceneView_getScene((IntPtr)this, &errorHandle);
-				InteropTrace.Log.EndNativeCall(trackingId, resultHandle, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, resultHandle, errorHandle);
 				CoreScene? result = CoreScene.PrivateCreateFromHandle(resultHandle);
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle, true, default(GCHandle));
@@ -235,9 +235,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				IntPtr errorHandle;
-				long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalSceneView_setScene", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalSceneView_setScene", Handle);
 				CoreRT_LocalSceneView_setScene((IntPtr)this, (IntPtr)value!, &errorHandle);
-				InteropTrace.Log.EndNativeCall(trackingId, IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 				GC.KeepAlive(this);
 				GC.KeepAlive(value);
 				Interop.CheckError(errorHandle, true, default(GCHandle));
@@ -253,9 +253,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr errorHandle;
-				long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalSceneView_getViewState", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalSceneView_getViewState", Handle);
 				IntPtr resultHandle = CoreRT_LocalSceneView_getViewState((IntPtr)this, &errorHandle);
-				InteropTrace.Log.EndNativeCall(trackingId, resultHandle, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, resultHandle, errorHandle);
 				CoreGeoViewViewState? result = CoreGeoViewViewState.PrivateCreateFromHandle(resultHandle);
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle, true, default(GCHandle));
@@ -280,9 +280,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			var elevationSourceManaged = CoreElevationSource.PrivateCreateFromHandle(elevationSource);
 			var elevationSourceViewStateManaged = CoreElevationSourceViewState.PrivateCreateFromHandle(elevationSourceViewState);
 
-			long trackingId = InteropTrace.Log.BeginCallback("LocalSceneView_elevationSourceViewStateChanged", target?.Handle ?? IntPtr.Zero);
-			InteropTrace.Log.HandleReceived(trackingId, "CoreElevationSource", elevationSource);
-			InteropTrace.Log.HandleReceived(trackingId, "CoreElevationSourceViewState", elevationSourceViewState);
+			long callId = InteropTrace.Log.BeginCallback("LocalSceneView_elevationSourceViewStateChanged", target?.Handle ?? IntPtr.Zero);
+			InteropTrace.Log.HandleReceived(callId, "CoreElevationSource", elevationSource);
+			InteropTrace.Log.HandleReceived(callId, "CoreElevationSourceViewState", elevationSourceViewState);
 
 			ICoreCallback_LocalSceneView_ElevationSourceViewStateChanged? value;
 			// The listener is held only weakly, so a listener that has been collected is skipped
@@ -302,7 +302,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			// Keeps the view alive until the listener call returns, so it cannot be finalized
 			// while native code is still inside this callback.
 			System.GC.KeepAlive(target);
-			InteropTrace.Log.EndCallback(trackingId);
+			InteropTrace.Log.EndCallback(callId);
 		}
 
 		/// <summary>
@@ -315,7 +315,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			var target = System.Runtime.InteropServices.GCHandle.FromIntPtr(targetHandle).Target as CoreLocalSceneView;
 			var statusManaged = status;
 
-			long trackingId = InteropTrace.Log.BeginCallback("LocalSceneView_renderStatusChanged", target?.Handle ?? IntPtr.Zero);
+			long callId = InteropTrace.Log.BeginCallback("LocalSceneView_renderStatusChanged", target?.Handle ?? IntPtr.Zero);
 
 			ICoreCallback_LocalSceneView_RenderStatusChanged? value;
 			if (target != null && target._weakRenderStatusChangedCallback?.TryGetTarget(out value) == true)
@@ -323,7 +323,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				value.RenderStatusChanged(statusManaged);
 			}
 			System.GC.KeepAlive(target);
-			InteropTrace.Log.EndCallback(trackingId);
+			InteropTrace.Log.EndCallback(callId);
 		}
 
 		/// <summary>
@@ -336,8 +336,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			var target = System.Runtime.InteropServices.GCHandle.FromIntPtr(targetHandle).Target as CoreLocalSceneView;
 			var viewStateManaged = CoreGeoViewViewState.PrivateCreateFromHandle(viewState);
 
-			long trackingId = InteropTrace.Log.BeginCallback("LocalSceneView_stateChanged", target?.Handle ?? IntPtr.Zero);
-			InteropTrace.Log.HandleReceived(trackingId, "CoreGeoViewViewState", viewState);
+			long callId = InteropTrace.Log.BeginCallback("LocalSceneView_stateChanged", target?.Handle ?? IntPtr.Zero);
+			InteropTrace.Log.HandleReceived(callId, "CoreGeoViewViewState", viewState);
 
 			ICoreCallback_LocalSceneView_StateChanged? value;
 			if (target != null && target._weakViewStateChangedCallback?.TryGetTarget(out value) == true)
@@ -349,15 +349,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				viewStateManaged?.Dispose();
 			}
 			System.GC.KeepAlive(target);
-			InteropTrace.Log.EndCallback(trackingId);
+			InteropTrace.Log.EndCallback(callId);
 		}
 
 		internal unsafe void Activate()
 		{
 			IntPtr errorHandle;
-			long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalSceneView_activate", Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalSceneView_activate", Handle);
 			CoreRT_LocalSceneView_activate((IntPtr)this, &errorHandle);
-			InteropTrace.Log.EndNativeCall(trackingId, IntPtr.Zero, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(errorHandle, true, default(GCHandle));
 		}
@@ -365,9 +365,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		internal unsafe void DisablePerformanceMetrics()
 		{
 			IntPtr errorHandle;
-			long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalSceneView_disablePerformanceMetrics", Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalSceneView_disablePerformanceMetrics", Handle);
 			CoreRT_LocalSceneView_disablePerformanceMetrics((IntPtr)this, &errorHandle);
-			InteropTrace.Log.EndNativeCall(trackingId, IntPtr.Zero, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(errorHandle, true, default(GCHandle));
 		}
@@ -375,9 +375,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		internal unsafe void Draw()
 		{
 			IntPtr errorHandle;
-			long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalSceneView_draw", Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalSceneView_draw", Handle);
 			CoreRT_LocalSceneView_draw((IntPtr)this, &errorHandle);
-			InteropTrace.Log.EndNativeCall(trackingId, IntPtr.Zero, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(errorHandle, true, default(GCHandle));
 		}
@@ -385,9 +385,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		internal unsafe void EnablePerformanceMetrics(CoreCoordinate2D coordinate, float opacity)
 		{
 			IntPtr errorHandle;
-			long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalSceneView_enablePerformanceMetrics", Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalSceneView_enablePerformanceMetrics", Handle);
 			CoreRT_LocalSceneView_enablePerformanceMetrics((IntPtr)this, coordinate, opacity, &errorHandle);
-			InteropTrace.Log.EndNativeCall(trackingId, IntPtr.Zero, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(errorHandle, true, default(GCHandle));
 		}
@@ -399,9 +399,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe CoreCamera? GetCurrentViewpointCamera()
 		{
 			IntPtr errorHandle;
-			long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalSceneView_getCurrentViewpointCamera", Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalSceneView_getCurrentViewpointCamera", Handle);
 			IntPtr resultHandle = CoreRT_LocalSceneView_getCurrentViewpointCamera((IntPtr)this, &errorHandle);
-			InteropTrace.Log.EndNativeCall(trackingId, resultHandle, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, resultHandle, errorHandle);
 			CoreCamera? result = CoreCamera.PrivateCreateFromHandle(resultHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(errorHandle, true, default(GCHandle));
@@ -415,9 +415,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe CoreElevationSourceViewState? GetElevationSourceViewState(CoreElevationSource elevationSource)
 		{
 			IntPtr errorHandle;
-			long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalSceneView_getElevationSourceViewState", Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalSceneView_getElevationSourceViewState", Handle);
 			IntPtr resultHandle = CoreRT_LocalSceneView_getElevationSourceViewState((IntPtr)this, (IntPtr)elevationSource, &errorHandle);
-			InteropTrace.Log.EndNativeCall(trackingId, resultHandle, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, resultHandle, errorHandle);
 			CoreElevationSourceViewState? result = CoreElevationSourceViewState.PrivateCreateFromHandle(resultHandle);
 			GC.KeepAlive(this);
 			GC.KeepAlive(elevationSource);
@@ -428,9 +428,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		internal unsafe void InteractionActivateFlick()
 		{
 			IntPtr errorHandle;
-			long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalSceneView_interactionActivateFlick", Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalSceneView_interactionActivateFlick", Handle);
 			CoreRT_LocalSceneView_interactionActivateFlick((IntPtr)this, &errorHandle);
-			InteropTrace.Log.EndNativeCall(trackingId, IntPtr.Zero, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(errorHandle, true, default(GCHandle));
 		}
@@ -438,9 +438,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		internal unsafe void InteractionCancelFlick()
 		{
 			IntPtr errorHandle;
-			long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalSceneView_interactionCancelFlick", Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalSceneView_interactionCancelFlick", Handle);
 			CoreRT_LocalSceneView_interactionCancelFlick((IntPtr)this, &errorHandle);
-			InteropTrace.Log.EndNativeCall(trackingId, IntPtr.Zero, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(errorHandle, true, default(GCHandle));
 		}
@@ -452,9 +452,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		internal unsafe void InteractionSetOrigin(CoreCoordinate2D coordinate)
 		{
 			IntPtr errorHandle;
-			long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalSceneView_interactionSetOrigin", Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalSceneView_interactionSetOrigin", Handle);
 			CoreRT_LocalSceneView_interactionSetOrigin((IntPtr)this, coordinate, &errorHandle);
-			InteropTrace.Log.EndNativeCall(trackingId, IntPtr.Zero, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(errorHandle, true, default(GCHandle));
 		}
@@ -462,9 +462,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		internal unsafe void InteractionUpdateHeadingAndPitch(double headingDeltaDegrees, double pitchDeltaDegrees)
 		{
 			IntPtr errorHandle;
-			long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalSceneView_interactionUpdateHeadingAndPitch", Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalSceneView_interactionUpdateHeadingAndPitch", Handle);
 			CoreRT_LocalSceneView_interactionUpdateHeadingAndPitch((IntPtr)this, headingDeltaDegrees, pitchDeltaDegrees, &errorHandle);
-			InteropTrace.Log.EndNativeCall(trackingId, IntPtr.Zero, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(errorHandle, true, default(GCHandle));
 		}
@@ -472,9 +472,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		internal unsafe void InteractionUpdatePanOrigin(double screenXDelta, double screenYDelta)
 		{
 			IntPtr errorHandle;
-			long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalSceneView_interactionUpdatePanOrigin", Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalSceneView_interactionUpdatePanOrigin", Handle);
 			CoreRT_LocalSceneView_interactionUpdatePanOrigin((IntPtr)this, screenXDelta, screenYDelta, &errorHandle);
-			InteropTrace.Log.EndNativeCall(trackingId, IntPtr.Zero, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(errorHandle, true, default(GCHandle));
 		}
@@ -482,9 +482,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		internal unsafe void InteractionUpdateRotateAroundOrigin(double headingDeltaDegrees, double pitchDeltaDegrees)
 		{
 			IntPtr errorHandle;
-			long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalSceneView_interactionUpdateRotateAroundOrigin", Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalSceneView_interactionUpdateRotateAroundOrigin", Handle);
 			CoreRT_LocalSceneView_interactionUpdateRotateAroundOrigin((IntPtr)this, headingDeltaDegrees, pitchDeltaDegrees, &errorHandle);
-			InteropTrace.Log.EndNativeCall(trackingId, IntPtr.Zero, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(errorHandle, true, default(GCHandle));
 		}
@@ -495,9 +495,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		internal unsafe void InteractionUpdateZoomToOrigin(double factor)
 		{
 			IntPtr errorHandle;
-			long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalSceneView_interactionUpdateZoomToOrigin", Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalSceneView_interactionUpdateZoomToOrigin", Handle);
 			CoreRT_LocalSceneView_interactionUpdateZoomToOrigin((IntPtr)this, factor, &errorHandle);
-			InteropTrace.Log.EndNativeCall(trackingId, IntPtr.Zero, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(errorHandle, true, default(GCHandle));
 		}
@@ -505,9 +505,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe void SetViewpointCamera(CoreCamera camera)
 		{
 			IntPtr errorHandle;
-			long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalSceneView_setViewpointCamera", Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalSceneView_setViewpointCamera", Handle);
 			CoreRT_LocalSceneView_setViewpointCamera((IntPtr)this, (IntPtr)camera, &errorHandle);
-			InteropTrace.Log.EndNativeCall(trackingId, IntPtr.Zero, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 			GC.KeepAlive(this);
 			GC.KeepAlive(camera);
 			Interop.CheckError(errorHandle, true, default(GCHandle));
@@ -522,12 +522,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			EventHandler? completedHandler;
 			IntPtr errorHandle;
-			long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalSceneView_setViewpointCameraAsync", Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalSceneView_setViewpointCameraAsync", Handle);
 			// Allocated before the native call, so the view is already rooted when native work
 			// begins.
 			GCHandle thisHandle = GCHandle.Alloc(this);
 			IntPtr taskHandle = CoreRT_LocalSceneView_setViewpointCameraAsync((IntPtr)this, (IntPtr)camera, &errorHandle);
-			InteropTrace.Log.EndNativeCall(trackingId, taskHandle, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, taskHandle, errorHandle);
 			CoreTask? result = CoreTask.PrivateCreateFromHandle(taskHandle);
 			GC.KeepAlive(camera);
 			if (result != null)
@@ -566,10 +566,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			EventHandler? completedHandler;
 			IntPtr errorHandle;
-			long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalSceneView_setViewpointCameraWithDurationAsync", Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalSceneView_setViewpointCameraWithDurationAsync", Handle);
 			GCHandle thisHandle = GCHandle.Alloc(this);
 			IntPtr taskHandle = CoreRT_LocalSceneView_setViewpointCameraWithDurationAsync((IntPtr)this, (IntPtr)camera, duration, &errorHandle);
-			InteropTrace.Log.EndNativeCall(trackingId, taskHandle, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, taskHandle, errorHandle);
 			CoreTask? result = CoreTask.PrivateCreateFromHandle(taskHandle);
 			GC.KeepAlive(camera);
 			if (result != null)
@@ -602,10 +602,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			EventHandler? completedHandler;
 			IntPtr errorHandle;
-			long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalSceneView_setViewpointWithDurationAndCurveAsync", Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalSceneView_setViewpointWithDurationAndCurveAsync", Handle);
 			GCHandle thisHandle = GCHandle.Alloc(this);
 			IntPtr taskHandle = CoreRT_LocalSceneView_setViewpointWithDurationAndCurveAsync((IntPtr)this, (IntPtr)viewpoint, durationSeconds, curve, &errorHandle);
-			InteropTrace.Log.EndNativeCall(trackingId, taskHandle, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, taskHandle, errorHandle);
 			CoreTask? result = CoreTask.PrivateCreateFromHandle(taskHandle);
 			GC.KeepAlive(viewpoint);
 			if (result != null)
@@ -632,9 +632,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		internal unsafe void Suspend()
 		{
 			IntPtr errorHandle;
-			long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalSceneView_suspend", Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalSceneView_suspend", Handle);
 			CoreRT_LocalSceneView_suspend((IntPtr)this, &errorHandle);
-			InteropTrace.Log.EndNativeCall(trackingId, IntPtr.Zero, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(errorHandle, true, default(GCHandle));
 		}
@@ -645,9 +645,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		internal unsafe void SuspendAndReleaseResources()
 		{
 			IntPtr errorHandle;
-			long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalSceneView_suspendAndReleaseResources", Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalSceneView_suspendAndReleaseResources", Handle);
 			CoreRT_LocalSceneView_suspendAndReleaseResources((IntPtr)this, &errorHandle);
-			InteropTrace.Log.EndNativeCall(trackingId, IntPtr.Zero, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(errorHandle, true, default(GCHandle));
 		}
@@ -658,9 +658,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		internal unsafe void UpdateDevice(CoreDevice device)
 		{
 			IntPtr errorHandle;
-			long trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalSceneView_updateDevice", Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalSceneView_updateDevice", Handle);
 			CoreRT_LocalSceneView_updateDevice((IntPtr)this, (IntPtr)device, &errorHandle);
-			InteropTrace.Log.EndNativeCall(trackingId, IntPtr.Zero, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 			GC.KeepAlive(this);
 			GC.KeepAlive(device);
 			Interop.CheckError(errorHandle, true, default(GCHandle));
@@ -686,9 +686,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_LocalSceneView_setElevationSourceViewStateChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalSceneView_setElevationSourceViewStateChangedCallback", Handle);
             CoreRT_LocalSceneView_setElevationSourceViewStateChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -713,9 +713,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_LocalSceneView_setRenderStatusChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalSceneView_setRenderStatusChangedCallback", Handle);
             CoreRT_LocalSceneView_setRenderStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -740,9 +740,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_LocalSceneView_setViewStateChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalSceneView_setViewStateChangedCallback", Handle);
             CoreRT_LocalSceneView_setViewStateChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

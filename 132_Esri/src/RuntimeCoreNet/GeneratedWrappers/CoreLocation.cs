@@ -108,9 +108,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         protected override unsafe void PrivateDestroyHandle(System.IntPtr* errorInfoHandle)
         {
-            var nativeToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Location_destroy", Handle);
+            var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Location_destroy", Handle);
             CoreRT_Location_destroy(this, errorInfoHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(nativeToken, Handle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
         protected override void DisposeCallbacks()
         {
@@ -120,9 +120,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             if (ptr == System.IntPtr.Zero) return null;
             System.IntPtr errorInfoHandle;
-            var nativeToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Location_getObjectType", ptr);
+            var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Location_getObjectType", ptr);
             var instanceType = CoreRT_Location_getObjectType(ptr, &errorInfoHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(nativeToken, System.IntPtr.Zero, errorInfoHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
             RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle);
 
             switch (instanceType)
@@ -145,9 +145,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             System.IntPtr handle;
             System.IntPtr errorInfoHandle;
-            var nativeToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Location_create", System.IntPtr.Zero);
+            var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Location_create", System.IntPtr.Zero);
             handle = CoreRT_Location_create(pointHandle, horizontalAccuracy, velocity, course, lastKnown ? (sbyte) 1 : (sbyte) 0, &errorInfoHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(nativeToken, handle, errorInfoHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, handle, errorInfoHandle);
             System.GC.KeepAlive(pointHandle);
 
             SetHandle(handle);
@@ -166,9 +166,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             System.IntPtr handle;
             System.IntPtr errorInfoHandle;
-            var nativeToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Location_createWithAdditionalSourceProperties", System.IntPtr.Zero);
+            var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Location_createWithAdditionalSourceProperties", System.IntPtr.Zero);
             handle = CoreRT_Location_createWithAdditionalSourceProperties(timestamp, pointHandle, horizontalAccuracy, verticalAccuracy, velocity, course, lastKnown ? (sbyte) 1 : (sbyte) 0, additionalSourceProperties, &errorInfoHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(nativeToken, handle, errorInfoHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, handle, errorInfoHandle);
             System.GC.KeepAlive(timestamp);
             System.GC.KeepAlive(pointHandle);
             System.GC.KeepAlive(additionalSourceProperties);
@@ -189,9 +189,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             System.IntPtr handle;
             System.IntPtr errorInfoHandle;
-            var nativeToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Location_createWithTimestamp", System.IntPtr.Zero);
+            var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Location_createWithTimestamp", System.IntPtr.Zero);
             handle = CoreRT_Location_createWithTimestamp(timestamp, pointHandle, horizontalAccuracy, verticalAccuracy, velocity, course, lastKnown ? (sbyte) 1 : (sbyte) 0, &errorInfoHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(nativeToken, handle, errorInfoHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, handle, errorInfoHandle);
             System.GC.KeepAlive(timestamp);
             System.GC.KeepAlive(pointHandle);
 
@@ -213,9 +213,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorInfoHandle;
-                var nativeToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Location_getAdditionalSourceProperties", Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Location_getAdditionalSourceProperties", Handle);
                 var propHandle = CoreRT_Location_getAdditionalSourceProperties(this, &errorInfoHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(nativeToken, propHandle, errorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, propHandle, errorInfoHandle);
                 var property = CoreDictionary.PrivateCreateFromHandle(propHandle)!;
                 System.GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle);
@@ -229,9 +229,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorInfoHandle;
-                var nativeToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Location_getCourse", Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Location_getCourse", Handle);
                 var propHandle = CoreRT_Location_getCourse(this, &errorInfoHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(nativeToken, System.IntPtr.Zero, errorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 var property = (propHandle);
                 System.GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle);
@@ -245,9 +245,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorInfoHandle;
-                var nativeToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Location_getHorizontalAccuracy", Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Location_getHorizontalAccuracy", Handle);
                 var propHandle = CoreRT_Location_getHorizontalAccuracy(this, &errorInfoHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(nativeToken, System.IntPtr.Zero, errorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 var property = (propHandle);
                 System.GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle);
@@ -261,9 +261,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorInfoHandle;
-                var nativeToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Location_getLastKnown", Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Location_getLastKnown", Handle);
                 var propHandle = CoreRT_Location_getLastKnown(this, &errorInfoHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(nativeToken, System.IntPtr.Zero, errorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 var property = (propHandle != 0);
                 System.GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle);
@@ -277,9 +277,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorInfoHandle;
-                var nativeToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Location_getObjectType", Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Location_getObjectType", Handle);
                 var objectTypeHandle = CoreRT_Location_getObjectType(this, &errorInfoHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(nativeToken, System.IntPtr.Zero, errorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 var objectType = (objectTypeHandle);
                 System.GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle);
@@ -293,9 +293,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorInfoHandle;
-                var nativeToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Location_getPosition", Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Location_getPosition", Handle);
                 var propHandle = CoreRT_Location_getPosition(this, &errorInfoHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(nativeToken, propHandle, errorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, propHandle, errorInfoHandle);
                 var property = CorePoint.PrivateCreateFromHandle(propHandle)!;
                 System.GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle);
@@ -309,9 +309,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorInfoHandle;
-                var nativeToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Location_getTimestamp", Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Location_getTimestamp", Handle);
                 var propHandle = CoreRT_Location_getTimestamp(this, &errorInfoHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(nativeToken, propHandle, errorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, propHandle, errorInfoHandle);
                 var property = CoreDateTime.PrivateCreateFromHandle(propHandle)!;
                 System.GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle);
@@ -325,9 +325,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorInfoHandle;
-                var nativeToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Location_getVelocity", Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Location_getVelocity", Handle);
                 var propHandle = CoreRT_Location_getVelocity(this, &errorInfoHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(nativeToken, System.IntPtr.Zero, errorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 var property = (propHandle);
                 System.GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle);
@@ -341,9 +341,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorInfoHandle;
-                var nativeToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Location_getVerticalAccuracy", Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Location_getVerticalAccuracy", Handle);
                 var propHandle = CoreRT_Location_getVerticalAccuracy(this, &errorInfoHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(nativeToken, System.IntPtr.Zero, errorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 var property = (propHandle);
                 System.GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle);

@@ -211,9 +211,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			if (instance != null)
 			{
 				IntPtr errorInfoHandle;
-				var nativeTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDataSource_destroy", handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDataSource_destroy", handle);
 				CoreRT_LocationDataSource_destroy(handle, &errorInfoHandle);
-				InteropTrace.Log.HandleDestroyed(nativeTraceId, handle);
+				InteropTrace.Log.HandleDestroyed(callId, handle);
 				// If this throws, the existing wrapper is not returned, but the incoming handle
 				// has already been released.
 				RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, true);
@@ -249,9 +249,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		protected static unsafe long GetCoreInstanceId(IntPtr handle)
 		{
 			IntPtr errorInfoHandle;
-			var nativeTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDataSource_getInstanceId", handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDataSource_getInstanceId", handle);
 			long result = CoreRT_LocationDataSource_getInstanceId(handle, &errorInfoHandle);
-			InteropTrace.Log.EndNativeCall(nativeTraceId, IntPtr.Zero, errorInfoHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
 			RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, true);
 			return result;
 		}
@@ -272,9 +272,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
 				_referenceTable.UnregisterInstance(InstanceId);
 
-				var nativeTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDataSource_destroy", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDataSource_destroy", Handle);
 				CoreRT_LocationDataSource_destroy(this, errorInfoHandle);
-				InteropTrace.Log.HandleDestroyed(nativeTraceId, Handle);
+				InteropTrace.Log.HandleDestroyed(callId, Handle);
 				SetHandle(IntPtr.Zero);
 			}
 			else
@@ -334,9 +334,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			}
 
 			IntPtr errorInfoHandle;
-			var nativeTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDataSource_getObjectType", ptr);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDataSource_getObjectType", ptr);
 			CoreLocationDataSourceType objectType = CoreRT_LocationDataSource_getObjectType(ptr, &errorInfoHandle);
-			InteropTrace.Log.EndNativeCall(nativeTraceId, IntPtr.Zero, errorInfoHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
 			RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, true);
 			// This switch must stay in step with CoreLocationDataSourceType. A value with no case
 			// falls through to the NotSupportedException below.
@@ -370,9 +370,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe CoreLocationDataSource() : this(IntPtr.Zero)
 		{
 			IntPtr errorInfoHandle;
-			var nativeTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDataSource_create", IntPtr.Zero);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDataSource_create", IntPtr.Zero);
 			var result = CoreRT_LocationDataSource_create(&errorInfoHandle);
-			InteropTrace.Log.EndNativeCall(nativeTraceId, result, errorInfoHandle);
+			InteropTrace.Log.EndNativeCall(callId, result, errorInfoHandle);
 			// The handle is stored before the error check so that Dispose can release whatever
 			// native object was returned when creation reports an error.
 			SetHandle(result);
@@ -398,9 +398,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr errorInfoHandle;
-				var nativeTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDataSource_getError", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDataSource_getError", Handle);
 				IntPtr result = CoreRT_LocationDataSource_getError(this, &errorInfoHandle);
-				InteropTrace.Log.EndNativeCall(nativeTraceId, result, errorInfoHandle);
+				InteropTrace.Log.EndNativeCall(callId, result, errorInfoHandle);
 				var wrapped = CoreError.PrivateCreateFromHandle(result);
 				// Keeps the wrapper reachable until the native call has returned, so it cannot be
 				// finalized and its handle destroyed mid-call. Every native call below follows the
@@ -417,9 +417,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr errorInfoHandle;
-				var nativeTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDataSource_getObjectType", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDataSource_getObjectType", Handle);
 				CoreLocationDataSourceType result = CoreRT_LocationDataSource_getObjectType(this, &errorInfoHandle);
-				InteropTrace.Log.EndNativeCall(nativeTraceId, IntPtr.Zero, errorInfoHandle);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
 				GC.KeepAlive(this);
 				RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, true);
 				return result;
@@ -434,10 +434,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr errorInfoHandle;
-				var nativeTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDataSource_getStarted", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDataSource_getStarted", Handle);
 				// The native side returns a signed byte, and any nonzero value counts as started.
 				bool result = CoreRT_LocationDataSource_getStarted(this, &errorInfoHandle) != 0;
-				InteropTrace.Log.EndNativeCall(nativeTraceId, IntPtr.Zero, errorInfoHandle);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
 				GC.KeepAlive(this);
 				RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, true);
 				return result;
@@ -448,9 +448,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr errorInfoHandle;
-				var nativeTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDataSource_getStatus", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDataSource_getStatus", Handle);
 				CoreLocationDataSourceStatus result = CoreRT_LocationDataSource_getStatus(this, &errorInfoHandle);
-				InteropTrace.Log.EndNativeCall(nativeTraceId, IntPtr.Zero, errorInfoHandle);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
 				GC.KeepAlive(this);
 				RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, true);
 				return result;
@@ -464,10 +464,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr errorInfoHandle;
-				var nativeTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDataSource_getUserDefinedFailure", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDataSource_getUserDefinedFailure", Handle);
 				// Returned as a raw pointer, and no wrapper is created for it here.
 				IntPtr result = CoreRT_LocationDataSource_getUserDefinedFailure(this, &errorInfoHandle);
-				InteropTrace.Log.EndNativeCall(nativeTraceId, IntPtr.Zero, errorInfoHandle);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
 				GC.KeepAlive(this);
 				RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, true);
 				return result;
@@ -485,8 +485,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			// listener takes it. When a listener receives it, it is not disposed here.
 			var parameter0 = CoreError.PrivateCreateFromHandle(error);
 			// Traced with a zero handle when the wrapper is gone.
-			var nativeTraceId = InteropTrace.Log.BeginCallback("LocationDataSource_errorChanged", wrapper?.Handle ?? IntPtr.Zero);
-			InteropTrace.Log.HandleReceived(nativeTraceId, nameof(CoreError), error);
+			var callId = InteropTrace.Log.BeginCallback("LocationDataSource_errorChanged", wrapper?.Handle ?? IntPtr.Zero);
+			InteropTrace.Log.HandleReceived(callId, nameof(CoreError), error);
 			if (wrapper != null && wrapper._weakErrorChangedCallback != null && wrapper._weakErrorChangedCallback.TryGetTarget(out ICoreCallback_LocationDataSource_ErrorChanged cb))
 			{
 				cb.ErrorChanged(parameter0);
@@ -497,7 +497,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			}
 
 			GC.KeepAlive(wrapper);
-			InteropTrace.Log.EndCallback(nativeTraceId);
+			InteropTrace.Log.EndCallback(callId);
 		}
 
 		[UnmanagedCallersOnly(CallConvs = new[] { typeof(System.Runtime.CompilerServices.CallConvCdecl) })]
@@ -506,14 +506,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			var handle = GCHandle.FromIntPtr(targetHandle).Target;
 			var wrapper = handle as RuntimeCoreNet.GeneratedWrappers.CoreLocationDataSource;
 			var parameter0 = heading;
-			var nativeTraceId = InteropTrace.Log.BeginCallback("LocationDataSource_headingChanged", wrapper?.Handle ?? IntPtr.Zero);
+			var callId = InteropTrace.Log.BeginCallback("LocationDataSource_headingChanged", wrapper?.Handle ?? IntPtr.Zero);
 			if (wrapper != null && wrapper._weakHeadingChangedCallback != null && wrapper._weakHeadingChangedCallback.TryGetTarget(out ICoreCallback_LocationDataSource_HeadingChanged cb))
 			{
 				cb.HeadingChanged(parameter0);
 			}
 
 			GC.KeepAlive(wrapper);
-			InteropTrace.Log.EndCallback(nativeTraceId);
+			InteropTrace.Log.EndCallback(callId);
 		}
 
 		[UnmanagedCallersOnly(CallConvs = new[] { typeof(System.Runtime.CompilerServices.CallConvCdecl) })]
@@ -524,8 +524,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			// As with ErrorChanged, the location wrapper is created up front and disposed below if
 			// no listener receives it.
 			var parameter0 = CoreLocation.PrivateCreateFromHandle(location);
-			var nativeTraceId = InteropTrace.Log.BeginCallback("LocationDataSource_locationChanged", wrapper?.Handle ?? IntPtr.Zero);
-			InteropTrace.Log.HandleReceived(nativeTraceId, nameof(CoreLocation), location);
+			var callId = InteropTrace.Log.BeginCallback("LocationDataSource_locationChanged", wrapper?.Handle ?? IntPtr.Zero);
+			InteropTrace.Log.HandleReceived(callId, nameof(CoreLocation), location);
 			if (wrapper != null && wrapper._weakLocationChangedCallback != null && wrapper._weakLocationChangedCallback.TryGetTarget(out ICoreCallback_LocationDataSource_LocationChanged cb))
 			{
 				cb.LocationChanged(parameter0);
@@ -536,7 +536,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			}
 
 			GC.KeepAlive(wrapper);
-			InteropTrace.Log.EndCallback(nativeTraceId);
+			InteropTrace.Log.EndCallback(callId);
 		}
 
 		[UnmanagedCallersOnly(CallConvs = new[] { typeof(System.Runtime.CompilerServices.CallConvCdecl) })]
@@ -544,14 +544,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			var handle = GCHandle.FromIntPtr(targetHandle).Target;
 			var wrapper = handle as RuntimeCoreNet.GeneratedWrappers.CoreLocationDataSource;
-			var nativeTraceId = InteropTrace.Log.BeginCallback("LocationDataSource_startCallback", wrapper?.Handle ?? IntPtr.Zero);
+			var callId = InteropTrace.Log.BeginCallback("LocationDataSource_startCallback", wrapper?.Handle ?? IntPtr.Zero);
 			if (wrapper != null && wrapper._weakLocationDataSourceStartCallback != null && wrapper._weakLocationDataSourceStartCallback.TryGetTarget(out ICoreCallback_LocationDataSource_StartCallback cb))
 			{
 				cb.StartCallback();
 			}
 
 			GC.KeepAlive(wrapper);
-			InteropTrace.Log.EndCallback(nativeTraceId);
+			InteropTrace.Log.EndCallback(callId);
 		}
 
 		[UnmanagedCallersOnly(CallConvs = new[] { typeof(System.Runtime.CompilerServices.CallConvCdecl) })]
@@ -559,14 +559,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			var handle = GCHandle.FromIntPtr(targetHandle).Target;
 			var wrapper = handle as RuntimeCoreNet.GeneratedWrappers.CoreLocationDataSource;
-			var nativeTraceId = InteropTrace.Log.BeginCallback("LocationDataSource_stopCallback", wrapper?.Handle ?? IntPtr.Zero);
+			var callId = InteropTrace.Log.BeginCallback("LocationDataSource_stopCallback", wrapper?.Handle ?? IntPtr.Zero);
 			if (wrapper != null && wrapper._weakLocationDataSourceStopCallback != null && wrapper._weakLocationDataSourceStopCallback.TryGetTarget(out ICoreCallback_LocationDataSource_StopCallback cb))
 			{
 				cb.StopCallback();
 			}
 
 			GC.KeepAlive(wrapper);
-			InteropTrace.Log.EndCallback(nativeTraceId);
+			InteropTrace.Log.EndCallback(callId);
 		}
 
 		[UnmanagedCallersOnly(CallConvs = new[] { typeof(System.Runtime.CompilerServices.CallConvCdecl) })]
@@ -575,14 +575,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			var handle = GCHandle.FromIntPtr(targetHandle).Target;
 			var wrapper = handle as RuntimeCoreNet.GeneratedWrappers.CoreLocationDataSource;
 			var parameter0 = status;
-			var nativeTraceId = InteropTrace.Log.BeginCallback("LocationDataSource_statusChanged", wrapper?.Handle ?? IntPtr.Zero);
+			var callId = InteropTrace.Log.BeginCallback("LocationDataSource_statusChanged", wrapper?.Handle ?? IntPtr.Zero);
 			if (wrapper != null && wrapper._weakStatusChangedCallback != null && wrapper._weakStatusChangedCallback.TryGetTarget(out ICoreCallback_LocationDataSource_StatusChanged cb))
 			{
 				cb.StatusChanged(parameter0);
 			}
 
 			GC.KeepAlive(wrapper);
-			InteropTrace.Log.EndCallback(nativeTraceId);
+			InteropTrace.Log.EndCallback(callId);
 		}
 
 		/// <summary>
@@ -591,9 +591,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		internal unsafe void HandleStart(CoreClientReference userDefinedError)
 		{
 			IntPtr errorInfoHandle;
-			var nativeTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDataSource_handleStart", Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDataSource_handleStart", Handle);
 			CoreRT_LocationDataSource_handleStart(this, userDefinedError, &errorInfoHandle);
-			InteropTrace.Log.EndNativeCall(nativeTraceId, IntPtr.Zero, errorInfoHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
 			GC.KeepAlive(this);
 			// The argument is kept alive as well, because only its handle crosses into native
 			// code.
@@ -607,9 +607,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe void HandleStop()
 		{
 			IntPtr errorInfoHandle;
-			var nativeTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDataSource_handleStop", Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDataSource_handleStop", Handle);
 			CoreRT_LocationDataSource_handleStop(this, &errorInfoHandle);
-			InteropTrace.Log.EndNativeCall(nativeTraceId, IntPtr.Zero, errorInfoHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
 			GC.KeepAlive(this);
 			RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, true);
 		}
@@ -621,9 +621,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe void Start()
 		{
 			IntPtr errorInfoHandle;
-			var nativeTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDataSource_start", Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDataSource_start", Handle);
 			CoreRT_LocationDataSource_start(this, &errorInfoHandle);
-			InteropTrace.Log.EndNativeCall(nativeTraceId, IntPtr.Zero, errorInfoHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
 			GC.KeepAlive(this);
 			RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, true);
 		}
@@ -635,12 +635,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			EventHandler completedHandler = null;
 			IntPtr errorInfoHandle;
-			var nativeTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDataSource_startAsync", Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDataSource_startAsync", Handle);
 			// A strong handle keeps this wrapper alive while the native start is pending. It is
 			// freed when the task completes, or immediately if no task comes back.
 			GCHandle thisHandle = GCHandle.Alloc(this);
 			IntPtr result = CoreRT_LocationDataSource_startAsync(this, &errorInfoHandle);
-			InteropTrace.Log.EndNativeCall(nativeTraceId, result, errorInfoHandle);
+			InteropTrace.Log.EndNativeCall(callId, result, errorInfoHandle);
 			var wrapped = CoreTask.PrivateCreateFromHandle(result);
 			if (wrapped != null) {
 				// The handler unsubscribes itself before freeing, and the IsAllocated check
@@ -663,9 +663,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe void Stop()
 		{
 			IntPtr errorInfoHandle;
-			var nativeTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDataSource_stop", Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDataSource_stop", Handle);
 			CoreRT_LocationDataSource_stop(this, &errorInfoHandle);
-			InteropTrace.Log.EndNativeCall(nativeTraceId, IntPtr.Zero, errorInfoHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
 			GC.KeepAlive(this);
 			RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, true);
 		}
@@ -677,12 +677,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			EventHandler completedHandler = null;
 			IntPtr errorInfoHandle;
-			var nativeTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDataSource_stopAsync", Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDataSource_stopAsync", Handle);
 			// As in StartAsync, the wrapper is kept alive until the returned task completes, or
 			// released at once if there is no task.
 			GCHandle thisHandle = GCHandle.Alloc(this);
 			IntPtr result = CoreRT_LocationDataSource_stopAsync(this, &errorInfoHandle);
-			InteropTrace.Log.EndNativeCall(nativeTraceId, result, errorInfoHandle);
+			InteropTrace.Log.EndNativeCall(callId, result, errorInfoHandle);
 			var wrapped = CoreTask.PrivateCreateFromHandle(result);
 			if (wrapped != null) {
 				completedHandler = (o, e) => {
@@ -702,9 +702,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe void UpdateHeading(double heading)
 		{
 			IntPtr errorInfoHandle;
-			var nativeTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDataSource_updateHeading", Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDataSource_updateHeading", Handle);
 			CoreRT_LocationDataSource_updateHeading(this, heading, &errorInfoHandle);
-			InteropTrace.Log.EndNativeCall(nativeTraceId, IntPtr.Zero, errorInfoHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
 			GC.KeepAlive(this);
 			RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, true);
 		}
@@ -715,9 +715,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe void UpdateLocation(CoreLocation location)
 		{
 			IntPtr errorInfoHandle;
-			var nativeTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDataSource_updateLocation", Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDataSource_updateLocation", Handle);
 			CoreRT_LocationDataSource_updateLocation(this, location, &errorInfoHandle);
-			InteropTrace.Log.EndNativeCall(nativeTraceId, IntPtr.Zero, errorInfoHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
 			GC.KeepAlive(this);
 			// The location is kept alive as well, because only its handle crosses into native
 			// code.
@@ -746,9 +746,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDataSource_setErrorChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDataSource_setErrorChangedCallback", Handle);
             CoreRT_LocationDataSource_setErrorChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -773,9 +773,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDataSource_setHeadingChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDataSource_setHeadingChangedCallback", Handle);
             CoreRT_LocationDataSource_setHeadingChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -800,9 +800,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDataSource_setLocationChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDataSource_setLocationChangedCallback", Handle);
             CoreRT_LocationDataSource_setLocationChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -827,9 +827,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDataSource_setStatusChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDataSource_setStatusChangedCallback", Handle);
             CoreRT_LocationDataSource_setStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -854,9 +854,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDataSource_setLocationDataSourceStartCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDataSource_setLocationDataSourceStartCallback", Handle);
             CoreRT_LocationDataSource_setLocationDataSourceStartCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -881,9 +881,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDataSource_setLocationDataSourceStopCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDataSource_setLocationDataSourceStopCallback", Handle);
             CoreRT_LocationDataSource_setLocationDataSourceStopCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

@@ -44,7 +44,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             var target = GCHandle.FromIntPtr(targetHandle).Target as CoreLocationDisplay;
             var panMode_ = panMode;
             // When the wrapper is gone, the trace entry uses IntPtr.Zero as its handle.
-            var tracing = InteropTrace.Log.BeginCallback("LocationDisplay_autoPanModeChanged", target != null ? target.Handle : IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginCallback("LocationDisplay_autoPanModeChanged", target != null ? target.Handle : IntPtr.Zero);
             ICoreCallback_LocationDisplay_AutoPanModeChanged tmp;
             // The event is delivered only when three things hold: the wrapper is still alive, a
             // callback was registered, and the weakly held listener has not been collected. In
@@ -58,15 +58,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // Keeps the wrapper reachable until the listener has returned, so it cannot be
             // collected or finalized in the middle of the callback.
             GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(tracing);
+            InteropTrace.Log.EndCallback(callId);
         }
         [UnmanagedCallersOnly(CallConvs = new Type[] { typeof(System.Runtime.CompilerServices.CallConvCdecl) })]
         private static void OnPrivateLocationDisplay_LocationChanged(nint targetHandle, nint location)
         {
             var target = GCHandle.FromIntPtr(targetHandle).Target as CoreLocationDisplay;
             var location_ = CoreLocation.PrivateCreateFromHandle(location);
-            var tracing = InteropTrace.Log.BeginCallback("LocationDisplay_locationChanged", target != null ? target.Handle : IntPtr.Zero);
-            InteropTrace.Log.HandleReceived(tracing, "CoreLocation", location);
+            var callId = InteropTrace.Log.BeginCallback("LocationDisplay_locationChanged", target != null ? target.Handle : IntPtr.Zero);
+            InteropTrace.Log.HandleReceived(callId, "CoreLocation", location);
             ICoreCallback_LocationDisplay_LocationChanged tmp;
             if (target != null && target._weakLocationChangedCallback != null &&
                 target._weakLocationChangedCallback.TryGetTarget(out tmp))
@@ -80,7 +80,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(tracing);
+            InteropTrace.Log.EndCallback(callId);
         }
         [UnmanagedCallersOnly(CallConvs = new Type[] { typeof(System.Runtime.CompilerServices.CallConvCdecl) })]
         private static void OnPrivateLocationDisplay_StatusChanged(nint targetHandle, sbyte status)
@@ -88,7 +88,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             var target = GCHandle.FromIntPtr(targetHandle).Target as CoreLocationDisplay;
             // Any non-zero byte from native code counts as true.
             var status_ = status != 0;
-            var tracing = InteropTrace.Log.BeginCallback("LocationDisplay_statusChanged", target != null ? target.Handle : IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginCallback("LocationDisplay_statusChanged", target != null ? target.Handle : IntPtr.Zero);
             ICoreCallback_LocationDisplay_StatusChanged tmp;
             if (target != null && target._weakStatusChangedCallback != null &&
                 target._weakStatusChangedCallback.TryGetTarget(out tmp))
@@ -97,7 +97,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(tracing);
+            InteropTrace.Log.EndCallback(callId);
         }
         /// <summary>
         /// Errors come back through the out pointer instead of being thrown by native code, so
@@ -215,9 +215,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 IntPtr errInfoHandle;
                 // Reference table hit. Use the instance and destroy
                 // the duplicate native handle.
-                var traceP = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_destroy", handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_destroy", handle);
                 CoreRT_LocationDisplay_destroy(handle, &errInfoHandle);
-                InteropTrace.Log.HandleDestroyed(traceP, handle);
+                InteropTrace.Log.HandleDestroyed(callId, handle);
                 // The duplicate is destroyed before the error check, so even a reported error does
                 // not leave the duplicate handle alive.
                 Interop.CheckError(errInfoHandle);
@@ -299,11 +299,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
                     _instanceOwner = null;
                 }
                 _referenceTable.UnregisterInstance(InstanceId);
-                var tracing = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_destroy", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_destroy", Handle);
                 CoreRT_LocationDisplay_destroy(this, errorInfoHandle);
                 // Handle is still the old value here, so the trace records which native object was
                 // destroyed.
-                InteropTrace.Log.HandleDestroyed(tracing, Handle);
+                InteropTrace.Log.HandleDestroyed(callId, Handle);
                 // Zeroing the handle after destroy makes a second call take the else branch. That
                 // branch destroys nothing and reports no error.
                 SetHandle(System.IntPtr.Zero);
@@ -1019,9 +1019,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_setAutoPanModeChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_setAutoPanModeChangedCallback", Handle);
             CoreRT_LocationDisplay_setAutoPanModeChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -1046,9 +1046,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_setLocationChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_setLocationChangedCallback", Handle);
             CoreRT_LocationDisplay_setLocationChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -1073,9 +1073,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_setStatusChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDisplay_setStatusChangedCallback", Handle);
             CoreRT_LocationDisplay_setStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

@@ -91,10 +91,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			var directDistanceManaged = CoreDistance.PrivateCreateFromHandle(directDistance);
 			var horizontalDistanceManaged = CoreDistance.PrivateCreateFromHandle(horizontalDistance);
 			var verticalDistanceManaged = CoreDistance.PrivateCreateFromHandle(verticalDistance);
-			var interopTraceId = InteropTrace.Log.BeginCallback("LocationDistanceMeasurement_measurementChanged", targetInstance != null ? targetInstance.Handle : IntPtr.Zero);
-			InteropTrace.Log.HandleReceived(interopTraceId, "CoreDistance", directDistance);
-			InteropTrace.Log.HandleReceived(interopTraceId, "CoreDistance", horizontalDistance);
-			InteropTrace.Log.HandleReceived(interopTraceId, "CoreDistance", verticalDistance);
+			var callId = InteropTrace.Log.BeginCallback("LocationDistanceMeasurement_measurementChanged", targetInstance != null ? targetInstance.Handle : IntPtr.Zero);
+			InteropTrace.Log.HandleReceived(callId, "CoreDistance", directDistance);
+			InteropTrace.Log.HandleReceived(callId, "CoreDistance", horizontalDistance);
+			InteropTrace.Log.HandleReceived(callId, "CoreDistance", verticalDistance);
 			// The three distance wrappers go to the callback only when the wrapper and its
 			// registered listener are both still alive. Otherwise they are disposed here, so the
 			// native distance handles are not left unowned.
@@ -109,7 +109,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			// Keeps the wrapper reachable until the callback has returned, so it is not collected
 			// while its listener is still running.
 			GC.KeepAlive(targetInstance);
-			InteropTrace.Log.EndCallback(interopTraceId);
+			InteropTrace.Log.EndCallback(callId);
 		}
 
 		protected override void DisposeCallbacks()
@@ -188,11 +188,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe CoreLocationDistanceMeasurement() : this(IntPtr.Zero)
 		{
 			IntPtr errorHandle;
-			var interopTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDistanceMeasurement_create", IntPtr.Zero);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDistanceMeasurement_create", IntPtr.Zero);
 			var returnValue = CoreRT_LocationDistanceMeasurement_create(
 				&errorHandle
 				);
-			InteropTrace.Log.EndNativeCall(interopTraceId, returnValue, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
 			// The handle is set before the error check, so Dispose can release whatever native
 			// object came back.
 			SetHandle(returnValue);
@@ -212,13 +212,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe CoreLocationDistanceMeasurement(CorePoint startLocation, CorePoint endLocation) : this(IntPtr.Zero)
 		{
 			IntPtr errorHandle;
-			var interopTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDistanceMeasurement_createWithLocations", IntPtr.Zero);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDistanceMeasurement_createWithLocations", IntPtr.Zero);
 			var returnValue = CoreRT_LocationDistanceMeasurement_createWithLocations(
 				startLocation,
 				endLocation,
 				&errorHandle
 				);
-			InteropTrace.Log.EndNativeCall(interopTraceId, returnValue, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
 			// Only the points' handles reach native code. These calls keep the point wrappers
 			// reachable until the call has finished, so they cannot be finalized while it runs.
 			GC.KeepAlive(startLocation);
@@ -244,12 +244,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr errorHandle;
-				var interopTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDistanceMeasurement_getDirectDistance", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDistanceMeasurement_getDirectDistance", Handle);
 				var returnValue = CoreRT_LocationDistanceMeasurement_getDirectDistance(
 					this,
 					&errorHandle
 					);
-				InteropTrace.Log.EndNativeCall(interopTraceId, returnValue, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
 				// The wrapper is built before the error check, so a zero handle gives null here
 				// before any error is raised.
 				var managedReturnValue = CoreDistance.PrivateCreateFromHandle(returnValue);
@@ -269,12 +269,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr errorHandle;
-				var interopTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDistanceMeasurement_getEndLocation", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDistanceMeasurement_getEndLocation", Handle);
 				var returnValue = CoreRT_LocationDistanceMeasurement_getEndLocation(
 					this,
 					&errorHandle
 					);
-				InteropTrace.Log.EndNativeCall(interopTraceId, returnValue, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
 				var managedReturnValue = CorePoint.PrivateCreateFromHandle(returnValue);
 
 				GC.KeepAlive(this);
@@ -286,13 +286,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				IntPtr errorHandle;
-				var interopTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDistanceMeasurement_setEndLocation", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDistanceMeasurement_setEndLocation", Handle);
 				CoreRT_LocationDistanceMeasurement_setEndLocation(
 					this,
 					value,
 					&errorHandle
 					);
-				InteropTrace.Log.EndNativeCall(interopTraceId, IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 
 				GC.KeepAlive(this);
 				// The new point is passed only as a handle, so its wrapper must stay reachable
@@ -308,12 +308,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr errorHandle;
-				var interopTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDistanceMeasurement_getHorizontalDistance", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDistanceMeasurement_getHorizontalDistance", Handle);
 				var returnValue = CoreRT_LocationDistanceMeasurement_getHorizontalDistance(
 					this,
 					&errorHandle
 					);
-				InteropTrace.Log.EndNativeCall(interopTraceId, returnValue, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
 				var managedReturnValue = CoreDistance.PrivateCreateFromHandle(returnValue);
 
 				GC.KeepAlive(this);
@@ -329,12 +329,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr errorHandle;
-				var interopTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDistanceMeasurement_getStartLocation", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDistanceMeasurement_getStartLocation", Handle);
 				var returnValue = CoreRT_LocationDistanceMeasurement_getStartLocation(
 					this,
 					&errorHandle
 					);
-				InteropTrace.Log.EndNativeCall(interopTraceId, returnValue, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
 				var managedReturnValue = CorePoint.PrivateCreateFromHandle(returnValue);
 
 				GC.KeepAlive(this);
@@ -346,13 +346,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				IntPtr errorHandle;
-				var interopTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDistanceMeasurement_setStartLocation", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDistanceMeasurement_setStartLocation", Handle);
 				CoreRT_LocationDistanceMeasurement_setStartLocation(
 					this,
 					value,
 					&errorHandle
 					);
-				InteropTrace.Log.EndNativeCall(interopTraceId, IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 
 				GC.KeepAlive(this);
 				GC.KeepAlive(value);
@@ -366,14 +366,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr errorHandle;
-				var interopTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDistanceMeasurement_getUnitSystem", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDistanceMeasurement_getUnitSystem", Handle);
 				var returnValue = CoreRT_LocationDistanceMeasurement_getUnitSystem(
 					this,
 					&errorHandle
 					);
 				// The enum result is not a handle, so the trace records IntPtr.Zero instead of the
 				// returned value.
-				InteropTrace.Log.EndNativeCall(interopTraceId, IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 
 				GC.KeepAlive(this);
 
@@ -384,13 +384,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				IntPtr errorHandle;
-				var interopTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDistanceMeasurement_setUnitSystem", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDistanceMeasurement_setUnitSystem", Handle);
 				CoreRT_LocationDistanceMeasurement_setUnitSystem(
 					this,
 					value,
 					&errorHandle
 					);
-				InteropTrace.Log.EndNativeCall(interopTraceId, IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 
 				GC.KeepAlive(this);
 
@@ -403,12 +403,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr errorHandle;
-				var interopTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDistanceMeasurement_getVerticalDistance", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDistanceMeasurement_getVerticalDistance", Handle);
 				var returnValue = CoreRT_LocationDistanceMeasurement_getVerticalDistance(
 					this,
 					&errorHandle
 					);
-				InteropTrace.Log.EndNativeCall(interopTraceId, returnValue, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
 				var managedReturnValue = CoreDistance.PrivateCreateFromHandle(returnValue);
 
 				GC.KeepAlive(this);
@@ -446,9 +446,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDistanceMeasurement_setMeasurementChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationDistanceMeasurement_setMeasurementChangedCallback", Handle);
             CoreRT_LocationDistanceMeasurement_setMeasurementChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

@@ -75,12 +75,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe CoreLocationGeotriggerFeed(CoreLocationDataSource locationDataSource) : this(IntPtr.Zero)
 		{
 			IntPtr errorHandle;
-			var interopTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationGeotriggerFeed_createWithLocationDataSource", IntPtr.Zero);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationGeotriggerFeed_createWithLocationDataSource", IntPtr.Zero);
 			var returnValue = CoreRT_LocationGeotriggerFeed_createWithLocationDataSource(
 				locationDataSource,
 				&errorHandle
 				);
-			InteropTrace.Log.EndNativeCall(interopTraceId, returnValue, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
 			// The data source reaches native code only as a handle, so its wrapper is kept
 			// reachable until the create call returns.
 			GC.KeepAlive(locationDataSource);
@@ -106,12 +106,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr errorHandle;
-				var interopTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationGeotriggerFeed_getFilter", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationGeotriggerFeed_getFilter", Handle);
 				var returnValue = CoreRT_LocationGeotriggerFeed_getFilter(
 					this,
 					&errorHandle
 					);
-				InteropTrace.Log.EndNativeCall(interopTraceId, returnValue, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
 				var managedReturnValue = CoreArcadeExpression.PrivateCreateFromHandle(returnValue);
 
 				// Keeps the feed alive until the native getter has returned and its result is
@@ -125,13 +125,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				IntPtr errorHandle;
-				var interopTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationGeotriggerFeed_setFilter", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationGeotriggerFeed_setFilter", Handle);
 				CoreRT_LocationGeotriggerFeed_setFilter(
 					this,
 					value,
 					&errorHandle
 					);
-				InteropTrace.Log.EndNativeCall(interopTraceId, IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 
 				GC.KeepAlive(this);
 				// The filter is passed as a handle only, so its wrapper is kept alive through the
@@ -147,12 +147,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr errorHandle;
-				var interopTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationGeotriggerFeed_getLocationDataSource", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationGeotriggerFeed_getLocationDataSource", Handle);
 				var returnValue = CoreRT_LocationGeotriggerFeed_getLocationDataSource(
 					this,
 					&errorHandle
 					);
-				InteropTrace.Log.EndNativeCall(interopTraceId, returnValue, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
 				var managedReturnValue = CoreLocationDataSource.PrivateCreateFromHandle(returnValue);
 
 				GC.KeepAlive(this);
@@ -164,13 +164,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				IntPtr errorHandle;
-				var interopTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationGeotriggerFeed_setLocationDataSource", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationGeotriggerFeed_setLocationDataSource", Handle);
 				CoreRT_LocationGeotriggerFeed_setLocationDataSource(
 					this,
 					value,
 					&errorHandle
 					);
-				InteropTrace.Log.EndNativeCall(interopTraceId, IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 
 				GC.KeepAlive(this);
 				// Keeps the new data source wrapper alive until the native setter has returned.

@@ -97,11 +97,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe CoreLocationLineOfSight() : this(IntPtr.Zero)
 		{
 			IntPtr errorHandle;
-			var interopTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationLineOfSight_create", IntPtr.Zero);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationLineOfSight_create", IntPtr.Zero);
 			var returnValue = CoreRT_LocationLineOfSight_create(
 				&errorHandle
 				);
-			InteropTrace.Log.EndNativeCall(interopTraceId, returnValue, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
 			// The handle is set first so that Dispose below can release it when an error came
 			// back.
 			SetHandle(returnValue);
@@ -119,13 +119,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe CoreLocationLineOfSight(CorePoint observerLocation, CorePoint targetLocation) : this(IntPtr.Zero)
 		{
 			IntPtr errorHandle;
-			var interopTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationLineOfSight_createWithLocations", IntPtr.Zero);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationLineOfSight_createWithLocations", IntPtr.Zero);
 			var returnValue = CoreRT_LocationLineOfSight_createWithLocations(
 				observerLocation,
 				targetLocation,
 				&errorHandle
 				);
-			InteropTrace.Log.EndNativeCall(interopTraceId, returnValue, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
 			// Both point wrappers stay reachable until the native create has returned, because
 			// only their handles were passed.
 			GC.KeepAlive(observerLocation);
@@ -153,12 +153,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr errorHandle;
-				var interopTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationLineOfSight_getObserverLocation", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationLineOfSight_getObserverLocation", Handle);
 				var returnValue = CoreRT_LocationLineOfSight_getObserverLocation(
 					this,
 					&errorHandle
 					);
-				InteropTrace.Log.EndNativeCall(interopTraceId, returnValue, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
 				// Wrapped before the error check; a zero handle becomes a null point.
 				var managedReturnValue = CorePoint.PrivateCreateFromHandle(returnValue);
 
@@ -173,13 +173,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				IntPtr errorHandle;
-				var interopTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationLineOfSight_setObserverLocation", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationLineOfSight_setObserverLocation", Handle);
 				CoreRT_LocationLineOfSight_setObserverLocation(
 					this,
 					value,
 					&errorHandle
 					);
-				InteropTrace.Log.EndNativeCall(interopTraceId, IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 
 				GC.KeepAlive(this);
 				// The point is passed as a handle only, so its wrapper is kept reachable until the
@@ -195,12 +195,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr errorHandle;
-				var interopTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationLineOfSight_getTargetLocation", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationLineOfSight_getTargetLocation", Handle);
 				var returnValue = CoreRT_LocationLineOfSight_getTargetLocation(
 					this,
 					&errorHandle
 					);
-				InteropTrace.Log.EndNativeCall(interopTraceId, returnValue, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
 				var managedReturnValue = CorePoint.PrivateCreateFromHandle(returnValue);
 
 				GC.KeepAlive(this);
@@ -212,13 +212,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				IntPtr errorHandle;
-				var interopTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationLineOfSight_setTargetLocation", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationLineOfSight_setTargetLocation", Handle);
 				CoreRT_LocationLineOfSight_setTargetLocation(
 					this,
 					value,
 					&errorHandle
 					);
-				InteropTrace.Log.EndNativeCall(interopTraceId, IntPtr.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 
 				GC.KeepAlive(this);
 				// Same rule as for the observer: both wrappers stay reachable until the native

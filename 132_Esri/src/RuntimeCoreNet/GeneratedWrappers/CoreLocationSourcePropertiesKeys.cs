@@ -63,7 +63,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 nint errorInfoHandle
                     = default;
                 // A static key has no instance handle, so the trace is given IntPtr.Zero.
-                long __nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_LocationSourcePropertiesKeys_getFloor", System.IntPtr.Zero);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationSourcePropertiesKeys_getFloor", System.IntPtr.Zero);
                 // The native string is converted before the error is checked. If the check throws,
                 // the converted value is thrown away.
                 string result
@@ -75,7 +75,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                     
                 // The trace is closed before the error check, so the call is recorded even when
                 // the check throws.
-                InteropTrace.Log.EndNativeCall(__nativeCallToken, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 
 
                 Interop.CheckError(errorInfoHandle);
@@ -98,7 +98,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint errorInfoHandle
                     = default;
-                long __nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_LocationSourcePropertiesKeys_getFloorLevelId", System.IntPtr.Zero);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationSourcePropertiesKeys_getFloorLevelId", System.IntPtr.Zero);
                 string result
                     
                     = Interop.ConvertString
@@ -106,7 +106,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                     (CoreRT_LocationSourcePropertiesKeys_getFloorLevelId
                     (&errorInfoHandle));
                     
-                InteropTrace.Log.EndNativeCall(__nativeCallToken, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 
 
                 Interop.CheckError(errorInfoHandle);
@@ -129,7 +129,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint errorInfoHandle
                     = default;
-                long __nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_LocationSourcePropertiesKeys_getPositionSource", System.IntPtr.Zero);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationSourcePropertiesKeys_getPositionSource", System.IntPtr.Zero);
                 string result
                     
                     = Interop.ConvertString
@@ -137,7 +137,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                     (CoreRT_LocationSourcePropertiesKeys_getPositionSource
                     (&errorInfoHandle));
                     
-                InteropTrace.Log.EndNativeCall(__nativeCallToken, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 
 
                 Interop.CheckError(errorInfoHandle);
@@ -160,7 +160,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint errorInfoHandle
                     = default;
-                long __nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_LocationSourcePropertiesKeys_getSatelliteCount", System.IntPtr.Zero);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationSourcePropertiesKeys_getSatelliteCount", System.IntPtr.Zero);
                 string result
                     
                     = Interop.ConvertString
@@ -168,7 +168,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                     (CoreRT_LocationSourcePropertiesKeys_getSatelliteCount
                     (&errorInfoHandle));
                     
-                InteropTrace.Log.EndNativeCall(__nativeCallToken, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 
 
                 Interop.CheckError(errorInfoHandle);
@@ -191,7 +191,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint errorInfoHandle
                     = default;
-                long __nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_LocationSourcePropertiesKeys_getTransmitterCount", System.IntPtr.Zero);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationSourcePropertiesKeys_getTransmitterCount", System.IntPtr.Zero);
                 string result
                     
                     = Interop.ConvertString
@@ -199,7 +199,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                     (CoreRT_LocationSourcePropertiesKeys_getTransmitterCount
                     (&errorInfoHandle));
                     
-                InteropTrace.Log.EndNativeCall(__nativeCallToken, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 
 
                 Interop.CheckError(errorInfoHandle);

@@ -65,9 +65,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             // Destruction ends with HandleDestroyed, not EndNativeCall. Any error goes back
             // through the caller's errorInfoHandle and is not checked here.
-            long __nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_LocationToScreenResult_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationToScreenResult_destroy", Handle);
             CoreRT_LocationToScreenResult_destroy((nint)this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(__nativeCallToken, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         // endregion
@@ -92,13 +92,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint errorInfoHandle
                     = default;
-                long __nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_LocationToScreenResult_getScreenPoint", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationToScreenResult_getScreenPoint", Handle);
                 CoreCoordinate2D result
                     
                     = CoreRT_LocationToScreenResult_getScreenPoint
                     ((nint)this, &errorInfoHandle);
                     
-                InteropTrace.Log.EndNativeCall(__nativeCallToken, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 // Keeps this wrapper reachable until the native call has returned. Without it,
                 // finalization could destroy the handle while native code is still reading it.
                 GC.KeepAlive(this);
@@ -123,13 +123,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint errorInfoHandle
                     = default;
-                long __nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_LocationToScreenResult_getVisibility", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationToScreenResult_getVisibility", Handle);
                 CoreSceneLocationVisibility result
                     
                     = CoreRT_LocationToScreenResult_getVisibility
                     ((nint)this, &errorInfoHandle);
                     
-                InteropTrace.Log.EndNativeCall(__nativeCallToken, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 // Same reason as in ScreenPoint: the handle must outlive the native call.
                 GC.KeepAlive(this);
 

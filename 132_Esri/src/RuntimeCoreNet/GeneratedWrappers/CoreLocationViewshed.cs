@@ -55,11 +55,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             nint errorInfoHandle;
             // There is no instance yet, so the trace starts with IntPtr.Zero and is given the new
             // handle when it ends.
-            long __nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_LocationViewshed_createWithCameraMinDistances", System.IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationViewshed_createWithCameraMinDistances", System.IntPtr.Zero);
             nint newInstance = CoreRT_LocationViewshed_createWithCameraMinDistances
             ((nint)camera, minDistance, maxDistance, &errorInfoHandle);
             
-            InteropTrace.Log.EndNativeCall(__nativeCallToken, newInstance, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, newInstance, errorInfoHandle);
             // Only the camera's raw handle reached native code, so the camera must stay reachable
             // until the call has returned.
             GC.KeepAlive(camera);
@@ -87,11 +87,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreLocationViewshed(CorePoint location, double heading, double pitch, double horizontalAngle, double verticalAngle, double minDistance, double maxDistance) : this(System.IntPtr.Zero)
         {
             nint errorInfoHandle;
-            long __nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_LocationViewshed_createWithLocation", System.IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationViewshed_createWithLocation", System.IntPtr.Zero);
             nint newInstance = CoreRT_LocationViewshed_createWithLocation
             ((nint)location, heading, pitch, horizontalAngle, verticalAngle, minDistance, maxDistance, &errorInfoHandle);
             
-            InteropTrace.Log.EndNativeCall(__nativeCallToken, newInstance, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, newInstance, errorInfoHandle);
             // Only the point's raw handle reached native code, so the point is kept reachable
             // until the call has returned.
             GC.KeepAlive(location);
@@ -169,13 +169,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
                     = default;
                 // The trace gets this wrapper's handle at the start and zero at the end, because
                 // the result is a plain double.
-                long __nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_LocationViewshed_getHeading", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationViewshed_getHeading", Handle);
                 double result
                     
                     = CoreRT_LocationViewshed_getHeading
                     ((nint)this, &errorInfoHandle);
                     
-                InteropTrace.Log.EndNativeCall(__nativeCallToken, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
 
                 Interop.CheckError(errorInfoHandle, throwOnFailure: true);
@@ -190,10 +190,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint errorInfoHandle
                     = default;
-                long __nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_LocationViewshed_setHeading", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationViewshed_setHeading", Handle);
                  CoreRT_LocationViewshed_setHeading
                     ((nint)this, value, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(__nativeCallToken, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
 
                 Interop.CheckError(errorInfoHandle, throwOnFailure: true);
@@ -212,7 +212,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint errorInfoHandle
                     = default;
-                long __nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_LocationViewshed_getLocation", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationViewshed_getLocation", Handle);
                 // The result is a raw handle, which is wrapped below only after the trace has
                 // recorded it.
                 nint result_cInterop
@@ -221,7 +221,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                     ((nint)this, &errorInfoHandle);
                 // Unlike the double getters, this passes the returned handle to the trace so the
                 // trace can follow it.
-                InteropTrace.Log.EndNativeCall(__nativeCallToken, result_cInterop, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, result_cInterop, errorInfoHandle);
                 // Wrapping happens before the error check. If the check throws, the wrapper is
                 // simply dropped.
                 CorePoint
@@ -237,10 +237,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint errorInfoHandle
                     = default;
-                long __nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_LocationViewshed_setLocation", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationViewshed_setLocation", Handle);
                  CoreRT_LocationViewshed_setLocation
                     ((nint)this, (nint)value, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(__nativeCallToken, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
     // Only the point's raw handle was passed, so the point must outlive the native call just as
     // this wrapper does.
@@ -262,13 +262,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint errorInfoHandle
                     = default;
-                long __nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_LocationViewshed_getPitch", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationViewshed_getPitch", Handle);
                 double result
                     
                     = CoreRT_LocationViewshed_getPitch
                     ((nint)this, &errorInfoHandle);
                     
-                InteropTrace.Log.EndNativeCall(__nativeCallToken, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
 
                 Interop.CheckError(errorInfoHandle, throwOnFailure: true);
@@ -283,10 +283,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint errorInfoHandle
                     = default;
-                long __nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_LocationViewshed_setPitch", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationViewshed_setPitch", Handle);
                  CoreRT_LocationViewshed_setPitch
                     ((nint)this, value, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(__nativeCallToken, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
 
                 Interop.CheckError(errorInfoHandle, throwOnFailure: true);
@@ -307,11 +307,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // Changes this viewshed in place from the camera. No new native object is made.
             nint errorInfoHandle
                 = default;
-            long __nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_LocationViewshed_updateFromCamera", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocationViewshed_updateFromCamera", Handle);
              CoreRT_LocationViewshed_updateFromCamera
             ((nint)this, (nint)camera,
                        &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(__nativeCallToken, System.IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
             GC.KeepAlive(this);
             // The camera was passed as a raw handle, so it is kept reachable until the native call
             // has returned.

@@ -72,9 +72,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             // Ends with HandleDestroyed instead of EndNativeCall. Any error is written to the
             // caller's errorInfoHandle and is not checked here.
-            long __nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_LocatorAttribute_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocatorAttribute_destroy", Handle);
             CoreRT_LocatorAttribute_destroy((nint)this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(__nativeCallToken, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         // endregion
@@ -99,7 +99,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint errorInfoHandle
                     = default;
-                long __nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_LocatorAttribute_getDisplayName", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocatorAttribute_getDisplayName", Handle);
                 // Converted before the error check. If the check throws, the string is thrown
                 // away.
                 string result
@@ -109,7 +109,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                     (CoreRT_LocatorAttribute_getDisplayName
                     ((nint)this, &errorInfoHandle));
                     
-                InteropTrace.Log.EndNativeCall(__nativeCallToken, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 // Keeps this attribute reachable until the native call has returned, so
                 // finalization cannot destroy the handle during the read.
                 GC.KeepAlive(this);
@@ -133,7 +133,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint errorInfoHandle
                     = default;
-                long __nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_LocatorAttribute_getName", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocatorAttribute_getName", Handle);
                 // Same order as DisplayName: native call and conversion, trace close, keep-alive,
                 // then error check.
                 string result
@@ -143,7 +143,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                     (CoreRT_LocatorAttribute_getName
                     ((nint)this, &errorInfoHandle));
                     
-                InteropTrace.Log.EndNativeCall(__nativeCallToken, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
 
                 Interop.CheckError(errorInfoHandle, throwOnFailure: true);
@@ -165,7 +165,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint errorInfoHandle
                     = default;
-                long __nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_LocatorAttribute_getRequired", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocatorAttribute_getRequired", Handle);
                 // The native flag is an sbyte, and any non-zero value counts as true. For example
                 // 1 and -1 both give true, and only 0 gives false.
                 bool result
@@ -174,7 +174,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                     ((nint)this, &errorInfoHandle) != 0;
                     
                 // The trace gets zero at the end because the result is a flag, not a handle.
-                InteropTrace.Log.EndNativeCall(__nativeCallToken, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
 
                 Interop.CheckError(errorInfoHandle, throwOnFailure: true);
@@ -198,13 +198,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint errorInfoHandle
                     = default;
-                long __nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_LocatorAttribute_getType", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocatorAttribute_getType", Handle);
                 CoreElementType result
                     
                     = CoreRT_LocatorAttribute_getType
                     ((nint)this, &errorInfoHandle);
                     
-                InteropTrace.Log.EndNativeCall(__nativeCallToken, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
 
                 // Runs after the trace is closed, so a failed read is still logged.

@@ -84,11 +84,11 @@ internal sealed partial class CoreLocatorInfo : CoreWrapperBase
     {
         // The trace entry is opened before the destroy call so the handle value can still be
         // logged with it.
-        var nativeCallInfo = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_LocatorInfo_destroy), Handle);
+        var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_LocatorInfo_destroy), Handle);
         CoreRT_LocatorInfo_destroy(this, errorInfoHandle);
         // Handle is only logged here, not passed to native code again, because the native object
         // no longer exists after the call above.
-        InteropTrace.Log.HandleDestroyed(nativeCallInfo, Handle);
+        InteropTrace.Log.HandleDestroyed(callId, Handle);
     }
 
     /// <summary>
@@ -133,12 +133,12 @@ internal sealed partial class CoreLocatorInfo : CoreWrapperBase
         get
         {
             IntPtr outErrorHandle;
-            var nativeCallInfo = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_LocatorInfo_getDescription), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_LocatorInfo_getDescription), Handle);
             // The native string is converted before the error check, so a conversion runs even
             // when the call reported an error.
             var returnVal = Interop.ConvertString(CoreRT_LocatorInfo_getDescription(this, &outErrorHandle));
             // IntPtr.Zero is logged as the result because a string is not a handle worth tracing.
-            InteropTrace.Log.EndNativeCall(nativeCallInfo, IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
             // Only the raw handle reaches native code. This keeps the wrapper reachable until the
             // call has returned, so it cannot be collected mid-call.
             GC.KeepAlive(this);
@@ -153,11 +153,11 @@ internal sealed partial class CoreLocatorInfo : CoreWrapperBase
         get
         {
             IntPtr outErrorHandle;
-            var nativeCallInfo = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_LocatorInfo_getIntersectionResultAttributes), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_LocatorInfo_getIntersectionResultAttributes), Handle);
             var nativeResult = CoreRT_LocatorInfo_getIntersectionResultAttributes(this, &outErrorHandle);
             // Unlike the string and bool getters, the returned handle is traced because it is a
             // new native object.
-            InteropTrace.Log.EndNativeCall(nativeCallInfo, nativeResult, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, nativeResult, outErrorHandle);
             // The handle is wrapped before the error check. If CheckError throws, this wrapper is
             // left for the collector.
             var returnVal = CoreArray.PrivateCreateFromHandle(nativeResult);
@@ -172,9 +172,9 @@ internal sealed partial class CoreLocatorInfo : CoreWrapperBase
         get
         {
             IntPtr outErrorHandle;
-            var nativeCallInfo = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_LocatorInfo_getName), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_LocatorInfo_getName), Handle);
             var returnVal = Interop.ConvertString(CoreRT_LocatorInfo_getName(this, &outErrorHandle));
-            InteropTrace.Log.EndNativeCall(nativeCallInfo, IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(outErrorHandle);
             return returnVal;
@@ -186,9 +186,9 @@ internal sealed partial class CoreLocatorInfo : CoreWrapperBase
         get
         {
             IntPtr outErrorHandle;
-            var nativeCallInfo = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_LocatorInfo_getProperties), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_LocatorInfo_getProperties), Handle);
             var nativeResult = CoreRT_LocatorInfo_getProperties(this, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(nativeCallInfo, nativeResult, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, nativeResult, outErrorHandle);
             // The wrapper is built from the returned handle, so a zero handle gives whatever
             // CoreDictionary.PrivateCreateFromHandle returns for zero.
             var returnVal = CoreDictionary.PrivateCreateFromHandle(nativeResult);
@@ -203,9 +203,9 @@ internal sealed partial class CoreLocatorInfo : CoreWrapperBase
         get
         {
             IntPtr outErrorHandle;
-            var nativeCallInfo = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_LocatorInfo_getResultAttributes), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_LocatorInfo_getResultAttributes), Handle);
             var nativeResult = CoreRT_LocatorInfo_getResultAttributes(this, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(nativeCallInfo, nativeResult, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, nativeResult, outErrorHandle);
             var returnVal = CoreArray.PrivateCreateFromHandle(nativeResult);
             GC.KeepAlive(this);
             Interop.CheckError(outErrorHandle);
@@ -218,9 +218,9 @@ internal sealed partial class CoreLocatorInfo : CoreWrapperBase
         get
         {
             IntPtr outErrorHandle;
-            var nativeCallInfo = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_LocatorInfo_getSearchAttributes), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_LocatorInfo_getSearchAttributes), Handle);
             var nativeResult = CoreRT_LocatorInfo_getSearchAttributes(this, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(nativeCallInfo, nativeResult, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, nativeResult, outErrorHandle);
             var returnVal = CoreArray.PrivateCreateFromHandle(nativeResult);
             GC.KeepAlive(this);
             Interop.CheckError(outErrorHandle);
@@ -233,9 +233,9 @@ internal sealed partial class CoreLocatorInfo : CoreWrapperBase
         get
         {
             IntPtr outErrorHandle;
-            var nativeCallInfo = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_LocatorInfo_getSpatialReference), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_LocatorInfo_getSpatialReference), Handle);
             var nativeResult = CoreRT_LocatorInfo_getSpatialReference(this, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(nativeCallInfo, nativeResult, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, nativeResult, outErrorHandle);
             // The coordinate system comes back as its own handle and is wrapped like the arrays
             // above.
             var returnVal = CoreSpatialReference.PrivateCreateFromHandle(nativeResult);
@@ -250,11 +250,11 @@ internal sealed partial class CoreLocatorInfo : CoreWrapperBase
         get
         {
             IntPtr outErrorHandle;
-            var nativeCallInfo = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_LocatorInfo_getSupportsAddresses), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_LocatorInfo_getSupportsAddresses), Handle);
             // The native side returns a one-byte flag. Any nonzero value, not just 1, is read as
             // true.
             var returnVal = CoreRT_LocatorInfo_getSupportsAddresses(this, &outErrorHandle) != 0;
-            InteropTrace.Log.EndNativeCall(nativeCallInfo, IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(outErrorHandle);
             return returnVal;
@@ -266,9 +266,9 @@ internal sealed partial class CoreLocatorInfo : CoreWrapperBase
         get
         {
             IntPtr outErrorHandle;
-            var nativeCallInfo = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_LocatorInfo_getSupportsIntersections), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_LocatorInfo_getSupportsIntersections), Handle);
             var returnVal = CoreRT_LocatorInfo_getSupportsIntersections(this, &outErrorHandle) != 0;
-            InteropTrace.Log.EndNativeCall(nativeCallInfo, IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(outErrorHandle);
             return returnVal;
@@ -280,9 +280,9 @@ internal sealed partial class CoreLocatorInfo : CoreWrapperBase
         get
         {
             IntPtr outErrorHandle;
-            var nativeCallInfo = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_LocatorInfo_getSupportsPOI), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_LocatorInfo_getSupportsPOI), Handle);
             var returnVal = CoreRT_LocatorInfo_getSupportsPOI(this, &outErrorHandle) != 0;
-            InteropTrace.Log.EndNativeCall(nativeCallInfo, IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(outErrorHandle);
             return returnVal;
@@ -294,9 +294,9 @@ internal sealed partial class CoreLocatorInfo : CoreWrapperBase
         get
         {
             IntPtr outErrorHandle;
-            var nativeCallInfo = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_LocatorInfo_getSupportsSuggestions), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_LocatorInfo_getSupportsSuggestions), Handle);
             var returnVal = CoreRT_LocatorInfo_getSupportsSuggestions(this, &outErrorHandle) != 0;
-            InteropTrace.Log.EndNativeCall(nativeCallInfo, IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(outErrorHandle);
             return returnVal;
@@ -308,9 +308,9 @@ internal sealed partial class CoreLocatorInfo : CoreWrapperBase
         get
         {
             IntPtr outErrorHandle;
-            var nativeCallInfo = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_LocatorInfo_getVersion), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_LocatorInfo_getVersion), Handle);
             var returnVal = Interop.ConvertString(CoreRT_LocatorInfo_getVersion(this, &outErrorHandle));
-            InteropTrace.Log.EndNativeCall(nativeCallInfo, IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(outErrorHandle);
             return returnVal;

@@ -87,9 +87,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		/// </summary>
 		protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
 		{
-			long __perfCounter = InteropTrace.Log.BeginNativeCall("CoreRT_LocatorTask_destroy", Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocatorTask_destroy", Handle);
 			CoreRT_LocatorTask_destroy(this, errorInfoHandle);
-			InteropTrace.Log.HandleDestroyed(__perfCounter, Handle);
+			InteropTrace.Log.HandleDestroyed(callId, Handle);
 		}
 
 		/// <summary>
@@ -143,9 +143,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
             nint __outErrorHandle_native;
             // No handle exists yet, so the trace is opened against zero rather than Handle.
-            long __perfCounter = InteropTrace.Log.BeginNativeCall("CoreRT_LocatorTask_createWithURI", nint.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocatorTask_createWithURI", nint.Zero);
             nint __result = NativeCreateWithURI(Interop.PassStringToCore(uri), &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__perfCounter, __result, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle_native);
 
             // The handle is stored before the error check so that Dispose sees whatever the native
             // create call returned.
@@ -163,12 +163,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
                 nint __outErrorHandle_native;
-                long __perfCounter = InteropTrace.Log.BeginNativeCall("CoreRT_LocatorTask_getAPIKey", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocatorTask_getAPIKey", Handle);
                 // The native string is converted before the error check, and the error check runs
                 // last.
                 string __result = Interop.ConvertString(CoreRT_LocatorTask_getAPIKey(this, &__outErrorHandle_native));
                 // A string result is not a handle, so default is traced in its place.
-                InteropTrace.Log.EndNativeCall(__perfCounter, default, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, default, __outErrorHandle_native);
 
                 // Keeping this reachable until the native call returns stops the finalizer from
                 // destroying the handle during the call. The same applies to every accessor below.
@@ -179,11 +179,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
                 nint __outErrorHandle_native;
-                long __perfCounter = InteropTrace.Log.BeginNativeCall("CoreRT_LocatorTask_setAPIKey", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocatorTask_setAPIKey", Handle);
                 // The key is passed to native code as a converted string; the getter reads it back
                 // from native code rather than from a managed copy.
                 NativeSetAPIKey(this, Interop.PassStringToCore(value), &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__perfCounter, default, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, default, __outErrorHandle_native);
 
                 GC.KeepAlive(this);
 				Interop.CheckError(__outErrorHandle_native);
@@ -195,9 +195,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
                 nint __outErrorHandle_native;
-                long __perfCounter = InteropTrace.Log.BeginNativeCall("CoreRT_LocatorTask_getURI", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocatorTask_getURI", Handle);
                 string __result = Interop.ConvertString(CoreRT_LocatorTask_getURI(this, &__outErrorHandle_native));
-                InteropTrace.Log.EndNativeCall(__perfCounter, default, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, default, __outErrorHandle_native);
 
                 GC.KeepAlive(this);
 				Interop.CheckError(__outErrorHandle_native);
@@ -210,9 +210,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
                 nint __outErrorHandle_native;
-                long __perfCounter = InteropTrace.Log.BeginNativeCall("CoreRT_LocatorTask_getLoadError", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocatorTask_getLoadError", Handle);
                 nint __result_native = CoreRT_LocatorTask_getLoadError(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__perfCounter, __result_native, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_native);
 
                 // The native error is wrapped before CheckError runs, so it is already in managed
                 // hands if the check throws.
@@ -228,9 +228,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
                 nint __outErrorHandle_native;
-                long __perfCounter = InteropTrace.Log.BeginNativeCall("CoreRT_LocatorTask_getLoadStatus", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocatorTask_getLoadStatus", Handle);
                 CoreLoadStatus __result = CoreRT_LocatorTask_getLoadStatus(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__perfCounter, default, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, default, __outErrorHandle_native);
 
                 GC.KeepAlive(this);
 				Interop.CheckError(__outErrorHandle_native);
@@ -243,9 +243,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
                 nint __outErrorHandle_native;
-                long __perfCounter = InteropTrace.Log.BeginNativeCall("CoreRT_LocatorTask_getLocatorInfo", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocatorTask_getLocatorInfo", Handle);
                 nint __result_native = CoreRT_LocatorTask_getLocatorInfo(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__perfCounter, __result_native, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_native);
 
                 // Wrapped before the error check, in the same order as LoadError.
                 CoreLocatorInfo? __result = CoreLocatorInfo.PrivateCreateFromHandle(__result_native);
@@ -268,8 +268,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			// The error is wrapped before the target is checked so that it can still be disposed
 			// when no callback receives it.
 			CoreError? loadError_native = CoreError.PrivateCreateFromHandle(loadError);
-            long __perfCounter = InteropTrace.Log.BeginCallback("Loadable_doneLoading", target == null ? nint.Zero : target.Handle);
-            InteropTrace.Log.HandleReceived(__perfCounter, "CoreError", loadError);
+            long callId = InteropTrace.Log.BeginCallback("Loadable_doneLoading", target == null ? nint.Zero : target.Handle);
+            InteropTrace.Log.HandleReceived(callId, "CoreError", loadError);
 
                                 // The user callback is also held weakly, so a collected listener
                                 // is skipped rather than kept alive by the locator.
@@ -280,7 +280,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
                 // This keeps the wrapper reachable until the user callback has returned.
                 GC.KeepAlive(target);
-                InteropTrace.Log.EndCallback(__perfCounter);
+                InteropTrace.Log.EndCallback(callId);
 		}
 
 		/// <summary>
@@ -294,13 +294,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			// or a collected listener drops the status.
 			CoreLocatorTask? target = System.Runtime.InteropServices.GCHandle.FromIntPtr(targetHandle).Target as CoreLocatorTask;
 			CoreLoadStatus loadStatus_native = loadStatus;
-            long __perfCounter = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", target == null ? nint.Zero : target.Handle);
+            long callId = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", target == null ? nint.Zero : target.Handle);
 
                                 if (target != null && target._weakLoadStatusChangedCallback != null && target._weakLoadStatusChangedCallback.TryGetTarget(out var cb))
                                     cb.LoadStatusChanged(loadStatus_native);
 
                 GC.KeepAlive(target);
-                InteropTrace.Log.EndCallback(__perfCounter);
+                InteropTrace.Log.EndCallback(callId);
 		}
 
 		/// <summary>
@@ -310,9 +310,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe void CancelLoad()
 		{
             nint __outErrorHandle_native;
-            long __perfCounter = InteropTrace.Log.BeginNativeCall("CoreRT_LocatorTask_cancelLoad", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocatorTask_cancelLoad", Handle);
             CoreRT_LocatorTask_cancelLoad(this, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__perfCounter, default, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, default, __outErrorHandle_native);
 
             GC.KeepAlive(this);
 			Interop.CheckError(__outErrorHandle_native);
@@ -321,14 +321,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe CoreTask? GeocodeAsync(string searchText)
 		{
             nint __outErrorHandle_native;
-            long __perfCounter = InteropTrace.Log.BeginNativeCall("CoreRT_LocatorTask_geocode", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocatorTask_geocode", Handle);
             // A strong handle roots this wrapper for the whole native job, so the locator cannot
             // be collected and destroyed while the returned task is still running. It is allocated
             // before the native call so there is no gap in which only native code refers to the
             // wrapper.
             GCHandle __thisHandle_Managed = GCHandle.Alloc(this);
             nint __result_native = NativeGeocode(this, Interop.PassStringToCore(searchText), &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__perfCounter, __result_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_native);
 
 			CoreTask? __result = CoreTask.PrivateCreateFromHandle(__result_native);
 			if (__result != null)
@@ -362,12 +362,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe CoreTask? GeocodeAsync(string searchText, CoreGeocodeParameters parameters)
 		{
             nint __outErrorHandle_native;
-            long __perfCounter = InteropTrace.Log.BeginNativeCall("CoreRT_LocatorTask_geocodeWithParameters", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocatorTask_geocodeWithParameters", Handle);
             // Same keep-alive pattern as GeocodeAsync(string): released on Completed, or at once
             // when no task comes back.
             GCHandle __thisHandle_Managed = GCHandle.Alloc(this);
             nint __result_native = NativeGeocodeWithParameters(this, Interop.PassStringToCore(searchText), parameters, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__perfCounter, __result_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_native);
 
 			CoreTask? __result = CoreTask.PrivateCreateFromHandle(__result_native);
 			// The wrapper is converted to a raw handle for the call. Keeping it reachable until
@@ -397,12 +397,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe CoreTask? GeocodeAsync(CoreDictionary searchValues)
 		{
             nint __outErrorHandle_native;
-            long __perfCounter = InteropTrace.Log.BeginNativeCall("CoreRT_LocatorTask_geocodeWithSearchValues", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocatorTask_geocodeWithSearchValues", Handle);
             // Same keep-alive pattern as GeocodeAsync(string), with searchValues kept reachable
             // through the native call.
             GCHandle __thisHandle_Managed = GCHandle.Alloc(this);
             nint __result_native = CoreRT_LocatorTask_geocodeWithSearchValues(this, searchValues, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__perfCounter, __result_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_native);
 
 			CoreTask? __result = CoreTask.PrivateCreateFromHandle(__result_native);
 			GC.KeepAlive(searchValues);
@@ -430,12 +430,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe CoreTask? GeocodeAsync(CoreDictionary searchValues, CoreGeocodeParameters parameters)
 		{
             nint __outErrorHandle_native;
-            long __perfCounter = InteropTrace.Log.BeginNativeCall("CoreRT_LocatorTask_geocodeWithSearchValuesAndParameters", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocatorTask_geocodeWithSearchValuesAndParameters", Handle);
             // Same keep-alive pattern as GeocodeAsync(string); both the values and the parameters
             // must outlive the native call.
             GCHandle __thisHandle_Managed = GCHandle.Alloc(this);
             nint __result_native = CoreRT_LocatorTask_geocodeWithSearchValuesAndParameters(this, searchValues, parameters, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__perfCounter, __result_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_native);
 
 			CoreTask? __result = CoreTask.PrivateCreateFromHandle(__result_native);
 			GC.KeepAlive(searchValues);
@@ -464,12 +464,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe CoreTask? GeocodeAsync(CoreSuggestResult suggestResult)
 		{
             nint __outErrorHandle_native;
-            long __perfCounter = InteropTrace.Log.BeginNativeCall("CoreRT_LocatorTask_geocodeWithSuggestResult", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocatorTask_geocodeWithSuggestResult", Handle);
             // Same keep-alive pattern as GeocodeAsync(string), with suggestResult kept reachable
             // through the native call.
             GCHandle __thisHandle_Managed = GCHandle.Alloc(this);
             nint __result_native = CoreRT_LocatorTask_geocodeWithSuggestResult(this, suggestResult, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__perfCounter, __result_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_native);
 
 			CoreTask? __result = CoreTask.PrivateCreateFromHandle(__result_native);
 			GC.KeepAlive(suggestResult);
@@ -497,12 +497,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe CoreTask? GeocodeAsync(CoreSuggestResult suggestResult, CoreGeocodeParameters parameters)
 		{
             nint __outErrorHandle_native;
-            long __perfCounter = InteropTrace.Log.BeginNativeCall("CoreRT_LocatorTask_geocodeWithSuggestResultAndParameters", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocatorTask_geocodeWithSuggestResultAndParameters", Handle);
             // Same keep-alive pattern as GeocodeAsync(string); both the suggestion and the
             // parameters must outlive the native call.
             GCHandle __thisHandle_Managed = GCHandle.Alloc(this);
             nint __result_native = CoreRT_LocatorTask_geocodeWithSuggestResultAndParameters(this, suggestResult, parameters, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__perfCounter, __result_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_native);
 
 			CoreTask? __result = CoreTask.PrivateCreateFromHandle(__result_native);
 			GC.KeepAlive(suggestResult);
@@ -535,9 +535,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe void Load()
 		{
             nint __outErrorHandle_native;
-            long __perfCounter = InteropTrace.Log.BeginNativeCall("CoreRT_LocatorTask_load", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocatorTask_load", Handle);
             CoreRT_LocatorTask_load(this, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__perfCounter, default, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, default, __outErrorHandle_native);
 
             GC.KeepAlive(this);
 			Interop.CheckError(__outErrorHandle_native);
@@ -549,9 +549,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe void RetryLoad()
 		{
             nint __outErrorHandle_native;
-            long __perfCounter = InteropTrace.Log.BeginNativeCall("CoreRT_LocatorTask_retryLoad", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocatorTask_retryLoad", Handle);
             CoreRT_LocatorTask_retryLoad(this, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__perfCounter, default, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, default, __outErrorHandle_native);
 
             GC.KeepAlive(this);
 			Interop.CheckError(__outErrorHandle_native);
@@ -560,12 +560,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe CoreTask? ReverseGeocodeAsync(CorePoint location)
 		{
             nint __outErrorHandle_native;
-            long __perfCounter = InteropTrace.Log.BeginNativeCall("CoreRT_LocatorTask_reverseGeocode", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocatorTask_reverseGeocode", Handle);
             // Same keep-alive pattern as GeocodeAsync(string), with location kept reachable
             // through the native call.
             GCHandle __thisHandle_Managed = GCHandle.Alloc(this);
             nint __result_native = CoreRT_LocatorTask_reverseGeocode(this, location, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__perfCounter, __result_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_native);
 
 			CoreTask? __result = CoreTask.PrivateCreateFromHandle(__result_native);
 			GC.KeepAlive(location);
@@ -593,12 +593,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe CoreTask? ReverseGeocodeAsync(CorePoint location, CoreReverseGeocodeParameters parameters)
 		{
             nint __outErrorHandle_native;
-            long __perfCounter = InteropTrace.Log.BeginNativeCall("CoreRT_LocatorTask_reverseGeocodeWithParameters", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocatorTask_reverseGeocodeWithParameters", Handle);
             // Same keep-alive pattern as GeocodeAsync(string); both the location and the
             // parameters must outlive the native call.
             GCHandle __thisHandle_Managed = GCHandle.Alloc(this);
             nint __result_native = CoreRT_LocatorTask_reverseGeocodeWithParameters(this, location, parameters, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__perfCounter, __result_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_native);
 
 			CoreTask? __result = CoreTask.PrivateCreateFromHandle(__result_native);
 			GC.KeepAlive(location);
@@ -627,11 +627,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe CoreTask? SuggestAsync(string searchText)
 		{
             nint __outErrorHandle_native;
-            long __perfCounter = InteropTrace.Log.BeginNativeCall("CoreRT_LocatorTask_suggest", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocatorTask_suggest", Handle);
             // Same keep-alive pattern as GeocodeAsync(string).
             GCHandle __thisHandle_Managed = GCHandle.Alloc(this);
             nint __result_native = NativeSuggest(this, Interop.PassStringToCore(searchText), &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__perfCounter, __result_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_native);
 
 			CoreTask? __result = CoreTask.PrivateCreateFromHandle(__result_native);
 			if (__result != null)
@@ -657,12 +657,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe CoreTask? SuggestAsync(string searchText, CoreSuggestParameters parameters)
 		{
             nint __outErrorHandle_native;
-            long __perfCounter = InteropTrace.Log.BeginNativeCall("CoreRT_LocatorTask_suggestWithParameters", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocatorTask_suggestWithParameters", Handle);
             // Same keep-alive pattern as GeocodeAsync(string), with parameters kept reachable
             // through the native call.
             GCHandle __thisHandle_Managed = GCHandle.Alloc(this);
             nint __result_native = NativeSuggestWithParameters(this, Interop.PassStringToCore(searchText), parameters, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__perfCounter, __result_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_native);
 
 			CoreTask? __result = CoreTask.PrivateCreateFromHandle(__result_native);
 			GC.KeepAlive(parameters);
@@ -707,9 +707,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_LocatorTask_setDoneLoadingCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocatorTask_setDoneLoadingCallback", Handle);
             CoreRT_LocatorTask_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -734,9 +734,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_LocatorTask_setLoadStatusChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocatorTask_setLoadStatusChangedCallback", Handle);
             CoreRT_LocatorTask_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

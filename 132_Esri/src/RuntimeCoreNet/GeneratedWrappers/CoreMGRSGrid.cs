@@ -32,9 +32,9 @@ internal sealed class CoreMGRSGrid : CoreGrid
     /// </summary>
     public CoreMGRSGrid() : this(IntPtr.Zero)
     {
-        long call = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MGRSGrid_create), IntPtr.Zero);
+        long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MGRSGrid_create), IntPtr.Zero);
         IntPtr __returnValue = CoreRT_MGRSGrid_create(out var outErrorHandle);
-        InteropTrace.Log.EndNativeCall(call, __returnValue, outErrorHandle);
+        InteropTrace.Log.EndNativeCall(callId, __returnValue, outErrorHandle);
         this.SetHandle(__returnValue);
         if (outErrorHandle != IntPtr.Zero)
             this.Dispose();
@@ -48,18 +48,18 @@ internal sealed class CoreMGRSGrid : CoreGrid
     {
         get
         {
-            long call = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MGRSGrid_getLabelUnit), this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MGRSGrid_getLabelUnit), this.Handle);
             CoreMGRSGridLabelUnit __returnValue = CoreRT_MGRSGrid_getLabelUnit(this, out var outErrorHandle);
-            InteropTrace.Log.EndNativeCall(call, IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(outErrorHandle);
             return __returnValue;
         }
         set
         {
-            long call = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MGRSGrid_setLabelUnit), this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MGRSGrid_setLabelUnit), this.Handle);
             CoreRT_MGRSGrid_setLabelUnit(this, value, out var outErrorHandle);
-            InteropTrace.Log.EndNativeCall(call, IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(outErrorHandle);
         }

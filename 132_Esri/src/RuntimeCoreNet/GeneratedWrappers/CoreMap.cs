@@ -155,10 +155,10 @@ private static unsafe partial nint CoreRT_Map_fromJSON([System.Runtime.InteropSe
           System.IntPtr __outErrorHandle_native = System.IntPtr.Zero;
            // No handle exists yet, so the trace begins with zero. The new handle is reported when
            // the call ends.
-           long instrIndex = InteropTrace.Log.BeginNativeCall("CoreRT_Map_create", System.IntPtr.Zero);
+           long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Map_create", System.IntPtr.Zero);
           SetHandle(CoreRT_Map_create(&__outErrorHandle_native));
 
-          InteropTrace.Log.EndNativeCall(instrIndex, Handle, __outErrorHandle_native);
+          InteropTrace.Log.EndNativeCall(callId, Handle, __outErrorHandle_native);
           // On a native error, the half-built wrapper is disposed before the error is raised, so
           // any handle already stored is released and not left to the finalizer.
           if (__outErrorHandle_native != System.IntPtr.Zero) {
@@ -177,10 +177,10 @@ private static unsafe partial nint CoreRT_Map_fromJSON([System.Runtime.InteropSe
         public unsafe CoreMap(CoreBasemap basemap) : this(System.IntPtr.Zero) 
         {
           System.IntPtr __outErrorHandle_native = System.IntPtr.Zero;
-            long instrIndex = InteropTrace.Log.BeginNativeCall("CoreRT_Map_createWithBasemap", System.IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Map_createWithBasemap", System.IntPtr.Zero);
           // A null or non-wrapper basemap is passed to native code as a zero handle.
           SetHandle(CoreRT_Map_createWithBasemap((basemap is CoreWrapperBase) ? ((CoreWrapperBase)basemap).Handle : System.IntPtr.Zero, &__outErrorHandle_native));
-           InteropTrace.Log.EndNativeCall(instrIndex, Handle, __outErrorHandle_native);
+           InteropTrace.Log.EndNativeCall(callId, Handle, __outErrorHandle_native);
           // Keeps the basemap wrapper alive until after the native call, so its finalizer cannot
           // release the handle while native code is using it.
           GC.KeepAlive(basemap);
@@ -198,10 +198,10 @@ private static unsafe partial nint CoreRT_Map_fromJSON([System.Runtime.InteropSe
         public unsafe CoreMap(CoreBasemapStyle basemapStyle) : this(System.IntPtr.Zero) 
         {
           System.IntPtr __outErrorHandle_native = System.IntPtr.Zero;
-           long instrIndex = InteropTrace.Log.BeginNativeCall("CoreRT_Map_createWithBasemapStyle", System.IntPtr.Zero);
+           long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Map_createWithBasemapStyle", System.IntPtr.Zero);
           SetHandle(CoreRT_Map_createWithBasemapStyle(basemapStyle, &__outErrorHandle_native));
 
-            InteropTrace.Log.EndNativeCall(instrIndex, Handle, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, Handle, __outErrorHandle_native);
           if (__outErrorHandle_native != System.IntPtr.Zero) {
               Dispose();
           }
@@ -216,10 +216,10 @@ private static unsafe partial nint CoreRT_Map_fromJSON([System.Runtime.InteropSe
         public unsafe CoreMap(CoreItem item) : this(System.IntPtr.Zero) 
         {
           System.IntPtr __outErrorHandle_native = System.IntPtr.Zero;
-           long instrIndex = InteropTrace.Log.BeginNativeCall("CoreRT_Map_createWithItem", System.IntPtr.Zero);
+           long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Map_createWithItem", System.IntPtr.Zero);
           // A null or non-wrapper item is passed to native code as a zero handle.
           SetHandle(CoreRT_Map_createWithItem((item is CoreWrapperBase) ? ((CoreWrapperBase)item).Handle : System.IntPtr.Zero, &__outErrorHandle_native));
-           InteropTrace.Log.EndNativeCall(instrIndex, Handle, __outErrorHandle_native);
+           InteropTrace.Log.EndNativeCall(callId, Handle, __outErrorHandle_native);
           // Keeps the item wrapper alive until the native create call has returned.
           GC.KeepAlive(item);
           if (__outErrorHandle_native != System.IntPtr.Zero) {
@@ -240,10 +240,10 @@ private static unsafe partial nint CoreRT_Map_fromJSON([System.Runtime.InteropSe
         public unsafe CoreMap(CoreSpatialReference spatialReference) : this(System.IntPtr.Zero) 
         {
           System.IntPtr __outErrorHandle_native = System.IntPtr.Zero;
-             long instrIndex = InteropTrace.Log.BeginNativeCall("CoreRT_Map_createWithSpatialReference", System.IntPtr.Zero);
+             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Map_createWithSpatialReference", System.IntPtr.Zero);
           // A null or non-wrapper spatial reference is passed as a zero handle.
           SetHandle(CoreRT_Map_createWithSpatialReference((spatialReference is CoreWrapperBase) ? ((CoreWrapperBase)spatialReference).Handle : System.IntPtr.Zero, &__outErrorHandle_native));
-           InteropTrace.Log.EndNativeCall(instrIndex, Handle, __outErrorHandle_native);
+           InteropTrace.Log.EndNativeCall(callId, Handle, __outErrorHandle_native);
           // Keeps the spatial reference wrapper alive until the native create call has returned.
           GC.KeepAlive(spatialReference);
           if (__outErrorHandle_native != System.IntPtr.Zero) {
@@ -260,11 +260,11 @@ private static unsafe partial nint CoreRT_Map_fromJSON([System.Runtime.InteropSe
         public unsafe CoreMap(System.String uri) : this(System.IntPtr.Zero) 
         {
           System.IntPtr __outErrorHandle_native = System.IntPtr.Zero;
-           long instrIndex = InteropTrace.Log.BeginNativeCall("CoreRT_Map_createWithURI", System.IntPtr.Zero);
+           long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Map_createWithURI", System.IntPtr.Zero);
           // The string is converted for the native side before the call, so there is no managed
           // wrapper to keep alive afterwards.
           SetHandle(CoreRT_Map_createWithURI(Interop.PassStringToCore(uri), &__outErrorHandle_native));
-           InteropTrace.Log.EndNativeCall(instrIndex, Handle, __outErrorHandle_native);
+           InteropTrace.Log.EndNativeCall(callId, Handle, __outErrorHandle_native);
           if (__outErrorHandle_native != System.IntPtr.Zero) {
               Dispose();
           }
@@ -281,12 +281,12 @@ private static unsafe partial nint CoreRT_Map_fromJSON([System.Runtime.InteropSe
         public unsafe System.String URI {
           get {
             System.IntPtr __outErrorHandle_native = System.IntPtr.Zero;
-             long instrIndex = InteropTrace.Log.BeginNativeCall("CoreRT_Map_getURI", this.Handle);
+             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Map_getURI", this.Handle);
             // The native string is converted to a managed string before the error check, and this
             // wrapper is kept alive until the call is done.
             System.String __result = Interop.ConvertString(CoreRT_Map_getURI((this is CoreWrapperBase) ? ((CoreWrapperBase)this).Handle : System.IntPtr.Zero, &__outErrorHandle_native));
 
-             InteropTrace.Log.EndNativeCall(instrIndex, System.IntPtr.Zero, __outErrorHandle_native);
+             InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
             return __result;
@@ -299,9 +299,9 @@ private static unsafe partial nint CoreRT_Map_fromJSON([System.Runtime.InteropSe
         public unsafe CoreColor BackgroundColor {
           get {
             System.IntPtr __outErrorHandle_native = System.IntPtr.Zero;
-             long instrIndex = InteropTrace.Log.BeginNativeCall("CoreRT_Map_getBackgroundColor", this.Handle);
+             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Map_getBackgroundColor", this.Handle);
             System.IntPtr __handle_native = CoreRT_Map_getBackgroundColor((this is CoreWrapperBase) ? ((CoreWrapperBase)this).Handle : System.IntPtr.Zero, &__outErrorHandle_native);
-             InteropTrace.Log.EndNativeCall(instrIndex, __handle_native, __outErrorHandle_native);
+             InteropTrace.Log.EndNativeCall(callId, __handle_native, __outErrorHandle_native);
             // The colour wrapper is built from the returned handle before the error check runs.
             CoreColor __result = CoreColor.PrivateCreateFromHandle(__handle_native);
             GC.KeepAlive(this);
@@ -310,12 +310,12 @@ private static unsafe partial nint CoreRT_Map_fromJSON([System.Runtime.InteropSe
           }
           set {
             System.IntPtr __outErrorHandle_native = System.IntPtr.Zero;
-             long instrIndex = InteropTrace.Log.BeginNativeCall("CoreRT_Map_setBackgroundColor", Handle);
+             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Map_setBackgroundColor", Handle);
             // A null colour is passed as a zero handle. What native code does with it is decided
             // there.
             CoreRT_Map_setBackgroundColor((this is CoreWrapperBase) ? ((CoreWrapperBase)this).Handle : System.IntPtr.Zero, (value is CoreWrapperBase) ? ((CoreWrapperBase)value).Handle : System.IntPtr.Zero, &__outErrorHandle_native);
 
-              InteropTrace.Log.EndNativeCall(instrIndex, System.IntPtr.Zero, __outErrorHandle_native);
+              InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             GC.KeepAlive(this);
             // Keeps the colour wrapper alive until native code has taken its handle.
             GC.KeepAlive(value);
@@ -332,9 +332,9 @@ private static unsafe partial nint CoreRT_Map_fromJSON([System.Runtime.InteropSe
         public unsafe CoreIndoorPositioningDefinition IndoorPositioningDefinition {
           get {
             System.IntPtr __outErrorHandle_native = System.IntPtr.Zero;
-             long instrIndex = InteropTrace.Log.BeginNativeCall("CoreRT_Map_getIndoorPositioningDefinition", this.Handle);
+             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Map_getIndoorPositioningDefinition", this.Handle);
             System.IntPtr __handle_native = CoreRT_Map_getIndoorPositioningDefinition((this is CoreWrapperBase) ? ((CoreWrapperBase)this).Handle : System.IntPtr.Zero, &__outErrorHandle_native);
-             InteropTrace.Log.EndNativeCall(instrIndex, __handle_native, __outErrorHandle_native);
+             InteropTrace.Log.EndNativeCall(callId, __handle_native, __outErrorHandle_native);
             // The returned handle is wrapped as is. The summary states the property is null when
             // the map has no definition.
             CoreIndoorPositioningDefinition __result = CoreIndoorPositioningDefinition.PrivateCreateFromHandle(__handle_native);
@@ -351,9 +351,9 @@ private static unsafe partial nint CoreRT_Map_fromJSON([System.Runtime.InteropSe
         public unsafe CoreEnvelope MaxExtent {
           get {
             System.IntPtr __outErrorHandle_native = System.IntPtr.Zero;
-             long instrIndex = InteropTrace.Log.BeginNativeCall("CoreRT_Map_getMaxExtent", this.Handle);
+             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Map_getMaxExtent", this.Handle);
             System.IntPtr __handle_native = CoreRT_Map_getMaxExtent((this is CoreWrapperBase) ? ((CoreWrapperBase)this).Handle : System.IntPtr.Zero, &__outErrorHandle_native);
-             InteropTrace.Log.EndNativeCall(instrIndex, __handle_native, __outErrorHandle_native);
+             InteropTrace.Log.EndNativeCall(callId, __handle_native, __outErrorHandle_native);
             CoreEnvelope __result = CoreEnvelope.PrivateCreateFromHandle(__handle_native);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
@@ -361,10 +361,10 @@ private static unsafe partial nint CoreRT_Map_fromJSON([System.Runtime.InteropSe
           }
           set {
             System.IntPtr __outErrorHandle_native = System.IntPtr.Zero;
-             long instrIndex = InteropTrace.Log.BeginNativeCall("CoreRT_Map_setMaxExtent", Handle);
+             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Map_setMaxExtent", Handle);
             // A null envelope is passed to native code as a zero handle.
             CoreRT_Map_setMaxExtent((this is CoreWrapperBase) ? ((CoreWrapperBase)this).Handle : System.IntPtr.Zero, (value is CoreWrapperBase) ? ((CoreWrapperBase)value).Handle : System.IntPtr.Zero, &__outErrorHandle_native);
-             InteropTrace.Log.EndNativeCall(instrIndex, System.IntPtr.Zero, __outErrorHandle_native);
+             InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             GC.KeepAlive(this);
             // Keeps the envelope wrapper alive until the native setter has returned.
             GC.KeepAlive(value);
@@ -378,20 +378,20 @@ private static unsafe partial nint CoreRT_Map_fromJSON([System.Runtime.InteropSe
         public unsafe double MaxScale {
           get {
             System.IntPtr __outErrorHandle_native = System.IntPtr.Zero;
-             long instrIndex = InteropTrace.Log.BeginNativeCall("CoreRT_Map_getMaxScale", this.Handle);
+             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Map_getMaxScale", this.Handle);
             double __result = CoreRT_Map_getMaxScale((this is CoreWrapperBase) ? ((CoreWrapperBase)this).Handle : System.IntPtr.Zero, &__outErrorHandle_native);
-             InteropTrace.Log.EndNativeCall(instrIndex, System.IntPtr.Zero, __outErrorHandle_native);
+             InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
             return __result;
           }
           set {
             System.IntPtr __outErrorHandle_native = System.IntPtr.Zero;
-             long instrIndex = InteropTrace.Log.BeginNativeCall("CoreRT_Map_setMaxScale", Handle);
+             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Map_setMaxScale", Handle);
             // The value is passed straight through. Any range check happens in native code and
             // surfaces through the error check below.
             CoreRT_Map_setMaxScale((this is CoreWrapperBase) ? ((CoreWrapperBase)this).Handle : System.IntPtr.Zero, value, &__outErrorHandle_native);
-             InteropTrace.Log.EndNativeCall(instrIndex, System.IntPtr.Zero, __outErrorHandle_native);
+             InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
           }
@@ -403,19 +403,19 @@ private static unsafe partial nint CoreRT_Map_fromJSON([System.Runtime.InteropSe
         public unsafe double MinScale {
           get {
             System.IntPtr __outErrorHandle_native = System.IntPtr.Zero;
-             long instrIndex = InteropTrace.Log.BeginNativeCall("CoreRT_Map_getMinScale", this.Handle);
+             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Map_getMinScale", this.Handle);
             double __result = CoreRT_Map_getMinScale((this is CoreWrapperBase) ? ((CoreWrapperBase)this).Handle : System.IntPtr.Zero, &__outErrorHandle_native);
-             InteropTrace.Log.EndNativeCall(instrIndex, System.IntPtr.Zero, __outErrorHandle_native);
+             InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
             return __result;
           }
           set {
             System.IntPtr __outErrorHandle_native = System.IntPtr.Zero;
-            long instrIndex = InteropTrace.Log.BeginNativeCall("CoreRT_Map_setMinScale", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Map_setMinScale", Handle);
             // The value is passed straight through with no managed-side check against MaxScale.
             CoreRT_Map_setMinScale((this is CoreWrapperBase) ? ((CoreWrapperBase)this).Handle : System.IntPtr.Zero, value, &__outErrorHandle_native);
-             InteropTrace.Log.EndNativeCall(instrIndex, System.IntPtr.Zero, __outErrorHandle_native);
+             InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
           }
@@ -427,9 +427,9 @@ private static unsafe partial nint CoreRT_Map_fromJSON([System.Runtime.InteropSe
         public unsafe CoreOfflineSettings OfflineSettings {
           get {
             System.IntPtr __outErrorHandle_native = System.IntPtr.Zero;
-             long instrIndex = InteropTrace.Log.BeginNativeCall("CoreRT_Map_getOfflineSettings", this.Handle);
+             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Map_getOfflineSettings", this.Handle);
             System.IntPtr __handle_native = CoreRT_Map_getOfflineSettings((this is CoreWrapperBase) ? ((CoreWrapperBase)this).Handle : System.IntPtr.Zero, &__outErrorHandle_native);
-             InteropTrace.Log.EndNativeCall(instrIndex, __handle_native, __outErrorHandle_native);
+             InteropTrace.Log.EndNativeCall(callId, __handle_native, __outErrorHandle_native);
             CoreOfflineSettings __result = CoreOfflineSettings.PrivateCreateFromHandle(__handle_native);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
@@ -455,21 +455,21 @@ private static unsafe partial nint CoreRT_Map_fromJSON([System.Runtime.InteropSe
         public unsafe double ReferenceScale {
           get {
             System.IntPtr __outErrorHandle_native = System.IntPtr.Zero;
-             long instrIndex = InteropTrace.Log.BeginNativeCall("CoreRT_Map_getReferenceScale", this.Handle);
+             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Map_getReferenceScale", this.Handle);
             double __result = CoreRT_Map_getReferenceScale((this is CoreWrapperBase) ? ((CoreWrapperBase)this).Handle : System.IntPtr.Zero, &__outErrorHandle_native);
-             InteropTrace.Log.EndNativeCall(instrIndex, System.IntPtr.Zero, __outErrorHandle_native);
+             InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
             return __result;
           }
           set {
             System.IntPtr __outErrorHandle_native = System.IntPtr.Zero;
-             long instrIndex = InteropTrace.Log.BeginNativeCall("CoreRT_Map_setReferenceScale", Handle);
+             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Map_setReferenceScale", Handle);
             // Zero disables the reference scale. For example, with a reference scale of 1,000 and
             // a map scale of 1:4,000, a 10-DIP line draws at 10 × 1,000 / 4,000 = 2.5 DIPs.
             CoreRT_Map_setReferenceScale((this is CoreWrapperBase) ? ((CoreWrapperBase)this).Handle : System.IntPtr.Zero, value, &__outErrorHandle_native);
 
-              InteropTrace.Log.EndNativeCall(instrIndex, System.IntPtr.Zero, __outErrorHandle_native);
+              InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
           }
@@ -481,11 +481,11 @@ private static unsafe partial nint CoreRT_Map_fromJSON([System.Runtime.InteropSe
         internal unsafe CoreMapSourceType SourceType {
           get {
             System.IntPtr __outErrorHandle_native = System.IntPtr.Zero;
-             long instrIndex = InteropTrace.Log.BeginNativeCall("CoreRT_Map_getSourceType", this.Handle);
+             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Map_getSourceType", this.Handle);
             // The enum value comes back from native code as is and is not checked against defined
             // members.
             CoreMapSourceType __result = CoreRT_Map_getSourceType((this is CoreWrapperBase) ? ((CoreWrapperBase)this).Handle : System.IntPtr.Zero, &__outErrorHandle_native);
-             InteropTrace.Log.EndNativeCall(instrIndex, System.IntPtr.Zero, __outErrorHandle_native);
+             InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
             return __result;
@@ -499,11 +499,11 @@ private static unsafe partial nint CoreRT_Map_fromJSON([System.Runtime.InteropSe
         public unsafe CoreDictionary UnknownJSON {
           get {
             System.IntPtr __outErrorHandle_native = System.IntPtr.Zero;
-             long instrIndex = InteropTrace.Log.BeginNativeCall("CoreRT_Map_getUnknownJSON", this.Handle);
+             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Map_getUnknownJSON", this.Handle);
             // Kept only for callers of the obsolete property. ToJSON returns all of the map's
             // JSON.
             System.IntPtr __handle_native = CoreRT_Map_getUnknownJSON((this is CoreWrapperBase) ? ((CoreWrapperBase)this).Handle : System.IntPtr.Zero, &__outErrorHandle_native);
-             InteropTrace.Log.EndNativeCall(instrIndex, __handle_native, __outErrorHandle_native);
+             InteropTrace.Log.EndNativeCall(callId, __handle_native, __outErrorHandle_native);
             CoreDictionary __result = CoreDictionary.PrivateCreateFromHandle(__handle_native);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
@@ -518,11 +518,11 @@ private static unsafe partial nint CoreRT_Map_fromJSON([System.Runtime.InteropSe
         public unsafe CoreDictionary UnsupportedJSON {
           get {
             System.IntPtr __outErrorHandle_native = System.IntPtr.Zero;
-             long instrIndex = InteropTrace.Log.BeginNativeCall("CoreRT_Map_getUnsupportedJSON", this.Handle);
+             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Map_getUnsupportedJSON", this.Handle);
             // Kept only for callers of the obsolete property. ToJSON returns all of the map's
             // JSON.
             System.IntPtr __handle_native = CoreRT_Map_getUnsupportedJSON((this is CoreWrapperBase) ? ((CoreWrapperBase)this).Handle : System.IntPtr.Zero, &__outErrorHandle_native);
-             InteropTrace.Log.EndNativeCall(instrIndex, __handle_native, __outErrorHandle_native);
+             InteropTrace.Log.EndNativeCall(callId, __handle_native, __outErrorHandle_native);
             CoreDictionary __result = CoreDictionary.PrivateCreateFromHandle(__handle_native);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
@@ -536,9 +536,9 @@ private static unsafe partial nint CoreRT_Map_fromJSON([System.Runtime.InteropSe
         public unsafe CoreVector UtilityNetworks {
           get {
             System.IntPtr __outErrorHandle_native = System.IntPtr.Zero;
-             long instrIndex = InteropTrace.Log.BeginNativeCall("CoreRT_Map_getUtilityNetworks", this.Handle);
+             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Map_getUtilityNetworks", this.Handle);
             System.IntPtr __handle_native = CoreRT_Map_getUtilityNetworks((this is CoreWrapperBase) ? ((CoreWrapperBase)this).Handle : System.IntPtr.Zero, &__outErrorHandle_native);
-             InteropTrace.Log.EndNativeCall(instrIndex, __handle_native, __outErrorHandle_native);
+             InteropTrace.Log.EndNativeCall(callId, __handle_native, __outErrorHandle_native);
             // Wraps the native collection handle returned for this map.
             CoreVector __result = CoreVector.PrivateCreateFromHandle(__handle_native);
             GC.KeepAlive(this);
@@ -547,10 +547,10 @@ private static unsafe partial nint CoreRT_Map_fromJSON([System.Runtime.InteropSe
           }
           set {
             System.IntPtr __outErrorHandle_native = System.IntPtr.Zero;
-             long instrIndex = InteropTrace.Log.BeginNativeCall("CoreRT_Map_setUtilityNetworks", Handle);
+             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Map_setUtilityNetworks", Handle);
             // A null collection is passed to native code as a zero handle.
             CoreRT_Map_setUtilityNetworks((this is CoreWrapperBase) ? ((CoreWrapperBase)this).Handle : System.IntPtr.Zero, (value is CoreWrapperBase) ? ((CoreWrapperBase)value).Handle : System.IntPtr.Zero, &__outErrorHandle_native);
-             InteropTrace.Log.EndNativeCall(instrIndex, System.IntPtr.Zero, __outErrorHandle_native);
+             InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             GC.KeepAlive(this);
             // Keeps the collection wrapper alive until native code has taken its handle.
             GC.KeepAlive(value);
@@ -565,10 +565,10 @@ private static unsafe partial nint CoreRT_Map_fromJSON([System.Runtime.InteropSe
         /// </summary>
         internal unsafe bool CanSaveWithoutForce() {
           System.IntPtr __outErrorHandle_native = System.IntPtr.Zero;
-           long instrIndex = InteropTrace.Log.BeginNativeCall("CoreRT_Map_canSaveWithoutForce", this.Handle);
+           long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Map_canSaveWithoutForce", this.Handle);
           // Native code returns the flag as an sbyte. Any nonzero value counts as true.
           System.Boolean __result = CoreRT_Map_canSaveWithoutForce((this is CoreWrapperBase) ? ((CoreWrapperBase)this).Handle : System.IntPtr.Zero, &__outErrorHandle_native) != 0;
-           InteropTrace.Log.EndNativeCall(instrIndex, System.IntPtr.Zero, __outErrorHandle_native);
+           InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
           GC.KeepAlive(this);
           Interop.CheckError(__outErrorHandle_native);
           return __result;
@@ -579,13 +579,13 @@ private static unsafe partial nint CoreRT_Map_fromJSON([System.Runtime.InteropSe
         /// </summary>
         public static unsafe CoreMap FromJSON(System.String json) {
           System.IntPtr __outErrorHandle_native = System.IntPtr.Zero;
-             long instrIndex = InteropTrace.Log.BeginNativeCall("CoreRT_Map_fromJSON", System.IntPtr.Zero);
+             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Map_fromJSON", System.IntPtr.Zero);
           // Goes through PrivateCreateFromHandle, so the result may be an existing registered
           // wrapper, or null when native code returns a zero handle.
           CoreMap __result = PrivateCreateFromHandle(CoreRT_Map_fromJSON(Interop.PassStringToCore(json), &__outErrorHandle_native));
 
           // The trace gets the new map's handle, or zero when no map was produced.
-          InteropTrace.Log.EndNativeCall(instrIndex, __result is CoreWrapperBase ? ((CoreWrapperBase)__result).Handle :
+          InteropTrace.Log.EndNativeCall(callId, __result is CoreWrapperBase ? ((CoreWrapperBase)__result).Handle :
                                                                                   System.IntPtr.Zero, __outErrorHandle_native);
           Interop.CheckError(__outErrorHandle_native);
           return __result;
@@ -596,14 +596,14 @@ private static unsafe partial nint CoreRT_Map_fromJSON([System.Runtime.InteropSe
         /// </summary>
         public unsafe CoreTask GetNamedTraceConfigurationsFromUtilityNetworkAsync(CoreUtilityNetwork utilityNetwork) {
                 System.IntPtr __outErrorHandle_native = System.IntPtr.Zero;
-            long instrIndex = InteropTrace.Log.BeginNativeCall("CoreRT_Map_getNamedTraceConfigurationsFromUtilityNetworkAsync", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Map_getNamedTraceConfigurationsFromUtilityNetworkAsync", this.Handle);
             // Pins this wrapper with a GCHandle so it cannot be collected while the native task
             // may still call back into it. The handle must be freed exactly once: either when the
             // task completes or, if no task was created, straight away below.
             GCHandle thisHandle =  GCHandle.Alloc(this);
           System.IntPtr __result = CoreRT_Map_getNamedTraceConfigurationsFromUtilityNetworkAsync((this is CoreWrapperBase) ? ((CoreWrapperBase)this).Handle : System.IntPtr.Zero, (utilityNetwork is CoreWrapperBase) ? ((CoreWrapperBase)utilityNetwork).Handle : System.IntPtr.Zero, &__outErrorHandle_native);
 
-            InteropTrace.Log.EndNativeCall(instrIndex, __result, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle_native);
           CoreTask result = CoreTask.PrivateCreateFromHandle(__result);
           // Keeps the utility network wrapper reachable until the native call has taken its
           // handle.
@@ -638,11 +638,11 @@ private static unsafe partial nint CoreRT_Map_fromJSON([System.Runtime.InteropSe
         /// </summary>
         public unsafe System.String ToJSON() {
           System.IntPtr __outErrorHandle_native = System.IntPtr.Zero;
-             long instrIndex = InteropTrace.Log.BeginNativeCall("CoreRT_Map_toJSON", Handle);
+             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Map_toJSON", Handle);
           // The native string is converted to a managed string before the error check.
           System.String __result = Interop.ConvertString(CoreRT_Map_toJSON((this is CoreWrapperBase) ? ((CoreWrapperBase)this).Handle : System.IntPtr.Zero, &__outErrorHandle_native));
 
-             InteropTrace.Log.EndNativeCall(instrIndex, System.IntPtr.Zero, __outErrorHandle_native);
+             InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
           // Keeps this wrapper, and with it the native map, alive until serialization has
           // finished.
           GC.KeepAlive(this);

@@ -79,9 +79,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // attached only after the native create call returns.
             IntPtr errorHandle;
             // There is no handle yet, so the trace is opened against zero.
-            var traceHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_create), IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_create), IntPtr.Zero);
             var resultHandle = CoreRT_MapView_create(width, height, screenScale, pulse, out errorHandle);
-            InteropTrace.Log.EndNativeCall(traceHandle, resultHandle, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, resultHandle, errorHandle);
             // The handle is stored before the error test so that Dispose below has a native object
             // to release. This matters when create returns a handle and reports an error at the
             // same time.
@@ -103,11 +103,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorHandle;
-                var traceHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_getAllowMagnifierToPanMap), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_getAllowMagnifierToPanMap), Handle);
                 // Booleans cross as sbyte, and any nonzero value reads as true.
                 var result = CoreRT_MapView_getAllowMagnifierToPanMap(this, out errorHandle) != 0;
                 // Value results are not handles, so the trace is given zero in their place.
-                InteropTrace.Log.EndNativeCall(traceHandle, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 // Only the raw handle reaches native code. Keeping the wrapper reachable until
                 // here stops it from being collected while the call is still running. Moving this
                 // above the call would remove that guarantee.
@@ -118,10 +118,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorHandle;
-                var traceHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_setAllowMagnifierToPanMap), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_setAllowMagnifierToPanMap), Handle);
                 // Sent as exactly 1 or 0.
                 CoreRT_MapView_setAllowMagnifierToPanMap(this, value ? (sbyte)1 : (sbyte)0, out errorHandle);
-                InteropTrace.Log.EndNativeCall(traceHandle, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
             }
@@ -135,9 +135,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorHandle;
-                var traceHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_getBackgroundGrid), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_getBackgroundGrid), Handle);
                 var resultHandle = CoreRT_MapView_getBackgroundGrid(this, out errorHandle);
-                InteropTrace.Log.EndNativeCall(traceHandle, resultHandle, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, resultHandle, errorHandle);
                 // The handle is wrapped before the error check. Any nonzero handle that came back
                 // therefore has a managed owner even if CheckError then raises, and a zero handle
                 // becomes null.
@@ -149,11 +149,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorHandle;
-                var traceHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_setBackgroundGrid), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_setBackgroundGrid), Handle);
                 // The grid crosses as a raw handle. The KeepAlive on value below holds the
                 // argument wrapper until native code has finished reading it.
                 CoreRT_MapView_setBackgroundGrid(this, value, out errorHandle);
-                InteropTrace.Log.EndNativeCall(traceHandle, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(errorHandle);
@@ -168,9 +168,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorHandle;
-                var traceHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_getGeometryEditor), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_getGeometryEditor), Handle);
                 var resultHandle = CoreRT_MapView_getGeometryEditor(this, out errorHandle);
-                InteropTrace.Log.EndNativeCall(traceHandle, resultHandle, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, resultHandle, errorHandle);
                 var result = CoreGeometryEditor.PrivateCreateFromHandle(resultHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
@@ -179,11 +179,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorHandle;
-                var traceHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_setGeometryEditor), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_setGeometryEditor), Handle);
                 // The editor crosses as a raw handle and is kept alive below until the call has
                 // returned.
                 CoreRT_MapView_setGeometryEditor(this, value, out errorHandle);
-                InteropTrace.Log.EndNativeCall(traceHandle, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(errorHandle);
@@ -201,9 +201,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorHandle;
-                var traceHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_getLocationDisplay), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_getLocationDisplay), Handle);
                 var resultHandle = CoreRT_MapView_getLocationDisplay(this, out errorHandle);
-                InteropTrace.Log.EndNativeCall(traceHandle, resultHandle, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, resultHandle, errorHandle);
                 var result = CoreLocationDisplay.PrivateCreateFromHandle(resultHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
@@ -212,11 +212,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorHandle;
-                var traceHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_setLocationDisplay), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_setLocationDisplay), Handle);
                 // The location display crosses as a raw handle and is kept alive below until the
                 // call has returned.
                 CoreRT_MapView_setLocationDisplay(this, value, out errorHandle);
-                InteropTrace.Log.EndNativeCall(traceHandle, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(errorHandle);
@@ -231,9 +231,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorHandle;
-                var traceHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_getMagnifierEnabled), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_getMagnifierEnabled), Handle);
                 var result = CoreRT_MapView_getMagnifierEnabled(this, out errorHandle) != 0;
-                InteropTrace.Log.EndNativeCall(traceHandle, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
                 return result;
@@ -241,9 +241,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorHandle;
-                var traceHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_setMagnifierEnabled), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_setMagnifierEnabled), Handle);
                 CoreRT_MapView_setMagnifierEnabled(this, value ? (sbyte)1 : (sbyte)0, out errorHandle);
-                InteropTrace.Log.EndNativeCall(traceHandle, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
             }
@@ -257,9 +257,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorHandle;
-                var traceHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_getMap), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_getMap), Handle);
                 var resultHandle = CoreRT_MapView_getMap(this, out errorHandle);
-                InteropTrace.Log.EndNativeCall(traceHandle, resultHandle, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, resultHandle, errorHandle);
                 var result = CoreMap.PrivateCreateFromHandle(resultHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
@@ -268,11 +268,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorHandle;
-                var traceHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_setMap), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_setMap), Handle);
                 // The map crosses as a raw handle and is kept alive below until the call has
                 // returned.
                 CoreRT_MapView_setMap(this, value, out errorHandle);
-                InteropTrace.Log.EndNativeCall(traceHandle, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(errorHandle);
@@ -290,11 +290,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorHandle;
-                var traceHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_getRotation), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_getRotation), Handle);
                 // This is read-only here. Rotation changes go through SetViewpointRotationAsync or
                 // InteractionRotate.
                 var result = CoreRT_MapView_getRotation(this, out errorHandle);
-                InteropTrace.Log.EndNativeCall(traceHandle, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
                 return result;
@@ -315,11 +315,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorHandle;
-                var traceHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_getScale), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_getScale), Handle);
                 // This is read-only. A larger value is further out: at 50000 the view shows five
                 // times the ground distance it shows at 10000.
                 var result = CoreRT_MapView_getScale(this, out errorHandle);
-                InteropTrace.Log.EndNativeCall(traceHandle, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
                 return result;
@@ -344,11 +344,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorHandle;
-                var traceHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_getUnitsPerDIP), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_getUnitsPerDIP), Handle);
                 // For a metre-based spatial reference and a value of 2.5, a 100 DIP line on screen
                 // spans 250 metres.
                 var result = CoreRT_MapView_getUnitsPerDIP(this, out errorHandle);
-                InteropTrace.Log.EndNativeCall(traceHandle, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
                 return result;
@@ -366,9 +366,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorHandle;
-                var traceHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_getViewInsets), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_getViewInsets), Handle);
                 var resultHandle = CoreRT_MapView_getViewInsets(this, out errorHandle);
-                InteropTrace.Log.EndNativeCall(traceHandle, resultHandle, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, resultHandle, errorHandle);
                 var result = CoreInsets.PrivateCreateFromHandle(resultHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
@@ -377,11 +377,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorHandle;
-                var traceHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_setViewInsets), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_setViewInsets), Handle);
                 // The insets cross as a raw handle and are kept alive below until the call has
                 // returned.
                 CoreRT_MapView_setViewInsets(this, value, out errorHandle);
-                InteropTrace.Log.EndNativeCall(traceHandle, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(errorHandle);
@@ -406,9 +406,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorHandle;
-                var traceHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_getVisibleArea), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_getVisibleArea), Handle);
                 var resultHandle = CoreRT_MapView_getVisibleArea(this, out errorHandle);
-                InteropTrace.Log.EndNativeCall(traceHandle, resultHandle, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, resultHandle, errorHandle);
                 // A zero handle from native comes back as null.
                 var result = CorePolygon.PrivateCreateFromHandle(resultHandle);
                 GC.KeepAlive(this);
@@ -435,9 +435,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorHandle;
-                var traceHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_getWrapAroundMode), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_getWrapAroundMode), Handle);
                 var result = CoreRT_MapView_getWrapAroundMode(this, out errorHandle);
-                InteropTrace.Log.EndNativeCall(traceHandle, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
                 return result;
@@ -445,11 +445,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorHandle;
-                var traceHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_setWrapAroundMode), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_setWrapAroundMode), Handle);
                 // The enum crosses by value, so unlike the object setters there is no argument to
                 // keep alive.
                 CoreRT_MapView_setWrapAroundMode(this, value, out errorHandle);
-                InteropTrace.Log.EndNativeCall(traceHandle, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
             }
@@ -465,7 +465,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // collected, or if none was ever set, the notification is dropped silently and nothing
             // is unregistered.
             var target = GCHandle.FromIntPtr(targetHandle).Target as CoreMapView;
-            var traceHandle = InteropTrace.Log.BeginCallback(nameof(OnPrivateMapView_GeometryEditorChanged), target != null ? target.Handle : IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginCallback(nameof(OnPrivateMapView_GeometryEditorChanged), target != null ? target.Handle : IntPtr.Zero);
             if (target != null && target._weakGeometryEditorChangedCallback != null && target._weakGeometryEditorChangedCallback.TryGetTarget(out var callback)) {
                 // This runs synchronously on whichever thread native code raised the notification
                 // from. Nothing here catches exceptions, and an exception cannot unwind out of an
@@ -474,7 +474,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             // Keeps the wrapper reachable until the listener has returned.
             GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(traceHandle);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         // [UnmanagedCallersOnly] indicates we can marshal this static method as a function pointer to native Runtime Core.
@@ -482,7 +482,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static void OnPrivateMapView_GeometryEditorPerformSnapHaptic(IntPtr targetHandle, CoreSnapState snapState) {
             var target = GCHandle.FromIntPtr(targetHandle).Target as CoreMapView;
             var tempSnapState = snapState;
-            var traceHandle = InteropTrace.Log.BeginCallback(nameof(OnPrivateMapView_GeometryEditorPerformSnapHaptic), target != null ? target.Handle : IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginCallback(nameof(OnPrivateMapView_GeometryEditorPerformSnapHaptic), target != null ? target.Handle : IntPtr.Zero);
             if (target != null && target._weakGeometryEditorPerformSnapHapticCallback != null && target._weakGeometryEditorPerformSnapHapticCallback.TryGetTarget(out var callback)) {
                 // The same rules as GeometryEditorChanged apply: a missing or collected listener
                 // drops the call, and the listener must not throw. The snap state is handed on by
@@ -490,42 +490,42 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 callback.GeometryEditorPerformSnapHaptic(tempSnapState);
             }
             GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(traceHandle);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         // [UnmanagedCallersOnly] indicates we can marshal this static method as a function pointer to native Runtime Core.
         [UnmanagedCallersOnly(CallConvs = new[] { typeof(System.Runtime.CompilerServices.CallConvCdecl) })]
         private static void OnPrivateMapView_RotationChanged(IntPtr targetHandle) {
             var target = GCHandle.FromIntPtr(targetHandle).Target as CoreMapView;
-            var traceHandle = InteropTrace.Log.BeginCallback(nameof(OnPrivateMapView_RotationChanged), target != null ? target.Handle : IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginCallback(nameof(OnPrivateMapView_RotationChanged), target != null ? target.Handle : IntPtr.Zero);
             if (target != null && target._weakRotationChangedCallback != null && target._weakRotationChangedCallback.TryGetTarget(out var callback)) {
                 // The same dispatch rules as GeometryEditorChanged apply here.
                 callback.RotationChanged();
             }
             GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(traceHandle);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         // [UnmanagedCallersOnly] indicates we can marshal this static method as a function pointer to native Runtime Core.
         [UnmanagedCallersOnly(CallConvs = new[] { typeof(System.Runtime.CompilerServices.CallConvCdecl) })]
         private static void OnPrivateMapView_ScaleChanged(IntPtr targetHandle) {
             var target = GCHandle.FromIntPtr(targetHandle).Target as CoreMapView;
-            var traceHandle = InteropTrace.Log.BeginCallback(nameof(OnPrivateMapView_ScaleChanged), target != null ? target.Handle : IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginCallback(nameof(OnPrivateMapView_ScaleChanged), target != null ? target.Handle : IntPtr.Zero);
             if (target != null && target._weakScaleChangedCallback != null && target._weakScaleChangedCallback.TryGetTarget(out var callback)) {
                 // The same dispatch rules as GeometryEditorChanged apply here.
                 callback.ScaleChanged();
             }
             GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(traceHandle);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         internal unsafe bool AreInsetsValidAfterResize()
         {
             IntPtr errorHandle;
-            var traceHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_areInsetsValidAfterResize), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_areInsetsValidAfterResize), Handle);
             // A nonzero result reads as true.
             var result = CoreRT_MapView_areInsetsValidAfterResize(this, out errorHandle) != 0;
-            InteropTrace.Log.EndNativeCall(traceHandle, IntPtr.Zero, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle);
             return result;
@@ -534,9 +534,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         internal unsafe void HideMagnifier()
         {
             IntPtr errorHandle;
-            var traceHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_hideMagnifier), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_hideMagnifier), Handle);
             CoreRT_MapView_hideMagnifier(this, out errorHandle);
-            InteropTrace.Log.EndNativeCall(traceHandle, IntPtr.Zero, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle);
         }
@@ -555,7 +555,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreTask IdentifyGeometryEditorAsync(CoreCoordinate2D screenPoint, double tolerance)
         {
             IntPtr errorHandle;
-            var traceHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_identifyGeometryEditorAsync), 
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_identifyGeometryEditorAsync), 
                 Handle);
             // This strong GCHandle keeps the wrapper alive while the native operation is
             // outstanding. It must be released exactly once. When a task comes back, the Completed
@@ -563,7 +563,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // Any new async method has to keep both paths, or the wrapper will never be collected.
             var thisHandle = GCHandle.Alloc(this); // referenced by native function: keep us alive for duration of call
             var resultHandle = CoreRT_MapView_identifyGeometryEditorAsync(this, screenPoint, tolerance, out errorHandle);
-            InteropTrace.Log.EndNativeCall(traceHandle, resultHandle, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, resultHandle, errorHandle);
             CoreTask result = CoreTask.PrivateCreateFromHandle(resultHandle);
             if (result != null) {
                 EventHandler completedHandler = null;
@@ -590,9 +590,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         internal unsafe void InteractionDrag(double deltaX, double deltaY)
         {
             IntPtr errorHandle;
-            var traceHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_interactionDrag), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_interactionDrag), Handle);
             CoreRT_MapView_interactionDrag(this, deltaX, deltaY, out errorHandle);
-            InteropTrace.Log.EndNativeCall(traceHandle, IntPtr.Zero, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle);
         }
@@ -600,9 +600,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         internal unsafe void InteractionFlingAnimated(double deltaX, double deltaY)
         {
             IntPtr errorHandle;
-            var traceHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_interactionFlingAnimated), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_interactionFlingAnimated), Handle);
             CoreRT_MapView_interactionFlingAnimated(this, deltaX, deltaY, out errorHandle);
-            InteropTrace.Log.EndNativeCall(traceHandle, IntPtr.Zero, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle);
         }
@@ -610,11 +610,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         internal unsafe void InteractionRotate(double angleDegrees, CoreCoordinate2D screenPoint)
         {
             IntPtr errorHandle;
-            var traceHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_interactionRotate), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_interactionRotate), Handle);
             // The angle is in degrees, and the screen point is the position the rotation is
             // applied about.
             CoreRT_MapView_interactionRotate(this, angleDegrees, screenPoint, out errorHandle);
-            InteropTrace.Log.EndNativeCall(traceHandle, IntPtr.Zero, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle);
         }
@@ -622,10 +622,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         internal unsafe bool InteractionUseLocationDisplayAnchor()
         {
             IntPtr errorHandle;
-            var traceHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_interactionUseLocationDisplayAnchor), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_interactionUseLocationDisplayAnchor), Handle);
             // A nonzero result reads as true.
             var result = CoreRT_MapView_interactionUseLocationDisplayAnchor(this, out errorHandle) != 0;
-            InteropTrace.Log.EndNativeCall(traceHandle, IntPtr.Zero, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle);
             return result;
@@ -634,11 +634,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         internal unsafe void InteractionZoomToScale(double scale, CoreCoordinate2D screenPoint)
         {
             IntPtr errorHandle;
-            var traceHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_interactionZoomToScale), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_interactionZoomToScale), Handle);
             // The scale is absolute and is passed unchanged. The screen point is the position the
             // zoom is applied about.
             CoreRT_MapView_interactionZoomToScale(this, scale, screenPoint, out errorHandle);
-            InteropTrace.Log.EndNativeCall(traceHandle, IntPtr.Zero, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle);
         }
@@ -657,12 +657,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreCoordinate2D LocationToScreen(CorePoint mapPoint)
         {
             IntPtr errorHandle;
-            var traceHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_locationToScreen), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_locationToScreen), Handle);
             // Coordinates are DIPs counted from the bottom-left corner of the view, so y grows
             // upward. With a screen scale of 2.0, a result of (100, 50) is (200, 100) in device
             // pixels.
             var result = CoreRT_MapView_locationToScreen(this, mapPoint, out errorHandle);
-            InteropTrace.Log.EndNativeCall(traceHandle, IntPtr.Zero, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             // The point crosses as a raw handle and is held only until the call has returned.
             GC.KeepAlive(mapPoint);
@@ -685,9 +685,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CorePoint ScreenToLocation(CoreCoordinate2D screen)
         {
             IntPtr errorHandle;
-            var traceHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_screenToLocation), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_screenToLocation), Handle);
             var resultHandle = CoreRT_MapView_screenToLocation(this, screen, out errorHandle);
-            InteropTrace.Log.EndNativeCall(traceHandle, resultHandle, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, resultHandle, errorHandle);
             // A zero handle from native becomes null, so callers must allow for a null point.
             var result = CorePoint.PrivateCreateFromHandle(resultHandle);
             GC.KeepAlive(this);
@@ -701,9 +701,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         internal unsafe void SetMagnifierImages(CoreImage mask, CoreImage overlay)
         {
             IntPtr errorHandle;
-            var traceHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_setMagnifierImages), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_setMagnifierImages), Handle);
             CoreRT_MapView_setMagnifierImages(this, mask, overlay, out errorHandle);
-            InteropTrace.Log.EndNativeCall(traceHandle, IntPtr.Zero, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             GC.KeepAlive(mask);
             GC.KeepAlive(overlay);
@@ -718,9 +718,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         internal unsafe void SetMagnifierImages(CoreImage mask, CoreImage overlay, float height, float width)
         {
             IntPtr errorHandle;
-            var traceHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_setMagnifierImagesWithSize), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_setMagnifierImagesWithSize), Handle);
             CoreRT_MapView_setMagnifierImagesWithSize(this, mask, overlay, height, width, out errorHandle);
-            InteropTrace.Log.EndNativeCall(traceHandle, IntPtr.Zero, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             GC.KeepAlive(mask);
             GC.KeepAlive(overlay);
@@ -735,13 +735,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreTask SetViewpointCenterAsync(CorePoint center)
         {
             IntPtr errorHandle;
-            var traceHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_setViewpointCenterAsync), 
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_setViewpointCenterAsync), 
                 Handle);
             // This follows the same lifetime rule as IdentifyGeometryEditorAsync. The pin is
             // released by the Completed handler, or at once when no task comes back.
             var thisHandle = GCHandle.Alloc(this); // referenced by native function: keep us alive for duration of call
             var resultHandle = CoreRT_MapView_setViewpointCenterAsync(this, center, out errorHandle);
-            InteropTrace.Log.EndNativeCall(traceHandle, resultHandle, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, resultHandle, errorHandle);
             CoreTask result = CoreTask.PrivateCreateFromHandle(resultHandle);
             // The center point is needed only until the native call returns. It is kept alive that
             // far but, unlike this, not pinned for the task's lifetime.
@@ -772,12 +772,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreTask SetViewpointCenterAsync(CorePoint center, double scale)
         {
             IntPtr errorHandle;
-            var traceHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_setViewpointCenterWithScaleAsync), 
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_setViewpointCenterWithScaleAsync), 
                 Handle);
             // This follows the same pinning and release rule as the other viewpoint methods.
             var thisHandle = GCHandle.Alloc(this); // referenced by native function: keep us alive for duration of call
             var resultHandle = CoreRT_MapView_setViewpointCenterWithScaleAsync(this, center, scale, out errorHandle);
-            InteropTrace.Log.EndNativeCall(traceHandle, resultHandle, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, resultHandle, errorHandle);
             CoreTask result = CoreTask.PrivateCreateFromHandle(resultHandle);
             // The center is held until the native call returns. The scale crosses by value.
             GC.KeepAlive(center);
@@ -809,12 +809,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreTask SetViewpointGeometryAsync(CoreGeometry boundingGeometry)
         {
             IntPtr errorHandle;
-            var traceHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_setViewpointGeometryAsync), 
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_setViewpointGeometryAsync), 
                 Handle);
             // This follows the same pinning and release rule as the other viewpoint methods.
             var thisHandle = GCHandle.Alloc(this); // referenced by native function: keep us alive for duration of call
             var resultHandle = CoreRT_MapView_setViewpointGeometryAsync(this, boundingGeometry, out errorHandle);
-            InteropTrace.Log.EndNativeCall(traceHandle, resultHandle, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, resultHandle, errorHandle);
             CoreTask result = CoreTask.PrivateCreateFromHandle(resultHandle);
             // The geometry is held only until the native call returns, not for the life of the
             // task.
@@ -849,12 +849,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreTask SetViewpointGeometryAsync(CoreGeometry boundingGeometry, double paddingInDiPs)
         {
             IntPtr errorHandle;
-            var traceHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_setViewpointGeometryWithPaddingAsync), 
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_setViewpointGeometryWithPaddingAsync), 
                 Handle);
             // This follows the same pinning and release rule as the other viewpoint methods.
             var thisHandle = GCHandle.Alloc(this); // referenced by native function: keep us alive for duration of call
             var resultHandle = CoreRT_MapView_setViewpointGeometryWithPaddingAsync(this, boundingGeometry, paddingInDiPs, out errorHandle);
-            InteropTrace.Log.EndNativeCall(traceHandle, resultHandle, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, resultHandle, errorHandle);
             CoreTask result = CoreTask.PrivateCreateFromHandle(resultHandle);
             // The geometry is held only until the native call returns. The padding is in DIPs and
             // crosses by value.
@@ -883,13 +883,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreTask SetViewpointRotationAsync(double angleDegrees)
         {
             IntPtr errorHandle;
-            var traceHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_setViewpointRotationAsync), 
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_setViewpointRotationAsync), 
                 Handle);
             // This follows the same pinning and release rule as the other viewpoint methods. Only
             // the wrapper needs holding, because the angle crosses by value.
             var thisHandle = GCHandle.Alloc(this); // referenced by native function: keep us alive for duration of call
             var resultHandle = CoreRT_MapView_setViewpointRotationAsync(this, angleDegrees, out errorHandle);
-            InteropTrace.Log.EndNativeCall(traceHandle, resultHandle, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, resultHandle, errorHandle);
             CoreTask result = CoreTask.PrivateCreateFromHandle(resultHandle);
             if (result != null) {
                 EventHandler completedHandler = null;
@@ -920,13 +920,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreTask SetViewpointScaleAsync(double scale)
         {
             IntPtr errorHandle;
-            var traceHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_setViewpointScaleAsync), 
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_setViewpointScaleAsync), 
                 Handle);
             // This follows the same pinning and release rule as the other viewpoint methods. The
             // scale is absolute, not a factor.
             var thisHandle = GCHandle.Alloc(this); // referenced by native function: keep us alive for duration of call
             var resultHandle = CoreRT_MapView_setViewpointScaleAsync(this, scale, out errorHandle);
-            InteropTrace.Log.EndNativeCall(traceHandle, resultHandle, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, resultHandle, errorHandle);
             CoreTask result = CoreTask.PrivateCreateFromHandle(resultHandle);
             if (result != null) {
                 EventHandler completedHandler = null;
@@ -954,12 +954,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreTask SetViewpointAsync(CoreViewpoint viewpoint, float durationSeconds, CoreAnimationCurve curve)
         {
             IntPtr errorHandle;
-            var traceHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_setViewpointWithDurationAndCurveAsync), 
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_setViewpointWithDurationAndCurveAsync), 
                 Handle);
             // This follows the same pinning and release rule as the other viewpoint methods.
             var thisHandle = GCHandle.Alloc(this); // referenced by native function: keep us alive for duration of call
             var resultHandle = CoreRT_MapView_setViewpointWithDurationAndCurveAsync(this, viewpoint, durationSeconds, curve, out errorHandle);
-            InteropTrace.Log.EndNativeCall(traceHandle, resultHandle, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, resultHandle, errorHandle);
             CoreTask result = CoreTask.PrivateCreateFromHandle(resultHandle);
             // The viewpoint is held until the native call returns. The duration, in seconds, and
             // the curve both cross by value.
@@ -987,9 +987,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         internal unsafe bool ShowMagnifierAt(CoreCoordinate2D coordinate)
         {
             IntPtr errorHandle;
-            var traceHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_showMagnifierAt), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_showMagnifierAt), Handle);
             var result = CoreRT_MapView_showMagnifierAt(this, coordinate, out errorHandle) != 0;
-            InteropTrace.Log.EndNativeCall(traceHandle, IntPtr.Zero, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle);
             return result;
@@ -1001,9 +1001,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         internal unsafe bool ShowMagnifier(CoreCoordinate2D coordinate)
         {
             IntPtr errorHandle;
-            var traceHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_showMagnifierWithOffsetAt), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_showMagnifierWithOffsetAt), Handle);
             var result = CoreRT_MapView_showMagnifierWithOffsetAt(this, coordinate, out errorHandle) != 0;
-            InteropTrace.Log.EndNativeCall(traceHandle, IntPtr.Zero, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle);
             return result;
@@ -1012,9 +1012,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         internal unsafe void StopAnimations()
         {
             IntPtr errorHandle;
-            var traceHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_stopAnimations), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_stopAnimations), Handle);
             CoreRT_MapView_stopAnimations(this, out errorHandle);
-            InteropTrace.Log.EndNativeCall(traceHandle, IntPtr.Zero, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle);
         }
@@ -1022,9 +1022,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         internal unsafe void StopPanAnimations()
         {
             IntPtr errorHandle;
-            var traceHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_stopPanAnimations), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_MapView_stopPanAnimations), Handle);
             CoreRT_MapView_stopPanAnimations(this, out errorHandle);
-            InteropTrace.Log.EndNativeCall(traceHandle, IntPtr.Zero, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle);
         }
@@ -1214,9 +1214,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_MapView_setGeometryEditorChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MapView_setGeometryEditorChangedCallback", Handle);
             CoreRT_MapView_setGeometryEditorChangedCallback((IntPtr)(this), nativeCallback, targetHandle, out __outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -1241,9 +1241,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_MapView_setGeometryEditorPerformSnapHapticCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MapView_setGeometryEditorPerformSnapHapticCallback", Handle);
             CoreRT_MapView_setGeometryEditorPerformSnapHapticCallback((IntPtr)(this), nativeCallback, targetHandle, out __outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -1268,9 +1268,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_MapView_setRotationChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MapView_setRotationChangedCallback", Handle);
             CoreRT_MapView_setRotationChangedCallback((IntPtr)(this), nativeCallback, targetHandle, out __outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -1295,9 +1295,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_MapView_setScaleChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MapView_setScaleChangedCallback", Handle);
             CoreRT_MapView_setScaleChangedCallback((IntPtr)(this), nativeCallback, targetHandle, out __outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

@@ -97,10 +97,10 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                 var pOutError = &outError;
                 // The trace is opened before the call and closed after it with the error handle,
                 // so failing calls are traced as well.
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_MarkerSceneSymbol_getAnchorPosition", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_MarkerSceneSymbol_getAnchorPosition", Handle);
                 var __retVal = CoreRT_MarkerSceneSymbol_getAnchorPosition((nint)this, pOutError);
                 // Plain values are not handles, so the trace's return slot gets default(IntPtr).
-                InteropTrace.Log.EndNativeCall(traceId, default(IntPtr), outError);
+                InteropTrace.Log.EndNativeCall(callId, default(IntPtr), outError);
                 // After the (nint)this conversion nothing else refers to the wrapper. KeepAlive
                 // stops it being collected while native code is still working with its handle.
                 System.GC.KeepAlive(this);
@@ -114,11 +114,11 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             {
                 IntPtr outError;
                 var pOutError = &outError;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_MarkerSceneSymbol_setAnchorPosition", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_MarkerSceneSymbol_setAnchorPosition", Handle);
                 // The value reaches native code before any error check, so a reported error
                 // surfaces only after the call has been made.
                 CoreRT_MarkerSceneSymbol_setAnchorPosition((nint)this, value, pOutError);
-                InteropTrace.Log.EndNativeCall(traceId, default(IntPtr), outError);
+                InteropTrace.Log.EndNativeCall(callId, default(IntPtr), outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
             }
@@ -130,11 +130,11 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             {
                 IntPtr outError;
                 var pOutError = &outError;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_MarkerSceneSymbol_getColor", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_MarkerSceneSymbol_getColor", Handle);
                 var __retVal = CoreRT_MarkerSceneSymbol_getColor((nint)this, pOutError);
                 // Unlike the other accessors, this one records the returned colour handle in the
                 // trace.
-                InteropTrace.Log.EndNativeCall(traceId, __retVal, outError);
+                InteropTrace.Log.EndNativeCall(callId, __retVal, outError);
                 // The handle is wrapped before the error check runs.
                 var __result0 = CoreColor.PrivateCreateFromHandle(__retVal);
                 System.GC.KeepAlive(this);
@@ -147,9 +147,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             {
                 IntPtr outError;
                 var pOutError = &outError;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_MarkerSceneSymbol_setColor", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_MarkerSceneSymbol_setColor", Handle);
                 CoreRT_MarkerSceneSymbol_setColor((nint)this, (nint)value, pOutError);
-                InteropTrace.Log.EndNativeCall(traceId, default(IntPtr), outError);
+                InteropTrace.Log.EndNativeCall(callId, default(IntPtr), outError);
                 System.GC.KeepAlive(this);
                 // After the conversion, value is referenced only as a raw handle, so it is also
                 // kept alive until the native call has returned.
@@ -164,9 +164,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             {
                 IntPtr outError;
                 var pOutError = &outError;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_MarkerSceneSymbol_getDepth", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_MarkerSceneSymbol_getDepth", Handle);
                 var __retVal = CoreRT_MarkerSceneSymbol_getDepth((nint)this, pOutError);
-                InteropTrace.Log.EndNativeCall(traceId, default(IntPtr), outError);
+                InteropTrace.Log.EndNativeCall(callId, default(IntPtr), outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return __retVal;
@@ -176,9 +176,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             {
                 IntPtr outError;
                 var pOutError = &outError;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_MarkerSceneSymbol_setDepth", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_MarkerSceneSymbol_setDepth", Handle);
                 CoreRT_MarkerSceneSymbol_setDepth((nint)this, value, pOutError);
-                InteropTrace.Log.EndNativeCall(traceId, default(IntPtr), outError);
+                InteropTrace.Log.EndNativeCall(callId, default(IntPtr), outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
             }
@@ -190,11 +190,11 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             {
                 IntPtr outError;
                 var pOutError = &outError;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_MarkerSceneSymbol_getHeading", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_MarkerSceneSymbol_getHeading", Handle);
                 // The heading is single precision. For example, 0.1 is held as about 0.1000000015,
                 // so a read-back can differ from the double a caller started with.
                 var __retVal = CoreRT_MarkerSceneSymbol_getHeading((nint)this, pOutError);
-                InteropTrace.Log.EndNativeCall(traceId, default(IntPtr), outError);
+                InteropTrace.Log.EndNativeCall(callId, default(IntPtr), outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return __retVal;
@@ -204,9 +204,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             {
                 IntPtr outError;
                 var pOutError = &outError;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_MarkerSceneSymbol_setHeading", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_MarkerSceneSymbol_setHeading", Handle);
                 CoreRT_MarkerSceneSymbol_setHeading((nint)this, value, pOutError);
-                InteropTrace.Log.EndNativeCall(traceId, default(IntPtr), outError);
+                InteropTrace.Log.EndNativeCall(callId, default(IntPtr), outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
             }
@@ -218,9 +218,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             {
                 IntPtr outError;
                 var pOutError = &outError;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_MarkerSceneSymbol_getHeight", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_MarkerSceneSymbol_getHeight", Handle);
                 var __retVal = CoreRT_MarkerSceneSymbol_getHeight((nint)this, pOutError);
-                InteropTrace.Log.EndNativeCall(traceId, default(IntPtr), outError);
+                InteropTrace.Log.EndNativeCall(callId, default(IntPtr), outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return __retVal;
@@ -230,9 +230,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             {
                 IntPtr outError;
                 var pOutError = &outError;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_MarkerSceneSymbol_setHeight", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_MarkerSceneSymbol_setHeight", Handle);
                 CoreRT_MarkerSceneSymbol_setHeight((nint)this, value, pOutError);
-                InteropTrace.Log.EndNativeCall(traceId, default(IntPtr), outError);
+                InteropTrace.Log.EndNativeCall(callId, default(IntPtr), outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
             }
@@ -244,9 +244,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             {
                 IntPtr outError;
                 var pOutError = &outError;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_MarkerSceneSymbol_getPitch", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_MarkerSceneSymbol_getPitch", Handle);
                 var __retVal = CoreRT_MarkerSceneSymbol_getPitch((nint)this, pOutError);
-                InteropTrace.Log.EndNativeCall(traceId, default(IntPtr), outError);
+                InteropTrace.Log.EndNativeCall(callId, default(IntPtr), outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return __retVal;
@@ -256,9 +256,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             {
                 IntPtr outError;
                 var pOutError = &outError;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_MarkerSceneSymbol_setPitch", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_MarkerSceneSymbol_setPitch", Handle);
                 CoreRT_MarkerSceneSymbol_setPitch((nint)this, value, pOutError);
-                InteropTrace.Log.EndNativeCall(traceId, default(IntPtr), outError);
+                InteropTrace.Log.EndNativeCall(callId, default(IntPtr), outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
             }
@@ -270,9 +270,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             {
                 IntPtr outError;
                 var pOutError = &outError;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_MarkerSceneSymbol_getRoll", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_MarkerSceneSymbol_getRoll", Handle);
                 var __retVal = CoreRT_MarkerSceneSymbol_getRoll((nint)this, pOutError);
-                InteropTrace.Log.EndNativeCall(traceId, default(IntPtr), outError);
+                InteropTrace.Log.EndNativeCall(callId, default(IntPtr), outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return __retVal;
@@ -282,9 +282,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             {
                 IntPtr outError;
                 var pOutError = &outError;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_MarkerSceneSymbol_setRoll", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_MarkerSceneSymbol_setRoll", Handle);
                 CoreRT_MarkerSceneSymbol_setRoll((nint)this, value, pOutError);
-                InteropTrace.Log.EndNativeCall(traceId, default(IntPtr), outError);
+                InteropTrace.Log.EndNativeCall(callId, default(IntPtr), outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
             }
@@ -296,9 +296,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             {
                 IntPtr outError;
                 var pOutError = &outError;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_MarkerSceneSymbol_getWidth", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_MarkerSceneSymbol_getWidth", Handle);
                 var __retVal = CoreRT_MarkerSceneSymbol_getWidth((nint)this, pOutError);
-                InteropTrace.Log.EndNativeCall(traceId, default(IntPtr), outError);
+                InteropTrace.Log.EndNativeCall(callId, default(IntPtr), outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return __retVal;
@@ -308,9 +308,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             {
                 IntPtr outError;
                 var pOutError = &outError;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_MarkerSceneSymbol_setWidth", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_MarkerSceneSymbol_setWidth", Handle);
                 CoreRT_MarkerSceneSymbol_setWidth((nint)this, value, pOutError);
-                InteropTrace.Log.EndNativeCall(traceId, default(IntPtr), outError);
+                InteropTrace.Log.EndNativeCall(callId, default(IntPtr), outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
             }

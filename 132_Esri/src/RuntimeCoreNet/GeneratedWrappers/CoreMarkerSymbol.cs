@@ -94,9 +94,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                 var pOutError = &outError;
                 // The trace brackets the native call and records the error handle, so failing
                 // calls are traced too.
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_MarkerSymbol_getAngle", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_MarkerSymbol_getAngle", Handle);
                 var __retVal = CoreRT_MarkerSymbol_getAngle((nint)this, pOutError);
-                InteropTrace.Log.EndNativeCall(traceId, default(IntPtr), outError);
+                InteropTrace.Log.EndNativeCall(callId, default(IntPtr), outError);
                 // Once the handle has been taken, nothing else refers to the wrapper. This line
                 // keeps it from being collected while the native call runs.
                 System.GC.KeepAlive(this);
@@ -110,11 +110,11 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             {
                 IntPtr outError;
                 var pOutError = &outError;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_MarkerSymbol_setAngle", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_MarkerSymbol_setAngle", Handle);
                 // The angle is single precision. For example, 45.3 is stored as about 45.2999992,
                 // which is what the getter then returns.
                 CoreRT_MarkerSymbol_setAngle((nint)this, value, pOutError);
-                InteropTrace.Log.EndNativeCall(traceId, default(IntPtr), outError);
+                InteropTrace.Log.EndNativeCall(callId, default(IntPtr), outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
             }
@@ -126,9 +126,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             {
                 IntPtr outError;
                 var pOutError = &outError;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_MarkerSymbol_getAngleAlignment", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_MarkerSymbol_getAngleAlignment", Handle);
                 var __retVal = CoreRT_MarkerSymbol_getAngleAlignment((nint)this, pOutError);
-                InteropTrace.Log.EndNativeCall(traceId, default(IntPtr), outError);
+                InteropTrace.Log.EndNativeCall(callId, default(IntPtr), outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return __retVal;
@@ -138,9 +138,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             {
                 IntPtr outError;
                 var pOutError = &outError;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_MarkerSymbol_setAngleAlignment", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_MarkerSymbol_setAngleAlignment", Handle);
                 CoreRT_MarkerSymbol_setAngleAlignment((nint)this, value, pOutError);
-                InteropTrace.Log.EndNativeCall(traceId, default(IntPtr), outError);
+                InteropTrace.Log.EndNativeCall(callId, default(IntPtr), outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
             }
@@ -152,9 +152,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             {
                 IntPtr outError;
                 var pOutError = &outError;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_MarkerSymbol_getLeaderOffsetX", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_MarkerSymbol_getLeaderOffsetX", Handle);
                 var __retVal = CoreRT_MarkerSymbol_getLeaderOffsetX((nint)this, pOutError);
-                InteropTrace.Log.EndNativeCall(traceId, default(IntPtr), outError);
+                InteropTrace.Log.EndNativeCall(callId, default(IntPtr), outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return __retVal;
@@ -164,9 +164,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             {
                 IntPtr outError;
                 var pOutError = &outError;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_MarkerSymbol_setLeaderOffsetX", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_MarkerSymbol_setLeaderOffsetX", Handle);
                 CoreRT_MarkerSymbol_setLeaderOffsetX((nint)this, value, pOutError);
-                InteropTrace.Log.EndNativeCall(traceId, default(IntPtr), outError);
+                InteropTrace.Log.EndNativeCall(callId, default(IntPtr), outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
             }
@@ -178,9 +178,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             {
                 IntPtr outError;
                 var pOutError = &outError;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_MarkerSymbol_getLeaderOffsetY", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_MarkerSymbol_getLeaderOffsetY", Handle);
                 var __retVal = CoreRT_MarkerSymbol_getLeaderOffsetY((nint)this, pOutError);
-                InteropTrace.Log.EndNativeCall(traceId, default(IntPtr), outError);
+                InteropTrace.Log.EndNativeCall(callId, default(IntPtr), outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return __retVal;
@@ -190,9 +190,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             {
                 IntPtr outError;
                 var pOutError = &outError;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_MarkerSymbol_setLeaderOffsetY", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_MarkerSymbol_setLeaderOffsetY", Handle);
                 CoreRT_MarkerSymbol_setLeaderOffsetY((nint)this, value, pOutError);
-                InteropTrace.Log.EndNativeCall(traceId, default(IntPtr), outError);
+                InteropTrace.Log.EndNativeCall(callId, default(IntPtr), outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
             }
@@ -204,9 +204,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             {
                 IntPtr outError;
                 var pOutError = &outError;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_MarkerSymbol_getOffsetX", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_MarkerSymbol_getOffsetX", Handle);
                 var __retVal = CoreRT_MarkerSymbol_getOffsetX((nint)this, pOutError);
-                InteropTrace.Log.EndNativeCall(traceId, default(IntPtr), outError);
+                InteropTrace.Log.EndNativeCall(callId, default(IntPtr), outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return __retVal;
@@ -216,9 +216,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             {
                 IntPtr outError;
                 var pOutError = &outError;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_MarkerSymbol_setOffsetX", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_MarkerSymbol_setOffsetX", Handle);
                 CoreRT_MarkerSymbol_setOffsetX((nint)this, value, pOutError);
-                InteropTrace.Log.EndNativeCall(traceId, default(IntPtr), outError);
+                InteropTrace.Log.EndNativeCall(callId, default(IntPtr), outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
             }
@@ -230,9 +230,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             {
                 IntPtr outError;
                 var pOutError = &outError;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_MarkerSymbol_getOffsetY", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_MarkerSymbol_getOffsetY", Handle);
                 var __retVal = CoreRT_MarkerSymbol_getOffsetY((nint)this, pOutError);
-                InteropTrace.Log.EndNativeCall(traceId, default(IntPtr), outError);
+                InteropTrace.Log.EndNativeCall(callId, default(IntPtr), outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return __retVal;
@@ -242,9 +242,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             {
                 IntPtr outError;
                 var pOutError = &outError;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_MarkerSymbol_setOffsetY", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_MarkerSymbol_setOffsetY", Handle);
                 CoreRT_MarkerSymbol_setOffsetY((nint)this, value, pOutError);
-                InteropTrace.Log.EndNativeCall(traceId, default(IntPtr), outError);
+                InteropTrace.Log.EndNativeCall(callId, default(IntPtr), outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
             }
@@ -261,9 +261,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             {
                 IntPtr outError;
                 var pOutError = &outError;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_MarkerSymbol_getRotationType", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_MarkerSymbol_getRotationType", Handle);
                 var __retVal = CoreRT_MarkerSymbol_getRotationType((nint)this, pOutError);
-                InteropTrace.Log.EndNativeCall(traceId, default(IntPtr), outError);
+                InteropTrace.Log.EndNativeCall(callId, default(IntPtr), outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return __retVal;
@@ -273,9 +273,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             {
                 IntPtr outError;
                 var pOutError = &outError;
-                var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_MarkerSymbol_setRotationType", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_MarkerSymbol_setRotationType", Handle);
                 CoreRT_MarkerSymbol_setRotationType((nint)this, value, pOutError);
-                InteropTrace.Log.EndNativeCall(traceId, default(IntPtr), outError);
+                InteropTrace.Log.EndNativeCall(callId, default(IntPtr), outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
             }
@@ -289,11 +289,11 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         {
             IntPtr outError;
             var pOutError = &outError;
-            var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_MarkerSymbol_isEqual", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_MarkerSymbol_isEqual", Handle);
             // Both wrappers are reduced to raw handles here, and `!= 0` turns the native byte into
             // a bool.
             var __retVal = CoreRT_MarkerSymbol_isEqual((nint)this, (nint)markerSymbol2, pOutError) != 0;
-            InteropTrace.Log.EndNativeCall(traceId, default(IntPtr), outError);
+            InteropTrace.Log.EndNativeCall(callId, default(IntPtr), outError);
             System.GC.KeepAlive(this);
             // After the conversion only the raw handle of markerSymbol2 remains, so that wrapper
             // is held alive as well.

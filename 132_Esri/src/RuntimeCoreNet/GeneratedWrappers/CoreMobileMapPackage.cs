@@ -155,9 +155,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		/// </summary>
 		protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
 		{
-			long __marshalInfoHandle = InteropTrace.Log.BeginNativeCall("CoreRT_MobileMapPackage_destroy", Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MobileMapPackage_destroy", Handle);
 			CoreRT_MobileMapPackage_destroy((nint)(CoreWrapperBase)this, errorInfoHandle);
-			InteropTrace.Log.HandleDestroyed(__marshalInfoHandle, Handle);
+			InteropTrace.Log.HandleDestroyed(callId, Handle);
 		}
 
 		/// <summary>
@@ -471,9 +471,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			// The load error is wrapped before the receiver is looked up, so one wrapper owns the
 			// native error whichever branch runs below.
 			CoreError? callbackParam0 = CoreError.PrivateCreateFromHandle(loadError);
-			long __marshalingInfoHandle = InteropTrace.Log.BeginCallback(
+			long callId = InteropTrace.Log.BeginCallback(
 				"Loadable_doneLoading", thisTarget?.Handle ?? System.IntPtr.Zero);
-			InteropTrace.Log.HandleReceived(__marshalingInfoHandle, "CoreError", loadError);
+			InteropTrace.Log.HandleReceived(callId, "CoreError", loadError);
 
 			// Receivers are held only through weak references, so a registration never keeps its
 			// receiver alive. A receiver that has been collected is skipped silently.
@@ -495,7 +495,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			// Keeps the package alive until the callback has finished, so it is not collected
 			// while the receiver is still running.
 			GC.KeepAlive(thisTarget);
-			InteropTrace.Log.EndCallback(__marshalingInfoHandle);
+			InteropTrace.Log.EndCallback(callId);
 		}
 		
 		/// <summary>
@@ -507,7 +507,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			CoreMobileMapPackage? thisTarget = System.Runtime.InteropServices.GCHandle.FromIntPtr(targetHandle).Target as CoreMobileMapPackage;
 
 			CoreLoadStatus callbackParam0 = loadStatus;
-			long __marshalingInfoHandle = InteropTrace.Log.BeginCallback(
+			long callId = InteropTrace.Log.BeginCallback(
 				"Loadable_loadStatusChanged", thisTarget?.Handle ?? System.IntPtr.Zero);
 
 			// The load status is a plain value, so unlike the done-loading case there is nothing
@@ -520,7 +520,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				receiver.LoadStatusChanged(callbackParam0);
 			}
 			GC.KeepAlive(thisTarget);
-			InteropTrace.Log.EndCallback(__marshalingInfoHandle);
+			InteropTrace.Log.EndCallback(callId);
 		}
 
 		/// <summary>
@@ -643,9 +643,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_MobileMapPackage_setDoneLoadingCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MobileMapPackage_setDoneLoadingCallback", Handle);
             CoreRT_MobileMapPackage_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -670,9 +670,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_MobileMapPackage_setLoadStatusChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MobileMapPackage_setLoadStatusChangedCallback", Handle);
             CoreRT_MobileMapPackage_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

@@ -135,9 +135,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr __result;
             IntPtr __outErrorHandle_native;
-            long __createNativeId = InteropTrace.Log.BeginNativeCall("CoreRT_MosaicRule_create", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MosaicRule_create", IntPtr.Zero);
             __result = CoreRT_MosaicRule_create(&__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__createNativeId, __result, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle_native);
             // The handle is set even when create reported an error, so that Dispose below has it
             // to work on.
             SetHandle(__result);
@@ -156,10 +156,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                long __createNativeId = InteropTrace.Log.BeginNativeCall("CoreRT_MosaicRule_getIsAscending", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MosaicRule_getIsAscending", this.Handle);
                 // The native side returns a byte, and any non-zero value reads as true.
                 Boolean __result = CoreRT_MosaicRule_getIsAscending(this, &__outErrorHandle_native) != 0;
-                InteropTrace.Log.EndNativeCall(__createNativeId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 // Keeps the wrapper reachable until the native call has returned. Otherwise it
                 // could be finalized, and its handle destroyed, while native code still uses it.
                 // Every accessor below repeats this after its native call.
@@ -171,10 +171,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __outErrorHandle_native;
-                long __createNativeId = InteropTrace.Log.BeginNativeCall("CoreRT_MosaicRule_setIsAscending", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MosaicRule_setIsAscending", this.Handle);
                 // Writes exactly 1 for true and 0 for false.
                 CoreRT_MosaicRule_setIsAscending(this, (Byte)(value ? 1 : 0), &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__createNativeId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
             }
@@ -185,11 +185,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                long __createNativeId = InteropTrace.Log.BeginNativeCall("CoreRT_MosaicRule_getItemRenderingRule", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MosaicRule_getItemRenderingRule", this.Handle);
                 IntPtr __result = CoreRT_MosaicRule_getItemRenderingRule(this, &__outErrorHandle_native);
                 // Getters that return an object pass the result handle to the trace, and value
                 // getters pass IntPtr.Zero.
-                InteropTrace.Log.EndNativeCall(__createNativeId, __result, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle_native);
                 // A zero handle becomes null here. The wrapper is built before CheckError, so on
                 // error it is created but never returned.
                 CoreRenderingRule managedResult = CoreRenderingRule.PrivateCreateFromHandle(__result);
@@ -201,9 +201,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __outErrorHandle_native;
-                long __createNativeId = InteropTrace.Log.BeginNativeCall("CoreRT_MosaicRule_setItemRenderingRule", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MosaicRule_setItemRenderingRule", this.Handle);
                 CoreRT_MosaicRule_setItemRenderingRule(this, value, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__createNativeId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 // The argument must stay alive through the call as well, since its handle is what
                 // the native side receives.
@@ -217,9 +217,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                long __createNativeId = InteropTrace.Log.BeginNativeCall("CoreRT_MosaicRule_getLockRasterIds", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MosaicRule_getLockRasterIds", this.Handle);
                 IntPtr __result = CoreRT_MosaicRule_getLockRasterIds(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__createNativeId, __result, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle_native);
                 CoreVector managedResult = CoreVector.PrivateCreateFromHandle(__result);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
@@ -229,9 +229,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __outErrorHandle_native;
-                long __createNativeId = InteropTrace.Log.BeginNativeCall("CoreRT_MosaicRule_setLockRasterIds", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MosaicRule_setLockRasterIds", this.Handle);
                 CoreRT_MosaicRule_setLockRasterIds(this, value, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__createNativeId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(__outErrorHandle_native);
@@ -243,11 +243,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                long __createNativeId = InteropTrace.Log.BeginNativeCall("CoreRT_MosaicRule_getMosaicMethod", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MosaicRule_getMosaicMethod", this.Handle);
                 // The enum value is returned exactly as the native side gives it, with no check
                 // that it is a defined member.
                 CoreMosaicMethod __result = CoreRT_MosaicRule_getMosaicMethod(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__createNativeId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
                 return __result;
@@ -256,9 +256,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __outErrorHandle_native;
-                long __createNativeId = InteropTrace.Log.BeginNativeCall("CoreRT_MosaicRule_setMosaicMethod", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MosaicRule_setMosaicMethod", this.Handle);
                 CoreRT_MosaicRule_setMosaicMethod(this, value, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__createNativeId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
             }
@@ -269,9 +269,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                long __createNativeId = InteropTrace.Log.BeginNativeCall("CoreRT_MosaicRule_getMosaicOperation", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MosaicRule_getMosaicOperation", this.Handle);
                 CoreMosaicOperation __result = CoreRT_MosaicRule_getMosaicOperation(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__createNativeId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
                 return __result;
@@ -280,9 +280,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __outErrorHandle_native;
-                long __createNativeId = InteropTrace.Log.BeginNativeCall("CoreRT_MosaicRule_setMosaicOperation", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MosaicRule_setMosaicOperation", this.Handle);
                 CoreRT_MosaicRule_setMosaicOperation(this, value, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__createNativeId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
             }
@@ -293,9 +293,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                long __createNativeId = InteropTrace.Log.BeginNativeCall("CoreRT_MosaicRule_getRasterIds", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MosaicRule_getRasterIds", this.Handle);
                 IntPtr __result = CoreRT_MosaicRule_getRasterIds(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__createNativeId, __result, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle_native);
                 CoreVector managedResult = CoreVector.PrivateCreateFromHandle(__result);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
@@ -305,9 +305,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __outErrorHandle_native;
-                long __createNativeId = InteropTrace.Log.BeginNativeCall("CoreRT_MosaicRule_setRasterIds", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MosaicRule_setRasterIds", this.Handle);
                 CoreRT_MosaicRule_setRasterIds(this, value, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__createNativeId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(__outErrorHandle_native);
@@ -319,11 +319,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                long __createNativeId = InteropTrace.Log.BeginNativeCall("CoreRT_MosaicRule_getSortField", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MosaicRule_getSortField", this.Handle);
                 // The native string is converted to a managed String before CheckError runs, so
                 // conversion happens even when the call failed.
                 String __result = Interop.ConvertString(CoreRT_MosaicRule_getSortField(this, &__outErrorHandle_native));
-                InteropTrace.Log.EndNativeCall(__createNativeId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
                 return __result;
@@ -332,9 +332,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __outErrorHandle_native;
-                long __createNativeId = InteropTrace.Log.BeginNativeCall("CoreRT_MosaicRule_setSortField", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MosaicRule_setSortField", this.Handle);
                 SetSortFieldNative(this, Interop.PassStringToCore(value), &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__createNativeId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
             }
@@ -345,9 +345,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                long __createNativeId = InteropTrace.Log.BeginNativeCall("CoreRT_MosaicRule_getSortValue", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MosaicRule_getSortValue", this.Handle);
                 String __result = Interop.ConvertString(CoreRT_MosaicRule_getSortValue(this, &__outErrorHandle_native));
-                InteropTrace.Log.EndNativeCall(__createNativeId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
                 return __result;
@@ -356,9 +356,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __outErrorHandle_native;
-                long __createNativeId = InteropTrace.Log.BeginNativeCall("CoreRT_MosaicRule_setSortValue", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MosaicRule_setSortValue", this.Handle);
                 SetSortValueNative(this, Interop.PassStringToCore(value), &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__createNativeId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
             }
@@ -369,9 +369,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                long __createNativeId = InteropTrace.Log.BeginNativeCall("CoreRT_MosaicRule_getViewpoint", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MosaicRule_getViewpoint", this.Handle);
                 IntPtr __result = CoreRT_MosaicRule_getViewpoint(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__createNativeId, __result, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle_native);
                 CoreViewpoint managedResult = CoreViewpoint.PrivateCreateFromHandle(__result);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
@@ -381,9 +381,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __outErrorHandle_native;
-                long __createNativeId = InteropTrace.Log.BeginNativeCall("CoreRT_MosaicRule_setViewpoint", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MosaicRule_setViewpoint", this.Handle);
                 CoreRT_MosaicRule_setViewpoint(this, value, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__createNativeId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(__outErrorHandle_native);
@@ -395,9 +395,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                long __createNativeId = InteropTrace.Log.BeginNativeCall("CoreRT_MosaicRule_getWhereClause", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MosaicRule_getWhereClause", this.Handle);
                 String __result = Interop.ConvertString(CoreRT_MosaicRule_getWhereClause(this, &__outErrorHandle_native));
-                InteropTrace.Log.EndNativeCall(__createNativeId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
                 return __result;
@@ -406,9 +406,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __outErrorHandle_native;
-                long __createNativeId = InteropTrace.Log.BeginNativeCall("CoreRT_MosaicRule_setWhereClause", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MosaicRule_setWhereClause", this.Handle);
                 SetWhereClauseNative(this, Interop.PassStringToCore(value), &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__createNativeId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
             }

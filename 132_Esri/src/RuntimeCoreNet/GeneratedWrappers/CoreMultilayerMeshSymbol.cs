@@ -43,9 +43,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr __result;
             IntPtr __outErrorHandle_native;
-            long __createNativeId = InteropTrace.Log.BeginNativeCall("CoreRT_MultilayerMeshSymbol_create", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MultilayerMeshSymbol_create", IntPtr.Zero);
             __result = CoreRT_MultilayerMeshSymbol_create(symbolLayer, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__createNativeId, __result, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle_native);
             // Keeps the layer alive until create has read its handle.
             GC.KeepAlive(symbolLayer);
             SetHandle(__result);

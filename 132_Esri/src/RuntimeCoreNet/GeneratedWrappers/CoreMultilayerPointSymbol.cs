@@ -101,9 +101,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreMultilayerPointSymbol(CoreVector symbolLayers) : this(IntPtr.Zero)
         {
             IntPtr __nativeOutErrorHandle;
-            long __callToken = InteropTrace.Log.BeginNativeCall("CoreRT_MultilayerPointSymbol_createWithSymbolLayers", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MultilayerPointSymbol_createWithSymbolLayers", IntPtr.Zero);
             IntPtr ret = CoreRT_MultilayerPointSymbol_createWithSymbolLayers((IntPtr)symbolLayers, &__nativeOutErrorHandle);
-            InteropTrace.Log.EndNativeCall(__callToken, ret, __nativeOutErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, ret, __nativeOutErrorHandle);
             // The vector went across as a raw handle. Without this call its wrapper could be
             // collected while the native call was still using it.
             GC.KeepAlive(symbolLayers);
@@ -127,9 +127,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreMultilayerPointSymbol(CoreVector symbolLayers, CoreSymbolReferenceProperties referenceProperties) : this(IntPtr.Zero)
         {
             IntPtr __nativeOutErrorHandle;
-            long __callToken = InteropTrace.Log.BeginNativeCall("CoreRT_MultilayerPointSymbol_createWithSymbolLayersAndSymbolReferenceProperties", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MultilayerPointSymbol_createWithSymbolLayersAndSymbolReferenceProperties", IntPtr.Zero);
             IntPtr ret = CoreRT_MultilayerPointSymbol_createWithSymbolLayersAndSymbolReferenceProperties((IntPtr)symbolLayers, (IntPtr)referenceProperties, &__nativeOutErrorHandle);
-            InteropTrace.Log.EndNativeCall(__callToken, ret, __nativeOutErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, ret, __nativeOutErrorHandle);
             GC.KeepAlive(symbolLayers);
             GC.KeepAlive(referenceProperties);
             SetHandle(ret);
@@ -152,11 +152,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __nativeOutErrorHandle;
-                long __callToken = InteropTrace.Log.BeginNativeCall("CoreRT_MultilayerPointSymbol_getAngle", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MultilayerPointSymbol_getAngle", Handle);
                 float __retVal = CoreRT_MultilayerPointSymbol_getAngle((IntPtr)this, &__nativeOutErrorHandle);
                 // Calls that return a value rather than a handle log IntPtr.Zero as the traced
                 // result.
-                InteropTrace.Log.EndNativeCall(__callToken, IntPtr.Zero, __nativeOutErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __nativeOutErrorHandle);
                 // Keeps this wrapper alive until the native call, which got only its raw handle,
                 // has returned.
                 GC.KeepAlive(this);
@@ -167,9 +167,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __nativeOutErrorHandle;
-                long __callToken = InteropTrace.Log.BeginNativeCall("CoreRT_MultilayerPointSymbol_setAngle", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MultilayerPointSymbol_setAngle", Handle);
                 CoreRT_MultilayerPointSymbol_setAngle((IntPtr)this, value, &__nativeOutErrorHandle);
-                InteropTrace.Log.EndNativeCall(__callToken, IntPtr.Zero, __nativeOutErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __nativeOutErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(__nativeOutErrorHandle);
             }
@@ -182,9 +182,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __nativeOutErrorHandle;
-                long __callToken = InteropTrace.Log.BeginNativeCall("CoreRT_MultilayerPointSymbol_getAngleAlignment", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MultilayerPointSymbol_getAngleAlignment", Handle);
                 CoreSymbolAngleAlignment __retVal = CoreRT_MultilayerPointSymbol_getAngleAlignment((IntPtr)this, &__nativeOutErrorHandle);
-                InteropTrace.Log.EndNativeCall(__callToken, IntPtr.Zero, __nativeOutErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __nativeOutErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(__nativeOutErrorHandle);
                 return __retVal;
@@ -193,9 +193,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __nativeOutErrorHandle;
-                long __callToken = InteropTrace.Log.BeginNativeCall("CoreRT_MultilayerPointSymbol_setAngleAlignment", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MultilayerPointSymbol_setAngleAlignment", Handle);
                 CoreRT_MultilayerPointSymbol_setAngleAlignment((IntPtr)this, value, &__nativeOutErrorHandle);
-                InteropTrace.Log.EndNativeCall(__callToken, IntPtr.Zero, __nativeOutErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __nativeOutErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(__nativeOutErrorHandle);
             }
@@ -208,9 +208,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __nativeOutErrorHandle;
-                long __callToken = InteropTrace.Log.BeginNativeCall("CoreRT_MultilayerPointSymbol_getSize", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MultilayerPointSymbol_getSize", Handle);
                 float __retVal = CoreRT_MultilayerPointSymbol_getSize((IntPtr)this, &__nativeOutErrorHandle);
-                InteropTrace.Log.EndNativeCall(__callToken, IntPtr.Zero, __nativeOutErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __nativeOutErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(__nativeOutErrorHandle);
                 return __retVal;
@@ -219,9 +219,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __nativeOutErrorHandle;
-                long __callToken = InteropTrace.Log.BeginNativeCall("CoreRT_MultilayerPointSymbol_setSize", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MultilayerPointSymbol_setSize", Handle);
                 CoreRT_MultilayerPointSymbol_setSize((IntPtr)this, value, &__nativeOutErrorHandle);
-                InteropTrace.Log.EndNativeCall(__callToken, IntPtr.Zero, __nativeOutErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __nativeOutErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(__nativeOutErrorHandle);
             }

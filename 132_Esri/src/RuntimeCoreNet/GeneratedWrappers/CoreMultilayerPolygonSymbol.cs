@@ -67,9 +67,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreMultilayerPolygonSymbol(CoreVector symbolLayers) : this(IntPtr.Zero)
         {
             IntPtr __nativeOutErrorHandle;
-            long __callToken = InteropTrace.Log.BeginNativeCall("CoreRT_MultilayerPolygonSymbol_createWithSymbolLayers", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MultilayerPolygonSymbol_createWithSymbolLayers", IntPtr.Zero);
             IntPtr ret = CoreRT_MultilayerPolygonSymbol_createWithSymbolLayers((IntPtr)symbolLayers, &__nativeOutErrorHandle);
-            InteropTrace.Log.EndNativeCall(__callToken, ret, __nativeOutErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, ret, __nativeOutErrorHandle);
             // Keeps the layer vector alive until the native call that used its raw handle has
             // returned.
             GC.KeepAlive(symbolLayers);
@@ -91,9 +91,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreMultilayerPolygonSymbol(CoreVector symbolLayers, CoreSymbolReferenceProperties referenceProperties) : this(IntPtr.Zero)
         {
             IntPtr __nativeOutErrorHandle;
-            long __callToken = InteropTrace.Log.BeginNativeCall("CoreRT_MultilayerPolygonSymbol_createWithSymbolLayersAndSymbolReferenceProperties", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MultilayerPolygonSymbol_createWithSymbolLayersAndSymbolReferenceProperties", IntPtr.Zero);
             IntPtr ret = CoreRT_MultilayerPolygonSymbol_createWithSymbolLayersAndSymbolReferenceProperties((IntPtr)symbolLayers, (IntPtr)referenceProperties, &__nativeOutErrorHandle);
-            InteropTrace.Log.EndNativeCall(__callToken, ret, __nativeOutErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, ret, __nativeOutErrorHandle);
             GC.KeepAlive(symbolLayers);
             GC.KeepAlive(referenceProperties);
             SetHandle(ret);

@@ -78,9 +78,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreMultilayerPolylineSymbol(CoreVector symbolLayers) : this(IntPtr.Zero)
         {
             IntPtr __nativeOutErrorHandle;
-            long __callToken = InteropTrace.Log.BeginNativeCall("CoreRT_MultilayerPolylineSymbol_createWithSymbolLayers", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MultilayerPolylineSymbol_createWithSymbolLayers", IntPtr.Zero);
             IntPtr ret = CoreRT_MultilayerPolylineSymbol_createWithSymbolLayers((IntPtr)symbolLayers, &__nativeOutErrorHandle);
-            InteropTrace.Log.EndNativeCall(__callToken, ret, __nativeOutErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, ret, __nativeOutErrorHandle);
             // The layer vector was passed as a raw handle, so its wrapper must stay reachable
             // until the native call returns.
             GC.KeepAlive(symbolLayers);
@@ -104,9 +104,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreMultilayerPolylineSymbol(CoreVector symbolLayers, CoreSymbolReferenceProperties referenceProperties) : this(IntPtr.Zero)
         {
             IntPtr __nativeOutErrorHandle;
-            long __callToken = InteropTrace.Log.BeginNativeCall("CoreRT_MultilayerPolylineSymbol_createWithSymbolLayersAndSymbolReferenceProperties", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MultilayerPolylineSymbol_createWithSymbolLayersAndSymbolReferenceProperties", IntPtr.Zero);
             IntPtr ret = CoreRT_MultilayerPolylineSymbol_createWithSymbolLayersAndSymbolReferenceProperties((IntPtr)symbolLayers, (IntPtr)referenceProperties, &__nativeOutErrorHandle);
-            InteropTrace.Log.EndNativeCall(__callToken, ret, __nativeOutErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, ret, __nativeOutErrorHandle);
             GC.KeepAlive(symbolLayers);
             GC.KeepAlive(referenceProperties);
             SetHandle(ret);
@@ -128,10 +128,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __nativeOutErrorHandle;
-                long __callToken = InteropTrace.Log.BeginNativeCall("CoreRT_MultilayerPolylineSymbol_getWidth", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MultilayerPolylineSymbol_getWidth", Handle);
                 float __retVal = CoreRT_MultilayerPolylineSymbol_getWidth((IntPtr)this, &__nativeOutErrorHandle);
                 // Float results are traced with IntPtr.Zero as the result value.
-                InteropTrace.Log.EndNativeCall(__callToken, IntPtr.Zero, __nativeOutErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __nativeOutErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(__nativeOutErrorHandle);
                 return __retVal;
@@ -140,9 +140,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __nativeOutErrorHandle;
-                long __callToken = InteropTrace.Log.BeginNativeCall("CoreRT_MultilayerPolylineSymbol_setWidth", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MultilayerPolylineSymbol_setWidth", Handle);
                 CoreRT_MultilayerPolylineSymbol_setWidth((IntPtr)this, value, &__nativeOutErrorHandle);
-                InteropTrace.Log.EndNativeCall(__callToken, IntPtr.Zero, __nativeOutErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __nativeOutErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(__nativeOutErrorHandle);
             }

@@ -80,9 +80,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __nativeOutErrorHandle;
-                long __callToken = InteropTrace.Log.BeginNativeCall("CoreRT_MultilayerSymbol_getColor", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MultilayerSymbol_getColor", Handle);
                 IntPtr ___retVal = CoreRT_MultilayerSymbol_getColor((IntPtr)this, &__nativeOutErrorHandle);
-                InteropTrace.Log.EndNativeCall(__callToken, ___retVal, __nativeOutErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, ___retVal, __nativeOutErrorHandle);
                 // The result is wrapped before the error is checked, so wrapping also runs when
                 // the native call reported an error.
                 CoreColor __retVal = CoreColor.PrivateCreateFromHandle(___retVal);
@@ -94,9 +94,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __nativeOutErrorHandle;
-                long __callToken = InteropTrace.Log.BeginNativeCall("CoreRT_MultilayerSymbol_setColor", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MultilayerSymbol_setColor", Handle);
                 CoreRT_MultilayerSymbol_setColor((IntPtr)this, (IntPtr)value, &__nativeOutErrorHandle);
-                InteropTrace.Log.EndNativeCall(__callToken, IntPtr.Zero, __nativeOutErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __nativeOutErrorHandle);
                 GC.KeepAlive(this);
                 // The colour went across as a raw handle, so it is kept alive along with this
                 // wrapper until the call returns.
@@ -113,9 +113,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __nativeOutErrorHandle;
-                long __callToken = InteropTrace.Log.BeginNativeCall("CoreRT_MultilayerSymbol_getReferenceProperties", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MultilayerSymbol_getReferenceProperties", Handle);
                 IntPtr ___retVal = CoreRT_MultilayerSymbol_getReferenceProperties((IntPtr)this, &__nativeOutErrorHandle);
-                InteropTrace.Log.EndNativeCall(__callToken, ___retVal, __nativeOutErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, ___retVal, __nativeOutErrorHandle);
                 CoreSymbolReferenceProperties __retVal = CoreSymbolReferenceProperties.PrivateCreateFromHandle(___retVal);
                 GC.KeepAlive(this);
                 Interop.CheckError(__nativeOutErrorHandle);
@@ -125,9 +125,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __nativeOutErrorHandle;
-                long __callToken = InteropTrace.Log.BeginNativeCall("CoreRT_MultilayerSymbol_setReferenceProperties", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MultilayerSymbol_setReferenceProperties", Handle);
                 CoreRT_MultilayerSymbol_setReferenceProperties((IntPtr)this, (IntPtr)value, &__nativeOutErrorHandle);
-                InteropTrace.Log.EndNativeCall(__callToken, IntPtr.Zero, __nativeOutErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __nativeOutErrorHandle);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(__nativeOutErrorHandle);
@@ -142,9 +142,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __nativeOutErrorHandle;
-                long __callToken = InteropTrace.Log.BeginNativeCall("CoreRT_MultilayerSymbol_getSymbolLayers", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MultilayerSymbol_getSymbolLayers", Handle);
                 IntPtr ___retVal = CoreRT_MultilayerSymbol_getSymbolLayers((IntPtr)this, &__nativeOutErrorHandle);
-                InteropTrace.Log.EndNativeCall(__callToken, ___retVal, __nativeOutErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, ___retVal, __nativeOutErrorHandle);
                 // The vector wrapper is built from the returned handle before the error check, as
                 // in the other handle getters.
                 CoreVector __retVal = CoreVector.PrivateCreateFromHandle(___retVal);
@@ -156,9 +156,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __nativeOutErrorHandle;
-                long __callToken = InteropTrace.Log.BeginNativeCall("CoreRT_MultilayerSymbol_setSymbolLayers", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MultilayerSymbol_setSymbolLayers", Handle);
                 CoreRT_MultilayerSymbol_setSymbolLayers((IntPtr)this, (IntPtr)value, &__nativeOutErrorHandle);
-                InteropTrace.Log.EndNativeCall(__callToken, IntPtr.Zero, __nativeOutErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __nativeOutErrorHandle);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(__nativeOutErrorHandle);

@@ -50,9 +50,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __nativeOutErrorHandle;
-                long __callToken = InteropTrace.Log.BeginNativeCall("CoreRT_Multipart_getParts", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Multipart_getParts", Handle);
                 IntPtr ___retVal = CoreRT_Multipart_getParts((IntPtr)this, &__nativeOutErrorHandle);
-                InteropTrace.Log.EndNativeCall(__callToken, ___retVal, __nativeOutErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, ___retVal, __nativeOutErrorHandle);
                 // The part collection is wrapped from the returned handle before the error check.
                 CoreImmutablePartCollection __retVal = CoreImmutablePartCollection.PrivateCreateFromHandle(___retVal);
                 GC.KeepAlive(this);
@@ -73,9 +73,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			outHash = 0;
 			outGeometryFlags = default(CoreGeometryFlags);
 			IntPtr __nativeOutErrorHandle;
-			long __callToken = InteropTrace.Log.BeginNativeCall("CoreRT_Multipart_info", Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Multipart_info", Handle);
             CoreRT_Multipart_info((IntPtr)this, out outSize, out outTotalPointCount, out outHash, out outGeometryFlags, &__nativeOutErrorHandle);
-            InteropTrace.Log.EndNativeCall(__callToken, IntPtr.Zero, __nativeOutErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __nativeOutErrorHandle);
             // Keeps this wrapper alive until the native call has returned.
             GC.KeepAlive(this);
             Interop.CheckError(__nativeOutErrorHandle);

@@ -49,14 +49,14 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe RuntimeCoreNet.GeneratedWrappers.CoreMutablePartCollection Parts { 
             get {
                 System.IntPtr __outErrorHandle_native;
-                long __interopLogToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_MultipartBuilder_getParts", this.Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_MultipartBuilder_getParts", this.Handle);
                 // The wrapper goes where a handle is expected. KeepAlive below keeps it reachable
                 // until the call has returned, so it cannot be collected while native code still
                 // uses its handle.
                 System.IntPtr @__return = RuntimeCoreNet.GeneratedWrappers.CoreMultipartBuilder.CoreRT_MultipartBuilder_getParts(this, &__outErrorHandle_native);
                 // The error handle is traced before CheckError runs, so failed calls are logged as
                 // well.
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__interopLogToken, @__return, __outErrorHandle_native);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, @__return, __outErrorHandle_native);
                 RuntimeCoreNet.GeneratedWrappers.CoreMutablePartCollection @__return_marshalled = RuntimeCoreNet.GeneratedWrappers.CoreMutablePartCollection.PrivateCreateFromHandle(@__return);
                 System.GC.KeepAlive(this);
                 // CheckError comes last so the trace and KeepAlive always run. If it throws, the
@@ -67,9 +67,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
             set {
                 System.IntPtr __outErrorHandle_native;
-                long __interopLogToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_MultipartBuilder_setParts", this.Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_MultipartBuilder_setParts", this.Handle);
                 RuntimeCoreNet.GeneratedWrappers.CoreMultipartBuilder.CoreRT_MultipartBuilder_setParts(this, value, &__outErrorHandle_native);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__interopLogToken, (System.IntPtr)0, __outErrorHandle_native);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, (System.IntPtr)0, __outErrorHandle_native);
                 System.GC.KeepAlive(this);
                 // The handle of value was passed to native code too, so value must also stay
                 // reachable until the call returns.
@@ -85,7 +85,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         internal unsafe void Add(long size, System.ReadOnlySpan<RuntimeCoreNet.GeneratedWrappers.CoreCoordinate2D> arrayXy, System.ReadOnlySpan<double> arrayZ, System.ReadOnlySpan<double> arrayM, bool hasZ, bool hasM) {
             System.IntPtr __outErrorHandle_native;
-            long __interopLogToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_MultipartBuilder_addPartAsArray", this.Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_MultipartBuilder_addPartAsArray", this.Handle);
             // Pinning stops the GC from moving the buffers during the call. The pointers are valid
             // only inside this block, so the native call and its trace stay within it. An empty
             // span pins to a pointer that must not be read, and a default span pins to null.
@@ -95,7 +95,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                     {
                         // The bools become one-byte 1 or 0 to match the sbyte parameters.
                         RuntimeCoreNet.GeneratedWrappers.CoreMultipartBuilder.CoreRT_MultipartBuilder_addPartAsArray(this, size, arrayXy_native, arrayZ_native, arrayM_native, (sbyte)(hasZ ? 1 : 0), (sbyte)(hasM ? 1 : 0), &__outErrorHandle_native);
-                        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__interopLogToken, (System.IntPtr)0, __outErrorHandle_native);
+                        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, (System.IntPtr)0, __outErrorHandle_native);
                     }
             System.GC.KeepAlive(this);
             RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native);
@@ -103,9 +103,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         
         public unsafe long AddPoint(RuntimeCoreNet.GeneratedWrappers.CorePoint point) {
             System.IntPtr __outErrorHandle_native;
-            long __interopLogToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_MultipartBuilder_addPoint", this.Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_MultipartBuilder_addPoint", this.Handle);
             long @__return = RuntimeCoreNet.GeneratedWrappers.CoreMultipartBuilder.CoreRT_MultipartBuilder_addPoint(this, point, &__outErrorHandle_native);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__interopLogToken, (System.IntPtr)0, __outErrorHandle_native);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, (System.IntPtr)0, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             // The handle of point was passed as well, so point must outlive the call just as this
             // does.
@@ -116,9 +116,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         
         public unsafe long AddPoint(double x, double y) {
             System.IntPtr __outErrorHandle_native;
-            long __interopLogToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_MultipartBuilder_addPointXY", this.Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_MultipartBuilder_addPointXY", this.Handle);
             long @__return = RuntimeCoreNet.GeneratedWrappers.CoreMultipartBuilder.CoreRT_MultipartBuilder_addPointXY(this, x, y, &__outErrorHandle_native);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__interopLogToken, (System.IntPtr)0, __outErrorHandle_native);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, (System.IntPtr)0, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native);
             return @__return;
@@ -126,9 +126,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         
         public unsafe long AddPoint(double x, double y, double z) {
             System.IntPtr __outErrorHandle_native;
-            long __interopLogToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_MultipartBuilder_addPointXYZ", this.Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_MultipartBuilder_addPointXYZ", this.Handle);
             long @__return = RuntimeCoreNet.GeneratedWrappers.CoreMultipartBuilder.CoreRT_MultipartBuilder_addPointXYZ(this, x, y, z, &__outErrorHandle_native);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__interopLogToken, (System.IntPtr)0, __outErrorHandle_native);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, (System.IntPtr)0, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native);
             return @__return;

@@ -39,9 +39,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe RuntimeCoreNet.GeneratedWrappers.CoreImmutablePointCollection Points { 
             get {
                 System.IntPtr __outErrorHandle_native;
-                long __interopLogToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Multipoint_getPoints", this.Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Multipoint_getPoints", this.Handle);
                 System.IntPtr @__return = RuntimeCoreNet.GeneratedWrappers.CoreMultipoint.CoreRT_Multipoint_getPoints(this, &__outErrorHandle_native);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__interopLogToken, @__return, __outErrorHandle_native);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, @__return, __outErrorHandle_native);
                 // The result is wrapped before CheckError. On failure this wrapper is built and
                 // then dropped when the exception is thrown.
                 RuntimeCoreNet.GeneratedWrappers.CoreImmutablePointCollection @__return_marshalled = RuntimeCoreNet.GeneratedWrappers.CoreImmutablePointCollection.PrivateCreateFromHandle(@__return);
@@ -60,9 +60,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             outHash = default;
             outGeometryFlags = default;
             System.IntPtr __outErrorHandle_native;
-            long __interopLogToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Multipoint_info", this.Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Multipoint_info", this.Handle);
             RuntimeCoreNet.GeneratedWrappers.CoreMultipoint.CoreRT_Multipoint_info(this, out outSize, out outHash, out outGeometryFlags, &__outErrorHandle_native);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__interopLogToken, (System.IntPtr)0, __outErrorHandle_native);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, (System.IntPtr)0, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native);
         }
@@ -73,7 +73,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         internal unsafe void PointsAsArray(long size, System.ReadOnlySpan<RuntimeCoreNet.GeneratedWrappers.CoreCoordinate2D> arrayXy, System.ReadOnlySpan<double> arrayZ, System.ReadOnlySpan<double> arrayM) {
             System.IntPtr __outErrorHandle_native;
-            long __interopLogToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Multipoint_pointsAsArray", this.Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Multipoint_pointsAsArray", this.Handle);
             // The spans are pinned for the duration of the call. The pointers exist only inside
             // this block, so the call and its trace must stay here. An empty span gives a pointer
             // that must not be read.
@@ -82,7 +82,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                     fixed (double* arrayM_native = &System.Runtime.InteropServices.MemoryMarshal.GetReference(arrayM))
                     {
                         RuntimeCoreNet.GeneratedWrappers.CoreMultipoint.CoreRT_Multipoint_pointsAsArray(this, size, arrayXy_native, arrayZ_native, arrayM_native, &__outErrorHandle_native);
-                        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__interopLogToken, (System.IntPtr)0, __outErrorHandle_native);
+                        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, (System.IntPtr)0, __outErrorHandle_native);
                     }
             System.GC.KeepAlive(this);
             RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native);

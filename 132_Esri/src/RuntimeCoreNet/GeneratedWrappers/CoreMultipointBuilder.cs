@@ -51,9 +51,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                 this(System.IntPtr.Zero) {
             System.IntPtr __outErrorHandle_native;
             // No instance handle exists yet, so the trace records zero.
-            long __interopLogToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_MultipointBuilder_createFromMultipoint", System.IntPtr.Zero);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_MultipointBuilder_createFromMultipoint", System.IntPtr.Zero);
             System.IntPtr __ret = RuntimeCoreNet.GeneratedWrappers.CoreMultipointBuilder.CoreRT_MultipointBuilder_createFromMultipoint(multipoint, &__outErrorHandle_native);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__interopLogToken, __ret, __outErrorHandle_native);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __ret, __outErrorHandle_native);
             // Keeps multipoint reachable until native code has finished reading its handle.
             System.GC.KeepAlive(multipoint);
             // The returned handle is attached before the error test, so Dispose below acts on
@@ -74,9 +74,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe CoreMultipointBuilder(RuntimeCoreNet.GeneratedWrappers.CoreSpatialReference spatialReference) : 
                 this(System.IntPtr.Zero) {
             System.IntPtr __outErrorHandle_native;
-            long __interopLogToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_MultipointBuilder_createFromSpatialReference", System.IntPtr.Zero);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_MultipointBuilder_createFromSpatialReference", System.IntPtr.Zero);
             System.IntPtr __ret = RuntimeCoreNet.GeneratedWrappers.CoreMultipointBuilder.CoreRT_MultipointBuilder_createFromSpatialReference(spatialReference, &__outErrorHandle_native);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__interopLogToken, __ret, __outErrorHandle_native);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __ret, __outErrorHandle_native);
             System.GC.KeepAlive(spatialReference);
             SetHandle(__ret);
             if ((__outErrorHandle_native != System.IntPtr.Zero)) {
@@ -88,9 +88,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe RuntimeCoreNet.GeneratedWrappers.CoreMutablePointCollection Points { 
             get {
                 System.IntPtr __outErrorHandle_native;
-                long __interopLogToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_MultipointBuilder_getPoints", this.Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_MultipointBuilder_getPoints", this.Handle);
                 System.IntPtr @__return = RuntimeCoreNet.GeneratedWrappers.CoreMultipointBuilder.CoreRT_MultipointBuilder_getPoints(this, &__outErrorHandle_native);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__interopLogToken, @__return, __outErrorHandle_native);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, @__return, __outErrorHandle_native);
                 // Wrapping happens before CheckError, so KeepAlive and the error test run after
                 // the handle has been turned into an object.
                 RuntimeCoreNet.GeneratedWrappers.CoreMutablePointCollection @__return_marshalled = RuntimeCoreNet.GeneratedWrappers.CoreMutablePointCollection.PrivateCreateFromHandle(@__return);
@@ -101,9 +101,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
             set {
                 System.IntPtr __outErrorHandle_native;
-                long __interopLogToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_MultipointBuilder_setPoints", this.Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_MultipointBuilder_setPoints", this.Handle);
                 RuntimeCoreNet.GeneratedWrappers.CoreMultipointBuilder.CoreRT_MultipointBuilder_setPoints(this, value, &__outErrorHandle_native);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__interopLogToken, (System.IntPtr)0, __outErrorHandle_native);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, (System.IntPtr)0, __outErrorHandle_native);
                 System.GC.KeepAlive(this);
                 // value's handle was handed to native code, so value is kept alive together with
                 // this.
@@ -120,7 +120,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         internal static unsafe RuntimeCoreNet.GeneratedWrappers.CoreMultipoint ToMultipointFromArray(long size, System.ReadOnlySpan<RuntimeCoreNet.GeneratedWrappers.CoreCoordinate2D> arrayXy, System.ReadOnlySpan<double> arrayZ, System.ReadOnlySpan<double> arrayM, RuntimeCoreNet.GeneratedWrappers.CoreSpatialReference spatialReference) {
             System.IntPtr __outErrorHandle_native;
-            long __interopLogToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_MultipointBuilder_toMultipointFromArray", System.IntPtr.Zero);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_MultipointBuilder_toMultipointFromArray", System.IntPtr.Zero);
             RuntimeCoreNet.GeneratedWrappers.CoreMultipoint __ret_marshalled = default;
             // All three buffers stay pinned only for the duration of the native call.
             fixed(RuntimeCoreNet.GeneratedWrappers.CoreCoordinate2D* arrayXy_native =  &System.Runtime.InteropServices.MemoryMarshal.GetReference(arrayXy))
@@ -128,7 +128,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                     fixed(double* arrayM_native =  &System.Runtime.InteropServices.MemoryMarshal.GetReference(arrayM))
                     {
                         System.IntPtr __ret = RuntimeCoreNet.GeneratedWrappers.CoreMultipointBuilder.CoreRT_MultipointBuilder_toMultipointFromArray(size, arrayXy_native, arrayZ_native, arrayM_native, spatialReference, &__outErrorHandle_native);
-                        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__interopLogToken, __ret, __outErrorHandle_native);
+                        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __ret, __outErrorHandle_native);
                         // __ret exists only inside the fixed block, so the wrapper is stored in
                         // __ret_marshalled and returned after the pins are released.
                         __ret_marshalled = RuntimeCoreNet.GeneratedWrappers.CoreMultipoint.PrivateCreateFromHandle(__ret);

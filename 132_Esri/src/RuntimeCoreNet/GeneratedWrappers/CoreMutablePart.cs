@@ -22,9 +22,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
         {
-            long __callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePart_destroy", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePart_destroy", this.Handle);
             CoreRT_MutablePart_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(__callId, this.Handle);
+            InteropTrace.Log.HandleDestroyed(callId, this.Handle);
         }
 
         /// <summary>
@@ -66,9 +66,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             nint outErrorHandle;
             // No handle exists yet, so the trace starts against zero.
-            long __callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePart_createWithSpatialReference", System.IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePart_createWithSpatialReference", System.IntPtr.Zero);
             nint __result = CoreRT_MutablePart_createWithSpatialReference(spatialReference, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(__callId, __result, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result, outErrorHandle);
             // Keeps the spatial reference reachable until the native create has finished reading
             // its handle.
             GC.KeepAlive(spatialReference);
@@ -96,14 +96,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe long AddPoint(CorePoint? point)
         {
             nint outErrorHandle;
-            long __callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePart_addPoint", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePart_addPoint", this.Handle);
             // Passing this where an nint is expected relies on a conversion from the wrapper to
             // its handle. After that conversion nothing references the wrapper, which is why every
             // method ends with GC.KeepAlive(this).
             long __result = CoreRT_MutablePart_addPoint(this, point, &outErrorHandle);
             // Calls that return a scalar are traced with a zero handle. Only calls that return a
             // native object pass their result to EndNativeCall.
-            InteropTrace.Log.EndNativeCall(__callId, System.IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorHandle);
             // Keeps this wrapper and the point reachable until the native call has returned, so
             // neither can be collected while its handle is still in use.
             GC.KeepAlive(this);
@@ -124,9 +124,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe long AddPoint(double x, double y)
         {
             nint outErrorHandle;
-            long __callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePart_addPointXY", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePart_addPointXY", this.Handle);
             long __result = CoreRT_MutablePart_addPointXY(this, x, y, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(__callId, System.IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(outErrorHandle);
             return __result;
@@ -141,9 +141,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe long AddPoint(double x, double y, double z)
         {
             nint outErrorHandle;
-            long __callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePart_addPointXYZ", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePart_addPointXYZ", this.Handle);
             long __result = CoreRT_MutablePart_addPointXYZ(this, x, y, z, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(__callId, System.IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(outErrorHandle);
             return __result;
@@ -159,9 +159,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe long AddSegment(CoreSegment? segment)
         {
             nint outErrorHandle;
-            long __callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePart_addSegment", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePart_addSegment", this.Handle);
             long __result = CoreRT_MutablePart_addSegment(this, segment, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(__callId, System.IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorHandle);
             GC.KeepAlive(this);
             GC.KeepAlive(segment);
             Interop.CheckError(outErrorHandle);
@@ -185,9 +185,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint outErrorHandle;
-                long __callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePart_getEndPoint", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePart_getEndPoint", this.Handle);
                 nint __result = CoreRT_MutablePart_getEndPoint(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(__callId, __result, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, outErrorHandle);
                 // The result is wrapped before CheckError, so a non-zero handle is already held by
                 // a wrapper before any exception can be thrown.
                 var __resultWrapped = CorePoint.PrivateCreateFromHandle(__result);
@@ -207,9 +207,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe long GetEndPointIndexFromSegmentIndex(long segmentIndex)
         {
             nint outErrorHandle;
-            long __callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePart_getEndPointIndexFromSegmentIndex", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePart_getEndPointIndexFromSegmentIndex", this.Handle);
             long __result = CoreRT_MutablePart_getEndPointIndexFromSegmentIndex(this, segmentIndex, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(__callId, System.IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(outErrorHandle);
             return __result;
@@ -223,11 +223,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint outErrorHandle;
-                long __callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePart_getHasCurves", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePart_getHasCurves", this.Handle);
                 // The native side reports an sbyte, and any non-zero value reads as true, not only
                 // 1.
                 bool __result = CoreRT_MutablePart_getHasCurves(this, &outErrorHandle) != 0;
-                InteropTrace.Log.EndNativeCall(__callId, System.IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
                 return __result;
@@ -242,10 +242,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint outErrorHandle;
-                long __callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePart_getIsEmpty", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePart_getIsEmpty", this.Handle);
                 // Same sbyte rule as HasCurves: any non-zero value means true.
                 bool __result = CoreRT_MutablePart_getIsEmpty(this, &outErrorHandle) != 0;
-                InteropTrace.Log.EndNativeCall(__callId, System.IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
                 return __result;
@@ -262,9 +262,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CorePoint? GetPoint(long pointIndex)
         {
             nint outErrorHandle;
-            long __callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePart_getPoint", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePart_getPoint", this.Handle);
             nint __result = CoreRT_MutablePart_getPoint(this, pointIndex, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(__callId, __result, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result, outErrorHandle);
             var __resultWrapped = CorePoint.PrivateCreateFromHandle(__result);
             GC.KeepAlive(this);
             Interop.CheckError(outErrorHandle);
@@ -282,9 +282,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint outErrorHandle;
-                long __callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePart_getPointCount", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePart_getPointCount", this.Handle);
                 long __result = CoreRT_MutablePart_getPointCount(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(__callId, System.IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
                 return __result;
@@ -301,9 +301,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreImmutablePointCollection? GetPoints()
         {
             nint outErrorHandle;
-            long __callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePart_getPoints", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePart_getPoints", this.Handle);
             nint __result = CoreRT_MutablePart_getPoints(this, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(__callId, __result, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result, outErrorHandle);
             var __resultWrapped = CoreImmutablePointCollection.PrivateCreateFromHandle(__result);
             GC.KeepAlive(this);
             Interop.CheckError(outErrorHandle);
@@ -319,9 +319,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreSegment? GetSegment(long segmentIndex)
         {
             nint outErrorHandle;
-            long __callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePart_getSegment", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePart_getSegment", this.Handle);
             nint __result = CoreRT_MutablePart_getSegment(this, segmentIndex, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(__callId, __result, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result, outErrorHandle);
             var __resultWrapped = CoreSegment.PrivateCreateFromHandle(__result);
             GC.KeepAlive(this);
             Interop.CheckError(outErrorHandle);
@@ -339,9 +339,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint outErrorHandle;
-                long __callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePart_getSegmentCount", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePart_getSegmentCount", this.Handle);
                 long __result = CoreRT_MutablePart_getSegmentCount(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(__callId, System.IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
                 return __result;
@@ -358,9 +358,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe long GetSegmentIndexFromEndPointIndex(long pointIndex)
         {
             nint outErrorHandle;
-            long __callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePart_getSegmentIndexFromEndPointIndex", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePart_getSegmentIndexFromEndPointIndex", this.Handle);
             long __result = CoreRT_MutablePart_getSegmentIndexFromEndPointIndex(this, pointIndex, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(__callId, System.IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(outErrorHandle);
             return __result;
@@ -381,11 +381,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             outStartPointSegmentIndex = 0L;
             outEndPointSegmentIndex = 0L;
             nint outErrorHandle;
-            long __callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePart_getSegmentIndexFromPointIndex", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePart_getSegmentIndexFromPointIndex", this.Handle);
             // The out longs are handed to native as pointers to the caller's variables, so native
             // writes them directly.
             CoreRT_MutablePart_getSegmentIndexFromPointIndex(this, pointIndex, out outStartPointSegmentIndex, out outEndPointSegmentIndex, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(__callId, System.IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(outErrorHandle);
         }
@@ -399,9 +399,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe long GetSegmentIndexFromStartPointIndex(long pointIndex)
         {
             nint outErrorHandle;
-            long __callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePart_getSegmentIndexFromStartPointIndex", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePart_getSegmentIndexFromStartPointIndex", this.Handle);
             long __result = CoreRT_MutablePart_getSegmentIndexFromStartPointIndex(this, pointIndex, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(__callId, System.IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(outErrorHandle);
             return __result;
@@ -419,9 +419,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint outErrorHandle;
-                long __callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePart_getSpatialReference", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePart_getSpatialReference", this.Handle);
                 nint __result = CoreRT_MutablePart_getSpatialReference(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(__callId, __result, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, outErrorHandle);
                 var __resultWrapped = CoreSpatialReference.PrivateCreateFromHandle(__result);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
@@ -440,9 +440,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint outErrorHandle;
-                long __callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePart_getStartPoint", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePart_getStartPoint", this.Handle);
                 nint __result = CoreRT_MutablePart_getStartPoint(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(__callId, __result, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, outErrorHandle);
                 var __resultWrapped = CorePoint.PrivateCreateFromHandle(__result);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
@@ -459,9 +459,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe long GetStartPointIndexFromSegmentIndex(long segmentIndex)
         {
             nint outErrorHandle;
-            long __callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePart_getStartPointIndexFromSegmentIndex", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePart_getStartPointIndexFromSegmentIndex", this.Handle);
             long __result = CoreRT_MutablePart_getStartPointIndexFromSegmentIndex(this, segmentIndex, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(__callId, System.IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(outErrorHandle);
             return __result;
@@ -476,9 +476,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void InsertPoint(long pointIndex, CorePoint? point)
         {
             nint outErrorHandle;
-            long __callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePart_insertPoint", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePart_insertPoint", this.Handle);
             CoreRT_MutablePart_insertPoint(this, pointIndex, point, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(__callId, System.IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorHandle);
             GC.KeepAlive(this);
             GC.KeepAlive(point);
             Interop.CheckError(outErrorHandle);
@@ -493,9 +493,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void InsertPoint(long pointIndex, double x, double y)
         {
             nint outErrorHandle;
-            long __callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePart_insertPointXY", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePart_insertPointXY", this.Handle);
             CoreRT_MutablePart_insertPointXY(this, pointIndex, x, y, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(__callId, System.IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(outErrorHandle);
         }
@@ -509,9 +509,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void InsertPoint(long pointIndex, double x, double y, double z)
         {
             nint outErrorHandle;
-            long __callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePart_insertPointXYZ", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePart_insertPointXYZ", this.Handle);
             CoreRT_MutablePart_insertPointXYZ(this, pointIndex, x, y, z, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(__callId, System.IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(outErrorHandle);
         }
@@ -526,9 +526,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void InsertSegment(long segmentIndex, CoreSegment? segment)
         {
             nint outErrorHandle;
-            long __callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePart_insertSegment", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePart_insertSegment", this.Handle);
             CoreRT_MutablePart_insertSegment(this, segmentIndex, segment, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(__callId, System.IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorHandle);
             GC.KeepAlive(this);
             GC.KeepAlive(segment);
             Interop.CheckError(outErrorHandle);
@@ -544,9 +544,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void RemoveAll()
         {
             nint outErrorHandle;
-            long __callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePart_removeAll", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePart_removeAll", this.Handle);
             CoreRT_MutablePart_removeAll(this, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(__callId, System.IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(outErrorHandle);
         }
@@ -560,9 +560,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void RemovePoint(long pointIndex)
         {
             nint outErrorHandle;
-            long __callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePart_removePoint", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePart_removePoint", this.Handle);
             CoreRT_MutablePart_removePoint(this, pointIndex, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(__callId, System.IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(outErrorHandle);
         }
@@ -576,9 +576,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void RemoveSegment(long segmentIndex)
         {
             nint outErrorHandle;
-            long __callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePart_removeSegment", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePart_removeSegment", this.Handle);
             CoreRT_MutablePart_removeSegment(this, segmentIndex, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(__callId, System.IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(outErrorHandle);
         }
@@ -593,9 +593,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetPoint(long pointIndex, CorePoint? point)
         {
             nint outErrorHandle;
-            long __callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePart_setPoint", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePart_setPoint", this.Handle);
             CoreRT_MutablePart_setPoint(this, pointIndex, point, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(__callId, System.IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorHandle);
             GC.KeepAlive(this);
             GC.KeepAlive(point);
             Interop.CheckError(outErrorHandle);
@@ -611,9 +611,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetSegment(long segmentIndex, CoreSegment? segment)
         {
             nint outErrorHandle;
-            long __callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePart_setSegment", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePart_setSegment", this.Handle);
             CoreRT_MutablePart_setSegment(this, segmentIndex, segment, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(__callId, System.IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorHandle);
             GC.KeepAlive(this);
             GC.KeepAlive(segment);
             Interop.CheckError(outErrorHandle);

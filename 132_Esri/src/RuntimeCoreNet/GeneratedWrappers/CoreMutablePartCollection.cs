@@ -57,9 +57,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected unsafe override void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            var callTrace = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePartCollection_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePartCollection_destroy", Handle);
             CoreRT_MutablePartCollection_destroy((IntPtr)this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(callTrace, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -94,9 +94,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreMutablePartCollection(CoreSpatialReference spatialReference) : this(IntPtr.Zero)
         {
             IntPtr error;
-            var callTrace = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePartCollection_createWithSpatialReference", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePartCollection_createWithSpatialReference", IntPtr.Zero);
             IntPtr result = CoreRT_MutablePartCollection_createWithSpatialReference((IntPtr)spatialReference, &error);
-            InteropTrace.Log.EndNativeCall(callTrace, result, error);
+            InteropTrace.Log.EndNativeCall(callId, result, error);
             // Keeps the argument reachable until the native call has returned, since only its raw
             // handle was passed.
             GC.KeepAlive(spatialReference);
@@ -116,10 +116,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr error;
-                var callTrace = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePartCollection_getIsEmpty", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePartCollection_getIsEmpty", Handle);
                 // The native flag is a signed byte, and any nonzero value reads as true.
                 bool result = CoreRT_MutablePartCollection_getIsEmpty((IntPtr)this, &error) != 0;
-                InteropTrace.Log.EndNativeCall(callTrace, IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
                 // Without this the wrapper could become unreachable once its raw handle was taken,
                 // and be collected while native code is still using that handle.
                 GC.KeepAlive(this);
@@ -133,9 +133,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr error;
-                var callTrace = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePartCollection_getSize", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePartCollection_getSize", Handle);
                 Int64 result = CoreRT_MutablePartCollection_getSize((IntPtr)this, &error);
-                InteropTrace.Log.EndNativeCall(callTrace, IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
                 GC.KeepAlive(this);
                 Interop.CheckError(error, true);
                 return result;
@@ -147,9 +147,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr error;
-                var callTrace = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePartCollection_getSpatialReference", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePartCollection_getSpatialReference", Handle);
                 IntPtr handle = CoreRT_MutablePartCollection_getSpatialReference((IntPtr)this, &error);
-                InteropTrace.Log.EndNativeCall(callTrace, handle, error);
+                InteropTrace.Log.EndNativeCall(callId, handle, error);
                 // The wrapper is built before the error check, so a handle returned together with
                 // an error is already owned by a wrapper when the exception propagates. A zero
                 // handle yields null.
@@ -163,11 +163,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe Int64 AddPart(CoreMutablePart mutablePart)
         {
             IntPtr error;
-            var callTrace = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePartCollection_addPart", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePartCollection_addPart", Handle);
             Int64 result = CoreRT_MutablePartCollection_addPart((IntPtr)this, (IntPtr)mutablePart, &error);
             // Calls that return no handle trace zero as their result. Handle-returning calls trace
             // the handle instead.
-            InteropTrace.Log.EndNativeCall(callTrace, IntPtr.Zero, error);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             // The part is passed only by raw handle, so it too must stay reachable until the call
             // returns.
@@ -183,9 +183,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreMutablePart GetPart(Int64 index)
         {
             IntPtr error;
-            var callTrace = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePartCollection_getPart", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePartCollection_getPart", Handle);
             IntPtr handle = CoreRT_MutablePartCollection_getPart((IntPtr)this, index, &error);
-            InteropTrace.Log.EndNativeCall(callTrace, handle, error);
+            InteropTrace.Log.EndNativeCall(callId, handle, error);
             CoreMutablePart result = CoreMutablePart.PrivateCreateFromHandle(handle);
             GC.KeepAlive(this);
             Interop.CheckError(error, true);
@@ -195,9 +195,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe Int64 IndexOf(CoreMutablePart mutablePart)
         {
             IntPtr error;
-            var callTrace = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePartCollection_indexOf", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePartCollection_indexOf", Handle);
             Int64 result = CoreRT_MutablePartCollection_indexOf((IntPtr)this, (IntPtr)mutablePart, &error);
-            InteropTrace.Log.EndNativeCall(callTrace, IntPtr.Zero, error);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             GC.KeepAlive(mutablePart);
             Interop.CheckError(error, true);
@@ -207,9 +207,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void InsertPart(Int64 index, CoreMutablePart mutablePart)
         {
             IntPtr error;
-            var callTrace = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePartCollection_insertPart", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePartCollection_insertPart", Handle);
             CoreRT_MutablePartCollection_insertPart((IntPtr)this, index, (IntPtr)mutablePart, &error);
-            InteropTrace.Log.EndNativeCall(callTrace, IntPtr.Zero, error);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             GC.KeepAlive(mutablePart);
             Interop.CheckError(error, true);
@@ -218,9 +218,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void RemoveAll()
         {
             IntPtr error;
-            var callTrace = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePartCollection_removeAll", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePartCollection_removeAll", Handle);
             CoreRT_MutablePartCollection_removeAll((IntPtr)this, &error);
-            InteropTrace.Log.EndNativeCall(callTrace, IntPtr.Zero, error);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             Interop.CheckError(error, true);
         }
@@ -228,9 +228,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void RemovePart(Int64 index)
         {
             IntPtr error;
-            var callTrace = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePartCollection_removePart", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePartCollection_removePart", Handle);
             CoreRT_MutablePartCollection_removePart((IntPtr)this, index, &error);
-            InteropTrace.Log.EndNativeCall(callTrace, IntPtr.Zero, error);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             Interop.CheckError(error, true);
         }
@@ -238,9 +238,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetPart(Int64 index, CoreMutablePart mutablePart)
         {
             IntPtr error;
-            var callTrace = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePartCollection_setPart", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePartCollection_setPart", Handle);
             CoreRT_MutablePartCollection_setPart((IntPtr)this, index, (IntPtr)mutablePart, &error);
-            InteropTrace.Log.EndNativeCall(callTrace, IntPtr.Zero, error);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             GC.KeepAlive(mutablePart);
             Interop.CheckError(error, true);

@@ -74,9 +74,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected unsafe override void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            var callTrace = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePointCollection_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePointCollection_destroy", Handle);
             CoreRT_MutablePointCollection_destroy((IntPtr)this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(callTrace, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -114,9 +114,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreMutablePointCollection(CoreSpatialReference spatialReference) : this(IntPtr.Zero)
         {
             IntPtr error;
-            var callTrace = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePointCollection_createWithSpatialReference", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePointCollection_createWithSpatialReference", IntPtr.Zero);
             IntPtr result = CoreRT_MutablePointCollection_createWithSpatialReference((IntPtr)spatialReference, &error);
-            InteropTrace.Log.EndNativeCall(callTrace, result, error);
+            InteropTrace.Log.EndNativeCall(callId, result, error);
             GC.KeepAlive(spatialReference);
             // SetHandle must come before Dispose, so that Dispose can release a handle the native
             // side returned together with an error. The caller cannot dispose an object whose
@@ -134,10 +134,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr error;
-                var callTrace = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePointCollection_getIsEmpty", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePointCollection_getIsEmpty", Handle);
                 // The native flag is a signed byte, and any nonzero value means empty.
                 bool result = CoreRT_MutablePointCollection_getIsEmpty((IntPtr)this, &error) != 0;
-                InteropTrace.Log.EndNativeCall(callTrace, IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
                 // Keeps this wrapper reachable until after the call, so it cannot be collected
                 // while native code still uses its raw handle.
                 GC.KeepAlive(this);
@@ -151,9 +151,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr error;
-                var callTrace = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePointCollection_getSize", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePointCollection_getSize", Handle);
                 Int64 result = CoreRT_MutablePointCollection_getSize((IntPtr)this, &error);
-                InteropTrace.Log.EndNativeCall(callTrace, IntPtr.Zero, error);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
                 GC.KeepAlive(this);
                 Interop.CheckError(error, true);
                 return result;
@@ -165,9 +165,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr error;
-                var callTrace = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePointCollection_getSpatialReference", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePointCollection_getSpatialReference", Handle);
                 IntPtr handle = CoreRT_MutablePointCollection_getSpatialReference((IntPtr)this, &error);
-                InteropTrace.Log.EndNativeCall(callTrace, handle, error);
+                InteropTrace.Log.EndNativeCall(callId, handle, error);
                 // A zero handle becomes null. Wrapping happens before CheckError, so a handle
                 // returned with an error is still owned by a wrapper when the exception
                 // propagates.
@@ -181,10 +181,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe Int64 AddPoint(CorePoint point)
         {
             IntPtr error;
-            var callTrace = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePointCollection_addPoint", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePointCollection_addPoint", Handle);
             Int64 result = CoreRT_MutablePointCollection_addPoint((IntPtr)this, (IntPtr)point, &error);
             // Calls that return no handle trace zero as their result.
-            InteropTrace.Log.EndNativeCall(callTrace, IntPtr.Zero, error);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             // The point is passed only by raw handle and must stay reachable until the call
             // returns.
@@ -200,9 +200,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe Int64 AddPoint(double x, double y)
         {
             IntPtr error;
-            var callTrace = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePointCollection_addPointXY", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePointCollection_addPointXY", Handle);
             Int64 result = CoreRT_MutablePointCollection_addPointXY((IntPtr)this, x, y, &error);
-            InteropTrace.Log.EndNativeCall(callTrace, IntPtr.Zero, error);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             Interop.CheckError(error, true);
             return result;
@@ -215,9 +215,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe Int64 AddPoint(double x, double y, double z)
         {
             IntPtr error;
-            var callTrace = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePointCollection_addPointXYZ", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePointCollection_addPointXYZ", Handle);
             Int64 result = CoreRT_MutablePointCollection_addPointXYZ((IntPtr)this, x, y, z, &error);
-            InteropTrace.Log.EndNativeCall(callTrace, IntPtr.Zero, error);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             Interop.CheckError(error, true);
             return result;
@@ -230,9 +230,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void AddPoints(CoreMutablePointCollection points)
         {
             IntPtr error;
-            var callTrace = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePointCollection_addPoints", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePointCollection_addPoints", Handle);
             CoreRT_MutablePointCollection_addPoints((IntPtr)this, (IntPtr)points, &error);
-            InteropTrace.Log.EndNativeCall(callTrace, IntPtr.Zero, error);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             GC.KeepAlive(points);
             Interop.CheckError(error, true);
@@ -245,9 +245,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void AddPoints(CoreImmutablePointCollection points)
         {
             IntPtr error;
-            var callTrace = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePointCollection_addPointsFromImmutable", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePointCollection_addPointsFromImmutable", Handle);
             CoreRT_MutablePointCollection_addPointsFromImmutable((IntPtr)this, (IntPtr)points, &error);
-            InteropTrace.Log.EndNativeCall(callTrace, IntPtr.Zero, error);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             GC.KeepAlive(points);
             Interop.CheckError(error, true);
@@ -260,9 +260,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CorePoint GetPoint(Int64 index)
         {
             IntPtr error;
-            var callTrace = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePointCollection_getPoint", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePointCollection_getPoint", Handle);
             IntPtr handle = CoreRT_MutablePointCollection_getPoint((IntPtr)this, index, &error);
-            InteropTrace.Log.EndNativeCall(callTrace, handle, error);
+            InteropTrace.Log.EndNativeCall(callId, handle, error);
             // Null for a zero handle. The wrapper is created before the error check for the same
             // ownership reason as SpatialReference.
             CorePoint result = CorePoint.PrivateCreateFromHandle(handle);
@@ -274,9 +274,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe Int64 IndexOf(CorePoint point)
         {
             IntPtr error;
-            var callTrace = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePointCollection_indexOf", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePointCollection_indexOf", Handle);
             Int64 result = CoreRT_MutablePointCollection_indexOf((IntPtr)this, (IntPtr)point, &error);
-            InteropTrace.Log.EndNativeCall(callTrace, IntPtr.Zero, error);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             GC.KeepAlive(point);
             Interop.CheckError(error, true);
@@ -290,9 +290,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void InsertPoint(Int64 pointIndex, CorePoint point)
         {
             IntPtr error;
-            var callTrace = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePointCollection_insertPoint", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePointCollection_insertPoint", Handle);
             CoreRT_MutablePointCollection_insertPoint((IntPtr)this, pointIndex, (IntPtr)point, &error);
-            InteropTrace.Log.EndNativeCall(callTrace, IntPtr.Zero, error);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             GC.KeepAlive(point);
             Interop.CheckError(error, true);
@@ -301,9 +301,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void InsertPoint(Int64 pointIndex, double x, double y)
         {
             IntPtr error;
-            var callTrace = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePointCollection_insertPointXY", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePointCollection_insertPointXY", Handle);
             CoreRT_MutablePointCollection_insertPointXY((IntPtr)this, pointIndex, x, y, &error);
-            InteropTrace.Log.EndNativeCall(callTrace, IntPtr.Zero, error);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             Interop.CheckError(error, true);
         }
@@ -311,9 +311,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void InsertPoint(Int64 pointIndex, double x, double y, double z)
         {
             IntPtr error;
-            var callTrace = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePointCollection_insertPointXYZ", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePointCollection_insertPointXYZ", Handle);
             CoreRT_MutablePointCollection_insertPointXYZ((IntPtr)this, pointIndex, x, y, z, &error);
-            InteropTrace.Log.EndNativeCall(callTrace, IntPtr.Zero, error);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             Interop.CheckError(error, true);
         }
@@ -321,9 +321,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void RemoveAll()
         {
             IntPtr error;
-            var callTrace = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePointCollection_removeAll", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePointCollection_removeAll", Handle);
             CoreRT_MutablePointCollection_removeAll((IntPtr)this, &error);
-            InteropTrace.Log.EndNativeCall(callTrace, IntPtr.Zero, error);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             Interop.CheckError(error, true);
         }
@@ -335,9 +335,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void RemovePoint(Int64 pointIndex)
         {
             IntPtr error;
-            var callTrace = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePointCollection_removePoint", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePointCollection_removePoint", Handle);
             CoreRT_MutablePointCollection_removePoint((IntPtr)this, pointIndex, &error);
-            InteropTrace.Log.EndNativeCall(callTrace, IntPtr.Zero, error);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             Interop.CheckError(error, true);
         }
@@ -345,9 +345,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetPoint(Int64 pointIndex, CorePoint point)
         {
             IntPtr error;
-            var callTrace = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePointCollection_setPoint", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_MutablePointCollection_setPoint", Handle);
             CoreRT_MutablePointCollection_setPoint((IntPtr)this, pointIndex, (IntPtr)point, &error);
-            InteropTrace.Log.EndNativeCall(callTrace, IntPtr.Zero, error);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
             GC.KeepAlive(this);
             GC.KeepAlive(point);
             Interop.CheckError(error, true);

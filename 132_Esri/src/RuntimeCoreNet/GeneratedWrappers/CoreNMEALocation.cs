@@ -90,9 +90,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // KeepAlive, then CheckError. The value read is returned only after the native
                 // side reports no error.
                 System.IntPtr errorHandle;
-                var __nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_NMEALocation_getDGPSAge", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_NMEALocation_getDGPSAge", Handle);
                 var __result = CoreRT_NMEALocation_getDGPSAge(this, &errorHandle);
-                InteropTrace.Log.EndNativeCall(__nativeCallToken, System.IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, true);
                 return __result;
@@ -104,9 +104,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorHandle;
-                var __nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_NMEALocation_getHDOP", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_NMEALocation_getHDOP", Handle);
                 var __result = CoreRT_NMEALocation_getHDOP(this, &errorHandle);
-                InteropTrace.Log.EndNativeCall(__nativeCallToken, System.IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, true);
                 return __result;
@@ -118,9 +118,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorHandle;
-                var __nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_NMEALocation_getPDOP", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_NMEALocation_getPDOP", Handle);
                 var __result = CoreRT_NMEALocation_getPDOP(this, &errorHandle);
-                InteropTrace.Log.EndNativeCall(__nativeCallToken, System.IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, true);
                 return __result;
@@ -132,9 +132,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorHandle;
-                var __nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_NMEALocation_getVDOP", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_NMEALocation_getVDOP", Handle);
                 var __result = CoreRT_NMEALocation_getVDOP(this, &errorHandle);
-                InteropTrace.Log.EndNativeCall(__nativeCallToken, System.IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, true);
                 return __result;
@@ -146,9 +146,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorHandle;
-                var __nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_NMEALocation_getAccuracyType", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_NMEALocation_getAccuracyType", Handle);
                 var __result = CoreRT_NMEALocation_getAccuracyType(this, &errorHandle);
-                InteropTrace.Log.EndNativeCall(__nativeCallToken, System.IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, true);
                 return __result;
@@ -160,9 +160,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorHandle;
-                var __nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_NMEALocation_getFixType", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_NMEALocation_getFixType", Handle);
                 var __result = CoreRT_NMEALocation_getFixType(this, &errorHandle);
-                InteropTrace.Log.EndNativeCall(__nativeCallToken, System.IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, true);
                 return __result;
@@ -174,9 +174,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorHandle;
-                var __nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_NMEALocation_getGeoidalSeparation", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_NMEALocation_getGeoidalSeparation", Handle);
                 var __result = CoreRT_NMEALocation_getGeoidalSeparation(this, &errorHandle);
-                InteropTrace.Log.EndNativeCall(__nativeCallToken, System.IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, true);
                 return __result;
@@ -188,9 +188,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorHandle;
-                var __nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_NMEALocation_getHeightAboveGeoid", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_NMEALocation_getHeightAboveGeoid", Handle);
                 var __result = CoreRT_NMEALocation_getHeightAboveGeoid(this, &errorHandle);
-                InteropTrace.Log.EndNativeCall(__nativeCallToken, System.IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, true);
                 return __result;
@@ -202,9 +202,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorHandle;
-                var __nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_NMEALocation_getLatitudeError", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_NMEALocation_getLatitudeError", Handle);
                 var __result = CoreRT_NMEALocation_getLatitudeError(this, &errorHandle);
-                InteropTrace.Log.EndNativeCall(__nativeCallToken, System.IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, true);
                 return __result;
@@ -216,9 +216,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorHandle;
-                var __nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_NMEALocation_getLongitudeError", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_NMEALocation_getLongitudeError", Handle);
                 var __result = CoreRT_NMEALocation_getLongitudeError(this, &errorHandle);
-                InteropTrace.Log.EndNativeCall(__nativeCallToken, System.IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, true);
                 return __result;
@@ -230,9 +230,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorHandle;
-                var __nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_NMEALocation_getMagneticVariation", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_NMEALocation_getMagneticVariation", Handle);
                 var __result = CoreRT_NMEALocation_getMagneticVariation(this, &errorHandle);
-                InteropTrace.Log.EndNativeCall(__nativeCallToken, System.IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, true);
                 return __result;
@@ -244,11 +244,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorHandle;
-                var __nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_NMEALocation_getReceivedPosition", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_NMEALocation_getReceivedPosition", Handle);
                 // The result handle is passed to the trace, unlike the numeric getters, which log
                 // zero.
                 var __result = CoreRT_NMEALocation_getReceivedPosition(this, &errorHandle);
-                InteropTrace.Log.EndNativeCall(__nativeCallToken, __result, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, errorHandle);
                 // The point is wrapped before the error check, so the returned handle has an owner
                 // even if CheckError throws.
                 CorePoint marshaledReturnValue = CorePoint.PrivateCreateFromHandle(__result);
@@ -263,9 +263,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorHandle;
-                var __nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_NMEALocation_getReferenceStationId", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_NMEALocation_getReferenceStationId", Handle);
                 var __result = CoreRT_NMEALocation_getReferenceStationId(this, &errorHandle);
-                InteropTrace.Log.EndNativeCall(__nativeCallToken, System.IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, true);
                 return __result;
@@ -277,9 +277,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorHandle;
-                var __nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_NMEALocation_getSatellites", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_NMEALocation_getSatellites", Handle);
                 var __result = CoreRT_NMEALocation_getSatellites(this, &errorHandle);
-                InteropTrace.Log.EndNativeCall(__nativeCallToken, __result, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, errorHandle);
                 // Same order as ReceivedPosition: the array handle gets an owner before the error
                 // check.
                 CoreArray marshaledReturnValue = CoreArray.PrivateCreateFromHandle(__result);

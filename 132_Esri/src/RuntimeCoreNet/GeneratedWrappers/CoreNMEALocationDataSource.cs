@@ -97,9 +97,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreNMEALocationDataSource() : this(IntPtr.Zero)
         {
             nint errorHandle;
-            var cppCallActivity = InteropTrace.Log.BeginNativeCall("CoreRT_NMEALocationDataSource_create", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_NMEALocationDataSource_create", IntPtr.Zero);
             var __retVal = CoreRT_NMEALocationDataSource_create((nint*)&errorHandle);
-            InteropTrace.Log.EndNativeCall(cppCallActivity, __retVal, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, errorHandle);
             // The handle is set before the error test so that Dispose has the returned handle to
             // release when creation reported an error.
             SetHandle(__retVal);
@@ -115,9 +115,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreNMEALocationDataSource(CoreSpatialReference receiverSpatialReference, CoreSpatialReference outputSpatialReference, CoreDatumTransformation outputDatumTransformation) : this(IntPtr.Zero)
         {
             nint errorHandle;
-            var cppCallActivity = InteropTrace.Log.BeginNativeCall("CoreRT_NMEALocationDataSource_createWithDatumTransformation", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_NMEALocationDataSource_createWithDatumTransformation", IntPtr.Zero);
             var __retVal = CoreRT_NMEALocationDataSource_createWithDatumTransformation((nint)receiverSpatialReference, (nint)outputSpatialReference, (nint)outputDatumTransformation, (nint*)&errorHandle);
-            InteropTrace.Log.EndNativeCall(cppCallActivity, __retVal, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, errorHandle);
             // The casts pass only raw handles, so these calls keep the argument wrappers reachable
             // until the native call has returned. Otherwise the GC could release them during the
             // call.
@@ -136,9 +136,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreNMEALocationDataSource(CoreSpatialReference receiverSpatialReference, CoreSpatialReference outputSpatialReference) : this(IntPtr.Zero)
         {
             nint errorHandle;
-            var cppCallActivity = InteropTrace.Log.BeginNativeCall("CoreRT_NMEALocationDataSource_createWithOutputSpatialReference", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_NMEALocationDataSource_createWithOutputSpatialReference", IntPtr.Zero);
             var __retVal = CoreRT_NMEALocationDataSource_createWithOutputSpatialReference((nint)receiverSpatialReference, (nint)outputSpatialReference, (nint*)&errorHandle);
-            InteropTrace.Log.EndNativeCall(cppCallActivity, __retVal, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, errorHandle);
             GC.KeepAlive(receiverSpatialReference);
             GC.KeepAlive(outputSpatialReference);
             SetHandle(__retVal);
@@ -153,9 +153,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreNMEALocationDataSource(CoreSpatialReference receiverSpatialReference) : this(IntPtr.Zero)
         {
             nint errorHandle;
-            var cppCallActivity = InteropTrace.Log.BeginNativeCall("CoreRT_NMEALocationDataSource_createWithReceiverSpatialReference", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_NMEALocationDataSource_createWithReceiverSpatialReference", IntPtr.Zero);
             var __retVal = CoreRT_NMEALocationDataSource_createWithReceiverSpatialReference((nint)receiverSpatialReference, (nint*)&errorHandle);
-            InteropTrace.Log.EndNativeCall(cppCallActivity, __retVal, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, errorHandle);
             GC.KeepAlive(receiverSpatialReference);
             SetHandle(__retVal);
             if(errorHandle != IntPtr.Zero) Dispose();
@@ -171,9 +171,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint errorHandle;
-                var cppCallActivity = InteropTrace.Log.BeginNativeCall("CoreRT_NMEALocationDataSource_getOutputDatumTransformation", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_NMEALocationDataSource_getOutputDatumTransformation", Handle);
                 var __retVal = CoreRT_NMEALocationDataSource_getOutputDatumTransformation((nint)this, (nint*)&errorHandle);
-                InteropTrace.Log.EndNativeCall(cppCallActivity, __retVal, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __retVal, errorHandle);
                 // The returned handle is wrapped before the error check, and this wrapper is kept
                 // alive until the native call has finished.
                 var returnValue = CoreDatumTransformation.PrivateCreateFromHandle(__retVal);
@@ -188,9 +188,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint errorHandle;
-                var cppCallActivity = InteropTrace.Log.BeginNativeCall("CoreRT_NMEALocationDataSource_getOutputSpatialReference", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_NMEALocationDataSource_getOutputSpatialReference", Handle);
                 var __retVal = CoreRT_NMEALocationDataSource_getOutputSpatialReference((nint)this, (nint*)&errorHandle);
-                InteropTrace.Log.EndNativeCall(cppCallActivity, __retVal, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __retVal, errorHandle);
                 var returnValue = CoreSpatialReference.PrivateCreateFromHandle(__retVal);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, true);
@@ -203,9 +203,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint errorHandle;
-                var cppCallActivity = InteropTrace.Log.BeginNativeCall("CoreRT_NMEALocationDataSource_getReceiverSpatialReference", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_NMEALocationDataSource_getReceiverSpatialReference", Handle);
                 var __retVal = CoreRT_NMEALocationDataSource_getReceiverSpatialReference((nint)this, (nint*)&errorHandle);
-                InteropTrace.Log.EndNativeCall(cppCallActivity, __retVal, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __retVal, errorHandle);
                 var returnValue = CoreSpatialReference.PrivateCreateFromHandle(__retVal);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, true);
@@ -223,8 +223,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // nobody receives it. When a listener exists, the array is handed to it and not
             // disposed here.
             var convertedSatellites = CoreArray.PrivateCreateFromHandle(satellites);
-            var cppCallbackActivity = InteropTrace.Log.BeginCallback("NMEALocationDataSource_satellitesChanged", (target != null)?target.Handle:IntPtr.Zero);
-            InteropTrace.Log.HandleReceived(cppCallbackActivity, "CoreArray", satellites);
+            var callId = InteropTrace.Log.BeginCallback("NMEALocationDataSource_satellitesChanged", (target != null)?target.Handle:IntPtr.Zero);
+            InteropTrace.Log.HandleReceived(callId, "CoreArray", satellites);
             if (target != null && target._weakSatellitesChangedCallback != null && target._weakSatellitesChangedCallback.TryGetTarget(out var callback))
             {
                 callback.SatellitesChanged(convertedSatellites);
@@ -236,7 +236,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 convertedSatellites?.Dispose();
             }
             GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(cppCallbackActivity);
+            InteropTrace.Log.EndCallback(callId);
         }
 
 
@@ -247,20 +247,20 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // The sentence is converted whether or not a listener exists. A string needs no
             // disposal when it is dropped.
             var convertedSentence = Interop.ConvertString(sentence);
-            var cppCallbackActivity = InteropTrace.Log.BeginCallback("NMEALocationDataSource_sentenceReceived", (target != null)?target.Handle:IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginCallback("NMEALocationDataSource_sentenceReceived", (target != null)?target.Handle:IntPtr.Zero);
             if (target != null && target._weakSentenceReceivedCallback != null && target._weakSentenceReceivedCallback.TryGetTarget(out var callback))
             {
                 callback.SentenceReceived(convertedSentence);
             }
             GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(cppCallbackActivity);
+            InteropTrace.Log.EndCallback(callId);
         }
 
 
         public unsafe void PushData(ReadOnlySpan<byte> data)
         {
             nint errorHandle;
-            var cppCallActivity = InteropTrace.Log.BeginNativeCall("CoreRT_NMEALocationDataSource_pushData", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_NMEALocationDataSource_pushData", Handle);
             // The length is widened to long to match the native size parameter.
             long spanSize = data.Length;
             // The span is pinned only for this block, so the pointer is valid only during the
@@ -270,7 +270,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 CoreRT_NMEALocationDataSource_pushData((nint)this, pData, spanSize, (nint*)&errorHandle);
                 // Ending the trace inside the pin keeps the logged duration limited to the native
                 // call. IntPtr.Zero stands for the void result.
-                InteropTrace.Log.EndNativeCall(cppCallActivity, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             }
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle, true);
@@ -296,9 +296,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_NMEALocationDataSource_setSatellitesChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_NMEALocationDataSource_setSatellitesChangedCallback", Handle);
             CoreRT_NMEALocationDataSource_setSatellitesChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -323,9 +323,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_NMEALocationDataSource_setSentenceReceivedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_NMEALocationDataSource_setSentenceReceivedCallback", Handle);
             CoreRT_NMEALocationDataSource_setSentenceReceivedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

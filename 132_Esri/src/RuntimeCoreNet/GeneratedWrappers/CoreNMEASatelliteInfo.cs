@@ -43,9 +43,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected unsafe override void PrivateDestroyHandle(nint* errorInfoHandle)
         {
-            var cppCallActivity = InteropTrace.Log.BeginNativeCall("CoreRT_NMEASatelliteInfo_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_NMEASatelliteInfo_destroy", Handle);
             CoreRT_NMEASatelliteInfo_destroy((nint)this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(cppCallActivity, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         // Called just before destruction of the native handle, to give a wrapper an opportunity
@@ -81,9 +81,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint errorHandle;
-                var cppCallActivity = InteropTrace.Log.BeginNativeCall("CoreRT_NMEASatelliteInfo_getSNR", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_NMEASatelliteInfo_getSNR", Handle);
                 var __retVal = CoreRT_NMEASatelliteInfo_getSNR((nint)this, (nint*)&errorHandle);
-                InteropTrace.Log.EndNativeCall(cppCallActivity, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 // The wrapper is kept alive until the native call has returned, and only then is
                 // the error checked.
                 GC.KeepAlive(this);
@@ -97,9 +97,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint errorHandle;
-                var cppCallActivity = InteropTrace.Log.BeginNativeCall("CoreRT_NMEASatelliteInfo_getAzimuth", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_NMEASatelliteInfo_getAzimuth", Handle);
                 var __retVal = CoreRT_NMEASatelliteInfo_getAzimuth((nint)this, (nint*)&errorHandle);
-                InteropTrace.Log.EndNativeCall(cppCallActivity, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, true);
                 return (double)__retVal;
@@ -111,9 +111,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint errorHandle;
-                var cppCallActivity = InteropTrace.Log.BeginNativeCall("CoreRT_NMEASatelliteInfo_getElevation", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_NMEASatelliteInfo_getElevation", Handle);
                 var __retVal = CoreRT_NMEASatelliteInfo_getElevation((nint)this, (nint*)&errorHandle);
-                InteropTrace.Log.EndNativeCall(cppCallActivity, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, true);
                 return (double)__retVal;
@@ -125,9 +125,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint errorHandle;
-                var cppCallActivity = InteropTrace.Log.BeginNativeCall("CoreRT_NMEASatelliteInfo_getId", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_NMEASatelliteInfo_getId", Handle);
                 var __retVal = CoreRT_NMEASatelliteInfo_getId((nint)this, (nint*)&errorHandle);
-                InteropTrace.Log.EndNativeCall(cppCallActivity, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, true);
                 return (int)__retVal;
@@ -139,11 +139,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint errorHandle;
-                var cppCallActivity = InteropTrace.Log.BeginNativeCall("CoreRT_NMEASatelliteInfo_getInUse", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_NMEASatelliteInfo_getInUse", Handle);
                 // The native value is an sbyte, and any non-zero value maps to true. For example,
                 // 1 and -1 both read as true.
                 var __retVal = CoreRT_NMEASatelliteInfo_getInUse((nint)this, (nint*)&errorHandle) != 0;
-                InteropTrace.Log.EndNativeCall(cppCallActivity, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, true);
                 return (bool)__retVal;
@@ -155,9 +155,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint errorHandle;
-                var cppCallActivity = InteropTrace.Log.BeginNativeCall("CoreRT_NMEASatelliteInfo_getSystem", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_NMEASatelliteInfo_getSystem", Handle);
                 var __retVal = CoreRT_NMEASatelliteInfo_getSystem((nint)this, (nint*)&errorHandle);
-                InteropTrace.Log.EndNativeCall(cppCallActivity, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, true);
                 // The enum value comes straight from native code. A value outside the declared

@@ -56,9 +56,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(System.IntPtr* errorInfoHandle)
         {
-            var __nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_NetworkLocation_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_NetworkLocation_destroy", Handle);
             CoreRT_NetworkLocation_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(__nativeCallToken, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
         /// <summary>
         /// This type registers no native callbacks, so there is nothing to release here.
@@ -92,9 +92,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreNetworkLocation() : this(System.IntPtr.Zero)
         {
             System.IntPtr errorHandle;
-            var __nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_NetworkLocation_create", System.IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_NetworkLocation_create", System.IntPtr.Zero);
             var __result = CoreRT_NetworkLocation_create(&errorHandle);
-            InteropTrace.Log.EndNativeCall(__nativeCallToken, __result, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result, errorHandle);
             SetHandle(__result);
             // On failure, dispose before the error check so whatever handle create returned is
             // released even if CheckError throws.
@@ -110,10 +110,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorHandle;
-                var __nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_NetworkLocation_getOnRightSideOfSource", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_NetworkLocation_getOnRightSideOfSource", Handle);
                 // Any nonzero byte reads as true. The setter only ever writes 1 or 0.
                 var __result = CoreRT_NetworkLocation_getOnRightSideOfSource(this, &errorHandle) != 0;
-                InteropTrace.Log.EndNativeCall(__nativeCallToken, System.IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 // Keeps this wrapper reachable until the native call has returned, so its handle
                 // cannot be destroyed during the call.
                 GC.KeepAlive(this);
@@ -123,9 +123,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr errorHandle;
-                var __nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_NetworkLocation_setOnRightSideOfSource", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_NetworkLocation_setOnRightSideOfSource", Handle);
                 CoreRT_NetworkLocation_setOnRightSideOfSource(this, (sbyte)(value ? 1 : 0), &errorHandle);
-                InteropTrace.Log.EndNativeCall(__nativeCallToken, System.IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, true);
             }
@@ -136,11 +136,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorHandle;
-                var __nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_NetworkLocation_getSourceName", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_NetworkLocation_getSourceName", Handle);
                 // The native string result is converted before the error check, so it is converted
                 // even when the call reported an error.
                 var __result = Interop.ConvertString(CoreRT_NetworkLocation_getSourceName(this, &errorHandle));
-                InteropTrace.Log.EndNativeCall(__nativeCallToken, System.IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, true);
                 return __result;
@@ -148,9 +148,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr errorHandle;
-                var __nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_NetworkLocation_setSourceName", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_NetworkLocation_setSourceName", Handle);
                 CoreRT_NetworkLocation_setSourceName(this, Interop.PassStringToCore(value), &errorHandle);
-                InteropTrace.Log.EndNativeCall(__nativeCallToken, System.IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, true);
             }
@@ -161,9 +161,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorHandle;
-                var __nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_NetworkLocation_getSourceObjectPosition", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_NetworkLocation_getSourceObjectPosition", Handle);
                 var __result = CoreRT_NetworkLocation_getSourceObjectPosition(this, &errorHandle);
-                InteropTrace.Log.EndNativeCall(__nativeCallToken, __result, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, errorHandle);
                 // The returned handle is wrapped before the error check, so it already has an
                 // owner if CheckError throws.
                 CoreSourceObjectPosition marshaledReturnValue = CoreSourceObjectPosition.PrivateCreateFromHandle(__result);
@@ -174,11 +174,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr errorHandle;
-                var __nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_NetworkLocation_setSourceObjectPosition", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_NetworkLocation_setSourceObjectPosition", Handle);
                 // The position wrapper is passed as its handle. KeepAlive(value) below keeps it
                 // from being collected while native code uses that handle.
                 CoreRT_NetworkLocation_setSourceObjectPosition(this, value, &errorHandle);
-                InteropTrace.Log.EndNativeCall(__nativeCallToken, System.IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(errorHandle, true);

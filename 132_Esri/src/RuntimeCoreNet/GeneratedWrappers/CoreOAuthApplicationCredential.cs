@@ -71,11 +71,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint errorHandle;
-                var cppCallActivity = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthApplicationCredential_getClientId", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthApplicationCredential_getClientId", Handle);
                 // The string is converted before the error is checked, so the conversion happens
                 // even when the native call reported an error.
                 var __retVal = Interop.ConvertString(CoreRT_OAuthApplicationCredential_getClientId((nint)this, (nint*)&errorHandle));
-                InteropTrace.Log.EndNativeCall(cppCallActivity, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, true);
                 return __retVal;
@@ -87,9 +87,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint errorHandle;
-                var cppCallActivity = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthApplicationCredential_getPortalURL", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthApplicationCredential_getPortalURL", Handle);
                 var __retVal = Interop.ConvertString(CoreRT_OAuthApplicationCredential_getPortalURL((nint)this, (nint*)&errorHandle));
-                InteropTrace.Log.EndNativeCall(cppCallActivity, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, true);
                 return __retVal;
@@ -101,9 +101,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint errorHandle;
-                var cppCallActivity = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthApplicationCredential_getTokenExpirationInterval", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthApplicationCredential_getTokenExpirationInterval", Handle);
                 var __retVal = CoreRT_OAuthApplicationCredential_getTokenExpirationInterval((nint)this, (nint*)&errorHandle);
-                InteropTrace.Log.EndNativeCall(cppCallActivity, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, true);
                 return __retVal;
@@ -113,12 +113,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe RuntimeCoreNet.GeneratedWrappers.CoreTask CreateAsync(string portalUrl, string clientId, string clientSecret, int tokenExpirationInterval)
         {
             nint errorHandle;
-            var cppCallActivity = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthApplicationCredential_createAsync", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthApplicationCredential_createAsync", IntPtr.Zero);
             // The arguments are passed in the order portal URL, client ID, client secret, then
             // interval. Swapping the strings would not fail to compile, because all three have the
             // same type.
             var __retVal = CoreRT_OAuthApplicationCredential_createAsync(Interop.PassStringToCore(portalUrl), Interop.PassStringToCore(clientId), Interop.PassStringToCore(clientSecret), tokenExpirationInterval, (nint*)&errorHandle);
-            InteropTrace.Log.EndNativeCall(cppCallActivity, __retVal, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, errorHandle);
             // This is a static call with no instance to keep alive. The task handle is wrapped
             // before the error check.
             var returnValue = CoreTask.PrivateCreateFromHandle(__retVal);
@@ -129,13 +129,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe RuntimeCoreNet.GeneratedWrappers.CoreTask GetTokenInfoAsync()
         {
             nint errorHandle;
-            var cppCallActivity = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthApplicationCredential_getTokenInfoAsync", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthApplicationCredential_getTokenInfoAsync", Handle);
             // This pins the credential in memory so it stays alive while the native token request
             // is pending. The handle is freed when the task completes, or at once if no task came
             // back.
             GCHandle thisHandle = GCHandle.Alloc(this);
             var __retVal = CoreRT_OAuthApplicationCredential_getTokenInfoAsync((nint)this, (nint*)&errorHandle);
-            InteropTrace.Log.EndNativeCall(cppCallActivity, __retVal, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, errorHandle);
             var returnValue = CoreTask.PrivateCreateFromHandle(__retVal);
             if(returnValue != null){
                 // The handler is declared before it is assigned so that the lambda can unsubscribe

@@ -67,9 +67,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // Handle is read once so that the trace entries before and after destroy name the same
             // native value.
             nint nativeHandle = Handle;
-            long logHandle = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthApplicationTokenInfo_destroy", nativeHandle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthApplicationTokenInfo_destroy", nativeHandle);
             CoreRT_OAuthApplicationTokenInfo_destroy (Handle, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(logHandle, nativeHandle);
+            InteropTrace.Log.HandleDestroyed(callId, nativeHandle);
         }
 
         /// <summary>
@@ -106,13 +106,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 string __result;
                 {
                     // Native call
-                    long logHandle = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthApplicationTokenInfo_getAccessToken", Handle);
+                    long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthApplicationTokenInfo_getAccessToken", Handle);
                     // The native string is converted before the call is logged as finished. The
                     // error handle is checked only after both steps.
                     var __result_native = CoreRT_OAuthApplicationTokenInfo_getAccessToken(Handle, &outError_handle);
                     // Conversion code
                     __result = Interop.ConvertString(__result_native);
-                    InteropTrace.Log.EndNativeCall(logHandle, IntPtr.Zero, outError_handle);
+                    InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError_handle);
                 }
                 // Keeps the wrapper reachable until the native call has returned, so its handle
                 // cannot be released during the call.
@@ -129,11 +129,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 CoreDateTime __result;
                 {
                     // Native call
-                    long logHandle = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthApplicationTokenInfo_getExpirationDate", Handle);
+                    long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthApplicationTokenInfo_getExpirationDate", Handle);
                     // The returned handle is logged before wrapping. A zero handle becomes a null
                     // CoreDateTime, so ExpirationDate can be null.
                     var __result_native = CoreRT_OAuthApplicationTokenInfo_getExpirationDate(Handle, &outError_handle);
-                    InteropTrace.Log.EndNativeCall(logHandle, __result_native, outError_handle);
+                    InteropTrace.Log.EndNativeCall(callId, __result_native, outError_handle);
                     // Conversion code
                     __result = CoreDateTime.PrivateCreateFromHandle(__result_native);
                 }
@@ -149,9 +149,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             long __result;
             {
                 // Native call
-                long logHandle = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthApplicationTokenInfo_hash", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthApplicationTokenInfo_hash", Handle);
                 var __result_native = CoreRT_OAuthApplicationTokenInfo_hash(Handle, &outError_handle);
-                InteropTrace.Log.EndNativeCall(logHandle, IntPtr.Zero, outError_handle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError_handle);
 
                 // Conversion code
                 __result = (long)(__result_native);
@@ -170,11 +170,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             bool __result;
             {
                 // Native call
-                long logHandle = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthApplicationTokenInfo_isEqual", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthApplicationTokenInfo_isEqual", Handle);
                 // other must not be null. other.Handle is read before the native call, so a null
                 // argument throws NullReferenceException here.
                 var __result_native = CoreRT_OAuthApplicationTokenInfo_isEqual(Handle, other.Handle, &outError_handle);
-                InteropTrace.Log.EndNativeCall(logHandle, IntPtr.Zero, outError_handle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError_handle);
 
                 // Conversion code
                 __result = (__result_native != 0);

@@ -189,11 +189,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         protected override unsafe void PrivateDestroyHandle (nint* errorInfoHandle)
         {
             nint nativeHandle = Handle;
-            long logHandle = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserConfiguration_destroy", nativeHandle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserConfiguration_destroy", nativeHandle);
             // Destroy receives Handle as it is, so nativeHandle above is used only so the trace
             // entries match.
             CoreRT_OAuthUserConfiguration_destroy (Handle, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(logHandle, nativeHandle);
+            InteropTrace.Log.HandleDestroyed(callId, nativeHandle);
         }
 
         /// <summary>
@@ -245,9 +245,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 sbyte __preferPrivateWebBrowserSession_native = (sbyte)(preferPrivateWebBrowserSession ? 1 : 0);
 
                 // Native call.
-                long logHandle = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserConfiguration_create", IntPtr.Zero);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserConfiguration_create", IntPtr.Zero);
                 var thisHandle = CoreRT_OAuthUserConfiguration_create(__portalUrl_native, __clientId_native, __redirectUrl_native, __culture_native, __refreshTokenExpirationInterval_native, __refreshTokenExchangeInterval_native, __federatedTokenExpirationInterval_native, __showCancelButton_native, __userInterfaceStyle_native, __preferPrivateWebBrowserSession_native, &outError_handle);
-                InteropTrace.Log.EndNativeCall(logHandle, thisHandle, outError_handle);
+                InteropTrace.Log.EndNativeCall(callId, thisHandle, outError_handle);
                 // The handle is set even when an error was reported, so the Dispose below has
                 // whatever handle was returned to release.
                 SetHandle(thisHandle);
@@ -270,11 +270,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 string __result;
                 {
                     // Native call
-                    long logHandle = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserConfiguration_getClientId", Handle);
+                    long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserConfiguration_getClientId", Handle);
                     var __result_native = CoreRT_OAuthUserConfiguration_getClientId(Handle, &outError_handle);
                     // Conversion code
                     __result = Interop.ConvertString(__result_native);
-                    InteropTrace.Log.EndNativeCall(logHandle, IntPtr.Zero, outError_handle);
+                    InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError_handle);
                 }
                 GC.KeepAlive(this);
                 Interop.CheckError(outError_handle, true);
@@ -289,11 +289,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 string __result;
                 {
                     // Native call
-                    long logHandle = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserConfiguration_getCulture", Handle);
+                    long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserConfiguration_getCulture", Handle);
                     var __result_native = CoreRT_OAuthUserConfiguration_getCulture(Handle, &outError_handle);
                     // Conversion code
                     __result = Interop.ConvertString(__result_native);
-                    InteropTrace.Log.EndNativeCall(logHandle, IntPtr.Zero, outError_handle);
+                    InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError_handle);
                 }
                 GC.KeepAlive(this);
                 Interop.CheckError(outError_handle, true);
@@ -311,9 +311,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 int __result;
                 {
                     // Native call
-                    long logHandle = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserConfiguration_getFederatedTokenExpirationInterval", Handle);
+                    long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserConfiguration_getFederatedTokenExpirationInterval", Handle);
                     var __result_native = CoreRT_OAuthUserConfiguration_getFederatedTokenExpirationInterval(Handle, &outError_handle);
-                    InteropTrace.Log.EndNativeCall(logHandle, IntPtr.Zero, outError_handle);
+                    InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError_handle);
 
                     // Conversion code
                     __result = (int)(__result_native);
@@ -331,11 +331,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 string __result;
                 {
                     // Native call
-                    long logHandle = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserConfiguration_getPortalURL", Handle);
+                    long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserConfiguration_getPortalURL", Handle);
                     var __result_native = CoreRT_OAuthUserConfiguration_getPortalURL(Handle, &outError_handle);
                     // Conversion code
                     __result = Interop.ConvertString(__result_native);
-                    InteropTrace.Log.EndNativeCall(logHandle, IntPtr.Zero, outError_handle);
+                    InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError_handle);
                 }
                 GC.KeepAlive(this);
                 Interop.CheckError(outError_handle, true);
@@ -350,10 +350,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 bool __result;
                 {
                     // Native call
-                    long logHandle = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserConfiguration_getPreferPrivateWebBrowserSession", Handle);
+                    long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserConfiguration_getPreferPrivateWebBrowserSession", Handle);
                     // Any nonzero native byte reads as true, not only 1.
                     var __result_native = CoreRT_OAuthUserConfiguration_getPreferPrivateWebBrowserSession(Handle, &outError_handle);
-                    InteropTrace.Log.EndNativeCall(logHandle, IntPtr.Zero, outError_handle);
+                    InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError_handle);
 
                     // Conversion code
                     __result = (__result_native != 0);
@@ -371,11 +371,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 string __result;
                 {
                     // Native call
-                    long logHandle = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserConfiguration_getRedirectURL", Handle);
+                    long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserConfiguration_getRedirectURL", Handle);
                     var __result_native = CoreRT_OAuthUserConfiguration_getRedirectURL(Handle, &outError_handle);
                     // Conversion code
                     __result = Interop.ConvertString(__result_native);
-                    InteropTrace.Log.EndNativeCall(logHandle, IntPtr.Zero, outError_handle);
+                    InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError_handle);
                 }
                 GC.KeepAlive(this);
                 Interop.CheckError(outError_handle, true);
@@ -390,9 +390,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 int __result;
                 {
                     // Native call
-                    long logHandle = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserConfiguration_getRefreshTokenExchangeInterval", Handle);
+                    long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserConfiguration_getRefreshTokenExchangeInterval", Handle);
                     var __result_native = CoreRT_OAuthUserConfiguration_getRefreshTokenExchangeInterval(Handle, &outError_handle);
-                    InteropTrace.Log.EndNativeCall(logHandle, IntPtr.Zero, outError_handle);
+                    InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError_handle);
 
                     // Conversion code
                     __result = (int)(__result_native);
@@ -410,9 +410,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 int __result;
                 {
                     // Native call
-                    long logHandle = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserConfiguration_getRefreshTokenExpirationInterval", Handle);
+                    long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserConfiguration_getRefreshTokenExpirationInterval", Handle);
                     var __result_native = CoreRT_OAuthUserConfiguration_getRefreshTokenExpirationInterval(Handle, &outError_handle);
-                    InteropTrace.Log.EndNativeCall(logHandle, IntPtr.Zero, outError_handle);
+                    InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError_handle);
 
                     // Conversion code
                     __result = (int)(__result_native);
@@ -430,9 +430,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 bool __result;
                 {
                     // Native call
-                    long logHandle = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserConfiguration_getShowCancelButton", Handle);
+                    long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserConfiguration_getShowCancelButton", Handle);
                     var __result_native = CoreRT_OAuthUserConfiguration_getShowCancelButton(Handle, &outError_handle);
-                    InteropTrace.Log.EndNativeCall(logHandle, IntPtr.Zero, outError_handle);
+                    InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError_handle);
 
                     // Conversion code
                     __result = (__result_native != 0);
@@ -455,11 +455,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 CoreDictionary __result;
                 {
                     // Native call
-                    long logHandle = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserConfiguration_getUnknownJSON", Handle);
+                    long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserConfiguration_getUnknownJSON", Handle);
                     // The dictionary handle is logged before wrapping. A zero handle becomes a
                     // null CoreDictionary.
                     var __result_native = CoreRT_OAuthUserConfiguration_getUnknownJSON(Handle, &outError_handle);
-                    InteropTrace.Log.EndNativeCall(logHandle, __result_native, outError_handle);
+                    InteropTrace.Log.EndNativeCall(callId, __result_native, outError_handle);
                     // Conversion code
                     __result = CoreDictionary.PrivateCreateFromHandle(__result_native);
                 }
@@ -477,10 +477,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 CoreDictionary __result;
                 {
                     // Native call
-                    long logHandle = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserConfiguration_getUnsupportedJSON", Handle);
+                    long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserConfiguration_getUnsupportedJSON", Handle);
                     // Like UnknownJSON, a zero handle here yields null, not an empty dictionary.
                     var __result_native = CoreRT_OAuthUserConfiguration_getUnsupportedJSON(Handle, &outError_handle);
-                    InteropTrace.Log.EndNativeCall(logHandle, __result_native, outError_handle);
+                    InteropTrace.Log.EndNativeCall(callId, __result_native, outError_handle);
                     // Conversion code
                     __result = CoreDictionary.PrivateCreateFromHandle(__result_native);
                 }
@@ -497,11 +497,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 CoreUserInterfaceStyle __result;
                 {
                     // Native call
-                    long logHandle = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserConfiguration_getUserInterfaceStyle", Handle);
+                    long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserConfiguration_getUserInterfaceStyle", Handle);
                     // The enum crosses the boundary unchanged, so managed member values must match
                     // the native ones.
                     var __result_native = CoreRT_OAuthUserConfiguration_getUserInterfaceStyle(Handle, &outError_handle);
-                    InteropTrace.Log.EndNativeCall(logHandle, IntPtr.Zero, outError_handle);
+                    InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError_handle);
 
                     // Conversion code
                     __result = (CoreUserInterfaceStyle)(__result_native);
@@ -525,10 +525,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 var __url_native = Interop.PassStringToCore(url);
 
                 // Native call
-                long logHandle = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserConfiguration_canBeUsedForURL", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserConfiguration_canBeUsedForURL", Handle);
                 // Any nonzero native result reads as true.
                 var __result_native = CoreRT_OAuthUserConfiguration_canBeUsedForURL(Handle, __url_native, &outError_handle);
-                InteropTrace.Log.EndNativeCall(logHandle, IntPtr.Zero, outError_handle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError_handle);
 
                 // Conversion code
                 __result = (__result_native != 0);
@@ -551,11 +551,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 var __json_native = Interop.PassStringToCore(json);
 
                 // Native call
-                long logHandle = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserConfiguration_fromJSON", IntPtr.Zero);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserConfiguration_fromJSON", IntPtr.Zero);
                 var __result_native = CoreRT_OAuthUserConfiguration_fromJSON(__json_native, &outError_handle);
                 // The new handle is logged before it is wrapped, so the trace shows the raw native
                 // result.
-                InteropTrace.Log.EndNativeCall(logHandle, __result_native, outError_handle);
+                InteropTrace.Log.EndNativeCall(callId, __result_native, outError_handle);
                 // Conversion code
                 __result = PrivateCreateFromHandle(__result_native);
             }
@@ -575,9 +575,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             long __result;
             {
                 // Native call
-                long logHandle = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserConfiguration_hash", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserConfiguration_hash", Handle);
                 var __result_native = CoreRT_OAuthUserConfiguration_hash(Handle, &outError_handle);
-                InteropTrace.Log.EndNativeCall(logHandle, IntPtr.Zero, outError_handle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError_handle);
 
                 // Conversion code
                 __result = (long)(__result_native);
@@ -596,11 +596,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             bool __result;
             {
                 // Native call
-                long logHandle = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserConfiguration_isEqual", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserConfiguration_isEqual", Handle);
                 // other must not be null. other.Handle is read first, so a null argument throws
                 // NullReferenceException before any native call.
                 var __result_native = CoreRT_OAuthUserConfiguration_isEqual(Handle, other.Handle, &outError_handle);
-                InteropTrace.Log.EndNativeCall(logHandle, IntPtr.Zero, outError_handle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError_handle);
 
                 // Conversion code
                 __result = (__result_native != 0);
@@ -621,13 +621,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             string __result;
             {
                 // Native call
-                long logHandle = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserConfiguration_toJSON", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserConfiguration_toJSON", Handle);
                 // The string is converted before the call is logged as finished, and the error is
                 // checked after the wrapper is kept alive.
                 var __result_native = CoreRT_OAuthUserConfiguration_toJSON(Handle, &outError_handle);
                 // Conversion code
                 __result = Interop.ConvertString(__result_native);
-                InteropTrace.Log.EndNativeCall(logHandle, IntPtr.Zero, outError_handle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError_handle);
             }
             GC.KeepAlive (this);
             Interop.CheckError(outError_handle, true);

@@ -72,12 +72,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // checked only after the trace is closed and the wrapper kept alive, so a failing
                 // call is still logged before CheckError sees it.
                 System.IntPtr __outErrorHandle_native = default;
-                var interopTraceTag = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserCredential_getAuthorizationCode", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserCredential_getAuthorizationCode", this.Handle);
                 // The wrapper is passed where the import expects an IntPtr, and the native string
                 // is converted to a managed string straight away.
                 System.String returnValue = Interop.ConvertString(CoreRT_OAuthUserCredential_getAuthorizationCode(this, &__outErrorHandle_native));
                 // A string result is not a handle, so zero is logged in place of a return handle.
-                InteropTrace.Log.EndNativeCall(interopTraceTag, System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 // Keeps this wrapper reachable until the native call has returned, so it cannot be
                 // finalized and its handle released while the call is still using it.
                 System.GC.KeepAlive(this);
@@ -99,9 +99,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __outErrorHandle_native = default;
-                var interopTraceTag = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserCredential_getConfiguration", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserCredential_getConfiguration", this.Handle);
                 var returnHandle = CoreRT_OAuthUserCredential_getConfiguration(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(interopTraceTag, returnHandle, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, returnHandle, __outErrorHandle_native);
                 // The wrapper takes over the returned handle without adding a reference, and a
                 // zero handle yields null. It is built before CheckError runs, so it exists even
                 // when the call reports an error.
@@ -126,9 +126,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             System.IntPtr __outErrorHandle_native = default;
             // This is a static call with no owning instance, so zero is logged as the handle.
-            var interopTraceTag = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserCredential_createAsync", System.IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserCredential_createAsync", System.IntPtr.Zero);
             var returnHandle = CoreRT_OAuthUserCredential_createAsync(configuration, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(interopTraceTag, returnHandle, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, returnHandle, __outErrorHandle_native);
             var returnValue = CoreTask.PrivateCreateFromHandle(returnHandle);
             // The configuration crosses only as a handle, so this keeps it reachable until the
             // native call returns. The returned task resolves later to the credential.
@@ -148,9 +148,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         internal static unsafe CoreTask CreateWithLoginContextAsync(CoreOAuthUserConfiguration configuration, CoreClientReference loginContext)
         {
             System.IntPtr __outErrorHandle_native = default;
-            var interopTraceTag = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserCredential_createWithLoginContextAsync", System.IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserCredential_createWithLoginContextAsync", System.IntPtr.Zero);
             var returnHandle = CoreRT_OAuthUserCredential_createWithLoginContextAsync(configuration, loginContext, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(interopTraceTag, returnHandle, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, returnHandle, __outErrorHandle_native);
             var returnValue = CoreTask.PrivateCreateFromHandle(returnHandle);
             System.GC.KeepAlive(configuration);
             System.GC.KeepAlive(loginContext);
@@ -172,12 +172,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreTask GetTokenInfoAsync()
         {
             System.IntPtr __outErrorHandle_native = default;
-            var interopTraceTag = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserCredential_getTokenInfoAsync", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserCredential_getTokenInfoAsync", this.Handle);
             // The work continues after this call returns, so KeepAlive is not enough. A normal
             // GCHandle holds the credential reachable until the task completes.
             System.Runtime.InteropServices.GCHandle __thisHandle_native = System.Runtime.InteropServices.GCHandle.Alloc(this);
             var returnHandle = CoreRT_OAuthUserCredential_getTokenInfoAsync(this, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(interopTraceTag, returnHandle, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, returnHandle, __outErrorHandle_native);
             var returnValue = CoreTask.PrivateCreateFromHandle(returnHandle);
             if (returnValue != null)
             {
@@ -220,13 +220,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreTask RevokeTokenAsync()
         {
             System.IntPtr __outErrorHandle_native = default;
-            var interopTraceTag = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserCredential_revokeTokenAsync", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserCredential_revokeTokenAsync", this.Handle);
             // Uses the same lifetime pattern as GetTokenInfoAsync. The GCHandle keeps this
             // credential reachable until the revoke task completes, and it is freed at once if no
             // task comes back.
             System.Runtime.InteropServices.GCHandle __thisHandle_native = System.Runtime.InteropServices.GCHandle.Alloc(this);
             var returnHandle = CoreRT_OAuthUserCredential_revokeTokenAsync(this, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(interopTraceTag, returnHandle, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, returnHandle, __outErrorHandle_native);
             var returnValue = CoreTask.PrivateCreateFromHandle(returnHandle);
             if (returnValue != null)
             {

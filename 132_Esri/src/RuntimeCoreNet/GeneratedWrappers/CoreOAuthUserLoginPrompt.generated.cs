@@ -51,9 +51,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(System.IntPtr* errorInfoHandle)
         {
-            var interopTraceTag = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserLoginPrompt_destroy", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserLoginPrompt_destroy", this.Handle);
             CoreRT_OAuthUserLoginPrompt_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(interopTraceTag, this.Handle);
+            InteropTrace.Log.HandleDestroyed(callId, this.Handle);
         }
         
         /// <summary>
@@ -75,11 +75,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __outErrorHandle_native = default;
-                var interopTraceTag = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserLoginPrompt_getAuthorizeURL", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserLoginPrompt_getAuthorizeURL", this.Handle);
                 // Converted to a managed string at once. Zero is logged as the return handle
                 // because a string is not a handle.
                 System.String returnValue = Interop.ConvertString(CoreRT_OAuthUserLoginPrompt_getAuthorizeURL(this, &__outErrorHandle_native));
-                InteropTrace.Log.EndNativeCall(interopTraceTag, System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 // Keeps the prompt reachable until the native call has returned, so its handle
                 // cannot be released mid-call.
                 System.GC.KeepAlive(this);
@@ -100,9 +100,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __outErrorHandle_native = default;
-                var interopTraceTag = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserLoginPrompt_getContext", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserLoginPrompt_getContext", this.Handle);
                 var returnHandle = CoreRT_OAuthUserLoginPrompt_getContext(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(interopTraceTag, returnHandle, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, returnHandle, __outErrorHandle_native);
                 // The context wrapper takes over the returned handle, and a zero handle gives
                 // null. The wrapper is built before CheckError runs.
                 var returnValue = CoreClientReference.PrivateCreateFromHandle(returnHandle);
@@ -124,10 +124,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __outErrorHandle_native = default;
-                var interopTraceTag = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserLoginPrompt_getPreferPrivateWebBrowserSession", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserLoginPrompt_getPreferPrivateWebBrowserSession", this.Handle);
                 // The native flag is an sbyte, and any non-zero value reads as true.
                 bool returnValue = CoreRT_OAuthUserLoginPrompt_getPreferPrivateWebBrowserSession(this, &__outErrorHandle_native) != 0;
-                InteropTrace.Log.EndNativeCall(interopTraceTag, System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
                 return returnValue;
@@ -146,9 +146,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __outErrorHandle_native = default;
-                var interopTraceTag = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserLoginPrompt_getRedirectURL", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserLoginPrompt_getRedirectURL", this.Handle);
                 System.String returnValue = Interop.ConvertString(CoreRT_OAuthUserLoginPrompt_getRedirectURL(this, &__outErrorHandle_native));
-                InteropTrace.Log.EndNativeCall(interopTraceTag, System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
                 return returnValue;
@@ -171,12 +171,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // Starts at zero and is filled in by the native call. It is inspected only after the
             // trace is closed, so a failed response is logged first.
             System.IntPtr __outErrorHandle_native = default;
-            var interopTraceTag = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserLoginPrompt_respond", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserLoginPrompt_respond", this.Handle);
             // PassStringToCore converts the url to the byte pointer the import takes. Passing a
             // string selects this overload, while the other two take an error reference or a
             // parsed dictionary.
             CoreRT_OAuthUserLoginPrompt_respond(this, Interop.PassStringToCore(url), &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(interopTraceTag, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -193,10 +193,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void Respond(CoreClientReference platformApiError)
         {
             System.IntPtr __outErrorHandle_native = default;
-            var interopTraceTag = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserLoginPrompt_respondWithError", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserLoginPrompt_respondWithError", this.Handle);
             // Both wrappers cross only as handles, so both are kept alive until the call returns.
             CoreRT_OAuthUserLoginPrompt_respondWithError(this, platformApiError, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(interopTraceTag, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             System.GC.KeepAlive(platformApiError);
             Interop.CheckError(__outErrorHandle_native);
@@ -214,11 +214,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void Respond(CoreDictionary parsedUrlParameters)
         {
             System.IntPtr __outErrorHandle_native = default;
-            var interopTraceTag = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserLoginPrompt_respondWithParsedURLParameters", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserLoginPrompt_respondWithParsedURLParameters", this.Handle);
             // The dictionary crosses only as a handle and is kept alive with the prompt until the
             // native call returns.
             CoreRT_OAuthUserLoginPrompt_respondWithParsedURLParameters(this, parsedUrlParameters, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(interopTraceTag, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             System.GC.KeepAlive(parsedUrlParameters);
             Interop.CheckError(__outErrorHandle_native);

@@ -34,11 +34,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            long nativeSequenceId = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserLogoutPrompt_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserLogoutPrompt_destroy", Handle);
             CoreRT_OAuthUserLogoutPrompt_destroy((CoreWrapperBase)this, errorInfoHandle);
             // The destruction is traced with the sequence id from the start of the call, so the
             // trace pairs the two entries.
-            InteropTrace.Log.HandleDestroyed(nativeSequenceId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -76,10 +76,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                long nativeSequenceId = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserLogoutPrompt_getContext", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserLogoutPrompt_getContext", Handle);
                 IntPtr outError = default;
                 IntPtr converted = CoreRT_OAuthUserLogoutPrompt_getContext((CoreWrapperBase)this, (IntPtr*)&outError);
-                InteropTrace.Log.EndNativeCall(nativeSequenceId, converted, outError);
+                InteropTrace.Log.EndNativeCall(callId, converted, outError);
                 // A non-null context is assumed here; the wrapper is built before the error check,
                 // so it exists even when the call also reported an error.
                 CoreClientReference returnValValue = CoreClientReference.PrivateCreateFromHandle(converted)!;
@@ -97,12 +97,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                long nativeSequenceId = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserLogoutPrompt_getLogoutURL", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserLogoutPrompt_getLogoutURL", Handle);
                 IntPtr outError = default;
                 // The native string is converted right away, before the error check, so the result
                 // is already managed text by the time an error is raised.
                 string returnValValue = Interop.ConvertString(CoreRT_OAuthUserLogoutPrompt_getLogoutURL((CoreWrapperBase)this, (IntPtr*)&outError));
-                InteropTrace.Log.EndNativeCall(nativeSequenceId, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return returnValValue;
@@ -113,10 +113,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                long nativeSequenceId = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserLogoutPrompt_getRedirectURL", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserLogoutPrompt_getRedirectURL", Handle);
                 IntPtr outError = default;
                 string returnValValue = Interop.ConvertString(CoreRT_OAuthUserLogoutPrompt_getRedirectURL((CoreWrapperBase)this, (IntPtr*)&outError));
-                InteropTrace.Log.EndNativeCall(nativeSequenceId, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return returnValValue;
@@ -128,12 +128,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public unsafe void Respond(CoreClientReference platformApiError)
         {
-            long nativeSequenceId = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserLogoutPrompt_respondWithError", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserLogoutPrompt_respondWithError", Handle);
             IntPtr outError = default;
             // The casts to CoreWrapperBase turn each wrapper into the raw handle the native
             // signature expects.
             CoreRT_OAuthUserLogoutPrompt_respondWithError((CoreWrapperBase)this, (CoreWrapperBase)platformApiError, (IntPtr*)&outError);
-            InteropTrace.Log.EndNativeCall(nativeSequenceId, IntPtr.Zero, outError);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
             GC.KeepAlive(this);
             // The error object must also stay alive until the native call returns, because only
             // its handle is passed across.
@@ -146,12 +146,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public unsafe void Respond(bool result)
         {
-            long nativeSequenceId = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserLogoutPrompt_respondWithLogoutStatus", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserLogoutPrompt_respondWithLogoutStatus", Handle);
             IntPtr outError = default;
             // The native side takes a signed byte rather than a bool, so true is sent as 1 and
             // false as 0.
             CoreRT_OAuthUserLogoutPrompt_respondWithLogoutStatus((CoreWrapperBase)this, result ? (sbyte)1 : (sbyte)0, (IntPtr*)&outError);
-            InteropTrace.Log.EndNativeCall(nativeSequenceId, IntPtr.Zero, outError);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
             GC.KeepAlive(this);
             Interop.CheckError(outError);
         }

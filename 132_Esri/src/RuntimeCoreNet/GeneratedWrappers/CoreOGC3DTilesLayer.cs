@@ -64,9 +64,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         {
             nint __result_native;
             nint __outErrorHandle_native;
-            var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_OGC3DTilesLayer_createWithPortalItem", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_OGC3DTilesLayer_createWithPortalItem", IntPtr.Zero);
             __result_native = CoreRT_OGC3DTilesLayer_createWithPortalItem(item, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallId, __result_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_native);
             GC.KeepAlive(item);
             SetHandle(__result_native);
             if (__outErrorHandle_native != IntPtr.Zero) { Dispose(); }
@@ -78,9 +78,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         {
             nint __result_native;
             nint __outErrorHandle_native;
-            var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_OGC3DTilesLayer_createWithURI", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_OGC3DTilesLayer_createWithURI", IntPtr.Zero);
             __result_native = CoreRT_OGC3DTilesLayer_createWithURI(Interop.PassStringToCore(uri), &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallId, __result_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_native);
             SetHandle(__result_native);
             if (__outErrorHandle_native != IntPtr.Zero) { Dispose(); }
             Interop.CheckError(__outErrorHandle_native);
@@ -92,9 +92,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             get
             {
                 nint __outErrorHandle_native;
-                var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_OGC3DTilesLayer_getURI", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_OGC3DTilesLayer_getURI", Handle);
                 string result = Interop.ConvertString(CoreRT_OGC3DTilesLayer_getURI(this, &__outErrorHandle_native));
-                InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
                 return result;
@@ -106,9 +106,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             get
             {
                 nint __outErrorHandle_native;
-                var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_OGC3DTilesLayer_getAltitudeOffset", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_OGC3DTilesLayer_getAltitudeOffset", Handle);
                 double result = CoreRT_OGC3DTilesLayer_getAltitudeOffset(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
                 return result;
@@ -116,9 +116,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             set
             {
                 nint __outErrorHandle_native;
-                var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_OGC3DTilesLayer_setAltitudeOffset", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_OGC3DTilesLayer_setAltitudeOffset", Handle);
                 CoreRT_OGC3DTilesLayer_setAltitudeOffset(this, value, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
             }
@@ -129,9 +129,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             get
             {
                 nint __outErrorHandle_native;
-                var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_OGC3DTilesLayer_getCustomParameters", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_OGC3DTilesLayer_getCustomParameters", Handle);
                 nint __returnHandle_native = CoreRT_OGC3DTilesLayer_getCustomParameters(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(nativeCallId, __returnHandle_native, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __returnHandle_native, __outErrorHandle_native);
                 var __result_converted = CoreDictionary.PrivateCreateFromHandle(__returnHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
@@ -140,9 +140,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             set
             {
                 nint __outErrorHandle_native;
-                var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_OGC3DTilesLayer_setCustomParameters", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_OGC3DTilesLayer_setCustomParameters", Handle);
                 CoreRT_OGC3DTilesLayer_setCustomParameters(this, value, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(__outErrorHandle_native);
@@ -154,9 +154,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             get
             {
                 nint __outErrorHandle_native;
-                var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_OGC3DTilesLayer_getOccludeSurface", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_OGC3DTilesLayer_getOccludeSurface", Handle);
                 bool result = CoreRT_OGC3DTilesLayer_getOccludeSurface(this, &__outErrorHandle_native) != 0;
-                InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
                 return result;
@@ -164,9 +164,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             set
             {
                 nint __outErrorHandle_native;
-                var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_OGC3DTilesLayer_setOccludeSurface", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_OGC3DTilesLayer_setOccludeSurface", Handle);
                 CoreRT_OGC3DTilesLayer_setOccludeSurface(this, (sbyte)(value ? 1 : 0), &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
             }

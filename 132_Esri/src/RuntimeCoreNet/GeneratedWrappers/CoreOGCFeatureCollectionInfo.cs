@@ -117,9 +117,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				// When preexisting wrapper object matching the instance is found, it is necessary
 				// to clean up the duplicate handle that has just been passed from native code.
 				nint errorHandle;
-        		long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_OGCFeatureCollectionInfo_destroy", handle);
+        		long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OGCFeatureCollectionInfo_destroy", handle);
 				CoreRT_OGCFeatureCollectionInfo_destroy(handle, &errorHandle);
-				InteropTrace.Log.HandleDestroyed(nativeCallId, handle);
+				InteropTrace.Log.HandleDestroyed(callId, handle);
 				Interop.CheckError(errorHandle, true, default(GCHandle));
 				return refData;
 			}
@@ -147,9 +147,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		private unsafe static long GetCoreInstanceId(nint handle)
 		{
 			nint errorHandle;
-			long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_OGCFeatureCollectionInfo_getInstanceId", handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OGCFeatureCollectionInfo_getInstanceId", handle);
 				long val = CoreRT_OGCFeatureCollectionInfo_getInstanceId(handle, &errorHandle);
-			InteropTrace.Log.EndNativeCall(nativeCallId, nint.Zero, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, nint.Zero, errorHandle);
 			Interop.CheckError(errorHandle, true, default(GCHandle));
 			return val;
 		}
@@ -170,9 +170,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			}
 			_referenceTable.UnregisterInstance(this.InstanceId);
 
-			long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_OGCFeatureCollectionInfo_destroy", this.Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OGCFeatureCollectionInfo_destroy", this.Handle);
 				CoreRT_OGCFeatureCollectionInfo_destroy(this, errorInfoHandle);
-			InteropTrace.Log.HandleDestroyed(nativeCallId, this.Handle);
+			InteropTrace.Log.HandleDestroyed(callId, this.Handle);
 			// A zero handle makes any later destroy take the early return above.
 			this.SetHandle(nint.Zero);
 		}
@@ -211,12 +211,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				nint errorHandle;
-				long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_OGCFeatureCollectionInfo_getCollectionId", this.Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OGCFeatureCollectionInfo_getCollectionId", this.Handle);
 				var val = 
 				CoreRT_OGCFeatureCollectionInfo_getCollectionId(this, &errorHandle)
 				.ConvertString()
 				;
-				InteropTrace.Log.EndNativeCall(nativeCallId, nint.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, nint.Zero, errorHandle);
 				// Keeps the wrapper reachable until the native call has returned, so finalization
 				// cannot destroy the handle mid-call.
 				GC.KeepAlive(this);
@@ -231,12 +231,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				nint errorHandle;
-				long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_OGCFeatureCollectionInfo_getDescription", this.Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OGCFeatureCollectionInfo_getDescription", this.Handle);
 				var val = 
 				CoreRT_OGCFeatureCollectionInfo_getDescription(this, &errorHandle)
 				.ConvertString()
 				;
-				InteropTrace.Log.EndNativeCall(nativeCallId, nint.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, nint.Zero, errorHandle);
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle, true, default(GCHandle));
 				return val;
@@ -249,11 +249,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				nint errorHandle;
-				long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_OGCFeatureCollectionInfo_getExtent", this.Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OGCFeatureCollectionInfo_getExtent", this.Handle);
 				nint val =
 				CoreRT_OGCFeatureCollectionInfo_getExtent(this, &errorHandle)
 				;
-				InteropTrace.Log.EndNativeCall(nativeCallId, val, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, val, errorHandle);
 				// The envelope is wrapped before the error check; the error, if any, is raised
 				// after.
 				var createdFromHandle = CoreEnvelope.PrivateCreateFromHandle(val);
@@ -276,12 +276,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				nint errorHandle;
-				long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_OGCFeatureCollectionInfo_getTitle", this.Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OGCFeatureCollectionInfo_getTitle", this.Handle);
 				var val = 
 				CoreRT_OGCFeatureCollectionInfo_getTitle(this, &errorHandle)
 				.ConvertString()
 				;
-				InteropTrace.Log.EndNativeCall(nativeCallId, nint.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, nint.Zero, errorHandle);
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle, true, default(GCHandle));
 				return val;

@@ -76,10 +76,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			this(nint.Zero)
 		{
 			nint errorHandle;
-			long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_OGCFeatureCollectionTable_createWithFeatureCollectionInfo", nint.Zero);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OGCFeatureCollectionTable_createWithFeatureCollectionInfo", nint.Zero);
 				nint val = 
 			CoreRT_OGCFeatureCollectionTable_createWithFeatureCollectionInfo(featureCollectionInfo, &errorHandle);
-			InteropTrace.Log.EndNativeCall(nativeCallId, val, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, val, errorHandle);
 			// Keeps the info wrapper alive until native creation has used its handle.
 			GC.KeepAlive(featureCollectionInfo);
 			// The handle is set before the error check so Dispose can release whatever native
@@ -103,10 +103,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			this(nint.Zero)
 		{
 			nint errorHandle;
-			long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_OGCFeatureCollectionTable_createWithURLAndTableName", nint.Zero);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OGCFeatureCollectionTable_createWithURLAndTableName", nint.Zero);
 				nint val = 
 			CoreRT_OGCFeatureCollectionTable_createWithURLAndTableName(url.PassStringToCore(), collectionId.PassStringToCore(), &errorHandle);
-			InteropTrace.Log.EndNativeCall(nativeCallId, val, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, val, errorHandle);
 			this.SetHandle(val);
 			if (errorHandle != nint.Zero)
 			{
@@ -123,12 +123,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				nint errorHandle;
-				long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_OGCFeatureCollectionTable_getURL", this.Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OGCFeatureCollectionTable_getURL", this.Handle);
 				var val = 
 				CoreRT_OGCFeatureCollectionTable_getURL(this, &errorHandle)
 				.ConvertString()
 				;
-				InteropTrace.Log.EndNativeCall(nativeCallId, nint.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, nint.Zero, errorHandle);
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle, true, default(GCHandle));
 				return val;
@@ -141,11 +141,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				nint errorHandle;
-				long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_OGCFeatureCollectionTable_getFeatureCollectionInfo", this.Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OGCFeatureCollectionTable_getFeatureCollectionInfo", this.Handle);
 				nint val =
 				CoreRT_OGCFeatureCollectionTable_getFeatureCollectionInfo(this, &errorHandle)
 				;
-				InteropTrace.Log.EndNativeCall(nativeCallId, val, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, val, errorHandle);
 				var createdFromHandle = CoreOGCFeatureCollectionInfo.PrivateCreateFromHandle(val);
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle, true, default(GCHandle));
@@ -159,11 +159,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				nint errorHandle;
-				long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_OGCFeatureCollectionTable_getFeatureRequestMode", this.Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OGCFeatureCollectionTable_getFeatureRequestMode", this.Handle);
 				var val = 
 				CoreRT_OGCFeatureCollectionTable_getFeatureRequestMode(this, &errorHandle)
 				;
-				InteropTrace.Log.EndNativeCall(nativeCallId, nint.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, nint.Zero, errorHandle);
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle, true, default(GCHandle));
 				return val;
@@ -171,9 +171,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				nint errorHandle;
-				long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_OGCFeatureCollectionTable_setFeatureRequestMode", this.Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OGCFeatureCollectionTable_setFeatureRequestMode", this.Handle);
 				CoreRT_OGCFeatureCollectionTable_setFeatureRequestMode(this, value, &errorHandle);
-				InteropTrace.Log.EndNativeCall(nativeCallId, nint.Zero, errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, nint.Zero, errorHandle);
 				GC.KeepAlive(this);
 				Interop.CheckError(errorHandle, true, default(GCHandle));
 			}
@@ -183,14 +183,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe CoreTask PopulateFromService(CoreQueryParameters parameters, bool clearCache, CoreVector? outFields)
 		{
 			nint errorHandle;
-			long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_OGCFeatureCollectionTable_populateFromService", this.Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OGCFeatureCollectionTable_populateFromService", this.Handle);
 				// Pins this table so it stays alive while the native task runs. The pin is
 				// released when the task completes, or at once if no task is returned.
 				var __thisHandle_handle_obj = GCHandle.Alloc(this);
 			nint val =
 			CoreRT_OGCFeatureCollectionTable_populateFromService(this, parameters, clearCache ? (sbyte)1 : (sbyte)0, outFields is null ? nint.Zero : outFields, &errorHandle)
 			;
-			InteropTrace.Log.EndNativeCall(nativeCallId, val, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, val, errorHandle);
 			var resultObject = CoreTask.PrivateCreateFromHandle(val);
 			GC.KeepAlive(parameters);
 			GC.KeepAlive(outFields);
@@ -227,13 +227,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe CoreTask PopulateFromService(CoreQueryParameters parameters, bool clearCache, CoreVector? outFields, string queryLanguage)
 		{
 			nint errorHandle;
-			long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_OGCFeatureCollectionTable_populateFromServiceWithQueryLanguage", this.Handle);
+			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OGCFeatureCollectionTable_populateFromServiceWithQueryLanguage", this.Handle);
 				// Same lifetime handling as the overload without a query language; the query
 				// language string is passed to native as well.
 				var __thisHandle_handle_obj = GCHandle.Alloc(this);
 			nint val =
 			CoreRT_OGCFeatureCollectionTable_populateFromServiceWithQueryLanguage(this, parameters, clearCache ? (sbyte)1 : (sbyte)0, outFields is null ? nint.Zero : outFields, queryLanguage.PassStringToCore(), &errorHandle);
-			InteropTrace.Log.EndNativeCall(nativeCallId, val, errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, val, errorHandle);
 			var resultObject = CoreTask.PrivateCreateFromHandle(val);
 			GC.KeepAlive(parameters);
 			GC.KeepAlive(outFields);

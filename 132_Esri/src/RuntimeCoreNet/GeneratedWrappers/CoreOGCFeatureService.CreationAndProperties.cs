@@ -21,11 +21,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe CoreOGCFeatureService(string url)
 			: this(IntPtr.Zero)
 		{
-			var nativeCallHandle = InteropTrace.Log.BeginNativeCall("CoreRT_OGCFeatureService_createWithURL", IntPtr.Zero);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_OGCFeatureService_createWithURL", IntPtr.Zero);
 
 			IntPtr errorInfoHandle;
 			var handle_native = CoreRT_OGCFeatureService_createWithURL(Interop.PassStringToCore(url), &errorInfoHandle);
-			InteropTrace.Log.EndNativeCall(nativeCallHandle, handle_native, errorInfoHandle);
+			InteropTrace.Log.EndNativeCall(callId, handle_native, errorInfoHandle);
 			// The handle is set before the error check, so Dispose can destroy whatever the native
 			// call returned even on failure.
 			SetHandle(handle_native);
@@ -44,11 +44,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			// getter
 			get
 			{
-				var nativeCallHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OGCFeatureService_getURL), Handle);
+				var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OGCFeatureService_getURL), Handle);
 
 				IntPtr errorInfoHandle;
 				string result = Interop.ConvertString(CoreRT_OGCFeatureService_getURL(this, &errorInfoHandle));
-				InteropTrace.Log.EndNativeCall(nativeCallHandle, IntPtr.Zero, errorInfoHandle);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
 				// Keeps the wrapper reachable until the native call returns, so finalization
 				// cannot destroy the handle mid-call.
 				GC.KeepAlive(this);
@@ -62,11 +62,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			// getter
 			get
 			{
-				var nativeCallHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OGCFeatureService_getCustomParameters), Handle);
+				var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OGCFeatureService_getCustomParameters), Handle);
 
 				IntPtr errorInfoHandle;
 				IntPtr handle_native = CoreRT_OGCFeatureService_getCustomParameters(this, &errorInfoHandle);
-				InteropTrace.Log.EndNativeCall(nativeCallHandle, handle_native, errorInfoHandle);
+				InteropTrace.Log.EndNativeCall(callId, handle_native, errorInfoHandle);
 
 				// The dictionary wrapper is built before the error check.
 				CoreDictionary result = CoreDictionary.PrivateCreateFromHandle(handle_native);
@@ -77,11 +77,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			// setter
 			set
 			{
-				var nativeCallHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OGCFeatureService_setCustomParameters), Handle);
+				var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OGCFeatureService_setCustomParameters), Handle);
 
 				IntPtr errorInfoHandle;
 				CoreRT_OGCFeatureService_setCustomParameters(this, value, &errorInfoHandle);
-				InteropTrace.Log.EndNativeCall(nativeCallHandle, IntPtr.Zero, errorInfoHandle);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
 				GC.KeepAlive(this);
 				// The dictionary passed in must also stay alive until the native setter returns.
 				GC.KeepAlive(value);
@@ -94,11 +94,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			// getter
 			get
 			{
-				var nativeCallHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OGCFeatureService_getLoadError), Handle);
+				var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OGCFeatureService_getLoadError), Handle);
 
 				IntPtr errorInfoHandle;
 				IntPtr handle_native = CoreRT_OGCFeatureService_getLoadError(this, &errorInfoHandle);
-				InteropTrace.Log.EndNativeCall(nativeCallHandle, handle_native, errorInfoHandle);
+				InteropTrace.Log.EndNativeCall(callId, handle_native, errorInfoHandle);
 
 				CoreError result = CoreError.PrivateCreateFromHandle(handle_native);
 				GC.KeepAlive(this);
@@ -112,11 +112,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			// getter
 			get
 			{
-				var nativeCallHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OGCFeatureService_getLoadStatus), Handle);
+				var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OGCFeatureService_getLoadStatus), Handle);
 
 				IntPtr errorInfoHandle;
 				var result = CoreRT_OGCFeatureService_getLoadStatus(this, &errorInfoHandle);
-				InteropTrace.Log.EndNativeCall(nativeCallHandle, IntPtr.Zero, errorInfoHandle);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
 				GC.KeepAlive(this);
 				Interop.CheckError(errorInfoHandle);
 				return result;
@@ -128,11 +128,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			// getter
 			get
 			{
-				var nativeCallHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OGCFeatureService_getServiceInfo), Handle);
+				var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OGCFeatureService_getServiceInfo), Handle);
 
 				IntPtr errorInfoHandle;
 				IntPtr handle_native = CoreRT_OGCFeatureService_getServiceInfo(this, &errorInfoHandle);
-				InteropTrace.Log.EndNativeCall(nativeCallHandle, handle_native, errorInfoHandle);
+				InteropTrace.Log.EndNativeCall(callId, handle_native, errorInfoHandle);
 
 				// Null when the service returns a zero handle; each read makes a new wrapper
 				// around a fresh handle.

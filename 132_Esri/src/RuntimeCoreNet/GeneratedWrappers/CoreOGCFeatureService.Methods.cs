@@ -28,9 +28,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_OGCFeatureService_setDoneLoadingCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OGCFeatureService_setDoneLoadingCallback", Handle);
             CoreRT_OGCFeatureService_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -55,9 +55,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_OGCFeatureService_setLoadStatusChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OGCFeatureService_setLoadStatusChangedCallback", Handle);
             CoreRT_OGCFeatureService_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -75,10 +75,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			// below.
 			var loadError_native = CoreError.PrivateCreateFromHandle(loadError);
 
-			var nativeCallHandle = InteropTrace.Log.BeginCallback(
+			var callId = InteropTrace.Log.BeginCallback(
 				"Loadable_doneLoading",
 				target != null ? target.Handle : IntPtr.Zero);
-			InteropTrace.Log.HandleReceived(nativeCallHandle, nameof(CoreError), loadError);
+			InteropTrace.Log.HandleReceived(callId, nameof(CoreError), loadError);
 
 			// Get the callback implementation.
 			ICoreCallback_Loadable_DoneLoading callback;
@@ -96,7 +96,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			// Keeps the target alive until the callback has finished.
 			GC.KeepAlive(target);
 
-			InteropTrace.Log.EndCallback(nativeCallHandle);
+			InteropTrace.Log.EndCallback(callId);
 		}
 
 		[UnmanagedCallersOnly(CallConvs = new[] { typeof(CallConvCdecl) })]
@@ -105,7 +105,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			var target = GCHandle.FromIntPtr(targetHandle).Target as CoreOGCFeatureService;
 			var loadStatus_native = loadStatus;
 
-			var nativeCallHandle = InteropTrace.Log.BeginCallback(
+			var callId = InteropTrace.Log.BeginCallback(
 				"Loadable_loadStatusChanged",
 				target != null ? target.Handle : IntPtr.Zero);
 
@@ -120,39 +120,39 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			}
 			GC.KeepAlive(target);
 
-			InteropTrace.Log.EndCallback(nativeCallHandle);
+			InteropTrace.Log.EndCallback(callId);
 		}
 
 		// methods
 		public unsafe void CancelLoad()
 		{
-			var nativeCallHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OGCFeatureService_cancelLoad), Handle);
+			var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OGCFeatureService_cancelLoad), Handle);
 
 			IntPtr errorInfoHandle;
 			CoreRT_OGCFeatureService_cancelLoad(this, &errorInfoHandle);
-			InteropTrace.Log.EndNativeCall(nativeCallHandle, IntPtr.Zero, errorInfoHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(errorInfoHandle);
 		}
 
 		public unsafe void Load()
 		{
-			var nativeCallHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OGCFeatureService_load), Handle);
+			var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OGCFeatureService_load), Handle);
 
 			IntPtr errorInfoHandle;
 			CoreRT_OGCFeatureService_load(this, &errorInfoHandle);
-			InteropTrace.Log.EndNativeCall(nativeCallHandle, IntPtr.Zero, errorInfoHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(errorInfoHandle);
 		}
 
 		public unsafe void RetryLoad()
 		{
-			var nativeCallHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OGCFeatureService_retryLoad), Handle);
+			var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OGCFeatureService_retryLoad), Handle);
 
 			IntPtr errorInfoHandle;
 			CoreRT_OGCFeatureService_retryLoad(this, &errorInfoHandle);
-			InteropTrace.Log.EndNativeCall(nativeCallHandle, IntPtr.Zero, errorInfoHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(errorInfoHandle);
 		}

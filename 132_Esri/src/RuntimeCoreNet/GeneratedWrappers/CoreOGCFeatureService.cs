@@ -96,12 +96,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		// protected override
 		protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
 		{
-			var nativeCallHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OGCFeatureService_destroy), Handle);
+			var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OGCFeatureService_destroy), Handle);
 
 			// Errors are written into the caller's errorInfoHandle and are not checked here.
 			CoreRT_OGCFeatureService_destroy(this, errorInfoHandle);
 
-			InteropTrace.Log.HandleDestroyed(nativeCallHandle, Handle);
+			InteropTrace.Log.HandleDestroyed(callId, Handle);
 		}
 
 		protected override void DisposeCallbacks()

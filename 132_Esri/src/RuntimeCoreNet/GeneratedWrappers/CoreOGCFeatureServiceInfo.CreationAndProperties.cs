@@ -12,12 +12,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			// getter
 			get
 			{
-				var nativeCallHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OGCFeatureServiceInfo_getDescription), Handle);
+				var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OGCFeatureServiceInfo_getDescription), Handle);
 
 				IntPtr errorInfoHandle;
 				// Each read calls into native code; the string is converted fresh every time.
 				string result = Interop.ConvertString(CoreRT_OGCFeatureServiceInfo_getDescription(this, &errorInfoHandle));
-				InteropTrace.Log.EndNativeCall(nativeCallHandle, IntPtr.Zero, errorInfoHandle);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
 				// Keeps the wrapper alive until the native getter returns.
 				GC.KeepAlive(this);
 				Interop.CheckError(errorInfoHandle);
@@ -30,11 +30,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			// getter
 			get
 			{
-				var nativeCallHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OGCFeatureServiceInfo_getFeatureCollectionInfos), Handle);
+				var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OGCFeatureServiceInfo_getFeatureCollectionInfos), Handle);
 
 				IntPtr errorInfoHandle;
 				IntPtr handle_native = CoreRT_OGCFeatureServiceInfo_getFeatureCollectionInfos(this, &errorInfoHandle);
-				InteropTrace.Log.EndNativeCall(nativeCallHandle, handle_native, errorInfoHandle);
+				InteropTrace.Log.EndNativeCall(callId, handle_native, errorInfoHandle);
 
 				// The array wrapper is built before the error check.
 				CoreArray result = CoreArray.PrivateCreateFromHandle(handle_native);
@@ -49,12 +49,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			// getter
 			get
 			{
-				var nativeCallHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OGCFeatureServiceInfo_getTitle), Handle);
+				var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OGCFeatureServiceInfo_getTitle), Handle);
 
 				IntPtr errorInfoHandle;
 				// Like Description, converted on every read with no caching.
 				string result = Interop.ConvertString(CoreRT_OGCFeatureServiceInfo_getTitle(this, &errorInfoHandle));
-				InteropTrace.Log.EndNativeCall(nativeCallHandle, IntPtr.Zero, errorInfoHandle);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
 				GC.KeepAlive(this);
 				Interop.CheckError(errorInfoHandle);
 				return result;

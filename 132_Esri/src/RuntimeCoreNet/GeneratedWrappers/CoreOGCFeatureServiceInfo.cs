@@ -26,12 +26,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		// protected override
 		protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
 		{
-			var nativeCallHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OGCFeatureServiceInfo_destroy), Handle);
+			var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OGCFeatureServiceInfo_destroy), Handle);
 
 			// Errors from destruction go to the caller's errorInfoHandle, unchecked here.
 			CoreRT_OGCFeatureServiceInfo_destroy(this, errorInfoHandle);
 
-			InteropTrace.Log.HandleDestroyed(nativeCallHandle, Handle);
+			InteropTrace.Log.HandleDestroyed(callId, Handle);
 		}
 
 		/// <summary>

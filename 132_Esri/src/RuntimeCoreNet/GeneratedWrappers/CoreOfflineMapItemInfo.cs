@@ -145,9 +145,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            long __timestamp = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapItemInfo_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapItemInfo_destroy", Handle);
         CoreRT_OfflineMapItemInfo_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(__timestamp, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
         protected override void DisposeCallbacks()
         {
@@ -184,9 +184,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr thisHandle;
             IntPtr errorInfoHandle;
-            long __timestamp = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapItemInfo_create", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapItemInfo_create", IntPtr.Zero);
             thisHandle = CoreRT_OfflineMapItemInfo_create(&errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(__timestamp, thisHandle, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, thisHandle, errorInfoHandle);
             // The handle is stored before the error check so that Dispose below can release it if
             // create returned both a handle and an error.
             SetHandle(thisHandle);
@@ -203,11 +203,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long __timestamp = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapItemInfo_getAccessInformation", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapItemInfo_getAccessInformation", Handle);
                 // The string is converted before the error is checked. On failure the converted
                 // value is never returned.
                 string returnValue = Interop.ConvertString(CoreRT_OfflineMapItemInfo_getAccessInformation(this, &errorInfoHandle));
-                InteropTrace.Log.EndNativeCall(__timestamp, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 // Keeps this wrapper reachable until the native call has returned. Without it, the
                 // finalizer could destroy the handle while the native side is still using it.
                 GC.KeepAlive(this);
@@ -218,11 +218,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoHandle;
-                long __timestamp = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapItemInfo_setAccessInformation", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapItemInfo_setAccessInformation", Handle);
                 // Setters follow the same order as getters: call, log, keep alive, then check the
                 // error.
                 CoreRT_OfflineMapItemInfo_setAccessInformation(this, Interop.PassStringToCore(value), &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(__timestamp, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
             }
@@ -232,9 +232,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long __timestamp = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapItemInfo_getDescription", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapItemInfo_getDescription", Handle);
                 string returnValue = Interop.ConvertString(CoreRT_OfflineMapItemInfo_getDescription(this, &errorInfoHandle));
-                InteropTrace.Log.EndNativeCall(__timestamp, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
                 return returnValue;
@@ -243,9 +243,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoHandle;
-                long __timestamp = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapItemInfo_setDescription", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapItemInfo_setDescription", Handle);
                 CoreRT_OfflineMapItemInfo_setDescription(this, Interop.PassStringToCore(value), &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(__timestamp, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
             }
@@ -255,9 +255,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long __timestamp = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapItemInfo_getSnippet", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapItemInfo_getSnippet", Handle);
                 string returnValue = Interop.ConvertString(CoreRT_OfflineMapItemInfo_getSnippet(this, &errorInfoHandle));
-                InteropTrace.Log.EndNativeCall(__timestamp, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
                 return returnValue;
@@ -266,9 +266,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoHandle;
-                long __timestamp = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapItemInfo_setSnippet", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapItemInfo_setSnippet", Handle);
                 CoreRT_OfflineMapItemInfo_setSnippet(this, Interop.PassStringToCore(value), &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(__timestamp, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
             }
@@ -278,9 +278,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long __timestamp = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapItemInfo_getTags", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapItemInfo_getTags", Handle);
                 IntPtr returnValue = CoreRT_OfflineMapItemInfo_getTags(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(__timestamp, returnValue, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, errorInfoHandle);
                 // The wrapper is built before the error is checked. A zero handle becomes null
                 // rather than an empty wrapper.
                 var returnObject = CoreVector.PrivateCreateFromHandle(returnValue);
@@ -292,9 +292,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoHandle;
-                long __timestamp = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapItemInfo_setTags", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapItemInfo_setTags", Handle);
                 CoreRT_OfflineMapItemInfo_setTags(this, value, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(__timestamp, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 // The native call sees only the vector's handle. The wrapper must stay reachable
                 // until the call returns, or its finalizer could free the vector mid-call.
@@ -307,9 +307,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long __timestamp = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapItemInfo_getTermsOfUse", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapItemInfo_getTermsOfUse", Handle);
                 string returnValue = Interop.ConvertString(CoreRT_OfflineMapItemInfo_getTermsOfUse(this, &errorInfoHandle));
-                InteropTrace.Log.EndNativeCall(__timestamp, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
                 return returnValue;
@@ -318,9 +318,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoHandle;
-                long __timestamp = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapItemInfo_setTermsOfUse", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapItemInfo_setTermsOfUse", Handle);
                 CoreRT_OfflineMapItemInfo_setTermsOfUse(this, Interop.PassStringToCore(value), &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(__timestamp, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
             }
@@ -330,9 +330,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long __timestamp = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapItemInfo_getThumbnail", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapItemInfo_getThumbnail", Handle);
                 IntPtr returnValue = CoreRT_OfflineMapItemInfo_getThumbnail(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(__timestamp, returnValue, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, errorInfoHandle);
                 // A null Thumbnail means the native getter returned a zero handle.
                 var returnObject = CoreImage.PrivateCreateFromHandle(returnValue);
                 GC.KeepAlive(this);
@@ -343,9 +343,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoHandle;
-                long __timestamp = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapItemInfo_setThumbnail", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapItemInfo_setThumbnail", Handle);
                 CoreRT_OfflineMapItemInfo_setThumbnail(this, value, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(__timestamp, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 // Same reason as for Tags: the image wrapper must outlive the call that reads its
                 // handle.
@@ -358,9 +358,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long __timestamp = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapItemInfo_getTitle", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapItemInfo_getTitle", Handle);
                 string returnValue = Interop.ConvertString(CoreRT_OfflineMapItemInfo_getTitle(this, &errorInfoHandle));
-                InteropTrace.Log.EndNativeCall(__timestamp, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
                 return returnValue;
@@ -369,9 +369,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoHandle;
-                long __timestamp = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapItemInfo_setTitle", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapItemInfo_setTitle", Handle);
                 CoreRT_OfflineMapItemInfo_setTitle(this, Interop.PassStringToCore(value), &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(__timestamp, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
             }

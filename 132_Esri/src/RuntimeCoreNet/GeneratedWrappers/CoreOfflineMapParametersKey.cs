@@ -114,9 +114,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // wrapper whose handle is being freed.
                 _referenceTable.UnregisterInstance(InstanceId);
 
-                long __timestamp = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapParametersKey_destroy", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapParametersKey_destroy", Handle);
                 CoreRT_OfflineMapParametersKey_destroy(this, errorInfoHandle);
-                InteropTrace.Log.HandleDestroyed(__timestamp, Handle);
+                InteropTrace.Log.HandleDestroyed(callId, Handle);
                 // Makes a second destroy fall into the zero-handle branch.
                 SetHandle(IntPtr.Zero);
             }
@@ -146,9 +146,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr thisHandle;
             IntPtr errorInfoHandle;
-            long __timestamp = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapParametersKey_createWithLayer", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapParametersKey_createWithLayer", IntPtr.Zero);
             thisHandle = CoreRT_OfflineMapParametersKey_createWithLayer(layer, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(__timestamp, thisHandle, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, thisHandle, errorInfoHandle);
             // The layer reaches native code only as a handle, so it must stay reachable until
             // create returns.
             GC.KeepAlive(layer);
@@ -172,9 +172,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr thisHandle;
             IntPtr errorInfoHandle;
-            long __timestamp = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapParametersKey_createWithTable", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapParametersKey_createWithTable", IntPtr.Zero);
             thisHandle = CoreRT_OfflineMapParametersKey_createWithTable(table, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(__timestamp, thisHandle, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, thisHandle, errorInfoHandle);
             GC.KeepAlive(table);
             SetHandle(thisHandle);
             if (errorInfoHandle != IntPtr.Zero)
@@ -194,9 +194,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr thisHandle;
             IntPtr errorInfoHandle;
-            long __timestamp = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapParametersKey_createWithUtilityNetwork", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapParametersKey_createWithUtilityNetwork", IntPtr.Zero);
             thisHandle = CoreRT_OfflineMapParametersKey_createWithUtilityNetwork(utilityNetwork, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(__timestamp, thisHandle, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, thisHandle, errorInfoHandle);
             GC.KeepAlive(utilityNetwork);
             SetHandle(thisHandle);
             if (errorInfoHandle != IntPtr.Zero)
@@ -263,9 +263,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long __timestamp = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapParametersKey_getServiceURL", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapParametersKey_getServiceURL", Handle);
                 string returnValue = Interop.ConvertString(CoreRT_OfflineMapParametersKey_getServiceURL(this, &errorInfoHandle));
-                InteropTrace.Log.EndNativeCall(__timestamp, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
                 return returnValue;
@@ -279,9 +279,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long __timestamp = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapParametersKey_getType", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapParametersKey_getType", Handle);
                 CoreOfflineMapParametersType returnValue = CoreRT_OfflineMapParametersKey_getType(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(__timestamp, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
                 return returnValue;
@@ -296,9 +296,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe long Hash()
         {
             IntPtr errorInfoHandle;
-            long __timestamp = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapParametersKey_hash", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapParametersKey_hash", Handle);
             long returnValue = CoreRT_OfflineMapParametersKey_hash(this, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(__timestamp, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle);
             return returnValue;
@@ -310,9 +310,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe bool IsEqual(CoreOfflineMapParametersKey parametersKey2)
         {
             IntPtr errorInfoHandle;
-            long __timestamp = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapParametersKey_isEqual", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapParametersKey_isEqual", Handle);
             bool returnValue = CoreRT_OfflineMapParametersKey_isEqual(this, parametersKey2, &errorInfoHandle) != 0;
-            InteropTrace.Log.EndNativeCall(__timestamp, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             GC.KeepAlive(this);
             GC.KeepAlive(parametersKey2);
             Interop.CheckError(errorInfoHandle);
@@ -407,11 +407,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             if (existingInstance != null)
             {
                 IntPtr errorInfoHandle;
-                long __timestamp = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapParametersKey_destroy", handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapParametersKey_destroy", handle);
                 // The table already holds a wrapper for this native instance with its own handle.
                 // This extra handle is released so it does not leak.
                 CoreRT_OfflineMapParametersKey_destroy(handle, &errorInfoHandle);
-                InteropTrace.Log.HandleDestroyed(__timestamp, handle);
+                InteropTrace.Log.HandleDestroyed(callId, handle);
                 Interop.CheckError(errorInfoHandle);
 
                 return existingInstance;
@@ -445,9 +445,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static unsafe long GetCoreInstanceId(IntPtr handle)
         {
             IntPtr errorInfoHandle;
-            long __timestamp = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapParametersKey_getInstanceId", handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapParametersKey_getInstanceId", handle);
             long returnValue = CoreRT_OfflineMapParametersKey_getInstanceId(handle, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(__timestamp, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             Interop.CheckError(errorInfoHandle);
 
             return returnValue;

@@ -56,9 +56,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         System.IntPtr threadErrorHandle;
         // The trace is opened before the native call and closed with both the returned handle and
         // the error slot, so failed calls are recorded too.
-        long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncJob_getGeodatabaseDeltaInfos", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncJob_getGeodatabaseDeltaInfos", Handle);
         System.IntPtr handle = CoreRT_OfflineMapSyncJob_getGeodatabaseDeltaInfos(this, &threadErrorHandle);
-        InteropTrace.Log.EndNativeCall(__traceId, handle, threadErrorHandle);
+        InteropTrace.Log.EndNativeCall(callId, handle, threadErrorHandle);
         CoreArrayObservable result = CoreArrayObservable.PrivateCreateFromHandle(handle);
         // Keeps this wrapper reachable until the native call has returned, so it cannot be
         // collected while native code is still using its handle.
@@ -75,9 +75,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
       get
       {
         System.IntPtr threadErrorHandle;
-        long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncJob_getJobs", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncJob_getJobs", Handle);
         System.IntPtr handle = CoreRT_OfflineMapSyncJob_getJobs(this, &threadErrorHandle);
-        InteropTrace.Log.EndNativeCall(__traceId, handle, threadErrorHandle);
+        InteropTrace.Log.EndNativeCall(callId, handle, threadErrorHandle);
         CoreArrayObservable result = CoreArrayObservable.PrivateCreateFromHandle(handle);
         System.GC.KeepAlive(this);
         Interop.CheckError(threadErrorHandle);
@@ -95,9 +95,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
       get
       {
         System.IntPtr threadErrorHandle;
-        long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncJob_getParameters", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncJob_getParameters", Handle);
         System.IntPtr handle = CoreRT_OfflineMapSyncJob_getParameters(this, &threadErrorHandle);
-        InteropTrace.Log.EndNativeCall(__traceId, handle, threadErrorHandle);
+        InteropTrace.Log.EndNativeCall(callId, handle, threadErrorHandle);
         CoreOfflineMapSyncParameters result = CoreOfflineMapSyncParameters.PrivateCreateFromHandle(handle);
         System.GC.KeepAlive(this);
         Interop.CheckError(threadErrorHandle);
@@ -110,9 +110,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
       get
       {
         System.IntPtr threadErrorHandle;
-        long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncJob_getPortalItems", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncJob_getPortalItems", Handle);
         System.IntPtr handle = CoreRT_OfflineMapSyncJob_getPortalItems(this, &threadErrorHandle);
-        InteropTrace.Log.EndNativeCall(__traceId, handle, threadErrorHandle);
+        InteropTrace.Log.EndNativeCall(callId, handle, threadErrorHandle);
         CoreArrayObservable result = CoreArrayObservable.PrivateCreateFromHandle(handle);
         System.GC.KeepAlive(this);
         Interop.CheckError(threadErrorHandle);
@@ -129,9 +129,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
       get
       {
         System.IntPtr threadErrorHandle;
-        long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncJob_getResult", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncJob_getResult", Handle);
         System.IntPtr handle = CoreRT_OfflineMapSyncJob_getResult(this, &threadErrorHandle);
-        InteropTrace.Log.EndNativeCall(__traceId, handle, threadErrorHandle);
+        InteropTrace.Log.EndNativeCall(callId, handle, threadErrorHandle);
         CoreOfflineMapSyncResult result = CoreOfflineMapSyncResult.PrivateCreateFromHandle(handle);
         System.GC.KeepAlive(this);
         Interop.CheckError(threadErrorHandle);

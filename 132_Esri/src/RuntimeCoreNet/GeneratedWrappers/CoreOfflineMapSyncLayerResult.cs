@@ -26,9 +26,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
     /// </summary>
     protected override unsafe void PrivateDestroyHandle(System.IntPtr* errorInfoHandle)
     {
-      long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncLayerResult_destroy", Handle);
+      long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncLayerResult_destroy", Handle);
       CoreRT_OfflineMapSyncLayerResult_destroy(this, errorInfoHandle);
-      InteropTrace.Log.HandleDestroyed(__traceId, Handle);
+      InteropTrace.Log.HandleDestroyed(callId, Handle);
     }
 
     /// <summary>
@@ -65,9 +65,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
       get
       {
         System.IntPtr threadErrorHandle;
-        long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncLayerResult_getEditErrors", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncLayerResult_getEditErrors", Handle);
         System.IntPtr handle = CoreRT_OfflineMapSyncLayerResult_getEditErrors(this, &threadErrorHandle);
-        InteropTrace.Log.EndNativeCall(__traceId, handle, threadErrorHandle);
+        InteropTrace.Log.EndNativeCall(callId, handle, threadErrorHandle);
         CoreArray result = CoreArray.PrivateCreateFromHandle(handle);
         System.GC.KeepAlive(this);
         Interop.CheckError(threadErrorHandle);
@@ -80,9 +80,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
       get
       {
         System.IntPtr threadErrorHandle;
-        long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncLayerResult_getError", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncLayerResult_getError", Handle);
         System.IntPtr handle = CoreRT_OfflineMapSyncLayerResult_getError(this, &threadErrorHandle);
-        InteropTrace.Log.EndNativeCall(__traceId, handle, threadErrorHandle);
+        InteropTrace.Log.EndNativeCall(callId, handle, threadErrorHandle);
         CoreError result = CoreError.PrivateCreateFromHandle(handle);
         System.GC.KeepAlive(this);
         Interop.CheckError(threadErrorHandle);
@@ -95,11 +95,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
       get
       {
         System.IntPtr threadErrorHandle;
-        long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncLayerResult_getHasErrors", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncLayerResult_getHasErrors", Handle);
         // Native booleans come back as sbyte, and any nonzero value counts as true.
         bool result = CoreRT_OfflineMapSyncLayerResult_getHasErrors(this, &threadErrorHandle) != 0;
         // Zero is traced in place of a handle because this call returns a value, not an object.
-        InteropTrace.Log.EndNativeCall(__traceId, System.IntPtr.Zero, threadErrorHandle);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, threadErrorHandle);
         System.GC.KeepAlive(this);
         Interop.CheckError(threadErrorHandle);
         return result;

@@ -47,9 +47,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
     /// </summary>
     protected override unsafe void PrivateDestroyHandle(System.IntPtr* errorInfoHandle)
     {
-      long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncParameters_destroy", Handle);
+      long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncParameters_destroy", Handle);
       CoreRT_OfflineMapSyncParameters_destroy(this, errorInfoHandle);
-      InteropTrace.Log.HandleDestroyed(__traceId, Handle);
+      InteropTrace.Log.HandleDestroyed(callId, Handle);
     }
 
     /// <summary>
@@ -88,9 +88,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
     {
       System.IntPtr __result0;
       System.IntPtr threadErrorHandle;
-      long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncParameters_create", System.IntPtr.Zero);
+      long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncParameters_create", System.IntPtr.Zero);
       __result0 = CoreRT_OfflineMapSyncParameters_create(&threadErrorHandle);
-      InteropTrace.Log.EndNativeCall(__traceId, __result0, threadErrorHandle);
+      InteropTrace.Log.EndNativeCall(callId, __result0, threadErrorHandle);
       // The handle is attached before the error check so that Dispose below has it to release if
       // creation reported an error after returning a handle.
       SetHandle(__result0);
@@ -113,10 +113,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
       get
       {
         System.IntPtr threadErrorHandle;
-        long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncParameters_getKeepGeodatabaseDeltas", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncParameters_getKeepGeodatabaseDeltas", Handle);
         // Any nonzero sbyte counts as true.
         bool result = CoreRT_OfflineMapSyncParameters_getKeepGeodatabaseDeltas(this, &threadErrorHandle) != 0;
-        InteropTrace.Log.EndNativeCall(__traceId, System.IntPtr.Zero, threadErrorHandle);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, threadErrorHandle);
         // Keeps this wrapper reachable until the native call has returned, so it cannot be
         // collected while its handle is still in use.
         System.GC.KeepAlive(this);
@@ -127,10 +127,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
       set
       {
         System.IntPtr threadErrorHandle;
-        long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncParameters_setKeepGeodatabaseDeltas", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncParameters_setKeepGeodatabaseDeltas", Handle);
         // The engine always receives exactly 1 or 0.
         CoreRT_OfflineMapSyncParameters_setKeepGeodatabaseDeltas(this, value ? (sbyte)1 : (sbyte)0, &threadErrorHandle);
-        InteropTrace.Log.EndNativeCall(__traceId, System.IntPtr.Zero, threadErrorHandle);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, threadErrorHandle);
         System.GC.KeepAlive(this);
         Interop.CheckError(threadErrorHandle);
       }
@@ -141,9 +141,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
       get
       {
         System.IntPtr threadErrorHandle;
-        long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncParameters_getPreplannedScheduledUpdatesOption", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncParameters_getPreplannedScheduledUpdatesOption", Handle);
         CorePreplannedScheduledUpdatesOption result = CoreRT_OfflineMapSyncParameters_getPreplannedScheduledUpdatesOption(this, &threadErrorHandle);
-        InteropTrace.Log.EndNativeCall(__traceId, System.IntPtr.Zero, threadErrorHandle);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, threadErrorHandle);
         System.GC.KeepAlive(this);
         Interop.CheckError(threadErrorHandle);
         return result;
@@ -154,10 +154,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
       set
       {
         System.IntPtr threadErrorHandle;
-        long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncParameters_setPreplannedScheduledUpdatesOption", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncParameters_setPreplannedScheduledUpdatesOption", Handle);
         CoreRT_OfflineMapSyncParameters_setPreplannedScheduledUpdatesOption(this, value, &threadErrorHandle);
         // Zero is traced in place of a handle because setters return nothing.
-        InteropTrace.Log.EndNativeCall(__traceId, System.IntPtr.Zero, threadErrorHandle);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, threadErrorHandle);
         System.GC.KeepAlive(this);
         Interop.CheckError(threadErrorHandle);
       }
@@ -168,9 +168,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
       get
       {
         System.IntPtr threadErrorHandle;
-        long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncParameters_getReconcileBranchVersion", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncParameters_getReconcileBranchVersion", Handle);
         bool result = CoreRT_OfflineMapSyncParameters_getReconcileBranchVersion(this, &threadErrorHandle) != 0;
-        InteropTrace.Log.EndNativeCall(__traceId, System.IntPtr.Zero, threadErrorHandle);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, threadErrorHandle);
         System.GC.KeepAlive(this);
         Interop.CheckError(threadErrorHandle);
         return result;
@@ -179,9 +179,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
       set
       {
         System.IntPtr threadErrorHandle;
-        long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncParameters_setReconcileBranchVersion", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncParameters_setReconcileBranchVersion", Handle);
         CoreRT_OfflineMapSyncParameters_setReconcileBranchVersion(this, value ? (sbyte)1 : (sbyte)0, &threadErrorHandle);
-        InteropTrace.Log.EndNativeCall(__traceId, System.IntPtr.Zero, threadErrorHandle);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, threadErrorHandle);
         System.GC.KeepAlive(this);
         Interop.CheckError(threadErrorHandle);
       }
@@ -192,9 +192,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
       get
       {
         System.IntPtr threadErrorHandle;
-        long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncParameters_getRollbackOnFailure", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncParameters_getRollbackOnFailure", Handle);
         bool result = CoreRT_OfflineMapSyncParameters_getRollbackOnFailure(this, &threadErrorHandle) != 0;
-        InteropTrace.Log.EndNativeCall(__traceId, System.IntPtr.Zero, threadErrorHandle);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, threadErrorHandle);
         System.GC.KeepAlive(this);
         Interop.CheckError(threadErrorHandle);
         return result;
@@ -203,10 +203,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
       set
       {
         System.IntPtr threadErrorHandle;
-        long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncParameters_setRollbackOnFailure", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncParameters_setRollbackOnFailure", Handle);
         // As with the other flags, true is sent as 1 and false as 0.
         CoreRT_OfflineMapSyncParameters_setRollbackOnFailure(this, value ? (sbyte)1 : (sbyte)0, &threadErrorHandle);
-        InteropTrace.Log.EndNativeCall(__traceId, System.IntPtr.Zero, threadErrorHandle);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, threadErrorHandle);
         System.GC.KeepAlive(this);
         Interop.CheckError(threadErrorHandle);
       }
@@ -217,9 +217,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
       get
       {
         System.IntPtr threadErrorHandle;
-        long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncParameters_getSyncDirection", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncParameters_getSyncDirection", Handle);
         CoreSyncDirection result = CoreRT_OfflineMapSyncParameters_getSyncDirection(this, &threadErrorHandle);
-        InteropTrace.Log.EndNativeCall(__traceId, System.IntPtr.Zero, threadErrorHandle);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, threadErrorHandle);
         System.GC.KeepAlive(this);
         Interop.CheckError(threadErrorHandle);
         return result;
@@ -230,9 +230,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
       set
       {
         System.IntPtr threadErrorHandle;
-        long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncParameters_setSyncDirection", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncParameters_setSyncDirection", Handle);
         CoreRT_OfflineMapSyncParameters_setSyncDirection(this, value, &threadErrorHandle);
-        InteropTrace.Log.EndNativeCall(__traceId, System.IntPtr.Zero, threadErrorHandle);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, threadErrorHandle);
         System.GC.KeepAlive(this);
         Interop.CheckError(threadErrorHandle);
       }

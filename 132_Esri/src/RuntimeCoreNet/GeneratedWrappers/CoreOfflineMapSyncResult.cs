@@ -28,9 +28,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
     /// </summary>
     protected override unsafe void PrivateDestroyHandle(System.IntPtr* errorInfoHandle)
     {
-      long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncResult_destroy", Handle);
+      long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncResult_destroy", Handle);
       CoreRT_OfflineMapSyncResult_destroy(this, errorInfoHandle);
-      InteropTrace.Log.HandleDestroyed(__traceId, Handle);
+      InteropTrace.Log.HandleDestroyed(callId, Handle);
     }
 
     /// <summary>
@@ -67,11 +67,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
       get
       {
         System.IntPtr threadErrorHandle;
-        long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncResult_getHasErrors", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncResult_getHasErrors", Handle);
         // Native booleans come back as sbyte, and any nonzero value counts as true.
         bool result = CoreRT_OfflineMapSyncResult_getHasErrors(this, &threadErrorHandle) != 0;
         // Zero is traced in place of a handle because this call returns a value, not an object.
-        InteropTrace.Log.EndNativeCall(__traceId, System.IntPtr.Zero, threadErrorHandle);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, threadErrorHandle);
         System.GC.KeepAlive(this);
         Interop.CheckError(threadErrorHandle);
         return result;
@@ -86,9 +86,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
       get
       {
         System.IntPtr threadErrorHandle;
-        long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncResult_getIsMobileMapPackageReopenRequired", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncResult_getIsMobileMapPackageReopenRequired", Handle);
         bool result = CoreRT_OfflineMapSyncResult_getIsMobileMapPackageReopenRequired(this, &threadErrorHandle) != 0;
-        InteropTrace.Log.EndNativeCall(__traceId, System.IntPtr.Zero, threadErrorHandle);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, threadErrorHandle);
         System.GC.KeepAlive(this);
         Interop.CheckError(threadErrorHandle);
         return result;
@@ -104,9 +104,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
       get
       {
         System.IntPtr threadErrorHandle;
-        long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncResult_getLayerResults", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncResult_getLayerResults", Handle);
         System.IntPtr handle = CoreRT_OfflineMapSyncResult_getLayerResults(this, &threadErrorHandle);
-        InteropTrace.Log.EndNativeCall(__traceId, handle, threadErrorHandle);
+        InteropTrace.Log.EndNativeCall(callId, handle, threadErrorHandle);
         CoreDictionary result = CoreDictionary.PrivateCreateFromHandle(handle);
         // Keeps this wrapper reachable until the native call has returned, so it cannot be
         // collected while its handle is still in use.
@@ -123,9 +123,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
       get
       {
         System.IntPtr threadErrorHandle;
-        long __traceId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncResult_getTableResults", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncResult_getTableResults", Handle);
         System.IntPtr handle = CoreRT_OfflineMapSyncResult_getTableResults(this, &threadErrorHandle);
-        InteropTrace.Log.EndNativeCall(__traceId, handle, threadErrorHandle);
+        InteropTrace.Log.EndNativeCall(callId, handle, threadErrorHandle);
         CoreDictionary result = CoreDictionary.PrivateCreateFromHandle(handle);
         System.GC.KeepAlive(this);
         Interop.CheckError(threadErrorHandle);

@@ -35,9 +35,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncTask_setDoneLoadingCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncTask_setDoneLoadingCallback", Handle);
             CoreRT_OfflineMapSyncTask_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -62,9 +62,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncTask_setLoadStatusChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncTask_setLoadStatusChangedCallback", Handle);
             CoreRT_OfflineMapSyncTask_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -152,10 +152,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // The handle is read before destroy, so the trace records the value that was passed
             // in.
             var nativeHandle = this.Handle;
-            long _traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncTask_destroy", nativeHandle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncTask_destroy", nativeHandle);
             CoreRT_OfflineMapSyncTask_destroy(this, errorInfoHandle);
             // The destroy call is logged as a handle destruction, not as an ordinary call end.
-            InteropTrace.Log.HandleDestroyed(_traceToken, nativeHandle);
+            InteropTrace.Log.HandleDestroyed(callId, nativeHandle);
         }
 
         /// <inheritdoc />
@@ -220,9 +220,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             : this(IntPtr.Zero)
         {
             IntPtr errorInfoHandle;
-            long _traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncTask_createWithMap", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncTask_createWithMap", IntPtr.Zero);
             var result = CoreRT_OfflineMapSyncTask_createWithMap(map, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(_traceToken, result, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorInfoHandle);
             // Keeps the map reachable until the native call has returned, so its finalizer can't
             // run while native code uses its handle.
             GC.KeepAlive(map);
@@ -246,9 +246,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // The handle is captured once for tracing. The native call receives this instance
                 // itself.
                 var _nativeHandle = Handle;
-                long _traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncTask_getLoadError", _nativeHandle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncTask_getLoadError", _nativeHandle);
                 var result = CoreRT_OfflineMapSyncTask_getLoadError(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(_traceToken, result, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, result, errorInfoHandle);
                 var returnValue = CoreError.PrivateCreateFromHandle(result);
                 // The result is wrapped before CheckError runs. If an error is raised, the wrapper
                 // is simply not returned.
@@ -264,10 +264,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr errorInfoHandle;
                 var _nativeHandle = Handle;
-                long _traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncTask_getLoadStatus", _nativeHandle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncTask_getLoadStatus", _nativeHandle);
                 var result = CoreRT_OfflineMapSyncTask_getLoadStatus(this, &errorInfoHandle);
                 // The result is an enum, not a handle, so the trace gets a zero result.
-                InteropTrace.Log.EndNativeCall(_traceToken, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 var returnValue = result;
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
@@ -281,9 +281,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr errorInfoHandle;
                 var _nativeHandle = Handle;
-                long _traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncTask_getMap", _nativeHandle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncTask_getMap", _nativeHandle);
                 var result = CoreRT_OfflineMapSyncTask_getMap(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(_traceToken, result, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, result, errorInfoHandle);
                 var returnValue = CoreMap.PrivateCreateFromHandle(result);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
@@ -297,9 +297,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr errorInfoHandle;
                 var _nativeHandle = Handle;
-                long _traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncTask_getPortalItems", _nativeHandle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncTask_getPortalItems", _nativeHandle);
                 var result = CoreRT_OfflineMapSyncTask_getPortalItems(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(_traceToken, result, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, result, errorInfoHandle);
                 var returnValue = CoreArrayObservable.PrivateCreateFromHandle(result);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
@@ -316,9 +316,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr errorInfoHandle;
                 var _nativeHandle = Handle;
-                long _traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncTask_getUpdateCapabilities", _nativeHandle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncTask_getUpdateCapabilities", _nativeHandle);
                 var result = CoreRT_OfflineMapSyncTask_getUpdateCapabilities(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(_traceToken, result, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, result, errorInfoHandle);
                 // Expected to be null before the task has loaded.
                 var returnValue = CoreOfflineMapUpdateCapabilities.PrivateCreateFromHandle(result);
                 GC.KeepAlive(this);
@@ -339,8 +339,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
             var target = GCHandle.FromIntPtr(targetHandle).Target as CoreOfflineMapSyncTask;
             var loadError_helper = CoreError.PrivateCreateFromHandle(loadError);
             // The trace gets a zero handle when the wrapper is gone.
-            long _traceToken = InteropTrace.Log.BeginCallback("Loadable_doneLoading", target != null ? target.Handle : IntPtr.Zero);
-            InteropTrace.Log.HandleReceived(_traceToken, "CoreError", loadError);
+            long callId = InteropTrace.Log.BeginCallback("Loadable_doneLoading", target != null ? target.Handle : IntPtr.Zero);
+            InteropTrace.Log.HandleReceived(callId, "CoreError", loadError);
             // Both the weak reference and its target may be gone. Delivery happens only when a
             // live subscriber exists.
             if (target != null && target._weakDoneLoadingCallback != null && target._weakDoneLoadingCallback.TryGetTarget(out ICoreCallback_Loadable_DoneLoading cb))
@@ -356,7 +356,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 loadError_helper?.Dispose();
             }
             GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(_traceToken);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         /// <summary>
@@ -368,7 +368,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             var target = GCHandle.FromIntPtr(targetHandle).Target as CoreOfflineMapSyncTask;
             var loadStatus_copy = loadStatus;
-            long _traceToken = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", target != null ? target.Handle : IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", target != null ? target.Handle : IntPtr.Zero);
             // A status change with no live subscriber is dropped silently. Unlike DoneLoading,
             // there is nothing to release.
             if (target != null && target._weakLoadStatusChangedCallback != null && target._weakLoadStatusChangedCallback.TryGetTarget(out ICoreCallback_Loadable_LoadStatusChanged cb))
@@ -376,7 +376,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 cb.LoadStatusChanged(loadStatus_copy);
             }
             GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(_traceToken);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         /// <summary>
@@ -386,9 +386,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr errorInfoHandle;
             var _nativeHandle = Handle;
-            long _traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncTask_cancelLoad", _nativeHandle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncTask_cancelLoad", _nativeHandle);
             CoreRT_OfflineMapSyncTask_cancelLoad(this, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(_traceToken, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             // Without this, the instance could become unreachable during the native call once
             // Handle has been read.
             GC.KeepAlive(this);
@@ -399,13 +399,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr errorInfoHandle;
             var _nativeHandle = Handle;
-            long _traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncTask_checkForUpdatesAsync", _nativeHandle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncTask_checkForUpdatesAsync", _nativeHandle);
             // A strong handle roots this wrapper while the native operation runs, so it can't be
             // collected before the returned task completes. It is released on completion, or at
             // once if no task comes back.
             GCHandle thisHandle = GCHandle.Alloc(this);
             var result = CoreRT_OfflineMapSyncTask_checkForUpdatesAsync(this, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(_traceToken, result, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorInfoHandle);
             var returnValue = CoreTask.PrivateCreateFromHandle(result);
             if (returnValue != null)
             {
@@ -441,12 +441,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr errorInfoHandle;
             var _nativeHandle = Handle;
-            long _traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncTask_createDefaultOfflineMapSyncParametersAsync", _nativeHandle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncTask_createDefaultOfflineMapSyncParametersAsync", _nativeHandle);
             // Same rooting pattern as CheckForUpdatesAsync: held from the native call until the
             // task's Completed event, or freed at once if no task comes back.
             GCHandle thisHandle = GCHandle.Alloc(this);
             var result = CoreRT_OfflineMapSyncTask_createDefaultOfflineMapSyncParametersAsync(this, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(_traceToken, result, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorInfoHandle);
             var returnValue = CoreTask.PrivateCreateFromHandle(result);
             if (returnValue != null)
             {
@@ -476,9 +476,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr errorInfoHandle;
             var _nativeHandle = Handle;
-            long _traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncTask_load", _nativeHandle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncTask_load", _nativeHandle);
             CoreRT_OfflineMapSyncTask_load(this, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(_traceToken, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle);
         }
@@ -490,9 +490,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr errorInfoHandle;
             var _nativeHandle = Handle;
-            long _traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncTask_retryLoad", _nativeHandle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncTask_retryLoad", _nativeHandle);
             CoreRT_OfflineMapSyncTask_retryLoad(this, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(_traceToken, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle);
         }
@@ -507,9 +507,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr errorInfoHandle;
             var _nativeHandle = Handle;
-            long _traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncTask_syncOfflineMap", _nativeHandle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapSyncTask_syncOfflineMap", _nativeHandle);
             var result = CoreRT_OfflineMapSyncTask_syncOfflineMap(this, parameters, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(_traceToken, result, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorInfoHandle);
             var returnValue = CoreOfflineMapSyncJob.PrivateCreateFromHandle(result);
             // Keeps this instance reachable until the native call has returned and the job wrapper
             // exists.

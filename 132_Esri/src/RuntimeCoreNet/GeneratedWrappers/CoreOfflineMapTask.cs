@@ -186,9 +186,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             // Handle is read for tracing before the destroy call, because the native object is
             // gone afterwards.
-            var nativeCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OfflineMapTask_destroy), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OfflineMapTask_destroy), Handle);
             CoreRT_OfflineMapTask_destroy((nint)this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(nativeCallId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         protected override void DisposeCallbacks()
@@ -248,11 +248,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             : this(System.IntPtr.Zero)
         {
             nint errorHandle;
-            var nativeCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OfflineMapTask_createWithOnlineMap), System.IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OfflineMapTask_createWithOnlineMap), System.IntPtr.Zero);
             nint returnValue = CoreRT_OfflineMapTask_createWithOnlineMap(
                 (nint)onlineMap,
                 &errorHandle);
-            InteropTrace.Log.EndNativeCall(nativeCallId, returnValue, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
 
             // Only the raw handle is passed, so the argument's wrapper must stay reachable until
             // the native call returns. Otherwise its finalizer could destroy the handle mid-call.
@@ -277,11 +277,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             : this(System.IntPtr.Zero)
         {
             nint errorHandle;
-            var nativeCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OfflineMapTask_createWithPortalItem), System.IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OfflineMapTask_createWithPortalItem), System.IntPtr.Zero);
             nint returnValue = CoreRT_OfflineMapTask_createWithPortalItem(
                 (nint)portalItem,
                 &errorHandle);
-            InteropTrace.Log.EndNativeCall(nativeCallId, returnValue, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
 
             System.GC.KeepAlive(portalItem);
             SetHandle(returnValue);
@@ -297,11 +297,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint errorHandle;
-                var nativeCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OfflineMapTask_getLoadError), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OfflineMapTask_getLoadError), Handle);
                 nint returnValue = CoreRT_OfflineMapTask_getLoadError(
                     (nint)this,
                     &errorHandle);
-                InteropTrace.Log.EndNativeCall(nativeCallId, returnValue, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
 
                 // The result is wrapped before the error check, and a zero handle becomes null.
                 CoreError returnValueManaged = CoreError.PrivateCreateFromHandle(returnValue);
@@ -323,13 +323,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint errorHandle;
-                var nativeCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OfflineMapTask_getLoadStatus), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OfflineMapTask_getLoadStatus), Handle);
                 var returnValueManaged = CoreRT_OfflineMapTask_getLoadStatus(
                     (nint)this,
                     &errorHandle);
                 // The call returns an enum rather than a handle, so the trace records zero as the
                 // returned handle.
-                InteropTrace.Log.EndNativeCall(nativeCallId, System.IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
                 System.GC.KeepAlive(this);
 
@@ -346,11 +346,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint errorHandle;
-                var nativeCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OfflineMapTask_getOnlineMap), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OfflineMapTask_getOnlineMap), Handle);
                 nint returnValue = CoreRT_OfflineMapTask_getOnlineMap(
                     (nint)this,
                     &errorHandle);
-                InteropTrace.Log.EndNativeCall(nativeCallId, returnValue, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
 
                 CoreMap returnValueManaged = CoreMap.PrivateCreateFromHandle(returnValue);
                 System.GC.KeepAlive(this);
@@ -367,11 +367,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint errorHandle;
-                var nativeCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OfflineMapTask_getPortalItem), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OfflineMapTask_getPortalItem), Handle);
                 nint returnValue = CoreRT_OfflineMapTask_getPortalItem(
                     (nint)this,
                     &errorHandle);
-                InteropTrace.Log.EndNativeCall(nativeCallId, returnValue, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
 
                 CorePortalItem returnValueManaged = CorePortalItem.PrivateCreateFromHandle(returnValue);
                 System.GC.KeepAlive(this);
@@ -394,7 +394,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // Target may be null if the weak target has been collected, or not this type. The
             // handler is then skipped, and the trace logs a zero handle.
             var target = gcHandle.Target as CoreOfflineMapTask;
-            var nativeCallId = InteropTrace.Log.BeginCallback(nameof(CoreRT_OfflineMapTask_setEnsureOnlineMapHasRequestHandlerCallback), target?.Handle ?? IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginCallback(nameof(CoreRT_OfflineMapTask_setEnsureOnlineMapHasRequestHandlerCallback), target?.Handle ?? IntPtr.Zero);
             ICoreCallback_OfflineMapTask_EnsureOnlineMapHasRequestHandler handlerInterface;
             // Handlers are held weakly, so a handler that has been collected is skipped without
             // error. Exceptions from the handler are not caught here, and an exception escaping an
@@ -404,7 +404,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 handlerInterface.EnsureOnlineMapHasRequestHandler();
             }
             System.GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(nativeCallId);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         [UnmanagedCallersOnly(CallConvs = new[] { typeof(System.Runtime.CompilerServices.CallConvCdecl) })]
@@ -417,8 +417,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // is why the dispose uses ?.
             CoreError managedLoadError = CoreError.PrivateCreateFromHandle(loadError);
 
-            var nativeCallId = InteropTrace.Log.BeginCallback(nameof(CoreRT_OfflineMapTask_setDoneLoadingCallback), target?.Handle ?? IntPtr.Zero);
-            InteropTrace.Log.HandleReceived(nativeCallId, "CoreError", loadError);
+            var callId = InteropTrace.Log.BeginCallback(nameof(CoreRT_OfflineMapTask_setDoneLoadingCallback), target?.Handle ?? IntPtr.Zero);
+            InteropTrace.Log.HandleReceived(callId, "CoreError", loadError);
             ICoreCallback_Loadable_DoneLoading handlerInterface;
             if (target != null && target._weakDoneLoadingCallback != null && target._weakDoneLoadingCallback.TryGetTarget(out handlerInterface))
             {
@@ -431,7 +431,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 managedLoadError?.Dispose();
             }
             System.GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(nativeCallId);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         [UnmanagedCallersOnly(CallConvs = new[] { typeof(System.Runtime.CompilerServices.CallConvCdecl) })]
@@ -443,14 +443,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // the error in DoneLoading.
             CoreLoadStatus managedLoadStatus = loadStatus;
 
-            var nativeCallId = InteropTrace.Log.BeginCallback(nameof(CoreRT_OfflineMapTask_setLoadStatusChangedCallback), target?.Handle ?? IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginCallback(nameof(CoreRT_OfflineMapTask_setLoadStatusChangedCallback), target?.Handle ?? IntPtr.Zero);
             ICoreCallback_Loadable_LoadStatusChanged handlerInterface;
             if (target != null && target._weakLoadStatusChangedCallback != null && target._weakLoadStatusChangedCallback.TryGetTarget(out handlerInterface))
             {
                  handlerInterface.LoadStatusChanged(managedLoadStatus);
             }
             System.GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(nativeCallId);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         /// <summary>
@@ -459,11 +459,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void CancelLoad()
         {
             nint errorHandle;
-            var nativeCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OfflineMapTask_cancelLoad), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OfflineMapTask_cancelLoad), Handle);
             CoreRT_OfflineMapTask_cancelLoad(
                 (nint)this,
                 &errorHandle);
-            InteropTrace.Log.EndNativeCall(nativeCallId, System.IntPtr.Zero, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
             System.GC.KeepAlive(this);
 
@@ -476,7 +476,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             CorePreplannedMapArea preplannedMapArea)
         {
             nint errorHandle;
-            var nativeCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OfflineMapTask_createDefaultDownloadPreplannedOfflineMapParametersAsync), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OfflineMapTask_createDefaultDownloadPreplannedOfflineMapParametersAsync), Handle);
             // A strong handle roots this wrapper until the returned task completes, so the native
             // object is not destroyed while the async work still runs. This is why these async
             // methods have no GC.KeepAlive(this).
@@ -485,7 +485,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 (nint)this,
                 (nint)preplannedMapArea,
                 &errorHandle);
-            InteropTrace.Log.EndNativeCall(nativeCallId, returnValue, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
 
             CoreTask returnValueManaged = CoreTask.PrivateCreateFromHandle(returnValue);
             System.GC.KeepAlive(preplannedMapArea);
@@ -523,13 +523,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             CoreGeometry areaOfInterest)
         {
             nint errorHandle;
-            var nativeCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OfflineMapTask_createDefaultGenerateOfflineMapParametersAsync), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OfflineMapTask_createDefaultGenerateOfflineMapParametersAsync), Handle);
             GCHandle thisHandle = GCHandle.Alloc(this);
             nint returnValue = CoreRT_OfflineMapTask_createDefaultGenerateOfflineMapParametersAsync(
                 (nint)this,
                 (nint)areaOfInterest,
                 &errorHandle);
-            InteropTrace.Log.EndNativeCall(nativeCallId, returnValue, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
 
             CoreTask returnValueManaged = CoreTask.PrivateCreateFromHandle(returnValue);
             System.GC.KeepAlive(areaOfInterest);
@@ -560,7 +560,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             double maxScale)
         {
             nint errorHandle;
-            var nativeCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OfflineMapTask_createDefaultGenerateOfflineMapParametersWithAreaOfInterestMinScaleMaxScaleAsync), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OfflineMapTask_createDefaultGenerateOfflineMapParametersWithAreaOfInterestMinScaleMaxScaleAsync), Handle);
             GCHandle thisHandle = GCHandle.Alloc(this);
             // minScale and maxScale are passed to native code unchanged. Nothing here checks their
             // order or range.
@@ -570,7 +570,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 minScale,
                 maxScale,
                 &errorHandle);
-            InteropTrace.Log.EndNativeCall(nativeCallId, returnValue, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
 
             CoreTask returnValueManaged = CoreTask.PrivateCreateFromHandle(returnValue);
             System.GC.KeepAlive(areaOfInterest);
@@ -599,13 +599,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             CoreGenerateOfflineMapParameters parameters)
         {
             nint errorHandle;
-            var nativeCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OfflineMapTask_createGenerateOfflineMapParameterOverridesAsync), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OfflineMapTask_createGenerateOfflineMapParameterOverridesAsync), Handle);
             GCHandle thisHandle = GCHandle.Alloc(this);
             nint returnValue = CoreRT_OfflineMapTask_createGenerateOfflineMapParameterOverridesAsync(
                 (nint)this,
                 (nint)parameters,
                 &errorHandle);
-            InteropTrace.Log.EndNativeCall(nativeCallId, returnValue, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
 
             CoreTask returnValueManaged = CoreTask.PrivateCreateFromHandle(returnValue);
             System.GC.KeepAlive(parameters);
@@ -635,7 +635,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             string downloadDirectoryPath)
         {
             nint errorHandle;
-            var nativeCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OfflineMapTask_downloadPreplannedOfflineMapWithParameters), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OfflineMapTask_downloadPreplannedOfflineMapWithParameters), Handle);
             // The string is passed through Interop.PassStringToCore before UTF-8 marshalling. A
             // null path is handed on as is.
             nint returnValue = CoreRT_OfflineMapTask_downloadPreplannedOfflineMapWithParameters(
@@ -643,7 +643,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 (nint)parameters,
                 Interop.PassStringToCore(downloadDirectoryPath),
                 &errorHandle);
-            InteropTrace.Log.EndNativeCall(nativeCallId, returnValue, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
 
             CoreDownloadPreplannedOfflineMapJob returnValueManaged = CoreDownloadPreplannedOfflineMapJob.PrivateCreateFromHandle(returnValue);
             // Job creation is synchronous, so keeping this alive until the call returns is enough,
@@ -662,13 +662,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             string downloadDirectoryPath)
         {
             nint errorHandle;
-            var nativeCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OfflineMapTask_generateOfflineMap), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OfflineMapTask_generateOfflineMap), Handle);
             nint returnValue = CoreRT_OfflineMapTask_generateOfflineMap(
                 (nint)this,
                 (nint)parameters,
                 Interop.PassStringToCore(downloadDirectoryPath),
                 &errorHandle);
-            InteropTrace.Log.EndNativeCall(nativeCallId, returnValue, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
 
             CoreGenerateOfflineMapJob returnValueManaged = CoreGenerateOfflineMapJob.PrivateCreateFromHandle(returnValue);
             System.GC.KeepAlive(this);
@@ -686,14 +686,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
             CoreGenerateOfflineMapParameterOverrides overrides)
         {
             nint errorHandle;
-            var nativeCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OfflineMapTask_generateOfflineMapWithParametersDownloadDirectoryParameterOverrides), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OfflineMapTask_generateOfflineMapWithParametersDownloadDirectoryParameterOverrides), Handle);
             nint returnValue = CoreRT_OfflineMapTask_generateOfflineMapWithParametersDownloadDirectoryParameterOverrides(
                 (nint)this,
                 (nint)parameters,
                 Interop.PassStringToCore(downloadDirectoryPath),
                 (nint)overrides,
                 &errorHandle);
-            InteropTrace.Log.EndNativeCall(nativeCallId, returnValue, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
 
             // All three wrappers stay reachable until the native call has finished reading their
             // handles.
@@ -712,13 +712,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             CoreGenerateOfflineMapParameters parameters)
         {
             nint errorHandle;
-            var nativeCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OfflineMapTask_getOfflineMapCapabilitiesAsync), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OfflineMapTask_getOfflineMapCapabilitiesAsync), Handle);
             GCHandle thisHandle = GCHandle.Alloc(this);
             nint returnValue = CoreRT_OfflineMapTask_getOfflineMapCapabilitiesAsync(
                 (nint)this,
                 (nint)parameters,
                 &errorHandle);
-            InteropTrace.Log.EndNativeCall(nativeCallId, returnValue, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
 
             CoreTask returnValueManaged = CoreTask.PrivateCreateFromHandle(returnValue);
             System.GC.KeepAlive(parameters);
@@ -750,12 +750,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreTask GetPreplannedMapAreasAsync()
         {
             nint errorHandle;
-            var nativeCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OfflineMapTask_getPreplannedMapAreasAsync), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OfflineMapTask_getPreplannedMapAreasAsync), Handle);
             GCHandle thisHandle = GCHandle.Alloc(this);
             nint returnValue = CoreRT_OfflineMapTask_getPreplannedMapAreasAsync(
                 (nint)this,
                 &errorHandle);
-            InteropTrace.Log.EndNativeCall(nativeCallId, returnValue, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
 
             CoreTask returnValueManaged = CoreTask.PrivateCreateFromHandle(returnValue);
             if (returnValueManaged != null)
@@ -786,11 +786,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void Load()
         {
             nint errorHandle;
-            var nativeCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OfflineMapTask_load), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OfflineMapTask_load), Handle);
             CoreRT_OfflineMapTask_load(
                 (nint)this,
                 &errorHandle);
-            InteropTrace.Log.EndNativeCall(nativeCallId, System.IntPtr.Zero, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
             System.GC.KeepAlive(this);
 
@@ -806,11 +806,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void RetryLoad()
         {
             nint errorHandle;
-            var nativeCallId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OfflineMapTask_retryLoad), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OfflineMapTask_retryLoad), Handle);
             CoreRT_OfflineMapTask_retryLoad(
                 (nint)this,
                 &errorHandle);
-            InteropTrace.Log.EndNativeCall(nativeCallId, System.IntPtr.Zero, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
             System.GC.KeepAlive(this);
 
@@ -839,9 +839,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapTask_setDoneLoadingCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapTask_setDoneLoadingCallback", Handle);
             CoreRT_OfflineMapTask_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -866,9 +866,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapTask_setLoadStatusChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapTask_setLoadStatusChangedCallback", Handle);
             CoreRT_OfflineMapTask_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -893,9 +893,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapTask_setEnsureOnlineMapHasRequestHandlerCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapTask_setEnsureOnlineMapHasRequestHandlerCallback", Handle);
             CoreRT_OfflineMapTask_setEnsureOnlineMapHasRequestHandlerCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

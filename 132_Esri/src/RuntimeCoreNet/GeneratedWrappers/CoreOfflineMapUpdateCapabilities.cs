@@ -22,9 +22,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
         {
-            var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapUpdateCapabilities_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapUpdateCapabilities_destroy", Handle);
             CoreRT_OfflineMapUpdateCapabilities_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(nativeCallId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         protected override void DisposeCallbacks()
@@ -51,9 +51,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             get
             {
                 nint __outErrorHandle_native;
-                var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapUpdateCapabilities_getSupportsScheduledUpdatesForFeatures", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapUpdateCapabilities_getSupportsScheduledUpdatesForFeatures", Handle);
                 bool result = CoreRT_OfflineMapUpdateCapabilities_getSupportsScheduledUpdatesForFeatures(this, &__outErrorHandle_native) != 0;
-                InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
                 return result;
@@ -65,9 +65,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             get
             {
                 nint __outErrorHandle_native;
-                var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapUpdateCapabilities_getSupportsSyncWithFeatureServices", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapUpdateCapabilities_getSupportsSyncWithFeatureServices", Handle);
                 bool result = CoreRT_OfflineMapUpdateCapabilities_getSupportsSyncWithFeatureServices(this, &__outErrorHandle_native) != 0;
-                InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
                 return result;

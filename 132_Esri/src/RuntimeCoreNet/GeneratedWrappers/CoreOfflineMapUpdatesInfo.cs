@@ -28,9 +28,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
         {
-            var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapUpdatesInfo_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapUpdatesInfo_destroy", Handle);
             CoreRT_OfflineMapUpdatesInfo_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(nativeCallId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         protected override void DisposeCallbacks()
@@ -57,9 +57,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             get
             {
                 nint __outErrorHandle_native;
-                var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapUpdatesInfo_getDownloadAvailability", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapUpdatesInfo_getDownloadAvailability", Handle);
                 CoreOfflineUpdateAvailability result = CoreRT_OfflineMapUpdatesInfo_getDownloadAvailability(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
                 return result;
@@ -71,9 +71,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             get
             {
                 nint __outErrorHandle_native;
-                var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapUpdatesInfo_getIsMobileMapPackageReopenRequired", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapUpdatesInfo_getIsMobileMapPackageReopenRequired", Handle);
                 bool result = CoreRT_OfflineMapUpdatesInfo_getIsMobileMapPackageReopenRequired(this, &__outErrorHandle_native) != 0;
-                InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
                 return result;
@@ -85,9 +85,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             get
             {
                 nint __outErrorHandle_native;
-                var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapUpdatesInfo_getScheduledUpdatesDownloadSize", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapUpdatesInfo_getScheduledUpdatesDownloadSize", Handle);
                 long result = CoreRT_OfflineMapUpdatesInfo_getScheduledUpdatesDownloadSize(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
                 return result;
@@ -99,9 +99,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             get
             {
                 nint __outErrorHandle_native;
-                var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapUpdatesInfo_getUploadAvailability", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapUpdatesInfo_getUploadAvailability", Handle);
                 CoreOfflineUpdateAvailability result = CoreRT_OfflineMapUpdatesInfo_getUploadAvailability(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
                 return result;

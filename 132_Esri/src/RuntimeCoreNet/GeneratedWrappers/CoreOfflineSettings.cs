@@ -34,9 +34,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
         {
-            var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineSettings_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineSettings_destroy", Handle);
             CoreRT_OfflineSettings_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(nativeCallId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         protected override void DisposeCallbacks()
@@ -63,9 +63,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             get
             {
                 nint __outErrorHandle_native;
-                var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineSettings_getAttachmentSyncDirection", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineSettings_getAttachmentSyncDirection", Handle);
                 CoreAttachmentSyncDirection result = CoreRT_OfflineSettings_getAttachmentSyncDirection(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
                 return result;
@@ -77,9 +77,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             get
             {
                 nint __outErrorHandle_native;
-                var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineSettings_getOnlineLayers", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineSettings_getOnlineLayers", Handle);
                 nint __returnHandle_native = CoreRT_OfflineSettings_getOnlineLayers(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(nativeCallId, __returnHandle_native, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __returnHandle_native, __outErrorHandle_native);
                 var __result_converted = CoreArray.PrivateCreateFromHandle(__returnHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
@@ -92,9 +92,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             get
             {
                 nint __outErrorHandle_native;
-                var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineSettings_getOnlineTables", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineSettings_getOnlineTables", Handle);
                 nint __returnHandle_native = CoreRT_OfflineSettings_getOnlineTables(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(nativeCallId, __returnHandle_native, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __returnHandle_native, __outErrorHandle_native);
                 var __result_converted = CoreArray.PrivateCreateFromHandle(__returnHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
@@ -107,9 +107,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             get
             {
                 nint __outErrorHandle_native;
-                var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineSettings_getReferenceBasemapFilename", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineSettings_getReferenceBasemapFilename", Handle);
                 string result = Interop.ConvertString(CoreRT_OfflineSettings_getReferenceBasemapFilename(this, &__outErrorHandle_native));
-                InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
                 return result;
@@ -121,9 +121,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             get
             {
                 nint __outErrorHandle_native;
-                var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineSettings_getReturnLayerAttachmentOption", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineSettings_getReturnLayerAttachmentOption", Handle);
                 CoreReturnLayerAttachmentOption result = CoreRT_OfflineSettings_getReturnLayerAttachmentOption(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
                 return result;
@@ -135,9 +135,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             get
             {
                 nint __outErrorHandle_native;
-                var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineSettings_getReturnSchemaOnlyForEditableLayers", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineSettings_getReturnSchemaOnlyForEditableLayers", Handle);
                 bool result = CoreRT_OfflineSettings_getReturnSchemaOnlyForEditableLayers(this, &__outErrorHandle_native) != 0;
-                InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
                 return result;

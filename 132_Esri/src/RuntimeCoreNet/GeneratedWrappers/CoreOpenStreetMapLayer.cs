@@ -50,11 +50,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe CoreOpenStreetMapLayer()
 			: this(IntPtr.Zero)
 		{
-			var nativeCallHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OpenStreetMapLayer_create), IntPtr.Zero);
+			var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OpenStreetMapLayer_create), IntPtr.Zero);
 
 			IntPtr errorInfoHandle;
 			var handle_native = CoreRT_OpenStreetMapLayer_create(&errorInfoHandle);
-			InteropTrace.Log.EndNativeCall(nativeCallHandle, handle_native, errorInfoHandle);
+			InteropTrace.Log.EndNativeCall(callId, handle_native, errorInfoHandle);
 			// Set before the error check, so Dispose can release a handle returned alongside an
 			// error.
 			SetHandle(handle_native);

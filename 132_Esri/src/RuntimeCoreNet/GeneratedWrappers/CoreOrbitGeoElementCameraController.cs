@@ -114,12 +114,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public unsafe CoreOrbitGeoElementCameraController(CoreElement targetGeoElement, double distance) : this(System.IntPtr.Zero)
 		{
-            long logTime = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_createWithTargetAndCameraDistance", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_createWithTargetAndCameraDistance", IntPtr.Zero);
             System.IntPtr nativeReturn; System.IntPtr outErrorHandle;
             // The element is passed as its raw handle through its IntPtr conversion. The native
             // side writes the error slot, and a zero there means success.
             nativeReturn = CoreRT_OrbitGeoElementCameraController_createWithTargetAndCameraDistance((System.IntPtr)targetGeoElement, distance, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(logTime, nativeReturn, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, nativeReturn, outErrorHandle);
             // Keeps targetGeoElement reachable until the native call has finished with its handle.
             // Only the raw IntPtr is passed, so without this the element could be finalized during
             // the call.
@@ -305,13 +305,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			get
 			{
-				long logTime = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_getCameraDistance", this.Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_getCameraDistance", this.Handle);
                 System.IntPtr outErrorHandle;
                 // (IntPtr)this converts the wrapper to its native handle for the call.
                 double _nativeReturn = CoreRT_OrbitGeoElementCameraController_getCameraDistance((System.IntPtr)this, &outErrorHandle);
                 // IntPtr.Zero is traced as the result because the value returned is a double, not
                 // a handle.
-                InteropTrace.Log.EndNativeCall(logTime, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 				GC.KeepAlive(this);
 				// The error is checked last, after tracing and KeepAlive, so both happen even when
 				// the call failed.
@@ -320,10 +320,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 			set
 			{
-				long logTime = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_setCameraDistance", this.Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_setCameraDistance", this.Handle);
 				System.IntPtr outErrorHandle;
                 CoreRT_OrbitGeoElementCameraController_setCameraDistance((System.IntPtr)this, value, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logTime, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 				GC.KeepAlive(this);
 				Interop.CheckError(outErrorHandle, true, default(System.Runtime.InteropServices.GCHandle));
 			}
@@ -336,20 +336,20 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			get
 			{
-				long logTime = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_getCameraHeadingOffset", this.Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_getCameraHeadingOffset", this.Handle);
                 System.IntPtr outErrorHandle;
                 double _nativeReturn = CoreRT_OrbitGeoElementCameraController_getCameraHeadingOffset((System.IntPtr)this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logTime, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 				GC.KeepAlive(this);
 				Interop.CheckError(outErrorHandle, true, default(System.Runtime.InteropServices.GCHandle));
                 return _nativeReturn;
             }
 			set
 			{
-				long logTime = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_setCameraHeadingOffset", this.Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_setCameraHeadingOffset", this.Handle);
 				System.IntPtr outErrorHandle;
                 CoreRT_OrbitGeoElementCameraController_setCameraHeadingOffset((System.IntPtr)this, value, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logTime, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 				GC.KeepAlive(this);
 				Interop.CheckError(outErrorHandle, true, default(System.Runtime.InteropServices.GCHandle));
 			}
@@ -362,20 +362,20 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			get
 			{
-				long logTime = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_getCameraPitchOffset", this.Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_getCameraPitchOffset", this.Handle);
                 System.IntPtr outErrorHandle;
                 double _nativeReturn = CoreRT_OrbitGeoElementCameraController_getCameraPitchOffset((System.IntPtr)this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logTime, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 				GC.KeepAlive(this);
 				Interop.CheckError(outErrorHandle, true, default(System.Runtime.InteropServices.GCHandle));
                 return _nativeReturn;
             }
 			set
 			{
-				long logTime = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_setCameraPitchOffset", this.Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_setCameraPitchOffset", this.Handle);
 				System.IntPtr outErrorHandle;
                 CoreRT_OrbitGeoElementCameraController_setCameraPitchOffset((System.IntPtr)this, value, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logTime, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 				GC.KeepAlive(this);
 				Interop.CheckError(outErrorHandle, true, default(System.Runtime.InteropServices.GCHandle));
 			}
@@ -388,23 +388,23 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			get
 			{
-				long logTime = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_getIsAutoHeadingEnabled", this.Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_getIsAutoHeadingEnabled", this.Handle);
                 System.IntPtr outErrorHandle;
                 // The engine reports booleans as a signed byte, and any nonzero value counts as
                 // true.
                 bool _nativeReturn = CoreRT_OrbitGeoElementCameraController_getIsAutoHeadingEnabled((System.IntPtr)this, &outErrorHandle) != 0;
-                InteropTrace.Log.EndNativeCall(logTime, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 				GC.KeepAlive(this);
 				Interop.CheckError(outErrorHandle, true, default(System.Runtime.InteropServices.GCHandle));
                 return _nativeReturn;
             }
 			set
 			{
-				long logTime = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_setIsAutoHeadingEnabled", this.Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_setIsAutoHeadingEnabled", this.Handle);
 				System.IntPtr outErrorHandle;
                 // Sent as 1 or 0 to match the sbyte the native setter takes.
                 CoreRT_OrbitGeoElementCameraController_setIsAutoHeadingEnabled((System.IntPtr)this, (sbyte)(value ? 1 : 0), &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logTime, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 				GC.KeepAlive(this);
 				Interop.CheckError(outErrorHandle, true, default(System.Runtime.InteropServices.GCHandle));
 			}
@@ -417,20 +417,20 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			get
 			{
-				long logTime = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_getIsAutoPitchEnabled", this.Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_getIsAutoPitchEnabled", this.Handle);
                 System.IntPtr outErrorHandle;
                 bool _nativeReturn = CoreRT_OrbitGeoElementCameraController_getIsAutoPitchEnabled((System.IntPtr)this, &outErrorHandle) != 0;
-                InteropTrace.Log.EndNativeCall(logTime, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 				GC.KeepAlive(this);
 				Interop.CheckError(outErrorHandle, true, default(System.Runtime.InteropServices.GCHandle));
                 return _nativeReturn;
             }
 			set
 			{
-				long logTime = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_setIsAutoPitchEnabled", this.Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_setIsAutoPitchEnabled", this.Handle);
 				System.IntPtr outErrorHandle;
                 CoreRT_OrbitGeoElementCameraController_setIsAutoPitchEnabled((System.IntPtr)this, (sbyte)(value ? 1 : 0), &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logTime, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 				GC.KeepAlive(this);
 				Interop.CheckError(outErrorHandle, true, default(System.Runtime.InteropServices.GCHandle));
 			}
@@ -443,20 +443,20 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			get
 			{
-				long logTime = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_getIsAutoRollEnabled", this.Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_getIsAutoRollEnabled", this.Handle);
                 System.IntPtr outErrorHandle;
                 bool _nativeReturn = CoreRT_OrbitGeoElementCameraController_getIsAutoRollEnabled((System.IntPtr)this, &outErrorHandle) != 0;
-                InteropTrace.Log.EndNativeCall(logTime, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 				GC.KeepAlive(this);
 				Interop.CheckError(outErrorHandle, true, default(System.Runtime.InteropServices.GCHandle));
                 return _nativeReturn;
             }
 			set
 			{
-				long logTime = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_setIsAutoRollEnabled", this.Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_setIsAutoRollEnabled", this.Handle);
 				System.IntPtr outErrorHandle;
                 CoreRT_OrbitGeoElementCameraController_setIsAutoRollEnabled((System.IntPtr)this, (sbyte)(value ? 1 : 0), &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logTime, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 				GC.KeepAlive(this);
 				Interop.CheckError(outErrorHandle, true, default(System.Runtime.InteropServices.GCHandle));
 			}
@@ -469,20 +469,20 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			get
 			{
-				long logTime = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_getIsCameraDistanceInteractive", this.Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_getIsCameraDistanceInteractive", this.Handle);
                 System.IntPtr outErrorHandle;
                 bool _nativeReturn = CoreRT_OrbitGeoElementCameraController_getIsCameraDistanceInteractive((System.IntPtr)this, &outErrorHandle) != 0;
-                InteropTrace.Log.EndNativeCall(logTime, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 				GC.KeepAlive(this);
 				Interop.CheckError(outErrorHandle, true, default(System.Runtime.InteropServices.GCHandle));
                 return _nativeReturn;
             }
 			set
 			{
-				long logTime = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_setIsCameraDistanceInteractive", this.Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_setIsCameraDistanceInteractive", this.Handle);
 				System.IntPtr outErrorHandle;
                 CoreRT_OrbitGeoElementCameraController_setIsCameraDistanceInteractive((System.IntPtr)this, (sbyte)(value ? 1 : 0), &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logTime, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 				GC.KeepAlive(this);
 				Interop.CheckError(outErrorHandle, true, default(System.Runtime.InteropServices.GCHandle));
 			}
@@ -495,20 +495,20 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			get
 			{
-				long logTime = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_getIsCameraHeadingOffsetInteractive", this.Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_getIsCameraHeadingOffsetInteractive", this.Handle);
                 System.IntPtr outErrorHandle;
                 bool _nativeReturn = CoreRT_OrbitGeoElementCameraController_getIsCameraHeadingOffsetInteractive((System.IntPtr)this, &outErrorHandle) != 0;
-                InteropTrace.Log.EndNativeCall(logTime, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 				GC.KeepAlive(this);
 				Interop.CheckError(outErrorHandle, true, default(System.Runtime.InteropServices.GCHandle));
                 return _nativeReturn;
             }
 			set
 			{
-				long logTime = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_setIsCameraHeadingOffsetInteractive", this.Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_setIsCameraHeadingOffsetInteractive", this.Handle);
 				System.IntPtr outErrorHandle;
                 CoreRT_OrbitGeoElementCameraController_setIsCameraHeadingOffsetInteractive((System.IntPtr)this, (sbyte)(value ? 1 : 0), &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logTime, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 				GC.KeepAlive(this);
 				Interop.CheckError(outErrorHandle, true, default(System.Runtime.InteropServices.GCHandle));
 			}
@@ -521,20 +521,20 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			get
 			{
-				long logTime = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_getIsCameraPitchOffsetInteractive", this.Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_getIsCameraPitchOffsetInteractive", this.Handle);
                 System.IntPtr outErrorHandle;
                 bool _nativeReturn = CoreRT_OrbitGeoElementCameraController_getIsCameraPitchOffsetInteractive((System.IntPtr)this, &outErrorHandle) != 0;
-                InteropTrace.Log.EndNativeCall(logTime, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 				GC.KeepAlive(this);
 				Interop.CheckError(outErrorHandle, true, default(System.Runtime.InteropServices.GCHandle));
                 return _nativeReturn;
             }
 			set
 			{
-				long logTime = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_setIsCameraPitchOffsetInteractive", this.Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_setIsCameraPitchOffsetInteractive", this.Handle);
 				System.IntPtr outErrorHandle;
                 CoreRT_OrbitGeoElementCameraController_setIsCameraPitchOffsetInteractive((System.IntPtr)this, (sbyte)(value ? 1 : 0), &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logTime, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 				GC.KeepAlive(this);
 				Interop.CheckError(outErrorHandle, true, default(System.Runtime.InteropServices.GCHandle));
 			}
@@ -551,20 +551,20 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			get
 			{
-				long logTime = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_getMaxCameraDistance", this.Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_getMaxCameraDistance", this.Handle);
                 System.IntPtr outErrorHandle;
                 double _nativeReturn = CoreRT_OrbitGeoElementCameraController_getMaxCameraDistance((System.IntPtr)this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logTime, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 				GC.KeepAlive(this);
 				Interop.CheckError(outErrorHandle, true, default(System.Runtime.InteropServices.GCHandle));
                 return _nativeReturn;
             }
 			set
 			{
-				long logTime = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_setMaxCameraDistance", this.Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_setMaxCameraDistance", this.Handle);
 				System.IntPtr outErrorHandle;
                 CoreRT_OrbitGeoElementCameraController_setMaxCameraDistance((System.IntPtr)this, value, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logTime, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 				GC.KeepAlive(this);
 				Interop.CheckError(outErrorHandle, true, default(System.Runtime.InteropServices.GCHandle));
 			}
@@ -577,20 +577,20 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			get
 			{
-				long logTime = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_getMaxCameraHeadingOffset", this.Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_getMaxCameraHeadingOffset", this.Handle);
                 System.IntPtr outErrorHandle;
                 double _nativeReturn = CoreRT_OrbitGeoElementCameraController_getMaxCameraHeadingOffset((System.IntPtr)this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logTime, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 				GC.KeepAlive(this);
 				Interop.CheckError(outErrorHandle, true, default(System.Runtime.InteropServices.GCHandle));
                 return _nativeReturn;
             }
 			set
 			{
-				long logTime = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_setMaxCameraHeadingOffset", this.Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_setMaxCameraHeadingOffset", this.Handle);
 				System.IntPtr outErrorHandle;
                 CoreRT_OrbitGeoElementCameraController_setMaxCameraHeadingOffset((System.IntPtr)this, value, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logTime, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 				GC.KeepAlive(this);
 				Interop.CheckError(outErrorHandle, true, default(System.Runtime.InteropServices.GCHandle));
 			}
@@ -603,20 +603,20 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			get
 			{
-				long logTime = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_getMaxCameraPitchOffset", this.Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_getMaxCameraPitchOffset", this.Handle);
                 System.IntPtr outErrorHandle;
                 double _nativeReturn = CoreRT_OrbitGeoElementCameraController_getMaxCameraPitchOffset((System.IntPtr)this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logTime, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 				GC.KeepAlive(this);
 				Interop.CheckError(outErrorHandle, true, default(System.Runtime.InteropServices.GCHandle));
                 return _nativeReturn;
             }
 			set
 			{
-				long logTime = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_setMaxCameraPitchOffset", this.Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_setMaxCameraPitchOffset", this.Handle);
 				System.IntPtr outErrorHandle;
                 CoreRT_OrbitGeoElementCameraController_setMaxCameraPitchOffset((System.IntPtr)this, value, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logTime, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 				GC.KeepAlive(this);
 				Interop.CheckError(outErrorHandle, true, default(System.Runtime.InteropServices.GCHandle));
 			}
@@ -629,20 +629,20 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			get
 			{
-				long logTime = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_getMinCameraDistance", this.Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_getMinCameraDistance", this.Handle);
                 System.IntPtr outErrorHandle;
                 double _nativeReturn = CoreRT_OrbitGeoElementCameraController_getMinCameraDistance((System.IntPtr)this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logTime, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 				GC.KeepAlive(this);
 				Interop.CheckError(outErrorHandle, true, default(System.Runtime.InteropServices.GCHandle));
                 return _nativeReturn;
             }
 			set
 			{
-				long logTime = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_setMinCameraDistance", this.Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_setMinCameraDistance", this.Handle);
 				System.IntPtr outErrorHandle;
                 CoreRT_OrbitGeoElementCameraController_setMinCameraDistance((System.IntPtr)this, value, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logTime, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 				GC.KeepAlive(this);
 				Interop.CheckError(outErrorHandle, true, default(System.Runtime.InteropServices.GCHandle));
 			}
@@ -655,20 +655,20 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			get
 			{
-				long logTime = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_getMinCameraHeadingOffset", this.Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_getMinCameraHeadingOffset", this.Handle);
                 System.IntPtr outErrorHandle;
                 double _nativeReturn = CoreRT_OrbitGeoElementCameraController_getMinCameraHeadingOffset((System.IntPtr)this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logTime, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 				GC.KeepAlive(this);
 				Interop.CheckError(outErrorHandle, true, default(System.Runtime.InteropServices.GCHandle));
                 return _nativeReturn;
             }
 			set
 			{
-				long logTime = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_setMinCameraHeadingOffset", this.Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_setMinCameraHeadingOffset", this.Handle);
 				System.IntPtr outErrorHandle;
                 CoreRT_OrbitGeoElementCameraController_setMinCameraHeadingOffset((System.IntPtr)this, value, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logTime, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 				GC.KeepAlive(this);
 				Interop.CheckError(outErrorHandle, true, default(System.Runtime.InteropServices.GCHandle));
 			}
@@ -681,20 +681,20 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			get
 			{
-				long logTime = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_getMinCameraPitchOffset", this.Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_getMinCameraPitchOffset", this.Handle);
                 System.IntPtr outErrorHandle;
                 double _nativeReturn = CoreRT_OrbitGeoElementCameraController_getMinCameraPitchOffset((System.IntPtr)this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logTime, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 				GC.KeepAlive(this);
 				Interop.CheckError(outErrorHandle, true, default(System.Runtime.InteropServices.GCHandle));
                 return _nativeReturn;
             }
 			set
 			{
-				long logTime = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_setMinCameraPitchOffset", this.Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_setMinCameraPitchOffset", this.Handle);
 				System.IntPtr outErrorHandle;
                 CoreRT_OrbitGeoElementCameraController_setMinCameraPitchOffset((System.IntPtr)this, value, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logTime, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 				GC.KeepAlive(this);
 				Interop.CheckError(outErrorHandle, true, default(System.Runtime.InteropServices.GCHandle));
 			}
@@ -707,10 +707,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			get
 			{
-				long logTime = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_getTargetGeoElement", this.Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_getTargetGeoElement", this.Handle);
                 System.IntPtr outErrorHandle;
                 IntPtr nativeReturn = CoreRT_OrbitGeoElementCameraController_getTargetGeoElement((System.IntPtr)this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logTime, nativeReturn, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, nativeReturn, outErrorHandle);
                 // The returned handle is wrapped before the error check runs, and that handle is
                 // also what gets traced.
                 CoreElement _nativeReturn = CoreElement.PrivateCreateFromHandle(nativeReturn);
@@ -727,20 +727,20 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			get
 			{
-				long logTime = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_getTargetOffsetX", this.Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_getTargetOffsetX", this.Handle);
                 System.IntPtr outErrorHandle;
                 double _nativeReturn = CoreRT_OrbitGeoElementCameraController_getTargetOffsetX((System.IntPtr)this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logTime, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 				GC.KeepAlive(this);
 				Interop.CheckError(outErrorHandle, true, default(System.Runtime.InteropServices.GCHandle));
                 return _nativeReturn;
             }
 			set
 			{
-				long logTime = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_setTargetOffsetX", this.Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_setTargetOffsetX", this.Handle);
 				System.IntPtr outErrorHandle;
                 CoreRT_OrbitGeoElementCameraController_setTargetOffsetX((System.IntPtr)this, value, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logTime, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 				GC.KeepAlive(this);
 				Interop.CheckError(outErrorHandle, true, default(System.Runtime.InteropServices.GCHandle));
 			}
@@ -753,20 +753,20 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			get
 			{
-				long logTime = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_getTargetOffsetY", this.Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_getTargetOffsetY", this.Handle);
                 System.IntPtr outErrorHandle;
                 double _nativeReturn = CoreRT_OrbitGeoElementCameraController_getTargetOffsetY((System.IntPtr)this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logTime, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 				GC.KeepAlive(this);
 				Interop.CheckError(outErrorHandle, true, default(System.Runtime.InteropServices.GCHandle));
                 return _nativeReturn;
             }
 			set
 			{
-				long logTime = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_setTargetOffsetY", this.Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_setTargetOffsetY", this.Handle);
 				System.IntPtr outErrorHandle;
                 CoreRT_OrbitGeoElementCameraController_setTargetOffsetY((System.IntPtr)this, value, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logTime, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 				GC.KeepAlive(this);
 				Interop.CheckError(outErrorHandle, true, default(System.Runtime.InteropServices.GCHandle));
 			}
@@ -779,20 +779,20 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			get
 			{
-				long logTime = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_getTargetOffsetZ", this.Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_getTargetOffsetZ", this.Handle);
                 System.IntPtr outErrorHandle;
                 double _nativeReturn = CoreRT_OrbitGeoElementCameraController_getTargetOffsetZ((System.IntPtr)this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logTime, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 				GC.KeepAlive(this);
 				Interop.CheckError(outErrorHandle, true, default(System.Runtime.InteropServices.GCHandle));
                 return _nativeReturn;
             }
 			set
 			{
-				long logTime = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_setTargetOffsetZ", this.Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_setTargetOffsetZ", this.Handle);
 				System.IntPtr outErrorHandle;
                 CoreRT_OrbitGeoElementCameraController_setTargetOffsetZ((System.IntPtr)this, value, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logTime, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 				GC.KeepAlive(this);
 				Interop.CheckError(outErrorHandle, true, default(System.Runtime.InteropServices.GCHandle));
 			}
@@ -809,20 +809,20 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			get
 			{
-				long logTime = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_getTargetVerticalScreenFactor", this.Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_getTargetVerticalScreenFactor", this.Handle);
                 System.IntPtr outErrorHandle;
                 float _nativeReturn = CoreRT_OrbitGeoElementCameraController_getTargetVerticalScreenFactor((System.IntPtr)this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logTime, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 				GC.KeepAlive(this);
 				Interop.CheckError(outErrorHandle, true, default(System.Runtime.InteropServices.GCHandle));
                 return _nativeReturn;
             }
 			set
 			{
-				long logTime = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_setTargetVerticalScreenFactor", this.Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_setTargetVerticalScreenFactor", this.Handle);
 				System.IntPtr outErrorHandle;
                 CoreRT_OrbitGeoElementCameraController_setTargetVerticalScreenFactor((System.IntPtr)this, value, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logTime, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 				GC.KeepAlive(this);
 				Interop.CheckError(outErrorHandle, true, default(System.Runtime.InteropServices.GCHandle));
 			}
@@ -844,7 +844,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // Target becomes null once a weakly held wrapper has been collected, and the cast then
             // yields null, so a late notification is dropped.
             CoreOrbitGeoElementCameraController? wrapper = System.Runtime.InteropServices.GCHandle.FromIntPtr(targetHandle).Target as CoreOrbitGeoElementCameraController;
-            long logTime = InteropTrace.Log.BeginCallback("CameraController_distanceChanged", wrapper != null ? wrapper.Handle : IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginCallback("CameraController_distanceChanged", wrapper != null ? wrapper.Handle : IntPtr.Zero);
             ICoreCallback_CameraController_DistanceChanged callback;
             // The listener is held only through a WeakReference, so registering it does not keep
             // it alive. If it has been collected, or none was ever set, the notification is
@@ -858,7 +858,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             // Keeps the wrapper reachable until the listener has returned.
             GC.KeepAlive(wrapper);
-            InteropTrace.Log.EndCallback(logTime);
+            InteropTrace.Log.EndCallback(callId);
         }
         [System.Runtime.InteropServices.UnmanagedCallersOnly(CallConvs = new System.Type[] { typeof(System.Runtime.CompilerServices.CallConvCdecl) })]
         private static void OnPrivateOrbitGeoElementCameraController_CameraHeadingOffsetChanged(IntPtr targetHandle)
@@ -866,14 +866,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // Same lookup as the distance callback: a collected wrapper or listener means the
             // notification is dropped.
             CoreOrbitGeoElementCameraController? wrapper = System.Runtime.InteropServices.GCHandle.FromIntPtr(targetHandle).Target as CoreOrbitGeoElementCameraController;
-            long logTime = InteropTrace.Log.BeginCallback("CameraController_headingChanged", wrapper != null ? wrapper.Handle : IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginCallback("CameraController_headingChanged", wrapper != null ? wrapper.Handle : IntPtr.Zero);
             ICoreCallback_CameraController_HeadingChanged callback;
             if (wrapper != null && wrapper._weakCameraHeadingOffsetChangedCallback != null && wrapper._weakCameraHeadingOffsetChangedCallback.TryGetTarget(out callback))
             {
                 callback.HeadingChanged();
             }
             GC.KeepAlive(wrapper);
-            InteropTrace.Log.EndCallback(logTime);
+            InteropTrace.Log.EndCallback(callId);
         }
         [System.Runtime.InteropServices.UnmanagedCallersOnly(CallConvs = new System.Type[] { typeof(System.Runtime.CompilerServices.CallConvCdecl) })]
         private static void OnPrivateOrbitGeoElementCameraController_CameraPitchOffsetChanged(IntPtr targetHandle)
@@ -881,14 +881,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // Same lookup as the distance callback: a collected wrapper or listener means the
             // notification is dropped.
             CoreOrbitGeoElementCameraController? wrapper = System.Runtime.InteropServices.GCHandle.FromIntPtr(targetHandle).Target as CoreOrbitGeoElementCameraController;
-            long logTime = InteropTrace.Log.BeginCallback("CameraController_pitchChanged", wrapper != null ? wrapper.Handle : IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginCallback("CameraController_pitchChanged", wrapper != null ? wrapper.Handle : IntPtr.Zero);
             ICoreCallback_CameraController_PitchChanged callback;
             if (wrapper != null && wrapper._weakCameraPitchOffsetChangedCallback != null && wrapper._weakCameraPitchOffsetChangedCallback.TryGetTarget(out callback))
             {
                 callback.PitchChanged();
             }
             GC.KeepAlive(wrapper);
-            InteropTrace.Log.EndCallback(logTime);
+            InteropTrace.Log.EndCallback(callId);
         }
         #endregion
 
@@ -903,7 +903,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public unsafe CoreTask MoveCameraAsync(double distanceDelta, double headingDelta, double pitchDelta, float duration)
         {
-            long logTime = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_moveCameraAsync", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_moveCameraAsync", this.Handle);
             // This strong GCHandle keeps the wrapper reachable for as long as the native move
             // runs. The engine can then still rely on this object's handle after the method
             // returns. It must be released on every path: the completion handler below does this
@@ -911,7 +911,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             System.Runtime.InteropServices.GCHandle thisHandle = System.Runtime.InteropServices.GCHandle.Alloc(this);
             System.IntPtr outErrorHandle;
             System.IntPtr nativeReturn = CoreRT_OrbitGeoElementCameraController_moveCameraAsync((System.IntPtr)this, distanceDelta, headingDelta, pitchDelta, duration, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(logTime, nativeReturn, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, nativeReturn, outErrorHandle);
             CoreTask _nativeReturn = CoreTask.PrivateCreateFromHandle(nativeReturn);
             if(_nativeReturn != null)
             {
@@ -958,13 +958,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public unsafe CoreTask SetTargetOffsetsAsync(double x, double y, double z, float duration)
         {
-            long logTime = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_setTargetOffsetsAsync", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_setTargetOffsetsAsync", this.Handle);
             // Keeps the wrapper reachable while the offset animation runs. It is released exactly
             // as in MoveCameraAsync.
             System.Runtime.InteropServices.GCHandle thisHandle = System.Runtime.InteropServices.GCHandle.Alloc(this);
             System.IntPtr outErrorHandle;
             System.IntPtr nativeReturn = CoreRT_OrbitGeoElementCameraController_setTargetOffsetsAsync((System.IntPtr)this, x, y, z, duration, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(logTime, nativeReturn, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, nativeReturn, outErrorHandle);
             CoreTask _nativeReturn = CoreTask.PrivateCreateFromHandle(nativeReturn);
             if(_nativeReturn != null)
             {
@@ -1013,9 +1013,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_setCameraDistanceChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_setCameraDistanceChangedCallback", Handle);
             CoreRT_OrbitGeoElementCameraController_setCameraDistanceChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -1040,9 +1040,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_setCameraHeadingOffsetChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_setCameraHeadingOffsetChangedCallback", Handle);
             CoreRT_OrbitGeoElementCameraController_setCameraHeadingOffsetChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -1067,9 +1067,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_setCameraPitchOffsetChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitGeoElementCameraController_setCameraPitchOffsetChangedCallback", Handle);
             CoreRT_OrbitGeoElementCameraController_setCameraPitchOffsetChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

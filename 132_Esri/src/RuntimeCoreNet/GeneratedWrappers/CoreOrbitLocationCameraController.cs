@@ -97,11 +97,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr handle;
             IntPtr __exception__outError;
 
-            long __trace__handle = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitLocationCameraController_createWithTargetPositionAndCameraDistance", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitLocationCameraController_createWithTargetPositionAndCameraDistance", IntPtr.Zero);
             {
                 handle = CoreRT_OrbitLocationCameraController_createWithTargetPositionAndCameraDistance((IntPtr)(CoreWrapperBase)targetPoint, distance, out __exception__outError);
             }
-            InteropTrace.Log.EndNativeCall(__trace__handle, handle, __exception__outError);
+            InteropTrace.Log.EndNativeCall(callId, handle, __exception__outError);
             // Only the raw pointer of targetPoint went to native code, so it must stay reachable
             // until the call ends, or its finalizer could free the native point mid-call.
             GC.KeepAlive(targetPoint);
@@ -127,11 +127,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr handle;
             IntPtr __exception__outError;
 
-            long __trace__handle = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitLocationCameraController_createWithTargetPositionAndCameraPosition", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitLocationCameraController_createWithTargetPositionAndCameraPosition", IntPtr.Zero);
             {
                 handle = CoreRT_OrbitLocationCameraController_createWithTargetPositionAndCameraPosition((IntPtr)(CoreWrapperBase)targetPoint, (IntPtr)(CoreWrapperBase)cameraPoint, out __exception__outError);
             }
-            InteropTrace.Log.EndNativeCall(__trace__handle, handle, __exception__outError);
+            InteropTrace.Log.EndNativeCall(callId, handle, __exception__outError);
             // Both points are kept alive because both raw handles were passed to native code.
             GC.KeepAlive(targetPoint);
             GC.KeepAlive(cameraPoint);
@@ -154,11 +154,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
 
-                long __trace__handle = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitLocationCameraController_getCameraDistance", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitLocationCameraController_getCameraDistance", Handle);
                 Double returnValue;
                 returnValue = CoreRT_OrbitLocationCameraController_getCameraDistance((IntPtr)(CoreWrapperBase)this, out var __exception__outError);
                 // The trace is closed before the error check, so failed calls are recorded too.
-                InteropTrace.Log.EndNativeCall(__trace__handle, IntPtr.Zero, __exception__outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __exception__outError);
                 // Only the raw handle reaches native code, so this must stay reachable until the
                 // call returns; otherwise the finalizer could release the native controller during
                 // the call. Every accessor below follows the same order.
@@ -170,9 +170,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
 
-                long __trace__handle = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitLocationCameraController_setCameraDistance", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitLocationCameraController_setCameraDistance", Handle);
                 CoreRT_OrbitLocationCameraController_setCameraDistance((IntPtr)(CoreWrapperBase)this, value, out var __exception__outError);
-                InteropTrace.Log.EndNativeCall(__trace__handle, IntPtr.Zero, __exception__outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __exception__outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(__exception__outError);
             }
@@ -186,10 +186,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
 
-                long __trace__handle = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitLocationCameraController_getCameraHeadingOffset", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitLocationCameraController_getCameraHeadingOffset", Handle);
                 Double returnValue;
                 returnValue = CoreRT_OrbitLocationCameraController_getCameraHeadingOffset((IntPtr)(CoreWrapperBase)this, out var __exception__outError);
-                InteropTrace.Log.EndNativeCall(__trace__handle, IntPtr.Zero, __exception__outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __exception__outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(__exception__outError);
                 return returnValue;
@@ -198,9 +198,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
 
-                long __trace__handle = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitLocationCameraController_setCameraHeadingOffset", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitLocationCameraController_setCameraHeadingOffset", Handle);
                 CoreRT_OrbitLocationCameraController_setCameraHeadingOffset((IntPtr)(CoreWrapperBase)this, value, out var __exception__outError);
-                InteropTrace.Log.EndNativeCall(__trace__handle, IntPtr.Zero, __exception__outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __exception__outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(__exception__outError);
             }
@@ -214,10 +214,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
 
-                long __trace__handle = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitLocationCameraController_getCameraPitchOffset", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitLocationCameraController_getCameraPitchOffset", Handle);
                 Double returnValue;
                 returnValue = CoreRT_OrbitLocationCameraController_getCameraPitchOffset((IntPtr)(CoreWrapperBase)this, out var __exception__outError);
-                InteropTrace.Log.EndNativeCall(__trace__handle, IntPtr.Zero, __exception__outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __exception__outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(__exception__outError);
                 return returnValue;
@@ -226,9 +226,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
 
-                long __trace__handle = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitLocationCameraController_setCameraPitchOffset", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitLocationCameraController_setCameraPitchOffset", Handle);
                 CoreRT_OrbitLocationCameraController_setCameraPitchOffset((IntPtr)(CoreWrapperBase)this, value, out var __exception__outError);
-                InteropTrace.Log.EndNativeCall(__trace__handle, IntPtr.Zero, __exception__outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __exception__outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(__exception__outError);
             }
@@ -242,12 +242,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
 
-                long __trace__handle = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitLocationCameraController_getIsCameraDistanceInteractive", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitLocationCameraController_getIsCameraDistanceInteractive", Handle);
                 Boolean returnValue;
                 // Native code returns an sbyte; any non-zero value reads as true, so 1 and -1 both
                 // give true and only 0 gives false.
                 returnValue = CoreRT_OrbitLocationCameraController_getIsCameraDistanceInteractive((IntPtr)(CoreWrapperBase)this, out var __exception__outError) != 0;
-                InteropTrace.Log.EndNativeCall(__trace__handle, IntPtr.Zero, __exception__outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __exception__outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(__exception__outError);
                 return returnValue;
@@ -256,10 +256,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
 
-                long __trace__handle = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitLocationCameraController_setIsCameraDistanceInteractive", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitLocationCameraController_setIsCameraDistanceInteractive", Handle);
                 // True is sent as exactly 1 and false as 0.
                 CoreRT_OrbitLocationCameraController_setIsCameraDistanceInteractive((IntPtr)(CoreWrapperBase)this, (sbyte)(value ? 1 : 0), out var __exception__outError);
-                InteropTrace.Log.EndNativeCall(__trace__handle, IntPtr.Zero, __exception__outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __exception__outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(__exception__outError);
             }
@@ -273,10 +273,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
 
-                long __trace__handle = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitLocationCameraController_getIsCameraHeadingOffsetInteractive", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitLocationCameraController_getIsCameraHeadingOffsetInteractive", Handle);
                 Boolean returnValue;
                 returnValue = CoreRT_OrbitLocationCameraController_getIsCameraHeadingOffsetInteractive((IntPtr)(CoreWrapperBase)this, out var __exception__outError) != 0;
-                InteropTrace.Log.EndNativeCall(__trace__handle, IntPtr.Zero, __exception__outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __exception__outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(__exception__outError);
                 return returnValue;
@@ -285,9 +285,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
 
-                long __trace__handle = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitLocationCameraController_setIsCameraHeadingOffsetInteractive", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitLocationCameraController_setIsCameraHeadingOffsetInteractive", Handle);
                 CoreRT_OrbitLocationCameraController_setIsCameraHeadingOffsetInteractive((IntPtr)(CoreWrapperBase)this, (sbyte)(value ? 1 : 0), out var __exception__outError);
-                InteropTrace.Log.EndNativeCall(__trace__handle, IntPtr.Zero, __exception__outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __exception__outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(__exception__outError);
             }
@@ -301,10 +301,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
 
-                long __trace__handle = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitLocationCameraController_getIsCameraPitchOffsetInteractive", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitLocationCameraController_getIsCameraPitchOffsetInteractive", Handle);
                 Boolean returnValue;
                 returnValue = CoreRT_OrbitLocationCameraController_getIsCameraPitchOffsetInteractive((IntPtr)(CoreWrapperBase)this, out var __exception__outError) != 0;
-                InteropTrace.Log.EndNativeCall(__trace__handle, IntPtr.Zero, __exception__outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __exception__outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(__exception__outError);
                 return returnValue;
@@ -313,9 +313,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
 
-                long __trace__handle = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitLocationCameraController_setIsCameraPitchOffsetInteractive", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitLocationCameraController_setIsCameraPitchOffsetInteractive", Handle);
                 CoreRT_OrbitLocationCameraController_setIsCameraPitchOffsetInteractive((IntPtr)(CoreWrapperBase)this, (sbyte)(value ? 1 : 0), out var __exception__outError);
-                InteropTrace.Log.EndNativeCall(__trace__handle, IntPtr.Zero, __exception__outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __exception__outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(__exception__outError);
             }
@@ -329,10 +329,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
 
-                long __trace__handle = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitLocationCameraController_getMaxCameraDistance", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitLocationCameraController_getMaxCameraDistance", Handle);
                 Double returnValue;
                 returnValue = CoreRT_OrbitLocationCameraController_getMaxCameraDistance((IntPtr)(CoreWrapperBase)this, out var __exception__outError);
-                InteropTrace.Log.EndNativeCall(__trace__handle, IntPtr.Zero, __exception__outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __exception__outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(__exception__outError);
                 return returnValue;
@@ -341,9 +341,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
 
-                long __trace__handle = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitLocationCameraController_setMaxCameraDistance", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitLocationCameraController_setMaxCameraDistance", Handle);
                 CoreRT_OrbitLocationCameraController_setMaxCameraDistance((IntPtr)(CoreWrapperBase)this, value, out var __exception__outError);
-                InteropTrace.Log.EndNativeCall(__trace__handle, IntPtr.Zero, __exception__outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __exception__outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(__exception__outError);
             }
@@ -357,10 +357,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
 
-                long __trace__handle = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitLocationCameraController_getMaxCameraHeadingOffset", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitLocationCameraController_getMaxCameraHeadingOffset", Handle);
                 Double returnValue;
                 returnValue = CoreRT_OrbitLocationCameraController_getMaxCameraHeadingOffset((IntPtr)(CoreWrapperBase)this, out var __exception__outError);
-                InteropTrace.Log.EndNativeCall(__trace__handle, IntPtr.Zero, __exception__outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __exception__outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(__exception__outError);
                 return returnValue;
@@ -369,9 +369,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
 
-                long __trace__handle = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitLocationCameraController_setMaxCameraHeadingOffset", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitLocationCameraController_setMaxCameraHeadingOffset", Handle);
                 CoreRT_OrbitLocationCameraController_setMaxCameraHeadingOffset((IntPtr)(CoreWrapperBase)this, value, out var __exception__outError);
-                InteropTrace.Log.EndNativeCall(__trace__handle, IntPtr.Zero, __exception__outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __exception__outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(__exception__outError);
             }
@@ -385,10 +385,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
 
-                long __trace__handle = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitLocationCameraController_getMaxCameraPitchOffset", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitLocationCameraController_getMaxCameraPitchOffset", Handle);
                 Double returnValue;
                 returnValue = CoreRT_OrbitLocationCameraController_getMaxCameraPitchOffset((IntPtr)(CoreWrapperBase)this, out var __exception__outError);
-                InteropTrace.Log.EndNativeCall(__trace__handle, IntPtr.Zero, __exception__outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __exception__outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(__exception__outError);
                 return returnValue;
@@ -397,9 +397,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
 
-                long __trace__handle = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitLocationCameraController_setMaxCameraPitchOffset", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitLocationCameraController_setMaxCameraPitchOffset", Handle);
                 CoreRT_OrbitLocationCameraController_setMaxCameraPitchOffset((IntPtr)(CoreWrapperBase)this, value, out var __exception__outError);
-                InteropTrace.Log.EndNativeCall(__trace__handle, IntPtr.Zero, __exception__outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __exception__outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(__exception__outError);
             }
@@ -413,10 +413,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
 
-                long __trace__handle = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitLocationCameraController_getMinCameraDistance", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitLocationCameraController_getMinCameraDistance", Handle);
                 Double returnValue;
                 returnValue = CoreRT_OrbitLocationCameraController_getMinCameraDistance((IntPtr)(CoreWrapperBase)this, out var __exception__outError);
-                InteropTrace.Log.EndNativeCall(__trace__handle, IntPtr.Zero, __exception__outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __exception__outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(__exception__outError);
                 return returnValue;
@@ -425,9 +425,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
 
-                long __trace__handle = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitLocationCameraController_setMinCameraDistance", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitLocationCameraController_setMinCameraDistance", Handle);
                 CoreRT_OrbitLocationCameraController_setMinCameraDistance((IntPtr)(CoreWrapperBase)this, value, out var __exception__outError);
-                InteropTrace.Log.EndNativeCall(__trace__handle, IntPtr.Zero, __exception__outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __exception__outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(__exception__outError);
             }
@@ -441,10 +441,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
 
-                long __trace__handle = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitLocationCameraController_getMinCameraHeadingOffset", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitLocationCameraController_getMinCameraHeadingOffset", Handle);
                 Double returnValue;
                 returnValue = CoreRT_OrbitLocationCameraController_getMinCameraHeadingOffset((IntPtr)(CoreWrapperBase)this, out var __exception__outError);
-                InteropTrace.Log.EndNativeCall(__trace__handle, IntPtr.Zero, __exception__outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __exception__outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(__exception__outError);
                 return returnValue;
@@ -453,9 +453,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
 
-                long __trace__handle = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitLocationCameraController_setMinCameraHeadingOffset", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitLocationCameraController_setMinCameraHeadingOffset", Handle);
                 CoreRT_OrbitLocationCameraController_setMinCameraHeadingOffset((IntPtr)(CoreWrapperBase)this, value, out var __exception__outError);
-                InteropTrace.Log.EndNativeCall(__trace__handle, IntPtr.Zero, __exception__outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __exception__outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(__exception__outError);
             }
@@ -469,10 +469,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
 
-                long __trace__handle = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitLocationCameraController_getMinCameraPitchOffset", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitLocationCameraController_getMinCameraPitchOffset", Handle);
                 Double returnValue;
                 returnValue = CoreRT_OrbitLocationCameraController_getMinCameraPitchOffset((IntPtr)(CoreWrapperBase)this, out var __exception__outError);
-                InteropTrace.Log.EndNativeCall(__trace__handle, IntPtr.Zero, __exception__outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __exception__outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(__exception__outError);
                 return returnValue;
@@ -481,9 +481,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
 
-                long __trace__handle = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitLocationCameraController_setMinCameraPitchOffset", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitLocationCameraController_setMinCameraPitchOffset", Handle);
                 CoreRT_OrbitLocationCameraController_setMinCameraPitchOffset((IntPtr)(CoreWrapperBase)this, value, out var __exception__outError);
-                InteropTrace.Log.EndNativeCall(__trace__handle, IntPtr.Zero, __exception__outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __exception__outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(__exception__outError);
             }
@@ -497,9 +497,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
 
-                long __trace__handle = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitLocationCameraController_getTargetLocation", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitLocationCameraController_getTargetLocation", Handle);
                 var returnValueRaw = CoreRT_OrbitLocationCameraController_getTargetLocation((IntPtr)(CoreWrapperBase)this, out var __exception__outError);
-                InteropTrace.Log.EndNativeCall(__trace__handle, returnValueRaw, __exception__outError);
+                InteropTrace.Log.EndNativeCall(callId, returnValueRaw, __exception__outError);
                 // The wrapper is built before the error check, so the returned handle is taken
                 // over even when an error is also reported.
                 CorePoint returnValue = CorePoint.PrivateCreateFromHandle(returnValueRaw);
@@ -633,7 +633,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // weak handle and the controller has been collected, Target is null and the listener
             // is never called.
             CoreOrbitLocationCameraController __instance = GCHandle.FromIntPtr(targetHandle).Target as CoreOrbitLocationCameraController;
-            long __trace__handle = InteropTrace.Log.BeginCallback("CameraController_distanceChanged", __instance != null ? __instance.Handle : IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginCallback("CameraController_distanceChanged", __instance != null ? __instance.Handle : IntPtr.Zero);
             // A listener is called only while the controller still exists, a listener was set, and
             // the weakly held listener has not been collected. If any of these fails the event is
             // dropped without notice, though it is still traced.
@@ -644,33 +644,33 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // Keeps the controller reachable until the listener returns, so finalization cannot
             // release the native object while it is reporting a change.
             GC.KeepAlive(__instance);
-            InteropTrace.Log.EndCallback(__trace__handle);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         [UnmanagedCallersOnly(CallConvs = new[] { typeof(System.Runtime.CompilerServices.CallConvCdecl) })]
         private static void OnPrivateOrbitLocationCameraController_CameraHeadingOffsetChanged(IntPtr targetHandle)
         {
             CoreOrbitLocationCameraController __instance = GCHandle.FromIntPtr(targetHandle).Target as CoreOrbitLocationCameraController;
-            long __trace__handle = InteropTrace.Log.BeginCallback("CameraController_headingChanged", __instance != null ? __instance.Handle : IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginCallback("CameraController_headingChanged", __instance != null ? __instance.Handle : IntPtr.Zero);
             if (__instance != null && __instance._weakCameraHeadingOffsetChangedCallback != null && __instance._weakCameraHeadingOffsetChangedCallback.TryGetTarget(out ICoreCallback_CameraController_HeadingChanged __callback__))
             {
                 __callback__.HeadingChanged();
             }
             GC.KeepAlive(__instance);
-            InteropTrace.Log.EndCallback(__trace__handle);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         [UnmanagedCallersOnly(CallConvs = new[] { typeof(System.Runtime.CompilerServices.CallConvCdecl) })]
         private static void OnPrivateOrbitLocationCameraController_CameraPitchOffsetChanged(IntPtr targetHandle)
         {
             CoreOrbitLocationCameraController __instance = GCHandle.FromIntPtr(targetHandle).Target as CoreOrbitLocationCameraController;
-            long __trace__handle = InteropTrace.Log.BeginCallback("CameraController_pitchChanged", __instance != null ? __instance.Handle : IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginCallback("CameraController_pitchChanged", __instance != null ? __instance.Handle : IntPtr.Zero);
             if (__instance != null && __instance._weakCameraPitchOffsetChangedCallback != null && __instance._weakCameraPitchOffsetChangedCallback.TryGetTarget(out ICoreCallback_CameraController_PitchChanged __callback__))
             {
                 __callback__.PitchChanged();
             }
             GC.KeepAlive(__instance);
-            InteropTrace.Log.EndCallback(__trace__handle);
+            InteropTrace.Log.EndCallback(callId);
         }
 
 
@@ -685,13 +685,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
             // The deltas are doubles while the duration is a single-precision float, matching the
             // native signature below.
-            long __trace__handle = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitLocationCameraController_moveCameraAsync", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitLocationCameraController_moveCameraAsync", Handle);
             // Holds a strong handle on this controller for the length of the animation, so it is
             // not collected while native code still animates its camera. The handle is freed only
             // once the returned task completes, or at once when no task comes back.
             var thisHandle = GCHandle.Alloc(this);
             var returnValueRaw = CoreRT_OrbitLocationCameraController_moveCameraAsync((IntPtr)(CoreWrapperBase)this, distanceDelta, headingDelta, pitchDelta, duration, out var __exception__outError);
-            InteropTrace.Log.EndNativeCall(__trace__handle, returnValueRaw, __exception__outError);
+            InteropTrace.Log.EndNativeCall(callId, returnValueRaw, __exception__outError);
             CoreTask returnValue = CoreTask.PrivateCreateFromHandle(returnValueRaw);
             // A null task means nothing will ever raise Completed, so the else branch frees the
             // handle right away. Without that branch every failed or empty call would keep the
@@ -737,9 +737,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitLocationCameraController_setCameraDistanceChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitLocationCameraController_setCameraDistanceChangedCallback", Handle);
             CoreRT_OrbitLocationCameraController_setCameraDistanceChangedCallback((IntPtr)(this), nativeCallback, targetHandle, out __outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -764,9 +764,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitLocationCameraController_setCameraHeadingOffsetChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitLocationCameraController_setCameraHeadingOffsetChangedCallback", Handle);
             CoreRT_OrbitLocationCameraController_setCameraHeadingOffsetChangedCallback((IntPtr)(this), nativeCallback, targetHandle, out __outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -791,9 +791,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitLocationCameraController_setCameraPitchOffsetChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrbitLocationCameraController_setCameraPitchOffsetChangedCallback", Handle);
             CoreRT_OrbitLocationCameraController_setCameraPitchOffsetChangedCallback((IntPtr)(this), nativeCallback, targetHandle, out __outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

@@ -64,9 +64,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             // Handle is traced around the native destroy. Any native error goes into the caller's
             // errorInfoHandle and is not checked here.
-            long activityId_ = InteropTrace.Log.BeginNativeCall("CoreRT_OrderBy_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrderBy_destroy", Handle);
             CoreRT_OrderBy_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(activityId_, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         // Destroy the callbacks that can be invoked from native code.
@@ -113,9 +113,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr resultHandle;
             IntPtr errorInfoHandle;
-            long activityId_ = InteropTrace.Log.BeginNativeCall("CoreRT_OrderBy_create", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrderBy_create", IntPtr.Zero);
             resultHandle = CoreRT_OrderBy_create(&errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(activityId_, resultHandle, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, resultHandle, errorInfoHandle);
 
             // The handle is attached before the error check so that Dispose can release an object
             // the native side returned together with an error.
@@ -134,9 +134,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr resultHandle;
             IntPtr errorInfoHandle;
-            long activityId_ = InteropTrace.Log.BeginNativeCall("CoreRT_OrderBy_createWith", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrderBy_createWith", IntPtr.Zero);
             resultHandle = CoreRT_OrderBy_createWith(Interop.PassStringToCore(fieldName), sortOrder, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(activityId_, resultHandle, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, resultHandle, errorInfoHandle);
 
             SetHandle(resultHandle);
 
@@ -156,11 +156,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long activityId_ = InteropTrace.Log.BeginNativeCall("CoreRT_OrderBy_getFieldName", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrderBy_getFieldName", Handle);
                 // The native string is converted before the error is checked, so even a failed
                 // call passes its return value through Interop.ConvertString.
                 var resultManaged = Interop.ConvertString(CoreRT_OrderBy_getFieldName(this, &errorInfoHandle));
-                InteropTrace.Log.EndNativeCall(activityId_, default(IntPtr), errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, default(IntPtr), errorInfoHandle);
                 // Keeps this wrapper reachable until the native call has returned. Without it, the
                 // finalizer could release the handle while the call is still using it.
                 GC.KeepAlive(this);
@@ -170,9 +170,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoHandle;
-                long activityId_ = InteropTrace.Log.BeginNativeCall("CoreRT_OrderBy_setFieldName", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrderBy_setFieldName", Handle);
                 CoreRT_OrderBy_setFieldName(this, Interop.PassStringToCore(value), &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(activityId_, default(IntPtr), errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, default(IntPtr), errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
             }
@@ -187,9 +187,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long activityId_ = InteropTrace.Log.BeginNativeCall("CoreRT_OrderBy_getSortOrder", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrderBy_getSortOrder", Handle);
                 var resultManaged = CoreRT_OrderBy_getSortOrder(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(activityId_, default(IntPtr), errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, default(IntPtr), errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
                 return resultManaged;
@@ -197,9 +197,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoHandle;
-                long activityId_ = InteropTrace.Log.BeginNativeCall("CoreRT_OrderBy_setSortOrder", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OrderBy_setSortOrder", Handle);
                 CoreRT_OrderBy_setSortOrder(this, value, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(activityId_, default(IntPtr), errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, default(IntPtr), errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
             }

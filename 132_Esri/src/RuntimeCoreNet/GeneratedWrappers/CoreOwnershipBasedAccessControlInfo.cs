@@ -60,9 +60,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             // Handle is traced around the destroy call. Native errors are written to the caller's
             // errorInfoHandle and are not checked here.
-            long activityId_ = InteropTrace.Log.BeginNativeCall("CoreRT_OwnershipBasedAccessControlInfo_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OwnershipBasedAccessControlInfo_destroy", Handle);
             CoreRT_OwnershipBasedAccessControlInfo_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(activityId_, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         // Destroy the callbacks that can be invoked from native code.
@@ -113,11 +113,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long activityId_ = InteropTrace.Log.BeginNativeCall("CoreRT_OwnershipBasedAccessControlInfo_getAllowAnonymousToDelete", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OwnershipBasedAccessControlInfo_getAllowAnonymousToDelete", Handle);
                 // Any nonzero byte counts as true, not just 1. For example, 1 and -1 both give
                 // true, and only 0 gives false.
                 var resultManaged = CoreRT_OwnershipBasedAccessControlInfo_getAllowAnonymousToDelete(this, &errorInfoHandle) != 0;
-                InteropTrace.Log.EndNativeCall(activityId_, default(IntPtr), errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, default(IntPtr), errorInfoHandle);
                 // Keeps the wrapper alive through the native call, so the finalizer cannot release
                 // the handle while the getter is still using it.
                 GC.KeepAlive(this);
@@ -133,9 +133,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long activityId_ = InteropTrace.Log.BeginNativeCall("CoreRT_OwnershipBasedAccessControlInfo_getAllowAnonymousToUpdate", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OwnershipBasedAccessControlInfo_getAllowAnonymousToUpdate", Handle);
                 var resultManaged = CoreRT_OwnershipBasedAccessControlInfo_getAllowAnonymousToUpdate(this, &errorInfoHandle) != 0;
-                InteropTrace.Log.EndNativeCall(activityId_, default(IntPtr), errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, default(IntPtr), errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
                 return resultManaged;
@@ -147,9 +147,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long activityId_ = InteropTrace.Log.BeginNativeCall("CoreRT_OwnershipBasedAccessControlInfo_getAllowOthersToDelete", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OwnershipBasedAccessControlInfo_getAllowOthersToDelete", Handle);
                 var resultManaged = CoreRT_OwnershipBasedAccessControlInfo_getAllowOthersToDelete(this, &errorInfoHandle) != 0;
-                InteropTrace.Log.EndNativeCall(activityId_, default(IntPtr), errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, default(IntPtr), errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
                 return resultManaged;
@@ -161,9 +161,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long activityId_ = InteropTrace.Log.BeginNativeCall("CoreRT_OwnershipBasedAccessControlInfo_getAllowOthersToQuery", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OwnershipBasedAccessControlInfo_getAllowOthersToQuery", Handle);
                 var resultManaged = CoreRT_OwnershipBasedAccessControlInfo_getAllowOthersToQuery(this, &errorInfoHandle) != 0;
-                InteropTrace.Log.EndNativeCall(activityId_, default(IntPtr), errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, default(IntPtr), errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
                 return resultManaged;
@@ -175,9 +175,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long activityId_ = InteropTrace.Log.BeginNativeCall("CoreRT_OwnershipBasedAccessControlInfo_getAllowOthersToUpdate", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OwnershipBasedAccessControlInfo_getAllowOthersToUpdate", Handle);
                 var resultManaged = CoreRT_OwnershipBasedAccessControlInfo_getAllowOthersToUpdate(this, &errorInfoHandle) != 0;
-                InteropTrace.Log.EndNativeCall(activityId_, default(IntPtr), errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, default(IntPtr), errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
                 return resultManaged;

@@ -82,9 +82,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr resultHandle;
             IntPtr errorInfoHandle;
-            long activityId_ = InteropTrace.Log.BeginNativeCall("CoreRT_PercentClipStretchParameters_createWithMinAndMax", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PercentClipStretchParameters_createWithMinAndMax", IntPtr.Zero);
             resultHandle = CoreRT_PercentClipStretchParameters_createWithMinAndMax(min, max, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(activityId_, resultHandle, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, resultHandle, errorInfoHandle);
 
             // The handle is attached before the error check so that Dispose can release a handle
             // returned alongside an error.
@@ -112,9 +112,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long activityId_ = InteropTrace.Log.BeginNativeCall("CoreRT_PercentClipStretchParameters_getMax", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PercentClipStretchParameters_getMax", Handle);
                 var resultManaged = CoreRT_PercentClipStretchParameters_getMax(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(activityId_, default(IntPtr), errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, default(IntPtr), errorInfoHandle);
                 // Keeps the wrapper reachable until the native getter returns, so the finalizer
                 // cannot release the handle mid-call.
                 GC.KeepAlive(this);
@@ -124,9 +124,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoHandle;
-                long activityId_ = InteropTrace.Log.BeginNativeCall("CoreRT_PercentClipStretchParameters_setMax", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PercentClipStretchParameters_setMax", Handle);
                 CoreRT_PercentClipStretchParameters_setMax(this, value, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(activityId_, default(IntPtr), errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, default(IntPtr), errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
             }
@@ -137,9 +137,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long activityId_ = InteropTrace.Log.BeginNativeCall("CoreRT_PercentClipStretchParameters_getMin", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PercentClipStretchParameters_getMin", Handle);
                 var resultManaged = CoreRT_PercentClipStretchParameters_getMin(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(activityId_, default(IntPtr), errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, default(IntPtr), errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
                 return resultManaged;
@@ -147,9 +147,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoHandle;
-                long activityId_ = InteropTrace.Log.BeginNativeCall("CoreRT_PercentClipStretchParameters_setMin", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PercentClipStretchParameters_setMin", Handle);
                 CoreRT_PercentClipStretchParameters_setMin(this, value, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(activityId_, default(IntPtr), errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, default(IntPtr), errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
             }

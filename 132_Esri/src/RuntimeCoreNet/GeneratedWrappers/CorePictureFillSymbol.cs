@@ -482,8 +482,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
             // The trace records a zero handle when the wrapper has already been collected, so an
             // entry is still written for the callback.
-            long nativeToken = InteropTrace.Log.BeginCallback("Loadable_doneLoading", instance != null ? instance.Handle : System.IntPtr.Zero);
-            InteropTrace.Log.HandleReceived(nativeToken, "CoreError", loadError);
+            long callId = InteropTrace.Log.BeginCallback("Loadable_doneLoading", instance != null ? instance.Handle : System.IntPtr.Zero);
+            InteropTrace.Log.HandleReceived(callId, "CoreError", loadError);
             ICoreCallback_Loadable_DoneLoading? inner;
             // Both the instance and the weakly held receiver must still be alive. If either has
             // gone, the notification is dropped rather than delivered late.
@@ -503,7 +503,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // Keeps the instance reachable until the receiver call and the trace bookkeeping have
             // finished.
             System.GC.KeepAlive(instance);
-            InteropTrace.Log.EndCallback(nativeToken);
+            InteropTrace.Log.EndCallback(callId);
         }
         ///<summary>
         /// Event receiver for loadable. Pass this object to setLoadStatusChangedCallback to invoke loadStatusChanged.
@@ -516,7 +516,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // no receiver is registered. That is why this handler has no else branch.
             var loadStatus_Impl = (loadStatus);
 
-            long nativeToken = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", instance != null ? instance.Handle : System.IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", instance != null ? instance.Handle : System.IntPtr.Zero);
             ICoreCallback_Loadable_LoadStatusChanged? inner;
             // Same liveness rule as DoneLoading: a collected wrapper or a collected receiver means
             // the status change is silently skipped.
@@ -526,7 +526,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 inner.LoadStatusChanged(loadStatus_Impl);
             }
             System.GC.KeepAlive(instance);
-            InteropTrace.Log.EndCallback(nativeToken);
+            InteropTrace.Log.EndCallback(callId);
         }
         ///<summary>
         /// Cancel an asynchronous loading operation.
@@ -732,9 +732,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbol_setDoneLoadingCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbol_setDoneLoadingCallback", Handle);
             CoreRT_PictureFillSymbol_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -759,9 +759,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbol_setLoadStatusChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbol_setLoadStatusChangedCallback", Handle);
             CoreRT_PictureFillSymbol_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

@@ -44,9 +44,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr __outErrorHandle_native;
             // No native object exists yet, so the trace scope is opened with a zero handle.
-            System.Int64 interopTraceScope_native = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbolLayer_createWithImage", IntPtr.Zero);
+            System.Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbolLayer_createWithImage", IntPtr.Zero);
             IntPtr __return; __return = CoreRT_PictureFillSymbolLayer_createWithImage((IntPtr)(CoreWrapperBase)image, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(interopTraceScope_native, __return, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __return, __outErrorHandle_native);
             // Keeps the image wrapper reachable until the native create call has returned, so its
             // handle cannot be released while native code still reads it.
             GC.KeepAlive(image);
@@ -73,9 +73,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CorePictureFillSymbolLayer(string uri) : this(IntPtr.Zero)
         {
             IntPtr __outErrorHandle_native;
-            System.Int64 interopTraceScope_native = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbolLayer_createWithURI", IntPtr.Zero);
+            System.Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbolLayer_createWithURI", IntPtr.Zero);
             IntPtr __return; __return = CoreRT_PictureFillSymbolLayer_createWithURI(Interop.PassStringToCore(uri), &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(interopTraceScope_native, __return, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __return, __outErrorHandle_native);
 
             // Same order as the image constructor: set the handle, dispose on error, then throw.
             SetHandle(__return);
@@ -159,9 +159,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                System.Int64 interopTraceScope_native = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbolLayer_getURI", Handle);
+                System.Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbolLayer_getURI", Handle);
                 System.String __return_marshaled; __return_marshaled = Interop.ConvertString(CoreRT_PictureFillSymbolLayer_getURI((IntPtr)(CoreWrapperBase)this, &__outErrorHandle_native));
-                InteropTrace.Log.EndNativeCall(interopTraceScope_native, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 // Keeps this wrapper reachable until the native call has returned, so its handle
                 // is not released mid-call. It runs before CheckError so it also covers the error
                 // path.
@@ -186,9 +186,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                System.Int64 interopTraceScope_native = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbolLayer_getImage", Handle);
+                System.Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbolLayer_getImage", Handle);
                 IntPtr __return_native = CoreRT_PictureFillSymbolLayer_getImage((IntPtr)(CoreWrapperBase)this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(interopTraceScope_native, __return_native, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __return_native, __outErrorHandle_native);
                 // The native result is wrapped before CheckError runs.
                 CoreImage __return_marshaled; __return_marshaled = CoreImage.PrivateCreateFromHandle(__return_native);
                 GC.KeepAlive(this);
@@ -211,9 +211,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                System.Int64 interopTraceScope_native = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbolLayer_getLoadError", Handle);
+                System.Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbolLayer_getLoadError", Handle);
                 IntPtr __return_native = CoreRT_PictureFillSymbolLayer_getLoadError((IntPtr)(CoreWrapperBase)this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(interopTraceScope_native, __return_native, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __return_native, __outErrorHandle_native);
                 CoreError __return_marshaled; __return_marshaled = CoreError.PrivateCreateFromHandle(__return_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
@@ -237,11 +237,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                long interopTraceScope_native = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbolLayer_getLoadStatus", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbolLayer_getLoadStatus", Handle);
                 // The status comes back as an enum value, so there is no handle to wrap or
                 // dispose.
                 CoreLoadStatus __return_marshaled = CoreRT_PictureFillSymbolLayer_getLoadStatus((IntPtr)(CoreWrapperBase)this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(interopTraceScope_native, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
 
@@ -263,9 +263,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                System.Int64 interopTraceScope_native = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbolLayer_getTintColor", Handle);
+                System.Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbolLayer_getTintColor", Handle);
                 IntPtr __return_native = CoreRT_PictureFillSymbolLayer_getTintColor((IntPtr)(CoreWrapperBase)this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(interopTraceScope_native, __return_native, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __return_native, __outErrorHandle_native);
                 CoreColor __return_marshaled; __return_marshaled = CoreColor.PrivateCreateFromHandle(__return_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
@@ -276,10 +276,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __outErrorHandle_native;
-                System.Int64 interopTraceScope_native = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbolLayer_setTintColor", Handle);
+                System.Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbolLayer_setTintColor", Handle);
                 // The colour is passed as its native handle.
                 CoreRT_PictureFillSymbolLayer_setTintColor((IntPtr)(CoreWrapperBase)this, (IntPtr)(CoreWrapperBase)value, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(interopTraceScope_native, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 // Keeps the colour wrapper reachable until the setter's native call has returned.
                 GC.KeepAlive(value);
@@ -376,11 +376,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void CancelLoad()
         {
             IntPtr __outErrorHandle_native;
-            System.Int64 interopTraceScope_native = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbolLayer_cancelLoad", Handle);
+            System.Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbolLayer_cancelLoad", Handle);
             // Cancelling only asks native code to stop. Any resulting status change arrives
             // through the load-status callback.
             CoreRT_PictureFillSymbolLayer_cancelLoad((IntPtr)(CoreWrapperBase)this, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(interopTraceScope_native, IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -397,12 +397,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void Load()
         {
             IntPtr __outErrorHandle_native;
-            System.Int64 interopTraceScope_native = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbolLayer_load", Handle);
+            System.Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbolLayer_load", Handle);
             // Returns once loading has been started. The outcome arrives later through the
             // done-loading and load-status callbacks, and LoadError holds the failure if there was
             // one.
             CoreRT_PictureFillSymbolLayer_load((IntPtr)(CoreWrapperBase)this, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(interopTraceScope_native, IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -418,11 +418,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void RetryLoad()
         {
             IntPtr __outErrorHandle_native;
-            System.Int64 interopTraceScope_native = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbolLayer_retryLoad", Handle);
+            System.Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbolLayer_retryLoad", Handle);
             // Meant for a load that has already failed. The outcome is reported through the same
             // callbacks as Load.
             CoreRT_PictureFillSymbolLayer_retryLoad((IntPtr)(CoreWrapperBase)this, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(interopTraceScope_native, IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -520,9 +520,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbolLayer_setDoneLoadingCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbolLayer_setDoneLoadingCallback", Handle);
             CoreRT_PictureFillSymbolLayer_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -547,9 +547,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbolLayer_setLoadStatusChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbolLayer_setLoadStatusChangedCallback", Handle);
             CoreRT_PictureFillSymbolLayer_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

@@ -159,9 +159,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
 				IntPtr outErrorHandle;
 				IntPtr _retVal;
-				var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureMarkerSymbol_create", IntPtr.Zero);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureMarkerSymbol_create", IntPtr.Zero);
 				_retVal = CoreRT_PictureMarkerSymbol_create(&outErrorHandle);
-				InteropTrace.Log.EndNativeCall(nativeCallId, _retVal, outErrorHandle);
+				InteropTrace.Log.EndNativeCall(callId, _retVal, outErrorHandle);
 				// The handle is set before the error check, so Dispose on failure has the native
 				// handle to release.
 				SetHandle(_retVal);
@@ -189,11 +189,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
 				IntPtr outErrorHandle;
 				IntPtr _retVal;
-				var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureMarkerSymbol_createWithImage", IntPtr.Zero);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureMarkerSymbol_createWithImage", IntPtr.Zero);
 				// A null image is passed as whatever handle its IntPtr conversion gives. Any
 				// rejection comes back through outErrorHandle.
 				_retVal = CoreRT_PictureMarkerSymbol_createWithImage((IntPtr)image, &outErrorHandle);
-				InteropTrace.Log.EndNativeCall(nativeCallId, _retVal, outErrorHandle);
+				InteropTrace.Log.EndNativeCall(callId, _retVal, outErrorHandle);
 				// Keeps the managed image from being collected, and its native handle from being
 				// released, until the native call has returned.
 				GC.KeepAlive(image);
@@ -216,11 +216,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			IntPtr outErrorHandle;
 			IntPtr _retVal;
-			var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureMarkerSymbol_createWithURL", IntPtr.Zero);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureMarkerSymbol_createWithURL", IntPtr.Zero);
 			// The string is handed to native code as a byte pointer built by
 			// Interop.PassStringToCore. The native signature takes no length, only that pointer.
 			_retVal = CoreRT_PictureMarkerSymbol_createWithURL(Interop.PassStringToCore(url), &outErrorHandle);
-			InteropTrace.Log.EndNativeCall(nativeCallId, _retVal, outErrorHandle);
+			InteropTrace.Log.EndNativeCall(callId, _retVal, outErrorHandle);
 			SetHandle(_retVal);
 			if (outErrorHandle != IntPtr.Zero)
 				Dispose();
@@ -243,11 +243,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				unsafe
 				{
 					IntPtr outErrorHandle;
-					var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureMarkerSymbol_getURL", Handle);
+					var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureMarkerSymbol_getURL", Handle);
 					// The native string is converted to a managed string before the error check.
 					// The conversion therefore runs even when an error is about to be raised.
 					var __retVal = Interop.ConvertString(CoreRT_PictureMarkerSymbol_getURL((IntPtr)this, &outErrorHandle));
-					InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, outErrorHandle);
+					InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 					// Keeps this wrapper, and thus its native handle, alive until the native call
 					// has returned. The same pattern follows every native call in this class.
 					GC.KeepAlive(this);
@@ -264,9 +264,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				unsafe
 				{
 					IntPtr outErrorHandle;
-					var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureMarkerSymbol_setURL", Handle);
+					var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureMarkerSymbol_setURL", Handle);
 					CoreRT_PictureMarkerSymbol_setURL((IntPtr)this, Interop.PassStringToCore(value), &outErrorHandle);
-					InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, outErrorHandle);
+					InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 					GC.KeepAlive(this);
 					Interop.CheckError(outErrorHandle, true);
 				}
@@ -283,9 +283,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				unsafe
 				{
 					IntPtr outErrorHandle;
-					var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureMarkerSymbol_getHeight", Handle);
+					var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureMarkerSymbol_getHeight", Handle);
 					var __retVal = CoreRT_PictureMarkerSymbol_getHeight((IntPtr)this, &outErrorHandle);
-					InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, outErrorHandle);
+					InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 					GC.KeepAlive(this);
 					Interop.CheckError(outErrorHandle, true);
 
@@ -297,9 +297,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				unsafe
 				{
 					IntPtr outErrorHandle;
-					var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureMarkerSymbol_setHeight", Handle);
+					var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureMarkerSymbol_setHeight", Handle);
 					CoreRT_PictureMarkerSymbol_setHeight((IntPtr)this, value, &outErrorHandle);
-					InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, outErrorHandle);
+					InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 					GC.KeepAlive(this);
 					Interop.CheckError(outErrorHandle, true);
 				}
@@ -316,9 +316,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				unsafe
 				{
 					IntPtr outErrorHandle;
-					var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureMarkerSymbol_getImage", Handle);
+					var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureMarkerSymbol_getImage", Handle);
 					var __retVal_native = CoreRT_PictureMarkerSymbol_getImage((IntPtr)this, &outErrorHandle);
-					InteropTrace.Log.EndNativeCall(nativeCallId, __retVal_native, outErrorHandle);
+					InteropTrace.Log.EndNativeCall(callId, __retVal_native, outErrorHandle);
 					// The handle is wrapped before the error check. A zero handle gives null, and
 					// an image already wrapped elsewhere comes back as that same object.
 					var __retVal = CoreImage.PrivateCreateFromHandle(__retVal_native);
@@ -340,9 +340,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				unsafe
 				{
 					IntPtr outErrorHandle;
-					var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureMarkerSymbol_getLoadError", Handle);
+					var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureMarkerSymbol_getLoadError", Handle);
 					var __retVal_native = CoreRT_PictureMarkerSymbol_getLoadError((IntPtr)this, &outErrorHandle);
-					InteropTrace.Log.EndNativeCall(nativeCallId, __retVal_native, outErrorHandle);
+					InteropTrace.Log.EndNativeCall(callId, __retVal_native, outErrorHandle);
 					// PrivateCreateFromHandle returns null for a zero handle, so this is null when
 					// the native side reports no load error.
 					var __retVal = CoreError.PrivateCreateFromHandle(__retVal_native);
@@ -364,9 +364,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				unsafe
 				{
 					IntPtr outErrorHandle;
-					var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureMarkerSymbol_getLoadStatus", Handle);
+					var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureMarkerSymbol_getLoadStatus", Handle);
 					var __retVal = CoreRT_PictureMarkerSymbol_getLoadStatus((IntPtr)this, &outErrorHandle);
-					InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, outErrorHandle);
+					InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 					GC.KeepAlive(this);
 					Interop.CheckError(outErrorHandle, true);
 
@@ -385,9 +385,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				unsafe
 				{
 					IntPtr outErrorHandle;
-					var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureMarkerSymbol_getOpacity", Handle);
+					var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureMarkerSymbol_getOpacity", Handle);
 					var __retVal = CoreRT_PictureMarkerSymbol_getOpacity((IntPtr)this, &outErrorHandle);
-					InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, outErrorHandle);
+					InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 					GC.KeepAlive(this);
 					Interop.CheckError(outErrorHandle, true);
 
@@ -399,9 +399,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				unsafe
 				{
 					IntPtr outErrorHandle;
-					var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureMarkerSymbol_setOpacity", Handle);
+					var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureMarkerSymbol_setOpacity", Handle);
 					CoreRT_PictureMarkerSymbol_setOpacity((IntPtr)this, value, &outErrorHandle);
-					InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, outErrorHandle);
+					InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 					GC.KeepAlive(this);
 					Interop.CheckError(outErrorHandle, true);
 				}
@@ -418,9 +418,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				unsafe
 				{
 					IntPtr outErrorHandle;
-					var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureMarkerSymbol_getWidth", Handle);
+					var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureMarkerSymbol_getWidth", Handle);
 					var __retVal = CoreRT_PictureMarkerSymbol_getWidth((IntPtr)this, &outErrorHandle);
-					InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, outErrorHandle);
+					InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 					GC.KeepAlive(this);
 					Interop.CheckError(outErrorHandle, true);
 
@@ -432,9 +432,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				unsafe
 				{
 					IntPtr outErrorHandle;
-					var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureMarkerSymbol_setWidth", Handle);
+					var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureMarkerSymbol_setWidth", Handle);
 					CoreRT_PictureMarkerSymbol_setWidth((IntPtr)this, value, &outErrorHandle);
-					InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, outErrorHandle);
+					InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 					GC.KeepAlive(this);
 					Interop.CheckError(outErrorHandle, true);
 				}
@@ -453,9 +453,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			// The error is wrapped before the listener lookup, so the handle is traced and owned
 			// by managed code whether or not anyone receives it.
 			CoreError __loadError = CoreError.PrivateCreateFromHandle(loadError);
-			var callbackId = InteropTrace.Log.BeginCallback("Loadable_doneLoading", target != null ? target.Handle : IntPtr.Zero);
+			var callId = InteropTrace.Log.BeginCallback("Loadable_doneLoading", target != null ? target.Handle : IntPtr.Zero);
 			if (loadError != IntPtr.Zero)
-				InteropTrace.Log.HandleReceived(callbackId, "CoreError", loadError);
+				InteropTrace.Log.HandleReceived(callId, "CoreError", loadError);
 			// When a live listener exists it is handed the error wrapper. Otherwise the wrapper is
 			// disposed here so the native error is released, and the ?. covers a zero loadError.
 			if (target != null && target._weakDoneLoadingCallback != null && target._weakDoneLoadingCallback.TryGetTarget(out ICoreCallback_Loadable_DoneLoading callback))
@@ -464,20 +464,20 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				__loadError?.Dispose();
 			// Keeps the target alive until the listener has returned.
 			GC.KeepAlive(target);
-			InteropTrace.Log.EndCallback(callbackId);
+			InteropTrace.Log.EndCallback(callId);
 		}
 		[UnmanagedCallersOnly(CallConvs = new[] { typeof(CallConvCdecl) })]
 		private static void OnPrivateLoadable_LoadStatusChanged(IntPtr targetHandle, CoreLoadStatus loadStatus)
 		{
 			var target = GCHandle.FromIntPtr(targetHandle).Target as CorePictureMarkerSymbol;
 			CoreLoadStatus __loadStatus = loadStatus;
-			var callbackId = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", target != null ? target.Handle : IntPtr.Zero);
+			var callId = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", target != null ? target.Handle : IntPtr.Zero);
 			// With no listener, or a listener already collected, the status change is dropped;
 			// nothing is queued for later.
 			if (target != null && target._weakLoadStatusChangedCallback != null && target._weakLoadStatusChangedCallback.TryGetTarget(out ICoreCallback_Loadable_LoadStatusChanged callback))
 				callback.LoadStatusChanged(__loadStatus);
 			GC.KeepAlive(target);
-			InteropTrace.Log.EndCallback(callbackId);
+			InteropTrace.Log.EndCallback(callId);
 		}
 
 		/// <summary>
@@ -490,9 +490,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			unsafe
 			{
 				IntPtr outErrorHandle;
-				var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureMarkerSymbol_cancelLoad", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureMarkerSymbol_cancelLoad", Handle);
 				CoreRT_PictureMarkerSymbol_cancelLoad((IntPtr)this, &outErrorHandle);
-				InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, outErrorHandle);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 				GC.KeepAlive(this);
 				Interop.CheckError(outErrorHandle, true);
 			}
@@ -508,10 +508,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe bool IsEqual(CorePictureMarkerSymbol pictureMarkerSymbol2)
 		{
 			IntPtr outErrorHandle;
-			var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureMarkerSymbol_isEqual", Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureMarkerSymbol_isEqual", Handle);
 			// The native side answers with a signed byte, and any nonzero value means equal.
 			var __retVal = CoreRT_PictureMarkerSymbol_isEqual((IntPtr)this, (IntPtr)pictureMarkerSymbol2, &outErrorHandle) != 0;
-			InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, outErrorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 
 			GC.KeepAlive(this);
 			// Both wrappers must stay alive until the native comparison returns, since both of
@@ -528,9 +528,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe void Load()
 		{
 			IntPtr outErrorHandle;
-			var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureMarkerSymbol_load", Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureMarkerSymbol_load", Handle);
 			CoreRT_PictureMarkerSymbol_load((IntPtr)this, &outErrorHandle);
-			InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, outErrorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(outErrorHandle, true);
 		}
@@ -544,9 +544,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe void RetryLoad()
 		{
 			IntPtr outErrorHandle;
-			var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureMarkerSymbol_retryLoad", Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureMarkerSymbol_retryLoad", Handle);
 			CoreRT_PictureMarkerSymbol_retryLoad((IntPtr)this, &outErrorHandle);
-			InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, outErrorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(outErrorHandle, true);
 		}
@@ -561,9 +561,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
 
 				IntPtr outErrorHandle;
-				var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureMarkerSymbol_toMultilayerSymbol", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureMarkerSymbol_toMultilayerSymbol", Handle);
 				var __retVal_native = CoreRT_PictureMarkerSymbol_toMultilayerSymbol((IntPtr)this, &outErrorHandle);
-				InteropTrace.Log.EndNativeCall(nativeCallId, __retVal_native, outErrorHandle);
+				InteropTrace.Log.EndNativeCall(callId, __retVal_native, outErrorHandle);
 				// The returned handle is wrapped before the error check, and a zero handle gives
 				// null.
 				var __retVal = CoreMultilayerPointSymbol.PrivateCreateFromHandle(__retVal_native);
@@ -597,9 +597,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_PictureMarkerSymbol_setDoneLoadingCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureMarkerSymbol_setDoneLoadingCallback", Handle);
             CoreRT_PictureMarkerSymbol_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -624,9 +624,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_PictureMarkerSymbol_setLoadStatusChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureMarkerSymbol_setLoadStatusChangedCallback", Handle);
             CoreRT_PictureMarkerSymbol_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

@@ -328,8 +328,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			// The error is wrapped before the target is checked. It is then either handed to the
 			// managed callback or disposed below, never dropped.
 			CoreError callback_param_core = CoreError.PrivateCreateFromHandle(loadError);
-			long __callbackHandle = InteropTrace.Log.BeginCallback("Loadable_doneLoading", callableTarget != null ? callableTarget.Handle : IntPtr.Zero);
-			InteropTrace.Log.HandleReceived(__callbackHandle, nameof(CoreError), loadError);
+			long callId = InteropTrace.Log.BeginCallback("Loadable_doneLoading", callableTarget != null ? callableTarget.Handle : IntPtr.Zero);
+			InteropTrace.Log.HandleReceived(callId, nameof(CoreError), loadError);
 			ICoreCallback_Loadable_DoneLoading csCallback = null;
 			if (callableTarget != null && callableTarget._weakDoneLoadingCallback != null && callableTarget._weakDoneLoadingCallback.TryGetTarget(out csCallback))
 			{
@@ -342,7 +342,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			}
 			// Keeps the target reachable until the managed callback has returned.
 			GC.KeepAlive(callableTarget);
-			InteropTrace.Log.EndCallback(__callbackHandle);
+			InteropTrace.Log.EndCallback(callId);
 		}
 
 		[global::System.Runtime.InteropServices.UnmanagedCallersOnly(CallConvs = new[] { typeof(System.Runtime.CompilerServices.CallConvCdecl) })]
@@ -352,14 +352,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			// Load status is a plain value, so unlike the done-loading error there is nothing to
 			// dispose when no callback is registered.
 			CoreLoadStatus callback_param_core = loadStatus;
-			long __callbackHandle = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", callableTarget != null ? callableTarget.Handle : IntPtr.Zero);
+			long callId = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", callableTarget != null ? callableTarget.Handle : IntPtr.Zero);
 			ICoreCallback_Loadable_LoadStatusChanged csCallback = null;
 			if (callableTarget != null && callableTarget._weakLoadStatusChangedCallback != null && callableTarget._weakLoadStatusChangedCallback.TryGetTarget(out csCallback))
 			{
 				csCallback.LoadStatusChanged(callback_param_core);
 			}
 			GC.KeepAlive(callableTarget);
-			InteropTrace.Log.EndCallback(__callbackHandle);
+			InteropTrace.Log.EndCallback(callId);
 		}
 
 		public unsafe void CancelLoad()
@@ -427,9 +427,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_PictureMarkerSymbolLayer_setDoneLoadingCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureMarkerSymbolLayer_setDoneLoadingCallback", Handle);
             CoreRT_PictureMarkerSymbolLayer_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -454,9 +454,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_PictureMarkerSymbolLayer_setLoadStatusChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureMarkerSymbolLayer_setLoadStatusChangedCallback", Handle);
             CoreRT_PictureMarkerSymbolLayer_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

@@ -63,9 +63,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		/// </summary>
 		protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
 		{
-			long _traceCallHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_PlatformHelpersProvider_destroy), Handle);
+			long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_PlatformHelpersProvider_destroy), Handle);
 			CoreRT_PlatformHelpersProvider_destroy((nint)this, errorInfoHandle);
-			InteropTrace.Log.HandleDestroyed(_traceCallHandle, Handle);
+			InteropTrace.Log.HandleDestroyed(callId, Handle);
 		}
 
 		/// <summary>
@@ -142,8 +142,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			CorePlatformHelpersProvider callableTarget = GCHandle.FromIntPtr(targetHandle).Target as CorePlatformHelpersProvider;
 			CoreElementReference callback_param_core = CoreElementReference.PrivateCreateFromHandle(applicationLocale);
-			long __callbackHandle = InteropTrace.Log.BeginCallback("PlatformHelpersProvider_applicationLocale", callableTarget != null ? callableTarget.Handle : IntPtr.Zero);
-			InteropTrace.Log.HandleReceived(__callbackHandle, nameof(CoreElementReference), applicationLocale);
+			long callId = InteropTrace.Log.BeginCallback("PlatformHelpersProvider_applicationLocale", callableTarget != null ? callableTarget.Handle : IntPtr.Zero);
+			InteropTrace.Log.HandleReceived(callId, nameof(CoreElementReference), applicationLocale);
 			ICoreCallback_PlatformHelpersProvider_ApplicationLocale csCallback = null;
 			if (callableTarget != null && callableTarget._weakApplicationLocaleCallback != null && callableTarget._weakApplicationLocaleCallback.TryGetTarget(out csCallback))
 			{
@@ -155,7 +155,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				callback_param_core?.Dispose();
 			}
 			GC.KeepAlive(callableTarget);
-			InteropTrace.Log.EndCallback(__callbackHandle);
+			InteropTrace.Log.EndCallback(callId);
 		}
 
 		[global::System.Runtime.InteropServices.UnmanagedCallersOnly(CallConvs = new[] { typeof(System.Runtime.CompilerServices.CallConvCdecl) })]
@@ -168,9 +168,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			// The format is an enum value and needs no disposing.
 			CoreDateTimeFormat callback_param_core1 = format;
 			CoreElementReference callback_param_core2 = CoreElementReference.PrivateCreateFromHandle(result);
-			long __callbackHandle = InteropTrace.Log.BeginCallback("PlatformHelpersProvider_convertDateTime", callableTarget != null ? callableTarget.Handle : IntPtr.Zero);
-			InteropTrace.Log.HandleReceived(__callbackHandle, nameof(CoreDateTime), dateTime);
-			InteropTrace.Log.HandleReceived(__callbackHandle, nameof(CoreElementReference), result);
+			long callId = InteropTrace.Log.BeginCallback("PlatformHelpersProvider_convertDateTime", callableTarget != null ? callableTarget.Handle : IntPtr.Zero);
+			InteropTrace.Log.HandleReceived(callId, nameof(CoreDateTime), dateTime);
+			InteropTrace.Log.HandleReceived(callId, nameof(CoreElementReference), result);
 			ICoreCallback_PlatformHelpersProvider_ConvertDateTime csCallback = null;
 			if (callableTarget != null && callableTarget._weakConvertDateTimeCallback != null && callableTarget._weakConvertDateTimeCallback.TryGetTarget(out csCallback))
 			{
@@ -185,7 +185,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				callback_param_core2?.Dispose();
 			}
 			GC.KeepAlive(callableTarget);
-			InteropTrace.Log.EndCallback(__callbackHandle);
+			InteropTrace.Log.EndCallback(callId);
 		}
 
 		/// <summary>
@@ -205,8 +205,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			// Only the result is a handle; the other arguments are plain values with nothing to
 			// dispose.
 			CoreElementReference callback_param_core4 = CoreElementReference.PrivateCreateFromHandle(result);
-			long __callbackHandle = InteropTrace.Log.BeginCallback("PlatformHelpersProvider_convertNumber", callableTarget != null ? callableTarget.Handle : IntPtr.Zero);
-			InteropTrace.Log.HandleReceived(__callbackHandle, nameof(CoreElementReference), result);
+			long callId = InteropTrace.Log.BeginCallback("PlatformHelpersProvider_convertNumber", callableTarget != null ? callableTarget.Handle : IntPtr.Zero);
+			InteropTrace.Log.HandleReceived(callId, nameof(CoreElementReference), result);
 			ICoreCallback_PlatformHelpersProvider_ConvertNumber csCallback = null;
 			if (callableTarget != null && callableTarget._weakConvertNumberCallback != null && callableTarget._weakConvertNumberCallback.TryGetTarget(out csCallback))
 			{
@@ -218,7 +218,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				callback_param_core4?.Dispose();
 			}
 			GC.KeepAlive(callableTarget);
-			InteropTrace.Log.EndCallback(__callbackHandle);
+			InteropTrace.Log.EndCallback(callId);
 		}
 	
         /// <summary>
@@ -241,9 +241,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_PlatformHelpersProvider_setApplicationLocaleCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PlatformHelpersProvider_setApplicationLocaleCallback", Handle);
             CoreRT_PlatformHelpersProvider_setApplicationLocaleCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -268,9 +268,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_PlatformHelpersProvider_setConvertDateTimeCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PlatformHelpersProvider_setConvertDateTimeCallback", Handle);
             CoreRT_PlatformHelpersProvider_setConvertDateTimeCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -295,9 +295,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_PlatformHelpersProvider_setConvertNumberCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PlatformHelpersProvider_setConvertNumberCallback", Handle);
             CoreRT_PlatformHelpersProvider_setConvertNumberCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

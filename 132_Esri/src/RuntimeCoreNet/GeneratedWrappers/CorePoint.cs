@@ -41,9 +41,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             System.IntPtr outError;
             // No native object exists yet, so the trace starts with a zero handle. The returned
             // handle is logged when the call ends.
-            var wrapperTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Point_createWithXY", System.IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Point_createWithXY", System.IntPtr.Zero);
             var returned = CoreRT_Point_createWithXY(x,y, out outError);
-            InteropTrace.Log.EndNativeCall(wrapperTraceHandle, returned, outError);
+            InteropTrace.Log.EndNativeCall(callId, returned, outError);
             // The handle is stored before the error check so that Dispose can release whatever
             // native object came back. On failure the constructor throws, and no caller ever holds
             // this instance to dispose it.
@@ -65,11 +65,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public CorePoint(double x, double y, CoreSpatialReference spatialReference) : this(System.IntPtr.Zero)
         {
             System.IntPtr outError;
-            var wrapperTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Point_createWithXYSpatialReference", System.IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Point_createWithXYSpatialReference", System.IntPtr.Zero);
             // spatialReference goes to a parameter typed IntPtr, so it passes through the
             // wrapper's conversion to its native handle.
             var returned = CoreRT_Point_createWithXYSpatialReference(x,y, spatialReference, out outError);
-            InteropTrace.Log.EndNativeCall(wrapperTraceHandle, returned, outError);
+            InteropTrace.Log.EndNativeCall(callId, returned, outError);
             // Keeps the spatial reference wrapper reachable until the native call has returned.
             // Otherwise it could be finalized and its handle released while native code still
             // reads it.
@@ -90,9 +90,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public CorePoint(double x, double y, double z) : this(System.IntPtr.Zero)
         {
             System.IntPtr outError;
-            var wrapperTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Point_createWithXYZ", System.IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Point_createWithXYZ", System.IntPtr.Zero);
             var returned = CoreRT_Point_createWithXYZ(x,y,z, out outError);
-            InteropTrace.Log.EndNativeCall(wrapperTraceHandle, returned, outError);
+            InteropTrace.Log.EndNativeCall(callId, returned, outError);
             // This follows the same order as the 2D constructors: store the handle, dispose on
             // error, then check.
             SetHandle(returned);
@@ -112,9 +112,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public CorePoint(double x, double y, double z, CoreSpatialReference spatialReference) : this(System.IntPtr.Zero)
         {
             System.IntPtr outError;
-            var wrapperTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Point_createWithXYZSpatialReference", System.IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Point_createWithXYZSpatialReference", System.IntPtr.Zero);
             var returned = CoreRT_Point_createWithXYZSpatialReference(x,y,z, spatialReference, out outError);
-            InteropTrace.Log.EndNativeCall(wrapperTraceHandle, returned, outError);
+            InteropTrace.Log.EndNativeCall(callId, returned, outError);
             System.GC.KeepAlive(spatialReference);
             SetHandle(returned);
             if (outError != System.IntPtr.Zero)
@@ -133,10 +133,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 System.IntPtr outError;
                 // The trace is tagged with this point's handle, unlike the creation calls, which
                 // pass zero.
-                var wrapperTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Point_getM", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Point_getM", this.Handle);
                 var returned = CoreRT_Point_getM(this, out outError);
                 // The result is a double, not a handle, so zero is logged in its place.
-                InteropTrace.Log.EndNativeCall(wrapperTraceHandle, System.IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outError);
                 // Once this.Handle has been read, nothing else keeps this wrapper alive during the
                 // native call. Without this it could be finalized mid-call.
                 System.GC.KeepAlive(this);
@@ -153,9 +153,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr outError;
-                var wrapperTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Point_getX", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Point_getX", this.Handle);
                 var returned = CoreRT_Point_getX(this, out outError);
-                InteropTrace.Log.EndNativeCall(wrapperTraceHandle, System.IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return returned;
@@ -169,9 +169,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr outError;
-                var wrapperTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Point_getY", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Point_getY", this.Handle);
                 var returned = CoreRT_Point_getY(this, out outError);
-                InteropTrace.Log.EndNativeCall(wrapperTraceHandle, System.IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return returned;
@@ -185,9 +185,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr outError;
-                var wrapperTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Point_getZ", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Point_getZ", this.Handle);
                 var returned = CoreRT_Point_getZ(this, out outError);
-                InteropTrace.Log.EndNativeCall(wrapperTraceHandle, System.IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return returned;
@@ -205,9 +205,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // This is a factory rather than a constructor because a constructor taking three
             // doubles would clash with the 3D constructor.
             System.IntPtr outError;
-            var wrapperTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Point_createWithM", System.IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Point_createWithM", System.IntPtr.Zero);
             var returned = CoreRT_Point_createWithM(x,y,m, out outError);
-            InteropTrace.Log.EndNativeCall(wrapperTraceHandle, returned, outError);
+            InteropTrace.Log.EndNativeCall(callId, returned, outError);
             // The point is wrapped before the error check. If native code returns a zero handle,
             // the result is null even though the return type is non-nullable.
             CorePoint wrapped = PrivateCreateFromHandle(returned);
@@ -225,9 +225,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static CorePoint CreateWithM(double x, double y, double m, CoreSpatialReference spatialReference)
         {
             System.IntPtr outError;
-            var wrapperTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Point_createWithMSpatialReference", System.IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Point_createWithMSpatialReference", System.IntPtr.Zero);
             var returned = CoreRT_Point_createWithMSpatialReference(x,y,m, spatialReference, out outError);
-            InteropTrace.Log.EndNativeCall(wrapperTraceHandle, returned, outError);
+            InteropTrace.Log.EndNativeCall(callId, returned, outError);
             CorePoint wrapped = PrivateCreateFromHandle(returned);
             // Keeps the spatial reference alive until the native call and the wrapping are done.
             // The new point wraps only the returned handle.
@@ -248,9 +248,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // Sets both z and m. Its name matches the 2D overload with m, and the two are told
             // apart only by argument count.
             System.IntPtr outError;
-            var wrapperTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Point_createWithZM", System.IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Point_createWithZM", System.IntPtr.Zero);
             var returned = CoreRT_Point_createWithZM(x,y,z,m, out outError);
-            InteropTrace.Log.EndNativeCall(wrapperTraceHandle, returned, outError);
+            InteropTrace.Log.EndNativeCall(callId, returned, outError);
             CorePoint wrapped = PrivateCreateFromHandle(returned);
             Interop.CheckError(outError);
             return wrapped;
@@ -267,9 +267,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static CorePoint CreateWithM(double x, double y, double z, double m, CoreSpatialReference spatialReference)
         {
             System.IntPtr outError;
-            var wrapperTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Point_createWithZMSpatialReference", System.IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Point_createWithZMSpatialReference", System.IntPtr.Zero);
             var returned = CoreRT_Point_createWithZMSpatialReference(x,y,z,m, spatialReference, out outError);
-            InteropTrace.Log.EndNativeCall(wrapperTraceHandle, returned, outError);
+            InteropTrace.Log.EndNativeCall(callId, returned, outError);
             CorePoint wrapped = PrivateCreateFromHandle(returned);
             System.GC.KeepAlive(spatialReference);
             Interop.CheckError(outError);
@@ -291,11 +291,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // The error slot is passed by pointer. Taking its address counts as assigning it under
             // C# definite-assignment rules, so it can be read after the call.
             System.IntPtr outError;
-            var wrapperTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Point_values", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Point_values", this.Handle);
             // Argument order must match the native signature: x, y, z, m, hash, flags, then the
             // error pointer.
             CoreRT_Point_values(this, out outX, out outY, out outZ, out outM, out outHash, out outGeometryFlags, &outError);
-            InteropTrace.Log.EndNativeCall(wrapperTraceHandle, System.IntPtr.Zero, outError);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outError);
             System.GC.KeepAlive(this);
             Interop.CheckError(outError);
         }

@@ -35,11 +35,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(System.IntPtr* errorInfoHandle)
         {
-            var wrapperTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_PointBarrier_destroy", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PointBarrier_destroy", this.Handle);
             CoreRT_PointBarrier_destroy(this, errorInfoHandle);
             // Logged after the destroy call. The handle value serves only to match the trace entry
             // and is not used to reach the native object again.
-            InteropTrace.Log.HandleDestroyed(wrapperTraceHandle, this.Handle);
+            InteropTrace.Log.HandleDestroyed(callId, this.Handle);
         }
 
 
@@ -59,9 +59,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             System.IntPtr outError;
             // The trace starts with a zero handle because the barrier does not exist until this
             // call returns.
-            var wrapperTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_PointBarrier_createWithPoint", System.IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PointBarrier_createWithPoint", System.IntPtr.Zero);
             var returned = CoreRT_PointBarrier_createWithPoint(point, out outError);
-            InteropTrace.Log.EndNativeCall(wrapperTraceHandle, returned, outError);
+            InteropTrace.Log.EndNativeCall(callId, returned, outError);
             // Keeps the point wrapper reachable until the native call has finished reading its
             // handle.
             System.GC.KeepAlive(point);
@@ -82,9 +82,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr outError;
-                var wrapperTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_PointBarrier_getBarrierId", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PointBarrier_getBarrierId", this.Handle);
                 var returned = CoreRT_PointBarrier_getBarrierId(this, out outError);
-                InteropTrace.Log.EndNativeCall(wrapperTraceHandle, System.IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outError);
                 // Keeps this wrapper alive until the native call has finished with its handle.
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
@@ -95,9 +95,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr outError;
-                var wrapperTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_PointBarrier_setBarrierId", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PointBarrier_setBarrierId", this.Handle);
                 CoreRT_PointBarrier_setBarrierId(this, value, out outError);
-                InteropTrace.Log.EndNativeCall(wrapperTraceHandle, System.IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
             }
@@ -110,9 +110,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr outError;
-                var wrapperTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_PointBarrier_getCurbApproach", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PointBarrier_getCurbApproach", this.Handle);
                 var returned = CoreRT_PointBarrier_getCurbApproach(this, out outError);
-                InteropTrace.Log.EndNativeCall(wrapperTraceHandle, System.IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return returned;
@@ -120,9 +120,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr outError;
-                var wrapperTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_PointBarrier_setCurbApproach", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PointBarrier_setCurbApproach", this.Handle);
                 CoreRT_PointBarrier_setCurbApproach(this, value, out outError);
-                InteropTrace.Log.EndNativeCall(wrapperTraceHandle, System.IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
             }
@@ -135,11 +135,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr outError;
-                var wrapperTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_PointBarrier_getGeometry", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PointBarrier_getGeometry", this.Handle);
                 var returned = CoreRT_PointBarrier_getGeometry(this, out outError);
                 // The returned handle is logged here because it names a native object, unlike
                 // getters that return plain values.
-                InteropTrace.Log.EndNativeCall(wrapperTraceHandle, returned, outError);
+                InteropTrace.Log.EndNativeCall(callId, returned, outError);
                 // A new CorePoint wrapper is made on each read, so two reads never yield the same
                 // instance. A zero handle gives null.
                 CorePoint wrapped = CorePoint.PrivateCreateFromHandle(returned);
@@ -150,9 +150,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr outError;
-                var wrapperTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_PointBarrier_setGeometry", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PointBarrier_setGeometry", this.Handle);
                 CoreRT_PointBarrier_setGeometry(this, value, out outError);
-                InteropTrace.Log.EndNativeCall(wrapperTraceHandle, System.IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outError);
                 System.GC.KeepAlive(this);
                 // value is passed as a handle, so it must also stay reachable until the native
                 // call has finished.
@@ -168,9 +168,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr outError;
-                var wrapperTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_PointBarrier_getLocationStatus", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PointBarrier_getLocationStatus", this.Handle);
                 var returned = CoreRT_PointBarrier_getLocationStatus(this, out outError);
-                InteropTrace.Log.EndNativeCall(wrapperTraceHandle, System.IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return returned;
@@ -184,12 +184,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr outError;
-                var wrapperTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_PointBarrier_getName", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PointBarrier_getName", this.Handle);
                 var returned = CoreRT_PointBarrier_getName(this, out outError);
                 // Converted right after the call, so the managed string exists before tracing and
                 // the error check run.
                 string convertedReturned = Interop.ConvertString(returned);
-                InteropTrace.Log.EndNativeCall(wrapperTraceHandle, System.IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return convertedReturned;
@@ -197,11 +197,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr outError;
-                var wrapperTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_PointBarrier_setName", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PointBarrier_setName", this.Handle);
                 // The managed name is converted for native code inline, as part of the call's
                 // arguments.
                 CoreRT_PointBarrier_setName(this, Interop.PassStringToCore(value), out outError);
-                InteropTrace.Log.EndNativeCall(wrapperTraceHandle, System.IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
             }
@@ -214,9 +214,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr outError;
-                var wrapperTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_PointBarrier_getType", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PointBarrier_getType", this.Handle);
                 var returned = CoreRT_PointBarrier_getType(this, out outError);
-                InteropTrace.Log.EndNativeCall(wrapperTraceHandle, System.IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return returned;
@@ -224,9 +224,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr outError;
-                var wrapperTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_PointBarrier_setType", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PointBarrier_setType", this.Handle);
                 CoreRT_PointBarrier_setType(this, value, out outError);
-                InteropTrace.Log.EndNativeCall(wrapperTraceHandle, System.IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
             }
@@ -240,9 +240,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // Costs are looked up by network attribute name, so each name carries its own added
             // cost.
             System.IntPtr outError;
-            var wrapperTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_PointBarrier_getAddedCost", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PointBarrier_getAddedCost", this.Handle);
             var returned = CoreRT_PointBarrier_getAddedCost(this, Interop.PassStringToCore(attributeName), out outError);
-            InteropTrace.Log.EndNativeCall(wrapperTraceHandle, System.IntPtr.Zero, outError);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outError);
             System.GC.KeepAlive(this);
             Interop.CheckError(outError);
             return returned;
@@ -255,11 +255,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public void SetAddedCost(string? attributeName, double addedCost)
         {
             System.IntPtr outError;
-            var wrapperTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_PointBarrier_setAddedCost", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PointBarrier_setAddedCost", this.Handle);
             // The attribute name and the cost are passed together, so each call sets the cost for
             // one name only.
             CoreRT_PointBarrier_setAddedCost(this, Interop.PassStringToCore(attributeName), addedCost, out outError);
-            InteropTrace.Log.EndNativeCall(wrapperTraceHandle, System.IntPtr.Zero, outError);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outError);
             System.GC.KeepAlive(this);
             Interop.CheckError(outError);
         }

@@ -21,9 +21,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // registered at the end.
             System.IntPtr outErrorHandle;
 
-            long a0 = InteropTrace.Log.BeginNativeCall("CoreRT_PointCloudLayer_createWithItem", System.IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PointCloudLayer_createWithItem", System.IntPtr.Zero);
             System.IntPtr __result = CoreRT_PointCloudLayer_createWithItem(item, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(a0, __result, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result, outErrorHandle);
             System.GC.KeepAlive(item);
             SetHandle(__result);
             
@@ -51,11 +51,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             System.IntPtr outErrorHandle;
 
-            long a0 = InteropTrace.Log.BeginNativeCall("CoreRT_PointCloudLayer_createWithURI", System.IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PointCloudLayer_createWithURI", System.IntPtr.Zero);
             // The URI crosses through Interop.PassStringToCore, so no managed argument object
             // needs a keep-alive, and the handle is stored next.
             System.IntPtr __result = CoreRT_PointCloudLayer_createWithURI(Interop.PassStringToCore(uri), &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(a0, __result, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result, outErrorHandle);
             SetHandle(__result);
             
             if (outErrorHandle != System.IntPtr.Zero)
@@ -143,11 +143,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get 
             {
                 System.IntPtr outErrorHandle;
-                long a0 = InteropTrace.Log.BeginNativeCall("CoreRT_PointCloudLayer_getURI", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PointCloudLayer_getURI", Handle);
                 // The native string is converted to a managed string before the end trace and the
                 // error check.
                 System.String __result = Interop.ConvertString(CoreRT_PointCloudLayer_getURI(this, &outErrorHandle));
-                InteropTrace.Log.EndNativeCall(a0, System.IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorHandle);
                 System.GC.KeepAlive(this);
                 // Check for any error from the C++ side, and throw a .NET exception if appropriate.
                 Interop.CheckError(outErrorHandle);
@@ -157,9 +157,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set 
             {
                 System.IntPtr outErrorHandle;
-                long a0 = InteropTrace.Log.BeginNativeCall("CoreRT_PointCloudLayer_setURI", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PointCloudLayer_setURI", Handle);
                 CoreRT_PointCloudLayer_setURI(this, Interop.PassStringToCore(value), &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(a0, System.IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorHandle);
                 System.GC.KeepAlive(this);
                 // Check for any error from the C++ side, and throw a .NET exception if appropriate.
                 Interop.CheckError(outErrorHandle);
@@ -176,9 +176,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get 
             {
                 System.IntPtr outErrorHandle;
-                long a0 = InteropTrace.Log.BeginNativeCall("CoreRT_PointCloudLayer_getAltitudeOffset", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PointCloudLayer_getAltitudeOffset", Handle);
                 System.Double __result = CoreRT_PointCloudLayer_getAltitudeOffset(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(a0, System.IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorHandle);
                 System.GC.KeepAlive(this);
                 // Check for any error from the C++ side, and throw a .NET exception if appropriate.
                 Interop.CheckError(outErrorHandle);
@@ -188,9 +188,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set 
             {
                 System.IntPtr outErrorHandle;
-                long a0 = InteropTrace.Log.BeginNativeCall("CoreRT_PointCloudLayer_setAltitudeOffset", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PointCloudLayer_setAltitudeOffset", Handle);
                 CoreRT_PointCloudLayer_setAltitudeOffset(this, value, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(a0, System.IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorHandle);
                 System.GC.KeepAlive(this);
                 // Check for any error from the C++ side, and throw a .NET exception if appropriate.
                 Interop.CheckError(outErrorHandle);
@@ -203,9 +203,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get 
             {
                 System.IntPtr outErrorHandle;
-                long a0 = InteropTrace.Log.BeginNativeCall("CoreRT_PointCloudLayer_getAltitudeUnit", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PointCloudLayer_getAltitudeUnit", Handle);
                 System.IntPtr __result = CoreRT_PointCloudLayer_getAltitudeUnit(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(a0, __result, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, outErrorHandle);
                 // A zero handle from native code gives a null unit.
                 CoreLinearUnit __returned = CoreLinearUnit.PrivateCreateFromHandle(__result);            
                 System.GC.KeepAlive(this);
@@ -217,9 +217,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set 
             {
                 System.IntPtr outErrorHandle;
-                long a0 = InteropTrace.Log.BeginNativeCall("CoreRT_PointCloudLayer_setAltitudeUnit", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PointCloudLayer_setAltitudeUnit", Handle);
                 CoreRT_PointCloudLayer_setAltitudeUnit(this, value, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(a0, System.IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorHandle);
                 // The unit is kept reachable as well as the layer, since its handle is passed to
                 // native code.
                 System.GC.KeepAlive(this);

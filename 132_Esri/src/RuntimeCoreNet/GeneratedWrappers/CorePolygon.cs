@@ -18,10 +18,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
 
             System.IntPtr outErrorHandle;
-            long a0 = InteropTrace.Log.BeginNativeCall("CoreRT_Polygon_toPolyline", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Polygon_toPolyline", Handle);
             // The end trace records the handle of the new polyline.
             System.IntPtr __result = CoreRT_Polygon_toPolyline(this, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(a0, __result, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result, outErrorHandle);
             // A zero handle from the native call gives null instead of a polyline.
             CorePolyline __returned = CorePolyline.PrivateCreateFromHandle(__result);            
             System.GC.KeepAlive(this);

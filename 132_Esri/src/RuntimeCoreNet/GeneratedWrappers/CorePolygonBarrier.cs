@@ -64,9 +64,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(System.IntPtr* errorInfoHandle)
         {
-            long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PolygonBarrier_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PolygonBarrier_destroy", Handle);
              CoreRT_PolygonBarrier_destroy((System.IntPtr)this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(__trace, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -103,9 +103,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
             System.IntPtr __result, __errorInfo;
             // Traced with a zero handle because no native object exists yet.
-            long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PolygonBarrier_createWithPolygon", System.IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PolygonBarrier_createWithPolygon", System.IntPtr.Zero);
             __result = CoreRT_PolygonBarrier_createWithPolygon((System.IntPtr)polygon, &__errorInfo);
-            InteropTrace.Log.EndNativeCall(__trace, __result, __errorInfo);
+            InteropTrace.Log.EndNativeCall(callId, __result, __errorInfo);
             // Keeps polygon reachable until the native call returns, so its finalizer cannot
             // release the handle while the native side is using it.
             GC.KeepAlive(polygon);
@@ -128,10 +128,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
             System.IntPtr __errorInfo;
-            long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PolygonBarrier_getBarrierId", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PolygonBarrier_getBarrierId", Handle);
              int __result = CoreRT_PolygonBarrier_getBarrierId((System.IntPtr)this, &__errorInfo);
             // Results that are not handles are traced with IntPtr.Zero in the result slot.
-            InteropTrace.Log.EndNativeCall(__trace, IntPtr.Zero, __errorInfo);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
             // Placed after the native call so that this wrapper, and therefore its handle,
             // outlives the call.
             GC.KeepAlive(this);
@@ -144,9 +144,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
             System.IntPtr __errorInfo;
-            long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PolygonBarrier_setBarrierId", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PolygonBarrier_setBarrierId", Handle);
              CoreRT_PolygonBarrier_setBarrierId((System.IntPtr)this, value, &__errorInfo);
-            InteropTrace.Log.EndNativeCall(__trace, IntPtr.Zero, __errorInfo);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
             GC.KeepAlive(this);
 
 
@@ -164,9 +164,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
             System.IntPtr __errorInfo;
-            long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PolygonBarrier_getGeometry", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PolygonBarrier_getGeometry", Handle);
              System.IntPtr __result = CoreRT_PolygonBarrier_getGeometry((System.IntPtr)this, &__errorInfo);
-            InteropTrace.Log.EndNativeCall(__trace, __result, __errorInfo);
+            InteropTrace.Log.EndNativeCall(callId, __result, __errorInfo);
             // The wrapper is built before the error check. If the check raises, the wrapper is
             // never returned to the caller.
             var __mapped_result = CorePolygon.PrivateCreateFromHandle(__result);
@@ -180,9 +180,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
             System.IntPtr __errorInfo;
-            long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PolygonBarrier_setGeometry", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PolygonBarrier_setGeometry", Handle);
             CoreRT_PolygonBarrier_setGeometry((System.IntPtr)this, (System.IntPtr)value!, &__errorInfo);
-            InteropTrace.Log.EndNativeCall(__trace, IntPtr.Zero, __errorInfo);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
             GC.KeepAlive(this);
             // Keeps the new geometry reachable until the native setter has received its handle.
             GC.KeepAlive(value);
@@ -199,10 +199,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
             System.IntPtr __errorInfo;
-            long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PolygonBarrier_getName", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PolygonBarrier_getName", Handle);
              // The native string is converted to a managed string before the error is checked.
              string __unmarshalledreturn = Interop.ConvertString(CoreRT_PolygonBarrier_getName((System.IntPtr)this, &__errorInfo));
-            InteropTrace.Log.EndNativeCall(__trace, IntPtr.Zero, __errorInfo);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
             GC.KeepAlive(this);
 
 
@@ -213,9 +213,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
             System.IntPtr __errorInfo;
-            long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PolygonBarrier_setName", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PolygonBarrier_setName", Handle);
              NativeSetName((System.IntPtr)this, Interop.PassStringToCore(value), &__errorInfo);
-            InteropTrace.Log.EndNativeCall(__trace, IntPtr.Zero, __errorInfo);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
             GC.KeepAlive(this);
 
 
@@ -230,9 +230,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
             System.IntPtr __errorInfo;
-            long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PolygonBarrier_getType", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PolygonBarrier_getType", Handle);
              CoreBarrierType __result = CoreRT_PolygonBarrier_getType((System.IntPtr)this, &__errorInfo);
-            InteropTrace.Log.EndNativeCall(__trace, IntPtr.Zero, __errorInfo);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
             GC.KeepAlive(this);
 
 
@@ -243,9 +243,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
             System.IntPtr __errorInfo;
-            long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PolygonBarrier_setType", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PolygonBarrier_setType", Handle);
              CoreRT_PolygonBarrier_setType((System.IntPtr)this, value, &__errorInfo);
-            InteropTrace.Log.EndNativeCall(__trace, IntPtr.Zero, __errorInfo);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
             GC.KeepAlive(this);
 
 
@@ -261,9 +261,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe double GetScaleFactorForCost(string attributeName)
         {
             System.IntPtr __errorInfo;
-            long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PolygonBarrier_getScaleFactorForCost", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PolygonBarrier_getScaleFactorForCost", Handle);
              double __result = NativeGetScaleFactorForCost((System.IntPtr)this, Interop.PassStringToCore(attributeName), &__errorInfo);
-            InteropTrace.Log.EndNativeCall(__trace, IntPtr.Zero, __errorInfo);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
             GC.KeepAlive(this);
 
 
@@ -279,9 +279,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetScaleFactorForCost(string attributeName, double scaleFactor)
         {
             System.IntPtr __errorInfo;
-            long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PolygonBarrier_setScaleFactorForCost", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PolygonBarrier_setScaleFactorForCost", Handle);
              NativeSetScaleFactorForCost((System.IntPtr)this, Interop.PassStringToCore(attributeName), scaleFactor, &__errorInfo);
-            InteropTrace.Log.EndNativeCall(__trace, IntPtr.Zero, __errorInfo);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
             GC.KeepAlive(this);
 
 

@@ -59,9 +59,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
 
             System.IntPtr __result, __errorInfo;
-            long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PolygonBuilder_createFromPolygon", System.IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PolygonBuilder_createFromPolygon", System.IntPtr.Zero);
             __result = CoreRT_PolygonBuilder_createFromPolygon((System.IntPtr)polygon, &__errorInfo);
-            InteropTrace.Log.EndNativeCall(__trace, __result, __errorInfo);
+            InteropTrace.Log.EndNativeCall(callId, __result, __errorInfo);
             GC.KeepAlive(polygon);
 
             // The handle is stored before the error check so that Dispose can release a partly
@@ -79,9 +79,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
 
             System.IntPtr __result, __errorInfo;
-            long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PolygonBuilder_createFromSpatialReference", System.IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PolygonBuilder_createFromSpatialReference", System.IntPtr.Zero);
             __result = CoreRT_PolygonBuilder_createFromSpatialReference((System.IntPtr)spatialReference, &__errorInfo);
-            InteropTrace.Log.EndNativeCall(__trace, __result, __errorInfo);
+            InteropTrace.Log.EndNativeCall(callId, __result, __errorInfo);
             GC.KeepAlive(spatialReference);
 
             SetHandle(__result);
@@ -99,9 +99,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
 
             System.IntPtr __result, __errorInfo;
-            long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PolygonBuilder_createWithCapacity", System.IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PolygonBuilder_createWithCapacity", System.IntPtr.Zero);
             __result = CoreRT_PolygonBuilder_createWithCapacity(capacity, (System.IntPtr)spatialReference, &__errorInfo);
-            InteropTrace.Log.EndNativeCall(__trace, __result, __errorInfo);
+            InteropTrace.Log.EndNativeCall(callId, __result, __errorInfo);
             GC.KeepAlive(spatialReference);
 
             SetHandle(__result);
@@ -119,9 +119,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
 
             System.IntPtr __errorInfo;
-            long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PolygonBuilder_toPolyline", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PolygonBuilder_toPolyline", Handle);
              System.IntPtr __result = CoreRT_PolygonBuilder_toPolyline((System.IntPtr)this, &__errorInfo);
-            InteropTrace.Log.EndNativeCall(__trace, __result, __errorInfo);
+            InteropTrace.Log.EndNativeCall(callId, __result, __errorInfo);
             var __mapped_result = CorePolyline.PrivateCreateFromHandle(__result);
             // Keeps the builder alive until the native conversion has returned.
             GC.KeepAlive(this);

@@ -64,9 +64,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(System.IntPtr* errorInfoHandle)
         {
-            long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PolylineBarrier_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PolylineBarrier_destroy", Handle);
              CoreRT_PolylineBarrier_destroy((System.IntPtr)this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(__trace, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -103,9 +103,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
             System.IntPtr __result, __errorInfo;
             // Traced with a zero handle because the native barrier does not exist yet.
-            long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PolylineBarrier_createWithPolyline", System.IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PolylineBarrier_createWithPolyline", System.IntPtr.Zero);
             __result = CoreRT_PolylineBarrier_createWithPolyline((System.IntPtr)polyline, &__errorInfo);
-            InteropTrace.Log.EndNativeCall(__trace, __result, __errorInfo);
+            InteropTrace.Log.EndNativeCall(callId, __result, __errorInfo);
             // Keeps polyline reachable until the native call returns, so its finalizer cannot
             // release the handle mid-call.
             GC.KeepAlive(polyline);
@@ -128,10 +128,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
             System.IntPtr __errorInfo;
-            long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PolylineBarrier_getBarrierId", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PolylineBarrier_getBarrierId", Handle);
              int __result = CoreRT_PolylineBarrier_getBarrierId((System.IntPtr)this, &__errorInfo);
             // The trace records IntPtr.Zero as the result because an int is not a handle.
-            InteropTrace.Log.EndNativeCall(__trace, IntPtr.Zero, __errorInfo);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
             // Keeps this wrapper, and so its handle, alive until the native call has returned.
             GC.KeepAlive(this);
 
@@ -143,9 +143,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
             System.IntPtr __errorInfo;
-            long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PolylineBarrier_setBarrierId", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PolylineBarrier_setBarrierId", Handle);
              CoreRT_PolylineBarrier_setBarrierId((System.IntPtr)this, value, &__errorInfo);
-            InteropTrace.Log.EndNativeCall(__trace, IntPtr.Zero, __errorInfo);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
             GC.KeepAlive(this);
 
 
@@ -163,9 +163,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
             System.IntPtr __errorInfo;
-            long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PolylineBarrier_getGeometry", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PolylineBarrier_getGeometry", Handle);
              System.IntPtr __result = CoreRT_PolylineBarrier_getGeometry((System.IntPtr)this, &__errorInfo);
-            InteropTrace.Log.EndNativeCall(__trace, __result, __errorInfo);
+            InteropTrace.Log.EndNativeCall(callId, __result, __errorInfo);
             // The wrapper is created before CheckError. If an error is raised, the wrapper is not
             // returned.
             var __mapped_result = CorePolyline.PrivateCreateFromHandle(__result);
@@ -179,9 +179,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
             System.IntPtr __errorInfo;
-            long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PolylineBarrier_setGeometry", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PolylineBarrier_setGeometry", Handle);
             CoreRT_PolylineBarrier_setGeometry((System.IntPtr)this, (System.IntPtr)value!, &__errorInfo);
-            InteropTrace.Log.EndNativeCall(__trace, IntPtr.Zero, __errorInfo);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
             GC.KeepAlive(this);
             // Keeps the new geometry reachable until the native setter has received its handle.
             GC.KeepAlive(value);
@@ -198,10 +198,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
             System.IntPtr __errorInfo;
-            long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PolylineBarrier_getName", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PolylineBarrier_getName", Handle);
              // The interop string is converted to a managed string before the error check.
              string __unmarshalledreturn = Interop.ConvertString(CoreRT_PolylineBarrier_getName((System.IntPtr)this, &__errorInfo));
-            InteropTrace.Log.EndNativeCall(__trace, IntPtr.Zero, __errorInfo);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
             GC.KeepAlive(this);
 
 
@@ -212,9 +212,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
             System.IntPtr __errorInfo;
-            long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PolylineBarrier_setName", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PolylineBarrier_setName", Handle);
              NativeSetName((System.IntPtr)this, Interop.PassStringToCore(value), &__errorInfo);
-            InteropTrace.Log.EndNativeCall(__trace, IntPtr.Zero, __errorInfo);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
             GC.KeepAlive(this);
 
 
@@ -232,9 +232,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
             System.IntPtr __errorInfo;
-            long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PolylineBarrier_getType", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PolylineBarrier_getType", Handle);
              CoreBarrierType __result = CoreRT_PolylineBarrier_getType((System.IntPtr)this, &__errorInfo);
-            InteropTrace.Log.EndNativeCall(__trace, IntPtr.Zero, __errorInfo);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
             GC.KeepAlive(this);
 
 
@@ -245,9 +245,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
             System.IntPtr __errorInfo;
-            long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PolylineBarrier_setType", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PolylineBarrier_setType", Handle);
              CoreRT_PolylineBarrier_setType((System.IntPtr)this, value, &__errorInfo);
-            InteropTrace.Log.EndNativeCall(__trace, IntPtr.Zero, __errorInfo);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
             GC.KeepAlive(this);
 
 
@@ -263,9 +263,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe double GetScaleFactorForCost(string attributeName)
         {
             System.IntPtr __errorInfo;
-            long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PolylineBarrier_getScaleFactorForCost", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PolylineBarrier_getScaleFactorForCost", Handle);
              double __result = NativeGetScaleFactorForCost((System.IntPtr)this, Interop.PassStringToCore(attributeName), &__errorInfo);
-            InteropTrace.Log.EndNativeCall(__trace, IntPtr.Zero, __errorInfo);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
             GC.KeepAlive(this);
 
 
@@ -281,9 +281,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetScaleFactorForCost(string attributeName, double scaleFactor)
         {
             System.IntPtr __errorInfo;
-            long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PolylineBarrier_setScaleFactorForCost", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PolylineBarrier_setScaleFactorForCost", Handle);
              NativeSetScaleFactorForCost((System.IntPtr)this, Interop.PassStringToCore(attributeName), scaleFactor, &__errorInfo);
-            InteropTrace.Log.EndNativeCall(__trace, IntPtr.Zero, __errorInfo);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
             GC.KeepAlive(this);
 
 

@@ -62,12 +62,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CorePolylineBuilder(CorePolyline polyline) : this(IntPtr.Zero)
         {
             IntPtr errorHandle;
-            long key = InteropTrace.Log.BeginNativeCall("CoreRT_PolylineBuilder_createFromPolyline", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PolylineBuilder_createFromPolyline", IntPtr.Zero);
 
             // The polyline is passed as a handle, so the KeepAlive below keeps the managed wrapper
             // reachable until this native call has returned.
             IntPtr handle = CoreRT_PolylineBuilder_createFromPolyline(polyline, &errorHandle);
-            InteropTrace.Log.EndNativeCall(key, handle, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, handle, errorHandle);
 
             GC.KeepAlive(polyline); // De-GC root arguments
 
@@ -91,10 +91,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CorePolylineBuilder(CoreSpatialReference spatialReference) : this(IntPtr.Zero)
         {
             IntPtr errorHandle;
-            long key = InteropTrace.Log.BeginNativeCall("CoreRT_PolylineBuilder_createFromSpatialReference", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PolylineBuilder_createFromSpatialReference", IntPtr.Zero);
 
             IntPtr handle = CoreRT_PolylineBuilder_createFromSpatialReference(spatialReference, &errorHandle);
-            InteropTrace.Log.EndNativeCall(key, handle, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, handle, errorHandle);
 
             GC.KeepAlive(spatialReference); // De-GC root arguments
 
@@ -116,12 +116,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         internal unsafe CorePolylineBuilder(Int64 capacity, CoreSpatialReference spatialReference) : this(IntPtr.Zero)
         {
             IntPtr errorHandle;
-            long key = InteropTrace.Log.BeginNativeCall("CoreRT_PolylineBuilder_createWithCapacity", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PolylineBuilder_createWithCapacity", IntPtr.Zero);
 
             // The capacity goes to the native side unchanged as a 64-bit value; no range check is
             // made here.
             IntPtr handle = CoreRT_PolylineBuilder_createWithCapacity(capacity, spatialReference, &errorHandle);
-            InteropTrace.Log.EndNativeCall(key, handle, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, handle, errorHandle);
 
             GC.KeepAlive(spatialReference); // De-GC root arguments
 

@@ -43,9 +43,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupElement_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupElement_destroy", Handle);
             CoreRT_PopupElement_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(nativeCallId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         protected override void DisposeCallbacks()
@@ -72,9 +72,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr outError;
             // The concrete wrapper class is chosen from the native object type, so callers get the
             // subclass that matches the element.
-            var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupElement_getObjectType", ptr);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupElement_getObjectType", ptr);
             var type = CoreRT_PopupElement_getObjectType(ptr, &outError);
-            InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, outError);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
             // The error from the type query is checked before the type value is used to pick a
             // class.
             Interop.CheckError(outError);
@@ -128,10 +128,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outError;
-                var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupElement_getIsEvaluated", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupElement_getIsEvaluated", Handle);
                 // The native flag is a signed byte, and any nonzero value counts as true.
                 var __result = CoreRT_PopupElement_getIsEvaluated(this, &__outError) != 0;
-                InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, __outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
                 // Keeps this wrapper reachable until the native call has returned, so its handle
                 // cannot be released while the call is still using it.
                 GC.KeepAlive(this);
@@ -152,11 +152,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outError;
-                var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupElement_getObjectType", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupElement_getObjectType", Handle);
                 // This is the same native query PrivateCreateFromHandle makes on a raw pointer,
                 // but here it runs on this wrapper's own handle.
                 var __result = CoreRT_PopupElement_getObjectType(this, &__outError);
-                InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, __outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outError);
                 return __result;
@@ -179,12 +179,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outError;
-                var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupElement_getUnknownJSON", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupElement_getUnknownJSON", Handle);
                 var __result = CoreRT_PopupElement_getUnknownJSON(this, &__outError);
 
                 // The raw handle is logged as the call's result before it is wrapped. Wrapping
                 // also happens before the error check.
-                InteropTrace.Log.EndNativeCall(nativeCallId, __result, __outError);
+                InteropTrace.Log.EndNativeCall(callId, __result, __outError);
                 var __runtimeCoreDictionaryResult = CoreDictionary.PrivateCreateFromHandle(__result);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outError); return __runtimeCoreDictionaryResult;
@@ -205,12 +205,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outError;
-                var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupElement_getUnsupportedJSON", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupElement_getUnsupportedJSON", Handle);
                 var __result = CoreRT_PopupElement_getUnsupportedJSON(this, &__outError);
 
                 // The raw handle is logged as the call's result before it is wrapped. Wrapping
                 // also happens before the error check.
-                InteropTrace.Log.EndNativeCall(nativeCallId, __result, __outError);
+                InteropTrace.Log.EndNativeCall(callId, __result, __outError);
                 var __runtimeCoreDictionaryResult = CoreDictionary.PrivateCreateFromHandle(__result);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outError); return __runtimeCoreDictionaryResult;
@@ -227,10 +227,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr __outError;
             // No wrapper exists yet, so the trace call uses a zero handle.
-            var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupElement_fromJSON", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupElement_fromJSON", IntPtr.Zero);
             var __result = CoreRT_PopupElement_fromJSON_Native(Interop.PassStringToCore(json), &__outError);
 
-            InteropTrace.Log.EndNativeCall(nativeCallId, __result, __outError);
+            InteropTrace.Log.EndNativeCall(callId, __result, __outError);
             // The result goes through PrivateCreateFromHandle, so the caller gets the subclass
             // matching the parsed element's type. A zero result gives null.
             var __runtimeCorePopupElementResult = PrivateCreateFromHandle(__result);
@@ -245,11 +245,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe string ToJSON()
         {
             IntPtr __outError;
-            var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupElement_toJSON", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupElement_toJSON", Handle);
             // The native string is converted to a managed string before the trace call and the
             // error check.
             var __result = Interop.ConvertString(CoreRT_PopupElement_toJSON(this, &__outError));
-            InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, __outError);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
             GC.KeepAlive(this);
             Interop.CheckError(__outError);
             return __result;

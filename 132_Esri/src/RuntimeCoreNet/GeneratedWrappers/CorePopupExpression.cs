@@ -169,9 +169,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 // Destory the handle we were passed to avoid a leak
                 IntPtr outPtr;
-                var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupExpression_destroy", handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupExpression_destroy", handle);
                 CoreRT_PopupExpression_destroy(handle, &outPtr);
-                InteropTrace.Log.HandleDestroyed(nativeCallId, handle);
+                InteropTrace.Log.HandleDestroyed(callId, handle);
                 // The destroy error is checked only after tracing. If the check throws, the
                 // existing wrapper is not returned.
                 Interop.CheckError(outPtr);
@@ -202,9 +202,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private unsafe static long GetCoreInstanceId(IntPtr handle)
         {
             IntPtr outError;
-            var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupExpression_getInstanceId", handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupExpression_getInstanceId", handle);
             var instanceId = CoreRT_PopupExpression_getInstanceId(handle, &outError);
-            InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, outError);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
             Interop.CheckError(outError);
             return instanceId;
         }
@@ -227,9 +227,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // about to become invalid.
                 _referenceTable.UnregisterInstance(InstanceId);
 
-                var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupExpression_destroy", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupExpression_destroy", Handle);
                 CoreRT_PopupExpression_destroy(this, errorInfoHandle);
-                InteropTrace.Log.HandleDestroyed(nativeCallId, Handle);
+                InteropTrace.Log.HandleDestroyed(callId, Handle);
                 // Zeroing the handle sends any later destroy down the else branch.
                 SetHandle(IntPtr.Zero);
             }
@@ -286,11 +286,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             this(IntPtr.Zero)
         {
             IntPtr outError;
-            var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupExpression_create", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupExpression_create", IntPtr.Zero);
             // The constructor chain above passed a zero handle, so nothing was registered before
             // this create.
             var __handle = CoreRT_PopupExpression_create(&outError);
-            InteropTrace.Log.EndNativeCall(nativeCallId, __handle, outError);
+            InteropTrace.Log.EndNativeCall(callId, __handle, outError);
             // The handle is stored before the error check so that Dispose can release an object
             // that was created even though an error was reported.
             SetHandle(__handle);
@@ -314,9 +314,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outError;
-                var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupExpression_getExpression", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupExpression_getExpression", Handle);
                 var result = Interop.ConvertString(CoreRT_PopupExpression_getExpression(this, &outError));
-                InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
                 // Keeps this wrapper reachable until the native call has returned. Every accessor
                 // below does the same.
                 GC.KeepAlive(this);
@@ -326,9 +326,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outError;
-                var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupExpression_setExpression", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupExpression_setExpression", Handle);
                 CoreRT_PopupExpression_setExpression_Native(this, Interop.PassStringToCore(value), &outError);
-                InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(outError);
             }
@@ -343,9 +343,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outError;
-                var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupExpression_getName", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupExpression_getName", Handle);
                 var result = Interop.ConvertString(CoreRT_PopupExpression_getName(this, &outError));
-                InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return result;
@@ -353,9 +353,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outError;
-                var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupExpression_setName", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupExpression_setName", Handle);
                 CoreRT_PopupExpression_setName_Native(this, Interop.PassStringToCore(value), &outError);
-                InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(outError);
             }
@@ -370,9 +370,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outError;
-                var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupExpression_getReturnType", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupExpression_getReturnType", Handle);
                 var result = CoreRT_PopupExpression_getReturnType(this, &outError);
-                InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return result;
@@ -380,9 +380,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outError;
-                var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupExpression_setReturnType", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupExpression_setReturnType", Handle);
                 CoreRT_PopupExpression_setReturnType(this, value, &outError);
-                InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(outError);
             }
@@ -397,9 +397,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outError;
-                var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupExpression_getTitle", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupExpression_getTitle", Handle);
                 var result = Interop.ConvertString(CoreRT_PopupExpression_getTitle(this, &outError));
-                InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return result;
@@ -407,9 +407,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outError;
-                var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupExpression_setTitle", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupExpression_setTitle", Handle);
                 CoreRT_PopupExpression_setTitle_Native(this, Interop.PassStringToCore(value), &outError);
-                InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(outError);
             }
@@ -423,9 +423,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         internal unsafe Int64 Hash()
         {
             IntPtr __outError;
-            var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupExpression_hash", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupExpression_hash", Handle);
             var __result = CoreRT_PopupExpression_hash(this, &__outError);
-            InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, __outError);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
             GC.KeepAlive(this);
             Interop.CheckError(__outError);
             return __result;
@@ -440,10 +440,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         internal unsafe bool IsEqual(CorePopupExpression handle2)
         {
             IntPtr __outError;
-            var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupExpression_isEqual", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupExpression_isEqual", Handle);
             // Any nonzero native result means equal.
             var __result = CoreRT_PopupExpression_isEqual(this, handle2, &__outError) != 0;
-            InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, __outError);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
             GC.KeepAlive(this);
             // The compared wrapper is kept alive as well, so neither handle is released while the
             // call is in progress.

@@ -33,9 +33,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             // The destroy is logged against the handle value, both before the native call and
             // after it.
-            var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupExpressionEvaluation_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupExpressionEvaluation_destroy", Handle);
             CoreRT_PopupExpressionEvaluation_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(nativeCallId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         protected override void DisposeCallbacks()
@@ -78,10 +78,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outError;
-                var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupExpressionEvaluation_getError", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupExpressionEvaluation_getError", Handle);
                 var __result = CoreRT_PopupExpressionEvaluation_getError(this, &__outError);
 
-                InteropTrace.Log.EndNativeCall(nativeCallId, __result, __outError);
+                InteropTrace.Log.EndNativeCall(callId, __result, __outError);
                 // The handle is wrapped before the error check. Per the summary, this returns null
                 // when the expression succeeded.
                 var __runtimeCoreErrorResult = CoreError.PrivateCreateFromHandle(__result);
@@ -99,10 +99,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outError;
-                var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupExpressionEvaluation_getPopupExpression", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupExpressionEvaluation_getPopupExpression", Handle);
                 var __result = CoreRT_PopupExpressionEvaluation_getPopupExpression(this, &__outError);
 
-                InteropTrace.Log.EndNativeCall(nativeCallId, __result, __outError);
+                InteropTrace.Log.EndNativeCall(callId, __result, __outError);
                 // This goes through CorePopupExpression's instance table. If a wrapper with the
                 // same instance ID is registered, that wrapper is returned and the extra handle is
                 // destroyed.
@@ -124,10 +124,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outError;
-                var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupExpressionEvaluation_getResult", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupExpressionEvaluation_getResult", Handle);
                 var __result = CoreRT_PopupExpressionEvaluation_getResult(this, &__outError);
 
-                InteropTrace.Log.EndNativeCall(nativeCallId, __result, __outError);
+                InteropTrace.Log.EndNativeCall(callId, __result, __outError);
                 // The concrete element type follows the expression's ReturnType, so callers must
                 // check or cast the CoreElement to match it.
                 var __runtimeCoreElementResult = CoreElement.PrivateCreateFromHandle(__result);

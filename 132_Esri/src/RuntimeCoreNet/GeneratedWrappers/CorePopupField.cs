@@ -78,11 +78,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
         {
-            long ____nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupField_destroy", base.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupField_destroy", base.Handle);
             // Passing this where a nint is expected relies on the wrapper's implicit conversion to
             // its handle. The same conversion is used in every native call below.
             CoreRT_PopupField_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(____nativeCallId, base.Handle);
+            InteropTrace.Log.HandleDestroyed(callId, base.Handle);
         }
 
         /// <summary>
@@ -127,11 +127,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             nint __outErrorHandle_native;
             // The trace starts with IntPtr.Zero because no native object exists yet. The returned
             // id pairs this entry with the EndNativeCall entry.
-            long ____nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupField_create", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupField_create", IntPtr.Zero);
             __result = CoreRT_PopupField_create(&__outErrorHandle_native); // CorePopupField::CorePopupField
             // This is traced before the error check, so a failed create is recorded together with
             // whatever handle and error handle it returned.
-            InteropTrace.Log.EndNativeCall(____nativeCallId, __result, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle_native);
 
             // Set the instance handle to a wrapper around the encapsulated native instance returned from the imported function.
             SetHandle(__result);
@@ -157,11 +157,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // Every member follows the same order: begin trace, native call, end trace,
                 // KeepAlive, then CheckError. As a result, a call that throws has still been
                 // traced.
-                long ____nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupField_getFieldName", base.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupField_getFieldName", base.Handle);
                 string ____result = Interop.ConvertString(CoreRT_PopupField_getFieldName(this, &__outErrorHandle_native)); // converting (CoreRT_PopupField_getFieldName) CoreInteropString => String
                 // The result slot is IntPtr.Zero because a string is not a handle. The same holds
                 // for every getter here that returns a value rather than an object.
-                InteropTrace.Log.EndNativeCall(____nativeCallId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 // KeepAlive this managed CorePopupField instance to ensure that it is not destroyed when a native wrapper instance (derived from CoreNative) is converted to its native handle via the CoreRuntimeCore.Convert helper methods.
                 // This method is not defined on the native class, and cannot fail, so will not leak the handle being converted.
                 GC.KeepAlive(this);
@@ -174,11 +174,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint __outErrorHandle_native;
-                long ____nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupField_setFieldName", base.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupField_setFieldName", base.Handle);
                 // A null value goes to PassStringToCore unchanged, because this setter has no null
                 // or empty check. The same is true of Label and Tooltip.
                 CoreRT_PopupField_setFieldName(this, Interop.PassStringToCore(value), &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(____nativeCallId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 // KeepAlive this managed CorePopupField instance to ensure that it is not destroyed when a native wrapper instance (derived from CoreNative) is converted to its native handle via the CoreRuntimeCore.Convert helper methods.
                 // This method is not defined on the native class, and cannot fail, so will not leak the handle being converted.
                 GC.KeepAlive(this);
@@ -197,9 +197,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __outErrorHandle_native;
-                long ____nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupField_getFormat", base.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupField_getFormat", base.Handle);
                 nint __result = CoreRT_PopupField_getFormat(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(____nativeCallId, __result, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle_native);
                 // A zero handle from native code becomes null here, so Format can be null. Each
                 // read wraps the handle in a new managed object, so compare formats by their
                 // properties, not by reference.
@@ -216,11 +216,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint __outErrorHandle_native;
-                long ____nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupField_setFormat", base.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupField_setFormat", base.Handle);
                 // value is turned into its raw handle for this call. That is why it needs its own
                 // KeepAlive below, so it stays reachable until the native call has returned.
                 CoreRT_PopupField_setFormat(this, value, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(____nativeCallId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 // KeepAlive this managed CorePopupField instance to ensure that it is not destroyed when a native wrapper instance (derived from CoreNative) is converted to its native handle via the CoreRuntimeCore.Convert helper methods.
                 // This method is not defined on the native class, and cannot fail, so will not leak the handle being converted.
                 GC.KeepAlive(this);
@@ -242,9 +242,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __outErrorHandle_native;
-                long ____nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupField_getIsEditable", base.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupField_getIsEditable", base.Handle);
                 bool ____result = CoreRT_PopupField_getIsEditable(this, &__outErrorHandle_native) != 0;
-                InteropTrace.Log.EndNativeCall(____nativeCallId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 // KeepAlive this managed CorePopupField instance to ensure that it is not destroyed when a native wrapper instance (derived from CoreNative) is converted to its native handle via the CoreRuntimeCore.Convert helper methods.
                 // This method is not defined on the native class, and cannot fail, so will not leak the handle being converted.
                 GC.KeepAlive(this);
@@ -257,9 +257,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint __outErrorHandle_native;
-                long ____nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupField_setIsEditable", base.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupField_setIsEditable", base.Handle);
                 CoreRT_PopupField_setIsEditable(this, (sbyte)(value ? 1 : 0), &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(____nativeCallId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 // KeepAlive this managed CorePopupField instance to ensure that it is not destroyed when a native wrapper instance (derived from CoreNative) is converted to its native handle via the CoreRuntimeCore.Convert helper methods.
                 // This method is not defined on the native class, and cannot fail, so will not leak the handle being converted.
                 GC.KeepAlive(this);
@@ -279,9 +279,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __outErrorHandle_native;
-                long ____nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupField_getIsVisible", base.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupField_getIsVisible", base.Handle);
                 bool ____result = CoreRT_PopupField_getIsVisible(this, &__outErrorHandle_native) != 0;
-                InteropTrace.Log.EndNativeCall(____nativeCallId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 // KeepAlive this managed CorePopupField instance to ensure that it is not destroyed when a native wrapper instance (derived from CoreNative) is converted to its native handle via the CoreRuntimeCore.Convert helper methods.
                 // This method is not defined on the native class, and cannot fail, so will not leak the handle being converted.
                 GC.KeepAlive(this);
@@ -294,9 +294,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint __outErrorHandle_native;
-                long ____nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupField_setIsVisible", base.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupField_setIsVisible", base.Handle);
                 CoreRT_PopupField_setIsVisible(this, (sbyte)(value ? 1 : 0), &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(____nativeCallId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 // KeepAlive this managed CorePopupField instance to ensure that it is not destroyed when a native wrapper instance (derived from CoreNative) is converted to its native handle via the CoreRuntimeCore.Convert helper methods.
                 // This method is not defined on the native class, and cannot fail, so will not leak the handle being converted.
                 GC.KeepAlive(this);
@@ -316,9 +316,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __outErrorHandle_native;
-                long ____nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupField_getLabel", base.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupField_getLabel", base.Handle);
                 string ____result = Interop.ConvertString(CoreRT_PopupField_getLabel(this, &__outErrorHandle_native)); // converting (CoreRT_PopupField_getLabel) CoreInteropString => String
-                InteropTrace.Log.EndNativeCall(____nativeCallId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 // KeepAlive this managed CorePopupField instance to ensure that it is not destroyed when a native wrapper instance (derived from CoreNative) is converted to its native handle via the CoreRuntimeCore.Convert helper methods.
                 // This method is not defined on the native class, and cannot fail, so will not leak the handle being converted.
                 GC.KeepAlive(this);
@@ -331,9 +331,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint __outErrorHandle_native;
-                long ____nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupField_setLabel", base.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupField_setLabel", base.Handle);
                 CoreRT_PopupField_setLabel(this, Interop.PassStringToCore(value), &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(____nativeCallId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 // KeepAlive this managed CorePopupField instance to ensure that it is not destroyed when a native wrapper instance (derived from CoreNative) is converted to its native handle via the CoreRuntimeCore.Convert helper methods.
                 // This method is not defined on the native class, and cannot fail, so will not leak the handle being converted.
                 GC.KeepAlive(this);
@@ -353,9 +353,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __outErrorHandle_native;
-                long ____nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupField_getStringFieldOption", base.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupField_getStringFieldOption", base.Handle);
                 CorePopupStringFieldOption ____result = CoreRT_PopupField_getStringFieldOption(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(____nativeCallId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 // KeepAlive this managed CorePopupField instance to ensure that it is not destroyed when a native wrapper instance (derived from CoreNative) is converted to its native handle via the CoreRuntimeCore.Convert helper methods.
                 // This method is not defined on the native class, and cannot fail, so will not leak the handle being converted.
                 GC.KeepAlive(this);
@@ -368,11 +368,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint __outErrorHandle_native;
-                long ____nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupField_setStringFieldOption", base.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupField_setStringFieldOption", base.Handle);
                 // The enum is passed through as is. Any rejection of an undefined value can only
                 // come back through the error handle.
                 CoreRT_PopupField_setStringFieldOption(this, value, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(____nativeCallId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 // KeepAlive this managed CorePopupField instance to ensure that it is not destroyed when a native wrapper instance (derived from CoreNative) is converted to its native handle via the CoreRuntimeCore.Convert helper methods.
                 // This method is not defined on the native class, and cannot fail, so will not leak the handle being converted.
                 GC.KeepAlive(this);
@@ -392,9 +392,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __outErrorHandle_native;
-                long ____nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupField_getTooltip", base.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupField_getTooltip", base.Handle);
                 string ____result = Interop.ConvertString(CoreRT_PopupField_getTooltip(this, &__outErrorHandle_native)); // converting (CoreRT_PopupField_getTooltip) CoreInteropString => String
-                InteropTrace.Log.EndNativeCall(____nativeCallId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 // KeepAlive this managed CorePopupField instance to ensure that it is not destroyed when a native wrapper instance (derived from CoreNative) is converted to its native handle via the CoreRuntimeCore.Convert helper methods.
                 // This method is not defined on the native class, and cannot fail, so will not leak the handle being converted.
                 GC.KeepAlive(this);
@@ -407,9 +407,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint __outErrorHandle_native;
-                long ____nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupField_setTooltip", base.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupField_setTooltip", base.Handle);
                 CoreRT_PopupField_setTooltip(this, Interop.PassStringToCore(value), &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(____nativeCallId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 // KeepAlive this managed CorePopupField instance to ensure that it is not destroyed when a native wrapper instance (derived from CoreNative) is converted to its native handle via the CoreRuntimeCore.Convert helper methods.
                 // This method is not defined on the native class, and cannot fail, so will not leak the handle being converted.
                 GC.KeepAlive(this);

@@ -50,10 +50,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
         {
-            long ____nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupFieldFormat_destroy", base.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupFieldFormat_destroy", base.Handle);
             // this converts implicitly to its nint handle, as in every native call in this class.
             CoreRT_PopupFieldFormat_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(____nativeCallId, base.Handle);
+            InteropTrace.Log.HandleDestroyed(callId, base.Handle);
         }
 
         /// <summary>
@@ -94,9 +94,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             nint __result;
             nint __outErrorHandle_native;
             // No native object exists yet, so the trace begins with IntPtr.Zero.
-            long ____nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupFieldFormat_create", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupFieldFormat_create", IntPtr.Zero);
             __result = CoreRT_PopupFieldFormat_create(&__outErrorHandle_native); // CorePopupFieldFormat::CorePopupFieldFormat
-            InteropTrace.Log.EndNativeCall(____nativeCallId, __result, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle_native);
 
             // Set the instance handle to a wrapper around the encapsulated native instance returned from the imported function.
             SetHandle(__result);
@@ -121,9 +121,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __outErrorHandle_native;
-                long ____nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupFieldFormat_getDateFormat", base.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupFieldFormat_getDateFormat", base.Handle);
                 CorePopupDateFormat ____result = CoreRT_PopupFieldFormat_getDateFormat(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(____nativeCallId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 // KeepAlive this managed CorePopupFieldFormat instance to ensure that it is not destroyed when a native wrapper instance (derived from CoreNative) is converted to its native handle via the CoreRuntimeCore.Convert helper methods.
                 // This method is not defined on the native class, and cannot fail, so will not leak the handle being converted.
                 GC.KeepAlive(this);
@@ -136,9 +136,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint __outErrorHandle_native;
-                long ____nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupFieldFormat_setDateFormat", base.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupFieldFormat_setDateFormat", base.Handle);
                 CoreRT_PopupFieldFormat_setDateFormat(this, value, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(____nativeCallId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 // KeepAlive this managed CorePopupFieldFormat instance to ensure that it is not destroyed when a native wrapper instance (derived from CoreNative) is converted to its native handle via the CoreRuntimeCore.Convert helper methods.
                 // This method is not defined on the native class, and cannot fail, so will not leak the handle being converted.
                 GC.KeepAlive(this);
@@ -159,9 +159,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __outErrorHandle_native;
-                long ____nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupFieldFormat_getDecimalPlaces", base.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupFieldFormat_getDecimalPlaces", base.Handle);
                 long ____result = CoreRT_PopupFieldFormat_getDecimalPlaces(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(____nativeCallId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 // KeepAlive this managed CorePopupFieldFormat instance to ensure that it is not destroyed when a native wrapper instance (derived from CoreNative) is converted to its native handle via the CoreRuntimeCore.Convert helper methods.
                 // This method is not defined on the native class, and cannot fail, so will not leak the handle being converted.
                 GC.KeepAlive(this);
@@ -174,9 +174,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint __outErrorHandle_native;
-                long ____nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupFieldFormat_setDecimalPlaces", base.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupFieldFormat_setDecimalPlaces", base.Handle);
                 CoreRT_PopupFieldFormat_setDecimalPlaces(this, value, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(____nativeCallId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 // KeepAlive this managed CorePopupFieldFormat instance to ensure that it is not destroyed when a native wrapper instance (derived from CoreNative) is converted to its native handle via the CoreRuntimeCore.Convert helper methods.
                 // This method is not defined on the native class, and cannot fail, so will not leak the handle being converted.
                 GC.KeepAlive(this);
@@ -195,9 +195,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __outErrorHandle_native;
-                long ____nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupFieldFormat_getUseThousandsSeparator", base.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupFieldFormat_getUseThousandsSeparator", base.Handle);
                 bool ____result = CoreRT_PopupFieldFormat_getUseThousandsSeparator(this, &__outErrorHandle_native) != 0;
-                InteropTrace.Log.EndNativeCall(____nativeCallId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 // KeepAlive this managed CorePopupFieldFormat instance to ensure that it is not destroyed when a native wrapper instance (derived from CoreNative) is converted to its native handle via the CoreRuntimeCore.Convert helper methods.
                 // This method is not defined on the native class, and cannot fail, so will not leak the handle being converted.
                 GC.KeepAlive(this);
@@ -210,9 +210,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint __outErrorHandle_native;
-                long ____nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupFieldFormat_setUseThousandsSeparator", base.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupFieldFormat_setUseThousandsSeparator", base.Handle);
                 CoreRT_PopupFieldFormat_setUseThousandsSeparator(this, (sbyte)(value ? 1 : 0), &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(____nativeCallId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 // KeepAlive this managed CorePopupFieldFormat instance to ensure that it is not destroyed when a native wrapper instance (derived from CoreNative) is converted to its native handle via the CoreRuntimeCore.Convert helper methods.
                 // This method is not defined on the native class, and cannot fail, so will not leak the handle being converted.
                 GC.KeepAlive(this);

@@ -37,9 +37,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr argOutError;
             // The chained constructor starts the base with a zero handle; the real handle is
             // attached only once the native create has returned.
-            long lrtsc__handler__early_mi_id = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMedia_create", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMedia_create", IntPtr.Zero);
             IntPtr ret = CoreRT_PopupMedia_create(&argOutError);
-            InteropTrace.Log.EndNativeCall(lrtsc__handler__early_mi_id, ret, argOutError);
+            InteropTrace.Log.EndNativeCall(callId, ret, argOutError);
             // The handle is stored before the error is looked at so that, on failure, Dispose has
             // the returned handle to release.
             SetHandle(ret);
@@ -59,11 +59,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outError;
-                long lrtsc__handler__early_mi_id = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMedia_getCaption", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMedia_getCaption", Handle);
                 string ret = Interop.ConvertString(CoreRT_PopupMedia_getCaption(this, &outError));
                 // The trace end records IntPtr.Zero because the result is a string, not a native
                 // handle.
-                InteropTrace.Log.EndNativeCall(lrtsc__handler__early_mi_id, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
                 // Keeps this wrapper reachable until the native call has returned, so it cannot be
                 // collected while its handle is in use. Every accessor below follows the same
                 // order.
@@ -74,9 +74,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outError;
-                long lrtsc__handler__early_mi_id = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMedia_setCaption", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMedia_setCaption", Handle);
                 CoreRT_PopupMedia_setCaption(this, Interop.PassStringToCore(value), &outError);
-                InteropTrace.Log.EndNativeCall(lrtsc__handler__early_mi_id, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(outError);
             }
@@ -88,11 +88,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outError;
-                long lrtsc__handler__early_mi_id = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMedia_getImageRefreshInterval", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMedia_getImageRefreshInterval", Handle);
                 // Unsigned 64-bit on both sides, so a negative interval cannot be passed or
                 // returned.
                 ulong ret = CoreRT_PopupMedia_getImageRefreshInterval(this, &outError);
-                InteropTrace.Log.EndNativeCall(lrtsc__handler__early_mi_id, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return ret;
@@ -100,9 +100,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outError;
-                long lrtsc__handler__early_mi_id = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMedia_setImageRefreshInterval", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMedia_setImageRefreshInterval", Handle);
                 CoreRT_PopupMedia_setImageRefreshInterval(this, value, &outError);
-                InteropTrace.Log.EndNativeCall(lrtsc__handler__early_mi_id, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(outError);
             }
@@ -114,9 +114,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outError;
-                long lrtsc__handler__early_mi_id = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMedia_getTitle", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMedia_getTitle", Handle);
                 string ret = Interop.ConvertString(CoreRT_PopupMedia_getTitle(this, &outError));
-                InteropTrace.Log.EndNativeCall(lrtsc__handler__early_mi_id, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return ret;
@@ -124,9 +124,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outError;
-                long lrtsc__handler__early_mi_id = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMedia_setTitle", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMedia_setTitle", Handle);
                 CoreRT_PopupMedia_setTitle(this, Interop.PassStringToCore(value), &outError);
-                InteropTrace.Log.EndNativeCall(lrtsc__handler__early_mi_id, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(outError);
             }
@@ -138,9 +138,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outError;
-                long lrtsc__handler__early_mi_id = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMedia_getType", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMedia_getType", Handle);
                 CorePopupMediaType ret = CoreRT_PopupMedia_getType(this, &outError);
-                InteropTrace.Log.EndNativeCall(lrtsc__handler__early_mi_id, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return ret;
@@ -148,9 +148,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outError;
-                long lrtsc__handler__early_mi_id = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMedia_setType", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMedia_setType", Handle);
                 CoreRT_PopupMedia_setType(this, value, &outError);
-                InteropTrace.Log.EndNativeCall(lrtsc__handler__early_mi_id, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(outError);
             }
@@ -162,11 +162,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outError;
-                long lrtsc__handler__early_mi_id = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMedia_getValue", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMedia_getValue", Handle);
                 IntPtr handle = CoreRT_PopupMedia_getValue(this, &outError);
                 // Here the trace end records the returned handle, since the result is a native
                 // object.
-                InteropTrace.Log.EndNativeCall(lrtsc__handler__early_mi_id, handle, outError);
+                InteropTrace.Log.EndNativeCall(callId, handle, outError);
                 // Wrapped before the error check; a zero handle yields null, so media with no
                 // value reads as null.
                 CorePopupMediaValue ret = CorePopupMediaValue.PrivateCreateFromHandle(handle);
@@ -177,9 +177,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outError;
-                long lrtsc__handler__early_mi_id = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMedia_setValue", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMedia_setValue", Handle);
                 CoreRT_PopupMedia_setValue(this, value, &outError);
-                InteropTrace.Log.EndNativeCall(lrtsc__handler__early_mi_id, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
                 GC.KeepAlive(this);
                 // The value's wrapper is held too, so its handle stays valid for the whole native
                 // call.
@@ -191,13 +191,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         // Native Methods
         public unsafe CoreTask GenerateChartAsync(CoreChartImageParameters parameters)
         {
-            long lrtsc__handler__early_mi_id = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMedia_generateChartAsync", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMedia_generateChartAsync", Handle);
             // A normal GCHandle roots this wrapper while the chart task runs, so it is not
             // collected while the native side may still use its handle.
             GCHandle thisHandle = GCHandle.Alloc(this);
             IntPtr argOutError;
             IntPtr taskHandle = CoreRT_PopupMedia_generateChartAsync(this, parameters, &argOutError);
-            InteropTrace.Log.EndNativeCall(lrtsc__handler__early_mi_id, taskHandle, argOutError);
+            InteropTrace.Log.EndNativeCall(callId, taskHandle, argOutError);
             CoreTask ret = CoreTask.PrivateCreateFromHandle(taskHandle);
             // The parameters only need to outlive the native call itself, not the task.
             GC.KeepAlive(parameters);
@@ -231,11 +231,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         // Destroy
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            long lrtsc__handler__early_mi_id = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMedia_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMedia_destroy", Handle);
             CoreRT_PopupMedia_destroy(this, errorInfoHandle);
             // Logged after the native destroy; any native failure is reported through the
             // errorInfoHandle supplied by the caller.
-            InteropTrace.Log.HandleDestroyed(lrtsc__handler__early_mi_id, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>

@@ -37,9 +37,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr argOutError;
             // The chained constructor leaves the base without a handle; the native create supplies
             // the only handle this wrapper will own.
-            long lrtsc__handler__early_mi_id = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMediaValue_create", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMediaValue_create", IntPtr.Zero);
             IntPtr ret = CoreRT_PopupMediaValue_create(&argOutError);
-            InteropTrace.Log.EndNativeCall(lrtsc__handler__early_mi_id, ret, argOutError);
+            InteropTrace.Log.EndNativeCall(callId, ret, argOutError);
             // Set before the error check so Dispose, when the create reports an error, has the
             // returned handle to release.
             SetHandle(ret);
@@ -59,11 +59,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outError;
-                long lrtsc__handler__early_mi_id = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMediaValue_getChartColors", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMediaValue_getChartColors", Handle);
                 IntPtr handle = CoreRT_PopupMediaValue_getChartColors(this, &outError);
                 // The trace end records the returned collection handle, unlike the string getters,
                 // which log zero.
-                InteropTrace.Log.EndNativeCall(lrtsc__handler__early_mi_id, handle, outError);
+                InteropTrace.Log.EndNativeCall(callId, handle, outError);
                 // Wrapped before the error check, so the collection wrapper is built from whatever
                 // handle came back.
                 CoreVector ret = CoreVector.PrivateCreateFromHandle(handle);
@@ -76,9 +76,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outError;
-                long lrtsc__handler__early_mi_id = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMediaValue_setChartColors", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMediaValue_setChartColors", Handle);
                 CoreRT_PopupMediaValue_setChartColors(this, value, &outError);
-                InteropTrace.Log.EndNativeCall(lrtsc__handler__early_mi_id, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
                 GC.KeepAlive(this);
                 // The vector's wrapper is held as well, so its handle stays valid until the native
                 // setter has returned.
@@ -95,9 +95,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outError;
-                long lrtsc__handler__early_mi_id = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMediaValue_getData", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMediaValue_getData", Handle);
                 IntPtr handle = CoreRT_PopupMediaValue_getData(this, &outError);
-                InteropTrace.Log.EndNativeCall(lrtsc__handler__early_mi_id, handle, outError);
+                InteropTrace.Log.EndNativeCall(callId, handle, outError);
                 CoreArray ret = CoreArray.PrivateCreateFromHandle(handle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outError);
@@ -112,9 +112,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outError;
-                long lrtsc__handler__early_mi_id = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMediaValue_getFieldNames", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMediaValue_getFieldNames", Handle);
                 IntPtr handle = CoreRT_PopupMediaValue_getFieldNames(this, &outError);
-                InteropTrace.Log.EndNativeCall(lrtsc__handler__early_mi_id, handle, outError);
+                InteropTrace.Log.EndNativeCall(callId, handle, outError);
                 CoreVector ret = CoreVector.PrivateCreateFromHandle(handle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outError);
@@ -123,9 +123,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outError;
-                long lrtsc__handler__early_mi_id = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMediaValue_setFieldNames", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMediaValue_setFieldNames", Handle);
                 CoreRT_PopupMediaValue_setFieldNames(this, value, &outError);
-                InteropTrace.Log.EndNativeCall(lrtsc__handler__early_mi_id, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
                 GC.KeepAlive(this);
                 // Holds the supplied vector until the native setter has returned, as in
                 // ChartColors.
@@ -141,9 +141,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outError;
-                long lrtsc__handler__early_mi_id = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMediaValue_getLabels", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMediaValue_getLabels", Handle);
                 IntPtr handle = CoreRT_PopupMediaValue_getLabels(this, &outError);
-                InteropTrace.Log.EndNativeCall(lrtsc__handler__early_mi_id, handle, outError);
+                InteropTrace.Log.EndNativeCall(callId, handle, outError);
                 CoreArray ret = CoreArray.PrivateCreateFromHandle(handle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outError);
@@ -157,10 +157,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outError;
-                long lrtsc__handler__early_mi_id = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMediaValue_getLinkURL", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMediaValue_getLinkURL", Handle);
                 string ret = Interop.ConvertString(CoreRT_PopupMediaValue_getLinkURL(this, &outError));
                 // The result is a string, so the trace end logs IntPtr.Zero rather than a handle.
-                InteropTrace.Log.EndNativeCall(lrtsc__handler__early_mi_id, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return ret;
@@ -168,11 +168,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outError;
-                long lrtsc__handler__early_mi_id = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMediaValue_setLinkURL", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMediaValue_setLinkURL", Handle);
                 // The string goes to the native side through Interop.PassStringToCore, as in every
                 // string setter in this type.
                 CoreRT_PopupMediaValue_setLinkURL(this, Interop.PassStringToCore(value), &outError);
-                InteropTrace.Log.EndNativeCall(lrtsc__handler__early_mi_id, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(outError);
             }
@@ -184,9 +184,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outError;
-                long lrtsc__handler__early_mi_id = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMediaValue_getNormalizeFieldName", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMediaValue_getNormalizeFieldName", Handle);
                 string ret = Interop.ConvertString(CoreRT_PopupMediaValue_getNormalizeFieldName(this, &outError));
-                InteropTrace.Log.EndNativeCall(lrtsc__handler__early_mi_id, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return ret;
@@ -194,9 +194,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outError;
-                long lrtsc__handler__early_mi_id = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMediaValue_setNormalizeFieldName", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMediaValue_setNormalizeFieldName", Handle);
                 CoreRT_PopupMediaValue_setNormalizeFieldName(this, Interop.PassStringToCore(value), &outError);
-                InteropTrace.Log.EndNativeCall(lrtsc__handler__early_mi_id, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(outError);
             }
@@ -208,9 +208,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outError;
-                long lrtsc__handler__early_mi_id = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMediaValue_getSourceURL", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMediaValue_getSourceURL", Handle);
                 string ret = Interop.ConvertString(CoreRT_PopupMediaValue_getSourceURL(this, &outError));
-                InteropTrace.Log.EndNativeCall(lrtsc__handler__early_mi_id, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return ret;
@@ -218,9 +218,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outError;
-                long lrtsc__handler__early_mi_id = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMediaValue_setSourceURL", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMediaValue_setSourceURL", Handle);
                 CoreRT_PopupMediaValue_setSourceURL(this, Interop.PassStringToCore(value), &outError);
-                InteropTrace.Log.EndNativeCall(lrtsc__handler__early_mi_id, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(outError);
             }
@@ -232,9 +232,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outError;
-                long lrtsc__handler__early_mi_id = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMediaValue_getTooltipFieldName", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMediaValue_getTooltipFieldName", Handle);
                 string ret = Interop.ConvertString(CoreRT_PopupMediaValue_getTooltipFieldName(this, &outError));
-                InteropTrace.Log.EndNativeCall(lrtsc__handler__early_mi_id, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return ret;
@@ -242,9 +242,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outError;
-                long lrtsc__handler__early_mi_id = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMediaValue_setTooltipFieldName", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMediaValue_setTooltipFieldName", Handle);
                 CoreRT_PopupMediaValue_setTooltipFieldName(this, Interop.PassStringToCore(value), &outError);
-                InteropTrace.Log.EndNativeCall(lrtsc__handler__early_mi_id, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(outError);
             }
@@ -255,9 +255,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             // Logged after the native destroy; any native failure is reported through the
             // errorInfoHandle supplied by the caller.
-            long lrtsc__handler__early_mi_id = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMediaValue_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMediaValue_destroy", Handle);
             CoreRT_PopupMediaValue_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(lrtsc__handler__early_mi_id, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>

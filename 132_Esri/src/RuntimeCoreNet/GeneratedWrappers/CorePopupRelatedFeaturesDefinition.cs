@@ -44,9 +44,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(global::System.IntPtr* errorInfoHandle)
         {
-            long __nativeCallToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_PopupRelatedFeaturesDefinition_destroy", this.Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_PopupRelatedFeaturesDefinition_destroy", this.Handle);
             CoreRT_PopupRelatedFeaturesDefinition_destroy((global::System.IntPtr)this, errorInfoHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(__nativeCallToken, this.Handle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(callId, this.Handle);
         }
 
         /// <summary>
@@ -82,9 +82,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             global::System.IntPtr __result0;
             global::System.IntPtr __outErrorInfoHandle;
-            long __nativeCallToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_PopupRelatedFeaturesDefinition_create", global::System.IntPtr.Zero);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_PopupRelatedFeaturesDefinition_create", global::System.IntPtr.Zero);
             __result0 = CoreRT_PopupRelatedFeaturesDefinition_create(&__outErrorInfoHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__nativeCallToken, __result0, __outErrorInfoHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, __outErrorInfoHandle);
             // The handle is stored before the error check. That way Dispose below can release
             // whatever the native create returned.
             this.SetHandle(__result0);
@@ -105,11 +105,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 global::System.IntPtr __outErrorInfoHandle;
-                long __nativeCallToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_PopupRelatedFeaturesDefinition_getShowRelatedFeatures", this.Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_PopupRelatedFeaturesDefinition_getShowRelatedFeatures", this.Handle);
                 // The native flag is a single signed byte, and any non-zero value reads as true.
                 bool __result0 = CoreRT_PopupRelatedFeaturesDefinition_getShowRelatedFeatures((global::System.IntPtr)this, &__outErrorInfoHandle) != 0;
                 // Zero is logged as the result because this call returns no handle.
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__nativeCallToken, global::System.IntPtr.Zero, __outErrorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, __outErrorInfoHandle);
                 // Keeps this wrapper reachable until the native call has returned, so the handle
                 // cannot be released mid-call.
                 global::System.GC.KeepAlive(this);
@@ -119,10 +119,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 global::System.IntPtr __outErrorInfoHandle;
-                long __nativeCallToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_PopupRelatedFeaturesDefinition_setShowRelatedFeatures", this.Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_PopupRelatedFeaturesDefinition_setShowRelatedFeatures", this.Handle);
                 // Always writes exactly 1 or 0 to the native side.
                 CoreRT_PopupRelatedFeaturesDefinition_setShowRelatedFeatures((global::System.IntPtr)this, (sbyte)(value ? 1 : 0), &__outErrorInfoHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__nativeCallToken, global::System.IntPtr.Zero, __outErrorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, __outErrorInfoHandle);
                 global::System.GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorInfoHandle);
             }
@@ -136,9 +136,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 global::System.IntPtr __outErrorInfoHandle;
-                long __nativeCallToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_PopupRelatedFeaturesDefinition_getSortOrder", this.Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_PopupRelatedFeaturesDefinition_getSortOrder", this.Handle);
                 global::System.IntPtr __result0 = CoreRT_PopupRelatedFeaturesDefinition_getSortOrder((global::System.IntPtr)this, &__outErrorInfoHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__nativeCallToken, __result0, __outErrorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, __outErrorInfoHandle);
                 // A Zero handle from the native side yields a null vector. The wrapper is built
                 // before the error check.
                 global::RuntimeCoreNet.GeneratedWrappers.CoreVector __result1 = global::RuntimeCoreNet.GeneratedWrappers.CoreVector.PrivateCreateFromHandle(__result0);
@@ -149,9 +149,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 global::System.IntPtr __outErrorInfoHandle;
-                long __nativeCallToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_PopupRelatedFeaturesDefinition_setSortOrder", this.Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_PopupRelatedFeaturesDefinition_setSortOrder", this.Handle);
                 CoreRT_PopupRelatedFeaturesDefinition_setSortOrder((global::System.IntPtr)this, (global::System.IntPtr)value, &__outErrorInfoHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__nativeCallToken, global::System.IntPtr.Zero, __outErrorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, __outErrorInfoHandle);
                 global::System.GC.KeepAlive(this);
                 // The vector passed in must also stay reachable until the native call has finished
                 // using its handle.

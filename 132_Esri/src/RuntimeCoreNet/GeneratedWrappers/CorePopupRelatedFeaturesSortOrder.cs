@@ -48,9 +48,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(global::System.IntPtr* errorInfoHandle)
         {
-            long __nativeCallToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_PopupRelatedFeaturesSortOrder_destroy", this.Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_PopupRelatedFeaturesSortOrder_destroy", this.Handle);
             CoreRT_PopupRelatedFeaturesSortOrder_destroy((global::System.IntPtr)this, errorInfoHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(__nativeCallToken, this.Handle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(callId, this.Handle);
         }
 
         /// <summary>
@@ -86,9 +86,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             global::System.IntPtr __result0;
             global::System.IntPtr __outErrorInfoHandle;
-            long __nativeCallToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_PopupRelatedFeaturesSortOrder_create", global::System.IntPtr.Zero);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_PopupRelatedFeaturesSortOrder_create", global::System.IntPtr.Zero);
             __result0 = CoreRT_PopupRelatedFeaturesSortOrder_create(&__outErrorInfoHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__nativeCallToken, __result0, __outErrorInfoHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, __outErrorInfoHandle);
             // The handle is set before the error is checked, so that Dispose can free it on
             // failure.
             this.SetHandle(__result0);
@@ -109,10 +109,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 global::System.IntPtr __outErrorInfoHandle;
-                long __nativeCallToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_PopupRelatedFeaturesSortOrder_getOrderByField", this.Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_PopupRelatedFeaturesSortOrder_getOrderByField", this.Handle);
                 global::System.IntPtr __result0 = CoreRT_PopupRelatedFeaturesSortOrder_getOrderByField((global::System.IntPtr)this, &__outErrorInfoHandle);
                 // The returned handle is traced as the result of this call.
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__nativeCallToken, __result0, __outErrorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, __outErrorInfoHandle);
                 // A Zero handle becomes a null CoreOrderBy. The wrapper is created before
                 // CheckError runs.
                 global::RuntimeCoreNet.GeneratedWrappers.CoreOrderBy __result1 = global::RuntimeCoreNet.GeneratedWrappers.CoreOrderBy.PrivateCreateFromHandle(__result0);
@@ -125,9 +125,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 global::System.IntPtr __outErrorInfoHandle;
-                long __nativeCallToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_PopupRelatedFeaturesSortOrder_setOrderByField", this.Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_PopupRelatedFeaturesSortOrder_setOrderByField", this.Handle);
                 CoreRT_PopupRelatedFeaturesSortOrder_setOrderByField((global::System.IntPtr)this, (global::System.IntPtr)value, &__outErrorInfoHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__nativeCallToken, global::System.IntPtr.Zero, __outErrorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, __outErrorInfoHandle);
                 global::System.GC.KeepAlive(this);
                 // The CoreOrderBy argument is held alive as well, so its handle stays valid for
                 // the whole native call.
@@ -141,11 +141,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 global::System.IntPtr __outErrorInfoHandle;
-                long __nativeCallToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_PopupRelatedFeaturesSortOrder_getRelationshipId", this.Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_PopupRelatedFeaturesSortOrder_getRelationshipId", this.Handle);
                 // The 64-bit identifier comes back unchanged from the native side.
                 long __result0 = CoreRT_PopupRelatedFeaturesSortOrder_getRelationshipId((global::System.IntPtr)this, &__outErrorInfoHandle);
                 // Zero is logged as the result because the value is a number, not a handle.
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__nativeCallToken, global::System.IntPtr.Zero, __outErrorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, __outErrorInfoHandle);
                 global::System.GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorInfoHandle);
                 return __result0;
@@ -153,10 +153,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 global::System.IntPtr __outErrorInfoHandle;
-                long __nativeCallToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_PopupRelatedFeaturesSortOrder_setRelationshipId", this.Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_PopupRelatedFeaturesSortOrder_setRelationshipId", this.Handle);
                 // The value is passed through with no range check on the managed side.
                 CoreRT_PopupRelatedFeaturesSortOrder_setRelationshipId((global::System.IntPtr)this, value, &__outErrorInfoHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__nativeCallToken, global::System.IntPtr.Zero, __outErrorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, __outErrorInfoHandle);
                 // Keeps this wrapper reachable until the native setter has returned.
                 global::System.GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorInfoHandle);

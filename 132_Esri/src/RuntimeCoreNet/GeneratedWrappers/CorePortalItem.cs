@@ -261,9 +261,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 				var otherHandle = new IntPtr();
 				IntPtr __traceOut_native;
 				// No native handle exists yet, so the call is traced against IntPtr.Zero.
-				long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_createWithJSON", IntPtr.Zero);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_createWithJSON", IntPtr.Zero);
 				__traceOut_native = CoreRT_PortalItem_createWithJSON(Interop.PassStringToCore(json), (IntPtr)portal, &otherHandle);
-				InteropTrace.Log.EndNativeCall(__trace, __traceOut_native, otherHandle);
+				InteropTrace.Log.EndNativeCall(callId, __traceOut_native, otherHandle);
 				// The portal is passed only as a raw handle, so this keeps the managed portal
 				// wrapper reachable until the native call has returned. Without it the wrapper
 				// could be collected while the native side still uses its handle.
@@ -282,9 +282,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 			unsafe {
 				var otherHandle = new IntPtr();
 				IntPtr __traceOut_native;
-				long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_createWithPortal", IntPtr.Zero);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_createWithPortal", IntPtr.Zero);
 				__traceOut_native = CoreRT_PortalItem_createWithPortal((IntPtr)portal, &otherHandle);
-				InteropTrace.Log.EndNativeCall(__trace, __traceOut_native, otherHandle);
+				InteropTrace.Log.EndNativeCall(callId, __traceOut_native, otherHandle);
 				GC.KeepAlive(portal);
 				SetHandle(__traceOut_native);
 				if (otherHandle != IntPtr.Zero) {
@@ -302,9 +302,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 			unsafe {
 				var otherHandle = new IntPtr();
 				IntPtr __traceOut_native;
-				long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_createWithPortalAndItemId", IntPtr.Zero);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_createWithPortalAndItemId", IntPtr.Zero);
 				__traceOut_native = CoreRT_PortalItem_createWithPortalAndItemId((IntPtr)portal, Interop.PassStringToCore(itemId), &otherHandle);
-				InteropTrace.Log.EndNativeCall(__trace, __traceOut_native, otherHandle);
+				InteropTrace.Log.EndNativeCall(callId, __traceOut_native, otherHandle);
 				GC.KeepAlive(portal);
 				SetHandle(__traceOut_native);
 				if (otherHandle != IntPtr.Zero) {
@@ -319,9 +319,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 			unsafe {
 				var otherHandle = new IntPtr();
 				IntPtr __traceOut_native;
-				long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_createWithPortalAndType", IntPtr.Zero);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_createWithPortalAndType", IntPtr.Zero);
 				__traceOut_native = CoreRT_PortalItem_createWithPortalAndType((IntPtr)portal, type, &otherHandle);
-				InteropTrace.Log.EndNativeCall(__trace, __traceOut_native, otherHandle);
+				InteropTrace.Log.EndNativeCall(callId, __traceOut_native, otherHandle);
 				GC.KeepAlive(portal);
 				SetHandle(__traceOut_native);
 				if (otherHandle != IntPtr.Zero) {
@@ -336,9 +336,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 			unsafe {
 				var otherHandle = new IntPtr();
 				IntPtr __traceOut_native;
-				long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_createWithURL", IntPtr.Zero);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_createWithURL", IntPtr.Zero);
 				__traceOut_native = CoreRT_PortalItem_createWithURL(Interop.PassStringToCore(url), &otherHandle);
-				InteropTrace.Log.EndNativeCall(__trace, __traceOut_native, otherHandle);
+				InteropTrace.Log.EndNativeCall(callId, __traceOut_native, otherHandle);
 				// No managed wrapper is passed to this call, so unlike the portal constructors
 				// there is nothing to keep alive.
 				SetHandle(__traceOut_native);
@@ -356,12 +356,12 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 			get {
 				unsafe {
 					var otherHandle = new IntPtr();
-					long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_getGUID", Handle);
+					long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_getGUID", Handle);
 					// The wrapper is passed where the import expects its handle.
 					// GC.KeepAlive(this) below keeps the wrapper reachable until the native getter
 					// has returned. Every instance member here repeats this pattern.
 					string __retVal = Interop.ConvertString(CoreRT_PortalItem_getGUID(this, &otherHandle));
-					InteropTrace.Log.EndNativeCall(__trace, IntPtr.Zero, otherHandle);
+					InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, otherHandle);
 					GC.KeepAlive(this);
 					Interop.CheckError(otherHandle, true);
 					return __retVal;
@@ -373,9 +373,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 			get {
 				unsafe {
 					var otherHandle = new IntPtr();
-					long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_getURL", Handle);
+					long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_getURL", Handle);
 					string __retVal = Interop.ConvertString(CoreRT_PortalItem_getURL(this, &otherHandle));
-					InteropTrace.Log.EndNativeCall(__trace, IntPtr.Zero, otherHandle);
+					InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, otherHandle);
 					GC.KeepAlive(this);
 					Interop.CheckError(otherHandle, true);
 					return __retVal;
@@ -387,9 +387,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 			get {
 				unsafe {
 					var otherHandle = new IntPtr();
-					long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_getAccess", Handle);
+					long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_getAccess", Handle);
 					CorePortalAccess __retVal = CoreRT_PortalItem_getAccess(this, &otherHandle);
-					InteropTrace.Log.EndNativeCall(__trace, IntPtr.Zero, otherHandle);
+					InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, otherHandle);
 					GC.KeepAlive(this);
 					Interop.CheckError(otherHandle, true);
 					return __retVal;
@@ -398,9 +398,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 			set {
 				unsafe {
 					var otherHandle = new IntPtr();
-					long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_setAccess", Handle);
+					long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_setAccess", Handle);
 					CoreRT_PortalItem_setAccess(this, value, &otherHandle);
-					InteropTrace.Log.EndNativeCall(__trace, IntPtr.Zero, otherHandle);
+					InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, otherHandle);
 					GC.KeepAlive(this);
 					Interop.CheckError(otherHandle, true);
 				}
@@ -412,9 +412,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 			get {
 				unsafe {
 					var otherHandle = new IntPtr();
-					long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_getAccessAndUseConstraintsHTML", Handle);
+					long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_getAccessAndUseConstraintsHTML", Handle);
 					string __retVal = Interop.ConvertString(CoreRT_PortalItem_getAccessAndUseConstraintsHTML(this, &otherHandle));
-					InteropTrace.Log.EndNativeCall(__trace, IntPtr.Zero, otherHandle);
+					InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, otherHandle);
 					GC.KeepAlive(this);
 					Interop.CheckError(otherHandle, true);
 					return __retVal;
@@ -423,9 +423,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 			set {
 				unsafe {
 					var otherHandle = new IntPtr();
-					long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_setAccessAndUseConstraintsHTML", Handle);
+					long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_setAccessAndUseConstraintsHTML", Handle);
 					CoreRT_PortalItem_setAccessAndUseConstraintsHTML(this, Interop.PassStringToCore(value), &otherHandle);
-					InteropTrace.Log.EndNativeCall(__trace, IntPtr.Zero, otherHandle);
+					InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, otherHandle);
 					GC.KeepAlive(this);
 					Interop.CheckError(otherHandle, true);
 				}
@@ -440,9 +440,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 			get {
 				unsafe {
 					var otherHandle = new IntPtr();
-					long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_getAverageRating", Handle);
+					long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_getAverageRating", Handle);
 					float __retVal = CoreRT_PortalItem_getAverageRating(this, &otherHandle);
-					InteropTrace.Log.EndNativeCall(__trace, IntPtr.Zero, otherHandle);
+					InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, otherHandle);
 					GC.KeepAlive(this);
 					Interop.CheckError(otherHandle, true);
 					return __retVal;
@@ -451,9 +451,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 			set {
 				unsafe {
 					var otherHandle = new IntPtr();
-					long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_setAverageRating", Handle);
+					long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_setAverageRating", Handle);
 					CoreRT_PortalItem_setAverageRating(this, value, &otherHandle);
-					InteropTrace.Log.EndNativeCall(__trace, IntPtr.Zero, otherHandle);
+					InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, otherHandle);
 					GC.KeepAlive(this);
 					Interop.CheckError(otherHandle, true);
 				}
@@ -468,9 +468,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 			get {
 				unsafe {
 					var otherHandle = new IntPtr();
-					long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_getCommentCount", Handle);
+					long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_getCommentCount", Handle);
 					int __retVal = CoreRT_PortalItem_getCommentCount(this, &otherHandle);
-					InteropTrace.Log.EndNativeCall(__trace, IntPtr.Zero, otherHandle);
+					InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, otherHandle);
 					GC.KeepAlive(this);
 					Interop.CheckError(otherHandle, true);
 					return __retVal;
@@ -479,9 +479,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 			set {
 				unsafe {
 					var otherHandle = new IntPtr();
-					long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_setCommentCount", Handle);
+					long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_setCommentCount", Handle);
 					CoreRT_PortalItem_setCommentCount(this, value, &otherHandle);
-					InteropTrace.Log.EndNativeCall(__trace, IntPtr.Zero, otherHandle);
+					InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, otherHandle);
 					GC.KeepAlive(this);
 					Interop.CheckError(otherHandle, true);
 				}
@@ -492,11 +492,11 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 			get {
 				unsafe {
 					var otherHandle = new IntPtr();
-					long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_getCommentsEnabled", Handle);
+					long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_getCommentsEnabled", Handle);
 					// The native side returns a signed byte, and any nonzero value is read as
 					// true.
 					bool __retVal = CoreRT_PortalItem_getCommentsEnabled(this, &otherHandle) != 0;
-					InteropTrace.Log.EndNativeCall(__trace, IntPtr.Zero, otherHandle);
+					InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, otherHandle);
 					GC.KeepAlive(this);
 					Interop.CheckError(otherHandle, true);
 					return __retVal;
@@ -508,9 +508,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 			get {
 				unsafe {
 					var otherHandle = new IntPtr();
-					long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_getCulture", Handle);
+					long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_getCulture", Handle);
 					string __retVal = Interop.ConvertString(CoreRT_PortalItem_getCulture(this, &otherHandle));
-					InteropTrace.Log.EndNativeCall(__trace, IntPtr.Zero, otherHandle);
+					InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, otherHandle);
 					GC.KeepAlive(this);
 					Interop.CheckError(otherHandle, true);
 					return __retVal;
@@ -522,9 +522,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 			get {
 				unsafe {
 					var otherHandle = new IntPtr();
-					long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_getFolderId", Handle);
+					long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_getFolderId", Handle);
 					string __retVal = Interop.ConvertString(CoreRT_PortalItem_getFolderId(this, &otherHandle));
-					InteropTrace.Log.EndNativeCall(__trace, IntPtr.Zero, otherHandle);
+					InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, otherHandle);
 					GC.KeepAlive(this);
 					Interop.CheckError(otherHandle, true);
 					return __retVal;
@@ -533,9 +533,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 			set {
 				unsafe {
 					var otherHandle = new IntPtr();
-					long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_setFolderId", Handle);
+					long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_setFolderId", Handle);
 					CoreRT_PortalItem_setFolderId(this, Interop.PassStringToCore(value), &otherHandle);
-					InteropTrace.Log.EndNativeCall(__trace, IntPtr.Zero, otherHandle);
+					InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, otherHandle);
 					GC.KeepAlive(this);
 					Interop.CheckError(otherHandle, true);
 				}
@@ -546,9 +546,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 			get {
 				unsafe {
 					var otherHandle = new IntPtr();
-					long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_getLoadError", Handle);
+					long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_getLoadError", Handle);
 					var __retVal_native = CoreRT_PortalItem_getLoadError(this, &otherHandle);
-					InteropTrace.Log.EndNativeCall(__trace, __retVal_native, otherHandle);
+					InteropTrace.Log.EndNativeCall(callId, __retVal_native, otherHandle);
 					// The handle is logged by the trace before it is wrapped. The property is
 					// nullable because the getter may return no error object.
 					var __retVal = CoreError.PrivateCreateFromHandle(__retVal_native);
@@ -563,9 +563,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 			get {
 				unsafe {
 					var otherHandle = new IntPtr();
-					long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_getLoadStatus", Handle);
+					long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_getLoadStatus", Handle);
 					CoreLoadStatus __retVal = CoreRT_PortalItem_getLoadStatus(this, &otherHandle);
-					InteropTrace.Log.EndNativeCall(__trace, IntPtr.Zero, otherHandle);
+					InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, otherHandle);
 					GC.KeepAlive(this);
 					Interop.CheckError(otherHandle, true);
 					return __retVal;
@@ -577,9 +577,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 			get {
 				unsafe {
 					var otherHandle = new IntPtr();
-					long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_getOwner", Handle);
+					long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_getOwner", Handle);
 					string __retVal = Interop.ConvertString(CoreRT_PortalItem_getOwner(this, &otherHandle));
-					InteropTrace.Log.EndNativeCall(__trace, IntPtr.Zero, otherHandle);
+					InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, otherHandle);
 					GC.KeepAlive(this);
 					Interop.CheckError(otherHandle, true);
 					return __retVal;
@@ -588,9 +588,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 			set {
 				unsafe {
 					var otherHandle = new IntPtr();
-					long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_setOwner", Handle);
+					long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_setOwner", Handle);
 					CoreRT_PortalItem_setOwner(this, Interop.PassStringToCore(value), &otherHandle);
-					InteropTrace.Log.EndNativeCall(__trace, IntPtr.Zero, otherHandle);
+					InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, otherHandle);
 					GC.KeepAlive(this);
 					Interop.CheckError(otherHandle, true);
 				}
@@ -604,9 +604,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 			get {
 				unsafe {
 					var otherHandle = new IntPtr();
-					long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_getPortal", Handle);
+					long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_getPortal", Handle);
 					var __retVal_native = CoreRT_PortalItem_getPortal(this, &otherHandle);
-					InteropTrace.Log.EndNativeCall(__trace, __retVal_native, otherHandle);
+					InteropTrace.Log.EndNativeCall(callId, __retVal_native, otherHandle);
 					var __retVal = CorePortal.PrivateCreateFromHandle(__retVal_native);
 					GC.KeepAlive(this);
 					Interop.CheckError(otherHandle, true);
@@ -622,9 +622,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 			get {
 				unsafe {
 					var otherHandle = new IntPtr();
-					long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_getRatingCount", Handle);
+					long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_getRatingCount", Handle);
 					int __retVal = CoreRT_PortalItem_getRatingCount(this, &otherHandle);
-					InteropTrace.Log.EndNativeCall(__trace, IntPtr.Zero, otherHandle);
+					InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, otherHandle);
 					GC.KeepAlive(this);
 					Interop.CheckError(otherHandle, true);
 					return __retVal;
@@ -633,9 +633,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 			set {
 				unsafe {
 					var otherHandle = new IntPtr();
-					long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_setRatingCount", Handle);
+					long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_setRatingCount", Handle);
 					CoreRT_PortalItem_setRatingCount(this, value, &otherHandle);
-					InteropTrace.Log.EndNativeCall(__trace, IntPtr.Zero, otherHandle);
+					InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, otherHandle);
 					GC.KeepAlive(this);
 					Interop.CheckError(otherHandle, true);
 				}
@@ -646,9 +646,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 			get {
 				unsafe {
 					var otherHandle = new IntPtr();
-					long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_getServiceURL", Handle);
+					long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_getServiceURL", Handle);
 					string __retVal = Interop.ConvertString(CoreRT_PortalItem_getServiceURL(this, &otherHandle));
-					InteropTrace.Log.EndNativeCall(__trace, IntPtr.Zero, otherHandle);
+					InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, otherHandle);
 					GC.KeepAlive(this);
 					Interop.CheckError(otherHandle, true);
 					return __retVal;
@@ -664,9 +664,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 			get {
 				unsafe {
 					var otherHandle = new IntPtr();
-					long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_getSize", Handle);
+					long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_getSize", Handle);
 					long __retVal = CoreRT_PortalItem_getSize(this, &otherHandle);
-					InteropTrace.Log.EndNativeCall(__trace, IntPtr.Zero, otherHandle);
+					InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, otherHandle);
 					GC.KeepAlive(this);
 					Interop.CheckError(otherHandle, true);
 					return __retVal;
@@ -678,9 +678,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 			get {
 				unsafe {
 					var otherHandle = new IntPtr();
-					long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_getType", Handle);
+					long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_getType", Handle);
 					CorePortalItemType __retVal = CoreRT_PortalItem_getType(this, &otherHandle);
-					InteropTrace.Log.EndNativeCall(__trace, IntPtr.Zero, otherHandle);
+					InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, otherHandle);
 					GC.KeepAlive(this);
 					Interop.CheckError(otherHandle, true);
 					return __retVal;
@@ -691,9 +691,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 			set {
 				unsafe {
 					var otherHandle = new IntPtr();
-					long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_setType", Handle);
+					long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_setType", Handle);
 					CoreRT_PortalItem_setType(this, value, &otherHandle);
-					InteropTrace.Log.EndNativeCall(__trace, IntPtr.Zero, otherHandle);
+					InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, otherHandle);
 					GC.KeepAlive(this);
 					Interop.CheckError(otherHandle, true);
 				}
@@ -704,9 +704,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 			get {
 				unsafe {
 					var otherHandle = new IntPtr();
-					long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_getTypeName", Handle);
+					long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_getTypeName", Handle);
 					string __retVal = Interop.ConvertString(CoreRT_PortalItem_getTypeName(this, &otherHandle));
-					InteropTrace.Log.EndNativeCall(__trace, IntPtr.Zero, otherHandle);
+					InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, otherHandle);
 					GC.KeepAlive(this);
 					Interop.CheckError(otherHandle, true);
 					return __retVal;
@@ -719,9 +719,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 			get {
 				unsafe {
 					var otherHandle = new IntPtr();
-					long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_getUnknownJSON", Handle);
+					long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_getUnknownJSON", Handle);
 					var __retVal_native = CoreRT_PortalItem_getUnknownJSON(this, &otherHandle);
-					InteropTrace.Log.EndNativeCall(__trace, __retVal_native, otherHandle);
+					InteropTrace.Log.EndNativeCall(callId, __retVal_native, otherHandle);
 					var __retVal = CoreDictionary.PrivateCreateFromHandle(__retVal_native);
 					GC.KeepAlive(this);
 					Interop.CheckError(otherHandle, true);
@@ -735,9 +735,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 			get {
 				unsafe {
 					var otherHandle = new IntPtr();
-					long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_getUnsupportedJSON", Handle);
+					long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_getUnsupportedJSON", Handle);
 					var __retVal_native = CoreRT_PortalItem_getUnsupportedJSON(this, &otherHandle);
-					InteropTrace.Log.EndNativeCall(__trace, __retVal_native, otherHandle);
+					InteropTrace.Log.EndNativeCall(callId, __retVal_native, otherHandle);
 					var __retVal = CoreDictionary.PrivateCreateFromHandle(__retVal_native);
 					GC.KeepAlive(this);
 					Interop.CheckError(otherHandle, true);
@@ -750,9 +750,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 			get {
 				unsafe {
 					var otherHandle = new IntPtr();
-					long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_getViewCount", Handle);
+					long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_getViewCount", Handle);
 					int __retVal = CoreRT_PortalItem_getViewCount(this, &otherHandle);
-					InteropTrace.Log.EndNativeCall(__trace, IntPtr.Zero, otherHandle);
+					InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, otherHandle);
 					GC.KeepAlive(this);
 					Interop.CheckError(otherHandle, true);
 					return __retVal;
@@ -769,8 +769,8 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 			// The error wrapper is created before any listener is looked up, so that it can be
 			// either handed over or disposed below.
 			var __loadError = CoreError.PrivateCreateFromHandle(loadError);
-			long __trace = InteropTrace.Log.BeginCallback("Loadable_doneLoading", __traceTarget != null ? __traceTarget!.Handle : IntPtr.Zero);
-			InteropTrace.Log.HandleReceived(__trace, "CoreError", loadError);
+			long callId = InteropTrace.Log.BeginCallback("Loadable_doneLoading", __traceTarget != null ? __traceTarget!.Handle : IntPtr.Zero);
+			InteropTrace.Log.HandleReceived(callId, "CoreError", loadError);
 			if (__traceTarget != null && __traceTarget!._weakDoneLoadingCallback != null
 				&& __traceTarget!._weakDoneLoadingCallback!.TryGetTarget(out var callback) == true
 				&& callback != null) {
@@ -785,7 +785,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 			}
 			// Keeps the target reachable until the listener has returned.
 			GC.KeepAlive(__traceTarget);
-			InteropTrace.Log.EndCallback(__trace);
+			InteropTrace.Log.EndCallback(callId);
 		}
 		
 		[UnmanagedCallersOnly(CallConvs = new[] { typeof(System.Runtime.CompilerServices.CallConvCdecl) })]
@@ -794,14 +794,14 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 			// needs disposing when no listener is found.
 			var __traceTarget = System.Runtime.InteropServices.GCHandle.FromIntPtr(targetHandle).Target as CorePortalItem;
 			var __loadStatus = loadStatus;
-			long __trace = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", __traceTarget != null ? __traceTarget!.Handle : IntPtr.Zero);
+			long callId = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", __traceTarget != null ? __traceTarget!.Handle : IntPtr.Zero);
 			if (__traceTarget != null && __traceTarget!._weakLoadStatusChangedCallback != null
 				&& __traceTarget!._weakLoadStatusChangedCallback!.TryGetTarget(out var callback) == true
 				&& callback != null) {
 				callback.LoadStatusChanged(__loadStatus);
 			}
 			GC.KeepAlive(__traceTarget);
-			InteropTrace.Log.EndCallback(__trace);
+			InteropTrace.Log.EndCallback(callId);
 		}
 		
 		/// <summary>
@@ -813,9 +813,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 			unsafe
 			{
 				var __otherHandle = new IntPtr();
-				long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_cancelLoad", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_cancelLoad", Handle);
 				CoreRT_PortalItem_cancelLoad(this, &__otherHandle);
-				InteropTrace.Log.EndNativeCall(__trace, IntPtr.Zero, __otherHandle);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __otherHandle);
 				GC.KeepAlive(this);
 				Interop.CheckError(__otherHandle, true);
 			}
@@ -832,9 +832,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 			unsafe
 			{
 				var __otherHandle = new IntPtr();
-				long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_fromJSON", IntPtr.Zero);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_fromJSON", IntPtr.Zero);
 				var __retVal_native = CoreRT_PortalItem_fromJSON(Interop.PassStringToCore(json), &__otherHandle);
-				InteropTrace.Log.EndNativeCall(__trace, __retVal_native, __otherHandle);
+				InteropTrace.Log.EndNativeCall(callId, __retVal_native, __otherHandle);
 				var __retVal = PrivateCreateFromHandle(__retVal_native);
 				Interop.CheckError(__otherHandle, true);
 				return __retVal;
@@ -851,9 +851,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 			unsafe
 			{
 				var __otherHandle = new IntPtr();
-				long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_load", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_load", Handle);
 				CoreRT_PortalItem_load(this, &__otherHandle);
-				InteropTrace.Log.EndNativeCall(__trace, IntPtr.Zero, __otherHandle);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __otherHandle);
 				GC.KeepAlive(this);
 				Interop.CheckError(__otherHandle, true);
 			}
@@ -869,9 +869,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 			unsafe
 			{
 				var __otherHandle = new IntPtr();
-				long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_portalAccessFromString", IntPtr.Zero);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_portalAccessFromString", IntPtr.Zero);
 				var __retVal = CoreRT_PortalItem_portalAccessFromString(Interop.PassStringToCore(access), &__otherHandle);
-				InteropTrace.Log.EndNativeCall(__trace, IntPtr.Zero, __otherHandle);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __otherHandle);
 				Interop.CheckError(__otherHandle, true);
 				return __retVal;
 			}
@@ -887,9 +887,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 			unsafe
 			{
 				var __otherHandle = new IntPtr();
-				long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_portalAccessToString", IntPtr.Zero);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_portalAccessToString", IntPtr.Zero);
 				string __retVal = Interop.ConvertString(CoreRT_PortalItem_portalAccessToString(access, &__otherHandle));
-				InteropTrace.Log.EndNativeCall(__trace, IntPtr.Zero, __otherHandle);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __otherHandle);
 				Interop.CheckError(__otherHandle, true);
 				return __retVal;
 			}
@@ -904,9 +904,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 			unsafe
 			{
 				var __otherHandle = new IntPtr();
-				long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_portalItemTypeFromString", IntPtr.Zero);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_portalItemTypeFromString", IntPtr.Zero);
 				var __retVal = CoreRT_PortalItem_portalItemTypeFromString(Interop.PassStringToCore(type), &__otherHandle);
-				InteropTrace.Log.EndNativeCall(__trace, IntPtr.Zero, __otherHandle);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __otherHandle);
 				Interop.CheckError(__otherHandle, true);
 				return __retVal;
 			}
@@ -918,9 +918,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 			unsafe
 			{
 				var __otherHandle = new IntPtr();
-				long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_portalItemTypeToString", IntPtr.Zero);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_portalItemTypeToString", IntPtr.Zero);
 				string __retVal = Interop.ConvertString(CoreRT_PortalItem_portalItemTypeToString(type, &__otherHandle));
-				InteropTrace.Log.EndNativeCall(__trace, IntPtr.Zero, __otherHandle);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __otherHandle);
 				Interop.CheckError(__otherHandle, true);
 				return __retVal;
 			}
@@ -934,9 +934,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 			unsafe
 			{
 				var __otherHandle = new IntPtr();
-				long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_retryLoad", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_retryLoad", Handle);
 				CoreRT_PortalItem_retryLoad(this, &__otherHandle);
-				InteropTrace.Log.EndNativeCall(__trace, IntPtr.Zero, __otherHandle);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __otherHandle);
 				GC.KeepAlive(this);
 				Interop.CheckError(__otherHandle, true);
 			}
@@ -951,9 +951,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 			unsafe
 			{
 				var __otherHandle = new IntPtr();
-				long __trace = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_toJSON", Handle);
+				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_toJSON", Handle);
 				string __retVal = Interop.ConvertString(CoreRT_PortalItem_toJSON(this, &__otherHandle));
-				InteropTrace.Log.EndNativeCall(__trace, IntPtr.Zero, __otherHandle);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __otherHandle);
 				GC.KeepAlive(this);
 				Interop.CheckError(__otherHandle, true);
 				return __retVal;
@@ -981,9 +981,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_setDoneLoadingCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_setDoneLoadingCallback", Handle);
             CoreRT_PortalItem_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -1008,9 +1008,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_setLoadStatusChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PortalItem_setLoadStatusChangedCallback", Handle);
             CoreRT_PortalItem_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

@@ -15,9 +15,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            var startTimeStamp = InteropTrace.Log.BeginNativeCall("CoreRT_PortalNetworkSecuredInquiry_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PortalNetworkSecuredInquiry_destroy", Handle);
             CoreRT_PortalNetworkSecuredInquiry_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(startTimeStamp, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         protected override void DisposeCallbacks()
@@ -46,10 +46,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var startTimeStamp = InteropTrace.Log.BeginNativeCall("CoreRT_PortalNetworkSecuredInquiry_getPortalURL", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PortalNetworkSecuredInquiry_getPortalURL", Handle);
                 IntPtr errorInfoHandle;
                 var __retVal = Interop.ConvertString(CoreRT_PortalNetworkSecuredInquiry_getPortalURL(this, &errorInfoHandle));
-                InteropTrace.Log.EndNativeCall(startTimeStamp, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 // Keeps this wrapper reachable until the native call has returned, so its handle
                 // cannot be destroyed while the call is still using it.
                 GC.KeepAlive(this);
@@ -62,12 +62,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         public unsafe void Respond(bool isPortalNetworkSecured)
         {
-            var startTimeStamp = InteropTrace.Log.BeginNativeCall("CoreRT_PortalNetworkSecuredInquiry_respond", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PortalNetworkSecuredInquiry_respond", Handle);
             IntPtr errorInfoHandle;
             // The native side takes a signed byte rather than a bool, so true is sent as 1 and
             // false as 0.
             CoreRT_PortalNetworkSecuredInquiry_respond(this, isPortalNetworkSecured ? (sbyte)1 : (sbyte)0, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(startTimeStamp, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle);
         }

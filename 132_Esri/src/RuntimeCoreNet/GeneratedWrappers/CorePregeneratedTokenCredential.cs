@@ -75,11 +75,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             nint __result;
             nint __outErrorHandle_native;
-            long __traceId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_PregeneratedTokenCredential_create", IntPtr.Zero);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_PregeneratedTokenCredential_create", IntPtr.Zero);
             // tokenInfo is passed as its native handle. The KeepAlive below keeps it from being
             // collected before the native call returns.
             __result = CoreRT_PregeneratedTokenCredential_create( Interop.PassStringToCore( url),   (nint)tokenInfo,   Interop.PassStringToCore( referer) ,  &__outErrorHandle_native );
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__traceId, __result, __outErrorHandle_native);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle_native);
             // Keep alive.
             GC.KeepAlive(tokenInfo);
             // The handle is stored before the error check so that Dispose can release whatever the
@@ -104,9 +104,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint __result;
                 nint __outErrorHandle_native;
-                long __traceId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_PregeneratedTokenCredential_getTokenInfo", Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_PregeneratedTokenCredential_getTokenInfo", Handle);
                 __result = CoreRT_PregeneratedTokenCredential_getTokenInfo( (nint)this ,  &__outErrorHandle_native );
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__traceId, __result, __outErrorHandle_native);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle_native);
                 // The result is wrapped before the error check, so a returned handle already has a
                 // managed wrapper when the error is checked.
                 var __wrapperResult = CoreTokenInfo.PrivateCreateFromHandle(__result);

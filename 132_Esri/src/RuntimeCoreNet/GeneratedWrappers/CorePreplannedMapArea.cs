@@ -199,9 +199,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 unsafe
                 {
                     nint errorInfoHandle;
-                    long traceId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_PreplannedMapArea_destroy", handle);
+                    long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_PreplannedMapArea_destroy", handle);
                     CoreRT_PreplannedMapArea_destroy(handle, &errorInfoHandle);
-                    RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(traceId, handle);
+                    RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(callId, handle);
                     Interop.CheckError(errorInfoHandle, true);
                 }
                 return instance;
@@ -242,10 +242,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             nint errorInfoHandle;
 
-            long traceId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_PreplannedMapArea_getInstanceId", handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_PreplannedMapArea_getInstanceId", handle);
             long result = CoreRT_PreplannedMapArea_getInstanceId(handle, &errorInfoHandle);
             // The result is a number, not a handle, so the trace records IntPtr.Zero.
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, errorInfoHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
 
             Interop.CheckError(errorInfoHandle, true);
 
@@ -267,9 +267,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                     _instanceOwner = null;
                 }
                 _referenceTable.UnregisterInstance(InstanceId);
-                long traceId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_PreplannedMapArea_destroy", Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_PreplannedMapArea_destroy", Handle);
                 CoreRT_PreplannedMapArea_destroy((nint)this, errorInfoHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(traceId, Handle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(callId, Handle);
 
                 SetHandle(IntPtr.Zero);
             }
@@ -349,8 +349,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
         // The error is wrapped before the listener check so it can be disposed when no listener
         // takes it.
         var __loadError = CoreError.PrivateCreateFromHandle(loadError);
-        long __traceId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginCallback("Loadable_doneLoading", __self != null ? __self.Handle : IntPtr.Zero);
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleReceived(__traceId, "CoreError", loadError);
+        long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginCallback("Loadable_doneLoading", __self != null ? __self.Handle : IntPtr.Zero);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleReceived(callId, "CoreError", loadError);
         if (__self != null && __self._weakDoneLoadingCallback != null && __self._weakDoneLoadingCallback.TryGetTarget(out var __callback))
         {
             __callback.DoneLoading(__loadError);
@@ -363,7 +363,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         }
         // Keeps the wrapper alive until the callback has finished with it.
         GC.KeepAlive(__self);
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndCallback(__traceId);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndCallback(callId);
     }
 
     [UnmanagedCallersOnly(CallConvs = new Type[] { typeof(System.Runtime.CompilerServices.CallConvCdecl) })]
@@ -373,13 +373,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         // Load status is an enum passed by value, so nothing needs releasing when no listener is
         // set.
         var __loadStatus = loadStatus;
-        long __traceId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", __self != null ? __self.Handle : IntPtr.Zero);
+        long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", __self != null ? __self.Handle : IntPtr.Zero);
         if (__self != null && __self._weakLoadStatusChangedCallback != null && __self._weakLoadStatusChangedCallback.TryGetTarget(out var __callback))
         {
             __callback.LoadStatusChanged(__loadStatus);
         }
         GC.KeepAlive(__self);
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndCallback(__traceId);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndCallback(callId);
     }
 
 
@@ -391,11 +391,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void CancelLoad(  )
         {
             nint __outErrorHandle_native;
-            long __traceId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_PreplannedMapArea_cancelLoad", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_PreplannedMapArea_cancelLoad", Handle);
             // The native call uses this wrapper's handle. The KeepAlive after it stops the wrapper
             // from being collected while the call is still running.
             CoreRT_PreplannedMapArea_cancelLoad( (nint)this,  &__outErrorHandle_native );
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__traceId, IntPtr.Zero, __outErrorHandle_native);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
             // Keep alive.
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native, true);
@@ -407,11 +407,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             nint __result;
             nint __outErrorHandle_native;
-            long __traceId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_PreplannedMapArea_createWithItem", IntPtr.Zero);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_PreplannedMapArea_createWithItem", IntPtr.Zero);
             // The portal item is passed as its native handle. The KeepAlive below keeps it from
             // being collected before the call returns.
             __result = CoreRT_PreplannedMapArea_createWithItem( (nint)portalItem,   &__outErrorHandle_native );
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__traceId, __result, __outErrorHandle_native);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle_native);
             // Keep alive.
             GC.KeepAlive(portalItem);
             // The handle is stored before the error check so Dispose can release whatever the
@@ -435,9 +435,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint __result;
                 nint __outErrorHandle_native;
-                long __traceId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_PreplannedMapArea_getAreaOfInterest", Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_PreplannedMapArea_getAreaOfInterest", Handle);
                 __result = CoreRT_PreplannedMapArea_getAreaOfInterest( (nint)this ,  &__outErrorHandle_native );
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__traceId, __result, __outErrorHandle_native);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle_native);
                 // Wrapped before the error check, so a returned handle already has a wrapper when
                 // the error is checked.
                 var __wrapperResult = CoreGeometry.PrivateCreateFromHandle(__result);
@@ -457,9 +457,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint __result;
                 nint __outErrorHandle_native;
-                long __traceId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_PreplannedMapArea_getLoadError", Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_PreplannedMapArea_getLoadError", Handle);
                 __result = CoreRT_PreplannedMapArea_getLoadError( (nint)this ,  &__outErrorHandle_native );
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__traceId, __result, __outErrorHandle_native);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle_native);
                 var __wrapperResult = CoreError.PrivateCreateFromHandle(__result);
                 // Keep alive.
                 GC.KeepAlive(this);
@@ -473,11 +473,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __outErrorHandle_native;
-                long __traceId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_PreplannedMapArea_getLoadStatus", Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_PreplannedMapArea_getLoadStatus", Handle);
                 var __result = CoreRT_PreplannedMapArea_getLoadStatus( (nint)this ,  &__outErrorHandle_native );
                 // Status comes back by value, so the trace records IntPtr.Zero because no handle
                 // was returned.
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__traceId, IntPtr.Zero, __outErrorHandle_native);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 // Keep alive.
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native, true);
@@ -492,9 +492,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint __result;
                 nint __outErrorHandle_native;
-                long __traceId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_PreplannedMapArea_getPackageItems", Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_PreplannedMapArea_getPackageItems", Handle);
                 __result = CoreRT_PreplannedMapArea_getPackageItems( (nint)this ,  &__outErrorHandle_native );
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__traceId, __result, __outErrorHandle_native);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle_native);
                 var __wrapperResult = CoreArrayObservable.PrivateCreateFromHandle(__result);
                 // Keep alive.
                 GC.KeepAlive(this);
@@ -508,9 +508,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __outErrorHandle_native;
-                long __traceId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_PreplannedMapArea_getPackagingStatus", Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_PreplannedMapArea_getPackagingStatus", Handle);
                 var __result = CoreRT_PreplannedMapArea_getPackagingStatus( (nint)this ,  &__outErrorHandle_native );
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__traceId, IntPtr.Zero, __outErrorHandle_native);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 // Keep alive.
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native, true);
@@ -525,9 +525,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint __result;
                 nint __outErrorHandle_native;
-                long __traceId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_PreplannedMapArea_getPortalItem", Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_PreplannedMapArea_getPortalItem", Handle);
                 __result = CoreRT_PreplannedMapArea_getPortalItem( (nint)this ,  &__outErrorHandle_native );
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__traceId, __result, __outErrorHandle_native);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle_native);
                 var __wrapperResult = CorePortalItem.PrivateCreateFromHandle(__result);
                 // Keep alive.
                 GC.KeepAlive(this);
@@ -542,9 +542,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint __result;
                 nint __outErrorHandle_native;
-                long __traceId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_PreplannedMapArea_getUpdateCapabilities", Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_PreplannedMapArea_getUpdateCapabilities", Handle);
                 __result = CoreRT_PreplannedMapArea_getUpdateCapabilities( (nint)this ,  &__outErrorHandle_native );
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__traceId, __result, __outErrorHandle_native);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle_native);
                 var __wrapperResult = CoreOfflineMapUpdateCapabilities.PrivateCreateFromHandle(__result);
                 // Keep alive.
                 GC.KeepAlive(this);
@@ -556,9 +556,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void Load(  )
         {
             nint __outErrorHandle_native;
-            long __traceId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_PreplannedMapArea_load", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_PreplannedMapArea_load", Handle);
             CoreRT_PreplannedMapArea_load( (nint)this,  &__outErrorHandle_native );
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__traceId, IntPtr.Zero, __outErrorHandle_native);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
             // Keep alive.
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native, true);
@@ -567,9 +567,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void RetryLoad(  )
         {
             nint __outErrorHandle_native;
-            long __traceId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_PreplannedMapArea_retryLoad", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_PreplannedMapArea_retryLoad", Handle);
             CoreRT_PreplannedMapArea_retryLoad( (nint)this,  &__outErrorHandle_native );
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__traceId, IntPtr.Zero, __outErrorHandle_native);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
             // Keep alive.
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native, true);
@@ -598,9 +598,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_PreplannedMapArea_setDoneLoadingCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PreplannedMapArea_setDoneLoadingCallback", Handle);
             CoreRT_PreplannedMapArea_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -626,9 +626,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_PreplannedMapArea_setLoadStatusChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PreplannedMapArea_setLoadStatusChangedCallback", Handle);
             CoreRT_PreplannedMapArea_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

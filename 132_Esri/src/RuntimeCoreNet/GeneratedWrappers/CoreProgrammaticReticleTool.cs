@@ -55,10 +55,10 @@ internal sealed partial class CoreProgrammaticReticleTool : CoreReticleTool {
     {
         var _outError = IntPtr.Zero;
         // Tracing starts with a zero handle because no native object exists until create returns.
-        var nativeCallHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ProgrammaticReticleTool_create", IntPtr.Zero);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ProgrammaticReticleTool_create", IntPtr.Zero);
         var _retVal = CoreRT_ProgrammaticReticleTool_create(
             &_outError);
-        InteropTrace.Log.EndNativeCall(nativeCallHandle, _retVal, _outError);
+        InteropTrace.Log.EndNativeCall(callId, _retVal, _outError);
         // The handle is stored before the error check, so that a failed create can still be
         // released by Dispose before CheckError reports the error.
         SetHandle(_retVal);
@@ -79,12 +79,12 @@ internal sealed partial class CoreProgrammaticReticleTool : CoreReticleTool {
         get
         {
             var _outError = IntPtr.Zero;
-            var nativeCallHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ProgrammaticReticleTool_getVertexCreationPreviewEnabled", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ProgrammaticReticleTool_getVertexCreationPreviewEnabled", Handle);
             // Native result is a one-byte flag; any nonzero value reads as true.
             var _retVal = CoreRT_ProgrammaticReticleTool_getVertexCreationPreviewEnabled((nint)this,
                 &_outError) != 0;
             // The getter traces a zero result value; the flag itself is not passed to the trace.
-            InteropTrace.Log.EndNativeCall(nativeCallHandle, IntPtr.Zero, _outError);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outError);
             // Keeps this wrapper reachable until the native call has returned, so its handle
             // cannot be finalized while native code is still using it.
             GC.KeepAlive(this);
@@ -94,12 +94,12 @@ internal sealed partial class CoreProgrammaticReticleTool : CoreReticleTool {
         set
         {
             var _outError = IntPtr.Zero;
-            var nativeCallHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ProgrammaticReticleTool_setVertexCreationPreviewEnabled", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ProgrammaticReticleTool_setVertexCreationPreviewEnabled", Handle);
             // Native side takes a one-byte flag: true is sent as 1 and false as 0.
             CoreRT_ProgrammaticReticleTool_setVertexCreationPreviewEnabled((nint)this,
                 (sbyte)(value ? 1 : 0),
                 &_outError);
-            InteropTrace.Log.EndNativeCall(nativeCallHandle, IntPtr.Zero, _outError);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outError);
             GC.KeepAlive(this);
             Interop.CheckError(_outError);
         }
@@ -111,10 +111,10 @@ internal sealed partial class CoreProgrammaticReticleTool : CoreReticleTool {
     public unsafe void PickUpSelectedElement()
     {
         var _outError = IntPtr.Zero;
-        var nativeCallHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ProgrammaticReticleTool_pickUpSelectedElement", Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ProgrammaticReticleTool_pickUpSelectedElement", Handle);
         CoreRT_ProgrammaticReticleTool_pickUpSelectedElement((nint)this,
             &_outError);
-        InteropTrace.Log.EndNativeCall(nativeCallHandle, IntPtr.Zero, _outError);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outError);
         GC.KeepAlive(this);
         // Errors are checked after GC.KeepAlive, so the object stays alive for the whole native
         // call even when it fails.
@@ -125,10 +125,10 @@ internal sealed partial class CoreProgrammaticReticleTool : CoreReticleTool {
     public unsafe void PlaceElementAtReticle()
     {
         var _outError = IntPtr.Zero;
-        var nativeCallHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ProgrammaticReticleTool_placeElementAtReticle", Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ProgrammaticReticleTool_placeElementAtReticle", Handle);
         CoreRT_ProgrammaticReticleTool_placeElementAtReticle((nint)this,
             &_outError);
-        InteropTrace.Log.EndNativeCall(nativeCallHandle, IntPtr.Zero, _outError);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outError);
         GC.KeepAlive(this);
         Interop.CheckError(_outError);
     }
@@ -137,12 +137,12 @@ internal sealed partial class CoreProgrammaticReticleTool : CoreReticleTool {
     public unsafe bool SelectElementAtReticle()
     {
         var _outError = IntPtr.Zero;
-        var nativeCallHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ProgrammaticReticleTool_selectElementAtReticle", Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ProgrammaticReticleTool_selectElementAtReticle", Handle);
         // True when the native call reports that an element was selected at the reticle; false
         // otherwise.
         var _retVal = CoreRT_ProgrammaticReticleTool_selectElementAtReticle((nint)this,
             &_outError) != 0;
-        InteropTrace.Log.EndNativeCall(nativeCallHandle, IntPtr.Zero, _outError);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outError);
         GC.KeepAlive(this);
         Interop.CheckError(_outError);
         return _retVal;

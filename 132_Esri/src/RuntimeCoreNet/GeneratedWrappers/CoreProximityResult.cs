@@ -44,9 +44,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            var __nativelyTrackedId = InteropTrace.Log.BeginNativeCall("CoreRT_ProximityResult_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ProximityResult_destroy", Handle);
             CoreRT_ProximityResult_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(__nativelyTrackedId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -85,7 +85,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var __nativelyTrackedId = InteropTrace.Log.BeginNativeCall("CoreRT_ProximityResult_getCoordinate", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ProximityResult_getCoordinate", Handle);
                 IntPtr __errorInfoHandle;
                 // The wrapper itself is passed where an IntPtr is expected, so it converts to its
                 // native handle.
@@ -94,7 +94,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                     &__errorInfoHandle);
                 // The returned point handle is logged here. The value-typed getters below log
                 // IntPtr.Zero instead.
-                InteropTrace.Log.EndNativeCall(__nativelyTrackedId, __result, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, __errorInfoHandle);
                 var __resultPublic = CorePoint.PrivateCreateFromHandle(__result);
                 // Keeps this wrapper reachable until the native call has returned, so it cannot be
                 // collected mid-call.
@@ -111,12 +111,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var __nativelyTrackedId = InteropTrace.Log.BeginNativeCall("CoreRT_ProximityResult_getDistance", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ProximityResult_getDistance", Handle);
                 IntPtr __errorInfoHandle;
                 var __result = CoreRT_ProximityResult_getDistance(
                     this,
                     &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(__nativelyTrackedId, IntPtr.Zero, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
                 var __resultPublic = __result;
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle);
@@ -129,12 +129,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var __nativelyTrackedId = InteropTrace.Log.BeginNativeCall("CoreRT_ProximityResult_getPartIndex", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ProximityResult_getPartIndex", Handle);
                 IntPtr __errorInfoHandle;
                 var __result = CoreRT_ProximityResult_getPartIndex(
                     this,
                     &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(__nativelyTrackedId, IntPtr.Zero, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
                 var __resultPublic = __result;
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle);
@@ -147,12 +147,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var __nativelyTrackedId = InteropTrace.Log.BeginNativeCall("CoreRT_ProximityResult_getPointIndex", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ProximityResult_getPointIndex", Handle);
                 IntPtr __errorInfoHandle;
                 var __result = CoreRT_ProximityResult_getPointIndex(
                     this,
                     &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(__nativelyTrackedId, IntPtr.Zero, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
                 var __resultPublic = __result;
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle);

@@ -41,9 +41,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            var __nativelyTrackedId = InteropTrace.Log.BeginNativeCall("CoreRT_QueryFormats_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_QueryFormats_destroy", Handle);
             CoreRT_QueryFormats_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(__nativelyTrackedId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -84,13 +84,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var __nativelyTrackedId = InteropTrace.Log.BeginNativeCall("CoreRT_QueryFormats_getSupportsAMF", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_QueryFormats_getSupportsAMF", Handle);
                 IntPtr __errorInfoHandle;
                 var __result = CoreRT_QueryFormats_getSupportsAMF(
                     this,
                     &__errorInfoHandle);
                 // IntPtr.Zero is logged because the result is a flag, not a handle.
-                InteropTrace.Log.EndNativeCall(__nativelyTrackedId, IntPtr.Zero, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
                 // Any nonzero byte counts as supported, not only 1.
                 var __resultPublic = __result != 0;
                 // Keeps the wrapper, and with it the handle, alive until the native call has
@@ -109,12 +109,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var __nativelyTrackedId = InteropTrace.Log.BeginNativeCall("CoreRT_QueryFormats_getSupportsJSON", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_QueryFormats_getSupportsJSON", Handle);
                 IntPtr __errorInfoHandle;
                 var __result = CoreRT_QueryFormats_getSupportsJSON(
                     this,
                     &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(__nativelyTrackedId, IntPtr.Zero, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
                 var __resultPublic = __result != 0;
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle);
@@ -129,12 +129,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var __nativelyTrackedId = InteropTrace.Log.BeginNativeCall("CoreRT_QueryFormats_getSupportsPBF", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_QueryFormats_getSupportsPBF", Handle);
                 IntPtr __errorInfoHandle;
                 var __result = CoreRT_QueryFormats_getSupportsPBF(
                     this,
                     &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(__nativelyTrackedId, IntPtr.Zero, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
                 var __resultPublic = __result != 0;
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle);

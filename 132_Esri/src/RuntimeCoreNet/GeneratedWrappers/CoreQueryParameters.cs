@@ -83,9 +83,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(System.IntPtr* errorInfoHandle)
         {
-            var fullHandle = InteropTrace.Log.BeginNativeCall(@"CoreRT_QueryParameters_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(@"CoreRT_QueryParameters_destroy", Handle);
             CoreRT_QueryParameters_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(fullHandle, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         protected override void DisposeCallbacks()
@@ -126,11 +126,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             System.IntPtr actualResult_;
 
-            var fullHandle_ = InteropTrace.Log.BeginNativeCall(@"CoreRT_QueryParameters_create", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall(@"CoreRT_QueryParameters_create", IntPtr.Zero);
             System.Runtime.InteropServices.GCHandle gch_errorInfoHandle = new System.Runtime.InteropServices.GCHandle();
 System.IntPtr thisRetval_errorInfoHandle_ = System.IntPtr.Zero;
             actualResult_ = CoreRT_QueryParameters_create(&thisRetval_errorInfoHandle_);
-            InteropTrace.Log.EndNativeCall(fullHandle_, actualResult_, thisRetval_errorInfoHandle_);
+            InteropTrace.Log.EndNativeCall(callId, actualResult_, thisRetval_errorInfoHandle_);
             // The handle is installed before the error check so that the Dispose below acts on
             // whatever create returned.
             SetHandle(actualResult_);
@@ -150,9 +150,9 @@ System.IntPtr thisRetval_errorInfoHandle_ = System.IntPtr.Zero;
             // getter returns a zero handle.
             get {
 System.IntPtr thisRetval_errorInfoHandle_ = System.IntPtr.Zero;
-var fullHandle_ = InteropTrace.Log.BeginNativeCall(@"CoreRT_QueryParameters_getURLParameters", this.Handle);
+var callId = InteropTrace.Log.BeginNativeCall(@"CoreRT_QueryParameters_getURLParameters", this.Handle);
 var actualRetVal_ = CoreRT_QueryParameters_getURLParameters(this, &thisRetval_errorInfoHandle_);
-InteropTrace.Log.EndNativeCall(fullHandle_, actualRetVal_, thisRetval_errorInfoHandle_);
+InteropTrace.Log.EndNativeCall(callId, actualRetVal_, thisRetval_errorInfoHandle_);
 CoreDictionary thisRetval_ = CoreDictionary.PrivateCreateFromHandle(actualRetVal_);
 // KeepAlive keeps this wrapper reachable until the native call and the result wrapping finish, so
 // it is not collected while its handle is in use.
@@ -168,9 +168,9 @@ return thisRetval_;
         public unsafe CoreGeometry Geometry {
             get {
 System.IntPtr thisRetval_errorInfoHandle_ = System.IntPtr.Zero;
-var fullHandle_ = InteropTrace.Log.BeginNativeCall(@"CoreRT_QueryParameters_getGeometry", this.Handle);
+var callId = InteropTrace.Log.BeginNativeCall(@"CoreRT_QueryParameters_getGeometry", this.Handle);
 var actualRetVal_ = CoreRT_QueryParameters_getGeometry(this, &thisRetval_errorInfoHandle_);
-InteropTrace.Log.EndNativeCall(fullHandle_, actualRetVal_, thisRetval_errorInfoHandle_);
+InteropTrace.Log.EndNativeCall(callId, actualRetVal_, thisRetval_errorInfoHandle_);
 // Null when the native getter returns a zero handle. Otherwise this is a new wrapper on every
 // read.
 CoreGeometry thisRetval_ = CoreGeometry.PrivateCreateFromHandle(actualRetVal_);
@@ -182,9 +182,9 @@ return thisRetval_;
             
             set {
 System.IntPtr thisRetval_errorInfoHandle_ = System.IntPtr.Zero;
-var fullHandle_ = InteropTrace.Log.BeginNativeCall(@"CoreRT_QueryParameters_setGeometry", this.Handle);
+var callId = InteropTrace.Log.BeginNativeCall(@"CoreRT_QueryParameters_setGeometry", this.Handle);
 CoreRT_QueryParameters_setGeometry(this, value, &thisRetval_errorInfoHandle_);
-InteropTrace.Log.EndNativeCall(fullHandle_, System.IntPtr.Zero, thisRetval_errorInfoHandle_);
+InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, thisRetval_errorInfoHandle_);
 System.GC.KeepAlive(this);
 // The argument is kept alive as well, so the wrapper passed in is not collected while the setter
 // is using its handle.
@@ -196,9 +196,9 @@ Interop.CheckError(thisRetval_errorInfoHandle_, true, default);
         public unsafe double MaxAllowableOffset {
             get {
 System.IntPtr thisRetval_errorInfoHandle_ = System.IntPtr.Zero;
-var fullHandle_ = InteropTrace.Log.BeginNativeCall(@"CoreRT_QueryParameters_getMaxAllowableOffset", this.Handle);
+var callId = InteropTrace.Log.BeginNativeCall(@"CoreRT_QueryParameters_getMaxAllowableOffset", this.Handle);
 var thisRetval_ = CoreRT_QueryParameters_getMaxAllowableOffset(this, &thisRetval_errorInfoHandle_);
-InteropTrace.Log.EndNativeCall(fullHandle_, System.IntPtr.Zero, thisRetval_errorInfoHandle_);
+InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, thisRetval_errorInfoHandle_);
 System.GC.KeepAlive(this);
 Interop.CheckError(thisRetval_errorInfoHandle_, true, default);
 
@@ -207,9 +207,9 @@ return thisRetval_;
             
             set {
 System.IntPtr thisRetval_errorInfoHandle_ = System.IntPtr.Zero;
-var fullHandle_ = InteropTrace.Log.BeginNativeCall(@"CoreRT_QueryParameters_setMaxAllowableOffset", this.Handle);
+var callId = InteropTrace.Log.BeginNativeCall(@"CoreRT_QueryParameters_setMaxAllowableOffset", this.Handle);
 CoreRT_QueryParameters_setMaxAllowableOffset(this, value, &thisRetval_errorInfoHandle_);
-InteropTrace.Log.EndNativeCall(fullHandle_, System.IntPtr.Zero, thisRetval_errorInfoHandle_);
+InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, thisRetval_errorInfoHandle_);
 // Only this needs KeepAlive here, because a double carries no handle.
 System.GC.KeepAlive(this);
 Interop.CheckError(thisRetval_errorInfoHandle_, true, default);
@@ -219,9 +219,9 @@ Interop.CheckError(thisRetval_errorInfoHandle_, true, default);
         public unsafe int MaxFeatures {
             get {
 System.IntPtr thisRetval_errorInfoHandle_ = System.IntPtr.Zero;
-var fullHandle_ = InteropTrace.Log.BeginNativeCall(@"CoreRT_QueryParameters_getMaxFeatures", this.Handle);
+var callId = InteropTrace.Log.BeginNativeCall(@"CoreRT_QueryParameters_getMaxFeatures", this.Handle);
 var thisRetval_ = CoreRT_QueryParameters_getMaxFeatures(this, &thisRetval_errorInfoHandle_);
-InteropTrace.Log.EndNativeCall(fullHandle_, System.IntPtr.Zero, thisRetval_errorInfoHandle_);
+InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, thisRetval_errorInfoHandle_);
 System.GC.KeepAlive(this);
 Interop.CheckError(thisRetval_errorInfoHandle_, true, default);
 
@@ -230,11 +230,11 @@ return thisRetval_;
             
             set {
 System.IntPtr thisRetval_errorInfoHandle_ = System.IntPtr.Zero;
-var fullHandle_ = InteropTrace.Log.BeginNativeCall(@"CoreRT_QueryParameters_setMaxFeatures", this.Handle);
+var callId = InteropTrace.Log.BeginNativeCall(@"CoreRT_QueryParameters_setMaxFeatures", this.Handle);
 // No range check is done here. Zero or negative values go to native unchanged, and any rejection
 // comes back through the error handle checked below.
 CoreRT_QueryParameters_setMaxFeatures(this, value, &thisRetval_errorInfoHandle_);
-InteropTrace.Log.EndNativeCall(fullHandle_, System.IntPtr.Zero, thisRetval_errorInfoHandle_);
+InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, thisRetval_errorInfoHandle_);
 System.GC.KeepAlive(this);
 Interop.CheckError(thisRetval_errorInfoHandle_, true, default);
 }
@@ -243,9 +243,9 @@ Interop.CheckError(thisRetval_errorInfoHandle_, true, default);
         public unsafe CoreVector ObjectIds {
             get {
 System.IntPtr thisRetval_errorInfoHandle_ = System.IntPtr.Zero;
-var fullHandle_ = InteropTrace.Log.BeginNativeCall(@"CoreRT_QueryParameters_getObjectIds", this.Handle);
+var callId = InteropTrace.Log.BeginNativeCall(@"CoreRT_QueryParameters_getObjectIds", this.Handle);
 var actualRetVal_ = CoreRT_QueryParameters_getObjectIds(this, &thisRetval_errorInfoHandle_);
-InteropTrace.Log.EndNativeCall(fullHandle_, actualRetVal_, thisRetval_errorInfoHandle_);
+InteropTrace.Log.EndNativeCall(callId, actualRetVal_, thisRetval_errorInfoHandle_);
 // A new wrapper on every read, or null for a zero handle. Compare results by their handles, not by
 // reference.
 CoreVector thisRetval_ = CoreVector.PrivateCreateFromHandle(actualRetVal_);
@@ -257,9 +257,9 @@ return thisRetval_;
             
             set {
 System.IntPtr thisRetval_errorInfoHandle_ = System.IntPtr.Zero;
-var fullHandle_ = InteropTrace.Log.BeginNativeCall(@"CoreRT_QueryParameters_setObjectIds", this.Handle);
+var callId = InteropTrace.Log.BeginNativeCall(@"CoreRT_QueryParameters_setObjectIds", this.Handle);
 CoreRT_QueryParameters_setObjectIds(this, value, &thisRetval_errorInfoHandle_);
-InteropTrace.Log.EndNativeCall(fullHandle_, System.IntPtr.Zero, thisRetval_errorInfoHandle_);
+InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, thisRetval_errorInfoHandle_);
 System.GC.KeepAlive(this);
 System.GC.KeepAlive(value);
 Interop.CheckError(thisRetval_errorInfoHandle_, true, default);
@@ -269,9 +269,9 @@ Interop.CheckError(thisRetval_errorInfoHandle_, true, default);
         public unsafe CoreVector OrderByFields {
             get {
 System.IntPtr thisRetval_errorInfoHandle_ = System.IntPtr.Zero;
-var fullHandle_ = InteropTrace.Log.BeginNativeCall(@"CoreRT_QueryParameters_getOrderByFields", this.Handle);
+var callId = InteropTrace.Log.BeginNativeCall(@"CoreRT_QueryParameters_getOrderByFields", this.Handle);
 var actualRetVal_ = CoreRT_QueryParameters_getOrderByFields(this, &thisRetval_errorInfoHandle_);
-InteropTrace.Log.EndNativeCall(fullHandle_, actualRetVal_, thisRetval_errorInfoHandle_);
+InteropTrace.Log.EndNativeCall(callId, actualRetVal_, thisRetval_errorInfoHandle_);
 CoreVector thisRetval_ = CoreVector.PrivateCreateFromHandle(actualRetVal_);
 System.GC.KeepAlive(this);
 Interop.CheckError(thisRetval_errorInfoHandle_, true, default);
@@ -281,9 +281,9 @@ return thisRetval_;
             
             set {
 System.IntPtr thisRetval_errorInfoHandle_ = System.IntPtr.Zero;
-var fullHandle_ = InteropTrace.Log.BeginNativeCall(@"CoreRT_QueryParameters_setOrderByFields", this.Handle);
+var callId = InteropTrace.Log.BeginNativeCall(@"CoreRT_QueryParameters_setOrderByFields", this.Handle);
 CoreRT_QueryParameters_setOrderByFields(this, value, &thisRetval_errorInfoHandle_);
-InteropTrace.Log.EndNativeCall(fullHandle_, System.IntPtr.Zero, thisRetval_errorInfoHandle_);
+InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, thisRetval_errorInfoHandle_);
 System.GC.KeepAlive(this);
 // The vector wrapper passed in stays reachable until the native call returns.
 System.GC.KeepAlive(value);
@@ -294,9 +294,9 @@ Interop.CheckError(thisRetval_errorInfoHandle_, true, default);
         internal unsafe CoreVector OutFields {
             get {
 System.IntPtr thisRetval_errorInfoHandle_ = System.IntPtr.Zero;
-var fullHandle_ = InteropTrace.Log.BeginNativeCall(@"CoreRT_QueryParameters_getOutFields", this.Handle);
+var callId = InteropTrace.Log.BeginNativeCall(@"CoreRT_QueryParameters_getOutFields", this.Handle);
 var actualRetVal_ = CoreRT_QueryParameters_getOutFields(this, &thisRetval_errorInfoHandle_);
-InteropTrace.Log.EndNativeCall(fullHandle_, actualRetVal_, thisRetval_errorInfoHandle_);
+InteropTrace.Log.EndNativeCall(callId, actualRetVal_, thisRetval_errorInfoHandle_);
 // A fresh wrapper per read, or null when the native getter returns a zero handle.
 CoreVector thisRetval_ = CoreVector.PrivateCreateFromHandle(actualRetVal_);
 System.GC.KeepAlive(this);
@@ -307,9 +307,9 @@ return thisRetval_;
             
             set {
 System.IntPtr thisRetval_errorInfoHandle_ = System.IntPtr.Zero;
-var fullHandle_ = InteropTrace.Log.BeginNativeCall(@"CoreRT_QueryParameters_setOutFields", this.Handle);
+var callId = InteropTrace.Log.BeginNativeCall(@"CoreRT_QueryParameters_setOutFields", this.Handle);
 CoreRT_QueryParameters_setOutFields(this, value, &thisRetval_errorInfoHandle_);
-InteropTrace.Log.EndNativeCall(fullHandle_, System.IntPtr.Zero, thisRetval_errorInfoHandle_);
+InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, thisRetval_errorInfoHandle_);
 System.GC.KeepAlive(this);
 System.GC.KeepAlive(value);
 Interop.CheckError(thisRetval_errorInfoHandle_, true, default);
@@ -319,9 +319,9 @@ Interop.CheckError(thisRetval_errorInfoHandle_, true, default);
         public unsafe CoreSpatialReference OutSpatialReference {
             get {
 System.IntPtr thisRetval_errorInfoHandle_ = System.IntPtr.Zero;
-var fullHandle_ = InteropTrace.Log.BeginNativeCall(@"CoreRT_QueryParameters_getOutSpatialReference", this.Handle);
+var callId = InteropTrace.Log.BeginNativeCall(@"CoreRT_QueryParameters_getOutSpatialReference", this.Handle);
 var actualRetVal_ = CoreRT_QueryParameters_getOutSpatialReference(this, &thisRetval_errorInfoHandle_);
-InteropTrace.Log.EndNativeCall(fullHandle_, actualRetVal_, thisRetval_errorInfoHandle_);
+InteropTrace.Log.EndNativeCall(callId, actualRetVal_, thisRetval_errorInfoHandle_);
 // Null when the native getter returns a zero handle.
 CoreSpatialReference thisRetval_ = CoreSpatialReference.PrivateCreateFromHandle(actualRetVal_);
 System.GC.KeepAlive(this);
@@ -332,9 +332,9 @@ return thisRetval_;
             
             set {
 System.IntPtr thisRetval_errorInfoHandle_ = System.IntPtr.Zero;
-var fullHandle_ = InteropTrace.Log.BeginNativeCall(@"CoreRT_QueryParameters_setOutSpatialReference", this.Handle);
+var callId = InteropTrace.Log.BeginNativeCall(@"CoreRT_QueryParameters_setOutSpatialReference", this.Handle);
 CoreRT_QueryParameters_setOutSpatialReference(this, value, &thisRetval_errorInfoHandle_);
-InteropTrace.Log.EndNativeCall(fullHandle_, System.IntPtr.Zero, thisRetval_errorInfoHandle_);
+InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, thisRetval_errorInfoHandle_);
 System.GC.KeepAlive(this);
 System.GC.KeepAlive(value);
 Interop.CheckError(thisRetval_errorInfoHandle_, true, default);
@@ -344,9 +344,9 @@ Interop.CheckError(thisRetval_errorInfoHandle_, true, default);
         public unsafe int ResultOffset {
             get {
 System.IntPtr thisRetval_errorInfoHandle_ = System.IntPtr.Zero;
-var fullHandle_ = InteropTrace.Log.BeginNativeCall(@"CoreRT_QueryParameters_getResultOffset", this.Handle);
+var callId = InteropTrace.Log.BeginNativeCall(@"CoreRT_QueryParameters_getResultOffset", this.Handle);
 var thisRetval_ = CoreRT_QueryParameters_getResultOffset(this, &thisRetval_errorInfoHandle_);
-InteropTrace.Log.EndNativeCall(fullHandle_, System.IntPtr.Zero, thisRetval_errorInfoHandle_);
+InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, thisRetval_errorInfoHandle_);
 System.GC.KeepAlive(this);
 Interop.CheckError(thisRetval_errorInfoHandle_, true, default);
 
@@ -355,11 +355,11 @@ return thisRetval_;
             
             set {
 System.IntPtr thisRetval_errorInfoHandle_ = System.IntPtr.Zero;
-var fullHandle_ = InteropTrace.Log.BeginNativeCall(@"CoreRT_QueryParameters_setResultOffset", this.Handle);
+var callId = InteropTrace.Log.BeginNativeCall(@"CoreRT_QueryParameters_setResultOffset", this.Handle);
 // Passed to native unchecked. A negative offset is rejected, if at all, only through the error
 // handle below.
 CoreRT_QueryParameters_setResultOffset(this, value, &thisRetval_errorInfoHandle_);
-InteropTrace.Log.EndNativeCall(fullHandle_, System.IntPtr.Zero, thisRetval_errorInfoHandle_);
+InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, thisRetval_errorInfoHandle_);
 System.GC.KeepAlive(this);
 Interop.CheckError(thisRetval_errorInfoHandle_, true, default);
 }
@@ -368,11 +368,11 @@ Interop.CheckError(thisRetval_errorInfoHandle_, true, default);
         public unsafe bool ReturnGeometry {
             get {
 System.IntPtr thisRetval_errorInfoHandle_ = System.IntPtr.Zero;
-var fullHandle_ = InteropTrace.Log.BeginNativeCall(@"CoreRT_QueryParameters_getReturnGeometry", this.Handle);
+var callId = InteropTrace.Log.BeginNativeCall(@"CoreRT_QueryParameters_getReturnGeometry", this.Handle);
 // Any nonzero byte reads as true, so a native 1 and a native -1 both give true. Only 0 gives
 // false.
 var thisRetval_ = CoreRT_QueryParameters_getReturnGeometry(this, &thisRetval_errorInfoHandle_) != 0;
-InteropTrace.Log.EndNativeCall(fullHandle_, System.IntPtr.Zero, thisRetval_errorInfoHandle_);
+InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, thisRetval_errorInfoHandle_);
 System.GC.KeepAlive(this);
 Interop.CheckError(thisRetval_errorInfoHandle_, true, default);
 
@@ -381,10 +381,10 @@ return thisRetval_;
             
             set {
 System.IntPtr thisRetval_errorInfoHandle_ = System.IntPtr.Zero;
-var fullHandle_ = InteropTrace.Log.BeginNativeCall(@"CoreRT_QueryParameters_setReturnGeometry", this.Handle);
+var callId = InteropTrace.Log.BeginNativeCall(@"CoreRT_QueryParameters_setReturnGeometry", this.Handle);
 // Writes exactly 1 for true and 0 for false.
 CoreRT_QueryParameters_setReturnGeometry(this, value != false ? (sbyte)1 : (sbyte)0, &thisRetval_errorInfoHandle_);
-InteropTrace.Log.EndNativeCall(fullHandle_, System.IntPtr.Zero, thisRetval_errorInfoHandle_);
+InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, thisRetval_errorInfoHandle_);
 System.GC.KeepAlive(this);
 Interop.CheckError(thisRetval_errorInfoHandle_, true, default);
 }
@@ -393,11 +393,11 @@ Interop.CheckError(thisRetval_errorInfoHandle_, true, default);
         public unsafe CoreSpatialRelationship SpatialRelationship {
             get {
 System.IntPtr thisRetval_errorInfoHandle_ = System.IntPtr.Zero;
-var fullHandle_ = InteropTrace.Log.BeginNativeCall(@"CoreRT_QueryParameters_getSpatialRelationship", this.Handle);
+var callId = InteropTrace.Log.BeginNativeCall(@"CoreRT_QueryParameters_getSpatialRelationship", this.Handle);
 // The enum value is returned as received. A number outside the declared CoreSpatialRelationship
 // members passes through without validation.
 var thisRetval_ = CoreRT_QueryParameters_getSpatialRelationship(this, &thisRetval_errorInfoHandle_);
-InteropTrace.Log.EndNativeCall(fullHandle_, System.IntPtr.Zero, thisRetval_errorInfoHandle_);
+InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, thisRetval_errorInfoHandle_);
 System.GC.KeepAlive(this);
 Interop.CheckError(thisRetval_errorInfoHandle_, true, default);
 
@@ -406,9 +406,9 @@ return thisRetval_;
             
             set {
 System.IntPtr thisRetval_errorInfoHandle_ = System.IntPtr.Zero;
-var fullHandle_ = InteropTrace.Log.BeginNativeCall(@"CoreRT_QueryParameters_setSpatialRelationship", this.Handle);
+var callId = InteropTrace.Log.BeginNativeCall(@"CoreRT_QueryParameters_setSpatialRelationship", this.Handle);
 CoreRT_QueryParameters_setSpatialRelationship(this, value, &thisRetval_errorInfoHandle_);
-InteropTrace.Log.EndNativeCall(fullHandle_, System.IntPtr.Zero, thisRetval_errorInfoHandle_);
+InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, thisRetval_errorInfoHandle_);
 System.GC.KeepAlive(this);
 Interop.CheckError(thisRetval_errorInfoHandle_, true, default);
 }
@@ -417,9 +417,9 @@ Interop.CheckError(thisRetval_errorInfoHandle_, true, default);
         public unsafe CoreTimeExtent TimeExtent {
             get {
 System.IntPtr thisRetval_errorInfoHandle_ = System.IntPtr.Zero;
-var fullHandle_ = InteropTrace.Log.BeginNativeCall(@"CoreRT_QueryParameters_getTimeExtent", this.Handle);
+var callId = InteropTrace.Log.BeginNativeCall(@"CoreRT_QueryParameters_getTimeExtent", this.Handle);
 var actualRetVal_ = CoreRT_QueryParameters_getTimeExtent(this, &thisRetval_errorInfoHandle_);
-InteropTrace.Log.EndNativeCall(fullHandle_, actualRetVal_, thisRetval_errorInfoHandle_);
+InteropTrace.Log.EndNativeCall(callId, actualRetVal_, thisRetval_errorInfoHandle_);
 // Null when no native time extent handle is returned. Otherwise this is a new wrapper each read.
 CoreTimeExtent thisRetval_ = CoreTimeExtent.PrivateCreateFromHandle(actualRetVal_);
 System.GC.KeepAlive(this);
@@ -430,9 +430,9 @@ return thisRetval_;
             
             set {
 System.IntPtr thisRetval_errorInfoHandle_ = System.IntPtr.Zero;
-var fullHandle_ = InteropTrace.Log.BeginNativeCall(@"CoreRT_QueryParameters_setTimeExtent", this.Handle);
+var callId = InteropTrace.Log.BeginNativeCall(@"CoreRT_QueryParameters_setTimeExtent", this.Handle);
 CoreRT_QueryParameters_setTimeExtent(this, value, &thisRetval_errorInfoHandle_);
-InteropTrace.Log.EndNativeCall(fullHandle_, System.IntPtr.Zero, thisRetval_errorInfoHandle_);
+InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, thisRetval_errorInfoHandle_);
 System.GC.KeepAlive(this);
 // The time extent wrapper passed in stays reachable for the duration of the native call.
 System.GC.KeepAlive(value);
@@ -443,11 +443,11 @@ Interop.CheckError(thisRetval_errorInfoHandle_, true, default);
         public unsafe string WhereClause {
             get {
 System.IntPtr thisRetval_errorInfoHandle_ = System.IntPtr.Zero;
-var fullHandle_ = InteropTrace.Log.BeginNativeCall(@"CoreRT_QueryParameters_getWhereClause", this.Handle);
+var callId = InteropTrace.Log.BeginNativeCall(@"CoreRT_QueryParameters_getWhereClause", this.Handle);
 // The native string is converted to a managed string before the trace closes and before the error
 // check.
 var thisRetval_ = Interop.ConvertString(CoreRT_QueryParameters_getWhereClause(this, &thisRetval_errorInfoHandle_));
-InteropTrace.Log.EndNativeCall(fullHandle_, System.IntPtr.Zero, thisRetval_errorInfoHandle_);
+InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, thisRetval_errorInfoHandle_);
 System.GC.KeepAlive(this);
 Interop.CheckError(thisRetval_errorInfoHandle_, true, default);
 
@@ -456,11 +456,11 @@ return thisRetval_;
             
             set {
 System.IntPtr thisRetval_errorInfoHandle_ = System.IntPtr.Zero;
-var fullHandle_ = InteropTrace.Log.BeginNativeCall(@"CoreRT_QueryParameters_setWhereClause", this.Handle);
+var callId = InteropTrace.Log.BeginNativeCall(@"CoreRT_QueryParameters_setWhereClause", this.Handle);
 // Interop.PassStringToCore converts the value before the call. No length or content check is made
 // here.
 CoreRT_QueryParameters_setWhereClauseNative(this, Interop.PassStringToCore(value), &thisRetval_errorInfoHandle_);
-InteropTrace.Log.EndNativeCall(fullHandle_, System.IntPtr.Zero, thisRetval_errorInfoHandle_);
+InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, thisRetval_errorInfoHandle_);
 System.GC.KeepAlive(this);
 Interop.CheckError(thisRetval_errorInfoHandle_, true, default);
 }

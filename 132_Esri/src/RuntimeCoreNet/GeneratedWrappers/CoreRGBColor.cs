@@ -66,9 +66,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             global::System.IntPtr createFromValues_result_native;
             global::System.IntPtr exceptionHandle;
-            long traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_RGBColor_createFromValues", global::System.IntPtr.Zero);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_RGBColor_createFromValues", global::System.IntPtr.Zero);
             createFromValues_result_native = CoreRT_RGBColor_createFromValues(red, green, blue, alpha, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(traceToken, createFromValues_result_native, exceptionHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, createFromValues_result_native, exceptionHandle);
             // Stored before the error check so that Dispose below can release a partly created
             // object.
             SetHandle(createFromValues_result_native);
@@ -86,9 +86,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 global::System.IntPtr exceptionHandle;
-                long traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_RGBColor_getAlpha", Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_RGBColor_getAlpha", Handle);
                 byte result__native = CoreRT_RGBColor_getAlpha(this, &exceptionHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(traceToken, global::System.IntPtr.Zero, exceptionHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, exceptionHandle);
                 byte result__native_typed = result__native;
 #pragma warning disable CA2011
                 // Keeps the colour reachable until the native read returns, so its handle cannot
@@ -105,9 +105,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 global::System.IntPtr exceptionHandle;
-                long traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_RGBColor_getBlue", Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_RGBColor_getBlue", Handle);
                 byte result__native = CoreRT_RGBColor_getBlue(this, &exceptionHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(traceToken, global::System.IntPtr.Zero, exceptionHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, exceptionHandle);
                 byte result__native_typed = result__native;
 #pragma warning disable CA2011
                 global::System.GC.KeepAlive(this);
@@ -122,9 +122,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 global::System.IntPtr exceptionHandle;
-                long traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_RGBColor_getGreen", Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_RGBColor_getGreen", Handle);
                 byte result__native = CoreRT_RGBColor_getGreen(this, &exceptionHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(traceToken, global::System.IntPtr.Zero, exceptionHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, exceptionHandle);
                 byte result__native_typed = result__native;
 #pragma warning disable CA2011
                 global::System.GC.KeepAlive(this);
@@ -139,9 +139,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 global::System.IntPtr exceptionHandle;
-                long traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_RGBColor_getRed", Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_RGBColor_getRed", Handle);
                 byte result__native = CoreRT_RGBColor_getRed(this, &exceptionHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(traceToken, global::System.IntPtr.Zero, exceptionHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, exceptionHandle);
                 byte result__native_typed = result__native;
 #pragma warning disable CA2011
                 global::System.GC.KeepAlive(this);

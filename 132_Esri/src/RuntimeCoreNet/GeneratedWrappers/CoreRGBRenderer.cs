@@ -74,9 +74,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             global::System.IntPtr withStretchParameters_result_native;
             global::System.IntPtr exceptionHandle;
-            long traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_RGBRenderer_createWithStretchParameters", global::System.IntPtr.Zero);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_RGBRenderer_createWithStretchParameters", global::System.IntPtr.Zero);
             withStretchParameters_result_native = CoreRT_RGBRenderer_createWithStretchParameters(stretchParameters, bandIndexes, gammas, estimateStatistics ? (sbyte)1 : (sbyte)0, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(traceToken, withStretchParameters_result_native, exceptionHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, withStretchParameters_result_native, exceptionHandle);
 #pragma warning disable CA2011
             // Only the raw handles of these arguments were passed. Each wrapper is kept reachable
             // until the create call has returned, so none is released while the engine reads it.
@@ -108,9 +108,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             global::System.IntPtr withStretchParametersAndPansharpenType_result_native;
             global::System.IntPtr exceptionHandle;
-            long traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_RGBRenderer_createWithStretchParametersAndPansharpenType", global::System.IntPtr.Zero);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_RGBRenderer_createWithStretchParametersAndPansharpenType", global::System.IntPtr.Zero);
             withStretchParametersAndPansharpenType_result_native = CoreRT_RGBRenderer_createWithStretchParametersAndPansharpenType(stretchParameters, bandIndexes, gammas, estimateStatistics ? (sbyte)1 : (sbyte)0, pansharpenType, panchromaticRaster, weights, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(traceToken, withStretchParametersAndPansharpenType_result_native, exceptionHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, withStretchParametersAndPansharpenType_result_native, exceptionHandle);
 #pragma warning disable CA2011
             global::System.GC.KeepAlive(stretchParameters);
 #pragma warning restore CA2011
@@ -145,9 +145,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 global::System.IntPtr exceptionHandle;
-                long traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_RGBRenderer_getBandIndexes", Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_RGBRenderer_getBandIndexes", Handle);
                 global::System.IntPtr result__native = CoreRT_RGBRenderer_getBandIndexes(this, &exceptionHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(traceToken, result__native, exceptionHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, result__native, exceptionHandle);
                 global::RuntimeCoreNet.GeneratedWrappers.CoreArray? result__native_typed = global::RuntimeCoreNet.GeneratedWrappers.CoreArray.PrivateCreateFromHandle(result__native);
 #pragma warning disable CA2011
                 global::System.GC.KeepAlive(this);
@@ -166,9 +166,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 global::System.IntPtr exceptionHandle;
-                long traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_RGBRenderer_getPanchromaticRaster", Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_RGBRenderer_getPanchromaticRaster", Handle);
                 global::System.IntPtr result__native = CoreRT_RGBRenderer_getPanchromaticRaster(this, &exceptionHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(traceToken, result__native, exceptionHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, result__native, exceptionHandle);
                 global::RuntimeCoreNet.GeneratedWrappers.CoreRaster? result__native_typed = global::RuntimeCoreNet.GeneratedWrappers.CoreRaster.PrivateCreateFromHandle(result__native);
 #pragma warning disable CA2011
                 global::System.GC.KeepAlive(this);
@@ -186,9 +186,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 global::System.IntPtr exceptionHandle;
-                long traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_RGBRenderer_getPansharpenType", Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_RGBRenderer_getPansharpenType", Handle);
                 CorePansharpenType result__native = CoreRT_RGBRenderer_getPansharpenType(this, &exceptionHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(traceToken, global::System.IntPtr.Zero, exceptionHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, exceptionHandle);
                 CorePansharpenType result__native_typed = result__native;
 #pragma warning disable CA2011
                 global::System.GC.KeepAlive(this);
@@ -206,9 +206,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 global::System.IntPtr exceptionHandle;
-                long traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_RGBRenderer_getWeights", Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_RGBRenderer_getWeights", Handle);
                 global::System.IntPtr result__native = CoreRT_RGBRenderer_getWeights(this, &exceptionHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(traceToken, result__native, exceptionHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, result__native, exceptionHandle);
                 global::RuntimeCoreNet.GeneratedWrappers.CoreArray? result__native_typed = global::RuntimeCoreNet.GeneratedWrappers.CoreArray.PrivateCreateFromHandle(result__native);
 #pragma warning disable CA2011
                 global::System.GC.KeepAlive(this);

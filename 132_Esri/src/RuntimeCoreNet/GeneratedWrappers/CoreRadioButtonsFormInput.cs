@@ -51,9 +51,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreArray CodedValues {
             get {
 System.IntPtr thisRetval_errorInfoHandle_ = System.IntPtr.Zero;
-var fullHandle_ = InteropTrace.Log.BeginNativeCall(@"CoreRT_RadioButtonsFormInput_getCodedValues", this.Handle);
+var callId = InteropTrace.Log.BeginNativeCall(@"CoreRT_RadioButtonsFormInput_getCodedValues", this.Handle);
 var actualRetVal_ = CoreRT_RadioButtonsFormInput_getCodedValues(this, &thisRetval_errorInfoHandle_);
-InteropTrace.Log.EndNativeCall(fullHandle_, actualRetVal_, thisRetval_errorInfoHandle_);
+InteropTrace.Log.EndNativeCall(callId, actualRetVal_, thisRetval_errorInfoHandle_);
 // A fresh CoreArray wrapper per read, or null when the native getter returns a zero handle.
 CoreArray thisRetval_ = CoreArray.PrivateCreateFromHandle(actualRetVal_);
 System.GC.KeepAlive(this);
@@ -66,10 +66,10 @@ return thisRetval_;
         public unsafe string NoValueLabel {
             get {
 System.IntPtr thisRetval_errorInfoHandle_ = System.IntPtr.Zero;
-var fullHandle_ = InteropTrace.Log.BeginNativeCall(@"CoreRT_RadioButtonsFormInput_getNoValueLabel", this.Handle);
+var callId = InteropTrace.Log.BeginNativeCall(@"CoreRT_RadioButtonsFormInput_getNoValueLabel", this.Handle);
 // Converted to a managed string before the trace and the error check run.
 var thisRetval_ = Interop.ConvertString(CoreRT_RadioButtonsFormInput_getNoValueLabel(this, &thisRetval_errorInfoHandle_));
-InteropTrace.Log.EndNativeCall(fullHandle_, System.IntPtr.Zero, thisRetval_errorInfoHandle_);
+InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, thisRetval_errorInfoHandle_);
 System.GC.KeepAlive(this);
 Interop.CheckError(thisRetval_errorInfoHandle_, true, default);
 
@@ -80,11 +80,11 @@ return thisRetval_;
         public unsafe CoreFormInputNoValueOption NoValueOption {
             get {
 System.IntPtr thisRetval_errorInfoHandle_ = System.IntPtr.Zero;
-var fullHandle_ = InteropTrace.Log.BeginNativeCall(@"CoreRT_RadioButtonsFormInput_getNoValueOption", this.Handle);
+var callId = InteropTrace.Log.BeginNativeCall(@"CoreRT_RadioButtonsFormInput_getNoValueOption", this.Handle);
 // Returned as received, with no check that the number is a declared CoreFormInputNoValueOption
 // member.
 var thisRetval_ = CoreRT_RadioButtonsFormInput_getNoValueOption(this, &thisRetval_errorInfoHandle_);
-InteropTrace.Log.EndNativeCall(fullHandle_, System.IntPtr.Zero, thisRetval_errorInfoHandle_);
+InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, thisRetval_errorInfoHandle_);
 System.GC.KeepAlive(this);
 Interop.CheckError(thisRetval_errorInfoHandle_, true, default);
 

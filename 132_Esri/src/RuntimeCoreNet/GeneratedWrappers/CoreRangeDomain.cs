@@ -58,11 +58,11 @@ internal sealed partial class CoreRangeDomain : CoreDomain
             nint
                 __outErrorHandle_native = default;
 
-            var callHandle = InteropTrace.Log.BeginNativeCall("CoreRT_RangeDomain_getMaxValue", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_RangeDomain_getMaxValue", Handle);
             // The error slot starts at zero. CheckError below throws only when the native side has
             // written an error handle into it.
             var __return_native = CoreRT_RangeDomain_getMaxValue(Handle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callHandle, __return_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __return_native, __outErrorHandle_native);
             var __return = CoreElement.PrivateCreateFromHandle(__return_native);
             // Keeps this wrapper reachable until the native call that used Handle has returned.
             // Without it the object could be collected during the call.
@@ -84,9 +84,9 @@ internal sealed partial class CoreRangeDomain : CoreDomain
             nint
                 __outErrorHandle_native = default;
 
-            var callHandle = InteropTrace.Log.BeginNativeCall("CoreRT_RangeDomain_getMinValue", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_RangeDomain_getMinValue", Handle);
             var __return_native = CoreRT_RangeDomain_getMinValue(Handle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callHandle, __return_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __return_native, __outErrorHandle_native);
             var __return = CoreElement.PrivateCreateFromHandle(__return_native);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);

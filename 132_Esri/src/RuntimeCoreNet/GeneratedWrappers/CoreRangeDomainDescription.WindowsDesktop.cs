@@ -38,11 +38,11 @@ internal sealed partial class CoreRangeDomainDescription
 
         // Traced against a zero handle because this object has no native handle until SetHandle
         // below.
-        var callHandle = InteropTrace.Log.BeginNativeCall("CoreRT_RangeDomainDescription_createWithNameTypeAndRange", IntPtr.Zero);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_RangeDomainDescription_createWithNameTypeAndRange", IntPtr.Zero);
         {
             nint __outErrorHandle_native = default;
             var __newHandle = CoreRT_RangeDomainDescription_createWithNameTypeAndRange(__name_native, __fieldType_native, __minValue_native, __maxValue_native, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callHandle, __newHandle, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __newHandle, __outErrorHandle_native);
 
             GC.KeepAlive(minValue); // Value CoreElement passed in arg `minValue` of type Element
             GC.KeepAlive(maxValue); // Value CoreElement passed in arg `maxValue` of type Element

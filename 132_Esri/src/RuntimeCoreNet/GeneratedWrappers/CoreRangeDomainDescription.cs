@@ -65,9 +65,9 @@ internal sealed partial class CoreRangeDomainDescription : CoreDomainDescription
             nint
                 __outErrorHandle_native = default;
 
-            var callHandle = InteropTrace.Log.BeginNativeCall("CoreRT_RangeDomainDescription_getMaxValue", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_RangeDomainDescription_getMaxValue", Handle);
             var __return_native = CoreRT_RangeDomainDescription_getMaxValue(Handle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callHandle, __return_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __return_native, __outErrorHandle_native);
             var __return = CoreElement.PrivateCreateFromHandle(__return_native);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
@@ -85,10 +85,10 @@ internal sealed partial class CoreRangeDomainDescription : CoreDomainDescription
             // valid for the duration of the call.
             var __value_native = (nint)value;
 
-            var callHandle = InteropTrace.Log.BeginNativeCall("CoreRT_RangeDomainDescription_setMaxValue", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_RangeDomainDescription_setMaxValue", Handle);
             CoreRT_RangeDomainDescription_setMaxValue(Handle, __value_native, &__outErrorHandle_native);
             // A void native call, so tracing records a zero return handle.
-            InteropTrace.Log.EndNativeCall(callHandle, IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
             // Both this and value must stay reachable until the setter call has returned. Keep
             // these lines after the native call.
             GC.KeepAlive(this);
@@ -109,9 +109,9 @@ internal sealed partial class CoreRangeDomainDescription : CoreDomainDescription
             nint
                 __outErrorHandle_native = default;
 
-            var callHandle = InteropTrace.Log.BeginNativeCall("CoreRT_RangeDomainDescription_getMinValue", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_RangeDomainDescription_getMinValue", Handle);
             var __return_native = CoreRT_RangeDomainDescription_getMinValue(Handle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callHandle, __return_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __return_native, __outErrorHandle_native);
             var __return = CoreElement.PrivateCreateFromHandle(__return_native);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
@@ -127,9 +127,9 @@ internal sealed partial class CoreRangeDomainDescription : CoreDomainDescription
 
             var __value_native = (nint)value;
 
-            var callHandle = InteropTrace.Log.BeginNativeCall("CoreRT_RangeDomainDescription_setMinValue", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_RangeDomainDescription_setMinValue", Handle);
             CoreRT_RangeDomainDescription_setMinValue(Handle, __value_native, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callHandle, IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
             GC.KeepAlive(this);
             GC.KeepAlive(value); // Value CoreElement passed in arg `value` of type Element
             Interop.CheckError(__outErrorHandle_native);

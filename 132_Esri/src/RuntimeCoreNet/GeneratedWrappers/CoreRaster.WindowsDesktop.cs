@@ -71,11 +71,11 @@ internal partial class CoreRaster
         var __path_native = Interop.PassStringToCore(path);
 
         // Traced with a zero handle because no native object exists yet.
-        var callHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Raster_createWithPath", IntPtr.Zero);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Raster_createWithPath", IntPtr.Zero);
         {
             nint __outErrorHandle_native = default;
             var __newHandle = CoreRT_Raster_createWithPath(__path_native, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callHandle, __newHandle, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __newHandle, __outErrorHandle_native);
 
 
             // Stored before the error check so that Dispose can release a handle returned

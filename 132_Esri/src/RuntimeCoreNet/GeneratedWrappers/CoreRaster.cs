@@ -98,9 +98,9 @@ internal partial class CoreRaster : CoreWrapperBase, ICoreLoadable
     protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
     {
         nint _handle = Handle;
-        var callHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Raster_destroy", _handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Raster_destroy", _handle);
         CoreRT_Raster_destroy(Handle, errorInfoHandle);
-        InteropTrace.Log.HandleDestroyed(callHandle, _handle);
+        InteropTrace.Log.HandleDestroyed(callId, _handle);
     }
 
     /// <summary>
@@ -151,9 +151,9 @@ internal partial class CoreRaster : CoreWrapperBase, ICoreLoadable
 
         // The native object type picks the most derived wrapper. A handle to a GeoPackage raster
         // is then never wrapped as a plain CoreRaster.
-        var callHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Raster_getObjectType", ptr);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Raster_getObjectType", ptr);
         var objectTypeNative = CoreRT_Raster_getObjectType(ptr, &__outErrorHandle_native);
-        InteropTrace.Log.EndNativeCall(callHandle, IntPtr.Zero, __outErrorHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
 
         // Checked before the switch, so a failing type query throws CoreException instead of
         // falling through to NotSupportedException.
@@ -206,10 +206,10 @@ internal partial class CoreRaster : CoreWrapperBase, ICoreLoadable
         // the function reachable until creation has finished.
         var __rasterFunction_native = (nint)rasterFunction;
 
-        var callHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Raster_createWithFunction", IntPtr.Zero);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Raster_createWithFunction", IntPtr.Zero);
         nint __outErrorHandle_native = default;
         var __newHandle = CoreRT_Raster_createWithFunction(__rasterFunction_native, &__outErrorHandle_native);
-        InteropTrace.Log.EndNativeCall(callHandle, __newHandle, __outErrorHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, __newHandle, __outErrorHandle_native);
         GC.KeepAlive(rasterFunction); // Value CoreRasterFunction passed in arg `rasterFunction` of type RasterFunction
 
         // Stored even on failure so Dispose can release it.
@@ -238,9 +238,9 @@ internal partial class CoreRaster : CoreWrapperBase, ICoreLoadable
             nint
                 __outErrorHandle_native = default;
 
-            var callHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Raster_getFunction", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Raster_getFunction", Handle);
             var __return_native = CoreRT_Raster_getFunction(Handle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callHandle, __return_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __return_native, __outErrorHandle_native);
             var __return = CoreRasterFunction.PrivateCreateFromHandle(__return_native);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
@@ -259,9 +259,9 @@ internal partial class CoreRaster : CoreWrapperBase, ICoreLoadable
             nint
                 __outErrorHandle_native = default;
 
-            var callHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Raster_getLoadError", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Raster_getLoadError", Handle);
             var __return_native = CoreRT_Raster_getLoadError(Handle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callHandle, __return_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __return_native, __outErrorHandle_native);
             var __return = CoreError.PrivateCreateFromHandle(__return_native);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
@@ -280,10 +280,10 @@ internal partial class CoreRaster : CoreWrapperBase, ICoreLoadable
             nint
                 __outErrorHandle_native = default;
 
-            var callHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Raster_getLoadStatus", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Raster_getLoadStatus", Handle);
             var __return_native = CoreRT_Raster_getLoadStatus(Handle, &__outErrorHandle_native);
             // The result is an enum value with nothing to wrap, so tracing records a zero handle.
-            InteropTrace.Log.EndNativeCall(callHandle, IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
 
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
@@ -302,9 +302,9 @@ internal partial class CoreRaster : CoreWrapperBase, ICoreLoadable
             nint
                 __outErrorHandle_native = default;
 
-            var callHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Raster_getObjectType", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Raster_getObjectType", Handle);
             var __return_native = CoreRT_Raster_getObjectType(Handle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callHandle, IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
 
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
@@ -325,11 +325,11 @@ internal partial class CoreRaster : CoreWrapperBase, ICoreLoadable
             nint
                 __outErrorHandle_native = default;
 
-            var callHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Raster_getPath", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Raster_getPath", Handle);
             // The native string is converted to a managed string before tracing ends and before
             // CheckError runs.
             var __return = Interop.ConvertString(CoreRT_Raster_getPath(Handle, &__outErrorHandle_native));
-            InteropTrace.Log.EndNativeCall(callHandle, IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
 
@@ -350,8 +350,8 @@ internal partial class CoreRaster : CoreWrapperBase, ICoreLoadable
         // The error is wrapped before the listener check. If a listener receives it, the listener
         // takes ownership. Otherwise it is disposed below so the native error handle is released.
         var loadErrorValue = CoreError.PrivateCreateFromHandle(loadError);
-        var callHandle = InteropTrace.Log.BeginCallback("Loadable_doneLoading", target?.Handle ?? IntPtr.Zero);
-        InteropTrace.Log.HandleReceived(callHandle, "CoreError", loadError);
+        var callId = InteropTrace.Log.BeginCallback("Loadable_doneLoading", target?.Handle ?? IntPtr.Zero);
+        InteropTrace.Log.HandleReceived(callId, "CoreError", loadError);
         if (target?._weakDoneLoadingCallback != null && target._weakDoneLoadingCallback.TryGetTarget(out var callback))
         {
             callback.DoneLoading(loadErrorValue);
@@ -362,7 +362,7 @@ internal partial class CoreRaster : CoreWrapperBase, ICoreLoadable
         }
 
         GC.KeepAlive(target);
-        InteropTrace.Log.EndCallback(callHandle);
+        InteropTrace.Log.EndCallback(callId);
     }
 
     [UnmanagedCallersOnly(CallConvs = [typeof(CallConvCdecl)])]
@@ -371,7 +371,7 @@ internal partial class CoreRaster : CoreWrapperBase, ICoreLoadable
         // Null when the raster has been collected. A status change is then dropped.
         var target = GCHandle.FromIntPtr(targetHandle).Target as CoreRaster;
         var loadStatusValue = loadStatus;
-        var callHandle = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", target?.Handle ?? IntPtr.Zero);
+        var callId = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", target?.Handle ?? IntPtr.Zero);
         // No disposal branch is needed here, because the status is a plain enum value with no
         // native handle.
         if (target?._weakLoadStatusChangedCallback != null && target._weakLoadStatusChangedCallback.TryGetTarget(out var callback))
@@ -380,7 +380,7 @@ internal partial class CoreRaster : CoreWrapperBase, ICoreLoadable
         }
 
         GC.KeepAlive(target);
-        InteropTrace.Log.EndCallback(callHandle);
+        InteropTrace.Log.EndCallback(callId);
     }
 
     /// <summary>
@@ -391,9 +391,9 @@ internal partial class CoreRaster : CoreWrapperBase, ICoreLoadable
         nint
             __outErrorHandle_native = default;
 
-        var callHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Raster_cancelLoad", Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Raster_cancelLoad", Handle);
         CoreRT_Raster_cancelLoad(Handle, &__outErrorHandle_native);
-        InteropTrace.Log.EndNativeCall(callHandle, IntPtr.Zero, __outErrorHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
 
         GC.KeepAlive(this);
         Interop.CheckError(__outErrorHandle_native);
@@ -411,11 +411,11 @@ internal partial class CoreRaster : CoreWrapperBase, ICoreLoadable
             nint
                 __outErrorHandle_native = default;
 
-            var callHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Raster_setDoneLoadingCallback", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Raster_setDoneLoadingCallback", Handle);
             // The static handler is always registered, even for a null callback. Which listener
             // runs is decided at notification time from the weak field.
             CoreRT_Raster_setDoneLoadingCallback(Handle, &OnPrivateLoadable_DoneLoading, Interop.ManageLifetime(_weakThisHandle), &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callHandle, IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -433,9 +433,9 @@ internal partial class CoreRaster : CoreWrapperBase, ICoreLoadable
             nint
                 __outErrorHandle_native = default;
 
-            var callHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Raster_setLoadStatusChangedCallback", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Raster_setLoadStatusChangedCallback", Handle);
             CoreRT_Raster_setLoadStatusChangedCallback(Handle, &OnPrivateLoadable_LoadStatusChanged, Interop.ManageLifetime(_weakThisHandle), &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callHandle, IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -452,14 +452,14 @@ internal partial class CoreRaster : CoreWrapperBase, ICoreLoadable
         // The int length widens to the native long size parameter without loss.
         var __dataBytePtrLen_native = data.Length;
 
-        var callHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Raster_handleResponse", Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Raster_handleResponse", Handle);
         // The data is pinned only inside this block. The native call must stay within it because
         // the pointer is invalid afterwards.
         fixed (byte* __dataBytePtr_native = &MemoryMarshal.GetReference(data))
         {
             CoreRT_Raster_handleResponse(Handle, requestId, __dataBytePtr_native, __dataBytePtrLen_native, (nint)userDefinedError, &__outErrorHandle_native);
         }
-        InteropTrace.Log.EndNativeCall(callHandle, IntPtr.Zero, __outErrorHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
         GC.KeepAlive(this);
         // Keeps the error reference reachable until the native call that received its raw handle
         // has returned.
@@ -476,9 +476,9 @@ internal partial class CoreRaster : CoreWrapperBase, ICoreLoadable
         nint
             __outErrorHandle_native = default;
 
-        var callHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Raster_load", Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Raster_load", Handle);
         CoreRT_Raster_load(Handle, &__outErrorHandle_native);
-        InteropTrace.Log.EndNativeCall(callHandle, IntPtr.Zero, __outErrorHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
 
         GC.KeepAlive(this);
         Interop.CheckError(__outErrorHandle_native);
@@ -492,9 +492,9 @@ internal partial class CoreRaster : CoreWrapperBase, ICoreLoadable
         nint
             __outErrorHandle_native = default;
 
-        var callHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Raster_retryLoad", Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Raster_retryLoad", Handle);
         CoreRT_Raster_retryLoad(Handle, &__outErrorHandle_native);
-        InteropTrace.Log.EndNativeCall(callHandle, IntPtr.Zero, __outErrorHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
 
         GC.KeepAlive(this);
         Interop.CheckError(__outErrorHandle_native);

@@ -44,9 +44,9 @@ internal sealed partial class CoreRasterCell : CoreWrapperBase, ICoreGeoElement
     protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
     {
         nint _handle = Handle;
-        var callHandle = InteropTrace.Log.BeginNativeCall("CoreRT_RasterCell_destroy", _handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_RasterCell_destroy", _handle);
         CoreRT_RasterCell_destroy(Handle, errorInfoHandle);
-        InteropTrace.Log.HandleDestroyed(callHandle, _handle);
+        InteropTrace.Log.HandleDestroyed(callId, _handle);
     }
 
     /// <summary>
@@ -87,11 +87,11 @@ internal sealed partial class CoreRasterCell : CoreWrapperBase, ICoreGeoElement
             nint
                 __outErrorHandle_native = default;
 
-            var callHandle = InteropTrace.Log.BeginNativeCall("CoreRT_RasterCell_getAttributes", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_RasterCell_getAttributes", Handle);
             // The result is wrapped only after tracing. CheckError then decides whether the
             // wrapped value is returned or an exception is thrown.
             var __return_native = CoreRT_RasterCell_getAttributes(Handle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callHandle, __return_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __return_native, __outErrorHandle_native);
             var __return = CoreDictionary.PrivateCreateFromHandle(__return_native);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
@@ -109,9 +109,9 @@ internal sealed partial class CoreRasterCell : CoreWrapperBase, ICoreGeoElement
             nint
                 __outErrorHandle_native = default;
 
-            var callHandle = InteropTrace.Log.BeginNativeCall("CoreRT_RasterCell_getGeometry", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_RasterCell_getGeometry", Handle);
             var __return_native = CoreRT_RasterCell_getGeometry(Handle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callHandle, __return_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __return_native, __outErrorHandle_native);
             var __return = CoreGeometry.PrivateCreateFromHandle(__return_native);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
@@ -127,9 +127,9 @@ internal sealed partial class CoreRasterCell : CoreWrapperBase, ICoreGeoElement
 
             var __value_native = (nint)value;
 
-            var callHandle = InteropTrace.Log.BeginNativeCall("CoreRT_RasterCell_setGeometry", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_RasterCell_setGeometry", Handle);
             CoreRT_RasterCell_setGeometry(Handle, __value_native, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callHandle, IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
             GC.KeepAlive(this);
             GC.KeepAlive(value); // Value CoreGeometry passed in arg `value` of type Geometry
             Interop.CheckError(__outErrorHandle_native);
@@ -159,9 +159,9 @@ internal sealed partial class CoreRasterCell : CoreWrapperBase, ICoreGeoElement
         var __tapLocation_native = (nint)tapLocation;
         var __mapView_native = (nint)mapView;
 
-        var callHandle = InteropTrace.Log.BeginNativeCall("CoreRT_RasterCell_computeCalloutLocation", Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_RasterCell_computeCalloutLocation", Handle);
         var __return_native = CoreRT_RasterCell_computeCalloutLocation(Handle, __tapLocation_native, __mapView_native, &__outErrorHandle_native);
-        InteropTrace.Log.EndNativeCall(callHandle, __return_native, __outErrorHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, __return_native, __outErrorHandle_native);
         // Wrapped before CheckError, so a returned point exists even on the error path.
         var __return = CorePoint.PrivateCreateFromHandle(__return_native);
         GC.KeepAlive(this);

@@ -44,9 +44,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected unsafe override void PrivateDestroyHandle(System.IntPtr* errorInfoHandle)
         {
-            var instanceId = InteropTrace.Log.BeginNativeCall(@"CoreRT_RasterFunction_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(@"CoreRT_RasterFunction_destroy", Handle);
             CoreRT_RasterFunction_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(instanceId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -83,9 +83,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             System.IntPtr errorInfoHandle;
          
-         var instanceId = InteropTrace.Log.BeginNativeCall(@"CoreRT_RasterFunction_createWithPath",System.IntPtr.Zero);
+         var callId = InteropTrace.Log.BeginNativeCall(@"CoreRT_RasterFunction_createWithPath",System.IntPtr.Zero);
          var result = CoreRT_RasterFunction_createWithPath(Interop.PassStringToCore(path),&errorInfoHandle);
-         InteropTrace.Log.EndNativeCall(instanceId, result, errorInfoHandle);
+         InteropTrace.Log.EndNativeCall(callId, result, errorInfoHandle);
             // The handle is stored first so that Dispose, run on a reported error, acts on this
             // native instance.
             SetHandle(result);
@@ -101,9 +101,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 System.IntPtr errorInfoHandle;
 
              
-             var instanceId = InteropTrace.Log.BeginNativeCall(@"CoreRT_RasterFunction_getArguments", this.Handle);
+             var callId = InteropTrace.Log.BeginNativeCall(@"CoreRT_RasterFunction_getArguments", this.Handle);
              var result = CoreRT_RasterFunction_getArguments(this, &errorInfoHandle);
-             InteropTrace.Log.EndNativeCall(instanceId, result, errorInfoHandle);
+             InteropTrace.Log.EndNativeCall(callId, result, errorInfoHandle);
                 // Each get wraps the returned handle in a new wrapper. A zero result gives null.
                 var value = CoreRasterFunctionArguments.PrivateCreateFromHandle(result);
 
@@ -119,9 +119,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             System.IntPtr errorInfoHandle;
          
-         var instanceId = InteropTrace.Log.BeginNativeCall(@"CoreRT_RasterFunction_fromJSON",System.IntPtr.Zero);
+         var callId = InteropTrace.Log.BeginNativeCall(@"CoreRT_RasterFunction_fromJSON",System.IntPtr.Zero);
          var result = CoreRT_RasterFunction_fromJSON(Interop.PassStringToCore(json),&errorInfoHandle);
-         InteropTrace.Log.EndNativeCall(instanceId, result, errorInfoHandle);
+         InteropTrace.Log.EndNativeCall(callId, result, errorInfoHandle);
             // Returns null when the core returns no handle. The error is checked after wrapping.
             var retVal = PrivateCreateFromHandle(result);
             Interop.CheckError(errorInfoHandle, true);

@@ -41,9 +41,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected unsafe override void PrivateDestroyHandle(System.IntPtr* errorInfoHandle)
         {
-            var instanceId = InteropTrace.Log.BeginNativeCall(@"CoreRT_RasterFunctionArguments_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(@"CoreRT_RasterFunctionArguments_destroy", Handle);
             CoreRT_RasterFunctionArguments_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(instanceId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -82,9 +82,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreRasterFunctionArguments() : this(System.IntPtr.Zero)
         {
             System.IntPtr errorInfoHandle;
-            var instanceId = InteropTrace.Log.BeginNativeCall(@"CoreRT_RasterFunctionArguments_create", System.IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall(@"CoreRT_RasterFunctionArguments_create", System.IntPtr.Zero);
             var result = CoreRT_RasterFunctionArguments_create(&errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(instanceId, result, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorInfoHandle);
             // The handle is stored before the error check so that Dispose, run on a reported
             // error, acts on this native instance.
             SetHandle(result);
@@ -105,9 +105,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 System.IntPtr errorInfoHandle;
 
              
-             var instanceId = InteropTrace.Log.BeginNativeCall(@"CoreRT_RasterFunctionArguments_getArgumentNames", this.Handle);
+             var callId = InteropTrace.Log.BeginNativeCall(@"CoreRT_RasterFunctionArguments_getArgumentNames", this.Handle);
              var result = CoreRT_RasterFunctionArguments_getArgumentNames(this, &errorInfoHandle);
-             InteropTrace.Log.EndNativeCall(instanceId, result, errorInfoHandle);
+             InteropTrace.Log.EndNativeCall(callId, result, errorInfoHandle);
                 // Names come back as a CoreArray wrapper. A zero result gives null, and each get
                 // makes a new wrapper.
                 var value = CoreArray.PrivateCreateFromHandle(result);
@@ -130,9 +130,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 System.IntPtr errorInfoHandle;
              
-             var instanceId = InteropTrace.Log.BeginNativeCall(@"CoreRT_RasterFunctionArguments_getRasterNames", this.Handle);
+             var callId = InteropTrace.Log.BeginNativeCall(@"CoreRT_RasterFunctionArguments_getRasterNames", this.Handle);
              var result = CoreRT_RasterFunctionArguments_getRasterNames(this, &errorInfoHandle);
-             InteropTrace.Log.EndNativeCall(instanceId, result, errorInfoHandle);
+             InteropTrace.Log.EndNativeCall(callId, result, errorInfoHandle);
                 // As with ArgumentNames, each get makes a new wrapper and a zero result gives
                 // null.
                 var value = CoreArray.PrivateCreateFromHandle(result);
@@ -153,9 +153,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             System.IntPtr errorInfoHandle;
          
-         var instanceId = InteropTrace.Log.BeginNativeCall(@"CoreRT_RasterFunctionArguments_setArgument",this.Handle);
+         var callId = InteropTrace.Log.BeginNativeCall(@"CoreRT_RasterFunctionArguments_setArgument",this.Handle);
          CoreRT_RasterFunctionArguments_setArgument(this, Interop.PassStringToCore(name),Interop.PassStringToCore(value),&errorInfoHandle);
-         InteropTrace.Log.EndNativeCall(instanceId, System.IntPtr.Zero,errorInfoHandle);
+         InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero,errorInfoHandle);
             // Only this.Handle reaches native code, so the wrapper is kept reachable until the
             // call returns.
             GC.KeepAlive(this);
@@ -169,9 +169,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             System.IntPtr errorInfoHandle;
          
-         var instanceId = InteropTrace.Log.BeginNativeCall(@"CoreRT_RasterFunctionArguments_setRaster",this.Handle);
+         var callId = InteropTrace.Log.BeginNativeCall(@"CoreRT_RasterFunctionArguments_setRaster",this.Handle);
          CoreRT_RasterFunctionArguments_setRaster(this, Interop.PassStringToCore(name),raster,&errorInfoHandle);
-         InteropTrace.Log.EndNativeCall(instanceId, System.IntPtr.Zero,errorInfoHandle);
+         InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero,errorInfoHandle);
             GC.KeepAlive(this);
             // Keeps raster reachable until the native call returns, so it cannot be collected
             // while its handle is in use.

@@ -27,7 +27,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // The GCHandle target may be null or of another type, so the wrapper is null-checked
             // below and tracing falls back to a zero handle.
             var wrapper = GCHandle.FromIntPtr(targetHandle).Target as CoreRasterLayer;
-            long instanceId = InteropTrace.Log.BeginCallback("TimeAware_fullTimeExtentChanged", wrapper?.Handle ?? IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginCallback("TimeAware_fullTimeExtentChanged", wrapper?.Handle ?? IntPtr.Zero);
             // The listener is held weakly: if it has been collected, the notification is dropped
             // without error.
             if (wrapper is not null &&
@@ -45,7 +45,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             // Keeps the wrapper reachable until the listener has returned.
             GC.KeepAlive(wrapper);
-            InteropTrace.Log.EndCallback(instanceId);
+            InteropTrace.Log.EndCallback(callId);
         }
 
     }

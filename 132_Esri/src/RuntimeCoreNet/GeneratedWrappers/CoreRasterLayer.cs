@@ -184,10 +184,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public unsafe CoreRasterLayer(CoreItem item) : this(IntPtr.Zero)
         {
-            long nativeCallInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_RasterLayer_createWithItem", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RasterLayer_createWithItem", IntPtr.Zero);
             IntPtr ____errorOutHandle;
             IntPtr ptr = CoreRT_RasterLayer_createWithItem((IntPtr)(CoreWrapperBase)item, &____errorOutHandle);
-            InteropTrace.Log.EndNativeCall(nativeCallInstanceId, ptr, ____errorOutHandle);
+            InteropTrace.Log.EndNativeCall(callId, ptr, ____errorOutHandle);
             // Keeps the item wrapper alive while the engine uses its handle, so it cannot be
             // finalized mid-call.
             GC.KeepAlive(item);
@@ -211,10 +211,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public unsafe CoreRasterLayer(CoreRaster raster) : this(IntPtr.Zero)
         {
-            long nativeCallInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_RasterLayer_createWithRaster", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RasterLayer_createWithRaster", IntPtr.Zero);
             IntPtr ____errorOutHandle;
             IntPtr ptr = CoreRT_RasterLayer_createWithRaster((IntPtr)(CoreWrapperBase)raster, &____errorOutHandle);
-            InteropTrace.Log.EndNativeCall(nativeCallInstanceId, ptr, ____errorOutHandle);
+            InteropTrace.Log.EndNativeCall(callId, ptr, ____errorOutHandle);
             GC.KeepAlive(raster);
             SetHandle(ptr);
             if (____errorOutHandle != IntPtr.Zero)
@@ -231,10 +231,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 // Trace calls receive the layer handle on entry and the returned handle on exit;
                 // calls that return no handle log IntPtr.Zero instead.
-                long nativeCallInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_RasterLayer_getFullTimeExtent", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RasterLayer_getFullTimeExtent", Handle);
                 IntPtr ____errorOutHandle;
                 IntPtr ptr = CoreRT_RasterLayer_getFullTimeExtent((IntPtr)(CoreWrapperBase)this, &____errorOutHandle);
-                InteropTrace.Log.EndNativeCall(nativeCallInstanceId, ptr, ____errorOutHandle);
+                InteropTrace.Log.EndNativeCall(callId, ptr, ____errorOutHandle);
 
                 // The result wrapper is built before the error check, so on failure it is created
                 // and then abandoned when CheckError throws.
@@ -251,10 +251,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                long nativeCallInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_RasterLayer_getIsPopupEnabled", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RasterLayer_getIsPopupEnabled", Handle);
                 IntPtr ____errorOutHandle;
                 var ____result = CoreRT_RasterLayer_getIsPopupEnabled((IntPtr)(CoreWrapperBase)this, &____errorOutHandle) != 0;
-                InteropTrace.Log.EndNativeCall(nativeCallInstanceId, IntPtr.Zero, ____errorOutHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, ____errorOutHandle);
 
                 GC.KeepAlive(this);
                 Interop.CheckError(____errorOutHandle);
@@ -262,10 +262,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             set
             {
-                long nativeCallInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_RasterLayer_setIsPopupEnabled", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RasterLayer_setIsPopupEnabled", Handle);
                 IntPtr ____errorOutHandle;
                 CoreRT_RasterLayer_setIsPopupEnabled((IntPtr)(CoreWrapperBase)this, (sbyte)(value ? 1 : 0), &____errorOutHandle);
-                InteropTrace.Log.EndNativeCall(nativeCallInstanceId, IntPtr.Zero, ____errorOutHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, ____errorOutHandle);
 
                 GC.KeepAlive(this);
                 Interop.CheckError(____errorOutHandle);
@@ -276,10 +276,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                long nativeCallInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_RasterLayer_getIsTimeFilteringEnabled", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RasterLayer_getIsTimeFilteringEnabled", Handle);
                 IntPtr ____errorOutHandle;
                 var ____result = CoreRT_RasterLayer_getIsTimeFilteringEnabled((IntPtr)(CoreWrapperBase)this, &____errorOutHandle) != 0;
-                InteropTrace.Log.EndNativeCall(nativeCallInstanceId, IntPtr.Zero, ____errorOutHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, ____errorOutHandle);
 
                 GC.KeepAlive(this);
                 Interop.CheckError(____errorOutHandle);
@@ -287,10 +287,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             set
             {
-                long nativeCallInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_RasterLayer_setIsTimeFilteringEnabled", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RasterLayer_setIsTimeFilteringEnabled", Handle);
                 IntPtr ____errorOutHandle;
                 CoreRT_RasterLayer_setIsTimeFilteringEnabled((IntPtr)(CoreWrapperBase)this, (sbyte)(value ? 1 : 0), &____errorOutHandle);
-                InteropTrace.Log.EndNativeCall(nativeCallInstanceId, IntPtr.Zero, ____errorOutHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, ____errorOutHandle);
 
                 GC.KeepAlive(this);
                 Interop.CheckError(____errorOutHandle);
@@ -301,10 +301,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                long nativeCallInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_RasterLayer_getPopupDefinition", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RasterLayer_getPopupDefinition", Handle);
                 IntPtr ____errorOutHandle;
                 IntPtr ptr = CoreRT_RasterLayer_getPopupDefinition((IntPtr)(CoreWrapperBase)this, &____errorOutHandle);
-                InteropTrace.Log.EndNativeCall(nativeCallInstanceId, ptr, ____errorOutHandle);
+                InteropTrace.Log.EndNativeCall(callId, ptr, ____errorOutHandle);
 
                 var ____result = CorePopupDefinition.PrivateCreateFromHandle(ptr);
                 GC.KeepAlive(this);
@@ -313,12 +313,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             set
             {
-                long nativeCallInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_RasterLayer_setPopupDefinition", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RasterLayer_setPopupDefinition", Handle);
                 IntPtr ____errorOutHandle;
                 // Passes the value's handle; the KeepAlive on value below keeps that wrapper alive
                 // until the engine has taken it.
                 CoreRT_RasterLayer_setPopupDefinition((IntPtr)(CoreWrapperBase)this, (IntPtr)(CoreWrapperBase)value, &____errorOutHandle);
-                InteropTrace.Log.EndNativeCall(nativeCallInstanceId, IntPtr.Zero, ____errorOutHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, ____errorOutHandle);
 
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
@@ -330,10 +330,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                long nativeCallInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_RasterLayer_getRaster", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RasterLayer_getRaster", Handle);
                 IntPtr ____errorOutHandle;
                 IntPtr ptr = CoreRT_RasterLayer_getRaster((IntPtr)(CoreWrapperBase)this, &____errorOutHandle);
-                InteropTrace.Log.EndNativeCall(nativeCallInstanceId, ptr, ____errorOutHandle);
+                InteropTrace.Log.EndNativeCall(callId, ptr, ____errorOutHandle);
 
                 var ____result = CoreRaster.PrivateCreateFromHandle(ptr);
                 GC.KeepAlive(this);
@@ -344,10 +344,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             [Obsolete("200.5.0 This API is no longer available and there is no replacement.")]
             set
             {
-                long nativeCallInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_RasterLayer_setRaster", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RasterLayer_setRaster", Handle);
                 IntPtr ____errorOutHandle;
                 CoreRT_RasterLayer_setRaster((IntPtr)(CoreWrapperBase)this, (IntPtr)(CoreWrapperBase)value, &____errorOutHandle);
-                InteropTrace.Log.EndNativeCall(nativeCallInstanceId, IntPtr.Zero, ____errorOutHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, ____errorOutHandle);
 
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
@@ -359,10 +359,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                long nativeCallInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_RasterLayer_getRenderer", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RasterLayer_getRenderer", Handle);
                 IntPtr ____errorOutHandle;
                 IntPtr ptr = CoreRT_RasterLayer_getRenderer((IntPtr)(CoreWrapperBase)this, &____errorOutHandle);
-                InteropTrace.Log.EndNativeCall(nativeCallInstanceId, ptr, ____errorOutHandle);
+                InteropTrace.Log.EndNativeCall(callId, ptr, ____errorOutHandle);
 
                 // A zero handle from the engine gives a null renderer.
                 var ____result = CoreRasterRenderer.PrivateCreateFromHandle(ptr);
@@ -372,10 +372,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             set
             {
-                long nativeCallInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_RasterLayer_setRenderer", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RasterLayer_setRenderer", Handle);
                 IntPtr ____errorOutHandle;
                 CoreRT_RasterLayer_setRenderer((IntPtr)(CoreWrapperBase)this, (IntPtr)(CoreWrapperBase)value, &____errorOutHandle);
-                InteropTrace.Log.EndNativeCall(nativeCallInstanceId, IntPtr.Zero, ____errorOutHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, ____errorOutHandle);
 
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
@@ -390,10 +390,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                long nativeCallInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_RasterLayer_getSupportsTimeFiltering", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RasterLayer_getSupportsTimeFiltering", Handle);
                 IntPtr ____errorOutHandle;
                 var ____result = CoreRT_RasterLayer_getSupportsTimeFiltering((IntPtr)(CoreWrapperBase)this, &____errorOutHandle) != 0;
-                InteropTrace.Log.EndNativeCall(nativeCallInstanceId, IntPtr.Zero, ____errorOutHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, ____errorOutHandle);
 
                 GC.KeepAlive(this);
                 Interop.CheckError(____errorOutHandle);
@@ -408,10 +408,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                long nativeCallInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_RasterLayer_getTimeInterval", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RasterLayer_getTimeInterval", Handle);
                 IntPtr ____errorOutHandle;
                 IntPtr ptr = CoreRT_RasterLayer_getTimeInterval((IntPtr)(CoreWrapperBase)this, &____errorOutHandle);
-                InteropTrace.Log.EndNativeCall(nativeCallInstanceId, ptr, ____errorOutHandle);
+                InteropTrace.Log.EndNativeCall(callId, ptr, ____errorOutHandle);
 
                 var ____result = CoreTimeValue.PrivateCreateFromHandle(ptr);
                 GC.KeepAlive(this);
@@ -424,10 +424,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                long nativeCallInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_RasterLayer_getTimeOffset", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RasterLayer_getTimeOffset", Handle);
                 IntPtr ____errorOutHandle;
                 IntPtr ptr = CoreRT_RasterLayer_getTimeOffset((IntPtr)(CoreWrapperBase)this, &____errorOutHandle);
-                InteropTrace.Log.EndNativeCall(nativeCallInstanceId, ptr, ____errorOutHandle);
+                InteropTrace.Log.EndNativeCall(callId, ptr, ____errorOutHandle);
 
                 var ____result = CoreTimeValue.PrivateCreateFromHandle(ptr);
                 GC.KeepAlive(this);
@@ -436,10 +436,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             set
             {
-                long nativeCallInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_RasterLayer_setTimeOffset", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RasterLayer_setTimeOffset", Handle);
                 IntPtr ____errorOutHandle;
                 CoreRT_RasterLayer_setTimeOffset((IntPtr)(CoreWrapperBase)this, (IntPtr)(CoreWrapperBase)value, &____errorOutHandle);
-                InteropTrace.Log.EndNativeCall(nativeCallInstanceId, IntPtr.Zero, ____errorOutHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, ____errorOutHandle);
 
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
@@ -467,9 +467,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_RasterLayer_setFullTimeExtentChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RasterLayer_setFullTimeExtentChangedCallback", Handle);
             CoreRT_RasterLayer_setFullTimeExtentChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

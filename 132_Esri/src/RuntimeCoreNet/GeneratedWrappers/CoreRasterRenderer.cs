@@ -31,9 +31,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            var nativeCallInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_RasterRenderer_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_RasterRenderer_destroy", Handle);
             CoreRT_RasterRenderer_destroy((IntPtr)(CoreWrapperBase)this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(nativeCallInstanceId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
         /// <summary>
         /// Renderers register no native callbacks, so there is nothing to release.
@@ -52,10 +52,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 return null;
             }
 
-            var nativeCallInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_RasterRenderer_getObjectType", ptr);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_RasterRenderer_getObjectType", ptr);
             IntPtr errorOutHandle;
             CoreRasterRendererType objectType = CoreRT_RasterRenderer_getObjectType(ptr, &errorOutHandle);
-            InteropTrace.Log.EndNativeCall(nativeCallInstanceId, IntPtr.Zero, errorOutHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorOutHandle);
             // A failed type query throws here, before any wrapper is created.
             Interop.CheckError(errorOutHandle);
             CoreRasterRenderer result;
@@ -97,10 +97,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var nativeCallInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_RasterRenderer_getObjectType", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_RasterRenderer_getObjectType", Handle);
                 IntPtr errorOutHandle;
                 CoreRasterRendererType ____result = CoreRT_RasterRenderer_getObjectType((IntPtr)(CoreWrapperBase)this, &errorOutHandle);
-                InteropTrace.Log.EndNativeCall(nativeCallInstanceId, IntPtr.Zero, errorOutHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorOutHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorOutHandle);
                 return ____result;

@@ -50,10 +50,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var nativeCallInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_RasterRequest_getLength", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_RasterRequest_getLength", Handle);
                 IntPtr errorOutHandle;
                 int ____result = CoreRT_RasterRequest_getLength((IntPtr)(CoreWrapperBase)this, &errorOutHandle);
-                InteropTrace.Log.EndNativeCall(nativeCallInstanceId, IntPtr.Zero, errorOutHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorOutHandle);
                 // Keeps this wrapper alive until the native call has returned, so its handle
                 // cannot be released mid-call.
                 GC.KeepAlive(this);
@@ -66,10 +66,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var nativeCallInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_RasterRequest_getOffset", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_RasterRequest_getOffset", Handle);
                 IntPtr errorOutHandle;
                 ulong ____result = CoreRT_RasterRequest_getOffset((IntPtr)(CoreWrapperBase)this, &errorOutHandle);
-                InteropTrace.Log.EndNativeCall(nativeCallInstanceId, IntPtr.Zero, errorOutHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorOutHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorOutHandle);
                 return ____result;

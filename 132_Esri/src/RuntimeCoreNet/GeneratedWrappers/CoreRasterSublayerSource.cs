@@ -68,9 +68,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr _outErrorHandleData = IntPtr.Zero;
             // No handle exists yet, so the trace entry is begun with a zero handle, and the new
             // handle is reported when the call ends.
-            long logToken = InteropTrace.Log.BeginNativeCall("CoreRT_RasterSublayerSource_createWithIdAndName", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RasterSublayerSource_createWithIdAndName", IntPtr.Zero);
             var newHandle = CoreRT_RasterSublayerSource_createWithIdAndName(Interop.PassStringToCore(workspaceId), Interop.PassStringToCore(dataSourceName), &_outErrorHandleData);
-            InteropTrace.Log.EndNativeCall(logToken, newHandle, _outErrorHandleData);
+            InteropTrace.Log.EndNativeCall(callId, newHandle, _outErrorHandleData);
             // The handle is stored before the error check so that, on failure, Dispose below acts
             // on whatever handle the native call returned rather than leaving it without an owner.
             SetHandle(newHandle);
@@ -92,11 +92,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr _outErrorHandleData = IntPtr.Zero;
-                long logToken = InteropTrace.Log.BeginNativeCall("CoreRT_RasterSublayerSource_getDataSourceName", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RasterSublayerSource_getDataSourceName", this.Handle);
                 String __returnData = Interop.ConvertString(CoreRT_RasterSublayerSource_getDataSourceName(this, &_outErrorHandleData));
                 // Calls that return a string or a value send a zero handle to the trace. Only
                 // calls that return a handle report their result there.
-                InteropTrace.Log.EndNativeCall(logToken, IntPtr.Zero, _outErrorHandleData);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorHandleData);
                 // Keeps this wrapper reachable until the native call has returned, so it cannot be
                 // collected while native code still uses its handle.
                 GC.KeepAlive(this);
@@ -115,9 +115,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr _outErrorHandleData = IntPtr.Zero;
-                long logToken = InteropTrace.Log.BeginNativeCall("CoreRT_RasterSublayerSource_getFields", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RasterSublayerSource_getFields", this.Handle);
                 IntPtr _retData = CoreRT_RasterSublayerSource_getFields(this, &_outErrorHandleData);
-                InteropTrace.Log.EndNativeCall(logToken, _retData, _outErrorHandleData);
+                InteropTrace.Log.EndNativeCall(callId, _retData, _outErrorHandleData);
                 // The handle is wrapped before the error check so it is held by a managed object
                 // even if an error is reported. Every read builds a new wrapper.
                 CoreVector? __returnData = CoreVector.PrivateCreateFromHandle(_retData);
@@ -129,9 +129,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr _outErrorHandleData = IntPtr.Zero;
-                long logToken = InteropTrace.Log.BeginNativeCall("CoreRT_RasterSublayerSource_setFields", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RasterSublayerSource_setFields", this.Handle);
                 CoreRT_RasterSublayerSource_setFields(this, value, &_outErrorHandleData);
-                InteropTrace.Log.EndNativeCall(logToken, IntPtr.Zero, _outErrorHandleData);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorHandleData);
                 GC.KeepAlive(this);
                 // The assigned vector is passed as a raw handle, so it must also stay reachable
                 // until the native call is done.
@@ -149,9 +149,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr _outErrorHandleData = IntPtr.Zero;
-                long logToken = InteropTrace.Log.BeginNativeCall("CoreRT_RasterSublayerSource_getWorkspaceId", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RasterSublayerSource_getWorkspaceId", this.Handle);
                 String __returnData = Interop.ConvertString(CoreRT_RasterSublayerSource_getWorkspaceId(this, &_outErrorHandleData));
-                InteropTrace.Log.EndNativeCall(logToken, IntPtr.Zero, _outErrorHandleData);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorHandleData);
                 GC.KeepAlive(this);
                 Interop.CheckError(_outErrorHandleData);
                 return __returnData;

@@ -49,11 +49,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            long logToken = InteropTrace.Log.BeginNativeCall("CoreRT_RelatedFeatureQueryResult_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RelatedFeatureQueryResult_destroy", Handle);
             // Errors go to the caller's errorInfoHandle and are not checked here, so the caller
             // decides how a failed destroy is reported.
             CoreRT_RelatedFeatureQueryResult_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(logToken, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -108,9 +108,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // native call and builds a new wrapper, so two non-null reads never return the
                 // same object.
                 IntPtr _outErrorHandleData = IntPtr.Zero;
-                long logToken = InteropTrace.Log.BeginNativeCall("CoreRT_RelatedFeatureQueryResult_getFeature", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RelatedFeatureQueryResult_getFeature", this.Handle);
                 IntPtr _retData = CoreRT_RelatedFeatureQueryResult_getFeature(this, &_outErrorHandleData);
-                InteropTrace.Log.EndNativeCall(logToken, _retData, _outErrorHandleData);
+                InteropTrace.Log.EndNativeCall(callId, _retData, _outErrorHandleData);
                 // The feature handle is wrapped before the error check. A zero handle gives null,
                 // which the nullable return type allows.
                 CoreArcGISFeature? __returnData = CoreArcGISFeature.PrivateCreateFromHandle(_retData);
@@ -135,9 +135,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr _outErrorHandleData = IntPtr.Zero;
-                long logToken = InteropTrace.Log.BeginNativeCall("CoreRT_RelatedFeatureQueryResult_getFields", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RelatedFeatureQueryResult_getFields", this.Handle);
                 IntPtr _retData = CoreRT_RelatedFeatureQueryResult_getFields(this, &_outErrorHandleData);
-                InteropTrace.Log.EndNativeCall(logToken, _retData, _outErrorHandleData);
+                InteropTrace.Log.EndNativeCall(callId, _retData, _outErrorHandleData);
                 // A zero handle from the native side yields null here, even though the property
                 // type is declared without a null annotation.
                 CoreArray? __returnData = CoreArray.PrivateCreateFromHandle(_retData);
@@ -160,11 +160,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr _outErrorHandleData = IntPtr.Zero;
-                long logToken = InteropTrace.Log.BeginNativeCall("CoreRT_RelatedFeatureQueryResult_getGeometryType", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RelatedFeatureQueryResult_getGeometryType", this.Handle);
                 // The geometry type comes back by value, so the trace gets a zero handle in place
                 // of a result.
                 CoreGeometryType __returnData = CoreRT_RelatedFeatureQueryResult_getGeometryType(this, &_outErrorHandleData);
-                InteropTrace.Log.EndNativeCall(logToken, IntPtr.Zero, _outErrorHandleData);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorHandleData);
                 GC.KeepAlive(this);
                 Interop.CheckError(_outErrorHandleData);
                 return __returnData;
@@ -190,11 +190,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr _outErrorHandleData = IntPtr.Zero;
-                long logToken = InteropTrace.Log.BeginNativeCall("CoreRT_RelatedFeatureQueryResult_getIsTransferLimitExceeded", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RelatedFeatureQueryResult_getIsTransferLimitExceeded", this.Handle);
                 // The native boolean arrives as a signed byte and any nonzero value counts as
                 // true. For example, 1 and -1 both give true, and only 0 gives false.
                 bool __returnData = CoreRT_RelatedFeatureQueryResult_getIsTransferLimitExceeded(this, &_outErrorHandleData) != 0;
-                InteropTrace.Log.EndNativeCall(logToken, IntPtr.Zero, _outErrorHandleData);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorHandleData);
                 GC.KeepAlive(this);
                 Interop.CheckError(_outErrorHandleData);
                 return __returnData;
@@ -214,9 +214,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr _outErrorHandleData = IntPtr.Zero;
-                long logToken = InteropTrace.Log.BeginNativeCall("CoreRT_RelatedFeatureQueryResult_getRelatedTable", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RelatedFeatureQueryResult_getRelatedTable", this.Handle);
                 IntPtr _retData = CoreRT_RelatedFeatureQueryResult_getRelatedTable(this, &_outErrorHandleData);
-                InteropTrace.Log.EndNativeCall(logToken, _retData, _outErrorHandleData);
+                InteropTrace.Log.EndNativeCall(callId, _retData, _outErrorHandleData);
                 CoreArcGISFeatureTable? __returnData = CoreArcGISFeatureTable.PrivateCreateFromHandle(_retData);
                 GC.KeepAlive(this);
                 Interop.CheckError(_outErrorHandleData);
@@ -237,9 +237,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr _outErrorHandleData = IntPtr.Zero;
-                long logToken = InteropTrace.Log.BeginNativeCall("CoreRT_RelatedFeatureQueryResult_getRelationshipInfo", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RelatedFeatureQueryResult_getRelationshipInfo", this.Handle);
                 IntPtr _retData = CoreRT_RelatedFeatureQueryResult_getRelationshipInfo(this, &_outErrorHandleData);
-                InteropTrace.Log.EndNativeCall(logToken, _retData, _outErrorHandleData);
+                InteropTrace.Log.EndNativeCall(callId, _retData, _outErrorHandleData);
                 CoreRelationshipInfo? __returnData = CoreRelationshipInfo.PrivateCreateFromHandle(_retData);
                 GC.KeepAlive(this);
                 Interop.CheckError(_outErrorHandleData);
@@ -260,9 +260,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr _outErrorHandleData = IntPtr.Zero;
-                long logToken = InteropTrace.Log.BeginNativeCall("CoreRT_RelatedFeatureQueryResult_getSpatialReference", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RelatedFeatureQueryResult_getSpatialReference", this.Handle);
                 IntPtr _retData = CoreRT_RelatedFeatureQueryResult_getSpatialReference(this, &_outErrorHandleData);
-                InteropTrace.Log.EndNativeCall(logToken, _retData, _outErrorHandleData);
+                InteropTrace.Log.EndNativeCall(callId, _retData, _outErrorHandleData);
                 CoreSpatialReference? __returnData = CoreSpatialReference.PrivateCreateFromHandle(_retData);
                 GC.KeepAlive(this);
                 Interop.CheckError(_outErrorHandleData);
@@ -286,11 +286,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreIterator Iterator()
         {
             IntPtr _outErrorHandleData = IntPtr.Zero;
-            long logToken = InteropTrace.Log.BeginNativeCall("CoreRT_RelatedFeatureQueryResult_iterator", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RelatedFeatureQueryResult_iterator", this.Handle);
             // Each call asks the native side for a new iterator and wraps it in a new object.
             // Nothing is reused between calls.
             IntPtr _retData = CoreRT_RelatedFeatureQueryResult_iterator(this, &_outErrorHandleData);
-            InteropTrace.Log.EndNativeCall(logToken, _retData, _outErrorHandleData);
+            InteropTrace.Log.EndNativeCall(callId, _retData, _outErrorHandleData);
             CoreIterator? __returnData = CoreIterator.PrivateCreateFromHandle(_retData);
             // Kept alive until after the iterator call, so the result cannot be collected while
             // native code builds the iterator from it.

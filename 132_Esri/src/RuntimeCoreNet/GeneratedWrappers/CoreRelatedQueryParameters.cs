@@ -68,11 +68,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            long logToken = InteropTrace.Log.BeginNativeCall("CoreRT_RelatedQueryParameters_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RelatedQueryParameters_destroy", Handle);
             // Errors go to the caller's errorInfoHandle and are not checked here, so the caller
             // decides how a failed destroy is reported.
             CoreRT_RelatedQueryParameters_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(logToken, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -120,9 +120,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr _outErrorHandleData = IntPtr.Zero;
             // No handle exists yet, so the trace entry is begun with a zero handle, and the new
             // handle is reported when the call ends.
-            long logToken = InteropTrace.Log.BeginNativeCall("CoreRT_RelatedQueryParameters_createWithRelationshipInfo", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RelatedQueryParameters_createWithRelationshipInfo", IntPtr.Zero);
             var newHandle = CoreRT_RelatedQueryParameters_createWithRelationshipInfo(relationshipInfo, &_outErrorHandleData);
-            InteropTrace.Log.EndNativeCall(logToken, newHandle, _outErrorHandleData);
+            InteropTrace.Log.EndNativeCall(callId, newHandle, _outErrorHandleData);
             // The relationship info is passed as a raw handle, so it is kept reachable until the
             // create call has returned.
             GC.KeepAlive(relationshipInfo);
@@ -147,9 +147,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr _outErrorHandleData = IntPtr.Zero;
-                long logToken = InteropTrace.Log.BeginNativeCall("CoreRT_RelatedQueryParameters_getMaxFeatures", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RelatedQueryParameters_getMaxFeatures", Handle);
                 int __returnData = CoreRT_RelatedQueryParameters_getMaxFeatures(this, &_outErrorHandleData);
-                InteropTrace.Log.EndNativeCall(logToken, IntPtr.Zero, _outErrorHandleData);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorHandleData);
                 GC.KeepAlive(this);
                 Interop.CheckError(_outErrorHandleData);
                 return __returnData;
@@ -158,12 +158,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr _outErrorHandleData = IntPtr.Zero;
-                long logToken = InteropTrace.Log.BeginNativeCall("CoreRT_RelatedQueryParameters_setMaxFeatures", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RelatedQueryParameters_setMaxFeatures", Handle);
                 // No range check is made here. Any int, including zero or a negative value,
                 // reaches the native side, and a rejection can only come back through the error
                 // handle.
                 CoreRT_RelatedQueryParameters_setMaxFeatures(this, value, &_outErrorHandleData);
-                InteropTrace.Log.EndNativeCall(logToken, IntPtr.Zero, _outErrorHandleData);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorHandleData);
                 GC.KeepAlive(this);
                 Interop.CheckError(_outErrorHandleData);
             }
@@ -179,9 +179,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr _outErrorHandleData = IntPtr.Zero;
-                long logToken = InteropTrace.Log.BeginNativeCall("CoreRT_RelatedQueryParameters_getOrderByFields", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RelatedQueryParameters_getOrderByFields", Handle);
                 IntPtr _retData = CoreRT_RelatedQueryParameters_getOrderByFields(this, &_outErrorHandleData);
-                InteropTrace.Log.EndNativeCall(logToken, _retData, _outErrorHandleData);
+                InteropTrace.Log.EndNativeCall(callId, _retData, _outErrorHandleData);
                 // Nothing is cached. Each read makes a native call and wraps the returned handle
                 // in a new object, or gives null for a zero handle.
                 CoreVector? __returnData = CoreVector.PrivateCreateFromHandle(_retData);
@@ -193,9 +193,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr _outErrorHandleData = IntPtr.Zero;
-                long logToken = InteropTrace.Log.BeginNativeCall("CoreRT_RelatedQueryParameters_setOrderByFields", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RelatedQueryParameters_setOrderByFields", Handle);
                 CoreRT_RelatedQueryParameters_setOrderByFields(this, value, &_outErrorHandleData);
-                InteropTrace.Log.EndNativeCall(logToken, IntPtr.Zero, _outErrorHandleData);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorHandleData);
                 GC.KeepAlive(this);
                 // The assigned vector is passed as a raw handle, so it must also stay reachable
                 // until the native call is done.
@@ -214,9 +214,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr _outErrorHandleData = IntPtr.Zero;
-                long logToken = InteropTrace.Log.BeginNativeCall("CoreRT_RelatedQueryParameters_getRelationshipInfo", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RelatedQueryParameters_getRelationshipInfo", Handle);
                 IntPtr _retData = CoreRT_RelatedQueryParameters_getRelationshipInfo(this, &_outErrorHandleData);
-                InteropTrace.Log.EndNativeCall(logToken, _retData, _outErrorHandleData);
+                InteropTrace.Log.EndNativeCall(callId, _retData, _outErrorHandleData);
                 // Each read builds a new wrapper, so the object returned is not the one passed to
                 // the constructor or to the setter.
                 CoreRelationshipInfo? __returnData = CoreRelationshipInfo.PrivateCreateFromHandle(_retData);
@@ -228,9 +228,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr _outErrorHandleData = IntPtr.Zero;
-                long logToken = InteropTrace.Log.BeginNativeCall("CoreRT_RelatedQueryParameters_setRelationshipInfo", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RelatedQueryParameters_setRelationshipInfo", Handle);
                 CoreRT_RelatedQueryParameters_setRelationshipInfo(this, value, &_outErrorHandleData);
-                InteropTrace.Log.EndNativeCall(logToken, IntPtr.Zero, _outErrorHandleData);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorHandleData);
                 GC.KeepAlive(this);
                 // The assigned relationship info is passed as a raw handle, so it is kept
                 // reachable until the native call is done.
@@ -248,9 +248,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr _outErrorHandleData = IntPtr.Zero;
-                long logToken = InteropTrace.Log.BeginNativeCall("CoreRT_RelatedQueryParameters_getResultOffset", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RelatedQueryParameters_getResultOffset", Handle);
                 int __returnData = CoreRT_RelatedQueryParameters_getResultOffset(this, &_outErrorHandleData);
-                InteropTrace.Log.EndNativeCall(logToken, IntPtr.Zero, _outErrorHandleData);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorHandleData);
                 GC.KeepAlive(this);
                 Interop.CheckError(_outErrorHandleData);
                 return __returnData;
@@ -259,11 +259,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr _outErrorHandleData = IntPtr.Zero;
-                long logToken = InteropTrace.Log.BeginNativeCall("CoreRT_RelatedQueryParameters_setResultOffset", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RelatedQueryParameters_setResultOffset", Handle);
                 // As with MaxFeatures, the value is passed unchecked, and only the error handle
                 // can report a rejected offset.
                 CoreRT_RelatedQueryParameters_setResultOffset(this, value, &_outErrorHandleData);
-                InteropTrace.Log.EndNativeCall(logToken, IntPtr.Zero, _outErrorHandleData);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorHandleData);
                 GC.KeepAlive(this);
                 Interop.CheckError(_outErrorHandleData);
             }
@@ -278,11 +278,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr _outErrorHandleData = IntPtr.Zero;
-                long logToken = InteropTrace.Log.BeginNativeCall("CoreRT_RelatedQueryParameters_getReturnGeometry", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RelatedQueryParameters_getReturnGeometry", Handle);
                 // The native boolean arrives as a signed byte and any nonzero value counts as
                 // true, so a value written as 1 reads back as true.
                 bool __returnData = CoreRT_RelatedQueryParameters_getReturnGeometry(this, &_outErrorHandleData) != 0;
-                InteropTrace.Log.EndNativeCall(logToken, IntPtr.Zero, _outErrorHandleData);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorHandleData);
                 GC.KeepAlive(this);
                 Interop.CheckError(_outErrorHandleData);
                 return __returnData;
@@ -291,11 +291,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr _outErrorHandleData = IntPtr.Zero;
-                long logToken = InteropTrace.Log.BeginNativeCall("CoreRT_RelatedQueryParameters_setReturnGeometry", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RelatedQueryParameters_setReturnGeometry", Handle);
                 // Writes only 1 for true and 0 for false, which the getter above maps back to the
                 // same bool.
                 CoreRT_RelatedQueryParameters_setReturnGeometry(this, (sbyte)(value == true ? 1 : 0), &_outErrorHandleData);
-                InteropTrace.Log.EndNativeCall(logToken, IntPtr.Zero, _outErrorHandleData);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorHandleData);
                 GC.KeepAlive(this);
                 Interop.CheckError(_outErrorHandleData);
             }
@@ -318,11 +318,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr _outErrorHandleData = IntPtr.Zero;
-                long logToken = InteropTrace.Log.BeginNativeCall("CoreRT_RelatedQueryParameters_getWhereClause", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RelatedQueryParameters_getWhereClause", Handle);
                 // The native string is converted on every read, so each read returns a new managed
                 // string.
                 String __returnData = Interop.ConvertString(CoreRT_RelatedQueryParameters_getWhereClause(this, &_outErrorHandleData));
-                InteropTrace.Log.EndNativeCall(logToken, IntPtr.Zero, _outErrorHandleData);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorHandleData);
                 GC.KeepAlive(this);
                 Interop.CheckError(_outErrorHandleData);
                 return __returnData;
@@ -331,11 +331,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr _outErrorHandleData = IntPtr.Zero;
-                long logToken = InteropTrace.Log.BeginNativeCall("CoreRT_RelatedQueryParameters_setWhereClause", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RelatedQueryParameters_setWhereClause", Handle);
                 // The string is converted for the native side on every write. Nothing is stored in
                 // this wrapper, and a later read comes back from the native side.
                 CoreRT_RelatedQueryParameters_setWhereClause(this, Interop.PassStringToCore(value), &_outErrorHandleData);
-                InteropTrace.Log.EndNativeCall(logToken, IntPtr.Zero, _outErrorHandleData);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorHandleData);
                 GC.KeepAlive(this);
                 Interop.CheckError(_outErrorHandleData);
             }

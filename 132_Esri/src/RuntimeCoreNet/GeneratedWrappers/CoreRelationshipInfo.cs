@@ -24,11 +24,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            long __InteropTrace_Id = InteropTrace.Log.BeginNativeCall("CoreRT_RelationshipInfo_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RelationshipInfo_destroy", Handle);
             // The IntPtr parameter takes the wrapper itself, converted to its native handle. Every
             // call in these wrappers passes this in the same way.
             CoreRT_RelationshipInfo_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(__InteropTrace_Id, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         private CoreRelationshipInfo(IntPtr handle)
@@ -74,11 +74,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __errorHandle_native;
-                long __InteropTrace_Id = InteropTrace.Log.BeginNativeCall("CoreRT_RelationshipInfo_getCardinality", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RelationshipInfo_getCardinality", Handle);
                 var __result_converted = CoreRT_RelationshipInfo_getCardinality(this, &__errorHandle_native);
                 // IntPtr.Zero is logged as the result because the result is a plain value, not a
                 // native handle.
-                InteropTrace.Log.EndNativeCall(__InteropTrace_Id, IntPtr.Zero, __errorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorHandle_native);
                 // Keeps the wrapper reachable until the native call has returned. Without it, the
                 // wrapper could be finalized and its handle destroyed while native code is still
                 // using the raw IntPtr.
@@ -100,9 +100,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __errorHandle_native;
-                long __InteropTrace_Id = InteropTrace.Log.BeginNativeCall("CoreRT_RelationshipInfo_getId", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RelationshipInfo_getId", Handle);
                 var __result_converted = CoreRT_RelationshipInfo_getId(this, &__errorHandle_native);
-                InteropTrace.Log.EndNativeCall(__InteropTrace_Id, IntPtr.Zero, __errorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorHandle_native);
                 return (__result_converted);
@@ -116,9 +116,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __errorHandle_native;
-                long __InteropTrace_Id = InteropTrace.Log.BeginNativeCall("CoreRT_RelationshipInfo_getIsComposite", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RelationshipInfo_getIsComposite", Handle);
                 var __result_converted = CoreRT_RelationshipInfo_getIsComposite(this, &__errorHandle_native);
-                InteropTrace.Log.EndNativeCall(__InteropTrace_Id, IntPtr.Zero, __errorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorHandle_native);
                 // Any non-zero byte reads as true, not just 1. For example, 0 gives false, while 1
@@ -134,11 +134,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __errorHandle_native;
-                long __InteropTrace_Id = InteropTrace.Log.BeginNativeCall("CoreRT_RelationshipInfo_getKeyField", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RelationshipInfo_getKeyField", Handle);
                 // The string is converted before the error is checked. A failed call therefore
                 // still runs ConvertString on whatever the native side returned.
                 var __result_converted = Interop.ConvertString(CoreRT_RelationshipInfo_getKeyField(this, &__errorHandle_native));
-                InteropTrace.Log.EndNativeCall(__InteropTrace_Id, IntPtr.Zero, __errorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorHandle_native);
                 return (__result_converted);
@@ -152,9 +152,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __errorHandle_native;
-                long __InteropTrace_Id = InteropTrace.Log.BeginNativeCall("CoreRT_RelationshipInfo_getKeyFieldInRelationshipTable", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RelationshipInfo_getKeyFieldInRelationshipTable", Handle);
                 var __result_converted = Interop.ConvertString(CoreRT_RelationshipInfo_getKeyFieldInRelationshipTable(this, &__errorHandle_native));
-                InteropTrace.Log.EndNativeCall(__InteropTrace_Id, IntPtr.Zero, __errorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorHandle_native);
                 return (__result_converted);
@@ -168,9 +168,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __errorHandle_native;
-                long __InteropTrace_Id = InteropTrace.Log.BeginNativeCall("CoreRT_RelationshipInfo_getName", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RelationshipInfo_getName", Handle);
                 var __result_converted = Interop.ConvertString(CoreRT_RelationshipInfo_getName(this, &__errorHandle_native));
-                InteropTrace.Log.EndNativeCall(__InteropTrace_Id, IntPtr.Zero, __errorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorHandle_native);
                 return (__result_converted);
@@ -184,9 +184,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __errorHandle_native;
-                long __InteropTrace_Id = InteropTrace.Log.BeginNativeCall("CoreRT_RelationshipInfo_getRelatedTableId", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RelationshipInfo_getRelatedTableId", Handle);
                 var __result_converted = CoreRT_RelationshipInfo_getRelatedTableId(this, &__errorHandle_native);
-                InteropTrace.Log.EndNativeCall(__InteropTrace_Id, IntPtr.Zero, __errorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorHandle_native);
                 return (__result_converted);
@@ -200,9 +200,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __errorHandle_native;
-                long __InteropTrace_Id = InteropTrace.Log.BeginNativeCall("CoreRT_RelationshipInfo_getRelationshipTableId", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RelationshipInfo_getRelationshipTableId", Handle);
                 var __result_converted = CoreRT_RelationshipInfo_getRelationshipTableId(this, &__errorHandle_native);
-                InteropTrace.Log.EndNativeCall(__InteropTrace_Id, IntPtr.Zero, __errorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorHandle_native);
                 return (__result_converted);
@@ -216,9 +216,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __errorHandle_native;
-                long __InteropTrace_Id = InteropTrace.Log.BeginNativeCall("CoreRT_RelationshipInfo_getRole", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RelationshipInfo_getRole", Handle);
                 var __result_converted = CoreRT_RelationshipInfo_getRole(this, &__errorHandle_native);
-                InteropTrace.Log.EndNativeCall(__InteropTrace_Id, IntPtr.Zero, __errorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorHandle_native);
                 return (__result_converted);

@@ -56,9 +56,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr __errorHandle_native;
             // Traced with a zero handle because no native object exists before this call.
             // EndNativeCall then records the handle that was created.
-            long __InteropTrace_Id = InteropTrace.Log.BeginNativeCall("CoreRT_RelationshipPopupElement_createWithRelationshipId", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RelationshipPopupElement_createWithRelationshipId", IntPtr.Zero);
             __thisHandle_native = CoreRT_RelationshipPopupElement_createWithRelationshipId(relationshipId, &__errorHandle_native);
-            InteropTrace.Log.EndNativeCall(__InteropTrace_Id, __thisHandle_native, __errorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __thisHandle_native, __errorHandle_native);
             // The handle is stored before the error is inspected, so the Dispose below can release
             // whatever the native create returned.
             SetHandle(__thisHandle_native);
@@ -81,9 +81,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __errorHandle_native;
-                long __InteropTrace_Id = InteropTrace.Log.BeginNativeCall("CoreRT_RelationshipPopupElement_getDescription", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RelationshipPopupElement_getDescription", Handle);
                 var __result_converted = Interop.ConvertString(CoreRT_RelationshipPopupElement_getDescription(this, &__errorHandle_native));
-                InteropTrace.Log.EndNativeCall(__InteropTrace_Id, IntPtr.Zero, __errorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorHandle_native);
                 return (__result_converted);
@@ -91,11 +91,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __errorHandle_native;
-                long __InteropTrace_Id = InteropTrace.Log.BeginNativeCall("CoreRT_RelationshipPopupElement_setDescription", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RelationshipPopupElement_setDescription", Handle);
                 // The converted string is passed straight into the native call within this
                 // statement.
                 CoreRT_RelationshipPopupElement_setDescription(this, Interop.PassStringToCore(value), &__errorHandle_native);
-                InteropTrace.Log.EndNativeCall(__InteropTrace_Id, IntPtr.Zero, __errorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorHandle_native);
             }
@@ -114,9 +114,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __errorHandle_native;
-                long __InteropTrace_Id = InteropTrace.Log.BeginNativeCall("CoreRT_RelationshipPopupElement_getDisplayCount", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RelationshipPopupElement_getDisplayCount", Handle);
                 var __result_converted = CoreRT_RelationshipPopupElement_getDisplayCount(this, &__errorHandle_native);
-                InteropTrace.Log.EndNativeCall(__InteropTrace_Id, IntPtr.Zero, __errorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorHandle_native);
                 return (__result_converted);
@@ -124,9 +124,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __errorHandle_native;
-                long __InteropTrace_Id = InteropTrace.Log.BeginNativeCall("CoreRT_RelationshipPopupElement_setDisplayCount", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RelationshipPopupElement_setDisplayCount", Handle);
                 CoreRT_RelationshipPopupElement_setDisplayCount(this, value, &__errorHandle_native);
-                InteropTrace.Log.EndNativeCall(__InteropTrace_Id, IntPtr.Zero, __errorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorHandle_native);
             }
@@ -143,11 +143,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __errorHandle_native;
-                long __InteropTrace_Id = InteropTrace.Log.BeginNativeCall("CoreRT_RelationshipPopupElement_getOrderByFields", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RelationshipPopupElement_getOrderByFields", Handle);
                 var __result_native = CoreRT_RelationshipPopupElement_getOrderByFields(this, &__errorHandle_native);
                 // The returned handle is logged because this getter yields a native object rather
                 // than a plain value.
-                InteropTrace.Log.EndNativeCall(__InteropTrace_Id, __result_native, __errorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __result_native, __errorHandle_native);
                 // Wrapped before the error check, so a zero handle becomes null rather than a
                 // wrapper around zero.
                 var __result_converted = CoreVector.PrivateCreateFromHandle(__result_native);
@@ -167,9 +167,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __errorHandle_native;
-                long __InteropTrace_Id = InteropTrace.Log.BeginNativeCall("CoreRT_RelationshipPopupElement_getRelationshipId", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RelationshipPopupElement_getRelationshipId", Handle);
                 var __result_converted = CoreRT_RelationshipPopupElement_getRelationshipId(this, &__errorHandle_native);
-                InteropTrace.Log.EndNativeCall(__InteropTrace_Id, IntPtr.Zero, __errorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorHandle_native);
                 return (__result_converted);
@@ -189,9 +189,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __errorHandle_native;
-                long __InteropTrace_Id = InteropTrace.Log.BeginNativeCall("CoreRT_RelationshipPopupElement_getTitle", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RelationshipPopupElement_getTitle", Handle);
                 var __result_converted = Interop.ConvertString(CoreRT_RelationshipPopupElement_getTitle(this, &__errorHandle_native));
-                InteropTrace.Log.EndNativeCall(__InteropTrace_Id, IntPtr.Zero, __errorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorHandle_native);
                 return (__result_converted);
@@ -199,9 +199,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __errorHandle_native;
-                long __InteropTrace_Id = InteropTrace.Log.BeginNativeCall("CoreRT_RelationshipPopupElement_setTitle", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RelationshipPopupElement_setTitle", Handle);
                 CoreRT_RelationshipPopupElement_setTitle(this, Interop.PassStringToCore(value), &__errorHandle_native);
-                InteropTrace.Log.EndNativeCall(__InteropTrace_Id, IntPtr.Zero, __errorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorHandle_native);
             }

@@ -110,11 +110,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             if (item != null)
             {
                 IntPtr outErrorInfo;
-                var tag = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_destroy", handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_destroy", handle);
                 // Nothing else holds this raw handle once this method returns, so this call is its
                 // only release.
                 CoreRT_Renderer_destroy(handle, &outErrorInfo);
-                InteropTrace.Log.HandleDestroyed(tag, handle);
+                InteropTrace.Log.HandleDestroyed(callId, handle);
                 Interop.CheckError(outErrorInfo, true);
                 return item;
             }
@@ -148,10 +148,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             // Static and used before a wrapper exists, so there is no object to keep alive. Only
             // the raw handle is traced.
-            var tag = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_getInstanceId", handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_getInstanceId", handle);
             IntPtr outErrorInfo;
             var result = CoreRT_Renderer_getInstanceId(handle, &outErrorInfo);
-            InteropTrace.Log.EndNativeCall(tag, IntPtr.Zero, outErrorInfo);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorInfo);
             Interop.CheckError(outErrorInfo, true);
             return result;
         }
@@ -174,10 +174,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 return fromReferenceTableResult;
             }
 
-            var tag = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_getObjectType", ptr);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_getObjectType", ptr);
             IntPtr outErrorInfo;
             var objectType = CoreRT_Renderer_getObjectType(ptr, &outErrorInfo);
-            InteropTrace.Log.EndNativeCall(tag, IntPtr.Zero, outErrorInfo);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorInfo);
             Interop.CheckError(outErrorInfo, true);
             CoreRenderer result;
 
@@ -233,11 +233,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 }
 
                 _referenceTable.UnregisterInstance(InstanceId);
-                var tag = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_destroy", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_destroy", Handle);
                 // Any native error is written to the caller's errorInfoHandle and is not checked
                 // here.
                 CoreRT_Renderer_destroy(this, errorInfoHandle);
-                InteropTrace.Log.HandleDestroyed(tag, Handle);
+                InteropTrace.Log.HandleDestroyed(callId, Handle);
                 SetHandle(IntPtr.Zero);
             }
             else
@@ -263,10 +263,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var tag = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_getObjectType", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_getObjectType", Handle);
                 IntPtr outErrorInfo;
                 var __result_native = CoreRT_Renderer_getObjectType(this, &outErrorInfo);
-                InteropTrace.Log.EndNativeCall(tag, IntPtr.Zero, outErrorInfo);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorInfo);
                 // KeepAlive after the native call stops this wrapper, and so its handle, from
                 // being finalized while native code still uses it. Every instance call below
                 // follows the same pattern. CheckError comes last, so any throw happens only after
@@ -281,11 +281,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var tag = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_getRotationExpression", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_getRotationExpression", Handle);
                 IntPtr outErrorInfo;
                 var __result_native = CoreRT_Renderer_getRotationExpression(this, &outErrorInfo);
                 var __result = Interop.ConvertString(__result_native);
-                InteropTrace.Log.EndNativeCall(tag, IntPtr.Zero, outErrorInfo);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorInfo);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorInfo, true);
                 return __result;
@@ -293,10 +293,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 var __value_native = Interop.PassStringToCore(value);
-                var tag = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_setRotationExpression", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_setRotationExpression", Handle);
                 IntPtr outErrorInfo;
                 CoreRT_Renderer_setRotationExpression(this, __value_native, &outErrorInfo);
-                InteropTrace.Log.EndNativeCall(tag, IntPtr.Zero, outErrorInfo);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorInfo);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorInfo, true);
             }
@@ -306,20 +306,20 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var tag = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_getRotationType", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_getRotationType", Handle);
                 IntPtr outErrorInfo;
                 var __result_native = CoreRT_Renderer_getRotationType(this, &outErrorInfo);
-                InteropTrace.Log.EndNativeCall(tag, IntPtr.Zero, outErrorInfo);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorInfo);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorInfo, true);
                 return __result_native;
             }
             set
             {
-                var tag = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_setRotationType", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_setRotationType", Handle);
                 IntPtr outErrorInfo;
                 CoreRT_Renderer_setRotationType(this, value, &outErrorInfo);
-                InteropTrace.Log.EndNativeCall(tag, IntPtr.Zero, outErrorInfo);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorInfo);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorInfo, true);
             }
@@ -329,10 +329,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var tag = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_getSceneProperties", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_getSceneProperties", Handle);
                 IntPtr outErrorInfo;
                 var __result_native = CoreRT_Renderer_getSceneProperties(this, &outErrorInfo);
-                InteropTrace.Log.EndNativeCall(tag, __result_native, outErrorInfo);
+                InteropTrace.Log.EndNativeCall(callId, __result_native, outErrorInfo);
                 var __result = CoreRendererSceneProperties.PrivateCreateFromHandle(__result_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorInfo, true);
@@ -341,10 +341,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 var __value_native = value;
-                var tag = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_setSceneProperties", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_setSceneProperties", Handle);
                 IntPtr outErrorInfo;
                 CoreRT_Renderer_setSceneProperties(this, __value_native, &outErrorInfo);
-                InteropTrace.Log.EndNativeCall(tag, IntPtr.Zero, outErrorInfo);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorInfo);
                 GC.KeepAlive(this);
                 // Only value's handle crosses to native code, so value is also kept alive until
                 // the call returns.
@@ -358,10 +358,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var tag = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_getUnknownJSON", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_getUnknownJSON", Handle);
                 IntPtr outErrorInfo;
                 var __result_native = CoreRT_Renderer_getUnknownJSON(this, &outErrorInfo);
-                InteropTrace.Log.EndNativeCall(tag, __result_native, outErrorInfo);
+                InteropTrace.Log.EndNativeCall(callId, __result_native, outErrorInfo);
                 var __result = CoreDictionary.PrivateCreateFromHandle(__result_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorInfo, true);
@@ -374,10 +374,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var tag = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_getUnsupportedJSON", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_getUnsupportedJSON", Handle);
                 IntPtr outErrorInfo;
                 var __result_native = CoreRT_Renderer_getUnsupportedJSON(this, &outErrorInfo);
-                InteropTrace.Log.EndNativeCall(tag, __result_native, outErrorInfo);
+                InteropTrace.Log.EndNativeCall(callId, __result_native, outErrorInfo);
                 var __result = CoreDictionary.PrivateCreateFromHandle(__result_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorInfo, true);
@@ -461,10 +461,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         public unsafe CoreRenderer Clone()
         {
-            var tag = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_clone", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_clone", Handle);
             IntPtr outErrorInfo;
             var __result_native = CoreRT_Renderer_clone(this, &outErrorInfo);
-            InteropTrace.Log.EndNativeCall(tag, __result_native, outErrorInfo);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, outErrorInfo);
             // The clone goes through the same lookup as any incoming handle. If its instance id is
             // already registered, the existing wrapper is returned.
             var __result = PrivateCreateFromHandle(__result_native);
@@ -478,10 +478,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             var __json_native = Interop.PassStringToCore(json);
             // A static call with no instance, so the trace records a zero handle and no KeepAlive
             // is needed.
-            var tag = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_fromJSON", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_fromJSON", IntPtr.Zero);
             IntPtr outErrorInfo;
             var __result_native = CoreRT_Renderer_fromJSON(__json_native, &outErrorInfo);
-            InteropTrace.Log.EndNativeCall(tag, __result_native, outErrorInfo);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, outErrorInfo);
             // The wrapper is built before the error check. A zero handle gives null here, and
             // CheckError then reports any native error.
             var __result = PrivateCreateFromHandle(__result_native);
@@ -491,10 +491,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         public unsafe long GetHash()
         {
-            var tag = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_getHash", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_getHash", Handle);
             IntPtr outErrorInfo;
             var __result_native = CoreRT_Renderer_getHash(this, &outErrorInfo);
-            InteropTrace.Log.EndNativeCall(tag, IntPtr.Zero, outErrorInfo);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorInfo);
             GC.KeepAlive(this);
             Interop.CheckError(outErrorInfo, true);
             return __result_native;
@@ -502,10 +502,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         public unsafe CoreSymbol GetSymbol(CoreDynamicEntity dynamicEntity)
         {
-            var tag = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_getSymbolForDynamicEntity", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_getSymbolForDynamicEntity", Handle);
             IntPtr outErrorInfo;
             var __result_native = CoreRT_Renderer_getSymbolForDynamicEntity(this, dynamicEntity, &outErrorInfo);
-            InteropTrace.Log.EndNativeCall(tag, __result_native, outErrorInfo);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, outErrorInfo);
             var __result = CoreSymbol.PrivateCreateFromHandle(__result_native);
             GC.KeepAlive(this);
             GC.KeepAlive(dynamicEntity);
@@ -515,10 +515,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         public unsafe CoreSymbol GetSymbol(CoreDynamicEntityObservation dynamicEntityObservation)
         {
-            var tag = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_getSymbolForDynamicEntityObservation", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_getSymbolForDynamicEntityObservation", Handle);
             IntPtr outErrorInfo;
             var __result_native = CoreRT_Renderer_getSymbolForDynamicEntityObservation(this, dynamicEntityObservation, &outErrorInfo);
-            InteropTrace.Log.EndNativeCall(tag, __result_native, outErrorInfo);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, outErrorInfo);
             var __result = CoreSymbol.PrivateCreateFromHandle(__result_native);
             GC.KeepAlive(this);
             GC.KeepAlive(dynamicEntityObservation);
@@ -530,10 +530,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             // The native side takes the flag as a signed byte: 1 for true, 0 for false.
             var __applyAttributeOverrides_native = applyAttributeOverrides ? (sbyte)1 : (sbyte)0;
-            var tag = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_getSymbolForDynamicEntityObservationWithAttributeOverrides", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_getSymbolForDynamicEntityObservationWithAttributeOverrides", Handle);
             IntPtr outErrorInfo;
             var __result_native = CoreRT_Renderer_getSymbolForDynamicEntityObservationWithAttributeOverrides(this, dynamicEntityObservation, __applyAttributeOverrides_native, &outErrorInfo);
-            InteropTrace.Log.EndNativeCall(tag, __result_native, outErrorInfo);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, outErrorInfo);
             var __result = CoreSymbol.PrivateCreateFromHandle(__result_native);
             GC.KeepAlive(this);
             GC.KeepAlive(dynamicEntityObservation);
@@ -544,10 +544,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreSymbol GetSymbol(CoreDynamicEntity dynamicEntity, bool applyAttributeOverrides)
         {
             var __applyAttributeOverrides_native = applyAttributeOverrides ? (sbyte)1 : (sbyte)0;
-            var tag = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_getSymbolForDynamicEntityWithAttributeOverrides", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_getSymbolForDynamicEntityWithAttributeOverrides", Handle);
             IntPtr outErrorInfo;
             var __result_native = CoreRT_Renderer_getSymbolForDynamicEntityWithAttributeOverrides(this, dynamicEntity, __applyAttributeOverrides_native, &outErrorInfo);
-            InteropTrace.Log.EndNativeCall(tag, __result_native, outErrorInfo);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, outErrorInfo);
             var __result = CoreSymbol.PrivateCreateFromHandle(__result_native);
             GC.KeepAlive(this);
             GC.KeepAlive(dynamicEntity);
@@ -557,10 +557,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         public unsafe CoreSymbol GetSymbol(CoreFeature feature)
         {
-            var tag = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_getSymbolForFeature", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_getSymbolForFeature", Handle);
             IntPtr outErrorInfo;
             var __result_native = CoreRT_Renderer_getSymbolForFeature(this, feature, &outErrorInfo);
-            InteropTrace.Log.EndNativeCall(tag, __result_native, outErrorInfo);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, outErrorInfo);
             var __result = CoreSymbol.PrivateCreateFromHandle(__result_native);
             GC.KeepAlive(this);
             GC.KeepAlive(feature);
@@ -571,10 +571,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreSymbol GetSymbol(CoreFeature feature, bool applyAttributeOverrides)
         {
             var __applyAttributeOverrides_native = applyAttributeOverrides ? (sbyte)1 : (sbyte)0;
-            var tag = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_getSymbolForFeatureWithAttributeOverrides", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_getSymbolForFeatureWithAttributeOverrides", Handle);
             IntPtr outErrorInfo;
             var __result_native = CoreRT_Renderer_getSymbolForFeatureWithAttributeOverrides(this, feature, __applyAttributeOverrides_native, &outErrorInfo);
-            InteropTrace.Log.EndNativeCall(tag, __result_native, outErrorInfo);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, outErrorInfo);
             var __result = CoreSymbol.PrivateCreateFromHandle(__result_native);
             GC.KeepAlive(this);
             GC.KeepAlive(feature);
@@ -584,10 +584,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         public unsafe CoreSymbol GetSymbol(CoreGraphic graphic)
         {
-            var tag = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_getSymbolForGraphic", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_getSymbolForGraphic", Handle);
             IntPtr outErrorInfo;
             var __result_native = CoreRT_Renderer_getSymbolForGraphic(this, graphic, &outErrorInfo);
-            InteropTrace.Log.EndNativeCall(tag, __result_native, outErrorInfo);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, outErrorInfo);
             var __result = CoreSymbol.PrivateCreateFromHandle(__result_native);
             GC.KeepAlive(this);
             GC.KeepAlive(graphic);
@@ -598,10 +598,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreSymbol GetSymbol(CoreGraphic graphic, bool applyAttributeOverrides)
         {
             var __applyAttributeOverrides_native = applyAttributeOverrides ? (sbyte)1 : (sbyte)0;
-            var tag = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_getSymbolForGraphicWithAttributeOverrides", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_getSymbolForGraphicWithAttributeOverrides", Handle);
             IntPtr outErrorInfo;
             var __result_native = CoreRT_Renderer_getSymbolForGraphicWithAttributeOverrides(this, graphic, __applyAttributeOverrides_native, &outErrorInfo);
-            InteropTrace.Log.EndNativeCall(tag, __result_native, outErrorInfo);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, outErrorInfo);
             var __result = CoreSymbol.PrivateCreateFromHandle(__result_native);
             GC.KeepAlive(this);
             GC.KeepAlive(graphic);
@@ -611,10 +611,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         public unsafe bool IsEqual(CoreRenderer right)
         {
-            var tag = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_isEqual", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_isEqual", Handle);
             IntPtr outErrorInfo;
             var __result_native = CoreRT_Renderer_isEqual(this, right, &outErrorInfo);
-            InteropTrace.Log.EndNativeCall(tag, IntPtr.Zero, outErrorInfo);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorInfo);
             GC.KeepAlive(this);
             // right is passed as its handle, so it is kept alive until the call returns.
             GC.KeepAlive(right);
@@ -625,11 +625,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         public unsafe string ToJSON()
         {
-            var tag = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_toJSON", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_toJSON", Handle);
             IntPtr outErrorInfo;
             var __result_native = CoreRT_Renderer_toJSON(this, &outErrorInfo);
             var __result = Interop.ConvertString(__result_native);
-            InteropTrace.Log.EndNativeCall(tag, IntPtr.Zero, outErrorInfo);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorInfo);
             GC.KeepAlive(this);
             Interop.CheckError(outErrorInfo, true);
             return __result;

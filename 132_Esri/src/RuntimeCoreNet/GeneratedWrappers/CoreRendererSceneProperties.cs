@@ -120,9 +120,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // This follows the same pattern as the parameterless constructor: trace, create,
             // attach the handle, dispose on error, then raise the error.
             IntPtr __outException;
-            long __id = InteropTrace.Log.BeginNativeCall("CoreRT_RendererSceneProperties_createWithExtrusionProperties", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RendererSceneProperties_createWithExtrusionProperties", IntPtr.Zero);
             IntPtr __result = CoreRT_RendererSceneProperties_createWithExtrusionProperties(Interop.PassStringToCore(extrusionExpression), extrusionMode, &__outException);
-            InteropTrace.Log.EndNativeCall(__id, __result, __outException);
+            InteropTrace.Log.EndNativeCall(callId, __result, __outException);
             SetHandle(__result);
             if (__outException != IntPtr.Zero)
             {
@@ -139,9 +139,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             this(IntPtr.Zero)
         {
             IntPtr __outException;
-            long __id = InteropTrace.Log.BeginNativeCall("CoreRT_RendererSceneProperties_createWithRotationProperties", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RendererSceneProperties_createWithRotationProperties", IntPtr.Zero);
             IntPtr __result = CoreRT_RendererSceneProperties_createWithRotationProperties(Interop.PassStringToCore(headingExpression), Interop.PassStringToCore(pitchExpression), Interop.PassStringToCore(rollExpression), &__outException);
-            InteropTrace.Log.EndNativeCall(__id, __result, __outException);
+            InteropTrace.Log.EndNativeCall(callId, __result, __outException);
             SetHandle(__result);
             if (__outException != IntPtr.Zero)
             {
@@ -160,12 +160,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outException;
-                long __id = InteropTrace.Log.BeginNativeCall("CoreRT_RendererSceneProperties_getExtrusionExpression", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RendererSceneProperties_getExtrusionExpression", Handle);
                 // The returned string is converted before the error check, so the conversion runs
                 // even when native code reported an error.
                 string __result = Interop.ConvertString(CoreRT_RendererSceneProperties_getExtrusionExpression((IntPtr)this, &__outException));
                 // Getters log a zero result handle because no native object is returned.
-                InteropTrace.Log.EndNativeCall(__id, IntPtr.Zero, __outException);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outException);
                 // This keeps the wrapper reachable until the native call has returned, so it
                 // cannot be collected while native code still uses its handle.
                 GC.KeepAlive(this);
@@ -175,11 +175,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __outException;
-                long __id = InteropTrace.Log.BeginNativeCall("CoreRT_RendererSceneProperties_setExtrusionExpression", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RendererSceneProperties_setExtrusionExpression", Handle);
                 // The new expression is converted with Interop.PassStringToCore at the call site,
                 // not by the runtime marshaller.
                 CoreRT_RendererSceneProperties_setExtrusionExpression((IntPtr)this, Interop.PassStringToCore(value), &__outException);
-                InteropTrace.Log.EndNativeCall(__id, IntPtr.Zero, __outException);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outException);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outException);
             }
@@ -193,9 +193,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outException;
-                long __id = InteropTrace.Log.BeginNativeCall("CoreRT_RendererSceneProperties_getExtrusionMode", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RendererSceneProperties_getExtrusionMode", Handle);
                 CoreExtrusionMode __result = CoreRT_RendererSceneProperties_getExtrusionMode((IntPtr)this, &__outException);
-                InteropTrace.Log.EndNativeCall(__id, IntPtr.Zero, __outException);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outException);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outException);
                 return __result;
@@ -203,9 +203,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __outException;
-                long __id = InteropTrace.Log.BeginNativeCall("CoreRT_RendererSceneProperties_setExtrusionMode", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RendererSceneProperties_setExtrusionMode", Handle);
                 CoreRT_RendererSceneProperties_setExtrusionMode((IntPtr)this, value, &__outException);
-                InteropTrace.Log.EndNativeCall(__id, IntPtr.Zero, __outException);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outException);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outException);
             }
@@ -215,9 +215,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outException;
-                long __id = InteropTrace.Log.BeginNativeCall("CoreRT_RendererSceneProperties_getHeadingExpression", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RendererSceneProperties_getHeadingExpression", Handle);
                 string __result = Interop.ConvertString(CoreRT_RendererSceneProperties_getHeadingExpression((IntPtr)this, &__outException));
-                InteropTrace.Log.EndNativeCall(__id, IntPtr.Zero, __outException);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outException);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outException);
                 return __result;
@@ -225,9 +225,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __outException;
-                long __id = InteropTrace.Log.BeginNativeCall("CoreRT_RendererSceneProperties_setHeadingExpression", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RendererSceneProperties_setHeadingExpression", Handle);
                 CoreRT_RendererSceneProperties_setHeadingExpression((IntPtr)this, Interop.PassStringToCore(value), &__outException);
-                InteropTrace.Log.EndNativeCall(__id, IntPtr.Zero, __outException);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outException);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outException);
             }
@@ -237,9 +237,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outException;
-                long __id = InteropTrace.Log.BeginNativeCall("CoreRT_RendererSceneProperties_getPitchExpression", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RendererSceneProperties_getPitchExpression", Handle);
                 string __result = Interop.ConvertString(CoreRT_RendererSceneProperties_getPitchExpression((IntPtr)this, &__outException));
-                InteropTrace.Log.EndNativeCall(__id, IntPtr.Zero, __outException);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outException);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outException);
                 return __result;
@@ -247,9 +247,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __outException;
-                long __id = InteropTrace.Log.BeginNativeCall("CoreRT_RendererSceneProperties_setPitchExpression", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RendererSceneProperties_setPitchExpression", Handle);
                 CoreRT_RendererSceneProperties_setPitchExpression((IntPtr)this, Interop.PassStringToCore(value), &__outException);
-                InteropTrace.Log.EndNativeCall(__id, IntPtr.Zero, __outException);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outException);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outException);
             }
@@ -259,9 +259,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outException;
-                long __id = InteropTrace.Log.BeginNativeCall("CoreRT_RendererSceneProperties_getRollExpression", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RendererSceneProperties_getRollExpression", Handle);
                 string __result = Interop.ConvertString(CoreRT_RendererSceneProperties_getRollExpression((IntPtr)this, &__outException));
-                InteropTrace.Log.EndNativeCall(__id, IntPtr.Zero, __outException);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outException);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outException);
                 return __result;
@@ -269,9 +269,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __outException;
-                long __id = InteropTrace.Log.BeginNativeCall("CoreRT_RendererSceneProperties_setRollExpression", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RendererSceneProperties_setRollExpression", Handle);
                 CoreRT_RendererSceneProperties_setRollExpression((IntPtr)this, Interop.PassStringToCore(value), &__outException);
-                InteropTrace.Log.EndNativeCall(__id, IntPtr.Zero, __outException);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outException);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outException);
             }

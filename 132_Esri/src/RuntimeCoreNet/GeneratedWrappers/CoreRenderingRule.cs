@@ -84,11 +84,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             this(IntPtr.Zero)
         {
             IntPtr __outException;
-            long __id = InteropTrace.Log.BeginNativeCall("CoreRT_RenderingRule_createWithRenderingRuleJSON", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RenderingRule_createWithRenderingRuleJSON", IntPtr.Zero);
             // The JSON text goes to native code unchanged. If native code reports a failure, this
             // wrapper is disposed before the error is raised.
             IntPtr __result = CoreRT_RenderingRule_createWithRenderingRuleJSON(Interop.PassStringToCore(renderingRuleJson), &__outException);
-            InteropTrace.Log.EndNativeCall(__id, __result, __outException);
+            InteropTrace.Log.EndNativeCall(callId, __result, __outException);
             SetHandle(__result);
             if (__outException != IntPtr.Zero)
             {
@@ -104,11 +104,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outException;
-                long __id = InteropTrace.Log.BeginNativeCall("CoreRT_RenderingRule_getRenderingRuleInfo", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RenderingRule_getRenderingRuleInfo", Handle);
                 IntPtr __result = CoreRT_RenderingRule_getRenderingRuleInfo((IntPtr)this, &__outException);
                 // Unlike the string getters, this logs the returned handle, since a native object
                 // comes back.
-                InteropTrace.Log.EndNativeCall(__id, __result, __outException);
+                InteropTrace.Log.EndNativeCall(callId, __result, __outException);
                 // Each read builds a new wrapper around the returned handle, and a zero handle
                 // gives null. The wrapper is built before the error check.
                 var __returnValue = CoreRenderingRuleInfo.PrivateCreateFromHandle(__result);
@@ -122,11 +122,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outException;
-                long __id = InteropTrace.Log.BeginNativeCall("CoreRT_RenderingRule_getRenderingRuleJSON", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RenderingRule_getRenderingRuleJSON", Handle);
                 // The JSON is fetched from native code on every read, and nothing is cached in the
                 // wrapper.
                 string __result = Interop.ConvertString(CoreRT_RenderingRule_getRenderingRuleJSON((IntPtr)this, &__outException));
-                InteropTrace.Log.EndNativeCall(__id, IntPtr.Zero, __outException);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outException);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outException);
                 return __result;

@@ -67,11 +67,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             this(IntPtr.Zero)
         {
             IntPtr __outException;
-            long __id = InteropTrace.Log.BeginNativeCall("CoreRT_RenderingRuleInfo_createWithName", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RenderingRuleInfo_createWithName", IntPtr.Zero);
             // The name is the only value this constructor passes. Description and help are read
             // from native code.
             IntPtr __result = CoreRT_RenderingRuleInfo_createWithName(Interop.PassStringToCore(name), &__outException);
-            InteropTrace.Log.EndNativeCall(__id, __result, __outException);
+            InteropTrace.Log.EndNativeCall(callId, __result, __outException);
             SetHandle(__result);
             // When native code reports an error, the handle it returned is released through
             // Dispose before the error is raised.
@@ -89,11 +89,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outException;
-                long __id = InteropTrace.Log.BeginNativeCall("CoreRT_RenderingRuleInfo_getDescription", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RenderingRuleInfo_getDescription", Handle);
                 // Description, Help and Name are read-only in this wrapper and are fetched from
                 // native code on every read, with no caching.
                 string __result = Interop.ConvertString(CoreRT_RenderingRuleInfo_getDescription((IntPtr)this, &__outException));
-                InteropTrace.Log.EndNativeCall(__id, IntPtr.Zero, __outException);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outException);
                 // This keeps the wrapper reachable until the native call returns, so its handle
                 // stays valid for the whole call.
                 GC.KeepAlive(this);
@@ -106,9 +106,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outException;
-                long __id = InteropTrace.Log.BeginNativeCall("CoreRT_RenderingRuleInfo_getHelp", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RenderingRuleInfo_getHelp", Handle);
                 string __result = Interop.ConvertString(CoreRT_RenderingRuleInfo_getHelp((IntPtr)this, &__outException));
-                InteropTrace.Log.EndNativeCall(__id, IntPtr.Zero, __outException);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outException);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outException);
                 return __result;
@@ -119,9 +119,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outException;
-                long __id = InteropTrace.Log.BeginNativeCall("CoreRT_RenderingRuleInfo_getName", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RenderingRuleInfo_getName", Handle);
                 string __result = Interop.ConvertString(CoreRT_RenderingRuleInfo_getName((IntPtr)this, &__outException));
-                InteropTrace.Log.EndNativeCall(__id, IntPtr.Zero, __outException);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outException);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outException);
                 return __result;

@@ -106,11 +106,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         protected override unsafe void PrivateDestroyHandle(System.IntPtr* errorInfoHandle)
         {
-            var callStart = InteropTrace.Log.BeginNativeCall("CoreRT_Request_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Request_destroy", Handle);
             // `this` converts implicitly to the native handle here. After this call the handle
             // value is only used for tracing.
             CoreRT_Request_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(callStart, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -158,9 +158,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             System.IntPtr errInfoHandle;
-            var callStart = InteropTrace.Log.BeginNativeCall("CoreRT_Request_getObjectType", ptr);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Request_getObjectType", ptr);
             var objectType = CoreRT_Request_getObjectType(ptr, &errInfoHandle);
-            InteropTrace.Log.EndNativeCall(callStart, System.IntPtr.Zero, errInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfoHandle);
             // The error is checked before the switch so a failed type query never picks a subclass
             // from an invalid value.
             Interop.CheckError((System.IntPtr)errInfoHandle);
@@ -207,9 +207,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // check. The trace is recorded even when the call failed. The converted value is
                 // discarded if CheckError reports an error.
                 System.IntPtr errInfoHandle;
-                var callStart = InteropTrace.Log.BeginNativeCall("CoreRT_Request_getAPIKey", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Request_getAPIKey", Handle);
                 string returnValue = Interop.ConvertString(CoreRT_Request_getAPIKey(this, &errInfoHandle));
-                InteropTrace.Log.EndNativeCall(callStart, System.IntPtr.Zero, errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfoHandle);
                 // Keeps the wrapper reachable until the native call has returned. Without it the
                 // wrapper could be finalized and its handle destroyed while the call is still
                 // running.
@@ -220,9 +220,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr errInfoHandle;
-                var callStart = InteropTrace.Log.BeginNativeCall("CoreRT_Request_setAPIKey", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Request_setAPIKey", Handle);
                 CoreRT_Request_setAPIKey(this, Interop.PassStringToCore(value), &errInfoHandle);
-                InteropTrace.Log.EndNativeCall(callStart, System.IntPtr.Zero, errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfoHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError((System.IntPtr)errInfoHandle);
             }
@@ -233,9 +233,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errInfoHandle;
-                var callStart = InteropTrace.Log.BeginNativeCall("CoreRT_Request_getHTTPOperation", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Request_getHTTPOperation", Handle);
                 CoreHTTPOperation returnValue = CoreRT_Request_getHTTPOperation(this, &errInfoHandle);
-                InteropTrace.Log.EndNativeCall(callStart, System.IntPtr.Zero, errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfoHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError((System.IntPtr)errInfoHandle);
                 return returnValue;
@@ -247,9 +247,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errInfoHandle;
-                var callStart = InteropTrace.Log.BeginNativeCall("CoreRT_Request_getURI", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Request_getURI", Handle);
                 string returnValue = Interop.ConvertString(CoreRT_Request_getURI(this, &errInfoHandle));
-                InteropTrace.Log.EndNativeCall(callStart, System.IntPtr.Zero, errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfoHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError((System.IntPtr)errInfoHandle);
                 return returnValue;
@@ -261,9 +261,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errInfoHandle;
-                var callStart = InteropTrace.Log.BeginNativeCall("CoreRT_Request_getAttachments", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Request_getAttachments", Handle);
                 System.IntPtr returnHandle = CoreRT_Request_getAttachments(this, &errInfoHandle);
-                InteropTrace.Log.EndNativeCall(callStart, returnHandle, errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, returnHandle, errInfoHandle);
                 // The returned handle is wrapped before the error check, so the wrapper exists
                 // even when the call reported an error.
                 CoreArray returnValue = CoreArray.PrivateCreateFromHandle(returnHandle);
@@ -278,9 +278,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errInfoHandle;
-                var callStart = InteropTrace.Log.BeginNativeCall("CoreRT_Request_getAuthenticationMode", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Request_getAuthenticationMode", Handle);
                 CoreArcGISAuthenticationMode returnValue = CoreRT_Request_getAuthenticationMode(this, &errInfoHandle);
-                InteropTrace.Log.EndNativeCall(callStart, System.IntPtr.Zero, errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfoHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError((System.IntPtr)errInfoHandle);
                 return returnValue;
@@ -292,9 +292,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errInfoHandle;
-                var callStart = InteropTrace.Log.BeginNativeCall("CoreRT_Request_getBody", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Request_getBody", Handle);
                 byte[] returnValue = Interop.ConvertByteArray(CoreRT_Request_getBody(this, &errInfoHandle));
-                InteropTrace.Log.EndNativeCall(callStart, System.IntPtr.Zero, errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfoHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError((System.IntPtr)errInfoHandle);
                 return returnValue;
@@ -306,10 +306,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errInfoHandle;
-                var callStart = InteropTrace.Log.BeginNativeCall("CoreRT_Request_getCanceled", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Request_getCanceled", Handle);
                 // The native side returns a signed byte, and any non-zero value counts as true.
                 bool returnValue = CoreRT_Request_getCanceled(this, &errInfoHandle) != 0;
-                InteropTrace.Log.EndNativeCall(callStart, System.IntPtr.Zero, errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfoHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError((System.IntPtr)errInfoHandle);
                 return returnValue;
@@ -321,9 +321,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errInfoHandle;
-                var callStart = InteropTrace.Log.BeginNativeCall("CoreRT_Request_getContentType", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Request_getContentType", Handle);
                 string returnValue = Interop.ConvertString(CoreRT_Request_getContentType(this, &errInfoHandle));
-                InteropTrace.Log.EndNativeCall(callStart, System.IntPtr.Zero, errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfoHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError((System.IntPtr)errInfoHandle);
                 return returnValue;
@@ -335,9 +335,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errInfoHandle;
-                var callStart = InteropTrace.Log.BeginNativeCall("CoreRT_Request_getCredential", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Request_getCredential", Handle);
                 System.IntPtr returnHandle = CoreRT_Request_getCredential(this, &errInfoHandle);
-                InteropTrace.Log.EndNativeCall(callStart, returnHandle, errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, returnHandle, errInfoHandle);
                 CoreArcGISCredential returnValue = CoreArcGISCredential.PrivateCreateFromHandle(returnHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError((System.IntPtr)errInfoHandle);
@@ -350,9 +350,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errInfoHandle;
-                var callStart = InteropTrace.Log.BeginNativeCall("CoreRT_Request_getEtag", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Request_getEtag", Handle);
                 string returnValue = Interop.ConvertString(CoreRT_Request_getEtag(this, &errInfoHandle));
-                InteropTrace.Log.EndNativeCall(callStart, System.IntPtr.Zero, errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfoHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError((System.IntPtr)errInfoHandle);
                 return returnValue;
@@ -364,9 +364,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errInfoHandle;
-                var callStart = InteropTrace.Log.BeginNativeCall("CoreRT_Request_getHeaders", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Request_getHeaders", Handle);
                 System.IntPtr returnHandle = CoreRT_Request_getHeaders(this, &errInfoHandle);
-                InteropTrace.Log.EndNativeCall(callStart, returnHandle, errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, returnHandle, errInfoHandle);
                 CoreDictionary returnValue = CoreDictionary.PrivateCreateFromHandle(returnHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError((System.IntPtr)errInfoHandle);
@@ -379,9 +379,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errInfoHandle;
-                var callStart = InteropTrace.Log.BeginNativeCall("CoreRT_Request_getIsDataAlreadyCached", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Request_getIsDataAlreadyCached", Handle);
                 bool returnValue = CoreRT_Request_getIsDataAlreadyCached(this, &errInfoHandle) != 0;
-                InteropTrace.Log.EndNativeCall(callStart, System.IntPtr.Zero, errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfoHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError((System.IntPtr)errInfoHandle);
                 return returnValue;
@@ -393,9 +393,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errInfoHandle;
-                var callStart = InteropTrace.Log.BeginNativeCall("CoreRT_Request_getObjectType", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Request_getObjectType", Handle);
                 CoreRequestType returnValue = CoreRT_Request_getObjectType(this, &errInfoHandle);
-                InteropTrace.Log.EndNativeCall(callStart, System.IntPtr.Zero, errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfoHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError((System.IntPtr)errInfoHandle);
                 return returnValue;
@@ -407,9 +407,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errInfoHandle;
-                var callStart = InteropTrace.Log.BeginNativeCall("CoreRT_Request_getParameters", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Request_getParameters", Handle);
                 System.IntPtr returnHandle = CoreRT_Request_getParameters(this, &errInfoHandle);
-                InteropTrace.Log.EndNativeCall(callStart, returnHandle, errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, returnHandle, errInfoHandle);
                 CoreDictionary returnValue = CoreDictionary.PrivateCreateFromHandle(returnHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError((System.IntPtr)errInfoHandle);
@@ -422,9 +422,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errInfoHandle;
-                var callStart = InteropTrace.Log.BeginNativeCall("CoreRT_Request_getRequestContext", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Request_getRequestContext", Handle);
                 System.IntPtr returnHandle = CoreRT_Request_getRequestContext(this, &errInfoHandle);
-                InteropTrace.Log.EndNativeCall(callStart, returnHandle, errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, returnHandle, errInfoHandle);
                 CoreClientReference returnValue = CoreClientReference.PrivateCreateFromHandle(returnHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError((System.IntPtr)errInfoHandle);
@@ -437,9 +437,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errInfoHandle;
-                var callStart = InteropTrace.Log.BeginNativeCall("CoreRT_Request_getRequestId", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Request_getRequestId", Handle);
                 ulong returnValue = CoreRT_Request_getRequestId(this, &errInfoHandle);
-                InteropTrace.Log.EndNativeCall(callStart, System.IntPtr.Zero, errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfoHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError((System.IntPtr)errInfoHandle);
                 return returnValue;
@@ -451,9 +451,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errInfoHandle;
-                var callStart = InteropTrace.Log.BeginNativeCall("CoreRT_Request_getSourceType", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Request_getSourceType", Handle);
                 CoreRequestSourceType returnValue = CoreRT_Request_getSourceType(this, &errInfoHandle);
-                InteropTrace.Log.EndNativeCall(callStart, System.IntPtr.Zero, errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfoHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError((System.IntPtr)errInfoHandle);
                 return returnValue;
@@ -477,7 +477,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // Target is null once the wrapper has been collected. In that case, or if no live
             // callback is set, the invocation does nothing beyond tracing.
             var targetVTableInstance = (System.Runtime.InteropServices.GCHandle.FromIntPtr(targetHandle).Target as CoreRequest);
-            var callStart = InteropTrace.Log.BeginCallback("Request_cancelRequest", targetVTableInstance != null ? targetVTableInstance.Handle : System.IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginCallback("Request_cancelRequest", targetVTableInstance != null ? targetVTableInstance.Handle : System.IntPtr.Zero);
             ICoreCallback_Request_CancelRequest callback;
             if (targetVTableInstance != null && targetVTableInstance._weakCancelRequestCallback != null && targetVTableInstance._weakCancelRequestCallback.TryGetTarget(out callback))
             {
@@ -485,15 +485,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             // Holds the wrapper until the callback has finished running.
             System.GC.KeepAlive(targetVTableInstance);
-            InteropTrace.Log.EndCallback(callStart);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         public unsafe void HandleCachedResponse()
         {
             System.IntPtr errInfoHandle;
-            var callStart = InteropTrace.Log.BeginNativeCall("CoreRT_Request_handleCachedResponse", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Request_handleCachedResponse", Handle);
             CoreRT_Request_handleCachedResponse(this, &errInfoHandle);
-            InteropTrace.Log.EndNativeCall(callStart, System.IntPtr.Zero, errInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfoHandle);
             System.GC.KeepAlive(this);
             Interop.CheckError((System.IntPtr)errInfoHandle);
         }
@@ -506,13 +506,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void HandleResponse(System.ReadOnlySpan<byte> data, string etag, string mediaType, ushort httpStatusCode, CoreClientReference platformApiError, CoreClientReference response)
         {
             System.IntPtr errInfoHandle;
-            var callStart = InteropTrace.Log.BeginNativeCall("CoreRT_Request_handleResponseWithResponse", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Request_handleResponseWithResponse", Handle);
             // The int length widens to the native 64-bit size, so it never overflows.
             var dataLength = data.Length;
             fixed (byte* dataFixed = &System.Runtime.InteropServices.MemoryMarshal.GetReference(data))
             {
                 CoreRT_Request_handleResponseWithResponse(this, dataFixed, dataLength, Interop.PassStringToCore(etag), Interop.PassStringToCore(mediaType), httpStatusCode, platformApiError, response, &errInfoHandle);
-                InteropTrace.Log.EndNativeCall(callStart, System.IntPtr.Zero, errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfoHandle);
             }
             System.GC.KeepAlive(this);
             // Only native handles are passed for these arguments, so the wrappers are kept alive
@@ -542,9 +542,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Request_setCancelRequestCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Request_setCancelRequestCallback", Handle);
             CoreRT_Request_setCancelRequestCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

@@ -35,9 +35,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         protected override unsafe void PrivateDestroyHandle(System.IntPtr* errorInfoHandle)
         {
-            var callStart = InteropTrace.Log.BeginNativeCall("CoreRT_RequestAttachment_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_RequestAttachment_destroy", Handle);
             CoreRT_RequestAttachment_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(callStart, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -73,9 +73,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errInfoHandle;
-                var callStart = InteropTrace.Log.BeginNativeCall("CoreRT_RequestAttachment_getContentType", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_RequestAttachment_getContentType", Handle);
                 string returnValue = Interop.ConvertString(CoreRT_RequestAttachment_getContentType(this, &errInfoHandle));
-                InteropTrace.Log.EndNativeCall(callStart, System.IntPtr.Zero, errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfoHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError((System.IntPtr)errInfoHandle);
                 return returnValue;
@@ -91,9 +91,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errInfoHandle;
-                var callStart = InteropTrace.Log.BeginNativeCall("CoreRT_RequestAttachment_getData", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_RequestAttachment_getData", Handle);
                 byte[] returnValue = Interop.ConvertByteArray(CoreRT_RequestAttachment_getData(this, &errInfoHandle));
-                InteropTrace.Log.EndNativeCall(callStart, System.IntPtr.Zero, errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfoHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError((System.IntPtr)errInfoHandle);
                 return returnValue;
@@ -105,9 +105,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errInfoHandle;
-                var callStart = InteropTrace.Log.BeginNativeCall("CoreRT_RequestAttachment_getFileName", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_RequestAttachment_getFileName", Handle);
                 string returnValue = Interop.ConvertString(CoreRT_RequestAttachment_getFileName(this, &errInfoHandle));
-                InteropTrace.Log.EndNativeCall(callStart, System.IntPtr.Zero, errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfoHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError((System.IntPtr)errInfoHandle);
                 return returnValue;
@@ -119,9 +119,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errInfoHandle;
-                var callStart = InteropTrace.Log.BeginNativeCall("CoreRT_RequestAttachment_getParameterName", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_RequestAttachment_getParameterName", Handle);
                 string returnValue = Interop.ConvertString(CoreRT_RequestAttachment_getParameterName(this, &errInfoHandle));
-                InteropTrace.Log.EndNativeCall(callStart, System.IntPtr.Zero, errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfoHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError((System.IntPtr)errInfoHandle);
                 return returnValue;
@@ -135,9 +135,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe string GetEncodedData()
         {
             System.IntPtr errInfoHandle;
-            var callStart = InteropTrace.Log.BeginNativeCall("CoreRT_RequestAttachment_getEncodedData", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_RequestAttachment_getEncodedData", Handle);
             string returnValue = Interop.ConvertString(CoreRT_RequestAttachment_getEncodedData(this, &errInfoHandle));
-            InteropTrace.Log.EndNativeCall(callStart, System.IntPtr.Zero, errInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfoHandle);
             System.GC.KeepAlive(this);
             Interop.CheckError((System.IntPtr)errInfoHandle);
             return returnValue;

@@ -55,11 +55,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // Handle is logged both before and after destroy, so the trace pairs the destroy with
             // the handle it released. Errors are not checked here; they go back to the caller
             // through errorInfoHandle.
-            var token = InteropTrace.Log.BeginNativeCall("CoreRT_ReroutingParameters_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ReroutingParameters_destroy", Handle);
 
             CoreRT_ReroutingParameters_destroy(this, errorInfoHandle);
 
-            InteropTrace.Log.HandleDestroyed(token, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         // Disposes managed callback resources.
@@ -90,9 +90,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr retVal;
             IntPtr __errorInfoHandle;
 
-            var token = InteropTrace.Log.BeginNativeCall("CoreRT_ReroutingParameters_createWithTask", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ReroutingParameters_createWithTask", IntPtr.Zero);
             retVal = CoreRT_ReroutingParameters_createWithTask(routeTask, routeParameters, &__errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(token, retVal, __errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, retVal, __errorInfoHandle);
 
             // routeTask and routeParameters stay reachable until the native call has returned.
             // Without this, the collector could reclaim them, and their native objects, while
@@ -119,9 +119,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __errorInfoHandle;
 
-                var token = InteropTrace.Log.BeginNativeCall("CoreRT_ReroutingParameters_getNetworkEdgeGeometries", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ReroutingParameters_getNetworkEdgeGeometries", Handle);
                 IntPtr retVal = CoreRT_ReroutingParameters_getNetworkEdgeGeometries(this, &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(token, retVal, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, retVal, __errorInfoHandle);
 
                 // A zero return yields null, so the property reads null when native code holds no
                 // table.
@@ -137,10 +137,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __errorInfoHandle;
 
-                var token = InteropTrace.Log.BeginNativeCall("CoreRT_ReroutingParameters_setNetworkEdgeGeometries", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ReroutingParameters_setNetworkEdgeGeometries", Handle);
                 CoreRT_ReroutingParameters_setNetworkEdgeGeometries(this, value, &__errorInfoHandle);
                 // A setter returns no handle, so the trace records a null result.
-                InteropTrace.Log.EndNativeCall(token, (IntPtr)null, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, (IntPtr)null, __errorInfoHandle);
 
                 System.GC.KeepAlive(this);
                 // value may be null. The cast lets a null table reach KeepAlive, which accepts any
@@ -156,9 +156,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __errorInfoHandle;
 
-                var token = InteropTrace.Log.BeginNativeCall("CoreRT_ReroutingParameters_getRouteParameters", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ReroutingParameters_getRouteParameters", Handle);
                 IntPtr retVal = CoreRT_ReroutingParameters_getRouteParameters(this, &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(token, retVal, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, retVal, __errorInfoHandle);
 
                 // Null when native code returns no route parameters.
                 var retValWrapped = CoreRouteParameters.PrivateCreateFromHandle(retVal);
@@ -175,9 +175,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __errorInfoHandle;
 
-                var token = InteropTrace.Log.BeginNativeCall("CoreRT_ReroutingParameters_getRouteTask", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ReroutingParameters_getRouteTask", Handle);
                 IntPtr retVal = CoreRT_ReroutingParameters_getRouteTask(this, &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(token, retVal, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, retVal, __errorInfoHandle);
 
                 // Null when native code returns no route task.
                 var retValWrapped = CoreRouteTask.PrivateCreateFromHandle(retVal);
@@ -194,11 +194,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __errorInfoHandle;
 
-                var token = InteropTrace.Log.BeginNativeCall("CoreRT_ReroutingParameters_getStrategy", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ReroutingParameters_getStrategy", Handle);
                 CoreReroutingStrategy retVal = CoreRT_ReroutingParameters_getStrategy(this, &__errorInfoHandle);
                 // The result is an enum, not a handle, so the trace gets a null pointer in its
                 // place.
-                InteropTrace.Log.EndNativeCall(token, (IntPtr)null, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, (IntPtr)null, __errorInfoHandle);
 
                 System.GC.KeepAlive(this);
 
@@ -209,9 +209,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __errorInfoHandle;
 
-                var token = InteropTrace.Log.BeginNativeCall("CoreRT_ReroutingParameters_setStrategy", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ReroutingParameters_setStrategy", Handle);
                 CoreRT_ReroutingParameters_setStrategy(this, value, &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(token, (IntPtr)null, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, (IntPtr)null, __errorInfoHandle);
 
                 System.GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__errorInfoHandle);
@@ -224,9 +224,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __errorInfoHandle;
 
-                var token = InteropTrace.Log.BeginNativeCall("CoreRT_ReroutingParameters_getVisitFirstStopOnStart", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ReroutingParameters_getVisitFirstStopOnStart", Handle);
                 bool retVal = CoreRT_ReroutingParameters_getVisitFirstStopOnStart(this, &__errorInfoHandle) != 0;
-                InteropTrace.Log.EndNativeCall(token, (IntPtr)null, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, (IntPtr)null, __errorInfoHandle);
 
                 System.GC.KeepAlive(this);
 
@@ -237,10 +237,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __errorInfoHandle;
 
-                var token = InteropTrace.Log.BeginNativeCall("CoreRT_ReroutingParameters_setVisitFirstStopOnStart", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ReroutingParameters_setVisitFirstStopOnStart", Handle);
                 // true is sent as 1 and false as 0.
                 CoreRT_ReroutingParameters_setVisitFirstStopOnStart(this, (sbyte)(value ? 1 : 0), &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(token, (IntPtr)null, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, (IntPtr)null, __errorInfoHandle);
 
                 System.GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__errorInfoHandle);

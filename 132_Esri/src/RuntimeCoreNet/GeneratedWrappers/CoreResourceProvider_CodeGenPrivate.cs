@@ -43,11 +43,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         // Destroys the native resource.
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            var token = InteropTrace.Log.BeginNativeCall("CoreRT_ResourceProvider_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ResourceProvider_destroy", Handle);
 
             CoreRT_ResourceProvider_destroy(this, errorInfoHandle);
 
-            InteropTrace.Log.HandleDestroyed(token, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         // Disposes managed callback resources.
@@ -93,9 +93,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr retVal;
             IntPtr __errorInfoHandle;
 
-            var token = InteropTrace.Log.BeginNativeCall("CoreRT_ResourceProvider_create", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ResourceProvider_create", IntPtr.Zero);
             retVal = CoreRT_ResourceProvider_create(&__errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(token, retVal, __errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, retVal, __errorInfoHandle);
 
             // Stored before the error check so Dispose can release it; the error is raised
             // afterwards.
@@ -120,9 +120,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             var parametersCore = CoreArray.PrivateCreateFromHandle(parameters);
             var resourceCore = CoreElementReference.PrivateCreateFromHandle(resource);
 
-            var token = InteropTrace.Log.BeginCallback("ResourceProvider_getResourceString", target?.Handle ?? IntPtr.Zero);
-            InteropTrace.Log.HandleReceived(token, "CoreArray", parameters);
-            InteropTrace.Log.HandleReceived(token, "CoreElementReference", resource);
+            var callId = InteropTrace.Log.BeginCallback("ResourceProvider_getResourceString", target?.Handle ?? IntPtr.Zero);
+            InteropTrace.Log.HandleReceived(callId, "CoreArray", parameters);
+            InteropTrace.Log.HandleReceived(callId, "CoreElementReference", resource);
             if (target != null && (target._weakGetResourceStringCallback != null && target._weakGetResourceStringCallback.TryGetTarget(out var callback)))
                 callback.GetResourceString(languageIdNet, compoundIdNet, parametersCore, resourceCore);
             else
@@ -134,7 +134,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             // Keeps the provider alive until the callback has returned.
             System.GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(token);
+            InteropTrace.Log.EndCallback(callId);
         }
     
         /// <summary>
@@ -157,9 +157,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_ResourceProvider_setGetResourceStringCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ResourceProvider_setGetResourceStringCallback", Handle);
             CoreRT_ResourceProvider_setGetResourceStringCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

@@ -25,11 +25,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             // Handle is logged before and after destroy. Errors go back through errorInfoHandle
             // for the caller to check.
-            var token = InteropTrace.Log.BeginNativeCall("CoreRT_RestrictionAttribute_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_RestrictionAttribute_destroy", Handle);
 
             CoreRT_RestrictionAttribute_destroy(this, errorInfoHandle);
 
-            InteropTrace.Log.HandleDestroyed(token, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         // Disposes managed callback resources.
@@ -61,9 +61,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __errorInfoHandle;
 
-                var token = InteropTrace.Log.BeginNativeCall("CoreRT_RestrictionAttribute_getParameterValues", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_RestrictionAttribute_getParameterValues", Handle);
                 IntPtr retVal = CoreRT_RestrictionAttribute_getParameterValues(this, &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(token, retVal, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, retVal, __errorInfoHandle);
 
                 // A zero return gives null, not an empty dictionary.
                 var retValWrapped = CoreDictionary.PrivateCreateFromHandle(retVal);
@@ -80,12 +80,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __errorInfoHandle;
 
-                var token = InteropTrace.Log.BeginNativeCall("CoreRT_RestrictionAttribute_getRestrictionUsageParameterName", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_RestrictionAttribute_getRestrictionUsageParameterName", Handle);
                 // The native string is converted to a managed string straight away, before the
                 // trace and the error check. The trace then gets a null pointer, because no handle
                 // is returned.
                 string retVal = Interop.ConvertString(CoreRT_RestrictionAttribute_getRestrictionUsageParameterName(this, &__errorInfoHandle));
-                InteropTrace.Log.EndNativeCall(token, (IntPtr)null, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, (IntPtr)null, __errorInfoHandle);
 
                 // Keeps this wrapper and its handle alive until the native call has finished.
                 System.GC.KeepAlive(this);

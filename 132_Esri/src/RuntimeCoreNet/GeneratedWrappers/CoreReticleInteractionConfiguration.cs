@@ -68,11 +68,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             // The native destroy writes any error through the caller's pointer, so the failure
             // reaches whoever asked for the release rather than being checked here.
-            var logHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ReticleInteractionConfiguration_destroy", this.Handle);
+            var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ReticleInteractionConfiguration_destroy", this.Handle);
             CoreRT_ReticleInteractionConfiguration_destroy(this, ref *errorInfoHandle);
             // The handle is logged again after the destroy so the trace pairs this release with
             // the earlier begin entry.
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(logHandle, this.Handle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(callId, this.Handle);
         }
 
         /// <summary>
@@ -112,11 +112,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             global::System.IntPtr result = global::System.IntPtr.Zero;
             global::System.IntPtr errorHandle = global::System.IntPtr.Zero;
             // invoke native method
-            var logHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ReticleInteractionConfiguration_create", global::System.IntPtr.Zero);
+            var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ReticleInteractionConfiguration_create", global::System.IntPtr.Zero);
             // On failure the native side reports through errorHandle, and result is not relied on
             // by itself.
             result = CoreRT_ReticleInteractionConfiguration_create(ref errorHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(logHandle, result, errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             // setting our handle
             SetHandle(result);
             // Constructor was unsuccessful
@@ -139,11 +139,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 global::System.IntPtr errorHandle = global::System.IntPtr.Zero;
                 // invoke native method
-                var logHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ReticleInteractionConfiguration_getAllowDeletingSelectedElement", this.Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ReticleInteractionConfiguration_getAllowDeletingSelectedElement", this.Handle);
                 // Any nonzero byte reads as true, so 1 and -1 both give true and only 0 gives
                 // false.
                 bool result = (CoreRT_ReticleInteractionConfiguration_getAllowDeletingSelectedElement(this, ref errorHandle) != 0);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(logHandle, global::System.IntPtr.Zero, errorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, errorHandle);
 
                 // Keeps this wrapper reachable until the native call has returned, so it cannot be
                 // collected while the call is still using its handle.
@@ -160,11 +160,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
                 global::System.IntPtr errorHandle = global::System.IntPtr.Zero;
 			    // invoke native method
-                var logHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ReticleInteractionConfiguration_setAllowDeletingSelectedElement", this.Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ReticleInteractionConfiguration_setAllowDeletingSelectedElement", this.Handle);
                 // Always sends exactly 0 or 1, never any other byte, whatever the native side
                 // would accept.
                 CoreRT_ReticleInteractionConfiguration_setAllowDeletingSelectedElement(this, (sbyte)(value == false ? 0 : 1), ref errorHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(logHandle, global::System.IntPtr.Zero, errorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, errorHandle);
 
                 GC.KeepAlive(this);
 
@@ -182,10 +182,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 global::System.IntPtr errorHandle = global::System.IntPtr.Zero;
                 // invoke native method
-                var logHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ReticleInteractionConfiguration_getAllowMidVertexSelection", this.Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ReticleInteractionConfiguration_getAllowMidVertexSelection", this.Handle);
                 // Same conversion as above: zero is false, anything else is true.
                 bool result = (CoreRT_ReticleInteractionConfiguration_getAllowMidVertexSelection(this, ref errorHandle) != 0);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(logHandle, global::System.IntPtr.Zero, errorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, errorHandle);
 
                 GC.KeepAlive(this);
 
@@ -198,10 +198,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
                 global::System.IntPtr errorHandle = global::System.IntPtr.Zero;
 			    // invoke native method
-                var logHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ReticleInteractionConfiguration_setAllowMidVertexSelection", this.Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ReticleInteractionConfiguration_setAllowMidVertexSelection", this.Handle);
                 // The bool is narrowed to 0 or 1 before the call.
                 CoreRT_ReticleInteractionConfiguration_setAllowMidVertexSelection(this, (sbyte)(value == false ? 0 : 1), ref errorHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(logHandle, global::System.IntPtr.Zero, errorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, errorHandle);
 
                 GC.KeepAlive(this);
 
@@ -219,9 +219,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 global::System.IntPtr errorHandle = global::System.IntPtr.Zero;
                 // invoke native method
-                var logHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ReticleInteractionConfiguration_getAllowMovingSelectedElement", this.Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ReticleInteractionConfiguration_getAllowMovingSelectedElement", this.Handle);
                 bool result = (CoreRT_ReticleInteractionConfiguration_getAllowMovingSelectedElement(this, ref errorHandle) != 0);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(logHandle, global::System.IntPtr.Zero, errorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, errorHandle);
 
                 // Without this the wrapper could become unreachable as soon as its handle was
                 // read, while the native getter still runs.
@@ -236,9 +236,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
                 global::System.IntPtr errorHandle = global::System.IntPtr.Zero;
 			    // invoke native method
-                var logHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ReticleInteractionConfiguration_setAllowMovingSelectedElement", this.Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ReticleInteractionConfiguration_setAllowMovingSelectedElement", this.Handle);
                 CoreRT_ReticleInteractionConfiguration_setAllowMovingSelectedElement(this, (sbyte)(value == false ? 0 : 1), ref errorHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(logHandle, global::System.IntPtr.Zero, errorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, errorHandle);
 
                 GC.KeepAlive(this);
 
@@ -255,9 +255,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 global::System.IntPtr errorHandle = global::System.IntPtr.Zero;
                 // invoke native method
-                var logHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ReticleInteractionConfiguration_getAllowPartCreation", this.Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ReticleInteractionConfiguration_getAllowPartCreation", this.Handle);
                 bool result = (CoreRT_ReticleInteractionConfiguration_getAllowPartCreation(this, ref errorHandle) != 0);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(logHandle, global::System.IntPtr.Zero, errorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, errorHandle);
 
                 GC.KeepAlive(this);
 
@@ -270,9 +270,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
                 global::System.IntPtr errorHandle = global::System.IntPtr.Zero;
 			    // invoke native method
-                var logHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ReticleInteractionConfiguration_setAllowPartCreation", this.Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ReticleInteractionConfiguration_setAllowPartCreation", this.Handle);
                 CoreRT_ReticleInteractionConfiguration_setAllowPartCreation(this, (sbyte)(value == false ? 0 : 1), ref errorHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(logHandle, global::System.IntPtr.Zero, errorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, errorHandle);
 
                 // Kept alive past the native setter for the same reason as in the getters.
                 GC.KeepAlive(this);
@@ -290,9 +290,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 global::System.IntPtr errorHandle = global::System.IntPtr.Zero;
                 // invoke native method
-                var logHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ReticleInteractionConfiguration_getAllowVertexCreation", this.Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ReticleInteractionConfiguration_getAllowVertexCreation", this.Handle);
                 bool result = (CoreRT_ReticleInteractionConfiguration_getAllowVertexCreation(this, ref errorHandle) != 0);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(logHandle, global::System.IntPtr.Zero, errorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, errorHandle);
 
                 GC.KeepAlive(this);
 
@@ -305,9 +305,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
                 global::System.IntPtr errorHandle = global::System.IntPtr.Zero;
 			    // invoke native method
-                var logHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ReticleInteractionConfiguration_setAllowVertexCreation", this.Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ReticleInteractionConfiguration_setAllowVertexCreation", this.Handle);
                 CoreRT_ReticleInteractionConfiguration_setAllowVertexCreation(this, (sbyte)(value == false ? 0 : 1), ref errorHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(logHandle, global::System.IntPtr.Zero, errorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, errorHandle);
 
                 GC.KeepAlive(this);
 
@@ -325,9 +325,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 global::System.IntPtr errorHandle = global::System.IntPtr.Zero;
                 // invoke native method
-                var logHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ReticleInteractionConfiguration_getAllowVertexSelection", this.Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ReticleInteractionConfiguration_getAllowVertexSelection", this.Handle);
                 bool result = (CoreRT_ReticleInteractionConfiguration_getAllowVertexSelection(this, ref errorHandle) != 0);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(logHandle, global::System.IntPtr.Zero, errorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, errorHandle);
 
                 GC.KeepAlive(this);
 
@@ -340,9 +340,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
                 global::System.IntPtr errorHandle = global::System.IntPtr.Zero;
 			    // invoke native method
-                var logHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ReticleInteractionConfiguration_setAllowVertexSelection", this.Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ReticleInteractionConfiguration_setAllowVertexSelection", this.Handle);
                 CoreRT_ReticleInteractionConfiguration_setAllowVertexSelection(this, (sbyte)(value == false ? 0 : 1), ref errorHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(logHandle, global::System.IntPtr.Zero, errorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, errorHandle);
 
                 GC.KeepAlive(this);
 

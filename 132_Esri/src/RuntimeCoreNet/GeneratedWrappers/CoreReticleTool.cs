@@ -35,10 +35,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outError;
-                var TraceHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ReticleTool_getReticle), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ReticleTool_getReticle), Handle);
                 // The implicit conversion from this wrapper to IntPtr passes its native handle.
                 var returnValue = CoreRT_ReticleTool_getReticle(this, &outError);
-                InteropTrace.Log.EndNativeCall(TraceHandle, returnValue, outError);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, outError);
                 var objResult = CoreGeometryEditorReticle.PrivateCreateFromHandle(returnValue);
                 // Keeps this wrapper reachable until the native call has returned, so a finalizer
                 // cannot release the handle while native code is still using it.
@@ -52,9 +52,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outError;
-                var TraceHandle = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ReticleTool_setReticle), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ReticleTool_setReticle), Handle);
                 CoreRT_ReticleTool_setReticle(this, value, &outError);
-                InteropTrace.Log.EndNativeCall(TraceHandle, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
                 GC.KeepAlive(this);
                 // The reticle is passed to native code as a raw pointer, so it too must stay alive
                 // until the native call returns.

@@ -52,9 +52,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             global::System.IntPtr result = global::System.IntPtr.Zero;
             global::System.IntPtr errorHandle = global::System.IntPtr.Zero;
             // invoke native method
-            var logHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ReticleVertexTool_create", global::System.IntPtr.Zero);
+            var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ReticleVertexTool_create", global::System.IntPtr.Zero);
             result = CoreRT_ReticleVertexTool_create(ref errorHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(logHandle, result, errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             // setting our handle
             SetHandle(result);
             // Constructor was unsuccessful
@@ -77,9 +77,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 global::System.IntPtr errorHandle = global::System.IntPtr.Zero;
                 // invoke native method
-                var logHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ReticleVertexTool_getConfiguration", this.Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ReticleVertexTool_getConfiguration", this.Handle);
                 global::System.IntPtr result = CoreRT_ReticleVertexTool_getConfiguration(this, ref errorHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(logHandle, result, errorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
                 // A zero handle from native code becomes null here rather than an empty wrapper.
                 var retVal = CoreReticleInteractionConfiguration.PrivateCreateFromHandle(result);
 
@@ -95,10 +95,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
                 global::System.IntPtr errorHandle = global::System.IntPtr.Zero;
 			    // invoke native method
-                var logHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ReticleVertexTool_setConfiguration", this.Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ReticleVertexTool_setConfiguration", this.Handle);
                 // The configuration wrapper is passed to native code as its handle.
                 CoreRT_ReticleVertexTool_setConfiguration(this, value, ref errorHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(logHandle, global::System.IntPtr.Zero, errorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, errorHandle);
 
                 GC.KeepAlive(this);
                 // The assigned configuration is also kept reachable until the native setter has

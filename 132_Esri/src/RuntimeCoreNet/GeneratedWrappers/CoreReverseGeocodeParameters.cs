@@ -87,9 +87,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(global::System.IntPtr* errorInfoHandle)
         {
-            long traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ReverseGeocodeParameters_destroy", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ReverseGeocodeParameters_destroy", Handle);
             CoreRT_ReverseGeocodeParameters_destroy(this, errorInfoHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(traceToken, Handle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -131,9 +131,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             global::System.IntPtr create_result_native;
             global::System.IntPtr exceptionHandle;
             // No native object exists yet, so the trace opens with IntPtr.Zero instead of Handle.
-            long traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ReverseGeocodeParameters_create", global::System.IntPtr.Zero);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ReverseGeocodeParameters_create", global::System.IntPtr.Zero);
             create_result_native = CoreRT_ReverseGeocodeParameters_create(&exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(traceToken, create_result_native, exceptionHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, create_result_native, exceptionHandle);
             // The handle is stored even if creation failed, so that Dispose below can release
             // whatever the engine returned.
             SetHandle(create_result_native);
@@ -155,9 +155,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 global::System.IntPtr exceptionHandle;
-                long traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ReverseGeocodeParameters_getFeatureTypes", Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ReverseGeocodeParameters_getFeatureTypes", Handle);
                 global::System.IntPtr result__native = CoreRT_ReverseGeocodeParameters_getFeatureTypes(this, &exceptionHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(traceToken, result__native, exceptionHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, result__native, exceptionHandle);
                 global::RuntimeCoreNet.GeneratedWrappers.CoreVector? result__native_typed = global::RuntimeCoreNet.GeneratedWrappers.CoreVector.PrivateCreateFromHandle(result__native);
 #pragma warning disable CA2011
                 // Keeps this wrapper reachable until the native call has returned. Otherwise
@@ -171,11 +171,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 global::System.IntPtr exceptionHandle;
-                long traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ReverseGeocodeParameters_setFeatureTypes", Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ReverseGeocodeParameters_setFeatureTypes", Handle);
                 // this and value reach the native call through the wrappers' implicit conversion
                 // to IntPtr. Only raw handles cross the boundary.
                 CoreRT_ReverseGeocodeParameters_setFeatureTypes(this, value, &exceptionHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(traceToken, global::System.IntPtr.Zero, exceptionHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, exceptionHandle);
 #pragma warning disable CA2011
                 global::System.GC.KeepAlive(this);
 #pragma warning restore CA2011
@@ -193,9 +193,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 global::System.IntPtr exceptionHandle;
-                long traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ReverseGeocodeParameters_getForStorage", Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ReverseGeocodeParameters_getForStorage", Handle);
                 sbyte result__native = CoreRT_ReverseGeocodeParameters_getForStorage(this, &exceptionHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(traceToken, global::System.IntPtr.Zero, exceptionHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, exceptionHandle);
                 // Any non-zero byte counts as true. The setter only ever sends 1 or 0.
                 bool result__native_typed = result__native != 0;
 #pragma warning disable CA2011
@@ -208,10 +208,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 global::System.IntPtr exceptionHandle;
-                long traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ReverseGeocodeParameters_setForStorage", Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ReverseGeocodeParameters_setForStorage", Handle);
                 // Sends true as 1 and false as 0.
                 CoreRT_ReverseGeocodeParameters_setForStorage(this, value ? (sbyte)1 : (sbyte)0, &exceptionHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(traceToken, global::System.IntPtr.Zero, exceptionHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, exceptionHandle);
 #pragma warning disable CA2011
                 global::System.GC.KeepAlive(this);
 #pragma warning restore CA2011
@@ -228,10 +228,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 global::System.IntPtr exceptionHandle;
-                long traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ReverseGeocodeParameters_getMaxDistance", Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ReverseGeocodeParameters_getMaxDistance", Handle);
                 double result__native = CoreRT_ReverseGeocodeParameters_getMaxDistance(this, &exceptionHandle);
                 // Scalar results have no handle to record, so the trace gets IntPtr.Zero.
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(traceToken, global::System.IntPtr.Zero, exceptionHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, exceptionHandle);
                 double result__native_typed = result__native;
 #pragma warning disable CA2011
                 global::System.GC.KeepAlive(this);
@@ -243,9 +243,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 global::System.IntPtr exceptionHandle;
-                long traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ReverseGeocodeParameters_setMaxDistance", Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ReverseGeocodeParameters_setMaxDistance", Handle);
                 CoreRT_ReverseGeocodeParameters_setMaxDistance(this, value, &exceptionHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(traceToken, global::System.IntPtr.Zero, exceptionHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, exceptionHandle);
 #pragma warning disable CA2011
                 global::System.GC.KeepAlive(this);
 #pragma warning restore CA2011
@@ -262,9 +262,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 global::System.IntPtr exceptionHandle;
-                long traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ReverseGeocodeParameters_getMaxResults", Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ReverseGeocodeParameters_getMaxResults", Handle);
                 int result__native = CoreRT_ReverseGeocodeParameters_getMaxResults(this, &exceptionHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(traceToken, global::System.IntPtr.Zero, exceptionHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, exceptionHandle);
                 int result__native_typed = result__native;
 #pragma warning disable CA2011
                 global::System.GC.KeepAlive(this);
@@ -276,9 +276,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 global::System.IntPtr exceptionHandle;
-                long traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ReverseGeocodeParameters_setMaxResults", Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ReverseGeocodeParameters_setMaxResults", Handle);
                 CoreRT_ReverseGeocodeParameters_setMaxResults(this, value, &exceptionHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(traceToken, global::System.IntPtr.Zero, exceptionHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, exceptionHandle);
 #pragma warning disable CA2011
                 global::System.GC.KeepAlive(this);
 #pragma warning restore CA2011
@@ -291,9 +291,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 global::System.IntPtr exceptionHandle;
-                long traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ReverseGeocodeParameters_getOutputLanguageCode", Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ReverseGeocodeParameters_getOutputLanguageCode", Handle);
                 CoreInteropString result__native = CoreRT_ReverseGeocodeParameters_getOutputLanguageCode(this, &exceptionHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(traceToken, global::System.IntPtr.Zero, exceptionHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, exceptionHandle);
                 // The native string is converted to a managed string before KeepAlive, while the
                 // owning object is still reachable.
                 string result__native_typed = Interop.ConvertString(result__native);
@@ -307,11 +307,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 global::System.IntPtr exceptionHandle;
-                long traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ReverseGeocodeParameters_setOutputLanguageCode", Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ReverseGeocodeParameters_setOutputLanguageCode", Handle);
                 // The managed string is converted for the engine by Interop.PassStringToCore for
                 // this call.
                 CoreRT_ReverseGeocodeParameters_setOutputLanguageCode_native(this, Interop.PassStringToCore(value), &exceptionHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(traceToken, global::System.IntPtr.Zero, exceptionHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, exceptionHandle);
 #pragma warning disable CA2011
                 global::System.GC.KeepAlive(this);
 #pragma warning restore CA2011
@@ -327,9 +327,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 global::System.IntPtr exceptionHandle;
-                long traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ReverseGeocodeParameters_getOutputSpatialReference", Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ReverseGeocodeParameters_getOutputSpatialReference", Handle);
                 global::System.IntPtr result__native = CoreRT_ReverseGeocodeParameters_getOutputSpatialReference(this, &exceptionHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(traceToken, result__native, exceptionHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, result__native, exceptionHandle);
                 global::RuntimeCoreNet.GeneratedWrappers.CoreSpatialReference? result__native_typed = global::RuntimeCoreNet.GeneratedWrappers.CoreSpatialReference.PrivateCreateFromHandle(result__native);
 #pragma warning disable CA2011
                 global::System.GC.KeepAlive(this);
@@ -341,9 +341,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 global::System.IntPtr exceptionHandle;
-                long traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ReverseGeocodeParameters_setOutputSpatialReference", Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ReverseGeocodeParameters_setOutputSpatialReference", Handle);
                 CoreRT_ReverseGeocodeParameters_setOutputSpatialReference(this, value, &exceptionHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(traceToken, global::System.IntPtr.Zero, exceptionHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, exceptionHandle);
 #pragma warning disable CA2011
                 global::System.GC.KeepAlive(this);
 #pragma warning restore CA2011
@@ -365,9 +365,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 global::System.IntPtr exceptionHandle;
-                long traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ReverseGeocodeParameters_getResultAttributeNames", Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ReverseGeocodeParameters_getResultAttributeNames", Handle);
                 global::System.IntPtr result__native = CoreRT_ReverseGeocodeParameters_getResultAttributeNames(this, &exceptionHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(traceToken, result__native, exceptionHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, result__native, exceptionHandle);
                 global::RuntimeCoreNet.GeneratedWrappers.CoreVector? result__native_typed = global::RuntimeCoreNet.GeneratedWrappers.CoreVector.PrivateCreateFromHandle(result__native);
 #pragma warning disable CA2011
                 global::System.GC.KeepAlive(this);
@@ -379,9 +379,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 global::System.IntPtr exceptionHandle;
-                long traceToken = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ReverseGeocodeParameters_setResultAttributeNames", Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ReverseGeocodeParameters_setResultAttributeNames", Handle);
                 CoreRT_ReverseGeocodeParameters_setResultAttributeNames(this, value, &exceptionHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(traceToken, global::System.IntPtr.Zero, exceptionHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, exceptionHandle);
 #pragma warning disable CA2011
                 global::System.GC.KeepAlive(this);
 #pragma warning restore CA2011

@@ -81,7 +81,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             // The trace is begun before destroy so that the destruction of this handle shows up in
             // the native-call log alongside ordinary calls.
-            var destroyTraceID = InteropTrace.Log.BeginNativeCall("CoreRT_Route_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Route_destroy", Handle);
 
             // The wrapper itself is passed where an IntPtr is expected, so this call depends on a
             // conversion from the wrapper to its native handle. Errors are written to the pointer
@@ -90,7 +90,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
             // Handle is read again after destroy only as the key that pairs this trace entry with
             // the one begun above. The native object behind it must not be touched at this point.
-            InteropTrace.Log.HandleDestroyed(destroyTraceID, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -131,9 +131,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // The native call fills in this variable, so it may only be read after that call.
                 // A nonzero value signals an error, which CheckError turns into an exception.
                 IntPtr __outErrorHandle_native;
-                var getterTraceID = InteropTrace.Log.BeginNativeCall("CoreRT_Route_getDirectionManeuvers", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Route_getDirectionManeuvers", Handle);
                 var result = CoreRT_Route_getDirectionManeuvers(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(getterTraceID, result, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, result, __outErrorHandle_native);
                 var ret = CoreArray.PrivateCreateFromHandle(result);
                 // GC.KeepAlive keeps this wrapper reachable until the native call and the wrapping
                 // of its result are done. Without it the object could be collected in the middle
@@ -154,9 +154,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                var getterTraceID = InteropTrace.Log.BeginNativeCall("CoreRT_Route_getEndTime", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Route_getEndTime", Handle);
                 var result = CoreRT_Route_getEndTime(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(getterTraceID, result, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, result, __outErrorHandle_native);
                 // StartTime and EndTime are declared non-nullable, yet they go through the same
                 // zero-to-null factory as the nullable getters.
                 var ret = CoreDateTime.PrivateCreateFromHandle(result);
@@ -172,11 +172,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                var getterTraceID = InteropTrace.Log.BeginNativeCall("CoreRT_Route_getEndTimeShift", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Route_getEndTimeShift", Handle);
                 var result = CoreRT_Route_getEndTimeShift(this, &__outErrorHandle_native);
                 // Scalar getters have no returned handle to record, so IntPtr.Zero is traced in
                 // its place. The value itself is never logged.
-                InteropTrace.Log.EndNativeCall(getterTraceID, System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
                 return result;
@@ -189,9 +189,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                var getterTraceID = InteropTrace.Log.BeginNativeCall("CoreRT_Route_getRouteGeometry", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Route_getRouteGeometry", Handle);
                 var result = CoreRT_Route_getRouteGeometry(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(getterTraceID, result, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, result, __outErrorHandle_native);
                 var ret = CorePolyline.PrivateCreateFromHandle(result);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
@@ -205,11 +205,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                var getterTraceID = InteropTrace.Log.BeginNativeCall("CoreRT_Route_getRouteName", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Route_getRouteName", Handle);
                 // The native string result is converted to a managed string straight away, inside
                 // the call expression, before the trace ends and before errors are checked.
                 var result = Interop.ConvertString(CoreRT_Route_getRouteName(this, &__outErrorHandle_native));
-                InteropTrace.Log.EndNativeCall(getterTraceID, System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
                 return result;
@@ -222,9 +222,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                var getterTraceID = InteropTrace.Log.BeginNativeCall("CoreRT_Route_getStartTime", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Route_getStartTime", Handle);
                 var result = CoreRT_Route_getStartTime(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(getterTraceID, result, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, result, __outErrorHandle_native);
                 var ret = CoreDateTime.PrivateCreateFromHandle(result);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
@@ -238,9 +238,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                var getterTraceID = InteropTrace.Log.BeginNativeCall("CoreRT_Route_getStartTimeShift", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Route_getStartTimeShift", Handle);
                 var result = CoreRT_Route_getStartTimeShift(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(getterTraceID, System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
                 return result;
@@ -253,9 +253,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                var getterTraceID = InteropTrace.Log.BeginNativeCall("CoreRT_Route_getStops", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Route_getStops", Handle);
                 var result = CoreRT_Route_getStops(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(getterTraceID, result, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, result, __outErrorHandle_native);
                 var ret = CoreArray.PrivateCreateFromHandle(result);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
@@ -269,9 +269,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                var getterTraceID = InteropTrace.Log.BeginNativeCall("CoreRT_Route_getTotalLength", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Route_getTotalLength", Handle);
                 var result = CoreRT_Route_getTotalLength(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(getterTraceID, System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
                 return result;
@@ -284,9 +284,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                var getterTraceID = InteropTrace.Log.BeginNativeCall("CoreRT_Route_getTotalTime", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Route_getTotalTime", Handle);
                 var result = CoreRT_Route_getTotalTime(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(getterTraceID, System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
                 return result;
@@ -299,9 +299,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                var getterTraceID = InteropTrace.Log.BeginNativeCall("CoreRT_Route_getTravelTime", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Route_getTravelTime", Handle);
                 var result = CoreRT_Route_getTravelTime(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(getterTraceID, System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
                 return result;
@@ -314,9 +314,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                var getterTraceID = InteropTrace.Log.BeginNativeCall("CoreRT_Route_getViolationTime", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Route_getViolationTime", Handle);
                 var result = CoreRT_Route_getViolationTime(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(getterTraceID, System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
                 return result;
@@ -329,9 +329,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                var getterTraceID = InteropTrace.Log.BeginNativeCall("CoreRT_Route_getWaitTime", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Route_getWaitTime", Handle);
                 var result = CoreRT_Route_getWaitTime(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(getterTraceID, System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
                 return result;
@@ -342,14 +342,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe double GetCost(string attributeName)
         {
             IntPtr __outErrorHandle_native;
-            var callTraceID = InteropTrace.Log.BeginNativeCall("CoreRT_Route_getCost", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Route_getCost", Handle);
             // The attribute name is handed to the engine as a byte pointer produced by
             // Interop.PassStringToCore. The cost comes back as a plain double, so a failure can
             // only be detected through the error handle.
             var __returnValue = CoreRT_Route_getCost(this, Interop.PassStringToCore(attributeName), &__outErrorHandle_native);
             // As with the other scalar results, only the error handle is traced and the cost is
             // not.
-            InteropTrace.Log.EndNativeCall(callTraceID, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
             return __returnValue;

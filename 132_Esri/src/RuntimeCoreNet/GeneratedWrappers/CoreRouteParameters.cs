@@ -142,13 +142,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // Destruction is traced with BeginNativeCall paired with HandleDestroyed rather than
             // EndNativeCall. That lets the trace mark the handle as gone rather than as an
             // ordinary completed call.
-            long interopTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_destroy", Handle);
             // The error slot belongs to the caller. This method does not inspect it, so any
             // failure from destroy is reported by whoever invoked PrivateDestroyHandle.
             CoreRT_RouteParameters_destroy((System.IntPtr)this, errorInfoHandle);
             // Handle is read again after destroy only for the trace record. It must not be passed
             // to any native call at this point.
-            InteropTrace.Log.HandleDestroyed(interopTraceToken, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <inheritdoc />
@@ -189,13 +189,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             System.IntPtr __outErrorHandle;
             // The trace receives zero as the handle because no native object exists yet when
             // create is called.
-            long interopTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_create", System.IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_create", System.IntPtr.Zero);
             // __outErrorHandle is left unassigned before the call and is definitely written by the
             // native side. The code relies on that when it tests the value below.
             __returnValVal = CoreRT_RouteParameters_create(&__outErrorHandle);
             // EndNativeCall records the new handle so the trace can tie later calls on it back to
             // this creation.
-            InteropTrace.Log.EndNativeCall(interopTraceToken, __returnValVal, __outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __returnValVal, __outErrorHandle);
             // SetHandle runs before the error check. Whatever create returned is then owned by
             // this wrapper, and the Dispose below can release it instead of leaking it.
             SetHandle(__returnValVal);
@@ -224,12 +224,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
                                 // BeginNativeCall hands out a token that must be passed to the
                                 // matching EndNativeCall so the two trace entries pair up. Every
                                 // member below follows the same begin, call, end order.
-                                long interopTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_getAccumulateAttributeNames", this.Handle);
+                                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_getAccumulateAttributeNames", this.Handle);
                 System.IntPtr __returnVal = CoreRT_RouteParameters_getAccumulateAttributeNames((System.IntPtr)this, &__outErrorHandle);
                 // Handle-returning getters pass the returned handle to EndNativeCall.
                 // Value-returning and void calls pass zero, as in the DirectionsDistanceUnits
                 // getter.
-                InteropTrace.Log.EndNativeCall(interopTraceToken, __returnVal, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __returnVal, __outErrorHandle);
                 // The returned handle is wrapped before the error is checked. The same order holds
                 // for every handle-returning getter here, so the wrapper exists whether or not
                 // CheckError then reports a failure.
@@ -246,11 +246,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr __outErrorHandle;
-                                long interopTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_setAccumulateAttributeNames", this.Handle);
+                                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_setAccumulateAttributeNames", this.Handle);
                 // The vector is passed by its raw handle only. Nothing here copies its contents on
                 // the managed side.
                 CoreRT_RouteParameters_setAccumulateAttributeNames((System.IntPtr)this, (System.IntPtr)value, &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(interopTraceToken, System.IntPtr.Zero, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle);
                 System.GC.KeepAlive(this);
                 // The vector argument needs the same protection as this object. Its handle was
                 // extracted by a cast, so only this call keeps the managed wrapper reachable until
@@ -270,11 +270,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __outErrorHandle;
-                                long interopTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_getDirectionsDistanceUnits", this.Handle);
+                                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_getDirectionsDistanceUnits", this.Handle);
                 // Enum values are passed and returned directly. The managed enum's underlying
                 // values must match the native ones for this to be meaningful.
                 CoreUnitSystem __returnVal = CoreRT_RouteParameters_getDirectionsDistanceUnits((System.IntPtr)this, &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(interopTraceToken, System.IntPtr.Zero, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle);
                 return __returnVal;
@@ -282,9 +282,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr __outErrorHandle;
-                                long interopTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_setDirectionsDistanceUnits", this.Handle);
+                                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_setDirectionsDistanceUnits", this.Handle);
                 CoreRT_RouteParameters_setDirectionsDistanceUnits((System.IntPtr)this, value, &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(interopTraceToken, System.IntPtr.Zero, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle);
             }
@@ -297,12 +297,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __outErrorHandle;
-                                long interopTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_getDirectionsLanguage", this.Handle);
+                                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_getDirectionsLanguage", this.Handle);
                 // The native string comes back as a CoreInteropString and is converted by
                 // Interop.ConvertString before the error check. The same order is used in
                 // GetSearchWhereClause.
                 string __returnVal = Interop.ConvertString(CoreRT_RouteParameters_getDirectionsLanguage((System.IntPtr)this, &__outErrorHandle));
-                InteropTrace.Log.EndNativeCall(interopTraceToken, System.IntPtr.Zero, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle);
                 return __returnVal;
@@ -310,11 +310,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr __outErrorHandle;
-                                long interopTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_setDirectionsLanguage", this.Handle);
+                                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_setDirectionsLanguage", this.Handle);
                 // The string is converted by Interop.PassStringToCore inside the argument list.
                 // The pointer it yields is used only for the duration of this native call.
                 SetDirectionsLanguageNative((System.IntPtr)this, Interop.PassStringToCore(value), &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(interopTraceToken, System.IntPtr.Zero, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle);
             }
@@ -326,9 +326,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __outErrorHandle;
-                                long interopTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_getDirectionsStyle", this.Handle);
+                                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_getDirectionsStyle", this.Handle);
                 CoreDirectionsStyle __returnVal = CoreRT_RouteParameters_getDirectionsStyle((System.IntPtr)this, &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(interopTraceToken, System.IntPtr.Zero, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle);
                 return __returnVal;
@@ -336,9 +336,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr __outErrorHandle;
-                                long interopTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_setDirectionsStyle", this.Handle);
+                                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_setDirectionsStyle", this.Handle);
                 CoreRT_RouteParameters_setDirectionsStyle((System.IntPtr)this, value, &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(interopTraceToken, System.IntPtr.Zero, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle);
             }
@@ -352,11 +352,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __outErrorHandle;
-                                long interopTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_getFindBestSequence", this.Handle);
+                                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_getFindBestSequence", this.Handle);
                 // Comparing with zero instead of one accepts any nonzero byte the native side
                 // returns as true.
                 bool __returnVal = CoreRT_RouteParameters_getFindBestSequence((System.IntPtr)this, &__outErrorHandle) != 0;
-                InteropTrace.Log.EndNativeCall(interopTraceToken, System.IntPtr.Zero, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle);
                 return __returnVal;
@@ -364,11 +364,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr __outErrorHandle;
-                                long interopTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_setFindBestSequence", this.Handle);
+                                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_setFindBestSequence", this.Handle);
                 // Writes exactly 1 or 0 so the native side never sees another byte value for a
                 // boolean.
                 CoreRT_RouteParameters_setFindBestSequence((System.IntPtr)this, (sbyte)(value != false ? 1 : 0), &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(interopTraceToken, System.IntPtr.Zero, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle);
             }
@@ -380,9 +380,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __outErrorHandle;
-                                long interopTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_getOutputSpatialReference", this.Handle);
+                                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_getOutputSpatialReference", this.Handle);
                 System.IntPtr __returnVal = CoreRT_RouteParameters_getOutputSpatialReference((System.IntPtr)this, &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(interopTraceToken, __returnVal, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __returnVal, __outErrorHandle);
                 // A zero handle comes back from the native call when no spatial reference is held.
                 // What the wrapper does with it is decided by
                 // CoreSpatialReference.PrivateCreateFromHandle.
@@ -394,11 +394,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr __outErrorHandle;
-                                long interopTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_setOutputSpatialReference", this.Handle);
+                                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_setOutputSpatialReference", this.Handle);
                 // The spatial reference is handed over by raw handle. KeepAlive(value) below keeps
                 // its wrapper reachable until the call returns.
                 CoreRT_RouteParameters_setOutputSpatialReference((System.IntPtr)this, (System.IntPtr)value, &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(interopTraceToken, System.IntPtr.Zero, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle);
                 System.GC.KeepAlive(this);
                 System.GC.KeepAlive(value);
                 Interop.CheckError(__outErrorHandle);
@@ -411,9 +411,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __outErrorHandle;
-                                long interopTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_getPreserveFirstStop", this.Handle);
+                                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_getPreserveFirstStop", this.Handle);
                 bool __returnVal = CoreRT_RouteParameters_getPreserveFirstStop((System.IntPtr)this, &__outErrorHandle) != 0;
-                InteropTrace.Log.EndNativeCall(interopTraceToken, System.IntPtr.Zero, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle);
                 return __returnVal;
@@ -421,9 +421,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr __outErrorHandle;
-                                long interopTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_setPreserveFirstStop", this.Handle);
+                                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_setPreserveFirstStop", this.Handle);
                 CoreRT_RouteParameters_setPreserveFirstStop((System.IntPtr)this, (sbyte)(value != false ? 1 : 0), &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(interopTraceToken, System.IntPtr.Zero, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle);
             }
@@ -435,9 +435,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __outErrorHandle;
-                                long interopTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_getPreserveLastStop", this.Handle);
+                                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_getPreserveLastStop", this.Handle);
                 bool __returnVal = CoreRT_RouteParameters_getPreserveLastStop((System.IntPtr)this, &__outErrorHandle) != 0;
-                InteropTrace.Log.EndNativeCall(interopTraceToken, System.IntPtr.Zero, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle);
                 return __returnVal;
@@ -445,9 +445,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr __outErrorHandle;
-                                long interopTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_setPreserveLastStop", this.Handle);
+                                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_setPreserveLastStop", this.Handle);
                 CoreRT_RouteParameters_setPreserveLastStop((System.IntPtr)this, (sbyte)(value != false ? 1 : 0), &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(interopTraceToken, System.IntPtr.Zero, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle);
             }
@@ -461,9 +461,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __outErrorHandle;
-                                long interopTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_getReturnDirections", this.Handle);
+                                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_getReturnDirections", this.Handle);
                 bool __returnVal = CoreRT_RouteParameters_getReturnDirections((System.IntPtr)this, &__outErrorHandle) != 0;
-                InteropTrace.Log.EndNativeCall(interopTraceToken, System.IntPtr.Zero, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle);
                 return __returnVal;
@@ -471,9 +471,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr __outErrorHandle;
-                                long interopTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_setReturnDirections", this.Handle);
+                                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_setReturnDirections", this.Handle);
                 CoreRT_RouteParameters_setReturnDirections((System.IntPtr)this, (sbyte)(value != false ? 1 : 0), &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(interopTraceToken, System.IntPtr.Zero, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle);
             }
@@ -486,9 +486,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __outErrorHandle;
-                                long interopTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_getReturnPointBarriers", this.Handle);
+                                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_getReturnPointBarriers", this.Handle);
                 bool __returnVal = CoreRT_RouteParameters_getReturnPointBarriers((System.IntPtr)this, &__outErrorHandle) != 0;
-                InteropTrace.Log.EndNativeCall(interopTraceToken, System.IntPtr.Zero, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle);
                 return __returnVal;
@@ -496,9 +496,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr __outErrorHandle;
-                                long interopTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_setReturnPointBarriers", this.Handle);
+                                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_setReturnPointBarriers", this.Handle);
                 CoreRT_RouteParameters_setReturnPointBarriers((System.IntPtr)this, (sbyte)(value != false ? 1 : 0), &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(interopTraceToken, System.IntPtr.Zero, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle);
             }
@@ -511,9 +511,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __outErrorHandle;
-                                long interopTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_getReturnPolygonBarriers", this.Handle);
+                                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_getReturnPolygonBarriers", this.Handle);
                 bool __returnVal = CoreRT_RouteParameters_getReturnPolygonBarriers((System.IntPtr)this, &__outErrorHandle) != 0;
-                InteropTrace.Log.EndNativeCall(interopTraceToken, System.IntPtr.Zero, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle);
                 return __returnVal;
@@ -521,9 +521,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr __outErrorHandle;
-                                long interopTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_setReturnPolygonBarriers", this.Handle);
+                                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_setReturnPolygonBarriers", this.Handle);
                 CoreRT_RouteParameters_setReturnPolygonBarriers((System.IntPtr)this, (sbyte)(value != false ? 1 : 0), &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(interopTraceToken, System.IntPtr.Zero, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle);
             }
@@ -536,9 +536,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __outErrorHandle;
-                                long interopTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_getReturnPolylineBarriers", this.Handle);
+                                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_getReturnPolylineBarriers", this.Handle);
                 bool __returnVal = CoreRT_RouteParameters_getReturnPolylineBarriers((System.IntPtr)this, &__outErrorHandle) != 0;
-                InteropTrace.Log.EndNativeCall(interopTraceToken, System.IntPtr.Zero, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle);
                 return __returnVal;
@@ -546,9 +546,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr __outErrorHandle;
-                                long interopTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_setReturnPolylineBarriers", this.Handle);
+                                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_setReturnPolylineBarriers", this.Handle);
                 CoreRT_RouteParameters_setReturnPolylineBarriers((System.IntPtr)this, (sbyte)(value != false ? 1 : 0), &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(interopTraceToken, System.IntPtr.Zero, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle);
             }
@@ -562,9 +562,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __outErrorHandle;
-                                long interopTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_getReturnRoutes", this.Handle);
+                                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_getReturnRoutes", this.Handle);
                 bool __returnVal = CoreRT_RouteParameters_getReturnRoutes((System.IntPtr)this, &__outErrorHandle) != 0;
-                InteropTrace.Log.EndNativeCall(interopTraceToken, System.IntPtr.Zero, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle);
                 return __returnVal;
@@ -572,9 +572,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr __outErrorHandle;
-                                long interopTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_setReturnRoutes", this.Handle);
+                                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_setReturnRoutes", this.Handle);
                 CoreRT_RouteParameters_setReturnRoutes((System.IntPtr)this, (sbyte)(value != false ? 1 : 0), &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(interopTraceToken, System.IntPtr.Zero, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle);
             }
@@ -587,9 +587,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __outErrorHandle;
-                                long interopTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_getReturnStops", this.Handle);
+                                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_getReturnStops", this.Handle);
                 bool __returnVal = CoreRT_RouteParameters_getReturnStops((System.IntPtr)this, &__outErrorHandle) != 0;
-                InteropTrace.Log.EndNativeCall(interopTraceToken, System.IntPtr.Zero, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle);
                 return __returnVal;
@@ -597,9 +597,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr __outErrorHandle;
-                                long interopTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_setReturnStops", this.Handle);
+                                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_setReturnStops", this.Handle);
                 CoreRT_RouteParameters_setReturnStops((System.IntPtr)this, (sbyte)(value != false ? 1 : 0), &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(interopTraceToken, System.IntPtr.Zero, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle);
             }
@@ -611,9 +611,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __outErrorHandle;
-                                long interopTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_getRouteShapeType", this.Handle);
+                                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_getRouteShapeType", this.Handle);
                 CoreRouteShapeType __returnVal = CoreRT_RouteParameters_getRouteShapeType((System.IntPtr)this, &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(interopTraceToken, System.IntPtr.Zero, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle);
                 return __returnVal;
@@ -621,9 +621,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr __outErrorHandle;
-                                long interopTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_setRouteShapeType", this.Handle);
+                                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_setRouteShapeType", this.Handle);
                 CoreRT_RouteParameters_setRouteShapeType((System.IntPtr)this, value, &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(interopTraceToken, System.IntPtr.Zero, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle);
             }
@@ -635,9 +635,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __outErrorHandle;
-                                long interopTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_getStartTime", this.Handle);
+                                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_getStartTime", this.Handle);
                 System.IntPtr __returnVal = CoreRT_RouteParameters_getStartTime((System.IntPtr)this, &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(interopTraceToken, __returnVal, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __returnVal, __outErrorHandle);
                 // The start time is a native object reached through a handle, not a value type, so
                 // reading it produces a new wrapper on each get.
                 CoreDateTime __returnValVal = CoreDateTime.PrivateCreateFromHandle(__returnVal);
@@ -648,12 +648,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr __outErrorHandle;
-                                long interopTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_setStartTime", this.Handle);
+                                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_setStartTime", this.Handle);
                 // Like the other object-valued setters, this passes only the raw handle.
                 // KeepAlive(value) then keeps the managed CoreDateTime reachable until the call
                 // returns.
                 CoreRT_RouteParameters_setStartTime((System.IntPtr)this, (System.IntPtr)value, &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(interopTraceToken, System.IntPtr.Zero, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle);
                 System.GC.KeepAlive(this);
                 System.GC.KeepAlive(value);
                 Interop.CheckError(__outErrorHandle);
@@ -666,9 +666,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __outErrorHandle;
-                                long interopTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_getTravelMode", this.Handle);
+                                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_getTravelMode", this.Handle);
                 System.IntPtr __returnVal = CoreRT_RouteParameters_getTravelMode((System.IntPtr)this, &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(interopTraceToken, __returnVal, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __returnVal, __outErrorHandle);
                 // The travel mode is wrapped from its handle on every get, so two reads may give
                 // two distinct managed wrappers.
                 CoreTravelMode __returnValVal = CoreTravelMode.PrivateCreateFromHandle(__returnVal);
@@ -679,11 +679,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr __outErrorHandle;
-                                long interopTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_setTravelMode", this.Handle);
+                                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_setTravelMode", this.Handle);
                 // The travel mode is passed by handle. The KeepAlive on value that follows is what
                 // keeps its wrapper reachable during the call.
                 CoreRT_RouteParameters_setTravelMode((System.IntPtr)this, (System.IntPtr)value, &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(interopTraceToken, System.IntPtr.Zero, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle);
                 System.GC.KeepAlive(this);
                 System.GC.KeepAlive(value);
                 Interop.CheckError(__outErrorHandle);
@@ -694,11 +694,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void ClearPointBarriers()
         {
             System.IntPtr __outErrorHandle;
-                        long interopTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_clearPointBarriers", this.Handle);
+                        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_clearPointBarriers", this.Handle);
             // Clearing affects only the point barriers held by these parameters. The other barrier
             // kinds and the stops each have their own clear call.
             CoreRT_RouteParameters_clearPointBarriers((System.IntPtr)this, &__outErrorHandle);
-            InteropTrace.Log.EndNativeCall(interopTraceToken, System.IntPtr.Zero, __outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle);
         }
@@ -707,9 +707,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void ClearPolygonBarriers()
         {
             System.IntPtr __outErrorHandle;
-                        long interopTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_clearPolygonBarriers", this.Handle);
+                        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_clearPolygonBarriers", this.Handle);
             CoreRT_RouteParameters_clearPolygonBarriers((System.IntPtr)this, &__outErrorHandle);
-            InteropTrace.Log.EndNativeCall(interopTraceToken, System.IntPtr.Zero, __outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle);
         }
@@ -718,9 +718,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void ClearPolylineBarriers()
         {
             System.IntPtr __outErrorHandle;
-                        long interopTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_clearPolylineBarriers", this.Handle);
+                        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_clearPolylineBarriers", this.Handle);
             CoreRT_RouteParameters_clearPolylineBarriers((System.IntPtr)this, &__outErrorHandle);
-            InteropTrace.Log.EndNativeCall(interopTraceToken, System.IntPtr.Zero, __outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle);
         }
@@ -729,11 +729,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void ClearStops()
         {
             System.IntPtr __outErrorHandle;
-                        long interopTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_clearStops", this.Handle);
+                        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_clearStops", this.Handle);
             // ClearStops empties the stop list only. Barriers and every other setting are left as
             // they were.
             CoreRT_RouteParameters_clearStops((System.IntPtr)this, &__outErrorHandle);
-            InteropTrace.Log.EndNativeCall(interopTraceToken, System.IntPtr.Zero, __outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle);
         }
@@ -744,11 +744,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe string GetSearchWhereClause(string sourceName)
         {
             System.IntPtr __outErrorHandle;
-                        long interopTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_getSearchWhereClause", this.Handle);
+                        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_getSearchWhereClause", this.Handle);
             // The source name is converted to a native string just for this call. The result is
             // converted by ConvertString before the error check, matching DirectionsLanguage.
             string __returnVal = Interop.ConvertString(GetSearchWhereClauseNative((System.IntPtr)this, Interop.PassStringToCore(sourceName), &__outErrorHandle));
-            InteropTrace.Log.EndNativeCall(interopTraceToken, System.IntPtr.Zero, __outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle);
             return __returnVal;
@@ -761,11 +761,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetPointBarriers(CoreVector pointBarriers)
         {
             System.IntPtr __outErrorHandle;
-                        long interopTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_setPointBarriers", this.Handle);
+                        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_setPointBarriers", this.Handle);
             // This overload takes an in-memory vector of barriers. The overload below takes a
             // feature table and a query instead. Both call separate native entry points.
             CoreRT_RouteParameters_setPointBarriers((System.IntPtr)this, (System.IntPtr)pointBarriers, &__outErrorHandle);
-            InteropTrace.Log.EndNativeCall(interopTraceToken, System.IntPtr.Zero, __outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle);
             System.GC.KeepAlive(this);
             // The vector was passed by raw handle, so its wrapper must stay reachable until the
             // native call has returned.
@@ -781,11 +781,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetPointBarriers(CoreArcGISFeatureTable featureTable, CoreQueryParameters queryParameters)
         {
             System.IntPtr __outErrorHandle;
-                        long interopTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_setPointBarriersWithFeatureTable", this.Handle);
+                        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_setPointBarriersWithFeatureTable", this.Handle);
             // The table and query parameters are passed by handle together. Both wrappers need
             // their own KeepAlive, because the native call may read either one.
             CoreRT_RouteParameters_setPointBarriersWithFeatureTable((System.IntPtr)this, (System.IntPtr)featureTable, (System.IntPtr)queryParameters, &__outErrorHandle);
-            InteropTrace.Log.EndNativeCall(interopTraceToken, System.IntPtr.Zero, __outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle);
             System.GC.KeepAlive(this);
             System.GC.KeepAlive(featureTable);
             System.GC.KeepAlive(queryParameters);
@@ -798,11 +798,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetPolygonBarriers(CoreVector polygonBarriers)
         {
             System.IntPtr __outErrorHandle;
-                        long interopTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_setPolygonBarriers", this.Handle);
+                        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_setPolygonBarriers", this.Handle);
             // Same pattern as SetPointBarriers, but for polygon barriers. The vector's wrapper is
             // kept alive below for the length of the call.
             CoreRT_RouteParameters_setPolygonBarriers((System.IntPtr)this, (System.IntPtr)polygonBarriers, &__outErrorHandle);
-            InteropTrace.Log.EndNativeCall(interopTraceToken, System.IntPtr.Zero, __outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle);
             System.GC.KeepAlive(this);
             System.GC.KeepAlive(polygonBarriers);
             Interop.CheckError(__outErrorHandle);
@@ -815,11 +815,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetPolygonBarriers(CoreArcGISFeatureTable featureTable, CoreQueryParameters queryParameters)
         {
             System.IntPtr __outErrorHandle;
-                        long interopTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_setPolygonBarriersWithFeatureTable", this.Handle);
+                        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_setPolygonBarriersWithFeatureTable", this.Handle);
             // The table-and-query form for polygon barriers. Both arguments are kept alive below
             // for the duration of the call.
             CoreRT_RouteParameters_setPolygonBarriersWithFeatureTable((System.IntPtr)this, (System.IntPtr)featureTable, (System.IntPtr)queryParameters, &__outErrorHandle);
-            InteropTrace.Log.EndNativeCall(interopTraceToken, System.IntPtr.Zero, __outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle);
             System.GC.KeepAlive(this);
             System.GC.KeepAlive(featureTable);
             System.GC.KeepAlive(queryParameters);
@@ -832,11 +832,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetPolylineBarriers(CoreVector lineBarriers)
         {
             System.IntPtr __outErrorHandle;
-                        long interopTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_setPolylineBarriers", this.Handle);
+                        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_setPolylineBarriers", this.Handle);
             // Polyline barriers from a vector. The parameter is named lineBarriers here, unlike
             // the point and polygon overloads.
             CoreRT_RouteParameters_setPolylineBarriers((System.IntPtr)this, (System.IntPtr)lineBarriers, &__outErrorHandle);
-            InteropTrace.Log.EndNativeCall(interopTraceToken, System.IntPtr.Zero, __outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle);
             System.GC.KeepAlive(this);
             System.GC.KeepAlive(lineBarriers);
             Interop.CheckError(__outErrorHandle);
@@ -849,11 +849,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetPolylineBarriers(CoreArcGISFeatureTable featureTable, CoreQueryParameters queryParameters)
         {
             System.IntPtr __outErrorHandle;
-                        long interopTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_setPolylineBarriersWithFeatureTable", this.Handle);
+                        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_setPolylineBarriersWithFeatureTable", this.Handle);
             // The table-and-query form for polyline barriers. Both wrappers are kept reachable
             // below until the call returns.
             CoreRT_RouteParameters_setPolylineBarriersWithFeatureTable((System.IntPtr)this, (System.IntPtr)featureTable, (System.IntPtr)queryParameters, &__outErrorHandle);
-            InteropTrace.Log.EndNativeCall(interopTraceToken, System.IntPtr.Zero, __outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle);
             System.GC.KeepAlive(this);
             System.GC.KeepAlive(featureTable);
             System.GC.KeepAlive(queryParameters);
@@ -866,11 +866,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetSearchWhereClause(string sourceName, string searchWhereClause)
         {
             System.IntPtr __outErrorHandle;
-                        long interopTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_setSearchWhereClause", this.Handle);
+                        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_setSearchWhereClause", this.Handle);
             // Both strings are converted inside the argument list. Each converted pointer only has
             // to stay valid for this one native call.
             SetSearchWhereClauseNative((System.IntPtr)this, Interop.PassStringToCore(sourceName), Interop.PassStringToCore(searchWhereClause), &__outErrorHandle);
-            InteropTrace.Log.EndNativeCall(interopTraceToken, System.IntPtr.Zero, __outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle);
         }
@@ -881,11 +881,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetStops(CoreVector stops)
         {
             System.IntPtr __outErrorHandle;
-                        long interopTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_setStops", this.Handle);
+                        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_setStops", this.Handle);
             // Stops given as a vector are visited in the vector's order unless FindBestSequence is
             // true, according to the documentation above.
             CoreRT_RouteParameters_setStops((System.IntPtr)this, (System.IntPtr)stops, &__outErrorHandle);
-            InteropTrace.Log.EndNativeCall(interopTraceToken, System.IntPtr.Zero, __outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle);
             System.GC.KeepAlive(this);
             System.GC.KeepAlive(stops);
             Interop.CheckError(__outErrorHandle);
@@ -898,11 +898,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetStops(CoreArcGISFeatureTable featureTable, CoreQueryParameters queryParameters)
         {
             System.IntPtr __outErrorHandle;
-                        long interopTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_setStopsWithFeatureTable", this.Handle);
+                        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteParameters_setStopsWithFeatureTable", this.Handle);
             // Stops from a feature table are selected by the query parameters. Both handles are
             // kept alive below until the native call has returned.
             CoreRT_RouteParameters_setStopsWithFeatureTable((System.IntPtr)this, (System.IntPtr)featureTable, (System.IntPtr)queryParameters, &__outErrorHandle);
-            InteropTrace.Log.EndNativeCall(interopTraceToken, System.IntPtr.Zero, __outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle);
             System.GC.KeepAlive(this);
             System.GC.KeepAlive(featureTable);
             System.GC.KeepAlive(queryParameters);

@@ -16,11 +16,11 @@ internal sealed partial class CoreRouteResult : CoreWrapperBase
 
     protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
     {
-        long traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_RouteResult_destroy), Handle);
+        long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_RouteResult_destroy), Handle);
         CoreRT_RouteResult_destroy(this, errorInfoHandle);
         // The same trace id links the destroy call to its start entry, and the handle is logged as
         // destroyed after the native call returns.
-        InteropTrace.Log.HandleDestroyed(traceId, Handle);
+        InteropTrace.Log.HandleDestroyed(callId, Handle);
     }
 
     /// <summary>
@@ -58,13 +58,13 @@ internal sealed partial class CoreRouteResult : CoreWrapperBase
         get
         {
             nint errorInfoHandle;
-            long traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_RouteResult_getDirectionsLanguage), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_RouteResult_getDirectionsLanguage), Handle);
             string value = Interop.ConvertString(
                 CoreRT_RouteResult_getDirectionsLanguage(
                     this,
                     &errorInfoHandle));
             // The result is a string, not a native handle, so zero is logged in place of a handle.
-            InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             // The extern receives only a handle converted from this, so without GC.KeepAlive the
             // wrapper could be collected and finalized, destroying the native result while the
             // call is still running. It must stay after the native call.
@@ -81,13 +81,13 @@ internal sealed partial class CoreRouteResult : CoreWrapperBase
         get
         {
             nint errorInfoHandle;
-            long traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_RouteResult_getMessages), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_RouteResult_getMessages), Handle);
             var coreValue = CoreRT_RouteResult_getMessages(
                     this,
                     &errorInfoHandle);
             // The returned handle is logged before it is wrapped, so the trace shows the raw
             // native value.
-            InteropTrace.Log.EndNativeCall(traceId, coreValue, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, coreValue, errorInfoHandle);
             var value = CoreArray.PrivateCreateFromHandle(coreValue);
             GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle);
@@ -100,11 +100,11 @@ internal sealed partial class CoreRouteResult : CoreWrapperBase
         get
         {
             nint errorInfoHandle;
-            long traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_RouteResult_getPointBarriers), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_RouteResult_getPointBarriers), Handle);
             var coreValue = CoreRT_RouteResult_getPointBarriers(
                     this,
                     &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(traceId, coreValue, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, coreValue, errorInfoHandle);
             var value = CoreArray.PrivateCreateFromHandle(coreValue);
             GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle);
@@ -117,11 +117,11 @@ internal sealed partial class CoreRouteResult : CoreWrapperBase
         get
         {
             nint errorInfoHandle;
-            long traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_RouteResult_getPolygonBarriers), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_RouteResult_getPolygonBarriers), Handle);
             var coreValue = CoreRT_RouteResult_getPolygonBarriers(
                     this,
                     &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(traceId, coreValue, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, coreValue, errorInfoHandle);
             var value = CoreArray.PrivateCreateFromHandle(coreValue);
             GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle);
@@ -134,11 +134,11 @@ internal sealed partial class CoreRouteResult : CoreWrapperBase
         get
         {
             nint errorInfoHandle;
-            long traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_RouteResult_getPolylineBarriers), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_RouteResult_getPolylineBarriers), Handle);
             var coreValue = CoreRT_RouteResult_getPolylineBarriers(
                     this,
                     &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(traceId, coreValue, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, coreValue, errorInfoHandle);
             var value = CoreArray.PrivateCreateFromHandle(coreValue);
             GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle);
@@ -151,11 +151,11 @@ internal sealed partial class CoreRouteResult : CoreWrapperBase
         get
         {
             nint errorInfoHandle;
-            long traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_RouteResult_getRoutes), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_RouteResult_getRoutes), Handle);
             var coreValue = CoreRT_RouteResult_getRoutes(
                     this,
                     &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(traceId, coreValue, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, coreValue, errorInfoHandle);
             var value = CoreArray.PrivateCreateFromHandle(coreValue);
             GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle);

@@ -401,8 +401,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
             __loadError = CoreError.PrivateCreateFromHandle(loadError);
 
             // If the wrapper is already gone, the trace records IntPtr.Zero instead of a handle.
-            var beginCallback = InteropTrace.Log.BeginCallback("Loadable_doneLoading", concreteThis?.Handle ?? IntPtr.Zero);
-            InteropTrace.Log.HandleReceived(beginCallback, "CoreError", loadError);
+            var callId = InteropTrace.Log.BeginCallback("Loadable_doneLoading", concreteThis?.Handle ?? IntPtr.Zero);
+            InteropTrace.Log.HandleReceived(callId, "CoreError", loadError);
             ICoreCallback_Loadable_DoneLoading targetCallback;
             // Listeners are held through a WeakReference, so this wrapper never keeps a listener
             // alive. A listener that has been collected is skipped silently, just like a cleared
@@ -422,7 +422,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // Keeps the wrapper reachable until the listener has returned, so it cannot be
             // finalized and destroyed in the middle of the callback.
             GC.KeepAlive(concreteThis);
-            InteropTrace.Log.EndCallback(beginCallback);
+            InteropTrace.Log.EndCallback(callId);
         }
 
 
@@ -436,7 +436,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             CoreLoadStatus __loadStatus;
             __loadStatus = loadStatus;
 
-            var beginCallback = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", concreteThis?.Handle ?? IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", concreteThis?.Handle ?? IntPtr.Zero);
 
             ICoreCallback_Loadable_LoadStatusChanged targetCallback;
             // Unlike the done-loading callback there is no else branch, because the status is a
@@ -448,7 +448,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
 
             GC.KeepAlive(concreteThis);
-            InteropTrace.Log.EndCallback(beginCallback);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         // Methods
@@ -835,9 +835,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTask_setDoneLoadingCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTask_setDoneLoadingCallback", Handle);
             CoreRT_RouteTask_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -862,9 +862,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTask_setLoadStatusChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTask_setLoadStatusChangedCallback", Handle);
             CoreRT_RouteTask_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

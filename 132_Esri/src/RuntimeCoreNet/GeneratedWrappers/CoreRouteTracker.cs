@@ -171,10 +171,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __resultConv;
                 IntPtr __outErrorInfo;
-                long callId__ = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTracker_createWithRouteResultSkipCoincidentStops", IntPtr.Zero);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTracker_createWithRouteResultSkipCoincidentStops", IntPtr.Zero);
                 // The native bool travels as sbyte: 1 for true, 0 for false.
                 __resultConv = CoreRT_RouteTracker_createWithRouteResultSkipCoincidentStops(routeResult, routeIndex, skipCoincidentStops ? (sbyte)1 : (sbyte)0, &__outErrorInfo);
-                InteropTrace.Log.EndNativeCall(callId__, __resultConv, __outErrorInfo);
+                InteropTrace.Log.EndNativeCall(callId, __resultConv, __outErrorInfo);
                 // routeResult crosses as a raw handle. KeepAlive stops its wrapper from being
                 // finalized, and the native route result released, before the call returns.
                 GC.KeepAlive(routeResult);
@@ -194,10 +194,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorInfo;
-                long callId__ = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTracker_getIsReroutingEnabled", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTracker_getIsReroutingEnabled", Handle);
                 // Any nonzero byte reads as true.
                 bool __resultConv = CoreRT_RouteTracker_getIsReroutingEnabled(this, &__outErrorInfo) != 0;
-                InteropTrace.Log.EndNativeCall(callId__, IntPtr.Zero, __outErrorInfo);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorInfo);
                 // this crosses as a raw handle. Keeping it alive to here stops finalization from
                 // destroying the native tracker during the call.
                 GC.KeepAlive(this);
@@ -211,9 +211,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorInfo;
-                long callId__ = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTracker_getSkipCoincidentStops", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTracker_getSkipCoincidentStops", Handle);
                 bool __resultConv = CoreRT_RouteTracker_getSkipCoincidentStops(this, &__outErrorInfo) != 0;
-                InteropTrace.Log.EndNativeCall(callId__, IntPtr.Zero, __outErrorInfo);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorInfo);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorInfo);
                 return __resultConv;
@@ -225,9 +225,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorInfo;
-                long callId__ = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTracker_getTrackingStatus", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTracker_getTrackingStatus", Handle);
                 IntPtr __result = CoreRT_RouteTracker_getTrackingStatus(this, &__outErrorInfo);
-                InteropTrace.Log.EndNativeCall(callId__, __result, __outErrorInfo);
+                InteropTrace.Log.EndNativeCall(callId, __result, __outErrorInfo);
                 CoreTrackingStatus __resultConv = CoreTrackingStatus.PrivateCreateFromHandle(__result);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorInfo);
@@ -240,9 +240,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorInfo;
-                long callId__ = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTracker_getVoiceGuidanceUnitSystem", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTracker_getVoiceGuidanceUnitSystem", Handle);
                 CoreUnitSystem __resultConv = CoreRT_RouteTracker_getVoiceGuidanceUnitSystem(this, &__outErrorInfo);
-                InteropTrace.Log.EndNativeCall(callId__, IntPtr.Zero, __outErrorInfo);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorInfo);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorInfo);
                 return __resultConv;
@@ -250,9 +250,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __outErrorInfo;
-                long callId__ = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTracker_setVoiceGuidanceUnitSystem", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTracker_setVoiceGuidanceUnitSystem", Handle);
                 CoreRT_RouteTracker_setVoiceGuidanceUnitSystem(this, value, &__outErrorInfo);
-                InteropTrace.Log.EndNativeCall(callId__, IntPtr.Zero, __outErrorInfo);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorInfo);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorInfo);
             }
@@ -367,9 +367,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void CancelRerouting()
         {
             IntPtr __outErrorInfo;
-            long callId__ = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTracker_cancelRerouting", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTracker_cancelRerouting", Handle);
             CoreRT_RouteTracker_cancelRerouting(this, &__outErrorInfo);
-            InteropTrace.Log.EndNativeCall(callId__, IntPtr.Zero, __outErrorInfo);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorInfo);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorInfo);
         }
@@ -377,16 +377,16 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void DisableRerouting()
         {
             IntPtr __outErrorInfo;
-            long callId__ = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTracker_disableRerouting", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTracker_disableRerouting", Handle);
             CoreRT_RouteTracker_disableRerouting(this, &__outErrorInfo);
-            InteropTrace.Log.EndNativeCall(callId__, IntPtr.Zero, __outErrorInfo);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorInfo);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorInfo);
         }
 
         public unsafe CoreTask EnableReroutingAsync(CoreReroutingParameters parameters)
         {
-            long callId__ = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTracker_enableReroutingAsync", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTracker_enableReroutingAsync", Handle);
             // A strong handle keeps this tracker reachable while the native task runs, so
             // finalization cannot destroy the native tracker before the task finishes. It is freed
             // once: in the Completed handler, or right away when no task comes back.
@@ -394,7 +394,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr __resultConv;
             IntPtr __outErrorInfo;
             __resultConv = CoreRT_RouteTracker_enableReroutingAsync(this, parameters, &__outErrorInfo);
-            InteropTrace.Log.EndNativeCall(callId__, __resultConv, __outErrorInfo);
+            InteropTrace.Log.EndNativeCall(callId, __resultConv, __outErrorInfo);
             CoreTask __resultConv2 = CoreTask.PrivateCreateFromHandle(__resultConv);
             // Only parameters needs KeepAlive here; the strong handle above already keeps this
             // alive.
@@ -427,9 +427,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreVoiceGuidance GenerateVoiceGuidance()
         {
             IntPtr __outErrorInfo;
-            long callId__ = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTracker_generateVoiceGuidance", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTracker_generateVoiceGuidance", Handle);
             IntPtr __result = CoreRT_RouteTracker_generateVoiceGuidance(this, &__outErrorInfo);
-            InteropTrace.Log.EndNativeCall(callId__, __result, __outErrorInfo);
+            InteropTrace.Log.EndNativeCall(callId, __result, __outErrorInfo);
             CoreVoiceGuidance __resultConv = CoreVoiceGuidance.PrivateCreateFromHandle(__result);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorInfo);
@@ -439,9 +439,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetResourceProvider(CoreResourceProvider resourceProvider)
         {
             IntPtr __outErrorInfo;
-            long callId__ = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTracker_setResourceProvider", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTracker_setResourceProvider", Handle);
             CoreRT_RouteTracker_setResourceProvider(this, resourceProvider, &__outErrorInfo);
-            InteropTrace.Log.EndNativeCall(callId__, IntPtr.Zero, __outErrorInfo);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorInfo);
             GC.KeepAlive(this);
             // The provider crosses as a raw handle and must stay alive until the call returns.
             GC.KeepAlive(resourceProvider);
@@ -450,14 +450,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         public unsafe CoreTask SwitchToNextDestinationAsync()
         {
-            long callId__ = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTracker_switchToNextDestinationAsync", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTracker_switchToNextDestinationAsync", Handle);
             // Strong handle held until the task completes, or freed at once when no task is
             // returned.
             var thisHandle__ = GCHandle.Alloc(this);
             IntPtr __resultConv;
             IntPtr __outErrorInfo;
             __resultConv = CoreRT_RouteTracker_switchToNextDestinationAsync(this, &__outErrorInfo);
-            InteropTrace.Log.EndNativeCall(callId__, __resultConv, __outErrorInfo);
+            InteropTrace.Log.EndNativeCall(callId, __resultConv, __outErrorInfo);
             CoreTask __resultConv2 = CoreTask.PrivateCreateFromHandle(__resultConv);
             if (__resultConv2 != null)
             {
@@ -482,14 +482,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         public unsafe CoreTask TrackLocationAsync(CoreLocation location)
         {
-            long callId__ = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTracker_trackLocationAsync", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTracker_trackLocationAsync", Handle);
             // Strong handle held until the task completes, or freed at once when no task is
             // returned.
             var thisHandle__ = GCHandle.Alloc(this);
             IntPtr __resultConv;
             IntPtr __outErrorInfo;
             __resultConv = CoreRT_RouteTracker_trackLocationAsync(this, location, &__outErrorInfo);
-            InteropTrace.Log.EndNativeCall(callId__, __resultConv, __outErrorInfo);
+            InteropTrace.Log.EndNativeCall(callId, __resultConv, __outErrorInfo);
             CoreTask __resultConv2 = CoreTask.PrivateCreateFromHandle(__resultConv);
             // The location crosses as a raw handle and must stay alive until the call returns.
             GC.KeepAlive(location);
@@ -516,14 +516,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         internal unsafe CoreTask UpdateRouteResultAsync(CoreRouteResult routeResult, int routeIndex)
         {
-            long callId__ = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTracker_updateRouteResultAsync", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTracker_updateRouteResultAsync", Handle);
             // Strong handle held until the task completes, or freed at once when no task is
             // returned.
             var thisHandle__ = GCHandle.Alloc(this);
             IntPtr __resultConv;
             IntPtr __outErrorInfo;
             __resultConv = CoreRT_RouteTracker_updateRouteResultAsync(this, routeResult, routeIndex, &__outErrorInfo);
-            InteropTrace.Log.EndNativeCall(callId__, __resultConv, __outErrorInfo);
+            InteropTrace.Log.EndNativeCall(callId, __resultConv, __outErrorInfo);
             CoreTask __resultConv2 = CoreTask.PrivateCreateFromHandle(__resultConv);
             // The route result crosses as a raw handle and must stay alive until the call returns.
             GC.KeepAlive(routeResult);
@@ -568,9 +568,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTracker_setNewVoiceGuidanceCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTracker_setNewVoiceGuidanceCallback", Handle);
             CoreRT_RouteTracker_setNewVoiceGuidanceCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -595,9 +595,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTracker_setRerouteCompletedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTracker_setRerouteCompletedCallback", Handle);
             CoreRT_RouteTracker_setRerouteCompletedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -622,9 +622,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTracker_setRerouteStartedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTracker_setRerouteStartedCallback", Handle);
             CoreRT_RouteTracker_setRerouteStartedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -649,9 +649,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTracker_setSpeechEngineReadyCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTracker_setSpeechEngineReadyCallback", Handle);
             CoreRT_RouteTracker_setSpeechEngineReadyCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -676,9 +676,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTracker_setTrackingStatusChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTracker_setTrackingStatusChangedCallback", Handle);
             CoreRT_RouteTracker_setTrackingStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

@@ -44,9 +44,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __resultConv;
                 IntPtr __outErrorInfo;
-                long callId__ = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTrackerLocationDataSource_createWithRouteTracker", IntPtr.Zero);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTrackerLocationDataSource_createWithRouteTracker", IntPtr.Zero);
                 __resultConv = CoreRT_RouteTrackerLocationDataSource_createWithRouteTracker(routeTracker, locationDataSource, &__outErrorInfo);
-                InteropTrace.Log.EndNativeCall(callId__, __resultConv, __outErrorInfo);
+                InteropTrace.Log.EndNativeCall(callId, __resultConv, __outErrorInfo);
                 // Both arguments cross as raw handles and are kept alive until the native call
                 // returns.
                 GC.KeepAlive(routeTracker);

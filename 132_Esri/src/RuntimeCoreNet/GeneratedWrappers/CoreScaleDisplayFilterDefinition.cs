@@ -45,10 +45,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             // The handle stays zero until the native create call returns and SetHandle stores it.
             global::System.IntPtr returnOf__Handle_native = default;
-            long callBeginTime = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ScaleDisplayFilterDefinition_createWithFilters), global::System.IntPtr.Zero);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ScaleDisplayFilterDefinition_createWithFilters), global::System.IntPtr.Zero);
             global::System.IntPtr __out__errorInfo_native;
             returnOf__Handle_native = CoreRT_ScaleDisplayFilterDefinition_createWithFilters(filters, &__out__errorInfo_native);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callBeginTime, returnOf__Handle_native, __out__errorInfo_native);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, returnOf__Handle_native, __out__errorInfo_native);
             // Keeps the filters vector reachable until the native create call has used it.
             global::System.GC.KeepAlive(filters);
             // The handle is set before the error check so that Dispose frees any native object
@@ -75,9 +75,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 global::System.IntPtr __out__errorInfo_native;
-                long callBeginTime = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ScaleDisplayFilterDefinition_getFilters), Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ScaleDisplayFilterDefinition_getFilters), Handle);
                 global::System.IntPtr returnOf__Handle_native = CoreRT_ScaleDisplayFilterDefinition_getFilters(Handle, &__out__errorInfo_native);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callBeginTime, returnOf__Handle_native, __out__errorInfo_native);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, returnOf__Handle_native, __out__errorInfo_native);
                 // A zero handle from the native side gives null here despite the non-nullable
                 // return type.
                 CoreVector returnOf__this_native = CoreVector.PrivateCreateFromHandle(returnOf__Handle_native)!;
@@ -89,9 +89,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 global::System.IntPtr __out__errorInfo_native;
-                long callBeginTime = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ScaleDisplayFilterDefinition_setFilters), Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ScaleDisplayFilterDefinition_setFilters), Handle);
                 CoreRT_ScaleDisplayFilterDefinition_setFilters(Handle, value, &__out__errorInfo_native);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callBeginTime, global::System.IntPtr.Zero, __out__errorInfo_native);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, __out__errorInfo_native);
                 global::System.GC.KeepAlive(this);
                 // The new filters vector is kept alive until the native setter returns.
                 global::System.GC.KeepAlive(value);

@@ -60,12 +60,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreScaleRangeDisplayFilter(string? name, string? whereClause, double minScale, double maxScale) : this(global::System.IntPtr.Zero)
         {
             global::System.IntPtr returnOf__Handle_native = default;
-            long callBeginTime = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ScaleRangeDisplayFilter_createWithScaleRange", global::System.IntPtr.Zero);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ScaleRangeDisplayFilter_createWithScaleRange", global::System.IntPtr.Zero);
             global::System.IntPtr __out__errorInfo_native;
             // Strings and doubles need no KeepAlive. minScale and maxScale are passed through
             // unchanged; no ordering between them is checked here.
             returnOf__Handle_native = ScaleRangeDisplayFilterCreateNative(RuntimeCoreNet.GeneratedWrappers.Interop.PassStringToCore(name), RuntimeCoreNet.GeneratedWrappers.Interop.PassStringToCore(whereClause), minScale, maxScale, &__out__errorInfo_native);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callBeginTime, returnOf__Handle_native, __out__errorInfo_native);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, returnOf__Handle_native, __out__errorInfo_native);
             // The handle is set before the error check so that Dispose releases any native object
             // returned with an error.
             SetHandle(returnOf__Handle_native);
@@ -94,11 +94,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 global::System.IntPtr __out__errorInfo_native;
-                long callBeginTime = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ScaleRangeDisplayFilter_getMaxScale), Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ScaleRangeDisplayFilter_getMaxScale), Handle);
                 // The scale is a double returned by value, so no handle wrapping or null case
                 // applies.
                 double returnOf__this_native = CoreRT_ScaleRangeDisplayFilter_getMaxScale(Handle, &__out__errorInfo_native);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callBeginTime, global::System.IntPtr.Zero, __out__errorInfo_native);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, __out__errorInfo_native);
                 global::System.GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__out__errorInfo_native, true);
                 return returnOf__this_native;
@@ -107,10 +107,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 global::System.IntPtr __out__errorInfo_native;
-                long callBeginTime = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ScaleRangeDisplayFilter_setMaxScale), Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ScaleRangeDisplayFilter_setMaxScale), Handle);
                 // A double is passed by value, so only this needs to be kept alive.
                 CoreRT_ScaleRangeDisplayFilter_setMaxScale(Handle, value, &__out__errorInfo_native);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callBeginTime, global::System.IntPtr.Zero, __out__errorInfo_native);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, __out__errorInfo_native);
                 global::System.GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__out__errorInfo_native, true);
             }
@@ -127,9 +127,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 global::System.IntPtr __out__errorInfo_native;
-                long callBeginTime = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ScaleRangeDisplayFilter_getMinScale), Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ScaleRangeDisplayFilter_getMinScale), Handle);
                 double returnOf__this_native = CoreRT_ScaleRangeDisplayFilter_getMinScale(Handle, &__out__errorInfo_native);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callBeginTime, global::System.IntPtr.Zero, __out__errorInfo_native);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, __out__errorInfo_native);
                 global::System.GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__out__errorInfo_native, true);
                 return returnOf__this_native;
@@ -138,9 +138,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 global::System.IntPtr __out__errorInfo_native;
-                long callBeginTime = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ScaleRangeDisplayFilter_setMinScale), Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ScaleRangeDisplayFilter_setMinScale), Handle);
                 CoreRT_ScaleRangeDisplayFilter_setMinScale(Handle, value, &__out__errorInfo_native);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callBeginTime, global::System.IntPtr.Zero, __out__errorInfo_native);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, __out__errorInfo_native);
                 global::System.GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__out__errorInfo_native, true);
             }

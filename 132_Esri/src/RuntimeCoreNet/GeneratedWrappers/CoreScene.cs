@@ -74,8 +74,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreScene() : this(IntPtr.Zero)
         {
             IntPtr __outErrorHandle_native;
-            long __nativeTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_Scene_create", System.IntPtr.Zero); IntPtr __result_native = CoreRT_Scene_create(&__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__nativeTraceId, __result_native, __outErrorHandle_native);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Scene_create", System.IntPtr.Zero); IntPtr __result_native = CoreRT_Scene_create(&__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_native);
             this.SetHandle(__result_native);
             // This check and the Dispose call come after SetHandle so that Dispose acts on
             // whatever handle the native call returned, even when an error was also reported.
@@ -91,8 +91,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreScene(CoreBasemap basemap) : this(IntPtr.Zero)
         {
             IntPtr __outErrorHandle_native;
-            long __nativeTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_Scene_createWithBasemap", System.IntPtr.Zero); IntPtr __result_native = CoreRT_Scene_createWithBasemap((IntPtr) (CoreWrapperBase) basemap, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__nativeTraceId, __result_native, __outErrorHandle_native);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Scene_createWithBasemap", System.IntPtr.Zero); IntPtr __result_native = CoreRT_Scene_createWithBasemap((IntPtr) (CoreWrapperBase) basemap, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_native);
             // Only the raw handle of basemap reaches native code. KeepAlive keeps the managed
             // wrapper reachable until the call has returned, so it cannot be collected while
             // native code uses its handle.
@@ -108,8 +108,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreScene(CoreBasemapStyle basemapStyle) : this(IntPtr.Zero)
         {
             IntPtr __outErrorHandle_native;
-            long __nativeTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_Scene_createWithBasemapStyle", System.IntPtr.Zero); IntPtr __result_native = CoreRT_Scene_createWithBasemapStyle(basemapStyle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__nativeTraceId, __result_native, __outErrorHandle_native);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Scene_createWithBasemapStyle", System.IntPtr.Zero); IntPtr __result_native = CoreRT_Scene_createWithBasemapStyle(basemapStyle, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_native);
             this.SetHandle(__result_native);
             if (__outErrorHandle_native != IntPtr.Zero)
             {
@@ -121,8 +121,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreScene(CoreItem item) : this(IntPtr.Zero)
         {
             IntPtr __outErrorHandle_native;
-            long __nativeTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_Scene_createWithItem", System.IntPtr.Zero); IntPtr __result_native = CoreRT_Scene_createWithItem((IntPtr) (CoreWrapperBase) item, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__nativeTraceId, __result_native, __outErrorHandle_native);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Scene_createWithItem", System.IntPtr.Zero); IntPtr __result_native = CoreRT_Scene_createWithItem((IntPtr) (CoreWrapperBase) item, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_native);
             GC.KeepAlive(item);
             this.SetHandle(__result_native);
             if (__outErrorHandle_native != IntPtr.Zero)
@@ -135,8 +135,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreScene(CoreSceneViewTilingScheme tilingScheme) : this(IntPtr.Zero)
         {
             IntPtr __outErrorHandle_native;
-            long __nativeTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_Scene_createWithTilingScheme", System.IntPtr.Zero); IntPtr __result_native = CoreRT_Scene_createWithTilingScheme(tilingScheme, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__nativeTraceId, __result_native, __outErrorHandle_native);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Scene_createWithTilingScheme", System.IntPtr.Zero); IntPtr __result_native = CoreRT_Scene_createWithTilingScheme(tilingScheme, &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_native);
             this.SetHandle(__result_native);
             if (__outErrorHandle_native != IntPtr.Zero)
             {
@@ -149,8 +149,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr __outErrorHandle_native;
             // The URI string is converted to a byte pointer inline, inside the call expression.
-            long __nativeTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_Scene_createWithURI", System.IntPtr.Zero); IntPtr __result_native = CoreRT_Scene_createWithURI(Interop.PassStringToCore(uri), &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__nativeTraceId, __result_native, __outErrorHandle_native);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Scene_createWithURI", System.IntPtr.Zero); IntPtr __result_native = CoreRT_Scene_createWithURI(Interop.PassStringToCore(uri), &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_native);
             this.SetHandle(__result_native);
             if (__outErrorHandle_native != IntPtr.Zero)
             {
@@ -166,8 +166,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 IntPtr __outErrorHandle_native;
                 // The error handle is filled in by native code through its address. It is read
                 // only after the call returns.
-                long __nativeTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_Scene_getBaseSurface", this.Handle); IntPtr __result_native = CoreRT_Scene_getBaseSurface((IntPtr) (CoreWrapperBase) this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__nativeTraceId, __result_native, __outErrorHandle_native);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Scene_getBaseSurface", this.Handle); IntPtr __result_native = CoreRT_Scene_getBaseSurface((IntPtr) (CoreWrapperBase) this, &__outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_native);
                 // The result is wrapped, or looked up in the reference table, before the error
                 // check. A zero handle gives null.
                 CoreSurface __result = CoreSurface.PrivateCreateFromHandle(__result_native);
@@ -178,9 +178,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __outErrorHandle_native;
-                long __nativeTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_Scene_setBaseSurface", this.Handle); CoreRT_Scene_setBaseSurface((IntPtr) (CoreWrapperBase) this, (IntPtr) (CoreWrapperBase) value, &__outErrorHandle_native);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Scene_setBaseSurface", this.Handle); CoreRT_Scene_setBaseSurface((IntPtr) (CoreWrapperBase) this, (IntPtr) (CoreWrapperBase) value, &__outErrorHandle_native);
                 // The setter returns nothing, so zero is logged as the trace result.
-                InteropTrace.Log.EndNativeCall(__nativeTraceId, System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 // Both this and value are passed only as raw handles, so both are kept reachable
                 // until the native setter has returned.
                 GC.KeepAlive(this);
@@ -193,10 +193,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                long __nativeTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_Scene_getSceneViewTilingScheme", this.Handle); CoreSceneViewTilingScheme __result_native = CoreRT_Scene_getSceneViewTilingScheme((IntPtr) (CoreWrapperBase) this, &__outErrorHandle_native);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Scene_getSceneViewTilingScheme", this.Handle); CoreSceneViewTilingScheme __result_native = CoreRT_Scene_getSceneViewTilingScheme((IntPtr) (CoreWrapperBase) this, &__outErrorHandle_native);
                 // The tiling scheme comes back as an enum value, not a handle, so zero is logged
                 // in its place.
-                InteropTrace.Log.EndNativeCall(__nativeTraceId, System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
                 return __result_native;
@@ -208,8 +208,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                long __nativeTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_Scene_getUnknownJSON", this.Handle); IntPtr __result_native = CoreRT_Scene_getUnknownJSON((IntPtr) (CoreWrapperBase) this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__nativeTraceId, __result_native, __outErrorHandle_native);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Scene_getUnknownJSON", this.Handle); IntPtr __result_native = CoreRT_Scene_getUnknownJSON((IntPtr) (CoreWrapperBase) this, &__outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_native);
                 // A zero handle here yields whatever CoreDictionary.PrivateCreateFromHandle
                 // returns for zero.
                 CoreDictionary __result = CoreDictionary.PrivateCreateFromHandle(__result_native);
@@ -224,8 +224,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                long __nativeTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_Scene_getUnsupportedJSON", this.Handle); IntPtr __result_native = CoreRT_Scene_getUnsupportedJSON((IntPtr) (CoreWrapperBase) this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__nativeTraceId, __result_native, __outErrorHandle_native);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Scene_getUnsupportedJSON", this.Handle); IntPtr __result_native = CoreRT_Scene_getUnsupportedJSON((IntPtr) (CoreWrapperBase) this, &__outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_native);
                 CoreDictionary __result = CoreDictionary.PrivateCreateFromHandle(__result_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
@@ -238,8 +238,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // Unlike the constructors, this path never calls Dispose. The result goes through
             // PrivateCreateFromHandle before CheckError, so a zero handle gives null, and an
             // existing wrapper may be reused.
-            long __nativeTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_Scene_fromJSON", System.IntPtr.Zero); IntPtr __result_native = CoreRT_Scene_fromJSON(Interop.PassStringToCore(json), &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__nativeTraceId, __result_native, __outErrorHandle_native);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Scene_fromJSON", System.IntPtr.Zero); IntPtr __result_native = CoreRT_Scene_fromJSON(Interop.PassStringToCore(json), &__outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_native);
             CoreScene __result = PrivateCreateFromHandle(__result_native);
             Interop.CheckError(__outErrorHandle_native);
             return __result;

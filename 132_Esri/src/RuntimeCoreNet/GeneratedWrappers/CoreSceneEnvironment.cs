@@ -43,12 +43,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected unsafe override void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            long nativeInvokeLogId = InteropTrace.Log.BeginNativeCall("CoreRT_SceneEnvironment_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SceneEnvironment_destroy", Handle);
             // The explicit cast to CoreWrapperBase turns this wrapper into its raw native handle;
             // the destroy call receives that pointer and reports any failure through
             // errorInfoHandle, which the caller of PrivateDestroyHandle owns.
             CoreRT_SceneEnvironment_destroy((IntPtr)(CoreWrapperBase)this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(nativeInvokeLogId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -90,9 +90,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr result;
             IntPtr errorInfoResult;
-            long nativeInvokeLogId = InteropTrace.Log.BeginNativeCall("CoreRT_SceneEnvironment_create", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SceneEnvironment_create", IntPtr.Zero);
             result = CoreRT_SceneEnvironment_create(&errorInfoResult);
-            InteropTrace.Log.EndNativeCall(nativeInvokeLogId, result, errorInfoResult);
+            InteropTrace.Log.EndNativeCall(callId, result, errorInfoResult);
             SetHandle(result);
             // SetHandle runs before this check so that a handle created alongside an error is
             // released by Dispose, instead of being left owned by a wrapper the caller never
@@ -107,11 +107,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr result;
             IntPtr errorInfoResult;
-            long nativeInvokeLogId = InteropTrace.Log.BeginNativeCall("CoreRT_SceneEnvironment_createWithParameters", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SceneEnvironment_createWithParameters", IntPtr.Zero);
             // Booleans cross the boundary as sbyte 1 or 0, and both wrappers are passed as their
             // raw handles; for example, true and false become 1 and 0.
             result = CoreRT_SceneEnvironment_createWithParameters(isAtmosphereEnabled ? (sbyte)1 : (sbyte)0, (IntPtr)(CoreWrapperBase)backgroundColor, (IntPtr)(CoreWrapperBase)lighting, areStarsEnabled ? (sbyte)1 : (sbyte)0, &errorInfoResult);
-            InteropTrace.Log.EndNativeCall(nativeInvokeLogId, result, errorInfoResult);
+            InteropTrace.Log.EndNativeCall(callId, result, errorInfoResult);
             // Keeps the color and lighting wrappers reachable until the native create call has
             // returned, so a finalizer cannot free their native objects while the native side is
             // still reading the raw handles passed in.
@@ -131,13 +131,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoResult;
-                long nativeInvokeLogId = InteropTrace.Log.BeginNativeCall("CoreRT_SceneEnvironment_getAreStarsEnabled", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SceneEnvironment_getAreStarsEnabled", Handle);
                 // The native call returns an sbyte, and any nonzero value reads as true, not just
                 // 1.
                 bool result = CoreRT_SceneEnvironment_getAreStarsEnabled((IntPtr)(CoreWrapperBase)this, &errorInfoResult) != 0;
                 // Setters and boolean getters log IntPtr.Zero as the result because they return no
                 // native handle to trace.
-                InteropTrace.Log.EndNativeCall(nativeInvokeLogId, IntPtr.Zero, errorInfoResult);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoResult);
                 // Holds this wrapper alive until the native call has finished, so the handle read
                 // above cannot be destroyed by finalization partway through the call.
                 GC.KeepAlive(this);
@@ -147,9 +147,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoResult;
-                long nativeInvokeLogId = InteropTrace.Log.BeginNativeCall("CoreRT_SceneEnvironment_setAreStarsEnabled", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SceneEnvironment_setAreStarsEnabled", Handle);
                 CoreRT_SceneEnvironment_setAreStarsEnabled((IntPtr)(CoreWrapperBase)this, value ? (sbyte)1 : (sbyte)0, &errorInfoResult);
-                InteropTrace.Log.EndNativeCall(nativeInvokeLogId, IntPtr.Zero, errorInfoResult);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoResult);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoResult, true);
             }
@@ -159,9 +159,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoResult;
-                long nativeInvokeLogId = InteropTrace.Log.BeginNativeCall("CoreRT_SceneEnvironment_getBackgroundColor", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SceneEnvironment_getBackgroundColor", Handle);
                 IntPtr colorPointerResult = CoreRT_SceneEnvironment_getBackgroundColor((IntPtr)(CoreWrapperBase)this, &errorInfoResult);
-                InteropTrace.Log.EndNativeCall(nativeInvokeLogId, colorPointerResult, errorInfoResult);
+                InteropTrace.Log.EndNativeCall(callId, colorPointerResult, errorInfoResult);
                 // The wrapper is built before the error check, so a zero pointer gives null and
                 // CheckError then decides whether to throw; a nonzero pointer is always wrapped,
                 // even when an error is reported.
@@ -173,9 +173,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoResult;
-                long nativeInvokeLogId = InteropTrace.Log.BeginNativeCall("CoreRT_SceneEnvironment_setBackgroundColor", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SceneEnvironment_setBackgroundColor", Handle);
                 CoreRT_SceneEnvironment_setBackgroundColor((IntPtr)(CoreWrapperBase)this, (IntPtr)(CoreWrapperBase)value, &errorInfoResult);
-                InteropTrace.Log.EndNativeCall(nativeInvokeLogId, IntPtr.Zero, errorInfoResult);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoResult);
                 GC.KeepAlive(this);
                 // The incoming value must stay reachable across the native set call for the same
                 // reason as this; otherwise its native color could be destroyed while the native
@@ -189,9 +189,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoResult;
-                long nativeInvokeLogId = InteropTrace.Log.BeginNativeCall("CoreRT_SceneEnvironment_getIsAtmosphereEnabled", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SceneEnvironment_getIsAtmosphereEnabled", Handle);
                 bool result = CoreRT_SceneEnvironment_getIsAtmosphereEnabled((IntPtr)(CoreWrapperBase)this, &errorInfoResult) != 0;
-                InteropTrace.Log.EndNativeCall(nativeInvokeLogId, IntPtr.Zero, errorInfoResult);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoResult);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoResult, true);
                 return result;
@@ -199,9 +199,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoResult;
-                long nativeInvokeLogId = InteropTrace.Log.BeginNativeCall("CoreRT_SceneEnvironment_setIsAtmosphereEnabled", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SceneEnvironment_setIsAtmosphereEnabled", Handle);
                 CoreRT_SceneEnvironment_setIsAtmosphereEnabled((IntPtr)(CoreWrapperBase)this, value ? (sbyte)1 : (sbyte)0, &errorInfoResult);
-                InteropTrace.Log.EndNativeCall(nativeInvokeLogId, IntPtr.Zero, errorInfoResult);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoResult);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoResult, true);
             }
@@ -211,9 +211,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoResult;
-                long nativeInvokeLogId = InteropTrace.Log.BeginNativeCall("CoreRT_SceneEnvironment_getLighting", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SceneEnvironment_getLighting", Handle);
                 IntPtr elementPointerResult = CoreRT_SceneEnvironment_getLighting((IntPtr)(CoreWrapperBase)this, &errorInfoResult);
-                InteropTrace.Log.EndNativeCall(nativeInvokeLogId, elementPointerResult, errorInfoResult);
+                InteropTrace.Log.EndNativeCall(callId, elementPointerResult, errorInfoResult);
                 CoreElement result = CoreElement.PrivateCreateFromHandle(elementPointerResult);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoResult, true);
@@ -222,9 +222,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoResult;
-                long nativeInvokeLogId = InteropTrace.Log.BeginNativeCall("CoreRT_SceneEnvironment_setLighting", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SceneEnvironment_setLighting", Handle);
                 CoreRT_SceneEnvironment_setLighting((IntPtr)(CoreWrapperBase)this, (IntPtr)(CoreWrapperBase)value, &errorInfoResult);
-                InteropTrace.Log.EndNativeCall(nativeInvokeLogId, IntPtr.Zero, errorInfoResult);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoResult);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(errorInfoResult, true);

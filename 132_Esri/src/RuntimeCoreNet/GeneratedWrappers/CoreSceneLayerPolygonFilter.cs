@@ -23,11 +23,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             // The id from BeginNativeCall pairs this trace entry with HandleDestroyed, which
             // records the release of this handle.
-            long interopId = InteropTrace.Log.BeginNativeCall("CoreRT_SceneLayerPolygonFilter_destroy", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SceneLayerPolygonFilter_destroy", this.Handle);
             // The wrapper is passed where the import expects an IntPtr, so it goes to native code
             // through its conversion to the handle.
             CoreRT_SceneLayerPolygonFilter_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(interopId, this.Handle);
+            InteropTrace.Log.HandleDestroyed(callId, this.Handle);
         }
 
         /// <since>200.5.0</since>
@@ -68,9 +68,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr handle;
             IntPtr returnError;
             // No handle exists yet, so the trace starts with IntPtr.Zero.
-            long interopId = InteropTrace.Log.BeginNativeCall("CoreRT_SceneLayerPolygonFilter_create", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SceneLayerPolygonFilter_create", IntPtr.Zero);
             handle = CoreRT_SceneLayerPolygonFilter_create(&returnError);
-            InteropTrace.Log.EndNativeCall(interopId, handle, returnError);
+            InteropTrace.Log.EndNativeCall(callId, handle, returnError);
             // The handle is stored before the error check so that Dispose can release any native
             // object returned alongside an error. Dispose runs before CheckError so the peer is
             // released even if CheckError raises.
@@ -95,9 +95,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr handle;
             IntPtr returnError;
-            long interopId = InteropTrace.Log.BeginNativeCall("CoreRT_SceneLayerPolygonFilter_createWithPolygonsAndSpatialRelationship", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SceneLayerPolygonFilter_createWithPolygonsAndSpatialRelationship", IntPtr.Zero);
             handle = CoreRT_SceneLayerPolygonFilter_createWithPolygonsAndSpatialRelationship(polygons, spatialRelationship, &returnError);
-            InteropTrace.Log.EndNativeCall(interopId, handle, returnError);
+            InteropTrace.Log.EndNativeCall(callId, handle, returnError);
             // Keeps the polygons wrapper, and so its native object, reachable until the native
             // call has returned. Without it the collector could finalize polygons once its handle
             // has been taken.
@@ -136,9 +136,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         get
         {
             IntPtr returnError;
-            long interopId = InteropTrace.Log.BeginNativeCall("CoreRT_SceneLayerPolygonFilter_getPolygons", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SceneLayerPolygonFilter_getPolygons", this.Handle);
             IntPtr _res = CoreRT_SceneLayerPolygonFilter_getPolygons(this, &returnError);
-            InteropTrace.Log.EndNativeCall(interopId, _res, returnError);
+            InteropTrace.Log.EndNativeCall(callId, _res, returnError);
             // A zero result becomes null, so Polygons can be null.
             CoreVector ret = CoreVector.PrivateCreateFromHandle(_res);
             // This runs after the call and the wrapping, so the filter cannot be finalized and its
@@ -151,10 +151,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         set
         {
             IntPtr returnError;
-            long interopId = InteropTrace.Log.BeginNativeCall("CoreRT_SceneLayerPolygonFilter_setPolygons", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SceneLayerPolygonFilter_setPolygons", this.Handle);
             CoreRT_SceneLayerPolygonFilter_setPolygons(this, value, &returnError);
             // The setter has no result handle to trace.
-            InteropTrace.Log.EndNativeCall(interopId, IntPtr.Zero, returnError);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, returnError);
             GC.KeepAlive(this);
             // The assigned collection must stay alive until the native setter returns, for the
             // same reason as the filter itself.
@@ -170,10 +170,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         get
         {
             IntPtr returnError;
-            long interopId = InteropTrace.Log.BeginNativeCall("CoreRT_SceneLayerPolygonFilter_getSpatialRelationship", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SceneLayerPolygonFilter_getSpatialRelationship", this.Handle);
             CoreSceneLayerPolygonFilterSpatialRelationship _res = CoreRT_SceneLayerPolygonFilter_getSpatialRelationship(this, &returnError);
             // The result is an enum rather than a handle, so IntPtr.Zero is traced in its place.
-            InteropTrace.Log.EndNativeCall(interopId, IntPtr.Zero, returnError);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, returnError);
             GC.KeepAlive(this);
             // Pass true to release the Error Info structure in case of an error.
             Interop.CheckError(returnError, true);
@@ -182,9 +182,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         set
         {
             IntPtr returnError;
-            long interopId = InteropTrace.Log.BeginNativeCall("CoreRT_SceneLayerPolygonFilter_setSpatialRelationship", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SceneLayerPolygonFilter_setSpatialRelationship", this.Handle);
             CoreRT_SceneLayerPolygonFilter_setSpatialRelationship(this, value, &returnError);
-            InteropTrace.Log.EndNativeCall(interopId, IntPtr.Zero, returnError);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, returnError);
             GC.KeepAlive(this);
             // Pass true to release the Error Info structure in case of an error.
             Interop.CheckError(returnError, true);

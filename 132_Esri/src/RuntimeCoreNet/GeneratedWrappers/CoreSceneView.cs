@@ -200,9 +200,9 @@ internal sealed partial class CoreSceneView : CoreGeoView
     {
         System.IntPtr _innerError = System.IntPtr.Zero;
         // No native handle exists before the create call, so the trace is opened with IntPtr.Zero.
-        long profileHandle_0 = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_create", System.IntPtr.Zero);
+        long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_create", System.IntPtr.Zero);
         System.IntPtr _retVal = CoreRT_SceneView_create(width, height, screenScale, pulse, &_innerError);
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(profileHandle_0, _retVal, _innerError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, _retVal, _innerError);
 
         // The handle is attached before the error check so that Dispose can release whatever the
         // create call returned, even when it also reported an error.
@@ -221,9 +221,9 @@ internal sealed partial class CoreSceneView : CoreGeoView
         get
         {
             System.IntPtr _innerError = System.IntPtr.Zero;
-            long profileHandle_1 = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_getAmbientLightColor", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_getAmbientLightColor", Handle);
             System.IntPtr _retVal = CoreRT_SceneView_getAmbientLightColor(Handle, &_innerError);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(profileHandle_1, _retVal, _innerError);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, _retVal, _innerError);
             CoreColor _Value = CoreColor.PrivateCreateFromHandle(_retVal);
             // KeepAlive comes after the native call and the wrapping of its result. It stops this
             // wrapper from being collected, and its native handle released, while Handle is still
@@ -239,11 +239,11 @@ internal sealed partial class CoreSceneView : CoreGeoView
         set
         {
             System.IntPtr _innerError = System.IntPtr.Zero;
-            long profileHandle_2 = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_setAmbientLightColor", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_setAmbientLightColor", Handle);
             // value must not be null. value.Handle is read before the native call, so a null value
             // throws NullReferenceException and nothing reaches the engine.
             CoreRT_SceneView_setAmbientLightColor(Handle, value.Handle, &_innerError);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(profileHandle_2, System.IntPtr.Zero, _innerError);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, _innerError);
             GC.KeepAlive(this);
             // Keeps the argument alive until the native call has returned, so its handle stays
             // valid for the whole call.
@@ -258,9 +258,9 @@ internal sealed partial class CoreSceneView : CoreGeoView
         get
         {
             System.IntPtr _innerError = System.IntPtr.Zero;
-            long profileHandle_3 = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_getAnalysisOverlays", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_getAnalysisOverlays", Handle);
             System.IntPtr _retVal = CoreRT_SceneView_getAnalysisOverlays(Handle, &_innerError);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(profileHandle_3, _retVal, _innerError);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, _retVal, _innerError);
             CoreVector _Value = CoreVector.PrivateCreateFromHandle(_retVal);
             GC.KeepAlive(this);
 
@@ -271,10 +271,10 @@ internal sealed partial class CoreSceneView : CoreGeoView
         set
         {
             System.IntPtr _innerError = System.IntPtr.Zero;
-            long profileHandle_4 = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_setAnalysisOverlays", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_setAnalysisOverlays", Handle);
             // value must not be null, for the same reason as in the AmbientLightColor setter.
             CoreRT_SceneView_setAnalysisOverlays(Handle, value.Handle, &_innerError);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(profileHandle_4, System.IntPtr.Zero, _innerError);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, _innerError);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
 
@@ -287,11 +287,11 @@ internal sealed partial class CoreSceneView : CoreGeoView
         get
         {
             System.IntPtr _innerError = System.IntPtr.Zero;
-            long profileHandle_5 = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_getAtmosphereEffect", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_getAtmosphereEffect", Handle);
             CoreAtmosphereEffect _retVal = CoreRT_SceneView_getAtmosphereEffect(Handle, &_innerError);
             // The result is an enum value, not a handle, so the trace gets IntPtr.Zero in its
             // place.
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(profileHandle_5, System.IntPtr.Zero, _innerError);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, _innerError);
             GC.KeepAlive(this);
 
             Interop.CheckError(_innerError, true, default(GCHandle));
@@ -301,9 +301,9 @@ internal sealed partial class CoreSceneView : CoreGeoView
         set
         {
             System.IntPtr _innerError = System.IntPtr.Zero;
-            long profileHandle_6 = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_setAtmosphereEffect", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_setAtmosphereEffect", Handle);
             CoreRT_SceneView_setAtmosphereEffect(Handle, value, &_innerError);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(profileHandle_6, System.IntPtr.Zero, _innerError);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, _innerError);
             GC.KeepAlive(this);
 
             Interop.CheckError(_innerError, true, default(GCHandle));
@@ -315,9 +315,9 @@ internal sealed partial class CoreSceneView : CoreGeoView
         get
         {
             System.IntPtr _innerError = System.IntPtr.Zero;
-            long profileHandle_7 = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_getCameraController", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_getCameraController", Handle);
             System.IntPtr _retVal = CoreRT_SceneView_getCameraController(Handle, &_innerError);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(profileHandle_7, _retVal, _innerError);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, _retVal, _innerError);
             CoreCameraController _Value = CoreCameraController.PrivateCreateFromHandle(_retVal);
             GC.KeepAlive(this);
 
@@ -328,10 +328,10 @@ internal sealed partial class CoreSceneView : CoreGeoView
         set
         {
             System.IntPtr _innerError = System.IntPtr.Zero;
-            long profileHandle_8 = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_setCameraController", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_setCameraController", Handle);
             // value must not be null, because value.Handle is read before the native call.
             CoreRT_SceneView_setCameraController(Handle, value.Handle, &_innerError);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(profileHandle_8, System.IntPtr.Zero, _innerError);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, _innerError);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
 
@@ -344,10 +344,10 @@ internal sealed partial class CoreSceneView : CoreGeoView
         get
         {
             System.IntPtr _innerError = System.IntPtr.Zero;
-            long profileHandle_9 = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_getEnableCaching", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_getEnableCaching", Handle);
             // Any nonzero byte counts as true, not only 1.
             bool _retVal = CoreRT_SceneView_getEnableCaching(Handle, &_innerError) != 0;
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(profileHandle_9, System.IntPtr.Zero, _innerError);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, _innerError);
             GC.KeepAlive(this);
 
             Interop.CheckError(_innerError, true, default(GCHandle));
@@ -357,10 +357,10 @@ internal sealed partial class CoreSceneView : CoreGeoView
         set
         {
             System.IntPtr _innerError = System.IntPtr.Zero;
-            long profileHandle_10 = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_setEnableCaching", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_setEnableCaching", Handle);
             // The bool is sent as the byte 1 for true and 0 for false.
             CoreRT_SceneView_setEnableCaching(Handle, (sbyte)(value ? 1 : 0), &_innerError);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(profileHandle_10, System.IntPtr.Zero, _innerError);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, _innerError);
             GC.KeepAlive(this);
 
             Interop.CheckError(_innerError, true, default(GCHandle));
@@ -376,9 +376,9 @@ internal sealed partial class CoreSceneView : CoreGeoView
         get
         {
             System.IntPtr _innerError = System.IntPtr.Zero;
-            long profileHandle_11 = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_getFieldOfView", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_getFieldOfView", Handle);
             double _retVal = CoreRT_SceneView_getFieldOfView(Handle, &_innerError);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(profileHandle_11, System.IntPtr.Zero, _innerError);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, _innerError);
             GC.KeepAlive(this);
 
             Interop.CheckError(_innerError, true, default(GCHandle));
@@ -394,9 +394,9 @@ internal sealed partial class CoreSceneView : CoreGeoView
         get
         {
             System.IntPtr _innerError = System.IntPtr.Zero;
-            long profileHandle_12 = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_getFieldOfViewDistortionRatio", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_getFieldOfViewDistortionRatio", Handle);
             double _retVal = CoreRT_SceneView_getFieldOfViewDistortionRatio(Handle, &_innerError);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(profileHandle_12, System.IntPtr.Zero, _innerError);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, _innerError);
             GC.KeepAlive(this);
 
             Interop.CheckError(_innerError, true, default(GCHandle));
@@ -409,9 +409,9 @@ internal sealed partial class CoreSceneView : CoreGeoView
         get
         {
             System.IntPtr _innerError = System.IntPtr.Zero;
-            long profileHandle_13 = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_getScene", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_getScene", Handle);
             System.IntPtr _retVal = CoreRT_SceneView_getScene(Handle, &_innerError);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(profileHandle_13, _retVal, _innerError);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, _retVal, _innerError);
             CoreScene _Value = CoreScene.PrivateCreateFromHandle(_retVal);
             GC.KeepAlive(this);
 
@@ -422,10 +422,10 @@ internal sealed partial class CoreSceneView : CoreGeoView
         set
         {
             System.IntPtr _innerError = System.IntPtr.Zero;
-            long profileHandle_14 = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_setScene", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_setScene", Handle);
             // value must not be null, because value.Handle is read before the native call.
             CoreRT_SceneView_setScene(Handle, value.Handle, &_innerError);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(profileHandle_14, System.IntPtr.Zero, _innerError);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, _innerError);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
 
@@ -438,9 +438,9 @@ internal sealed partial class CoreSceneView : CoreGeoView
         get
         {
             System.IntPtr _innerError = System.IntPtr.Zero;
-            long profileHandle_15 = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_getSpaceEffect", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_getSpaceEffect", Handle);
             CoreSpaceEffect _retVal = CoreRT_SceneView_getSpaceEffect(Handle, &_innerError);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(profileHandle_15, System.IntPtr.Zero, _innerError);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, _innerError);
             GC.KeepAlive(this);
 
             Interop.CheckError(_innerError, true, default(GCHandle));
@@ -450,9 +450,9 @@ internal sealed partial class CoreSceneView : CoreGeoView
         set
         {
             System.IntPtr _innerError = System.IntPtr.Zero;
-            long profileHandle_16 = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_setSpaceEffect", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_setSpaceEffect", Handle);
             CoreRT_SceneView_setSpaceEffect(Handle, value, &_innerError);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(profileHandle_16, System.IntPtr.Zero, _innerError);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, _innerError);
             GC.KeepAlive(this);
 
             Interop.CheckError(_innerError, true, default(GCHandle));
@@ -464,9 +464,9 @@ internal sealed partial class CoreSceneView : CoreGeoView
         get
         {
             System.IntPtr _innerError = System.IntPtr.Zero;
-            long profileHandle_17 = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_getSunLighting", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_getSunLighting", Handle);
             CoreLightingMode _retVal = CoreRT_SceneView_getSunLighting(Handle, &_innerError);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(profileHandle_17, System.IntPtr.Zero, _innerError);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, _innerError);
             GC.KeepAlive(this);
 
             Interop.CheckError(_innerError, true, default(GCHandle));
@@ -476,9 +476,9 @@ internal sealed partial class CoreSceneView : CoreGeoView
         set
         {
             System.IntPtr _innerError = System.IntPtr.Zero;
-            long profileHandle_18 = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_setSunLighting", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_setSunLighting", Handle);
             CoreRT_SceneView_setSunLighting(Handle, value, &_innerError);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(profileHandle_18, System.IntPtr.Zero, _innerError);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, _innerError);
             GC.KeepAlive(this);
 
             Interop.CheckError(_innerError, true, default(GCHandle));
@@ -490,9 +490,9 @@ internal sealed partial class CoreSceneView : CoreGeoView
         get
         {
             System.IntPtr _innerError = System.IntPtr.Zero;
-            long profileHandle_19 = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_getSunTime", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_getSunTime", Handle);
             System.IntPtr _retVal = CoreRT_SceneView_getSunTime(Handle, &_innerError);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(profileHandle_19, _retVal, _innerError);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, _retVal, _innerError);
             CoreDateTime _Value = CoreDateTime.PrivateCreateFromHandle(_retVal);
             GC.KeepAlive(this);
 
@@ -503,10 +503,10 @@ internal sealed partial class CoreSceneView : CoreGeoView
         set
         {
             System.IntPtr _innerError = System.IntPtr.Zero;
-            long profileHandle_20 = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_setSunTime", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_setSunTime", Handle);
             // value must not be null, because value.Handle is read before the native call.
             CoreRT_SceneView_setSunTime(Handle, value.Handle, &_innerError);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(profileHandle_20, System.IntPtr.Zero, _innerError);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, _innerError);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
 
@@ -529,7 +529,7 @@ internal sealed partial class CoreSceneView : CoreGeoView
         var target = System.Runtime.InteropServices.GCHandle.FromIntPtr(targetHandle).Target as CoreSceneView;
         // With no live target the trace is tagged with a zero handle rather than reading Handle
         // from null.
-        long profileHandle_21 = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginCallback("SceneView_totalMemoryRequestCallback", target != null ? target.Handle : System.IntPtr.Zero);
+        long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginCallback("SceneView_totalMemoryRequestCallback", target != null ? target.Handle : System.IntPtr.Zero);
         ICoreCallback_SceneView_TotalMemoryRequestCallback callback;
             // The listener is held weakly. When it was never set or has been collected, the native
             // request goes unanswered by managed code and no error is raised.
@@ -538,7 +538,7 @@ internal sealed partial class CoreSceneView : CoreGeoView
             // Keeps the view alive until the listener has returned, so it is not finalized while
             // the request is being served.
             GC.KeepAlive(target);
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndCallback(profileHandle_21);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndCallback(callId);
     }
 
     /// <summary>
@@ -549,20 +549,20 @@ internal sealed partial class CoreSceneView : CoreGeoView
     private static void OnPrivateSceneView_UsedMemory(System.IntPtr targetHandle)
     {
         var target = System.Runtime.InteropServices.GCHandle.FromIntPtr(targetHandle).Target as CoreSceneView;
-        long profileHandle_22 = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginCallback("SceneView_usedMemoryRequestCallback", target != null ? target.Handle : System.IntPtr.Zero);
+        long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginCallback("SceneView_usedMemoryRequestCallback", target != null ? target.Handle : System.IntPtr.Zero);
         ICoreCallback_SceneView_UsedMemoryRequestCallback callback;
             if (target?._weakUsedMemoryCallback != null && target._weakUsedMemoryCallback.TryGetTarget(out callback))
                 callback.UsedMemoryRequestCallback();
             GC.KeepAlive(target);
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndCallback(profileHandle_22);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndCallback(callId);
     }
 
     public unsafe CoreCamera GetCurrentViewpointCamera()
     {
         System.IntPtr _innerError = System.IntPtr.Zero;
-        long profileHandle_23 = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_getCurrentViewpointCamera", Handle);
+        long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_getCurrentViewpointCamera", Handle);
         System.IntPtr _retVal = CoreRT_SceneView_getCurrentViewpointCamera(Handle, &_innerError);
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(profileHandle_23, _retVal, _innerError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, _retVal, _innerError);
         CoreCamera _Value = CoreCamera.PrivateCreateFromHandle(_retVal);
         GC.KeepAlive(this);
 
@@ -576,9 +576,9 @@ internal sealed partial class CoreSceneView : CoreGeoView
     internal unsafe void InteractionActivateFlick()
     {
         System.IntPtr _innerError = System.IntPtr.Zero;
-        long profileHandle_24 = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_interactionActivateFlick", Handle);
+        long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_interactionActivateFlick", Handle);
         CoreRT_SceneView_interactionActivateFlick(Handle, &_innerError);
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(profileHandle_24, System.IntPtr.Zero, _innerError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, _innerError);
         GC.KeepAlive(this);
 
         Interop.CheckError(_innerError, true, default(GCHandle));
@@ -587,9 +587,9 @@ internal sealed partial class CoreSceneView : CoreGeoView
     internal unsafe void InteractionCancelFlick()
     {
         System.IntPtr _innerError = System.IntPtr.Zero;
-        long profileHandle_25 = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_interactionCancelFlick", Handle);
+        long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_interactionCancelFlick", Handle);
         CoreRT_SceneView_interactionCancelFlick(Handle, &_innerError);
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(profileHandle_25, System.IntPtr.Zero, _innerError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, _innerError);
         GC.KeepAlive(this);
 
         Interop.CheckError(_innerError, true, default(GCHandle));
@@ -602,9 +602,9 @@ internal sealed partial class CoreSceneView : CoreGeoView
     internal unsafe void InteractionSetOrigin(CoreCoordinate2D coordinate)
     {
         System.IntPtr _innerError = System.IntPtr.Zero;
-        long profileHandle_26 = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_interactionSetOrigin", Handle);
+        long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_interactionSetOrigin", Handle);
         CoreRT_SceneView_interactionSetOrigin(Handle, coordinate, &_innerError);
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(profileHandle_26, System.IntPtr.Zero, _innerError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, _innerError);
         GC.KeepAlive(this);
 
         Interop.CheckError(_innerError, true, default(GCHandle));
@@ -613,9 +613,9 @@ internal sealed partial class CoreSceneView : CoreGeoView
     internal unsafe void InteractionUpdateHeadingAndPitch(double headingDeltaDegrees, double pitchDeltaDegrees)
     {
         System.IntPtr _innerError = System.IntPtr.Zero;
-        long profileHandle_27 = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_interactionUpdateHeadingAndPitch", Handle);
+        long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_interactionUpdateHeadingAndPitch", Handle);
         CoreRT_SceneView_interactionUpdateHeadingAndPitch(Handle, headingDeltaDegrees, pitchDeltaDegrees, &_innerError);
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(profileHandle_27, System.IntPtr.Zero, _innerError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, _innerError);
         GC.KeepAlive(this);
 
         Interop.CheckError(_innerError, true, default(GCHandle));
@@ -624,9 +624,9 @@ internal sealed partial class CoreSceneView : CoreGeoView
     internal unsafe void InteractionUpdatePanOrigin(double screenXDelta, double screenYDelta)
     {
         System.IntPtr _innerError = System.IntPtr.Zero;
-        long profileHandle_28 = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_interactionUpdatePanOrigin", Handle);
+        long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_interactionUpdatePanOrigin", Handle);
         CoreRT_SceneView_interactionUpdatePanOrigin(Handle, screenXDelta, screenYDelta, &_innerError);
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(profileHandle_28, System.IntPtr.Zero, _innerError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, _innerError);
         GC.KeepAlive(this);
 
         Interop.CheckError(_innerError, true, default(GCHandle));
@@ -635,9 +635,9 @@ internal sealed partial class CoreSceneView : CoreGeoView
     internal unsafe void InteractionUpdateRotateAroundOrigin(double headingDeltaDegrees, double pitchDeltaDegrees)
     {
         System.IntPtr _innerError = System.IntPtr.Zero;
-        long profileHandle_29 = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_interactionUpdateRotateAroundOrigin", Handle);
+        long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_interactionUpdateRotateAroundOrigin", Handle);
         CoreRT_SceneView_interactionUpdateRotateAroundOrigin(Handle, headingDeltaDegrees, pitchDeltaDegrees, &_innerError);
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(profileHandle_29, System.IntPtr.Zero, _innerError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, _innerError);
         GC.KeepAlive(this);
 
         Interop.CheckError(_innerError, true, default(GCHandle));
@@ -646,9 +646,9 @@ internal sealed partial class CoreSceneView : CoreGeoView
     internal unsafe void InteractionUpdateZoomToOrigin(double factor)
     {
         System.IntPtr _innerError = System.IntPtr.Zero;
-        long profileHandle_30 = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_interactionUpdateZoomToOrigin", Handle);
+        long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_interactionUpdateZoomToOrigin", Handle);
         CoreRT_SceneView_interactionUpdateZoomToOrigin(Handle, factor, &_innerError);
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(profileHandle_30, System.IntPtr.Zero, _innerError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, _innerError);
         GC.KeepAlive(this);
 
         Interop.CheckError(_innerError, true, default(GCHandle));
@@ -657,10 +657,10 @@ internal sealed partial class CoreSceneView : CoreGeoView
     public unsafe CoreLocationToScreenResult LocationToScreen(CorePoint mapPoint)
     {
         System.IntPtr _innerError = System.IntPtr.Zero;
-        long profileHandle_31 = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_locationToScreen", Handle);
+        long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_locationToScreen", Handle);
         // mapPoint must not be null, because its handle is read before the native call.
         System.IntPtr _retVal = CoreRT_SceneView_locationToScreen(Handle, mapPoint.Handle, &_innerError);
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(profileHandle_31, _retVal, _innerError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, _retVal, _innerError);
         CoreLocationToScreenResult _Value = CoreLocationToScreenResult.PrivateCreateFromHandle(_retVal);
         GC.KeepAlive(this);
         // Keeps the point alive until the native call has returned, so its handle stays valid
@@ -674,10 +674,10 @@ internal sealed partial class CoreSceneView : CoreGeoView
     public unsafe CorePoint ScreenToBaseSurface(CoreCoordinate2D screen)
     {
         System.IntPtr _innerError = System.IntPtr.Zero;
-        long profileHandle_32 = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_screenToBaseSurface", Handle);
+        long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_screenToBaseSurface", Handle);
         // The screen coordinate is passed by value, so there is no managed argument to keep alive.
         System.IntPtr _retVal = CoreRT_SceneView_screenToBaseSurface(Handle, screen, &_innerError);
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(profileHandle_32, _retVal, _innerError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, _retVal, _innerError);
         CorePoint _Value = CorePoint.PrivateCreateFromHandle(_retVal);
         GC.KeepAlive(this);
 
@@ -693,14 +693,14 @@ internal sealed partial class CoreSceneView : CoreGeoView
     {
         // Tracing starts before the GCHandle is allocated, so the allocation falls inside the
         // traced span.
-        long profileHandle_33 = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_screenToLocationAsync", Handle);
+        long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_screenToLocationAsync", Handle);
         // A normal GCHandle keeps this view reachable while the native task runs, even if the
         // caller drops every reference to it. It is freed when the task completes, or at once when
         // no task comes back.
         System.Runtime.InteropServices.GCHandle thisHandle = System.Runtime.InteropServices.GCHandle.Alloc(this);
         System.IntPtr _innerError = System.IntPtr.Zero;
         System.IntPtr _retVal = CoreRT_SceneView_screenToLocationAsync(Handle, screen, &_innerError);
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(profileHandle_33, _retVal, _innerError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, _retVal, _innerError);
         CoreTask result = CoreTask.PrivateCreateFromHandle(_retVal);
         if (result != null)
         {
@@ -738,9 +738,9 @@ internal sealed partial class CoreSceneView : CoreGeoView
     public unsafe void SetFieldOfView(double angle)
     {
         System.IntPtr _innerError = System.IntPtr.Zero;
-        long profileHandle_34 = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_setFieldOfView", Handle);
+        long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_setFieldOfView", Handle);
         CoreRT_SceneView_setFieldOfView(Handle, angle, &_innerError);
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(profileHandle_34, System.IntPtr.Zero, _innerError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, _innerError);
         GC.KeepAlive(this);
 
         Interop.CheckError(_innerError, true, default(GCHandle));
@@ -749,9 +749,9 @@ internal sealed partial class CoreSceneView : CoreGeoView
     public unsafe void SetFieldOfViewAndDistortionRatio(double angle, double distortionRatio)
     {
         System.IntPtr _innerError = System.IntPtr.Zero;
-        long profileHandle_35 = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_setFieldOfViewAndDistortionRatio", Handle);
+        long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_setFieldOfViewAndDistortionRatio", Handle);
         CoreRT_SceneView_setFieldOfViewAndDistortionRatio(Handle, angle, distortionRatio, &_innerError);
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(profileHandle_35, System.IntPtr.Zero, _innerError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, _innerError);
         GC.KeepAlive(this);
 
         Interop.CheckError(_innerError, true, default(GCHandle));
@@ -764,9 +764,9 @@ internal sealed partial class CoreSceneView : CoreGeoView
     public unsafe void SetFieldOfViewFromLensIntrinsics(float xFocalLength, float yFocalLength, float xPrincipal, float yPrincipal, float xImageSize, float yImageSize, CoreDeviceOrientation deviceOrientation)
     {
         System.IntPtr _innerError = System.IntPtr.Zero;
-        long profileHandle_36 = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_setFieldOfViewFromLensIntrinsics", Handle);
+        long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_setFieldOfViewFromLensIntrinsics", Handle);
         CoreRT_SceneView_setFieldOfViewFromLensIntrinsics(Handle, xFocalLength, yFocalLength, xPrincipal, yPrincipal, xImageSize, yImageSize, deviceOrientation, &_innerError);
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(profileHandle_36, System.IntPtr.Zero, _innerError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, _innerError);
         GC.KeepAlive(this);
 
         Interop.CheckError(_innerError, true, default(GCHandle));
@@ -778,9 +778,9 @@ internal sealed partial class CoreSceneView : CoreGeoView
     internal unsafe void SetTotalMemory(ulong totalMemoryBytes)
     {
         System.IntPtr _innerError = System.IntPtr.Zero;
-        long profileHandle_37 = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_setTotalMemory", Handle);
+        long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_setTotalMemory", Handle);
         CoreRT_SceneView_setTotalMemory(Handle, totalMemoryBytes, &_innerError);
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(profileHandle_37, System.IntPtr.Zero, _innerError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, _innerError);
         GC.KeepAlive(this);
 
         Interop.CheckError(_innerError, true, default(GCHandle));
@@ -792,9 +792,9 @@ internal sealed partial class CoreSceneView : CoreGeoView
     internal unsafe void SetUsedMemory(ulong usedMemoryBytes)
     {
         System.IntPtr _innerError = System.IntPtr.Zero;
-        long profileHandle_38 = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_setUsedMemory", Handle);
+        long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_setUsedMemory", Handle);
         CoreRT_SceneView_setUsedMemory(Handle, usedMemoryBytes, &_innerError);
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(profileHandle_38, System.IntPtr.Zero, _innerError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, _innerError);
         GC.KeepAlive(this);
 
         Interop.CheckError(_innerError, true, default(GCHandle));
@@ -803,10 +803,10 @@ internal sealed partial class CoreSceneView : CoreGeoView
     public unsafe void SetViewpointCamera(CoreCamera camera)
     {
         System.IntPtr _innerError = System.IntPtr.Zero;
-        long profileHandle_39 = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_setViewpointCamera", Handle);
+        long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_setViewpointCamera", Handle);
         // camera must not be null, because camera.Handle is read before the native call.
         CoreRT_SceneView_setViewpointCamera(Handle, camera.Handle, &_innerError);
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(profileHandle_39, System.IntPtr.Zero, _innerError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, _innerError);
         GC.KeepAlive(this);
         GC.KeepAlive(camera);
 
@@ -818,11 +818,11 @@ internal sealed partial class CoreSceneView : CoreGeoView
     /// </summary>
     public unsafe CoreTask SetViewpointCameraAsync(CoreCamera camera)
     {
-        long profileHandle_40 = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_setViewpointCameraAsync", Handle);
+        long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_setViewpointCameraAsync", Handle);
         System.Runtime.InteropServices.GCHandle thisHandle = System.Runtime.InteropServices.GCHandle.Alloc(this);
         System.IntPtr _innerError = System.IntPtr.Zero;
         System.IntPtr _retVal = CoreRT_SceneView_setViewpointCameraAsync(Handle, camera.Handle, &_innerError);
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(profileHandle_40, _retVal, _innerError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, _retVal, _innerError);
         CoreTask result = CoreTask.PrivateCreateFromHandle(_retVal);
         // The camera is only kept alive until the native call returns; only the view is held by
         // the GCHandle for the life of the task.
@@ -854,11 +854,11 @@ internal sealed partial class CoreSceneView : CoreGeoView
     /// </summary>
     public unsafe CoreTask SetViewpointCameraAsync(CoreCamera camera, float duration)
     {
-        long profileHandle_41 = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_setViewpointCameraWithDurationAsync", Handle);
+        long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_setViewpointCameraWithDurationAsync", Handle);
         System.Runtime.InteropServices.GCHandle thisHandle = System.Runtime.InteropServices.GCHandle.Alloc(this);
         System.IntPtr _innerError = System.IntPtr.Zero;
         System.IntPtr _retVal = CoreRT_SceneView_setViewpointCameraWithDurationAsync(Handle, camera.Handle, duration, &_innerError);
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(profileHandle_41, _retVal, _innerError);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, _retVal, _innerError);
         CoreTask result = CoreTask.PrivateCreateFromHandle(_retVal);
         // Same as in the other overload: only the view stays rooted while the task runs, not the
         // camera.
@@ -904,9 +904,9 @@ internal sealed partial class CoreSceneView : CoreGeoView
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_setTotalMemoryCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_setTotalMemoryCallback", Handle);
             CoreRT_SceneView_setTotalMemoryCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -931,9 +931,9 @@ internal sealed partial class CoreSceneView : CoreGeoView
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_setUsedMemoryCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SceneView_setUsedMemoryCallback", Handle);
             CoreRT_SceneView_setUsedMemoryCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

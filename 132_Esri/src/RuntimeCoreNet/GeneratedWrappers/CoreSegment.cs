@@ -49,9 +49,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            var logCallId = InteropTrace.Log.BeginNativeCall("CoreRT_Segment_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Segment_destroy", Handle);
             CoreRT_Segment_destroy(Handle, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(logCallId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         protected override void DisposeCallbacks()
@@ -71,11 +71,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr _errInfoHandle;
             // There is no wrapper yet, so the raw pointer is passed for tracing and for the native
             // type query.
-            var _logCallId = InteropTrace.Log.BeginNativeCall("CoreRT_Segment_getObjectType", ptr);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Segment_getObjectType", ptr);
             var _realReturnValue = CoreRT_Segment_getObjectType(ptr, &_errInfoHandle);
             // The result is an enum, not a handle, so the trace records IntPtr.Zero as the
             // returned handle.
-            InteropTrace.Log.EndNativeCall(_logCallId, IntPtr.Zero, _errInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _errInfoHandle);
             Interop.CheckError(_errInfoHandle, throwOnFailure: true);
             // The zero pointer was ruled out above, so the Internal factories, which do not test
             // for zero, only ever get a non-zero pointer.
@@ -101,9 +101,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr _errInfoHandle;
-                var _logCallId = InteropTrace.Log.BeginNativeCall("CoreRT_Segment_getEndPoint", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Segment_getEndPoint", Handle);
                 var _returnValue = CoreRT_Segment_getEndPoint(Handle, &_errInfoHandle);
-                InteropTrace.Log.EndNativeCall(_logCallId, _returnValue, _errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, _returnValue, _errInfoHandle);
                 // The returned handle is wrapped before the error check. A zero handle becomes
                 // null rather than an exception.
                 var _managedReturnValue = CorePoint.PrivateCreateFromHandle(_returnValue);
@@ -120,10 +120,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr _errInfoHandle;
-                var _logCallId = InteropTrace.Log.BeginNativeCall("CoreRT_Segment_getIsClosed", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Segment_getIsClosed", Handle);
                 // The native call returns a signed byte, and any non-zero value counts as true.
                 var _returnValue = (CoreRT_Segment_getIsClosed(Handle, &_errInfoHandle) != 0);
-                InteropTrace.Log.EndNativeCall(_logCallId, IntPtr.Zero, _errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _errInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(_errInfoHandle, throwOnFailure: true);
                 return _returnValue;
@@ -135,9 +135,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr _errInfoHandle;
-                var _logCallId = InteropTrace.Log.BeginNativeCall("CoreRT_Segment_getIsCurve", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Segment_getIsCurve", Handle);
                 var _returnValue = (CoreRT_Segment_getIsCurve(Handle, &_errInfoHandle) != 0);
-                InteropTrace.Log.EndNativeCall(_logCallId, IntPtr.Zero, _errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _errInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(_errInfoHandle, throwOnFailure: true);
                 return _returnValue;
@@ -153,9 +153,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr _errInfoHandle;
-                var _logCallId = InteropTrace.Log.BeginNativeCall("CoreRT_Segment_getObjectType", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Segment_getObjectType", Handle);
                 var _returnValue = CoreRT_Segment_getObjectType(Handle, &_errInfoHandle);
-                InteropTrace.Log.EndNativeCall(_logCallId, IntPtr.Zero, _errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _errInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(_errInfoHandle, throwOnFailure: true);
                 return _returnValue;
@@ -167,9 +167,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr _errInfoHandle;
-                var _logCallId = InteropTrace.Log.BeginNativeCall("CoreRT_Segment_getSpatialReference", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Segment_getSpatialReference", Handle);
                 var _returnValue = CoreRT_Segment_getSpatialReference(Handle, &_errInfoHandle);
-                InteropTrace.Log.EndNativeCall(_logCallId, _returnValue, _errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, _returnValue, _errInfoHandle);
                 var _managedReturnValue = CoreSpatialReference.PrivateCreateFromHandle(_returnValue);
                 GC.KeepAlive(this);
                 Interop.CheckError(_errInfoHandle, throwOnFailure: true);
@@ -182,9 +182,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr _errInfoHandle;
-                var _logCallId = InteropTrace.Log.BeginNativeCall("CoreRT_Segment_getStartPoint", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Segment_getStartPoint", Handle);
                 var _returnValue = CoreRT_Segment_getStartPoint(Handle, &_errInfoHandle);
-                InteropTrace.Log.EndNativeCall(_logCallId, _returnValue, _errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, _returnValue, _errInfoHandle);
                 var _managedReturnValue = CorePoint.PrivateCreateFromHandle(_returnValue);
                 GC.KeepAlive(this);
                 Interop.CheckError(_errInfoHandle, throwOnFailure: true);
@@ -199,9 +199,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe long GetHash()
         {
             IntPtr _errInfoHandle;
-            var _logCallId = InteropTrace.Log.BeginNativeCall("CoreRT_Segment_getHash", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Segment_getHash", Handle);
             var _returnValue = CoreRT_Segment_getHash(Handle, &_errInfoHandle);
-            InteropTrace.Log.EndNativeCall(_logCallId, IntPtr.Zero, _errInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _errInfoHandle);
             GC.KeepAlive(this);
             Interop.CheckError(_errInfoHandle, throwOnFailure: true);
             return _returnValue;
@@ -215,9 +215,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe bool Equals(CoreSegment right)
         {
             IntPtr _errInfoHandle;
-            var _logCallId = InteropTrace.Log.BeginNativeCall("CoreRT_Segment_isEqual", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Segment_isEqual", Handle);
             var _returnValue = (CoreRT_Segment_isEqual(Handle, right.Handle, &_errInfoHandle) != 0);
-            InteropTrace.Log.EndNativeCall(_logCallId, IntPtr.Zero, _errInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _errInfoHandle);
             GC.KeepAlive(this);
             // Both operands must survive until the native comparison returns.
             GC.KeepAlive(right);

@@ -31,9 +31,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            var logCallId = InteropTrace.Log.BeginNativeCall("CoreRT_SelectionProperties_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SelectionProperties_destroy", Handle);
             CoreRT_SelectionProperties_destroy(Handle, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(logCallId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         protected override void DisposeCallbacks()
@@ -71,9 +71,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr _returnValue;
             IntPtr _errInfoHandle;
-            var _logCallId = InteropTrace.Log.BeginNativeCall("CoreRT_SelectionProperties_create", System.IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SelectionProperties_create", System.IntPtr.Zero);
             _returnValue = CoreRT_SelectionProperties_create(&_errInfoHandle);
-            InteropTrace.Log.EndNativeCall(_logCallId, _returnValue, _errInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, _returnValue, _errInfoHandle);
             SetHandle(_returnValue);
             // On error, the wrapper is disposed before CheckError throws, so a failed construction
             // does not keep the object it received.
@@ -88,10 +88,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr _returnValue;
             IntPtr _errInfoHandle;
-            var _logCallId = InteropTrace.Log.BeginNativeCall("CoreRT_SelectionProperties_createWithColor", System.IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SelectionProperties_createWithColor", System.IntPtr.Zero);
             // A null color throws NullReferenceException before any native call is made.
             _returnValue = CoreRT_SelectionProperties_createWithColor(color.Handle, &_errInfoHandle);
-            InteropTrace.Log.EndNativeCall(_logCallId, _returnValue, _errInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, _returnValue, _errInfoHandle);
             // Keeps the color's native object alive until the native create has returned.
             GC.KeepAlive(color);
             SetHandle(_returnValue);
@@ -111,9 +111,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr _errInfoHandle;
-                var _logCallId = InteropTrace.Log.BeginNativeCall("CoreRT_SelectionProperties_getColor", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SelectionProperties_getColor", Handle);
                 var _returnValue = CoreRT_SelectionProperties_getColor(Handle, &_errInfoHandle);
-                InteropTrace.Log.EndNativeCall(_logCallId, _returnValue, _errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, _returnValue, _errInfoHandle);
                 var _managedReturnValue = CoreColor.PrivateCreateFromHandle(_returnValue);
                 GC.KeepAlive(this);
                 Interop.CheckError(_errInfoHandle, throwOnFailure: true);
@@ -122,11 +122,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr _errInfoHandle;
-                var _logCallId = InteropTrace.Log.BeginNativeCall("CoreRT_SelectionProperties_setColor", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SelectionProperties_setColor", Handle);
                 // A null value throws NullReferenceException here, before the trace entry is
                 // closed.
                 CoreRT_SelectionProperties_setColor(Handle, value.Handle, &_errInfoHandle);
-                InteropTrace.Log.EndNativeCall(_logCallId, IntPtr.Zero, _errInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _errInfoHandle);
                 GC.KeepAlive(this);
                 // Keeps the assigned color's native object alive until the native set has
                 // returned.

@@ -111,9 +111,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            var performanceCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaFacility_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaFacility_destroy", Handle);
             CoreRT_ServiceAreaFacility_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(performanceCallToken, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -154,11 +154,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr errorHandleIn = IntPtr.Zero;
             IntPtr internalReturnValue = IntPtr.Zero;
-            var performanceCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaFacility_createWithPoint", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaFacility_createWithPoint", IntPtr.Zero);
             internalReturnValue = CoreRT_ServiceAreaFacility_createWithPoint(point, &errorHandleIn);
             // For calls that return a handle, the handle itself is logged so the trace can tie the
             // call to the created object. Value-returning calls below log IntPtr.Zero instead.
-            InteropTrace.Log.EndNativeCall(performanceCallToken, internalReturnValue, errorHandleIn);
+            InteropTrace.Log.EndNativeCall(callId, internalReturnValue, errorHandleIn);
 
             // The point goes to native code as a raw handle, so nothing else keeps the managed
             // wrapper reachable during the call. Without this, its finalizer could destroy the
@@ -182,9 +182,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorHandleIn = IntPtr.Zero;
-                var performanceCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaFacility_getCurbApproach", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaFacility_getCurbApproach", Handle);
                 var internalReturnValue = CoreRT_ServiceAreaFacility_getCurbApproach(this, &errorHandleIn);
-                InteropTrace.Log.EndNativeCall(performanceCallToken, IntPtr.Zero, errorHandleIn);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandleIn);
 
                 // Only the raw handle of this object reaches native code. This call keeps the
                 // wrapper, and so its native object, alive until the call has returned. The same
@@ -201,9 +201,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorHandleIn = IntPtr.Zero;
-                var performanceCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaFacility_setCurbApproach", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaFacility_setCurbApproach", Handle);
                 CoreRT_ServiceAreaFacility_setCurbApproach(this, value, &errorHandleIn);
-                InteropTrace.Log.EndNativeCall(performanceCallToken, IntPtr.Zero, errorHandleIn);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandleIn);
 
                 GC.KeepAlive(this);
 
@@ -216,9 +216,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorHandleIn = IntPtr.Zero;
-                var performanceCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaFacility_getCurrentBearing", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaFacility_getCurrentBearing", Handle);
                 var internalReturnValue = CoreRT_ServiceAreaFacility_getCurrentBearing(this, &errorHandleIn);
-                InteropTrace.Log.EndNativeCall(performanceCallToken, IntPtr.Zero, errorHandleIn);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandleIn);
 
                 GC.KeepAlive(this);
 
@@ -229,9 +229,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorHandleIn = IntPtr.Zero;
-                var performanceCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaFacility_setCurrentBearing", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaFacility_setCurrentBearing", Handle);
                 CoreRT_ServiceAreaFacility_setCurrentBearing(this, value, &errorHandleIn);
-                InteropTrace.Log.EndNativeCall(performanceCallToken, IntPtr.Zero, errorHandleIn);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandleIn);
 
                 GC.KeepAlive(this);
 
@@ -244,9 +244,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorHandleIn = IntPtr.Zero;
-                var performanceCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaFacility_getCurrentBearingTolerance", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaFacility_getCurrentBearingTolerance", Handle);
                 var internalReturnValue = CoreRT_ServiceAreaFacility_getCurrentBearingTolerance(this, &errorHandleIn);
-                InteropTrace.Log.EndNativeCall(performanceCallToken, IntPtr.Zero, errorHandleIn);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandleIn);
 
                 GC.KeepAlive(this);
 
@@ -257,9 +257,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorHandleIn = IntPtr.Zero;
-                var performanceCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaFacility_setCurrentBearingTolerance", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaFacility_setCurrentBearingTolerance", Handle);
                 CoreRT_ServiceAreaFacility_setCurrentBearingTolerance(this, value, &errorHandleIn);
-                InteropTrace.Log.EndNativeCall(performanceCallToken, IntPtr.Zero, errorHandleIn);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandleIn);
 
                 GC.KeepAlive(this);
 
@@ -276,9 +276,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorHandleIn = IntPtr.Zero;
-                var performanceCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaFacility_getDistanceToNetworkLocation", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaFacility_getDistanceToNetworkLocation", Handle);
                 var internalReturnValue = CoreRT_ServiceAreaFacility_getDistanceToNetworkLocation(this, &errorHandleIn);
-                InteropTrace.Log.EndNativeCall(performanceCallToken, IntPtr.Zero, errorHandleIn);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandleIn);
 
                 GC.KeepAlive(this);
 
@@ -293,9 +293,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorHandleIn = IntPtr.Zero;
-                var performanceCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaFacility_getFacilityId", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaFacility_getFacilityId", Handle);
                 var internalReturnValue = CoreRT_ServiceAreaFacility_getFacilityId(this, &errorHandleIn);
-                InteropTrace.Log.EndNativeCall(performanceCallToken, IntPtr.Zero, errorHandleIn);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandleIn);
 
                 GC.KeepAlive(this);
 
@@ -306,9 +306,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorHandleIn = IntPtr.Zero;
-                var performanceCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaFacility_setFacilityId", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaFacility_setFacilityId", Handle);
                 CoreRT_ServiceAreaFacility_setFacilityId(this, value, &errorHandleIn);
-                InteropTrace.Log.EndNativeCall(performanceCallToken, IntPtr.Zero, errorHandleIn);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandleIn);
 
                 GC.KeepAlive(this);
 
@@ -321,9 +321,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorHandleIn = IntPtr.Zero;
-                var performanceCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaFacility_getGeometry", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaFacility_getGeometry", Handle);
                 var internalReturnValue = CoreRT_ServiceAreaFacility_getGeometry(this, &errorHandleIn);
-                InteropTrace.Log.EndNativeCall(performanceCallToken, internalReturnValue, errorHandleIn);
+                InteropTrace.Log.EndNativeCall(callId, internalReturnValue, errorHandleIn);
                 // The wrapper is built before the error check, and a zero handle yields null here
                 // rather than a wrapper. Callers must therefore handle a null Geometry.
                 var returnValueInstance = CorePoint.PrivateCreateFromHandle(internalReturnValue);
@@ -341,9 +341,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorHandleIn = IntPtr.Zero;
-                var performanceCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaFacility_getImpedanceCutoffs", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaFacility_getImpedanceCutoffs", Handle);
                 var internalReturnValue = CoreRT_ServiceAreaFacility_getImpedanceCutoffs(this, &errorHandleIn);
-                InteropTrace.Log.EndNativeCall(performanceCallToken, internalReturnValue, errorHandleIn);
+                InteropTrace.Log.EndNativeCall(callId, internalReturnValue, errorHandleIn);
                 // A zero handle from native code becomes a null CoreVector, not an empty one.
                 var returnValueInstance = CoreVector.PrivateCreateFromHandle(internalReturnValue);
 
@@ -356,11 +356,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorHandleIn = IntPtr.Zero;
-                var performanceCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaFacility_setImpedanceCutoffs", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaFacility_setImpedanceCutoffs", Handle);
                 // The vector is passed by handle, not copied element by element on the managed
                 // side.
                 CoreRT_ServiceAreaFacility_setImpedanceCutoffs(this, value, &errorHandleIn);
-                InteropTrace.Log.EndNativeCall(performanceCallToken, IntPtr.Zero, errorHandleIn);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandleIn);
 
                 GC.KeepAlive(this);
                 // Both the facility and the cutoff vector are passed as raw handles, so both must
@@ -379,9 +379,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorHandleIn = IntPtr.Zero;
-                var performanceCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaFacility_getLocationStatus", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaFacility_getLocationStatus", Handle);
                 var internalReturnValue = CoreRT_ServiceAreaFacility_getLocationStatus(this, &errorHandleIn);
-                InteropTrace.Log.EndNativeCall(performanceCallToken, IntPtr.Zero, errorHandleIn);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandleIn);
 
                 GC.KeepAlive(this);
 
@@ -396,12 +396,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorHandleIn = IntPtr.Zero;
-                var performanceCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaFacility_getName", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaFacility_getName", Handle);
                 // The native string result is converted inside the traced region, so conversion
                 // time is counted in the call trace. IntPtr.Zero is logged as the return value
                 // because the result is not a handle.
                 var internalReturnValue = Interop.ConvertString(CoreRT_ServiceAreaFacility_getName(this, &errorHandleIn));
-                InteropTrace.Log.EndNativeCall(performanceCallToken, IntPtr.Zero, errorHandleIn);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandleIn);
 
                 GC.KeepAlive(this);
 
@@ -412,11 +412,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorHandleIn = IntPtr.Zero;
-                var performanceCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaFacility_setName", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaFacility_setName", Handle);
                 // The value is handed over through Interop.PassStringToCore and then marshaled to
                 // UTF-8 by the import.
                 CoreRT_ServiceAreaFacility_setName(this, Interop.PassStringToCore(value), &errorHandleIn);
-                InteropTrace.Log.EndNativeCall(performanceCallToken, IntPtr.Zero, errorHandleIn);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandleIn);
 
                 GC.KeepAlive(this);
 
@@ -429,9 +429,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorHandleIn = IntPtr.Zero;
-                var performanceCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaFacility_getNavigationLatency", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaFacility_getNavigationLatency", Handle);
                 var internalReturnValue = CoreRT_ServiceAreaFacility_getNavigationLatency(this, &errorHandleIn);
-                InteropTrace.Log.EndNativeCall(performanceCallToken, IntPtr.Zero, errorHandleIn);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandleIn);
 
                 GC.KeepAlive(this);
 
@@ -442,9 +442,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorHandleIn = IntPtr.Zero;
-                var performanceCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaFacility_setNavigationLatency", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaFacility_setNavigationLatency", Handle);
                 CoreRT_ServiceAreaFacility_setNavigationLatency(this, value, &errorHandleIn);
-                InteropTrace.Log.EndNativeCall(performanceCallToken, IntPtr.Zero, errorHandleIn);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandleIn);
 
                 GC.KeepAlive(this);
 
@@ -457,9 +457,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorHandleIn = IntPtr.Zero;
-                var performanceCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaFacility_getNavigationSpeed", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaFacility_getNavigationSpeed", Handle);
                 var internalReturnValue = CoreRT_ServiceAreaFacility_getNavigationSpeed(this, &errorHandleIn);
-                InteropTrace.Log.EndNativeCall(performanceCallToken, IntPtr.Zero, errorHandleIn);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandleIn);
 
                 GC.KeepAlive(this);
 
@@ -470,9 +470,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorHandleIn = IntPtr.Zero;
-                var performanceCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaFacility_setNavigationSpeed", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaFacility_setNavigationSpeed", Handle);
                 CoreRT_ServiceAreaFacility_setNavigationSpeed(this, value, &errorHandleIn);
-                InteropTrace.Log.EndNativeCall(performanceCallToken, IntPtr.Zero, errorHandleIn);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandleIn);
 
                 GC.KeepAlive(this);
 
@@ -485,9 +485,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorHandleIn = IntPtr.Zero;
-                var performanceCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaFacility_getNetworkLocation", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaFacility_getNetworkLocation", Handle);
                 var internalReturnValue = CoreRT_ServiceAreaFacility_getNetworkLocation(this, &errorHandleIn);
-                InteropTrace.Log.EndNativeCall(performanceCallToken, internalReturnValue, errorHandleIn);
+                InteropTrace.Log.EndNativeCall(callId, internalReturnValue, errorHandleIn);
                 // A zero handle becomes null, so a facility without a network location reads back
                 // as null.
                 var returnValueInstance = CoreNetworkLocation.PrivateCreateFromHandle(internalReturnValue);
@@ -501,9 +501,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorHandleIn = IntPtr.Zero;
-                var performanceCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaFacility_setNetworkLocation", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaFacility_setNetworkLocation", Handle);
                 CoreRT_ServiceAreaFacility_setNetworkLocation(this, value, &errorHandleIn);
-                InteropTrace.Log.EndNativeCall(performanceCallToken, IntPtr.Zero, errorHandleIn);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandleIn);
 
                 GC.KeepAlive(this);
                 // The network location is kept alive for the same reason as the cutoff vector in
@@ -521,9 +521,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe double GetAddedCost(string attributeName)
         {
             IntPtr errorHandleIn = IntPtr.Zero;
-            var performanceCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaFacility_getAddedCost", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaFacility_getAddedCost", Handle);
             var internalReturnValue = CoreRT_ServiceAreaFacility_getAddedCost(this, Interop.PassStringToCore(attributeName), &errorHandleIn);
-            InteropTrace.Log.EndNativeCall(performanceCallToken, IntPtr.Zero, errorHandleIn);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandleIn);
 
             GC.KeepAlive(this);
 
@@ -539,9 +539,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetAddedCost(string attributeName, double addedCost)
         {
             IntPtr errorHandleIn = IntPtr.Zero;
-            var performanceCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaFacility_setAddedCost", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaFacility_setAddedCost", Handle);
             CoreRT_ServiceAreaFacility_setAddedCost(this, Interop.PassStringToCore(attributeName), addedCost, &errorHandleIn);
-            InteropTrace.Log.EndNativeCall(performanceCallToken, IntPtr.Zero, errorHandleIn);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandleIn);
 
             GC.KeepAlive(this);
 

@@ -25,11 +25,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             // The handle is read before destroy so the trace can still match it to the object
             // after the native side has freed it.
-            var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_destroy", Handle);
+            var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_destroy", Handle);
             CoreRT_ServiceAreaParameters_destroy((IntPtr)this, errorInfoHandle);
             // Logged as a destruction and not as EndNativeCall. The handle must not be treated as
             // live once this line runs.
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(__d_nativeCallId, Handle);                
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(callId, Handle);                
         }
 
         /// <summary>
@@ -106,13 +106,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // Must start at zero. CheckError treats a slot that is still zero as success, and
                 // the native call only writes to it on failure.
                 IntPtr errorInfoHandle = default;
-                var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getAccumulateAttributeNames", Handle);                
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getAccumulateAttributeNames", Handle);                
                 // The address of a local can be passed without pinning because stack locals are
                 // never moved by the garbage collector.
                 var retHandle = CoreRT_ServiceAreaParameters_getAccumulateAttributeNames((IntPtr)this, &errorInfoHandle);                
                 // The returned handle goes into the trace so it can be matched with later calls on
                 // that object. Calls that return nothing log IntPtr.Zero instead.
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, retHandle, errorInfoHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, retHandle, errorInfoHandle);                
                 // The handle is wrapped before the error check. A non-zero result therefore has a
                 // managed owner even if CheckError throws next.
                 CoreVector retVal = CoreVector.PrivateCreateFromHandle(retHandle);
@@ -130,12 +130,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 
                 IntPtr errorInfoHandle = default;
-                var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setAccumulateAttributeNames", Handle);                
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setAccumulateAttributeNames", Handle);                
                 // Only the raw handle of value reaches native code. The managed wrapper is held by
                 // the keep-alive below, not by this argument.
                 CoreRT_ServiceAreaParameters_setAccumulateAttributeNames((IntPtr)this, (IntPtr)value, &errorInfoHandle);                
                 // Setters return nothing, so the trace records IntPtr.Zero as the result.
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);                
                 GC.KeepAlive(this);
                 // Keeps the argument's wrapper reachable until the native call has returned, for
                 // the same reason as this object.
@@ -161,9 +161,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 
                 IntPtr errorInfoHandle = default;
-                var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getDefaultImpedanceCutoffs", Handle);                
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getDefaultImpedanceCutoffs", Handle);                
                 var retHandle = CoreRT_ServiceAreaParameters_getDefaultImpedanceCutoffs((IntPtr)this, &errorInfoHandle);                
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, retHandle, errorInfoHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, retHandle, errorInfoHandle);                
                 // Zero becomes null here, so callers must allow for a missing cutoff vector.
                 CoreVector retVal = CoreVector.PrivateCreateFromHandle(retHandle);
                 GC.KeepAlive(this);
@@ -174,9 +174,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 
                 IntPtr errorInfoHandle = default;
-                var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setDefaultImpedanceCutoffs", Handle);                
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setDefaultImpedanceCutoffs", Handle);                
                 CoreRT_ServiceAreaParameters_setDefaultImpedanceCutoffs((IntPtr)this, (IntPtr)value, &errorInfoHandle);                
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);                
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
@@ -203,11 +203,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 
                 IntPtr errorInfoHandle = default;
-                var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getGeometryAtCutoff", Handle);                
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getGeometryAtCutoff", Handle);                
                 // Nothing is wrapped here, so the trace gets IntPtr.Zero even though the call
                 // returns a value.
                 var retVal = CoreRT_ServiceAreaParameters_getGeometryAtCutoff((IntPtr)this, &errorInfoHandle);                
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);                
                 GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
                 return retVal;
@@ -216,11 +216,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 
                 IntPtr errorInfoHandle = default;
-                var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setGeometryAtCutoff", Handle);                
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setGeometryAtCutoff", Handle);                
                 // The enum is passed as is. Range checks on its value are left to native code and
                 // reported through the error slot.
                 CoreRT_ServiceAreaParameters_setGeometryAtCutoff((IntPtr)this, value, &errorInfoHandle);                
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);                
                 GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
             }
@@ -242,9 +242,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 
                 IntPtr errorInfoHandle = default;
-                var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getGeometryAtOverlap", Handle);                
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getGeometryAtOverlap", Handle);                
                 var retVal = CoreRT_ServiceAreaParameters_getGeometryAtOverlap((IntPtr)this, &errorInfoHandle);                
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);                
                 GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
                 return retVal;
@@ -253,9 +253,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 
                 IntPtr errorInfoHandle = default;
-                var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setGeometryAtOverlap", Handle);                
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setGeometryAtOverlap", Handle);                
                 CoreRT_ServiceAreaParameters_setGeometryAtOverlap((IntPtr)this, value, &errorInfoHandle);                
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);                
                 GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
             }
@@ -280,9 +280,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 
                 IntPtr errorInfoHandle = default;
-                var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getOutputSpatialReference", Handle);                
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getOutputSpatialReference", Handle);                
                 var retHandle = CoreRT_ServiceAreaParameters_getOutputSpatialReference((IntPtr)this, &errorInfoHandle);                
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, retHandle, errorInfoHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, retHandle, errorInfoHandle);                
                 // Wrapped before CheckError, like the other handle-returning getters.
                 CoreSpatialReference retVal = CoreSpatialReference.PrivateCreateFromHandle(retHandle);
                 GC.KeepAlive(this);
@@ -293,9 +293,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 
                 IntPtr errorInfoHandle = default;
-                var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setOutputSpatialReference", Handle);                
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setOutputSpatialReference", Handle);                
                 CoreRT_ServiceAreaParameters_setOutputSpatialReference((IntPtr)this, (IntPtr)value, &errorInfoHandle);                
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);                
                 GC.KeepAlive(this);
                 // The spatial reference wrapper must outlive the native call, or its handle could
                 // be released while native code copies from it.
@@ -323,9 +323,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 
                 IntPtr errorInfoHandle = default;
-                var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getPolygonBufferDistance", Handle);                
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getPolygonBufferDistance", Handle);                
                 var retVal = CoreRT_ServiceAreaParameters_getPolygonBufferDistance((IntPtr)this, &errorInfoHandle);                
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);                
                 GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
                 return retVal;
@@ -334,9 +334,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 
                 IntPtr errorInfoHandle = default;
-                var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setPolygonBufferDistance", Handle);                
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setPolygonBufferDistance", Handle);                
                 CoreRT_ServiceAreaParameters_setPolygonBufferDistance((IntPtr)this, value, &errorInfoHandle);                
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);                
                 GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
             }
@@ -360,9 +360,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 
                 IntPtr errorInfoHandle = default;
-                var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getPolygonDetail", Handle);                
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getPolygonDetail", Handle);                
                 var retVal = CoreRT_ServiceAreaParameters_getPolygonDetail((IntPtr)this, &errorInfoHandle);                
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);                
                 GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
                 return retVal;
@@ -371,9 +371,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 
                 IntPtr errorInfoHandle = default;
-                var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setPolygonDetail", Handle);                
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setPolygonDetail", Handle);                
                 CoreRT_ServiceAreaParameters_setPolygonDetail((IntPtr)this, value, &errorInfoHandle);                
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);                
                 GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
             }
@@ -398,11 +398,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 
                 IntPtr errorInfoHandle = default;
-                var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getReturnPointBarriers", Handle);                
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getReturnPointBarriers", Handle);                
                 // The comparison with zero happens inline, before the trace entry closes.
                 var retVal = 
                 CoreRT_ServiceAreaParameters_getReturnPointBarriers((IntPtr)this, &errorInfoHandle) != 0;                
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);                
                 GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
                 return retVal;
@@ -411,11 +411,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 
                 IntPtr errorInfoHandle = default;
-                var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setReturnPointBarriers", Handle);                
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setReturnPointBarriers", Handle);                
                 // true is sent as 1 and false as 0, so native code only ever receives those two
                 // values from this setter.
                 CoreRT_ServiceAreaParameters_setReturnPointBarriers((IntPtr)this, (sbyte)(value ? 1 : 0), &errorInfoHandle);                
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);                
                 GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
             }
@@ -436,10 +436,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 
                 IntPtr errorInfoHandle = default;
-                var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getReturnPolygonBarriers", Handle);                
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getReturnPolygonBarriers", Handle);                
                 var retVal = 
                 CoreRT_ServiceAreaParameters_getReturnPolygonBarriers((IntPtr)this, &errorInfoHandle) != 0;                
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);                
                 GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
                 return retVal;
@@ -448,9 +448,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 
                 IntPtr errorInfoHandle = default;
-                var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setReturnPolygonBarriers", Handle);                
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setReturnPolygonBarriers", Handle);                
                 CoreRT_ServiceAreaParameters_setReturnPolygonBarriers((IntPtr)this, (sbyte)(value ? 1 : 0), &errorInfoHandle);                
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);                
                 GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
             }
@@ -471,10 +471,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 
                 IntPtr errorInfoHandle = default;
-                var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getReturnPolygons", Handle);                
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getReturnPolygons", Handle);                
                 var retVal = 
                 CoreRT_ServiceAreaParameters_getReturnPolygons((IntPtr)this, &errorInfoHandle) != 0;                
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);                
                 GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
                 return retVal;
@@ -483,9 +483,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 
                 IntPtr errorInfoHandle = default;
-                var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setReturnPolygons", Handle);                
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setReturnPolygons", Handle);                
                 CoreRT_ServiceAreaParameters_setReturnPolygons((IntPtr)this, (sbyte)(value ? 1 : 0), &errorInfoHandle);                
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);                
                 GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
             }
@@ -506,10 +506,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 
                 IntPtr errorInfoHandle = default;
-                var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getReturnPolylineBarriers", Handle);                
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getReturnPolylineBarriers", Handle);                
                 var retVal = 
                 CoreRT_ServiceAreaParameters_getReturnPolylineBarriers((IntPtr)this, &errorInfoHandle) != 0;                
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);                
                 GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
                 return retVal;
@@ -518,9 +518,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 
                 IntPtr errorInfoHandle = default;
-                var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setReturnPolylineBarriers", Handle);                
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setReturnPolylineBarriers", Handle);                
                 CoreRT_ServiceAreaParameters_setReturnPolylineBarriers((IntPtr)this, (sbyte)(value ? 1 : 0), &errorInfoHandle);                
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);                
                 GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
             }
@@ -541,10 +541,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 
                 IntPtr errorInfoHandle = default;
-                var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getReturnPolylines", Handle);                
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getReturnPolylines", Handle);                
                 var retVal = 
                 CoreRT_ServiceAreaParameters_getReturnPolylines((IntPtr)this, &errorInfoHandle) != 0;                
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);                
                 GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
                 return retVal;
@@ -553,9 +553,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 
                 IntPtr errorInfoHandle = default;
-                var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setReturnPolylines", Handle);                
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setReturnPolylines", Handle);                
                 CoreRT_ServiceAreaParameters_setReturnPolylines((IntPtr)this, (sbyte)(value ? 1 : 0), &errorInfoHandle);                
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);                
                 GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
             }
@@ -580,9 +580,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 
                 IntPtr errorInfoHandle = default;
-                var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getStartTime", Handle);                
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getStartTime", Handle);                
                 var retHandle = CoreRT_ServiceAreaParameters_getStartTime((IntPtr)this, &errorInfoHandle);                
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, retHandle, errorInfoHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, retHandle, errorInfoHandle);                
                 // Zero becomes null, so an unset start time shows up as null here.
                 CoreDateTime retVal = CoreDateTime.PrivateCreateFromHandle(retHandle);
                 GC.KeepAlive(this);
@@ -593,9 +593,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 
                 IntPtr errorInfoHandle = default;
-                var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setStartTime", Handle);                
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setStartTime", Handle);                
                 CoreRT_ServiceAreaParameters_setStartTime((IntPtr)this, (IntPtr)value, &errorInfoHandle);                
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);                
                 GC.KeepAlive(this);
                 // Holds the date wrapper until the native call has finished with its handle.
                 GC.KeepAlive(value);
@@ -621,9 +621,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 
                 IntPtr errorInfoHandle = default;
-                var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getTravelDirection", Handle);                
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getTravelDirection", Handle);                
                 var retVal = CoreRT_ServiceAreaParameters_getTravelDirection((IntPtr)this, &errorInfoHandle);                
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);                
                 GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
                 return retVal;
@@ -632,9 +632,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 
                 IntPtr errorInfoHandle = default;
-                var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setTravelDirection", Handle);                
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setTravelDirection", Handle);                
                 CoreRT_ServiceAreaParameters_setTravelDirection((IntPtr)this, value, &errorInfoHandle);                
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);                
                 GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
             }
@@ -659,9 +659,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 
                 IntPtr errorInfoHandle = default;
-                var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getTravelMode", Handle);                
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getTravelMode", Handle);                
                 var retHandle = CoreRT_ServiceAreaParameters_getTravelMode((IntPtr)this, &errorInfoHandle);                
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, retHandle, errorInfoHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, retHandle, errorInfoHandle);                
                 // Wrapped before the error check so a returned handle always has an owner.
                 CoreTravelMode retVal = CoreTravelMode.PrivateCreateFromHandle(retHandle);
                 GC.KeepAlive(this);
@@ -672,9 +672,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 
                 IntPtr errorInfoHandle = default;
-                var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setTravelMode", Handle);                
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setTravelMode", Handle);                
                 CoreRT_ServiceAreaParameters_setTravelMode((IntPtr)this, (IntPtr)value, &errorInfoHandle);                
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);                
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
@@ -689,9 +689,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             
             IntPtr errorInfoHandle = default;
-            var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_clearFacilities", Handle);            
+            var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_clearFacilities", Handle);            
             CoreRT_ServiceAreaParameters_clearFacilities((IntPtr)this, &errorInfoHandle);            
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);            
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);            
             GC.KeepAlive(this);
             RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);                        
         }   
@@ -703,9 +703,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             
             IntPtr errorInfoHandle = default;
-            var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_clearPointBarriers", Handle);            
+            var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_clearPointBarriers", Handle);            
             CoreRT_ServiceAreaParameters_clearPointBarriers((IntPtr)this, &errorInfoHandle);            
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);            
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);            
             GC.KeepAlive(this);
             RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);                        
         }   
@@ -714,9 +714,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             
             IntPtr errorInfoHandle = default;
-            var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_clearPolygonBarriers", Handle);            
+            var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_clearPolygonBarriers", Handle);            
             CoreRT_ServiceAreaParameters_clearPolygonBarriers((IntPtr)this, &errorInfoHandle);            
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);            
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);            
             GC.KeepAlive(this);
             RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);                        
         }   
@@ -725,9 +725,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             
             IntPtr errorInfoHandle = default;
-            var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_clearPolylineBarriers", Handle);            
+            var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_clearPolylineBarriers", Handle);            
             CoreRT_ServiceAreaParameters_clearPolylineBarriers((IntPtr)this, &errorInfoHandle);            
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);            
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);            
             GC.KeepAlive(this);
             RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);                        
         }   
@@ -746,13 +746,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             
             IntPtr errorInfoHandle = default;
-            var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getSearchWhereClause", Handle);            
+            var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getSearchWhereClause", Handle);            
             // ConvertString runs inside the same expression as the native call. The returned text
             // is turned into a managed string before the trace entry closes and before the error
             // check.
             var retVal = RuntimeCoreNet.GeneratedWrappers.Interop.ConvertString(
             CoreRT_ServiceAreaParameters_getSearchWhereClause((IntPtr)this,RuntimeCoreNet.GeneratedWrappers.Interop.PassStringToCore( sourceName), &errorInfoHandle));            
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);            
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);            
             GC.KeepAlive(this);
             RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
             return retVal;
@@ -772,9 +772,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             
             IntPtr errorInfoHandle = default;
-            var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setFacilities", Handle);            
+            var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setFacilities", Handle);            
             CoreRT_ServiceAreaParameters_setFacilities((IntPtr)this,(IntPtr)facilities, &errorInfoHandle);            
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);            
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);            
             GC.KeepAlive(this);
             // Keeps the vector reachable until native code has returned from reading it.
             GC.KeepAlive(facilities);
@@ -795,9 +795,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             
             IntPtr errorInfoHandle = default;
-            var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setFacilitiesWithFeatureTable", Handle);            
+            var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setFacilitiesWithFeatureTable", Handle);            
             CoreRT_ServiceAreaParameters_setFacilitiesWithFeatureTable((IntPtr)this,(IntPtr)featureTable,(IntPtr)queryParameters, &errorInfoHandle);            
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);            
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);            
             GC.KeepAlive(this);
             // Both argument wrappers are kept alive together, since native code may read from both
             // during the call.
@@ -816,9 +816,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             
             IntPtr errorInfoHandle = default;
-            var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setPointBarriers", Handle);            
+            var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setPointBarriers", Handle);            
             CoreRT_ServiceAreaParameters_setPointBarriers((IntPtr)this,(IntPtr)pointBarriers, &errorInfoHandle);            
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);            
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);            
             GC.KeepAlive(this);
             GC.KeepAlive(pointBarriers);
             RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);                        
@@ -834,9 +834,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             
             IntPtr errorInfoHandle = default;
-            var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setPointBarriersWithFeatureTable", Handle);            
+            var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setPointBarriersWithFeatureTable", Handle);            
             CoreRT_ServiceAreaParameters_setPointBarriersWithFeatureTable((IntPtr)this,(IntPtr)featureTable,(IntPtr)queryParameters, &errorInfoHandle);            
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);            
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);            
             GC.KeepAlive(this);
             GC.KeepAlive(featureTable);
             GC.KeepAlive(queryParameters);
@@ -853,9 +853,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             
             IntPtr errorInfoHandle = default;
-            var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setPolygonBarriers", Handle);            
+            var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setPolygonBarriers", Handle);            
             CoreRT_ServiceAreaParameters_setPolygonBarriers((IntPtr)this,(IntPtr)polygonBarriers, &errorInfoHandle);            
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);            
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);            
             GC.KeepAlive(this);
             GC.KeepAlive(polygonBarriers);
             RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);                        
@@ -871,9 +871,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             
             IntPtr errorInfoHandle = default;
-            var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setPolygonBarriersWithFeatureTable", Handle);            
+            var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setPolygonBarriersWithFeatureTable", Handle);            
             CoreRT_ServiceAreaParameters_setPolygonBarriersWithFeatureTable((IntPtr)this,(IntPtr)featureTable,(IntPtr)queryParameters, &errorInfoHandle);            
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);            
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);            
             GC.KeepAlive(this);
             GC.KeepAlive(featureTable);
             GC.KeepAlive(queryParameters);
@@ -890,9 +890,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             
             IntPtr errorInfoHandle = default;
-            var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setPolylineBarriers", Handle);            
+            var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setPolylineBarriers", Handle);            
             CoreRT_ServiceAreaParameters_setPolylineBarriers((IntPtr)this,(IntPtr)lineBarriers, &errorInfoHandle);            
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);            
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);            
             GC.KeepAlive(this);
             GC.KeepAlive(lineBarriers);
             RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);                        
@@ -908,9 +908,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             
             IntPtr errorInfoHandle = default;
-            var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setPolylineBarriersWithFeatureTable", Handle);            
+            var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setPolylineBarriersWithFeatureTable", Handle);            
             CoreRT_ServiceAreaParameters_setPolylineBarriersWithFeatureTable((IntPtr)this,(IntPtr)featureTable,(IntPtr)queryParameters, &errorInfoHandle);            
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);            
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);            
             GC.KeepAlive(this);
             GC.KeepAlive(featureTable);
             GC.KeepAlive(queryParameters);
@@ -931,11 +931,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             
             IntPtr errorInfoHandle = default;
-            var __d_nativeCallId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setSearchWhereClause", Handle);            
+            var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setSearchWhereClause", Handle);            
             // Each string goes through PassStringToCore separately, so the argument order here
             // must match the native parameter order.
             CoreRT_ServiceAreaParameters_setSearchWhereClause((IntPtr)this,RuntimeCoreNet.GeneratedWrappers.Interop.PassStringToCore( sourceName),RuntimeCoreNet.GeneratedWrappers.Interop.PassStringToCore( searchWhereClause), &errorInfoHandle);            
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__d_nativeCallId, IntPtr.Zero, errorInfoHandle);            
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);            
             GC.KeepAlive(this);
             RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);                        
         }   

@@ -25,9 +25,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             // The index returned here links this destroy call to its trace entry, which
             // HandleDestroyed then closes.
-            var abortIndex = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaPolygon_destroy", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaPolygon_destroy", this.Handle);
             CoreRT_ServiceAreaPolygon_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(abortIndex, this.Handle);
+            InteropTrace.Log.HandleDestroyed(callId, this.Handle);
         }
         protected override void DisposeCallbacks()
         {
@@ -58,10 +58,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle; long abortIndex = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaPolygon_getFromImpedanceCutoff", this.Handle);
+                IntPtr errorInfoHandle; long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaPolygon_getFromImpedanceCutoff", this.Handle);
                 double fromImpedanceCutoffResult = CoreRT_ServiceAreaPolygon_getFromImpedanceCutoff(this, &errorInfoHandle);
                 // A double result carries no handle to trace, so zero is logged in its place.
-                InteropTrace.Log.EndNativeCall(abortIndex, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 // Keeps this wrapper reachable until the native call has returned, so it cannot be
                 // finalized while native code is still using its handle.
                 GC.KeepAlive(this);
@@ -73,9 +73,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle; long abortIndex = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaPolygon_getGeometry", this.Handle);
+                IntPtr errorInfoHandle; long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaPolygon_getGeometry", this.Handle);
                 var geometryResult = CoreRT_ServiceAreaPolygon_getGeometry(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(abortIndex, geometryResult, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, geometryResult, errorInfoHandle);
                 // Each read wraps the returned handle in a new object, so two reads give two
                 // distinct wrappers. Wrapping happens before the error check, so the handle
                 // already has an owner when the check runs.
@@ -89,9 +89,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle; long abortIndex = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaPolygon_getToImpedanceCutoff", this.Handle);
+                IntPtr errorInfoHandle; long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaPolygon_getToImpedanceCutoff", this.Handle);
                 double toImpedanceCutoffResult = CoreRT_ServiceAreaPolygon_getToImpedanceCutoff(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(abortIndex, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
                 return toImpedanceCutoffResult;

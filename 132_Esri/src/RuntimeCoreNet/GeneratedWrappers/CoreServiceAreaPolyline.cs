@@ -27,9 +27,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         }
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            var abortIndex = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaPolyline_destroy", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaPolyline_destroy", this.Handle);
             CoreRT_ServiceAreaPolyline_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(abortIndex, this.Handle);
+            InteropTrace.Log.HandleDestroyed(callId, this.Handle);
         }
         protected override void DisposeCallbacks()
         {
@@ -59,9 +59,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle; long abortIndex = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaPolyline_getFromNetworkLocation", this.Handle);
+                IntPtr errorInfoHandle; long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaPolyline_getFromNetworkLocation", this.Handle);
                 var fromNetworkLocationResult = CoreRT_ServiceAreaPolyline_getFromNetworkLocation(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(abortIndex, fromNetworkLocationResult, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, fromNetworkLocationResult, errorInfoHandle);
                 // Null when native code returns a zero handle, so a missing location reaches
                 // callers as null.
                 var result = CoreNetworkLocation.PrivateCreateFromHandle(fromNetworkLocationResult);
@@ -74,9 +74,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle; long abortIndex = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaPolyline_getGeometry", this.Handle);
+                IntPtr errorInfoHandle; long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaPolyline_getGeometry", this.Handle);
                 var geometryResult = CoreRT_ServiceAreaPolyline_getGeometry(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(abortIndex, geometryResult, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, geometryResult, errorInfoHandle);
                 // Wrapped before CheckError, so the returned handle already has an owning wrapper
                 // when the error is checked.
                 var result = CorePolyline.PrivateCreateFromHandle(geometryResult);
@@ -89,9 +89,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle; long abortIndex = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaPolyline_getToNetworkLocation", this.Handle);
+                IntPtr errorInfoHandle; long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaPolyline_getToNetworkLocation", this.Handle);
                 var toNetworkLocationResult = CoreRT_ServiceAreaPolyline_getToNetworkLocation(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(abortIndex, toNetworkLocationResult, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, toNetworkLocationResult, errorInfoHandle);
                 var result = CoreNetworkLocation.PrivateCreateFromHandle(toNetworkLocationResult);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
@@ -104,10 +104,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public unsafe double GetFromCumulativeCost(string? attributeName)
         {
-            IntPtr errorInfoHandle; long abortIndex = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaPolyline_getFromCumulativeCost", this.Handle);
+            IntPtr errorInfoHandle; long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaPolyline_getFromCumulativeCost", this.Handle);
             double fromCumulativeCostResult = CoreRT_ServiceAreaPolyline_getFromCumulativeCost(this, Interop.PassStringToCore(attributeName), &errorInfoHandle);
             // A double carries no handle, so zero is logged as the result.
-            InteropTrace.Log.EndNativeCall(abortIndex, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             // Keeps this wrapper reachable until the native call has returned, so its handle
             // cannot be finalized mid-call.
             GC.KeepAlive(this);
@@ -119,9 +119,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public unsafe double GetToCumulativeCost(string? attributeName)
         {
-            IntPtr errorInfoHandle; long abortIndex = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaPolyline_getToCumulativeCost", this.Handle);
+            IntPtr errorInfoHandle; long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaPolyline_getToCumulativeCost", this.Handle);
             double toCumulativeCostResult = CoreRT_ServiceAreaPolyline_getToCumulativeCost(this, Interop.PassStringToCore(attributeName), &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(abortIndex, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle, true);
             return toCumulativeCostResult;

@@ -33,9 +33,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             // The trace index pairs this destroy with HandleDestroyed. Errors are written to the
             // caller-supplied handle and are not checked here.
-            var abortIndex = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaResult_destroy", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaResult_destroy", this.Handle);
             CoreRT_ServiceAreaResult_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(abortIndex, this.Handle);
+            InteropTrace.Log.HandleDestroyed(callId, this.Handle);
         }
         /// <summary>
         /// This type registers no callbacks, so there is nothing to release.
@@ -72,9 +72,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle; long abortIndex = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaResult_getFacilities", this.Handle);
+                IntPtr errorInfoHandle; long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaResult_getFacilities", this.Handle);
                 var facilitiesResult = CoreRT_ServiceAreaResult_getFacilities(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(abortIndex, facilitiesResult, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, facilitiesResult, errorInfoHandle);
                 var result = CoreArray.PrivateCreateFromHandle(facilitiesResult);
                 // Keeps this wrapper reachable until the native call has returned, so it cannot be
                 // finalized while its handle is in use.
@@ -87,9 +87,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle; long abortIndex = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaResult_getMessages", this.Handle);
+                IntPtr errorInfoHandle; long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaResult_getMessages", this.Handle);
                 var messagesResult = CoreRT_ServiceAreaResult_getMessages(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(abortIndex, messagesResult, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, messagesResult, errorInfoHandle);
                 var result = CoreArray.PrivateCreateFromHandle(messagesResult);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
@@ -100,9 +100,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle; long abortIndex = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaResult_getPointBarriers", this.Handle);
+                IntPtr errorInfoHandle; long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaResult_getPointBarriers", this.Handle);
                 var pointBarriersResult = CoreRT_ServiceAreaResult_getPointBarriers(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(abortIndex, pointBarriersResult, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, pointBarriersResult, errorInfoHandle);
                 var result = CoreArray.PrivateCreateFromHandle(pointBarriersResult);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
@@ -113,9 +113,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle; long abortIndex = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaResult_getPolygonBarriers", this.Handle);
+                IntPtr errorInfoHandle; long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaResult_getPolygonBarriers", this.Handle);
                 var polygonBarriersResult = CoreRT_ServiceAreaResult_getPolygonBarriers(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(abortIndex, polygonBarriersResult, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, polygonBarriersResult, errorInfoHandle);
                 var result = CoreArray.PrivateCreateFromHandle(polygonBarriersResult);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
@@ -126,9 +126,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle; long abortIndex = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaResult_getPolylineBarriers", this.Handle);
+                IntPtr errorInfoHandle; long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaResult_getPolylineBarriers", this.Handle);
                 var polylineBarriersResult = CoreRT_ServiceAreaResult_getPolylineBarriers(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(abortIndex, polylineBarriersResult, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, polylineBarriersResult, errorInfoHandle);
                 var result = CoreArray.PrivateCreateFromHandle(polylineBarriersResult);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
@@ -141,9 +141,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public unsafe CoreArray? GetResultPolygons(int facilityIndex)
         {
-            IntPtr errorInfoHandle; long abortIndex = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaResult_getResultPolygons", this.Handle);
+            IntPtr errorInfoHandle; long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaResult_getResultPolygons", this.Handle);
             var resultPolygonsResult = CoreRT_ServiceAreaResult_getResultPolygons(this, facilityIndex, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(abortIndex, resultPolygonsResult, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, resultPolygonsResult, errorInfoHandle);
             // Wrapped before CheckError, so a returned handle already has an owning wrapper when
             // the check runs.
             var __result = CoreArray.PrivateCreateFromHandle(resultPolygonsResult);
@@ -157,9 +157,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public unsafe CoreArray? GetResultPolylines(int facilityIndex)
         {
-            IntPtr errorInfoHandle; long abortIndex = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaResult_getResultPolylines", this.Handle);
+            IntPtr errorInfoHandle; long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaResult_getResultPolylines", this.Handle);
             var resultPolylinesResult = CoreRT_ServiceAreaResult_getResultPolylines(this, facilityIndex, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(abortIndex, resultPolylinesResult, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, resultPolylinesResult, errorInfoHandle);
             var __result = CoreArray.PrivateCreateFromHandle(resultPolylinesResult);
             GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle, true);

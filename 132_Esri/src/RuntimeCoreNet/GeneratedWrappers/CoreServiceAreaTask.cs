@@ -25,9 +25,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTask_setDoneLoadingCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTask_setDoneLoadingCallback", Handle);
             CoreRT_ServiceAreaTask_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -52,9 +52,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTask_setLoadStatusChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTask_setLoadStatusChangedCallback", Handle);
             CoreRT_ServiceAreaTask_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -82,9 +82,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
     
         protected override void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            var methodHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTask_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTask_destroy", Handle);
             CoreRT_ServiceAreaTask_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(methodHandle, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
     
         /// <summary>
@@ -144,10 +144,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public CoreServiceAreaTask(CoreTransportationNetworkDataset dataset) : this(System.IntPtr.Zero)
         {
-            var methodHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTask_createWithDataset", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTask_createWithDataset", IntPtr.Zero);
             IntPtr __errorInfoHandle;
             var __result = CoreRT_ServiceAreaTask_createWithDataset(dataset, &__errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(methodHandle, __result, __errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result, __errorInfoHandle);
             // Only the dataset's handle crosses into native code. Keeping the managed wrapper
             // alive until here stops its finalizer from destroying that handle mid-call.
             GC.KeepAlive(dataset);
@@ -161,10 +161,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         }
         public CoreServiceAreaTask(String pathToDatabase, String networkName) : this(System.IntPtr.Zero)
         {
-            var methodHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTask_createWithGeodatabase", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTask_createWithGeodatabase", IntPtr.Zero);
             IntPtr __errorInfoHandle;
             var __result = CoreRT_ServiceAreaTask_createWithGeodatabase(Interop.PassStringToCore(pathToDatabase), Interop.PassStringToCore(networkName), &__errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(methodHandle, __result, __errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result, __errorInfoHandle);
             SetHandle(__result);
             if(__errorInfoHandle != IntPtr.Zero) Dispose();
             Interop.CheckError(__errorInfoHandle);
@@ -172,10 +172,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
     
         public CoreServiceAreaTask(String url) : this(System.IntPtr.Zero)
         {
-            var methodHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTask_createWithURL", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTask_createWithURL", IntPtr.Zero);
             IntPtr __errorInfoHandle;
             var __result = CoreRT_ServiceAreaTask_createWithURL(Interop.PassStringToCore(url), &__errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(methodHandle, __result, __errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result, __errorInfoHandle);
             SetHandle(__result);
             if(__errorInfoHandle != IntPtr.Zero) Dispose();
             Interop.CheckError(__errorInfoHandle);
@@ -183,10 +183,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         public string APIKey {
             get {
-                var methodHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTask_getAPIKey", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTask_getAPIKey", Handle);
                 IntPtr __errorInfoHandle;
                 var __result = Interop.ConvertString(CoreRT_ServiceAreaTask_getAPIKey(this, &__errorInfoHandle));
-                InteropTrace.Log.EndNativeCall(methodHandle, IntPtr.Zero, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
                 // Keeps this wrapper, and so its native handle, alive until the native call has
                 // finished. The same holds in every member below.
                 GC.KeepAlive(this);
@@ -194,10 +194,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 return __result;
             }
             set {
-                var methodHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTask_setAPIKey", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTask_setAPIKey", Handle);
                 IntPtr __errorInfoHandle;
                 CoreRT_ServiceAreaTask_setAPIKey(this, Interop.PassStringToCore(value), &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(methodHandle, IntPtr.Zero, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle);
             }
@@ -205,10 +205,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
     
         public string URL {
             get {
-                var methodHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTask_getURL", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTask_getURL", Handle);
                 IntPtr __errorInfoHandle;
                 var __result = Interop.ConvertString(CoreRT_ServiceAreaTask_getURL(this, &__errorInfoHandle));
-                InteropTrace.Log.EndNativeCall(methodHandle, IntPtr.Zero, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle);
                 return __result;
@@ -217,10 +217,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
     
         public CoreError LoadError {
             get {
-                var methodHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTask_getLoadError", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTask_getLoadError", Handle);
                 IntPtr __errorInfoHandle;
                 var __resultHandle = CoreRT_ServiceAreaTask_getLoadError(this, &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(methodHandle, __resultHandle, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, __resultHandle, __errorInfoHandle);
                 var __result = CoreError.PrivateCreateFromHandle(__resultHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle);
@@ -230,10 +230,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
     
         public CoreLoadStatus LoadStatus {
             get {
-                var methodHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTask_getLoadStatus", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTask_getLoadStatus", Handle);
                 IntPtr __errorInfoHandle;
                 var __result = CoreRT_ServiceAreaTask_getLoadStatus(this, &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(methodHandle, IntPtr.Zero, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle);
                 return __result;
@@ -242,10 +242,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
     
         public CoreServiceAreaTaskInfo ServiceAreaTaskInfo {
             get {
-                var methodHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTask_getServiceAreaTaskInfo", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTask_getServiceAreaTaskInfo", Handle);
                 IntPtr __errorInfoHandle;
                 var __resultHandle = CoreRT_ServiceAreaTask_getServiceAreaTaskInfo(this, &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(methodHandle, __resultHandle, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, __resultHandle, __errorInfoHandle);
                 var __result = CoreServiceAreaTaskInfo.PrivateCreateFromHandle(__resultHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle);
@@ -255,10 +255,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
     
         public CoreTransportationNetworkDataset TransportationNetworkDataset {
             get {
-                var methodHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTask_getTransportationNetworkDataset", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTask_getTransportationNetworkDataset", Handle);
                 IntPtr __errorInfoHandle;
                 var __resultHandle = CoreRT_ServiceAreaTask_getTransportationNetworkDataset(this, &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(methodHandle, __resultHandle, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, __resultHandle, __errorInfoHandle);
                 var __result = CoreTransportationNetworkDataset.PrivateCreateFromHandle(__resultHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle);
@@ -280,8 +280,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // Wrapped before the listener check so the native load error is released whether or
             // not anyone receives it.
             var __loadError = CoreError.PrivateCreateFromHandle(loadError);
-            var __registration = InteropTrace.Log.BeginCallback("Loadable_doneLoading", __target != null ? __target.Handle : IntPtr.Zero);
-            InteropTrace.Log.HandleReceived(__registration, nameof(CoreError), loadError);
+            var callId = InteropTrace.Log.BeginCallback("Loadable_doneLoading", __target != null ? __target.Handle : IntPtr.Zero);
+            InteropTrace.Log.HandleReceived(callId, nameof(CoreError), loadError);
             // A live listener takes the error wrapper. Otherwise it is disposed here, since
             // nothing else refers to it.
             if (__target != null && __target._weakDoneLoadingCallback != null && __target._weakDoneLoadingCallback.TryGetTarget(out var __callback)) {
@@ -290,7 +290,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // Holds the target until the listener returns, so it cannot be finalized while its own
             // callback runs.
             GC.KeepAlive(__target);
-            InteropTrace.Log.EndCallback(__registration);
+            InteropTrace.Log.EndCallback(callId);
         }
     
         [UnmanagedCallersOnly(CallConvs = new[] { typeof(System.Runtime.CompilerServices.CallConvCdecl) })]
@@ -300,33 +300,33 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // done-loading path.
             var __target = GCHandle.FromIntPtr(targetHandle).Target as CoreServiceAreaTask;
             var __loadStatus = loadStatus;
-            var __registration = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", __target != null ? __target.Handle : IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", __target != null ? __target.Handle : IntPtr.Zero);
             if (__target != null && __target._weakLoadStatusChangedCallback != null && __target._weakLoadStatusChangedCallback.TryGetTarget(out var __callback)) {
                 __callback.LoadStatusChanged( __loadStatus);
             }
             GC.KeepAlive(__target);
-            InteropTrace.Log.EndCallback(__registration);
+            InteropTrace.Log.EndCallback(callId);
         }
     
         public void CancelLoad()
         {
-            var methodHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTask_cancelLoad", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTask_cancelLoad", Handle);
             IntPtr __errorInfoHandle;
             CoreRT_ServiceAreaTask_cancelLoad(this, &__errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(methodHandle, IntPtr.Zero, __errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
             GC.KeepAlive(this);
             Interop.CheckError(__errorInfoHandle);
         }
     
         public CoreTask CreateDefaultParametersAsync()
         {
-            var methodHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTask_createDefaultParametersAsync", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTask_createDefaultParametersAsync", Handle);
             // Strong handle on this wrapper for the whole async operation. It stops collection,
             // and so destruction of the native task object, before the returned task completes.
             GCHandle __thisHandle = GCHandle.Alloc(this);
             IntPtr __errorInfoHandle;
             var __resultHandle = CoreRT_ServiceAreaTask_createDefaultParametersAsync(this, &__errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(methodHandle, __resultHandle, __errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, __resultHandle, __errorInfoHandle);
             var __result = CoreTask.PrivateCreateFromHandle(__resultHandle);
             if (__result != null)
             {
@@ -350,20 +350,20 @@ namespace RuntimeCoreNet.GeneratedWrappers
     
         public void Load()
         {
-            var methodHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTask_load", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTask_load", Handle);
             IntPtr __errorInfoHandle;
             CoreRT_ServiceAreaTask_load(this, &__errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(methodHandle, IntPtr.Zero, __errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
             GC.KeepAlive(this);
             Interop.CheckError(__errorInfoHandle);
         }
     
         public void RetryLoad()
         {
-            var methodHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTask_retryLoad", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTask_retryLoad", Handle);
             IntPtr __errorInfoHandle;
             CoreRT_ServiceAreaTask_retryLoad(this, &__errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(methodHandle, IntPtr.Zero, __errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
             GC.KeepAlive(this);
             Interop.CheckError(__errorInfoHandle);
         }
@@ -374,10 +374,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public void SetResourceProvider(CoreResourceProvider resourceProvider)
         {
-            var methodHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTask_setResourceProvider", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTask_setResourceProvider", Handle);
             IntPtr __errorInfoHandle;
             CoreRT_ServiceAreaTask_setResourceProvider(this, resourceProvider, &__errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(methodHandle, IntPtr.Zero, __errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
             GC.KeepAlive(this);
             GC.KeepAlive(resourceProvider);
             Interop.CheckError(__errorInfoHandle);
@@ -385,13 +385,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
     
         public CoreTask SolveServiceAreaAsync(CoreServiceAreaParameters serviceAreaParameters)
         {
-            var methodHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTask_solveServiceAreaAsync", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTask_solveServiceAreaAsync", Handle);
             // Same lifetime rule as CreateDefaultParametersAsync: this wrapper stays pinned until
             // the solve task completes.
             GCHandle __thisHandle = GCHandle.Alloc(this);
             IntPtr __errorInfoHandle;
             var __resultHandle = CoreRT_ServiceAreaTask_solveServiceAreaAsync(this, serviceAreaParameters, &__errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(methodHandle, __resultHandle, __errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, __resultHandle, __errorInfoHandle);
             var __result = CoreTask.PrivateCreateFromHandle(__resultHandle);
             // Parameters only need to survive the native call that receives their handle. After
             // that, native code holds its own reference or none.

@@ -62,13 +62,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            var logging = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTaskInfo_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTaskInfo_destroy", Handle);
             // Errors from destruction go into the caller's error pointer and are not checked here.
             // The caller decides how a failed destroy is reported.
             CoreRT_ServiceAreaTaskInfo_destroy((IntPtr)this, errorInfoHandle);
             // Handle is read here only as a value for the trace entry, after the native object has
             // been destroyed.
-            InteropTrace.Log.HandleDestroyed(logging, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -105,12 +105,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var logging = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTaskInfo_getAccumulateAttributeNames", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTaskInfo_getAccumulateAttributeNames", Handle);
                 IntPtr outError;
                 var retVal = CoreRT_ServiceAreaTaskInfo_getAccumulateAttributeNames((IntPtr)this, &outError);
                 // Handle-returning getters log the returned handle so it can be matched with later
                 // calls on that handle in the trace.
-                InteropTrace.Log.EndNativeCall(logging, retVal, outError);
+                InteropTrace.Log.EndNativeCall(callId, retVal, outError);
                 // The returned handle is wrapped before the error check, so any handle the native
                 // side hands back already has a managed owner when the check runs.
                 var result2 = CoreArray.PrivateCreateFromHandle(retVal);
@@ -130,10 +130,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var logging = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTaskInfo_getCostAttributes", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTaskInfo_getCostAttributes", Handle);
                 IntPtr outError;
                 var retVal = CoreRT_ServiceAreaTaskInfo_getCostAttributes((IntPtr)this, &outError);
-                InteropTrace.Log.EndNativeCall(logging, retVal, outError);
+                InteropTrace.Log.EndNativeCall(callId, retVal, outError);
                 var result2 = CoreDictionary.PrivateCreateFromHandle(retVal);
                 GC.KeepAlive(this);
                 Interop.CheckError(outError);
@@ -145,10 +145,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var logging = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTaskInfo_getDefaultImpedanceCutoffs", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTaskInfo_getDefaultImpedanceCutoffs", Handle);
                 IntPtr outError;
                 var retVal = CoreRT_ServiceAreaTaskInfo_getDefaultImpedanceCutoffs((IntPtr)this, &outError);
-                InteropTrace.Log.EndNativeCall(logging, retVal, outError);
+                InteropTrace.Log.EndNativeCall(callId, retVal, outError);
                 var result2 = CoreArray.PrivateCreateFromHandle(retVal);
                 GC.KeepAlive(this);
                 Interop.CheckError(outError);
@@ -160,12 +160,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var logging = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTaskInfo_getDefaultTravelModeName", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTaskInfo_getDefaultTravelModeName", Handle);
                 IntPtr outError;
                 var result = Interop.ConvertString(CoreRT_ServiceAreaTaskInfo_getDefaultTravelModeName((IntPtr)this, &outError));
                 // Nothing handle-valued comes back, so zero is logged. The native string is
                 // already converted to a managed string inside the call expression above.
-                InteropTrace.Log.EndNativeCall(logging, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return result;
@@ -176,12 +176,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var logging = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTaskInfo_getGeometryAtCutoff", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTaskInfo_getGeometryAtCutoff", Handle);
                 IntPtr outError;
                 // Returned by value, so there is no handle to wrap, own or release. The same holds
                 // for the enum and double getters.
                 var retVal = CoreRT_ServiceAreaTaskInfo_getGeometryAtCutoff((IntPtr)this, &outError);
-                InteropTrace.Log.EndNativeCall(logging, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return retVal;
@@ -192,10 +192,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var logging = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTaskInfo_getGeometryAtOverlap", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTaskInfo_getGeometryAtOverlap", Handle);
                 IntPtr outError;
                 var retVal = CoreRT_ServiceAreaTaskInfo_getGeometryAtOverlap((IntPtr)this, &outError);
-                InteropTrace.Log.EndNativeCall(logging, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return retVal;
@@ -206,10 +206,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var logging = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTaskInfo_getMaxLocatingDistance", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTaskInfo_getMaxLocatingDistance", Handle);
                 IntPtr outError;
                 var retVal = CoreRT_ServiceAreaTaskInfo_getMaxLocatingDistance((IntPtr)this, &outError);
-                InteropTrace.Log.EndNativeCall(logging, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return retVal;
@@ -220,10 +220,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var logging = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTaskInfo_getNetworkName", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTaskInfo_getNetworkName", Handle);
                 IntPtr outError;
                 var result = Interop.ConvertString(CoreRT_ServiceAreaTaskInfo_getNetworkName((IntPtr)this, &outError));
-                InteropTrace.Log.EndNativeCall(logging, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return result;
@@ -234,10 +234,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var logging = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTaskInfo_getOutputSpatialReference", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTaskInfo_getOutputSpatialReference", Handle);
                 IntPtr outError;
                 var retVal = CoreRT_ServiceAreaTaskInfo_getOutputSpatialReference((IntPtr)this, &outError);
-                InteropTrace.Log.EndNativeCall(logging, retVal, outError);
+                InteropTrace.Log.EndNativeCall(callId, retVal, outError);
                 // The spatial reference handle is wrapped like the collection getters, so the same
                 // ownership rule applies.
                 var result2 = CoreSpatialReference.PrivateCreateFromHandle(retVal);
@@ -251,10 +251,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var logging = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTaskInfo_getPolygonBufferDistance", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTaskInfo_getPolygonBufferDistance", Handle);
                 IntPtr outError;
                 var retVal = CoreRT_ServiceAreaTaskInfo_getPolygonBufferDistance((IntPtr)this, &outError);
-                InteropTrace.Log.EndNativeCall(logging, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return retVal;
@@ -265,10 +265,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var logging = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTaskInfo_getPolygonDetail", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTaskInfo_getPolygonDetail", Handle);
                 IntPtr outError;
                 var retVal = CoreRT_ServiceAreaTaskInfo_getPolygonDetail((IntPtr)this, &outError);
-                InteropTrace.Log.EndNativeCall(logging, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return retVal;
@@ -279,10 +279,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var logging = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTaskInfo_getRestrictionAttributes", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTaskInfo_getRestrictionAttributes", Handle);
                 IntPtr outError;
                 var retVal = CoreRT_ServiceAreaTaskInfo_getRestrictionAttributes((IntPtr)this, &outError);
-                InteropTrace.Log.EndNativeCall(logging, retVal, outError);
+                InteropTrace.Log.EndNativeCall(callId, retVal, outError);
                 var result2 = CoreDictionary.PrivateCreateFromHandle(retVal);
                 GC.KeepAlive(this);
                 Interop.CheckError(outError);
@@ -294,12 +294,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var logging = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTaskInfo_getReturnPolygons", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTaskInfo_getReturnPolygons", Handle);
                 IntPtr outError;
                 // The native side returns a one-byte flag, and any non-zero value counts as true,
                 // so both 1 and -1 give true.
                 var result = CoreRT_ServiceAreaTaskInfo_getReturnPolygons((IntPtr)this, &outError) != 0;
-                InteropTrace.Log.EndNativeCall(logging, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return result;
@@ -310,10 +310,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var logging = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTaskInfo_getReturnPolylines", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTaskInfo_getReturnPolylines", Handle);
                 IntPtr outError;
                 var result = CoreRT_ServiceAreaTaskInfo_getReturnPolylines((IntPtr)this, &outError) != 0;
-                InteropTrace.Log.EndNativeCall(logging, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return result;
@@ -324,10 +324,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var logging = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTaskInfo_getStartTime", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTaskInfo_getStartTime", Handle);
                 IntPtr outError;
                 var retVal = CoreRT_ServiceAreaTaskInfo_getStartTime((IntPtr)this, &outError);
-                InteropTrace.Log.EndNativeCall(logging, retVal, outError);
+                InteropTrace.Log.EndNativeCall(callId, retVal, outError);
                 var result2 = CoreDateTime.PrivateCreateFromHandle(retVal);
                 GC.KeepAlive(this);
                 Interop.CheckError(outError);
@@ -339,10 +339,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var logging = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTaskInfo_getSupportedRestrictionUsageParameterValues", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTaskInfo_getSupportedRestrictionUsageParameterValues", Handle);
                 IntPtr outError;
                 var retVal = CoreRT_ServiceAreaTaskInfo_getSupportedRestrictionUsageParameterValues((IntPtr)this, &outError);
-                InteropTrace.Log.EndNativeCall(logging, retVal, outError);
+                InteropTrace.Log.EndNativeCall(callId, retVal, outError);
                 var result2 = CoreArray.PrivateCreateFromHandle(retVal);
                 GC.KeepAlive(this);
                 Interop.CheckError(outError);
@@ -354,10 +354,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var logging = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTaskInfo_getTravelDirection", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTaskInfo_getTravelDirection", Handle);
                 IntPtr outError;
                 var retVal = CoreRT_ServiceAreaTaskInfo_getTravelDirection((IntPtr)this, &outError);
-                InteropTrace.Log.EndNativeCall(logging, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return retVal;
@@ -368,10 +368,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var logging = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTaskInfo_getTravelModes", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTaskInfo_getTravelModes", Handle);
                 IntPtr outError;
                 var retVal = CoreRT_ServiceAreaTaskInfo_getTravelModes((IntPtr)this, &outError);
-                InteropTrace.Log.EndNativeCall(logging, retVal, outError);
+                InteropTrace.Log.EndNativeCall(callId, retVal, outError);
                 var result2 = CoreArray.PrivateCreateFromHandle(retVal);
                 GC.KeepAlive(this);
                 Interop.CheckError(outError);

@@ -35,10 +35,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            var logging = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceDocumentInfo_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceDocumentInfo_destroy", Handle);
             // Any destroy error goes into the caller-supplied pointer and is not checked here.
             CoreRT_ServiceDocumentInfo_destroy((IntPtr)this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(logging, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -69,11 +69,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var logging = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceDocumentInfo_getAntialiasingMode", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceDocumentInfo_getAntialiasingMode", Handle);
                 IntPtr outError;
                 // The enum is returned by value, so zero is logged in place of a handle.
                 var retVal = CoreRT_ServiceDocumentInfo_getAntialiasingMode((IntPtr)this, &outError);
-                InteropTrace.Log.EndNativeCall(logging, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
                 // Keeps the wrapper alive until the native call has returned, so the handle cannot
                 // be reclaimed while it is in use.
                 GC.KeepAlive(this);
@@ -87,12 +87,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var logging = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceDocumentInfo_getAuthor", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceDocumentInfo_getAuthor", Handle);
                 IntPtr outError;
                 // The native string is converted to a managed string inside the call expression,
                 // before the trace end is recorded.
                 var result = Interop.ConvertString(CoreRT_ServiceDocumentInfo_getAuthor((IntPtr)this, &outError));
-                InteropTrace.Log.EndNativeCall(logging, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return result;
@@ -103,10 +103,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var logging = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceDocumentInfo_getCategory", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceDocumentInfo_getCategory", Handle);
                 IntPtr outError;
                 var result = Interop.ConvertString(CoreRT_ServiceDocumentInfo_getCategory((IntPtr)this, &outError));
-                InteropTrace.Log.EndNativeCall(logging, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return result;
@@ -117,10 +117,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var logging = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceDocumentInfo_getComments", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceDocumentInfo_getComments", Handle);
                 IntPtr outError;
                 var result = Interop.ConvertString(CoreRT_ServiceDocumentInfo_getComments((IntPtr)this, &outError));
-                InteropTrace.Log.EndNativeCall(logging, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return result;
@@ -131,10 +131,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var logging = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceDocumentInfo_getKeywords", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceDocumentInfo_getKeywords", Handle);
                 IntPtr outError;
                 var retVal = CoreRT_ServiceDocumentInfo_getKeywords((IntPtr)this, &outError);
-                InteropTrace.Log.EndNativeCall(logging, retVal, outError);
+                InteropTrace.Log.EndNativeCall(callId, retVal, outError);
                 // The keyword collection handle is wrapped before the error check, so it already
                 // has an owner when the check runs.
                 var result2 = CoreArray.PrivateCreateFromHandle(retVal);
@@ -148,10 +148,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var logging = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceDocumentInfo_getSubject", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceDocumentInfo_getSubject", Handle);
                 IntPtr outError;
                 var result = Interop.ConvertString(CoreRT_ServiceDocumentInfo_getSubject((IntPtr)this, &outError));
-                InteropTrace.Log.EndNativeCall(logging, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return result;
@@ -162,10 +162,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var logging = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceDocumentInfo_getTextAntialiasingMode", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceDocumentInfo_getTextAntialiasingMode", Handle);
                 IntPtr outError;
                 var retVal = CoreRT_ServiceDocumentInfo_getTextAntialiasingMode((IntPtr)this, &outError);
-                InteropTrace.Log.EndNativeCall(logging, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return retVal;
@@ -176,10 +176,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var logging = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceDocumentInfo_getTitle", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceDocumentInfo_getTitle", Handle);
                 IntPtr outError;
                 var result = Interop.ConvertString(CoreRT_ServiceDocumentInfo_getTitle((IntPtr)this, &outError));
-                InteropTrace.Log.EndNativeCall(logging, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
                 GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return result;

@@ -235,9 +235,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			unsafe
 			{
 				IntPtr outErrorHandle_native;
-				var logCookie = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceFeatureTable_create", IntPtr.Zero);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceFeatureTable_create", IntPtr.Zero);
 				var __result = CoreRT_ServiceFeatureTable_create(&outErrorHandle_native);
-				InteropTrace.Log.EndNativeCall(logCookie, __result, outErrorHandle_native);
+				InteropTrace.Log.EndNativeCall(callId, __result, outErrorHandle_native);
 				// The handle is attached before the error check so that Dispose below can release
 				// whatever the native side returned.
 				SetHandle(__result);
@@ -267,9 +267,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			unsafe
 			{
 				IntPtr outErrorHandle_native;
-				var logCookie = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceFeatureTable_createFromTable", IntPtr.Zero);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceFeatureTable_createFromTable", IntPtr.Zero);
 				var __result = CoreRT_ServiceFeatureTable_createFromTable((IntPtr)table, (IntPtr)relationshipInfo, &outErrorHandle_native);
-				InteropTrace.Log.EndNativeCall(logCookie, __result, outErrorHandle_native);
+				InteropTrace.Log.EndNativeCall(callId, __result, outErrorHandle_native);
                             // Both arguments were passed as raw pointers, so they must stay
                             // reachable until the native create has returned.
                             GC.KeepAlive(table);
@@ -298,9 +298,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			unsafe
 			{
 				IntPtr outErrorHandle_native;
-				var logCookie = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceFeatureTable_createFromURI", IntPtr.Zero);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceFeatureTable_createFromURI", IntPtr.Zero);
 				var __result = CoreRT_ServiceFeatureTable_createFromURI(Interop.PassStringToCore(uri), &outErrorHandle_native);
-				InteropTrace.Log.EndNativeCall(logCookie, __result, outErrorHandle_native);
+				InteropTrace.Log.EndNativeCall(callId, __result, outErrorHandle_native);
 				SetHandle(__result);
 
 				if (outErrorHandle_native != IntPtr.Zero)
@@ -324,9 +324,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			unsafe
 			{
 				IntPtr outErrorHandle_native;
-				var logCookie = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceFeatureTable_createWithFeatureLayerItem", IntPtr.Zero);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceFeatureTable_createWithFeatureLayerItem", IntPtr.Zero);
 				var __result = CoreRT_ServiceFeatureTable_createWithFeatureLayerItem((IntPtr)item, &outErrorHandle_native);
-				InteropTrace.Log.EndNativeCall(logCookie, __result, outErrorHandle_native);
+				InteropTrace.Log.EndNativeCall(callId, __result, outErrorHandle_native);
                             GC.KeepAlive(item);
 				SetHandle(__result);
 
@@ -350,9 +350,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			unsafe
 			{
 				IntPtr outErrorHandle_native;
-				var logCookie = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceFeatureTable_createWithItem", IntPtr.Zero);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceFeatureTable_createWithItem", IntPtr.Zero);
 				var __result = CoreRT_ServiceFeatureTable_createWithItem((IntPtr)item, layerId, &outErrorHandle_native);
-				InteropTrace.Log.EndNativeCall(logCookie, __result, outErrorHandle_native);
+				InteropTrace.Log.EndNativeCall(callId, __result, outErrorHandle_native);
                             GC.KeepAlive(item);
 				SetHandle(__result);
 
@@ -379,11 +379,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				unsafe
                             {
 					IntPtr outErrorHandle_native;
-					var logCookie = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceFeatureTable_getAPIKey", Handle);
+					var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceFeatureTable_getAPIKey", Handle);
 					var __result = Interop.ConvertString(CoreRT_ServiceFeatureTable_getAPIKey((IntPtr)this, &outErrorHandle_native));
 					// Zero is logged as the result because the native call returns a string, not a
 					// handle.
-					InteropTrace.Log.EndNativeCall(logCookie, IntPtr.Zero, outErrorHandle_native);
+					InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle_native);
                                 // Casting to IntPtr yields only a raw pointer. Without this call
                                 // the wrapper could be finalized, and its native object released,
                                 // while the native call is still running.
@@ -397,9 +397,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				unsafe
                             {
 					IntPtr outErrorHandle_native;
-					var logCookie = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceFeatureTable_setAPIKey", Handle);
+					var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceFeatureTable_setAPIKey", Handle);
 					CoreRT_ServiceFeatureTable_setAPIKey((IntPtr)this, Interop.PassStringToCore(value), &outErrorHandle_native);
-					InteropTrace.Log.EndNativeCall(logCookie, IntPtr.Zero, outErrorHandle_native);
+					InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle_native);
                                 GC.KeepAlive(this);
 					Interop.CheckError(outErrorHandle_native, throwOnFailure: true);
                             }
@@ -413,9 +413,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				unsafe
                             {
 					IntPtr outErrorHandle_native;
-					var logCookie = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceFeatureTable_getURI", Handle);
+					var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceFeatureTable_getURI", Handle);
 					var __result = Interop.ConvertString(CoreRT_ServiceFeatureTable_getURI((IntPtr)this, &outErrorHandle_native));
-					InteropTrace.Log.EndNativeCall(logCookie, IntPtr.Zero, outErrorHandle_native);
+					InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle_native);
                                 GC.KeepAlive(this);
 					Interop.CheckError(outErrorHandle_native, throwOnFailure: true);
 					return __result;
@@ -428,9 +428,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				unsafe
                             {
 					IntPtr outErrorHandle_native;
-					var logCookie = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceFeatureTable_setURI", Handle);
+					var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceFeatureTable_setURI", Handle);
 					CoreRT_ServiceFeatureTable_setURI((IntPtr)this, Interop.PassStringToCore(value), &outErrorHandle_native);
-					InteropTrace.Log.EndNativeCall(logCookie, IntPtr.Zero, outErrorHandle_native);
+					InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle_native);
                                 GC.KeepAlive(this);
 					Interop.CheckError(outErrorHandle_native, throwOnFailure: true);
                             }
@@ -448,9 +448,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				unsafe
                             {
 					IntPtr outErrorHandle_native;
-					var logCookie = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceFeatureTable_getBufferFactor", Handle);
+					var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceFeatureTable_getBufferFactor", Handle);
 					double __result = CoreRT_ServiceFeatureTable_getBufferFactor((IntPtr)this, &outErrorHandle_native);
-					InteropTrace.Log.EndNativeCall(logCookie, IntPtr.Zero, outErrorHandle_native);
+					InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle_native);
                                 GC.KeepAlive(this);
 					Interop.CheckError(outErrorHandle_native, throwOnFailure: true);
 					return __result;
@@ -461,9 +461,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				unsafe
                             {
 					IntPtr outErrorHandle_native;
-					var logCookie = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceFeatureTable_setBufferFactor", Handle);
+					var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceFeatureTable_setBufferFactor", Handle);
 					CoreRT_ServiceFeatureTable_setBufferFactor((IntPtr)this, value, &outErrorHandle_native);
-					InteropTrace.Log.EndNativeCall(logCookie, IntPtr.Zero, outErrorHandle_native);
+					InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle_native);
                                 GC.KeepAlive(this);
 					Interop.CheckError(outErrorHandle_native, throwOnFailure: true);
                             }
@@ -477,9 +477,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				unsafe
                             {
 					IntPtr outErrorHandle_native;
-					var logCookie = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceFeatureTable_getDefinitionExpression", Handle);
+					var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceFeatureTable_getDefinitionExpression", Handle);
 					var __result = Interop.ConvertString(CoreRT_ServiceFeatureTable_getDefinitionExpression((IntPtr)this, &outErrorHandle_native));
-					InteropTrace.Log.EndNativeCall(logCookie, IntPtr.Zero, outErrorHandle_native);
+					InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle_native);
                                 GC.KeepAlive(this);
 					Interop.CheckError(outErrorHandle_native, throwOnFailure: true);
 					return __result;
@@ -490,9 +490,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				unsafe
                             {
 					IntPtr outErrorHandle_native;
-					var logCookie = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceFeatureTable_setDefinitionExpression", Handle);
+					var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceFeatureTable_setDefinitionExpression", Handle);
 					CoreRT_ServiceFeatureTable_setDefinitionExpression((IntPtr)this, Interop.PassStringToCore(value), &outErrorHandle_native);
-					InteropTrace.Log.EndNativeCall(logCookie, IntPtr.Zero, outErrorHandle_native);
+					InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle_native);
                                 GC.KeepAlive(this);
 					Interop.CheckError(outErrorHandle_native, throwOnFailure: true);
                             }
@@ -510,9 +510,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				unsafe
                             {
 					IntPtr outErrorHandle_native;
-					var logCookie = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceFeatureTable_getFeatureRequestMode", Handle);
+					var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceFeatureTable_getFeatureRequestMode", Handle);
 					CoreFeatureRequestMode __result = CoreRT_ServiceFeatureTable_getFeatureRequestMode((IntPtr)this, &outErrorHandle_native);
-					InteropTrace.Log.EndNativeCall(logCookie, IntPtr.Zero, outErrorHandle_native);
+					InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle_native);
                                 GC.KeepAlive(this);
 					Interop.CheckError(outErrorHandle_native, throwOnFailure: true);
 					return __result;
@@ -523,9 +523,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				unsafe
                             {
 					IntPtr outErrorHandle_native;
-					var logCookie = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceFeatureTable_setFeatureRequestMode", Handle);
+					var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceFeatureTable_setFeatureRequestMode", Handle);
 					CoreRT_ServiceFeatureTable_setFeatureRequestMode((IntPtr)this, value, &outErrorHandle_native);
-					InteropTrace.Log.EndNativeCall(logCookie, IntPtr.Zero, outErrorHandle_native);
+					InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle_native);
                                 GC.KeepAlive(this);
 					Interop.CheckError(outErrorHandle_native, throwOnFailure: true);
                             }
@@ -539,9 +539,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				unsafe
                             {
 					IntPtr outErrorHandle_native;
-					var logCookie = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceFeatureTable_getGeodatabaseVersion", Handle);
+					var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceFeatureTable_getGeodatabaseVersion", Handle);
 					var __result = Interop.ConvertString(CoreRT_ServiceFeatureTable_getGeodatabaseVersion((IntPtr)this, &outErrorHandle_native));
-					InteropTrace.Log.EndNativeCall(logCookie, IntPtr.Zero, outErrorHandle_native);
+					InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle_native);
                                 GC.KeepAlive(this);
 					Interop.CheckError(outErrorHandle_native, throwOnFailure: true);
 					return __result;
@@ -552,9 +552,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				unsafe
                             {
 					IntPtr outErrorHandle_native;
-					var logCookie = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceFeatureTable_setGeodatabaseVersion", Handle);
+					var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceFeatureTable_setGeodatabaseVersion", Handle);
 					CoreRT_ServiceFeatureTable_setGeodatabaseVersion((IntPtr)this, Interop.PassStringToCore(value), &outErrorHandle_native);
-					InteropTrace.Log.EndNativeCall(logCookie, IntPtr.Zero, outErrorHandle_native);
+					InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle_native);
                                 GC.KeepAlive(this);
 					Interop.CheckError(outErrorHandle_native, throwOnFailure: true);
                             }
@@ -568,9 +568,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				unsafe
                             {
 					IntPtr outErrorHandle_native;
-					var logCookie = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceFeatureTable_getItem", Handle);
+					var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceFeatureTable_getItem", Handle);
 					var __result__native = CoreRT_ServiceFeatureTable_getItem((IntPtr)this, &outErrorHandle_native);
-					InteropTrace.Log.EndNativeCall(logCookie, __result__native, outErrorHandle_native);
+					InteropTrace.Log.EndNativeCall(callId, __result__native, outErrorHandle_native);
 					// The handle is converted before the error check. A zero handle gives a null
 					// Item rather than an exception, unless an error was also reported.
 					var __result = CoreItem.PrivateCreateFromHandle(__result__native);
@@ -588,9 +588,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				unsafe
                             {
 					IntPtr outErrorHandle_native;
-					var logCookie = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceFeatureTable_getServiceGeodatabase", Handle);
+					var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceFeatureTable_getServiceGeodatabase", Handle);
 					var __result__native = CoreRT_ServiceFeatureTable_getServiceGeodatabase((IntPtr)this, &outErrorHandle_native);
-					InteropTrace.Log.EndNativeCall(logCookie, __result__native, outErrorHandle_native);
+					InteropTrace.Log.EndNativeCall(callId, __result__native, outErrorHandle_native);
 					// Same order as Item: a zero handle yields null before the error is checked.
 					var __result = CoreServiceGeodatabase.PrivateCreateFromHandle(__result__native);
                                 GC.KeepAlive(this);
@@ -615,13 +615,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				EventHandler completedHandler;
 
 				IntPtr outErrorHandle_native;
-				var logCookie = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceFeatureTable_applyEdits", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceFeatureTable_applyEdits", Handle);
 				// Keeps this wrapper reachable for the whole asynchronous operation, not only for
 				// the native call. The handle is released once, either by the completion handler
 				// or straight away when no task comes back.
 				var thisHandle = GCHandle.Alloc(this);
 				var __result = CoreRT_ServiceFeatureTable_applyEdits((IntPtr)this, &outErrorHandle_native);
-				InteropTrace.Log.EndNativeCall(logCookie, __result, outErrorHandle_native);
+				InteropTrace.Log.EndNativeCall(callId, __result, outErrorHandle_native);
 				var result = CoreTask.PrivateCreateFromHandle(__result);
 
 				// A null task means nothing will ever raise Completed, so the else branch frees
@@ -660,9 +660,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			unsafe
                         {
 				IntPtr outErrorHandle_native;
-				var logCookie = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceFeatureTable_clearCache", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceFeatureTable_clearCache", Handle);
 				CoreRT_ServiceFeatureTable_clearCache((IntPtr)this, keepLocalEdits, &outErrorHandle_native);
-				InteropTrace.Log.EndNativeCall(logCookie, IntPtr.Zero, outErrorHandle_native);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle_native);
                             GC.KeepAlive(this);
 				Interop.CheckError(outErrorHandle_native, throwOnFailure: true);
                         }
@@ -679,10 +679,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				EventHandler completedHandler;
 
 				IntPtr outErrorHandle_native;
-				var logCookie = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceFeatureTable_loadOrRefreshFeatures", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceFeatureTable_loadOrRefreshFeatures", Handle);
 				var thisHandle = GCHandle.Alloc(this);
 				var __result = CoreRT_ServiceFeatureTable_loadOrRefreshFeatures((IntPtr)this, (IntPtr)features, &outErrorHandle_native);
-				InteropTrace.Log.EndNativeCall(logCookie, __result, outErrorHandle_native);
+				InteropTrace.Log.EndNativeCall(callId, __result, outErrorHandle_native);
 				var result = CoreTask.PrivateCreateFromHandle(__result);
                         // Placed after the task conversion so the vector outlives every use of its
                         // raw pointer in this method.
@@ -716,10 +716,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				EventHandler completedHandler;
 
 				IntPtr outErrorHandle_native;
-				var logCookie = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceFeatureTable_populateFromService", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceFeatureTable_populateFromService", Handle);
 				var thisHandle = GCHandle.Alloc(this);
 				var __result = CoreRT_ServiceFeatureTable_populateFromService((IntPtr)this, (IntPtr)parameters, clearCache, (IntPtr)outFields, &outErrorHandle_native);
-				InteropTrace.Log.EndNativeCall(logCookie, __result, outErrorHandle_native);
+				InteropTrace.Log.EndNativeCall(callId, __result, outErrorHandle_native);
 				var result = CoreTask.PrivateCreateFromHandle(__result);
                         GC.KeepAlive(parameters);
                         GC.KeepAlive(outFields);
@@ -751,10 +751,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				EventHandler completedHandler;
 
 				IntPtr outErrorHandle_native;
-				var logCookie = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceFeatureTable_queryFeaturesWithFieldOptions", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceFeatureTable_queryFeaturesWithFieldOptions", Handle);
 				var thisHandle = GCHandle.Alloc(this);
 				var __result = CoreRT_ServiceFeatureTable_queryFeaturesWithFieldOptions((IntPtr)this, (IntPtr)parameters, queryFeatureFields, &outErrorHandle_native);
-				InteropTrace.Log.EndNativeCall(logCookie, __result, outErrorHandle_native);
+				InteropTrace.Log.EndNativeCall(callId, __result, outErrorHandle_native);
 				var result = CoreTask.PrivateCreateFromHandle(__result);
                         GC.KeepAlive(parameters);
 
@@ -786,10 +786,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				EventHandler completedHandler;
 
 				IntPtr outErrorHandle_native;
-				var logCookie = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceFeatureTable_queryRelatedFeaturesWithFieldOptions", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceFeatureTable_queryRelatedFeaturesWithFieldOptions", Handle);
 				var thisHandle = GCHandle.Alloc(this);
 				var __result = CoreRT_ServiceFeatureTable_queryRelatedFeaturesWithFieldOptions((IntPtr)this, (IntPtr)feature, (IntPtr)parameters, queryFeatureFields, &outErrorHandle_native);
-				InteropTrace.Log.EndNativeCall(logCookie, __result, outErrorHandle_native);
+				InteropTrace.Log.EndNativeCall(callId, __result, outErrorHandle_native);
 				var result = CoreTask.PrivateCreateFromHandle(__result);
                         GC.KeepAlive(feature);
                         GC.KeepAlive(parameters);
@@ -820,9 +820,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			unsafe
                         {
 				IntPtr outErrorHandle_native;
-				var logCookie = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceFeatureTable_setUsername", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceFeatureTable_setUsername", Handle);
 				CoreRT_ServiceFeatureTable_setUsername((IntPtr)this, Interop.PassStringToCore(username), &outErrorHandle_native);
-				InteropTrace.Log.EndNativeCall(logCookie, IntPtr.Zero, outErrorHandle_native);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle_native);
                             GC.KeepAlive(this);
 				Interop.CheckError(outErrorHandle_native, throwOnFailure: true);
                         }
@@ -838,10 +838,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				EventHandler completedHandler;
 
 				IntPtr outErrorHandle_native;
-				var logCookie = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceFeatureTable_undoLocalEdits", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceFeatureTable_undoLocalEdits", Handle);
 				var thisHandle = GCHandle.Alloc(this);
 				var __result = CoreRT_ServiceFeatureTable_undoLocalEdits((IntPtr)this, &outErrorHandle_native);
-				InteropTrace.Log.EndNativeCall(logCookie, __result, outErrorHandle_native);
+				InteropTrace.Log.EndNativeCall(callId, __result, outErrorHandle_native);
 				var result = CoreTask.PrivateCreateFromHandle(__result);
 
 				if (result != null)

@@ -156,13 +156,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				unsafe
 				{
 					IntPtr __result2;
-					var __opHandle2 = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_destroy", handle);
+					var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_destroy", handle);
 					// The incoming handle refers to an instance that already has a wrapper, and
 					// that wrapper keeps its own handle. The duplicate is destroyed here so that
 					// only one managed wrapper per instance id stays registered and the extra
 					// handle is not kept.
 					CoreRT_ServiceGeodatabase_destroy(handle, &__result2);
-					InteropTrace.Log.HandleDestroyed(__opHandle2, handle);
+					InteropTrace.Log.HandleDestroyed(callId, handle);
 					Interop.CheckError(__result2, true, default(GCHandle));
 				}
 				return instance;
@@ -190,9 +190,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			unsafe
 			{
 				IntPtr __result0;
-				var __opHandle1 = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_getInstanceId", handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_getInstanceId", handle);
 				var __returnValue = CoreRT_ServiceGeodatabase_getInstanceId(handle, &__result0);
-				InteropTrace.Log.EndNativeCall(__opHandle1, IntPtr.Zero, __result0);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __result0);
 				Interop.CheckError(__result0, true, default(GCHandle));
 				return __returnValue;
 			}
@@ -209,9 +209,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				// Unregistering before the native destroy means PrivateCreateFromHandle cannot
 				// return this dying wrapper for a new handle to the same instance.
 				_referenceTable.UnregisterInstance(InstanceId);
-				var sig_opHandle110 = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_destroy", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_destroy", Handle);
 				CoreRT_ServiceGeodatabase_destroy(this, errorInfoHandle);
-				InteropTrace.Log.HandleDestroyed(sig_opHandle110, Handle);
+				InteropTrace.Log.HandleDestroyed(callId, Handle);
 				// A zero handle marks the wrapper as destroyed, so a second call takes the else
 				// branch and does nothing.
 				SetHandle(IntPtr.Zero);
@@ -279,9 +279,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			unsafe
 			{
 				IntPtr sig_out2;
-				var sig_opHandle3 = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_createWithPortalItem", IntPtr.Zero);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_createWithPortalItem", IntPtr.Zero);
 				sig_handle = CoreRT_ServiceGeodatabase_createWithPortalItem(portalItem, &sig_out2);
-				InteropTrace.Log.EndNativeCall(sig_opHandle3, sig_handle, sig_out2);
+				InteropTrace.Log.EndNativeCall(callId, sig_handle, sig_out2);
 				// The portal item is passed as a native handle. KeepAlive keeps its wrapper
 				// reachable until the native call has returned.
 				GC.KeepAlive(portalItem);
@@ -303,9 +303,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			unsafe
 			{
 				IntPtr sig_out5;
-				var sig_opHandle6 = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_createWithPortalItemAndSessionType", IntPtr.Zero);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_createWithPortalItemAndSessionType", IntPtr.Zero);
 				sig_handle = CoreRT_ServiceGeodatabase_createWithPortalItemAndSessionType(portalItem, sessionType, &sig_out5);
-				InteropTrace.Log.EndNativeCall(sig_opHandle6, sig_handle, sig_out5);
+				InteropTrace.Log.EndNativeCall(callId, sig_handle, sig_out5);
 				GC.KeepAlive(portalItem);
 				SetHandle(sig_handle);
 				if (sig_out5 != IntPtr.Zero) { Dispose(); }
@@ -319,9 +319,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			unsafe
 			{
 				IntPtr sig_out8;
-				var sig_opHandle9 = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_createWithPortalItemAndVersion", IntPtr.Zero);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_createWithPortalItemAndVersion", IntPtr.Zero);
 				sig_handle = CoreRT_ServiceGeodatabase_createWithPortalItemAndVersion(portalItem, Interop.PassStringToCore(versionName), &sig_out8);
-				InteropTrace.Log.EndNativeCall(sig_opHandle9, sig_handle, sig_out8);
+				InteropTrace.Log.EndNativeCall(callId, sig_handle, sig_out8);
 				GC.KeepAlive(portalItem);
 				SetHandle(sig_handle);
 				if (sig_out8 != IntPtr.Zero) { Dispose(); }
@@ -335,9 +335,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			unsafe
 			{
 				IntPtr sig_out11;
-				var sig_opHandle12 = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_createWithPortalItemAndVersionAndSessionType", IntPtr.Zero);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_createWithPortalItemAndVersionAndSessionType", IntPtr.Zero);
 				sig_handle = CoreRT_ServiceGeodatabase_createWithPortalItemAndVersionAndSessionType(portalItem, Interop.PassStringToCore(versionName), sessionType, &sig_out11);
-				InteropTrace.Log.EndNativeCall(sig_opHandle12, sig_handle, sig_out11);
+				InteropTrace.Log.EndNativeCall(callId, sig_handle, sig_out11);
 				GC.KeepAlive(portalItem);
 				SetHandle(sig_handle);
 				if (sig_out11 != IntPtr.Zero) { Dispose(); }
@@ -351,9 +351,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			unsafe
 			{
 				IntPtr sig_out14;
-				var sig_opHandle15 = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_createWithURL", IntPtr.Zero);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_createWithURL", IntPtr.Zero);
 				sig_handle = CoreRT_ServiceGeodatabase_createWithURL(Interop.PassStringToCore(url), &sig_out14);
-				InteropTrace.Log.EndNativeCall(sig_opHandle15, sig_handle, sig_out14);
+				InteropTrace.Log.EndNativeCall(callId, sig_handle, sig_out14);
 				SetHandle(sig_handle);
 				if (sig_out14 != IntPtr.Zero) { Dispose(); }
 				Interop.CheckError(sig_out14, true, default(GCHandle));
@@ -366,9 +366,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			unsafe
 			{
 				IntPtr sig_out17;
-				var sig_opHandle18 = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_createWithURLAndSessionType", IntPtr.Zero);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_createWithURLAndSessionType", IntPtr.Zero);
 				sig_handle = CoreRT_ServiceGeodatabase_createWithURLAndSessionType(Interop.PassStringToCore(url), sessionType, &sig_out17);
-				InteropTrace.Log.EndNativeCall(sig_opHandle18, sig_handle, sig_out17);
+				InteropTrace.Log.EndNativeCall(callId, sig_handle, sig_out17);
 				SetHandle(sig_handle);
 				if (sig_out17 != IntPtr.Zero) { Dispose(); }
 				Interop.CheckError(sig_out17, true, default(GCHandle));
@@ -381,9 +381,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			unsafe
 			{
 				IntPtr sig_out20;
-				var sig_opHandle21 = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_createWithURLAndVersion", IntPtr.Zero);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_createWithURLAndVersion", IntPtr.Zero);
 				sig_handle = CoreRT_ServiceGeodatabase_createWithURLAndVersion(Interop.PassStringToCore(url), Interop.PassStringToCore(versionName), &sig_out20);
-				InteropTrace.Log.EndNativeCall(sig_opHandle21, sig_handle, sig_out20);
+				InteropTrace.Log.EndNativeCall(callId, sig_handle, sig_out20);
 				SetHandle(sig_handle);
 				if (sig_out20 != IntPtr.Zero) { Dispose(); }
 				Interop.CheckError(sig_out20, true, default(GCHandle));
@@ -396,9 +396,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			unsafe
 			{
 				IntPtr sig_out23;
-				var sig_opHandle24 = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_createWithURLVersionAndSessionType", IntPtr.Zero);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_createWithURLVersionAndSessionType", IntPtr.Zero);
 				sig_handle = CoreRT_ServiceGeodatabase_createWithURLVersionAndSessionType(Interop.PassStringToCore(url), Interop.PassStringToCore(versionName), sessionType, &sig_out23);
-				InteropTrace.Log.EndNativeCall(sig_opHandle24, sig_handle, sig_out23);
+				InteropTrace.Log.EndNativeCall(callId, sig_handle, sig_out23);
 				SetHandle(sig_handle);
 				if (sig_out23 != IntPtr.Zero) { Dispose(); }
 				Interop.CheckError(sig_out23, true, default(GCHandle));
@@ -414,9 +414,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				unsafe
 				{
 					IntPtr __result110;
-					var __opHandle31 = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_getURL", Handle);
+					var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_getURL", Handle);
 					var __returnValue = Interop.ConvertString(CoreRT_ServiceGeodatabase_getURL(this, &__result110));
-					InteropTrace.Log.EndNativeCall(__opHandle31, IntPtr.Zero, __result110);
+					InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __result110);
 					// `this` converts to its native handle for the call. KeepAlive keeps the
 					// wrapper reachable until the call has returned, so collection cannot release
 					// the handle mid-call. Every member below follows this pattern.
@@ -433,9 +433,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				unsafe
 				{
 					IntPtr __result110;
-					var __opHandle32 = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_getConnectedTables", Handle);
+					var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_getConnectedTables", Handle);
 					var __returnValue = CoreRT_ServiceGeodatabase_getConnectedTables(this, &__result110);
-					InteropTrace.Log.EndNativeCall(__opHandle32, __returnValue, __result110);
+					InteropTrace.Log.EndNativeCall(callId, __returnValue, __result110);
 					// The native result is wrapped before CheckError so that, on the error path,
 					// the returned handle is already owned by a managed wrapper.
 					var __value = CoreArrayObservable.PrivateCreateFromHandle(__returnValue);
@@ -452,9 +452,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				unsafe
 				{
 					IntPtr __result110;
-					var __opHandle33 = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_getDefaultVersionName", Handle);
+					var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_getDefaultVersionName", Handle);
 					var __returnValue = Interop.ConvertString(CoreRT_ServiceGeodatabase_getDefaultVersionName(this, &__result110));
-					InteropTrace.Log.EndNativeCall(__opHandle33, IntPtr.Zero, __result110);
+					InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __result110);
 					GC.KeepAlive(this);
 					Interop.CheckError(__result110, true, default(GCHandle));
 					return __returnValue;
@@ -469,9 +469,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				unsafe
 				{
 					IntPtr __result110;
-					var __opHandle34 = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_getLoadError", Handle);
+					var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_getLoadError", Handle);
 					var __returnValue = CoreRT_ServiceGeodatabase_getLoadError(this, &__result110);
-					InteropTrace.Log.EndNativeCall(__opHandle34, __returnValue, __result110);
+					InteropTrace.Log.EndNativeCall(callId, __returnValue, __result110);
 					// The error wrapper is created before CheckError for the same ownership
 					// reason. A load that has not failed may give a null wrapper.
 					var __value = CoreError.PrivateCreateFromHandle(__returnValue);
@@ -488,9 +488,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				unsafe
 				{
 					IntPtr __result110;
-					var __opHandle35 = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_getLoadStatus", Handle);
+					var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_getLoadStatus", Handle);
 					var __returnValue = CoreRT_ServiceGeodatabase_getLoadStatus(this, &__result110);
-					InteropTrace.Log.EndNativeCall(__opHandle35, IntPtr.Zero, __result110);
+					InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __result110);
 					GC.KeepAlive(this);
 					Interop.CheckError(__result110, true, default(GCHandle));
 					return __returnValue;
@@ -504,9 +504,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				unsafe
 				{
 					IntPtr __result110;
-					var __opHandle36 = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_getPortalItem", Handle);
+					var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_getPortalItem", Handle);
 					var __returnValue = CoreRT_ServiceGeodatabase_getPortalItem(this, &__result110);
-					InteropTrace.Log.EndNativeCall(__opHandle36, __returnValue, __result110);
+					InteropTrace.Log.EndNativeCall(callId, __returnValue, __result110);
 					var __value = CorePortalItem.PrivateCreateFromHandle(__returnValue);
 					GC.KeepAlive(this);
 					Interop.CheckError(__result110, true, default(GCHandle));
@@ -521,9 +521,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				unsafe
 				{
 					IntPtr __result110;
-					var __opHandle37 = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_getServiceInfo", Handle);
+					var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_getServiceInfo", Handle);
 					var __returnValue = CoreRT_ServiceGeodatabase_getServiceInfo(this, &__result110);
-					InteropTrace.Log.EndNativeCall(__opHandle37, __returnValue, __result110);
+					InteropTrace.Log.EndNativeCall(callId, __returnValue, __result110);
 					var __value = CoreArcGISFeatureServiceInfo.PrivateCreateFromHandle(__returnValue);
 					GC.KeepAlive(this);
 					Interop.CheckError(__result110, true, default(GCHandle));
@@ -538,9 +538,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				unsafe
 				{
 					IntPtr __result110;
-					var __opHandle38 = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_getSessionType", Handle);
+					var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_getSessionType", Handle);
 					var __returnValue = CoreRT_ServiceGeodatabase_getSessionType(this, &__result110);
-					InteropTrace.Log.EndNativeCall(__opHandle38, IntPtr.Zero, __result110);
+					InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __result110);
 					GC.KeepAlive(this);
 					Interop.CheckError(__result110, true, default(GCHandle));
 					return __returnValue;
@@ -551,9 +551,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				unsafe
 				{
 					IntPtr __result110;
-					var __opHandle39 = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_setSessionType", Handle);
+					var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_setSessionType", Handle);
 					CoreRT_ServiceGeodatabase_setSessionType(this, value, &__result110);
-					InteropTrace.Log.EndNativeCall(__opHandle39, IntPtr.Zero, __result110);
+					InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __result110);
 					GC.KeepAlive(this);
 					Interop.CheckError(__result110, true, default(GCHandle));
 				}
@@ -566,9 +566,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				unsafe
 				{
 					IntPtr __result110;
-					var __opHandle40 = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_getSupportsBranchVersioning", Handle);
+					var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_getSupportsBranchVersioning", Handle);
 					var __returnValue = CoreRT_ServiceGeodatabase_getSupportsBranchVersioning(this, &__result110);
-					InteropTrace.Log.EndNativeCall(__opHandle40, IntPtr.Zero, __result110);
+					InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __result110);
 					Boolean __value;
 					// The native side returns a signed byte, and any non-zero value counts as
 					// true.
@@ -586,9 +586,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				unsafe
 				{
 					IntPtr __result110;
-					var __opHandle41 = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_getVersionName", Handle);
+					var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_getVersionName", Handle);
 					var __returnValue = Interop.ConvertString(CoreRT_ServiceGeodatabase_getVersionName(this, &__result110));
-					InteropTrace.Log.EndNativeCall(__opHandle41, IntPtr.Zero, __result110);
+					InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __result110);
 					GC.KeepAlive(this);
 					Interop.CheckError(__result110, true, default(GCHandle));
 					return __returnValue;
@@ -606,8 +606,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			// The error is wrapped before the listener check so its native handle is owned by a
 			// managed object on every path.
 			CoreError _loadError = CoreError.PrivateCreateFromHandle(loadError);
-			var callbackId = InteropTrace.Log.BeginCallback("Loadable_doneLoading", target != null ? target.Handle : IntPtr.Zero);
-			InteropTrace.Log.HandleReceived(callbackId, "CoreError", loadError);
+			var callId = InteropTrace.Log.BeginCallback("Loadable_doneLoading", target != null ? target.Handle : IntPtr.Zero);
+			InteropTrace.Log.HandleReceived(callId, "CoreError", loadError);
 			if (target != null && target._weakDoneLoadingCallback != null && target._weakDoneLoadingCallback.TryGetTarget(out var __callback0))
 			{
 				// Ownership of the error wrapper passes to the listener here. The listener is held
@@ -621,7 +621,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				_loadError?.Dispose();
 			}
 			GC.KeepAlive(target);
-			InteropTrace.Log.EndCallback(callbackId);
+			InteropTrace.Log.EndCallback(callId);
 		}
 		[UnmanagedCallersOnly(CallConvs = new[] { typeof(CallConvCdecl) })]
 		private static void OnPrivateLoadable_LoadStatusChanged(IntPtr targetHandle, CoreLoadStatus loadStatus)
@@ -630,13 +630,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			// The status is an enum passed by value, so unlike the done-loading callback there is
 			// nothing to dispose when no listener is alive.
 			CoreLoadStatus _loadStatus = loadStatus;
-			var callbackId = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", target != null ? target.Handle : IntPtr.Zero);
+			var callId = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", target != null ? target.Handle : IntPtr.Zero);
 			if (target != null && target._weakLoadStatusChangedCallback != null && target._weakLoadStatusChangedCallback.TryGetTarget(out var __callback0))
 			{
 				__callback0.LoadStatusChanged(_loadStatus);
 			}
 			GC.KeepAlive(target);
-			InteropTrace.Log.EndCallback(callbackId);
+			InteropTrace.Log.EndCallback(callId);
 		}
 		#endregion
 		#region Methods
@@ -646,13 +646,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
 				EventHandler completedHandler;
 				IntPtr sig_out110;
-				var sig_opHandle43 = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_applyEditsAsync", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_applyEditsAsync", Handle);
 				// The strong GCHandle keeps this wrapper alive while the native task runs, even if
 				// the caller drops every reference. It is freed when the task completes, or at
 				// once if no task was returned.
 				GCHandle thisHandle = GCHandle.Alloc(this);
 				var returnValue = CoreRT_ServiceGeodatabase_applyEditsAsync(this, &sig_out110);
-				InteropTrace.Log.EndNativeCall(sig_opHandle43, returnValue, sig_out110);
+				InteropTrace.Log.EndNativeCall(callId, returnValue, sig_out110);
 				var result = CoreTask.PrivateCreateFromHandle(returnValue);
 				if (result != null)
 				{
@@ -686,9 +686,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			unsafe
 			{
 				IntPtr sig_out110;
-				var sig_opHandle44 = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_cancelLoad", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_cancelLoad", Handle);
 				CoreRT_ServiceGeodatabase_cancelLoad(this, &sig_out110);
-				InteropTrace.Log.EndNativeCall(sig_opHandle44, IntPtr.Zero, sig_out110);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, sig_out110);
 				GC.KeepAlive(this);
 				Interop.CheckError(sig_out110, true, default(GCHandle));
 			}
@@ -699,10 +699,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
 				EventHandler completedHandler;
 				IntPtr sig_out110;
-				var sig_opHandle45 = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_closeAsync", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_closeAsync", Handle);
 				GCHandle thisHandle = GCHandle.Alloc(this);
 				var returnValue = CoreRT_ServiceGeodatabase_closeAsync(this, &sig_out110);
-				InteropTrace.Log.EndNativeCall(sig_opHandle45, returnValue, sig_out110);
+				InteropTrace.Log.EndNativeCall(callId, returnValue, sig_out110);
 				var result = CoreTask.PrivateCreateFromHandle(returnValue);
 				if (result != null)
 				{
@@ -731,10 +731,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
 				EventHandler completedHandler;
 				IntPtr sig_out110;
-				var sig_opHandle47 = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_createVersionAsync", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_createVersionAsync", Handle);
 				GCHandle thisHandle = GCHandle.Alloc(this);
 				var returnValue = CoreRT_ServiceGeodatabase_createVersionAsync(this, newVersion, &sig_out110);
-				InteropTrace.Log.EndNativeCall(sig_opHandle47, returnValue, sig_out110);
+				InteropTrace.Log.EndNativeCall(callId, returnValue, sig_out110);
 				var result = CoreTask.PrivateCreateFromHandle(returnValue);
 				// newVersion is passed as a native handle. Keeping it reachable until after the
 				// call prevents it from being collected while the native side reads it.
@@ -766,10 +766,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
 				EventHandler completedHandler;
 				IntPtr sig_out110;
-				var sig_opHandle48 = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_fetchVersionsAsync", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_fetchVersionsAsync", Handle);
 				GCHandle thisHandle = GCHandle.Alloc(this);
 				var returnValue = CoreRT_ServiceGeodatabase_fetchVersionsAsync(this, &sig_out110);
-				InteropTrace.Log.EndNativeCall(sig_opHandle48, returnValue, sig_out110);
+				InteropTrace.Log.EndNativeCall(callId, returnValue, sig_out110);
 				var result = CoreTask.PrivateCreateFromHandle(returnValue);
 				if (result != null)
 				{
@@ -797,9 +797,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			unsafe
 			{
 				IntPtr sig_out110;
-				var sig_opHandle49 = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_getTable", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_getTable", Handle);
 				var returnValue = CoreRT_ServiceGeodatabase_getTable(this, layerId, &sig_out110);
-				InteropTrace.Log.EndNativeCall(sig_opHandle49, returnValue, sig_out110);
+				InteropTrace.Log.EndNativeCall(callId, returnValue, sig_out110);
 				// The table wrapper goes through its own PrivateCreateFromHandle, so an id already
 				// known yields the existing wrapper rather than a new one.
 				var result = CoreServiceFeatureTable.PrivateCreateFromHandle(returnValue);
@@ -813,9 +813,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			unsafe
 			{
 				IntPtr sig_out110;
-				var sig_opHandle50 = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_hasLocalEdits", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_hasLocalEdits", Handle);
 				var returnValue = CoreRT_ServiceGeodatabase_hasLocalEdits(this, &sig_out110);
-				InteropTrace.Log.EndNativeCall(sig_opHandle50, IntPtr.Zero, sig_out110);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, sig_out110);
 				Boolean sig_return;
 				// Any non-zero byte from the native side counts as true.
 				sig_return = returnValue != 0;
@@ -829,9 +829,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			unsafe
 			{
 				IntPtr sig_out110;
-				var sig_opHandle51 = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_load", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_load", Handle);
 				CoreRT_ServiceGeodatabase_load(this, &sig_out110);
-				InteropTrace.Log.EndNativeCall(sig_opHandle51, IntPtr.Zero, sig_out110);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, sig_out110);
 				GC.KeepAlive(this);
 				Interop.CheckError(sig_out110, true, default(GCHandle));
 			}
@@ -841,9 +841,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			unsafe
 			{
 				IntPtr sig_out110;
-				var sig_opHandle52 = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_retryLoad", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_retryLoad", Handle);
 				CoreRT_ServiceGeodatabase_retryLoad(this, &sig_out110);
-				InteropTrace.Log.EndNativeCall(sig_opHandle52, IntPtr.Zero, sig_out110);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, sig_out110);
 				GC.KeepAlive(this);
 				Interop.CheckError(sig_out110, true, default(GCHandle));
 			}
@@ -854,10 +854,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
 				EventHandler completedHandler;
 				IntPtr sig_out110;
-				var sig_opHandle54 = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_switchVersionAsync", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_switchVersionAsync", Handle);
 				GCHandle thisHandle = GCHandle.Alloc(this);
 				var returnValue = CoreRT_ServiceGeodatabase_switchVersionAsync(this, Interop.PassStringToCore(versionName), &sig_out110);
-				InteropTrace.Log.EndNativeCall(sig_opHandle54, returnValue, sig_out110);
+				InteropTrace.Log.EndNativeCall(callId, returnValue, sig_out110);
 				var result = CoreTask.PrivateCreateFromHandle(returnValue);
 				if (result != null)
 				{
@@ -886,10 +886,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
 				EventHandler completedHandler;
 				IntPtr sig_out110;
-				var sig_opHandle55 = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_undoLocalEditsAsync", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_undoLocalEditsAsync", Handle);
 				GCHandle thisHandle = GCHandle.Alloc(this);
 				var returnValue = CoreRT_ServiceGeodatabase_undoLocalEditsAsync(this, &sig_out110);
-				InteropTrace.Log.EndNativeCall(sig_opHandle55, returnValue, sig_out110);
+				InteropTrace.Log.EndNativeCall(callId, returnValue, sig_out110);
 				var result = CoreTask.PrivateCreateFromHandle(returnValue);
 				if (result != null)
 				{
@@ -940,9 +940,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_setDoneLoadingCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_setDoneLoadingCallback", Handle);
             CoreRT_ServiceGeodatabase_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -967,9 +967,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_setLoadStatusChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_setLoadStatusChangedCallback", Handle);
             CoreRT_ServiceGeodatabase_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

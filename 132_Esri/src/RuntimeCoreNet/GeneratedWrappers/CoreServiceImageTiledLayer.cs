@@ -59,10 +59,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// <since>200.2</since> // generated from QML constructor with parameters ServiceImageTiledLayer(tileInfo,fullExtent)
         public unsafe CoreServiceImageTiledLayer(CoreTileInfo? tileInfo, CoreEnvelope? fullExtent) : this(IntPtr.Zero)
         {
-            var __log = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceImageTiledLayer_createWithInfoFullExtent", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceImageTiledLayer_createWithInfoFullExtent", IntPtr.Zero);
             IntPtr __outErrorHandle = default;
             var __result = CoreRT_ServiceImageTiledLayer_createWithInfoFullExtent(tileInfo, fullExtent, &__outErrorHandle);
-            InteropTrace.Log.EndNativeCall(__log, __result, __outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle);
             // Keeps the argument wrappers from being finalized, and their native objects
             // destroyed, until the native constructor has returned.
             GC.KeepAlive(tileInfo!);
@@ -90,8 +90,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // The tile key is wrapped before any check, so every path below either hands it to the
             // callback or disposes it.
             var __tileKey = CoreTileKey.PrivateCreateFromHandle(tileKey);
-            var __log = InteropTrace.Log.BeginCallback("Layer_tile", __target?.Handle ?? IntPtr.Zero);
-            InteropTrace.Log.HandleReceived(__log, "CoreTileKey", tileKey);
+            var callId = InteropTrace.Log.BeginCallback("Layer_tile", __target?.Handle ?? IntPtr.Zero);
+            InteropTrace.Log.HandleReceived(callId, "CoreTileKey", tileKey);
             try
             {
                 if (__target != null && __target._weakGenerateRequestCallback != null && __target._weakGenerateRequestCallback.TryGetTarget(out var cb))
@@ -109,7 +109,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             finally
             {
                 // Ends the trace entry even when the callback throws.
-                InteropTrace.Log.EndCallback(__log);
+                InteropTrace.Log.EndCallback(callId);
             }
         }
 
@@ -119,10 +119,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// <since>200.2</since> // generated from QML function setRequest(Data.ServiceTileKey tileKey,System.String uri,System.Collections.Generic.Dictionary<System.String, 
         public unsafe void SetRequest(CoreTileKey? tileKey, string uri, CoreDictionary? parameters)
         {
-            var __log = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceImageTiledLayer_setRequest", this.Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceImageTiledLayer_setRequest", this.Handle);
             IntPtr __outErrorHandle = default;
             CoreRT_ServiceImageTiledLayer_setRequest(this, tileKey, Interop.PassStringToCore(uri), parameters, &__outErrorHandle);
-            InteropTrace.Log.EndNativeCall(__log, IntPtr.Zero, __outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle);
             // Keeps this layer, the tile key and the parameters alive until the native call has
             // returned, so their handles stay valid throughout.
             GC.KeepAlive(this);
@@ -151,9 +151,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceImageTiledLayer_setGenerateRequestCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceImageTiledLayer_setGenerateRequestCallback", Handle);
             CoreRT_ServiceImageTiledLayer_setGenerateRequestCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

@@ -73,11 +73,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             // Traces the destroy with the handle before it is released. The error slot belongs to
             // the caller, which checks it.
-            var __log = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceTimeInfo_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceTimeInfo_destroy", Handle);
             CoreRT_ServiceTimeInfo_destroy(this, errorInfoHandle);
             // Handle is read again only for the trace. It is not passed to native code after the
             // destroy call.
-            InteropTrace.Log.HandleDestroyed(__log, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <exclude />
@@ -111,12 +111,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var __log = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceTimeInfo_getDefaultInterval", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceTimeInfo_getDefaultInterval", Handle);
                 IntPtr __outErrorHandle = default;
                 var __result = CoreRT_ServiceTimeInfo_getDefaultInterval(this, &__outErrorHandle);
                 // Object results are traced with their handle. Value results further down are
                 // traced with IntPtr.Zero because they carry no handle.
-                InteropTrace.Log.EndNativeCall(__log, __result, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle);
                 // Wrapped before the error check; a zero result becomes null.
                 var __value2 = CoreTimeValue.PrivateCreateFromHandle(__result);
                 // Keeps this wrapper from being finalized, and its native object destroyed, while
@@ -138,12 +138,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var __log = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceTimeInfo_getDefaultTimeInterval", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceTimeInfo_getDefaultTimeInterval", Handle);
                 IntPtr __outErrorHandle = default;
                 // Legacy entry point. The count is in the units that DefaultTimeIntervalUnit
                 // reports; for example, 6 with an hour unit is a six-hour step.
                 var __result = CoreRT_ServiceTimeInfo_getDefaultTimeInterval(this, &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(__log, IntPtr.Zero, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle, true, default);
                 return __result;
@@ -159,12 +159,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var __log = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceTimeInfo_getDefaultTimeIntervalUnit", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceTimeInfo_getDefaultTimeIntervalUnit", Handle);
                 IntPtr __outErrorHandle = default;
                 // The enum comes back from native code unchanged, with no range check on the
                 // managed side.
                 var __result = CoreRT_ServiceTimeInfo_getDefaultTimeIntervalUnit(this, &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(__log, IntPtr.Zero, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle, true, default);
                 return __result;
@@ -181,12 +181,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var __log = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceTimeInfo_getDefaultTimeWindow", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceTimeInfo_getDefaultTimeWindow", Handle);
                 IntPtr __outErrorHandle = default;
                 // Returns a single int, for example 2 for a window of two units. TimeWindow
                 // returns a time value object instead.
                 var __result = CoreRT_ServiceTimeInfo_getDefaultTimeWindow(this, &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(__log, IntPtr.Zero, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle, true, default);
                 return __result;
@@ -197,11 +197,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var __log = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceTimeInfo_getHasLiveData", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceTimeInfo_getHasLiveData", Handle);
                 IntPtr __outErrorHandle = default;
                 // The native flag is a signed byte, and any nonzero value counts as true.
                 var __result = CoreRT_ServiceTimeInfo_getHasLiveData(this, &__outErrorHandle) != 0;
-                InteropTrace.Log.EndNativeCall(__log, IntPtr.Zero, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle, true, default);
                 return __result;
@@ -212,10 +212,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var __log = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceTimeInfo_getTimeExtent", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceTimeInfo_getTimeExtent", Handle);
                 IntPtr __outErrorHandle = default;
                 var __result = CoreRT_ServiceTimeInfo_getTimeExtent(this, &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(__log, __result, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle);
                 var __value2 = CoreTimeExtent.PrivateCreateFromHandle(__result);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle, true, default);
@@ -227,10 +227,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var __log = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceTimeInfo_getTimeReference", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceTimeInfo_getTimeReference", Handle);
                 IntPtr __outErrorHandle = default;
                 var __result = CoreRT_ServiceTimeInfo_getTimeReference(this, &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(__log, __result, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle);
                 var __value2 = CoreTimeReference.PrivateCreateFromHandle(__result);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle, true, default);
@@ -246,11 +246,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var __log = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceTimeInfo_getTimeRelation", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceTimeInfo_getTimeRelation", Handle);
                 IntPtr __outErrorHandle = default;
                 // Returned as the native enum value, with no range check here.
                 var __result = CoreRT_ServiceTimeInfo_getTimeRelation(this, &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(__log, IntPtr.Zero, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle, true, default);
                 return __result;
@@ -261,10 +261,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var __log = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceTimeInfo_getTimeWindow", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceTimeInfo_getTimeWindow", Handle);
                 IntPtr __outErrorHandle = default;
                 var __result = CoreRT_ServiceTimeInfo_getTimeWindow(this, &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(__log, __result, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle);
                 // A zero handle yields null.
                 var __value2 = CoreTimeValue.PrivateCreateFromHandle(__result);
                 GC.KeepAlive(this);
@@ -278,11 +278,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// <since>200.2</since> // generated from QML function hash()
         public unsafe long Hash()
         {
-            var __log = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceTimeInfo_hash", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceTimeInfo_hash", Handle);
             IntPtr __outErrorHandle = default;
             // The 64-bit hash is computed in native code and returned unchanged.
             var __result = CoreRT_ServiceTimeInfo_hash(this, &__outErrorHandle);
-            InteropTrace.Log.EndNativeCall(__log, IntPtr.Zero, __outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle, true, default);
             return __result;
@@ -293,12 +293,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// <since>200.2</since> // generated from QML function isEqual(ServiceTimeInfoQml handle2)
         public unsafe bool IsEqual(CoreServiceTimeInfo? handle2)
         {
-            var __log = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceTimeInfo_isEqual", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceTimeInfo_isEqual", Handle);
             IntPtr __outErrorHandle = default;
             // Compared in native code rather than by managed reference. Any nonzero signed-byte
             // result counts as equal.
             var __result = CoreRT_ServiceTimeInfo_isEqual(this, handle2, &__outErrorHandle) != 0;
-            InteropTrace.Log.EndNativeCall(__log, IntPtr.Zero, __outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle);
             GC.KeepAlive(this);
             // Keeps the other wrapper alive until the comparison has returned.
             GC.KeepAlive(handle2!);

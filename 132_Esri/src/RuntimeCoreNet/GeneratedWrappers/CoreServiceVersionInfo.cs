@@ -67,11 +67,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             // Traces the destroy with the handle before it is released. The error slot belongs to
             // the caller, which checks it.
-            var __log = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceVersionInfo_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceVersionInfo_destroy", Handle);
             CoreRT_ServiceVersionInfo_destroy(this, errorInfoHandle);
             // Handle is read again only for the trace, not passed to native code after the destroy
             // call.
-            InteropTrace.Log.HandleDestroyed(__log, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <exclude />
@@ -104,11 +104,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var __log = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceVersionInfo_getAccess", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceVersionInfo_getAccess", Handle);
                 IntPtr __outErrorHandle = default;
                 // The access enum comes back unchanged, with no range check on the managed side.
                 var __result = CoreRT_ServiceVersionInfo_getAccess(this, &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(__log, IntPtr.Zero, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle);
                 // Keeps this wrapper alive until the native getter has returned, so the handle
                 // stays valid during the call.
                 GC.KeepAlive(this);
@@ -121,11 +121,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var __log = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceVersionInfo_getCommonAncestorDate", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceVersionInfo_getCommonAncestorDate", Handle);
                 IntPtr __outErrorHandle = default;
                 var __result = CoreRT_ServiceVersionInfo_getCommonAncestorDate(this, &__outErrorHandle);
                 // Traced with the raw date handle before it is wrapped.
-                InteropTrace.Log.EndNativeCall(__log, __result, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle);
                 // A zero handle becomes null.
                 var __value2 = CoreDateTime.PrivateCreateFromHandle(__result);
                 // Keeps this wrapper from being finalized while the native getter is still
@@ -142,10 +142,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var __log = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceVersionInfo_getCreationDate", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceVersionInfo_getCreationDate", Handle);
                 IntPtr __outErrorHandle = default;
                 var __result = CoreRT_ServiceVersionInfo_getCreationDate(this, &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(__log, __result, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle);
                 var __value2 = CoreDateTime.PrivateCreateFromHandle(__result);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle, true, default);
@@ -157,13 +157,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var __log = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceVersionInfo_getDescription", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceVersionInfo_getDescription", Handle);
                 IntPtr __outErrorHandle = default;
                 // The native string is converted to a managed string inside the call expression,
                 // before tracing and the error check.
                 var __result = Interop.ConvertString(CoreRT_ServiceVersionInfo_getDescription(this, &__outErrorHandle));
                 // Traced with IntPtr.Zero because the result is a string, not a handle.
-                InteropTrace.Log.EndNativeCall(__log, IntPtr.Zero, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle, true, default);
                 return __result;
@@ -174,10 +174,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var __log = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceVersionInfo_getEvaluationDate", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceVersionInfo_getEvaluationDate", Handle);
                 IntPtr __outErrorHandle = default;
                 var __result = CoreRT_ServiceVersionInfo_getEvaluationDate(this, &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(__log, __result, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle);
                 var __value2 = CoreDateTime.PrivateCreateFromHandle(__result);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle, true, default);
@@ -189,11 +189,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var __log = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceVersionInfo_getIsOwner", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceVersionInfo_getIsOwner", Handle);
                 IntPtr __outErrorHandle = default;
                 // Any nonzero signed byte counts as owner.
                 var __result = CoreRT_ServiceVersionInfo_getIsOwner(this, &__outErrorHandle) != 0;
-                InteropTrace.Log.EndNativeCall(__log, IntPtr.Zero, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle, true, default);
                 return __result;
@@ -204,10 +204,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var __log = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceVersionInfo_getModifiedDate", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceVersionInfo_getModifiedDate", Handle);
                 IntPtr __outErrorHandle = default;
                 var __result = CoreRT_ServiceVersionInfo_getModifiedDate(this, &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(__log, __result, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle);
                 var __value2 = CoreDateTime.PrivateCreateFromHandle(__result);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle, true, default);
@@ -219,11 +219,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var __log = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceVersionInfo_getName", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceVersionInfo_getName", Handle);
                 IntPtr __outErrorHandle = default;
                 // Converted the same way as Description, before tracing and the error check.
                 var __result = Interop.ConvertString(CoreRT_ServiceVersionInfo_getName(this, &__outErrorHandle));
-                InteropTrace.Log.EndNativeCall(__log, IntPtr.Zero, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle, true, default);
                 return __result;
@@ -234,10 +234,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var __log = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceVersionInfo_getReconcileDate", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceVersionInfo_getReconcileDate", Handle);
                 IntPtr __outErrorHandle = default;
                 var __result = CoreRT_ServiceVersionInfo_getReconcileDate(this, &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(__log, __result, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle);
                 var __value2 = CoreDateTime.PrivateCreateFromHandle(__result);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle, true, default);
@@ -249,10 +249,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var __log = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceVersionInfo_getVersionId", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceVersionInfo_getVersionId", Handle);
                 IntPtr __outErrorHandle = default;
                 var __result = CoreRT_ServiceVersionInfo_getVersionId(this, &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(__log, __result, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle);
                 // The id is wrapped as a CoreGUID; a zero handle becomes null.
                 var __value2 = CoreGUID.PrivateCreateFromHandle(__result);
                 GC.KeepAlive(this);

@@ -67,7 +67,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             // The trace token is opened before the destroy call so that HandleDestroyed below can
             // close the same token.
-            var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceVersionParameters_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceVersionParameters_destroy", Handle);
 
             // The wrapper is passed where a handle is expected, so it converts to its IntPtr
             // handle at the call. Errors go into the caller's errorInfoHandle and are not checked
@@ -76,7 +76,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
             // The token is closed with HandleDestroyed rather than EndNativeCall, so the trace
             // records this handle as released.
-            InteropTrace.Log.HandleDestroyed(nativeCallToken, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -120,11 +120,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // The native call fills this in. A non-zero value is an error handle.
             IntPtr outError;
             // No handle exists yet, so the trace is opened with IntPtr.Zero.
-            var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceVersionParameters_create", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceVersionParameters_create", IntPtr.Zero);
 
             var __result_native = CoreRT_ServiceVersionParameters_create(&outError);
 
-            InteropTrace.Log.EndNativeCall(nativeCallToken, __result_native, outError);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, outError);
 
             // The handle is stored before the error test. That way Dispose can release whatever
             // the native call returned, even when it also reported an error.
@@ -151,12 +151,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outError;
-                var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceVersionParameters_getAccess", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceVersionParameters_getAccess", Handle);
 
                 var __result_native = CoreRT_ServiceVersionParameters_getAccess(this, &outError);
 
                 // The result is an enum, not a handle, so IntPtr.Zero is traced in its place.
-                InteropTrace.Log.EndNativeCall(nativeCallToken, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
 
                 // This keeps the wrapper from being finalized, and its handle destroyed, while the
                 // native call above may still be using it.
@@ -172,11 +172,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outError;
-                var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceVersionParameters_setAccess", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceVersionParameters_setAccess", Handle);
 
                 CoreRT_ServiceVersionParameters_setAccess(this, value, &outError);
 
-                InteropTrace.Log.EndNativeCall(nativeCallToken, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
 
                 GC.KeepAlive(this);
 
@@ -193,14 +193,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outError;
-                var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceVersionParameters_getDescription", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceVersionParameters_getDescription", Handle);
 
                 var __result_native = CoreRT_ServiceVersionParameters_getDescription(this, &outError);
                 // The string is converted before the error check, so the conversion runs even when
                 // outError is set.
                 var __result_corrected = (string)Interop.ConvertString(__result_native);
 
-                InteropTrace.Log.EndNativeCall(nativeCallToken, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
 
                 GC.KeepAlive(this);
 
@@ -214,7 +214,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outError;
-                var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceVersionParameters_setDescription", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceVersionParameters_setDescription", Handle);
 
                 // Marshal arguments
                 var __value_pinnedData = Interop.PassStringToCore(value);
@@ -222,7 +222,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // The value crosses as the byte pointer from PassStringToCore.
                 CoreRT_ServiceVersionParameters_setDescription(this, __value_pinnedData, &outError);
 
-                InteropTrace.Log.EndNativeCall(nativeCallToken, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
 
                 GC.KeepAlive(this);
 
@@ -242,12 +242,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outError;
-                var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceVersionParameters_getName", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceVersionParameters_getName", Handle);
 
                 var __result_native = CoreRT_ServiceVersionParameters_getName(this, &outError);
                 var __result_corrected = (string)Interop.ConvertString(__result_native);
 
-                InteropTrace.Log.EndNativeCall(nativeCallToken, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
 
                 GC.KeepAlive(this);
 
@@ -261,7 +261,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outError;
-                var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceVersionParameters_setName", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceVersionParameters_setName", Handle);
 
                 // Marshal arguments
                 var __value_pinnedData = Interop.PassStringToCore(value);
@@ -270,7 +270,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // outError.
                 CoreRT_ServiceVersionParameters_setName(this, __value_pinnedData, &outError);
 
-                InteropTrace.Log.EndNativeCall(nativeCallToken, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
 
                 GC.KeepAlive(this);
 

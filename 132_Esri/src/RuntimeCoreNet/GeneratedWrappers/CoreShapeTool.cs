@@ -92,11 +92,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outError;
-                var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_ShapeTool_getConfiguration", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ShapeTool_getConfiguration", Handle);
 
                 var __result_native = CoreRT_ShapeTool_getConfiguration(this, &outError);
 
-                InteropTrace.Log.EndNativeCall(nativeCallToken, __result_native, outError);
+                InteropTrace.Log.EndNativeCall(callId, __result_native, outError);
 
                 // A zero handle gives null. Otherwise every read returns a new wrapper.
                 var __result_corrected = CoreInteractionConfiguration.PrivateCreateFromHandle(__result_native);
@@ -113,11 +113,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outError;
-                var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_ShapeTool_setConfiguration", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ShapeTool_setConfiguration", Handle);
 
                 CoreRT_ShapeTool_setConfiguration(this, value, &outError);
 
-                InteropTrace.Log.EndNativeCall(nativeCallToken, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
 
                 GC.KeepAlive(this);
                 // This keeps the configuration wrapper alive, so its handle stays valid, until the
@@ -140,11 +140,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outError;
-                var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_ShapeTool_getShapeType", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ShapeTool_getShapeType", Handle);
 
                 var __result_native = CoreRT_ShapeTool_getShapeType(this, &outError);
 
-                InteropTrace.Log.EndNativeCall(nativeCallToken, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
 
                 GC.KeepAlive(this);
 
@@ -170,11 +170,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreShapeTool Create(CoreShapeToolType shapeType)
         {
             IntPtr outError;
-            var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_ShapeTool_create", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ShapeTool_create", IntPtr.Zero);
 
             var __result_native = CoreRT_ShapeTool_create(shapeType, &outError);
 
-            InteropTrace.Log.EndNativeCall(nativeCallToken, __result_native, outError);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, outError);
 
             // The handle is wrapped before the error check. A zero result gives null from
             // PrivateCreateFromHandle.

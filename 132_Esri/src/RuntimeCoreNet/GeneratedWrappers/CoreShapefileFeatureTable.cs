@@ -105,11 +105,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreShapefileFeatureTable() : this(IntPtr.Zero)
         {
             IntPtr outError;
-            var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_ShapefileFeatureTable_create", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ShapefileFeatureTable_create", IntPtr.Zero);
 
             var __result_native = CoreRT_ShapefileFeatureTable_create(&outError);
 
-            InteropTrace.Log.EndNativeCall(nativeCallToken, __result_native, outError);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, outError);
 
             // The handle is stored before the error test so that Dispose can release any handle
             // returned along with an error.
@@ -132,7 +132,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreShapefileFeatureTable(string shapefilePath) : this(IntPtr.Zero)
         {
             IntPtr outError;
-            var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_ShapefileFeatureTable_createWithPath", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ShapefileFeatureTable_createWithPath", IntPtr.Zero);
 
             // Marshal arguments
             var __shapefilePath_pinnedData = Interop.PassStringToCore(shapefilePath);
@@ -140,7 +140,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // The path crosses as the byte pointer from PassStringToCore.
             var __result_native = CoreRT_ShapefileFeatureTable_createWithPath(__shapefilePath_pinnedData, &outError);
 
-            InteropTrace.Log.EndNativeCall(nativeCallToken, __result_native, outError);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, outError);
 
             SetHandle(__result_native);
             if (outError != IntPtr.Zero)
@@ -165,11 +165,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outError;
-                var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_ShapefileFeatureTable_getInfo", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ShapefileFeatureTable_getInfo", Handle);
 
                 var __result_native = CoreRT_ShapefileFeatureTable_getInfo(this, &outError);
 
-                InteropTrace.Log.EndNativeCall(nativeCallToken, __result_native, outError);
+                InteropTrace.Log.EndNativeCall(callId, __result_native, outError);
 
                 // A zero handle gives null. Each read wraps the returned handle in a new
                 // CoreShapefileInfo, which destroys that handle when disposed.
@@ -196,12 +196,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outError;
-                var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_ShapefileFeatureTable_getPath", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ShapefileFeatureTable_getPath", Handle);
 
                 var __result_native = CoreRT_ShapefileFeatureTable_getPath(this, &outError);
                 var __result_corrected = (string)Interop.ConvertString(__result_native);
 
-                InteropTrace.Log.EndNativeCall(nativeCallToken, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
 
                 GC.KeepAlive(this);
 
@@ -217,14 +217,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outError;
-                var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_ShapefileFeatureTable_setPath", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ShapefileFeatureTable_setPath", Handle);
 
                 // Marshal arguments
                 var __value_pinnedData = Interop.PassStringToCore(value);
 
                 CoreRT_ShapefileFeatureTable_setPath(this, __value_pinnedData, &outError);
 
-                InteropTrace.Log.EndNativeCall(nativeCallToken, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
 
                 GC.KeepAlive(this);
 
@@ -241,13 +241,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outError;
-                var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_ShapefileFeatureTable_getSpatialIndexEnabled", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ShapefileFeatureTable_getSpatialIndexEnabled", Handle);
 
                 var __result_native = CoreRT_ShapefileFeatureTable_getSpatialIndexEnabled(this, &outError);
                 // Any non-zero byte counts as true, not only 1.
                 var __result_corrected = (bool)(__result_native != 0);
 
-                InteropTrace.Log.EndNativeCall(nativeCallToken, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
 
                 GC.KeepAlive(this);
 
@@ -268,11 +268,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void Close()
         {
             IntPtr outError;
-            var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_ShapefileFeatureTable_close", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ShapefileFeatureTable_close", Handle);
 
             CoreRT_ShapefileFeatureTable_close(this, &outError);
 
-            InteropTrace.Log.EndNativeCall(nativeCallToken, IntPtr.Zero, outError);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
 
             // This keeps the table wrapper alive until the native close call has returned.
             GC.KeepAlive(this);

@@ -65,12 +65,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
             // This opens the trace token that HandleDestroyed closes below.
-            var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_ShapefileInfo_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ShapefileInfo_destroy", Handle);
 
             // Errors land in the caller's errorInfoHandle and are not checked here.
             CoreRT_ShapefileInfo_destroy(this, errorInfoHandle);
 
-            InteropTrace.Log.HandleDestroyed(nativeCallToken, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -115,14 +115,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outError;
-                var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_ShapefileInfo_getCopyrightText", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ShapefileInfo_getCopyrightText", Handle);
 
                 var __result_native = CoreRT_ShapefileInfo_getCopyrightText(this, &outError);
                 // The string is converted before the error check, so the conversion runs even when
                 // outError is set.
                 var __result_corrected = (string)Interop.ConvertString(__result_native);
 
-                InteropTrace.Log.EndNativeCall(nativeCallToken, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
 
                 // This keeps the info wrapper, and so its handle, alive until the native getter
                 // has returned.
@@ -144,12 +144,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outError;
-                var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_ShapefileInfo_getCredits", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ShapefileInfo_getCredits", Handle);
 
                 var __result_native = CoreRT_ShapefileInfo_getCredits(this, &outError);
                 var __result_corrected = (string)Interop.ConvertString(__result_native);
 
-                InteropTrace.Log.EndNativeCall(nativeCallToken, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
 
                 GC.KeepAlive(this);
 
@@ -169,12 +169,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outError;
-                var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_ShapefileInfo_getDescription", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ShapefileInfo_getDescription", Handle);
 
                 var __result_native = CoreRT_ShapefileInfo_getDescription(this, &outError);
                 var __result_corrected = (string)Interop.ConvertString(__result_native);
 
-                InteropTrace.Log.EndNativeCall(nativeCallToken, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
 
                 GC.KeepAlive(this);
 
@@ -194,12 +194,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outError;
-                var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_ShapefileInfo_getSummary", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ShapefileInfo_getSummary", Handle);
 
                 var __result_native = CoreRT_ShapefileInfo_getSummary(this, &outError);
                 var __result_corrected = (string)Interop.ConvertString(__result_native);
 
-                InteropTrace.Log.EndNativeCall(nativeCallToken, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
 
                 GC.KeepAlive(this);
 
@@ -219,12 +219,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outError;
-                var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_ShapefileInfo_getTags", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ShapefileInfo_getTags", Handle);
 
                 var __result_native = CoreRT_ShapefileInfo_getTags(this, &outError);
 
                 // The returned handle is traced before it is wrapped.
-                InteropTrace.Log.EndNativeCall(nativeCallToken, __result_native, outError);
+                InteropTrace.Log.EndNativeCall(callId, __result_native, outError);
 
                 // A zero handle gives null. Otherwise every read returns a new CoreArray wrapper.
                 var __result_corrected = CoreArray.PrivateCreateFromHandle(__result_native);
@@ -247,11 +247,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outError;
-                var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_ShapefileInfo_getThumbnail", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ShapefileInfo_getThumbnail", Handle);
 
                 var __result_native = CoreRT_ShapefileInfo_getThumbnail(this, &outError);
 
-                InteropTrace.Log.EndNativeCall(nativeCallToken, __result_native, outError);
+                InteropTrace.Log.EndNativeCall(callId, __result_native, outError);
 
                 // A zero handle gives null. Otherwise every read returns a new CoreImage wrapper.
                 var __result_corrected = CoreImage.PrivateCreateFromHandle(__result_native);

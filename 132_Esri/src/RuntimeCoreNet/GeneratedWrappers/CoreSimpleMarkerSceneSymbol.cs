@@ -115,9 +115,9 @@ internal sealed class CoreSimpleMarkerSceneSymbol : CoreMarkerSceneSymbol
     {
         nint errorHandle;
         // No native object exists yet, so the trace gets IntPtr.Zero as the target.
-        long activityId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleMarkerSceneSymbol_create", IntPtr.Zero);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleMarkerSceneSymbol_create", IntPtr.Zero);
         nint handle = CoreRT_SimpleMarkerSceneSymbol_create(&errorHandle);
-        InteropTrace.Log.EndNativeCall(activityId, handle, errorHandle);
+        InteropTrace.Log.EndNativeCall(callId, handle, errorHandle);
         // The handle is attached before the error check so that Dispose below has the native
         // handle to release when creation reported an error.
         SetHandle(handle);
@@ -138,11 +138,11 @@ internal sealed class CoreSimpleMarkerSceneSymbol : CoreMarkerSceneSymbol
         : this(IntPtr.Zero)
     {
         nint errorHandle;
-        long activityId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleMarkerSceneSymbol_createWithStyleColorWidthHeightDepthAnchorPosition", IntPtr.Zero);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleMarkerSceneSymbol_createWithStyleColorWidthHeightDepthAnchorPosition", IntPtr.Zero);
         // The color travels as its raw native handle, and the GC.KeepAlive call that follows
         // protects its wrapper for the length of the call.
         nint handle = CoreRT_SimpleMarkerSceneSymbol_createWithStyleColorWidthHeightDepthAnchorPosition(style, (nint)color, height, width, depth, anchorPosition, &errorHandle);
-        InteropTrace.Log.EndNativeCall(activityId, handle, errorHandle);
+        InteropTrace.Log.EndNativeCall(callId, handle, errorHandle);
         GC.KeepAlive(color);
         SetHandle(handle);
         if (errorHandle != IntPtr.Zero)
@@ -159,12 +159,12 @@ internal sealed class CoreSimpleMarkerSceneSymbol : CoreMarkerSceneSymbol
         get
         {
             nint handle;
-            long activityId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleMarkerSceneSymbol_getStyle", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleMarkerSceneSymbol_getStyle", Handle);
             CoreSimpleMarkerSceneSymbolStyle result = CoreRT_SimpleMarkerSceneSymbol_getStyle((nint)this, &handle);
             // Style comes back by value rather than as a handle, so the trace records IntPtr.Zero
             // as the result. The variable named handle holds the native error pointer, not an
             // object handle.
-            InteropTrace.Log.EndNativeCall(activityId, IntPtr.Zero, handle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, handle);
             // The (nint)this cast hands native code only the raw handle. This call keeps the
             // wrapper, and with it the handle, alive until the native call has returned.
             GC.KeepAlive(this);
@@ -177,9 +177,9 @@ internal sealed class CoreSimpleMarkerSceneSymbol : CoreMarkerSceneSymbol
         set
         {
             nint handle;
-            long activityId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleMarkerSceneSymbol_setStyle", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleMarkerSceneSymbol_setStyle", Handle);
             CoreRT_SimpleMarkerSceneSymbol_setStyle((nint)this, value, &handle);
-            InteropTrace.Log.EndNativeCall(activityId, IntPtr.Zero, handle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, handle);
             GC.KeepAlive(this);
             Interop.CheckError(handle, true);
         }
@@ -193,9 +193,9 @@ internal sealed class CoreSimpleMarkerSceneSymbol : CoreMarkerSceneSymbol
     public static unsafe CoreSimpleMarkerSceneSymbol Cone(CoreColor color, double diameter, double height)
     {
         nint handle;
-        long activityId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleMarkerSceneSymbol_coneWithColorDiameterHeight", IntPtr.Zero);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleMarkerSceneSymbol_coneWithColorDiameterHeight", IntPtr.Zero);
         nint handle2 = CoreRT_SimpleMarkerSceneSymbol_coneWithColorDiameterHeight((nint)color, diameter, height, &handle);
-        InteropTrace.Log.EndNativeCall(activityId, handle2, handle);
+        InteropTrace.Log.EndNativeCall(callId, handle2, handle);
         // PrivateCreateFromHandle returns null for a zero handle, and the ! only silences the
         // nullable warning without adding a runtime check. The wrapper is built before
         // Interop.CheckError runs, so a handle that comes back with an error is still wrapped or
@@ -212,9 +212,9 @@ internal sealed class CoreSimpleMarkerSceneSymbol : CoreMarkerSceneSymbol
     public static unsafe CoreSimpleMarkerSceneSymbol Cone(CoreColor color, double diameter, double height, CoreSceneSymbolAnchorPosition anchorPosition)
     {
         nint handle;
-        long activityId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleMarkerSceneSymbol_coneWithColorDiameterHeightAnchorPosition", IntPtr.Zero);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleMarkerSceneSymbol_coneWithColorDiameterHeightAnchorPosition", IntPtr.Zero);
         nint handle2 = CoreRT_SimpleMarkerSceneSymbol_coneWithColorDiameterHeightAnchorPosition((nint)color, diameter, height, anchorPosition, &handle);
-        InteropTrace.Log.EndNativeCall(activityId, handle2, handle);
+        InteropTrace.Log.EndNativeCall(callId, handle2, handle);
         CoreSimpleMarkerSceneSymbol coreSimpleMarkerSceneSymbol = PrivateCreateFromHandle(handle2)!;
         GC.KeepAlive(color);
         Interop.CheckError(handle, true);
@@ -224,9 +224,9 @@ internal sealed class CoreSimpleMarkerSceneSymbol : CoreMarkerSceneSymbol
     public static unsafe CoreSimpleMarkerSceneSymbol Cube(CoreColor color, double size)
     {
         nint handle;
-        long activityId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleMarkerSceneSymbol_cubeWithColorSize", IntPtr.Zero);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleMarkerSceneSymbol_cubeWithColorSize", IntPtr.Zero);
         nint handle2 = CoreRT_SimpleMarkerSceneSymbol_cubeWithColorSize((nint)color, size, &handle);
-        InteropTrace.Log.EndNativeCall(activityId, handle2, handle);
+        InteropTrace.Log.EndNativeCall(callId, handle2, handle);
         CoreSimpleMarkerSceneSymbol coreSimpleMarkerSceneSymbol = PrivateCreateFromHandle(handle2)!;
         GC.KeepAlive(color);
         Interop.CheckError(handle, true);
@@ -236,9 +236,9 @@ internal sealed class CoreSimpleMarkerSceneSymbol : CoreMarkerSceneSymbol
     public static unsafe CoreSimpleMarkerSceneSymbol Cube(CoreColor color, double size, CoreSceneSymbolAnchorPosition anchorPosition)
     {
         nint handle;
-        long activityId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleMarkerSceneSymbol_cubeWithColorSizeAnchorPosition", IntPtr.Zero);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleMarkerSceneSymbol_cubeWithColorSizeAnchorPosition", IntPtr.Zero);
         nint handle2 = CoreRT_SimpleMarkerSceneSymbol_cubeWithColorSizeAnchorPosition((nint)color, size, anchorPosition, &handle);
-        InteropTrace.Log.EndNativeCall(activityId, handle2, handle);
+        InteropTrace.Log.EndNativeCall(callId, handle2, handle);
         CoreSimpleMarkerSceneSymbol coreSimpleMarkerSceneSymbol = PrivateCreateFromHandle(handle2)!;
         GC.KeepAlive(color);
         Interop.CheckError(handle, true);
@@ -248,9 +248,9 @@ internal sealed class CoreSimpleMarkerSceneSymbol : CoreMarkerSceneSymbol
     public static unsafe CoreSimpleMarkerSceneSymbol Cylinder(CoreColor color, double diameter, double height)
     {
         nint handle;
-        long activityId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleMarkerSceneSymbol_cylinderWithColorDiameterHeight", IntPtr.Zero);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleMarkerSceneSymbol_cylinderWithColorDiameterHeight", IntPtr.Zero);
         nint handle2 = CoreRT_SimpleMarkerSceneSymbol_cylinderWithColorDiameterHeight((nint)color, diameter, height, &handle);
-        InteropTrace.Log.EndNativeCall(activityId, handle2, handle);
+        InteropTrace.Log.EndNativeCall(callId, handle2, handle);
         CoreSimpleMarkerSceneSymbol coreSimpleMarkerSceneSymbol = PrivateCreateFromHandle(handle2)!;
         GC.KeepAlive(color);
         Interop.CheckError(handle, true);
@@ -260,9 +260,9 @@ internal sealed class CoreSimpleMarkerSceneSymbol : CoreMarkerSceneSymbol
     public static unsafe CoreSimpleMarkerSceneSymbol Cylinder(CoreColor color, double diameter, double height, CoreSceneSymbolAnchorPosition anchorPosition)
     {
         nint handle;
-        long activityId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleMarkerSceneSymbol_cylinderWithColorDiameterHeightAnchorPosition", IntPtr.Zero);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleMarkerSceneSymbol_cylinderWithColorDiameterHeightAnchorPosition", IntPtr.Zero);
         nint handle2 = CoreRT_SimpleMarkerSceneSymbol_cylinderWithColorDiameterHeightAnchorPosition((nint)color, diameter, height, anchorPosition, &handle);
-        InteropTrace.Log.EndNativeCall(activityId, handle2, handle);
+        InteropTrace.Log.EndNativeCall(callId, handle2, handle);
         CoreSimpleMarkerSceneSymbol coreSimpleMarkerSceneSymbol = PrivateCreateFromHandle(handle2)!;
         GC.KeepAlive(color);
         Interop.CheckError(handle, true);
@@ -272,9 +272,9 @@ internal sealed class CoreSimpleMarkerSceneSymbol : CoreMarkerSceneSymbol
     public static unsafe CoreSimpleMarkerSceneSymbol Diamond(CoreColor color, double size, double height)
     {
         nint handle;
-        long activityId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleMarkerSceneSymbol_diamondWithColorSizeHeight", IntPtr.Zero);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleMarkerSceneSymbol_diamondWithColorSizeHeight", IntPtr.Zero);
         nint handle2 = CoreRT_SimpleMarkerSceneSymbol_diamondWithColorSizeHeight((nint)color, size, height, &handle);
-        InteropTrace.Log.EndNativeCall(activityId, handle2, handle);
+        InteropTrace.Log.EndNativeCall(callId, handle2, handle);
         CoreSimpleMarkerSceneSymbol coreSimpleMarkerSceneSymbol = PrivateCreateFromHandle(handle2)!;
         GC.KeepAlive(color);
         Interop.CheckError(handle, true);
@@ -284,9 +284,9 @@ internal sealed class CoreSimpleMarkerSceneSymbol : CoreMarkerSceneSymbol
     public static unsafe CoreSimpleMarkerSceneSymbol Diamond(CoreColor color, double size, double height, CoreSceneSymbolAnchorPosition anchorPosition)
     {
         nint handle;
-        long activityId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleMarkerSceneSymbol_diamondWithColorSizeHeightAnchorPosition", IntPtr.Zero);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleMarkerSceneSymbol_diamondWithColorSizeHeightAnchorPosition", IntPtr.Zero);
         nint handle2 = CoreRT_SimpleMarkerSceneSymbol_diamondWithColorSizeHeightAnchorPosition((nint)color, size, height, anchorPosition, &handle);
-        InteropTrace.Log.EndNativeCall(activityId, handle2, handle);
+        InteropTrace.Log.EndNativeCall(callId, handle2, handle);
         CoreSimpleMarkerSceneSymbol coreSimpleMarkerSceneSymbol = PrivateCreateFromHandle(handle2)!;
         GC.KeepAlive(color);
         Interop.CheckError(handle, true);
@@ -296,9 +296,9 @@ internal sealed class CoreSimpleMarkerSceneSymbol : CoreMarkerSceneSymbol
     public static unsafe CoreSimpleMarkerSceneSymbol Sphere(CoreColor color, double diameter)
     {
         nint handle;
-        long activityId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleMarkerSceneSymbol_sphereWithColorDiameter", IntPtr.Zero);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleMarkerSceneSymbol_sphereWithColorDiameter", IntPtr.Zero);
         nint handle2 = CoreRT_SimpleMarkerSceneSymbol_sphereWithColorDiameter((nint)color, diameter, &handle);
-        InteropTrace.Log.EndNativeCall(activityId, handle2, handle);
+        InteropTrace.Log.EndNativeCall(callId, handle2, handle);
         CoreSimpleMarkerSceneSymbol coreSimpleMarkerSceneSymbol = PrivateCreateFromHandle(handle2)!;
         GC.KeepAlive(color);
         Interop.CheckError(handle, true);
@@ -308,9 +308,9 @@ internal sealed class CoreSimpleMarkerSceneSymbol : CoreMarkerSceneSymbol
     public static unsafe CoreSimpleMarkerSceneSymbol Sphere(CoreColor color, double diameter, CoreSceneSymbolAnchorPosition anchorPosition)
     {
         nint handle;
-        long activityId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleMarkerSceneSymbol_sphereWithColorDiameterAnchorPosition", IntPtr.Zero);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleMarkerSceneSymbol_sphereWithColorDiameterAnchorPosition", IntPtr.Zero);
         nint handle2 = CoreRT_SimpleMarkerSceneSymbol_sphereWithColorDiameterAnchorPosition((nint)color, diameter, anchorPosition, &handle);
-        InteropTrace.Log.EndNativeCall(activityId, handle2, handle);
+        InteropTrace.Log.EndNativeCall(callId, handle2, handle);
         CoreSimpleMarkerSceneSymbol coreSimpleMarkerSceneSymbol = PrivateCreateFromHandle(handle2)!;
         GC.KeepAlive(color);
         Interop.CheckError(handle, true);
@@ -320,9 +320,9 @@ internal sealed class CoreSimpleMarkerSceneSymbol : CoreMarkerSceneSymbol
     public static unsafe CoreSimpleMarkerSceneSymbol Tetrahedron(CoreColor color, double size, double height)
     {
         nint handle;
-        long activityId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleMarkerSceneSymbol_tetrahedronWithColorSizeHeight", IntPtr.Zero);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleMarkerSceneSymbol_tetrahedronWithColorSizeHeight", IntPtr.Zero);
         nint handle2 = CoreRT_SimpleMarkerSceneSymbol_tetrahedronWithColorSizeHeight((nint)color, size, height, &handle);
-        InteropTrace.Log.EndNativeCall(activityId, handle2, handle);
+        InteropTrace.Log.EndNativeCall(callId, handle2, handle);
         CoreSimpleMarkerSceneSymbol coreSimpleMarkerSceneSymbol = PrivateCreateFromHandle(handle2)!;
         GC.KeepAlive(color);
         Interop.CheckError(handle, true);
@@ -332,9 +332,9 @@ internal sealed class CoreSimpleMarkerSceneSymbol : CoreMarkerSceneSymbol
     public static unsafe CoreSimpleMarkerSceneSymbol Tetrahedron(CoreColor color, double size, double height, CoreSceneSymbolAnchorPosition anchorPosition)
     {
         nint handle;
-        long activityId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleMarkerSceneSymbol_tetrahedronWithColorSizeHeightAnchorPosition", IntPtr.Zero);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleMarkerSceneSymbol_tetrahedronWithColorSizeHeightAnchorPosition", IntPtr.Zero);
         nint handle2 = CoreRT_SimpleMarkerSceneSymbol_tetrahedronWithColorSizeHeightAnchorPosition((nint)color, size, height, anchorPosition, &handle);
-        InteropTrace.Log.EndNativeCall(activityId, handle2, handle);
+        InteropTrace.Log.EndNativeCall(callId, handle2, handle);
         CoreSimpleMarkerSceneSymbol coreSimpleMarkerSceneSymbol = PrivateCreateFromHandle(handle2)!;
         GC.KeepAlive(color);
         Interop.CheckError(handle, true);

@@ -49,9 +49,9 @@ internal sealed class CoreSimpleMarkerSymbol : CoreMarkerSymbol
         System.IntPtr __outErrorHandle_native;
         // There is no native object yet, so the trace is opened with a zero handle. The handle
         // created is recorded when the call ends.
-        long __logId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleMarkerSymbol_create", System.IntPtr.Zero);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleMarkerSymbol_create", System.IntPtr.Zero);
         _handle = CoreRT_SimpleMarkerSymbol_create(&__outErrorHandle_native);
-        InteropTrace.Log.EndNativeCall(__logId, _handle, __outErrorHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, _handle, __outErrorHandle_native);
         // The handle is stored before the error test so that Dispose acts on whatever the native
         // call returned. On error the wrapper is disposed before CheckError reports the error
         // handle.
@@ -71,9 +71,9 @@ internal sealed class CoreSimpleMarkerSymbol : CoreMarkerSymbol
     {
         System.IntPtr _handle;
         System.IntPtr __outErrorHandle_native;
-        long __logId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleMarkerSymbol_createWith", System.IntPtr.Zero);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleMarkerSymbol_createWith", System.IntPtr.Zero);
         _handle = CoreRT_SimpleMarkerSymbol_createWith(style, color /* class */, size, &__outErrorHandle_native);
-        InteropTrace.Log.EndNativeCall(__logId, _handle, __outErrorHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, _handle, __outErrorHandle_native);
         // Keeps the colour wrapper reachable until the native call has returned, so its native
         // object is not released while the call may still use it.
         GC.KeepAlive(color);
@@ -96,9 +96,9 @@ internal sealed class CoreSimpleMarkerSymbol : CoreMarkerSymbol
         get
         {
             System.IntPtr __outErrorHandle_native;
-            long __logId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleMarkerSymbol_getColor", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleMarkerSymbol_getColor", this.Handle);
             System.IntPtr __retVal_native = CoreRT_SimpleMarkerSymbol_getColor(this /* class */, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__logId, __retVal_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
             // The result is wrapped before the error check. A zero handle becomes null here even
             // though the property type is not nullable.
             var __retVal_marshaled = CoreColor.PrivateCreateFromHandle(__retVal_native);
@@ -109,9 +109,9 @@ internal sealed class CoreSimpleMarkerSymbol : CoreMarkerSymbol
         set
         {
             System.IntPtr __outErrorHandle_native;
-            long __logId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleMarkerSymbol_setColor", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleMarkerSymbol_setColor", this.Handle);
             CoreRT_SimpleMarkerSymbol_setColor(this /* class */, value /* class */, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__logId, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             // Both wrappers stay reachable until after the native setter returns. Without this,
             // either could be finalised during the call.
             GC.KeepAlive(this);
@@ -129,9 +129,9 @@ internal sealed class CoreSimpleMarkerSymbol : CoreMarkerSymbol
         get
         {
             System.IntPtr __outErrorHandle_native;
-            long __logId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleMarkerSymbol_getOutline", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleMarkerSymbol_getOutline", this.Handle);
             System.IntPtr __retVal_native = CoreRT_SimpleMarkerSymbol_getOutline(this /* class */, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__logId, __retVal_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
             var __retVal_marshaled = CoreSimpleLineSymbol.PrivateCreateFromHandle(__retVal_native);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
@@ -140,9 +140,9 @@ internal sealed class CoreSimpleMarkerSymbol : CoreMarkerSymbol
         set
         {
             System.IntPtr __outErrorHandle_native;
-            long __logId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleMarkerSymbol_setOutline", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleMarkerSymbol_setOutline", this.Handle);
             CoreRT_SimpleMarkerSymbol_setOutline(this /* class */, value /* class */, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__logId, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(__outErrorHandle_native);
@@ -154,11 +154,11 @@ internal sealed class CoreSimpleMarkerSymbol : CoreMarkerSymbol
         get
         {
             System.IntPtr __outErrorHandle_native;
-            long __logId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleMarkerSymbol_getSize", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleMarkerSymbol_getSize", this.Handle);
             float __retVal_native = CoreRT_SimpleMarkerSymbol_getSize(this /* class */, &__outErrorHandle_native);
             // The result is a float, not a handle, so the trace records a zero handle as the
             // result.
-            InteropTrace.Log.EndNativeCall(__logId, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
             return __retVal_native;
@@ -166,9 +166,9 @@ internal sealed class CoreSimpleMarkerSymbol : CoreMarkerSymbol
         set
         {
             System.IntPtr __outErrorHandle_native;
-            long __logId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleMarkerSymbol_setSize", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleMarkerSymbol_setSize", this.Handle);
             CoreRT_SimpleMarkerSymbol_setSize(this /* class */, value, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__logId, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -179,10 +179,10 @@ internal sealed class CoreSimpleMarkerSymbol : CoreMarkerSymbol
         get
         {
             System.IntPtr __outErrorHandle_native;
-            long __logId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleMarkerSymbol_getStyle", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleMarkerSymbol_getStyle", this.Handle);
             // The native call returns the enum value directly, with no marshalling step.
             CoreSimpleMarkerSymbolStyle __retVal_native = CoreRT_SimpleMarkerSymbol_getStyle(this /* class */, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__logId, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
             return __retVal_native;
@@ -190,9 +190,9 @@ internal sealed class CoreSimpleMarkerSymbol : CoreMarkerSymbol
         set
         {
             System.IntPtr __outErrorHandle_native;
-            long __logId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleMarkerSymbol_setStyle", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleMarkerSymbol_setStyle", this.Handle);
             CoreRT_SimpleMarkerSymbol_setStyle(this /* class */, value, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__logId, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -204,10 +204,10 @@ internal sealed class CoreSimpleMarkerSymbol : CoreMarkerSymbol
     public unsafe bool IsEqual(CoreSimpleMarkerSymbol simpleMarkerSymbol2)
     {
         System.IntPtr __outErrorHandle_native;
-        long __logId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleMarkerSymbol_isEqual", this.Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleMarkerSymbol_isEqual", this.Handle);
         // The native side returns a signed byte. Any non-zero value counts as true.
         bool __retVal_native = CoreRT_SimpleMarkerSymbol_isEqual(this /* class */, simpleMarkerSymbol2 /* class */, &__outErrorHandle_native) != 0;
-        InteropTrace.Log.EndNativeCall(__logId, System.IntPtr.Zero, __outErrorHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
         GC.KeepAlive(this);
         // The compared symbol is kept alive as well as this one, since both handles are read
         // during the call.
@@ -223,9 +223,9 @@ internal sealed class CoreSimpleMarkerSymbol : CoreMarkerSymbol
     public unsafe CoreMultilayerPointSymbol ToMultilayerSymbol()
     {
         System.IntPtr __outErrorHandle_native;
-        long __logId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleMarkerSymbol_toMultilayerSymbol", this.Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleMarkerSymbol_toMultilayerSymbol", this.Handle);
         System.IntPtr __retVal_native = CoreRT_SimpleMarkerSymbol_toMultilayerSymbol(this /* class */, &__outErrorHandle_native);
-        InteropTrace.Log.EndNativeCall(__logId, __retVal_native, __outErrorHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
         var __retVal_marshaled = CoreMultilayerPointSymbol.PrivateCreateFromHandle(__retVal_native);
         GC.KeepAlive(this);
         Interop.CheckError(__outErrorHandle_native);

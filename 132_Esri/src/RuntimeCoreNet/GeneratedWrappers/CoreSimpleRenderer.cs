@@ -37,9 +37,9 @@ internal sealed partial class CoreSimpleRenderer : CoreRenderer
     {
         System.IntPtr _handle;
         System.IntPtr __outErrorHandle_native;
-        long __logId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleRenderer_create", System.IntPtr.Zero);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleRenderer_create", System.IntPtr.Zero);
         _handle = CoreRT_SimpleRenderer_create(&__outErrorHandle_native);
-        InteropTrace.Log.EndNativeCall(__logId, _handle, __outErrorHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, _handle, __outErrorHandle_native);
         // The handle is set first so that Dispose can release it when the native call reports an
         // error.
         SetHandle(_handle);
@@ -57,9 +57,9 @@ internal sealed partial class CoreSimpleRenderer : CoreRenderer
     {
         System.IntPtr _handle;
         System.IntPtr __outErrorHandle_native;
-        long __logId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleRenderer_createWithSymbol", System.IntPtr.Zero);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleRenderer_createWithSymbol", System.IntPtr.Zero);
         _handle = CoreRT_SimpleRenderer_createWithSymbol(symbol /* class */, &__outErrorHandle_native);
-        InteropTrace.Log.EndNativeCall(__logId, _handle, __outErrorHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, _handle, __outErrorHandle_native);
         // The symbol wrapper must outlive the native create call that receives its handle.
         GC.KeepAlive(symbol);
         SetHandle(_handle);
@@ -77,11 +77,11 @@ internal sealed partial class CoreSimpleRenderer : CoreRenderer
         get
         {
             System.IntPtr __outErrorHandle_native;
-            long __logId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleRenderer_getDescription", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleRenderer_getDescription", this.Handle);
             // The native string is converted inside the traced span. Because a string is not a
             // handle, the trace records a zero result.
             string __retVal_marshaled = Interop.ConvertString(CoreRT_SimpleRenderer_getDescription(this /* class */, &__outErrorHandle_native));
-            InteropTrace.Log.EndNativeCall(__logId, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
             return __retVal_marshaled;
@@ -89,11 +89,11 @@ internal sealed partial class CoreSimpleRenderer : CoreRenderer
         set
         {
             System.IntPtr __outErrorHandle_native;
-            long __logId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleRenderer_setDescription", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleRenderer_setDescription", this.Handle);
             // The managed string is passed on through Interop.PassStringToCore inside the traced
             // span, before the error check.
             SetDescriptionNative(this /* class */, Interop.PassStringToCore(value), &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__logId, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -104,9 +104,9 @@ internal sealed partial class CoreSimpleRenderer : CoreRenderer
         get
         {
             System.IntPtr __outErrorHandle_native;
-            long __logId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleRenderer_getLabel", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleRenderer_getLabel", this.Handle);
             string __retVal_marshaled = Interop.ConvertString(CoreRT_SimpleRenderer_getLabel(this /* class */, &__outErrorHandle_native));
-            InteropTrace.Log.EndNativeCall(__logId, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
             return __retVal_marshaled;
@@ -114,9 +114,9 @@ internal sealed partial class CoreSimpleRenderer : CoreRenderer
         set
         {
             System.IntPtr __outErrorHandle_native;
-            long __logId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleRenderer_setLabel", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleRenderer_setLabel", this.Handle);
             SetLabelNative(this /* class */, Interop.PassStringToCore(value), &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__logId, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -131,9 +131,9 @@ internal sealed partial class CoreSimpleRenderer : CoreRenderer
         get
         {
             System.IntPtr __outErrorHandle_native;
-            long __logId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleRenderer_getSymbol", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleRenderer_getSymbol", this.Handle);
             System.IntPtr __retVal_native = CoreRT_SimpleRenderer_getSymbol(this /* class */, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__logId, __retVal_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
             // Wrapping happens before CheckError. A zero handle yields null despite the
             // non-nullable property type.
             var __retVal_marshaled = CoreSymbol.PrivateCreateFromHandle(__retVal_native);
@@ -144,9 +144,9 @@ internal sealed partial class CoreSimpleRenderer : CoreRenderer
         set
         {
             System.IntPtr __outErrorHandle_native;
-            long __logId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleRenderer_setSymbol", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleRenderer_setSymbol", this.Handle);
             CoreRT_SimpleRenderer_setSymbol(this /* class */, value /* class */, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__logId, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             GC.KeepAlive(this);
             // The new symbol wrapper is kept alive until the native setter has returned.
             GC.KeepAlive(value);

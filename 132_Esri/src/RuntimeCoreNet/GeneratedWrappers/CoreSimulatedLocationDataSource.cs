@@ -108,9 +108,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreSimulatedLocationDataSource() : this(IntPtr.Zero)
         {
             IntPtr __errorInfoHandle;
-            long logIndex = InteropTrace.Log.BeginNativeCall("CoreRT_SimulatedLocationDataSource_create", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SimulatedLocationDataSource_create", IntPtr.Zero);
             IntPtr __result = CoreRT_SimulatedLocationDataSource_create(&__errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(logIndex, __result, __errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result, __errorInfoHandle);
             SetHandle(__result);
             if (__errorInfoHandle != IntPtr.Zero)
             {
@@ -126,9 +126,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __errorInfoHandle;
-                long logIndex = InteropTrace.Log.BeginNativeCall("CoreRT_SimulatedLocationDataSource_getCurrentLocationIndex", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SimulatedLocationDataSource_getCurrentLocationIndex", Handle);
                 int __result = CoreRT_SimulatedLocationDataSource_getCurrentLocationIndex(this, &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(logIndex, IntPtr.Zero, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle, true);
                 return __result;
@@ -136,9 +136,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __errorInfoHandle;
-                long logIndex = InteropTrace.Log.BeginNativeCall("CoreRT_SimulatedLocationDataSource_setCurrentLocationIndex", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SimulatedLocationDataSource_setCurrentLocationIndex", Handle);
                 CoreRT_SimulatedLocationDataSource_setCurrentLocationIndex(this, value, &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(logIndex, IntPtr.Zero, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle, true);
             }
@@ -149,9 +149,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __errorInfoHandle;
-                long logIndex = InteropTrace.Log.BeginNativeCall("CoreRT_SimulatedLocationDataSource_getIterationRate", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SimulatedLocationDataSource_getIterationRate", Handle);
                 double __result = CoreRT_SimulatedLocationDataSource_getIterationRate(this, &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(logIndex, IntPtr.Zero, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle, true);
                 return __result;
@@ -159,9 +159,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __errorInfoHandle;
-                long logIndex = InteropTrace.Log.BeginNativeCall("CoreRT_SimulatedLocationDataSource_setIterationRate", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SimulatedLocationDataSource_setIterationRate", Handle);
                 CoreRT_SimulatedLocationDataSource_setIterationRate(this, value, &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(logIndex, IntPtr.Zero, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle, true);
             }
@@ -172,9 +172,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __errorInfoHandle;
-                long logIndex = InteropTrace.Log.BeginNativeCall("CoreRT_SimulatedLocationDataSource_getLocations", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SimulatedLocationDataSource_getLocations", Handle);
                 IntPtr __result = CoreRT_SimulatedLocationDataSource_getLocations(this, &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(logIndex, __result, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, __errorInfoHandle);
                 CoreVector result__ = CoreVector.PrivateCreateFromHandle(__result)!;
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle, true);
@@ -183,9 +183,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __errorInfoHandle;
-                long logIndex = InteropTrace.Log.BeginNativeCall("CoreRT_SimulatedLocationDataSource_setLocations", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SimulatedLocationDataSource_setLocations", Handle);
                 CoreRT_SimulatedLocationDataSource_setLocations(this, value, &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(logIndex, IntPtr.Zero, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(__errorInfoHandle, true);
@@ -198,9 +198,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetLocationsWithPolyline(CorePolyline polyline)
         {
             IntPtr __errorInfoHandle;
-            long logIndex = InteropTrace.Log.BeginNativeCall("CoreRT_SimulatedLocationDataSource_setLocationsWithPolyline", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SimulatedLocationDataSource_setLocationsWithPolyline", Handle);
             CoreRT_SimulatedLocationDataSource_setLocationsWithPolyline(this, polyline, &__errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(logIndex, IntPtr.Zero, __errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
             GC.KeepAlive(this);
             GC.KeepAlive(polyline);
             Interop.CheckError(__errorInfoHandle, true);
@@ -209,9 +209,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetLocationsWithPolyline(CorePolyline polyline, CoreSimulationParameters simulationParameters)
         {
             IntPtr __errorInfoHandle;
-            long logIndex = InteropTrace.Log.BeginNativeCall("CoreRT_SimulatedLocationDataSource_setLocationsWithPolylineAndParameters", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SimulatedLocationDataSource_setLocationsWithPolylineAndParameters", Handle);
             CoreRT_SimulatedLocationDataSource_setLocationsWithPolylineAndParameters(this, polyline, simulationParameters, &__errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(logIndex, IntPtr.Zero, __errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
             GC.KeepAlive(this);
             GC.KeepAlive(polyline);
             GC.KeepAlive(simulationParameters);

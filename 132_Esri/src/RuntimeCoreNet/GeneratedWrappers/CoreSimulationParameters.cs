@@ -103,10 +103,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            long logIndex = InteropTrace.Log.BeginNativeCall("CoreRT_SimulationParameters_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SimulationParameters_destroy", Handle);
             CoreRT_SimulationParameters_destroy(this, errorInfoHandle);
 
-            InteropTrace.Log.HandleDestroyed(logIndex, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         protected override void DisposeCallbacks()
@@ -132,9 +132,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreSimulationParameters() : this(IntPtr.Zero)
         {
             IntPtr __errorInfoHandle;
-            long logIndex = InteropTrace.Log.BeginNativeCall("CoreRT_SimulationParameters_create", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SimulationParameters_create", IntPtr.Zero);
             IntPtr __result = CoreRT_SimulationParameters_create(&__errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(logIndex, __result, __errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result, __errorInfoHandle);
             SetHandle(__result);
             if (__errorInfoHandle != IntPtr.Zero)
             {
@@ -146,9 +146,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreSimulationParameters(CoreDateTime startTime, double velocity, double horizontalAccuracy, double verticalAccuracy) : this(IntPtr.Zero)
         {
             IntPtr __errorInfoHandle;
-            long logIndex = InteropTrace.Log.BeginNativeCall("CoreRT_SimulationParameters_createWithArguments", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SimulationParameters_createWithArguments", IntPtr.Zero);
             IntPtr __result = CoreRT_SimulationParameters_createWithArguments(startTime, velocity, horizontalAccuracy, verticalAccuracy, &__errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(logIndex, __result, __errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result, __errorInfoHandle);
             GC.KeepAlive(startTime);
             SetHandle(__result);
             if (__errorInfoHandle != IntPtr.Zero)
@@ -164,9 +164,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __errorInfoHandle;
-                long logIndex = InteropTrace.Log.BeginNativeCall("CoreRT_SimulationParameters_getHorizontalAccuracy", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SimulationParameters_getHorizontalAccuracy", Handle);
                 double __result = CoreRT_SimulationParameters_getHorizontalAccuracy(this, &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(logIndex, IntPtr.Zero, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle, true);
                 return __result;
@@ -174,9 +174,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __errorInfoHandle;
-                long logIndex = InteropTrace.Log.BeginNativeCall("CoreRT_SimulationParameters_setHorizontalAccuracy", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SimulationParameters_setHorizontalAccuracy", Handle);
                 CoreRT_SimulationParameters_setHorizontalAccuracy(this, value, &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(logIndex, IntPtr.Zero, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle, true);
             }
@@ -187,9 +187,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __errorInfoHandle;
-                long logIndex = InteropTrace.Log.BeginNativeCall("CoreRT_SimulationParameters_getStartTime", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SimulationParameters_getStartTime", Handle);
                 IntPtr __result = CoreRT_SimulationParameters_getStartTime(this, &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(logIndex, __result, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, __errorInfoHandle);
                 CoreDateTime result__ = CoreDateTime.PrivateCreateFromHandle(__result)!;
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle, true);
@@ -198,9 +198,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __errorInfoHandle;
-                long logIndex = InteropTrace.Log.BeginNativeCall("CoreRT_SimulationParameters_setStartTime", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SimulationParameters_setStartTime", Handle);
                 CoreRT_SimulationParameters_setStartTime(this, value, &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(logIndex, IntPtr.Zero, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(__errorInfoHandle, true);
@@ -212,9 +212,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __errorInfoHandle;
-                long logIndex = InteropTrace.Log.BeginNativeCall("CoreRT_SimulationParameters_getVelocity", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SimulationParameters_getVelocity", Handle);
                 double __result = CoreRT_SimulationParameters_getVelocity(this, &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(logIndex, IntPtr.Zero, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle, true);
                 return __result;
@@ -222,9 +222,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __errorInfoHandle;
-                long logIndex = InteropTrace.Log.BeginNativeCall("CoreRT_SimulationParameters_setVelocity", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SimulationParameters_setVelocity", Handle);
                 CoreRT_SimulationParameters_setVelocity(this, value, &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(logIndex, IntPtr.Zero, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle, true);
             }
@@ -235,9 +235,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __errorInfoHandle;
-                long logIndex = InteropTrace.Log.BeginNativeCall("CoreRT_SimulationParameters_getVerticalAccuracy", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SimulationParameters_getVerticalAccuracy", Handle);
                 double __result = CoreRT_SimulationParameters_getVerticalAccuracy(this, &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(logIndex, IntPtr.Zero, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle, true);
                 return __result;
@@ -245,9 +245,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __errorInfoHandle;
-                long logIndex = InteropTrace.Log.BeginNativeCall("CoreRT_SimulationParameters_setVerticalAccuracy", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SimulationParameters_setVerticalAccuracy", Handle);
                 CoreRT_SimulationParameters_setVerticalAccuracy(this, value, &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(logIndex, IntPtr.Zero, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle, true);
             }

@@ -47,9 +47,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             // The destroy call is bracketed by tracing; any native error goes to the caller's
             // errorInfoHandle and is not checked here.
-            long __tracedb9 = InteropTrace.Log.BeginNativeCall("CoreRT_SiteLayerDefinition_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SiteLayerDefinition_destroy", Handle);
             CoreRT_SiteLayerDefinition_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(__tracedb9, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -89,9 +89,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreSiteLayerDefinition(string layerId, string nameField, string siteIdField) : this(IntPtr.Zero)
         {
             IntPtr __outError_native = default(IntPtr);
-            var __traceda6 = InteropTrace.Log.BeginNativeCall("CoreRT_SiteLayerDefinition_createWithProperties", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SiteLayerDefinition_createWithProperties", IntPtr.Zero);
             IntPtr __result_native = CoreRT_SiteLayerDefinition_createWithProperties(Interop.PassStringToCore(layerId), Interop.PassStringToCore(nameField), Interop.PassStringToCore(siteIdField), &__outError_native);
-            InteropTrace.Log.EndNativeCall(__traceda6, __result_native, __outError_native);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, __outError_native);
             // The handle is stored before CheckError runs so that, when the native call reports an
             // error, Dispose can still release whatever it returned.
             SetHandle(__result_native);
@@ -106,12 +106,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // Every getter follows the same order: native call, end trace, keep alive, and
                 // only then check the error.
                 IntPtr __outError_native = default(IntPtr);
-                var __tracedb0 = InteropTrace.Log.BeginNativeCall("CoreRT_SiteLayerDefinition_getLayerId", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SiteLayerDefinition_getLayerId", Handle);
                 // The string is converted before the error is checked, so the conversion also runs
                 // after a failed call.
                 string __result = Interop.ConvertString(CoreRT_SiteLayerDefinition_getLayerId(this, &__outError_native));
                 // A string result carries no native handle, so the trace records IntPtr.Zero.
-                InteropTrace.Log.EndNativeCall(__tracedb0, IntPtr.Zero, __outError_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError_native);
                 // Keeps this wrapper reachable until the native call has returned, so it is not
                 // collected while native code still uses its handle.
                 GC.KeepAlive(this);
@@ -125,9 +125,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outError_native = default(IntPtr);
-                var __tracedb1 = InteropTrace.Log.BeginNativeCall("CoreRT_SiteLayerDefinition_getNameField", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SiteLayerDefinition_getNameField", Handle);
                 string __result = Interop.ConvertString(CoreRT_SiteLayerDefinition_getNameField(this, &__outError_native));
-                InteropTrace.Log.EndNativeCall(__tracedb1, IntPtr.Zero, __outError_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outError_native);
                 return __result;
@@ -139,9 +139,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outError_native = default(IntPtr);
-                var __tracedb2 = InteropTrace.Log.BeginNativeCall("CoreRT_SiteLayerDefinition_getSiteIdField", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SiteLayerDefinition_getSiteIdField", Handle);
                 string __result = Interop.ConvertString(CoreRT_SiteLayerDefinition_getSiteIdField(this, &__outError_native));
-                InteropTrace.Log.EndNativeCall(__tracedb2, IntPtr.Zero, __outError_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outError_native);
                 return __result;
@@ -154,9 +154,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outError_native = default(IntPtr);
-                var __tracedb3 = InteropTrace.Log.BeginNativeCall("CoreRT_SiteLayerDefinition_getUnknownJSON", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SiteLayerDefinition_getUnknownJSON", Handle);
                 IntPtr __result = CoreRT_SiteLayerDefinition_getUnknownJSON(this, &__outError_native);
-                InteropTrace.Log.EndNativeCall(__tracedb3, __result, __outError_native);
+                InteropTrace.Log.EndNativeCall(callId, __result, __outError_native);
                 // Every read creates a new CoreDictionary wrapper around the returned handle.
                 CoreDictionary __returnObj = CoreDictionary.PrivateCreateFromHandle(__result)!;
                 GC.KeepAlive(this);
@@ -171,9 +171,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outError_native = default(IntPtr);
-                var __tracedb4 = InteropTrace.Log.BeginNativeCall("CoreRT_SiteLayerDefinition_getUnsupportedJSON", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SiteLayerDefinition_getUnsupportedJSON", Handle);
                 IntPtr __result = CoreRT_SiteLayerDefinition_getUnsupportedJSON(this, &__outError_native);
-                InteropTrace.Log.EndNativeCall(__tracedb4, __result, __outError_native);
+                InteropTrace.Log.EndNativeCall(callId, __result, __outError_native);
                 CoreDictionary __returnObj = CoreDictionary.PrivateCreateFromHandle(__result)!;
                 GC.KeepAlive(this);
                 Interop.CheckError(__outError_native);
@@ -188,9 +188,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreSiteLayerDefinition FromJSON(string json)
         {
             IntPtr __outError_native = default(IntPtr);
-            var __tracedb5 = InteropTrace.Log.BeginNativeCall("CoreRT_SiteLayerDefinition_fromJSON", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SiteLayerDefinition_fromJSON", IntPtr.Zero);
             IntPtr __result = CoreRT_SiteLayerDefinition_fromJSON(Interop.PassStringToCore(json), &__outError_native);
-            InteropTrace.Log.EndNativeCall(__tracedb5, __result, __outError_native);
+            InteropTrace.Log.EndNativeCall(callId, __result, __outError_native);
             CoreSiteLayerDefinition __returnObj = PrivateCreateFromHandle(__result)!;
             Interop.CheckError(__outError_native);
             return __returnObj;
@@ -202,9 +202,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe string ToJSON()
         {
             IntPtr __outError_native = default(IntPtr);
-            var __tracedb6 = InteropTrace.Log.BeginNativeCall("CoreRT_SiteLayerDefinition_toJSON", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SiteLayerDefinition_toJSON", Handle);
             string __result = Interop.ConvertString(CoreRT_SiteLayerDefinition_toJSON(this, &__outError_native));
-            InteropTrace.Log.EndNativeCall(__tracedb6, IntPtr.Zero, __outError_native);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError_native);
             GC.KeepAlive(this);
             Interop.CheckError(__outError_native);
             return __result;

@@ -18,11 +18,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
       {
          // Called only by the base class during disposal. The trace pairs this begin entry with
          // the HandleDestroyed entry below, so both must log the same Handle value.
-         var httc = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_destroy", Handle);
+         var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_destroy", Handle);
          CoreRT_SketchEditor_destroy(this, out errorInfoHandle);
          // The handle is logged as destroyed only after the native destroy returns. Any error is
          // left in errorInfoHandle for the base class to handle.
-         InteropTrace.Log.HandleDestroyed(httc, Handle);
+         InteropTrace.Log.HandleDestroyed(callId, Handle);
       }
 
       /// <summary>
@@ -74,9 +74,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
          // SetHandle stores the native result.
          IntPtr result;
          IntPtr errorInfoHandle;
-         var httc = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_create", IntPtr.Zero);
+         var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_create", IntPtr.Zero);
          result = CoreRT_SketchEditor_create(out errorInfoHandle);
-         InteropTrace.Log.EndNativeCall(httc, result, errorInfoHandle);
+         InteropTrace.Log.EndNativeCall(callId, result, errorInfoHandle);
          // The handle is stored before the error check so that Dispose below can release whatever
          // native object was created, even when the call reported an error.
          SetHandle(result);
@@ -103,9 +103,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
           get
           {
             IntPtr errorInfoHandle;
-            var httc = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_getCanRedo", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_getCanRedo", Handle);
             var result = CoreRT_SketchEditor_getCanRedo(this, out errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(httc, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             // Keeps the wrapper from being finalized, and its handle destroyed, while the native
             // call is still using it. It must stay after the native call.
             GC.KeepAlive(this);
@@ -127,9 +127,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
           get
           {
             IntPtr errorInfoHandle;
-            var httc = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_getCanUndo", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_getCanUndo", Handle);
             var result = CoreRT_SketchEditor_getCanUndo(this, out errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(httc, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle);
             return result;
@@ -147,9 +147,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
           get
           {
             IntPtr errorInfoHandle;
-            var httc = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_getCreationMode", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_getCreationMode", Handle);
             var result = CoreRT_SketchEditor_getCreationMode(this, out errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(httc, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle);
             return result;
@@ -167,10 +167,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
           get
           {
             IntPtr errorInfoHandle;
-            var httc = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_getEditConfiguration", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_getEditConfiguration", Handle);
             var result = CoreRT_SketchEditor_getEditConfiguration(this, out errorInfoHandle);
             // The returned handle is logged so the trace can match it to the wrapper built next.
-            InteropTrace.Log.EndNativeCall(httc, result, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorInfoHandle);
             // The wrapper is built before the error check. The returned value can be null when the
             // native side gives no configuration handle.
             var managedResult = CoreSketchEditConfiguration.PrivateCreateFromHandle(result);
@@ -191,9 +191,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
           get
           {
             IntPtr errorInfoHandle;
-            var httc = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_getGeometry", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_getGeometry", Handle);
             var result = CoreRT_SketchEditor_getGeometry(this, out errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(httc, result, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorInfoHandle);
             // Wraps the returned handle. The wrapper is created before CheckError so the handle is
             // already owned by a managed object if the check throws.
             var managedResult = CoreGeometry.PrivateCreateFromHandle(result);
@@ -214,9 +214,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
           get
           {
             IntPtr errorInfoHandle;
-            var httc = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_getIsSketchValid", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_getIsSketchValid", Handle);
             var result = CoreRT_SketchEditor_getIsSketchValid(this, out errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(httc, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle);
             return result;
@@ -234,9 +234,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
           get
           {
             IntPtr errorInfoHandle;
-            var httc = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_getIsStarted", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_getIsStarted", Handle);
             var result = CoreRT_SketchEditor_getIsStarted(this, out errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(httc, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle);
             return result;
@@ -254,9 +254,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
          get
          {
             IntPtr errorInfoHandle;
-            var httc = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_getIsVisible", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_getIsVisible", Handle);
             var result = CoreRT_SketchEditor_getIsVisible(this, out errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(httc, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle);
             return result;
@@ -264,10 +264,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
          set
          {
             IntPtr errorInfoHandle;
-            var httc = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_setIsVisible", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_setIsVisible", Handle);
             // The bool is marshalled as one byte (see the I1 attribute on the import).
             CoreRT_SketchEditor_setIsVisible(this, value, out errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(httc, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle);
          }
@@ -284,9 +284,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
          get
          {
             IntPtr errorInfoHandle;
-            var httc = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_getOpacity", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_getOpacity", Handle);
             var result = CoreRT_SketchEditor_getOpacity(this, out errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(httc, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle);
             return result;
@@ -294,11 +294,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
          set
          {
             IntPtr errorInfoHandle;
-            var httc = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_setOpacity", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_setOpacity", Handle);
             // The float goes to the native side unchanged. Any range rule is enforced natively and
             // reported through errorInfoHandle.
             CoreRT_SketchEditor_setOpacity(this, value, out errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(httc, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle);
          }
@@ -315,9 +315,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
           get
           {
             IntPtr errorInfoHandle;
-            var httc = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_getSelectedVertex", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_getSelectedVertex", Handle);
             var result = CoreRT_SketchEditor_getSelectedVertex(this, out errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(httc, result, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorInfoHandle);
             // The wrapper is built before the error check. The result can be null when no vertex
             // handle is returned.
             var managedResult = CoreSketchVertex.PrivateCreateFromHandle(result);
@@ -338,9 +338,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
          get
          {
             IntPtr errorInfoHandle;
-            var httc = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_getStyle", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_getStyle", Handle);
             var result = CoreRT_SketchEditor_getStyle(this, out errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(httc, result, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorInfoHandle);
             var managedResult = CoreSketchStyle.PrivateCreateFromHandle(result);
             GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle);
@@ -349,10 +349,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
          set
          {
             IntPtr errorInfoHandle;
-            var httc = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_setStyle", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_setStyle", Handle);
             // The style wrapper is passed where the import takes a native handle.
             CoreRT_SketchEditor_setStyle(this, value, out errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(httc, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             GC.KeepAlive(this);
             // Keeps the passed style alive until the native call has returned, so its handle
             // cannot be destroyed mid-call.
@@ -392,10 +392,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
          // registration, and a repeated call replaces it rather than stacking.
          if (_callbackHandleSetCanRedoChangedCallback != IntPtr.Zero)
          {
-            var httc = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_setCanRedoChangedCallback", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_setCanRedoChangedCallback", Handle);
             // Unregisters by passing a null delegate together with the previous token.
             CoreRT_SketchEditor_setCanRedoChangedCallback(this, null, _callbackHandleSetCanRedoChangedCallback, out IntPtr errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(httc, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             // The second argument differs from the registration path below, which passes true.
             Interop.CheckError(errorInfoHandle, false);
 
@@ -413,9 +413,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // The delegate binds this instance's handler. The listener is reached through the weak
             // reference, not captured directly.
             _delegateSetCanRedoChangedCallback = new PrivateCoreSketchEditor_CanRedoChanged(OnPrivateSketchEditor_CanRedoChanged);
-            var httc = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_setCanRedoChangedCallback", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_setCanRedoChangedCallback", Handle);
             var registeredHandle = CoreRT_SketchEditor_setCanRedoChangedCallback(this, _delegateSetCanRedoChangedCallback, IntPtr.Zero, out IntPtr errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(httc, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             // The new token is stored only after the error check. If registration throws, the
             // field stays zero.
             Interop.CheckError(errorInfoHandle, true);
@@ -435,7 +435,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             return;
          }
 
-         var httc = InteropTrace.Log.BeginCallback("SketchEditor_canRedoChanged", instance.Handle);
+         var callId = InteropTrace.Log.BeginCallback("SketchEditor_canRedoChanged", instance.Handle);
          var managedNewCanRedo = newCanRedo;
          var managedOldCanRedo = oldCanRedo;
          // Returns quietly if the listener was never set or has been collected. In that case the
@@ -447,7 +447,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
          // The listener runs on whatever thread the native side raises the notification from.
          target.CanRedoChanged(managedNewCanRedo, managedOldCanRedo);
-         InteropTrace.Log.EndCallback(httc);
+         InteropTrace.Log.EndCallback(callId);
          // Keeps the wrapper alive until the listener call has finished.
          GC.KeepAlive(instance);
       }
@@ -469,9 +469,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
          // before the fields are cleared.
          if (_callbackHandleSetCanUndoChangedCallback != IntPtr.Zero)
          {
-            var httc = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_setCanUndoChangedCallback", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_setCanUndoChangedCallback", Handle);
             CoreRT_SketchEditor_setCanUndoChangedCallback(this, null, _callbackHandleSetCanUndoChangedCallback, out IntPtr errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(httc, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             Interop.CheckError(errorInfoHandle, false);
 
             _weakSetCanUndoChangedCallback = null;
@@ -484,9 +484,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // A weak listener and a strong delegate, for the same reasons as the CanRedo fields.
             _weakSetCanUndoChangedCallback = new WeakReference<ICoreCallback_SketchEditor_CanUndoChanged>(callback);
             _delegateSetCanUndoChangedCallback = new PrivateCoreSketchEditor_CanUndoChanged(OnPrivateSketchEditor_CanUndoChanged);
-            var httc = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_setCanUndoChangedCallback", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_setCanUndoChangedCallback", Handle);
             var registeredHandle = CoreRT_SketchEditor_setCanUndoChangedCallback(this, _delegateSetCanUndoChangedCallback, IntPtr.Zero, out IntPtr errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(httc, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             // The token is saved only after a successful registration.
             Interop.CheckError(errorInfoHandle, true);
             _callbackHandleSetCanUndoChangedCallback = registeredHandle;
@@ -503,7 +503,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             return;
          }
 
-         var httc = InteropTrace.Log.BeginCallback("SketchEditor_canUndoChanged", instance.Handle);
+         var callId = InteropTrace.Log.BeginCallback("SketchEditor_canUndoChanged", instance.Handle);
          var managedNewCanUndo = newCanUndo;
          var managedOldCanUndo = oldCanUndo;
          // A collected or missing listener drops the notification.
@@ -513,7 +513,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
          }
 
          target.CanUndoChanged(managedNewCanUndo, managedOldCanUndo);
-         InteropTrace.Log.EndCallback(httc);
+         InteropTrace.Log.EndCallback(callId);
          GC.KeepAlive(instance);
       }
 
@@ -533,9 +533,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
          // Removes the previous geometry registration before any new one is made.
          if (_callbackHandleSetGeometryChangedCallback != IntPtr.Zero)
          {
-            var httc = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_setGeometryChangedCallback", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_setGeometryChangedCallback", Handle);
             CoreRT_SketchEditor_setGeometryChangedCallback(this, null, _callbackHandleSetGeometryChangedCallback, out IntPtr errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(httc, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             Interop.CheckError(errorInfoHandle, false);
 
             _weakSetGeometryChangedCallback = null;
@@ -549,9 +549,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // the listener's lifetime stays with its owner.
             _weakSetGeometryChangedCallback = new WeakReference<ICoreCallback_SketchEditor_GeometryChanged>(callback);
             _delegateSetGeometryChangedCallback = new PrivateCoreSketchEditor_GeometryChanged(OnPrivateSketchEditor_GeometryChanged);
-            var httc = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_setGeometryChangedCallback", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_setGeometryChangedCallback", Handle);
             var registeredHandle = CoreRT_SketchEditor_setGeometryChangedCallback(this, _delegateSetGeometryChangedCallback, IntPtr.Zero, out IntPtr errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(httc, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             // The token is saved only after a successful registration.
             Interop.CheckError(errorInfoHandle, true);
             _callbackHandleSetGeometryChangedCallback = registeredHandle;
@@ -568,11 +568,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             return;
          }
 
-         var httc = InteropTrace.Log.BeginCallback("SketchEditor_geometryChanged", instance.Handle);
+         var callId = InteropTrace.Log.BeginCallback("SketchEditor_geometryChanged", instance.Handle);
          // Both raw handles are logged before wrapping so the trace records exactly what native
          // passed in.
-         InteropTrace.Log.HandleReceived(httc, "CoreGeometry", newGeometry);
-         InteropTrace.Log.HandleReceived(httc, "CoreGeometry", oldGeometry);
+         InteropTrace.Log.HandleReceived(callId, "CoreGeometry", newGeometry);
+         InteropTrace.Log.HandleReceived(callId, "CoreGeometry", oldGeometry);
          // Both handles are wrapped even if no listener turns out to be alive.
          var managedNewGeometry = CoreGeometry.PrivateCreateFromHandle(newGeometry);
          var managedOldGeometry = CoreGeometry.PrivateCreateFromHandle(oldGeometry);
@@ -583,7 +583,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
          }
 
          target.GeometryChanged(managedNewGeometry, managedOldGeometry);
-         InteropTrace.Log.EndCallback(httc);
+         InteropTrace.Log.EndCallback(callId);
          GC.KeepAlive(instance);
       }
 
@@ -603,9 +603,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
          // Removes the previous validity registration before any new one is made.
          if (_callbackHandleSetIsSketchValidChangedCallback != IntPtr.Zero)
          {
-            var httc = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_setIsSketchValidChangedCallback", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_setIsSketchValidChangedCallback", Handle);
             CoreRT_SketchEditor_setIsSketchValidChangedCallback(this, null, _callbackHandleSetIsSketchValidChangedCallback, out IntPtr errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(httc, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             Interop.CheckError(errorInfoHandle, false);
 
             _weakSetIsSketchValidChangedCallback = null;
@@ -618,9 +618,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // A weak listener and a strong delegate, as for the other events.
             _weakSetIsSketchValidChangedCallback = new WeakReference<ICoreCallback_SketchEditor_IsSketchValidChanged>(callback);
             _delegateSetIsSketchValidChangedCallback = new PrivateCoreSketchEditor_IsSketchValidChanged(OnPrivateSketchEditor_IsSketchValidChanged);
-            var httc = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_setIsSketchValidChangedCallback", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_setIsSketchValidChangedCallback", Handle);
             var registeredHandle = CoreRT_SketchEditor_setIsSketchValidChangedCallback(this, _delegateSetIsSketchValidChangedCallback, IntPtr.Zero, out IntPtr errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(httc, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             // The token is saved only after a successful registration.
             Interop.CheckError(errorInfoHandle, true);
             _callbackHandleSetIsSketchValidChangedCallback = registeredHandle;
@@ -637,7 +637,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             return;
          }
 
-         var httc = InteropTrace.Log.BeginCallback("SketchEditor_isSketchValidChanged", instance.Handle);
+         var callId = InteropTrace.Log.BeginCallback("SketchEditor_isSketchValidChanged", instance.Handle);
          var managedNewIsSketchValid = newIsSketchValid;
          var managedOldIsSketchValid = oldIsSketchValid;
          // A collected or missing listener drops the notification.
@@ -647,7 +647,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
          }
 
          target.IsSketchValidChanged(managedNewIsSketchValid, managedOldIsSketchValid);
-         InteropTrace.Log.EndCallback(httc);
+         InteropTrace.Log.EndCallback(callId);
          GC.KeepAlive(instance);
       }
 
@@ -667,9 +667,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
          // Removes the previous selection registration before any new one is made.
          if (_callbackHandleSetSelectedVertexChangedCallback != IntPtr.Zero)
          {
-            var httc = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_setSelectedVertexChangedCallback", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_setSelectedVertexChangedCallback", Handle);
             CoreRT_SketchEditor_setSelectedVertexChangedCallback(this, null, _callbackHandleSetSelectedVertexChangedCallback, out IntPtr errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(httc, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             Interop.CheckError(errorInfoHandle, false);
 
             _weakSetSelectedVertexChangedCallback = null;
@@ -682,9 +682,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // A weak listener and a strong delegate, as for the other events.
             _weakSetSelectedVertexChangedCallback = new WeakReference<ICoreCallback_SketchEditor_SelectedVertexChanged>(callback);
             _delegateSetSelectedVertexChangedCallback = new PrivateCoreSketchEditor_SelectedVertexChanged(OnPrivateSketchEditor_SelectedVertexChanged);
-            var httc = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_setSelectedVertexChangedCallback", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_setSelectedVertexChangedCallback", Handle);
             var registeredHandle = CoreRT_SketchEditor_setSelectedVertexChangedCallback(this, _delegateSetSelectedVertexChangedCallback, IntPtr.Zero, out IntPtr errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(httc, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             // The token is saved only after a successful registration.
             Interop.CheckError(errorInfoHandle, true);
             _callbackHandleSetSelectedVertexChangedCallback = registeredHandle;
@@ -701,10 +701,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             return;
          }
 
-         var httc = InteropTrace.Log.BeginCallback("SketchEditor_selectedVertexChanged", instance.Handle);
+         var callId = InteropTrace.Log.BeginCallback("SketchEditor_selectedVertexChanged", instance.Handle);
          // The new and old vertex handles are logged raw before wrapping.
-         InteropTrace.Log.HandleReceived(httc, "CoreSketchVertex", newSketchVertex);
-         InteropTrace.Log.HandleReceived(httc, "CoreSketchVertex", oldSketchVertex);
+         InteropTrace.Log.HandleReceived(callId, "CoreSketchVertex", newSketchVertex);
+         InteropTrace.Log.HandleReceived(callId, "CoreSketchVertex", oldSketchVertex);
          // Each vertex handle is wrapped independently.
          var managedNewSketchVertex = CoreSketchVertex.PrivateCreateFromHandle(newSketchVertex);
          var managedOldSketchVertex = CoreSketchVertex.PrivateCreateFromHandle(oldSketchVertex);
@@ -715,7 +715,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
          }
 
          target.SelectedVertexChanged(managedNewSketchVertex, managedOldSketchVertex);
-         InteropTrace.Log.EndCallback(httc);
+         InteropTrace.Log.EndCallback(callId);
          GC.KeepAlive(instance);
       }
 
@@ -725,9 +725,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
       public void ClearGeometry()
       {
          IntPtr errorInfoHandle;
-         var httc = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_clearGeometry", Handle);
+         var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_clearGeometry", Handle);
          CoreRT_SketchEditor_clearGeometry(this, out errorInfoHandle);
-         InteropTrace.Log.EndNativeCall(httc, IntPtr.Zero, errorInfoHandle);
+         InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
          GC.KeepAlive(this);
          Interop.CheckError(errorInfoHandle);
       }
@@ -738,9 +738,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
       public void ClearSelection()
       {
          IntPtr errorInfoHandle;
-         var httc = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_clearSelection", Handle);
+         var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_clearSelection", Handle);
          CoreRT_SketchEditor_clearSelection(this, out errorInfoHandle);
-         InteropTrace.Log.EndNativeCall(httc, IntPtr.Zero, errorInfoHandle);
+         InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
          GC.KeepAlive(this);
          Interop.CheckError(errorInfoHandle);
       }
@@ -752,10 +752,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
       public void InsertVertexAfterSelectedVertex(CorePoint point)
       {
          IntPtr errorInfoHandle;
-         var httc = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_insertVertexAfterSelectedVertex", Handle);
+         var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_insertVertexAfterSelectedVertex", Handle);
          // The point wrapper is passed where the import takes a native handle.
          CoreRT_SketchEditor_insertVertexAfterSelectedVertex(this, point, out errorInfoHandle);
-         InteropTrace.Log.EndNativeCall(httc, IntPtr.Zero, errorInfoHandle);
+         InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
          GC.KeepAlive(this);
          // Keeps the point alive until the native insert has returned.
          GC.KeepAlive(point);
@@ -769,9 +769,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
       public void MoveSelectedVertex(CorePoint point)
       {
          IntPtr errorInfoHandle;
-         var httc = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_moveSelectedVertex", Handle);
+         var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_moveSelectedVertex", Handle);
          CoreRT_SketchEditor_moveSelectedVertex(this, point, out errorInfoHandle);
-         InteropTrace.Log.EndNativeCall(httc, IntPtr.Zero, errorInfoHandle);
+         InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
          GC.KeepAlive(this);
          // Keeps the point alive until the native move has returned.
          GC.KeepAlive(point);
@@ -784,9 +784,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
       public void Redo()
       {
          IntPtr errorInfoHandle;
-         var httc = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_redo", Handle);
+         var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_redo", Handle);
          CoreRT_SketchEditor_redo(this, out errorInfoHandle);
-         InteropTrace.Log.EndNativeCall(httc, IntPtr.Zero, errorInfoHandle);
+         InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
          GC.KeepAlive(this);
          Interop.CheckError(errorInfoHandle);
       }
@@ -797,9 +797,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
       public void RemoveSelectedVertex()
       {
          IntPtr errorInfoHandle;
-         var httc = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_removeSelectedVertex", Handle);
+         var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_removeSelectedVertex", Handle);
          CoreRT_SketchEditor_removeSelectedVertex(this, out errorInfoHandle);
-         InteropTrace.Log.EndNativeCall(httc, IntPtr.Zero, errorInfoHandle);
+         InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
          GC.KeepAlive(this);
          Interop.CheckError(errorInfoHandle);
       }
@@ -811,9 +811,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
       public void ReplaceGeometry(CoreGeometry geometry)
       {
          IntPtr errorInfoHandle;
-         var httc = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_replaceGeometry", Handle);
+         var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_replaceGeometry", Handle);
          CoreRT_SketchEditor_replaceGeometry(this, geometry, out errorInfoHandle);
-         InteropTrace.Log.EndNativeCall(httc, IntPtr.Zero, errorInfoHandle);
+         InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
          GC.KeepAlive(this);
          // Keeps the replacement geometry alive until the native call has read it.
          GC.KeepAlive(geometry);
@@ -828,11 +828,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
       public void SelectMidVertex(System.Int64 partIndex, System.Int64 insertionIndex)
       {
          IntPtr errorInfoHandle;
-         var httc = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_selectMidVertex", Handle);
+         var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_selectMidVertex", Handle);
          // Both indices are passed as 64-bit values without range checks here. Out-of-range
          // indices surface only as a native error through CheckError.
          CoreRT_SketchEditor_selectMidVertex(this, partIndex, insertionIndex, out errorInfoHandle);
-         InteropTrace.Log.EndNativeCall(httc, IntPtr.Zero, errorInfoHandle);
+         InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
          GC.KeepAlive(this);
          Interop.CheckError(errorInfoHandle);
       }
@@ -845,11 +845,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
       public void SelectVertex(System.Int64 partIndex, System.Int64 pointIndex)
       {
          IntPtr errorInfoHandle;
-         var httc = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_selectVertex", Handle);
+         var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_selectVertex", Handle);
          // Indices are not validated on the managed side. Native rejections are thrown by
          // CheckError.
          CoreRT_SketchEditor_selectVertex(this, partIndex, pointIndex, out errorInfoHandle);
-         InteropTrace.Log.EndNativeCall(httc, IntPtr.Zero, errorInfoHandle);
+         InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
          GC.KeepAlive(this);
          Interop.CheckError(errorInfoHandle);
       }
@@ -861,10 +861,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
       public void Start(CoreSketchCreationMode creationMode)
       {
          IntPtr errorInfoHandle;
-         var httc = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_startWithCreationMode", Handle);
+         var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_startWithCreationMode", Handle);
          // The creation-mode enum is passed by value to the native call.
          CoreRT_SketchEditor_startWithCreationMode(this, creationMode, out errorInfoHandle);
-         InteropTrace.Log.EndNativeCall(httc, IntPtr.Zero, errorInfoHandle);
+         InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
          GC.KeepAlive(this);
          Interop.CheckError(errorInfoHandle);
       }
@@ -877,9 +877,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
       public void Start(CoreSketchCreationMode creationMode, CoreSketchEditConfiguration editConfiguration)
       {
          IntPtr errorInfoHandle;
-         var httc = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_startWithCreationModeAndEditConfiguration", Handle);
+         var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_startWithCreationModeAndEditConfiguration", Handle);
          CoreRT_SketchEditor_startWithCreationModeAndEditConfiguration(this, creationMode, editConfiguration, out errorInfoHandle);
-         InteropTrace.Log.EndNativeCall(httc, IntPtr.Zero, errorInfoHandle);
+         InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
          GC.KeepAlive(this);
          // Keeps the configuration alive for the duration of the native start.
          GC.KeepAlive(editConfiguration);
@@ -893,9 +893,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
       public void Start(CoreGeometry geometry)
       {
          IntPtr errorInfoHandle;
-         var httc = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_startWithGeometry", Handle);
+         var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_startWithGeometry", Handle);
          CoreRT_SketchEditor_startWithGeometry(this, geometry, out errorInfoHandle);
-         InteropTrace.Log.EndNativeCall(httc, IntPtr.Zero, errorInfoHandle);
+         InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
          GC.KeepAlive(this);
          // Keeps the starting geometry alive until the native start has returned.
          GC.KeepAlive(geometry);
@@ -910,9 +910,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
       public void Start(CoreGeometry geometry, CoreSketchCreationMode creationMode)
       {
          IntPtr errorInfoHandle;
-         var httc = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_startWithGeometryAndCreationMode", Handle);
+         var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_startWithGeometryAndCreationMode", Handle);
          CoreRT_SketchEditor_startWithGeometryAndCreationMode(this, geometry, creationMode, out errorInfoHandle);
-         InteropTrace.Log.EndNativeCall(httc, IntPtr.Zero, errorInfoHandle);
+         InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
          GC.KeepAlive(this);
          // Keeps the geometry alive until the native call has returned.
          GC.KeepAlive(geometry);
@@ -928,9 +928,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
       public void Start(CoreGeometry geometry, CoreSketchCreationMode creationMode, CoreSketchEditConfiguration editConfiguration)
       {
          IntPtr errorInfoHandle;
-         var httc = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_startWithGeometryAndCreationModeAndEditConfiguration", Handle);
+         var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_startWithGeometryAndCreationModeAndEditConfiguration", Handle);
          CoreRT_SketchEditor_startWithGeometryAndCreationModeAndEditConfiguration(this, geometry, creationMode, editConfiguration, out errorInfoHandle);
-         InteropTrace.Log.EndNativeCall(httc, IntPtr.Zero, errorInfoHandle);
+         InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
          GC.KeepAlive(this);
          // Both managed arguments must stay alive until the native call returns, because only
          // their handles cross the boundary.
@@ -946,10 +946,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
       public CoreGeometry Stop()
       {
          IntPtr errorInfoHandle;
-         var httc = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_stop", Handle);
+         var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_stop", Handle);
          var result = CoreRT_SketchEditor_stop(this, out errorInfoHandle);
          // The handle returned by stop is logged so the trace ties it to the wrapper built next.
-         InteropTrace.Log.EndNativeCall(httc, result, errorInfoHandle);
+         InteropTrace.Log.EndNativeCall(callId, result, errorInfoHandle);
          // The wrapper is built before the error check. The result can be null when no geometry
          // handle is returned.
          var visResult = CoreGeometry.PrivateCreateFromHandle(result);
@@ -964,9 +964,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
       public void Undo()
       {
          IntPtr errorInfoHandle;
-         var httc = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_undo", Handle);
+         var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SketchEditor_undo", Handle);
          CoreRT_SketchEditor_undo(this, out errorInfoHandle);
-         InteropTrace.Log.EndNativeCall(httc, IntPtr.Zero, errorInfoHandle);
+         InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
          GC.KeepAlive(this);
          Interop.CheckError(errorInfoHandle);
       }

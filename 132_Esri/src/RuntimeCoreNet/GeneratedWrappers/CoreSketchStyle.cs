@@ -90,11 +90,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             // Trace before the destroy call so the log pairs the handle with its destruction even
             // if the native side reports an error.
-            long enterTicks = InteropTrace.Log.BeginNativeCall("CoreRT_SketchStyle_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SketchStyle_destroy", Handle);
             // The error is only handed back through the out parameter here; the base class decides
             // what to do with it after the handle is released.
             CoreRT_SketchStyle_destroy(this, out errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(enterTicks, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
         protected override void DisposeCallbacks()
         {
@@ -125,9 +125,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             this(IntPtr.Zero)
         {
             IntPtr errorInfoHandle;
-            long __enterTicks = InteropTrace.Log.BeginNativeCall("CoreRT_SketchStyle_create", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SketchStyle_create", IntPtr.Zero);
             IntPtr result = CoreRT_SketchStyle_create(out errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(__enterTicks, result, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorInfoHandle);
             // The handle is stored before the error check so that Dispose below has something to
             // release if creation partly succeeded.
             SetHandle(result);
@@ -151,9 +151,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long __enterTicks = InteropTrace.Log.BeginNativeCall("CoreRT_SketchStyle_getFeedbackFillSymbol", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SketchStyle_getFeedbackFillSymbol", Handle);
                 IntPtr __result = CoreRT_SketchStyle_getFeedbackFillSymbol(this, out errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(__enterTicks, __result, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, errorInfoHandle);
                 // Wrap the returned handle before CheckError so a non-zero handle still has an
                 // owner if CheckError throws.
                 CoreSymbol _marshal__result = CoreSymbol.PrivateCreateFromHandle(__result);
@@ -168,9 +168,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoHandle;
-                long __enterTicks = InteropTrace.Log.BeginNativeCall("CoreRT_SketchStyle_setFeedbackFillSymbol", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SketchStyle_setFeedbackFillSymbol", Handle);
                 CoreRT_SketchStyle_setFeedbackFillSymbol(this, value, out errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(__enterTicks, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 // Both this object and the value must stay alive until the native call returns,
                 // because only raw handles cross the boundary.
                 GC.KeepAlive(this);
@@ -189,9 +189,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long __enterTicks = InteropTrace.Log.BeginNativeCall("CoreRT_SketchStyle_getFeedbackLineSymbol", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SketchStyle_getFeedbackLineSymbol", Handle);
                 IntPtr __result = CoreRT_SketchStyle_getFeedbackLineSymbol(this, out errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(__enterTicks, __result, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, errorInfoHandle);
                 CoreSymbol _marshal__result = CoreSymbol.PrivateCreateFromHandle(__result);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
@@ -200,9 +200,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoHandle;
-                long __enterTicks = InteropTrace.Log.BeginNativeCall("CoreRT_SketchStyle_setFeedbackLineSymbol", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SketchStyle_setFeedbackLineSymbol", Handle);
                 CoreRT_SketchStyle_setFeedbackLineSymbol(this, value, out errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(__enterTicks, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(errorInfoHandle);
@@ -217,9 +217,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long __enterTicks = InteropTrace.Log.BeginNativeCall("CoreRT_SketchStyle_getFeedbackVertexSymbol", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SketchStyle_getFeedbackVertexSymbol", Handle);
                 IntPtr __result = CoreRT_SketchStyle_getFeedbackVertexSymbol(this, out errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(__enterTicks, __result, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, errorInfoHandle);
                 CoreSymbol _marshal__result = CoreSymbol.PrivateCreateFromHandle(__result);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
@@ -228,9 +228,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoHandle;
-                long __enterTicks = InteropTrace.Log.BeginNativeCall("CoreRT_SketchStyle_setFeedbackVertexSymbol", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SketchStyle_setFeedbackVertexSymbol", Handle);
                 CoreRT_SketchStyle_setFeedbackVertexSymbol(this, value, out errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(__enterTicks, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(errorInfoHandle);
@@ -245,9 +245,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long __enterTicks = InteropTrace.Log.BeginNativeCall("CoreRT_SketchStyle_getFillSymbol", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SketchStyle_getFillSymbol", Handle);
                 IntPtr __result = CoreRT_SketchStyle_getFillSymbol(this, out errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(__enterTicks, __result, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, errorInfoHandle);
                 CoreSymbol _marshal__result = CoreSymbol.PrivateCreateFromHandle(__result);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
@@ -256,9 +256,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoHandle;
-                long __enterTicks = InteropTrace.Log.BeginNativeCall("CoreRT_SketchStyle_setFillSymbol", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SketchStyle_setFillSymbol", Handle);
                 CoreRT_SketchStyle_setFillSymbol(this, value, out errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(__enterTicks, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(errorInfoHandle);
@@ -273,9 +273,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long __enterTicks = InteropTrace.Log.BeginNativeCall("CoreRT_SketchStyle_getLineSymbol", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SketchStyle_getLineSymbol", Handle);
                 IntPtr __result = CoreRT_SketchStyle_getLineSymbol(this, out errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(__enterTicks, __result, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, errorInfoHandle);
                 CoreSymbol _marshal__result = CoreSymbol.PrivateCreateFromHandle(__result);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
@@ -284,9 +284,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoHandle;
-                long __enterTicks = InteropTrace.Log.BeginNativeCall("CoreRT_SketchStyle_setLineSymbol", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SketchStyle_setLineSymbol", Handle);
                 CoreRT_SketchStyle_setLineSymbol(this, value, out errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(__enterTicks, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(errorInfoHandle);
@@ -301,9 +301,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long __enterTicks = InteropTrace.Log.BeginNativeCall("CoreRT_SketchStyle_getMidVertexSymbol", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SketchStyle_getMidVertexSymbol", Handle);
                 IntPtr __result = CoreRT_SketchStyle_getMidVertexSymbol(this, out errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(__enterTicks, __result, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, errorInfoHandle);
                 CoreSymbol _marshal__result = CoreSymbol.PrivateCreateFromHandle(__result);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
@@ -312,9 +312,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoHandle;
-                long __enterTicks = InteropTrace.Log.BeginNativeCall("CoreRT_SketchStyle_setMidVertexSymbol", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SketchStyle_setMidVertexSymbol", Handle);
                 CoreRT_SketchStyle_setMidVertexSymbol(this, value, out errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(__enterTicks, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(errorInfoHandle);
@@ -329,9 +329,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long __enterTicks = InteropTrace.Log.BeginNativeCall("CoreRT_SketchStyle_getSelectedMidVertexSymbol", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SketchStyle_getSelectedMidVertexSymbol", Handle);
                 IntPtr __result = CoreRT_SketchStyle_getSelectedMidVertexSymbol(this, out errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(__enterTicks, __result, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, errorInfoHandle);
                 CoreSymbol _marshal__result = CoreSymbol.PrivateCreateFromHandle(__result);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
@@ -340,9 +340,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoHandle;
-                long __enterTicks = InteropTrace.Log.BeginNativeCall("CoreRT_SketchStyle_setSelectedMidVertexSymbol", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SketchStyle_setSelectedMidVertexSymbol", Handle);
                 CoreRT_SketchStyle_setSelectedMidVertexSymbol(this, value, out errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(__enterTicks, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(errorInfoHandle);
@@ -357,9 +357,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long __enterTicks = InteropTrace.Log.BeginNativeCall("CoreRT_SketchStyle_getSelectedVertexSymbol", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SketchStyle_getSelectedVertexSymbol", Handle);
                 IntPtr __result = CoreRT_SketchStyle_getSelectedVertexSymbol(this, out errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(__enterTicks, __result, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, errorInfoHandle);
                 CoreSymbol _marshal__result = CoreSymbol.PrivateCreateFromHandle(__result);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
@@ -368,9 +368,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoHandle;
-                long __enterTicks = InteropTrace.Log.BeginNativeCall("CoreRT_SketchStyle_setSelectedVertexSymbol", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SketchStyle_setSelectedVertexSymbol", Handle);
                 CoreRT_SketchStyle_setSelectedVertexSymbol(this, value, out errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(__enterTicks, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(errorInfoHandle);
@@ -386,10 +386,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long __enterTicks = InteropTrace.Log.BeginNativeCall("CoreRT_SketchStyle_getShowNumbersForVertices", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SketchStyle_getShowNumbersForVertices", Handle);
                 bool __result = CoreRT_SketchStyle_getShowNumbersForVertices(this, out errorInfoHandle);
                 // Nothing to wrap here, so the trace records a zero handle as the result.
-                InteropTrace.Log.EndNativeCall(__enterTicks, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
                 return __result;
@@ -397,9 +397,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoHandle;
-                long __enterTicks = InteropTrace.Log.BeginNativeCall("CoreRT_SketchStyle_setShowNumbersForVertices", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SketchStyle_setShowNumbersForVertices", Handle);
                 CoreRT_SketchStyle_setShowNumbersForVertices(this, value, out errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(__enterTicks, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 // A bool needs no keep-alive; only this wrapper holds a native handle.
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
@@ -414,9 +414,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long __enterTicks = InteropTrace.Log.BeginNativeCall("CoreRT_SketchStyle_getVertexSymbol", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SketchStyle_getVertexSymbol", Handle);
                 IntPtr __result = CoreRT_SketchStyle_getVertexSymbol(this, out errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(__enterTicks, __result, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, errorInfoHandle);
                 CoreSymbol _marshal__result = CoreSymbol.PrivateCreateFromHandle(__result);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
@@ -425,9 +425,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoHandle;
-                long __enterTicks = InteropTrace.Log.BeginNativeCall("CoreRT_SketchStyle_setVertexSymbol", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SketchStyle_setVertexSymbol", Handle);
                 CoreRT_SketchStyle_setVertexSymbol(this, value, out errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(__enterTicks, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(errorInfoHandle);
@@ -442,9 +442,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long __enterTicks = InteropTrace.Log.BeginNativeCall("CoreRT_SketchStyle_getVertexTextSymbol", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SketchStyle_getVertexTextSymbol", Handle);
                 IntPtr __result = CoreRT_SketchStyle_getVertexTextSymbol(this, out errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(__enterTicks, __result, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, errorInfoHandle);
                 CoreSymbol _marshal__result = CoreSymbol.PrivateCreateFromHandle(__result);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
@@ -453,9 +453,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoHandle;
-                long __enterTicks = InteropTrace.Log.BeginNativeCall("CoreRT_SketchStyle_setVertexTextSymbol", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SketchStyle_setVertexTextSymbol", Handle);
                 CoreRT_SketchStyle_setVertexTextSymbol(this, value, out errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(__enterTicks, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(errorInfoHandle);

@@ -34,9 +34,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override void PrivateDestroyHandle(out IntPtr errorInfoHandle)
         {
-            long enterTicks = InteropTrace.Log.BeginNativeCall("CoreRT_SketchVertex_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SketchVertex_destroy", Handle);
             CoreRT_SketchVertex_destroy(this, out errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(enterTicks, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
         protected override void DisposeCallbacks()
         {
@@ -67,10 +67,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long __enterTicks = InteropTrace.Log.BeginNativeCall("CoreRT_SketchVertex_getInsertionIndex", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SketchVertex_getInsertionIndex", Handle);
                 long __result = CoreRT_SketchVertex_getInsertionIndex(this, out errorInfoHandle);
                 // The result is not a handle, so the trace records zero in its place.
-                InteropTrace.Log.EndNativeCall(__enterTicks, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
                 return __result;
@@ -82,9 +82,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long __enterTicks = InteropTrace.Log.BeginNativeCall("CoreRT_SketchVertex_getPartIndex", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SketchVertex_getPartIndex", Handle);
                 long __result = CoreRT_SketchVertex_getPartIndex(this, out errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(__enterTicks, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
                 return __result;
@@ -96,9 +96,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long __enterTicks = InteropTrace.Log.BeginNativeCall("CoreRT_SketchVertex_getPoint", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SketchVertex_getPoint", Handle);
                 IntPtr __result = CoreRT_SketchVertex_getPoint(this, out errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(__enterTicks, __result, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, errorInfoHandle);
                 // The point is wrapped before the error check so a returned handle always gets an
                 // owner; a zero handle becomes null.
                 CorePoint _marshal__result = CorePoint.PrivateCreateFromHandle(__result);
@@ -113,9 +113,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long __enterTicks = InteropTrace.Log.BeginNativeCall("CoreRT_SketchVertex_getPointIndex", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SketchVertex_getPointIndex", Handle);
                 long __result = CoreRT_SketchVertex_getPointIndex(this, out errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(__enterTicks, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
                 return __result;

@@ -25,9 +25,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            long __tracedbb = InteropTrace.Log.BeginNativeCall("CoreRT_SnapChangedInfo_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SnapChangedInfo_destroy", Handle);
             CoreRT_SnapChangedInfo_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(__tracedbb, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         protected override void DisposeCallbacks()
@@ -62,9 +62,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outError_native = default(IntPtr);
-                var __tracedbc = InteropTrace.Log.BeginNativeCall("CoreRT_SnapChangedInfo_getState", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SnapChangedInfo_getState", Handle);
                 CoreSnapState __result = CoreRT_SnapChangedInfo_getState(this, &__outError_native);
-                InteropTrace.Log.EndNativeCall(__tracedbc, IntPtr.Zero, __outError_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError_native);
                 // Keeps this wrapper alive until the native read has finished.
                 GC.KeepAlive(this);
                 Interop.CheckError(__outError_native);

@@ -33,9 +33,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            long __tracedd0 = InteropTrace.Log.BeginNativeCall("CoreRT_SnapRules_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SnapRules_destroy", Handle);
             CoreRT_SnapRules_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(__tracedd0, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         protected override void DisposeCallbacks()
@@ -64,9 +64,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreTask CreateAsync(CoreUtilityNetwork utilityNetwork, CoreUtilityAssetType assetType)
         {
             IntPtr __outError_native = default(IntPtr);
-            var __tracedd1 = InteropTrace.Log.BeginNativeCall("CoreRT_SnapRules_createFromAssetTypeAsync", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SnapRules_createFromAssetTypeAsync", IntPtr.Zero);
             IntPtr __result_native = CoreRT_SnapRules_createFromAssetTypeAsync(utilityNetwork, assetType, &__outError_native);
-            InteropTrace.Log.EndNativeCall(__tracedd1, __result_native, __outError_native);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, __outError_native);
             CoreTask __returnObj = CoreTask.PrivateCreateFromHandle(__result_native)!;
             // Each wrapper passed in stays reachable until the native call has returned, so none
             // is collected mid-call.
@@ -83,9 +83,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreTask CreateAsync(CoreUtilityNetwork utilityNetwork, CoreFeatureTable featureTable, CoreDictionary attributes)
         {
             IntPtr __outError_native = default(IntPtr);
-            var __tracedd2 = InteropTrace.Log.BeginNativeCall("CoreRT_SnapRules_createFromAttributesAsync", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SnapRules_createFromAttributesAsync", IntPtr.Zero);
             IntPtr __result_native = CoreRT_SnapRules_createFromAttributesAsync(utilityNetwork, featureTable, attributes, &__outError_native);
-            InteropTrace.Log.EndNativeCall(__tracedd2, __result_native, __outError_native);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, __outError_native);
             CoreTask __returnObj = CoreTask.PrivateCreateFromHandle(__result_native)!;
             GC.KeepAlive(utilityNetwork);
             GC.KeepAlive(featureTable);
@@ -101,10 +101,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreSnapRuleBehavior GetRuleBehavior(CoreElement source)
         {
             IntPtr __outError_native = default(IntPtr);
-            var __tracedd3 = InteropTrace.Log.BeginNativeCall("CoreRT_SnapRules_getRuleBehavior", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SnapRules_getRuleBehavior", Handle);
             CoreSnapRuleBehavior __result = CoreRT_SnapRules_getRuleBehavior(this, source, &__outError_native);
             // An enum result carries no handle, so the trace records IntPtr.Zero.
-            InteropTrace.Log.EndNativeCall(__tracedd3, IntPtr.Zero, __outError_native);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError_native);
             GC.KeepAlive(this);
             GC.KeepAlive(source);
             Interop.CheckError(__outError_native);

@@ -88,9 +88,9 @@ internal sealed partial class CoreSnapSettings : CoreWrapperBase
 	/// </summary>
 	protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
 	{
-		var snapshot = InteropTrace.Log.BeginNativeCall("CoreRT_SnapSettings_destroy", Handle);
+		var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SnapSettings_destroy", Handle);
 		CoreRT_SnapSettings_destroy(this, errorInfoHandle);
-		InteropTrace.Log.HandleDestroyed(snapshot, Handle);
+		InteropTrace.Log.HandleDestroyed(callId, Handle);
 	}
 
 	/// <summary>
@@ -128,9 +128,9 @@ internal sealed partial class CoreSnapSettings : CoreWrapperBase
 	{
 		nint outErrorHandle;
 		// Traced with a zero handle because no native object exists yet.
-		var __resultSnapshot = InteropTrace.Log.BeginNativeCall("CoreRT_SnapSettings_create", IntPtr.Zero);
+		var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SnapSettings_create", IntPtr.Zero);
 		var __result = CoreRT_SnapSettings_create(&outErrorHandle);
-		InteropTrace.Log.EndNativeCall(__resultSnapshot, __result, outErrorHandle);
+		InteropTrace.Log.EndNativeCall(callId, __result, outErrorHandle);
 		// The handle is set before the error check so that Dispose below can release whatever the
 		// create call returned.
 		SetHandle(__result);
@@ -149,9 +149,9 @@ internal sealed partial class CoreSnapSettings : CoreWrapperBase
 		get
 		{
 			nint outErrorHandle;
-			var __resultSnapshot = InteropTrace.Log.BeginNativeCall("CoreRT_SnapSettings_getIsEnabled", Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SnapSettings_getIsEnabled", Handle);
 			var __result = CoreRT_SnapSettings_getIsEnabled(this, &outErrorHandle) != 0;
-			InteropTrace.Log.EndNativeCall(__resultSnapshot, IntPtr.Zero, outErrorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 			// Keeps this wrapper reachable until the native call has returned, so its handle
 			// cannot be released by collection mid-call. The same step follows every native call
 			// below.
@@ -163,10 +163,10 @@ internal sealed partial class CoreSnapSettings : CoreWrapperBase
 		set
 		{
 			nint outErrorHandle;
-			var __resultSnapshot = InteropTrace.Log.BeginNativeCall("CoreRT_SnapSettings_setIsEnabled", Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SnapSettings_setIsEnabled", Handle);
 			// True is sent as 1 and false as 0, with no other values.
 			CoreRT_SnapSettings_setIsEnabled(this, (sbyte)(value ? 1 : 0), &outErrorHandle);
-			InteropTrace.Log.EndNativeCall(__resultSnapshot, IntPtr.Zero, outErrorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(outErrorHandle);
 		}
@@ -177,9 +177,9 @@ internal sealed partial class CoreSnapSettings : CoreWrapperBase
 		get
 		{
 			nint outErrorHandle;
-			var __resultSnapshot = InteropTrace.Log.BeginNativeCall("CoreRT_SnapSettings_getIsFeatureSnappingEnabled", Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SnapSettings_getIsFeatureSnappingEnabled", Handle);
 			var __result = CoreRT_SnapSettings_getIsFeatureSnappingEnabled(this, &outErrorHandle) != 0;
-			InteropTrace.Log.EndNativeCall(__resultSnapshot, IntPtr.Zero, outErrorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(outErrorHandle);
 			return __result;
@@ -188,9 +188,9 @@ internal sealed partial class CoreSnapSettings : CoreWrapperBase
 		set
 		{
 			nint outErrorHandle;
-			var __resultSnapshot = InteropTrace.Log.BeginNativeCall("CoreRT_SnapSettings_setIsFeatureSnappingEnabled", Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SnapSettings_setIsFeatureSnappingEnabled", Handle);
 			CoreRT_SnapSettings_setIsFeatureSnappingEnabled(this, (sbyte)(value ? 1 : 0), &outErrorHandle);
-			InteropTrace.Log.EndNativeCall(__resultSnapshot, IntPtr.Zero, outErrorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(outErrorHandle);
 		}
@@ -201,9 +201,9 @@ internal sealed partial class CoreSnapSettings : CoreWrapperBase
 		get
 		{
 			nint outErrorHandle;
-			var __resultSnapshot = InteropTrace.Log.BeginNativeCall("CoreRT_SnapSettings_getIsGeometryGuidesEnabled", Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SnapSettings_getIsGeometryGuidesEnabled", Handle);
 			var __result = CoreRT_SnapSettings_getIsGeometryGuidesEnabled(this, &outErrorHandle) != 0;
-			InteropTrace.Log.EndNativeCall(__resultSnapshot, IntPtr.Zero, outErrorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(outErrorHandle);
 			return __result;
@@ -212,9 +212,9 @@ internal sealed partial class CoreSnapSettings : CoreWrapperBase
 		set
 		{
 			nint outErrorHandle;
-			var __resultSnapshot = InteropTrace.Log.BeginNativeCall("CoreRT_SnapSettings_setIsGeometryGuidesEnabled", Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SnapSettings_setIsGeometryGuidesEnabled", Handle);
 			CoreRT_SnapSettings_setIsGeometryGuidesEnabled(this, (sbyte)(value ? 1 : 0), &outErrorHandle);
-			InteropTrace.Log.EndNativeCall(__resultSnapshot, IntPtr.Zero, outErrorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(outErrorHandle);
 		}
@@ -225,9 +225,9 @@ internal sealed partial class CoreSnapSettings : CoreWrapperBase
 		get
 		{
 			nint outErrorHandle;
-			var __resultSnapshot = InteropTrace.Log.BeginNativeCall("CoreRT_SnapSettings_getIsHapticFeedbackEnabled", Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SnapSettings_getIsHapticFeedbackEnabled", Handle);
 			var __result = CoreRT_SnapSettings_getIsHapticFeedbackEnabled(this, &outErrorHandle) != 0;
-			InteropTrace.Log.EndNativeCall(__resultSnapshot, IntPtr.Zero, outErrorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(outErrorHandle);
 			return __result;
@@ -236,9 +236,9 @@ internal sealed partial class CoreSnapSettings : CoreWrapperBase
 		set
 		{
 			nint outErrorHandle;
-			var __resultSnapshot = InteropTrace.Log.BeginNativeCall("CoreRT_SnapSettings_setIsHapticFeedbackEnabled", Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SnapSettings_setIsHapticFeedbackEnabled", Handle);
 			CoreRT_SnapSettings_setIsHapticFeedbackEnabled(this, (sbyte)(value ? 1 : 0), &outErrorHandle);
-			InteropTrace.Log.EndNativeCall(__resultSnapshot, IntPtr.Zero, outErrorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(outErrorHandle);
 		}
@@ -249,9 +249,9 @@ internal sealed partial class CoreSnapSettings : CoreWrapperBase
 		get
 		{
 			nint outErrorHandle;
-			var __resultSnapshot = InteropTrace.Log.BeginNativeCall("CoreRT_SnapSettings_getIsSnapCandidateHintsEnabled", Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SnapSettings_getIsSnapCandidateHintsEnabled", Handle);
 			var __result = CoreRT_SnapSettings_getIsSnapCandidateHintsEnabled(this, &outErrorHandle) != 0;
-			InteropTrace.Log.EndNativeCall(__resultSnapshot, IntPtr.Zero, outErrorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(outErrorHandle);
 			return __result;
@@ -260,9 +260,9 @@ internal sealed partial class CoreSnapSettings : CoreWrapperBase
 		set
 		{
 			nint outErrorHandle;
-			var __resultSnapshot = InteropTrace.Log.BeginNativeCall("CoreRT_SnapSettings_setIsSnapCandidateHintsEnabled", Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SnapSettings_setIsSnapCandidateHintsEnabled", Handle);
 			CoreRT_SnapSettings_setIsSnapCandidateHintsEnabled(this, (sbyte)(value ? 1 : 0), &outErrorHandle);
-			InteropTrace.Log.EndNativeCall(__resultSnapshot, IntPtr.Zero, outErrorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(outErrorHandle);
 		}
@@ -273,11 +273,11 @@ internal sealed partial class CoreSnapSettings : CoreWrapperBase
 		get
 		{
 			nint outErrorHandle;
-			var __resultSnapshot = InteropTrace.Log.BeginNativeCall("CoreRT_SnapSettings_getSourceSettings", Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SnapSettings_getSourceSettings", Handle);
 			var __result = CoreRT_SnapSettings_getSourceSettings(this, &outErrorHandle);
 			// Handle-returning calls pass their result to the trace. Value-returning calls pass
 			// zero instead.
-			InteropTrace.Log.EndNativeCall(__resultSnapshot, __result, outErrorHandle);
+			InteropTrace.Log.EndNativeCall(callId, __result, outErrorHandle);
 			var __outResult = global::RuntimeCoreNet.GeneratedWrappers.CoreArray.PrivateCreateFromHandle(__result);
 			GC.KeepAlive(this);
 			Interop.CheckError(outErrorHandle);
@@ -294,9 +294,9 @@ internal sealed partial class CoreSnapSettings : CoreWrapperBase
 		get
 		{
 			nint outErrorHandle;
-			var __resultSnapshot = InteropTrace.Log.BeginNativeCall("CoreRT_SnapSettings_getTolerance", Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SnapSettings_getTolerance", Handle);
 			var __result = CoreRT_SnapSettings_getTolerance(this, &outErrorHandle);
-			InteropTrace.Log.EndNativeCall(__resultSnapshot, IntPtr.Zero, outErrorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(outErrorHandle);
 			return __result;
@@ -305,9 +305,9 @@ internal sealed partial class CoreSnapSettings : CoreWrapperBase
 		set
 		{
 			nint outErrorHandle;
-			var __resultSnapshot = InteropTrace.Log.BeginNativeCall("CoreRT_SnapSettings_setTolerance", Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SnapSettings_setTolerance", Handle);
 			CoreRT_SnapSettings_setTolerance(this, value, &outErrorHandle);
-			InteropTrace.Log.EndNativeCall(__resultSnapshot, IntPtr.Zero, outErrorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(outErrorHandle);
 		}
@@ -320,9 +320,9 @@ internal sealed partial class CoreSnapSettings : CoreWrapperBase
 	public unsafe void SyncSourceSettings()
 	{
 		nint outErrorHandle;
-		var __resultSnapshot = InteropTrace.Log.BeginNativeCall("CoreRT_SnapSettings_syncSourceSettings", Handle);
+		var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SnapSettings_syncSourceSettings", Handle);
 		CoreRT_SnapSettings_syncSourceSettings(this, &outErrorHandle);
-		InteropTrace.Log.EndNativeCall(__resultSnapshot, IntPtr.Zero, outErrorHandle);
+		InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 		GC.KeepAlive(this);
 		Interop.CheckError(outErrorHandle);
 	}
@@ -330,10 +330,10 @@ internal sealed partial class CoreSnapSettings : CoreWrapperBase
 	public unsafe void SyncSourceSettings(CoreSnapRules rules, CoreSnapSourceEnablingBehavior snapSourceEnablingBehavior)
 	{
 		nint outErrorHandle;
-		var __resultSnapshot = InteropTrace.Log.BeginNativeCall("CoreRT_SnapSettings_syncSourceSettingsUsingRulesSourceEnablingBehavior", Handle);
+		var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SnapSettings_syncSourceSettingsUsingRulesSourceEnablingBehavior", Handle);
 		// The enum is passed to native code as its underlying value without validation.
 		CoreRT_SnapSettings_syncSourceSettingsUsingRulesSourceEnablingBehavior(this, rules, snapSourceEnablingBehavior, &outErrorHandle);
-		InteropTrace.Log.EndNativeCall(__resultSnapshot, IntPtr.Zero, outErrorHandle);
+		InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 		GC.KeepAlive(this);
 		// rules must stay reachable until native code has finished with its handle, just like this
 		// wrapper.

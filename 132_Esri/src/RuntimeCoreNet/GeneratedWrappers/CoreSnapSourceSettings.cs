@@ -47,9 +47,9 @@ internal sealed partial class CoreSnapSourceSettings : CoreWrapperBase
 
 	protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
 	{
-		var snapshot = InteropTrace.Log.BeginNativeCall("CoreRT_SnapSourceSettings_destroy", Handle);
+		var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SnapSourceSettings_destroy", Handle);
 		CoreRT_SnapSourceSettings_destroy(this, errorInfoHandle);
-		InteropTrace.Log.HandleDestroyed(snapshot, Handle);
+		InteropTrace.Log.HandleDestroyed(callId, Handle);
 	}
 
 	protected override void DisposeCallbacks()
@@ -86,9 +86,9 @@ internal sealed partial class CoreSnapSourceSettings : CoreWrapperBase
 		get
 		{
 			nint outErrorHandle;
-			var __resultSnapshot = InteropTrace.Log.BeginNativeCall("CoreRT_SnapSourceSettings_getChildSourceSettings", Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SnapSourceSettings_getChildSourceSettings", Handle);
 			var __result = CoreRT_SnapSourceSettings_getChildSourceSettings(this, &outErrorHandle);
-			InteropTrace.Log.EndNativeCall(__resultSnapshot, __result, outErrorHandle);
+			InteropTrace.Log.EndNativeCall(callId, __result, outErrorHandle);
 			var __outResult = global::RuntimeCoreNet.GeneratedWrappers.CoreArray.PrivateCreateFromHandle(__result);
 			GC.KeepAlive(this);
 			Interop.CheckError(outErrorHandle);
@@ -101,10 +101,10 @@ internal sealed partial class CoreSnapSourceSettings : CoreWrapperBase
 		get
 		{
 			nint outErrorHandle;
-			var __resultSnapshot = InteropTrace.Log.BeginNativeCall("CoreRT_SnapSourceSettings_getIsEnabled", Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SnapSourceSettings_getIsEnabled", Handle);
 			// Any non-zero byte from native code reads as true.
 			var __result = CoreRT_SnapSourceSettings_getIsEnabled(this, &outErrorHandle) != 0;
-			InteropTrace.Log.EndNativeCall(__resultSnapshot, IntPtr.Zero, outErrorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(outErrorHandle);
 			return __result;
@@ -113,9 +113,9 @@ internal sealed partial class CoreSnapSourceSettings : CoreWrapperBase
 		set
 		{
 			nint outErrorHandle;
-			var __resultSnapshot = InteropTrace.Log.BeginNativeCall("CoreRT_SnapSourceSettings_setIsEnabled", Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SnapSourceSettings_setIsEnabled", Handle);
 			CoreRT_SnapSourceSettings_setIsEnabled(this, (sbyte)(value ? 1 : 0), &outErrorHandle);
-			InteropTrace.Log.EndNativeCall(__resultSnapshot, IntPtr.Zero, outErrorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(outErrorHandle);
 		}
@@ -130,9 +130,9 @@ internal sealed partial class CoreSnapSourceSettings : CoreWrapperBase
 		get
 		{
 			nint outErrorHandle;
-			var __resultSnapshot = InteropTrace.Log.BeginNativeCall("CoreRT_SnapSourceSettings_getRuleBehavior", Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SnapSourceSettings_getRuleBehavior", Handle);
 			var __result = CoreRT_SnapSourceSettings_getRuleBehavior(this, &outErrorHandle);
-			InteropTrace.Log.EndNativeCall(__resultSnapshot, IntPtr.Zero, outErrorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(outErrorHandle);
 			return __result;
@@ -147,9 +147,9 @@ internal sealed partial class CoreSnapSourceSettings : CoreWrapperBase
 		get
 		{
 			nint outErrorHandle;
-			var __resultSnapshot = InteropTrace.Log.BeginNativeCall("CoreRT_SnapSourceSettings_getSource", Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SnapSourceSettings_getSource", Handle);
 			var __result = CoreRT_SnapSourceSettings_getSource(this, &outErrorHandle);
-			InteropTrace.Log.EndNativeCall(__resultSnapshot, __result, outErrorHandle);
+			InteropTrace.Log.EndNativeCall(callId, __result, outErrorHandle);
 			var __outResult = global::RuntimeCoreNet.GeneratedWrappers.CoreElement.PrivateCreateFromHandle(__result);
 			GC.KeepAlive(this);
 			Interop.CheckError(outErrorHandle);

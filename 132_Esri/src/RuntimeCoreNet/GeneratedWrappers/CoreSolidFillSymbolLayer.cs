@@ -65,9 +65,9 @@ internal sealed partial class CoreSolidFillSymbolLayer : global::RuntimeCoreNet.
 		: this(IntPtr.Zero)
 	{
 		nint outErrorHandle;
-		var __resultSnapshot = InteropTrace.Log.BeginNativeCall("CoreRT_SolidFillSymbolLayer_create", IntPtr.Zero);
+		var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SolidFillSymbolLayer_create", IntPtr.Zero);
 		var __result = CoreRT_SolidFillSymbolLayer_create(&outErrorHandle);
-		InteropTrace.Log.EndNativeCall(__resultSnapshot, __result, outErrorHandle);
+		InteropTrace.Log.EndNativeCall(callId, __result, outErrorHandle);
 		// The handle is set before the error check so that Dispose can release whatever the create
 		// call returned.
 		SetHandle(__result);
@@ -85,9 +85,9 @@ internal sealed partial class CoreSolidFillSymbolLayer : global::RuntimeCoreNet.
 		: this(IntPtr.Zero)
 	{
 		nint outErrorHandle;
-		var __resultSnapshot = InteropTrace.Log.BeginNativeCall("CoreRT_SolidFillSymbolLayer_createWithColor", IntPtr.Zero);
+		var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SolidFillSymbolLayer_createWithColor", IntPtr.Zero);
 		var __result = CoreRT_SolidFillSymbolLayer_createWithColor(color, &outErrorHandle);
-		InteropTrace.Log.EndNativeCall(__resultSnapshot, __result, outErrorHandle);
+		InteropTrace.Log.EndNativeCall(callId, __result, outErrorHandle);
 		// Keeps color reachable until the native create call has used its handle.
 		GC.KeepAlive(color);
 		SetHandle(__result);
@@ -104,10 +104,10 @@ internal sealed partial class CoreSolidFillSymbolLayer : global::RuntimeCoreNet.
 		get
 		{
 			nint outErrorHandle;
-			var __resultSnapshot = InteropTrace.Log.BeginNativeCall("CoreRT_SolidFillSymbolLayer_getColor", Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SolidFillSymbolLayer_getColor", Handle);
 			var __result = CoreRT_SolidFillSymbolLayer_getColor(this, &outErrorHandle);
 			// The returned handle goes to the trace before it is wrapped.
-			InteropTrace.Log.EndNativeCall(__resultSnapshot, __result, outErrorHandle);
+			InteropTrace.Log.EndNativeCall(callId, __result, outErrorHandle);
 			var __outResult = global::RuntimeCoreNet.GeneratedWrappers.CoreColor.PrivateCreateFromHandle(__result);
 			GC.KeepAlive(this);
 			Interop.CheckError(outErrorHandle);
@@ -117,9 +117,9 @@ internal sealed partial class CoreSolidFillSymbolLayer : global::RuntimeCoreNet.
 		set
 		{
 			nint outErrorHandle;
-			var __resultSnapshot = InteropTrace.Log.BeginNativeCall("CoreRT_SolidFillSymbolLayer_setColor", Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SolidFillSymbolLayer_setColor", Handle);
 			CoreRT_SolidFillSymbolLayer_setColor(this, value, &outErrorHandle);
-			InteropTrace.Log.EndNativeCall(__resultSnapshot, IntPtr.Zero, outErrorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 			GC.KeepAlive(this);
 			// Keeps value reachable until native code has finished with its handle, just like this
 			// wrapper.

@@ -68,9 +68,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr outErrorHandle;
             // Zero is traced as the target because no native object exists before the create call.
-            long interopStartTime = InteropTrace.Log.BeginNativeCall("CoreRT_SolidStrokeSymbolLayer_create", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SolidStrokeSymbolLayer_create", IntPtr.Zero);
             IntPtr returnValue = CoreRT_SolidStrokeSymbolLayer_create(&outErrorHandle);
-            InteropTrace.Log.EndNativeCall(interopStartTime, returnValue, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, returnValue, outErrorHandle);
 
             // The handle is stored before the error check so Dispose can release whatever the
             // native side returned. The error is passed to CheckError only after that, so a failed
@@ -87,9 +87,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             : this(IntPtr.Zero)
         {
             IntPtr outErrorHandle;
-            long interopStartTime = InteropTrace.Log.BeginNativeCall("CoreRT_SolidStrokeSymbolLayer_createWithWidthColor", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SolidStrokeSymbolLayer_createWithWidthColor", IntPtr.Zero);
             IntPtr returnValue = CoreRT_SolidStrokeSymbolLayer_createWithWidthColor(width, color, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(interopStartTime, returnValue, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, returnValue, outErrorHandle);
             // color is passed as its native handle. Keeping its wrapper reachable until the call
             // returns stops it being finalized, and its native object released, during the call.
             GC.KeepAlive((object) color);
@@ -106,9 +106,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             : this(IntPtr.Zero)
         {
             IntPtr outErrorHandle;
-            long interopStartTime = InteropTrace.Log.BeginNativeCall("CoreRT_SolidStrokeSymbolLayer_createWithWidthColorGeometricEffectsLineStyle3D", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SolidStrokeSymbolLayer_createWithWidthColorGeometricEffectsLineStyle3D", IntPtr.Zero);
             IntPtr returnValue = CoreRT_SolidStrokeSymbolLayer_createWithWidthColorGeometricEffectsLineStyle3D(width, color, geometricEffects, lineStyle3D, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(interopStartTime, returnValue, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, returnValue, outErrorHandle);
             GC.KeepAlive((object) color);
             // lineStyle3D is passed by value and carries no handle, so it needs no KeepAlive.
             GC.KeepAlive((object) geometricEffects);
@@ -124,9 +124,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreColor Color {
             get {
                 IntPtr outErrorHandle;
-                long interopStartTime = InteropTrace.Log.BeginNativeCall("CoreRT_SolidStrokeSymbolLayer_getColor", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SolidStrokeSymbolLayer_getColor", Handle);
                 IntPtr returnValue = CoreRT_SolidStrokeSymbolLayer_getColor(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(interopStartTime, returnValue, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, outErrorHandle);
 
 
                 // The result is wrapped before the error check. A zero handle becomes null through
@@ -140,10 +140,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             set {
                 IntPtr outErrorHandle;
-                long interopStartTime = InteropTrace.Log.BeginNativeCall("CoreRT_SolidStrokeSymbolLayer_setColor", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SolidStrokeSymbolLayer_setColor", Handle);
                 CoreRT_SolidStrokeSymbolLayer_setColor(this, value, &outErrorHandle);
                 // The setter returns nothing, so zero is traced as the result.
-                InteropTrace.Log.EndNativeCall(interopStartTime, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 // value crosses as a raw handle, so its wrapper must stay reachable until the
                 // native call completes.
@@ -155,9 +155,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreVector GeometricEffects {
             get {
                 IntPtr outErrorHandle;
-                long interopStartTime = InteropTrace.Log.BeginNativeCall("CoreRT_SolidStrokeSymbolLayer_getGeometricEffects", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SolidStrokeSymbolLayer_getGeometricEffects", Handle);
                 IntPtr returnValue = CoreRT_SolidStrokeSymbolLayer_getGeometricEffects(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(interopStartTime, returnValue, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, outErrorHandle);
 
 
                 // Same order as Color: wrap first (zero gives null), keep this alive, then check
@@ -169,9 +169,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             set {
                 IntPtr outErrorHandle;
-                long interopStartTime = InteropTrace.Log.BeginNativeCall("CoreRT_SolidStrokeSymbolLayer_setGeometricEffects", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SolidStrokeSymbolLayer_setGeometricEffects", Handle);
                 CoreRT_SolidStrokeSymbolLayer_setGeometricEffects(this, value, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(interopStartTime, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(outErrorHandle);

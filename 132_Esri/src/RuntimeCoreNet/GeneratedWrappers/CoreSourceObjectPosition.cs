@@ -47,9 +47,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            long interopStartTime = InteropTrace.Log.BeginNativeCall("CoreRT_SourceObjectPosition_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SourceObjectPosition_destroy", Handle);
             CoreRT_SourceObjectPosition_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(interopStartTime, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -85,9 +85,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr outErrorHandle;
             // Zero is traced as the target because the native object does not exist yet.
-            long interopStartTime = InteropTrace.Log.BeginNativeCall("CoreRT_SourceObjectPosition_createWithPosition", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SourceObjectPosition_createWithPosition", IntPtr.Zero);
             IntPtr returnValue = CoreRT_SourceObjectPosition_createWithPosition(sourceIndex, sourceOid, position, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(interopStartTime, returnValue, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, returnValue, outErrorHandle);
 
             // The handle is set before the error check so Dispose can free a partly created
             // object. The error reaches CheckError only after that release.
@@ -102,10 +102,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe double Position {
             get {
                 IntPtr outErrorHandle;
-                long interopStartTime = InteropTrace.Log.BeginNativeCall("CoreRT_SourceObjectPosition_getPosition", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SourceObjectPosition_getPosition", Handle);
                 double returnValue = CoreRT_SourceObjectPosition_getPosition(this, &outErrorHandle);
                 // A scalar result carries no handle, so zero is traced as the return value.
-                InteropTrace.Log.EndNativeCall(interopStartTime, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 // Only this needs KeepAlive here. The other arguments are plain values with no
                 // wrapper to collect.
                 GC.KeepAlive(this);
@@ -114,9 +114,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             set {
                 IntPtr outErrorHandle;
-                long interopStartTime = InteropTrace.Log.BeginNativeCall("CoreRT_SourceObjectPosition_setPosition", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SourceObjectPosition_setPosition", Handle);
                 CoreRT_SourceObjectPosition_setPosition(this, value, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(interopStartTime, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
             }
@@ -125,20 +125,20 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe int SourceIndex {
             get {
                 IntPtr outErrorHandle;
-                long interopStartTime = InteropTrace.Log.BeginNativeCall("CoreRT_SourceObjectPosition_getSourceIndex", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SourceObjectPosition_getSourceIndex", Handle);
                 int returnValue = CoreRT_SourceObjectPosition_getSourceIndex(this, &outErrorHandle);
                 // Same pattern as Position: zero is traced as the result, and only this is kept
                 // alive.
-                InteropTrace.Log.EndNativeCall(interopStartTime, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
                 return returnValue;
             }
             set {
                 IntPtr outErrorHandle;
-                long interopStartTime = InteropTrace.Log.BeginNativeCall("CoreRT_SourceObjectPosition_setSourceIndex", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SourceObjectPosition_setSourceIndex", Handle);
                 CoreRT_SourceObjectPosition_setSourceIndex(this, value, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(interopStartTime, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
             }
@@ -147,20 +147,20 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe long SourceObjectId {
             get {
                 IntPtr outErrorHandle;
-                long interopStartTime = InteropTrace.Log.BeginNativeCall("CoreRT_SourceObjectPosition_getSourceObjectId", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SourceObjectPosition_getSourceObjectId", Handle);
                 long returnValue = CoreRT_SourceObjectPosition_getSourceObjectId(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(interopStartTime, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
                 return returnValue;
             }
             set {
                 IntPtr outErrorHandle;
-                long interopStartTime = InteropTrace.Log.BeginNativeCall("CoreRT_SourceObjectPosition_setSourceObjectId", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SourceObjectPosition_setSourceObjectId", Handle);
                 // sourceOid is a 64-bit value and is passed through unchanged, with no range check
                 // on the managed side.
                 CoreRT_SourceObjectPosition_setSourceObjectId(this, value, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(interopStartTime, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
             }

@@ -55,9 +55,9 @@ internal sealed partial class CoreSpatialReference : CoreWrapperBase, ICoreJSONS
 	[DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_SpatialReference_isValidWKT", ExactSpelling = true)]
     internal static extern unsafe SByte NativeIsValidWKT([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __wkText_native,[In] IntPtr *__outErrorHandle_native);
 	protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle) {
-		var callTracer = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_destroy", Handle);
+		var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_destroy", Handle);
 		CoreRT_SpatialReference_destroy(this, errorInfoHandle);
-		RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(callTracer, Handle);
+		RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(callId, Handle);
 	}
 
 	/// <summary>
@@ -105,9 +105,9 @@ internal sealed partial class CoreSpatialReference : CoreWrapperBase, ICoreJSONS
 	/// </param>
 	public unsafe CoreSpatialReference(System.Int32 wkid) : this(IntPtr.Zero) {
 		IntPtr outErrorHandle;
-		var callTracer = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_create", IntPtr.Zero);
+		var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_create", IntPtr.Zero);
 		var res = CoreRT_SpatialReference_create(wkid,  &outErrorHandle);
-		RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callTracer, res, outErrorHandle);
+		RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, res, outErrorHandle);
 		SetHandle(res);
 		// we might have gotten an error info - if so, we expect the call to have failed and thus no object to have been created - so we dispose the object we created before handling the error so we don't leak.
 		if (outErrorHandle != IntPtr.Zero) {
@@ -130,9 +130,9 @@ internal sealed partial class CoreSpatialReference : CoreWrapperBase, ICoreJSONS
 	/// </param>
 	public unsafe CoreSpatialReference(System.String wkText) : this(IntPtr.Zero) {
 		IntPtr outErrorHandle;
-		var callTracer = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_createFromWKText", IntPtr.Zero);
+		var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_createFromWKText", IntPtr.Zero);
 		var res = NativeCreateFromWKText(Interop.PassStringToCore(wkText), &outErrorHandle);
-		RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callTracer, res, outErrorHandle);
+		RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, res, outErrorHandle);
 		SetHandle(res);
 		// we might have gotten an error info - if so, we expect the call to have failed and thus no object to have been created - so we dispose the object we created before handling the error so we don't leak.
 		if (outErrorHandle != IntPtr.Zero) {
@@ -160,9 +160,9 @@ internal sealed partial class CoreSpatialReference : CoreWrapperBase, ICoreJSONS
 	/// </param>
 	public unsafe CoreSpatialReference(System.Int32 wkid, System.Int32 verticalWkid) : this(IntPtr.Zero) {
 		IntPtr outErrorHandle;
-		var callTracer = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_createVerticalWKID", IntPtr.Zero);
+		var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_createVerticalWKID", IntPtr.Zero);
 		var res = CoreRT_SpatialReference_createVerticalWKID(wkid, verticalWkid, &outErrorHandle);
-		RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callTracer, res, outErrorHandle);
+		RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, res, outErrorHandle);
 		SetHandle(res);
 		// we might have gotten an error info - if so, we expect the call to have failed and thus no object to have been created - so we dispose the object we created before handling the error so we don't leak.
 		if (outErrorHandle != IntPtr.Zero) {
@@ -174,9 +174,9 @@ internal sealed partial class CoreSpatialReference : CoreWrapperBase, ICoreJSONS
 	public unsafe System.Int32 WKID {
 		get {
 			IntPtr outErrorHandle;
-			var callTracer = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getWKID", Handle);
+			var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getWKID", Handle);
 			var res =  CoreRT_SpatialReference_getWKID( this, &outErrorHandle);
-			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callTracer, IntPtr.Zero, outErrorHandle);
+			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 			System.GC.KeepAlive(this);
 			RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(outErrorHandle);
 			return res;
@@ -186,9 +186,9 @@ internal sealed partial class CoreSpatialReference : CoreWrapperBase, ICoreJSONS
 	public unsafe System.String WKText {
 		get {
 			IntPtr outErrorHandle;
-			var callTracer = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getWKText", Handle);
+			var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getWKText", Handle);
 			var res =  Interop.ConvertString(CoreRT_SpatialReference_getWKText( this, &outErrorHandle));
-			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callTracer, IntPtr.Zero, outErrorHandle);
+			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 			System.GC.KeepAlive(this);
 			RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(outErrorHandle);
 			return res;
@@ -198,9 +198,9 @@ internal sealed partial class CoreSpatialReference : CoreWrapperBase, ICoreJSONS
 	public unsafe CoreSpatialReference BaseGeographic {
 		get {
 			IntPtr outErrorHandle;
-			var callTracer = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getBaseGeographic", Handle);
+			var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getBaseGeographic", Handle);
 			var res = CoreRT_SpatialReference_getBaseGeographic( this, &outErrorHandle);
-			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callTracer, res, outErrorHandle);
+			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, res, outErrorHandle);
 			CoreSpatialReference __result0 = CoreSpatialReference.PrivateCreateFromHandle(res);
 			System.GC.KeepAlive(this);
 			RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(outErrorHandle);
@@ -215,9 +215,9 @@ internal sealed partial class CoreSpatialReference : CoreWrapperBase, ICoreJSONS
 	internal unsafe CoreEnvelope Extent {
 		get {
 			IntPtr outErrorHandle;
-			var callTracer = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getExtent", Handle);
+			var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getExtent", Handle);
 			var res = CoreRT_SpatialReference_getExtent( this, &outErrorHandle);
-			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callTracer, res, outErrorHandle);
+			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, res, outErrorHandle);
 			CoreEnvelope __result0 = CoreEnvelope.PrivateCreateFromHandle(res);
 			System.GC.KeepAlive(this);
 			RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(outErrorHandle);
@@ -228,9 +228,9 @@ internal sealed partial class CoreSpatialReference : CoreWrapperBase, ICoreJSONS
 	public unsafe System.Boolean HasVertical {
 		get {
 			IntPtr outErrorHandle;
-			var callTracer = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getHasVertical", Handle);
+			var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getHasVertical", Handle);
 			var res =  CoreRT_SpatialReference_getHasVertical( this, &outErrorHandle) != 0;
-			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callTracer, IntPtr.Zero, outErrorHandle);
+			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 			System.GC.KeepAlive(this);
 			RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(outErrorHandle);
 			return res;
@@ -240,9 +240,9 @@ internal sealed partial class CoreSpatialReference : CoreWrapperBase, ICoreJSONS
 	public unsafe System.Boolean IsGeographic {
 		get {
 			IntPtr outErrorHandle;
-			var callTracer = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getIsGeographic", Handle);
+			var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getIsGeographic", Handle);
 			var res =  CoreRT_SpatialReference_getIsGeographic( this, &outErrorHandle) != 0;
-			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callTracer, IntPtr.Zero, outErrorHandle);
+			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 			System.GC.KeepAlive(this);
 			RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(outErrorHandle);
 			return res;
@@ -252,9 +252,9 @@ internal sealed partial class CoreSpatialReference : CoreWrapperBase, ICoreJSONS
 	public unsafe System.Boolean IsPannable {
 		get {
 			IntPtr outErrorHandle;
-			var callTracer = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getIsPannable", Handle);
+			var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getIsPannable", Handle);
 			var res =  CoreRT_SpatialReference_getIsPannable( this, &outErrorHandle) != 0;
-			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callTracer, IntPtr.Zero, outErrorHandle);
+			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 			System.GC.KeepAlive(this);
 			RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(outErrorHandle);
 			return res;
@@ -264,9 +264,9 @@ internal sealed partial class CoreSpatialReference : CoreWrapperBase, ICoreJSONS
 	public unsafe System.Boolean IsProjected {
 		get {
 			IntPtr outErrorHandle;
-			var callTracer = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getIsProjected", Handle);
+			var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getIsProjected", Handle);
 			var res =  CoreRT_SpatialReference_getIsProjected( this, &outErrorHandle) != 0;
-			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callTracer, IntPtr.Zero, outErrorHandle);
+			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 			System.GC.KeepAlive(this);
 			RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(outErrorHandle);
 			return res;
@@ -276,9 +276,9 @@ internal sealed partial class CoreSpatialReference : CoreWrapperBase, ICoreJSONS
 	public unsafe System.Double Resolution {
 		get {
 			IntPtr outErrorHandle;
-			var callTracer = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getResolution", Handle);
+			var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getResolution", Handle);
 			var res =  CoreRT_SpatialReference_getResolution( this, &outErrorHandle);
-			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callTracer, IntPtr.Zero, outErrorHandle);
+			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 			System.GC.KeepAlive(this);
 			RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(outErrorHandle);
 			return res;
@@ -288,9 +288,9 @@ internal sealed partial class CoreSpatialReference : CoreWrapperBase, ICoreJSONS
 	public unsafe System.Double Tolerance {
 		get {
 			IntPtr outErrorHandle;
-			var callTracer = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getTolerance", Handle);
+			var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getTolerance", Handle);
 			var res =  CoreRT_SpatialReference_getTolerance( this, &outErrorHandle);
-			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callTracer, IntPtr.Zero, outErrorHandle);
+			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 			System.GC.KeepAlive(this);
 			RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(outErrorHandle);
 			return res;
@@ -300,9 +300,9 @@ internal sealed partial class CoreSpatialReference : CoreWrapperBase, ICoreJSONS
 	public unsafe CoreUnit Unit {
 		get {
 			IntPtr outErrorHandle;
-			var callTracer = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getUnit", Handle);
+			var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getUnit", Handle);
 			var res = CoreRT_SpatialReference_getUnit( this, &outErrorHandle);
-			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callTracer, res, outErrorHandle);
+			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, res, outErrorHandle);
 			CoreUnit __result0 = CoreUnit.PrivateCreateFromHandle(res);
 			System.GC.KeepAlive(this);
 			RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(outErrorHandle);
@@ -314,9 +314,9 @@ internal sealed partial class CoreSpatialReference : CoreWrapperBase, ICoreJSONS
 	public unsafe CoreDictionary UnknownJSON {
 		get {
 			IntPtr outErrorHandle;
-			var callTracer = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getUnknownJSON", Handle);
+			var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getUnknownJSON", Handle);
 			var res = CoreRT_SpatialReference_getUnknownJSON( this, &outErrorHandle);
-			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callTracer, res, outErrorHandle);
+			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, res, outErrorHandle);
 			CoreDictionary __result0 = CoreDictionary.PrivateCreateFromHandle(res);
 			System.GC.KeepAlive(this);
 			RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(outErrorHandle);
@@ -328,9 +328,9 @@ internal sealed partial class CoreSpatialReference : CoreWrapperBase, ICoreJSONS
 	public unsafe CoreDictionary UnsupportedJSON {
 		get {
 			IntPtr outErrorHandle;
-			var callTracer = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getUnsupportedJSON", Handle);
+			var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getUnsupportedJSON", Handle);
 			var res = CoreRT_SpatialReference_getUnsupportedJSON( this, &outErrorHandle);
-			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callTracer, res, outErrorHandle);
+			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, res, outErrorHandle);
 			CoreDictionary __result0 = CoreDictionary.PrivateCreateFromHandle(res);
 			System.GC.KeepAlive(this);
 			RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(outErrorHandle);
@@ -341,9 +341,9 @@ internal sealed partial class CoreSpatialReference : CoreWrapperBase, ICoreJSONS
 	public unsafe System.Double VerticalResolution {
 		get {
 			IntPtr outErrorHandle;
-			var callTracer = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getVerticalResolution", Handle);
+			var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getVerticalResolution", Handle);
 			var res =  CoreRT_SpatialReference_getVerticalResolution( this, &outErrorHandle);
-			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callTracer, IntPtr.Zero, outErrorHandle);
+			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 			System.GC.KeepAlive(this);
 			RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(outErrorHandle);
 			return res;
@@ -353,9 +353,9 @@ internal sealed partial class CoreSpatialReference : CoreWrapperBase, ICoreJSONS
 	public unsafe System.Double VerticalTolerance {
 		get {
 			IntPtr outErrorHandle;
-			var callTracer = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getVerticalTolerance", Handle);
+			var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getVerticalTolerance", Handle);
 			var res =  CoreRT_SpatialReference_getVerticalTolerance( this, &outErrorHandle);
-			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callTracer, IntPtr.Zero, outErrorHandle);
+			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 			System.GC.KeepAlive(this);
 			RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(outErrorHandle);
 			return res;
@@ -365,9 +365,9 @@ internal sealed partial class CoreSpatialReference : CoreWrapperBase, ICoreJSONS
 	public unsafe CoreLinearUnit VerticalUnit {
 		get {
 			IntPtr outErrorHandle;
-			var callTracer = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getVerticalUnit", Handle);
+			var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getVerticalUnit", Handle);
 			var res = CoreRT_SpatialReference_getVerticalUnit( this, &outErrorHandle);
-			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callTracer, res, outErrorHandle);
+			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, res, outErrorHandle);
 			CoreLinearUnit __result0 = CoreLinearUnit.PrivateCreateFromHandle(res);
 			System.GC.KeepAlive(this);
 			RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(outErrorHandle);
@@ -378,9 +378,9 @@ internal sealed partial class CoreSpatialReference : CoreWrapperBase, ICoreJSONS
 	public unsafe System.Int32 VerticalWKID {
 		get {
 			IntPtr outErrorHandle;
-			var callTracer = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getVerticalWKID", Handle);
+			var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getVerticalWKID", Handle);
 			var res =  CoreRT_SpatialReference_getVerticalWKID( this, &outErrorHandle);
-			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callTracer, IntPtr.Zero, outErrorHandle);
+			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 			System.GC.KeepAlive(this);
 			RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(outErrorHandle);
 			return res;
@@ -389,9 +389,9 @@ internal sealed partial class CoreSpatialReference : CoreWrapperBase, ICoreJSONS
 
 	public static unsafe CoreSpatialReference FromJSON(System.String json) {
 		IntPtr outErrorHandle;
-		var callTracer = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_fromJSON", IntPtr.Zero);
+		var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_fromJSON", IntPtr.Zero);
 		var res = NativeFromJSON(Interop.PassStringToCore(json), &outErrorHandle);
-		RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callTracer, res, outErrorHandle);
+		RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, res, outErrorHandle);
 		CoreSpatialReference __result0 = CoreSpatialReference.PrivateCreateFromHandle(res);
 		RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(outErrorHandle);
 		return __result0;
@@ -408,9 +408,9 @@ internal sealed partial class CoreSpatialReference : CoreWrapperBase, ICoreJSONS
 	/// </param>
 	public unsafe System.Double GetConvergenceAngle(CorePoint point) {
 		IntPtr outErrorHandle;
-		var callTracer = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getConvergenceAngle", Handle);
+		var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getConvergenceAngle", Handle);
 		var res =  CoreRT_SpatialReference_getConvergenceAngle( this, point, &outErrorHandle);
-		RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callTracer, IntPtr.Zero, outErrorHandle);
+		RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 		System.GC.KeepAlive(this);
 		System.GC.KeepAlive(point);
 		RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(outErrorHandle);
@@ -419,9 +419,9 @@ internal sealed partial class CoreSpatialReference : CoreWrapperBase, ICoreJSONS
 
 	public unsafe System.Int64 GetHash() {
 		IntPtr outErrorHandle;
-		var callTracer = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getHash", Handle);
+		var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_getHash", Handle);
 		var res =  CoreRT_SpatialReference_getHash(this, &outErrorHandle);
-		RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callTracer, IntPtr.Zero, outErrorHandle);
+		RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 		System.GC.KeepAlive(this);
 		RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(outErrorHandle);
 		return res;
@@ -438,9 +438,9 @@ internal sealed partial class CoreSpatialReference : CoreWrapperBase, ICoreJSONS
 	/// </param>
 	public unsafe System.Boolean IsEqual(CoreSpatialReference right) {
 		IntPtr outErrorHandle;
-		var callTracer = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_isEqual", Handle);
+		var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_isEqual", Handle);
 		var res =  CoreRT_SpatialReference_isEqual(this, right, &outErrorHandle) != 0;
-		RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callTracer, IntPtr.Zero, outErrorHandle);
+		RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 		System.GC.KeepAlive(this);
 		System.GC.KeepAlive(right);
 		RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(outErrorHandle);
@@ -458,9 +458,9 @@ internal sealed partial class CoreSpatialReference : CoreWrapperBase, ICoreJSONS
 	/// </param>
 	public static unsafe System.Boolean IsValidVerticalWKID(System.Int32 wkid) {
 		IntPtr outErrorHandle;
-		var callTracer = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_isValidVerticalWKID", IntPtr.Zero);
+		var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_isValidVerticalWKID", IntPtr.Zero);
 		var res =  CoreRT_SpatialReference_isValidVerticalWKID(wkid, &outErrorHandle) != 0;
-		RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callTracer, IntPtr.Zero, outErrorHandle);
+		RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 		RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(outErrorHandle);
 		return res;
 	}
@@ -476,9 +476,9 @@ internal sealed partial class CoreSpatialReference : CoreWrapperBase, ICoreJSONS
 	/// </param>
 	public static unsafe System.Boolean IsValidWKID(System.Int32 wkid) {
 		IntPtr outErrorHandle;
-		var callTracer = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_isValidWKID", IntPtr.Zero);
+		var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_isValidWKID", IntPtr.Zero);
 		var res =  CoreRT_SpatialReference_isValidWKID(wkid, &outErrorHandle) != 0;
-		RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callTracer, IntPtr.Zero, outErrorHandle);
+		RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 		RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(outErrorHandle);
 		return res;
 	}
@@ -494,18 +494,18 @@ internal sealed partial class CoreSpatialReference : CoreWrapperBase, ICoreJSONS
 	/// </param>
 	public static unsafe System.Boolean IsValidWKT(System.String wkText) {
 		IntPtr outErrorHandle;
-		var callTracer = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_isValidWKT", IntPtr.Zero);
+		var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_isValidWKT", IntPtr.Zero);
 		var res =  NativeIsValidWKT(Interop.PassStringToCore(wkText), &outErrorHandle) != 0;
-		RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callTracer, IntPtr.Zero, outErrorHandle);
+		RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 		RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(outErrorHandle);
 		return res;
 	}
 
 	public unsafe System.String ToJSON() {
 		IntPtr outErrorHandle;
-		var callTracer = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_toJSON", Handle);
+		var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReference_toJSON", Handle);
 		var res =  Interop.ConvertString(CoreRT_SpatialReference_toJSON(this, &outErrorHandle));
-		RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callTracer, IntPtr.Zero, outErrorHandle);
+		RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 		System.GC.KeepAlive(this);
 		RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(outErrorHandle);
 		return res;

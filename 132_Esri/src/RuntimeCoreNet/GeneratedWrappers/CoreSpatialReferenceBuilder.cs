@@ -62,9 +62,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             // The trace begins before the destroy call so that the logged duration covers only the
             // native release.
-            long logTicks = InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReferenceBuilder_destroy", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReferenceBuilder_destroy", this.Handle);
             CoreRT_SpatialReferenceBuilder_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(logTicks, this.Handle);
+            InteropTrace.Log.HandleDestroyed(callId, this.Handle);
         }
         /// <summary>
         /// This builder registers no native callbacks, so there is nothing to unhook on dispose.
@@ -105,9 +105,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr returnHandle;
             IntPtr outErrorHandle;
-            long logTicks = InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReferenceBuilder_create", System.IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReferenceBuilder_create", System.IntPtr.Zero);
             returnHandle = CoreRT_SpatialReferenceBuilder_create(wkid, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(logTicks, returnHandle, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, returnHandle, outErrorHandle);
             SetHandle(returnHandle);
             // The handle is set before the error check so that Dispose can release whatever the
             // native side returned alongside an error. CheckError then throws, and the caller
@@ -124,9 +124,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr returnHandle;
             IntPtr outErrorHandle;
-            long logTicks = InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReferenceBuilder_createFromSpatialReference", System.IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReferenceBuilder_createFromSpatialReference", System.IntPtr.Zero);
             returnHandle = CoreRT_SpatialReferenceBuilder_createFromSpatialReference(spatialReference, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(logTicks, returnHandle, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, returnHandle, outErrorHandle);
             // Keeps the source reference's managed wrapper reachable until the native create call
             // has finished reading from its handle. If it were collected earlier, the native side
             // could read a destroyed object.
@@ -144,11 +144,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr returnHandle;
             IntPtr outErrorHandle;
-            long logTicks = InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReferenceBuilder_createFromWKText", System.IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReferenceBuilder_createFromWKText", System.IntPtr.Zero);
             // The text is passed through Interop.PassStringToCore as a byte pointer, so the native
             // side receives bytes rather than a managed string.
             returnHandle = CoreRT_SpatialReferenceBuilder_createFromWKText(Interop.PassStringToCore(wkText), &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(logTicks, returnHandle, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, returnHandle, outErrorHandle);
             SetHandle(returnHandle);
             if (outErrorHandle != System.IntPtr.Zero)
             {
@@ -166,9 +166,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr returnHandle;
             IntPtr outErrorHandle;
-            long logTicks = InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReferenceBuilder_createVerticalWKID", System.IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReferenceBuilder_createVerticalWKID", System.IntPtr.Zero);
             returnHandle = CoreRT_SpatialReferenceBuilder_createVerticalWKID(wkid, verticalWkid, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(logTicks, returnHandle, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, returnHandle, outErrorHandle);
             SetHandle(returnHandle);
             if (outErrorHandle != System.IntPtr.Zero)
             {
@@ -189,9 +189,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long logTicks = InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReferenceBuilder_getWKID", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReferenceBuilder_getWKID", this.Handle);
                 int result = CoreRT_SpatialReferenceBuilder_getWKID(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(logTicks, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 // Every accessor keeps this instance alive until the native call has returned,
                 // because the handle is passed implicitly through the wrapper. Without this, a
                 // finalizer could destroy the native builder mid-call.
@@ -209,12 +209,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long logTicks = InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReferenceBuilder_getWKText", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReferenceBuilder_getWKText", this.Handle);
                 // The native string is converted with Interop.ConvertString before CheckError
                 // runs. As a result, an error still throws, but only after the conversion has
                 // finished.
                 string result = Interop.ConvertString(CoreRT_SpatialReferenceBuilder_getWKText(this, &errorInfoHandle));
-                InteropTrace.Log.EndNativeCall(logTicks, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
                 return result;
@@ -226,11 +226,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long logTicks = InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReferenceBuilder_getIsValid", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReferenceBuilder_getIsValid", this.Handle);
                 // The native side reports validity as a signed byte. Any nonzero value counts as
                 // valid, not only 1.
                 bool result = CoreRT_SpatialReferenceBuilder_getIsValid(this, &errorInfoHandle) != 0;
-                InteropTrace.Log.EndNativeCall(logTicks, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
                 return result;
@@ -242,9 +242,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long logTicks = InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReferenceBuilder_getResolution", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReferenceBuilder_getResolution", this.Handle);
                 double result = CoreRT_SpatialReferenceBuilder_getResolution(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(logTicks, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
                 return result;
@@ -254,9 +254,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoHandle;
-                long logTicks = InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReferenceBuilder_setResolution", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReferenceBuilder_setResolution", this.Handle);
                 CoreRT_SpatialReferenceBuilder_setResolution(this, value, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(logTicks, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
             }
@@ -267,9 +267,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long logTicks = InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReferenceBuilder_getTolerance", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReferenceBuilder_getTolerance", this.Handle);
                 double result = CoreRT_SpatialReferenceBuilder_getTolerance(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(logTicks, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
                 return result;
@@ -277,9 +277,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoHandle;
-                long logTicks = InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReferenceBuilder_setTolerance", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReferenceBuilder_setTolerance", this.Handle);
                 CoreRT_SpatialReferenceBuilder_setTolerance(this, value, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(logTicks, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
             }
@@ -291,9 +291,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long logTicks = InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReferenceBuilder_getUnit", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReferenceBuilder_getUnit", this.Handle);
                 IntPtr returnHandle = CoreRT_SpatialReferenceBuilder_getUnit(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(logTicks, returnHandle, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, returnHandle, errorInfoHandle);
                 // The wrapper is built before CheckError. If the call fails, the new wrapper is
                 // dropped when CheckError throws. A zero handle yields null instead of a wrapper.
                 CoreUnit result = CoreUnit.PrivateCreateFromHandle(returnHandle);
@@ -308,9 +308,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long logTicks = InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReferenceBuilder_getVerticalResolution", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReferenceBuilder_getVerticalResolution", this.Handle);
                 double result = CoreRT_SpatialReferenceBuilder_getVerticalResolution(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(logTicks, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
                 return result;
@@ -318,9 +318,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoHandle;
-                long logTicks = InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReferenceBuilder_setVerticalResolution", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReferenceBuilder_setVerticalResolution", this.Handle);
                 CoreRT_SpatialReferenceBuilder_setVerticalResolution(this, value, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(logTicks, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
             }
@@ -331,9 +331,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long logTicks = InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReferenceBuilder_getVerticalTolerance", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReferenceBuilder_getVerticalTolerance", this.Handle);
                 double result = CoreRT_SpatialReferenceBuilder_getVerticalTolerance(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(logTicks, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
                 return result;
@@ -341,9 +341,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoHandle;
-                long logTicks = InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReferenceBuilder_setVerticalTolerance", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReferenceBuilder_setVerticalTolerance", this.Handle);
                 CoreRT_SpatialReferenceBuilder_setVerticalTolerance(this, value, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(logTicks, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
             }
@@ -354,9 +354,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long logTicks = InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReferenceBuilder_getVerticalUnit", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReferenceBuilder_getVerticalUnit", this.Handle);
                 IntPtr returnHandle = CoreRT_SpatialReferenceBuilder_getVerticalUnit(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(logTicks, returnHandle, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, returnHandle, errorInfoHandle);
                 // Like Unit, a zero handle produces null, and the wrapper is created before the
                 // error check so that an error still throws.
                 CoreLinearUnit result = CoreLinearUnit.PrivateCreateFromHandle(returnHandle);
@@ -371,9 +371,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long logTicks = InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReferenceBuilder_getVerticalWKID", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReferenceBuilder_getVerticalWKID", this.Handle);
                 int result = CoreRT_SpatialReferenceBuilder_getVerticalWKID(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(logTicks, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle);
                 return result;
@@ -387,9 +387,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreSpatialReference ToSpatialReference()
         {
             IntPtr errorInfoHandle;
-            long logTicks = InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReferenceBuilder_toSpatialReference", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReferenceBuilder_toSpatialReference", this.Handle);
             IntPtr returnHandle = CoreRT_SpatialReferenceBuilder_toSpatialReference(this, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(logTicks, returnHandle, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, returnHandle, errorInfoHandle);
             // A zero handle from the native side becomes null rather than an empty wrapper. Errors
             // are raised by CheckError after the wrapper is built.
             CoreSpatialReference result = CoreSpatialReference.PrivateCreateFromHandle(returnHandle);

@@ -47,10 +47,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             System.IntPtr tempHandle;
             System.IntPtr errorHandle;
             // No handle exists yet, so the trace is opened with IntPtr.Zero as the target.
-            var logHandle_0 = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_StandardDeviationStretchParameters_createWithFactor", System.IntPtr.Zero);
+            var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_StandardDeviationStretchParameters_createWithFactor", System.IntPtr.Zero);
             tempHandle = _impl_CoreRT_StandardDeviationStretchParameters_createWithFactor(factor, out errorHandle);
             // The new handle is logged as the call's result; it may be zero on failure.
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(logHandle_0, tempHandle, errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, tempHandle, errorHandle);
 
             // Set the handle
             SetHandle(tempHandle);
@@ -77,10 +77,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorHandle;
-                var logHandle_1 = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_StandardDeviationStretchParameters_getFactor", Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_StandardDeviationStretchParameters_getFactor", Handle);
                 double ret = _impl_CoreRT_StandardDeviationStretchParameters_getFactor(this, out errorHandle);
                 // The result is a double, not a handle, so zero is logged in its place.
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(logHandle_1, System.IntPtr.Zero, errorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 // Keeps this wrapper reachable until the native call has returned, so a finalizer
                 // cannot release the handle while the engine is still reading it.
                 System.GC.KeepAlive(this);
@@ -93,9 +93,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr errorHandle;
-                var logHandle_2 = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_StandardDeviationStretchParameters_setFactor", Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_StandardDeviationStretchParameters_setFactor", Handle);
                 _impl_CoreRT_StandardDeviationStretchParameters_setFactor(this, value, out errorHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(logHandle_2, System.IntPtr.Zero, errorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 // Same reason as in the getter: the wrapper must outlive the native write so its
                 // handle stays valid throughout.
                 System.GC.KeepAlive(this);

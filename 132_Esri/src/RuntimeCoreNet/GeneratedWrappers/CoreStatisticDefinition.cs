@@ -13,9 +13,9 @@ internal sealed class CoreStatisticDefinition : CoreWrapperBase
     /// </summary>
     public unsafe CoreStatisticDefinition(string onFieldName, CoreStatisticType statisticType, string outputAlias) : this(IntPtr.Zero) 
     {
-        long methodId = InteropTrace.Log.BeginNativeCall("CoreRT_StatisticDefinition_createWith", IntPtr.Zero);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_StatisticDefinition_createWith", IntPtr.Zero);
         IntPtr returnValue = CoreRT_StatisticDefinition_createWith(Interop.PassStringToCore(onFieldName),statisticType,Interop.PassStringToCore(outputAlias),out IntPtr errorHandle);
-        InteropTrace.Log.EndNativeCall(methodId, returnValue, errorHandle);
+        InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
         // The handle is attached before the error check. That way Dispose below can release
         // whatever the native side returned, even when it also reported an error.
         SetHandle(returnValue);
@@ -33,10 +33,10 @@ internal sealed class CoreStatisticDefinition : CoreWrapperBase
     /// </summary>
     protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
     {
-        long methodId = InteropTrace.Log.BeginNativeCall("CoreRT_StatisticDefinition_destroy", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_StatisticDefinition_destroy", Handle);
         CoreRT_StatisticDefinition_destroy(this, errorInfoHandle);
         // Handle is only logged here, after the native object has been destroyed.
-        InteropTrace.Log.HandleDestroyed(methodId, Handle);
+        InteropTrace.Log.HandleDestroyed(callId, Handle);
     }
           
     /// <summary>
@@ -81,10 +81,10 @@ internal sealed class CoreStatisticDefinition : CoreWrapperBase
     {
         get
         {
-            long methodId = InteropTrace.Log.BeginNativeCall("CoreRT_StatisticDefinition_getOnFieldName", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_StatisticDefinition_getOnFieldName", Handle);
             string returnValue = Interop.ConvertString(CoreRT_StatisticDefinition_getOnFieldName(this, out IntPtr errorHandle));
             // Results that are not handles are traced as a zero pointer.
-            InteropTrace.Log.EndNativeCall(methodId, IntPtr.Zero, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             // Keeps the wrapper reachable until the native call finishes. Without this, it could
             // be collected mid-call and its handle destroyed while still in use.
             GC.KeepAlive(this);
@@ -94,9 +94,9 @@ internal sealed class CoreStatisticDefinition : CoreWrapperBase
         }
         set 
         {
-            long methodId = InteropTrace.Log.BeginNativeCall("CoreRT_StatisticDefinition_setOnFieldName", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_StatisticDefinition_setOnFieldName", Handle);
             CoreRT_StatisticDefinition_setOnFieldName(this,Interop.PassStringToCore(value),out IntPtr errorHandle);
-            InteropTrace.Log.EndNativeCall(methodId, IntPtr.Zero, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle, true);
         }
@@ -105,18 +105,18 @@ internal sealed class CoreStatisticDefinition : CoreWrapperBase
     {
         get
         {
-            long methodId = InteropTrace.Log.BeginNativeCall("CoreRT_StatisticDefinition_getOutputAlias", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_StatisticDefinition_getOutputAlias", Handle);
             string returnValue = Interop.ConvertString(CoreRT_StatisticDefinition_getOutputAlias(this, out IntPtr errorHandle));
-            InteropTrace.Log.EndNativeCall(methodId, IntPtr.Zero, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle, true);
             return returnValue;
         }
         set 
         {
-            long methodId = InteropTrace.Log.BeginNativeCall("CoreRT_StatisticDefinition_setOutputAlias", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_StatisticDefinition_setOutputAlias", Handle);
             CoreRT_StatisticDefinition_setOutputAlias(this,Interop.PassStringToCore(value),out IntPtr errorHandle);
-            InteropTrace.Log.EndNativeCall(methodId, IntPtr.Zero, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle, true);
         }
@@ -125,18 +125,18 @@ internal sealed class CoreStatisticDefinition : CoreWrapperBase
     {
         get
         {
-            long methodId = InteropTrace.Log.BeginNativeCall("CoreRT_StatisticDefinition_getStatisticType", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_StatisticDefinition_getStatisticType", Handle);
             CoreStatisticType returnValue = CoreRT_StatisticDefinition_getStatisticType(this, out IntPtr errorHandle);
-            InteropTrace.Log.EndNativeCall(methodId, IntPtr.Zero, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle, true);
             return returnValue;
         }
         set 
         {
-            long methodId = InteropTrace.Log.BeginNativeCall("CoreRT_StatisticDefinition_setStatisticType", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_StatisticDefinition_setStatisticType", Handle);
             CoreRT_StatisticDefinition_setStatisticType(this,value,out IntPtr errorHandle);
-            InteropTrace.Log.EndNativeCall(methodId, IntPtr.Zero, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle, true);
         }

@@ -12,9 +12,9 @@ internal sealed class CoreStatisticRecord : CoreWrapperBase
     /// </summary>
     protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
     {
-        long methodId = InteropTrace.Log.BeginNativeCall("CoreRT_StatisticRecord_destroy", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_StatisticRecord_destroy", Handle);
         CoreRT_StatisticRecord_destroy(this, errorInfoHandle);
-        InteropTrace.Log.HandleDestroyed(methodId, Handle);
+        InteropTrace.Log.HandleDestroyed(callId, Handle);
     }
           
     protected override void DisposeCallbacks()
@@ -51,9 +51,9 @@ internal sealed class CoreStatisticRecord : CoreWrapperBase
         {
             // Group and Statistics each wrap the dictionary handle returned by the native call in
             // a new CoreDictionary.
-            long methodId = InteropTrace.Log.BeginNativeCall("CoreRT_StatisticRecord_getGroup", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_StatisticRecord_getGroup", Handle);
             IntPtr returnValue = CoreRT_StatisticRecord_getGroup(this, out IntPtr errorHandle);
-            InteropTrace.Log.EndNativeCall(methodId, returnValue, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
             // A zero handle becomes null. A non-zero handle is wrapped before the error check, so
             // it already has an owner if CheckError throws.
             CoreDictionary returnObject = CoreDictionary.PrivateCreateFromHandle(returnValue);
@@ -66,9 +66,9 @@ internal sealed class CoreStatisticRecord : CoreWrapperBase
     {
         get
         {
-            long methodId = InteropTrace.Log.BeginNativeCall("CoreRT_StatisticRecord_getStatistics", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_StatisticRecord_getStatistics", Handle);
             IntPtr returnValue = CoreRT_StatisticRecord_getStatistics(this, out IntPtr errorHandle);
-            InteropTrace.Log.EndNativeCall(methodId, returnValue, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
             CoreDictionary returnObject = CoreDictionary.PrivateCreateFromHandle(returnValue);
             // Keeps the record alive until the native call is done, so its handle cannot be
             // destroyed underneath the read.

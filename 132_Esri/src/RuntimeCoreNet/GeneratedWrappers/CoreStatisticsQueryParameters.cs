@@ -12,9 +12,9 @@ internal sealed class CoreStatisticsQueryParameters : CoreWrapperBase
     /// </summary>
     public CoreStatisticsQueryParameters(CoreVector statisticDefinitions) : this(IntPtr.Zero) 
     {
-        long methodId = InteropTrace.Log.BeginNativeCall("CoreRT_StatisticsQueryParameters_createWith", IntPtr.Zero);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_StatisticsQueryParameters_createWith", IntPtr.Zero);
         IntPtr returnValue = CoreRT_StatisticsQueryParameters_createWith(statisticDefinitions,out IntPtr errorHandle);
-        InteropTrace.Log.EndNativeCall(methodId, returnValue, errorHandle);
+        InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
         // The vector crosses as its native handle. KeepAlive stops it from being collected, and
         // its handle destroyed, before the native call has returned.
         GC.KeepAlive(statisticDefinitions);
@@ -29,9 +29,9 @@ internal sealed class CoreStatisticsQueryParameters : CoreWrapperBase
 
     protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
     {
-        long methodId = InteropTrace.Log.BeginNativeCall("CoreRT_StatisticsQueryParameters_destroy", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_StatisticsQueryParameters_destroy", Handle);
         CoreRT_StatisticsQueryParameters_destroy(this, errorInfoHandle);
-        InteropTrace.Log.HandleDestroyed(methodId, Handle);
+        InteropTrace.Log.HandleDestroyed(callId, Handle);
     }
           
     protected override void DisposeCallbacks()
@@ -66,11 +66,11 @@ internal sealed class CoreStatisticsQueryParameters : CoreWrapperBase
     {
         get
         {
-            long methodId = InteropTrace.Log.BeginNativeCall("CoreRT_StatisticsQueryParameters_getGeometry", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_StatisticsQueryParameters_getGeometry", Handle);
             // This getter reports no geometry as null, because PrivateCreateFromHandle maps a zero
             // handle to null.
             IntPtr returnValue = CoreRT_StatisticsQueryParameters_getGeometry(this, out IntPtr errorHandle);
-            InteropTrace.Log.EndNativeCall(methodId, returnValue, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
             CoreGeometry returnObject = CoreGeometry.PrivateCreateFromHandle(returnValue);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle, true);
@@ -78,10 +78,10 @@ internal sealed class CoreStatisticsQueryParameters : CoreWrapperBase
         }
         set 
         {
-            long methodId = InteropTrace.Log.BeginNativeCall("CoreRT_StatisticsQueryParameters_setGeometry", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_StatisticsQueryParameters_setGeometry", Handle);
             // The geometry is passed as its native handle, not as a managed object.
             CoreRT_StatisticsQueryParameters_setGeometry(this,value,out IntPtr errorHandle);
-            InteropTrace.Log.EndNativeCall(methodId, IntPtr.Zero, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             // Keeps the passed wrapper alive through the call, so its handle stays valid while
             // native code reads it. The object setters below follow the same rule.
@@ -93,11 +93,11 @@ internal sealed class CoreStatisticsQueryParameters : CoreWrapperBase
     {
         get
         {
-            long methodId = InteropTrace.Log.BeginNativeCall("CoreRT_StatisticsQueryParameters_getGroupByFieldNames", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_StatisticsQueryParameters_getGroupByFieldNames", Handle);
             // Field names come back as a vector handle, wrapped the same way. A zero handle yields
             // null.
             IntPtr returnValue = CoreRT_StatisticsQueryParameters_getGroupByFieldNames(this, out IntPtr errorHandle);
-            InteropTrace.Log.EndNativeCall(methodId, returnValue, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
             CoreVector returnObject = CoreVector.PrivateCreateFromHandle(returnValue);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle, true);
@@ -105,11 +105,11 @@ internal sealed class CoreStatisticsQueryParameters : CoreWrapperBase
         }
         set 
         {
-            long methodId = InteropTrace.Log.BeginNativeCall("CoreRT_StatisticsQueryParameters_setGroupByFieldNames", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_StatisticsQueryParameters_setGroupByFieldNames", Handle);
             // The vector is handed over as a handle; KeepAlive(value) below covers it for the
             // duration of the call.
             CoreRT_StatisticsQueryParameters_setGroupByFieldNames(this,value,out IntPtr errorHandle);
-            InteropTrace.Log.EndNativeCall(methodId, IntPtr.Zero, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(errorHandle, true);
@@ -119,11 +119,11 @@ internal sealed class CoreStatisticsQueryParameters : CoreWrapperBase
     {
         get
         {
-            long methodId = InteropTrace.Log.BeginNativeCall("CoreRT_StatisticsQueryParameters_getOrderByFields", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_StatisticsQueryParameters_getOrderByFields", Handle);
             // Order-by fields are likewise returned as a wrapped vector, or null for a zero
             // handle.
             IntPtr returnValue = CoreRT_StatisticsQueryParameters_getOrderByFields(this, out IntPtr errorHandle);
-            InteropTrace.Log.EndNativeCall(methodId, returnValue, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
             CoreVector returnObject = CoreVector.PrivateCreateFromHandle(returnValue);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle, true);
@@ -131,9 +131,9 @@ internal sealed class CoreStatisticsQueryParameters : CoreWrapperBase
         }
         set 
         {
-            long methodId = InteropTrace.Log.BeginNativeCall("CoreRT_StatisticsQueryParameters_setOrderByFields", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_StatisticsQueryParameters_setOrderByFields", Handle);
             CoreRT_StatisticsQueryParameters_setOrderByFields(this,value,out IntPtr errorHandle);
-            InteropTrace.Log.EndNativeCall(methodId, IntPtr.Zero, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(errorHandle, true);
@@ -143,21 +143,21 @@ internal sealed class CoreStatisticsQueryParameters : CoreWrapperBase
     {
         get
         {
-            long methodId = InteropTrace.Log.BeginNativeCall("CoreRT_StatisticsQueryParameters_getSpatialRelationship", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_StatisticsQueryParameters_getSpatialRelationship", Handle);
             // The enum crosses the boundary by value, so there is no wrapper to create and nothing
             // to null-check.
             CoreSpatialRelationship returnValue = CoreRT_StatisticsQueryParameters_getSpatialRelationship(this, out IntPtr errorHandle);
-            InteropTrace.Log.EndNativeCall(methodId, IntPtr.Zero, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle, true);
             return returnValue;
         }
         set 
         {
-            long methodId = InteropTrace.Log.BeginNativeCall("CoreRT_StatisticsQueryParameters_setSpatialRelationship", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_StatisticsQueryParameters_setSpatialRelationship", Handle);
             // Only this wrapper needs KeepAlive here, since the enum argument holds no handle.
             CoreRT_StatisticsQueryParameters_setSpatialRelationship(this,value,out IntPtr errorHandle);
-            InteropTrace.Log.EndNativeCall(methodId, IntPtr.Zero, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle, true);
         }
@@ -166,11 +166,11 @@ internal sealed class CoreStatisticsQueryParameters : CoreWrapperBase
     {
         get
         {
-            long methodId = InteropTrace.Log.BeginNativeCall("CoreRT_StatisticsQueryParameters_getStatisticDefinitions", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_StatisticsQueryParameters_getStatisticDefinitions", Handle);
             // The definitions vector returned here is a fresh wrapper around whatever handle
             // native returns, not the object passed to the constructor.
             IntPtr returnValue = CoreRT_StatisticsQueryParameters_getStatisticDefinitions(this, out IntPtr errorHandle);
-            InteropTrace.Log.EndNativeCall(methodId, returnValue, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
             CoreVector returnObject = CoreVector.PrivateCreateFromHandle(returnValue);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle, true);
@@ -178,11 +178,11 @@ internal sealed class CoreStatisticsQueryParameters : CoreWrapperBase
         }
         set 
         {
-            long methodId = InteropTrace.Log.BeginNativeCall("CoreRT_StatisticsQueryParameters_setStatisticDefinitions", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_StatisticsQueryParameters_setStatisticDefinitions", Handle);
             // Replaces the definitions set at construction; the error check still runs after both
             // KeepAlive calls.
             CoreRT_StatisticsQueryParameters_setStatisticDefinitions(this,value,out IntPtr errorHandle);
-            InteropTrace.Log.EndNativeCall(methodId, IntPtr.Zero, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(errorHandle, true);
@@ -192,9 +192,9 @@ internal sealed class CoreStatisticsQueryParameters : CoreWrapperBase
     {
         get
         {
-            long methodId = InteropTrace.Log.BeginNativeCall("CoreRT_StatisticsQueryParameters_getTimeExtent", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_StatisticsQueryParameters_getTimeExtent", Handle);
             IntPtr returnValue = CoreRT_StatisticsQueryParameters_getTimeExtent(this, out IntPtr errorHandle);
-            InteropTrace.Log.EndNativeCall(methodId, returnValue, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
             // A zero handle means no time extent and becomes null.
             CoreTimeExtent returnObject = CoreTimeExtent.PrivateCreateFromHandle(returnValue);
             GC.KeepAlive(this);
@@ -203,11 +203,11 @@ internal sealed class CoreStatisticsQueryParameters : CoreWrapperBase
         }
         set 
         {
-            long methodId = InteropTrace.Log.BeginNativeCall("CoreRT_StatisticsQueryParameters_setTimeExtent", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_StatisticsQueryParameters_setTimeExtent", Handle);
             // The time extent is passed as a handle and kept alive by KeepAlive(value) until the
             // call returns.
             CoreRT_StatisticsQueryParameters_setTimeExtent(this,value,out IntPtr errorHandle);
-            InteropTrace.Log.EndNativeCall(methodId, IntPtr.Zero, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(errorHandle, true);
@@ -217,22 +217,22 @@ internal sealed class CoreStatisticsQueryParameters : CoreWrapperBase
     {
         get
         {
-            long methodId = InteropTrace.Log.BeginNativeCall("CoreRT_StatisticsQueryParameters_getWhereClause", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_StatisticsQueryParameters_getWhereClause", Handle);
             // The native string is converted to a managed string before the error check, so
             // tracing and KeepAlive still run if CheckError throws.
             string returnValue = Interop.ConvertString(CoreRT_StatisticsQueryParameters_getWhereClause(this, out IntPtr errorHandle));
-            InteropTrace.Log.EndNativeCall(methodId, IntPtr.Zero, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle, true);
             return returnValue;
         }
         set 
         {
-            long methodId = InteropTrace.Log.BeginNativeCall("CoreRT_StatisticsQueryParameters_setWhereClause", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_StatisticsQueryParameters_setWhereClause", Handle);
             // The where clause is converted by PassStringToCore on every set; only this wrapper is
             // kept alive, since no handle is passed for the string.
             CoreRT_StatisticsQueryParameters_setWhereClause(this,Interop.PassStringToCore(value),out IntPtr errorHandle);
-            InteropTrace.Log.EndNativeCall(methodId, IntPtr.Zero, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle, true);
         }

@@ -11,9 +11,9 @@ internal sealed class CoreStatisticsQueryResult : CoreWrapperBase
     /// </summary>
     protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
     {
-        long methodId = InteropTrace.Log.BeginNativeCall("CoreRT_StatisticsQueryResult_destroy", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_StatisticsQueryResult_destroy", Handle);
         CoreRT_StatisticsQueryResult_destroy(this, errorInfoHandle);
-        InteropTrace.Log.HandleDestroyed(methodId, Handle);
+        InteropTrace.Log.HandleDestroyed(callId, Handle);
     }
           
     protected override void DisposeCallbacks()
@@ -48,9 +48,9 @@ internal sealed class CoreStatisticsQueryResult : CoreWrapperBase
     {
         // Each call makes one native iterator request and wraps the returned handle. A zero handle
         // yields null.
-        long methodId = InteropTrace.Log.BeginNativeCall("CoreRT_StatisticsQueryResult_iterator", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_StatisticsQueryResult_iterator", Handle);
         IntPtr returnValue = CoreRT_StatisticsQueryResult_iterator(this, out IntPtr errorHandle);
-        InteropTrace.Log.EndNativeCall(methodId, returnValue, errorHandle);
+        InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
         // The iterator is wrapped before the error check, so a returned handle already has an
         // owner if CheckError throws.
         CoreIterator returnObject = CoreIterator.PrivateCreateFromHandle(returnValue);

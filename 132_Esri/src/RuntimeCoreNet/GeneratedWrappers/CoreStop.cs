@@ -180,9 +180,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 var __swiftObjectCbResult_native = IntPtr.Zero;
                 // Traced with a zero handle because no native stop exists yet when the call
                 // begins.
-                var __nativeHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Stop_createWithPoint", IntPtr.Zero);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Stop_createWithPoint", IntPtr.Zero);
                 result = CoreRT_Stop_createWithPoint(point, &__swiftObjectCbResult_native);
-                InteropTrace.Log.EndNativeCall(__nativeHandle, result, __swiftObjectCbResult_native);
+                InteropTrace.Log.EndNativeCall(callId, result, __swiftObjectCbResult_native);
                 // Keeps the point wrapper reachable until the native call has returned. Without it
                 // the collector could finalize the point and free its native object while the
                 // engine is still reading it.

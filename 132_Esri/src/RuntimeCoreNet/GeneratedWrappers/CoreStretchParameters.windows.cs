@@ -25,9 +25,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            long instanceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_StretchParameters_destroy), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_StretchParameters_destroy), Handle);
             CoreRT_StretchParameters_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(instanceId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         protected override void DisposeCallbacks() { }
@@ -43,9 +43,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
             IntPtr __errorInfoHandle_native;
             // Uses the raw pointer because no wrapper exists yet that would need keeping alive.
-            long instanceId0 = InteropTrace.Log.BeginNativeCall("CoreRT_StretchParameters_getObjectType", ptr);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_StretchParameters_getObjectType", ptr);
             CoreStretchParametersType objType = CoreRT_StretchParameters_getObjectType(ptr, &__errorInfoHandle_native);
-            InteropTrace.Log.EndNativeCall(instanceId0, IntPtr.Zero, __errorInfoHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
             Interop.CheckError(__errorInfoHandle_native);
             switch (objType)
             {
@@ -67,9 +67,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __errorInfoHandle_native;
-                long instanceId0 = InteropTrace.Log.BeginNativeCall("CoreRT_StretchParameters_getObjectType", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_StretchParameters_getObjectType", Handle);
                 CoreStretchParametersType __result_native = CoreRT_StretchParameters_getObjectType(this, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(instanceId0, IntPtr.Zero, __errorInfoHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
                 // Keeps the wrapper reachable until the native call returns, so its handle stays
                 // valid for the whole call.
                 GC.KeepAlive(this);

@@ -36,10 +36,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreStretchRenderer(CoreStretchParameters stretchParameters, CoreVector gammas, bool estimateStatistics, CoreColorRamp colorRamp) : this(IntPtr.Zero)
         {
             IntPtr __errorInfoHandle_native;
-            long instanceId0 = InteropTrace.Log.BeginNativeCall("CoreRT_StretchRenderer_createWithStretchParameters", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_StretchRenderer_createWithStretchParameters", IntPtr.Zero);
             // The flag crosses as an sbyte: 1 for true, 0 for false.
             IntPtr __result_native = CoreRT_StretchRenderer_createWithStretchParameters(stretchParameters, gammas, estimateStatistics ? (sbyte)1 : (sbyte)0, colorRamp, &__errorInfoHandle_native);
-            InteropTrace.Log.EndNativeCall(instanceId0, __result_native, __errorInfoHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, __errorInfoHandle_native);
             GC.KeepAlive(stretchParameters);
             GC.KeepAlive(gammas);
             GC.KeepAlive(colorRamp);

@@ -53,9 +53,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 IntPtr __errorInfoHandle_native;
                 // Value results are traced with IntPtr.Zero in the result slot. Only calls that
                 // return a native handle pass that handle to EndNativeCall.
-                long instanceId0 = InteropTrace.Log.BeginNativeCall("CoreRT_StrokeSymbolLayer_getCapStyle", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_StrokeSymbolLayer_getCapStyle", Handle);
                 CoreStrokeSymbolLayerCapStyle __result_native = CoreRT_StrokeSymbolLayer_getCapStyle(this, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(instanceId0, IntPtr.Zero, __errorInfoHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
                 // Every accessor below uses the same order. The wrapper stays reachable until the
                 // native call has returned, and only then is the native error checked.
                 GC.KeepAlive(this);
@@ -65,10 +65,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __errorInfoHandle_native;
-                long instanceId0 = InteropTrace.Log.BeginNativeCall("CoreRT_StrokeSymbolLayer_setCapStyle", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_StrokeSymbolLayer_setCapStyle", Handle);
                 CoreRT_StrokeSymbolLayer_setCapStyle(this,
                     value, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(instanceId0, IntPtr.Zero, __errorInfoHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle_native);
             }
@@ -79,9 +79,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __errorInfoHandle_native;
-                long instanceId0 = InteropTrace.Log.BeginNativeCall("CoreRT_StrokeSymbolLayer_getLineStyle3D", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_StrokeSymbolLayer_getLineStyle3D", Handle);
                 CoreStrokeSymbolLayerLineStyle3D __result_native = CoreRT_StrokeSymbolLayer_getLineStyle3D(this, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(instanceId0, IntPtr.Zero, __errorInfoHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle_native);
                 return __result_native;
@@ -89,10 +89,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __errorInfoHandle_native;
-                long instanceId0 = InteropTrace.Log.BeginNativeCall("CoreRT_StrokeSymbolLayer_setLineStyle3D", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_StrokeSymbolLayer_setLineStyle3D", Handle);
                 CoreRT_StrokeSymbolLayer_setLineStyle3D(this,
                     value, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(instanceId0, IntPtr.Zero, __errorInfoHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle_native);
             }
@@ -103,9 +103,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __errorInfoHandle_native;
-                long instanceId0 = InteropTrace.Log.BeginNativeCall("CoreRT_StrokeSymbolLayer_getWidth", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_StrokeSymbolLayer_getWidth", Handle);
                 double __result_native = CoreRT_StrokeSymbolLayer_getWidth(this, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(instanceId0, IntPtr.Zero, __errorInfoHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle_native);
                 return __result_native;
@@ -115,10 +115,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __errorInfoHandle_native;
-                long instanceId0 = InteropTrace.Log.BeginNativeCall("CoreRT_StrokeSymbolLayer_setWidth", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_StrokeSymbolLayer_setWidth", Handle);
                 CoreRT_StrokeSymbolLayer_setWidth(this,
                     value, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(instanceId0, IntPtr.Zero, __errorInfoHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle_native);
             }

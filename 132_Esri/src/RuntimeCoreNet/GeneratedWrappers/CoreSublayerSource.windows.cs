@@ -25,9 +25,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            long instanceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SublayerSource_destroy), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SublayerSource_destroy), Handle);
             CoreRT_SublayerSource_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(instanceId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         protected override void DisposeCallbacks() { }
@@ -42,9 +42,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
             IntPtr __errorInfoHandle_native;
             // Traced against the raw pointer, since no wrapper exists yet to keep alive.
-            long instanceId0 = InteropTrace.Log.BeginNativeCall("CoreRT_SublayerSource_getObjectType", ptr);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SublayerSource_getObjectType", ptr);
             CoreSublayerSourceType objType = CoreRT_SublayerSource_getObjectType(ptr, &__errorInfoHandle_native);
-            InteropTrace.Log.EndNativeCall(instanceId0, IntPtr.Zero, __errorInfoHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
             Interop.CheckError(__errorInfoHandle_native);
             switch (objType)
             {
@@ -70,9 +70,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         internal unsafe CoreSublayerSourceType GetObjectType()
         {
             IntPtr __errorInfoHandle_native;
-            long instanceId0 = InteropTrace.Log.BeginNativeCall("CoreRT_SublayerSource_getObjectType", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SublayerSource_getObjectType", Handle);
             CoreSublayerSourceType __result_native = CoreRT_SublayerSource_getObjectType(this, &__errorInfoHandle_native);
-            InteropTrace.Log.EndNativeCall(instanceId0, IntPtr.Zero, __errorInfoHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
             GC.KeepAlive(this);
             Interop.CheckError(__errorInfoHandle_native);
             return __result_native;

@@ -60,9 +60,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreSubtypeFeatureLayer(CoreArcGISFeatureTable featureTable) : this(IntPtr.Zero)
         {
             IntPtr __errorInfoHandle_native;
-            long instanceId0 = InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeFeatureLayer_createWithFeatureTable", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeFeatureLayer_createWithFeatureTable", IntPtr.Zero);
             IntPtr __result_native = CoreRT_SubtypeFeatureLayer_createWithFeatureTable(featureTable, &__errorInfoHandle_native);
-            InteropTrace.Log.EndNativeCall(instanceId0, __result_native, __errorInfoHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, __errorInfoHandle_native);
             GC.KeepAlive(featureTable);
             // The handle is set first so Dispose can release it when the native call reports an
             // error. Registration is the last step, after the error check.
@@ -78,9 +78,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreSubtypeFeatureLayer(CoreItem item, long layerId) : this(IntPtr.Zero)
         {
             IntPtr __errorInfoHandle_native;
-            long instanceId0 = InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeFeatureLayer_createWithItem", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeFeatureLayer_createWithItem", IntPtr.Zero);
             IntPtr __result_native = CoreRT_SubtypeFeatureLayer_createWithItem(item, layerId, &__errorInfoHandle_native);
-            InteropTrace.Log.EndNativeCall(instanceId0, __result_native, __errorInfoHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, __errorInfoHandle_native);
             GC.KeepAlive(item);
             // Same order as the feature-table constructor: set handle, dispose on error, check,
             // then register.
@@ -95,9 +95,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __errorInfoHandle_native;
-                long instanceId0 = InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeFeatureLayer_getSubtypeSublayers", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeFeatureLayer_getSubtypeSublayers", Handle);
                 IntPtr __result_native = CoreRT_SubtypeFeatureLayer_getSubtypeSublayers(this, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(instanceId0, __result_native, __errorInfoHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __result_native, __errorInfoHandle_native);
                 // The returned handle is wrapped before the error check. The sublayer lookups
                 // below do the same.
                 CoreVector result = CoreVector.PrivateCreateFromHandle(__result_native);
@@ -108,10 +108,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __errorInfoHandle_native;
-                long instanceId0 = InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeFeatureLayer_setSubtypeSublayers", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeFeatureLayer_setSubtypeSublayers", Handle);
                 CoreRT_SubtypeFeatureLayer_setSubtypeSublayers(this,
                     value, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(instanceId0, IntPtr.Zero, __errorInfoHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
                 GC.KeepAlive(this);
                 // value is kept alive as well as this, because the native setter reads its handle.
                 GC.KeepAlive(value);
@@ -122,10 +122,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreSubtypeSublayer GetSublayerWithSubtypeCode(CoreElement code)
         {
             IntPtr __errorInfoHandle_native;
-            long instanceId0 = InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeFeatureLayer_getSublayerWithSubtypeCode", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeFeatureLayer_getSublayerWithSubtypeCode", Handle);
             IntPtr __result_native = CoreRT_SubtypeFeatureLayer_getSublayerWithSubtypeCode(this,
                 code, &__errorInfoHandle_native);
-            InteropTrace.Log.EndNativeCall(instanceId0, __result_native, __errorInfoHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, __errorInfoHandle_native);
             CoreSubtypeSublayer result = CoreSubtypeSublayer.PrivateCreateFromHandle(__result_native);
             GC.KeepAlive(this);
             // code is kept alive because its handle is passed into the native lookup.
@@ -137,10 +137,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreSubtypeSublayer GetSublayerWithSubtypeName(string name)
         {
             IntPtr __errorInfoHandle_native;
-            long instanceId0 = InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeFeatureLayer_getSublayerWithSubtypeName", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeFeatureLayer_getSublayerWithSubtypeName", Handle);
             IntPtr __result_native = CoreRT_SubtypeFeatureLayer_getSublayerWithSubtypeName(this,
                 Interop.PassStringToCore(name), &__errorInfoHandle_native);
-            InteropTrace.Log.EndNativeCall(instanceId0, __result_native, __errorInfoHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, __errorInfoHandle_native);
             CoreSubtypeSublayer result = CoreSubtypeSublayer.PrivateCreateFromHandle(__result_native);
             // Only this is kept alive. The name is converted by PassStringToCore inside the call
             // expression itself.

@@ -94,11 +94,11 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                 System.IntPtr err;
                 // The id from BeginNativeCall pairs this call with its EndNativeCall entry. Both
                 // must run for every native call so that trace entries stay matched.
-                long trace_id = InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSublayer_getAllowsEditing", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSublayer_getAllowsEditing", Handle);
                 bool __ret = CoreRT_SubtypeSublayer_getAllowsEditing( Handle, &err);
                 // Calls that return a value type pass IntPtr.Zero as the traced result, because
                 // there is no handle to record.
-                InteropTrace.Log.EndNativeCall(trace_id, System.IntPtr.Zero, err);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, err);
                 // This keeps the wrapper reachable until the native call has returned. Without it,
                 // the collector could finalize this object and release Handle while native code is
                 // still using it.
@@ -108,9 +108,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             }
             set {
                 System.IntPtr err;
-                long trace_id = InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSublayer_setAllowsEditing", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSublayer_setAllowsEditing", Handle);
                 CoreRT_SubtypeSublayer_setAllowsEditing( Handle, value, &err);
-                InteropTrace.Log.EndNativeCall(trace_id, System.IntPtr.Zero, err);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, err);
                 System.GC.KeepAlive(this);
                 // The error is checked after KeepAlive. The native call is finished by then, and
                 // any exception leaves this object in a consistent state.
@@ -123,14 +123,14 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         {
             get {
                 System.IntPtr err;
-                long trace_id = InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSublayer_getFeatureFormDefinition", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSublayer_getFeatureFormDefinition", Handle);
                 // Per the property description, no form definition exists unless a form is
                 // configured. The result must be checked before use.
                 System.IntPtr __ret = CoreRT_SubtypeSublayer_getFeatureFormDefinition( Handle, &err);
                 
                 // For object-returning calls the raw result handle goes to the trace, so the log
                 // can relate this call to the object it produced.
-                InteropTrace.Log.EndNativeCall(trace_id, __ret, err);
+                InteropTrace.Log.EndNativeCall(callId, __ret, err);
                 // The returned handle is wrapped before the error check. A handle that comes back
                 // alongside an error is therefore still taken into a wrapper, and the exception is
                 // then thrown with that wrapper unreferenced.
@@ -149,10 +149,10 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         {
             get {
                 System.IntPtr err;
-                long trace_id = InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSublayer_getFeatureTemplates", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSublayer_getFeatureTemplates", Handle);
                 System.IntPtr __ret = CoreRT_SubtypeSublayer_getFeatureTemplates( Handle, &err);
                 
-                InteropTrace.Log.EndNativeCall(trace_id, __ret, err);
+                InteropTrace.Log.EndNativeCall(callId, __ret, err);
                 // Per the property description, this is an empty collection rather than nothing
                 // when no templates exist.
                 CoreArray __result = CoreArray.PrivateCreateFromHandle(__ret);
@@ -181,10 +181,10 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         {
             get {
                 System.IntPtr err;
-                long trace_id = InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSublayer_getLabelDefinitions", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSublayer_getLabelDefinitions", Handle);
                 System.IntPtr __ret = CoreRT_SubtypeSublayer_getLabelDefinitions( Handle, &err);
                 
-                InteropTrace.Log.EndNativeCall(trace_id, __ret, err);
+                InteropTrace.Log.EndNativeCall(callId, __ret, err);
                 CoreVector __result = CoreVector.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(err, true);
@@ -192,11 +192,11 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             }
             set {
                 System.IntPtr err;
-                long trace_id = InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSublayer_setLabelDefinitions", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSublayer_setLabelDefinitions", Handle);
                 // The wrapper is converted to its raw handle through the CoreWrapperBase
                 // conversion. Only the pointer is passed; the managed object is not copied.
                 CoreRT_SubtypeSublayer_setLabelDefinitions( Handle, (System.IntPtr)(CoreWrapperBase)value, &err);
-                InteropTrace.Log.EndNativeCall(trace_id, System.IntPtr.Zero, err);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, err);
                 System.GC.KeepAlive(this);
                 // The incoming wrapper must also stay alive until the native setter has taken its
                 // handle. Otherwise its finalizer could free the pointer that was just passed in.
@@ -209,18 +209,18 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         {
             get {
                 System.IntPtr err;
-                long trace_id = InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSublayer_getLabelsEnabled", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSublayer_getLabelsEnabled", Handle);
                 bool __ret = CoreRT_SubtypeSublayer_getLabelsEnabled( Handle, &err);
-                InteropTrace.Log.EndNativeCall(trace_id, System.IntPtr.Zero, err);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, err);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(err, true);
                 return __ret;
             }
             set {
                 System.IntPtr err;
-                long trace_id = InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSublayer_setLabelsEnabled", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSublayer_setLabelsEnabled", Handle);
                 CoreRT_SubtypeSublayer_setLabelsEnabled( Handle, value, &err);
-                InteropTrace.Log.EndNativeCall(trace_id, System.IntPtr.Zero, err);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, err);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(err, true);
             }
@@ -230,20 +230,20 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         {
             get {
                 System.IntPtr err;
-                long trace_id = InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSublayer_getMaxScale", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSublayer_getMaxScale", Handle);
                 double __ret = CoreRT_SubtypeSublayer_getMaxScale( Handle, &err);
-                InteropTrace.Log.EndNativeCall(trace_id, System.IntPtr.Zero, err);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, err);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(err, true);
                 return __ret;
             }
             set {
                 System.IntPtr err;
-                long trace_id = InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSublayer_setMaxScale", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSublayer_setMaxScale", Handle);
                 // No range check is made here. The value goes to the native side unchanged, and
                 // any rejection comes back only through err and CheckError.
                 CoreRT_SubtypeSublayer_setMaxScale( Handle, value, &err);
-                InteropTrace.Log.EndNativeCall(trace_id, System.IntPtr.Zero, err);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, err);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(err, true);
             }
@@ -253,18 +253,18 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         {
             get {
                 System.IntPtr err;
-                long trace_id = InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSublayer_getMinScale", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSublayer_getMinScale", Handle);
                 double __ret = CoreRT_SubtypeSublayer_getMinScale( Handle, &err);
-                InteropTrace.Log.EndNativeCall(trace_id, System.IntPtr.Zero, err);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, err);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(err, true);
                 return __ret;
             }
             set {
                 System.IntPtr err;
-                long trace_id = InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSublayer_setMinScale", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSublayer_setMinScale", Handle);
                 CoreRT_SubtypeSublayer_setMinScale( Handle, value, &err);
-                InteropTrace.Log.EndNativeCall(trace_id, System.IntPtr.Zero, err);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, err);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(err, true);
             }
@@ -274,20 +274,20 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         {
             get {
                 System.IntPtr err;
-                long trace_id = InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSublayer_getOpacity", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSublayer_getOpacity", Handle);
                 float __ret = CoreRT_SubtypeSublayer_getOpacity( Handle, &err);
-                InteropTrace.Log.EndNativeCall(trace_id, System.IntPtr.Zero, err);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, err);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(err, true);
                 return __ret;
             }
             set {
                 System.IntPtr err;
-                long trace_id = InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSublayer_setOpacity", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSublayer_setOpacity", Handle);
                 // Opacity is passed unchanged as a float. Any clamping or validation happens
                 // natively and is reported through err.
                 CoreRT_SubtypeSublayer_setOpacity( Handle, value, &err);
-                InteropTrace.Log.EndNativeCall(trace_id, System.IntPtr.Zero, err);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, err);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(err, true);
             }
@@ -297,10 +297,10 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         {
             get {
                 System.IntPtr err;
-                long trace_id = InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSublayer_getRenderer", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSublayer_getRenderer", Handle);
                 System.IntPtr __ret = CoreRT_SubtypeSublayer_getRenderer( Handle, &err);
                 
-                InteropTrace.Log.EndNativeCall(trace_id, __ret, err);
+                InteropTrace.Log.EndNativeCall(callId, __ret, err);
                 CoreRenderer __result = CoreRenderer.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(err, true);
@@ -308,11 +308,11 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             }
             set {
                 System.IntPtr err;
-                long trace_id = InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSublayer_setRenderer", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSublayer_setRenderer", Handle);
                 // The renderer wrapper is reduced to its native handle here. Its lifetime after
                 // the call depends on the native side keeping its own reference.
                 CoreRT_SubtypeSublayer_setRenderer( Handle, (System.IntPtr)(CoreWrapperBase)value, &err);
-                InteropTrace.Log.EndNativeCall(trace_id, System.IntPtr.Zero, err);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, err);
                 System.GC.KeepAlive(this);
                 System.GC.KeepAlive(value);
                 Interop.CheckError(err, true);
@@ -323,10 +323,10 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         {
             get {
                 System.IntPtr err;
-                long trace_id = InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSublayer_getSubtype", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSublayer_getSubtype", Handle);
                 System.IntPtr __ret = CoreRT_SubtypeSublayer_getSubtype( Handle, &err);
                 
-                InteropTrace.Log.EndNativeCall(trace_id, __ret, err);
+                InteropTrace.Log.EndNativeCall(callId, __ret, err);
                 CoreFeatureSubtype __result = CoreFeatureSubtype.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(err, true);
@@ -339,9 +339,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         {
             get {
                 System.IntPtr err;
-                long trace_id = InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSublayer_getUnknownJSON", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSublayer_getUnknownJSON", Handle);
                 System.IntPtr __ret = CoreRT_SubtypeSublayer_getUnknownJSON( Handle, &err);
-                InteropTrace.Log.EndNativeCall(trace_id, __ret, err);
+                InteropTrace.Log.EndNativeCall(callId, __ret, err);
                 CoreDictionary __result = CoreDictionary.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(err, true);
@@ -354,9 +354,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         {
             get {
                 System.IntPtr err;
-                long trace_id = InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSublayer_getUnsupportedJSON", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSublayer_getUnsupportedJSON", Handle);
                 System.IntPtr __ret = CoreRT_SubtypeSublayer_getUnsupportedJSON( Handle, &err);
-                InteropTrace.Log.EndNativeCall(trace_id, __ret, err);
+                InteropTrace.Log.EndNativeCall(callId, __ret, err);
                 CoreDictionary __result = CoreDictionary.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(err, true);

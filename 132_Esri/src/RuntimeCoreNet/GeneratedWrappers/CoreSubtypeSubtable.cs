@@ -165,11 +165,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             if (obj != null)
             {
                 global::System.IntPtr errInfo;
-                long __intptr = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSubtable_destroy", handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSubtable_destroy", handle);
                 // The extra handle is released before the error check, so it is not leaked even
                 // when the destroy call reports a failure and CheckError throws.
                 CoreRT_SubtypeSubtable_destroy(handle, &errInfo);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(__intptr, handle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(callId, handle);
                 Interop.CheckError(errInfo);
                 return obj;
             }
@@ -202,9 +202,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private unsafe static long GetCoreInstanceId(global::System.IntPtr handle)
         {
             global::System.IntPtr errInfo;
-            long __intptr = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSubtable_getInstanceId", handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSubtable_getInstanceId", handle);
             long __returnValue = CoreRT_SubtypeSubtable_getInstanceId(handle, &errInfo);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__intptr, global::System.IntPtr.Zero, errInfo);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, errInfo);
             Interop.CheckError(errInfo);
             return __returnValue;
         }
@@ -227,9 +227,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                     _instanceOwner = null;
                 }
                 _referenceTable.UnregisterInstance(InstanceId);
-                long __intptr = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSubtable_destroy", Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSubtable_destroy", Handle);
                 CoreRT_SubtypeSubtable_destroy(this, errorInfoHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(__intptr, Handle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(callId, Handle);
                 SetHandle(global::System.IntPtr.Zero);
             }
             else
@@ -277,9 +277,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             global::System.IntPtr handle;
             global::System.IntPtr errInfo;
-            long __intptr = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSubtable_create", global::System.IntPtr.Zero);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSubtable_create", global::System.IntPtr.Zero);
             handle = CoreRT_SubtypeSubtable_create(subtype, &errInfo);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__intptr, handle, errInfo);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, handle, errInfo);
             // The subtype is converted to a raw handle for the call. Without this, it could be
             // finalized and its native object released while create is still running.
             global::System.GC.KeepAlive(subtype);
@@ -304,11 +304,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 global::System.IntPtr errInfo;
-                long __intptr = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSubtable_getAllowsEditing", Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSubtable_getAllowsEditing", Handle);
                 // The native side returns its boolean as a signed byte. Any nonzero value means
                 // true.
                 bool __returnValue = (CoreRT_SubtypeSubtable_getAllowsEditing(this, &errInfo) != 0);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__intptr, global::System.IntPtr.Zero, errInfo);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, errInfo);
                 // The wrapper is passed as a raw handle. This stops the finalizer from destroying
                 // the native object before the call returns.
                 global::System.GC.KeepAlive(this);
@@ -318,11 +318,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 global::System.IntPtr errInfo;
-                long __intptr = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSubtable_setAllowsEditing", Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSubtable_setAllowsEditing", Handle);
                 // The boolean is sent as 1 or 0, matching the signed-byte convention of the
                 // getter.
                 CoreRT_SubtypeSubtable_setAllowsEditing(this, (sbyte)(value ? 1 : 0), &errInfo);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__intptr, global::System.IntPtr.Zero, errInfo);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, errInfo);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(errInfo);
             }
@@ -333,9 +333,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 global::System.IntPtr errInfo;
-                long __intptr = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSubtable_getFeatureFormDefinition", Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSubtable_getFeatureFormDefinition", Handle);
                 global::System.IntPtr __returnValue = CoreRT_SubtypeSubtable_getFeatureFormDefinition(this, &errInfo);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__intptr, __returnValue, errInfo);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __returnValue, errInfo);
                 // The wrapper is built before the error check. A zero handle returned on failure
                 // is turned into a result before CheckError throws.
                 CoreFeatureFormDefinition result = CoreFeatureFormDefinition.PrivateCreateFromHandle(__returnValue);
@@ -350,9 +350,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 global::System.IntPtr errInfo;
-                long __intptr = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSubtable_getFeatureTemplates", Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSubtable_getFeatureTemplates", Handle);
                 global::System.IntPtr __returnValue = CoreRT_SubtypeSubtable_getFeatureTemplates(this, &errInfo);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__intptr, __returnValue, errInfo);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __returnValue, errInfo);
                 CoreArray result = CoreArray.PrivateCreateFromHandle(__returnValue);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(errInfo);
@@ -371,9 +371,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 global::System.IntPtr errInfo;
-                long __intptr = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSubtable_getIsPopupEnabled", Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSubtable_getIsPopupEnabled", Handle);
                 bool __returnValue = (CoreRT_SubtypeSubtable_getIsPopupEnabled(this, &errInfo) != 0);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__intptr, global::System.IntPtr.Zero, errInfo);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, errInfo);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(errInfo);
                 return __returnValue;
@@ -381,9 +381,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 global::System.IntPtr errInfo;
-                long __intptr = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSubtable_setIsPopupEnabled", Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSubtable_setIsPopupEnabled", Handle);
                 CoreRT_SubtypeSubtable_setIsPopupEnabled(this, (sbyte)(value ? 1 : 0), &errInfo);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__intptr, global::System.IntPtr.Zero, errInfo);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, errInfo);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(errInfo);
             }
@@ -394,11 +394,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 global::System.IntPtr errInfo;
-                long __intptr = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSubtable_getName", Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSubtable_getName", Handle);
                 // The native string is converted to a managed string before the error check and
                 // before the wrapper may be collected.
                 string __returnValue = Interop.ConvertString(CoreRT_SubtypeSubtable_getName(this, &errInfo));
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__intptr, global::System.IntPtr.Zero, errInfo);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, errInfo);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(errInfo);
                 return __returnValue;
@@ -406,11 +406,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 global::System.IntPtr errInfo;
-                long __intptr = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSubtable_setName", Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSubtable_setName", Handle);
                 // The managed string is converted into the native byte form that the setName
                 // import expects.
                 CoreRT_SubtypeSubtable_setName(this, Interop.PassStringToCore(value), &errInfo);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__intptr, global::System.IntPtr.Zero, errInfo);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, errInfo);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(errInfo);
             }
@@ -421,9 +421,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 global::System.IntPtr errInfo;
-                long __intptr = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSubtable_getPopupDefinition", Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSubtable_getPopupDefinition", Handle);
                 global::System.IntPtr __returnValue = CoreRT_SubtypeSubtable_getPopupDefinition(this, &errInfo);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__intptr, __returnValue, errInfo);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __returnValue, errInfo);
                 CorePopupDefinition result = CorePopupDefinition.PrivateCreateFromHandle(__returnValue);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(errInfo);
@@ -432,9 +432,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 global::System.IntPtr errInfo;
-                long __intptr = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSubtable_setPopupDefinition", Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSubtable_setPopupDefinition", Handle);
                 CoreRT_SubtypeSubtable_setPopupDefinition(this, value, &errInfo);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__intptr, global::System.IntPtr.Zero, errInfo);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, errInfo);
                 global::System.GC.KeepAlive(this);
                 // The popup definition is also passed as a raw handle, so it too must stay
                 // reachable until the native setter returns.
@@ -448,9 +448,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 global::System.IntPtr errInfo;
-                long __intptr = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSubtable_getSubtype", Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSubtable_getSubtype", Handle);
                 global::System.IntPtr __returnValue = CoreRT_SubtypeSubtable_getSubtype(this, &errInfo);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__intptr, __returnValue, errInfo);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __returnValue, errInfo);
                 CoreFeatureSubtype result = CoreFeatureSubtype.PrivateCreateFromHandle(__returnValue);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(errInfo);
@@ -464,9 +464,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 global::System.IntPtr errInfo;
-                long __intptr = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSubtable_getUnknownJSON", Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSubtable_getUnknownJSON", Handle);
                 global::System.IntPtr __returnValue = CoreRT_SubtypeSubtable_getUnknownJSON(this, &errInfo);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__intptr, __returnValue, errInfo);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __returnValue, errInfo);
                 CoreDictionary result = CoreDictionary.PrivateCreateFromHandle(__returnValue);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(errInfo);
@@ -480,9 +480,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 global::System.IntPtr errInfo;
-                long __intptr = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSubtable_getUnsupportedJSON", Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSubtable_getUnsupportedJSON", Handle);
                 global::System.IntPtr __returnValue = CoreRT_SubtypeSubtable_getUnsupportedJSON(this, &errInfo);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__intptr, __returnValue, errInfo);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __returnValue, errInfo);
                 CoreDictionary result = CoreDictionary.PrivateCreateFromHandle(__returnValue);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(errInfo);
@@ -498,13 +498,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             global::System.EventHandler completedHandler;
             global::System.IntPtr errInfo;
-            long __intptr = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSubtable_addFeatureAsync", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSubtable_addFeatureAsync", Handle);
             // The GCHandle keeps this wrapper reachable while the native task runs. Without it,
             // the wrapper could be finalized and its native object destroyed mid-operation. The
             // handle is freed on completion, or right away if no task was returned.
             global::System.Runtime.InteropServices.GCHandle thisHandle = global::System.Runtime.InteropServices.GCHandle.Alloc(this);
             global::System.IntPtr returnHandle = CoreRT_SubtypeSubtable_addFeatureAsync(this, feature, &errInfo);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__intptr, returnHandle, errInfo);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, returnHandle, errInfo);
             CoreTask returnValue = CoreTask.PrivateCreateFromHandle(returnHandle);
             // Only the feature needs an explicit KeepAlive here, because the GCHandle already
             // keeps this wrapper alive.
@@ -540,9 +540,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreArcGISFeature CreateFeature()
         {
             global::System.IntPtr errInfo;
-            long __intptr = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSubtable_createFeature", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSubtable_createFeature", Handle);
             global::System.IntPtr __returnValue = CoreRT_SubtypeSubtable_createFeature(this, &errInfo);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__intptr, __returnValue, errInfo);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __returnValue, errInfo);
             CoreArcGISFeature result = CoreArcGISFeature.PrivateCreateFromHandle(__returnValue);
             global::System.GC.KeepAlive(this);
             Interop.CheckError(errInfo);
@@ -556,9 +556,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreArcGISFeature CreateFeature(CoreFeatureTemplate featureTemplate)
         {
             global::System.IntPtr errInfo;
-            long __intptr = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSubtable_createFeatureWithFeatureTemplate", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSubtable_createFeatureWithFeatureTemplate", Handle);
             global::System.IntPtr __returnValue = CoreRT_SubtypeSubtable_createFeatureWithFeatureTemplate(this, featureTemplate, &errInfo);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__intptr, __returnValue, errInfo);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __returnValue, errInfo);
             CoreArcGISFeature result = CoreArcGISFeature.PrivateCreateFromHandle(__returnValue);
             global::System.GC.KeepAlive(this);
             global::System.GC.KeepAlive(featureTemplate);
@@ -570,12 +570,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             global::System.EventHandler completedHandler;
             global::System.IntPtr errInfo;
-            long __intptr = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSubtable_deleteFeatureAsync", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSubtable_deleteFeatureAsync", Handle);
             // This uses the same pattern as AddFeatureAsync. The wrapper stays reachable through
             // the GCHandle until the delete task completes.
             global::System.Runtime.InteropServices.GCHandle thisHandle = global::System.Runtime.InteropServices.GCHandle.Alloc(this);
             global::System.IntPtr returnHandle = CoreRT_SubtypeSubtable_deleteFeatureAsync(this, feature, &errInfo);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__intptr, returnHandle, errInfo);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, returnHandle, errInfo);
             CoreTask returnValue = CoreTask.PrivateCreateFromHandle(returnHandle);
             global::System.GC.KeepAlive(feature);
             if (returnValue != null)
@@ -603,12 +603,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             global::System.EventHandler completedHandler;
             global::System.IntPtr errInfo;
-            long __intptr = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSubtable_queryFeaturesAsync", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSubtable_queryFeaturesAsync", Handle);
             // This uses the same pattern as AddFeatureAsync. The query parameters are kept alive
             // by the KeepAlive below, and the wrapper by the GCHandle.
             global::System.Runtime.InteropServices.GCHandle thisHandle = global::System.Runtime.InteropServices.GCHandle.Alloc(this);
             global::System.IntPtr returnHandle = CoreRT_SubtypeSubtable_queryFeaturesAsync(this, parameters, &errInfo);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__intptr, returnHandle, errInfo);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, returnHandle, errInfo);
             CoreTask returnValue = CoreTask.PrivateCreateFromHandle(returnHandle);
             global::System.GC.KeepAlive(parameters);
             if (returnValue != null)
@@ -636,12 +636,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             global::System.EventHandler completedHandler;
             global::System.IntPtr errInfo;
-            long __intptr = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSubtable_updateFeatureAsync", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SubtypeSubtable_updateFeatureAsync", Handle);
             // This uses the same pattern as AddFeatureAsync. The wrapper stays reachable through
             // the GCHandle until the update task completes.
             global::System.Runtime.InteropServices.GCHandle thisHandle = global::System.Runtime.InteropServices.GCHandle.Alloc(this);
             global::System.IntPtr returnHandle = CoreRT_SubtypeSubtable_updateFeatureAsync(this, feature, &errInfo);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__intptr, returnHandle, errInfo);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, returnHandle, errInfo);
             CoreTask returnValue = CoreTask.PrivateCreateFromHandle(returnHandle);
             global::System.GC.KeepAlive(feature);
             if (returnValue != null)

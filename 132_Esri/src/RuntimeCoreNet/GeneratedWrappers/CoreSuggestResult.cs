@@ -38,9 +38,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         // Dispose of the unmanaged object wrapped by this instance
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            long traceKey = InteropTrace.Log.BeginNativeCall("CoreRT_SuggestResult_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SuggestResult_destroy", Handle);
             CoreRT_SuggestResult_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(traceKey, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         protected override void DisposeCallbacks()
@@ -83,12 +83,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 sbyte __result_native;
                 IntPtr __errorHandleInfo_native;
-                long traceKey = InteropTrace.Log.BeginNativeCall("CoreRT_SuggestResult_getIsCollection", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SuggestResult_getIsCollection", Handle);
                 unsafe
                 {
                     __result_native = CoreRT_SuggestResult_getIsCollection(this, &__errorHandleInfo_native);
                 }
-                InteropTrace.Log.EndNativeCall(traceKey, IntPtr.Zero, __errorHandleInfo_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorHandleInfo_native);
                 // Any non-zero byte counts as true, so both 1 and -1 give true.
                 bool result = __result_native != 0;
                 GC.KeepAlive(this);
@@ -103,12 +103,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 CoreInteropString __result_native;
                 IntPtr __errorHandleInfo_native;
-                long traceKey = InteropTrace.Log.BeginNativeCall("CoreRT_SuggestResult_getLabel", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SuggestResult_getLabel", Handle);
                 unsafe
                 {
                     __result_native = CoreRT_SuggestResult_getLabel(this, &__errorHandleInfo_native);
                 }
-                InteropTrace.Log.EndNativeCall(traceKey, IntPtr.Zero, __errorHandleInfo_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorHandleInfo_native);
                 // The string is converted before CheckError, so the conversion runs even when the
                 // call reported an error.
                 string result = Interop.ConvertString(__result_native);

@@ -56,7 +56,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// <since>100.11.0</since>
         public unsafe CoreSunLighting(CoreDateTime simulatedDate, bool areDirectShadowsEnabled) : this(IntPtr.Zero)
         {
-            var sw = InteropTrace.Log.BeginNativeCall("CoreRT_SunLighting_create", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SunLighting_create", IntPtr.Zero);
             IntPtr outErrorHandle;
             // simulatedDate is passed through its implicit conversion to a native handle; it is
             // kept alive after the call so the handle stays valid for the whole native call.
@@ -64,7 +64,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 simulatedDate,
                 (sbyte)(areDirectShadowsEnabled ? /* true */ 1 : /* false */ 0),
                 &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(sw, tempResult, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, tempResult, outErrorHandle);
             GC.KeepAlive(simulatedDate);
             // The handle is set before the error check so that Dispose below has a native object
             // to release if creation partly succeeded.
@@ -80,10 +80,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var sw = InteropTrace.Log.BeginNativeCall("CoreRT_SunLighting_getAreDirectShadowsEnabled", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SunLighting_getAreDirectShadowsEnabled", Handle);
                 IntPtr outErrorHandle;
                 var tempResult = CoreRT_SunLighting_getAreDirectShadowsEnabled(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(sw, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 // Keeps this wrapper reachable until the native call has returned, so its handle
                 // cannot be finalized and destroyed while in use.
                 GC.KeepAlive(this);
@@ -94,13 +94,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
             set
             {
-                var sw = InteropTrace.Log.BeginNativeCall("CoreRT_SunLighting_setAreDirectShadowsEnabled", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SunLighting_setAreDirectShadowsEnabled", Handle);
                 IntPtr outErrorHandle;
                 CoreRT_SunLighting_setAreDirectShadowsEnabled(
                     (IntPtr)this,
                     (sbyte)(value ? /* true */ 1 : /* false */ 0),
                     &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(sw, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
             }
@@ -111,10 +111,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var sw = InteropTrace.Log.BeginNativeCall("CoreRT_SunLighting_getSimulatedDate", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SunLighting_getSimulatedDate", Handle);
                 IntPtr outErrorHandle;
                 var tempResult = CoreRT_SunLighting_getSimulatedDate(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(sw, tempResult, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, tempResult, outErrorHandle);
                 // The result is wrapped before the error check; a zero handle gives null.
                 var result = CoreDateTime.PrivateCreateFromHandle(tempResult);
                 GC.KeepAlive(this);
@@ -124,13 +124,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
             set
             {
-                var sw = InteropTrace.Log.BeginNativeCall("CoreRT_SunLighting_setSimulatedDate", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SunLighting_setSimulatedDate", Handle);
                 IntPtr outErrorHandle;
                 CoreRT_SunLighting_setSimulatedDate(
                     (IntPtr)this,
                     (IntPtr)value,
                     &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(sw, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 // Both this and the new date must stay alive until the native setter returns,
                 // since only their handles were passed.
@@ -144,10 +144,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var sw = InteropTrace.Log.BeginNativeCall("CoreRT_SunLighting_getTimeZoneOffset", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SunLighting_getTimeZoneOffset", Handle);
                 IntPtr outErrorHandle;
                 var tempResult = CoreRT_SunLighting_getTimeZoneOffset(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(sw, tempResult, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, tempResult, outErrorHandle);
                 // A zero handle from native code gives null, so callers should allow for a missing
                 // offset.
                 var result = CoreTimeZoneOffset.PrivateCreateFromHandle(tempResult);

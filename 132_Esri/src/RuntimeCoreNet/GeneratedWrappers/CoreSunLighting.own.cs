@@ -11,9 +11,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             // Destruction is traced with the handle as it stands before the native call, so the
             // log can pair the begin and end of this handle's release.
-            var sw = InteropTrace.Log.BeginNativeCall("CoreRT_SunLighting_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SunLighting_destroy", Handle);
             CoreRT_SunLighting_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(sw, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <since>200.8.0</since>

@@ -27,11 +27,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             // The error pointer belongs to the caller. This method only forwards it and does not
             // inspect it.
-            var beginNativeCallHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Surface_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Surface_destroy", Handle);
 
             CoreRT_Surface_destroy(this, errorInfoHandle);
 
-            InteropTrace.Log.HandleDestroyed(beginNativeCallHandle, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary> Dispose any interop callback handles, e.g. SetHandlerCallback. </summary>
@@ -94,12 +94,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             // The chained constructor builds the wrapper with no native object. The handle is
             // attached only after the native create call returns.
-            var beginNativeCallHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Surface_create", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Surface_create", IntPtr.Zero);
 
             IntPtr errorInfoHandle;
             var handle = CoreRT_Surface_create(&errorInfoHandle);
 
-            InteropTrace.Log.EndNativeCall(beginNativeCallHandle, handle, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, handle, errorInfoHandle);
 
             // The handle is attached before the error check so that Dispose below can destroy any
             // native object the failed create still returned.
@@ -127,12 +127,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var beginNativeCallHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Surface_getBackgroundGrid", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Surface_getBackgroundGrid", Handle);
 
                 IntPtr errorInfoHandle;
                 var __output_native = CoreRT_Surface_getBackgroundGrid(this, &errorInfoHandle);
 
-                InteropTrace.Log.EndNativeCall(beginNativeCallHandle, __output_native, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, __output_native, errorInfoHandle);
 
                 // A zero native result becomes null rather than a wrapper on a zero handle.
                 var __output = CoreBackgroundGrid.PrivateCreateFromHandle(__output_native);
@@ -148,12 +148,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             set
             {
-                var beginNativeCallHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Surface_setBackgroundGrid", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Surface_setBackgroundGrid", Handle);
 
                 IntPtr errorInfoHandle;
                 CoreRT_Surface_setBackgroundGrid(this, value, &errorInfoHandle);
 
-                InteropTrace.Log.EndNativeCall(beginNativeCallHandle, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
 
                 GC.KeepAlive(this);
                 // The argument wrapper is kept reachable for the same reason, since only its
@@ -176,12 +176,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var beginNativeCallHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Surface_getColor", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Surface_getColor", Handle);
 
                 IntPtr errorInfoHandle;
                 var __output_native = CoreRT_Surface_getColor(this, &errorInfoHandle);
 
-                InteropTrace.Log.EndNativeCall(beginNativeCallHandle, __output_native, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, __output_native, errorInfoHandle);
 
                 var __output = CoreColor.PrivateCreateFromHandle(__output_native);
 
@@ -192,12 +192,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             set
             {
-                var beginNativeCallHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Surface_setColor", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Surface_setColor", Handle);
 
                 IntPtr errorInfoHandle;
                 CoreRT_Surface_setColor(this, value, &errorInfoHandle);
 
-                InteropTrace.Log.EndNativeCall(beginNativeCallHandle, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
 
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
@@ -218,13 +218,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var beginNativeCallHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Surface_getElevationExaggeration", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Surface_getElevationExaggeration", Handle);
 
                 IntPtr errorInfoHandle;
                 var __output_native = CoreRT_Surface_getElevationExaggeration(this, &errorInfoHandle);
 
                 // The result is a float, not a handle, so the trace gets IntPtr.Zero in its place.
-                InteropTrace.Log.EndNativeCall(beginNativeCallHandle, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
 
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true, new GCHandle());
@@ -233,12 +233,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             set
             {
-                var beginNativeCallHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Surface_setElevationExaggeration", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Surface_setElevationExaggeration", Handle);
 
                 IntPtr errorInfoHandle;
                 CoreRT_Surface_setElevationExaggeration(this, value, &errorInfoHandle);
 
-                InteropTrace.Log.EndNativeCall(beginNativeCallHandle, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
 
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true, new GCHandle());
@@ -258,12 +258,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var beginNativeCallHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Surface_getElevationSources", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Surface_getElevationSources", Handle);
 
                 IntPtr errorInfoHandle;
                 var __output_native = CoreRT_Surface_getElevationSources(this, &errorInfoHandle);
 
-                InteropTrace.Log.EndNativeCall(beginNativeCallHandle, __output_native, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, __output_native, errorInfoHandle);
 
                 var __output = CoreVector.PrivateCreateFromHandle(__output_native);
 
@@ -274,12 +274,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             set
             {
-                var beginNativeCallHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Surface_setElevationSources", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Surface_setElevationSources", Handle);
 
                 IntPtr errorInfoHandle;
                 CoreRT_Surface_setElevationSources(this, value, &errorInfoHandle);
 
-                InteropTrace.Log.EndNativeCall(beginNativeCallHandle, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
 
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
@@ -300,12 +300,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var beginNativeCallHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Surface_getIsEnabled", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Surface_getIsEnabled", Handle);
 
                 IntPtr errorInfoHandle;
                 var __output_native = CoreRT_Surface_getIsEnabled(this, &errorInfoHandle);
 
-                InteropTrace.Log.EndNativeCall(beginNativeCallHandle, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
 
                 // The native flag is one signed byte. Any non-zero value, not just 1, reads as
                 // true.
@@ -317,13 +317,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             set
             {
-                var beginNativeCallHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Surface_setIsEnabled", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Surface_setIsEnabled", Handle);
 
                 IntPtr errorInfoHandle;
                 // Sent as exactly 1 for true and 0 for false.
                 CoreRT_Surface_setIsEnabled(this, (sbyte)(value ? 1 : 0), &errorInfoHandle);
 
-                InteropTrace.Log.EndNativeCall(beginNativeCallHandle, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
 
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true, new GCHandle());
@@ -339,12 +339,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var beginNativeCallHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Surface_getLoadError", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Surface_getLoadError", Handle);
 
                 IntPtr errorInfoHandle;
                 var __output_native = CoreRT_Surface_getLoadError(this, &errorInfoHandle);
 
-                InteropTrace.Log.EndNativeCall(beginNativeCallHandle, __output_native, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, __output_native, errorInfoHandle);
 
                 var __output = CoreError.PrivateCreateFromHandle(__output_native);
 
@@ -364,12 +364,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var beginNativeCallHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Surface_getLoadStatus", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Surface_getLoadStatus", Handle);
 
                 IntPtr errorInfoHandle;
                 var __output = CoreRT_Surface_getLoadStatus(this, &errorInfoHandle);
 
-                InteropTrace.Log.EndNativeCall(beginNativeCallHandle, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
 
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true, new GCHandle());
@@ -391,12 +391,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var beginNativeCallHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Surface_getName", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Surface_getName", Handle);
 
                 IntPtr errorInfoHandle;
                 var __output_native = CoreRT_Surface_getName(this, &errorInfoHandle);
 
-                InteropTrace.Log.EndNativeCall(beginNativeCallHandle, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
 
                 var __output = Interop.ConvertString(__output_native);
 
@@ -407,14 +407,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             set
             {
-                var beginNativeCallHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Surface_setName", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Surface_setName", Handle);
 
                 IntPtr errorInfoHandle;
                 // This entry point takes a raw byte pointer, so the string goes through
                 // PassStringToCore before the call.
                 SetNameNative(this, Interop.PassStringToCore(value), &errorInfoHandle);
 
-                InteropTrace.Log.EndNativeCall(beginNativeCallHandle, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
 
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true, new GCHandle());
@@ -434,12 +434,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var beginNativeCallHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Surface_getNavigationConstraint", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Surface_getNavigationConstraint", Handle);
 
                 IntPtr errorInfoHandle;
                 var __output = CoreRT_Surface_getNavigationConstraint(this, &errorInfoHandle);
 
-                InteropTrace.Log.EndNativeCall(beginNativeCallHandle, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
 
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true, new GCHandle());
@@ -448,12 +448,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             set
             {
-                var beginNativeCallHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Surface_setNavigationConstraint", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Surface_setNavigationConstraint", Handle);
 
                 IntPtr errorInfoHandle;
                 CoreRT_Surface_setNavigationConstraint(this, value, &errorInfoHandle);
 
-                InteropTrace.Log.EndNativeCall(beginNativeCallHandle, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
 
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true, new GCHandle());
@@ -473,12 +473,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var beginNativeCallHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Surface_getOpacity", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Surface_getOpacity", Handle);
 
                 IntPtr errorInfoHandle;
                 var __output_native = CoreRT_Surface_getOpacity(this, &errorInfoHandle);
 
-                InteropTrace.Log.EndNativeCall(beginNativeCallHandle, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
 
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true, new GCHandle());
@@ -487,12 +487,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             set
             {
-                var beginNativeCallHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Surface_setOpacity", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Surface_setOpacity", Handle);
 
                 IntPtr errorInfoHandle;
                 CoreRT_Surface_setOpacity(this, value, &errorInfoHandle);
 
-                InteropTrace.Log.EndNativeCall(beginNativeCallHandle, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
 
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true, new GCHandle());
@@ -525,9 +525,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // below.
             var __arg0 = CoreError.PrivateCreateFromHandle(loadError);
 
-            var beginCallbackHandle = InteropTrace.Log.BeginCallback("Loadable_doneLoading", __target != null ? __target.Handle : IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginCallback("Loadable_doneLoading", __target != null ? __target.Handle : IntPtr.Zero);
 
-            InteropTrace.Log.HandleReceived(beginCallbackHandle, "CoreError", loadError);
+            InteropTrace.Log.HandleReceived(callId, "CoreError", loadError);
 
             // The surface and its listener are both held weakly. If either has been collected, or
             // no listener is set, the notification is dropped.
@@ -548,7 +548,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // collected while the callback is still running.
             GC.KeepAlive(__target);
 
-            InteropTrace.Log.EndCallback(beginCallbackHandle);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         /// <summary> Call to C++ function CoreRT_Surface_setLoadStatusChangedCallback. </summary>
@@ -571,7 +571,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             var __target = GCHandle.FromIntPtr(targetHandle).Target as CoreSurface;
             var __arg0 = loadStatus;
 
-            var beginCallbackHandle = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", __target != null ? __target.Handle : IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", __target != null ? __target.Handle : IntPtr.Zero);
 
 
             // Same weak lookup as for DoneLoading. The status is a plain enum value, so nothing
@@ -583,7 +583,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
             GC.KeepAlive(__target);
 
-            InteropTrace.Log.EndCallback(beginCallbackHandle);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         /// <summary> Call to C++ function CoreRT_Surface_cancelLoad. </summary>
@@ -592,12 +592,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// <summary> Managed wrapper for interface function "Loadable_cancelLoad". </summary>
         public unsafe void CancelLoad()
         {
-            var beginNativeCallHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Surface_cancelLoad", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Surface_cancelLoad", Handle);
 
             IntPtr errorInfoHandle;
             CoreRT_Surface_cancelLoad(this, &errorInfoHandle);
 
-            InteropTrace.Log.EndNativeCall(beginNativeCallHandle, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
 
             GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle, true, new GCHandle());
@@ -609,7 +609,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// <summary> Managed wrapper for interface function "Surface_getElevationAsync". </summary>
         public unsafe CoreTask GetElevationAsync(CorePoint point)
         {
-            var beginNativeCallHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Surface_getElevationAsync", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Surface_getElevationAsync", Handle);
 
             // A strong handle on this surface keeps the wrapper from being collected while the
             // returned task is still running, even if the caller drops every other reference to
@@ -619,7 +619,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr errorInfoHandle;
             var __output_native = CoreRT_Surface_getElevationAsync(this, point, &errorInfoHandle);
 
-            InteropTrace.Log.EndNativeCall(beginNativeCallHandle, __output_native, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, __output_native, errorInfoHandle);
 
             var __output = CoreTask.PrivateCreateFromHandle(__output_native);
 
@@ -665,12 +665,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// <summary> Managed wrapper for interface function "Loadable_load". </summary>
         public unsafe void Load()
         {
-            var beginNativeCallHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Surface_load", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Surface_load", Handle);
 
             IntPtr errorInfoHandle;
             CoreRT_Surface_load(this, &errorInfoHandle);
 
-            InteropTrace.Log.EndNativeCall(beginNativeCallHandle, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
 
             GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle, true, new GCHandle());
@@ -682,12 +682,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// <summary> Managed wrapper for interface function "Loadable_retryLoad". </summary>
         public unsafe void RetryLoad()
         {
-            var beginNativeCallHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Surface_retryLoad", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Surface_retryLoad", Handle);
 
             IntPtr errorInfoHandle;
             CoreRT_Surface_retryLoad(this, &errorInfoHandle);
 
-            InteropTrace.Log.EndNativeCall(beginNativeCallHandle, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
 
             GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle, true, new GCHandle());
@@ -713,9 +713,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Surface_setDoneLoadingCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Surface_setDoneLoadingCallback", Handle);
             CoreRT_Surface_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -740,9 +740,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Surface_setLoadStatusChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Surface_setLoadStatusChangedCallback", Handle);
             CoreRT_Surface_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

@@ -40,12 +40,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var beginNativeCallHandle = InteropTrace.Log.BeginNativeCall("CoreRT_SwitchFormInput_getOffValue", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SwitchFormInput_getOffValue", Handle);
 
                 IntPtr errorInfoHandle;
                 var __output_native = CoreRT_SwitchFormInput_getOffValue(this, &errorInfoHandle);
 
-                InteropTrace.Log.EndNativeCall(beginNativeCallHandle, __output_native, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, __output_native, errorInfoHandle);
 
                 // A zero native result gives null, so callers must allow for a null OffValue.
                 var __output = CoreCodedValue.PrivateCreateFromHandle(__output_native);
@@ -68,12 +68,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                var beginNativeCallHandle = InteropTrace.Log.BeginNativeCall("CoreRT_SwitchFormInput_getOnValue", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SwitchFormInput_getOnValue", Handle);
 
                 IntPtr errorInfoHandle;
                 var __output_native = CoreRT_SwitchFormInput_getOnValue(this, &errorInfoHandle);
 
-                InteropTrace.Log.EndNativeCall(beginNativeCallHandle, __output_native, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, __output_native, errorInfoHandle);
 
                 // The same null rule as for OffValue applies here.
                 var __output = CoreCodedValue.PrivateCreateFromHandle(__output_native);

@@ -148,9 +148,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 // Destroy the new native instance as it is a duplicate
                 IntPtr err;
-                var __logCall__ = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Symbol_destroy), handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Symbol_destroy), handle);
                 CoreRT_Symbol_destroy(handle, &err);
-                InteropTrace.Log.HandleDestroyed(__logCall__, handle);
+                InteropTrace.Log.HandleDestroyed(callId, handle);
                 Interop.CheckError(err);
                 return instance;
             }
@@ -187,9 +187,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         protected static unsafe long GetCoreInstanceId(IntPtr handle)
         {
             IntPtr err;
-            var __logCall__ = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Symbol_getInstanceId), handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Symbol_getInstanceId), handle);
             var result = CoreRT_Symbol_getInstanceId(handle, &err);
-            InteropTrace.Log.EndNativeCall(__logCall__, IntPtr.Zero, err);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, err);
             Interop.CheckError(err);
             return result;
         }
@@ -219,9 +219,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 _referenceTable.UnregisterInstance(InstanceId);
 
                 // Call native handle for object
-                var __logCall__ = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Symbol_destroy), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Symbol_destroy), Handle);
                 CoreRT_Symbol_destroy(this, errorInfoHandle);
-                InteropTrace.Log.HandleDestroyed(__logCall__, Handle);
+                InteropTrace.Log.HandleDestroyed(callId, Handle);
 
                 // Zeroing the handle makes any repeat call take the no-op branch.
                 SetHandle(IntPtr.Zero);
@@ -261,11 +261,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
             // Call native handle for object to get what type we should be using
             IntPtr err;
-            var __logCall__ = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Symbol_getObjectType), ptr);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Symbol_getObjectType), ptr);
             // The object type picks the concrete subclass. A type with no case below throws
             // NotSupportedException.
             CoreSymbolType typeEnum = CoreRT_Symbol_getObjectType(ptr, &err);
-            InteropTrace.Log.EndNativeCall(__logCall__, IntPtr.Zero, err);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, err);
             Interop.CheckError(err);
             switch (typeEnum)
             {
@@ -312,9 +312,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr err;
-                var __logCall__ = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Symbol_getObjectType), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Symbol_getObjectType), Handle);
                 var result = CoreRT_Symbol_getObjectType(this, &err);
-                InteropTrace.Log.EndNativeCall(__logCall__, IntPtr.Zero, err);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, err);
                 // Keeps this wrapper reachable until the native call returns, so it cannot be
                 // finalized and its handle destroyed mid-call.
                 GC.KeepAlive(this);
@@ -328,9 +328,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr err;
-                var __logCall__ = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Symbol_getUnknownJSON), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Symbol_getUnknownJSON), Handle);
                 var result = CoreRT_Symbol_getUnknownJSON(this, &err);
-                InteropTrace.Log.EndNativeCall(__logCall__, result, err);
+                InteropTrace.Log.EndNativeCall(callId, result, err);
                 // The returned handle is wrapped before the error check. If CheckError throws, the
                 // handle is still held by a managed object.
                 CoreDictionary convertedResult = CoreDictionary.PrivateCreateFromHandle(result);
@@ -345,9 +345,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr err;
-                var __logCall__ = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Symbol_getUnsupportedJSON), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Symbol_getUnsupportedJSON), Handle);
                 var result = CoreRT_Symbol_getUnsupportedJSON(this, &err);
-                InteropTrace.Log.EndNativeCall(__logCall__, result, err);
+                InteropTrace.Log.EndNativeCall(callId, result, err);
                 CoreDictionary convertedResult = CoreDictionary.PrivateCreateFromHandle(result);
                 GC.KeepAlive(this);
                 Interop.CheckError(err);
@@ -362,9 +362,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreSymbol Clone()
         {
             IntPtr err;
-            var __logCall__ = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Symbol_clone), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Symbol_clone), Handle);
             var result = CoreRT_Symbol_clone(this, &err);
-            InteropTrace.Log.EndNativeCall(__logCall__, result, err);
+            InteropTrace.Log.EndNativeCall(callId, result, err);
             // Routed through PrivateCreateFromHandle so the clone gets its concrete subtype. A
             // handle whose instance id is already registered yields the cached wrapper.
             CoreSymbol convertedResult = CoreSymbol.PrivateCreateFromHandle(result);
@@ -379,13 +379,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreTask CreateSwatchAsync(CoreColor backgroundColor, float screenScale)
         {
             IntPtr err;
-            var __logCall__ = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Symbol_createSwatchAsync), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Symbol_createSwatchAsync), Handle);
             // A normal GCHandle keeps this symbol reachable while the native task runs, even if
             // the caller drops every reference. It is freed when the task completes, or right away
             // when no task came back.
             var thisHandle = GCHandle.Alloc(this);
             var result = CoreRT_Symbol_createSwatchAsync(this, backgroundColor, screenScale, &err);
-            InteropTrace.Log.EndNativeCall(__logCall__, result, err);
+            InteropTrace.Log.EndNativeCall(callId, result, err);
             CoreTask convertedResult = CoreTask.PrivateCreateFromHandle(result);
             GC.KeepAlive(backgroundColor);
             if (convertedResult is not null)
@@ -419,12 +419,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreTask CreateSwatchAsync(float width, float height, float screenScale, CoreColor backgroundColor, CoreGeometry geometry)
         {
             IntPtr err;
-            var __logCall__ = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Symbol_createSwatchWithGeometryAsync), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Symbol_createSwatchWithGeometryAsync), Handle);
             // Same lifetime rule as the first overload: this symbol stays reachable until the task
             // completes.
             var thisHandle = GCHandle.Alloc(this);
             var result = CoreRT_Symbol_createSwatchWithGeometryAsync(this, width, height, screenScale, backgroundColor, geometry, &err);
-            InteropTrace.Log.EndNativeCall(__logCall__, result, err);
+            InteropTrace.Log.EndNativeCall(callId, result, err);
             CoreTask convertedResult = CoreTask.PrivateCreateFromHandle(result);
             GC.KeepAlive(backgroundColor);
             // The geometry is passed by handle, so it must stay alive for the whole native call,
@@ -458,11 +458,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreTask CreateSwatchAsync(float width, float height, float screenScale, CoreColor backgroundColor)
         {
             IntPtr err;
-            var __logCall__ = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Symbol_createSwatchWithImageSizeAsync), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Symbol_createSwatchWithImageSizeAsync), Handle);
             // Same lifetime rule as the other swatch overloads.
             var thisHandle = GCHandle.Alloc(this);
             var result = CoreRT_Symbol_createSwatchWithImageSizeAsync(this, width, height, screenScale, backgroundColor, &err);
-            InteropTrace.Log.EndNativeCall(__logCall__, result, err);
+            InteropTrace.Log.EndNativeCall(callId, result, err);
             CoreTask convertedResult = CoreTask.PrivateCreateFromHandle(result);
             GC.KeepAlive(backgroundColor);
             if (convertedResult is not null)
@@ -495,9 +495,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr err;
             // A static call with no instance, so the trace records a zero handle. A zero result
             // from native gives a null symbol.
-            var __logCall__ = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Symbol_fromJSON), IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Symbol_fromJSON), IntPtr.Zero);
             var result = CoreRT_Symbol_fromJSON(Interop.PassStringToCore(json), &err);
-            InteropTrace.Log.EndNativeCall(__logCall__, result, err);
+            InteropTrace.Log.EndNativeCall(callId, result, err);
             CoreSymbol convertedResult = CoreSymbol.PrivateCreateFromHandle(result);
             Interop.CheckError(err);
             return convertedResult;
@@ -509,9 +509,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe long GetHash()
         {
             IntPtr err;
-            var __logCall__ = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Symbol_getHash), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Symbol_getHash), Handle);
             var result = CoreRT_Symbol_getHash(this, &err);
-            InteropTrace.Log.EndNativeCall(__logCall__, IntPtr.Zero, err);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, err);
             GC.KeepAlive(this);
             Interop.CheckError(err);
             return result;
@@ -526,10 +526,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe bool IsEqual(CoreSymbol symbol2)
         {
             IntPtr err;
-            var __logCall__ = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Symbol_isEqual), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Symbol_isEqual), Handle);
             // The native side returns a byte flag; any nonzero value means equal.
             var result = CoreRT_Symbol_isEqual(this, symbol2, &err) != 0;
-            InteropTrace.Log.EndNativeCall(__logCall__, IntPtr.Zero, err);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, err);
             GC.KeepAlive(this);
             // symbol2 is passed as a handle too, so it must stay alive until the call returns.
             GC.KeepAlive(symbol2);
@@ -543,10 +543,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe string ToJSON()
         {
             IntPtr err;
-            var __logCall__ = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Symbol_toJSON), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Symbol_toJSON), Handle);
             // The native string is converted to a managed string before the error check.
             var result = Interop.ConvertString(CoreRT_Symbol_toJSON(this, &err));
-            InteropTrace.Log.EndNativeCall(__logCall__, IntPtr.Zero, err);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, err);
             GC.KeepAlive(this);
             Interop.CheckError(err);
             return result;

@@ -42,9 +42,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            var __logCall__ = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SymbolAnchor_destroy), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SymbolAnchor_destroy), Handle);
             CoreRT_SymbolAnchor_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(__logCall__, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -87,9 +87,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreSymbolAnchor(double x, double y, CoreSymbolAnchorPlacementMode placementMode) : this(IntPtr.Zero)
         {
             IntPtr handle, err;
-            var __logCall__ = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SymbolAnchor_createWithXYPlacementMode), IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SymbolAnchor_createWithXYPlacementMode), IntPtr.Zero);
             handle = CoreRT_SymbolAnchor_createWithXYPlacementMode(x, y, placementMode, &err);
-            InteropTrace.Log.EndNativeCall(__logCall__, handle, err);
+            InteropTrace.Log.EndNativeCall(callId, handle, err);
             SetHandle(handle);
             // On a native error, any handle that was returned is released before CheckError
             // throws, so it does not wait for finalization.
@@ -113,9 +113,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr err;
-                var __logCall__ = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SymbolAnchor_getPlacementMode), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SymbolAnchor_getPlacementMode), Handle);
                 var result = CoreRT_SymbolAnchor_getPlacementMode(this, &err);
-                InteropTrace.Log.EndNativeCall(__logCall__, IntPtr.Zero, err);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, err);
                 GC.KeepAlive(this);
                 Interop.CheckError(err);
                 return result;
@@ -130,9 +130,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr err;
-                var __logCall__ = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SymbolAnchor_getX), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SymbolAnchor_getX), Handle);
                 var result = CoreRT_SymbolAnchor_getX(this, &err);
-                InteropTrace.Log.EndNativeCall(__logCall__, IntPtr.Zero, err);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, err);
                 GC.KeepAlive(this);
                 Interop.CheckError(err);
                 return result;
@@ -144,9 +144,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr err;
-                var __logCall__ = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SymbolAnchor_getY), Handle);
+                var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SymbolAnchor_getY), Handle);
                 var result = CoreRT_SymbolAnchor_getY(this, &err);
-                InteropTrace.Log.EndNativeCall(__logCall__, IntPtr.Zero, err);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, err);
                 GC.KeepAlive(this);
                 Interop.CheckError(err);
                 return result;

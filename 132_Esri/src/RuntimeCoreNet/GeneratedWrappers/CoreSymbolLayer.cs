@@ -70,9 +70,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolLayer_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolLayer_destroy", Handle);
             CoreRT_SymbolLayer_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(traceId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -94,9 +94,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr errorInfoHandle;
-            long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolLayer_getObjectType", ptr);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolLayer_getObjectType", ptr);
             CoreSymbolLayerType objectType = CoreRT_SymbolLayer_getObjectType(ptr, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(traceId, System.IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
             // A failed type query throws here, before the switch, so dispatch never runs on a type
             // value from a failed call.
             Interop.CheckError(errorInfoHandle, throwOnFailure: true);
@@ -166,11 +166,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolLayer_getColorLocked", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolLayer_getColorLocked", Handle);
                 bool __result2 = CoreRT_SymbolLayer_getColorLocked(this, &errorInfoHandle) != 0;
                 // The call is traced as finished before the error check, so failed calls still
                 // appear in the trace.
-                InteropTrace.Log.EndNativeCall(traceId, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 // Keeps this wrapper reachable until the native call has returned, so collection
                 // cannot release its handle while native code still uses it.
                 GC.KeepAlive(this);
@@ -180,10 +180,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoHandle;
-                long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolLayer_setColorLocked", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolLayer_setColorLocked", Handle);
                 // The flag is sent as 1 for true and 0 for false.
                 CoreRT_SymbolLayer_setColorLocked(this, (sbyte)(value ? 1 : 0), &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(traceId, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, throwOnFailure: true);
             }
@@ -197,9 +197,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolLayer_getEnabled", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolLayer_getEnabled", Handle);
                 bool __result2 = CoreRT_SymbolLayer_getEnabled(this, &errorInfoHandle) != 0;
-                InteropTrace.Log.EndNativeCall(traceId, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, throwOnFailure: true);
                 return __result2;
@@ -207,9 +207,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoHandle;
-                long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolLayer_setEnabled", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolLayer_setEnabled", Handle);
                 CoreRT_SymbolLayer_setEnabled(this, (sbyte)(value ? 1 : 0), &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(traceId, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, throwOnFailure: true);
             }
@@ -223,9 +223,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolLayer_getObjectType", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolLayer_getObjectType", Handle);
                 CoreSymbolLayerType __result2 = CoreRT_SymbolLayer_getObjectType(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(traceId, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, throwOnFailure: true);
                 return __result2;
@@ -239,11 +239,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe bool IsEqual(CoreSymbolLayer symbolLayer2)
         {
             IntPtr errorInfoHandle;
-            long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolLayer_isEqual", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolLayer_isEqual", Handle);
             // Both handles go to native code, so both wrappers must stay reachable until the call
             // returns.
             bool __result2 = CoreRT_SymbolLayer_isEqual(this, symbolLayer2, &errorInfoHandle) != 0;
-            InteropTrace.Log.EndNativeCall(traceId, System.IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
             GC.KeepAlive(this);
             // The second layer is kept alive as well, for the same reason as this one.
             GC.KeepAlive(symbolLayer2);

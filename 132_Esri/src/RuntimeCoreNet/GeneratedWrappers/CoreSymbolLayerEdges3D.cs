@@ -60,9 +60,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolLayerEdges3D_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolLayerEdges3D_destroy", Handle);
             CoreRT_SymbolLayerEdges3D_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(traceId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         protected override void DisposeCallbacks()
@@ -107,9 +107,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // exists before the native one does. SetHandle then attaches the real handle once
             // creation returns.
             IntPtr errorInfoHandle;
-            long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolLayerEdges3D_create", System.IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolLayerEdges3D_create", System.IntPtr.Zero);
             IntPtr handle = CoreRT_SymbolLayerEdges3D_create(&errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(traceId, handle, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, handle, errorInfoHandle);
             SetHandle(handle);
             // On a creation error, Dispose runs before CheckError throws. The caller never
             // receives this half-built object, so it cannot dispose it itself.
@@ -128,11 +128,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreSymbolLayerEdges3D(CoreColor color, double width) : this(System.IntPtr.Zero)
         {
             IntPtr errorInfoHandle;
-            long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolLayerEdges3D_createWithColorAndWidth", System.IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolLayerEdges3D_createWithColorAndWidth", System.IntPtr.Zero);
             // The colour is passed as its native handle. The width, given in points per the
             // parameter docs, is forwarded without a range check.
             IntPtr handle = CoreRT_SymbolLayerEdges3D_createWithColorAndWidth(color, width, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(traceId, handle, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, handle, errorInfoHandle);
             // Keeps the colour wrapper reachable until native code has read its handle.
             GC.KeepAlive(color);
             SetHandle(handle);
@@ -157,9 +157,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolLayerEdges3D_getColor", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolLayerEdges3D_getColor", Handle);
                 var __result2 = CoreRT_SymbolLayerEdges3D_getColor(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(traceId, __result2, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result2, errorInfoHandle);
                 // The returned handle is wrapped before the error check. A zero handle yields a
                 // null colour.
                 CoreColor __result = CoreColor.PrivateCreateFromHandle(__result2);
@@ -170,9 +170,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoHandle;
-                long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolLayerEdges3D_setColor", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolLayerEdges3D_setColor", Handle);
                 CoreRT_SymbolLayerEdges3D_setColor(this, value, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(traceId, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 // The assigned colour must also stay reachable, because its handle is what native
                 // code receives.
@@ -195,9 +195,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolLayerEdges3D_getWidth", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolLayerEdges3D_getWidth", Handle);
                 double __result2 = CoreRT_SymbolLayerEdges3D_getWidth(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(traceId, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, throwOnFailure: true);
                 return __result2;
@@ -205,10 +205,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoHandle;
-                long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolLayerEdges3D_setWidth", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolLayerEdges3D_setWidth", Handle);
                 // No range check is made here; the width goes to native code as given.
                 CoreRT_SymbolLayerEdges3D_setWidth(this, value, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(traceId, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, throwOnFailure: true);
             }

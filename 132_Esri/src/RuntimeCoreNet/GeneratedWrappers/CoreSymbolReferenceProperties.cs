@@ -60,9 +60,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolReferenceProperties_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolReferenceProperties_destroy", Handle);
             CoreRT_SymbolReferenceProperties_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(traceId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         protected override void DisposeCallbacks()
@@ -100,9 +100,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // The object starts with a zero handle, and SetHandle attaches the native one after
             // creation. Creation uses no inputs, so only a native failure can raise an error.
             IntPtr errorInfoHandle;
-            long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolReferenceProperties_create", System.IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolReferenceProperties_create", System.IntPtr.Zero);
             IntPtr handle = CoreRT_SymbolReferenceProperties_create(&errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(traceId, handle, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, handle, errorInfoHandle);
             SetHandle(handle);
             // On a creation error, the object is disposed before CheckError throws, because the
             // caller never gets a reference to dispose it.
@@ -121,11 +121,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreSymbolReferenceProperties(double minScale, double maxScale) : this(System.IntPtr.Zero)
         {
             IntPtr errorInfoHandle;
-            long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolReferenceProperties_createWithMinMaxScale", System.IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolReferenceProperties_createWithMinMaxScale", System.IntPtr.Zero);
             // Neither scale is validated or ordered here. Both reach native code in argument
             // order, so swapping them swaps the stored minimum and maximum.
             IntPtr handle = CoreRT_SymbolReferenceProperties_createWithMinMaxScale(minScale, maxScale, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(traceId, handle, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, handle, errorInfoHandle);
             SetHandle(handle);
             if (errorInfoHandle != System.IntPtr.Zero)
             {
@@ -144,9 +144,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolReferenceProperties_getMaxScale", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolReferenceProperties_getMaxScale", Handle);
                 double __result2 = CoreRT_SymbolReferenceProperties_getMaxScale(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(traceId, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 // Keeps this wrapper reachable until the native getter has returned.
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, throwOnFailure: true);
@@ -155,11 +155,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoHandle;
-                long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolReferenceProperties_setMaxScale", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolReferenceProperties_setMaxScale", Handle);
                 // MaxScale is not compared with MinScale on the managed side, and setting one
                 // bound does not change the other here.
                 CoreRT_SymbolReferenceProperties_setMaxScale(this, value, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(traceId, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, throwOnFailure: true);
             }
@@ -173,9 +173,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolReferenceProperties_getMinScale", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolReferenceProperties_getMinScale", Handle);
                 double __result2 = CoreRT_SymbolReferenceProperties_getMinScale(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(traceId, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, throwOnFailure: true);
                 return __result2;
@@ -183,11 +183,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoHandle;
-                long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolReferenceProperties_setMinScale", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolReferenceProperties_setMinScale", Handle);
                 // The same applies in reverse: MinScale is forwarded as given, with no check
                 // against MaxScale.
                 CoreRT_SymbolReferenceProperties_setMinScale(this, value, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(traceId, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, throwOnFailure: true);
             }

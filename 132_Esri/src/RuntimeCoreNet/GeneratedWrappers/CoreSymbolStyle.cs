@@ -58,9 +58,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(System.IntPtr* errorInfoHandle)
         {
-            var _cppIntegration_InteropTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyle_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyle_destroy", Handle);
             CoreRT_SymbolStyle_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(_cppIntegration_InteropTraceToken, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -104,9 +104,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             System.IntPtr errorHandle;
-            var _cppIntegration_InteropTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyle_getObjectType", ptr);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyle_getObjectType", ptr);
             var valRetObjectType = CoreRT_SymbolStyle_getObjectType(ptr, &errorHandle);
-            InteropTrace.Log.EndNativeCall(_cppIntegration_InteropTraceToken, IntPtr.Zero, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             // Checked before the switch, so a failed type query throws here instead of dispatching
             // on an invalid type.
             Interop.CheckError(errorHandle, true);
@@ -136,9 +136,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             : this(System.IntPtr.Zero)
         {
             System.IntPtr _cppIntegrationWrapper_err;
-            var _cppIntegration_InteropTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyle_createWithPortalItem", System.IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyle_createWithPortalItem", System.IntPtr.Zero);
             var _cppIntegrationWrapper_r = CoreRT_SymbolStyle_createWithPortalItem(portalItem, &_cppIntegrationWrapper_err);
-            InteropTrace.Log.EndNativeCall(_cppIntegration_InteropTraceToken, _cppIntegrationWrapper_r, _cppIntegrationWrapper_err);
+            InteropTrace.Log.EndNativeCall(callId, _cppIntegrationWrapper_r, _cppIntegrationWrapper_err);
             // Keeps the argument reachable until the native call has returned. Without this, its
             // handle could be released while still in use.
             System.GC.KeepAlive(portalItem);
@@ -158,9 +158,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             : this(System.IntPtr.Zero)
         {
             System.IntPtr _cppIntegrationWrapper_err;
-            var _cppIntegration_InteropTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyle_createWithStyleLocation", System.IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyle_createWithStyleLocation", System.IntPtr.Zero);
             var _cppIntegrationWrapper_r = CreateWithStyleLocationNative(Interop.PassStringToCore(styleLocation), &_cppIntegrationWrapper_err);
-            InteropTrace.Log.EndNativeCall(_cppIntegration_InteropTraceToken, _cppIntegrationWrapper_r, _cppIntegrationWrapper_err);
+            InteropTrace.Log.EndNativeCall(callId, _cppIntegrationWrapper_r, _cppIntegrationWrapper_err);
             
             // As with the portal item overload, the handle is set first so the failure path can
             // dispose it.
@@ -176,9 +176,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             : this(System.IntPtr.Zero)
         {
             System.IntPtr _cppIntegrationWrapper_err;
-            var _cppIntegration_InteropTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyle_createWithStyleNameAndPortal", System.IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyle_createWithStyleNameAndPortal", System.IntPtr.Zero);
             var _cppIntegrationWrapper_r = CreateWithStyleNameAndPortalNative(Interop.PassStringToCore(styleName), portal, &_cppIntegrationWrapper_err);
-            InteropTrace.Log.EndNativeCall(_cppIntegration_InteropTraceToken, _cppIntegrationWrapper_r, _cppIntegrationWrapper_err);
+            InteropTrace.Log.EndNativeCall(callId, _cppIntegrationWrapper_r, _cppIntegrationWrapper_err);
             // Keeps the portal alive until the native create call is done with it.
             System.GC.KeepAlive(portal);
             SetHandle(_cppIntegrationWrapper_r);
@@ -194,9 +194,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr _cppIntegrationWrapper_err;
-                var _cppIntegration_InteropTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyle_getURL", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyle_getURL", Handle);
                 var __retVal = Interop.ConvertString(CoreRT_SymbolStyle_getURL(this, &_cppIntegrationWrapper_err));
-                InteropTrace.Log.EndNativeCall(_cppIntegration_InteropTraceToken, IntPtr.Zero, _cppIntegrationWrapper_err);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _cppIntegrationWrapper_err);
                 // Keeps this wrapper reachable until the native getter returns. Otherwise the
                 // finalizer could destroy the handle mid-call.
                 System.GC.KeepAlive(this);
@@ -210,9 +210,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr _cppIntegrationWrapper_err;
-                var _cppIntegration_InteropTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyle_getLoadError", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyle_getLoadError", Handle);
                 var valRetLoadError = CoreRT_SymbolStyle_getLoadError(this, &_cppIntegrationWrapper_err);
-                InteropTrace.Log.EndNativeCall(_cppIntegration_InteropTraceToken, valRetLoadError, _cppIntegrationWrapper_err);
+                InteropTrace.Log.EndNativeCall(callId, valRetLoadError, _cppIntegrationWrapper_err);
                 // The returned native handle is wrapped before the error check, in the same order
                 // as the other handle-returning getters.
                 var __retVal = CoreError.PrivateCreateFromHandle(valRetLoadError);
@@ -227,9 +227,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr _cppIntegrationWrapper_err;
-                var _cppIntegration_InteropTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyle_getLoadStatus", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyle_getLoadStatus", Handle);
                 var __retVal = CoreRT_SymbolStyle_getLoadStatus(this, &_cppIntegrationWrapper_err);
-                InteropTrace.Log.EndNativeCall(_cppIntegration_InteropTraceToken, IntPtr.Zero, _cppIntegrationWrapper_err);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _cppIntegrationWrapper_err);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(_cppIntegrationWrapper_err, true);
                 return __retVal;
@@ -245,9 +245,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr _cppIntegrationWrapper_err;
-                var _cppIntegration_InteropTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyle_getObjectType", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyle_getObjectType", Handle);
                 var __retVal = CoreRT_SymbolStyle_getObjectType(this, &_cppIntegrationWrapper_err);
-                InteropTrace.Log.EndNativeCall(_cppIntegration_InteropTraceToken, IntPtr.Zero, _cppIntegrationWrapper_err);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _cppIntegrationWrapper_err);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(_cppIntegrationWrapper_err, true);
                 return __retVal;
@@ -259,9 +259,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr _cppIntegrationWrapper_err;
-                var _cppIntegration_InteropTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyle_getPortal", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyle_getPortal", Handle);
                 var valRetPortal = CoreRT_SymbolStyle_getPortal(this, &_cppIntegrationWrapper_err);
-                InteropTrace.Log.EndNativeCall(_cppIntegration_InteropTraceToken, valRetPortal, _cppIntegrationWrapper_err);
+                InteropTrace.Log.EndNativeCall(callId, valRetPortal, _cppIntegrationWrapper_err);
                 var __retVal = CorePortal.PrivateCreateFromHandle(valRetPortal);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(_cppIntegrationWrapper_err, true);
@@ -274,9 +274,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr _cppIntegrationWrapper_err;
-                var _cppIntegration_InteropTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyle_getPortalItem", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyle_getPortalItem", Handle);
                 var valRetPortalItem = CoreRT_SymbolStyle_getPortalItem(this, &_cppIntegrationWrapper_err);
-                InteropTrace.Log.EndNativeCall(_cppIntegration_InteropTraceToken, valRetPortalItem, _cppIntegrationWrapper_err);
+                InteropTrace.Log.EndNativeCall(callId, valRetPortalItem, _cppIntegrationWrapper_err);
                 var __retVal = CorePortalItem.PrivateCreateFromHandle(valRetPortalItem);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(_cppIntegrationWrapper_err, true);
@@ -289,9 +289,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr _cppIntegrationWrapper_err;
-                var _cppIntegration_InteropTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyle_getStyleLocation", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyle_getStyleLocation", Handle);
                 var __retVal = Interop.ConvertString(CoreRT_SymbolStyle_getStyleLocation(this, &_cppIntegrationWrapper_err));
-                InteropTrace.Log.EndNativeCall(_cppIntegration_InteropTraceToken, IntPtr.Zero, _cppIntegrationWrapper_err);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _cppIntegrationWrapper_err);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(_cppIntegrationWrapper_err, true);
                 return __retVal;
@@ -303,9 +303,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr _cppIntegrationWrapper_err;
-                var _cppIntegration_InteropTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyle_getStyleName", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyle_getStyleName", Handle);
                 var __retVal = Interop.ConvertString(CoreRT_SymbolStyle_getStyleName(this, &_cppIntegrationWrapper_err));
-                InteropTrace.Log.EndNativeCall(_cppIntegration_InteropTraceToken, IntPtr.Zero, _cppIntegrationWrapper_err);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _cppIntegrationWrapper_err);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(_cppIntegrationWrapper_err, true);
                 return __retVal;
@@ -325,8 +325,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // The error is wrapped before it is known whether anyone will take it. Both branches
             // below settle who owns it.
             var error = CoreError.PrivateCreateFromHandle(loadError);
-            var _cppIntegration_InteropTraceToken = InteropTrace.Log.BeginCallback("Loadable_doneLoading", targetInst != null ? targetInst.Handle : System.IntPtr.Zero);
-            InteropTrace.Log.HandleReceived(_cppIntegration_InteropTraceToken, "CoreError", loadError);
+            var callId = InteropTrace.Log.BeginCallback("Loadable_doneLoading", targetInst != null ? targetInst.Handle : System.IntPtr.Zero);
+            InteropTrace.Log.HandleReceived(callId, "CoreError", loadError);
             
             // Fires only when the wrapper is still alive and its registered listener has not been
             // collected.
@@ -343,7 +343,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             // Keeps the target reachable until the callback has finished using it.
             System.GC.KeepAlive(targetInst);
-            InteropTrace.Log.EndCallback(_cppIntegration_InteropTraceToken);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         /// <summary>
@@ -355,7 +355,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             var targetInst = System.Runtime.InteropServices.GCHandle.FromIntPtr(targetHandle).Target as CoreSymbolStyle;
             var status = loadStatus;
-            var _cppIntegration_InteropTraceToken = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", targetInst != null ? targetInst.Handle : System.IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", targetInst != null ? targetInst.Handle : System.IntPtr.Zero);
             
             
             // The status is a plain value, so unlike the error case nothing needs disposing when
@@ -365,7 +365,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 callback.LoadStatusChanged(status);
             }
             System.GC.KeepAlive(targetInst);
-            InteropTrace.Log.EndCallback(_cppIntegration_InteropTraceToken);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         /// <summary>
@@ -446,9 +446,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void CancelLoad()
         {
             System.IntPtr _cppIntegrationWrapper_err;
-            var _cppIntegration_InteropTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyle_cancelLoad", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyle_cancelLoad", Handle);
             CoreRT_SymbolStyle_cancelLoad(this, &_cppIntegrationWrapper_err);
-            InteropTrace.Log.EndNativeCall(_cppIntegration_InteropTraceToken, IntPtr.Zero, _cppIntegrationWrapper_err);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _cppIntegrationWrapper_err);
             System.GC.KeepAlive(this);
             Interop.CheckError(_cppIntegrationWrapper_err, true);
         }
@@ -460,9 +460,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreSymbolStyle? CreateSymbolStyleFromURL(string webStyleUrl)
         {
             System.IntPtr _cppIntegrationWrapper_err;
-            var _cppIntegration_InteropTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyle_createSymbolStyleFromURL", System.IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyle_createSymbolStyleFromURL", System.IntPtr.Zero);
             var valRet = CreateSymbolStyleFromURLNative(Interop.PassStringToCore(webStyleUrl), &_cppIntegrationWrapper_err);
-            InteropTrace.Log.EndNativeCall(_cppIntegration_InteropTraceToken, valRet, _cppIntegrationWrapper_err);
+            InteropTrace.Log.EndNativeCall(callId, valRet, _cppIntegrationWrapper_err);
             // The wrapper is built before the error check, so the handle is already owned when
             // CheckError runs.
             var __retVal = CoreSymbolStyle.PrivateCreateFromHandle(valRet);
@@ -474,12 +474,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreTask GetDefaultSearchParametersAsync()
         {
             System.IntPtr _cppIntegrationWrapper_err;
-            var _cppIntegration_InteropTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyle_getDefaultSearchParametersAsync", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyle_getDefaultSearchParametersAsync", Handle);
             // A strong handle keeps this wrapper alive while the native task runs, even if the
             // caller drops every reference to the style.
             var thisHandle = System.Runtime.InteropServices.GCHandle.Alloc(this);
             var _cppIntegrationWrapper_r = CoreRT_SymbolStyle_getDefaultSearchParametersAsync(this, &_cppIntegrationWrapper_err);
-            InteropTrace.Log.EndNativeCall(_cppIntegration_InteropTraceToken, _cppIntegrationWrapper_r, _cppIntegrationWrapper_err);
+            InteropTrace.Log.EndNativeCall(callId, _cppIntegrationWrapper_r, _cppIntegrationWrapper_err);
             var _cppIntegrationWrapper_result = CoreTask.PrivateCreateFromHandle(_cppIntegrationWrapper_r);
             // A null task means nothing will ever complete, so the handle is freed right away in
             // the else branch.
@@ -506,12 +506,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreTask GetSymbolAsync(CoreVector keys)
         {
             System.IntPtr _cppIntegrationWrapper_err;
-            var _cppIntegration_InteropTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyle_getSymbolAsync", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyle_getSymbolAsync", Handle);
             // Same lifetime rule as GetDefaultSearchParametersAsync: this wrapper is held alive
             // until the returned task completes.
             var thisHandle = System.Runtime.InteropServices.GCHandle.Alloc(this);
             var _cppIntegrationWrapper_r = CoreRT_SymbolStyle_getSymbolAsync(this, keys, &_cppIntegrationWrapper_err);
-            InteropTrace.Log.EndNativeCall(_cppIntegration_InteropTraceToken, _cppIntegrationWrapper_r, _cppIntegrationWrapper_err);
+            InteropTrace.Log.EndNativeCall(callId, _cppIntegrationWrapper_r, _cppIntegrationWrapper_err);
             var _cppIntegrationWrapper_result = CoreTask.PrivateCreateFromHandle(_cppIntegrationWrapper_r);
             // Keeps the key vector alive until the native call has taken what it needs from it.
             System.GC.KeepAlive(keys);
@@ -537,9 +537,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void Load()
         {
             System.IntPtr _cppIntegrationWrapper_err;
-            var _cppIntegration_InteropTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyle_load", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyle_load", Handle);
             CoreRT_SymbolStyle_load(this, &_cppIntegrationWrapper_err);
-            InteropTrace.Log.EndNativeCall(_cppIntegration_InteropTraceToken, IntPtr.Zero, _cppIntegrationWrapper_err);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _cppIntegrationWrapper_err);
             System.GC.KeepAlive(this);
             Interop.CheckError(_cppIntegrationWrapper_err, true);
         }
@@ -551,9 +551,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void RetryLoad()
         {
             System.IntPtr _cppIntegrationWrapper_err;
-            var _cppIntegration_InteropTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyle_retryLoad", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyle_retryLoad", Handle);
             CoreRT_SymbolStyle_retryLoad(this, &_cppIntegrationWrapper_err);
-            InteropTrace.Log.EndNativeCall(_cppIntegration_InteropTraceToken, IntPtr.Zero, _cppIntegrationWrapper_err);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _cppIntegrationWrapper_err);
             System.GC.KeepAlive(this);
             Interop.CheckError(_cppIntegrationWrapper_err, true);
         }
@@ -561,11 +561,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreTask SearchSymbolsAsync(CoreSymbolStyleSearchParameters searchParameters)
         {
             System.IntPtr _cppIntegrationWrapper_err;
-            var _cppIntegration_InteropTraceToken = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyle_searchSymbolsAsync", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyle_searchSymbolsAsync", Handle);
             // Strong handle held until the search task completes, as in the other async methods.
             var thisHandle = System.Runtime.InteropServices.GCHandle.Alloc(this);
             var _cppIntegrationWrapper_r = CoreRT_SymbolStyle_searchSymbolsAsync(this, searchParameters, &_cppIntegrationWrapper_err);
-            InteropTrace.Log.EndNativeCall(_cppIntegration_InteropTraceToken, _cppIntegrationWrapper_r, _cppIntegrationWrapper_err);
+            InteropTrace.Log.EndNativeCall(callId, _cppIntegrationWrapper_r, _cppIntegrationWrapper_err);
             var _cppIntegrationWrapper_result = CoreTask.PrivateCreateFromHandle(_cppIntegrationWrapper_r);
             // Keeps the search parameters alive until the native call has returned.
             System.GC.KeepAlive(searchParameters);
@@ -604,9 +604,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyle_setDoneLoadingCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyle_setDoneLoadingCallback", Handle);
             CoreRT_SymbolStyle_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -631,9 +631,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyle_setLoadStatusChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyle_setLoadStatusChangedCallback", Handle);
             CoreRT_SymbolStyle_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

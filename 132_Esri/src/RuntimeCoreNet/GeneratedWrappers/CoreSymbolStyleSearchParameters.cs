@@ -69,9 +69,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             // Handle is read for the trace before the destroy call, and the trace is closed with
             // HandleDestroyed rather than EndNativeCall.
-            long traceSequence = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_destroy", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_destroy", Handle);
             CoreRT_SymbolStyleSearchParameters_destroy((System.IntPtr) this, errorInfoHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(traceSequence, Handle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
         /// <summary>
         /// This is empty because this file's members register no callbacks with the native side.
@@ -117,10 +117,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             System.IntPtr result;
             System.IntPtr error;
     // The trace is begun with a zero handle because the native object does not exist yet.
-    long __interopTraceSequence = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_create", System.IntPtr.Zero);
+    long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_create", System.IntPtr.Zero);
 
             result = CoreRT_SymbolStyleSearchParameters_create(&error);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__interopTraceSequence, result, error);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, result, error);
     // The handle is stored even when an error came back, so that Dispose below has the handle it
     // must release.
     SetHandle(result);
@@ -144,13 +144,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr error;
-    long __interopTraceSequence = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_getCategories", Handle);
+    long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_getCategories", Handle);
 
                 // The wrapper itself is passed where the native side expects this object's handle.
                 System.IntPtr result = CoreRT_SymbolStyleSearchParameters_getCategories(this, &error);
                 // The returned handle is logged to the trace. Calls that return a boolean or
                 // nothing log zero instead.
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__interopTraceSequence, result, error);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, result, error);
                 // The result is wrapped before the error check, so a returned handle already has a
                 // managed owner if the check ends the call.
                 global::RuntimeCoreNet.GeneratedWrappers.CoreVector  netResult = RuntimeCoreNet.GeneratedWrappers.CoreVector.PrivateCreateFromHandle(result);
@@ -165,11 +165,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr error;
-    long __interopTraceSequence = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_setCategories", Handle);
+    long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_setCategories", Handle);
 
                 // The vector is passed by its handle only.
                 CoreRT_SymbolStyleSearchParameters_setCategories(this, value, &error);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__interopTraceSequence, System.IntPtr.Zero, error);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 System.GC.KeepAlive(this);
                 // This keeps the vector alive for the same reason as this object. During the call,
                 // only its handle is referenced, so it could otherwise be finalized mid-call.
@@ -186,10 +186,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr error;
-    long __interopTraceSequence = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_getCategoriesStrictlyMatch", Handle);
+    long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_getCategoriesStrictlyMatch", Handle);
 
                 sbyte result = CoreRT_SymbolStyleSearchParameters_getCategoriesStrictlyMatch(this, &error);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__interopTraceSequence, System.IntPtr.Zero, error);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 // Any non-zero byte reads as true, so 1 and 2 both give true and only 0 gives
                 // false.
                 System.Boolean  netResult = result != 0;
@@ -201,11 +201,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr error;
-    long __interopTraceSequence = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_setCategoriesStrictlyMatch", Handle);
+    long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_setCategoriesStrictlyMatch", Handle);
 
                 // The setter always sends exactly 1 or 0, never any other non-zero byte.
                 CoreRT_SymbolStyleSearchParameters_setCategoriesStrictlyMatch(this, (value == true ? (sbyte)1 : (sbyte)0), &error);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__interopTraceSequence, System.IntPtr.Zero, error);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 System.GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(error, true);
             }
@@ -219,10 +219,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr error;
-    long __interopTraceSequence = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_getIsEmpty", Handle);
+    long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_getIsEmpty", Handle);
 
                 sbyte result = CoreRT_SymbolStyleSearchParameters_getIsEmpty(this, &error);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__interopTraceSequence, System.IntPtr.Zero, error);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 // The conversion uses the same non-zero test as the strict-match getters.
                 System.Boolean  netResult = result != 0;
                 System.GC.KeepAlive(this);
@@ -241,10 +241,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr error;
-    long __interopTraceSequence = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_getKeys", Handle);
+    long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_getKeys", Handle);
 
                 System.IntPtr result = CoreRT_SymbolStyleSearchParameters_getKeys(this, &error);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__interopTraceSequence, result, error);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, result, error);
                 global::RuntimeCoreNet.GeneratedWrappers.CoreVector  netResult = RuntimeCoreNet.GeneratedWrappers.CoreVector.PrivateCreateFromHandle(result);
                 System.GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(error, true);
@@ -254,10 +254,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr error;
-    long __interopTraceSequence = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_setKeys", Handle);
+    long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_setKeys", Handle);
 
                 CoreRT_SymbolStyleSearchParameters_setKeys(this, value, &error);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__interopTraceSequence, System.IntPtr.Zero, error);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 System.GC.KeepAlive(this);
                 System.GC.KeepAlive(value);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(error, true);
@@ -273,10 +273,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr error;
-    long __interopTraceSequence = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_getKeysStrictlyMatch", Handle);
+    long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_getKeysStrictlyMatch", Handle);
 
                 sbyte result = CoreRT_SymbolStyleSearchParameters_getKeysStrictlyMatch(this, &error);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__interopTraceSequence, System.IntPtr.Zero, error);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 System.Boolean  netResult = result != 0;
                 System.GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(error, true);
@@ -286,10 +286,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr error;
-    long __interopTraceSequence = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_setKeysStrictlyMatch", Handle);
+    long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_setKeysStrictlyMatch", Handle);
 
                 CoreRT_SymbolStyleSearchParameters_setKeysStrictlyMatch(this, (value == true ? (sbyte)1 : (sbyte)0), &error);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__interopTraceSequence, System.IntPtr.Zero, error);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 System.GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(error, true);
             }
@@ -303,10 +303,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr error;
-    long __interopTraceSequence = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_getNames", Handle);
+    long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_getNames", Handle);
 
                 System.IntPtr result = CoreRT_SymbolStyleSearchParameters_getNames(this, &error);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__interopTraceSequence, result, error);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, result, error);
                 global::RuntimeCoreNet.GeneratedWrappers.CoreVector  netResult = RuntimeCoreNet.GeneratedWrappers.CoreVector.PrivateCreateFromHandle(result);
                 System.GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(error, true);
@@ -316,10 +316,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr error;
-    long __interopTraceSequence = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_setNames", Handle);
+    long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_setNames", Handle);
 
                 CoreRT_SymbolStyleSearchParameters_setNames(this, value, &error);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__interopTraceSequence, System.IntPtr.Zero, error);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 System.GC.KeepAlive(this);
                 System.GC.KeepAlive(value);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(error, true);
@@ -335,10 +335,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr error;
-    long __interopTraceSequence = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_getNamesStrictlyMatch", Handle);
+    long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_getNamesStrictlyMatch", Handle);
 
                 sbyte result = CoreRT_SymbolStyleSearchParameters_getNamesStrictlyMatch(this, &error);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__interopTraceSequence, System.IntPtr.Zero, error);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 System.Boolean  netResult = result != 0;
                 System.GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(error, true);
@@ -348,10 +348,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr error;
-    long __interopTraceSequence = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_setNamesStrictlyMatch", Handle);
+    long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_setNamesStrictlyMatch", Handle);
 
                 CoreRT_SymbolStyleSearchParameters_setNamesStrictlyMatch(this, (value == true ? (sbyte)1 : (sbyte)0), &error);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__interopTraceSequence, System.IntPtr.Zero, error);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 System.GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(error, true);
             }
@@ -365,10 +365,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr error;
-    long __interopTraceSequence = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_getSymbolClasses", Handle);
+    long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_getSymbolClasses", Handle);
 
                 System.IntPtr result = CoreRT_SymbolStyleSearchParameters_getSymbolClasses(this, &error);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__interopTraceSequence, result, error);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, result, error);
                 global::RuntimeCoreNet.GeneratedWrappers.CoreVector  netResult = RuntimeCoreNet.GeneratedWrappers.CoreVector.PrivateCreateFromHandle(result);
                 System.GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(error, true);
@@ -378,10 +378,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr error;
-    long __interopTraceSequence = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_setSymbolClasses", Handle);
+    long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_setSymbolClasses", Handle);
 
                 CoreRT_SymbolStyleSearchParameters_setSymbolClasses(this, value, &error);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__interopTraceSequence, System.IntPtr.Zero, error);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 System.GC.KeepAlive(this);
                 System.GC.KeepAlive(value);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(error, true);
@@ -397,10 +397,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr error;
-    long __interopTraceSequence = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_getSymbolClassesStrictlyMatch", Handle);
+    long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_getSymbolClassesStrictlyMatch", Handle);
 
                 sbyte result = CoreRT_SymbolStyleSearchParameters_getSymbolClassesStrictlyMatch(this, &error);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__interopTraceSequence, System.IntPtr.Zero, error);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 System.Boolean  netResult = result != 0;
                 System.GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(error, true);
@@ -410,10 +410,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr error;
-    long __interopTraceSequence = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_setSymbolClassesStrictlyMatch", Handle);
+    long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_setSymbolClassesStrictlyMatch", Handle);
 
                 CoreRT_SymbolStyleSearchParameters_setSymbolClassesStrictlyMatch(this, (value == true ? (sbyte)1 : (sbyte)0), &error);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__interopTraceSequence, System.IntPtr.Zero, error);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 System.GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(error, true);
             }
@@ -427,10 +427,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr error;
-    long __interopTraceSequence = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_getTags", Handle);
+    long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_getTags", Handle);
 
                 System.IntPtr result = CoreRT_SymbolStyleSearchParameters_getTags(this, &error);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__interopTraceSequence, result, error);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, result, error);
                 global::RuntimeCoreNet.GeneratedWrappers.CoreVector  netResult = RuntimeCoreNet.GeneratedWrappers.CoreVector.PrivateCreateFromHandle(result);
                 System.GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(error, true);
@@ -440,10 +440,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr error;
-    long __interopTraceSequence = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_setTags", Handle);
+    long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_setTags", Handle);
 
                 CoreRT_SymbolStyleSearchParameters_setTags(this, value, &error);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__interopTraceSequence, System.IntPtr.Zero, error);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 System.GC.KeepAlive(this);
                 System.GC.KeepAlive(value);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(error, true);
@@ -459,10 +459,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr error;
-    long __interopTraceSequence = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_getTagsStrictlyMatch", Handle);
+    long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_getTagsStrictlyMatch", Handle);
 
                 sbyte result = CoreRT_SymbolStyleSearchParameters_getTagsStrictlyMatch(this, &error);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__interopTraceSequence, System.IntPtr.Zero, error);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 System.Boolean  netResult = result != 0;
                 System.GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(error, true);
@@ -472,10 +472,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr error;
-    long __interopTraceSequence = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_setTagsStrictlyMatch", Handle);
+    long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_SymbolStyleSearchParameters_setTagsStrictlyMatch", Handle);
 
                 CoreRT_SymbolStyleSearchParameters_setTagsStrictlyMatch(this, (value == true ? (sbyte)1 : (sbyte)0), &error);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__interopTraceSequence, System.IntPtr.Zero, error);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, error);
                 System.GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(error, true);
             }

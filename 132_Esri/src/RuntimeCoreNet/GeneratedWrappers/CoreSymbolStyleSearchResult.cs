@@ -37,9 +37,9 @@ internal sealed partial class CoreSymbolStyleSearchResult : CoreWrapperBase
     /// </summary>
     protected override unsafe void PrivateDestroyHandle(nint *errorInfoHandle)
     {
-        var traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SymbolStyleSearchResult_destroy), Handle);
+        var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SymbolStyleSearchResult_destroy), Handle);
         CoreRT_SymbolStyleSearchResult_destroy(((nint)this), errorInfoHandle);
-        InteropTrace.Log.HandleDestroyed(traceId, Handle);
+        InteropTrace.Log.HandleDestroyed(callId, Handle);
     }
 
     /// <summary>
@@ -82,10 +82,10 @@ internal sealed partial class CoreSymbolStyleSearchResult : CoreWrapperBase
         get
         {
             nint outError;
-            var traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SymbolStyleSearchResult_getCategory), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SymbolStyleSearchResult_getCategory), Handle);
             var returnValue = Interop.ConvertString(CoreRT_SymbolStyleSearchResult_getCategory(((nint)this), &outError));
             // A string result is not a handle, so the trace records IntPtr.Zero as the result.
-            InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, outError);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
             // Native code receives only the raw handle, so KeepAlive keeps the wrapper reachable
             // until the call returns. Without it the wrapper could be collected during the call.
             GC.KeepAlive(this);
@@ -103,9 +103,9 @@ internal sealed partial class CoreSymbolStyleSearchResult : CoreWrapperBase
         get
         {
             nint outError;
-            var traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SymbolStyleSearchResult_getKey), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SymbolStyleSearchResult_getKey), Handle);
             var returnValue = Interop.ConvertString(CoreRT_SymbolStyleSearchResult_getKey(((nint)this), &outError));
-            InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, outError);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
             GC.KeepAlive(this);
             Interop.CheckError(outError, true);
             return returnValue;
@@ -119,9 +119,9 @@ internal sealed partial class CoreSymbolStyleSearchResult : CoreWrapperBase
         get
         {
             nint outError;
-            var traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SymbolStyleSearchResult_getName), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SymbolStyleSearchResult_getName), Handle);
             var returnValue = Interop.ConvertString(CoreRT_SymbolStyleSearchResult_getName(((nint)this), &outError));
-            InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, outError);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
             GC.KeepAlive(this);
             Interop.CheckError(outError, true);
             return returnValue;
@@ -141,9 +141,9 @@ internal sealed partial class CoreSymbolStyleSearchResult : CoreWrapperBase
         get
         {
             nint outError;
-            var traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SymbolStyleSearchResult_getSymbol), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SymbolStyleSearchResult_getSymbol), Handle);
             var returnValue = CoreRT_SymbolStyleSearchResult_getSymbol(((nint)this), &outError);
-            InteropTrace.Log.EndNativeCall(traceId, returnValue, outError);
+            InteropTrace.Log.EndNativeCall(callId, returnValue, outError);
             // A zero native handle becomes null here. The ! only silences the nullable warning, so
             // null can still reach the caller under the non-nullable type.
             var returnValue_unboxed = CoreSymbol.PrivateCreateFromHandle(returnValue);
@@ -158,13 +158,13 @@ internal sealed partial class CoreSymbolStyleSearchResult : CoreWrapperBase
     public unsafe CoreTask GetSymbolAsync()
     {
         nint outError;
-        var traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SymbolStyleSearchResult_getSymbolAsync), Handle);
+        var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SymbolStyleSearchResult_getSymbolAsync), Handle);
         // The GCHandle roots this wrapper while the native task runs, so its handle stays valid
         // until the task completes. It is released in the Completed handler, or at once when no
         // task comes back.
         GCHandle thisHandle = GCHandle.Alloc(this);
         var returnValue = CoreRT_SymbolStyleSearchResult_getSymbolAsync(((nint)this), &outError);
-        InteropTrace.Log.EndNativeCall(traceId, returnValue, outError);
+        InteropTrace.Log.EndNativeCall(callId, returnValue, outError);
         var returnValue_unboxed = CoreTask.PrivateCreateFromHandle(returnValue);
         if (returnValue_unboxed is not null)
         {
@@ -201,9 +201,9 @@ internal sealed partial class CoreSymbolStyleSearchResult : CoreWrapperBase
         get
         {
             nint outError;
-            var traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SymbolStyleSearchResult_getSymbolClass), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SymbolStyleSearchResult_getSymbolClass), Handle);
             var returnValue = Interop.ConvertString(CoreRT_SymbolStyleSearchResult_getSymbolClass(((nint)this), &outError));
-            InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, outError);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
             GC.KeepAlive(this);
             Interop.CheckError(outError, true);
             return returnValue;
@@ -217,9 +217,9 @@ internal sealed partial class CoreSymbolStyleSearchResult : CoreWrapperBase
         get
         {
             nint outError;
-            var traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SymbolStyleSearchResult_getTags), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SymbolStyleSearchResult_getTags), Handle);
             var returnValue = CoreRT_SymbolStyleSearchResult_getTags(((nint)this), &outError);
-            InteropTrace.Log.EndNativeCall(traceId, returnValue, outError);
+            InteropTrace.Log.EndNativeCall(callId, returnValue, outError);
             // Follows the same zero-handle rule as Symbol: a null array passes through under a
             // non-nullable type.
             var returnValue_unboxed = CoreArray.PrivateCreateFromHandle(returnValue);

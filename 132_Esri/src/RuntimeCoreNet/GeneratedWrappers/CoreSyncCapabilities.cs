@@ -36,9 +36,9 @@ internal sealed partial class CoreSyncCapabilities : CoreWrapperBase
     /// </summary>
     protected override unsafe void PrivateDestroyHandle(nint *errorInfoHandle)
     {
-        var traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SyncCapabilities_destroy), Handle);
+        var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SyncCapabilities_destroy), Handle);
         CoreRT_SyncCapabilities_destroy(((nint)this), errorInfoHandle);
-        InteropTrace.Log.HandleDestroyed(traceId, Handle);
+        InteropTrace.Log.HandleDestroyed(callId, Handle);
     }
 
     /// <summary>
@@ -86,11 +86,11 @@ internal sealed partial class CoreSyncCapabilities : CoreWrapperBase
         get
         {
             nint outError;
-            var traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SyncCapabilities_getSupportsAnnotations), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SyncCapabilities_getSupportsAnnotations), Handle);
             // The native side returns a signed byte. Any nonzero value reads as true, not only 1.
             var returnValue = (CoreRT_SyncCapabilities_getSupportsAnnotations(((nint)this), &outError) != 0);
             // A flag is not a handle, so IntPtr.Zero is logged as the result.
-            InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, outError);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
             // Only the raw handle crosses into native code, so the wrapper is kept reachable until
             // the call has returned.
             GC.KeepAlive(this);
@@ -111,9 +111,9 @@ internal sealed partial class CoreSyncCapabilities : CoreWrapperBase
         get
         {
             nint outError;
-            var traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SyncCapabilities_getSupportsAsync), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SyncCapabilities_getSupportsAsync), Handle);
             var returnValue = (CoreRT_SyncCapabilities_getSupportsAsync(((nint)this), &outError) != 0);
-            InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, outError);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
             GC.KeepAlive(this);
             Interop.CheckError(outError, true);
             return returnValue;
@@ -130,9 +130,9 @@ internal sealed partial class CoreSyncCapabilities : CoreWrapperBase
         get
         {
             nint outError;
-            var traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SyncCapabilities_getSupportsAttachmentsSyncDirection), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SyncCapabilities_getSupportsAttachmentsSyncDirection), Handle);
             var returnValue = (CoreRT_SyncCapabilities_getSupportsAttachmentsSyncDirection(((nint)this), &outError) != 0);
-            InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, outError);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
             GC.KeepAlive(this);
             Interop.CheckError(outError, true);
             return returnValue;
@@ -150,9 +150,9 @@ internal sealed partial class CoreSyncCapabilities : CoreWrapperBase
         get
         {
             nint outError;
-            var traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SyncCapabilities_getSupportsAttributeRules), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SyncCapabilities_getSupportsAttributeRules), Handle);
             var returnValue = (CoreRT_SyncCapabilities_getSupportsAttributeRules(((nint)this), &outError) != 0);
-            InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, outError);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
             GC.KeepAlive(this);
             Interop.CheckError(outError, true);
             return returnValue;
@@ -169,9 +169,9 @@ internal sealed partial class CoreSyncCapabilities : CoreWrapperBase
         get
         {
             nint outError;
-            var traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SyncCapabilities_getSupportsBranchVersionReconcile), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SyncCapabilities_getSupportsBranchVersionReconcile), Handle);
             var returnValue = (CoreRT_SyncCapabilities_getSupportsBranchVersionReconcile(((nint)this), &outError) != 0);
-            InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, outError);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
             GC.KeepAlive(this);
             Interop.CheckError(outError, true);
             return returnValue;
@@ -188,9 +188,9 @@ internal sealed partial class CoreSyncCapabilities : CoreWrapperBase
         get
         {
             nint outError;
-            var traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SyncCapabilities_getSupportsContingentValues), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SyncCapabilities_getSupportsContingentValues), Handle);
             var returnValue = (CoreRT_SyncCapabilities_getSupportsContingentValues(((nint)this), &outError) != 0);
-            InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, outError);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
             GC.KeepAlive(this);
             Interop.CheckError(outError, true);
             return returnValue;
@@ -207,9 +207,9 @@ internal sealed partial class CoreSyncCapabilities : CoreWrapperBase
         get
         {
             nint outError;
-            var traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SyncCapabilities_getSupportsDimensions), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SyncCapabilities_getSupportsDimensions), Handle);
             var returnValue = (CoreRT_SyncCapabilities_getSupportsDimensions(((nint)this), &outError) != 0);
-            InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, outError);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
             GC.KeepAlive(this);
             Interop.CheckError(outError, true);
             return returnValue;
@@ -226,9 +226,9 @@ internal sealed partial class CoreSyncCapabilities : CoreWrapperBase
         get
         {
             nint outError;
-            var traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SyncCapabilities_getSupportsRegisteringExistingData), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SyncCapabilities_getSupportsRegisteringExistingData), Handle);
             var returnValue = (CoreRT_SyncCapabilities_getSupportsRegisteringExistingData(((nint)this), &outError) != 0);
-            InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, outError);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
             GC.KeepAlive(this);
             Interop.CheckError(outError, true);
             return returnValue;
@@ -245,9 +245,9 @@ internal sealed partial class CoreSyncCapabilities : CoreWrapperBase
         get
         {
             nint outError;
-            var traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SyncCapabilities_getSupportsRollbackOnFailure), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SyncCapabilities_getSupportsRollbackOnFailure), Handle);
             var returnValue = (CoreRT_SyncCapabilities_getSupportsRollbackOnFailure(((nint)this), &outError) != 0);
-            InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, outError);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
             GC.KeepAlive(this);
             Interop.CheckError(outError, true);
             return returnValue;
@@ -264,9 +264,9 @@ internal sealed partial class CoreSyncCapabilities : CoreWrapperBase
         get
         {
             nint outError;
-            var traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SyncCapabilities_getSupportsSyncDirectionControl), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SyncCapabilities_getSupportsSyncDirectionControl), Handle);
             var returnValue = (CoreRT_SyncCapabilities_getSupportsSyncDirectionControl(((nint)this), &outError) != 0);
-            InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, outError);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
             GC.KeepAlive(this);
             Interop.CheckError(outError, true);
             return returnValue;
@@ -283,9 +283,9 @@ internal sealed partial class CoreSyncCapabilities : CoreWrapperBase
         get
         {
             nint outError;
-            var traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SyncCapabilities_getSupportsSyncModelGeodatabase), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SyncCapabilities_getSupportsSyncModelGeodatabase), Handle);
             var returnValue = (CoreRT_SyncCapabilities_getSupportsSyncModelGeodatabase(((nint)this), &outError) != 0);
-            InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, outError);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
             GC.KeepAlive(this);
             Interop.CheckError(outError, true);
             return returnValue;
@@ -303,9 +303,9 @@ internal sealed partial class CoreSyncCapabilities : CoreWrapperBase
         get
         {
             nint outError;
-            var traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SyncCapabilities_getSupportsSyncModelLayer), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SyncCapabilities_getSupportsSyncModelLayer), Handle);
             var returnValue = (CoreRT_SyncCapabilities_getSupportsSyncModelLayer(((nint)this), &outError) != 0);
-            InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, outError);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
             GC.KeepAlive(this);
             Interop.CheckError(outError, true);
             return returnValue;
@@ -322,9 +322,9 @@ internal sealed partial class CoreSyncCapabilities : CoreWrapperBase
         get
         {
             nint outError;
-            var traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SyncCapabilities_getSupportsSyncModelNone), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SyncCapabilities_getSupportsSyncModelNone), Handle);
             var returnValue = (CoreRT_SyncCapabilities_getSupportsSyncModelNone(((nint)this), &outError) != 0);
-            InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, outError);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
             GC.KeepAlive(this);
             Interop.CheckError(outError, true);
             return returnValue;
@@ -341,9 +341,9 @@ internal sealed partial class CoreSyncCapabilities : CoreWrapperBase
         get
         {
             nint outError;
-            var traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SyncCapabilities_getSupportsUtilityNetworkSystem), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SyncCapabilities_getSupportsUtilityNetworkSystem), Handle);
             var returnValue = (CoreRT_SyncCapabilities_getSupportsUtilityNetworkSystem(((nint)this), &outError) != 0);
-            InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, outError);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
             GC.KeepAlive(this);
             Interop.CheckError(outError, true);
             return returnValue;
@@ -360,9 +360,9 @@ internal sealed partial class CoreSyncCapabilities : CoreWrapperBase
         get
         {
             nint outError;
-            var traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SyncCapabilities_getSupportsUtilityNetworkTopology), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SyncCapabilities_getSupportsUtilityNetworkTopology), Handle);
             var returnValue = (CoreRT_SyncCapabilities_getSupportsUtilityNetworkTopology(((nint)this), &outError) != 0);
-            InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, outError);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
             GC.KeepAlive(this);
             Interop.CheckError(outError, true);
             return returnValue;
@@ -380,9 +380,9 @@ internal sealed partial class CoreSyncCapabilities : CoreWrapperBase
         get
         {
             nint outError;
-            var traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SyncCapabilities_getSupportsUtilityNetworkTopologySync), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SyncCapabilities_getSupportsUtilityNetworkTopologySync), Handle);
             var returnValue = (CoreRT_SyncCapabilities_getSupportsUtilityNetworkTopologySync(((nint)this), &outError) != 0);
-            InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, outError);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
             GC.KeepAlive(this);
             Interop.CheckError(outError, true);
             return returnValue;
@@ -400,9 +400,9 @@ internal sealed partial class CoreSyncCapabilities : CoreWrapperBase
         get
         {
             nint outError;
-            var traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SyncCapabilities_getSupportsUtilityNetworkTopologySyncDownloadOnly), Handle);
+            var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SyncCapabilities_getSupportsUtilityNetworkTopologySyncDownloadOnly), Handle);
             var returnValue = (CoreRT_SyncCapabilities_getSupportsUtilityNetworkTopologySyncDownloadOnly(((nint)this), &outError) != 0);
-            InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, outError);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
             GC.KeepAlive(this);
             Interop.CheckError(outError, true);
             return returnValue;

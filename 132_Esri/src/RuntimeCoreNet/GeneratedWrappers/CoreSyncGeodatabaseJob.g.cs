@@ -48,9 +48,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                long id = InteropTrace.Log.BeginNativeCall("CoreRT_SyncGeodatabaseJob_getGeodatabaseDeltaInfo", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SyncGeodatabaseJob_getGeodatabaseDeltaInfo", this.Handle);
                 var returnVal = CoreRT_SyncGeodatabaseJob_getGeodatabaseDeltaInfo(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(id, returnVal, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, returnVal, outErrorHandle);
                 var managedReturnVal = CoreGeodatabaseDeltaInfo.PrivateCreateFromHandle(returnVal);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
@@ -63,9 +63,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                long id = InteropTrace.Log.BeginNativeCall("CoreRT_SyncGeodatabaseJob_getResult", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SyncGeodatabaseJob_getResult", this.Handle);
                 var returnVal = CoreRT_SyncGeodatabaseJob_getResult(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(id, returnVal, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, returnVal, outErrorHandle);
                 var managedReturnVal = CoreArray.PrivateCreateFromHandle(returnVal);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);

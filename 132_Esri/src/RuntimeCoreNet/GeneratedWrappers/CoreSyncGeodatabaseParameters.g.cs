@@ -54,9 +54,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            long id = InteropTrace.Log.BeginNativeCall("CoreRT_SyncGeodatabaseParameters_destroy", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SyncGeodatabaseParameters_destroy", this.Handle);
             CoreRT_SyncGeodatabaseParameters_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(id, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         protected override void DisposeCallbacks()
@@ -83,9 +83,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr returnVal;
 
             IntPtr outErrorHandle;
-            long id = InteropTrace.Log.BeginNativeCall("CoreRT_SyncGeodatabaseParameters_create", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SyncGeodatabaseParameters_create", IntPtr.Zero);
             returnVal = CoreRT_SyncGeodatabaseParameters_create(&outErrorHandle);
-            InteropTrace.Log.EndNativeCall(id, returnVal, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, returnVal, outErrorHandle);
             SetHandle(returnVal);
             if (outErrorHandle != IntPtr.Zero)
             {
@@ -99,9 +99,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                long id = InteropTrace.Log.BeginNativeCall("CoreRT_SyncGeodatabaseParameters_getGeodatabaseSyncDirection", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SyncGeodatabaseParameters_getGeodatabaseSyncDirection", this.Handle);
                 var returnVal = CoreRT_SyncGeodatabaseParameters_getGeodatabaseSyncDirection(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(id, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 var managedReturnVal = returnVal;
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
@@ -110,9 +110,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outErrorHandle;
-                long id = InteropTrace.Log.BeginNativeCall("CoreRT_SyncGeodatabaseParameters_setGeodatabaseSyncDirection", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SyncGeodatabaseParameters_setGeodatabaseSyncDirection", this.Handle);
                 CoreRT_SyncGeodatabaseParameters_setGeodatabaseSyncDirection(this, value, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(id, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
             }
@@ -123,9 +123,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                long id = InteropTrace.Log.BeginNativeCall("CoreRT_SyncGeodatabaseParameters_getKeepGeodatabaseDeltas", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SyncGeodatabaseParameters_getKeepGeodatabaseDeltas", this.Handle);
                 var returnVal = CoreRT_SyncGeodatabaseParameters_getKeepGeodatabaseDeltas(this, &outErrorHandle) != 0;
-                InteropTrace.Log.EndNativeCall(id, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 var managedReturnVal = returnVal;
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
@@ -134,9 +134,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outErrorHandle;
-                long id = InteropTrace.Log.BeginNativeCall("CoreRT_SyncGeodatabaseParameters_setKeepGeodatabaseDeltas", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SyncGeodatabaseParameters_setKeepGeodatabaseDeltas", this.Handle);
                 CoreRT_SyncGeodatabaseParameters_setKeepGeodatabaseDeltas(this, value ? (sbyte)1 : (sbyte)0, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(id, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
             }
@@ -147,9 +147,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                long id = InteropTrace.Log.BeginNativeCall("CoreRT_SyncGeodatabaseParameters_getLayerOptions", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SyncGeodatabaseParameters_getLayerOptions", this.Handle);
                 var returnVal = CoreRT_SyncGeodatabaseParameters_getLayerOptions(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(id, returnVal, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, returnVal, outErrorHandle);
                 var managedReturnVal = CoreVector.PrivateCreateFromHandle(returnVal);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
@@ -158,9 +158,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outErrorHandle;
-                long id = InteropTrace.Log.BeginNativeCall("CoreRT_SyncGeodatabaseParameters_setLayerOptions", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SyncGeodatabaseParameters_setLayerOptions", this.Handle);
                 CoreRT_SyncGeodatabaseParameters_setLayerOptions(this, value, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(id, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(outErrorHandle);
@@ -172,9 +172,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                long id = InteropTrace.Log.BeginNativeCall("CoreRT_SyncGeodatabaseParameters_getReconcileBranchVersion", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SyncGeodatabaseParameters_getReconcileBranchVersion", this.Handle);
                 var returnVal = CoreRT_SyncGeodatabaseParameters_getReconcileBranchVersion(this, &outErrorHandle) != 0;
-                InteropTrace.Log.EndNativeCall(id, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 var managedReturnVal = returnVal;
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
@@ -183,9 +183,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outErrorHandle;
-                long id = InteropTrace.Log.BeginNativeCall("CoreRT_SyncGeodatabaseParameters_setReconcileBranchVersion", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SyncGeodatabaseParameters_setReconcileBranchVersion", this.Handle);
                 CoreRT_SyncGeodatabaseParameters_setReconcileBranchVersion(this, value ? (sbyte)1 : (sbyte)0, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(id, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
             }
@@ -196,9 +196,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                long id = InteropTrace.Log.BeginNativeCall("CoreRT_SyncGeodatabaseParameters_getRollbackOnFailure", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SyncGeodatabaseParameters_getRollbackOnFailure", this.Handle);
                 var returnVal = CoreRT_SyncGeodatabaseParameters_getRollbackOnFailure(this, &outErrorHandle) != 0;
-                InteropTrace.Log.EndNativeCall(id, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 var managedReturnVal = returnVal;
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
@@ -207,9 +207,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outErrorHandle;
-                long id = InteropTrace.Log.BeginNativeCall("CoreRT_SyncGeodatabaseParameters_setRollbackOnFailure", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SyncGeodatabaseParameters_setRollbackOnFailure", this.Handle);
                 CoreRT_SyncGeodatabaseParameters_setRollbackOnFailure(this, value ? (sbyte)1 : (sbyte)0, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(id, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
             }

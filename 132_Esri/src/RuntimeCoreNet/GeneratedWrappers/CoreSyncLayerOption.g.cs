@@ -42,9 +42,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            long id = InteropTrace.Log.BeginNativeCall("CoreRT_SyncLayerOption_destroy", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SyncLayerOption_destroy", this.Handle);
             CoreRT_SyncLayerOption_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(id, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         protected override void DisposeCallbacks()
@@ -71,9 +71,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr returnVal;
 
             IntPtr outErrorHandle;
-            long id = InteropTrace.Log.BeginNativeCall("CoreRT_SyncLayerOption_create", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SyncLayerOption_create", IntPtr.Zero);
             returnVal = CoreRT_SyncLayerOption_create(&outErrorHandle);
-            InteropTrace.Log.EndNativeCall(id, returnVal, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, returnVal, outErrorHandle);
             SetHandle(returnVal);
             if (outErrorHandle != IntPtr.Zero)
             {
@@ -87,9 +87,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr returnVal;
 
             IntPtr outErrorHandle;
-            long id = InteropTrace.Log.BeginNativeCall("CoreRT_SyncLayerOption_createWithLayerId", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SyncLayerOption_createWithLayerId", IntPtr.Zero);
             returnVal = CoreRT_SyncLayerOption_createWithLayerId(layerId, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(id, returnVal, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, returnVal, outErrorHandle);
             SetHandle(returnVal);
             if (outErrorHandle != IntPtr.Zero)
             {
@@ -103,9 +103,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr returnVal;
 
             IntPtr outErrorHandle;
-            long id = InteropTrace.Log.BeginNativeCall("CoreRT_SyncLayerOption_createWithLayerIdSyncDirection", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SyncLayerOption_createWithLayerIdSyncDirection", IntPtr.Zero);
             returnVal = CoreRT_SyncLayerOption_createWithLayerIdSyncDirection(layerId, syncDirection, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(id, returnVal, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, returnVal, outErrorHandle);
             SetHandle(returnVal);
             if (outErrorHandle != IntPtr.Zero)
             {
@@ -119,9 +119,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                long id = InteropTrace.Log.BeginNativeCall("CoreRT_SyncLayerOption_getLayerId", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SyncLayerOption_getLayerId", this.Handle);
                 var returnVal = CoreRT_SyncLayerOption_getLayerId(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(id, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 var managedReturnVal = returnVal;
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
@@ -130,9 +130,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outErrorHandle;
-                long id = InteropTrace.Log.BeginNativeCall("CoreRT_SyncLayerOption_setLayerId", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SyncLayerOption_setLayerId", this.Handle);
                 CoreRT_SyncLayerOption_setLayerId(this, value, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(id, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
             }
@@ -143,9 +143,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                long id = InteropTrace.Log.BeginNativeCall("CoreRT_SyncLayerOption_getSyncDirection", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SyncLayerOption_getSyncDirection", this.Handle);
                 var returnVal = CoreRT_SyncLayerOption_getSyncDirection(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(id, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 var managedReturnVal = returnVal;
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
@@ -154,9 +154,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outErrorHandle;
-                long id = InteropTrace.Log.BeginNativeCall("CoreRT_SyncLayerOption_setSyncDirection", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SyncLayerOption_setSyncDirection", this.Handle);
                 CoreRT_SyncLayerOption_setSyncDirection(this, value, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(id, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
             }

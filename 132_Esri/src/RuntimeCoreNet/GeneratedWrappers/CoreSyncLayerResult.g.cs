@@ -30,9 +30,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            long id = InteropTrace.Log.BeginNativeCall("CoreRT_SyncLayerResult_destroy", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SyncLayerResult_destroy", this.Handle);
             CoreRT_SyncLayerResult_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(id, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         protected override void DisposeCallbacks()
@@ -59,9 +59,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                long id = InteropTrace.Log.BeginNativeCall("CoreRT_SyncLayerResult_getEditResults", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SyncLayerResult_getEditResults", this.Handle);
                 var returnVal = CoreRT_SyncLayerResult_getEditResults(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(id, returnVal, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, returnVal, outErrorHandle);
                 var managedReturnVal = CoreArray.PrivateCreateFromHandle(returnVal);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
@@ -74,9 +74,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                long id = InteropTrace.Log.BeginNativeCall("CoreRT_SyncLayerResult_getLayerId", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SyncLayerResult_getLayerId", this.Handle);
                 var returnVal = CoreRT_SyncLayerResult_getLayerId(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(id, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 var managedReturnVal = returnVal;
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
@@ -89,9 +89,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                long id = InteropTrace.Log.BeginNativeCall("CoreRT_SyncLayerResult_getTableName", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SyncLayerResult_getTableName", this.Handle);
                 var returnVal = Interop.ConvertString(CoreRT_SyncLayerResult_getTableName(this, &outErrorHandle));
-                InteropTrace.Log.EndNativeCall(id, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 var managedReturnVal = returnVal;
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);

@@ -70,9 +70,9 @@ internal sealed class CoreTableDescription : CoreWrapperBase
     {
         // The trace entry opened here is closed by HandleDestroyed rather than EndNativeCall, so a
         // destroy is logged apart from ordinary calls.
-        var __nativeOpId = InteropTrace.Log.BeginNativeCall("CoreRT_TableDescription_destroy", Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TableDescription_destroy", Handle);
         CoreRT_TableDescription_destroy((IntPtr)this, errorInfoHandle);
-        InteropTrace.Log.HandleDestroyed(__nativeOpId, Handle);
+        InteropTrace.Log.HandleDestroyed(callId, Handle);
     }
 
     /// <summary>
@@ -116,9 +116,9 @@ internal sealed class CoreTableDescription : CoreWrapperBase
     {
         IntPtr __result;
         IntPtr __outErrorHandle;
-        var __nativeOpId1 = InteropTrace.Log.BeginNativeCall("CoreRT_TableDescription_createSpatialWithName", IntPtr.Zero);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TableDescription_createSpatialWithName", IntPtr.Zero);
         __result = CoreRT_TableDescription_createSpatialWithName(Interop.PassStringToCore(name), (IntPtr)spatialReference, geometryType, &__outErrorHandle);
-        InteropTrace.Log.EndNativeCall(__nativeOpId1, __result, __outErrorHandle);
+        InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle);
         // Only the raw handle of spatialReference was passed. Keeping the object reachable until
         // the call returns stops the GC from finalizing it and freeing that handle while native
         // code still reads it.
@@ -142,9 +142,9 @@ internal sealed class CoreTableDescription : CoreWrapperBase
     {
         IntPtr __result;
         IntPtr __outErrorHandle;
-        var __nativeOpId2 = InteropTrace.Log.BeginNativeCall("CoreRT_TableDescription_createWithName", IntPtr.Zero);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TableDescription_createWithName", IntPtr.Zero);
         __result = CoreRT_TableDescription_createWithName(Interop.PassStringToCore(name), &__outErrorHandle);
-        InteropTrace.Log.EndNativeCall(__nativeOpId2, __result, __outErrorHandle);
+        InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle);
         SetHandle(__result);
         if (__outErrorHandle != IntPtr.Zero)
         {
@@ -159,11 +159,11 @@ internal sealed class CoreTableDescription : CoreWrapperBase
         get
         {
             IntPtr __outErrorHandle;
-            var __nativeOpId3 = InteropTrace.Log.BeginNativeCall("CoreRT_TableDescription_getFieldDescriptions", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TableDescription_getFieldDescriptions", Handle);
             var __result = CoreRT_TableDescription_getFieldDescriptions((IntPtr)this, &__outErrorHandle);
             // Calls that return a handle pass it to the trace. Calls that return a plain value
             // pass zero instead.
-            InteropTrace.Log.EndNativeCall(__nativeOpId3, __result, __outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle);
             // The wrapper is built before the error check, so it already exists when CheckError
             // throws.
             var __marshalledResult = CoreVector.PrivateCreateFromHandle(__result);
@@ -177,9 +177,9 @@ internal sealed class CoreTableDescription : CoreWrapperBase
         set
         {
             IntPtr __outErrorHandle;
-            var __nativeOpId4 = InteropTrace.Log.BeginNativeCall("CoreRT_TableDescription_setFieldDescriptions", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TableDescription_setFieldDescriptions", Handle);
             CoreRT_TableDescription_setFieldDescriptions((IntPtr)this, (IntPtr)value, &__outErrorHandle);
-            InteropTrace.Log.EndNativeCall(__nativeOpId4, IntPtr.Zero, __outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle);
             GC.KeepAlive(this);
             // value was passed only as a raw handle, so it must stay reachable until the native
             // setter has returned.
@@ -193,9 +193,9 @@ internal sealed class CoreTableDescription : CoreWrapperBase
         get
         {
             IntPtr __outErrorHandle;
-            var __nativeOpId5 = InteropTrace.Log.BeginNativeCall("CoreRT_TableDescription_getGeometryType", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TableDescription_getGeometryType", Handle);
             var __result = CoreRT_TableDescription_getGeometryType((IntPtr)this, &__outErrorHandle);
-            InteropTrace.Log.EndNativeCall(__nativeOpId5, IntPtr.Zero, __outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle);
             return __result;
@@ -204,9 +204,9 @@ internal sealed class CoreTableDescription : CoreWrapperBase
         set
         {
             IntPtr __outErrorHandle;
-            var __nativeOpId6 = InteropTrace.Log.BeginNativeCall("CoreRT_TableDescription_setGeometryType", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TableDescription_setGeometryType", Handle);
             CoreRT_TableDescription_setGeometryType((IntPtr)this, value, &__outErrorHandle);
-            InteropTrace.Log.EndNativeCall(__nativeOpId6, IntPtr.Zero, __outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle);
         }
@@ -217,9 +217,9 @@ internal sealed class CoreTableDescription : CoreWrapperBase
         get
         {
             IntPtr __outErrorHandle;
-            var __nativeOpId7 = InteropTrace.Log.BeginNativeCall("CoreRT_TableDescription_getHasAttachments", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TableDescription_getHasAttachments", Handle);
             var __result = CoreRT_TableDescription_getHasAttachments((IntPtr)this, &__outErrorHandle);
-            InteropTrace.Log.EndNativeCall(__nativeOpId7, IntPtr.Zero, __outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle);
             // Native booleans arrive as a signed byte, and any nonzero value counts as true. For
             // example, 1 and -1 both give true.
             bool __marshalledResult = __result != 0;
@@ -231,10 +231,10 @@ internal sealed class CoreTableDescription : CoreWrapperBase
         set
         {
             IntPtr __outErrorHandle;
-            var __nativeOpId8 = InteropTrace.Log.BeginNativeCall("CoreRT_TableDescription_setHasAttachments", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TableDescription_setHasAttachments", Handle);
             // Always sends exactly 1 or 0, never another nonzero byte.
             CoreRT_TableDescription_setHasAttachments((IntPtr)this, value ? (sbyte)1 : (sbyte)0, &__outErrorHandle);
-            InteropTrace.Log.EndNativeCall(__nativeOpId8, IntPtr.Zero, __outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle);
         }
@@ -245,9 +245,9 @@ internal sealed class CoreTableDescription : CoreWrapperBase
         get
         {
             IntPtr __outErrorHandle;
-            var __nativeOpId9 = InteropTrace.Log.BeginNativeCall("CoreRT_TableDescription_getHasM", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TableDescription_getHasM", Handle);
             var __result = CoreRT_TableDescription_getHasM((IntPtr)this, &__outErrorHandle);
-            InteropTrace.Log.EndNativeCall(__nativeOpId9, IntPtr.Zero, __outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle);
             bool __marshalledResult = __result != 0;
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle);
@@ -257,9 +257,9 @@ internal sealed class CoreTableDescription : CoreWrapperBase
         set
         {
             IntPtr __outErrorHandle;
-            var __nativeOpId10 = InteropTrace.Log.BeginNativeCall("CoreRT_TableDescription_setHasM", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TableDescription_setHasM", Handle);
             CoreRT_TableDescription_setHasM((IntPtr)this, value ? (sbyte)1 : (sbyte)0, &__outErrorHandle);
-            InteropTrace.Log.EndNativeCall(__nativeOpId10, IntPtr.Zero, __outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle);
         }
@@ -270,9 +270,9 @@ internal sealed class CoreTableDescription : CoreWrapperBase
         get
         {
             IntPtr __outErrorHandle;
-            var __nativeOpId11 = InteropTrace.Log.BeginNativeCall("CoreRT_TableDescription_getHasZ", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TableDescription_getHasZ", Handle);
             var __result = CoreRT_TableDescription_getHasZ((IntPtr)this, &__outErrorHandle);
-            InteropTrace.Log.EndNativeCall(__nativeOpId11, IntPtr.Zero, __outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle);
             bool __marshalledResult = __result != 0;
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle);
@@ -282,9 +282,9 @@ internal sealed class CoreTableDescription : CoreWrapperBase
         set
         {
             IntPtr __outErrorHandle;
-            var __nativeOpId12 = InteropTrace.Log.BeginNativeCall("CoreRT_TableDescription_setHasZ", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TableDescription_setHasZ", Handle);
             CoreRT_TableDescription_setHasZ((IntPtr)this, value ? (sbyte)1 : (sbyte)0, &__outErrorHandle);
-            InteropTrace.Log.EndNativeCall(__nativeOpId12, IntPtr.Zero, __outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle);
         }
@@ -295,9 +295,9 @@ internal sealed class CoreTableDescription : CoreWrapperBase
         get
         {
             IntPtr __outErrorHandle;
-            var __nativeOpId13 = InteropTrace.Log.BeginNativeCall("CoreRT_TableDescription_getSpatialReference", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TableDescription_getSpatialReference", Handle);
             var __result = CoreRT_TableDescription_getSpatialReference((IntPtr)this, &__outErrorHandle);
-            InteropTrace.Log.EndNativeCall(__nativeOpId13, __result, __outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle);
             var __marshalledResult = CoreSpatialReference.PrivateCreateFromHandle(__result);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle);
@@ -307,9 +307,9 @@ internal sealed class CoreTableDescription : CoreWrapperBase
         set
         {
             IntPtr __outErrorHandle;
-            var __nativeOpId14 = InteropTrace.Log.BeginNativeCall("CoreRT_TableDescription_setSpatialReference", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TableDescription_setSpatialReference", Handle);
             CoreRT_TableDescription_setSpatialReference((IntPtr)this, (IntPtr)value, &__outErrorHandle);
-            InteropTrace.Log.EndNativeCall(__nativeOpId14, IntPtr.Zero, __outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
             Interop.CheckError(__outErrorHandle);
@@ -321,9 +321,9 @@ internal sealed class CoreTableDescription : CoreWrapperBase
         get
         {
             IntPtr __outErrorHandle;
-            var __nativeOpId15 = InteropTrace.Log.BeginNativeCall("CoreRT_TableDescription_getTableName", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TableDescription_getTableName", Handle);
             var __result = CoreRT_TableDescription_getTableName((IntPtr)this, &__outErrorHandle);
-            InteropTrace.Log.EndNativeCall(__nativeOpId15, IntPtr.Zero, __outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle);
             var __marshalledResult = Interop.ConvertString(__result);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle);
@@ -333,11 +333,11 @@ internal sealed class CoreTableDescription : CoreWrapperBase
         set
         {
             IntPtr __outErrorHandle;
-            var __nativeOpId16 = InteropTrace.Log.BeginNativeCall("CoreRT_TableDescription_setTableName", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TableDescription_setTableName", Handle);
             // The name crosses as a byte pointer produced by Interop.PassStringToCore, not as a
             // managed string.
             CoreRT_TableDescription_setTableName((IntPtr)this, Interop.PassStringToCore(value), &__outErrorHandle);
-            InteropTrace.Log.EndNativeCall(__nativeOpId16, IntPtr.Zero, __outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle);
         }

@@ -69,9 +69,9 @@ internal sealed class CoreTableJoinSublayerSource : CoreSublayerSource
     {
         IntPtr __result;
         IntPtr __outErrorHandle;
-        var __nativeOpId1 = InteropTrace.Log.BeginNativeCall("CoreRT_TableJoinSublayerSource_createWithJoin", IntPtr.Zero);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TableJoinSublayerSource_createWithJoin", IntPtr.Zero);
         __result = CoreRT_TableJoinSublayerSource_createWithJoin(Interop.PassStringToCore(leftFieldName), (IntPtr)leftSublayerSource, Interop.PassStringToCore(rightFieldName), (IntPtr)rightSublayerSource, joinType, &__outErrorHandle);
-        InteropTrace.Log.EndNativeCall(__nativeOpId1, __result, __outErrorHandle);
+        InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle);
         // Both sources were passed only as raw handles. They are kept alive until after the call
         // so neither can be finalized while native code uses it.
         GC.KeepAlive(leftSublayerSource);
@@ -96,9 +96,9 @@ internal sealed class CoreTableJoinSublayerSource : CoreSublayerSource
         get
         {
             IntPtr __outErrorHandle;
-            var __nativeOpId2 = InteropTrace.Log.BeginNativeCall("CoreRT_TableJoinSublayerSource_getFields", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TableJoinSublayerSource_getFields", Handle);
             var __result = CoreRT_TableJoinSublayerSource_getFields((IntPtr)this, &__outErrorHandle);
-            InteropTrace.Log.EndNativeCall(__nativeOpId2, __result, __outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle);
             // The wrapper is created before the error check, so it already exists when CheckError
             // throws.
             var __marshalledResult = CoreVector.PrivateCreateFromHandle(__result);
@@ -110,9 +110,9 @@ internal sealed class CoreTableJoinSublayerSource : CoreSublayerSource
         set
         {
             IntPtr __outErrorHandle;
-            var __nativeOpId3 = InteropTrace.Log.BeginNativeCall("CoreRT_TableJoinSublayerSource_setFields", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TableJoinSublayerSource_setFields", Handle);
             CoreRT_TableJoinSublayerSource_setFields((IntPtr)this, (IntPtr)value, &__outErrorHandle);
-            InteropTrace.Log.EndNativeCall(__nativeOpId3, IntPtr.Zero, __outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle);
             GC.KeepAlive(this);
             // value must stay reachable until the native setter returns, because only its handle
             // was passed.
@@ -129,9 +129,9 @@ internal sealed class CoreTableJoinSublayerSource : CoreSublayerSource
         get
         {
             IntPtr __outErrorHandle;
-            var __nativeOpId4 = InteropTrace.Log.BeginNativeCall("CoreRT_TableJoinSublayerSource_getJoinType", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TableJoinSublayerSource_getJoinType", Handle);
             var __result = CoreRT_TableJoinSublayerSource_getJoinType((IntPtr)this, &__outErrorHandle);
-            InteropTrace.Log.EndNativeCall(__nativeOpId4, IntPtr.Zero, __outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle);
             return __result;
@@ -143,9 +143,9 @@ internal sealed class CoreTableJoinSublayerSource : CoreSublayerSource
         get
         {
             IntPtr __outErrorHandle;
-            var __nativeOpId5 = InteropTrace.Log.BeginNativeCall("CoreRT_TableJoinSublayerSource_getLeftFieldName", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TableJoinSublayerSource_getLeftFieldName", Handle);
             var __result = CoreRT_TableJoinSublayerSource_getLeftFieldName((IntPtr)this, &__outErrorHandle);
-            InteropTrace.Log.EndNativeCall(__nativeOpId5, IntPtr.Zero, __outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle);
             var __marshalledResult = Interop.ConvertString(__result);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle);
@@ -158,9 +158,9 @@ internal sealed class CoreTableJoinSublayerSource : CoreSublayerSource
         get
         {
             IntPtr __outErrorHandle;
-            var __nativeOpId6 = InteropTrace.Log.BeginNativeCall("CoreRT_TableJoinSublayerSource_getLeftSublayerSource", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TableJoinSublayerSource_getLeftSublayerSource", Handle);
             var __result = CoreRT_TableJoinSublayerSource_getLeftSublayerSource((IntPtr)this, &__outErrorHandle);
-            InteropTrace.Log.EndNativeCall(__nativeOpId6, __result, __outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle);
             // The result is typed as the base CoreSublayerSource, whatever concrete source was
             // passed in.
             var __marshalledResult = CoreSublayerSource.PrivateCreateFromHandle(__result);
@@ -175,9 +175,9 @@ internal sealed class CoreTableJoinSublayerSource : CoreSublayerSource
         get
         {
             IntPtr __outErrorHandle;
-            var __nativeOpId7 = InteropTrace.Log.BeginNativeCall("CoreRT_TableJoinSublayerSource_getRightFieldName", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TableJoinSublayerSource_getRightFieldName", Handle);
             var __result = CoreRT_TableJoinSublayerSource_getRightFieldName((IntPtr)this, &__outErrorHandle);
-            InteropTrace.Log.EndNativeCall(__nativeOpId7, IntPtr.Zero, __outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle);
             var __marshalledResult = Interop.ConvertString(__result);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle);
@@ -190,9 +190,9 @@ internal sealed class CoreTableJoinSublayerSource : CoreSublayerSource
         get
         {
             IntPtr __outErrorHandle;
-            var __nativeOpId8 = InteropTrace.Log.BeginNativeCall("CoreRT_TableJoinSublayerSource_getRightSublayerSource", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TableJoinSublayerSource_getRightSublayerSource", Handle);
             var __result = CoreRT_TableJoinSublayerSource_getRightSublayerSource((IntPtr)this, &__outErrorHandle);
-            InteropTrace.Log.EndNativeCall(__nativeOpId8, __result, __outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle);
             var __marshalledResult = CoreSublayerSource.PrivateCreateFromHandle(__result);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle);

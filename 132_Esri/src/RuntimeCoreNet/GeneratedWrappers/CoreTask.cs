@@ -106,9 +106,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 		/// The handle is read again after destroy only for the trace event.
 		/// </summary>
 		protected override unsafe void PrivateDestroyHandle(global::System.IntPtr* errorInfoHandle) {
-			long log_callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Task_destroy", this.Handle);
+			long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Task_destroy", this.Handle);
 			CoreRT_Task_destroy(this, errorInfoHandle);
-			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(log_callId, this.Handle);
+			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(callId, this.Handle);
 		}
 		
 		/// <summary>
@@ -159,7 +159,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 			// Target is null once the wrapper has been collected. No callback runs then, but the
 			// call is still traced.
 			CoreTask target = GCHandle.FromIntPtr(targetHandle).Target as CoreTask;
-			long log_callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginCallback("Task_completed", target?.Handle ?? IntPtr.Zero);
+			long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginCallback("Task_completed", target?.Handle ?? IntPtr.Zero);
 			if (((target != null) 
 						&& ((target._weakTaskCompletedCallback != null) 
 						&& target._weakTaskCompletedCallback.TryGetTarget(out ICoreCallback_Task_Completed taskCompletedCallback)))) {
@@ -168,15 +168,15 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 			
 			// Keeps the wrapper reachable until the callback has returned.
 			GC.KeepAlive(target);
-			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndCallback(log_callId);
+			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndCallback(callId);
 		}
 		
 		public unsafe bool Cancel() {
 			global::System.IntPtr errorHandle;
-			long log_callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Task_cancel", this.Handle);
+			long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Task_cancel", this.Handle);
 			// Native booleans come back as sbyte; any nonzero value is true.
 			bool returnValue = (CoreRT_Task_cancel(this, &errorHandle) != 0);
-			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(log_callId, System.IntPtr.Zero, errorHandle);
+			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 			// The native call received only the raw handle. This keeps the wrapper, and so its
 			// handle, from being finalized while that call runs.
 			GC.KeepAlive(this);
@@ -186,9 +186,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 		
 		public unsafe CoreElement Get() {
 			global::System.IntPtr errorHandle;
-			long log_callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Task_get", this.Handle);
+			long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Task_get", this.Handle);
 			global::System.IntPtr returnNativeValue = CoreRT_Task_get(this, &errorHandle);
-			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(log_callId, returnNativeValue, errorHandle);
+			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, returnNativeValue, errorHandle);
 			// Wrapped before CheckError, so a returned handle is owned by a wrapper even when an
 			// error is raised. A zero handle yields null.
 			CoreElement returnValue = CoreElement.PrivateCreateFromHandle(returnNativeValue);
@@ -199,9 +199,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 		
 		public unsafe CoreError GetError() {
 			global::System.IntPtr errorHandle;
-			long log_callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Task_getError", this.Handle);
+			long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Task_getError", this.Handle);
 			global::System.IntPtr returnNativeValue = CoreRT_Task_getError(this, &errorHandle);
-			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(log_callId, returnNativeValue, errorHandle);
+			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, returnNativeValue, errorHandle);
 			CoreError returnValue = CoreError.PrivateCreateFromHandle(returnNativeValue);
 			GC.KeepAlive(this);
 			Interop.CheckError(errorHandle);
@@ -210,9 +210,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 		
 		public unsafe bool IsCanceled() {
 			global::System.IntPtr errorHandle;
-			long log_callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Task_isCanceled", this.Handle);
+			long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Task_isCanceled", this.Handle);
 			bool returnValue = (CoreRT_Task_isCanceled(this, &errorHandle) != 0);
-			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(log_callId, System.IntPtr.Zero, errorHandle);
+			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(errorHandle);
 			return returnValue;
@@ -220,9 +220,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 		
 		public unsafe bool IsDone() {
 			global::System.IntPtr errorHandle;
-			long log_callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Task_isDone", this.Handle);
+			long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Task_isDone", this.Handle);
 			bool returnValue = (CoreRT_Task_isDone(this, &errorHandle) != 0);
-			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(log_callId, System.IntPtr.Zero, errorHandle);
+			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(errorHandle);
 			return returnValue;
@@ -230,9 +230,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 		
 		public unsafe CoreTaskStatus Wait() {
 			global::System.IntPtr errorHandle;
-			long log_callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Task_wait", this.Handle);
+			long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Task_wait", this.Handle);
 			global::RuntimeCoreNet.GeneratedWrappers.CoreTaskStatus returnValue = CoreRT_Task_wait(this, &errorHandle);
-			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(log_callId, System.IntPtr.Zero, errorHandle);
+			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 			GC.KeepAlive(this);
 			Interop.CheckError(errorHandle);
 			return returnValue;
@@ -300,9 +300,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Task_setTaskCompletedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Task_setTaskCompletedCallback", Handle);
             CoreRT_Task_setTaskCompletedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

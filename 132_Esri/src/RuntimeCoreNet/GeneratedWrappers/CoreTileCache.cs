@@ -119,9 +119,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr errorInfoHandle;
                 // Destroy the extra handle that was just created.
-                long traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TileCache_destroy), handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TileCache_destroy), handle);
                 CoreRT_TileCache_destroy(handle, &errorInfoHandle);
-                InteropTrace.Log.HandleDestroyed(traceId, handle);
+                InteropTrace.Log.HandleDestroyed(callId, handle);
                 Interop.CheckError(errorInfoHandle, true);
                 return existingInstance;
             }
@@ -152,9 +152,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static unsafe long GetCoreInstanceId(IntPtr handle)
         {
             IntPtr errorInfoHandle;
-            long traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TileCache_getInstanceId), handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TileCache_getInstanceId), handle);
             long result = CoreRT_TileCache_getInstanceId(handle, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             Interop.CheckError(errorInfoHandle, true);
             return result;
         }
@@ -277,9 +277,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             : this(IntPtr.Zero)
         {
             IntPtr callHandle, errorInfoHandle;
-            long traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TileCache_createWithPath), IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TileCache_createWithPath), IntPtr.Zero);
             callHandle = CoreRT_TileCache_createWithPath(Interop.PassStringToCore(path), &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(traceId, callHandle, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, callHandle, errorInfoHandle);
             SetHandle(callHandle);
 
             // Dispose runs before the error is checked so that any handle already set is released
@@ -303,10 +303,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TileCache_getAntialiasing), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TileCache_getAntialiasing), Handle);
                 // The native side returns a signed byte, and any non-zero value is read as true.
                 bool result = CoreRT_TileCache_getAntialiasing(this, &errorInfoHandle) != 0;
-                InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 // Keeps the wrapper, and with it the native handle, from being finalized while the
                 // native call is still running.
                 GC.KeepAlive(this);
@@ -320,9 +320,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TileCache_getCacheStorageFormat), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TileCache_getCacheStorageFormat), Handle);
                 CoreCacheStorageFormat result = CoreRT_TileCache_getCacheStorageFormat(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
                 return result;
@@ -334,9 +334,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TileCache_getFullExtent), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TileCache_getFullExtent), Handle);
                 IntPtr callResult = CoreRT_TileCache_getFullExtent(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(traceId, callResult, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, callResult, errorInfoHandle);
                 CoreEnvelope result = CoreEnvelope.PrivateCreateFromHandle(callResult);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
@@ -355,9 +355,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TileCache_getLoadError), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TileCache_getLoadError), Handle);
                 IntPtr callResult = CoreRT_TileCache_getLoadError(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(traceId, callResult, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, callResult, errorInfoHandle);
                 CoreError result = CoreError.PrivateCreateFromHandle(callResult);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
@@ -370,9 +370,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TileCache_getLoadStatus), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TileCache_getLoadStatus), Handle);
                 CoreLoadStatus result = CoreRT_TileCache_getLoadStatus(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
                 return result;
@@ -384,9 +384,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TileCache_getPath), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TileCache_getPath), Handle);
                 string result = Interop.ConvertString(CoreRT_TileCache_getPath(this, &errorInfoHandle));
-                InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
                 return result;
@@ -398,9 +398,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TileCache_getThumbnail), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TileCache_getThumbnail), Handle);
                 IntPtr callResult = CoreRT_TileCache_getThumbnail(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(traceId, callResult, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, callResult, errorInfoHandle);
                 CoreImage result = CoreImage.PrivateCreateFromHandle(callResult);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
@@ -413,9 +413,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TileCache_getTileInfo), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TileCache_getTileInfo), Handle);
                 IntPtr callResult = CoreRT_TileCache_getTileInfo(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(traceId, callResult, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, callResult, errorInfoHandle);
                 CoreTileInfo result = CoreTileInfo.PrivateCreateFromHandle(callResult);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
@@ -436,9 +436,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                     _instanceOwner = null;
                 }
                 _referenceTable.UnregisterInstance(InstanceId);
-                long traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TileCache_destroy), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TileCache_destroy), Handle);
                 CoreRT_TileCache_destroy(this, errorInfoHandle);
-                InteropTrace.Log.HandleDestroyed(traceId, Handle);
+                InteropTrace.Log.HandleDestroyed(callId, Handle);
                 // Zeroing the handle makes a second destroy take the else branch, which reports no
                 // error instead of destroying twice.
                 SetHandle(IntPtr.Zero);
@@ -478,8 +478,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // without calling any listener.
             CoreTileCache _this = GCHandle.FromIntPtr(targetHandle).Target as CoreTileCache;
             CoreError loadError_converted = CoreError.PrivateCreateFromHandle(loadError);
-            long traceId = InteropTrace.Log.BeginCallback("Loadable_doneLoading", _this != null ? _this.Handle : IntPtr.Zero);
-            InteropTrace.Log.HandleReceived(traceId, typeof(CoreError).Name, loadError);
+            long callId = InteropTrace.Log.BeginCallback("Loadable_doneLoading", _this != null ? _this.Handle : IntPtr.Zero);
+            InteropTrace.Log.HandleReceived(callId, typeof(CoreError).Name, loadError);
             ICoreCallback_Loadable_DoneLoading targetReference;
             // The converted error goes to the listener when there is one. Otherwise it is disposed
             // here so the native error is still released. The null check covers a conversion that
@@ -489,7 +489,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             else
                 loadError_converted?.Dispose();
             GC.KeepAlive(_this);
-            InteropTrace.Log.EndCallback(traceId);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         [UnmanagedCallersOnly(CallConvs =[typeof(System.Runtime.CompilerServices.CallConvCdecl)])]
@@ -497,14 +497,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             CoreTileCache _this = GCHandle.FromIntPtr(targetHandle).Target as CoreTileCache;
             CoreLoadStatus loadStatus_converted = loadStatus;
-            long traceId = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", _this != null ? _this.Handle : IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", _this != null ? _this.Handle : IntPtr.Zero);
             ICoreCallback_Loadable_LoadStatusChanged targetReference;
             // With no live listener, the status change is ignored. The listener is only weakly
             // referenced, so it can disappear between events.
             if (_this != null && _this._weakLoadStatusChangedCallback != null && _this._weakLoadStatusChangedCallback.TryGetTarget(out targetReference))
                 targetReference.LoadStatusChanged(loadStatus_converted);
             GC.KeepAlive(_this);
-            InteropTrace.Log.EndCallback(traceId);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         /* Class methods */
@@ -512,9 +512,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void CancelLoad()
         {
             IntPtr errorInfoHandle;
-            long traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TileCache_cancelLoad), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TileCache_cancelLoad), Handle);
             CoreRT_TileCache_cancelLoad(this, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle, true);
         }
@@ -522,9 +522,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreTileCache Clone()
         {
             IntPtr errorInfoHandle;
-            long traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TileCache_clone), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TileCache_clone), Handle);
             IntPtr callResult = CoreRT_TileCache_clone(this, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(traceId, callResult, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, callResult, errorInfoHandle);
             // Going through PrivateCreateFromHandle means a clone that the native side reports
             // with an existing instance ID comes back as the existing wrapper, not a second one. A
             // zero result gives null.
@@ -537,9 +537,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe long GetHash()
         {
             IntPtr errorInfoHandle;
-            long traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TileCache_getHash), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TileCache_getHash), Handle);
             long result = CoreRT_TileCache_getHash(this, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle, true);
             return result;
@@ -548,9 +548,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe byte[] GetTileData(CoreTileKey tileKey)
         {
             IntPtr errorInfoHandle;
-            long traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TileCache_getTileData), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TileCache_getTileData), Handle);
             byte[] result = Interop.ConvertByteArray(CoreRT_TileCache_getTileData(this, tileKey, &errorInfoHandle));
-            InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             GC.KeepAlive(this);
             // The tile key is passed to native code, so it is kept reachable for the length of the
             // call, the same as this wrapper.
@@ -562,9 +562,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe bool IsEqual(CoreTileCache otherTileCache)
         {
             IntPtr errorInfoHandle;
-            long traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TileCache_isEqual), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TileCache_isEqual), Handle);
             bool result = CoreRT_TileCache_isEqual(this, otherTileCache, &errorInfoHandle) != 0;
-            InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             GC.KeepAlive(this);
             // The other cache is kept reachable until the native comparison returns.
             GC.KeepAlive(otherTileCache);
@@ -575,9 +575,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void Load()
         {
             IntPtr errorInfoHandle;
-            long traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TileCache_load), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TileCache_load), Handle);
             CoreRT_TileCache_load(this, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle, true);
         }
@@ -585,9 +585,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void RetryLoad()
         {
             IntPtr errorInfoHandle;
-            long traceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TileCache_retryLoad), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TileCache_retryLoad), Handle);
             CoreRT_TileCache_retryLoad(this, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle, true);
         }
@@ -612,9 +612,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_TileCache_setDoneLoadingCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TileCache_setDoneLoadingCallback", Handle);
             CoreRT_TileCache_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -639,9 +639,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_TileCache_setLoadStatusChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TileCache_setLoadStatusChangedCallback", Handle);
             CoreRT_TileCache_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

@@ -56,9 +56,9 @@ internal sealed partial class CoreTileInfo : CoreWrapperBase
     /// </summary>
     protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
     {
-        long traceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_TileInfo_destroy", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TileInfo_destroy", Handle);
         CoreRT_TileInfo_destroy((nint)this, errorInfoHandle);
-        InteropTrace.Log.HandleDestroyed(traceHandle, Handle);
+        InteropTrace.Log.HandleDestroyed(callId, Handle);
     }
 
     /// <summary>
@@ -99,9 +99,9 @@ internal sealed partial class CoreTileInfo : CoreWrapperBase
         // The chained constructor starts this object on a zero handle. The real handle is set only
         // after the native create returns.
         nint outErrorHandle;
-        long traceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_TileInfo_createWith", IntPtr.Zero);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TileInfo_createWith", IntPtr.Zero);
         var __returnValue = CoreRT_TileInfo_createWith(dpi, format, (nint)levelsOfDetail, (nint)origin, (nint)spatialReference, tileHeight, tileWidth, &outErrorHandle);
-        InteropTrace.Log.EndNativeCall(traceHandle, __returnValue, outErrorHandle);
+        InteropTrace.Log.EndNativeCall(callId, __returnValue, outErrorHandle);
         // The arguments were passed as raw handles. KeepAlive stops the collector from reclaiming
         // their wrappers before the native create has returned.
         GC.KeepAlive(levelsOfDetail);
@@ -124,10 +124,10 @@ internal sealed partial class CoreTileInfo : CoreWrapperBase
     {
         get {
             nint outErrorHandle;
-            long traceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_TileInfo_getDPI", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TileInfo_getDPI", this.Handle);
             var __returnValue = CoreRT_TileInfo_getDPI((nint)this, &outErrorHandle);
             // The result is an int, not a handle, so zero goes in the trace's handle slot.
-            InteropTrace.Log.EndNativeCall(traceHandle, IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
             // Only the raw handle of this wrapper reached native code. KeepAlive keeps the wrapper
             // reachable until the getter has returned.
             GC.KeepAlive(this);
@@ -144,9 +144,9 @@ internal sealed partial class CoreTileInfo : CoreWrapperBase
     {
         get {
             nint outErrorHandle;
-            long traceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_TileInfo_getCompressionQuality", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TileInfo_getCompressionQuality", this.Handle);
             var __returnValue = CoreRT_TileInfo_getCompressionQuality((nint)this, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(traceHandle, IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
             GC.KeepAlive(this);
 
             Interop.CheckError(outErrorHandle);
@@ -161,9 +161,9 @@ internal sealed partial class CoreTileInfo : CoreWrapperBase
     {
         get {
             nint outErrorHandle;
-            long traceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_TileInfo_getFormat", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TileInfo_getFormat", this.Handle);
             var __returnValue = CoreRT_TileInfo_getFormat((nint)this, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(traceHandle, IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
             GC.KeepAlive(this);
 
             Interop.CheckError(outErrorHandle);
@@ -178,9 +178,9 @@ internal sealed partial class CoreTileInfo : CoreWrapperBase
     {
         get {
             nint outErrorHandle;
-            long traceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_TileInfo_getLevelsOfDetail", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TileInfo_getLevelsOfDetail", this.Handle);
             var __returnValue = CoreRT_TileInfo_getLevelsOfDetail((nint)this, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(traceHandle, __returnValue, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __returnValue, outErrorHandle);
             // The returned handle is wrapped before the error check runs. A zero handle comes back
             // from PrivateCreateFromHandle as null.
             var __returnAsCoreArray = CoreArray.PrivateCreateFromHandle(__returnValue);
@@ -199,9 +199,9 @@ internal sealed partial class CoreTileInfo : CoreWrapperBase
     {
         get {
             nint outErrorHandle;
-            long traceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_TileInfo_getOrigin", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TileInfo_getOrigin", this.Handle);
             var __returnValue = CoreRT_TileInfo_getOrigin((nint)this, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(traceHandle, __returnValue, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __returnValue, outErrorHandle);
             var __returnAsCorePoint = CorePoint.PrivateCreateFromHandle(__returnValue);
             
             GC.KeepAlive(this);
@@ -218,9 +218,9 @@ internal sealed partial class CoreTileInfo : CoreWrapperBase
     {
         get {
             nint outErrorHandle;
-            long traceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_TileInfo_getSpatialReference", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TileInfo_getSpatialReference", this.Handle);
             var __returnValue = CoreRT_TileInfo_getSpatialReference((nint)this, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(traceHandle, __returnValue, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __returnValue, outErrorHandle);
             var __returnAsCoreSpatialReference = CoreSpatialReference.PrivateCreateFromHandle(__returnValue);
             
             GC.KeepAlive(this);
@@ -237,9 +237,9 @@ internal sealed partial class CoreTileInfo : CoreWrapperBase
     {
         get {
             nint outErrorHandle;
-            long traceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_TileInfo_getTileHeight", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TileInfo_getTileHeight", this.Handle);
             var __returnValue = CoreRT_TileInfo_getTileHeight((nint)this, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(traceHandle, IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
             GC.KeepAlive(this);
 
             Interop.CheckError(outErrorHandle);
@@ -254,9 +254,9 @@ internal sealed partial class CoreTileInfo : CoreWrapperBase
     {
         get {
             nint outErrorHandle;
-            long traceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_TileInfo_getTileWidth", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TileInfo_getTileWidth", this.Handle);
             var __returnValue = CoreRT_TileInfo_getTileWidth((nint)this, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(traceHandle, IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
             GC.KeepAlive(this);
 
             Interop.CheckError(outErrorHandle);

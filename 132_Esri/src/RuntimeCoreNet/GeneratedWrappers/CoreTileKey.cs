@@ -46,9 +46,9 @@ internal sealed partial class CoreTileKey : CoreWrapperBase
     /// </summary>
     protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
     {
-        long traceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_TileKey_destroy", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TileKey_destroy", Handle);
         CoreRT_TileKey_destroy((nint)this, errorInfoHandle);
-        InteropTrace.Log.HandleDestroyed(traceHandle, Handle);
+        InteropTrace.Log.HandleDestroyed(callId, Handle);
     }
 
     /// <summary>
@@ -86,9 +86,9 @@ internal sealed partial class CoreTileKey : CoreWrapperBase
     {
 
         nint outErrorHandle;
-        long traceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_TileKey_create", IntPtr.Zero);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TileKey_create", IntPtr.Zero);
         var __returnValue = CoreRT_TileKey_create(level, column, row, &outErrorHandle);
-        InteropTrace.Log.EndNativeCall(traceHandle, __returnValue, outErrorHandle);
+        InteropTrace.Log.EndNativeCall(callId, __returnValue, outErrorHandle);
 
         // The handle is set first so that Dispose can release a key the native side created
         // together with an error. The error check comes after disposal.
@@ -105,9 +105,9 @@ internal sealed partial class CoreTileKey : CoreWrapperBase
     {
         get {
             nint outErrorHandle;
-            long traceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_TileKey_getColumn", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TileKey_getColumn", this.Handle);
             var __returnValue = CoreRT_TileKey_getColumn((nint)this, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(traceHandle, IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
             GC.KeepAlive(this);
 
             Interop.CheckError(outErrorHandle);
@@ -122,9 +122,9 @@ internal sealed partial class CoreTileKey : CoreWrapperBase
     {
         get {
             nint outErrorHandle;
-            long traceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_TileKey_getLevel", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TileKey_getLevel", this.Handle);
             var __returnValue = CoreRT_TileKey_getLevel((nint)this, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(traceHandle, IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
             GC.KeepAlive(this);
 
             Interop.CheckError(outErrorHandle);
@@ -139,9 +139,9 @@ internal sealed partial class CoreTileKey : CoreWrapperBase
     {
         get {
             nint outErrorHandle;
-            long traceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_TileKey_getRow", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TileKey_getRow", this.Handle);
             var __returnValue = CoreRT_TileKey_getRow((nint)this, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(traceHandle, IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
             GC.KeepAlive(this);
 
             Interop.CheckError(outErrorHandle);
@@ -155,10 +155,10 @@ internal sealed partial class CoreTileKey : CoreWrapperBase
     public unsafe long Hash()
     {
         nint outErrorHandle;
-        long traceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_TileKey_hash", this.Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TileKey_hash", this.Handle);
         var __returnValue = CoreRT_TileKey_hash((nint)this, &outErrorHandle);
         // The hash is a 64-bit value, not a handle, so zero is logged in the handle slot.
-        InteropTrace.Log.EndNativeCall(traceHandle, IntPtr.Zero, outErrorHandle);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
         GC.KeepAlive(this);
 
         Interop.CheckError(outErrorHandle);
@@ -171,10 +171,10 @@ internal sealed partial class CoreTileKey : CoreWrapperBase
     public unsafe bool IsEqual(CoreTileKey otherTileKey)
     {
         nint outErrorHandle;
-        long traceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_TileKey_isEqual", this.Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TileKey_isEqual", this.Handle);
         // Native code returns a signed byte, and any non-zero value counts as equal.
         var __returnValue = CoreRT_TileKey_isEqual((nint)this, (nint)otherTileKey, &outErrorHandle) != 0;
-        InteropTrace.Log.EndNativeCall(traceHandle, IntPtr.Zero, outErrorHandle);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
         GC.KeepAlive(this);
         // Only raw handles crossed into native code. Both wrappers stay reachable until the
         // comparison has returned.

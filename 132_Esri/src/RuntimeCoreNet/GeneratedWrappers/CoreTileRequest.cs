@@ -57,10 +57,10 @@ internal sealed partial class CoreTileRequest : CoreRequest
     {
         get {
             nint outErrorHandle;
-            long traceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_TileRequest_getIsNoDataTile", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TileRequest_getIsNoDataTile", this.Handle);
             // The native flag is a signed byte, and any non-zero value reads as true.
             var __returnValue = CoreRT_TileRequest_getIsNoDataTile((nint)this, &outErrorHandle) != 0;
-            InteropTrace.Log.EndNativeCall(traceHandle, IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
             GC.KeepAlive(this);
 
             Interop.CheckError(outErrorHandle);
@@ -75,9 +75,9 @@ internal sealed partial class CoreTileRequest : CoreRequest
     {
         get {
             nint outErrorHandle;
-            long traceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_TileRequest_getTileKey", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TileRequest_getTileKey", this.Handle);
             var __returnValue = CoreRT_TileRequest_getTileKey((nint)this, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(traceHandle, __returnValue, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __returnValue, outErrorHandle);
             // The returned key handle is wrapped before the error check. A zero handle turns into
             // null here.
             var __returnAsCoreTileKey = CoreTileKey.PrivateCreateFromHandle(__returnValue);
@@ -95,11 +95,11 @@ internal sealed partial class CoreTileRequest : CoreRequest
     public unsafe void HandleResponseNoDataTile()
     {
         nint outErrorHandle;
-        long traceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_TileRequest_handleResponseNoDataTile", this.Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TileRequest_handleResponseNoDataTile", this.Handle);
         // Answers this request as a no-data tile on the native side. Any failure surfaces through
         // the check below.
         CoreRT_TileRequest_handleResponseNoDataTile((nint)this, &outErrorHandle);
-        InteropTrace.Log.EndNativeCall(traceHandle, IntPtr.Zero, outErrorHandle);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
         GC.KeepAlive(this);
 
         Interop.CheckError(outErrorHandle);

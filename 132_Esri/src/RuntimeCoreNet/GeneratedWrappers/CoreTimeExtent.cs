@@ -39,9 +39,9 @@ internal sealed partial class CoreTimeExtent : CoreWrapperBase
     /// </summary>
     protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
     {
-        long traceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_TimeExtent_destroy", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TimeExtent_destroy", Handle);
         CoreRT_TimeExtent_destroy((nint)this, errorInfoHandle);
-        InteropTrace.Log.HandleDestroyed(traceHandle, Handle);
+        InteropTrace.Log.HandleDestroyed(callId, Handle);
     }
 
     /// <summary>
@@ -80,9 +80,9 @@ internal sealed partial class CoreTimeExtent : CoreWrapperBase
 
         // The chained constructor leaves a zero handle until the native create below returns.
         nint outErrorHandle;
-        long traceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_TimeExtent_createWithStartAndEndTime", IntPtr.Zero);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TimeExtent_createWithStartAndEndTime", IntPtr.Zero);
         var __returnValue = CoreRT_TimeExtent_createWithStartAndEndTime((nint)startTime, (nint)endTime, &outErrorHandle);
-        InteropTrace.Log.EndNativeCall(traceHandle, __returnValue, outErrorHandle);
+        InteropTrace.Log.EndNativeCall(callId, __returnValue, outErrorHandle);
         // Both date-times were passed as raw handles. Their wrappers must stay reachable until the
         // create has returned.
         GC.KeepAlive(startTime);
@@ -103,9 +103,9 @@ internal sealed partial class CoreTimeExtent : CoreWrapperBase
     {
 
         nint outErrorHandle;
-        long traceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_TimeExtent_createWithTimeInstant", IntPtr.Zero);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TimeExtent_createWithTimeInstant", IntPtr.Zero);
         var __returnValue = CoreRT_TimeExtent_createWithTimeInstant((nint)timeInstant, &outErrorHandle);
-        InteropTrace.Log.EndNativeCall(traceHandle, __returnValue, outErrorHandle);
+        InteropTrace.Log.EndNativeCall(callId, __returnValue, outErrorHandle);
         // The instant was passed as a raw handle, so its wrapper is kept reachable until the
         // create returns.
         GC.KeepAlive(timeInstant);
@@ -124,9 +124,9 @@ internal sealed partial class CoreTimeExtent : CoreWrapperBase
     {
         get {
             nint outErrorHandle;
-            long traceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_TimeExtent_getEndTime", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TimeExtent_getEndTime", this.Handle);
             var __returnValue = CoreRT_TimeExtent_getEndTime((nint)this, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(traceHandle, __returnValue, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __returnValue, outErrorHandle);
             // The end time handle is wrapped before the error check. A zero handle comes back as
             // null.
             var __returnAsCoreDateTime = CoreDateTime.PrivateCreateFromHandle(__returnValue);
@@ -145,9 +145,9 @@ internal sealed partial class CoreTimeExtent : CoreWrapperBase
     {
         get {
             nint outErrorHandle;
-            long traceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_TimeExtent_getStartTime", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TimeExtent_getStartTime", this.Handle);
             var __returnValue = CoreRT_TimeExtent_getStartTime((nint)this, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(traceHandle, __returnValue, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __returnValue, outErrorHandle);
             // As with EndTime, the handle is wrapped before the check, and zero maps to null.
             var __returnAsCoreDateTime = CoreDateTime.PrivateCreateFromHandle(__returnValue);
             

@@ -26,9 +26,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected sealed unsafe override void PrivateDestroyHandle(nint* errorInfoHandle)
         {
-            var __token = InteropTrace.Log.BeginNativeCall("CoreRT_TimeValue_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TimeValue_destroy", Handle);
             CoreRT_TimeValue_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(__token, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -68,9 +68,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreTimeValue(double duration, CoreTimeUnit unit) : this(IntPtr.Zero)
         {
             nint __error;
-            var __token = InteropTrace.Log.BeginNativeCall("CoreRT_TimeValue_createWithDurationUnit", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TimeValue_createWithDurationUnit", IntPtr.Zero);
             var __retVal = CoreRT_TimeValue_createWithDurationUnit(duration, unit, &__error);
-            InteropTrace.Log.EndNativeCall(__token, __retVal, __error);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, __error);
             // Setting the handle before the error test lets Dispose free a handle returned with an
             // error.
             SetHandle(__retVal);
@@ -87,9 +87,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __error;
-                var __token = InteropTrace.Log.BeginNativeCall("CoreRT_TimeValue_getDuration", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TimeValue_getDuration", Handle);
                 var __retVal = CoreRT_TimeValue_getDuration(this, &__error);
-                InteropTrace.Log.EndNativeCall(__token, IntPtr.Zero, __error);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __error);
                 GC.KeepAlive(this);
                 Interop.CheckError(__error, true, default(GCHandle));
                 return __retVal;
@@ -101,9 +101,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __error;
-                var __token = InteropTrace.Log.BeginNativeCall("CoreRT_TimeValue_getUnit", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TimeValue_getUnit", Handle);
                 var __retVal = CoreRT_TimeValue_getUnit(this, &__error);
-                InteropTrace.Log.EndNativeCall(__token, IntPtr.Zero, __error);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __error);
                 GC.KeepAlive(this);
                 Interop.CheckError(__error, true, default(GCHandle));
                 return __retVal;

@@ -35,9 +35,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected sealed unsafe override void PrivateDestroyHandle(nint* errorInfoHandle)
         {
-            var __token = InteropTrace.Log.BeginNativeCall("CoreRT_TimeZoneOffset_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TimeZoneOffset_destroy", Handle);
             CoreRT_TimeZoneOffset_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(__token, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -77,9 +77,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreTimeZoneOffset(sbyte hours, byte minutes) : this(IntPtr.Zero)
         {
             nint __error;
-            var __token = InteropTrace.Log.BeginNativeCall("CoreRT_TimeZoneOffset_createWithHourAndMinutes", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TimeZoneOffset_createWithHourAndMinutes", IntPtr.Zero);
             var __retVal = CoreRT_TimeZoneOffset_createWithHourAndMinutes(hours, minutes, &__error);
-            InteropTrace.Log.EndNativeCall(__token, __retVal, __error);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, __error);
             // Storing the handle before the error test lets Dispose free whatever came back with
             // an error.
             SetHandle(__retVal);
@@ -96,9 +96,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreTimeZoneOffset(string offset) : this(IntPtr.Zero)
         {
             nint __error;
-            var __token = InteropTrace.Log.BeginNativeCall("CoreRT_TimeZoneOffset_createWithString", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TimeZoneOffset_createWithString", IntPtr.Zero);
             var __retVal = CoreRT_TimeZoneOffset_createWithString(Interop.PassStringToCore(offset), &__error);
-            InteropTrace.Log.EndNativeCall(__token, __retVal, __error);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, __error);
             SetHandle(__retVal);
             if (__error != IntPtr.Zero) { Dispose(); }
             Interop.CheckError(__error, true, default(GCHandle));
@@ -113,9 +113,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __error;
-                var __token = InteropTrace.Log.BeginNativeCall("CoreRT_TimeZoneOffset_getHours", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TimeZoneOffset_getHours", Handle);
                 var __retVal = CoreRT_TimeZoneOffset_getHours(this, &__error);
-                InteropTrace.Log.EndNativeCall(__token, IntPtr.Zero, __error);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __error);
                 GC.KeepAlive(this);
                 Interop.CheckError(__error, true, default(GCHandle));
                 return __retVal;
@@ -130,9 +130,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __error;
-                var __token = InteropTrace.Log.BeginNativeCall("CoreRT_TimeZoneOffset_getMinutes", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TimeZoneOffset_getMinutes", Handle);
                 var __retVal = CoreRT_TimeZoneOffset_getMinutes(this, &__error);
-                InteropTrace.Log.EndNativeCall(__token, IntPtr.Zero, __error);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __error);
                 GC.KeepAlive(this);
                 Interop.CheckError(__error, true, default(GCHandle));
                 return __retVal;
@@ -145,10 +145,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         internal unsafe long Hash()
         {
             nint __error;
-            var __token = InteropTrace.Log.BeginNativeCall("CoreRT_TimeZoneOffset_hash", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TimeZoneOffset_hash", Handle);
             var __retVal = CoreRT_TimeZoneOffset_hash(this, &__error);
             // The trace gets zero because the result is not a handle.
-            InteropTrace.Log.EndNativeCall(__token, IntPtr.Zero, __error);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __error);
             GC.KeepAlive(this);
             Interop.CheckError(__error, true, default(GCHandle));
             return __retVal;
@@ -161,10 +161,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe bool IsEqual(CoreTimeZoneOffset other)
         {
             nint __error;
-            var __token = InteropTrace.Log.BeginNativeCall("CoreRT_TimeZoneOffset_isEqual", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TimeZoneOffset_isEqual", Handle);
             // Any nonzero return counts as equal.
             var __retVal = CoreRT_TimeZoneOffset_isEqual(this, other, &__error) != 0;
-            InteropTrace.Log.EndNativeCall(__token, IntPtr.Zero, __error);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __error);
             GC.KeepAlive(this);
             GC.KeepAlive(other);
             Interop.CheckError(__error, true, default(GCHandle));
@@ -174,11 +174,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe string ToCoreString()
         {
             nint __error;
-            var __token = InteropTrace.Log.BeginNativeCall("CoreRT_TimeZoneOffset_toCoreString", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TimeZoneOffset_toCoreString", Handle);
             // The string is converted before the error check, so conversion runs even on a failed
             // call.
             var __retVal = Interop.ConvertString(CoreRT_TimeZoneOffset_toCoreString(this, &__error));
-            InteropTrace.Log.EndNativeCall(__token, IntPtr.Zero, __error);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __error);
             GC.KeepAlive(this);
             Interop.CheckError(__error, true, default(GCHandle));
             return __retVal!;

@@ -41,9 +41,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected sealed unsafe override void PrivateDestroyHandle(nint* errorInfoHandle)
         {
-            var __token = InteropTrace.Log.BeginNativeCall("CoreRT_TimestampOffset_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TimestampOffset_destroy", Handle);
             CoreRT_TimestampOffset_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(__token, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -84,9 +84,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreTimestampOffset(CoreDateOnly dateOnly, CoreTimeOnly timeOnly, CoreTimeZoneOffset timeZoneOffset) : this(IntPtr.Zero)
         {
             nint __error;
-            var __token = InteropTrace.Log.BeginNativeCall("CoreRT_TimestampOffset_createWithDateOnlyTimeOnlyAndOffset", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TimestampOffset_createWithDateOnlyTimeOnlyAndOffset", IntPtr.Zero);
             var __retVal = CoreRT_TimestampOffset_createWithDateOnlyTimeOnlyAndOffset(dateOnly, timeOnly, timeZoneOffset, &__error);
-            InteropTrace.Log.EndNativeCall(__token, __retVal, __error);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, __error);
             // Keeps the argument wrappers reachable until the native call has returned, so
             // collection cannot release their handles mid-call.
             GC.KeepAlive(dateOnly);
@@ -104,9 +104,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreTimestampOffset(CoreDateTime dateTime, CoreTimeZoneOffset timeZoneOffset) : this(IntPtr.Zero)
         {
             nint __error;
-            var __token = InteropTrace.Log.BeginNativeCall("CoreRT_TimestampOffset_createWithDateTimeAndOffset", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TimestampOffset_createWithDateTimeAndOffset", IntPtr.Zero);
             var __retVal = CoreRT_TimestampOffset_createWithDateTimeAndOffset(dateTime, timeZoneOffset, &__error);
-            InteropTrace.Log.EndNativeCall(__token, __retVal, __error);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, __error);
             GC.KeepAlive(dateTime);
             GC.KeepAlive(timeZoneOffset);
             SetHandle(__retVal);
@@ -121,9 +121,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreTimestampOffset(string timestampString) : this(IntPtr.Zero)
         {
             nint __error;
-            var __token = InteropTrace.Log.BeginNativeCall("CoreRT_TimestampOffset_createWithString", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TimestampOffset_createWithString", IntPtr.Zero);
             var __retVal = CoreRT_TimestampOffset_createWithString(Interop.PassStringToCore(timestampString), &__error);
-            InteropTrace.Log.EndNativeCall(__token, __retVal, __error);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, __error);
             SetHandle(__retVal);
             if (__error != IntPtr.Zero) { Dispose(); }
             Interop.CheckError(__error, true, default(GCHandle));
@@ -138,9 +138,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __error;
-                var __token = InteropTrace.Log.BeginNativeCall("CoreRT_TimestampOffset_getDateOnly", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TimestampOffset_getDateOnly", Handle);
                 var __retVal = CoreRT_TimestampOffset_getDateOnly(this, &__error);
-                InteropTrace.Log.EndNativeCall(__token, __retVal, __error);
+                InteropTrace.Log.EndNativeCall(callId, __retVal, __error);
                 // The returned handle is wrapped before the error check, so it has an owner even
                 // when the check does not return normally.
                 var __result = CoreDateOnly.PrivateCreateFromHandle(__retVal);
@@ -160,9 +160,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __error;
-                var __token = InteropTrace.Log.BeginNativeCall("CoreRT_TimestampOffset_getDateTime", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TimestampOffset_getDateTime", Handle);
                 var __retVal = CoreRT_TimestampOffset_getDateTime(this, &__error);
-                InteropTrace.Log.EndNativeCall(__token, __retVal, __error);
+                InteropTrace.Log.EndNativeCall(callId, __retVal, __error);
                 var __result = CoreDateTime.PrivateCreateFromHandle(__retVal);
                 GC.KeepAlive(this);
                 Interop.CheckError(__error, true, default(GCHandle));
@@ -175,9 +175,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __error;
-                var __token = InteropTrace.Log.BeginNativeCall("CoreRT_TimestampOffset_getTimeOnly", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TimestampOffset_getTimeOnly", Handle);
                 var __retVal = CoreRT_TimestampOffset_getTimeOnly(this, &__error);
-                InteropTrace.Log.EndNativeCall(__token, __retVal, __error);
+                InteropTrace.Log.EndNativeCall(callId, __retVal, __error);
                 var __result = CoreTimeOnly.PrivateCreateFromHandle(__retVal);
                 GC.KeepAlive(this);
                 Interop.CheckError(__error, true, default(GCHandle));
@@ -190,9 +190,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __error;
-                var __token = InteropTrace.Log.BeginNativeCall("CoreRT_TimestampOffset_getTimeZoneOffset", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TimestampOffset_getTimeZoneOffset", Handle);
                 var __retVal = CoreRT_TimestampOffset_getTimeZoneOffset(this, &__error);
-                InteropTrace.Log.EndNativeCall(__token, __retVal, __error);
+                InteropTrace.Log.EndNativeCall(callId, __retVal, __error);
                 var __result = CoreTimeZoneOffset.PrivateCreateFromHandle(__retVal);
                 GC.KeepAlive(this);
                 Interop.CheckError(__error, true, default(GCHandle));
@@ -207,10 +207,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         internal unsafe long Hash()
         {
             nint __error;
-            var __token = InteropTrace.Log.BeginNativeCall("CoreRT_TimestampOffset_hash", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TimestampOffset_hash", Handle);
             var __retVal = CoreRT_TimestampOffset_hash(this, &__error);
             // The trace gets zero because the result is a number, not a handle.
-            InteropTrace.Log.EndNativeCall(__token, IntPtr.Zero, __error);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __error);
             GC.KeepAlive(this);
             Interop.CheckError(__error, true, default(GCHandle));
             return __retVal;
@@ -219,10 +219,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe bool IsEqual(CoreTimestampOffset other)
         {
             nint __error;
-            var __token = InteropTrace.Log.BeginNativeCall("CoreRT_TimestampOffset_isEqual", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TimestampOffset_isEqual", Handle);
             // Any nonzero sbyte from native code counts as true, not only 1.
             var __retVal = CoreRT_TimestampOffset_isEqual(this, other, &__error) != 0;
-            InteropTrace.Log.EndNativeCall(__token, IntPtr.Zero, __error);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __error);
             GC.KeepAlive(this);
             GC.KeepAlive(other);
             Interop.CheckError(__error, true, default(GCHandle));
@@ -232,11 +232,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe string ToCoreString()
         {
             nint __error;
-            var __token = InteropTrace.Log.BeginNativeCall("CoreRT_TimestampOffset_toCoreString", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TimestampOffset_toCoreString", Handle);
             // The native string is converted before the error check, so the conversion runs even
             // when the call failed.
             var __retVal = Interop.ConvertString(CoreRT_TimestampOffset_toCoreString(this, &__error));
-            InteropTrace.Log.EndNativeCall(__token, IntPtr.Zero, __error);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __error);
             GC.KeepAlive(this);
             Interop.CheckError(__error, true, default(GCHandle));
             return __retVal!;

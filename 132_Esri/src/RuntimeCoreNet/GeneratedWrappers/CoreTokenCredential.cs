@@ -117,9 +117,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
       get 
       {
         IntPtr __errorInfoHandle = IntPtr.Zero;
-        long __coreNetTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_TokenCredential_getTokenExpirationInterval", this.Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TokenCredential_getTokenExpirationInterval", this.Handle);
       int __result = CoreRT_TokenCredential_getTokenExpirationInterval((CoreWrapperBase)this, out __errorInfoHandle);
-      InteropTrace.Log.EndNativeCall(__coreNetTraceId, IntPtr.Zero, __errorInfoHandle);
+      InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
       // Keeps this wrapper reachable until the native call has returned, so collection cannot
       // release the handle while the call still uses it.
       GC.KeepAlive(this);
@@ -147,12 +147,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
     public static unsafe CoreTask CreateAsync(string url, string username, string password, int tokenExpirationInterval)
     {
         IntPtr __errorInfoHandle = IntPtr.Zero;
-        long __coreNetTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_TokenCredential_createAsync", IntPtr.Zero);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TokenCredential_createAsync", IntPtr.Zero);
 
         // Strings go to the core as byte pointers. The interval is passed unchanged with no range
         // check here, so zero or negative values reach the core as given.
         var __result = CoreRT_TokenCredential_createAsync(Interop.PassStringToCore(url), Interop.PassStringToCore(username), Interop.PassStringToCore(password), tokenExpirationInterval, &__errorInfoHandle);
-        InteropTrace.Log.EndNativeCall(__coreNetTraceId, __result, __errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, __result, __errorInfoHandle);
         // The task handle is wrapped before the error check. A zero handle from the core gives a
         // null task.
         var __result2 = CoreTask.PrivateCreateFromHandle(__result);
@@ -172,10 +172,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
     public static unsafe CoreTask CreateNetworkSecuredAsync(string url, string username, int tokenExpirationInterval)
     {
         IntPtr __errorInfoHandle = IntPtr.Zero;
-        long __coreNetTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_TokenCredential_createNetworkSecuredAsync", IntPtr.Zero);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TokenCredential_createNetworkSecuredAsync", IntPtr.Zero);
 
         var __result = CoreRT_TokenCredential_createNetworkSecuredAsync(Interop.PassStringToCore(url), Interop.PassStringToCore(username), tokenExpirationInterval, &__errorInfoHandle);
-        InteropTrace.Log.EndNativeCall(__coreNetTraceId, __result, __errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, __result, __errorInfoHandle);
         var __result2 = CoreTask.PrivateCreateFromHandle(__result);
         Interop.CheckError(__errorInfoHandle);
         return __result2;
@@ -194,10 +194,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
     public static unsafe CoreTask CreateWithChallengeAsync(CoreArcGISAuthenticationChallenge challenge, string username, string password, int tokenExpirationInterval)
     {
         IntPtr __errorInfoHandle = IntPtr.Zero;
-        long __coreNetTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_TokenCredential_createWithChallengeAsync", IntPtr.Zero);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TokenCredential_createWithChallengeAsync", IntPtr.Zero);
 
         var __result = CoreRT_TokenCredential_createWithChallengeAsync((CoreWrapperBase) challenge, Interop.PassStringToCore(username), Interop.PassStringToCore(password), tokenExpirationInterval, &__errorInfoHandle);
-        InteropTrace.Log.EndNativeCall(__coreNetTraceId, __result, __errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, __result, __errorInfoHandle);
         var __result2 = CoreTask.PrivateCreateFromHandle(__result);
         // Only the challenge's handle crosses to the core, so the challenge must stay reachable
         // until the native call has returned.
@@ -213,14 +213,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
     public unsafe CoreTask GetTokenInfoAsync()
     {
         IntPtr __errorInfoHandle = IntPtr.Zero;
-        long __coreNetTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_TokenCredential_getTokenInfoAsync", this.Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TokenCredential_getTokenInfoAsync", this.Handle);
 
         // A normal, unpinned handle roots this wrapper while the returned task runs, so the
         // credential cannot be collected before the task finishes.
         var thisHandle = GCHandle.Alloc(this);
 
         var __result = CoreRT_TokenCredential_getTokenInfoAsync((CoreWrapperBase) this, out __errorInfoHandle);
-        InteropTrace.Log.EndNativeCall(__coreNetTraceId, __result, __errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, __result, __errorInfoHandle);
         CoreTask  __result2 = CoreTask.PrivateCreateFromHandle(__result);
         
         if (__result2 != null)

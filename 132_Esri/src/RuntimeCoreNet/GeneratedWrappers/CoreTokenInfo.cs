@@ -21,9 +21,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
     /// </summary>
     protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
     {
-      long __coreNetTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_TokenInfo_destroy", Handle);
+      long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TokenInfo_destroy", Handle);
       CoreRT_TokenInfo_destroy((CoreWrapperBase) this, errorInfoHandle);
-      InteropTrace.Log.HandleDestroyed(__coreNetTraceId, Handle);
+      InteropTrace.Log.HandleDestroyed(callId, Handle);
     }
 
     /// <summary>
@@ -101,11 +101,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
     {
      IntPtr __errorInfoHandle = IntPtr.Zero;
-     long __coreNetTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_TokenInfo_create", IntPtr.Zero);
+     long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TokenInfo_create", IntPtr.Zero);
 
         // true is sent as 1 and false as 0.
         var __result = CoreRT_TokenInfo_create(Interop.PassStringToCore(accessToken), (CoreWrapperBase) expirationDate, isSslRequired ? (sbyte) 1 : (sbyte) 0, &__errorInfoHandle);
-      InteropTrace.Log.EndNativeCall(__coreNetTraceId, __result, __errorInfoHandle);
+      InteropTrace.Log.EndNativeCall(callId, __result, __errorInfoHandle);
       // Only the date's handle crosses to the core, so the date must stay reachable until the call
       // returns.
       GC.KeepAlive(expirationDate);
@@ -133,10 +133,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
       get 
       {
         IntPtr __errorInfoHandle = IntPtr.Zero;
-        long __coreNetTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_TokenInfo_getAccessToken", this.Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TokenInfo_getAccessToken", this.Handle);
       // The native string is converted to a managed string before the trace closes.
       string __result =  Interop.ConvertString(CoreRT_TokenInfo_getAccessToken((CoreWrapperBase)this, out __errorInfoHandle));
-      InteropTrace.Log.EndNativeCall(__coreNetTraceId, IntPtr.Zero, __errorInfoHandle);
+      InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
       GC.KeepAlive(this);
       Interop.CheckError(__errorInfoHandle);
       return __result;
@@ -148,9 +148,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
       get 
       {
         IntPtr __errorInfoHandle = IntPtr.Zero;
-        long __coreNetTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_TokenInfo_getExpirationDate", this.Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TokenInfo_getExpirationDate", this.Handle);
       var __result = CoreRT_TokenInfo_getExpirationDate((CoreWrapperBase)this, out __errorInfoHandle);
-      InteropTrace.Log.EndNativeCall(__coreNetTraceId, __result, __errorInfoHandle);
+      InteropTrace.Log.EndNativeCall(callId, __result, __errorInfoHandle);
       var __result2 = CoreDateTime.PrivateCreateFromHandle(__result);
       GC.KeepAlive(this);
       Interop.CheckError(__errorInfoHandle);
@@ -163,10 +163,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
       get 
       {
         IntPtr __errorInfoHandle = IntPtr.Zero;
-        long __coreNetTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_TokenInfo_getIsSSLRequired", this.Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TokenInfo_getIsSSLRequired", this.Handle);
       // Any nonzero byte reads as true.
       bool __result = CoreRT_TokenInfo_getIsSSLRequired((CoreWrapperBase)this, out __errorInfoHandle) != 0;
-      InteropTrace.Log.EndNativeCall(__coreNetTraceId, IntPtr.Zero, __errorInfoHandle);
+      InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
       GC.KeepAlive(this);
       Interop.CheckError(__errorInfoHandle);
       return __result;
@@ -184,12 +184,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
     public unsafe long Hash()
     {
         IntPtr __errorInfoHandle = IntPtr.Zero;
-        long __coreNetTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_TokenInfo_hash", this.Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TokenInfo_hash", this.Handle);
 
         // Computed by the core from the object's properties, so two distinct wrappers over equal
         // token info give equal values.
         var __result = CoreRT_TokenInfo_hash((CoreWrapperBase)this, out __errorInfoHandle);
-        InteropTrace.Log.EndNativeCall(__coreNetTraceId, IntPtr.Zero, __errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
         GC.KeepAlive(this);
         Interop.CheckError(__errorInfoHandle);
         return __result;
@@ -203,12 +203,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
     public unsafe bool IsEqual(CoreTokenInfo other)
     {
         IntPtr __errorInfoHandle = IntPtr.Zero;
-        long __coreNetTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_TokenInfo_isEqual", this.Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TokenInfo_isEqual", this.Handle);
 
         // The comparison is done by the core. Both wrappers are kept alive past the call because
         // only their handles cross over.
         var __result = CoreRT_TokenInfo_isEqual((CoreWrapperBase)this, (CoreWrapperBase) other, out __errorInfoHandle) != 0;
-        InteropTrace.Log.EndNativeCall(__coreNetTraceId, IntPtr.Zero, __errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
         GC.KeepAlive(this);
         GC.KeepAlive(other);
         Interop.CheckError(__errorInfoHandle);
@@ -221,10 +221,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
     internal unsafe bool IsExpired()
     {
         IntPtr __errorInfoHandle = IntPtr.Zero;
-        long __coreNetTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_TokenInfo_isExpired", this.Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TokenInfo_isExpired", this.Handle);
 
         var __result = CoreRT_TokenInfo_isExpired((CoreWrapperBase)this, out __errorInfoHandle) != 0;
-        InteropTrace.Log.EndNativeCall(__coreNetTraceId, IntPtr.Zero, __errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
         GC.KeepAlive(this);
         Interop.CheckError(__errorInfoHandle);
         return __result;

@@ -22,9 +22,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
     /// </summary>
     protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
     {
-      long __coreNetTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackDisplayProperties_destroy", Handle);
+      long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackDisplayProperties_destroy", Handle);
       CoreRT_TrackDisplayProperties_destroy((CoreWrapperBase) this, errorInfoHandle);
-      InteropTrace.Log.HandleDestroyed(__coreNetTraceId, Handle);
+      InteropTrace.Log.HandleDestroyed(callId, Handle);
     }
 
     /// <summary>
@@ -107,9 +107,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
       get 
       {
         IntPtr __errorInfoHandle = IntPtr.Zero;
-        long __coreNetTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackDisplayProperties_getMaximumDuration", this.Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackDisplayProperties_getMaximumDuration", this.Handle);
       double __result = CoreRT_TrackDisplayProperties_getMaximumDuration((CoreWrapperBase)this, out __errorInfoHandle);
-      InteropTrace.Log.EndNativeCall(__coreNetTraceId, IntPtr.Zero, __errorInfoHandle);
+      InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
       GC.KeepAlive(this);
       Interop.CheckError(__errorInfoHandle);
       return __result;
@@ -117,11 +117,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
       set 
       {
         IntPtr __errorInfoHandle = IntPtr.Zero;
-        long __coreNetTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackDisplayProperties_setMaximumDuration", this.Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackDisplayProperties_setMaximumDuration", this.Handle);
       // The value is passed as given, with no range check here. Any rejection comes back only
       // through the error check below.
       CoreRT_TrackDisplayProperties_setMaximumDuration((CoreWrapperBase)this, value, out __errorInfoHandle);
-      InteropTrace.Log.EndNativeCall(__coreNetTraceId, IntPtr.Zero, __errorInfoHandle);
+      InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
       GC.KeepAlive(this);
       // Checked last, so the trace is closed and the wrapper kept alive even when the check
       // throws.
@@ -134,9 +134,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
       get 
       {
         IntPtr __errorInfoHandle = IntPtr.Zero;
-        long __coreNetTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackDisplayProperties_getMaximumObservations", this.Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackDisplayProperties_getMaximumObservations", this.Handle);
       int __result = CoreRT_TrackDisplayProperties_getMaximumObservations((CoreWrapperBase)this, out __errorInfoHandle);
-      InteropTrace.Log.EndNativeCall(__coreNetTraceId, IntPtr.Zero, __errorInfoHandle);
+      InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
       GC.KeepAlive(this);
       Interop.CheckError(__errorInfoHandle);
       return __result;
@@ -144,11 +144,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
       set 
       {
         IntPtr __errorInfoHandle = IntPtr.Zero;
-        long __coreNetTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackDisplayProperties_setMaximumObservations", this.Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackDisplayProperties_setMaximumObservations", this.Handle);
       // No managed range check: zero or negative counts reach the core as given, and any rejection
       // surfaces through the error check.
       CoreRT_TrackDisplayProperties_setMaximumObservations((CoreWrapperBase)this, value, out __errorInfoHandle);
-      InteropTrace.Log.EndNativeCall(__coreNetTraceId, IntPtr.Zero, __errorInfoHandle);
+      InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
       GC.KeepAlive(this);
       Interop.CheckError(__errorInfoHandle);
       }
@@ -159,9 +159,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
       get 
       {
         IntPtr __errorInfoHandle = IntPtr.Zero;
-        long __coreNetTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackDisplayProperties_getPreviousObservationRenderer", this.Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackDisplayProperties_getPreviousObservationRenderer", this.Handle);
       var __result = CoreRT_TrackDisplayProperties_getPreviousObservationRenderer((CoreWrapperBase)this, out __errorInfoHandle);
-      InteropTrace.Log.EndNativeCall(__coreNetTraceId, __result, __errorInfoHandle);
+      InteropTrace.Log.EndNativeCall(callId, __result, __errorInfoHandle);
       // Each read builds its wrapper from a fresh native call, so whether two reads return the
       // same object depends on CoreRenderer's own creation logic.
       var __result2 = CoreRenderer.PrivateCreateFromHandle(__result);
@@ -172,10 +172,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
       set 
       {
         IntPtr __errorInfoHandle = IntPtr.Zero;
-        long __coreNetTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackDisplayProperties_setPreviousObservationRenderer", this.Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackDisplayProperties_setPreviousObservationRenderer", this.Handle);
       // Only the renderer's handle crosses to the core.
       CoreRT_TrackDisplayProperties_setPreviousObservationRenderer((CoreWrapperBase)this, (CoreWrapperBase) value, out __errorInfoHandle);
-      InteropTrace.Log.EndNativeCall(__coreNetTraceId, IntPtr.Zero, __errorInfoHandle);
+      InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
       GC.KeepAlive(this);
       // Keeps the renderer reachable until the native setter has returned, since the core was
       // handed only its handle.
@@ -189,9 +189,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
       get 
       {
         IntPtr __errorInfoHandle = IntPtr.Zero;
-        long __coreNetTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackDisplayProperties_getShowPreviousObservations", this.Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackDisplayProperties_getShowPreviousObservations", this.Handle);
       bool __result = CoreRT_TrackDisplayProperties_getShowPreviousObservations((CoreWrapperBase)this, out __errorInfoHandle) != 0;
-      InteropTrace.Log.EndNativeCall(__coreNetTraceId, IntPtr.Zero, __errorInfoHandle);
+      InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
       GC.KeepAlive(this);
       Interop.CheckError(__errorInfoHandle);
       return __result;
@@ -199,10 +199,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
       set 
       {
         IntPtr __errorInfoHandle = IntPtr.Zero;
-        long __coreNetTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackDisplayProperties_setShowPreviousObservations", this.Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackDisplayProperties_setShowPreviousObservations", this.Handle);
       // true is sent as 1 and false as 0. The getter reads any nonzero byte as true.
       CoreRT_TrackDisplayProperties_setShowPreviousObservations((CoreWrapperBase)this, value ? (sbyte) 1 : (sbyte) 0, out __errorInfoHandle);
-      InteropTrace.Log.EndNativeCall(__coreNetTraceId, IntPtr.Zero, __errorInfoHandle);
+      InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
       GC.KeepAlive(this);
       Interop.CheckError(__errorInfoHandle);
       }
@@ -213,9 +213,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
       get 
       {
         IntPtr __errorInfoHandle = IntPtr.Zero;
-        long __coreNetTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackDisplayProperties_getShowTrackLine", this.Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackDisplayProperties_getShowTrackLine", this.Handle);
       bool __result = CoreRT_TrackDisplayProperties_getShowTrackLine((CoreWrapperBase)this, out __errorInfoHandle) != 0;
-      InteropTrace.Log.EndNativeCall(__coreNetTraceId, IntPtr.Zero, __errorInfoHandle);
+      InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
       GC.KeepAlive(this);
       Interop.CheckError(__errorInfoHandle);
       return __result;
@@ -223,10 +223,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
       set 
       {
         IntPtr __errorInfoHandle = IntPtr.Zero;
-        long __coreNetTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackDisplayProperties_setShowTrackLine", this.Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackDisplayProperties_setShowTrackLine", this.Handle);
       // true is sent as 1 and false as 0. The getter reads any nonzero byte as true.
       CoreRT_TrackDisplayProperties_setShowTrackLine((CoreWrapperBase)this, value ? (sbyte) 1 : (sbyte) 0, out __errorInfoHandle);
-      InteropTrace.Log.EndNativeCall(__coreNetTraceId, IntPtr.Zero, __errorInfoHandle);
+      InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
       GC.KeepAlive(this);
       Interop.CheckError(__errorInfoHandle);
       }
@@ -237,9 +237,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
       get 
       {
         IntPtr __errorInfoHandle = IntPtr.Zero;
-        long __coreNetTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackDisplayProperties_getTrackLineRenderer", this.Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackDisplayProperties_getTrackLineRenderer", this.Handle);
       var __result = CoreRT_TrackDisplayProperties_getTrackLineRenderer((CoreWrapperBase)this, out __errorInfoHandle);
-      InteropTrace.Log.EndNativeCall(__coreNetTraceId, __result, __errorInfoHandle);
+      InteropTrace.Log.EndNativeCall(callId, __result, __errorInfoHandle);
       var __result2 = CoreRenderer.PrivateCreateFromHandle(__result);
       GC.KeepAlive(this);
       Interop.CheckError(__errorInfoHandle);
@@ -248,9 +248,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
       set 
       {
         IntPtr __errorInfoHandle = IntPtr.Zero;
-        long __coreNetTraceId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackDisplayProperties_setTrackLineRenderer", this.Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackDisplayProperties_setTrackLineRenderer", this.Handle);
       CoreRT_TrackDisplayProperties_setTrackLineRenderer((CoreWrapperBase)this, (CoreWrapperBase) value, out __errorInfoHandle);
-      InteropTrace.Log.EndNativeCall(__coreNetTraceId, IntPtr.Zero, __errorInfoHandle);
+      InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
       GC.KeepAlive(this);
       // Keeps the renderer reachable until the native setter has returned, since only its handle
       // was passed.

@@ -59,9 +59,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// <inheritdoc/>
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            long handleDestroyedLogId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingDistance_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingDistance_destroy", Handle);
             CoreRT_TrackingDistance_destroy(Handle, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(handleDestroyedLogId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <inheritdoc/>
@@ -101,9 +101,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr outErrorHandle;
                 string returnValue;
-                long logId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingDistance_getDisplayText", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingDistance_getDisplayText", Handle);
                 returnValue = Interop.ConvertString(CoreRT_TrackingDistance_getDisplayText(Handle, &outErrorHandle));
-                InteropTrace.Log.EndNativeCall(logId, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
                 return returnValue;
@@ -121,9 +121,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr outErrorHandle;
                 CoreLinearUnit returnValue;
-                long logId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingDistance_getDisplayTextUnits", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingDistance_getDisplayTextUnits", Handle);
                 IntPtr ptr = CoreRT_TrackingDistance_getDisplayTextUnits(Handle, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logId, ptr, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, ptr, outErrorHandle);
                 returnValue = CoreLinearUnit.PrivateCreateFromHandle(ptr);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
@@ -142,9 +142,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr outErrorHandle;
                 double returnValue;
-                long logId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingDistance_getDistance", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingDistance_getDistance", Handle);
                 returnValue = CoreRT_TrackingDistance_getDistance(Handle, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logId, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
                 return returnValue;

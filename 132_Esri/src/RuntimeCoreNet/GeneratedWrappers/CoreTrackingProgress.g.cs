@@ -68,9 +68,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// <inheritdoc/>
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            long handleDestroyedLogId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingProgress_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingProgress_destroy", Handle);
             CoreRT_TrackingProgress_destroy(Handle, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(handleDestroyedLogId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <inheritdoc/>
@@ -108,9 +108,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr outErrorHandle;
                 CoreTrackingDistance returnValue;
-                long logId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingProgress_getRemainingDistance", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingProgress_getRemainingDistance", Handle);
                 IntPtr ptr = CoreRT_TrackingProgress_getRemainingDistance(Handle, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logId, ptr, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, ptr, outErrorHandle);
                 returnValue = CoreTrackingDistance.PrivateCreateFromHandle(ptr);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
@@ -127,9 +127,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr outErrorHandle;
                 CorePolyline returnValue;
-                long logId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingProgress_getRemainingGeometry", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingProgress_getRemainingGeometry", Handle);
                 IntPtr ptr = CoreRT_TrackingProgress_getRemainingGeometry(Handle, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logId, ptr, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, ptr, outErrorHandle);
                 returnValue = CorePolyline.PrivateCreateFromHandle(ptr);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
@@ -146,9 +146,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr outErrorHandle;
                 double returnValue;
-                long logId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingProgress_getRemainingTime", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingProgress_getRemainingTime", Handle);
                 returnValue = CoreRT_TrackingProgress_getRemainingTime(Handle, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logId, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
                 return returnValue;
@@ -164,9 +164,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr outErrorHandle;
                 CorePolyline returnValue;
-                long logId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingProgress_getTraversedGeometry", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingProgress_getTraversedGeometry", Handle);
                 IntPtr ptr = CoreRT_TrackingProgress_getTraversedGeometry(Handle, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logId, ptr, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, ptr, outErrorHandle);
                 returnValue = CorePolyline.PrivateCreateFromHandle(ptr);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);

@@ -264,9 +264,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 // Destroy native object from handle sense we do not need it.
                 IntPtr outErrorHandle;
-                long handleDestroyedLogId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingStatus_destroy", handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingStatus_destroy", handle);
                 CoreRT_TrackingStatus_destroy(handle, &outErrorHandle);
-                InteropTrace.Log.HandleDestroyed(handleDestroyedLogId, handle);
+                InteropTrace.Log.HandleDestroyed(callId, handle);
                 Interop.CheckError(outErrorHandle);
                 return result; // Return a valid instance
             }
@@ -307,9 +307,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static unsafe long GetCoreInstanceId(IntPtr handle)
         {
             IntPtr outErrorHandle;
-            long handleCreatedLogId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingStatus_getInstanceId", handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingStatus_getInstanceId", handle);
             var result = CoreRT_TrackingStatus_getInstanceId(handle, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(handleCreatedLogId, IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
             Interop.CheckError(outErrorHandle);
             return result;
         }
@@ -324,9 +324,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                     _instanceOwner = null;
                 }
                 _referenceTable.UnregisterInstance(InstanceId);
-                long handleDestroyedLogId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingStatus_destroy", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingStatus_destroy", Handle);
                 CoreRT_TrackingStatus_destroy(Handle, errorInfoHandle);
-                InteropTrace.Log.HandleDestroyed(handleDestroyedLogId, Handle);
+                InteropTrace.Log.HandleDestroyed(callId, Handle);
                 SetHandle(IntPtr.Zero);
             }
             else
@@ -372,9 +372,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr outErrorHandle;
                 bool returnValue;
-                long logId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingStatus_getApproachingFinalDestination", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingStatus_getApproachingFinalDestination", Handle);
                 returnValue = CoreRT_TrackingStatus_getApproachingFinalDestination(Handle, &outErrorHandle) != 0;
-                InteropTrace.Log.EndNativeCall(logId, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
                 return returnValue;
@@ -390,9 +390,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr outErrorHandle;
                 int returnValue;
-                long logId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingStatus_getCurrentManeuverIndex", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingStatus_getCurrentManeuverIndex", Handle);
                 returnValue = CoreRT_TrackingStatus_getCurrentManeuverIndex(Handle, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logId, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
                 return returnValue;
@@ -408,9 +408,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr outErrorHandle;
                 CoreTrackingProgress returnValue;
-                long logId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingStatus_getDestinationProgress", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingStatus_getDestinationProgress", Handle);
                 IntPtr ptr = CoreRT_TrackingStatus_getDestinationProgress(Handle, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logId, ptr, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, ptr, outErrorHandle);
                 returnValue = CoreTrackingProgress.PrivateCreateFromHandle(ptr);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
@@ -427,9 +427,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr outErrorHandle;
                 CoreDestinationStatus returnValue;
-                long logId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingStatus_getDestinationStatus", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingStatus_getDestinationStatus", Handle);
                 returnValue = CoreRT_TrackingStatus_getDestinationStatus(Handle, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logId, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
                 return returnValue;
@@ -445,9 +445,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr outErrorHandle;
                 CoreLocation returnValue;
-                long logId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingStatus_getDisplayLocation", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingStatus_getDisplayLocation", Handle);
                 IntPtr ptr = CoreRT_TrackingStatus_getDisplayLocation(Handle, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logId, ptr, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, ptr, outErrorHandle);
                 returnValue = CoreLocation.PrivateCreateFromHandle(ptr);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
@@ -469,9 +469,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr outErrorHandle;
                 bool returnValue;
-                long logId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingStatus_getIsOnRoute", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingStatus_getIsOnRoute", Handle);
                 returnValue = CoreRT_TrackingStatus_getIsOnRoute(Handle, &outErrorHandle) != 0;
-                InteropTrace.Log.EndNativeCall(logId, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
                 return returnValue;
@@ -487,9 +487,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr outErrorHandle;
                 bool returnValue;
-                long logId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingStatus_getIsRouteCalculating", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingStatus_getIsRouteCalculating", Handle);
                 returnValue = CoreRT_TrackingStatus_getIsRouteCalculating(Handle, &outErrorHandle) != 0;
-                InteropTrace.Log.EndNativeCall(logId, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
                 return returnValue;
@@ -505,9 +505,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr outErrorHandle;
                 CoreLocation returnValue;
-                long logId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingStatus_getLocationOnRoute", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingStatus_getLocationOnRoute", Handle);
                 IntPtr ptr = CoreRT_TrackingStatus_getLocationOnRoute(Handle, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logId, ptr, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, ptr, outErrorHandle);
                 returnValue = CoreLocation.PrivateCreateFromHandle(ptr);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
@@ -524,9 +524,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr outErrorHandle;
                 CoreTrackingProgress returnValue;
-                long logId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingStatus_getManeuverProgress", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingStatus_getManeuverProgress", Handle);
                 IntPtr ptr = CoreRT_TrackingStatus_getManeuverProgress(Handle, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logId, ptr, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, ptr, outErrorHandle);
                 returnValue = CoreTrackingProgress.PrivateCreateFromHandle(ptr);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
@@ -543,9 +543,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr outErrorHandle;
                 int returnValue;
-                long logId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingStatus_getRemainingDestinationCount", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingStatus_getRemainingDestinationCount", Handle);
                 returnValue = CoreRT_TrackingStatus_getRemainingDestinationCount(Handle, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logId, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
                 return returnValue;
@@ -561,9 +561,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr outErrorHandle;
                 CoreTrackingProgress returnValue;
-                long logId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingStatus_getRouteProgress", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingStatus_getRouteProgress", Handle);
                 IntPtr ptr = CoreRT_TrackingStatus_getRouteProgress(Handle, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logId, ptr, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, ptr, outErrorHandle);
                 returnValue = CoreTrackingProgress.PrivateCreateFromHandle(ptr);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
@@ -580,9 +580,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr outErrorHandle;
                 CoreRouteResult returnValue;
-                long logId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingStatus_getRouteResult", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingStatus_getRouteResult", Handle);
                 IntPtr ptr = CoreRT_TrackingStatus_getRouteResult(Handle, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logId, ptr, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, ptr, outErrorHandle);
                 returnValue = CoreRouteResult.PrivateCreateFromHandle(ptr);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
@@ -599,9 +599,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr outErrorHandle;
                 CoreArray returnValue;
-                long logId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingStatus_getStopIndexesAtNextDestination", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingStatus_getStopIndexesAtNextDestination", Handle);
                 IntPtr ptr = CoreRT_TrackingStatus_getStopIndexesAtNextDestination(Handle, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(logId, ptr, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, ptr, outErrorHandle);
                 returnValue = CoreArray.PrivateCreateFromHandle(ptr);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);

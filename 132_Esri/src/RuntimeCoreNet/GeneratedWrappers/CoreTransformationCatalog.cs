@@ -54,23 +54,23 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // The native call writes this through its address, and it is read only after the
                 // call returns.
                 IntPtr exceptionHandle;
-                long __traceOp = InteropTrace.Log.BeginNativeCall("CoreRT_TransformationCatalog_getProjectionEngineDirectory", IntPtr.Zero);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TransformationCatalog_getProjectionEngineDirectory", IntPtr.Zero);
                 var __result_native = CoreRT_TransformationCatalog_getProjectionEngineDirectory(&exceptionHandle);
                 var __result_netPtr = Interop.ConvertString(__result_native);
                 // The trace gets IntPtr.Zero as its result because this call returns a string, not
                 // a handle.
-                InteropTrace.Log.EndNativeCall(__traceOp, IntPtr.Zero, exceptionHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, exceptionHandle);
                 Interop.CheckError(exceptionHandle, true);
                 return __result_netPtr;
             }
             set
             {
                 IntPtr exceptionHandle;
-                long __traceOp2 = InteropTrace.Log.BeginNativeCall("CoreRT_TransformationCatalog_setProjectionEngineDirectory", IntPtr.Zero);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TransformationCatalog_setProjectionEngineDirectory", IntPtr.Zero);
                 // The managed string goes through PassStringToCore to get the byte pointer that
                 // the native setter takes.
                 CoreRT_TransformationCatalog_setProjectionEngineDirectory(Interop.PassStringToCore(value), &exceptionHandle);
-                InteropTrace.Log.EndNativeCall(__traceOp2, IntPtr.Zero, exceptionHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, exceptionHandle);
                 Interop.CheckError(exceptionHandle, true);
             }
         }
@@ -82,11 +82,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreDatumTransformation GetTransformation(CoreSpatialReference inputSpatialReference, CoreSpatialReference outputSpatialReference)
         {
             IntPtr exceptionHandle;
-            long __traceOp3 = InteropTrace.Log.BeginNativeCall("CoreRT_TransformationCatalog_getTransformation", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TransformationCatalog_getTransformation", IntPtr.Zero);
             var __result_native = CoreRT_TransformationCatalog_getTransformation((IntPtr)inputSpatialReference, (IntPtr)outputSpatialReference, &exceptionHandle);
             // The trace is closed before CheckError runs, so it is ended even when CheckError
             // raises the native error.
-            InteropTrace.Log.EndNativeCall(__traceOp3, __result_native, exceptionHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, exceptionHandle);
             var __result_netPtr = CoreDatumTransformation.PrivateCreateFromHandle(__result_native);
             // The arguments crossed as raw handles, so nothing keeps their managed wrappers
             // reachable during the native call. Without these calls the collector could reclaim a
@@ -103,9 +103,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreDatumTransformation GetTransformation(CoreSpatialReference inputSpatialReference, CoreSpatialReference outputSpatialReference, CoreEnvelope areaOfInterest)
         {
             IntPtr exceptionHandle;
-            long __traceOp4 = InteropTrace.Log.BeginNativeCall("CoreRT_TransformationCatalog_getTransformationWithAreaOfInterest", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TransformationCatalog_getTransformationWithAreaOfInterest", IntPtr.Zero);
             var __result_native = CoreRT_TransformationCatalog_getTransformationWithAreaOfInterest((IntPtr)inputSpatialReference, (IntPtr)outputSpatialReference, (IntPtr)areaOfInterest, &exceptionHandle);
-            InteropTrace.Log.EndNativeCall(__traceOp4, __result_native, exceptionHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, exceptionHandle);
             var __result_netPtr = CoreDatumTransformation.PrivateCreateFromHandle(__result_native);
             GC.KeepAlive(inputSpatialReference);
             GC.KeepAlive(outputSpatialReference);
@@ -122,12 +122,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreDatumTransformation GetTransformation(CoreSpatialReference inputSpatialReference, CoreSpatialReference outputSpatialReference, CoreEnvelope areaOfInterest, bool ignoreVertical)
         {
             IntPtr exceptionHandle;
-            long __traceOp5 = InteropTrace.Log.BeginNativeCall("CoreRT_TransformationCatalog_getTransformationWithAreaOfInterestAndIgnoreVertical", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TransformationCatalog_getTransformationWithAreaOfInterestAndIgnoreVertical", IntPtr.Zero);
             // The flag crosses as a single signed byte, 1 for true and 0 for false. A plain bool
             // parameter would be marshalled by P/Invoke as a four-byte value, which would not
             // match this entry point.
             var __result_native = CoreRT_TransformationCatalog_getTransformationWithAreaOfInterestAndIgnoreVertical((IntPtr)inputSpatialReference, (IntPtr)outputSpatialReference, (IntPtr)areaOfInterest, (sbyte)(ignoreVertical ? 1 : 0), &exceptionHandle);
-            InteropTrace.Log.EndNativeCall(__traceOp5, __result_native, exceptionHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, exceptionHandle);
             var __result_netPtr = CoreDatumTransformation.PrivateCreateFromHandle(__result_native);
             GC.KeepAlive(inputSpatialReference);
             GC.KeepAlive(outputSpatialReference);
@@ -143,9 +143,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreArray GetTransformationsBySuitability(CoreSpatialReference inputSpatialReference, CoreSpatialReference outputSpatialReference)
         {
             IntPtr exceptionHandle;
-            long __traceOp6 = InteropTrace.Log.BeginNativeCall("CoreRT_TransformationCatalog_getTransformationsBySuitability", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TransformationCatalog_getTransformationsBySuitability", IntPtr.Zero);
             var __result_native = CoreRT_TransformationCatalog_getTransformationsBySuitability((IntPtr)inputSpatialReference, (IntPtr)outputSpatialReference, &exceptionHandle);
-            InteropTrace.Log.EndNativeCall(__traceOp6, __result_native, exceptionHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, exceptionHandle);
             var __result_netPtr = CoreArray.PrivateCreateFromHandle(__result_native);
             GC.KeepAlive(inputSpatialReference);
             GC.KeepAlive(outputSpatialReference);
@@ -156,9 +156,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreArray GetTransformationsBySuitability(CoreSpatialReference inputSpatialReference, CoreSpatialReference outputSpatialReference, CoreEnvelope areaOfInterest)
         {
             IntPtr exceptionHandle;
-            long __traceOp7 = InteropTrace.Log.BeginNativeCall("CoreRT_TransformationCatalog_getTransformationsBySuitabilityWithAreaOfInterest", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TransformationCatalog_getTransformationsBySuitabilityWithAreaOfInterest", IntPtr.Zero);
             var __result_native = CoreRT_TransformationCatalog_getTransformationsBySuitabilityWithAreaOfInterest((IntPtr)inputSpatialReference, (IntPtr)outputSpatialReference, (IntPtr)areaOfInterest, &exceptionHandle);
-            InteropTrace.Log.EndNativeCall(__traceOp7, __result_native, exceptionHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, exceptionHandle);
             var __result_netPtr = CoreArray.PrivateCreateFromHandle(__result_native);
             GC.KeepAlive(inputSpatialReference);
             GC.KeepAlive(outputSpatialReference);
@@ -174,9 +174,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreArray GetTransformationsBySuitability(CoreSpatialReference inputSpatialReference, CoreSpatialReference outputSpatialReference, CoreEnvelope areaOfInterest, bool ignoreVertical)
         {
             IntPtr exceptionHandle;
-            long __traceOp8 = InteropTrace.Log.BeginNativeCall("CoreRT_TransformationCatalog_getTransformationsBySuitabilityWithAreaOfInterestAndIgnoreVertical", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TransformationCatalog_getTransformationsBySuitabilityWithAreaOfInterestAndIgnoreVertical", IntPtr.Zero);
             var __result_native = CoreRT_TransformationCatalog_getTransformationsBySuitabilityWithAreaOfInterestAndIgnoreVertical((IntPtr)inputSpatialReference, (IntPtr)outputSpatialReference, (IntPtr)areaOfInterest, (sbyte)(ignoreVertical ? 1 : 0), &exceptionHandle);
-            InteropTrace.Log.EndNativeCall(__traceOp8, __result_native, exceptionHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, exceptionHandle);
             var __result_netPtr = CoreArray.PrivateCreateFromHandle(__result_native);
             GC.KeepAlive(inputSpatialReference);
             GC.KeepAlive(outputSpatialReference);

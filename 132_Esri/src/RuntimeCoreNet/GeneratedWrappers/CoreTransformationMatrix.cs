@@ -53,9 +53,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         protected override void PrivateDestroyHandle(nint* errorInfoHandle)
         {
-            long runtimeCoreCallId = InteropTrace.Log.BeginNativeCall("CoreRT_TransformationMatrix_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TransformationMatrix_destroy", Handle);
             CoreRT_TransformationMatrix_destroy((nint)this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(runtimeCoreCallId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         protected override void DisposeCallbacks() { }

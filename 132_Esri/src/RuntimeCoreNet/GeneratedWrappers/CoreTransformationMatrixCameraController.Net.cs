@@ -86,11 +86,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr __result;
             IntPtr __errorHandle = IntPtr.Zero;
             {
-                long __itrace = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TransformationMatrixCameraController_create), IntPtr.Zero);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TransformationMatrixCameraController_create), IntPtr.Zero);
 
                 __result = CoreRT_TransformationMatrixCameraController_create(&__errorHandle);
 
-                InteropTrace.Log.EndNativeCall(__itrace, __result, __errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, __errorHandle);
             }
             // The result is stored before the error check so that the Dispose call below covers
             // it. this(IntPtr.Zero) left the wrapper without a handle until this point.
@@ -112,11 +112,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr __result;
             IntPtr __errorHandle = IntPtr.Zero;
             {
-                long __itrace = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TransformationMatrixCameraController_createWithOriginCamera), IntPtr.Zero);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TransformationMatrixCameraController_createWithOriginCamera), IntPtr.Zero);
 
                 __result = CoreRT_TransformationMatrixCameraController_createWithOriginCamera((IntPtr)originCamera, &__errorHandle);
 
-                InteropTrace.Log.EndNativeCall(__itrace, __result, __errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, __errorHandle);
             }
             // Keeps the camera wrapper reachable until the native call that received its raw
             // handle has returned. Without it, the camera could be collected in the middle of the
@@ -221,12 +221,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 double __result;
-                long __itrace = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TransformationMatrixCameraController_getClippingDistance), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TransformationMatrixCameraController_getClippingDistance), Handle);
                 IntPtr __errorHandle = IntPtr.Zero;
                 {
                     __result = CoreRT_TransformationMatrixCameraController_getClippingDistance((IntPtr)this, &__errorHandle);
                 }
-                InteropTrace.Log.EndNativeCall(__itrace, IntPtr.Zero, __errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorHandle);
                 // Keeps the wrapper, and with it its native handle, alive until the native
                 // function has returned. Every accessor below does the same after its call.
                 GC.KeepAlive(this);
@@ -238,12 +238,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             set
             {
-                long __itrace = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TransformationMatrixCameraController_setClippingDistance), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TransformationMatrixCameraController_setClippingDistance), Handle);
                 IntPtr __errorHandle = IntPtr.Zero;
                 {
                     CoreRT_TransformationMatrixCameraController_setClippingDistance((IntPtr)this, value, &__errorHandle);
                 }
-                InteropTrace.Log.EndNativeCall(__itrace, IntPtr.Zero, __errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorHandle);
                 GC.KeepAlive(this);
 
                 Interop.CheckError(__errorHandle);
@@ -264,12 +264,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __result;
-                long __itrace = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TransformationMatrixCameraController_getOriginCamera), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TransformationMatrixCameraController_getOriginCamera), Handle);
                 IntPtr __errorHandle = IntPtr.Zero;
                 {
                     __result = CoreRT_TransformationMatrixCameraController_getOriginCamera((IntPtr)this, &__errorHandle);
                 }
-                InteropTrace.Log.EndNativeCall(__itrace, __result, __errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, __errorHandle);
                 // The wrapper is created before the error check. PrivateCreateFromHandle yields
                 // null when the native side returns a zero handle.
                 CoreCamera coreWrapper_CoreCamera = CoreCamera.PrivateCreateFromHandle(__result);
@@ -280,12 +280,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             set
             {
-                long __itrace = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TransformationMatrixCameraController_setOriginCamera), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TransformationMatrixCameraController_setOriginCamera), Handle);
                 IntPtr __errorHandle = IntPtr.Zero;
                 {
                     CoreRT_TransformationMatrixCameraController_setOriginCamera((IntPtr)this, (IntPtr)value, &__errorHandle);
                 }
-                InteropTrace.Log.EndNativeCall(__itrace, IntPtr.Zero, __errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorHandle);
                 GC.KeepAlive(this);
                 // The assigned camera must stay reachable for the whole call, for the same reason
                 // as this.
@@ -309,12 +309,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __result;
-                long __itrace = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TransformationMatrixCameraController_getTransformationMatrix), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TransformationMatrixCameraController_getTransformationMatrix), Handle);
                 IntPtr __errorHandle = IntPtr.Zero;
                 {
                     __result = CoreRT_TransformationMatrixCameraController_getTransformationMatrix((IntPtr)this, &__errorHandle);
                 }
-                InteropTrace.Log.EndNativeCall(__itrace, __result, __errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, __errorHandle);
                 // As with OriginCamera, this is null when the native side returns a zero handle.
                 CoreTransformationMatrix coreWrapper_CoreTransformationMatrix = CoreTransformationMatrix.PrivateCreateFromHandle(__result);
                 GC.KeepAlive(this);
@@ -324,12 +324,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             set
             {
-                long __itrace = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TransformationMatrixCameraController_setTransformationMatrix), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TransformationMatrixCameraController_setTransformationMatrix), Handle);
                 IntPtr __errorHandle = IntPtr.Zero;
                 {
                     CoreRT_TransformationMatrixCameraController_setTransformationMatrix((IntPtr)this, (IntPtr)value, &__errorHandle);
                 }
-                InteropTrace.Log.EndNativeCall(__itrace, IntPtr.Zero, __errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorHandle);
                 GC.KeepAlive(this);
                 // Keeps the matrix wrapper reachable while native code uses its raw handle.
                 GC.KeepAlive(value);
@@ -353,12 +353,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 double __result;
-                long __itrace = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TransformationMatrixCameraController_getTranslationFactor), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TransformationMatrixCameraController_getTranslationFactor), Handle);
                 IntPtr __errorHandle = IntPtr.Zero;
                 {
                     __result = CoreRT_TransformationMatrixCameraController_getTranslationFactor((IntPtr)this, &__errorHandle);
                 }
-                InteropTrace.Log.EndNativeCall(__itrace, IntPtr.Zero, __errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorHandle);
                 GC.KeepAlive(this);
 
                 Interop.CheckError(__errorHandle);
@@ -366,12 +366,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             set
             {
-                long __itrace = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TransformationMatrixCameraController_setTranslationFactor), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TransformationMatrixCameraController_setTranslationFactor), Handle);
                 IntPtr __errorHandle = IntPtr.Zero;
                 {
                     CoreRT_TransformationMatrixCameraController_setTranslationFactor((IntPtr)this, value, &__errorHandle);
                 }
-                InteropTrace.Log.EndNativeCall(__itrace, IntPtr.Zero, __errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorHandle);
                 GC.KeepAlive(this);
 
                 Interop.CheckError(__errorHandle);
@@ -390,7 +390,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // notification is then dropped.
             var __this = GCHandle.FromIntPtr(targetHandle).Target as CoreTransformationMatrixCameraController;
             // Traced with a zero handle when the wrapper is already gone.
-            long callbackStartCounter = InteropTrace.Log.BeginCallback("TransformationMatrixCameraController_originCameraChanged", __this != null ? __this.Handle : IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginCallback("TransformationMatrixCameraController_originCameraChanged", __this != null ? __this.Handle : IntPtr.Zero);
 
             // For safe dispose and thread safety
             if (__this != null && __this._weakOriginCameraChangedCallback != null)
@@ -403,7 +403,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             // Keeps the wrapper alive until the listener has returned.
             GC.KeepAlive(__this);
-            InteropTrace.Log.EndCallback(callbackStartCounter);
+            InteropTrace.Log.EndCallback(callId);
         }
         [UnmanagedCallersOnly(CallConvs = new Type[] { typeof(System.Runtime.CompilerServices.CallConvCdecl) })]
         private static void OnPrivateTransformationMatrixCameraController_TranslationFactorChanged(
@@ -412,7 +412,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // Same lookup as the origin-camera callback. A collected wrapper or listener means the
             // translation factor notification is dropped.
             var __this = GCHandle.FromIntPtr(targetHandle).Target as CoreTransformationMatrixCameraController;
-            long callbackStartCounter = InteropTrace.Log.BeginCallback("TransformationMatrixCameraController_translationFactorChanged", __this != null ? __this.Handle : IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginCallback("TransformationMatrixCameraController_translationFactorChanged", __this != null ? __this.Handle : IntPtr.Zero);
 
             // For safe dispose and thread safety
             if (__this != null && __this._weakTranslationFactorChangedCallback != null)
@@ -423,7 +423,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 }
             }
             GC.KeepAlive(__this);
-            InteropTrace.Log.EndCallback(callbackStartCounter);
+            InteropTrace.Log.EndCallback(callId);
         }
     
         /// <summary>
@@ -446,9 +446,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_TransformationMatrixCameraController_setOriginCameraChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TransformationMatrixCameraController_setOriginCameraChangedCallback", Handle);
             CoreRT_TransformationMatrixCameraController_setOriginCameraChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -473,9 +473,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_TransformationMatrixCameraController_setTranslationFactorChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TransformationMatrixCameraController_setTranslationFactorChangedCallback", Handle);
             CoreRT_TransformationMatrixCameraController_setTranslationFactorChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

@@ -38,10 +38,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            long __itrace = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TransportationNetworkDataset_destroy), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TransportationNetworkDataset_destroy), Handle);
             CoreRT_TransportationNetworkDataset_destroy((IntPtr)this, errorInfoHandle);
             // Handle is read here only as a value for the trace, after the destroy call has run.
-            InteropTrace.Log.HandleDestroyed(__itrace, this.Handle);
+            InteropTrace.Log.HandleDestroyed(callId, this.Handle);
         }
 
         /// <summary>
@@ -82,14 +82,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 string __result;
-                long __itrace = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TransportationNetworkDataset_getAlias), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TransportationNetworkDataset_getAlias), Handle);
                 IntPtr __errorHandle = IntPtr.Zero;
                 {
                     // ConvertString runs before the error check, so the returned native string is
                     // converted even when an error is then reported.
                     __result = Interop.ConvertString(CoreRT_TransportationNetworkDataset_getAlias((IntPtr)this, &__errorHandle));
                 }
-                InteropTrace.Log.EndNativeCall(__itrace, IntPtr.Zero, __errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorHandle);
                 GC.KeepAlive(this);
 
                 Interop.CheckError(__errorHandle);
@@ -106,12 +106,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __result;
-                long __itrace = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TransportationNetworkDataset_getGeodatabase), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TransportationNetworkDataset_getGeodatabase), Handle);
                 IntPtr __errorHandle = IntPtr.Zero;
                 {
                     __result = CoreRT_TransportationNetworkDataset_getGeodatabase((IntPtr)this, &__errorHandle);
                 }
-                InteropTrace.Log.EndNativeCall(__itrace, __result, __errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, __errorHandle);
                 // Null when the native side returns a zero handle. The wrapper is built before the
                 // error check.
                 CoreGeodatabase coreWrapper_CoreGeodatabase = CoreGeodatabase.PrivateCreateFromHandle(__result);
@@ -131,12 +131,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 string __result;
-                long __itrace = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TransportationNetworkDataset_getName), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TransportationNetworkDataset_getName), Handle);
                 IntPtr __errorHandle = IntPtr.Zero;
                 {
                     __result = Interop.ConvertString(CoreRT_TransportationNetworkDataset_getName((IntPtr)this, &__errorHandle));
                 }
-                InteropTrace.Log.EndNativeCall(__itrace, IntPtr.Zero, __errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorHandle);
                 GC.KeepAlive(this);
 
                 Interop.CheckError(__errorHandle);
@@ -153,14 +153,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 CoreGeodatabaseDatasetType __result;
-                long __itrace = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TransportationNetworkDataset_getType), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TransportationNetworkDataset_getType), Handle);
                 IntPtr __errorHandle = IntPtr.Zero;
                 {
                     // The dataset type comes back by value as an enum, so no wrapper or conversion
                     // is needed.
                     __result = CoreRT_TransportationNetworkDataset_getType((IntPtr)this, &__errorHandle);
                 }
-                InteropTrace.Log.EndNativeCall(__itrace, IntPtr.Zero, __errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorHandle);
                 GC.KeepAlive(this);
 
                 Interop.CheckError(__errorHandle);

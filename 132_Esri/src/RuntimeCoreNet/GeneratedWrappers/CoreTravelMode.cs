@@ -134,11 +134,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected unsafe override void PrivateDestroyHandle(System.IntPtr* errorInfoHandle)
         {
-            var InteropLog_token = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_destroy", Handle);
+            var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_destroy", Handle);
             CoreRT_TravelMode_destroy((System.IntPtr)this, errorInfoHandle);
             // Handle is only read here as a value for the trace after the native object has been
             // freed; it is not passed back to native code.
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(InteropLog_token, Handle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -178,9 +178,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // create call returns.
             System.IntPtr __tempErrorHandle;
             // The call is logged against a zero handle because this object has no handle yet.
-            var InteropLog_token = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_create", System.IntPtr.Zero);
+            var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_create", System.IntPtr.Zero);
             var __resultNative = CoreRT_TravelMode_create(&__tempErrorHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(InteropLog_token, __resultNative, __tempErrorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __resultNative, __tempErrorHandle);
             // The handle is set before the error check so that the Dispose call below has a native
             // object to release when creation reports an error.
             SetHandle(__resultNative);
@@ -205,11 +205,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __tempErrorHandle;
-                var InteropLog_token = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_getAttributeParameterValues", Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_getAttributeParameterValues", Handle);
                 var __resultNative = CoreRT_TravelMode_getAttributeParameterValues((System.IntPtr)this,  &__tempErrorHandle);
                 // Vector getters log the raw returned handle as the result. The string, number and
                 // enum getters log zero instead, because their results are not handles.
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(InteropLog_token, __resultNative, __tempErrorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __resultNative, __tempErrorHandle);
 
                 // The wrapper is built before the error check, so a handle returned together with
                 // an error is already held by a wrapper when the check runs.
@@ -229,11 +229,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr __tempErrorHandle;
-                var InteropLog_token = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_setAttributeParameterValues", Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_setAttributeParameterValues", Handle);
                 // The vector is converted to its raw handle for the call; the native side receives
                 // only that handle.
                 CoreRT_TravelMode_setAttributeParameterValues((System.IntPtr)this, (System.IntPtr) value, &__tempErrorHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(InteropLog_token, System.IntPtr.Zero, __tempErrorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __tempErrorHandle);
 
                 GC.KeepAlive(this);
                 // The vector is passed to native code only as a raw handle, so it is kept
@@ -255,11 +255,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __tempErrorHandle;
-                var InteropLog_token = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_getDescription", Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_getDescription", Handle);
                 // The native string result is converted before the call is logged as ended, so the
                 // trace covers the conversion as well.
                 var __result = Interop.ConvertString(CoreRT_TravelMode_getDescription((System.IntPtr)this,  &__tempErrorHandle));
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(InteropLog_token, System.IntPtr.Zero, __tempErrorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __tempErrorHandle);
 
                 GC.KeepAlive(this);
 
@@ -271,11 +271,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr __tempErrorHandle;
-                var InteropLog_token = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_setDescription", Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_setDescription", Handle);
                 // The string goes through Interop.PassStringToCore before the native call; the
                 // error slot is checked only after the trace has been closed.
                 CoreRT_TravelMode_setDescription_Native((System.IntPtr)this,  Interop.PassStringToCore(value), &__tempErrorHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(InteropLog_token, System.IntPtr.Zero, __tempErrorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __tempErrorHandle);
 
                 GC.KeepAlive(this);
 
@@ -293,9 +293,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __tempErrorHandle;
-                var InteropLog_token = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_getDistanceAttributeName", Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_getDistanceAttributeName", Handle);
                 var __result = Interop.ConvertString(CoreRT_TravelMode_getDistanceAttributeName((System.IntPtr)this,  &__tempErrorHandle));
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(InteropLog_token, System.IntPtr.Zero, __tempErrorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __tempErrorHandle);
 
                 GC.KeepAlive(this);
 
@@ -307,9 +307,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr __tempErrorHandle;
-                var InteropLog_token = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_setDistanceAttributeName", Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_setDistanceAttributeName", Handle);
                 CoreRT_TravelMode_setDistanceAttributeName_Native((System.IntPtr)this,  Interop.PassStringToCore(value), &__tempErrorHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(InteropLog_token, System.IntPtr.Zero, __tempErrorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __tempErrorHandle);
 
                 GC.KeepAlive(this);
 
@@ -327,9 +327,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __tempErrorHandle;
-                var InteropLog_token = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_getImpedanceAttributeName", Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_getImpedanceAttributeName", Handle);
                 var __result = Interop.ConvertString(CoreRT_TravelMode_getImpedanceAttributeName((System.IntPtr)this,  &__tempErrorHandle));
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(InteropLog_token, System.IntPtr.Zero, __tempErrorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __tempErrorHandle);
 
                 GC.KeepAlive(this);
 
@@ -341,9 +341,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr __tempErrorHandle;
-                var InteropLog_token = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_setImpedanceAttributeName", Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_setImpedanceAttributeName", Handle);
                 CoreRT_TravelMode_setImpedanceAttributeName_Native((System.IntPtr)this,  Interop.PassStringToCore(value), &__tempErrorHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(InteropLog_token, System.IntPtr.Zero, __tempErrorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __tempErrorHandle);
 
                 GC.KeepAlive(this);
 
@@ -361,9 +361,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __tempErrorHandle;
-                var InteropLog_token = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_getName", Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_getName", Handle);
                 var __result = Interop.ConvertString(CoreRT_TravelMode_getName((System.IntPtr)this,  &__tempErrorHandle));
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(InteropLog_token, System.IntPtr.Zero, __tempErrorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __tempErrorHandle);
 
                 GC.KeepAlive(this);
 
@@ -375,9 +375,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr __tempErrorHandle;
-                var InteropLog_token = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_setName", Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_setName", Handle);
                 CoreRT_TravelMode_setName_Native((System.IntPtr)this,  Interop.PassStringToCore(value), &__tempErrorHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(InteropLog_token, System.IntPtr.Zero, __tempErrorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __tempErrorHandle);
 
                 GC.KeepAlive(this);
 
@@ -395,11 +395,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __tempErrorHandle;
-                var InteropLog_token = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_getOutputGeometryPrecision", Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_getOutputGeometryPrecision", Handle);
                 // The precision is returned as the native value with no conversion, so 0 and -1
                 // come back exactly as they were stored.
                 var __result = CoreRT_TravelMode_getOutputGeometryPrecision((System.IntPtr)this,  &__tempErrorHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(InteropLog_token, System.IntPtr.Zero, __tempErrorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __tempErrorHandle);
 
                 GC.KeepAlive(this);
 
@@ -411,11 +411,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr __tempErrorHandle;
-                var InteropLog_token = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_setOutputGeometryPrecision", Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_setOutputGeometryPrecision", Handle);
                 // The value is passed through without a range check here, so 0 and -1 reach native
                 // code with the meanings given in the summary above.
                 CoreRT_TravelMode_setOutputGeometryPrecision((System.IntPtr)this, value, &__tempErrorHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(InteropLog_token, System.IntPtr.Zero, __tempErrorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __tempErrorHandle);
 
                 GC.KeepAlive(this);
 
@@ -433,9 +433,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __tempErrorHandle;
-                var InteropLog_token = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_getRestrictionAttributeNames", Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_getRestrictionAttributeNames", Handle);
                 var __resultNative = CoreRT_TravelMode_getRestrictionAttributeNames((System.IntPtr)this,  &__tempErrorHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(InteropLog_token, __resultNative, __tempErrorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __resultNative, __tempErrorHandle);
 
                 var __result = CoreVector.PrivateCreateFromHandle(__resultNative);
 
@@ -452,9 +452,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr __tempErrorHandle;
-                var InteropLog_token = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_setRestrictionAttributeNames", Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_setRestrictionAttributeNames", Handle);
                 CoreRT_TravelMode_setRestrictionAttributeNames((System.IntPtr)this, (System.IntPtr) value, &__tempErrorHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(InteropLog_token, System.IntPtr.Zero, __tempErrorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __tempErrorHandle);
 
                 GC.KeepAlive(this);
                 // The same reason as for the other vector setter applies: the vector's handle is
@@ -476,9 +476,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __tempErrorHandle;
-                var InteropLog_token = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_getTimeAttributeName", Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_getTimeAttributeName", Handle);
                 var __result = Interop.ConvertString(CoreRT_TravelMode_getTimeAttributeName((System.IntPtr)this,  &__tempErrorHandle));
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(InteropLog_token, System.IntPtr.Zero, __tempErrorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __tempErrorHandle);
 
                 GC.KeepAlive(this);
 
@@ -490,11 +490,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr __tempErrorHandle;
-                var InteropLog_token = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_setTimeAttributeName", Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_setTimeAttributeName", Handle);
                 // This follows the same order as every setter: log, call, close the trace, keep
                 // the wrapper alive, then check the error slot.
                 CoreRT_TravelMode_setTimeAttributeName_Native((System.IntPtr)this,  Interop.PassStringToCore(value), &__tempErrorHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(InteropLog_token, System.IntPtr.Zero, __tempErrorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __tempErrorHandle);
 
                 GC.KeepAlive(this);
 
@@ -512,9 +512,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __tempErrorHandle;
-                var InteropLog_token = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_getType", Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_getType", Handle);
                 var __result = Interop.ConvertString(CoreRT_TravelMode_getType((System.IntPtr)this,  &__tempErrorHandle));
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(InteropLog_token, System.IntPtr.Zero, __tempErrorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __tempErrorHandle);
 
                 GC.KeepAlive(this);
 
@@ -526,11 +526,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr __tempErrorHandle;
-                var InteropLog_token = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_setType", Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_setType", Handle);
                 // The string is not checked against the listed types in this wrapper; any value is
                 // handed on to native code.
                 CoreRT_TravelMode_setType_Native((System.IntPtr)this,  Interop.PassStringToCore(value), &__tempErrorHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(InteropLog_token, System.IntPtr.Zero, __tempErrorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __tempErrorHandle);
 
                 GC.KeepAlive(this);
 
@@ -548,9 +548,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __tempErrorHandle;
-                var InteropLog_token = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_getUTurnPolicy", Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_getUTurnPolicy", Handle);
                 var __result = CoreRT_TravelMode_getUTurnPolicy((System.IntPtr)this,  &__tempErrorHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(InteropLog_token, System.IntPtr.Zero, __tempErrorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __tempErrorHandle);
 
                 GC.KeepAlive(this);
 
@@ -562,11 +562,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr __tempErrorHandle;
-                var InteropLog_token = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_setUTurnPolicy", Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_setUTurnPolicy", Handle);
                 // The enum value is passed through unchecked, including values that are not named
                 // members of CoreUTurnPolicy.
                 CoreRT_TravelMode_setUTurnPolicy((System.IntPtr)this, value, &__tempErrorHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(InteropLog_token, System.IntPtr.Zero, __tempErrorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __tempErrorHandle);
 
                 GC.KeepAlive(this);
 
@@ -584,11 +584,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __tempErrorHandle;
-                var InteropLog_token = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_getUseHierarchy", Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_getUseHierarchy", Handle);
                 // The flag crosses the boundary as a signed byte: zero reads as false, and any
                 // non-zero value reads as true.
                 var __result = CoreRT_TravelMode_getUseHierarchy((System.IntPtr)this,  &__tempErrorHandle) != 0;
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(InteropLog_token, System.IntPtr.Zero, __tempErrorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __tempErrorHandle);
 
                 GC.KeepAlive(this);
 
@@ -600,10 +600,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr __tempErrorHandle;
-                var InteropLog_token = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_setUseHierarchy", Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_TravelMode_setUseHierarchy", Handle);
                 // The setter always writes exactly 1 or 0, whatever the getter would accept.
                 CoreRT_TravelMode_setUseHierarchy((System.IntPtr)this, (value ? (sbyte) 1 : (sbyte) 0), &__tempErrorHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(InteropLog_token, System.IntPtr.Zero, __tempErrorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __tempErrorHandle);
 
                 GC.KeepAlive(this);
 

@@ -180,9 +180,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
 				System.IntPtr nativeErrorInfo;
 
-                var eventId = InteropTrace.Log.BeginNativeCall("CoreRT_UniqueValue_destroy", handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UniqueValue_destroy", handle);
                 CoreRT_UniqueValue_destroy(handle, &nativeErrorInfo); //Destroy the previous handle
-                InteropTrace.Log.HandleDestroyed(eventId, handle);
+                InteropTrace.Log.HandleDestroyed(callId, handle);
 
 				Interop.CheckError(nativeErrorInfo);
 
@@ -216,9 +216,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
             System.IntPtr nativeErrorInfo;
 
-            var eventId = InteropTrace.Log.BeginNativeCall("CoreRT_UniqueValue_getInstanceId", handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UniqueValue_getInstanceId", handle);
             var result = CoreRT_UniqueValue_getInstanceId(handle, &nativeErrorInfo);
-            InteropTrace.Log.EndNativeCall(eventId, IntPtr.Zero, nativeErrorInfo);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, nativeErrorInfo);
 
             Interop.CheckError(nativeErrorInfo);
 
@@ -240,9 +240,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
 				_referenceTable.UnregisterInstance(InstanceId);
 
-                var eventId = InteropTrace.Log.BeginNativeCall("CoreRT_UniqueValue_destroy", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UniqueValue_destroy", Handle);
                 CoreRT_UniqueValue_destroy(this, errorInfoHandle);
-                InteropTrace.Log.HandleDestroyed(eventId, Handle);
+                InteropTrace.Log.HandleDestroyed(callId, Handle);
 				// Zeroing the handle makes a repeated call take the else branch and not destroy
 				// the handle twice.
 				SetHandle(System.IntPtr.Zero);
@@ -304,9 +304,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             System.IntPtr nativeErrorInfo;
             IntPtr handle;
 
-            var eventId = InteropTrace.Log.BeginNativeCall("CoreRT_UniqueValue_create", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UniqueValue_create", IntPtr.Zero);
             handle = CoreRT_UniqueValue_create(&nativeErrorInfo);
-            InteropTrace.Log.EndNativeCall(eventId, handle, nativeErrorInfo);
+            InteropTrace.Log.EndNativeCall(callId, handle, nativeErrorInfo);
 
             SetHandle(handle);
 
@@ -328,9 +328,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             System.IntPtr nativeErrorInfo;
             IntPtr handle;
 
-            var eventId = InteropTrace.Log.BeginNativeCall("CoreRT_UniqueValue_createWith", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UniqueValue_createWith", IntPtr.Zero);
             handle = CoreRT_UniqueValue_createWith(Interop.PassStringToCore(description), Interop.PassStringToCore(label), symbol, values, &nativeErrorInfo);
-            InteropTrace.Log.EndNativeCall(eventId, handle, nativeErrorInfo);
+            InteropTrace.Log.EndNativeCall(callId, handle, nativeErrorInfo);
 
             // Keeps the argument wrappers reachable until the native call has returned. Without
             // this, their finalizers could release the handles while the call is still using them.
@@ -354,9 +354,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             System.IntPtr nativeErrorInfo;
             IntPtr handle;
 
-            var eventId = InteropTrace.Log.BeginNativeCall("CoreRT_UniqueValue_createWithAlternateSymbols", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UniqueValue_createWithAlternateSymbols", IntPtr.Zero);
             handle = CoreRT_UniqueValue_createWithAlternateSymbols(Interop.PassStringToCore(description), Interop.PassStringToCore(label), symbol, values, alternateSymbols, &nativeErrorInfo);
-            InteropTrace.Log.EndNativeCall(eventId, handle, nativeErrorInfo);
+            InteropTrace.Log.EndNativeCall(callId, handle, nativeErrorInfo);
 
             // All three arguments are handed over as raw handles and must stay alive past the
             // native call.
@@ -383,9 +383,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
                 System.IntPtr nativeErrorInfo;
 
-                var eventId = InteropTrace.Log.BeginNativeCall("CoreRT_UniqueValue_getAlternateSymbols", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UniqueValue_getAlternateSymbols", Handle);
                 var result = CoreRT_UniqueValue_getAlternateSymbols(this, &nativeErrorInfo);
-                InteropTrace.Log.EndNativeCall(eventId, result, nativeErrorInfo);
+                InteropTrace.Log.EndNativeCall(callId, result, nativeErrorInfo);
 
                 // Goes through the reference table, so repeated reads of the same native vector
                 // can return the same wrapper. A zero result gives null.
@@ -398,11 +398,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
                 System.IntPtr nativeErrorInfo;
 
-                var eventId = InteropTrace.Log.BeginNativeCall("CoreRT_UniqueValue_setAlternateSymbols", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UniqueValue_setAlternateSymbols", Handle);
                 // The wrapper is passed as its native handle. Both objects are kept alive until
                 // the call has returned.
                 CoreRT_UniqueValue_setAlternateSymbols(this, value, &nativeErrorInfo);
-                InteropTrace.Log.EndNativeCall(eventId, IntPtr.Zero, nativeErrorInfo);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, nativeErrorInfo);
 
                 GC.KeepAlive(this);
 				GC.KeepAlive(value);
@@ -417,10 +417,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
                 System.IntPtr nativeErrorInfo;
 
-                var eventId = InteropTrace.Log.BeginNativeCall("CoreRT_UniqueValue_getDescription", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UniqueValue_getDescription", Handle);
                 // The native string is converted before the trace call and CheckError run.
                 var ret_mg = Interop.ConvertString(CoreRT_UniqueValue_getDescription(this, &nativeErrorInfo));
-                InteropTrace.Log.EndNativeCall(eventId, IntPtr.Zero, nativeErrorInfo);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, nativeErrorInfo);
 
 				GC.KeepAlive(this);
 				Interop.CheckError(nativeErrorInfo);
@@ -430,9 +430,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
                 System.IntPtr nativeErrorInfo;
 
-                var eventId = InteropTrace.Log.BeginNativeCall("CoreRT_UniqueValue_setDescription", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UniqueValue_setDescription", Handle);
                 CoreRT_UniqueValue_setDescription(this, Interop.PassStringToCore(value), &nativeErrorInfo);
-                InteropTrace.Log.EndNativeCall(eventId, IntPtr.Zero, nativeErrorInfo);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, nativeErrorInfo);
 
                 GC.KeepAlive(this);
 				Interop.CheckError(nativeErrorInfo);
@@ -450,9 +450,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
                 System.IntPtr nativeErrorInfo;
 
-                var eventId = InteropTrace.Log.BeginNativeCall("CoreRT_UniqueValue_getLabel", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UniqueValue_getLabel", Handle);
                 var ret_mg = Interop.ConvertString(CoreRT_UniqueValue_getLabel(this, &nativeErrorInfo));
-                InteropTrace.Log.EndNativeCall(eventId, IntPtr.Zero, nativeErrorInfo);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, nativeErrorInfo);
 
 				GC.KeepAlive(this);
 				Interop.CheckError(nativeErrorInfo);
@@ -462,9 +462,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
                 System.IntPtr nativeErrorInfo;
 
-                var eventId = InteropTrace.Log.BeginNativeCall("CoreRT_UniqueValue_setLabel", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UniqueValue_setLabel", Handle);
                 CoreRT_UniqueValue_setLabel(this, Interop.PassStringToCore(value), &nativeErrorInfo);
-                InteropTrace.Log.EndNativeCall(eventId, IntPtr.Zero, nativeErrorInfo);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, nativeErrorInfo);
 
                 GC.KeepAlive(this);
 				Interop.CheckError(nativeErrorInfo);
@@ -478,9 +478,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
                 System.IntPtr nativeErrorInfo;
 
-                var eventId = InteropTrace.Log.BeginNativeCall("CoreRT_UniqueValue_getSymbol", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UniqueValue_getSymbol", Handle);
                 var result = CoreRT_UniqueValue_getSymbol(this, &nativeErrorInfo);
-                InteropTrace.Log.EndNativeCall(eventId, result, nativeErrorInfo);
+                InteropTrace.Log.EndNativeCall(callId, result, nativeErrorInfo);
 
                 // A zero symbol handle gives a null Symbol.
                 var ret_mg = CoreSymbol.PrivateCreateFromHandle(result);
@@ -492,9 +492,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
                 System.IntPtr nativeErrorInfo;
 
-                var eventId = InteropTrace.Log.BeginNativeCall("CoreRT_UniqueValue_setSymbol", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UniqueValue_setSymbol", Handle);
                 CoreRT_UniqueValue_setSymbol(this, value, &nativeErrorInfo);
-                InteropTrace.Log.EndNativeCall(eventId, IntPtr.Zero, nativeErrorInfo);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, nativeErrorInfo);
 
                 GC.KeepAlive(this);
 				GC.KeepAlive(value);
@@ -513,9 +513,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
                 System.IntPtr nativeErrorInfo;
 
-                var eventId = InteropTrace.Log.BeginNativeCall("CoreRT_UniqueValue_getUnknownJSON", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UniqueValue_getUnknownJSON", Handle);
                 var result = CoreRT_UniqueValue_getUnknownJSON(this, &nativeErrorInfo);
-                InteropTrace.Log.EndNativeCall(eventId, result, nativeErrorInfo);
+                InteropTrace.Log.EndNativeCall(callId, result, nativeErrorInfo);
 
                 var ret_mg = CoreDictionary.PrivateCreateFromHandle(result);
 				GC.KeepAlive(this);
@@ -532,9 +532,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
                 System.IntPtr nativeErrorInfo;
 
-                var eventId = InteropTrace.Log.BeginNativeCall("CoreRT_UniqueValue_getUnsupportedJSON", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UniqueValue_getUnsupportedJSON", Handle);
                 var result = CoreRT_UniqueValue_getUnsupportedJSON(this, &nativeErrorInfo);
-                InteropTrace.Log.EndNativeCall(eventId, result, nativeErrorInfo);
+                InteropTrace.Log.EndNativeCall(callId, result, nativeErrorInfo);
 
                 var ret_mg = CoreDictionary.PrivateCreateFromHandle(result);
 				GC.KeepAlive(this);
@@ -550,9 +550,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
                 System.IntPtr nativeErrorInfo;
 
-                var eventId = InteropTrace.Log.BeginNativeCall("CoreRT_UniqueValue_getValues", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UniqueValue_getValues", Handle);
                 var result = CoreRT_UniqueValue_getValues(this, &nativeErrorInfo);
-                InteropTrace.Log.EndNativeCall(eventId, result, nativeErrorInfo);
+                InteropTrace.Log.EndNativeCall(callId, result, nativeErrorInfo);
 
                 var ret_mg = CoreVector.PrivateCreateFromHandle(result);
 				GC.KeepAlive(this);
@@ -563,9 +563,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
                 System.IntPtr nativeErrorInfo;
 
-                var eventId = InteropTrace.Log.BeginNativeCall("CoreRT_UniqueValue_setValues", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UniqueValue_setValues", Handle);
                 CoreRT_UniqueValue_setValues(this, value, &nativeErrorInfo);
-                InteropTrace.Log.EndNativeCall(eventId, IntPtr.Zero, nativeErrorInfo);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, nativeErrorInfo);
 
                 GC.KeepAlive(this);
 				GC.KeepAlive(value);
@@ -582,9 +582,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
             System.IntPtr nativeErrorInfo;
 
-            var eventId = InteropTrace.Log.BeginNativeCall("CoreRT_UniqueValue_clone", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UniqueValue_clone", Handle);
             var result = CoreRT_UniqueValue_clone(this, &nativeErrorInfo);
-            InteropTrace.Log.EndNativeCall(eventId, result, nativeErrorInfo);
+            InteropTrace.Log.EndNativeCall(callId, result, nativeErrorInfo);
 
             var ret_mg = PrivateCreateFromHandle(result);
 			GC.KeepAlive(this);
@@ -600,9 +600,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
             System.IntPtr nativeErrorInfo;
 
-            var eventId = InteropTrace.Log.BeginNativeCall("CoreRT_UniqueValue_fromJSON", System.IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UniqueValue_fromJSON", System.IntPtr.Zero);
             var result = CoreRT_UniqueValue_fromJSON(Interop.PassStringToCore(json), &nativeErrorInfo);
-            InteropTrace.Log.EndNativeCall(eventId, result, nativeErrorInfo);
+            InteropTrace.Log.EndNativeCall(callId, result, nativeErrorInfo);
 
             var ret_mg = PrivateCreateFromHandle(result);
 			Interop.CheckError(nativeErrorInfo);
@@ -617,9 +617,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
             System.IntPtr nativeErrorInfo;
 
-            var eventId = InteropTrace.Log.BeginNativeCall("CoreRT_UniqueValue_getHash", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UniqueValue_getHash", Handle);
             var result = CoreRT_UniqueValue_getHash(this, &nativeErrorInfo);
-            InteropTrace.Log.EndNativeCall(eventId, IntPtr.Zero, nativeErrorInfo);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, nativeErrorInfo);
 
             GC.KeepAlive(this);
 			Interop.CheckError(nativeErrorInfo);
@@ -634,9 +634,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
             System.IntPtr nativeErrorInfo;
 
-            var eventId = InteropTrace.Log.BeginNativeCall("CoreRT_UniqueValue_isEqual", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UniqueValue_isEqual", Handle);
             var result = CoreRT_UniqueValue_isEqual(this, right, &nativeErrorInfo);
-            InteropTrace.Log.EndNativeCall(eventId, IntPtr.Zero, nativeErrorInfo);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, nativeErrorInfo);
 
             // The native result is a signed byte, for example 1 gives true and 0 gives false. Any
             // nonzero value counts as true.
@@ -655,9 +655,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
             System.IntPtr nativeErrorInfo;
 
-            var eventId = InteropTrace.Log.BeginNativeCall("CoreRT_UniqueValue_toJSON", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UniqueValue_toJSON", Handle);
             var ret_mg = Interop.ConvertString(CoreRT_UniqueValue_toJSON(this, &nativeErrorInfo));
-            InteropTrace.Log.EndNativeCall(eventId, IntPtr.Zero, nativeErrorInfo);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, nativeErrorInfo);
 
 			GC.KeepAlive(this);
 			Interop.CheckError(nativeErrorInfo);

@@ -67,9 +67,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// The handle is read again after the destroy call, but only for the trace entry.
         /// </summary>
         protected override unsafe void  PrivateDestroyHandle( IntPtr* errorInfoHandle ) {
-            long startTime = InteropTrace.Log.BeginNativeCall( "CoreRT_UtilityAssociation_destroy", this.Handle );
+            long callId = InteropTrace.Log.BeginNativeCall( "CoreRT_UtilityAssociation_destroy", this.Handle );
             CoreRT_UtilityAssociation_destroy( this, errorInfoHandle );
-            InteropTrace.Log.HandleDestroyed( startTime, this.Handle );
+            InteropTrace.Log.HandleDestroyed( callId, this.Handle );
         }
 
         protected override void  DisposeCallbacks() {
@@ -102,9 +102,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         public unsafe CoreUtilityAssociation( CoreUtilityAssociationType associationType, CoreUtilityElement fromElement, CoreUtilityElement toElement ) : this( IntPtr.Zero ) {
             IntPtr errorInfoHandle;
-            long startTime = InteropTrace.Log.BeginNativeCall( "CoreRT_UtilityAssociation_createWithAssociationTypeAndElements", IntPtr.Zero );
+            long callId = InteropTrace.Log.BeginNativeCall( "CoreRT_UtilityAssociation_createWithAssociationTypeAndElements", IntPtr.Zero );
             IntPtr handle = CoreRT_UtilityAssociation_createWithAssociationTypeAndElements( associationType, fromElement, toElement, &errorInfoHandle );
-            InteropTrace.Log.EndNativeCall( startTime, handle, errorInfoHandle );
+            InteropTrace.Log.EndNativeCall( callId, handle, errorInfoHandle );
             // Only raw handles of the element wrappers reach the native call. Keeping the wrappers
             // reachable until it returns stops the collector from reclaiming them mid-call.
             GC.KeepAlive( fromElement );
@@ -127,9 +127,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         public unsafe CoreUtilityAssociation( CoreUtilityAssociationType associationType, CoreUtilityElement fromElement, CoreUtilityElement toElement, bool isContainmentVisible ) : this( IntPtr.Zero ) {
             IntPtr errorInfoHandle;
-            long startTime = InteropTrace.Log.BeginNativeCall( "CoreRT_UtilityAssociation_createWithContainmentVisibility", IntPtr.Zero );
+            long callId = InteropTrace.Log.BeginNativeCall( "CoreRT_UtilityAssociation_createWithContainmentVisibility", IntPtr.Zero );
             IntPtr handle = CoreRT_UtilityAssociation_createWithContainmentVisibility( associationType, fromElement, toElement, isContainmentVisible, &errorInfoHandle );
-            InteropTrace.Log.EndNativeCall( startTime, handle, errorInfoHandle );
+            InteropTrace.Log.EndNativeCall( callId, handle, errorInfoHandle );
             GC.KeepAlive( fromElement );
             GC.KeepAlive( toElement );
 
@@ -146,9 +146,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         public unsafe CoreUtilityAssociation( CoreUtilityAssociationType associationType, CoreUtilityElement fromElement, CoreUtilityElement toElement, double fractionAlongEdge ) : this( IntPtr.Zero ) {
             IntPtr errorInfoHandle;
-            long startTime = InteropTrace.Log.BeginNativeCall( "CoreRT_UtilityAssociation_createWithFractionAlongEdge", IntPtr.Zero );
+            long callId = InteropTrace.Log.BeginNativeCall( "CoreRT_UtilityAssociation_createWithFractionAlongEdge", IntPtr.Zero );
             IntPtr handle = CoreRT_UtilityAssociation_createWithFractionAlongEdge( associationType, fromElement, toElement, fractionAlongEdge, &errorInfoHandle );
-            InteropTrace.Log.EndNativeCall( startTime, handle, errorInfoHandle );
+            InteropTrace.Log.EndNativeCall( callId, handle, errorInfoHandle );
             GC.KeepAlive( fromElement );
             GC.KeepAlive( toElement );
 
@@ -165,11 +165,11 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe CoreUtilityAssociationType  AssociationType {
             get {
                 IntPtr errorInfoHandle;
-                long startTime = InteropTrace.Log.BeginNativeCall( "CoreRT_UtilityAssociation_getAssociationType", this.Handle );
+                long callId = InteropTrace.Log.BeginNativeCall( "CoreRT_UtilityAssociation_getAssociationType", this.Handle );
                 CoreUtilityAssociationType retVal = CoreRT_UtilityAssociation_getAssociationType( this, &errorInfoHandle );
                 // Getters that return plain values log zero as the trace handle, because no native
                 // object comes back.
-                InteropTrace.Log.EndNativeCall( startTime, IntPtr.Zero, errorInfoHandle );
+                InteropTrace.Log.EndNativeCall( callId, IntPtr.Zero, errorInfoHandle );
                 // Only this wrapper's raw handle goes to the native call, so it is kept reachable
                 // until the call has returned.
                 GC.KeepAlive( this );
@@ -181,9 +181,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe double  FractionAlongEdge {
             get {
                 IntPtr errorInfoHandle;
-                long startTime = InteropTrace.Log.BeginNativeCall( "CoreRT_UtilityAssociation_getFractionAlongEdge", this.Handle );
+                long callId = InteropTrace.Log.BeginNativeCall( "CoreRT_UtilityAssociation_getFractionAlongEdge", this.Handle );
                 double retVal = CoreRT_UtilityAssociation_getFractionAlongEdge( this, &errorInfoHandle );
-                InteropTrace.Log.EndNativeCall( startTime, IntPtr.Zero, errorInfoHandle );
+                InteropTrace.Log.EndNativeCall( callId, IntPtr.Zero, errorInfoHandle );
                 GC.KeepAlive( this );
                 Interop.CheckError( errorInfoHandle, true, default );
                 return retVal;
@@ -193,9 +193,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe CoreUtilityElement  FromElement {
             get {
                 IntPtr errorInfoHandle;
-                long startTime = InteropTrace.Log.BeginNativeCall( "CoreRT_UtilityAssociation_getFromElement", this.Handle );
+                long callId = InteropTrace.Log.BeginNativeCall( "CoreRT_UtilityAssociation_getFromElement", this.Handle );
                 IntPtr retVal = CoreRT_UtilityAssociation_getFromElement( this, &errorInfoHandle );
-                InteropTrace.Log.EndNativeCall( startTime, retVal, errorInfoHandle );
+                InteropTrace.Log.EndNativeCall( callId, retVal, errorInfoHandle );
                 // The element wrapper is built before the error check. A zero handle yields null
                 // here.
                 var retAsManaged = CoreUtilityElement.PrivateCreateFromHandle( retVal );
@@ -208,9 +208,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe CoreGeometry  Geometry {
             get {
                 IntPtr errorInfoHandle;
-                long startTime = InteropTrace.Log.BeginNativeCall( "CoreRT_UtilityAssociation_getGeometry", this.Handle );
+                long callId = InteropTrace.Log.BeginNativeCall( "CoreRT_UtilityAssociation_getGeometry", this.Handle );
                 IntPtr retVal = CoreRT_UtilityAssociation_getGeometry( this, &errorInfoHandle );
-                InteropTrace.Log.EndNativeCall( startTime, retVal, errorInfoHandle );
+                InteropTrace.Log.EndNativeCall( callId, retVal, errorInfoHandle );
                 // A zero geometry handle yields null rather than an empty geometry wrapper.
                 var retAsManaged = CoreGeometry.PrivateCreateFromHandle( retVal );
                 GC.KeepAlive( this );
@@ -222,9 +222,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe CoreGUID  GlobalId {
             get {
                 IntPtr errorInfoHandle;
-                long startTime = InteropTrace.Log.BeginNativeCall( "CoreRT_UtilityAssociation_getGlobalId", this.Handle );
+                long callId = InteropTrace.Log.BeginNativeCall( "CoreRT_UtilityAssociation_getGlobalId", this.Handle );
                 IntPtr retVal = CoreRT_UtilityAssociation_getGlobalId( this, &errorInfoHandle );
-                InteropTrace.Log.EndNativeCall( startTime, retVal, errorInfoHandle );
+                InteropTrace.Log.EndNativeCall( callId, retVal, errorInfoHandle );
                 var retAsManaged = CoreGUID.PrivateCreateFromHandle( retVal );
                 GC.KeepAlive( this );
                 Interop.CheckError( errorInfoHandle, true, default );
@@ -235,9 +235,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe bool  IsContainmentVisible {
             get {
                 IntPtr errorInfoHandle;
-                long startTime = InteropTrace.Log.BeginNativeCall( "CoreRT_UtilityAssociation_getIsContainmentVisible", this.Handle );
+                long callId = InteropTrace.Log.BeginNativeCall( "CoreRT_UtilityAssociation_getIsContainmentVisible", this.Handle );
                 bool retVal = CoreRT_UtilityAssociation_getIsContainmentVisible( this, &errorInfoHandle );
-                InteropTrace.Log.EndNativeCall( startTime, IntPtr.Zero, errorInfoHandle );
+                InteropTrace.Log.EndNativeCall( callId, IntPtr.Zero, errorInfoHandle );
                 GC.KeepAlive( this );
                 Interop.CheckError( errorInfoHandle, true, default );
                 return retVal;
@@ -247,9 +247,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe CoreUtilityElement  ToElement {
             get {
                 IntPtr errorInfoHandle;
-                long startTime = InteropTrace.Log.BeginNativeCall( "CoreRT_UtilityAssociation_getToElement", this.Handle );
+                long callId = InteropTrace.Log.BeginNativeCall( "CoreRT_UtilityAssociation_getToElement", this.Handle );
                 IntPtr retVal = CoreRT_UtilityAssociation_getToElement( this, &errorInfoHandle );
-                InteropTrace.Log.EndNativeCall( startTime, retVal, errorInfoHandle );
+                InteropTrace.Log.EndNativeCall( callId, retVal, errorInfoHandle );
                 var retAsManaged = CoreUtilityElement.PrivateCreateFromHandle( retVal );
                 GC.KeepAlive( this );
                 Interop.CheckError( errorInfoHandle, true, default );

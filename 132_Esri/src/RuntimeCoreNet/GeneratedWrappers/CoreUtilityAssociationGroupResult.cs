@@ -26,9 +26,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         }
 
         protected override unsafe void  PrivateDestroyHandle( IntPtr* errorInfoHandle ) {
-            long startTime = InteropTrace.Log.BeginNativeCall( "CoreRT_UtilityAssociationGroupResult_destroy", this.Handle );
+            long callId = InteropTrace.Log.BeginNativeCall( "CoreRT_UtilityAssociationGroupResult_destroy", this.Handle );
             CoreRT_UtilityAssociationGroupResult_destroy( this, errorInfoHandle );
-            InteropTrace.Log.HandleDestroyed( startTime, this.Handle );
+            InteropTrace.Log.HandleDestroyed( callId, this.Handle );
         }
 
         protected override void  DisposeCallbacks() {
@@ -65,9 +65,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe CoreArray  AssociationResults {
             get {
                 IntPtr errorInfoHandle;
-                long startTime = InteropTrace.Log.BeginNativeCall( "CoreRT_UtilityAssociationGroupResult_getAssociationResults", this.Handle );
+                long callId = InteropTrace.Log.BeginNativeCall( "CoreRT_UtilityAssociationGroupResult_getAssociationResults", this.Handle );
                 IntPtr retVal = CoreRT_UtilityAssociationGroupResult_getAssociationResults( this, &errorInfoHandle );
-                InteropTrace.Log.EndNativeCall( startTime, retVal, errorInfoHandle );
+                InteropTrace.Log.EndNativeCall( callId, retVal, errorInfoHandle );
                 var retAsManaged = CoreArray.PrivateCreateFromHandle( retVal );
                 GC.KeepAlive( this );
                 Interop.CheckError( errorInfoHandle, true, default );
@@ -78,11 +78,11 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe string  Name {
             get {
                 IntPtr errorInfoHandle;
-                long startTime = InteropTrace.Log.BeginNativeCall( "CoreRT_UtilityAssociationGroupResult_getName", this.Handle );
+                long callId = InteropTrace.Log.BeginNativeCall( "CoreRT_UtilityAssociationGroupResult_getName", this.Handle );
                 // The native string is converted to a managed string inside the call expression,
                 // before the trace ends and before the error is checked.
                 string retVal = Interop.ConvertString( CoreRT_UtilityAssociationGroupResult_getName( this, &errorInfoHandle ) );
-                InteropTrace.Log.EndNativeCall( startTime, IntPtr.Zero, errorInfoHandle );
+                InteropTrace.Log.EndNativeCall( callId, IntPtr.Zero, errorInfoHandle );
                 // Only the raw handle reaches the native call, so this wrapper is kept reachable
                 // until the call returns.
                 GC.KeepAlive( this );

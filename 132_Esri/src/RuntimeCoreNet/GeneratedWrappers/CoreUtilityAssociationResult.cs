@@ -29,9 +29,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         }
 
         protected override unsafe void  PrivateDestroyHandle( IntPtr* errorInfoHandle ) {
-            long startTime = InteropTrace.Log.BeginNativeCall( "CoreRT_UtilityAssociationResult_destroy", this.Handle );
+            long callId = InteropTrace.Log.BeginNativeCall( "CoreRT_UtilityAssociationResult_destroy", this.Handle );
             CoreRT_UtilityAssociationResult_destroy( this, errorInfoHandle );
-            InteropTrace.Log.HandleDestroyed( startTime, this.Handle );
+            InteropTrace.Log.HandleDestroyed( callId, this.Handle );
         }
 
         protected override void  DisposeCallbacks() {
@@ -64,9 +64,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe CoreArcGISFeature  AssociatedFeature {
             get {
                 IntPtr errorInfoHandle;
-                long startTime = InteropTrace.Log.BeginNativeCall( "CoreRT_UtilityAssociationResult_getAssociatedFeature", this.Handle );
+                long callId = InteropTrace.Log.BeginNativeCall( "CoreRT_UtilityAssociationResult_getAssociatedFeature", this.Handle );
                 IntPtr retVal = CoreRT_UtilityAssociationResult_getAssociatedFeature( this, &errorInfoHandle );
-                InteropTrace.Log.EndNativeCall( startTime, retVal, errorInfoHandle );
+                InteropTrace.Log.EndNativeCall( callId, retVal, errorInfoHandle );
                 // The feature wrapper is created before the error check. It is null when the
                 // native side returns a zero handle.
                 var retAsManaged = CoreArcGISFeature.PrivateCreateFromHandle( retVal );
@@ -79,9 +79,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe CoreUtilityAssociation  Association {
             get {
                 IntPtr errorInfoHandle;
-                long startTime = InteropTrace.Log.BeginNativeCall( "CoreRT_UtilityAssociationResult_getAssociation", this.Handle );
+                long callId = InteropTrace.Log.BeginNativeCall( "CoreRT_UtilityAssociationResult_getAssociation", this.Handle );
                 IntPtr retVal = CoreRT_UtilityAssociationResult_getAssociation( this, &errorInfoHandle );
-                InteropTrace.Log.EndNativeCall( startTime, retVal, errorInfoHandle );
+                InteropTrace.Log.EndNativeCall( callId, retVal, errorInfoHandle );
                 // The association is wrapped through
                 // CoreUtilityAssociation.PrivateCreateFromHandle, so a zero handle comes back as
                 // null rather than as a wrapper around zero.
@@ -97,11 +97,11 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe string  Title {
             get {
                 IntPtr errorInfoHandle;
-                long startTime = InteropTrace.Log.BeginNativeCall( "CoreRT_UtilityAssociationResult_getTitle", this.Handle );
+                long callId = InteropTrace.Log.BeginNativeCall( "CoreRT_UtilityAssociationResult_getTitle", this.Handle );
                 // The title is converted to a managed string before the trace ends and before the
                 // error check runs.
                 string retVal = Interop.ConvertString( CoreRT_UtilityAssociationResult_getTitle( this, &errorInfoHandle ) );
-                InteropTrace.Log.EndNativeCall( startTime, IntPtr.Zero, errorInfoHandle );
+                InteropTrace.Log.EndNativeCall( callId, IntPtr.Zero, errorInfoHandle );
                 GC.KeepAlive( this );
                 Interop.CheckError( errorInfoHandle, true, default );
                 return retVal;

@@ -72,9 +72,9 @@ internal sealed partial class CoreUtilityAssociationsFilter : CoreWrapperBase
 	/// </summary>
 	protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
 	{
-		var destroyId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsFilter_destroy", Handle);
+		var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsFilter_destroy", Handle);
 		CoreRT_UtilityAssociationsFilter_destroy(this, errorInfoHandle);
-		InteropTrace.Log.HandleDestroyed(destroyId, Handle);
+		InteropTrace.Log.HandleDestroyed(callId, Handle);
 	}
 
 	/// <summary>
@@ -116,9 +116,9 @@ internal sealed partial class CoreUtilityAssociationsFilter : CoreWrapperBase
 		IntPtr resultHandle;
 		IntPtr nativeErrorInfoHandle;
 		
-		var createId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsFilter_create", IntPtr.Zero);
+		var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsFilter_create", IntPtr.Zero);
 		resultHandle = CoreRT_UtilityAssociationsFilter_create(filterType, &nativeErrorInfoHandle);
-		InteropTrace.Log.EndNativeCall(createId, resultHandle, nativeErrorInfoHandle);
+		InteropTrace.Log.EndNativeCall(callId, resultHandle, nativeErrorInfoHandle);
 
 		SetHandle(resultHandle);
 		if (nativeErrorInfoHandle != IntPtr.Zero)
@@ -139,9 +139,9 @@ internal sealed partial class CoreUtilityAssociationsFilter : CoreWrapperBase
 		IntPtr resultHandle;
 		IntPtr nativeErrorInfoHandle;
 		
-		var createId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsFilter_createWithAssetGroup", IntPtr.Zero);
+		var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsFilter_createWithAssetGroup", IntPtr.Zero);
 		resultHandle = CoreRT_UtilityAssociationsFilter_createWithAssetGroup(filterType, assetGroup, &nativeErrorInfoHandle);
-		InteropTrace.Log.EndNativeCall(createId, resultHandle, nativeErrorInfoHandle);
+		InteropTrace.Log.EndNativeCall(callId, resultHandle, nativeErrorInfoHandle);
 		// This keeps the asset group wrapper reachable until the native call has returned, so it
 		// is not collected while the engine still uses its handle.
 		GC.KeepAlive(assetGroup);
@@ -161,9 +161,9 @@ internal sealed partial class CoreUtilityAssociationsFilter : CoreWrapperBase
 		IntPtr resultHandle;
 		IntPtr nativeErrorInfoHandle;
 		
-		var createId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsFilter_createWithAssetType", IntPtr.Zero);
+		var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsFilter_createWithAssetType", IntPtr.Zero);
 		resultHandle = CoreRT_UtilityAssociationsFilter_createWithAssetType(filterType, assetType, &nativeErrorInfoHandle);
-		InteropTrace.Log.EndNativeCall(createId, resultHandle, nativeErrorInfoHandle);
+		InteropTrace.Log.EndNativeCall(callId, resultHandle, nativeErrorInfoHandle);
 		// This keeps the asset type wrapper reachable until the native call has returned.
 		GC.KeepAlive(assetType);
 
@@ -182,9 +182,9 @@ internal sealed partial class CoreUtilityAssociationsFilter : CoreWrapperBase
 		IntPtr resultHandle;
 		IntPtr nativeErrorInfoHandle;
 		
-		var createId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsFilter_createWithNetworkSource", IntPtr.Zero);
+		var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsFilter_createWithNetworkSource", IntPtr.Zero);
 		resultHandle = CoreRT_UtilityAssociationsFilter_createWithNetworkSource(filterType, networkSource, &nativeErrorInfoHandle);
-		InteropTrace.Log.EndNativeCall(createId, resultHandle, nativeErrorInfoHandle);
+		InteropTrace.Log.EndNativeCall(callId, resultHandle, nativeErrorInfoHandle);
 		// This keeps the network source wrapper reachable until the native call has returned.
 		GC.KeepAlive(networkSource);
 
@@ -206,9 +206,9 @@ internal sealed partial class CoreUtilityAssociationsFilter : CoreWrapperBase
 		get
 		{
 			IntPtr nativeErrorInfoHandle;
-			var getId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsFilter_getAssetGroup", Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsFilter_getAssetGroup", Handle);
 			var __result__ = CoreRT_UtilityAssociationsFilter_getAssetGroup(this, &nativeErrorInfoHandle);
-			InteropTrace.Log.EndNativeCall(getId, __result__, nativeErrorInfoHandle);
+			InteropTrace.Log.EndNativeCall(callId, __result__, nativeErrorInfoHandle);
 			CoreUtilityAssetGroup result = CoreUtilityAssetGroup.PrivateCreateFromHandle(__result__);
 			// Only the handle value of this filter was passed, so this keeps the wrapper alive
 			// until the native call is done.
@@ -224,9 +224,9 @@ internal sealed partial class CoreUtilityAssociationsFilter : CoreWrapperBase
 		get
 		{
 			IntPtr nativeErrorInfoHandle;
-			var getId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsFilter_getAssetType", Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsFilter_getAssetType", Handle);
 			var __result__ = CoreRT_UtilityAssociationsFilter_getAssetType(this, &nativeErrorInfoHandle);
-			InteropTrace.Log.EndNativeCall(getId, __result__, nativeErrorInfoHandle);
+			InteropTrace.Log.EndNativeCall(callId, __result__, nativeErrorInfoHandle);
 			CoreUtilityAssetType result = CoreUtilityAssetType.PrivateCreateFromHandle(__result__);
 			GC.KeepAlive(this);
     		Interop.CheckError(nativeErrorInfoHandle);
@@ -244,10 +244,10 @@ internal sealed partial class CoreUtilityAssociationsFilter : CoreWrapperBase
 		get
 		{
 			IntPtr nativeErrorInfoHandle;
-			var getId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsFilter_getDescription", Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsFilter_getDescription", Handle);
 			var __result__ = CoreRT_UtilityAssociationsFilter_getDescription(this, &nativeErrorInfoHandle);
 			string result = Interop.ConvertString(__result__);
-			InteropTrace.Log.EndNativeCall(getId, IntPtr.Zero, nativeErrorInfoHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, nativeErrorInfoHandle);
 			GC.KeepAlive(this);
     		Interop.CheckError(nativeErrorInfoHandle);
 
@@ -256,11 +256,11 @@ internal sealed partial class CoreUtilityAssociationsFilter : CoreWrapperBase
 		set
 		{
 			IntPtr nativeErrorInfoHandle;
-			var setId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsFilter_setDescription", Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsFilter_setDescription", Handle);
 			// The text reaches the engine through Interop.PassStringToCore. Errors surface only
 			// through CheckError below.
 			CoreRT_UtilityAssociationsFilter_setDescription(this, Interop.PassStringToCore(value), &nativeErrorInfoHandle);
-			InteropTrace.Log.EndNativeCall(setId, IntPtr.Zero, nativeErrorInfoHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, nativeErrorInfoHandle);
 			GC.KeepAlive(this);
     		Interop.CheckError(nativeErrorInfoHandle);
 
@@ -276,9 +276,9 @@ internal sealed partial class CoreUtilityAssociationsFilter : CoreWrapperBase
 		get
 		{
 			IntPtr nativeErrorInfoHandle;
-			var getId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsFilter_getFilterType", Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsFilter_getFilterType", Handle);
 			var __result__ = CoreRT_UtilityAssociationsFilter_getFilterType(this, &nativeErrorInfoHandle);
-			InteropTrace.Log.EndNativeCall(getId, IntPtr.Zero, nativeErrorInfoHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, nativeErrorInfoHandle);
 			GC.KeepAlive(this);
     		Interop.CheckError(nativeErrorInfoHandle);
 
@@ -291,9 +291,9 @@ internal sealed partial class CoreUtilityAssociationsFilter : CoreWrapperBase
 		get
 		{
 			IntPtr nativeErrorInfoHandle;
-			var getId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsFilter_getNetworkSource", Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsFilter_getNetworkSource", Handle);
 			var __result__ = CoreRT_UtilityAssociationsFilter_getNetworkSource(this, &nativeErrorInfoHandle);
-			InteropTrace.Log.EndNativeCall(getId, __result__, nativeErrorInfoHandle);
+			InteropTrace.Log.EndNativeCall(callId, __result__, nativeErrorInfoHandle);
 			CoreUtilityNetworkSource result = CoreUtilityNetworkSource.PrivateCreateFromHandle(__result__);
 			GC.KeepAlive(this);
     		Interop.CheckError(nativeErrorInfoHandle);
@@ -311,10 +311,10 @@ internal sealed partial class CoreUtilityAssociationsFilter : CoreWrapperBase
 		get
 		{
 			IntPtr nativeErrorInfoHandle;
-			var getId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsFilter_getTitle", Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsFilter_getTitle", Handle);
 			var __result__ = CoreRT_UtilityAssociationsFilter_getTitle(this, &nativeErrorInfoHandle);
 			string result = Interop.ConvertString(__result__);
-			InteropTrace.Log.EndNativeCall(getId, IntPtr.Zero, nativeErrorInfoHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, nativeErrorInfoHandle);
 			GC.KeepAlive(this);
     		Interop.CheckError(nativeErrorInfoHandle);
 
@@ -323,9 +323,9 @@ internal sealed partial class CoreUtilityAssociationsFilter : CoreWrapperBase
 		set
 		{
 			IntPtr nativeErrorInfoHandle;
-			var setId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsFilter_setTitle", Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsFilter_setTitle", Handle);
 			CoreRT_UtilityAssociationsFilter_setTitle(this, Interop.PassStringToCore(value), &nativeErrorInfoHandle);
-			InteropTrace.Log.EndNativeCall(setId, IntPtr.Zero, nativeErrorInfoHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, nativeErrorInfoHandle);
 			GC.KeepAlive(this);
     		Interop.CheckError(nativeErrorInfoHandle);
 

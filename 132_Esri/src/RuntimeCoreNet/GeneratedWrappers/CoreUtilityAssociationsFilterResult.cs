@@ -30,9 +30,9 @@ internal sealed class CoreUtilityAssociationsFilterResult : CoreWrapperBase
 
 	protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
 	{
-		var destroyId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsFilterResult_destroy", Handle);
+		var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsFilterResult_destroy", Handle);
 		CoreRT_UtilityAssociationsFilterResult_destroy(this, errorInfoHandle);
-		InteropTrace.Log.HandleDestroyed(destroyId, Handle);
+		InteropTrace.Log.HandleDestroyed(callId, Handle);
 	}
 
 	protected override void DisposeCallbacks()
@@ -67,9 +67,9 @@ internal sealed class CoreUtilityAssociationsFilterResult : CoreWrapperBase
 		get
 		{
 			IntPtr nativeErrorInfoHandle;
-			var getId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsFilterResult_getFilter", Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsFilterResult_getFilter", Handle);
 			var __result__ = CoreRT_UtilityAssociationsFilterResult_getFilter(this, &nativeErrorInfoHandle);
-			InteropTrace.Log.EndNativeCall(getId, __result__, nativeErrorInfoHandle);
+			InteropTrace.Log.EndNativeCall(callId, __result__, nativeErrorInfoHandle);
 			CoreUtilityAssociationsFilter result = CoreUtilityAssociationsFilter.PrivateCreateFromHandle(__result__);
 			GC.KeepAlive(this);
     		Interop.CheckError(nativeErrorInfoHandle);
@@ -83,9 +83,9 @@ internal sealed class CoreUtilityAssociationsFilterResult : CoreWrapperBase
 		get
 		{
 			IntPtr nativeErrorInfoHandle;
-			var getId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsFilterResult_getGroupResults", Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsFilterResult_getGroupResults", Handle);
 			var __result__ = CoreRT_UtilityAssociationsFilterResult_getGroupResults(this, &nativeErrorInfoHandle);
-			InteropTrace.Log.EndNativeCall(getId, __result__, nativeErrorInfoHandle);
+			InteropTrace.Log.EndNativeCall(callId, __result__, nativeErrorInfoHandle);
 			// A zero handle from the engine makes this null rather than an empty array.
 			CoreArray result = CoreArray.PrivateCreateFromHandle(__result__);
 			GC.KeepAlive(this);
@@ -104,9 +104,9 @@ internal sealed class CoreUtilityAssociationsFilterResult : CoreWrapperBase
 		get
 		{
 			IntPtr nativeErrorInfoHandle;
-			var getId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsFilterResult_getResultCount", Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsFilterResult_getResultCount", Handle);
 			var __result__ = CoreRT_UtilityAssociationsFilterResult_getResultCount(this, &nativeErrorInfoHandle);
-			InteropTrace.Log.EndNativeCall(getId, IntPtr.Zero, nativeErrorInfoHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, nativeErrorInfoHandle);
 			GC.KeepAlive(this);
     		Interop.CheckError(nativeErrorInfoHandle);
 

@@ -76,9 +76,9 @@ internal sealed partial class CoreUtilityAssociationsFormElement : CoreFormEleme
 		get
 		{
 			IntPtr nativeErrorInfoHandle;
-			var getId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsFormElement_getAssociationFilters", Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsFormElement_getAssociationFilters", Handle);
 			var __result__ = CoreRT_UtilityAssociationsFormElement_getAssociationFilters(this, &nativeErrorInfoHandle);
-			InteropTrace.Log.EndNativeCall(getId, __result__, nativeErrorInfoHandle);
+			InteropTrace.Log.EndNativeCall(callId, __result__, nativeErrorInfoHandle);
 			CoreArray result = CoreArray.PrivateCreateFromHandle(__result__);
 			GC.KeepAlive(this);
     		Interop.CheckError(nativeErrorInfoHandle);
@@ -92,9 +92,9 @@ internal sealed partial class CoreUtilityAssociationsFormElement : CoreFormEleme
 		get
 		{
 			IntPtr nativeErrorInfoHandle;
-			var getId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsFormElement_getAssociationsFilterResults", Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsFormElement_getAssociationsFilterResults", Handle);
 			var __result__ = CoreRT_UtilityAssociationsFormElement_getAssociationsFilterResults(this, &nativeErrorInfoHandle);
-			InteropTrace.Log.EndNativeCall(getId, __result__, nativeErrorInfoHandle);
+			InteropTrace.Log.EndNativeCall(callId, __result__, nativeErrorInfoHandle);
 			CoreArray result = CoreArray.PrivateCreateFromHandle(__result__);
 			GC.KeepAlive(this);
     		Interop.CheckError(nativeErrorInfoHandle);
@@ -108,11 +108,11 @@ internal sealed partial class CoreUtilityAssociationsFormElement : CoreFormEleme
 		get
 		{
 			IntPtr nativeErrorInfoHandle;
-			var getId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsFormElement_getIsEditable", Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsFormElement_getIsEditable", Handle);
 			var __result__ = CoreRT_UtilityAssociationsFormElement_getIsEditable(this, &nativeErrorInfoHandle);
 			// Any nonzero byte counts as true.
 			bool result = __result__ != 0;
-			InteropTrace.Log.EndNativeCall(getId, IntPtr.Zero, nativeErrorInfoHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, nativeErrorInfoHandle);
 			GC.KeepAlive(this);
     		Interop.CheckError(nativeErrorInfoHandle);
 
@@ -134,7 +134,7 @@ internal sealed partial class CoreUtilityAssociationsFormElement : CoreFormEleme
 		// Get the instance out of targetHandle and set the data it.
 		CoreUtilityAssociationsFormElement instance = GCHandle.FromIntPtr(targetHandle).Target as CoreUtilityAssociationsFormElement;
 		bool convertedIsEditable = isEditable != 0;
-		var callbackId = InteropTrace.Log.BeginCallback("UtilityAssociationsFormElement_isEditableChanged", instance != null ? instance.Handle : IntPtr.Zero);
+		var callId = InteropTrace.Log.BeginCallback("UtilityAssociationsFormElement_isEditableChanged", instance != null ? instance.Handle : IntPtr.Zero);
 		if (instance != null &&
 			instance._weakIsEditableChangedCallback != null &&
 			instance._weakIsEditableChangedCallback.TryGetTarget(out var callback))
@@ -144,7 +144,7 @@ internal sealed partial class CoreUtilityAssociationsFormElement : CoreFormEleme
 			callback.IsEditableChanged(convertedIsEditable);
 		}
 		GC.KeepAlive(instance);
-		InteropTrace.Log.EndCallback(callbackId);
+		InteropTrace.Log.EndCallback(callId);
 	}
 	#endregion // Callbacks
 
@@ -156,10 +156,10 @@ internal sealed partial class CoreUtilityAssociationsFormElement : CoreFormEleme
 	public unsafe CoreTask FetchAssociationsFilterResultsAsync()
 	{
 		IntPtr nativeErrorInfoHandle;
-		var getId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsFormElement_fetchAssociationsFilterResultsAsync", Handle);
+		var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsFormElement_fetchAssociationsFilterResultsAsync", Handle);
 		GCHandle thisHandle = GCHandle.Alloc(this);
 		var __result__ = CoreRT_UtilityAssociationsFormElement_fetchAssociationsFilterResultsAsync(this, &nativeErrorInfoHandle);
-		InteropTrace.Log.EndNativeCall(getId, __result__, nativeErrorInfoHandle);
+		InteropTrace.Log.EndNativeCall(callId, __result__, nativeErrorInfoHandle);
 		CoreTask tempResult = CoreTask.PrivateCreateFromHandle(__result__);
 		if (tempResult != null)
 		{
@@ -209,9 +209,9 @@ internal sealed partial class CoreUtilityAssociationsFormElement : CoreFormEleme
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsFormElement_setIsEditableChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsFormElement_setIsEditableChangedCallback", Handle);
             CoreRT_UtilityAssociationsFormElement_setIsEditableChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

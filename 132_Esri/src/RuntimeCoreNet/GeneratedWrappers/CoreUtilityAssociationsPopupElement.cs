@@ -79,9 +79,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             nint associationFilters_native = (nint)associationFilters;
             
             nint __errorInfoHandle = IntPtr.Zero;
-            long __beginNativeCall__ = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsPopupElement_create", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsPopupElement_create", IntPtr.Zero);
             nint __result = CoreRT_UtilityAssociationsPopupElement_create(associationFilters_native, &__errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(__beginNativeCall__, __result, __errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result, __errorInfoHandle);
             // Keeps the filter array reachable until the native create has finished with its
             // handle. Without this, the array could be finalized during the call.
             GC.KeepAlive(associationFilters);
@@ -102,9 +102,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __errorInfoHandle = IntPtr.Zero;
-                long __beginNativeCall__ = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsPopupElement_getAssociationFilters", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsPopupElement_getAssociationFilters", Handle);
                 nint __result = CoreRT_UtilityAssociationsPopupElement_getAssociationFilters(this, &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(__beginNativeCall__, __result, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, __errorInfoHandle);
                 // The null-forgiving operator only silences the compiler. It does not check the
                 // returned handle.
                 CoreArray __returnValue = CoreArray.PrivateCreateFromHandle(__result)!;
@@ -121,9 +121,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __errorInfoHandle = IntPtr.Zero;
-                long __beginNativeCall__ = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsPopupElement_getAssociationsFilterResults", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsPopupElement_getAssociationsFilterResults", Handle);
                 nint __result = CoreRT_UtilityAssociationsPopupElement_getAssociationsFilterResults(this, &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(__beginNativeCall__, __result, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, __errorInfoHandle);
                 CoreArray __returnValue = CoreArray.PrivateCreateFromHandle(__result)!;
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle, true);
@@ -136,12 +136,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __errorInfoHandle = IntPtr.Zero;
-                long __beginNativeCall__ = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsPopupElement_getDescription", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsPopupElement_getDescription", Handle);
                 CoreInteropString __result = CoreRT_UtilityAssociationsPopupElement_getDescription(this, &__errorInfoHandle);
                 // The native string is converted right after the call. The trace is given
                 // Handle.Zero because the result is not a handle.
                 string? __returnValue = Interop.ConvertString(__result);
-                InteropTrace.Log.EndNativeCall(__beginNativeCall__, IntPtr.Zero, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle, true);
                 return __returnValue;
@@ -149,11 +149,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint __errorInfoHandle = IntPtr.Zero;
-                long __beginNativeCall__ = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsPopupElement_setDescription", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsPopupElement_setDescription", Handle);
                 // Any validation of the new description happens in the engine and comes back
                 // through the error slot.
                 CoreRT_UtilityAssociationsPopupElement_setDescription_Native(this, Interop.PassStringToCore(value), &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(__beginNativeCall__, IntPtr.Zero, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle, true);
             }
@@ -164,9 +164,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __errorInfoHandle = IntPtr.Zero;
-                long __beginNativeCall__ = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsPopupElement_getDisplayCount", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsPopupElement_getDisplayCount", Handle);
                 int __result = CoreRT_UtilityAssociationsPopupElement_getDisplayCount(this, &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(__beginNativeCall__, IntPtr.Zero, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
                 int __returnValue = __result;
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle, true);
@@ -175,11 +175,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint __errorInfoHandle = IntPtr.Zero;
-                long __beginNativeCall__ = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsPopupElement_setDisplayCount", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsPopupElement_setDisplayCount", Handle);
                 // The count is not range-checked here. Any rejection comes back through the error
                 // slot.
                 CoreRT_UtilityAssociationsPopupElement_setDisplayCount(this, value, &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(__beginNativeCall__, IntPtr.Zero, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle, true);
             }
@@ -190,10 +190,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __errorInfoHandle = IntPtr.Zero;
-                long __beginNativeCall__ = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsPopupElement_getTitle", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsPopupElement_getTitle", Handle);
                 CoreInteropString __result = CoreRT_UtilityAssociationsPopupElement_getTitle(this, &__errorInfoHandle);
                 string? __returnValue = Interop.ConvertString(__result);
-                InteropTrace.Log.EndNativeCall(__beginNativeCall__, IntPtr.Zero, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle, true);
                 return __returnValue;
@@ -201,9 +201,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint __errorInfoHandle = IntPtr.Zero;
-                long __beginNativeCall__ = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsPopupElement_setTitle", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsPopupElement_setTitle", Handle);
                 CoreRT_UtilityAssociationsPopupElement_setTitle_Native(this, Interop.PassStringToCore(value), &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(__beginNativeCall__, IntPtr.Zero, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle, true);
             }
@@ -212,13 +212,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreTask FetchAssociationsFilterResultsAsync()
         {
             nint __errorInfoHandle = IntPtr.Zero;
-            long __beginNativeCall__ = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsPopupElement_fetchAssociationsFilterResultsAsync", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsPopupElement_fetchAssociationsFilterResultsAsync", Handle);
               // Roots this wrapper for as long as the native task runs, so the element cannot be
               // collected while the engine still works on it. The root must be freed exactly once:
               // when the task completes, or at once when no task was returned.
               System.Runtime.InteropServices.GCHandle thisHandle = System.Runtime.InteropServices.GCHandle.Alloc(this);
               nint __cTaskResult = CoreRT_UtilityAssociationsPopupElement_fetchAssociationsFilterResultsAsync(this, &__errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(__beginNativeCall__, __cTaskResult, __errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, __cTaskResult, __errorInfoHandle);
             // A zero task handle still becomes null here despite the null-forgiving operator,
             // which is why the null check below exists.
             CoreTask __managedTaskResult = CoreTask.PrivateCreateFromHandle(__cTaskResult)!;

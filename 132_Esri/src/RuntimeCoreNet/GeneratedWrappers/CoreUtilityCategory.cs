@@ -26,11 +26,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
         {
-            long __beginNativeCall__ = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityCategory_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityCategory_destroy", Handle);
             CoreUtilityCategory.CoreRT_UtilityCategory_destroy(this, errorInfoHandle);
             // Handle is read only for the trace after the destroy call. It is never passed to the
             // engine again.
-            InteropTrace.Log.HandleDestroyed(__beginNativeCall__, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
         /// <summary>
         /// Left empty because this type registers no native callbacks.
@@ -63,10 +63,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __errorInfoHandle = IntPtr.Zero;
-                long __beginNativeCall__ = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityCategory_getName", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityCategory_getName", Handle);
                 CoreInteropString __result = CoreRT_UtilityCategory_getName(this, &__errorInfoHandle);
                 string? __returnValue = Interop.ConvertString(__result);
-                InteropTrace.Log.EndNativeCall(__beginNativeCall__, IntPtr.Zero, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle, true);
                 return __returnValue;

@@ -52,9 +52,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             nint category_native = (nint)category;
             
             nint __errorInfoHandle = IntPtr.Zero;
-            long __beginNativeCall__ = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityCategoryComparison_createWithCategory", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityCategoryComparison_createWithCategory", IntPtr.Zero);
             nint __result = CoreRT_UtilityCategoryComparison_createWithCategory(category_native, comparisonOperator, &__errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(__beginNativeCall__, __result, __errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result, __errorInfoHandle);
             GC.KeepAlive(category);
             // Attached before the error check so that Dispose can release a partly created native
             // object.
@@ -74,11 +74,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             : this(IntPtr.Zero)
         {
             nint __errorInfoHandle = IntPtr.Zero;
-            long __beginNativeCall__ = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityCategoryComparison_createWithCategoryName", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityCategoryComparison_createWithCategoryName", IntPtr.Zero);
             // Whether a null or unmatched name is rejected is decided natively. A rejection
             // surfaces through the error slot and CheckError.
             nint __result = CoreRT_UtilityCategoryComparison_createWithCategoryName_Native(Interop.PassStringToCore(categoryName), comparisonOperator, &__errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(__beginNativeCall__, __result, __errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result, __errorInfoHandle);
             SetHandle(__result);
             if (__errorInfoHandle != IntPtr.Zero)
             {
@@ -92,9 +92,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __errorInfoHandle = IntPtr.Zero;
-                long __beginNativeCall__ = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityCategoryComparison_getCategory", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityCategoryComparison_getCategory", Handle);
                 nint __result = CoreRT_UtilityCategoryComparison_getCategory(this, &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(__beginNativeCall__, __result, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, __errorInfoHandle);
                 // A zero handle yields null here. The ! on return only silences the compiler, so
                 // null can still reach callers.
                 CoreUtilityCategory? __returnValue = CoreUtilityCategory.PrivateCreateFromHandle(__result);
@@ -109,11 +109,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __errorInfoHandle = IntPtr.Zero;
-                long __beginNativeCall__ = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityCategoryComparison_getComparisonOperator", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityCategoryComparison_getComparisonOperator", Handle);
                 CoreUtilityCategoryComparisonOperator __result = CoreRT_UtilityCategoryComparison_getComparisonOperator(this, &__errorInfoHandle);
                 // The operator is a plain enum value, so the trace gets Handle.Zero instead of a
                 // result handle.
-                InteropTrace.Log.EndNativeCall(__beginNativeCall__, IntPtr.Zero, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
                 CoreUtilityCategoryComparisonOperator __returnValue = __result;
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle, true);

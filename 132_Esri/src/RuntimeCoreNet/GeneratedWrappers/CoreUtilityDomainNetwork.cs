@@ -169,10 +169,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             if (result != null)
             {
                 IntPtr errorInfoHandle;
-                long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityDomainNetwork_destroy", handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityDomainNetwork_destroy", handle);
                 // Uses the raw handle because no wrapper owns this duplicate.
                 CoreRT_UtilityDomainNetwork_destroy(handle, &errorInfoHandle);
-                InteropTrace.Log.HandleDestroyed(traceId, handle);
+                InteropTrace.Log.HandleDestroyed(callId, handle);
                 Interop.CheckError(errorInfoHandle, true);
                 return result;
             }
@@ -200,9 +200,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static unsafe long GetCoreInstanceId(IntPtr handle)
         {
             IntPtr errorInfoHandle;
-            long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityDomainNetwork_getInstanceId", handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityDomainNetwork_getInstanceId", handle);
             long returnValue = CoreRT_UtilityDomainNetwork_getInstanceId(handle, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             Interop.CheckError(errorInfoHandle, true);
             return returnValue;
         }
@@ -224,9 +224,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // wrapper whose handle is being released.
                 _referenceTable.UnregisterInstance(InstanceId);
 
-                long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityDomainNetwork_destroy", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityDomainNetwork_destroy", Handle);
                 CoreRT_UtilityDomainNetwork_destroy(this, errorInfoHandle);
-                InteropTrace.Log.HandleDestroyed(traceId, Handle);
+                InteropTrace.Log.HandleDestroyed(callId, Handle);
                 SetHandle(IntPtr.Zero);
             }
             else
@@ -270,11 +270,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityDomainNetwork_getAlias", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityDomainNetwork_getAlias", this.Handle);
                 // The string is converted before the error check, so the returned native string is
                 // consumed even if the check throws.
                 string? returnValue = Interop.ConvertString(CoreRT_UtilityDomainNetwork_getAlias(this, &errorInfoHandle));
-                InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 // Keeps this wrapper reachable until the native call has returned, so its handle
                 // cannot be released by finalization mid-call.
                 GC.KeepAlive(this);
@@ -288,9 +288,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityDomainNetwork_getDomainNetworkId", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityDomainNetwork_getDomainNetworkId", this.Handle);
                 int returnValue = CoreRT_UtilityDomainNetwork_getDomainNetworkId(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
                 return returnValue;
@@ -308,10 +308,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityDomainNetwork_getIsStructureNetwork", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityDomainNetwork_getIsStructureNetwork", this.Handle);
                 // The native side returns an sbyte. Any non-zero value reads as true.
                 bool returnValue = CoreRT_UtilityDomainNetwork_getIsStructureNetwork(this, &errorInfoHandle) != 0;
-                InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
                 return returnValue;
@@ -323,9 +323,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityDomainNetwork_getName", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityDomainNetwork_getName", this.Handle);
                 string? returnValue = Interop.ConvertString(CoreRT_UtilityDomainNetwork_getName(this, &errorInfoHandle));
-                InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
                 return returnValue;
@@ -337,11 +337,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityDomainNetwork_getNetworkSources", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityDomainNetwork_getNetworkSources", this.Handle);
                 IntPtr resultHandle = CoreRT_UtilityDomainNetwork_getNetworkSources(this, &errorInfoHandle);
                 // Handle-returning calls pass the result handle to the trace; value-returning
                 // calls pass zero.
-                InteropTrace.Log.EndNativeCall(traceId, resultHandle, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, resultHandle, errorInfoHandle);
                 // Wrapped before the error check, so a returned array handle already has a managed
                 // owner if the check throws. Each read yields a new array wrapper.
                 CoreArray returnValue = CoreArray.PrivateCreateFromHandle(resultHandle);
@@ -356,9 +356,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityDomainNetwork_getSubnetworkControllerType", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityDomainNetwork_getSubnetworkControllerType", this.Handle);
                 CoreUtilitySubnetworkControllerType returnValue = CoreRT_UtilityDomainNetwork_getSubnetworkControllerType(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
                 return returnValue;
@@ -370,9 +370,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityDomainNetwork_getTierGroups", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityDomainNetwork_getTierGroups", this.Handle);
                 IntPtr resultHandle = CoreRT_UtilityDomainNetwork_getTierGroups(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(traceId, resultHandle, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, resultHandle, errorInfoHandle);
                 CoreArray returnValue = CoreArray.PrivateCreateFromHandle(resultHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
@@ -385,9 +385,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityDomainNetwork_getTierType", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityDomainNetwork_getTierType", this.Handle);
                 CoreUtilityTierType returnValue = CoreRT_UtilityDomainNetwork_getTierType(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
                 return returnValue;
@@ -399,9 +399,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityDomainNetwork_getTiers", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityDomainNetwork_getTiers", this.Handle);
                 IntPtr resultHandle = CoreRT_UtilityDomainNetwork_getTiers(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(traceId, resultHandle, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, resultHandle, errorInfoHandle);
                 CoreArray returnValue = CoreArray.PrivateCreateFromHandle(resultHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
@@ -412,11 +412,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreUtilityTier GetTier(string tierName)
         {
             IntPtr errorInfoHandle;
-            long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityDomainNetwork_getTier", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityDomainNetwork_getTier", this.Handle);
             // The name is marshalled through PassStringToCore. An unmatched name yields whatever
             // handle the native call returns, and that handle is wrapped as is.
             IntPtr resultHandle = CoreRT_UtilityDomainNetwork_getTier(this, Interop.PassStringToCore(tierName), &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(traceId, resultHandle, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, resultHandle, errorInfoHandle);
             CoreUtilityTier returnValue = CoreUtilityTier.PrivateCreateFromHandle(resultHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle, true);
@@ -426,9 +426,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreUtilityTierGroup GetTierGroup(string tierGroupName)
         {
             IntPtr errorInfoHandle;
-            long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityDomainNetwork_getTierGroup", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityDomainNetwork_getTierGroup", this.Handle);
             IntPtr resultHandle = CoreRT_UtilityDomainNetwork_getTierGroup(this, Interop.PassStringToCore(tierGroupName), &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(traceId, resultHandle, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, resultHandle, errorInfoHandle);
             CoreUtilityTierGroup returnValue = CoreUtilityTierGroup.PrivateCreateFromHandle(resultHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle, true);

@@ -76,9 +76,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(System.IntPtr* errorInfoHandle)
         {
-            long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityElement_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityElement_destroy", Handle);
             CoreRT_UtilityElement_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(traceId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         protected override void DisposeCallbacks()
@@ -108,9 +108,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityElement_getAssetGroup", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityElement_getAssetGroup", this.Handle);
                 IntPtr resultHandle = CoreRT_UtilityElement_getAssetGroup(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(traceId, resultHandle, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, resultHandle, errorInfoHandle);
                 CoreUtilityAssetGroup returnValue = CoreUtilityAssetGroup.PrivateCreateFromHandle(resultHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
@@ -123,9 +123,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityElement_getAssetType", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityElement_getAssetType", this.Handle);
                 IntPtr resultHandle = CoreRT_UtilityElement_getAssetType(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(traceId, resultHandle, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, resultHandle, errorInfoHandle);
                 CoreUtilityAssetType returnValue = CoreUtilityAssetType.PrivateCreateFromHandle(resultHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
@@ -142,9 +142,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityElement_getFractionAlongEdge", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityElement_getFractionAlongEdge", this.Handle);
                 double returnValue = CoreRT_UtilityElement_getFractionAlongEdge(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
                 return returnValue;
@@ -154,9 +154,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoHandle;
-                long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityElement_setFractionAlongEdge", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityElement_setFractionAlongEdge", this.Handle);
                 CoreRT_UtilityElement_setFractionAlongEdge(this, value, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
             }
@@ -167,9 +167,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityElement_getGlobalId", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityElement_getGlobalId", this.Handle);
                 IntPtr resultHandle = CoreRT_UtilityElement_getGlobalId(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(traceId, resultHandle, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, resultHandle, errorInfoHandle);
                 // Wrapped before the error check, so the returned handle is owned even if the
                 // check throws.
                 CoreGUID returnValue = CoreGUID.PrivateCreateFromHandle(resultHandle);
@@ -184,10 +184,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityElement_getIsValid", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityElement_getIsValid", this.Handle);
                 // The native side returns an sbyte. Any non-zero value reads as true.
                 bool returnValue = CoreRT_UtilityElement_getIsValid(this, &errorInfoHandle) != 0;
-                InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
                 return returnValue;
@@ -199,9 +199,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityElement_getNetworkSource", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityElement_getNetworkSource", this.Handle);
                 IntPtr resultHandle = CoreRT_UtilityElement_getNetworkSource(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(traceId, resultHandle, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, resultHandle, errorInfoHandle);
                 CoreUtilityNetworkSource returnValue = CoreUtilityNetworkSource.PrivateCreateFromHandle(resultHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
@@ -214,9 +214,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityElement_getObjectId", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityElement_getObjectId", this.Handle);
                 long returnValue = CoreRT_UtilityElement_getObjectId(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
                 return returnValue;
@@ -228,9 +228,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityElement_getTerminal", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityElement_getTerminal", this.Handle);
                 IntPtr resultHandle = CoreRT_UtilityElement_getTerminal(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(traceId, resultHandle, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, resultHandle, errorInfoHandle);
                 CoreUtilityTerminal returnValue = CoreUtilityTerminal.PrivateCreateFromHandle(resultHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
@@ -240,9 +240,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoHandle;
-                long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityElement_setTerminal", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityElement_setTerminal", this.Handle);
                 CoreRT_UtilityElement_setTerminal(this, value, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 // Keeps the passed terminal wrapper reachable until the native call returns, so
                 // its handle is not released while native code uses it.

@@ -44,9 +44,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityElementTraceResult_getElements", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityElementTraceResult_getElements", this.Handle);
                 IntPtr resultHandle = CoreRT_UtilityElementTraceResult_getElements(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(traceId, resultHandle, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, resultHandle, errorInfoHandle);
                 CoreArray returnValue = CoreArray.PrivateCreateFromHandle(resultHandle);
                 // Keeps this result reachable until the native call returns, so its handle cannot
                 // be released mid-call.

@@ -35,9 +35,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr outError;
-                var __log_ptr__ = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityFunctionTraceResult_getFunctionOutputs", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityFunctionTraceResult_getFunctionOutputs", Handle);
                 var result = CoreRT_UtilityFunctionTraceResult_getFunctionOutputs((CoreWrapperBase)this, &outError);
-                InteropTrace.Log.EndNativeCall(__log_ptr__, result, outError);
+                InteropTrace.Log.EndNativeCall(callId, result, outError);
                 var result_wrap = CoreArray.PrivateCreateFromHandle(result);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);

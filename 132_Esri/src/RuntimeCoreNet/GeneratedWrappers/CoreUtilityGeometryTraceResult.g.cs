@@ -43,9 +43,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr outError;
-                var __log_ptr__ = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityGeometryTraceResult_getMultipoint", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityGeometryTraceResult_getMultipoint", Handle);
                 var result = CoreRT_UtilityGeometryTraceResult_getMultipoint((CoreWrapperBase)this, &outError);
-                InteropTrace.Log.EndNativeCall(__log_ptr__, result, outError);
+                InteropTrace.Log.EndNativeCall(callId, result, outError);
                 var result_wrap = CoreMultipoint.PrivateCreateFromHandle(result);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
@@ -59,9 +59,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr outError;
-                var __log_ptr__ = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityGeometryTraceResult_getPolygon", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityGeometryTraceResult_getPolygon", Handle);
                 var result = CoreRT_UtilityGeometryTraceResult_getPolygon((CoreWrapperBase)this, &outError);
-                InteropTrace.Log.EndNativeCall(__log_ptr__, result, outError);
+                InteropTrace.Log.EndNativeCall(callId, result, outError);
                 var result_wrap = CorePolygon.PrivateCreateFromHandle(result);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
@@ -75,9 +75,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr outError;
-                var __log_ptr__ = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityGeometryTraceResult_getPolyline", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityGeometryTraceResult_getPolyline", Handle);
                 var result = CoreRT_UtilityGeometryTraceResult_getPolyline((CoreWrapperBase)this, &outError);
-                InteropTrace.Log.EndNativeCall(__log_ptr__, result, outError);
+                InteropTrace.Log.EndNativeCall(callId, result, outError);
                 var result_wrap = CorePolyline.PrivateCreateFromHandle(result);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);

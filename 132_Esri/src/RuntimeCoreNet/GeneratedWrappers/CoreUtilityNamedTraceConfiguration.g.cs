@@ -65,10 +65,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         protected override unsafe void PrivateDestroyHandle(System.IntPtr* errorInfoHandle)
         {
             
-            var __log_ptr__ = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNamedTraceConfiguration_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNamedTraceConfiguration_destroy", Handle);
 
             CoreRT_UtilityNamedTraceConfiguration_destroy((CoreWrapperBase)this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(__log_ptr__, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -92,10 +92,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr outError;
-                var __log_ptr__ = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNamedTraceConfiguration_getCreator", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNamedTraceConfiguration_getCreator", Handle);
                 var result = CoreRT_UtilityNamedTraceConfiguration_getCreator((CoreWrapperBase)this, &outError);
                 var result_wrap = Interop.ConvertString(result);
-                InteropTrace.Log.EndNativeCall(__log_ptr__, default(System.IntPtr), outError);
+                InteropTrace.Log.EndNativeCall(callId, default(System.IntPtr), outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return result_wrap;
@@ -108,10 +108,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr outError;
-                var __log_ptr__ = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNamedTraceConfiguration_getDescription", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNamedTraceConfiguration_getDescription", Handle);
                 var result = CoreRT_UtilityNamedTraceConfiguration_getDescription((CoreWrapperBase)this, &outError);
                 var result_wrap = Interop.ConvertString(result);
-                InteropTrace.Log.EndNativeCall(__log_ptr__, default(System.IntPtr), outError);
+                InteropTrace.Log.EndNativeCall(callId, default(System.IntPtr), outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return result_wrap;
@@ -124,9 +124,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr outError;
-                var __log_ptr__ = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNamedTraceConfiguration_getGlobalId", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNamedTraceConfiguration_getGlobalId", Handle);
                 var result = CoreRT_UtilityNamedTraceConfiguration_getGlobalId((CoreWrapperBase)this, &outError);
-                InteropTrace.Log.EndNativeCall(__log_ptr__, result, outError);
+                InteropTrace.Log.EndNativeCall(callId, result, outError);
                 var result_wrap = CoreGUID.PrivateCreateFromHandle(result);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
@@ -140,9 +140,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr outError;
-                var __log_ptr__ = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNamedTraceConfiguration_getMinimumStartingLocations", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNamedTraceConfiguration_getMinimumStartingLocations", Handle);
                 var result = CoreRT_UtilityNamedTraceConfiguration_getMinimumStartingLocations((CoreWrapperBase)this, &outError);
-                InteropTrace.Log.EndNativeCall(__log_ptr__, default(System.IntPtr), outError);
+                InteropTrace.Log.EndNativeCall(callId, default(System.IntPtr), outError);
                 var result_wrap = (result);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
@@ -156,10 +156,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr outError;
-                var __log_ptr__ = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNamedTraceConfiguration_getName", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNamedTraceConfiguration_getName", Handle);
                 var result = CoreRT_UtilityNamedTraceConfiguration_getName((CoreWrapperBase)this, &outError);
                 var result_wrap = Interop.ConvertString(result);
-                InteropTrace.Log.EndNativeCall(__log_ptr__, default(System.IntPtr), outError);
+                InteropTrace.Log.EndNativeCall(callId, default(System.IntPtr), outError);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
                 return result_wrap;
@@ -172,9 +172,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr outError;
-                var __log_ptr__ = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNamedTraceConfiguration_getResultTypes", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNamedTraceConfiguration_getResultTypes", Handle);
                 var result = CoreRT_UtilityNamedTraceConfiguration_getResultTypes((CoreWrapperBase)this, &outError);
-                InteropTrace.Log.EndNativeCall(__log_ptr__, result, outError);
+                InteropTrace.Log.EndNativeCall(callId, result, outError);
                 var result_wrap = CoreArray.PrivateCreateFromHandle(result);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
@@ -188,9 +188,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr outError;
-                var __log_ptr__ = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNamedTraceConfiguration_getTags", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNamedTraceConfiguration_getTags", Handle);
                 var result = CoreRT_UtilityNamedTraceConfiguration_getTags((CoreWrapperBase)this, &outError);
-                InteropTrace.Log.EndNativeCall(__log_ptr__, result, outError);
+                InteropTrace.Log.EndNativeCall(callId, result, outError);
                 var result_wrap = CoreArray.PrivateCreateFromHandle(result);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
@@ -204,9 +204,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr outError;
-                var __log_ptr__ = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNamedTraceConfiguration_getTraceType", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNamedTraceConfiguration_getTraceType", Handle);
                 var result = CoreRT_UtilityNamedTraceConfiguration_getTraceType((CoreWrapperBase)this, &outError);
-                InteropTrace.Log.EndNativeCall(__log_ptr__, default(System.IntPtr), outError);
+                InteropTrace.Log.EndNativeCall(callId, default(System.IntPtr), outError);
                 var result_wrap = (result);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
@@ -218,9 +218,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreUtilityTraceConfiguration GetDefaultTraceConfiguration()
         {
             System.IntPtr outError;
-                var __log_ptr__ = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNamedTraceConfiguration_getDefaultTraceConfiguration", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNamedTraceConfiguration_getDefaultTraceConfiguration", Handle);
                 var result = CoreRT_UtilityNamedTraceConfiguration_getDefaultTraceConfiguration((CoreWrapperBase)this, &outError);
-                InteropTrace.Log.EndNativeCall(__log_ptr__, result, outError);
+                InteropTrace.Log.EndNativeCall(callId, result, outError);
             var result_wrap = CoreUtilityTraceConfiguration.PrivateCreateFromHandle(result);
             System.GC.KeepAlive(this);
             Interop.CheckError(outError);

@@ -64,10 +64,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         protected override unsafe void PrivateDestroyHandle(System.IntPtr* errorInfoHandle)
         {
             
-            var __log_ptr__ = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNamedTraceConfigurationQueryParameters_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNamedTraceConfigurationQueryParameters_destroy", Handle);
 
             CoreRT_UtilityNamedTraceConfigurationQueryParameters_destroy((CoreWrapperBase)this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(__log_ptr__, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -86,9 +86,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreUtilityNamedTraceConfigurationQueryParameters() : this(System.IntPtr.Zero)
         {
             System.IntPtr outError;
-            var __log_ptr__ = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNamedTraceConfigurationQueryParameters_create", System.IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNamedTraceConfigurationQueryParameters_create", System.IntPtr.Zero);
             var __native_ctor_res__ = CoreRT_UtilityNamedTraceConfigurationQueryParameters_create(&outError);
-            InteropTrace.Log.EndNativeCall(__log_ptr__, __native_ctor_res__, outError);
+            InteropTrace.Log.EndNativeCall(callId, __native_ctor_res__, outError);
             SetHandle(__native_ctor_res__);
 
             if (outError != System.IntPtr.Zero)
@@ -111,9 +111,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr outError;
-                var __log_ptr__ = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNamedTraceConfigurationQueryParameters_getCreators", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNamedTraceConfigurationQueryParameters_getCreators", Handle);
                 var result = CoreRT_UtilityNamedTraceConfigurationQueryParameters_getCreators((CoreWrapperBase)this, &outError);
-                InteropTrace.Log.EndNativeCall(__log_ptr__, result, outError);
+                InteropTrace.Log.EndNativeCall(callId, result, outError);
                 var result_wrap = CoreVector.PrivateCreateFromHandle(result);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
@@ -122,9 +122,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr outError;
-                var __log_ptr__ = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNamedTraceConfigurationQueryParameters_setCreators", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNamedTraceConfigurationQueryParameters_setCreators", Handle);
                 CoreRT_UtilityNamedTraceConfigurationQueryParameters_setCreators((CoreWrapperBase)this, (CoreWrapperBase)value, &outError);
-                InteropTrace.Log.EndNativeCall(__log_ptr__, default(System.IntPtr), outError);
+                InteropTrace.Log.EndNativeCall(callId, default(System.IntPtr), outError);
                 System.GC.KeepAlive(this);
                 System.GC.KeepAlive(value);
                 Interop.CheckError(outError);
@@ -137,9 +137,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr outError;
-                var __log_ptr__ = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNamedTraceConfigurationQueryParameters_getGlobalIds", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNamedTraceConfigurationQueryParameters_getGlobalIds", Handle);
                 var result = CoreRT_UtilityNamedTraceConfigurationQueryParameters_getGlobalIds((CoreWrapperBase)this, &outError);
-                InteropTrace.Log.EndNativeCall(__log_ptr__, result, outError);
+                InteropTrace.Log.EndNativeCall(callId, result, outError);
                 var result_wrap = CoreVector.PrivateCreateFromHandle(result);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
@@ -148,9 +148,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr outError;
-                var __log_ptr__ = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNamedTraceConfigurationQueryParameters_setGlobalIds", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNamedTraceConfigurationQueryParameters_setGlobalIds", Handle);
                 CoreRT_UtilityNamedTraceConfigurationQueryParameters_setGlobalIds((CoreWrapperBase)this, (CoreWrapperBase)value, &outError);
-                InteropTrace.Log.EndNativeCall(__log_ptr__, default(System.IntPtr), outError);
+                InteropTrace.Log.EndNativeCall(callId, default(System.IntPtr), outError);
                 System.GC.KeepAlive(this);
                 System.GC.KeepAlive(value);
                 Interop.CheckError(outError);
@@ -163,9 +163,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr outError;
-                var __log_ptr__ = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNamedTraceConfigurationQueryParameters_getNames", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNamedTraceConfigurationQueryParameters_getNames", Handle);
                 var result = CoreRT_UtilityNamedTraceConfigurationQueryParameters_getNames((CoreWrapperBase)this, &outError);
-                InteropTrace.Log.EndNativeCall(__log_ptr__, result, outError);
+                InteropTrace.Log.EndNativeCall(callId, result, outError);
                 var result_wrap = CoreVector.PrivateCreateFromHandle(result);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
@@ -174,9 +174,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr outError;
-                var __log_ptr__ = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNamedTraceConfigurationQueryParameters_setNames", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNamedTraceConfigurationQueryParameters_setNames", Handle);
                 CoreRT_UtilityNamedTraceConfigurationQueryParameters_setNames((CoreWrapperBase)this, (CoreWrapperBase)value, &outError);
-                InteropTrace.Log.EndNativeCall(__log_ptr__, default(System.IntPtr), outError);
+                InteropTrace.Log.EndNativeCall(callId, default(System.IntPtr), outError);
                 System.GC.KeepAlive(this);
                 System.GC.KeepAlive(value);
                 Interop.CheckError(outError);
@@ -189,9 +189,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr outError;
-                var __log_ptr__ = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNamedTraceConfigurationQueryParameters_getTags", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNamedTraceConfigurationQueryParameters_getTags", Handle);
                 var result = CoreRT_UtilityNamedTraceConfigurationQueryParameters_getTags((CoreWrapperBase)this, &outError);
-                InteropTrace.Log.EndNativeCall(__log_ptr__, result, outError);
+                InteropTrace.Log.EndNativeCall(callId, result, outError);
                 var result_wrap = CoreVector.PrivateCreateFromHandle(result);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outError);
@@ -200,9 +200,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr outError;
-                var __log_ptr__ = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNamedTraceConfigurationQueryParameters_setTags", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNamedTraceConfigurationQueryParameters_setTags", Handle);
                 CoreRT_UtilityNamedTraceConfigurationQueryParameters_setTags((CoreWrapperBase)this, (CoreWrapperBase)value, &outError);
-                InteropTrace.Log.EndNativeCall(__log_ptr__, default(System.IntPtr), outError);
+                InteropTrace.Log.EndNativeCall(callId, default(System.IntPtr), outError);
                 System.GC.KeepAlive(this);
                 System.GC.KeepAlive(value);
                 Interop.CheckError(outError);

@@ -44,12 +44,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         }
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            var traceHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNearestNeighbor_destroy", Handle);
+            var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNearestNeighbor_destroy", Handle);
             // The wrapper itself goes to an IntPtr parameter, which relies on an implicit
             // conversion. HandleDestroyed is logged after the call, even if the call filled the
             // error slot.
             CoreRT_UtilityNearestNeighbor_destroy(this, errorInfoHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(traceHandle, Handle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         protected override void DisposeCallbacks()
@@ -79,11 +79,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr exceptionHandle;
-                var traceHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNearestNeighbor_getAssetTypes", Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNearestNeighbor_getAssetTypes", Handle);
                 // The native side writes any failure into exceptionHandle. Nothing is thrown here;
                 // the error is only acted on by CheckError further down.
                 var getAssetTypesRetVal1 = CoreRT_UtilityNearestNeighbor_getAssetTypes(this, &exceptionHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(traceHandle, getAssetTypesRetVal1, exceptionHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, getAssetTypesRetVal1, exceptionHandle);
                 // The returned handle is wrapped before the error check, so a handle that comes
                 // back together with an error still ends up inside a wrapper and not as a bare
                 // IntPtr.
@@ -103,9 +103,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr exceptionHandle;
-                var traceHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNearestNeighbor_getCategories", Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNearestNeighbor_getCategories", Handle);
                 var getCategoriesRetVal1 = CoreRT_UtilityNearestNeighbor_getCategories(this, &exceptionHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(traceHandle, getCategoriesRetVal1, exceptionHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, getCategoriesRetVal1, exceptionHandle);
                 var getCategoriesRetVal2 = CoreArray.PrivateCreateFromHandle(getCategoriesRetVal1);
                 System.GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(exceptionHandle);
@@ -118,9 +118,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr exceptionHandle;
-                var traceHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNearestNeighbor_getCostNetworkAttribute", Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNearestNeighbor_getCostNetworkAttribute", Handle);
                 var getCostNetworkAttributeRetVal1 = CoreRT_UtilityNearestNeighbor_getCostNetworkAttribute(this, &exceptionHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(traceHandle, getCostNetworkAttributeRetVal1, exceptionHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, getCostNetworkAttributeRetVal1, exceptionHandle);
                 var getCostNetworkAttributeRetVal2 = CoreUtilityNetworkAttribute.PrivateCreateFromHandle(getCostNetworkAttributeRetVal1);
                 System.GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(exceptionHandle);
@@ -133,11 +133,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr exceptionHandle;
-                var traceHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNearestNeighbor_getCount", Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNearestNeighbor_getCount", Handle);
                 var getCountRetVal1 = CoreRT_UtilityNearestNeighbor_getCount(this, &exceptionHandle);
                 // The result is an Int32 and not a handle, so the trace records IntPtr.Zero in
                 // place of a returned handle.
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(traceHandle, System.IntPtr.Zero, exceptionHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, exceptionHandle);
                 System.GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(exceptionHandle);
                 return getCountRetVal1;
@@ -149,11 +149,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr exceptionHandle;
             // There is no instance yet, so the call is traced against IntPtr.Zero, not against
             // Handle.
-            var traceHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNearestNeighbor_createWithAssetTypes", System.IntPtr.Zero);
+            var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNearestNeighbor_createWithAssetTypes", System.IntPtr.Zero);
             // The managed arguments convert to native handles here, and count is passed through
             // with no range check on this side.
             var createWithAssetTypesRetVal1 = CoreRT_UtilityNearestNeighbor_createWithAssetTypes(costNetworkAttribute, count, assetTypes, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(traceHandle, createWithAssetTypesRetVal1, exceptionHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, createWithAssetTypesRetVal1, exceptionHandle);
             var createWithAssetTypesRetVal2 = CoreUtilityNearestNeighbor.PrivateCreateFromHandle(createWithAssetTypesRetVal1);
             // Each wrapper passed in as a handle must stay reachable until the native call
             // returns. Every creator below keeps alive exactly the wrappers it passed.
@@ -166,9 +166,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreUtilityNearestNeighbor CreateWithAssetTypesAndCategories(CoreUtilityNetworkAttribute costNetworkAttribute, Int32 count, CoreVector assetTypes, CoreVector categories)
         {
             IntPtr exceptionHandle;
-            var traceHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNearestNeighbor_createWithAssetTypesAndCategories", System.IntPtr.Zero);
+            var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNearestNeighbor_createWithAssetTypesAndCategories", System.IntPtr.Zero);
             var createWithAssetTypesAndCategoriesRetVal1 = CoreRT_UtilityNearestNeighbor_createWithAssetTypesAndCategories(costNetworkAttribute, count, assetTypes, categories, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(traceHandle, createWithAssetTypesAndCategoriesRetVal1, exceptionHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, createWithAssetTypesAndCategoriesRetVal1, exceptionHandle);
             var createWithAssetTypesAndCategoriesRetVal2 = CoreUtilityNearestNeighbor.PrivateCreateFromHandle(createWithAssetTypesAndCategoriesRetVal1);
             System.GC.KeepAlive(costNetworkAttribute);
             System.GC.KeepAlive(assetTypes);
@@ -180,9 +180,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreUtilityNearestNeighbor CreateWithCategories(CoreUtilityNetworkAttribute costNetworkAttribute, Int32 count, CoreVector categories)
         {
             IntPtr exceptionHandle;
-            var traceHandle = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNearestNeighbor_createWithCategories", System.IntPtr.Zero);
+            var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNearestNeighbor_createWithCategories", System.IntPtr.Zero);
             var createWithCategoriesRetVal1 = CoreRT_UtilityNearestNeighbor_createWithCategories(costNetworkAttribute, count, categories, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(traceHandle, createWithCategoriesRetVal1, exceptionHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, createWithCategoriesRetVal1, exceptionHandle);
             var createWithCategoriesRetVal2 = CoreUtilityNearestNeighbor.PrivateCreateFromHandle(createWithCategoriesRetVal1);
             System.GC.KeepAlive(costNetworkAttribute);
             System.GC.KeepAlive(categories);

@@ -134,9 +134,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             // destroyed.
             if (reference != null) {
                 // If there's already an instance, just destroy the new handle and return the instance.
-                long TraceCallId_UtilityNetwork_destroy = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_destroy", handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_destroy", handle);
                 CoreRT_UtilityNetwork_destroy(handle, out nint outErrorHandle_UtilityNetwork_destroy);
-                InteropTrace.Log.HandleDestroyed(TraceCallId_UtilityNetwork_destroy, handle);
+                InteropTrace.Log.HandleDestroyed(callId, handle);
                 Interop.CheckError(outErrorHandle_UtilityNetwork_destroy, true);
                 return reference;
             }
@@ -166,9 +166,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// The method is static so it can read the id before any wrapper exists for the handle.
         /// </summary>
         private static long GetCoreInstanceId(nint handle) {
-            long TraceCallId_UtilityNetwork_getInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_getInstanceId", handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_getInstanceId", handle);
             long __retVal = CoreRT_UtilityNetwork_getInstanceId(handle, out nint outErrorHandle_UtilityNetwork_getInstanceId);
-            InteropTrace.Log.EndNativeCall(TraceCallId_UtilityNetwork_getInstanceId, System.IntPtr.Zero, outErrorHandle_UtilityNetwork_getInstanceId);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorHandle_UtilityNetwork_getInstanceId);
             Interop.CheckError(outErrorHandle_UtilityNetwork_getInstanceId, true);
             return __retVal;
         }
@@ -186,11 +186,11 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                 }
                 // The instance must be unregistered even if the native destroy fails.
                 _referenceTable.UnregisterInstance(InstanceId);
-                long TraceCallId_UtilityNetwork_destroy = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_destroy", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_destroy", Handle);
                 // The native destroy writes its error straight into the caller's buffer; this
                 // method does not check it.
                 CoreRT_UtilityNetwork_destroy(this, out *errorInfoHandle);
-                InteropTrace.Log.HandleDestroyed(TraceCallId_UtilityNetwork_destroy, Handle);
+                InteropTrace.Log.HandleDestroyed(callId, Handle);
                 // Set Handle invalid regardless of what happened in native code.
                 SetHandle(System.IntPtr.Zero);
             } else {
@@ -252,9 +252,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public CoreUtilityNetwork(CoreServiceGeodatabase serviceGeodatabase) : this(System.IntPtr.Zero) {
             // The chained constructor received a zero handle, so RegisterInstance skipped it. The
             // instance is registered only after the native create returns.
-            long TraceCallId_UtilityNetwork_createWithServiceGeodatabase = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_createWithServiceGeodatabase", System.IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_createWithServiceGeodatabase", System.IntPtr.Zero);
             var __retVal = CoreRT_UtilityNetwork_createWithServiceGeodatabase(serviceGeodatabase, out nint outErrorHandle);
-            InteropTrace.Log.EndNativeCall(TraceCallId_UtilityNetwork_createWithServiceGeodatabase, __retVal, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, outErrorHandle);
             // The service geodatabase is kept alive until the native create returns, since only
             // its handle was passed.
             GC.KeepAlive(serviceGeodatabase);
@@ -273,10 +273,10 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// <summary>Creates an instance of @ref UtilityNetworkCore. This is the method used to create a new utility network from the url to the Enterprise service.</summary>
         [Obsolete("200.8.0 Replaced by ref@UtilityNetwork.UtilityNetwork(ServiceGeodatabase).")]
         public CoreUtilityNetwork(string? uri) : this(System.IntPtr.Zero) {
-            long TraceCallId_UtilityNetwork_createWithURI = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_createWithURI", System.IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_createWithURI", System.IntPtr.Zero);
             // The string goes to native code as UTF-8, per the import's StringMarshalling setting.
             var __retVal = CoreRT_UtilityNetwork_createWithURI(Interop.PassStringToCore(uri), out nint outErrorHandle);
-            InteropTrace.Log.EndNativeCall(TraceCallId_UtilityNetwork_createWithURI, __retVal, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, outErrorHandle);
             // The handle is stored before the error check so that Dispose can destroy a partially
             // created object.
             SetHandle(__retVal);
@@ -291,10 +291,10 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// <summary>The url of the utility network.</summary>
         public string? URI {
             get {
-                long TraceCallId_UtilityNetwork_getURI = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_getURI", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_getURI", Handle);
                 var __retVal = CoreRT_UtilityNetwork_getURI(this, out nint outErrorHandle);
                 var URIlocalResult = Interop.ConvertString(__retVal);
-                InteropTrace.Log.EndNativeCall(TraceCallId_UtilityNetwork_getURI, System.IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorHandle);
                 // KeepAlive after the native call stops this wrapper, and with it the handle, from
                 // being finalized while native code still uses it.
                 GC.KeepAlive(this);
@@ -306,9 +306,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// <summary>The utility network definition.</summary>
         public CoreUtilityNetworkDefinition? Definition {
             get {
-                long TraceCallId_UtilityNetwork_getDefinition = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_getDefinition", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_getDefinition", Handle);
                 var __retVal = CoreRT_UtilityNetwork_getDefinition(this, out nint outErrorHandle);
-                InteropTrace.Log.EndNativeCall(TraceCallId_UtilityNetwork_getDefinition, __retVal, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __retVal, outErrorHandle);
                 var DefinitionlocalResult = CoreUtilityNetworkDefinition.PrivateCreateFromHandle(__retVal);
                 // Check GC.KeepAlive for needs.
                 GC.KeepAlive(this);
@@ -320,9 +320,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// <summary>A dirty area table of the utility network.</summary>
         public CoreArcGISFeatureTable? DirtyAreaTable {
             get {
-                long TraceCallId_UtilityNetwork_getDirtyAreaTable = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_getDirtyAreaTable", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_getDirtyAreaTable", Handle);
                 var __retVal = CoreRT_UtilityNetwork_getDirtyAreaTable(this, out nint outErrorHandle);
-                InteropTrace.Log.EndNativeCall(TraceCallId_UtilityNetwork_getDirtyAreaTable, __retVal, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __retVal, outErrorHandle);
                 var DirtyAreaTablelocalResult = CoreArcGISFeatureTable.PrivateCreateFromHandle(__retVal);
                 // Check GC.KeepAlive for needs.
                 GC.KeepAlive(this);
@@ -334,9 +334,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// <summary>The geodatabase containing service tables and feature classes. SeeAlso UtilityNetwork#serviceGeodatabase .</summary>
         public CoreGeodatabase? Geodatabase {
             get {
-                long TraceCallId_UtilityNetwork_getGeodatabase = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_getGeodatabase", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_getGeodatabase", Handle);
                 var __retVal = CoreRT_UtilityNetwork_getGeodatabase(this, out nint outErrorHandle);
-                InteropTrace.Log.EndNativeCall(TraceCallId_UtilityNetwork_getGeodatabase, __retVal, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __retVal, outErrorHandle);
                 var GeodatabaselocalResult = CoreGeodatabase.PrivateCreateFromHandle(__retVal);
                 // Check GC.KeepAlive for needs.
                 GC.KeepAlive(this);
@@ -351,9 +351,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// <summary>The error if any, or null if the task has not been completed yet.</summary>
         public CoreError? LoadError {
             get {
-                long TraceCallId_UtilityNetwork_getLoadError = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_getLoadError", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_getLoadError", Handle);
                 var __retVal = CoreRT_UtilityNetwork_getLoadError(this, out nint outErrorHandle);
-                InteropTrace.Log.EndNativeCall(TraceCallId_UtilityNetwork_getLoadError, __retVal, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __retVal, outErrorHandle);
                 var LoadErrorlocalResult = CoreError.PrivateCreateFromHandle(__retVal);
                 // Check GC.KeepAlive for needs.
                 GC.KeepAlive(this);
@@ -365,9 +365,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// <summary>The load status.</summary>
         public CoreLoadStatus LoadStatus {
             get {
-                long TraceCallId_UtilityNetwork_getLoadStatus = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_getLoadStatus", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_getLoadStatus", Handle);
                 var __retVal = CoreRT_UtilityNetwork_getLoadStatus(this, out nint outErrorHandle);
-                InteropTrace.Log.EndNativeCall(TraceCallId_UtilityNetwork_getLoadStatus, System.IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorHandle);
                 // Check GC.KeepAlive for needs.
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle, true);
@@ -378,10 +378,10 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// <summary>The name of the utility network. Note: The utility network name is obtained from the domain network name of the service geodatabase when the utility network is created from a service geodatabase. The utility network name is the name of the feature service when the utility network is being created from a feature service URL.</summary>
         public string? Name {
             get {
-                long TraceCallId_UtilityNetwork_getName = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_getName", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_getName", Handle);
                 var __retVal = CoreRT_UtilityNetwork_getName(this, out nint outErrorHandle);
                 var NamelocalResult = Interop.ConvertString(__retVal);
-                InteropTrace.Log.EndNativeCall(TraceCallId_UtilityNetwork_getName, System.IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle, true);
                 return NamelocalResult;
@@ -391,9 +391,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// <summary>Property is the service geodatabase containing service tables and feature classes. This property will only return a value if the UtilityNetwork object has loaded LoadStatus#LOADED property.</summary>
         public CoreServiceGeodatabase? ServiceGeodatabase {
             get {
-                long TraceCallId_UtilityNetwork_getServiceGeodatabase = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_getServiceGeodatabase", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_getServiceGeodatabase", Handle);
                 var __retVal = CoreRT_UtilityNetwork_getServiceGeodatabase(this, out nint outErrorHandle);
-                InteropTrace.Log.EndNativeCall(TraceCallId_UtilityNetwork_getServiceGeodatabase, __retVal, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __retVal, outErrorHandle);
                 var ServiceGeodatabaselocalResult = CoreServiceGeodatabase.PrivateCreateFromHandle(__retVal);
                 // Check GC.KeepAlive for needs.
                 GC.KeepAlive(this);
@@ -415,8 +415,8 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             // The error wrapper is created even when no listener will receive it, so the native
             // error handle always ends up owned by a managed object.
             var loadError_cppWrapper = CoreError.PrivateCreateFromHandle(loadError);
-            long TraceCallId_Loadable_doneLoading = InteropTrace.Log.BeginCallback("Loadable_doneLoading", target_handler != null ? target_handler.Handle : System.IntPtr.Zero);
-            InteropTrace.Log.HandleReceived(TraceCallId_Loadable_doneLoading, "CoreError", loadError);
+            long callId = InteropTrace.Log.BeginCallback("Loadable_doneLoading", target_handler != null ? target_handler.Handle : System.IntPtr.Zero);
+            InteropTrace.Log.HandleReceived(callId, "CoreError", loadError);
             // The callback is held weakly, so a listener that has been collected is treated the
             // same as one that was never set.
             if (target_handler != null && target_handler._weakDoneLoadingCallback != null && target_handler._weakDoneLoadingCallback.TryGetTarget(out var callback)) {
@@ -429,7 +429,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             }
             // Check GC.KeepAlive for needs.
             GC.KeepAlive(target_handler);
-            InteropTrace.Log.EndCallback(TraceCallId_Loadable_doneLoading);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         [UnmanagedCallersOnly(CallConvs = new[] { typeof(System.Runtime.CompilerServices.CallConvCdecl) })]
@@ -439,25 +439,25 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             // The load status is a plain enum value, so nothing needs disposing on the path where
             // no listener is found.
             var loadStatus_cppWrapper = loadStatus;
-            long TraceCallId_Loadable_loadStatusChanged = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", target_handler != null ? target_handler.Handle : System.IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", target_handler != null ? target_handler.Handle : System.IntPtr.Zero);
             if (target_handler != null && target_handler._weakLoadStatusChangedCallback != null && target_handler._weakLoadStatusChangedCallback.TryGetTarget(out var callback)) {
                 callback.LoadStatusChanged(loadStatus_cppWrapper);
             }
             // Check GC.KeepAlive for needs.
             GC.KeepAlive(target_handler);
-            InteropTrace.Log.EndCallback(TraceCallId_Loadable_loadStatusChanged);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         /// <summary>Adds a utility association. Utility association features will be created in the utility network, associating the given elements.</summary>
         public CoreTask? AddAssociationAsync(CoreUtilityAssociation association) {
-            long TraceCallId_UtilityNetwork_addAssociationAsync = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_addAssociationAsync", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_addAssociationAsync", Handle);
             // A normal GCHandle roots this wrapper while the native task runs, so the wrapper
             // cannot be collected or finalized before the task completes. The handle is freed in
             // the Completed handler, or at once if no task was returned. This is why the task
             // methods keep only their arguments alive, not this.
             GCHandle thisHandle = GCHandle.Alloc(this);
             var __retVal = CoreRT_UtilityNetwork_addAssociationAsync(this, association, out nint outErrorHandle);
-            InteropTrace.Log.EndNativeCall(TraceCallId_UtilityNetwork_addAssociationAsync, __retVal, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, outErrorHandle);
             var localResult = CoreTask.PrivateCreateFromHandle(__retVal);
             // Check GC.KeepAlive for needs.
             GC.KeepAlive(association);
@@ -488,12 +488,12 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         /// <summary>Checks whether a utility association can be added to the utility network while enforcing the network topology constraints during the operation. Constraints include adding association with containment type when partitioned condition of system junction is violated and/or by adding a structural attachment between a edge and a junction features where the edge is already connected to two other junction features whilst the junction itself is already attached to another edge.</summary>
         public CoreTask? CanAddAssociationAsync(CoreUtilityAssociation association) {
-            long TraceCallId_UtilityNetwork_canAddAssociation = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_canAddAssociation", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_canAddAssociation", Handle);
             // The handle is held for the same reason as in AddAssociationAsync and released the
             // same way.
             GCHandle thisHandle = GCHandle.Alloc(this);
             var __retVal = CoreRT_UtilityNetwork_canAddAssociation(this, association, out nint outErrorHandle);
-            InteropTrace.Log.EndNativeCall(TraceCallId_UtilityNetwork_canAddAssociation, __retVal, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, outErrorHandle);
             var localResult = CoreTask.PrivateCreateFromHandle(__retVal);
             // Check GC.KeepAlive for needs.
             GC.KeepAlive(association);
@@ -520,12 +520,12 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// <param name="fromElement">First network element to associate or null to apply containment association.</param>
         /// <param name="toElement">Second network element to associate or null to apply containment association or to access the device association.</param>
         public CoreTask? CanAddAssociationAsync(CoreUtilityAssociationType associationType, CoreUtilityElement? fromElement, CoreUtilityElement? toElement) {
-            long TraceCallId_UtilityNetwork_canAddAssociationTypeAndElements = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_canAddAssociationTypeAndElements", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_canAddAssociationTypeAndElements", Handle);
             // The handle is held for the same reason as in AddAssociationAsync. Either element may
             // be null.
             GCHandle thisHandle = GCHandle.Alloc(this);
             var __retVal = CoreRT_UtilityNetwork_canAddAssociationTypeAndElements(this, associationType, fromElement, toElement, out nint outErrorHandle);
-            InteropTrace.Log.EndNativeCall(TraceCallId_UtilityNetwork_canAddAssociationTypeAndElements, __retVal, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, outErrorHandle);
             var localResult = CoreTask.PrivateCreateFromHandle(__retVal);
             // Check GC.KeepAlive for needs.
             GC.KeepAlive(fromElement);
@@ -550,9 +550,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         /// <summary>Whether associations can be deleted from the network.</summary>
         public bool CanDeleteAssociations() {
-            long TraceCallId_UtilityNetwork_canDeleteAssociations = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_canDeleteAssociations", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_canDeleteAssociations", Handle);
             var __retVal = CoreRT_UtilityNetwork_canDeleteAssociations(this, out nint outErrorHandle);
-            InteropTrace.Log.EndNativeCall(TraceCallId_UtilityNetwork_canDeleteAssociations, System.IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorHandle);
             // Check GC.KeepAlive for needs.
             GC.KeepAlive(this);
             Interop.CheckError(outErrorHandle, true);
@@ -562,9 +562,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         /// <summary>Cancels a request to load the utility network. The LoadStatus property will be set to LoadStatus#CANCELLED. Use RetryLoad to attempt to load the object again. Has no effect if the object's load status is LoadStatus#LOADED.</summary>
         public void CancelLoad() {
-            long TraceCallId_UtilityNetwork_cancelLoad = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_cancelLoad", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_cancelLoad", Handle);
             CoreRT_UtilityNetwork_cancelLoad(this, out nint outErrorHandle);
-            InteropTrace.Log.EndNativeCall(TraceCallId_UtilityNetwork_cancelLoad, System.IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorHandle);
             // Check GC.KeepAlive for needs.
             GC.KeepAlive(this);
             Interop.CheckError(outErrorHandle, true);
@@ -572,9 +572,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         /// <summary>Create a network element from &amp;apos;arcGisFeature&amp;apos;. The method to create a network element from an non-containment-only ArcGISFeature.</summary>
         public CoreUtilityElement? CreateElement(CoreArcGISFeature arcGisFeature) {
-            long TraceCallId_UtilityNetwork_createElementWithArcGISFeature = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_createElementWithArcGISFeature", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_createElementWithArcGISFeature", Handle);
             var __retVal = CoreRT_UtilityNetwork_createElementWithArcGISFeature(this, arcGisFeature, out nint outErrorHandle);
-            InteropTrace.Log.EndNativeCall(TraceCallId_UtilityNetwork_createElementWithArcGISFeature, __retVal, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, outErrorHandle);
             var localResult = CoreUtilityElement.PrivateCreateFromHandle(__retVal);
             // Check GC.KeepAlive for needs.
             GC.KeepAlive(this);
@@ -585,9 +585,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         /// <summary>Create a network element from &amp;apos;arcGisFeature&amp;apos;. The method to create a network feature where the element is used in a structural attachment for a terminal configuration where the terminal exists on the asset itself.</summary>
         public CoreUtilityElement? CreateElement(CoreArcGISFeature arcGisFeature, CoreUtilityTerminal? terminal) {
-            long TraceCallId_UtilityNetwork_createElementWithArcGISFeatureAndTerminal = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_createElementWithArcGISFeatureAndTerminal", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_createElementWithArcGISFeatureAndTerminal", Handle);
             var __retVal = CoreRT_UtilityNetwork_createElementWithArcGISFeatureAndTerminal(this, arcGisFeature, terminal, out nint outErrorHandle);
-            InteropTrace.Log.EndNativeCall(TraceCallId_UtilityNetwork_createElementWithArcGISFeatureAndTerminal, __retVal, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, outErrorHandle);
             var localResult = CoreUtilityElement.PrivateCreateFromHandle(__retVal);
             // Check GC.KeepAlive for needs.
             GC.KeepAlive(this);
@@ -599,9 +599,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         /// <summary>Create a network element from &amp;apos;assetType&amp;apos; with &amp;apos;globalId&amp;apos;. The element created with this method has a geometry of type GeometryType#UNKNOWN, meaning any geometry will be assumed. Elements created with this method cannot be added to the utility network until the element has been associated with a feature. To create elements that can be added standalone (i.e. without association with a feature) use the CreateElement#createElement(UtilityAssetType assetType, GUID globalId, UtilityTerminal terminal) method where the device terminal is used.</summary>
         public CoreUtilityElement? CreateElement(CoreUtilityAssetType assetType, CoreGUID globalId) {
-            long TraceCallId_UtilityNetwork_createElementWithAssetType = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_createElementWithAssetType", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_createElementWithAssetType", Handle);
             var __retVal = CoreRT_UtilityNetwork_createElementWithAssetType(this, assetType, globalId, out nint outErrorHandle);
-            InteropTrace.Log.EndNativeCall(TraceCallId_UtilityNetwork_createElementWithAssetType, __retVal, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, outErrorHandle);
             var localResult = CoreUtilityElement.PrivateCreateFromHandle(__retVal);
             // Check GC.KeepAlive for needs.
             GC.KeepAlive(this);
@@ -613,9 +613,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         /// <summary>Create a network element from &amp;apos;assetType&amp;apos; with &amp;apos;globalId&amp;apos; and &amp;apos;terminal&amp;apos;. Use this method to create elements where the given element does not have geometry, eg. for attachment features.</summary>
         public CoreUtilityElement? CreateElement(CoreUtilityAssetType assetType, CoreGUID globalId, CoreUtilityTerminal? terminal) {
-            long TraceCallId_UtilityNetwork_createElementWithAssetTypeAndTerminal = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_createElementWithAssetTypeAndTerminal", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_createElementWithAssetTypeAndTerminal", Handle);
             var __retVal = CoreRT_UtilityNetwork_createElementWithAssetTypeAndTerminal(this, assetType, globalId, terminal, out nint outErrorHandle);
-            InteropTrace.Log.EndNativeCall(TraceCallId_UtilityNetwork_createElementWithAssetTypeAndTerminal, __retVal, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, outErrorHandle);
             var localResult = CoreUtilityElement.PrivateCreateFromHandle(__retVal);
             // Check GC.KeepAlive for needs.
             GC.KeepAlive(this);
@@ -628,12 +628,12 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         /// <summary>Deletes a utility association. The utility association features will be removed from the utility network, thus dissolving the association.</summary>
         public CoreTask? DeleteAssociationAsync(CoreUtilityAssociation association) {
-            long TraceCallId_UtilityNetwork_deleteAssociationAsync = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_deleteAssociationAsync", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_deleteAssociationAsync", Handle);
             // The handle is held for the same reason as in AddAssociationAsync and released the
             // same way.
             GCHandle thisHandle = GCHandle.Alloc(this);
             var __retVal = CoreRT_UtilityNetwork_deleteAssociationAsync(this, association, out nint outErrorHandle);
-            InteropTrace.Log.EndNativeCall(TraceCallId_UtilityNetwork_deleteAssociationAsync, __retVal, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, outErrorHandle);
             var localResult = CoreTask.PrivateCreateFromHandle(__retVal);
             // Check GC.KeepAlive for needs.
             GC.KeepAlive(association);
@@ -657,12 +657,12 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         /// <summary>Deletes multiple utility associations. The utility association features will be removed from the utility network, thus dissolving the associations.</summary>
         public CoreTask? DeleteAssociationsAsync(CoreVector? associations) {
-            long TraceCallId_UtilityNetwork_deleteAssociationsAsync = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_deleteAssociationsAsync", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_deleteAssociationsAsync", Handle);
             // The handle is held for the same reason as in AddAssociationAsync. The associations
             // vector may be null.
             GCHandle thisHandle = GCHandle.Alloc(this);
             var __retVal = CoreRT_UtilityNetwork_deleteAssociationsAsync(this, associations, out nint outErrorHandle);
-            InteropTrace.Log.EndNativeCall(TraceCallId_UtilityNetwork_deleteAssociationsAsync, __retVal, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, outErrorHandle);
             var localResult = CoreTask.PrivateCreateFromHandle(__retVal);
             // Check GC.KeepAlive for needs.
             GC.KeepAlive(associations);
@@ -687,12 +687,12 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// <summary>Gets a collection of associations for an &amp;apos;element&amp;apos;. Collection is in the form of a UtilityAssociationsFilterResult.</summary>
         /// <param name="element">The element for querying associations.</param>
         public CoreTask? GetAssociationsAsync(CoreUtilityElement? element) {
-            long TraceCallId_UtilityNetwork_getAssociations = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_getAssociations", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_getAssociations", Handle);
             // The handle is held for the same reason as in AddAssociationAsync. The element may be
             // null.
             GCHandle thisHandle = GCHandle.Alloc(this);
             var __retVal = CoreRT_UtilityNetwork_getAssociations(this, element, out nint outErrorHandle);
-            InteropTrace.Log.EndNativeCall(TraceCallId_UtilityNetwork_getAssociations, __retVal, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, outErrorHandle);
             var localResult = CoreTask.PrivateCreateFromHandle(__retVal);
             // Check GC.KeepAlive for needs.
             GC.KeepAlive(element);
@@ -719,12 +719,12 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// <param name="element">The element for querying associations.</param>
         /// <param name="type">The type of associations to return.</param>
         public CoreTask? GetAssociationsAsync(CoreUtilityElement? element, CoreUtilityAssociationType type) {
-            long TraceCallId_UtilityNetwork_getAssociationsWithAssociationType = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_getAssociationsWithAssociationType", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_getAssociationsWithAssociationType", Handle);
             // The handle is held for the same reason as in AddAssociationAsync. The element may be
             // null.
             GCHandle thisHandle = GCHandle.Alloc(this);
             var __retVal = CoreRT_UtilityNetwork_getAssociationsWithAssociationType(this, element, type, out nint outErrorHandle);
-            InteropTrace.Log.EndNativeCall(TraceCallId_UtilityNetwork_getAssociationsWithAssociationType, __retVal, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, outErrorHandle);
             var localResult = CoreTask.PrivateCreateFromHandle(__retVal);
             // Check GC.KeepAlive for needs.
             GC.KeepAlive(element);
@@ -749,12 +749,12 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// <summary>Gets a collection of associations that intersect &amp;apos;extent&amp;apos; in the form of a UtilityAssociationsFilterResult.</summary>
         /// <param name="extent">The area in which to search for associations.</param>
         public CoreTask? GetAssociationsAsync(CoreEnvelope? extent) {
-            long TraceCallId_UtilityNetwork_getAssociationsWithEnvelope = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_getAssociationsWithEnvelope", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_getAssociationsWithEnvelope", Handle);
             // The handle is held for the same reason as in AddAssociationAsync. The extent may be
             // null.
             GCHandle thisHandle = GCHandle.Alloc(this);
             var __retVal = CoreRT_UtilityNetwork_getAssociationsWithEnvelope(this, extent, out nint outErrorHandle);
-            InteropTrace.Log.EndNativeCall(TraceCallId_UtilityNetwork_getAssociationsWithEnvelope, __retVal, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, outErrorHandle);
             var localResult = CoreTask.PrivateCreateFromHandle(__retVal);
             // Check GC.KeepAlive for needs.
             GC.KeepAlive(extent);
@@ -780,12 +780,12 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// <param name="extent">The area in which to search for associations.</param>
         /// <param name="type">The type of utility associations to search for.</param>
         public CoreTask? GetAssociationsAsync(CoreEnvelope? extent, CoreUtilityAssociationType type) {
-            long TraceCallId_UtilityNetwork_getAssociationsWithEnvelopeAndAssociationType = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_getAssociationsWithEnvelopeAndAssociationType", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_getAssociationsWithEnvelopeAndAssociationType", Handle);
             // The handle is held for the same reason as in AddAssociationAsync. The extent may be
             // null.
             GCHandle thisHandle = GCHandle.Alloc(this);
             var __retVal = CoreRT_UtilityNetwork_getAssociationsWithEnvelopeAndAssociationType(this, extent, type, out nint outErrorHandle);
-            InteropTrace.Log.EndNativeCall(TraceCallId_UtilityNetwork_getAssociationsWithEnvelopeAndAssociationType, __retVal, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, outErrorHandle);
             var localResult = CoreTask.PrivateCreateFromHandle(__retVal);
             // Check GC.KeepAlive for needs.
             GC.KeepAlive(extent);
@@ -809,12 +809,12 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         /// <summary>Gets a list of Features that represent the network features for the given &amp;apos;elements&amp;apos;.</summary>
         public CoreTask? GetFeaturesForElementsAsync(CoreVector? elements) {
-            long TraceCallId_UtilityNetwork_getFeaturesForElements = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_getFeaturesForElements", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_getFeaturesForElements", Handle);
             // The handle is held for the same reason as in AddAssociationAsync. The elements
             // vector may be null.
             GCHandle thisHandle = GCHandle.Alloc(this);
             var __retVal = CoreRT_UtilityNetwork_getFeaturesForElements(this, elements, out nint outErrorHandle);
-            InteropTrace.Log.EndNativeCall(TraceCallId_UtilityNetwork_getFeaturesForElements, __retVal, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, outErrorHandle);
             var localResult = CoreTask.PrivateCreateFromHandle(__retVal);
             // Check GC.KeepAlive for needs.
             GC.KeepAlive(elements);
@@ -838,12 +838,12 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         /// <summary>Get network state.</summary>
         public CoreTask? GetStateAsync() {
-            long TraceCallId_UtilityNetwork_getStateAsync = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_getStateAsync", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_getStateAsync", Handle);
             // There is no argument to keep alive here; the GCHandle alone keeps this wrapper
             // reachable until the task completes.
             GCHandle thisHandle = GCHandle.Alloc(this);
             var __retVal = CoreRT_UtilityNetwork_getStateAsync(this, out nint outErrorHandle);
-            InteropTrace.Log.EndNativeCall(TraceCallId_UtilityNetwork_getStateAsync, __retVal, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, outErrorHandle);
             var localResult = CoreTask.PrivateCreateFromHandle(__retVal);
             if (localResult != null)
             {
@@ -865,11 +865,11 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         /// <summary>Asynchronously loads the object and all objects that are required to display this object. When the operation completes, the LoadStatus property will be either LoadStatus#LOADED or LoadStatus#FAILED_TO_LOAD. If the LoadStatus is LoadStatus#FAILED_TO_LOAD, the LoadError property describes the error that occurred. Load must be called before using this object, otherwise it will fail.  When a load operation is complete, the DoneLoading delegate called,</summary>
         public void Load() {
-            long TraceCallId_UtilityNetwork_load = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_load", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_load", Handle);
             // Load returns no task. Completion is reported only through the done-loading and
             // load-status-changed callbacks.
             CoreRT_UtilityNetwork_load(this, out nint outErrorHandle);
-            InteropTrace.Log.EndNativeCall(TraceCallId_UtilityNetwork_load, System.IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorHandle);
             // Check GC.KeepAlive for needs.
             GC.KeepAlive(this);
             Interop.CheckError(outErrorHandle, true);
@@ -877,12 +877,12 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         /// <summary>Queries for the named trace configurations available in the network and provides the related utility association type and the traceable network categories for each name.</summary>
         public CoreTask? QueryNamedTraceConfigurationsAsync(CoreUtilityNamedTraceConfigurationQueryParameters queryParameters) {
-            long TraceCallId_UtilityNetwork_queryNamedTraceConfigurations = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_queryNamedTraceConfigurations", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_queryNamedTraceConfigurations", Handle);
             // The handle is held for the same reason as in AddAssociationAsync and released the
             // same way.
             GCHandle thisHandle = GCHandle.Alloc(this);
             var __retVal = CoreRT_UtilityNetwork_queryNamedTraceConfigurations(this, queryParameters, out nint outErrorHandle);
-            InteropTrace.Log.EndNativeCall(TraceCallId_UtilityNetwork_queryNamedTraceConfigurations, __retVal, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, outErrorHandle);
             var localResult = CoreTask.PrivateCreateFromHandle(__retVal);
             // Check GC.KeepAlive for needs.
             GC.KeepAlive(queryParameters);
@@ -906,9 +906,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         /// <summary>Retry loading an object that has previously failed to load.  Use this method when the LoadStatus is LoadStatus#FAILED_TO_LOAD. This method is not valid when the LoadStatus is LoadStatus#UNLOADED, LoadStatus#LOADING, or LoadStatus#LOADED.</summary>
         public void RetryLoad() {
-            long TraceCallId_UtilityNetwork_retryLoad = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_retryLoad", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_retryLoad", Handle);
             CoreRT_UtilityNetwork_retryLoad(this, out nint outErrorHandle);
-            InteropTrace.Log.EndNativeCall(TraceCallId_UtilityNetwork_retryLoad, System.IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorHandle);
             // Check GC.KeepAlive for needs.
             GC.KeepAlive(this);
             Interop.CheckError(outErrorHandle, true);
@@ -916,12 +916,12 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         /// <summary>Analyzes the utility network starting from the given seeds.</summary>
         public CoreTask? TraceAsync(CoreUtilityTraceParameters traceParameters) {
-            long TraceCallId_UtilityNetwork_trace = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_trace", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_trace", Handle);
             // The handle is held for the same reason as in AddAssociationAsync and released the
             // same way.
             GCHandle thisHandle = GCHandle.Alloc(this);
             var __retVal = CoreRT_UtilityNetwork_trace(this, traceParameters, out nint outErrorHandle);
-            InteropTrace.Log.EndNativeCall(TraceCallId_UtilityNetwork_trace, __retVal, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, outErrorHandle);
             var localResult = CoreTask.PrivateCreateFromHandle(__retVal);
             // Check GC.KeepAlive for needs.
             GC.KeepAlive(traceParameters);
@@ -945,11 +945,11 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         /// <summary>Validate the network topology in the given &amp;apos;extent&amp;apos;.</summary>
         public CoreUtilityNetworkValidationJob? ValidateNetworkTopology(CoreEnvelope? extent) {
-            long TraceCallId_UtilityNetwork_validateNetworkTopology = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_validateNetworkTopology", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_validateNetworkTopology", Handle);
             // This returns a job object synchronously rather than a task, so no GCHandle is taken.
             // KeepAlive covers only the duration of the call.
             var __retVal = CoreRT_UtilityNetwork_validateNetworkTopology(this, extent, out nint outErrorHandle);
-            InteropTrace.Log.EndNativeCall(TraceCallId_UtilityNetwork_validateNetworkTopology, __retVal, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, outErrorHandle);
             var localResult = CoreUtilityNetworkValidationJob.PrivateCreateFromHandle(__retVal);
             // Check GC.KeepAlive for needs.
             GC.KeepAlive(this);
@@ -960,9 +960,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         /// <summary>Validate the network topology in the given &amp;apos;extent&amp;apos;.</summary>
         public CoreUtilityNetworkValidationJob? ValidateNetworkTopology(CoreEnvelope? extent, CoreGeoprocessingExecutionType geoprocessingExecutionType) {
-            long TraceCallId_UtilityNetwork_validateNetworkTopologyWithExecutionType = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_validateNetworkTopologyWithExecutionType", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_validateNetworkTopologyWithExecutionType", Handle);
             var __retVal = CoreRT_UtilityNetwork_validateNetworkTopologyWithExecutionType(this, extent, geoprocessingExecutionType, out nint outErrorHandle);
-            InteropTrace.Log.EndNativeCall(TraceCallId_UtilityNetwork_validateNetworkTopologyWithExecutionType, __retVal, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, outErrorHandle);
             var localResult = CoreUtilityNetworkValidationJob.PrivateCreateFromHandle(__retVal);
             // Check GC.KeepAlive for needs.
             GC.KeepAlive(this);
@@ -997,9 +997,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_setDoneLoadingCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_setDoneLoadingCallback", Handle);
             CoreRT_UtilityNetwork_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, out __outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -1024,9 +1024,9 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_setLoadStatusChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetwork_setLoadStatusChangedCallback", Handle);
             CoreRT_UtilityNetwork_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, out __outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

@@ -154,9 +154,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             if (referencedObject != null)
             {
                 IntPtr errorHandle;
-                var logId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkAttribute_destroy", handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkAttribute_destroy", handle);
                 CoreRT_UtilityNetworkAttribute_destroy(handle, &errorHandle);
-                InteropTrace.Log.HandleDestroyed(logId, handle);
+                InteropTrace.Log.HandleDestroyed(callId, handle);
                 Interop.CheckError(errorHandle, true);                
                 return referencedObject;
             }            
@@ -189,9 +189,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static unsafe long GetCoreInstanceId(IntPtr handle)
         {
             IntPtr errorHandle;
-            var logId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkAttribute_getInstanceId", handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkAttribute_getInstanceId", handle);
             long result = CoreRT_UtilityNetworkAttribute_getInstanceId(handle, &errorHandle);
-            InteropTrace.Log.EndNativeCall(logId, IntPtr.Zero, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             
             Interop.CheckError(errorHandle, true);
             return result;
@@ -213,9 +213,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 _referenceTable.UnregisterInstance(InstanceId);
                 
                 // Destroy the core handle
-                var logId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkAttribute_destroy", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkAttribute_destroy", Handle);
                 CoreRT_UtilityNetworkAttribute_destroy(this, errorInfoHandle);
-                InteropTrace.Log.HandleDestroyed(logId, Handle);
+                InteropTrace.Log.HandleDestroyed(callId, Handle);
                 // With the handle zeroed, a repeat call takes the else branch, which only reports
                 // no error.
                 SetHandle(IntPtr.Zero);         // clear the handle
@@ -260,9 +260,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorHandle;
-                var logId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkAttribute_getDataType", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkAttribute_getDataType", Handle);
                 CoreUtilityNetworkAttributeDataType result = CoreRT_UtilityNetworkAttribute_getDataType(this, &errorHandle);
-                InteropTrace.Log.EndNativeCall(logId, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 
                 // Keeps this wrapper reachable until the native call has returned, so it cannot be
                 // finalized and its handle destroyed mid-call. Every getter below follows the same
@@ -279,9 +279,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorHandle;
-                var logId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkAttribute_getDomain", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkAttribute_getDomain", Handle);
                 IntPtr result = CoreRT_UtilityNetworkAttribute_getDomain(this, &errorHandle);
-                InteropTrace.Log.EndNativeCall(logId, result, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
                 
                 // The returned handle is wrapped before the error is checked. A zero handle gives
                 // null.
@@ -302,11 +302,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorHandle;
-                var logId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkAttribute_getIsApportionable", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkAttribute_getIsApportionable", Handle);
                 // The native flag is a signed byte, and any non-zero value means true, e.g. 1 or
                 // -1.
                 bool result = CoreRT_UtilityNetworkAttribute_getIsApportionable(this, &errorHandle) != 0;
-                InteropTrace.Log.EndNativeCall(logId, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, true);
@@ -320,9 +320,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorHandle;
-                var logId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkAttribute_getIsSubstitution", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkAttribute_getIsSubstitution", Handle);
                 bool result = CoreRT_UtilityNetworkAttribute_getIsSubstitution(this, &errorHandle) != 0;
-                InteropTrace.Log.EndNativeCall(logId, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, true);
@@ -336,9 +336,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorHandle;
-                var logId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkAttribute_getIsSystemDefined", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkAttribute_getIsSystemDefined", Handle);
                 bool result = CoreRT_UtilityNetworkAttribute_getIsSystemDefined(this, &errorHandle) != 0;
-                InteropTrace.Log.EndNativeCall(logId, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, true);
@@ -352,9 +352,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorHandle;
-                var logId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkAttribute_getName", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkAttribute_getName", Handle);
                 string result = Interop.ConvertString(CoreRT_UtilityNetworkAttribute_getName(this, &errorHandle));
-                InteropTrace.Log.EndNativeCall(logId, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, true);
@@ -368,9 +368,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorHandle;
-                var logId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkAttribute_getNetworkAttributeToSubstitute", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkAttribute_getNetworkAttributeToSubstitute", Handle);
                 IntPtr result = CoreRT_UtilityNetworkAttribute_getNetworkAttributeToSubstitute(this, &errorHandle);
-                InteropTrace.Log.EndNativeCall(logId, result, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
                 
                 // Resolved through the reference table, so each read for the same native attribute
                 // returns the same wrapper. Returns null when the native side returns a zero

@@ -87,9 +87,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr returnValue;
             IntPtr errorHandle;
-            var logId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkAttributeComparison_createWithAttribute", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkAttributeComparison_createWithAttribute", IntPtr.Zero);
             returnValue = CoreRT_UtilityNetworkAttributeComparison_createWithAttribute(networkAttribute, comparisonOperator, otherNetworkAttribute, &errorHandle);
-            InteropTrace.Log.EndNativeCall(logId, returnValue, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
             // Both argument wrappers are passed as handles, so they are kept reachable until the
             // create call has returned.
             GC.KeepAlive(networkAttribute);
@@ -117,9 +117,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr returnValue;
             IntPtr errorHandle;
-            var logId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkAttributeComparison_createWithValue", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkAttributeComparison_createWithValue", IntPtr.Zero);
             returnValue = CoreRT_UtilityNetworkAttributeComparison_createWithValue(networkAttribute, comparisonOperator, value, &errorHandle);
-            InteropTrace.Log.EndNativeCall(logId, returnValue, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
             GC.KeepAlive(networkAttribute);
             
             GC.KeepAlive(value);
@@ -140,9 +140,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorHandle;
-                var logId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkAttributeComparison_getComparisonOperator", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkAttributeComparison_getComparisonOperator", Handle);
                 CoreUtilityAttributeComparisonOperator result = CoreRT_UtilityNetworkAttributeComparison_getComparisonOperator(this, &errorHandle);
-                InteropTrace.Log.EndNativeCall(logId, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, true);
@@ -156,9 +156,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorHandle;
-                var logId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkAttributeComparison_getNetworkAttribute", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkAttributeComparison_getNetworkAttribute", Handle);
                 IntPtr result = CoreRT_UtilityNetworkAttributeComparison_getNetworkAttribute(this, &errorHandle);
-                InteropTrace.Log.EndNativeCall(logId, result, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
                 
                 // Resolved through the attribute reference table, so repeated reads return the
                 // wrapper already registered for that native attribute. Returns null on a zero
@@ -176,9 +176,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorHandle;
-                var logId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkAttributeComparison_getOtherNetworkAttribute", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkAttributeComparison_getOtherNetworkAttribute", Handle);
                 IntPtr result = CoreRT_UtilityNetworkAttributeComparison_getOtherNetworkAttribute(this, &errorHandle);
-                InteropTrace.Log.EndNativeCall(logId, result, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
                 
                 // Null when the native side returns a zero handle.
                 CoreUtilityNetworkAttribute pythonResult = CoreUtilityNetworkAttribute.PrivateCreateFromHandle(result);
@@ -194,9 +194,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorHandle;
-                var logId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkAttributeComparison_getValue", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkAttributeComparison_getValue", Handle);
                 IntPtr result = CoreRT_UtilityNetworkAttributeComparison_getValue(this, &errorHandle);
-                InteropTrace.Log.EndNativeCall(logId, result, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
                 
                 CoreElement pythonResult = CoreElement.PrivateCreateFromHandle(result);
                 GC.KeepAlive(this);

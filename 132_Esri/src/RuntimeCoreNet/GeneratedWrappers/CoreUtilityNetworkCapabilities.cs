@@ -52,9 +52,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            var logId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkCapabilities_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkCapabilities_destroy", Handle);
             CoreRT_UtilityNetworkCapabilities_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(logId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }        
 
         protected override void DisposeCallbacks()
@@ -94,12 +94,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorHandle;
-                var logId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkCapabilities_getSupportsNetworkState", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkCapabilities_getSupportsNetworkState", Handle);
                 // The native flag is a signed byte, and any non-zero value is true. The KeepAlive
                 // below holds this wrapper until the call returns, so finalization cannot destroy
                 // its handle mid-call.
                 bool result = CoreRT_UtilityNetworkCapabilities_getSupportsNetworkState(this, &errorHandle) != 0;
-                InteropTrace.Log.EndNativeCall(logId, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, true);
@@ -113,9 +113,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorHandle;
-                var logId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkCapabilities_getSupportsQueryAssociations", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkCapabilities_getSupportsQueryAssociations", Handle);
                 bool result = CoreRT_UtilityNetworkCapabilities_getSupportsQueryAssociations(this, &errorHandle) != 0;
-                InteropTrace.Log.EndNativeCall(logId, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, true);
@@ -129,9 +129,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorHandle;
-                var logId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkCapabilities_getSupportsTrace", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkCapabilities_getSupportsTrace", Handle);
                 bool result = CoreRT_UtilityNetworkCapabilities_getSupportsTrace(this, &errorHandle) != 0;
-                InteropTrace.Log.EndNativeCall(logId, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, true);
@@ -145,9 +145,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorHandle;
-                var logId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkCapabilities_getSupportsValidateNetworkTopology", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkCapabilities_getSupportsValidateNetworkTopology", Handle);
                 bool result = CoreRT_UtilityNetworkCapabilities_getSupportsValidateNetworkTopology(this, &errorHandle) != 0;
-                InteropTrace.Log.EndNativeCall(logId, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle, true);

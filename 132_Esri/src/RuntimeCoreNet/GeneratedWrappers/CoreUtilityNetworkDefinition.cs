@@ -60,9 +60,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle( global::System.IntPtr* errorInfoHandle )
         {
-            long __recordid_native = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkDefinition_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkDefinition_destroy", Handle);
             CoreRT_UtilityNetworkDefinition_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(__recordid_native, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         protected override void DisposeCallbacks()
@@ -98,10 +98,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 global::System.IntPtr __error_native;
-                long __recordid_native = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkDefinition_getCapabilities", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkDefinition_getCapabilities", Handle);
             // The wrapper is passed where the native side expects its handle.
             global::System.IntPtr __result_native = CoreRT_UtilityNetworkDefinition_getCapabilities(this, &__error_native);
-                InteropTrace.Log.EndNativeCall(__recordid_native, __result_native, __error_native);
+                InteropTrace.Log.EndNativeCall(callId, __result_native, __error_native);
                 CoreUtilityNetworkCapabilities __result = CoreUtilityNetworkCapabilities.PrivateCreateFromHandle(__result_native);
 // Keeps this wrapper reachable until the native call has returned and its result is wrapped, so
 // the handle cannot be destroyed mid-call.
@@ -117,9 +117,9 @@ Interop.CheckError(__error_native);
             get
             {
                 global::System.IntPtr __error_native;
-                long __recordid_native = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkDefinition_getCategories", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkDefinition_getCategories", Handle);
             global::System.IntPtr __result_native = CoreRT_UtilityNetworkDefinition_getCategories(this, &__error_native);
-                InteropTrace.Log.EndNativeCall(__recordid_native, __result_native, __error_native);
+                InteropTrace.Log.EndNativeCall(callId, __result_native, __error_native);
                 // A zero result handle gives a null array rather than an empty one.
                 CoreArray __result = CoreArray.PrivateCreateFromHandle(__result_native);
 global::System.GC.KeepAlive(this);
@@ -132,9 +132,9 @@ Interop.CheckError(__error_native);
             get
             {
                 global::System.IntPtr __error_native;
-                long __recordid_native = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkDefinition_getDomainNetworks", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkDefinition_getDomainNetworks", Handle);
             global::System.IntPtr __result_native = CoreRT_UtilityNetworkDefinition_getDomainNetworks(this, &__error_native);
-                InteropTrace.Log.EndNativeCall(__recordid_native, __result_native, __error_native);
+                InteropTrace.Log.EndNativeCall(callId, __result_native, __error_native);
                 CoreArray __result = CoreArray.PrivateCreateFromHandle(__result_native);
 global::System.GC.KeepAlive(this);
 Interop.CheckError(__error_native);
@@ -146,9 +146,9 @@ Interop.CheckError(__error_native);
             get
             {
                 global::System.IntPtr __error_native;
-                long __recordid_native = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkDefinition_getExtent", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkDefinition_getExtent", Handle);
             global::System.IntPtr __result_native = CoreRT_UtilityNetworkDefinition_getExtent(this, &__error_native);
-                InteropTrace.Log.EndNativeCall(__recordid_native, __result_native, __error_native);
+                InteropTrace.Log.EndNativeCall(callId, __result_native, __error_native);
                 // A zero result handle gives a null envelope.
                 CoreEnvelope __result = CoreEnvelope.PrivateCreateFromHandle(__result_native);
 global::System.GC.KeepAlive(this);
@@ -161,9 +161,9 @@ Interop.CheckError(__error_native);
             get
             {
                 global::System.IntPtr __error_native;
-                long __recordid_native = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkDefinition_getNetworkAttributes", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkDefinition_getNetworkAttributes", Handle);
             global::System.IntPtr __result_native = CoreRT_UtilityNetworkDefinition_getNetworkAttributes(this, &__error_native);
-                InteropTrace.Log.EndNativeCall(__recordid_native, __result_native, __error_native);
+                InteropTrace.Log.EndNativeCall(callId, __result_native, __error_native);
                 CoreArray __result = CoreArray.PrivateCreateFromHandle(__result_native);
 global::System.GC.KeepAlive(this);
 Interop.CheckError(__error_native);
@@ -175,9 +175,9 @@ Interop.CheckError(__error_native);
             get
             {
                 global::System.IntPtr __error_native;
-                long __recordid_native = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkDefinition_getNetworkSources", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkDefinition_getNetworkSources", Handle);
             global::System.IntPtr __result_native = CoreRT_UtilityNetworkDefinition_getNetworkSources(this, &__error_native);
-                InteropTrace.Log.EndNativeCall(__recordid_native, __result_native, __error_native);
+                InteropTrace.Log.EndNativeCall(callId, __result_native, __error_native);
                 // An observable array is returned here, unlike the plain arrays of the other
                 // getters.
                 CoreArrayObservable __result = CoreArrayObservable.PrivateCreateFromHandle(__result_native);
@@ -191,11 +191,11 @@ Interop.CheckError(__error_native);
             get
             {
                 global::System.IntPtr __error_native;
-                long __recordid_native = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkDefinition_getSchemaVersion", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkDefinition_getSchemaVersion", Handle);
             int __result_native = CoreRT_UtilityNetworkDefinition_getSchemaVersion(this, &__error_native);
                 // The result is a plain int, not a handle, so a zero pointer is traced in its
                 // place.
-                InteropTrace.Log.EndNativeCall(__recordid_native, new global::System.IntPtr() , __error_native);
+                InteropTrace.Log.EndNativeCall(callId, new global::System.IntPtr() , __error_native);
 global::System.GC.KeepAlive(this);
 Interop.CheckError(__error_native);
                 return __result_native;
@@ -206,9 +206,9 @@ Interop.CheckError(__error_native);
             get
             {
                 global::System.IntPtr __error_native;
-                long __recordid_native = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkDefinition_getTerminalConfigurations", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkDefinition_getTerminalConfigurations", Handle);
             global::System.IntPtr __result_native = CoreRT_UtilityNetworkDefinition_getTerminalConfigurations(this, &__error_native);
-                InteropTrace.Log.EndNativeCall(__recordid_native, __result_native, __error_native);
+                InteropTrace.Log.EndNativeCall(callId, __result_native, __error_native);
                 CoreArray __result = CoreArray.PrivateCreateFromHandle(__result_native);
 global::System.GC.KeepAlive(this);
 Interop.CheckError(__error_native);
@@ -227,11 +227,11 @@ Interop.CheckError(__error_native);
         public unsafe CoreUtilityDomainNetwork GetDomainNetwork(string domainNetworkName)
         {
             global::System.IntPtr __error_native;
-            long __recordid_native = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkDefinition_getDomainNetwork", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkDefinition_getDomainNetwork", Handle);
             // The name is handed to the native side through PassStringToCore. The lookup itself
             // happens natively.
             global::System.IntPtr __result_native = CoreRT_UtilityNetworkDefinition_getDomainNetwork( this, Interop.PassStringToCore(domainNetworkName), &__error_native);
-            InteropTrace.Log.EndNativeCall(__recordid_native, __result_native, __error_native);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, __error_native);
             
                 CoreUtilityDomainNetwork __result = CoreUtilityDomainNetwork.PrivateCreateFromHandle(__result_native);
 global::System.GC.KeepAlive(this);
@@ -253,9 +253,9 @@ Interop.CheckError(__error_native);
         public unsafe CoreUtilityNetworkAttribute GetNetworkAttribute(string networkAttributeName)
         {
             global::System.IntPtr __error_native;
-            long __recordid_native = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkDefinition_getNetworkAttribute", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkDefinition_getNetworkAttribute", Handle);
             global::System.IntPtr __result_native = CoreRT_UtilityNetworkDefinition_getNetworkAttribute( this, Interop.PassStringToCore(networkAttributeName), &__error_native);
-            InteropTrace.Log.EndNativeCall(__recordid_native, __result_native, __error_native);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, __error_native);
             
                 // A zero handle from the native side yields a null wrapper. It is returned only if
                 // CheckError does not throw.
@@ -278,9 +278,9 @@ Interop.CheckError(__error_native);
         public unsafe CoreUtilityNetworkSource GetNetworkSource(string networkSourceName)
         {
             global::System.IntPtr __error_native;
-            long __recordid_native = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkDefinition_getNetworkSource", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkDefinition_getNetworkSource", Handle);
             global::System.IntPtr __result_native = CoreRT_UtilityNetworkDefinition_getNetworkSource( this, Interop.PassStringToCore(networkSourceName), &__error_native);
-            InteropTrace.Log.EndNativeCall(__recordid_native, __result_native, __error_native);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, __error_native);
             
                 CoreUtilityNetworkSource __result = CoreUtilityNetworkSource.PrivateCreateFromHandle(__result_native);
 global::System.GC.KeepAlive(this);
@@ -301,7 +301,7 @@ Interop.CheckError(__error_native);
         public unsafe CoreTask GetRulesAsync(CoreVector assetTypes)
         {
             global::System.IntPtr __error_native;
-            long __recordid_native = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkDefinition_getRulesAsync", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkDefinition_getRulesAsync", Handle);
             
             // A normal GC handle roots this wrapper for as long as the native task may still use
             // it, since the call returns before the work is done.
@@ -309,7 +309,7 @@ Interop.CheckError(__error_native);
 
             global::System.IntPtr __result_native =
                 CoreRT_UtilityNetworkDefinition_getRulesAsync(this, assetTypes, &__error_native);
-            InteropTrace.Log.EndNativeCall(__recordid_native, __result_native, __error_native);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, __error_native);
             
             
             CoreTask __result =

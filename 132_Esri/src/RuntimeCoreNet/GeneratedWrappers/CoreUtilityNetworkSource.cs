@@ -120,9 +120,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             if (coreUtilityNetworkSource != null)
             {
                 global::System.IntPtr __error_native;
-                long __recordid_native = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkSource_destroy", handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkSource_destroy", handle);
                 CoreRT_UtilityNetworkSource_destroy(handle, &__error_native);
-                InteropTrace.Log.HandleDestroyed(__recordid_native, handle);
+                InteropTrace.Log.HandleDestroyed(callId, handle);
                 // If this throws, the duplicate handle has already been destroyed.
                 Interop.CheckError(__error_native);
                 return coreUtilityNetworkSource;
@@ -160,10 +160,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static unsafe long GetCoreInstanceId(IntPtr handle)
         {
             global::System.IntPtr __error_native;
-            long __recordid_native = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkSource_getInstanceId", handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkSource_getInstanceId", handle);
             long __result_native = CoreRT_UtilityNetworkSource_getInstanceId(handle, &__error_native);
             // The id is a plain long, so a zero pointer is traced instead of a result handle.
-            InteropTrace.Log.EndNativeCall(__recordid_native, new global::System.IntPtr() , __error_native);
+            InteropTrace.Log.EndNativeCall(callId, new global::System.IntPtr() , __error_native);
             Interop.CheckError(__error_native);
             return __result_native;
         }
@@ -187,9 +187,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // cannot hand out a wrapper whose handle is being destroyed.
                 _referenceTable.UnregisterInstance(InstanceId);
 
-                long __recordid_native = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkSource_destroy", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkSource_destroy", Handle);
                 CoreRT_UtilityNetworkSource_destroy(this, errorInfoHandle);
-                InteropTrace.Log.HandleDestroyed(__recordid_native, Handle);
+                InteropTrace.Log.HandleDestroyed(callId, Handle);
                 // Zeroing the handle makes any later destroy take the no-op branch.
                 SetHandle(IntPtr.Zero);
             }
@@ -238,9 +238,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 global::System.IntPtr __error_native;
-                long __recordid_native = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkSource_getAssetGroups", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkSource_getAssetGroups", Handle);
             global::System.IntPtr __result_native = CoreRT_UtilityNetworkSource_getAssetGroups(this, &__error_native);
-                InteropTrace.Log.EndNativeCall(__recordid_native, __result_native, __error_native);
+                InteropTrace.Log.EndNativeCall(callId, __result_native, __error_native);
                 CoreArray __result = CoreArray.PrivateCreateFromHandle(__result_native);
 global::System.GC.KeepAlive(this);
 Interop.CheckError(__error_native);
@@ -252,9 +252,9 @@ Interop.CheckError(__error_native);
             get
             {
                 global::System.IntPtr __error_native;
-                long __recordid_native = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkSource_getFeatureTable", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkSource_getFeatureTable", Handle);
             global::System.IntPtr __result_native = CoreRT_UtilityNetworkSource_getFeatureTable(this, &__error_native);
-                InteropTrace.Log.EndNativeCall(__recordid_native, __result_native, __error_native);
+                InteropTrace.Log.EndNativeCall(callId, __result_native, __error_native);
                 CoreArcGISFeatureTable __result = CoreArcGISFeatureTable.PrivateCreateFromHandle(__result_native);
 global::System.GC.KeepAlive(this);
 Interop.CheckError(__error_native);
@@ -270,11 +270,11 @@ Interop.CheckError(__error_native);
             get
             {
                 global::System.IntPtr __error_native;
-                long __recordid_native = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkSource_getName", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkSource_getName", Handle);
             // The native string is converted to a managed string before the trace record is
             // closed.
             string __result = Interop.ConvertString(CoreRT_UtilityNetworkSource_getName(this, &__error_native));
-                InteropTrace.Log.EndNativeCall(__recordid_native, new global::System.IntPtr() , __error_native);
+                InteropTrace.Log.EndNativeCall(callId, new global::System.IntPtr() , __error_native);
 global::System.GC.KeepAlive(this);
 Interop.CheckError(__error_native);
                 return __result;
@@ -285,9 +285,9 @@ Interop.CheckError(__error_native);
             get
             {
                 global::System.IntPtr __error_native;
-                long __recordid_native = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkSource_getSourceId", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkSource_getSourceId", Handle);
             int __result_native = CoreRT_UtilityNetworkSource_getSourceId(this, &__error_native);
-                InteropTrace.Log.EndNativeCall(__recordid_native, new global::System.IntPtr() , __error_native);
+                InteropTrace.Log.EndNativeCall(callId, new global::System.IntPtr() , __error_native);
 global::System.GC.KeepAlive(this);
 Interop.CheckError(__error_native);
                 return __result_native;
@@ -298,9 +298,9 @@ Interop.CheckError(__error_native);
             get
             {
                 global::System.IntPtr __error_native;
-                long __recordid_native = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkSource_getSourceType", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkSource_getSourceType", Handle);
             global::RuntimeCoreNet.GeneratedWrappers.CoreUtilityNetworkSourceType __result_native = CoreRT_UtilityNetworkSource_getSourceType(this, &__error_native);
-                InteropTrace.Log.EndNativeCall(__recordid_native, new global::System.IntPtr() , __error_native);
+                InteropTrace.Log.EndNativeCall(callId, new global::System.IntPtr() , __error_native);
 global::System.GC.KeepAlive(this);
 Interop.CheckError(__error_native);
                 return __result_native;
@@ -311,9 +311,9 @@ Interop.CheckError(__error_native);
             get
             {
                 global::System.IntPtr __error_native;
-                long __recordid_native = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkSource_getSourceUsageType", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkSource_getSourceUsageType", Handle);
             global::RuntimeCoreNet.GeneratedWrappers.CoreUtilityNetworkSourceUsageType __result_native = CoreRT_UtilityNetworkSource_getSourceUsageType(this, &__error_native);
-                InteropTrace.Log.EndNativeCall(__recordid_native, new global::System.IntPtr() , __error_native);
+                InteropTrace.Log.EndNativeCall(callId, new global::System.IntPtr() , __error_native);
 global::System.GC.KeepAlive(this);
 Interop.CheckError(__error_native);
                 return __result_native;
@@ -331,9 +331,9 @@ Interop.CheckError(__error_native);
         public unsafe CoreUtilityAssetGroup GetAssetGroup(string assetGroupName)
         {
             global::System.IntPtr __error_native;
-            long __recordid_native = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkSource_getAssetGroup", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkSource_getAssetGroup", Handle);
             global::System.IntPtr __result_native = CoreRT_UtilityNetworkSource_getAssetGroup( this, Interop.PassStringToCore(assetGroupName), &__error_native);
-            InteropTrace.Log.EndNativeCall(__recordid_native, __result_native, __error_native);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, __error_native);
             
                 // Per the summary, a missing group gives null rather than an error.
                 CoreUtilityAssetGroup __result = CoreUtilityAssetGroup.PrivateCreateFromHandle(__result_native);

@@ -130,9 +130,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // A wrapper for this instance already exists.
             // We need to destroy the duplicate handle to avoid memory leaks.
             IntPtr errorHandle;
-            long interopTraceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_UtilityTerminal_destroy), handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_UtilityTerminal_destroy), handle);
             CoreRT_UtilityTerminal_destroy(handle, &errorHandle);
-            InteropTrace.Log.HandleDestroyed(interopTraceId, handle);
+            InteropTrace.Log.HandleDestroyed(callId, handle);
             Interop.CheckError(errorHandle, true);
             return reference;
          }
@@ -163,9 +163,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
       private static unsafe long GetCoreInstanceId(IntPtr handle)
       {
          IntPtr errorHandle;
-         long interopTraceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_UtilityTerminal_getInstanceId), handle);
+         long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_UtilityTerminal_getInstanceId), handle);
          long result = CoreRT_UtilityTerminal_getInstanceId(handle, &errorHandle);
-         InteropTrace.Log.EndNativeCall(interopTraceId, IntPtr.Zero, errorHandle);
+         InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
          Interop.CheckError(errorHandle, true);
          return result;
       }
@@ -184,9 +184,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // wrapper once its handle is freed.
             _referenceTable.UnregisterInstance(InstanceId);
 
-            long interopTraceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_UtilityTerminal_destroy), handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_UtilityTerminal_destroy), handle);
             CoreRT_UtilityTerminal_destroy(handle, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(interopTraceId, handle);
+            InteropTrace.Log.HandleDestroyed(callId, handle);
 
             // Zeroing the handle sends a second call to the else branch, which reports no error
             // instead of destroying twice.
@@ -232,10 +232,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
          get
          {
             IntPtr errorHandle;
-            long interopTraceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_UtilityTerminal_getIsUpstreamTerminal), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_UtilityTerminal_getIsUpstreamTerminal), Handle);
             // Native code returns an sbyte. Any nonzero value reads as true.
             bool result = CoreRT_UtilityTerminal_getIsUpstreamTerminal(Handle, &errorHandle) != 0;
-            InteropTrace.Log.EndNativeCall(interopTraceId, System.IntPtr.Zero, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             // Keeps the wrapper reachable until the native call returns, so finalization cannot
             // destroy the handle during the call.
             GC.KeepAlive(this);
@@ -249,9 +249,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
          get
          {
             IntPtr errorHandle;
-            long interopTraceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_UtilityTerminal_getName), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_UtilityTerminal_getName), Handle);
             string result = Interop.ConvertString(CoreRT_UtilityTerminal_getName(Handle, &errorHandle));
-            InteropTrace.Log.EndNativeCall(interopTraceId, System.IntPtr.Zero, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle, true);
             return result;
@@ -263,9 +263,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
          get
          {
             IntPtr errorHandle;
-            long interopTraceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_UtilityTerminal_getTerminalId), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_UtilityTerminal_getTerminalId), Handle);
             int result = CoreRT_UtilityTerminal_getTerminalId(Handle, &errorHandle);
-            InteropTrace.Log.EndNativeCall(interopTraceId, System.IntPtr.Zero, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle, true);
             return result;

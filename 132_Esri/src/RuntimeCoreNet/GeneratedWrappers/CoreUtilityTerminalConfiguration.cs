@@ -42,9 +42,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
       /// </summary>
       protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
       {
-         long interopTraceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_UtilityTerminalConfiguration_destroy), Handle);
+         long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_UtilityTerminalConfiguration_destroy), Handle);
          CoreRT_UtilityTerminalConfiguration_destroy(this, errorInfoHandle);
-         InteropTrace.Log.HandleDestroyed(interopTraceId, Handle);
+         InteropTrace.Log.HandleDestroyed(callId, Handle);
       }
 
       protected override void DisposeCallbacks()
@@ -81,10 +81,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
          get
          {
             IntPtr errorHandle;
-            long interopTraceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_UtilityTerminalConfiguration_getConfigurationPaths), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_UtilityTerminalConfiguration_getConfigurationPaths), Handle);
             IntPtr tempCoreWrapper_utc_0 = IntPtr.Zero;
             tempCoreWrapper_utc_0 = CoreRT_UtilityTerminalConfiguration_getConfigurationPaths(Handle, &errorHandle);
-            InteropTrace.Log.EndNativeCall(interopTraceId, tempCoreWrapper_utc_0, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, tempCoreWrapper_utc_0, errorHandle);
             // The handle is wrapped before the error check, so a returned handle already has a
             // wrapper that can destroy it.
             CoreArray result = CoreArray.PrivateCreateFromHandle(tempCoreWrapper_utc_0);
@@ -103,10 +103,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
          get
          {
             IntPtr errorHandle;
-            long interopTraceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_UtilityTerminalConfiguration_getDefaultConfigurationPath), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_UtilityTerminalConfiguration_getDefaultConfigurationPath), Handle);
             IntPtr tempCoreWrapper_utc_0 = IntPtr.Zero;
             tempCoreWrapper_utc_0 = CoreRT_UtilityTerminalConfiguration_getDefaultConfigurationPath(Handle, &errorHandle);
-            InteropTrace.Log.EndNativeCall(interopTraceId, tempCoreWrapper_utc_0, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, tempCoreWrapper_utc_0, errorHandle);
             CoreUtilityTerminalConfigurationPath result = CoreUtilityTerminalConfigurationPath.PrivateCreateFromHandle(tempCoreWrapper_utc_0);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle, true);
@@ -123,9 +123,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
          get
          {
             IntPtr errorHandle;
-            long interopTraceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_UtilityTerminalConfiguration_getDirectionality), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_UtilityTerminalConfiguration_getDirectionality), Handle);
             CoreUtilityTerminalDirectionality result = CoreRT_UtilityTerminalConfiguration_getDirectionality(Handle, &errorHandle);
-            InteropTrace.Log.EndNativeCall(interopTraceId, System.IntPtr.Zero, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle, true);
             return result;
@@ -137,9 +137,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
          get
          {
             IntPtr errorHandle;
-            long interopTraceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_UtilityTerminalConfiguration_getName), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_UtilityTerminalConfiguration_getName), Handle);
             string result = Interop.ConvertString(CoreRT_UtilityTerminalConfiguration_getName(Handle, &errorHandle));
-            InteropTrace.Log.EndNativeCall(interopTraceId, System.IntPtr.Zero, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle, true);
             return result;
@@ -151,9 +151,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
          get
          {
             IntPtr errorHandle;
-            long interopTraceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_UtilityTerminalConfiguration_getTerminalConfigurationId), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_UtilityTerminalConfiguration_getTerminalConfigurationId), Handle);
             int result = CoreRT_UtilityTerminalConfiguration_getTerminalConfigurationId(Handle, &errorHandle);
-            InteropTrace.Log.EndNativeCall(interopTraceId, System.IntPtr.Zero, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle, true);
             return result;
@@ -168,10 +168,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
          get
          {
             IntPtr errorHandle;
-            long interopTraceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_UtilityTerminalConfiguration_getTerminals), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_UtilityTerminalConfiguration_getTerminals), Handle);
             IntPtr tempCoreWrapper_utc_0 = IntPtr.Zero;
             tempCoreWrapper_utc_0 = CoreRT_UtilityTerminalConfiguration_getTerminals(Handle, &errorHandle);
-            InteropTrace.Log.EndNativeCall(interopTraceId, tempCoreWrapper_utc_0, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, tempCoreWrapper_utc_0, errorHandle);
             CoreArray result = CoreArray.PrivateCreateFromHandle(tempCoreWrapper_utc_0);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle, true);

@@ -29,9 +29,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
       protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
       {
-         long interopTraceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_UtilityTerminalConfigurationPath_destroy), Handle);
+         long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_UtilityTerminalConfigurationPath_destroy), Handle);
          CoreRT_UtilityTerminalConfigurationPath_destroy(this, errorInfoHandle);
-         InteropTrace.Log.HandleDestroyed(interopTraceId, Handle);
+         InteropTrace.Log.HandleDestroyed(callId, Handle);
       }
 
       protected override void DisposeCallbacks()
@@ -69,9 +69,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
          get
          {
             IntPtr errorHandle;
-            long interopTraceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_UtilityTerminalConfigurationPath_getDescription), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_UtilityTerminalConfigurationPath_getDescription), Handle);
             string result = Interop.ConvertString(CoreRT_UtilityTerminalConfigurationPath_getDescription(Handle, &errorHandle));
-            InteropTrace.Log.EndNativeCall(interopTraceId, System.IntPtr.Zero, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle, true);
             return result;
@@ -83,9 +83,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
          get
          {
             IntPtr errorHandle;
-            long interopTraceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_UtilityTerminalConfigurationPath_getName), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_UtilityTerminalConfigurationPath_getName), Handle);
             string result = Interop.ConvertString(CoreRT_UtilityTerminalConfigurationPath_getName(Handle, &errorHandle));
-            InteropTrace.Log.EndNativeCall(interopTraceId, System.IntPtr.Zero, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle, true);
             return result;
@@ -101,10 +101,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
          get
          {
             IntPtr errorHandle;
-            long interopTraceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_UtilityTerminalConfigurationPath_getTerminalPaths), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_UtilityTerminalConfigurationPath_getTerminalPaths), Handle);
             IntPtr tempCoreWrapper_utc_0 = IntPtr.Zero;
             tempCoreWrapper_utc_0 = CoreRT_UtilityTerminalConfigurationPath_getTerminalPaths(Handle, &errorHandle);
-            InteropTrace.Log.EndNativeCall(interopTraceId, tempCoreWrapper_utc_0, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, tempCoreWrapper_utc_0, errorHandle);
             CoreArray result = CoreArray.PrivateCreateFromHandle(tempCoreWrapper_utc_0);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle, true);

@@ -26,9 +26,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
       protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
       {
-         long interopTraceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_UtilityTerminalPath_destroy), Handle);
+         long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_UtilityTerminalPath_destroy), Handle);
          CoreRT_UtilityTerminalPath_destroy(this, errorInfoHandle);
-         InteropTrace.Log.HandleDestroyed(interopTraceId, Handle);
+         InteropTrace.Log.HandleDestroyed(callId, Handle);
       }
 
       protected override void DisposeCallbacks()
@@ -64,10 +64,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
          get
          {
             IntPtr errorHandle;
-            long interopTraceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_UtilityTerminalPath_getFromTerminal), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_UtilityTerminalPath_getFromTerminal), Handle);
             IntPtr tempCoreWrapper_utp_0 = IntPtr.Zero;
             tempCoreWrapper_utp_0 = CoreRT_UtilityTerminalPath_getFromTerminal(Handle, &errorHandle);
-            InteropTrace.Log.EndNativeCall(interopTraceId, tempCoreWrapper_utp_0, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, tempCoreWrapper_utp_0, errorHandle);
             CoreUtilityTerminal result = CoreUtilityTerminal.PrivateCreateFromHandle(tempCoreWrapper_utp_0);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle, true);
@@ -84,10 +84,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
          get
          {
             IntPtr errorHandle;
-            long interopTraceId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_UtilityTerminalPath_getToTerminal), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_UtilityTerminalPath_getToTerminal), Handle);
             IntPtr tempCoreWrapper_utp_0 = IntPtr.Zero;
             tempCoreWrapper_utp_0 = CoreRT_UtilityTerminalPath_getToTerminal(Handle, &errorHandle);
-            InteropTrace.Log.EndNativeCall(interopTraceId, tempCoreWrapper_utp_0, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, tempCoreWrapper_utp_0, errorHandle);
             CoreUtilityTerminal result = CoreUtilityTerminal.PrivateCreateFromHandle(tempCoreWrapper_utp_0);
             GC.KeepAlive(this);
             Interop.CheckError(errorHandle, true);

@@ -44,9 +44,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public unsafe CoreUtilityTraceAndCondition(CoreUtilityTraceConditionalExpression leftExpression, CoreUtilityTraceConditionalExpression rightExpression) : this(IntPtr.Zero) {
             IntPtr handle, errorInfoHandle;
-            var nativeCallTrackingId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceAndCondition_createWithTraceConditions", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceAndCondition_createWithTraceConditions", IntPtr.Zero);
             handle = CoreRT_UtilityTraceAndCondition_createWithTraceConditions(leftExpression, rightExpression, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(nativeCallTrackingId, handle, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, handle, errorInfoHandle);
             // Keeps both operands reachable until the native create returns, since only their
             // handles were passed.
             GC.KeepAlive(leftExpression);
@@ -70,10 +70,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreUtilityTraceConditionalExpression LeftExpression {
             get {
                 IntPtr errorInfoHandle;
-                var nativeCallTrackingId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceAndCondition_getLeftExpression", (IntPtr)Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceAndCondition_getLeftExpression", (IntPtr)Handle);
 
                 var resultHandle = CoreRT_UtilityTraceAndCondition_getLeftExpression(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(nativeCallTrackingId, resultHandle, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, resultHandle, errorInfoHandle);
                 var result = CoreUtilityTraceConditionalExpression.PrivateCreateFromHandle(resultHandle);
                 // Attempt to keep CLR from collecting CLR object (Look for AccessViolationException while debugging and become dizzy)
                 GC.KeepAlive(this);
@@ -85,10 +85,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreUtilityTraceConditionalExpression RightExpression {
             get {
                 IntPtr errorInfoHandle;
-                var nativeCallTrackingId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceAndCondition_getRightExpression", (IntPtr)Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceAndCondition_getRightExpression", (IntPtr)Handle);
 
                 var resultHandle = CoreRT_UtilityTraceAndCondition_getRightExpression(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(nativeCallTrackingId, resultHandle, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, resultHandle, errorInfoHandle);
                 var result = CoreUtilityTraceConditionalExpression.PrivateCreateFromHandle(resultHandle);
                 // Attempt to keep CLR from collecting CLR object (Look for AccessViolationException while debugging and become dizzy)
                 GC.KeepAlive(this);

@@ -23,9 +23,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
             {
-                var nativeCallTrackingId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceCondition_destroy",(IntPtr)Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceCondition_destroy",(IntPtr)Handle);
                 CoreRT_UtilityTraceCondition_destroy(this, errorInfoHandle);
-                InteropTrace.Log.HandleDestroyed(nativeCallTrackingId, Handle);
+                InteropTrace.Log.HandleDestroyed(callId, Handle);
             }
         }
 
@@ -41,9 +41,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         internal static unsafe CoreUtilityTraceCondition PrivateCreateFromHandle(IntPtr ptr) {
             if ( ptr == IntPtr.Zero ) { return null;}
             IntPtr errorInfoHandle;
-            var nativeCallTrackingId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceCondition_getObjectType",(IntPtr)ptr);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceCondition_getObjectType",(IntPtr)ptr);
             var objectType = CoreRT_UtilityTraceCondition_getObjectType(ptr, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(nativeCallTrackingId, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             // Checked before the switch so a failed type query throws instead of being dispatched
             // on.
             Interop.CheckError(errorInfoHandle, true);
@@ -67,10 +67,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         internal unsafe CoreUtilityTraceConditionType ObjectType {
             get {
                 IntPtr errorInfoHandle;
-                var nativeCallTrackingId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceCondition_getObjectType", (IntPtr)Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceCondition_getObjectType", (IntPtr)Handle);
 
                 var result = CoreRT_UtilityTraceCondition_getObjectType(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(nativeCallTrackingId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 // Attempt to keep CLR from collecting CLR object (Look for AccessViolationException while debugging and become dizzy)
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);

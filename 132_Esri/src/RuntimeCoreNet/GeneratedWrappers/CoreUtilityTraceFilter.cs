@@ -66,9 +66,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
     /// </summary>
     protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
     {
-      var traceNativeCall = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceFilter_destroy", Handle);
+      var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceFilter_destroy", Handle);
       CoreRT_UtilityTraceFilter_destroy(((CoreWrapperBase)this), errorInfoHandle);
-      InteropTrace.Log.HandleDestroyed(traceNativeCall, Handle);
+      InteropTrace.Log.HandleDestroyed(callId, Handle);
     }
 
     /// <summary>
@@ -108,10 +108,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
     public unsafe CoreUtilityTraceFilter() : this(IntPtr.Zero)
     {
       var ___returnValue = IntPtr.Zero;
-      var traceNativeCall = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceFilter_create", IntPtr.Zero);
+      var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceFilter_create", IntPtr.Zero);
       var errorInfoHandle = IntPtr.Zero;
       ___returnValue = CoreRT_UtilityTraceFilter_create(&errorInfoHandle);
-      InteropTrace.Log.EndNativeCall(traceNativeCall, ___returnValue, errorInfoHandle);
+      InteropTrace.Log.EndNativeCall(callId, ___returnValue, errorInfoHandle);
       // The handle is attached before the error check, so that Dispose on the failure path covers
       // whatever handle the native side returned.
       SetHandle(___returnValue);
@@ -129,11 +129,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
       get
       {
         var ___returnValue = IntPtr.Zero;
-        var traceNativeCall = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceFilter_getBarriers", Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceFilter_getBarriers", Handle);
         var errorInfoHandle = IntPtr.Zero;
         // The cast to CoreWrapperBase converts the wrapper into its native handle for the call.
         ___returnValue = CoreRT_UtilityTraceFilter_getBarriers(((CoreWrapperBase)this), &errorInfoHandle);
-        InteropTrace.Log.EndNativeCall(traceNativeCall, ___returnValue, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, ___returnValue, errorInfoHandle);
         // When the native side returns a zero handle, the getter returns null.
         var __result = CoreUtilityTraceCondition.PrivateCreateFromHandle(___returnValue);
         // Keeps this wrapper, and with it its handle, from being collected before the native call
@@ -145,11 +145,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
       set
       {
-        var traceNativeCall = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceFilter_setBarriers", Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceFilter_setBarriers", Handle);
         var errorInfoHandle = IntPtr.Zero;
         // Both the filter and the new condition are passed only as handles.
         CoreRT_UtilityTraceFilter_setBarriers(((CoreWrapperBase)this), ((CoreWrapperBase)value), &errorInfoHandle);
-        InteropTrace.Log.EndNativeCall(traceNativeCall, IntPtr.Zero, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
         GC.KeepAlive(this);
         // The value's handle is read during the call, so the value must also stay reachable until
         // the call returns.
@@ -167,10 +167,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
       get
       {
         var ___returnValue = IntPtr.Zero;
-        var traceNativeCall = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceFilter_getBitsetNetworkAttribute", Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceFilter_getBitsetNetworkAttribute", Handle);
         var errorInfoHandle = IntPtr.Zero;
         ___returnValue = CoreRT_UtilityTraceFilter_getBitsetNetworkAttribute(((CoreWrapperBase)this), &errorInfoHandle);
-        InteropTrace.Log.EndNativeCall(traceNativeCall, ___returnValue, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, ___returnValue, errorInfoHandle);
         var __result = CoreUtilityNetworkAttribute.PrivateCreateFromHandle(___returnValue);
         GC.KeepAlive(this);
         Interop.CheckError(errorInfoHandle, true);
@@ -179,10 +179,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
       set
       {
-        var traceNativeCall = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceFilter_setBitsetNetworkAttribute", Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceFilter_setBitsetNetworkAttribute", Handle);
         var errorInfoHandle = IntPtr.Zero;
         CoreRT_UtilityTraceFilter_setBitsetNetworkAttribute(((CoreWrapperBase)this), ((CoreWrapperBase)value), &errorInfoHandle);
-        InteropTrace.Log.EndNativeCall(traceNativeCall, IntPtr.Zero, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
         GC.KeepAlive(this);
         GC.KeepAlive(value);
         Interop.CheckError(errorInfoHandle, true);
@@ -197,10 +197,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
       get
       {
         var ___returnValue = IntPtr.Zero;
-        var traceNativeCall = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceFilter_getFunctionBarriers", Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceFilter_getFunctionBarriers", Handle);
         var errorInfoHandle = IntPtr.Zero;
         ___returnValue = CoreRT_UtilityTraceFilter_getFunctionBarriers(((CoreWrapperBase)this), &errorInfoHandle);
-        InteropTrace.Log.EndNativeCall(traceNativeCall, ___returnValue, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, ___returnValue, errorInfoHandle);
         // The vector is wrapped from the returned handle; a zero handle gives null rather than an
         // empty vector.
         var __result = CoreVector.PrivateCreateFromHandle(___returnValue);
@@ -211,10 +211,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
       set
       {
-        var traceNativeCall = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceFilter_setFunctionBarriers", Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceFilter_setFunctionBarriers", Handle);
         var errorInfoHandle = IntPtr.Zero;
         CoreRT_UtilityTraceFilter_setFunctionBarriers(((CoreWrapperBase)this), ((CoreWrapperBase)value), &errorInfoHandle);
-        InteropTrace.Log.EndNativeCall(traceNativeCall, IntPtr.Zero, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
         GC.KeepAlive(this);
         GC.KeepAlive(value);
         Interop.CheckError(errorInfoHandle, true);
@@ -230,10 +230,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
       get
       {
         var ___returnValue = IntPtr.Zero;
-        var traceNativeCall = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceFilter_getNearestNeighbor", Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceFilter_getNearestNeighbor", Handle);
         var errorInfoHandle = IntPtr.Zero;
         ___returnValue = CoreRT_UtilityTraceFilter_getNearestNeighbor(((CoreWrapperBase)this), &errorInfoHandle);
-        InteropTrace.Log.EndNativeCall(traceNativeCall, ___returnValue, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, ___returnValue, errorInfoHandle);
         var __result = CoreUtilityNearestNeighbor.PrivateCreateFromHandle(___returnValue);
         GC.KeepAlive(this);
         Interop.CheckError(errorInfoHandle, true);
@@ -242,10 +242,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
       set
       {
-        var traceNativeCall = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceFilter_setNearestNeighbor", Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceFilter_setNearestNeighbor", Handle);
         var errorInfoHandle = IntPtr.Zero;
         CoreRT_UtilityTraceFilter_setNearestNeighbor(((CoreWrapperBase)this), ((CoreWrapperBase)value), &errorInfoHandle);
-        InteropTrace.Log.EndNativeCall(traceNativeCall, IntPtr.Zero, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
         GC.KeepAlive(this);
         GC.KeepAlive(value);
         Interop.CheckError(errorInfoHandle, true);
@@ -260,11 +260,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
       get
       {
         var ___returnValue = default(CoreUtilityTraversabilityScope);
-        var traceNativeCall = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceFilter_getScope", Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceFilter_getScope", Handle);
         var errorInfoHandle = IntPtr.Zero;
         ___returnValue = CoreRT_UtilityTraceFilter_getScope(((CoreWrapperBase)this), &errorInfoHandle);
         // Scope comes back as an enum, not a handle, so zero is logged as the result.
-        InteropTrace.Log.EndNativeCall(traceNativeCall, IntPtr.Zero, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
         GC.KeepAlive(this);
         Interop.CheckError(errorInfoHandle, true);
         return ___returnValue;
@@ -272,12 +272,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
       set
       {
-        var traceNativeCall = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceFilter_setScope", Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceFilter_setScope", Handle);
         var errorInfoHandle = IntPtr.Zero;
         // The enum is passed by value, so there is no argument to keep alive here, unlike in the
         // other setters.
         CoreRT_UtilityTraceFilter_setScope(((CoreWrapperBase)this), value, &errorInfoHandle);
-        InteropTrace.Log.EndNativeCall(traceNativeCall, IntPtr.Zero, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
         GC.KeepAlive(this);
         Interop.CheckError(errorInfoHandle, true);
       }

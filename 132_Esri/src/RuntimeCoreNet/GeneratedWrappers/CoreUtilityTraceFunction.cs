@@ -44,9 +44,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
     /// </summary>
     protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
     {
-      var traceNativeCall = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceFunction_destroy", Handle);
+      var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceFunction_destroy", Handle);
       CoreRT_UtilityTraceFunction_destroy(((CoreWrapperBase)this), errorInfoHandle);
-      InteropTrace.Log.HandleDestroyed(traceNativeCall, Handle);
+      InteropTrace.Log.HandleDestroyed(callId, Handle);
     }
 
     /// <summary>
@@ -85,10 +85,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
       // Follows the same creation order as the other wrappers: start with a zero handle, attach
       // the native handle after the call, and dispose before the error is reported.
       var ___returnValue = IntPtr.Zero;
-      var traceNativeCall = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceFunction_createWithAttribute", IntPtr.Zero);
+      var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceFunction_createWithAttribute", IntPtr.Zero);
       var errorInfoHandle = IntPtr.Zero;
       ___returnValue = CoreRT_UtilityTraceFunction_createWithAttribute(functionType, ((CoreWrapperBase)networkAttribute), &errorInfoHandle);
-      InteropTrace.Log.EndNativeCall(traceNativeCall, ___returnValue, errorInfoHandle);
+      InteropTrace.Log.EndNativeCall(callId, ___returnValue, errorInfoHandle);
       // networkAttribute is only lent to the call. Keeping it reachable up to here stops its
       // handle from being released while native code reads it.
       GC.KeepAlive(networkAttribute);
@@ -105,10 +105,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
     public unsafe CoreUtilityTraceFunction(CoreUtilityTraceFunctionType functionType, CoreUtilityNetworkAttribute networkAttribute, CoreUtilityTraceCondition condition) : this(IntPtr.Zero)
     {
       var ___returnValue = IntPtr.Zero;
-      var traceNativeCall = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceFunction_createWithAttributeAndCondition", IntPtr.Zero);
+      var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceFunction_createWithAttributeAndCondition", IntPtr.Zero);
       var errorInfoHandle = IntPtr.Zero;
       ___returnValue = CoreRT_UtilityTraceFunction_createWithAttributeAndCondition(functionType, ((CoreWrapperBase)networkAttribute), ((CoreWrapperBase)condition), &errorInfoHandle);
-      InteropTrace.Log.EndNativeCall(traceNativeCall, ___returnValue, errorInfoHandle);
+      InteropTrace.Log.EndNativeCall(callId, ___returnValue, errorInfoHandle);
       // Both arguments are passed only as handles, so each needs its own KeepAlive until the
       // native call has returned.
       GC.KeepAlive(networkAttribute);
@@ -126,10 +126,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
       get
       {
         var ___returnValue = IntPtr.Zero;
-        var traceNativeCall = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceFunction_getCondition", Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceFunction_getCondition", Handle);
         var errorInfoHandle = IntPtr.Zero;
         ___returnValue = CoreRT_UtilityTraceFunction_getCondition(((CoreWrapperBase)this), &errorInfoHandle);
-        InteropTrace.Log.EndNativeCall(traceNativeCall, ___returnValue, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, ___returnValue, errorInfoHandle);
         // A zero handle maps to null, which is how an absent condition reaches the caller.
         var __result = CoreUtilityTraceCondition.PrivateCreateFromHandle(___returnValue);
         GC.KeepAlive(this);
@@ -139,10 +139,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
       set
       {
-        var traceNativeCall = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceFunction_setCondition", Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceFunction_setCondition", Handle);
         var errorInfoHandle = IntPtr.Zero;
         CoreRT_UtilityTraceFunction_setCondition(((CoreWrapperBase)this), ((CoreWrapperBase)value), &errorInfoHandle);
-        InteropTrace.Log.EndNativeCall(traceNativeCall, IntPtr.Zero, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
         GC.KeepAlive(this);
         // The new condition must stay reachable while the native side reads its handle.
         GC.KeepAlive(value);
@@ -158,11 +158,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
       get
       {
         var ___returnValue = default(CoreUtilityTraceFunctionType);
-        var traceNativeCall = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceFunction_getFunctionType", Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceFunction_getFunctionType", Handle);
         var errorInfoHandle = IntPtr.Zero;
         ___returnValue = CoreRT_UtilityTraceFunction_getFunctionType(((CoreWrapperBase)this), &errorInfoHandle);
         // The function type is an enum, not a handle, so zero is logged as the result.
-        InteropTrace.Log.EndNativeCall(traceNativeCall, IntPtr.Zero, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
         GC.KeepAlive(this);
         Interop.CheckError(errorInfoHandle, true);
         return ___returnValue;
@@ -179,10 +179,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
       get
       {
         var ___returnValue = IntPtr.Zero;
-        var traceNativeCall = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceFunction_getNetworkAttribute", Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceFunction_getNetworkAttribute", Handle);
         var errorInfoHandle = IntPtr.Zero;
         ___returnValue = CoreRT_UtilityTraceFunction_getNetworkAttribute(((CoreWrapperBase)this), &errorInfoHandle);
-        InteropTrace.Log.EndNativeCall(traceNativeCall, ___returnValue, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, ___returnValue, errorInfoHandle);
         var __result = CoreUtilityNetworkAttribute.PrivateCreateFromHandle(___returnValue);
         GC.KeepAlive(this);
         Interop.CheckError(errorInfoHandle, true);

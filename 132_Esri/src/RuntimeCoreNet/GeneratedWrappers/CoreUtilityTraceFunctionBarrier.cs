@@ -39,9 +39,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
     /// </summary>
     protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
     {
-      var traceNativeCall = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceFunctionBarrier_destroy", Handle);
+      var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceFunctionBarrier_destroy", Handle);
       CoreRT_UtilityTraceFunctionBarrier_destroy(((CoreWrapperBase)this), errorInfoHandle);
-      InteropTrace.Log.HandleDestroyed(traceNativeCall, Handle);
+      InteropTrace.Log.HandleDestroyed(callId, Handle);
     }
 
     protected override void DisposeCallbacks()
@@ -79,11 +79,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
       // The barrier starts with a zero handle; the native handle is attached only once creation
       // has returned.
       var ___returnValue = IntPtr.Zero;
-      var traceNativeCall = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceFunctionBarrier_createWithTraceFunction", IntPtr.Zero);
+      var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceFunctionBarrier_createWithTraceFunction", IntPtr.Zero);
       var errorInfoHandle = IntPtr.Zero;
       // traceFunction and value cross as handles; the operator crosses as a plain enum.
       ___returnValue = CoreRT_UtilityTraceFunctionBarrier_createWithTraceFunction(((CoreWrapperBase)traceFunction), comparisonOperator, ((CoreWrapperBase)value), &errorInfoHandle);
-      InteropTrace.Log.EndNativeCall(traceNativeCall, ___returnValue, errorInfoHandle);
+      InteropTrace.Log.EndNativeCall(callId, ___returnValue, errorInfoHandle);
       // Only handles reach native code, so both wrappers must stay reachable until the call
       // returns or their handles could be released mid-call.
       GC.KeepAlive(traceFunction);
@@ -103,11 +103,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
       get
       {
         var ___returnValue = default(CoreUtilityAttributeComparisonOperator);
-        var traceNativeCall = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceFunctionBarrier_getComparisonOperator", Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceFunctionBarrier_getComparisonOperator", Handle);
         var errorInfoHandle = IntPtr.Zero;
         ___returnValue = CoreRT_UtilityTraceFunctionBarrier_getComparisonOperator(((CoreWrapperBase)this), &errorInfoHandle);
         // The operator is an enum, so zero is logged in place of a result handle.
-        InteropTrace.Log.EndNativeCall(traceNativeCall, IntPtr.Zero, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
         GC.KeepAlive(this);
         Interop.CheckError(errorInfoHandle, true);
         return ___returnValue;
@@ -122,10 +122,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
       get
       {
         var ___returnValue = IntPtr.Zero;
-        var traceNativeCall = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceFunctionBarrier_getTraceFunction", Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceFunctionBarrier_getTraceFunction", Handle);
         var errorInfoHandle = IntPtr.Zero;
         ___returnValue = CoreRT_UtilityTraceFunctionBarrier_getTraceFunction(((CoreWrapperBase)this), &errorInfoHandle);
-        InteropTrace.Log.EndNativeCall(traceNativeCall, ___returnValue, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, ___returnValue, errorInfoHandle);
         // A new wrapper is built around the returned handle on each read, and a zero handle gives
         // null.
         var __result = CoreUtilityTraceFunction.PrivateCreateFromHandle(___returnValue);
@@ -143,10 +143,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
       get
       {
         var ___returnValue = IntPtr.Zero;
-        var traceNativeCall = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceFunctionBarrier_getValue", Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceFunctionBarrier_getValue", Handle);
         var errorInfoHandle = IntPtr.Zero;
         ___returnValue = CoreRT_UtilityTraceFunctionBarrier_getValue(((CoreWrapperBase)this), &errorInfoHandle);
-        InteropTrace.Log.EndNativeCall(traceNativeCall, ___returnValue, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, ___returnValue, errorInfoHandle);
         // The value is wrapped from the returned handle; zero gives null.
         var __result = CoreElement.PrivateCreateFromHandle(___returnValue);
         GC.KeepAlive(this);

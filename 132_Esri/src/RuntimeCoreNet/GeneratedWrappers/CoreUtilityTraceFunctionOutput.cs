@@ -32,9 +32,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
     /// </summary>
     protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
     {
-      var traceNativeCall = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceFunctionOutput_destroy", Handle);
+      var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceFunctionOutput_destroy", Handle);
       CoreRT_UtilityTraceFunctionOutput_destroy(((CoreWrapperBase)this), errorInfoHandle);
-      InteropTrace.Log.HandleDestroyed(traceNativeCall, Handle);
+      InteropTrace.Log.HandleDestroyed(callId, Handle);
     }
 
     protected override void DisposeCallbacks()
@@ -70,10 +70,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
       get
       {
         var ___returnValue = IntPtr.Zero;
-        var traceNativeCall = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceFunctionOutput_getFunction", Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceFunctionOutput_getFunction", Handle);
         var errorInfoHandle = IntPtr.Zero;
         ___returnValue = CoreRT_UtilityTraceFunctionOutput_getFunction(((CoreWrapperBase)this), &errorInfoHandle);
-        InteropTrace.Log.EndNativeCall(traceNativeCall, ___returnValue, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, ___returnValue, errorInfoHandle);
         // A zero handle from the native side gives null.
         var __result = CoreUtilityTraceFunction.PrivateCreateFromHandle(___returnValue);
         GC.KeepAlive(this);
@@ -90,10 +90,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
       get
       {
         var ___returnValue = IntPtr.Zero;
-        var traceNativeCall = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceFunctionOutput_getResult", Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceFunctionOutput_getResult", Handle);
         var errorInfoHandle = IntPtr.Zero;
         ___returnValue = CoreRT_UtilityTraceFunctionOutput_getResult(((CoreWrapperBase)this), &errorInfoHandle);
-        InteropTrace.Log.EndNativeCall(traceNativeCall, ___returnValue, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, ___returnValue, errorInfoHandle);
         // Each read wraps the returned handle in a new CoreElement; a zero handle gives null.
         var __result = CoreElement.PrivateCreateFromHandle(___returnValue);
         GC.KeepAlive(this);

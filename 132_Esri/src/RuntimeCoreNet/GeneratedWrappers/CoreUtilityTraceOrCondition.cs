@@ -51,9 +51,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             : this(System.IntPtr.Zero)
         {
             nint outErrorHandle;
-            long traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceOrCondition_createWithTraceConditions", System.IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceOrCondition_createWithTraceConditions", System.IntPtr.Zero);
             nint callResult = CoreRT_UtilityTraceOrCondition_createWithTraceConditions(leftExpression, rightExpression, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(traceToken, callResult, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, callResult, outErrorHandle);
             // Keeps both operands from being finalized while native code may still be reading
             // their handles.
             System.GC.KeepAlive(leftExpression);
@@ -74,9 +74,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint outErrorHandle;
-                long traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceOrCondition_getLeftExpression", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceOrCondition_getLeftExpression", Handle);
                 nint callResult = CoreRT_UtilityTraceOrCondition_getLeftExpression(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(traceToken, callResult, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, callResult, outErrorHandle);
                 var result = CoreUtilityTraceConditionalExpression.PrivateCreateFromHandle(callResult);
                 // Keeps this wrapper alive until the native call that used its handle has
                 // returned.
@@ -92,9 +92,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint outErrorHandle;
-                long traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceOrCondition_getRightExpression", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceOrCondition_getRightExpression", Handle);
                 nint callResult = CoreRT_UtilityTraceOrCondition_getRightExpression(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(traceToken, callResult, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, callResult, outErrorHandle);
                 var result = CoreUtilityTraceConditionalExpression.PrivateCreateFromHandle(callResult);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);

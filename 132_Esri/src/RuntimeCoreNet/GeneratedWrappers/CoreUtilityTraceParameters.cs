@@ -61,11 +61,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
         {
-            long tracingToken = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceParameters_destroy", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceParameters_destroy", this.Handle);
             CoreRT_UtilityTraceParameters_destroy(this, errorInfoHandle);
             // Handle is logged after the destroy, so the logged value is an address that must no
             // longer be used.
-            InteropTrace.Log.HandleDestroyed(tracingToken, this.Handle);
+            InteropTrace.Log.HandleDestroyed(callId, this.Handle);
         }
 
         /// <summary>
@@ -102,9 +102,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             : this(System.IntPtr.Zero)
         {
             nint outErrorHandle;
-            long traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceParameters_createWithNamedTraceConfigurationAndStartingLocations", System.IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceParameters_createWithNamedTraceConfigurationAndStartingLocations", System.IntPtr.Zero);
             nint callResult = CoreRT_UtilityTraceParameters_createWithNamedTraceConfigurationAndStartingLocations(namedTraceConfiguration, startingLocations, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(traceToken, callResult, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, callResult, outErrorHandle);
             // Both arguments were passed as handles, so they are kept alive until the create call
             // has returned.
             System.GC.KeepAlive(namedTraceConfiguration);
@@ -128,9 +128,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             : this(System.IntPtr.Zero)
         {
             nint outErrorHandle;
-            long traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceParameters_createWithStartingLocations", System.IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceParameters_createWithStartingLocations", System.IntPtr.Zero);
             nint callResult = CoreRT_UtilityTraceParameters_createWithStartingLocations(traceType, startingLocations, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(traceToken, callResult, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, callResult, outErrorHandle);
             System.GC.KeepAlive(startingLocations);
             SetHandle(callResult);
             if (outErrorHandle != System.IntPtr.Zero)
@@ -150,9 +150,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint outErrorHandle;
-                long traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceParameters_getBarriers", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceParameters_getBarriers", Handle);
                 nint callResult = CoreRT_UtilityTraceParameters_getBarriers(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(traceToken, callResult, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, callResult, outErrorHandle);
                 var result = CoreVector.PrivateCreateFromHandle(callResult);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
@@ -162,10 +162,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint outErrorHandle;
-                long traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceParameters_setBarriers", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceParameters_setBarriers", Handle);
                 CoreRT_UtilityTraceParameters_setBarriers(this, value, &outErrorHandle);
                 // A setter has no result handle, so zero is logged as the call result.
-                InteropTrace.Log.EndNativeCall(traceToken, System.IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorHandle);
                 System.GC.KeepAlive(this);
                 // value is kept alive until the native set has returned, because only its handle
                 // crossed the boundary.
@@ -183,9 +183,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint outErrorHandle;
-                long traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceParameters_getFilterBarriers", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceParameters_getFilterBarriers", Handle);
                 nint callResult = CoreRT_UtilityTraceParameters_getFilterBarriers(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(traceToken, callResult, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, callResult, outErrorHandle);
                 var result = CoreVector.PrivateCreateFromHandle(callResult);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
@@ -195,9 +195,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint outErrorHandle;
-                long traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceParameters_setFilterBarriers", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceParameters_setFilterBarriers", Handle);
                 CoreRT_UtilityTraceParameters_setFilterBarriers(this, value, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(traceToken, System.IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorHandle);
                 System.GC.KeepAlive(this);
                 System.GC.KeepAlive(value);
                 Interop.CheckError(outErrorHandle);
@@ -213,9 +213,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint outErrorHandle;
-                long traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceParameters_getResultTypes", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceParameters_getResultTypes", Handle);
                 nint callResult = CoreRT_UtilityTraceParameters_getResultTypes(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(traceToken, callResult, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, callResult, outErrorHandle);
                 var result = CoreVector.PrivateCreateFromHandle(callResult);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
@@ -225,9 +225,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint outErrorHandle;
-                long traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceParameters_setResultTypes", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceParameters_setResultTypes", Handle);
                 CoreRT_UtilityTraceParameters_setResultTypes(this, value, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(traceToken, System.IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorHandle);
                 System.GC.KeepAlive(this);
                 System.GC.KeepAlive(value);
                 Interop.CheckError(outErrorHandle);
@@ -243,9 +243,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint outErrorHandle;
-                long traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceParameters_getStartingLocations", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceParameters_getStartingLocations", Handle);
                 nint callResult = CoreRT_UtilityTraceParameters_getStartingLocations(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(traceToken, callResult, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, callResult, outErrorHandle);
                 var result = CoreVector.PrivateCreateFromHandle(callResult);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
@@ -255,9 +255,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint outErrorHandle;
-                long traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceParameters_setStartingLocations", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceParameters_setStartingLocations", Handle);
                 CoreRT_UtilityTraceParameters_setStartingLocations(this, value, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(traceToken, System.IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorHandle);
                 System.GC.KeepAlive(this);
                 System.GC.KeepAlive(value);
                 Interop.CheckError(outErrorHandle);
@@ -273,9 +273,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint outErrorHandle;
-                long traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceParameters_getTraceConfiguration", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceParameters_getTraceConfiguration", Handle);
                 nint callResult = CoreRT_UtilityTraceParameters_getTraceConfiguration(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(traceToken, callResult, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, callResult, outErrorHandle);
                 var result = CoreUtilityTraceConfiguration.PrivateCreateFromHandle(callResult);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
@@ -285,9 +285,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint outErrorHandle;
-                long traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceParameters_setTraceConfiguration", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceParameters_setTraceConfiguration", Handle);
                 CoreRT_UtilityTraceParameters_setTraceConfiguration(this, value, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(traceToken, System.IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorHandle);
                 System.GC.KeepAlive(this);
                 System.GC.KeepAlive(value);
                 Interop.CheckError(outErrorHandle);
@@ -304,9 +304,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint outErrorHandle;
-                long traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceParameters_getTraceType", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceParameters_getTraceType", Handle);
                 var result = CoreRT_UtilityTraceParameters_getTraceType(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(traceToken, System.IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
                 return result;

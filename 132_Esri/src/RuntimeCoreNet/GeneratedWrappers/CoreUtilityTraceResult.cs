@@ -28,9 +28,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
         {
-            long tracingToken = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceResult_destroy", this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceResult_destroy", this.Handle);
             CoreRT_UtilityTraceResult_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(tracingToken, this.Handle);
+            InteropTrace.Log.HandleDestroyed(callId, this.Handle);
         }
 
         protected override void DisposeCallbacks()
@@ -47,10 +47,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             if (ptr == System.IntPtr.Zero)
                 return null;
             nint outErrorHandle;
-            long traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceResult_getObjectType", ptr);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceResult_getObjectType", ptr);
             CoreUtilityTraceResultObjectType objType = CoreRT_UtilityTraceResult_getObjectType(ptr, &outErrorHandle);
             // An enum comes back by value, so zero is logged as the call result.
-            InteropTrace.Log.EndNativeCall(traceToken, new IntPtr(), outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, new IntPtr(), outErrorHandle);
             // The error is checked before objType is used, so a failed type query is not mistaken
             // for an unlisted type.
             Interop.CheckError(outErrorHandle);
@@ -83,9 +83,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint outErrorHandle;
-                long traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceResult_getNearestNeighborResult", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceResult_getNearestNeighborResult", Handle);
                 var result = CoreRT_UtilityTraceResult_getNearestNeighborResult(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(traceToken, System.IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
                 return result;
@@ -102,9 +102,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint outErrorHandle;
-                long traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceResult_getObjectType", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceResult_getObjectType", Handle);
                 var result = CoreRT_UtilityTraceResult_getObjectType(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(traceToken, System.IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
                 return result;
@@ -121,9 +121,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint outErrorHandle;
-                long traceToken = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceResult_getWarnings", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceResult_getWarnings", Handle);
                 nint callResult = CoreRT_UtilityTraceResult_getWarnings(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(traceToken, callResult, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, callResult, outErrorHandle);
                 var result = CoreArray.PrivateCreateFromHandle(callResult);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);

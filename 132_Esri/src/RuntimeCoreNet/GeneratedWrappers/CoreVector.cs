@@ -106,11 +106,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		/// </summary>
 		protected override unsafe void PrivateDestroyHandle(System.IntPtr* errorInfoHandle)
 		{
-			var trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_Vector_destroy", this.Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Vector_destroy", this.Handle);
 #pragma warning disable CS0612 // Type or member is obsolete
 			CoreRT_Vector_destroy((System.IntPtr)this, errorInfoHandle);
 #pragma warning restore CS0612 // Type or member is obsolete
-			InteropTrace.Log.HandleDestroyed(trackingId, this.Handle);
+			InteropTrace.Log.HandleDestroyed(callId, this.Handle);
 		}
 
 		protected override void DisposeCallbacks()
@@ -171,11 +171,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			System.IntPtr resultHandle;
 			System.IntPtr errorInfoHandle;
-			var trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_Vector_create", System.IntPtr.Zero);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Vector_create", System.IntPtr.Zero);
 #pragma warning disable CS0612 // Type or member is obsolete
 			resultHandle = CoreRT_Vector_create(valueType, &errorInfoHandle);
 #pragma warning restore CS0612 // Type or member is obsolete
-			InteropTrace.Log.EndNativeCall(trackingId, resultHandle, errorInfoHandle);
+			InteropTrace.Log.EndNativeCall(callId, resultHandle, errorInfoHandle);
 			// The handle is stored even on failure, so the Dispose below can release whatever the
 			// native create returned before CheckError throws.
 			this.SetHandle(resultHandle);
@@ -191,14 +191,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				System.IntPtr errorInfoHandle;
-				var trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_Vector_getSize", this.Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Vector_getSize", this.Handle);
 #pragma warning disable CS0612 // Type or member is obsolete
 				// The cast only extracts the pointer and does not root the wrapper. The KeepAlive
 				// below stops the finalizer from destroying the native vector while this call is
 				// still running.
 				var __result0 = CoreRT_Vector_getSize((System.IntPtr)this, &errorInfoHandle);
 #pragma warning restore CS0612 // Type or member is obsolete
-				InteropTrace.Log.EndNativeCall(trackingId, System.IntPtr.Zero, errorInfoHandle);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
 				System.GC.KeepAlive(this);
 				Interop.CheckError(errorInfoHandle, true, default(GCHandle));
 				return __result0;
@@ -210,11 +210,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				System.IntPtr errorInfoHandle;
-				var trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_Vector_getValueType", this.Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Vector_getValueType", this.Handle);
 #pragma warning disable CS0612 // Type or member is obsolete
 				var __result0 = CoreRT_Vector_getValueType((System.IntPtr)this, &errorInfoHandle);
 #pragma warning restore CS0612 // Type or member is obsolete
-				InteropTrace.Log.EndNativeCall(trackingId, System.IntPtr.Zero, errorInfoHandle);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
 				System.GC.KeepAlive(this);
 				Interop.CheckError(errorInfoHandle, true, default(GCHandle));
 				return __result0;
@@ -236,8 +236,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			// Wrapped before the listener check so the native element is always released: either
 			// the listener takes ownership or the else branch disposes it.
 			var param_element = CoreElement.PrivateCreateFromHandle(element);
-			var trackingId = InteropTrace.Log.BeginCallback("Vector_elementAdded", owner != null ? owner.Handle : System.IntPtr.Zero);
-			InteropTrace.Log.HandleReceived(trackingId, "CoreElement", element);
+			var callId = InteropTrace.Log.BeginCallback("Vector_elementAdded", owner != null ? owner.Handle : System.IntPtr.Zero);
+			InteropTrace.Log.HandleReceived(callId, "CoreElement", element);
 			ICoreCallback_Vector_ElementAdded callback;
 			if (owner != null && owner._weakElementAddedCallback != null && owner._weakElementAddedCallback.TryGetTarget(out callback))
 			{
@@ -251,7 +251,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			}
 			// Keeps the owner rooted until the listener returns.
 			System.GC.KeepAlive(owner);
-			InteropTrace.Log.EndCallback(trackingId);
+			InteropTrace.Log.EndCallback(callId);
 		}
 
 		[UnmanagedCallersOnly(CallConvs = new Type[] { typeof(System.Runtime.CompilerServices.CallConvCdecl) })]
@@ -262,8 +262,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			// Same ownership rule as the added callback: the listener receives the element or it
 			// is disposed here.
 			var param_element = CoreElement.PrivateCreateFromHandle(element);
-			var trackingId = InteropTrace.Log.BeginCallback("Vector_elementRemoved", owner != null ? owner.Handle : System.IntPtr.Zero);
-			InteropTrace.Log.HandleReceived(trackingId, "CoreElement", element);
+			var callId = InteropTrace.Log.BeginCallback("Vector_elementRemoved", owner != null ? owner.Handle : System.IntPtr.Zero);
+			InteropTrace.Log.HandleReceived(callId, "CoreElement", element);
 			ICoreCallback_Vector_ElementRemoved callback;
 			if (owner != null && owner._weakElementRemovedCallback != null && owner._weakElementRemovedCallback.TryGetTarget(out callback))
 			{
@@ -274,19 +274,19 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				param_element?.Dispose();
 			}
 			System.GC.KeepAlive(owner);
-			InteropTrace.Log.EndCallback(trackingId);
+			InteropTrace.Log.EndCallback(callId);
 		}
 
 		public unsafe global::System.Int64 Add(RuntimeCoreNet.GeneratedWrappers.CoreElement value)
 		{
 			System.IntPtr errorInfoHandle;
-			var trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_Vector_add", this.Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Vector_add", this.Handle);
 #pragma warning disable CS0612 // Type or member is obsolete
 			// Both this and value are kept alive after the call, because the casts pass raw
 			// pointers that do not root either wrapper.
 			var __result0 = CoreRT_Vector_add((System.IntPtr)this, (System.IntPtr)value, &errorInfoHandle);
 #pragma warning restore CS0612 // Type or member is obsolete
-			InteropTrace.Log.EndNativeCall(trackingId, System.IntPtr.Zero, errorInfoHandle);
+			InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
 			System.GC.KeepAlive(this);
 			System.GC.KeepAlive(value);
 			Interop.CheckError(errorInfoHandle, true, default(GCHandle));
@@ -296,13 +296,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe global::System.Int64 Add(RuntimeCoreNet.GeneratedWrappers.CoreVector vector2)
 		{
 			System.IntPtr errorInfoHandle;
-			var trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_Vector_addArray", this.Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Vector_addArray", this.Handle);
 #pragma warning disable CS0612 // Type or member is obsolete
 			// Appends another vector's contents; vector2 is kept alive for the same reason as
 			// value in Add.
 			var __result0 = CoreRT_Vector_addArray((System.IntPtr)this, (System.IntPtr)vector2, &errorInfoHandle);
 #pragma warning restore CS0612 // Type or member is obsolete
-			InteropTrace.Log.EndNativeCall(trackingId, System.IntPtr.Zero, errorInfoHandle);
+			InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
 			System.GC.KeepAlive(this);
 			System.GC.KeepAlive(vector2);
 			Interop.CheckError(errorInfoHandle, true, default(GCHandle));
@@ -312,11 +312,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe RuntimeCoreNet.GeneratedWrappers.CoreElement At(global::System.Int64 position)
 		{
 			System.IntPtr errorInfoHandle;
-			var trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_Vector_at", this.Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Vector_at", this.Handle);
 #pragma warning disable CS0612 // Type or member is obsolete
 			var __result0 = CoreRT_Vector_at((System.IntPtr)this, position, &errorInfoHandle);
 #pragma warning restore CS0612 // Type or member is obsolete
-			InteropTrace.Log.EndNativeCall(trackingId, __result0, errorInfoHandle);
+			InteropTrace.Log.EndNativeCall(callId, __result0, errorInfoHandle);
 			// The native handle is wrapped before the error check. The returned element is a new
 			// wrapper on each call, not a cached instance.
 			var __marshalledResult0 = RuntimeCoreNet.GeneratedWrappers.CoreElement.PrivateCreateFromHandle(__result0);
@@ -328,12 +328,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe global::System.Boolean Contains(RuntimeCoreNet.GeneratedWrappers.CoreElement value)
 		{
 			System.IntPtr errorInfoHandle;
-			var trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_Vector_contains", this.Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Vector_contains", this.Handle);
 #pragma warning disable CS0612 // Type or member is obsolete
 			// The native side returns a byte; any nonzero value is read as true.
 			var __result0 = CoreRT_Vector_contains((System.IntPtr)this, (System.IntPtr)value, &errorInfoHandle) != 0;
 #pragma warning restore CS0612 // Type or member is obsolete
-			InteropTrace.Log.EndNativeCall(trackingId, System.IntPtr.Zero, errorInfoHandle);
+			InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
 			System.GC.KeepAlive(this);
 			System.GC.KeepAlive(value);
 			Interop.CheckError(errorInfoHandle, true, default(GCHandle));
@@ -343,11 +343,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe RuntimeCoreNet.GeneratedWrappers.CoreElement First()
 		{
 			System.IntPtr errorInfoHandle;
-			var trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_Vector_first", this.Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Vector_first", this.Handle);
 #pragma warning disable CS0612 // Type or member is obsolete
 			var __result0 = CoreRT_Vector_first((System.IntPtr)this, &errorInfoHandle);
 #pragma warning restore CS0612 // Type or member is obsolete
-			InteropTrace.Log.EndNativeCall(trackingId, __result0, errorInfoHandle);
+			InteropTrace.Log.EndNativeCall(callId, __result0, errorInfoHandle);
 			var __marshalledResult0 = RuntimeCoreNet.GeneratedWrappers.CoreElement.PrivateCreateFromHandle(__result0);
 			System.GC.KeepAlive(this);
 			Interop.CheckError(errorInfoHandle, true, default(GCHandle));
@@ -357,11 +357,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe global::System.Int64 IndexOf(RuntimeCoreNet.GeneratedWrappers.CoreElement value)
 		{
 			System.IntPtr errorInfoHandle;
-			var trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_Vector_indexOf", this.Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Vector_indexOf", this.Handle);
 #pragma warning disable CS0612 // Type or member is obsolete
 			var __result0 = CoreRT_Vector_indexOf((System.IntPtr)this, (System.IntPtr)value, &errorInfoHandle);
 #pragma warning restore CS0612 // Type or member is obsolete
-			InteropTrace.Log.EndNativeCall(trackingId, System.IntPtr.Zero, errorInfoHandle);
+			InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
 			System.GC.KeepAlive(this);
 			System.GC.KeepAlive(value);
 			Interop.CheckError(errorInfoHandle, true, default(GCHandle));
@@ -371,13 +371,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe void Insert(global::System.Int64 position, RuntimeCoreNet.GeneratedWrappers.CoreElement value)
 		{
 			System.IntPtr errorInfoHandle;
-			var trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_Vector_insert", this.Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Vector_insert", this.Handle);
 #pragma warning disable CS0612 // Type or member is obsolete
 			// Position is passed through unchecked; range validation, if any, happens natively and
 			// surfaces through CheckError.
 			CoreRT_Vector_insert((System.IntPtr)this, position, (System.IntPtr)value, &errorInfoHandle);
 #pragma warning restore CS0612 // Type or member is obsolete
-			InteropTrace.Log.EndNativeCall(trackingId, System.IntPtr.Zero, errorInfoHandle);
+			InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
 			System.GC.KeepAlive(this);
 			System.GC.KeepAlive(value);
 			Interop.CheckError(errorInfoHandle, true, default(GCHandle));
@@ -386,11 +386,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe global::System.Boolean IsEmpty()
 		{
 			System.IntPtr errorInfoHandle;
-			var trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_Vector_isEmpty", this.Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Vector_isEmpty", this.Handle);
 #pragma warning disable CS0612 // Type or member is obsolete
 			var __result0 = CoreRT_Vector_isEmpty((System.IntPtr)this, &errorInfoHandle) != 0;
 #pragma warning restore CS0612 // Type or member is obsolete
-			InteropTrace.Log.EndNativeCall(trackingId, System.IntPtr.Zero, errorInfoHandle);
+			InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
 			System.GC.KeepAlive(this);
 			Interop.CheckError(errorInfoHandle, true, default(GCHandle));
 			return __result0;
@@ -399,13 +399,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe global::System.Boolean IsEqual(RuntimeCoreNet.GeneratedWrappers.CoreVector vector2)
 		{
 			System.IntPtr errorInfoHandle;
-			var trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_Vector_isEqual", this.Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Vector_isEqual", this.Handle);
 #pragma warning disable CS0612 // Type or member is obsolete
 			// Compares native contents; the result does not depend on reference identity of the
 			// two wrappers.
 			var __result0 = CoreRT_Vector_isEqual((System.IntPtr)this, (System.IntPtr)vector2, &errorInfoHandle) != 0;
 #pragma warning restore CS0612 // Type or member is obsolete
-			InteropTrace.Log.EndNativeCall(trackingId, System.IntPtr.Zero, errorInfoHandle);
+			InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
 			System.GC.KeepAlive(this);
 			System.GC.KeepAlive(vector2);
 			Interop.CheckError(errorInfoHandle, true, default(GCHandle));
@@ -415,11 +415,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe RuntimeCoreNet.GeneratedWrappers.CoreElement Last()
 		{
 			System.IntPtr errorInfoHandle;
-			var trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_Vector_last", this.Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Vector_last", this.Handle);
 #pragma warning disable CS0612 // Type or member is obsolete
 			var __result0 = CoreRT_Vector_last((System.IntPtr)this, &errorInfoHandle);
 #pragma warning restore CS0612 // Type or member is obsolete
-			InteropTrace.Log.EndNativeCall(trackingId, __result0, errorInfoHandle);
+			InteropTrace.Log.EndNativeCall(callId, __result0, errorInfoHandle);
 			var __marshalledResult0 = RuntimeCoreNet.GeneratedWrappers.CoreElement.PrivateCreateFromHandle(__result0);
 			System.GC.KeepAlive(this);
 			Interop.CheckError(errorInfoHandle, true, default(GCHandle));
@@ -429,13 +429,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe void Move(global::System.Int64 oldPosition, global::System.Int64 newPosition)
 		{
 			System.IntPtr errorInfoHandle;
-			var trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_Vector_move", this.Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Vector_move", this.Handle);
 #pragma warning disable CS0612 // Type or member is obsolete
 			// Both positions are passed as given; an out-of-range position surfaces only through
 			// CheckError.
 			CoreRT_Vector_move((System.IntPtr)this, oldPosition, newPosition, &errorInfoHandle);
 #pragma warning restore CS0612 // Type or member is obsolete
-			InteropTrace.Log.EndNativeCall(trackingId, System.IntPtr.Zero, errorInfoHandle);
+			InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
 			System.GC.KeepAlive(this);
 			Interop.CheckError(errorInfoHandle, true, default(GCHandle));
 		}
@@ -447,11 +447,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public static unsafe global::System.Int64 Npos()
 		{
 			System.IntPtr errorInfoHandle;
-			var trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_Vector_npos", System.IntPtr.Zero);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Vector_npos", System.IntPtr.Zero);
 #pragma warning disable CS0612 // Type or member is obsolete
 			var __result0 = CoreRT_Vector_npos(&errorInfoHandle);
 #pragma warning restore CS0612 // Type or member is obsolete
-			InteropTrace.Log.EndNativeCall(trackingId, System.IntPtr.Zero, errorInfoHandle);
+			InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
 			Interop.CheckError(errorInfoHandle, true, default(GCHandle));
 			return __result0;
 		}
@@ -459,11 +459,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe void Remove(global::System.Int64 position)
 		{
 			System.IntPtr errorInfoHandle;
-			var trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_Vector_remove", this.Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Vector_remove", this.Handle);
 #pragma warning disable CS0612 // Type or member is obsolete
 			CoreRT_Vector_remove((System.IntPtr)this, position, &errorInfoHandle);
 #pragma warning restore CS0612 // Type or member is obsolete
-			InteropTrace.Log.EndNativeCall(trackingId, System.IntPtr.Zero, errorInfoHandle);
+			InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
 			System.GC.KeepAlive(this);
 			Interop.CheckError(errorInfoHandle, true, default(GCHandle));
 		}
@@ -471,11 +471,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe void RemoveAll()
 		{
 			System.IntPtr errorInfoHandle;
-			var trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_Vector_removeAll", this.Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Vector_removeAll", this.Handle);
 #pragma warning disable CS0612 // Type or member is obsolete
 			CoreRT_Vector_removeAll((System.IntPtr)this, &errorInfoHandle);
 #pragma warning restore CS0612 // Type or member is obsolete
-			InteropTrace.Log.EndNativeCall(trackingId, System.IntPtr.Zero, errorInfoHandle);
+			InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
 			System.GC.KeepAlive(this);
 			Interop.CheckError(errorInfoHandle, true, default(GCHandle));
 		}
@@ -500,9 +500,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Vector_setElementAddedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Vector_setElementAddedCallback", Handle);
             CoreRT_Vector_setElementAddedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -527,9 +527,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_Vector_setElementRemovedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Vector_setElementRemovedCallback", Handle);
             CoreRT_Vector_setElementRemovedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

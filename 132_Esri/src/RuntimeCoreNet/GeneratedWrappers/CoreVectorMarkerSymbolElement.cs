@@ -37,11 +37,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
 		protected override unsafe void PrivateDestroyHandle(System.IntPtr* errorInfoHandle)
 		{
-			var trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorMarkerSymbolElement_destroy", this.Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorMarkerSymbolElement_destroy", this.Handle);
 #pragma warning disable CS0612 // Type or member is obsolete
 			CoreRT_VectorMarkerSymbolElement_destroy((System.IntPtr)this, errorInfoHandle);
 #pragma warning restore CS0612 // Type or member is obsolete
-			InteropTrace.Log.HandleDestroyed(trackingId, this.Handle);
+			InteropTrace.Log.HandleDestroyed(callId, this.Handle);
 		}
 
 		/// <summary>
@@ -74,13 +74,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			System.IntPtr resultHandle;
 			System.IntPtr errorInfoHandle;
-			var trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorMarkerSymbolElement_createWithGeometryAndSymbol", System.IntPtr.Zero);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorMarkerSymbolElement_createWithGeometryAndSymbol", System.IntPtr.Zero);
 #pragma warning disable CS0612 // Type or member is obsolete
 			// Both arguments are passed as raw pointers. The KeepAlive calls below keep their
 			// wrappers from being finalized until the native create returns.
 			resultHandle = CoreRT_VectorMarkerSymbolElement_createWithGeometryAndSymbol((System.IntPtr)geometry, (System.IntPtr)multilayerSymbol, &errorInfoHandle);
 #pragma warning restore CS0612 // Type or member is obsolete
-			InteropTrace.Log.EndNativeCall(trackingId, resultHandle, errorInfoHandle);
+			InteropTrace.Log.EndNativeCall(callId, resultHandle, errorInfoHandle);
 			System.GC.KeepAlive(geometry);
 			System.GC.KeepAlive(multilayerSymbol);
 			// The handle is stored before the error check, so Dispose can release a partially
@@ -98,11 +98,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				System.IntPtr errorInfoHandle;
-				var trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorMarkerSymbolElement_getGeometry", this.Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorMarkerSymbolElement_getGeometry", this.Handle);
 #pragma warning disable CS0612 // Type or member is obsolete
 				var __result0 = CoreRT_VectorMarkerSymbolElement_getGeometry((System.IntPtr)this, &errorInfoHandle);
 #pragma warning restore CS0612 // Type or member is obsolete
-				InteropTrace.Log.EndNativeCall(trackingId, __result0, errorInfoHandle);
+				InteropTrace.Log.EndNativeCall(callId, __result0, errorInfoHandle);
 				// Returns a fresh wrapper on each read; two reads never share one managed
 				// instance.
 				var __marshalledResult0 = RuntimeCoreNet.GeneratedWrappers.CoreGeometry.PrivateCreateFromHandle(__result0);
@@ -113,13 +113,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				System.IntPtr errorInfoHandle;
-				var trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorMarkerSymbolElement_setGeometry", this.Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorMarkerSymbolElement_setGeometry", this.Handle);
 #pragma warning disable CS0612 // Type or member is obsolete
 				// Value is kept alive until the native setter has returned, because the cast does
 				// not root it.
 				CoreRT_VectorMarkerSymbolElement_setGeometry((System.IntPtr)this, (System.IntPtr)value, &errorInfoHandle);
 #pragma warning restore CS0612 // Type or member is obsolete
-				InteropTrace.Log.EndNativeCall(trackingId, System.IntPtr.Zero, errorInfoHandle);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
 				System.GC.KeepAlive(this);
 				System.GC.KeepAlive(value);
 				Interop.CheckError(errorInfoHandle, true, default(GCHandle));
@@ -131,11 +131,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				System.IntPtr errorInfoHandle;
-				var trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorMarkerSymbolElement_getSymbol", this.Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorMarkerSymbolElement_getSymbol", this.Handle);
 #pragma warning disable CS0612 // Type or member is obsolete
 				var __result0 = CoreRT_VectorMarkerSymbolElement_getSymbol((System.IntPtr)this, &errorInfoHandle);
 #pragma warning restore CS0612 // Type or member is obsolete
-				InteropTrace.Log.EndNativeCall(trackingId, __result0, errorInfoHandle);
+				InteropTrace.Log.EndNativeCall(callId, __result0, errorInfoHandle);
 				// As with Geometry, every read builds a new wrapper around the returned handle.
 				var __marshalledResult0 = RuntimeCoreNet.GeneratedWrappers.CoreMultilayerSymbol.PrivateCreateFromHandle(__result0);
 				System.GC.KeepAlive(this);
@@ -145,11 +145,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				System.IntPtr errorInfoHandle;
-				var trackingId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorMarkerSymbolElement_setSymbol", this.Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorMarkerSymbolElement_setSymbol", this.Handle);
 #pragma warning disable CS0612 // Type or member is obsolete
 				CoreRT_VectorMarkerSymbolElement_setSymbol((System.IntPtr)this, (System.IntPtr)value, &errorInfoHandle);
 #pragma warning restore CS0612 // Type or member is obsolete
-				InteropTrace.Log.EndNativeCall(trackingId, System.IntPtr.Zero, errorInfoHandle);
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
 				System.GC.KeepAlive(this);
 				System.GC.KeepAlive(value);
 				Interop.CheckError(errorInfoHandle, true, default(GCHandle));

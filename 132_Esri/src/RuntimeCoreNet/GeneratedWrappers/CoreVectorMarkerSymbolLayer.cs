@@ -53,9 +53,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             : this(IntPtr.Zero)
         {
             IntPtr outErrorHandle;
-            long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorMarkerSymbolLayer_createWithVectorMarkerSymbolElements", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorMarkerSymbolLayer_createWithVectorMarkerSymbolElements", IntPtr.Zero);
             IntPtr __ret = CoreRT_VectorMarkerSymbolLayer_createWithVectorMarkerSymbolElements(vectorMarkerSymbolElements, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(nativeCallId, __ret, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __ret, outErrorHandle);
             // Keeps the argument reachable until the native call has finished with its handle.
             GC.KeepAlive(vectorMarkerSymbolElements);
             
@@ -76,9 +76,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorMarkerSymbolLayer_getVectorMarkerSymbolElements", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorMarkerSymbolLayer_getVectorMarkerSymbolElements", Handle);
                 IntPtr __ret = CoreRT_VectorMarkerSymbolLayer_getVectorMarkerSymbolElements(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(nativeCallId, __ret, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __ret, outErrorHandle);
                 // A zero return gives a null CoreVector.
                 CoreVector returnValue = CoreVector.PrivateCreateFromHandle(__ret);
                 GC.KeepAlive(this);
@@ -88,9 +88,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outErrorHandle;
-                long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorMarkerSymbolLayer_setVectorMarkerSymbolElements", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorMarkerSymbolLayer_setVectorMarkerSymbolElements", Handle);
                 CoreRT_VectorMarkerSymbolLayer_setVectorMarkerSymbolElements(this, (IntPtr)value, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 // The assigned vector must stay reachable until the native setter has used its
                 // handle, just like this.

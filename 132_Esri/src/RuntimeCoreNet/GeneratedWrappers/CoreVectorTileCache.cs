@@ -160,9 +160,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             if (instance != null)
             {
                 IntPtr outErrorHandle;
-                long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileCache_destroy", handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileCache_destroy", handle);
                 CoreRT_VectorTileCache_destroy(handle, &outErrorHandle);
-                InteropTrace.Log.HandleDestroyed(nativeCallId, handle);
+                InteropTrace.Log.HandleDestroyed(callId, handle);
                 Interop.CheckError(outErrorHandle);
                 return instance;
             }
@@ -190,9 +190,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static long GetCoreInstanceId(IntPtr handle)
         {
             IntPtr outErrorInfo;
-            long nativeCallIdCore = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileCache_getInstanceId", handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileCache_getInstanceId", handle);
             long returnVal = CoreRT_VectorTileCache_getInstanceId(handle, &outErrorInfo);
-            InteropTrace.Log.EndNativeCall(nativeCallIdCore, IntPtr.Zero, outErrorInfo);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorInfo);
             Interop.CheckError(outErrorInfo);
             return returnVal;
         }
@@ -211,9 +211,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                     _instanceOwner = null;
                 }
                 _referenceTable.UnregisterInstance(this.InstanceId);
-                long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileCache_destroy", this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileCache_destroy", this.Handle);
                 CoreRT_VectorTileCache_destroy(this, errorInfoHandle);
-                InteropTrace.Log.HandleDestroyed(nativeCallId, this.Handle);
+                InteropTrace.Log.HandleDestroyed(callId, this.Handle);
                 SetHandle(IntPtr.Zero);
             }
             else
@@ -280,12 +280,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             : this(IntPtr.Zero)
         {
             IntPtr outErrorHandle;
-            long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileCache_createWithPath", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileCache_createWithPath", IntPtr.Zero);
             IntPtr __ret = CoreRT_VectorTileCache_createWithPath(
                         __path_native: Interop.PassStringToCore(path),
                         __outErrorHandle_native: &outErrorHandle
                 );
-            InteropTrace.Log.EndNativeCall(nativeCallId, __ret, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __ret, outErrorHandle);
             // The handle is set before the error check so Dispose can release a partial result.
             // Registration happens last and uses the returned handle.
             SetHandle(__ret);
@@ -307,9 +307,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileCache_getLoadError", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileCache_getLoadError", Handle);
                 IntPtr __ret = CoreRT_VectorTileCache_getLoadError(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(nativeCallId, __ret, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __ret, outErrorHandle);
                 // A zero return, meaning no load error, gives null.
                 CoreError returnValue = CoreError.PrivateCreateFromHandle(__ret);
                 GC.KeepAlive(this);
@@ -324,9 +324,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileCache_getLoadStatus", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileCache_getLoadStatus", Handle);
                 CoreLoadStatus returnValue = CoreRT_VectorTileCache_getLoadStatus(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
                 return returnValue;
@@ -339,11 +339,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileCache_getPath", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileCache_getPath", Handle);
                 // The native string is converted to a managed string before the call is logged as
                 // ended.
                 string returnValue = Interop.ConvertString(CoreRT_VectorTileCache_getPath(this, &outErrorHandle));
-                InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
                 return returnValue;
@@ -356,9 +356,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileCache_getSourceInfo", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileCache_getSourceInfo", Handle);
                 IntPtr __ret = CoreRT_VectorTileCache_getSourceInfo(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(nativeCallId, __ret, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __ret, outErrorHandle);
                 CoreVectorTileSourceInfo returnValue = CoreVectorTileSourceInfo.PrivateCreateFromHandle(__ret);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
@@ -372,9 +372,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileCache_getThumbnail", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileCache_getThumbnail", Handle);
                 IntPtr __ret = CoreRT_VectorTileCache_getThumbnail(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(nativeCallId, __ret, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __ret, outErrorHandle);
                 CoreImage returnValue = CoreImage.PrivateCreateFromHandle(__ret);
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);
@@ -393,8 +393,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // The error is wrapped before the listener check. If a live listener exists, it
             // receives the wrapper; otherwise the wrapper is disposed here.
             CoreError paramErrorOrNull = CoreError.PrivateCreateFromHandle(loadError);
-            long nativeCallId = InteropTrace.Log.BeginCallback("Loadable_doneLoading", (wrapper != null) ? wrapper.Handle : IntPtr.Zero);
-            InteropTrace.Log.HandleReceived(nativeCallId, "CoreError", loadError);
+            long callId = InteropTrace.Log.BeginCallback("Loadable_doneLoading", (wrapper != null) ? wrapper.Handle : IntPtr.Zero);
+            InteropTrace.Log.HandleReceived(callId, "CoreError", loadError);
             ICoreCallback_Loadable_DoneLoading callback;
             if ((wrapper != null) && (wrapper._weakDoneLoadingCallback != null) && wrapper._weakDoneLoadingCallback.TryGetTarget(out callback))
             {
@@ -405,7 +405,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 paramErrorOrNull?.Dispose();
             }
             GC.KeepAlive(wrapper);
-            InteropTrace.Log.EndCallback(nativeCallId);
+            InteropTrace.Log.EndCallback(callId);
         }
         
         [global::System.Runtime.InteropServices.UnmanagedCallersOnly(CallConvs = new Type[] { typeof(global::System.Runtime.CompilerServices.CallConvCdecl) })]
@@ -414,22 +414,22 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // Load status is a value, so there is nothing to release when no listener is alive.
             var wrapper = System.Runtime.InteropServices.GCHandle.FromIntPtr(targetHandle).Target as CoreVectorTileCache;
             var paramLoadStatus = loadStatus;
-            long nativeCallId = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", (wrapper != null) ? wrapper.Handle : IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", (wrapper != null) ? wrapper.Handle : IntPtr.Zero);
             ICoreCallback_Loadable_LoadStatusChanged callback;
             if ((wrapper != null) && (wrapper._weakLoadStatusChangedCallback != null) && wrapper._weakLoadStatusChangedCallback.TryGetTarget(out callback))
             {
                 callback.LoadStatusChanged(paramLoadStatus);
             }
             GC.KeepAlive(wrapper);
-            InteropTrace.Log.EndCallback(nativeCallId);
+            InteropTrace.Log.EndCallback(callId);
         }
         // MARKER-METHOD: CancelLoad, CoreVectorTileCache,
         public unsafe void CancelLoad()
         {
             IntPtr outErrorHandle;
-            long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileCache_cancelLoad", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileCache_cancelLoad", Handle);
             CoreRT_VectorTileCache_cancelLoad(this, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(outErrorHandle);
         }
@@ -438,9 +438,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void Load()
         {
             IntPtr outErrorHandle;
-            long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileCache_load", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileCache_load", Handle);
             CoreRT_VectorTileCache_load(this, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(outErrorHandle);
         }
@@ -449,9 +449,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void RetryLoad()
         {
             IntPtr outErrorHandle;
-            long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileCache_retryLoad", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileCache_retryLoad", Handle);
             CoreRT_VectorTileCache_retryLoad(this, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
             GC.KeepAlive(this);
             Interop.CheckError(outErrorHandle);
         }
@@ -481,9 +481,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileCache_setDoneLoadingCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileCache_setDoneLoadingCallback", Handle);
             CoreRT_VectorTileCache_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -508,9 +508,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileCache_setLoadStatusChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileCache_setLoadStatusChangedCallback", Handle);
             CoreRT_VectorTileCache_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

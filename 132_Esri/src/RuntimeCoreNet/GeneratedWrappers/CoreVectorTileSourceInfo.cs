@@ -87,8 +87,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
         #region Private Implementation
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            long nativeCallTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileSourceInfo_destroy", Handle);
-            CoreRT_VectorTileSourceInfo_destroy(this, errorInfoHandle); InteropTrace.Log.HandleDestroyed(nativeCallTraceHandle, ((CoreWrapperBase)this).Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileSourceInfo_destroy", Handle);
+            CoreRT_VectorTileSourceInfo_destroy(this, errorInfoHandle); InteropTrace.Log.HandleDestroyed(callId, ((CoreWrapperBase)this).Handle);
         }
 
         protected override void DisposeCallbacks()
@@ -103,8 +103,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long nativeCallTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileSourceInfo_getURI", Handle);
-                string _ret = Interop.ConvertString(CoreRT_VectorTileSourceInfo_getURI(this, &errorInfoHandle)); InteropTrace.Log.EndNativeCall(nativeCallTraceHandle, IntPtr.Zero, errorInfoHandle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileSourceInfo_getURI", Handle);
+                string _ret = Interop.ConvertString(CoreRT_VectorTileSourceInfo_getURI(this, &errorInfoHandle)); InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true, default(GCHandle));
                 return _ret;
@@ -116,9 +116,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long nativeCallTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileSourceInfo_getDefaultStyle", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileSourceInfo_getDefaultStyle", Handle);
                 IntPtr nativeCallResult = CoreRT_VectorTileSourceInfo_getDefaultStyle(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(nativeCallTraceHandle, nativeCallResult, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, nativeCallResult, errorInfoHandle);
                 CoreVectorTileStyle _ret = CoreVectorTileStyle.PrivateCreateFromHandle(nativeCallResult);;
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true, default(GCHandle));
@@ -131,8 +131,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long nativeCallTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileSourceInfo_getDefaultStyleURI", Handle);
-                string _ret = Interop.ConvertString(CoreRT_VectorTileSourceInfo_getDefaultStyleURI(this, &errorInfoHandle)); InteropTrace.Log.EndNativeCall(nativeCallTraceHandle, IntPtr.Zero, errorInfoHandle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileSourceInfo_getDefaultStyleURI", Handle);
+                string _ret = Interop.ConvertString(CoreRT_VectorTileSourceInfo_getDefaultStyleURI(this, &errorInfoHandle)); InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true, default(GCHandle));
                 return _ret;
@@ -144,8 +144,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long nativeCallTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileSourceInfo_getExportTilesAllowed", Handle);
-                bool _ret = CoreRT_VectorTileSourceInfo_getExportTilesAllowed(this, &errorInfoHandle) != 0; InteropTrace.Log.EndNativeCall(nativeCallTraceHandle, IntPtr.Zero, errorInfoHandle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileSourceInfo_getExportTilesAllowed", Handle);
+                bool _ret = CoreRT_VectorTileSourceInfo_getExportTilesAllowed(this, &errorInfoHandle) != 0; InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true, default(GCHandle));
                 return _ret;
@@ -157,9 +157,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long nativeCallTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileSourceInfo_getFullExtent", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileSourceInfo_getFullExtent", Handle);
                 IntPtr nativeCallResult = CoreRT_VectorTileSourceInfo_getFullExtent(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(nativeCallTraceHandle, nativeCallResult, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, nativeCallResult, errorInfoHandle);
                 CoreEnvelope _ret = CoreEnvelope.PrivateCreateFromHandle(nativeCallResult);;
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true, default(GCHandle));
@@ -172,9 +172,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long nativeCallTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileSourceInfo_getInitialExtent", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileSourceInfo_getInitialExtent", Handle);
                 IntPtr nativeCallResult = CoreRT_VectorTileSourceInfo_getInitialExtent(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(nativeCallTraceHandle, nativeCallResult, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, nativeCallResult, errorInfoHandle);
                 CoreEnvelope _ret = CoreEnvelope.PrivateCreateFromHandle(nativeCallResult);;
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true, default(GCHandle));
@@ -187,9 +187,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long nativeCallTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileSourceInfo_getLevelsOfDetail", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileSourceInfo_getLevelsOfDetail", Handle);
                 IntPtr nativeCallResult = CoreRT_VectorTileSourceInfo_getLevelsOfDetail(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(nativeCallTraceHandle, nativeCallResult, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, nativeCallResult, errorInfoHandle);
                 CoreArray _ret = CoreArray.PrivateCreateFromHandle(nativeCallResult);;
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true, default(GCHandle));
@@ -202,8 +202,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long nativeCallTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileSourceInfo_getMaxExportTilesCount", Handle);
-                int _ret = CoreRT_VectorTileSourceInfo_getMaxExportTilesCount(this, &errorInfoHandle); InteropTrace.Log.EndNativeCall(nativeCallTraceHandle, IntPtr.Zero, errorInfoHandle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileSourceInfo_getMaxExportTilesCount", Handle);
+                int _ret = CoreRT_VectorTileSourceInfo_getMaxExportTilesCount(this, &errorInfoHandle); InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true, default(GCHandle));
                 return _ret;
@@ -215,8 +215,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long nativeCallTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileSourceInfo_getMaxScale", Handle);
-                double _ret = CoreRT_VectorTileSourceInfo_getMaxScale(this, &errorInfoHandle); InteropTrace.Log.EndNativeCall(nativeCallTraceHandle, IntPtr.Zero, errorInfoHandle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileSourceInfo_getMaxScale", Handle);
+                double _ret = CoreRT_VectorTileSourceInfo_getMaxScale(this, &errorInfoHandle); InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true, default(GCHandle));
                 return _ret;
@@ -228,8 +228,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long nativeCallTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileSourceInfo_getMinScale", Handle);
-                double _ret = CoreRT_VectorTileSourceInfo_getMinScale(this, &errorInfoHandle); InteropTrace.Log.EndNativeCall(nativeCallTraceHandle, IntPtr.Zero, errorInfoHandle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileSourceInfo_getMinScale", Handle);
+                double _ret = CoreRT_VectorTileSourceInfo_getMinScale(this, &errorInfoHandle); InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true, default(GCHandle));
                 return _ret;
@@ -241,8 +241,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long nativeCallTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileSourceInfo_getName", Handle);
-                string _ret = Interop.ConvertString(CoreRT_VectorTileSourceInfo_getName(this, &errorInfoHandle)); InteropTrace.Log.EndNativeCall(nativeCallTraceHandle, IntPtr.Zero, errorInfoHandle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileSourceInfo_getName", Handle);
+                string _ret = Interop.ConvertString(CoreRT_VectorTileSourceInfo_getName(this, &errorInfoHandle)); InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true, default(GCHandle));
                 return _ret;
@@ -254,9 +254,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long nativeCallTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileSourceInfo_getOrigin", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileSourceInfo_getOrigin", Handle);
                 IntPtr nativeCallResult = CoreRT_VectorTileSourceInfo_getOrigin(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(nativeCallTraceHandle, nativeCallResult, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, nativeCallResult, errorInfoHandle);
                 CorePoint _ret = CorePoint.PrivateCreateFromHandle(nativeCallResult);;
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true, default(GCHandle));
@@ -269,9 +269,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long nativeCallTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileSourceInfo_getSpatialReference", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileSourceInfo_getSpatialReference", Handle);
                 IntPtr nativeCallResult = CoreRT_VectorTileSourceInfo_getSpatialReference(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(nativeCallTraceHandle, nativeCallResult, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, nativeCallResult, errorInfoHandle);
                 CoreSpatialReference _ret = CoreSpatialReference.PrivateCreateFromHandle(nativeCallResult);;
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true, default(GCHandle));
@@ -284,8 +284,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long nativeCallTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileSourceInfo_getVersion", Handle);
-                string _ret = Interop.ConvertString(CoreRT_VectorTileSourceInfo_getVersion(this, &errorInfoHandle)); InteropTrace.Log.EndNativeCall(nativeCallTraceHandle, IntPtr.Zero, errorInfoHandle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileSourceInfo_getVersion", Handle);
+                string _ret = Interop.ConvertString(CoreRT_VectorTileSourceInfo_getVersion(this, &errorInfoHandle)); InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true, default(GCHandle));
                 return _ret;

@@ -51,8 +51,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
         #region Private Implementation
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            long nativeCallTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileStyle_destroy", Handle);
-            CoreRT_VectorTileStyle_destroy(this, errorInfoHandle); InteropTrace.Log.HandleDestroyed(nativeCallTraceHandle, ((CoreWrapperBase)this).Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileStyle_destroy", Handle);
+            CoreRT_VectorTileStyle_destroy(this, errorInfoHandle); InteropTrace.Log.HandleDestroyed(callId, ((CoreWrapperBase)this).Handle);
         }
 
         protected override void DisposeCallbacks()
@@ -67,8 +67,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long nativeCallTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileStyle_getSourceURI", Handle);
-                string _ret = Interop.ConvertString(CoreRT_VectorTileStyle_getSourceURI(this, &errorInfoHandle)); InteropTrace.Log.EndNativeCall(nativeCallTraceHandle, IntPtr.Zero, errorInfoHandle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileStyle_getSourceURI", Handle);
+                string _ret = Interop.ConvertString(CoreRT_VectorTileStyle_getSourceURI(this, &errorInfoHandle)); InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true, default(GCHandle));
                 return _ret;
@@ -80,8 +80,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long nativeCallTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileStyle_getVersion", Handle);
-                string _ret = Interop.ConvertString(CoreRT_VectorTileStyle_getVersion(this, &errorInfoHandle)); InteropTrace.Log.EndNativeCall(nativeCallTraceHandle, IntPtr.Zero, errorInfoHandle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileStyle_getVersion", Handle);
+                string _ret = Interop.ConvertString(CoreRT_VectorTileStyle_getVersion(this, &errorInfoHandle)); InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true, default(GCHandle));
                 return _ret;

@@ -52,9 +52,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreVertexTool() : this(IntPtr.Zero)
         {
             IntPtr errorInfoHandle;
-            long nativeCallTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_VertexTool_create", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_VertexTool_create", IntPtr.Zero);
             IntPtr _ret = CoreRT_VertexTool_create(&errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(nativeCallTraceHandle, _ret, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, _ret, errorInfoHandle);
             SetHandle(_ret);
             if (errorInfoHandle != IntPtr.Zero)
             {
@@ -71,9 +71,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long nativeCallTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_VertexTool_getConfiguration", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_VertexTool_getConfiguration", Handle);
                 IntPtr nativeCallResult = CoreRT_VertexTool_getConfiguration(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(nativeCallTraceHandle, nativeCallResult, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, nativeCallResult, errorInfoHandle);
                 CoreInteractionConfiguration _ret = CoreInteractionConfiguration.PrivateCreateFromHandle(nativeCallResult);;
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true, default(GCHandle));
@@ -82,8 +82,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoHandle;
-                long nativeCallTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_VertexTool_setConfiguration", Handle);
-                CoreRT_VertexTool_setConfiguration(this, value, &errorInfoHandle); InteropTrace.Log.EndNativeCall(nativeCallTraceHandle, IntPtr.Zero, errorInfoHandle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_VertexTool_setConfiguration", Handle);
+                CoreRT_VertexTool_setConfiguration(this, value, &errorInfoHandle); InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(errorInfoHandle, true, default(GCHandle));

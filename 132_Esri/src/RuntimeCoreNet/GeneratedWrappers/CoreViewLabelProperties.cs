@@ -45,8 +45,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
         #region Factory Methods
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            long nativeCallTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ViewLabelProperties_destroy", Handle);
-            CoreRT_ViewLabelProperties_destroy(this, errorInfoHandle); InteropTrace.Log.HandleDestroyed(nativeCallTraceHandle, ((CoreWrapperBase)this).Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ViewLabelProperties_destroy", Handle);
+            CoreRT_ViewLabelProperties_destroy(this, errorInfoHandle); InteropTrace.Log.HandleDestroyed(callId, ((CoreWrapperBase)this).Handle);
         }
 
         protected override void DisposeCallbacks()
@@ -74,9 +74,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreViewLabelProperties() : this(IntPtr.Zero)
         {
             IntPtr errorInfoHandle;
-            long nativeCallTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ViewLabelProperties_create", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ViewLabelProperties_create", IntPtr.Zero);
             IntPtr _ret = CoreRT_ViewLabelProperties_create(&errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(nativeCallTraceHandle, _ret, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, _ret, errorInfoHandle);
             SetHandle(_ret);
             if (errorInfoHandle != IntPtr.Zero)
             {
@@ -88,9 +88,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreViewLabelProperties(bool animationEnabled, bool labelingEnabled) : this(IntPtr.Zero)
         {
             IntPtr errorInfoHandle;
-            long nativeCallTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ViewLabelProperties_createWithParameters", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ViewLabelProperties_createWithParameters", IntPtr.Zero);
             IntPtr _ret = CoreRT_ViewLabelProperties_createWithParameters((sbyte)(animationEnabled ? 1 : 0), (sbyte)(labelingEnabled ? 1 : 0), &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(nativeCallTraceHandle, _ret, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, _ret, errorInfoHandle);
             SetHandle(_ret);
             if (errorInfoHandle != IntPtr.Zero)
             {
@@ -107,8 +107,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long nativeCallTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ViewLabelProperties_getIsAnimationEnabled", Handle);
-                bool _ret = CoreRT_ViewLabelProperties_getIsAnimationEnabled(this, &errorInfoHandle) != 0; InteropTrace.Log.EndNativeCall(nativeCallTraceHandle, IntPtr.Zero, errorInfoHandle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ViewLabelProperties_getIsAnimationEnabled", Handle);
+                bool _ret = CoreRT_ViewLabelProperties_getIsAnimationEnabled(this, &errorInfoHandle) != 0; InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true, default(GCHandle));
                 return _ret;
@@ -116,8 +116,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoHandle;
-                long nativeCallTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ViewLabelProperties_setIsAnimationEnabled", Handle);
-                CoreRT_ViewLabelProperties_setIsAnimationEnabled(this, (sbyte)(value ? 1 : 0), &errorInfoHandle); InteropTrace.Log.EndNativeCall(nativeCallTraceHandle, IntPtr.Zero, errorInfoHandle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ViewLabelProperties_setIsAnimationEnabled", Handle);
+                CoreRT_ViewLabelProperties_setIsAnimationEnabled(this, (sbyte)(value ? 1 : 0), &errorInfoHandle); InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true, default(GCHandle));
             }
@@ -128,8 +128,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle;
-                long nativeCallTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ViewLabelProperties_getIsLabelingEnabled", Handle);
-                bool _ret = CoreRT_ViewLabelProperties_getIsLabelingEnabled(this, &errorInfoHandle) != 0; InteropTrace.Log.EndNativeCall(nativeCallTraceHandle, IntPtr.Zero, errorInfoHandle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ViewLabelProperties_getIsLabelingEnabled", Handle);
+                bool _ret = CoreRT_ViewLabelProperties_getIsLabelingEnabled(this, &errorInfoHandle) != 0; InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true, default(GCHandle));
                 return _ret;
@@ -137,8 +137,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfoHandle;
-                long nativeCallTraceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ViewLabelProperties_setIsLabelingEnabled", Handle);
-                CoreRT_ViewLabelProperties_setIsLabelingEnabled(this, (sbyte)(value ? 1 : 0), &errorInfoHandle); InteropTrace.Log.EndNativeCall(nativeCallTraceHandle, IntPtr.Zero, errorInfoHandle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ViewLabelProperties_setIsLabelingEnabled", Handle);
+                CoreRT_ViewLabelProperties_setIsLabelingEnabled(this, (sbyte)(value ? 1 : 0), &errorInfoHandle); InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true, default(GCHandle));
             }

@@ -130,10 +130,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint errorInfoHandle;
-                var __trace_handle__ = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Viewshed_getFrustumOutlineVisible", Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Viewshed_getFrustumOutlineVisible", Handle);
                 var __retval = (CoreRT_Viewshed_getFrustumOutlineVisible(Handle, &errorInfoHandle)) != 0;
                 // The trace is closed before the error check, so a failed call still logs its end.
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__trace_handle__, System.IntPtr.Zero, errorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 // This keeps the wrapper reachable until the native call has returned, so a
                 // finalizer cannot release Handle while native code still uses it. CheckError
                 // comes after, so any exception is raised only once the call and its trace are
@@ -145,10 +145,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint errorInfoHandle;
-                var __trace_handle__ = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Viewshed_setFrustumOutlineVisible", Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Viewshed_setFrustumOutlineVisible", Handle);
                 // True is sent as 1 and false as 0.
                 CoreRT_Viewshed_setFrustumOutlineVisible(Handle, (sbyte)((value) ? 1 : 0), &errorInfoHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__trace_handle__, System.IntPtr.Zero, errorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
             }
@@ -165,9 +165,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint errorInfoHandle;
-                var __trace_handle__ = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Viewshed_getHorizontalAngle", Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Viewshed_getHorizontalAngle", Handle);
                 var __retval = CoreRT_Viewshed_getHorizontalAngle(Handle, &errorInfoHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__trace_handle__, System.IntPtr.Zero, errorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
                 return __retval;
@@ -175,9 +175,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint errorInfoHandle;
-                var __trace_handle__ = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Viewshed_setHorizontalAngle", Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Viewshed_setHorizontalAngle", Handle);
                 CoreRT_Viewshed_setHorizontalAngle(Handle, value, &errorInfoHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__trace_handle__, System.IntPtr.Zero, errorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
             }
@@ -193,9 +193,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint errorInfoHandle;
-                var __trace_handle__ = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Viewshed_getMaxDistance", Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Viewshed_getMaxDistance", Handle);
                 var __retval = CoreRT_Viewshed_getMaxDistance(Handle, &errorInfoHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__trace_handle__, System.IntPtr.Zero, errorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
                 return __retval;
@@ -203,9 +203,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint errorInfoHandle;
-                var __trace_handle__ = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Viewshed_setMaxDistance", Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Viewshed_setMaxDistance", Handle);
                 CoreRT_Viewshed_setMaxDistance(Handle, value, &errorInfoHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__trace_handle__, System.IntPtr.Zero, errorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
             }
@@ -217,9 +217,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint errorInfoHandle;
-                var __trace_handle__ = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Viewshed_getMinDistance", Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Viewshed_getMinDistance", Handle);
                 var __retval = CoreRT_Viewshed_getMinDistance(Handle, &errorInfoHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__trace_handle__, System.IntPtr.Zero, errorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
                 return __retval;
@@ -227,9 +227,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint errorInfoHandle;
-                var __trace_handle__ = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Viewshed_setMinDistance", Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Viewshed_setMinDistance", Handle);
                 CoreRT_Viewshed_setMinDistance(Handle, value, &errorInfoHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__trace_handle__, System.IntPtr.Zero, errorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
             }
@@ -241,9 +241,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint errorInfoHandle;
-                var __trace_handle__ = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Viewshed_getVerticalAngle", Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Viewshed_getVerticalAngle", Handle);
                 var __retval = CoreRT_Viewshed_getVerticalAngle(Handle, &errorInfoHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__trace_handle__, System.IntPtr.Zero, errorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
                 return __retval;
@@ -251,9 +251,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint errorInfoHandle;
-                var __trace_handle__ = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Viewshed_setVerticalAngle", Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Viewshed_setVerticalAngle", Handle);
                 CoreRT_Viewshed_setVerticalAngle(Handle, value, &errorInfoHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__trace_handle__, System.IntPtr.Zero, errorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
             }
@@ -269,9 +269,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             CoreColor __retval;
             nint errorInfoHandle;
-            var __trace_handle__ = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Viewshed_getFrustumOutlineColor", System.IntPtr.Zero);
+            var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Viewshed_getFrustumOutlineColor", System.IntPtr.Zero);
             var __retval_native = CoreRT_Viewshed_getFrustumOutlineColor(&errorInfoHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__trace_handle__, __retval_native, errorInfoHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __retval_native, errorInfoHandle);
             __retval = CoreColor.PrivateCreateFromHandle(__retval_native);
             Interop.CheckError(errorInfoHandle, true);
             return __retval;
@@ -282,9 +282,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             CoreColor __retval;
             nint errorInfoHandle;
-            var __trace_handle__ = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Viewshed_getObstructedColor", System.IntPtr.Zero);
+            var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Viewshed_getObstructedColor", System.IntPtr.Zero);
             var __retval_native = CoreRT_Viewshed_getObstructedColor(&errorInfoHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__trace_handle__, __retval_native, errorInfoHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __retval_native, errorInfoHandle);
             __retval = CoreColor.PrivateCreateFromHandle(__retval_native);
             Interop.CheckError(errorInfoHandle, true);
             return __retval;
@@ -295,9 +295,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             CoreColor __retval;
             nint errorInfoHandle;
-            var __trace_handle__ = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Viewshed_getVisibleColor", System.IntPtr.Zero);
+            var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Viewshed_getVisibleColor", System.IntPtr.Zero);
             var __retval_native = CoreRT_Viewshed_getVisibleColor(&errorInfoHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__trace_handle__, __retval_native, errorInfoHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __retval_native, errorInfoHandle);
             __retval = CoreColor.PrivateCreateFromHandle(__retval_native);
             Interop.CheckError(errorInfoHandle, true);
             return __retval;
@@ -311,9 +311,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe void SetFrustumOutlineColor(CoreColor frustumOutlineColor)
         {
             nint errorInfoHandle;
-            var __trace_handle__ = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Viewshed_setFrustumOutlineColor", System.IntPtr.Zero);
+            var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Viewshed_setFrustumOutlineColor", System.IntPtr.Zero);
             CoreRT_Viewshed_setFrustumOutlineColor(frustumOutlineColor, &errorInfoHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__trace_handle__, System.IntPtr.Zero, errorInfoHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
             // The colour is passed as its native handle. Keeping the managed wrapper alive stops
             // its finalizer from freeing that handle before the native setter returns.
             GC.KeepAlive(frustumOutlineColor);
@@ -324,9 +324,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe void SetObstructedColor(CoreColor obstructedColor)
         {
             nint errorInfoHandle;
-            var __trace_handle__ = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Viewshed_setObstructedColor", System.IntPtr.Zero);
+            var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Viewshed_setObstructedColor", System.IntPtr.Zero);
             CoreRT_Viewshed_setObstructedColor(obstructedColor, &errorInfoHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__trace_handle__, System.IntPtr.Zero, errorInfoHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
             GC.KeepAlive(obstructedColor);
             Interop.CheckError(errorInfoHandle, true);
         }
@@ -335,9 +335,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe void SetVisibleColor(CoreColor visibleColor)
         {
             nint errorInfoHandle;
-            var __trace_handle__ = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Viewshed_setVisibleColor", System.IntPtr.Zero);
+            var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Viewshed_setVisibleColor", System.IntPtr.Zero);
             CoreRT_Viewshed_setVisibleColor(visibleColor, &errorInfoHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__trace_handle__, System.IntPtr.Zero, errorInfoHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
             GC.KeepAlive(visibleColor);
             Interop.CheckError(errorInfoHandle, true);
         }

@@ -24,9 +24,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            var trace = InteropTrace.Log.BeginNativeCall("CoreRT_VirtualLighting_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_VirtualLighting_destroy", Handle);
             CoreRT_VirtualLighting_destroy(Handle, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(trace, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -61,9 +61,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreVirtualLighting() : this(IntPtr.Zero)
         {
             IntPtr outErrorHandle;
-            var trace = InteropTrace.Log.BeginNativeCall("CoreRT_VirtualLighting_create", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_VirtualLighting_create", IntPtr.Zero);
             var thisHandle = CoreRT_VirtualLighting_create(&outErrorHandle);
-            InteropTrace.Log.EndNativeCall(trace, thisHandle, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, thisHandle, outErrorHandle);
             SetHandle(thisHandle);
 
             // If creation reported an error, release any handle already stored before throwing, so
@@ -77,9 +77,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr outErrorHandle;
-                var trace = InteropTrace.Log.BeginNativeCall("CoreRT_VirtualLighting_getAreDirectShadowsEnabled", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_VirtualLighting_getAreDirectShadowsEnabled", Handle);
                 var returnValue = CoreRT_VirtualLighting_getAreDirectShadowsEnabled(Handle, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(trace, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 // Keeps this wrapper reachable until the native call returns, so finalization
                 // cannot destroy the handle while native code still uses it.
                 GC.KeepAlive(this);
@@ -91,10 +91,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr outErrorHandle;
-                var trace = InteropTrace.Log.BeginNativeCall("CoreRT_VirtualLighting_setAreDirectShadowsEnabled", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_VirtualLighting_setAreDirectShadowsEnabled", Handle);
                 // Booleans cross the boundary as a signed byte, 1 for true and 0 for false.
                 CoreRT_VirtualLighting_setAreDirectShadowsEnabled(Handle, (sbyte)(value ? 1 : 0), &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(trace, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
                 // Same as the getter: prevents the handle from being destroyed mid-call.
                 GC.KeepAlive(this);
                 Interop.CheckError(outErrorHandle);

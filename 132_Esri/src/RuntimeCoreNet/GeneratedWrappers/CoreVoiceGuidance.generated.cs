@@ -35,9 +35,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
         {
-            var __trace_handle__ = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_VoiceGuidance_destroy", Handle);
+            var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_VoiceGuidance_destroy", Handle);
             CoreRT_VoiceGuidance_destroy(Handle, errorInfoHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(__trace_handle__, Handle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
 
@@ -78,11 +78,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint errorInfoHandle;
-                var __trace_handle__ = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_VoiceGuidance_getText", Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_VoiceGuidance_getText", Handle);
                 // The native string is turned into a managed string inside the call expression,
                 // before the error check runs.
                 var __retval = Interop.ConvertString(CoreRT_VoiceGuidance_getText(Handle, &errorInfoHandle));
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__trace_handle__, System.IntPtr.Zero, errorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
                 return __retval;
@@ -95,9 +95,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint errorInfoHandle;
-                var __trace_handle__ = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_VoiceGuidance_getType", Handle);
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_VoiceGuidance_getType", Handle);
                 var __retval = CoreRT_VoiceGuidance_getType(Handle, &errorInfoHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__trace_handle__, System.IntPtr.Zero, errorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true);
                 return __retval;

@@ -19,10 +19,10 @@ internal sealed class CoreWFSFeatureTable : CoreFeatureTable
         {
             get
             {
-                long apiCallId1 = InteropTrace.Log.BeginNativeCall("CoreRT_WFSFeatureTable_getURL",this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WFSFeatureTable_getURL",this.Handle);
                 nint __errorInfoHandle;
                 string __result = Interop.ConvertString(CoreRT_WFSFeatureTable_getURL((nint)this, &__errorInfoHandle));
-                InteropTrace.Log.EndNativeCall(apiCallId1, IntPtr.Zero, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
                 // KeepAlive after the native call stops this wrapper, and with it the native
                 // object, from being finalized while the call still uses the handle. Every
                 // accessor here follows the same order: call, trace, keep alive, check error.
@@ -36,20 +36,20 @@ internal sealed class CoreWFSFeatureTable : CoreFeatureTable
         {
             get
             {
-                long apiCallId2 = InteropTrace.Log.BeginNativeCall("CoreRT_WFSFeatureTable_getAxisOrder",this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WFSFeatureTable_getAxisOrder",this.Handle);
                 nint __errorInfoHandle;
                 CoreOGCAxisOrder __result = CoreRT_WFSFeatureTable_getAxisOrder((nint)this, &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(apiCallId2, IntPtr.Zero, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle);
                 return __result;
             }
             set
             {
-                long apiCallId3 = InteropTrace.Log.BeginNativeCall("CoreRT_WFSFeatureTable_setAxisOrder",this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WFSFeatureTable_setAxisOrder",this.Handle);
                 nint __errorInfoHandle;
                 CoreRT_WFSFeatureTable_setAxisOrder((nint)this, value, &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(apiCallId3, IntPtr.Zero, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle);
             }
@@ -59,20 +59,20 @@ internal sealed class CoreWFSFeatureTable : CoreFeatureTable
         {
             get
             {
-                long apiCallId4 = InteropTrace.Log.BeginNativeCall("CoreRT_WFSFeatureTable_getFeatureRequestMode",this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WFSFeatureTable_getFeatureRequestMode",this.Handle);
                 nint __errorInfoHandle;
                 CoreFeatureRequestMode __result = CoreRT_WFSFeatureTable_getFeatureRequestMode((nint)this, &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(apiCallId4, IntPtr.Zero, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle);
                 return __result;
             }
             set
             {
-                long apiCallId5 = InteropTrace.Log.BeginNativeCall("CoreRT_WFSFeatureTable_setFeatureRequestMode",this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WFSFeatureTable_setFeatureRequestMode",this.Handle);
                 nint __errorInfoHandle;
                 CoreRT_WFSFeatureTable_setFeatureRequestMode((nint)this, value, &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(apiCallId5, IntPtr.Zero, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle);
             }
@@ -82,20 +82,20 @@ internal sealed class CoreWFSFeatureTable : CoreFeatureTable
         {
             get
             {
-                long apiCallId6 = InteropTrace.Log.BeginNativeCall("CoreRT_WFSFeatureTable_getFilterAxisOrder",this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WFSFeatureTable_getFilterAxisOrder",this.Handle);
                 nint __errorInfoHandle;
                 CoreOGCAxisOrder __result = CoreRT_WFSFeatureTable_getFilterAxisOrder((nint)this, &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(apiCallId6, IntPtr.Zero, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle);
                 return __result;
             }
             set
             {
-                long apiCallId7 = InteropTrace.Log.BeginNativeCall("CoreRT_WFSFeatureTable_setFilterAxisOrder",this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WFSFeatureTable_setFilterAxisOrder",this.Handle);
                 nint __errorInfoHandle;
                 CoreRT_WFSFeatureTable_setFilterAxisOrder((nint)this, value, &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(apiCallId7, IntPtr.Zero, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle);
             }
@@ -105,10 +105,10 @@ internal sealed class CoreWFSFeatureTable : CoreFeatureTable
         {
             get
             {
-                long apiCallId8 = InteropTrace.Log.BeginNativeCall("CoreRT_WFSFeatureTable_getLayerInfo",this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WFSFeatureTable_getLayerInfo",this.Handle);
                 nint __errorInfoHandle;
                 var __result = CoreRT_WFSFeatureTable_getLayerInfo((nint)this, &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(apiCallId8, __result, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, __errorInfoHandle);
                 // The result handle is wrapped before the error check. A zero handle yields null.
                 var tmp1 = CoreWFSLayerInfo.PrivateCreateFromHandle(__result);
                 GC.KeepAlive(this);
@@ -121,10 +121,10 @@ internal sealed class CoreWFSFeatureTable : CoreFeatureTable
         {
             get
             {
-                long apiCallId9 = InteropTrace.Log.BeginNativeCall("CoreRT_WFSFeatureTable_getPreferredSpatialReference",this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WFSFeatureTable_getPreferredSpatialReference",this.Handle);
                 nint __errorInfoHandle;
                 var __result = CoreRT_WFSFeatureTable_getPreferredSpatialReference((nint)this, &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(apiCallId9, __result, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, __errorInfoHandle);
                 var tmp2 = CoreSpatialReference.PrivateCreateFromHandle(__result);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle);
@@ -132,10 +132,10 @@ internal sealed class CoreWFSFeatureTable : CoreFeatureTable
             }
             set
             {
-                long apiCallId10 = InteropTrace.Log.BeginNativeCall("CoreRT_WFSFeatureTable_setPreferredSpatialReference",this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WFSFeatureTable_setPreferredSpatialReference",this.Handle);
                 nint __errorInfoHandle;
                 CoreRT_WFSFeatureTable_setPreferredSpatialReference((nint)this, (nint)value, &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(apiCallId10, IntPtr.Zero, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
                 GC.KeepAlive(this);
                 // value is kept alive too, because the native setter receives only its raw handle.
                 GC.KeepAlive(value);
@@ -147,7 +147,7 @@ internal sealed class CoreWFSFeatureTable : CoreFeatureTable
         #region Methods
         public unsafe CoreTask PopulateFromService(CoreQueryParameters parameters, bool clearCache, CoreVector outFields)
         {
-            long apiCallId11 = InteropTrace.Log.BeginNativeCall("CoreRT_WFSFeatureTable_populateFromService",this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WFSFeatureTable_populateFromService",this.Handle);
             // Pins this table with a GC handle while the native task runs, so the wrapper cannot
             // be collected or finalized while the service request is outstanding. The pin is
             // released in the Completed handler, or at once when no task comes back.
@@ -155,7 +155,7 @@ internal sealed class CoreWFSFeatureTable : CoreFeatureTable
             nint __errorInfoHandle;
             // clearCache crosses the boundary as an sbyte: 1 for true, 0 for false.
             nint __result = CoreRT_WFSFeatureTable_populateFromService((nint)this, (nint)parameters, clearCache ? (sbyte)1 : (sbyte)0, (nint)outFields, &__errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(apiCallId11, __result, __errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result, __errorInfoHandle);
             var tmp3 = CoreTask.PrivateCreateFromHandle(__result);
             // Keeps the argument wrappers reachable until the native call has read their raw
             // handles.
@@ -193,13 +193,13 @@ internal sealed class CoreWFSFeatureTable : CoreFeatureTable
 
         public unsafe CoreTask PopulateFromService(string xmlRequest, bool clearCache)
         {
-            long apiCallId12 = InteropTrace.Log.BeginNativeCall("CoreRT_WFSFeatureTable_populateFromServiceWithXML",this.Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WFSFeatureTable_populateFromServiceWithXML",this.Handle);
             // Same pinning scheme as the query overload: freed on Completed, or immediately when
             // no task is returned.
             System.Runtime.InteropServices.GCHandle __thisHandle = System.Runtime.InteropServices.GCHandle.Alloc(this);
             nint __errorInfoHandle;
             nint __result = CoreRT_WFSFeatureTable_populateFromServiceWithXML((nint)this, Interop.PassStringToCore(xmlRequest), clearCache ? (sbyte)1 : (sbyte)0, &__errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(apiCallId12, __result, __errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result, __errorInfoHandle);
             var tmp5 = CoreTask.PrivateCreateFromHandle(__result);
             if (tmp5 != null)
             {
@@ -280,10 +280,10 @@ internal sealed class CoreWFSFeatureTable : CoreFeatureTable
         public unsafe CoreWFSFeatureTable(CoreWFSLayerInfo layerInfo)
             : this(IntPtr.Zero)
         {
-            long apiCallId = InteropTrace.Log.BeginNativeCall("CoreRT_WFSFeatureTable_createWithLayerInfo", System.IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WFSFeatureTable_createWithLayerInfo", System.IntPtr.Zero);
             nint __errorInfoHandle;
             nint __result = CoreRT_WFSFeatureTable_createWithLayerInfo((nint)layerInfo, &__errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(apiCallId, __result, __errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result, __errorInfoHandle);
             // layerInfo stays reachable until the native constructor has read its handle.
             GC.KeepAlive(layerInfo);
             // The handle is attached before the error check so that Dispose can release whatever
@@ -306,10 +306,10 @@ internal sealed class CoreWFSFeatureTable : CoreFeatureTable
         public unsafe CoreWFSFeatureTable(string url, string tableName)
             : this(IntPtr.Zero)
         {
-            long apiCallId = InteropTrace.Log.BeginNativeCall("CoreRT_WFSFeatureTable_createWithURLAndTableName", System.IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WFSFeatureTable_createWithURLAndTableName", System.IntPtr.Zero);
             nint __errorInfoHandle;
             nint __result = CoreRT_WFSFeatureTable_createWithURLAndTableName(Interop.PassStringToCore(url), Interop.PassStringToCore(tableName), &__errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(apiCallId, __result, __errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result, __errorInfoHandle);
             SetHandle(__result);
             if (__errorInfoHandle != IntPtr.Zero)
             {

@@ -19,10 +19,10 @@ internal sealed class CoreWFSLayerInfo : CoreWrapperBase, ICoreInstanceId
         {
             get
             {
-                long apiCallId13 = InteropTrace.Log.BeginNativeCall("CoreRT_WFSLayerInfo_getDescription",this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WFSLayerInfo_getDescription",this.Handle);
                 nint __errorInfoHandle;
                 string __result = Interop.ConvertString(CoreRT_WFSLayerInfo_getDescription((nint)this, &__errorInfoHandle));
-                InteropTrace.Log.EndNativeCall(apiCallId13, IntPtr.Zero, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle);
                 return __result;
@@ -33,10 +33,10 @@ internal sealed class CoreWFSLayerInfo : CoreWrapperBase, ICoreInstanceId
         {
             get
             {
-                long apiCallId14 = InteropTrace.Log.BeginNativeCall("CoreRT_WFSLayerInfo_getExtent",this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WFSLayerInfo_getExtent",this.Handle);
                 nint __errorInfoHandle;
                 var __result = CoreRT_WFSLayerInfo_getExtent((nint)this, &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(apiCallId14, __result, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, __errorInfoHandle);
                 var tmp1 = CoreEnvelope.PrivateCreateFromHandle(__result);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle);
@@ -50,10 +50,10 @@ internal sealed class CoreWFSLayerInfo : CoreWrapperBase, ICoreInstanceId
         {
             get
             {
-                long apiCallId15 = InteropTrace.Log.BeginNativeCall("CoreRT_WFSLayerInfo_getKeywords",this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WFSLayerInfo_getKeywords",this.Handle);
                 nint __errorInfoHandle;
                 var __result = CoreRT_WFSLayerInfo_getKeywords((nint)this, &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(apiCallId15, __result, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, __errorInfoHandle);
                 var tmp2 = CoreArray.PrivateCreateFromHandle(__result);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle);
@@ -65,10 +65,10 @@ internal sealed class CoreWFSLayerInfo : CoreWrapperBase, ICoreInstanceId
         {
             get
             {
-                long apiCallId16 = InteropTrace.Log.BeginNativeCall("CoreRT_WFSLayerInfo_getName",this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WFSLayerInfo_getName",this.Handle);
                 nint __errorInfoHandle;
                 string __result = Interop.ConvertString(CoreRT_WFSLayerInfo_getName((nint)this, &__errorInfoHandle));
-                InteropTrace.Log.EndNativeCall(apiCallId16, IntPtr.Zero, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle);
                 return __result;
@@ -79,10 +79,10 @@ internal sealed class CoreWFSLayerInfo : CoreWrapperBase, ICoreInstanceId
         {
             get
             {
-                long apiCallId17 = InteropTrace.Log.BeginNativeCall("CoreRT_WFSLayerInfo_getSpatialReferences",this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WFSLayerInfo_getSpatialReferences",this.Handle);
                 nint __errorInfoHandle;
                 var __result = CoreRT_WFSLayerInfo_getSpatialReferences((nint)this, &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(apiCallId17, __result, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, __errorInfoHandle);
                 var tmp3 = CoreArray.PrivateCreateFromHandle(__result);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle);
@@ -94,10 +94,10 @@ internal sealed class CoreWFSLayerInfo : CoreWrapperBase, ICoreInstanceId
         {
             get
             {
-                long apiCallId18 = InteropTrace.Log.BeginNativeCall("CoreRT_WFSLayerInfo_getTitle",this.Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WFSLayerInfo_getTitle",this.Handle);
                 nint __errorInfoHandle;
                 string __result = Interop.ConvertString(CoreRT_WFSLayerInfo_getTitle((nint)this, &__errorInfoHandle));
-                InteropTrace.Log.EndNativeCall(apiCallId18, IntPtr.Zero, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle);
                 return __result;
@@ -192,9 +192,9 @@ internal sealed class CoreWFSLayerInfo : CoreWrapperBase, ICoreInstanceId
                 // Only callers that want to construct a new instance can call this.
                 //  In that case we need to destroy the newly created native proxy object.
                 nint __errorInfoHandle;
-                long apiCallId = InteropTrace.Log.BeginNativeCall("CoreRT_WFSLayerInfo_destroy", handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WFSLayerInfo_destroy", handle);
                 CoreRT_WFSLayerInfo_destroy(handle, &__errorInfoHandle);
-                InteropTrace.Log.HandleDestroyed(apiCallId, handle);
+                InteropTrace.Log.HandleDestroyed(callId, handle);
                 Interop.CheckError(__errorInfoHandle);
 
                 return result;
@@ -229,9 +229,9 @@ internal sealed class CoreWFSLayerInfo : CoreWrapperBase, ICoreInstanceId
         private static unsafe long GetCoreInstanceId(IntPtr handle)
         {
             nint __errorInfoHandle;
-            long apiCallId = InteropTrace.Log.BeginNativeCall("CoreRT_WFSLayerInfo_getInstanceId", handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WFSLayerInfo_getInstanceId", handle);
             long result = CoreRT_WFSLayerInfo_getInstanceId(handle, &__errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(apiCallId, IntPtr.Zero, __errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
             Interop.CheckError(__errorInfoHandle);
             return result;
         }
@@ -252,9 +252,9 @@ internal sealed class CoreWFSLayerInfo : CoreWrapperBase, ICoreInstanceId
                 }
 
                 _referenceTable.UnregisterInstance(InstanceId);
-                long apiCallId = InteropTrace.Log.BeginNativeCall("CoreRT_WFSLayerInfo_destroy", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WFSLayerInfo_destroy", Handle);
                 CoreRT_WFSLayerInfo_destroy((nint)this, errorInfoHandle);
-                InteropTrace.Log.HandleDestroyed(apiCallId, Handle);
+                InteropTrace.Log.HandleDestroyed(callId, Handle);
                 SetHandle(IntPtr.Zero);
             }
             else

@@ -32,9 +32,9 @@ internal sealed partial class CoreWFSService : CoreWrapperBase, ICoreLoadable
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_WFSService_setDoneLoadingCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WFSService_setDoneLoadingCallback", Handle);
             CoreRT_WFSService_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -59,9 +59,9 @@ internal sealed partial class CoreWFSService : CoreWrapperBase, ICoreLoadable
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_WFSService_setLoadStatusChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WFSService_setLoadStatusChangedCallback", Handle);
             CoreRT_WFSService_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -141,9 +141,9 @@ internal sealed partial class CoreWFSService : CoreWrapperBase, ICoreLoadable
 	/// </summary>
 	protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
 	{
-		var traceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_WFSService_destroy", this.Handle);
+		var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WFSService_destroy", this.Handle);
 		CoreRT_WFSService_destroy(this, errorInfoHandle);
-		InteropTrace.Log.HandleDestroyed(traceHandle, this.Handle);
+		InteropTrace.Log.HandleDestroyed(callId, this.Handle);
 	}
 
 	/// <summary>
@@ -208,9 +208,9 @@ internal sealed partial class CoreWFSService : CoreWrapperBase, ICoreLoadable
 	public unsafe CoreWFSService(string url): this(IntPtr.Zero)
 	{
 		IntPtr outErrorHandleMarshaled;
-		var traceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_WFSService_createWithURL", IntPtr.Zero);
+		var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WFSService_createWithURL", IntPtr.Zero);
 		var __nativeHandle = CoreWFSService.CoreRT_WFSService_createWithURL(Interop.PassStringToCore(url), &outErrorHandleMarshaled);
-		InteropTrace.Log.EndNativeCall(traceHandle, __nativeHandle, outErrorHandleMarshaled);
+		InteropTrace.Log.EndNativeCall(callId, __nativeHandle, outErrorHandleMarshaled);
 		SetHandle(__nativeHandle);
 		if (outErrorHandleMarshaled != IntPtr.Zero)
 		{
@@ -230,9 +230,9 @@ internal sealed partial class CoreWFSService : CoreWrapperBase, ICoreLoadable
 		get
 		{
 			IntPtr outErrorHandleMarshaled;
-			var traceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_WFSService_getURL", this.Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WFSService_getURL", this.Handle);
 			var ret = Interop.ConvertString(CoreRT_WFSService_getURL(this, &outErrorHandleMarshaled));
-			InteropTrace.Log.EndNativeCall(traceHandle, IntPtr.Zero, outErrorHandleMarshaled);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandleMarshaled);
 			// Keeps this wrapper reachable until the native call has returned. Once `this` is
 			// converted to its raw handle nothing else references it, so without this it could be
 			// collected mid-call. The same applies in every accessor below.
@@ -250,9 +250,9 @@ internal sealed partial class CoreWFSService : CoreWrapperBase, ICoreLoadable
 		get
 		{
 			IntPtr outErrorHandleMarshaled;
-			var traceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_WFSService_getCustomParameters", this.Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WFSService_getCustomParameters", this.Handle);
 			var ret = CoreWFSService.CoreRT_WFSService_getCustomParameters(this, &outErrorHandleMarshaled);
-			InteropTrace.Log.EndNativeCall(traceHandle, ret, outErrorHandleMarshaled);
+			InteropTrace.Log.EndNativeCall(callId, ret, outErrorHandleMarshaled);
 			var retWrapper = CoreDictionary.PrivateCreateFromHandle(ret);
 			GC.KeepAlive(this);
 			Interop.CheckError(outErrorHandleMarshaled, true, new GCHandle());
@@ -261,10 +261,10 @@ internal sealed partial class CoreWFSService : CoreWrapperBase, ICoreLoadable
 		set
 		{
 			IntPtr outErrorHandleMarshaled;
-			var traceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_WFSService_setCustomParameters", this.Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WFSService_setCustomParameters", this.Handle);
 			// A null dictionary is passed as a zero handle.
 			CoreWFSService.CoreRT_WFSService_setCustomParameters(this, (value != null) ? value.Handle : IntPtr.Zero, &outErrorHandleMarshaled);
-			InteropTrace.Log.EndNativeCall(traceHandle, IntPtr.Zero, outErrorHandleMarshaled);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandleMarshaled);
 			GC.KeepAlive(this);
 			// The dictionary is passed only as a raw handle, so it too must stay reachable until
 			// the call returns.
@@ -281,9 +281,9 @@ internal sealed partial class CoreWFSService : CoreWrapperBase, ICoreLoadable
 		get
 		{
 			IntPtr outErrorHandleMarshaled;
-			var traceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_WFSService_getLoadError", this.Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WFSService_getLoadError", this.Handle);
 			var ret = CoreWFSService.CoreRT_WFSService_getLoadError(this, &outErrorHandleMarshaled);
-			InteropTrace.Log.EndNativeCall(traceHandle, ret, outErrorHandleMarshaled);
+			InteropTrace.Log.EndNativeCall(callId, ret, outErrorHandleMarshaled);
 			var retWrapper = CoreError.PrivateCreateFromHandle(ret);
 			GC.KeepAlive(this);
 			Interop.CheckError(outErrorHandleMarshaled, true, new GCHandle());
@@ -299,11 +299,11 @@ internal sealed partial class CoreWFSService : CoreWrapperBase, ICoreLoadable
 		get
 		{
 			IntPtr outErrorHandleMarshaled;
-			var traceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_WFSService_getLoadStatus", this.Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WFSService_getLoadStatus", this.Handle);
 			var ret = CoreWFSService.CoreRT_WFSService_getLoadStatus(this, &outErrorHandleMarshaled);
 			// Zero is traced as the returned handle because the result is an enum value, not a
 			// native object.
-			InteropTrace.Log.EndNativeCall(traceHandle, IntPtr.Zero, outErrorHandleMarshaled);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandleMarshaled);
 			GC.KeepAlive(this);
 			Interop.CheckError(outErrorHandleMarshaled, true, new GCHandle());
 			return ret;
@@ -318,9 +318,9 @@ internal sealed partial class CoreWFSService : CoreWrapperBase, ICoreLoadable
 		get
 		{
 			IntPtr outErrorHandleMarshaled;
-			var traceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_WFSService_getServiceInfo", this.Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WFSService_getServiceInfo", this.Handle);
 			var ret = CoreWFSService.CoreRT_WFSService_getServiceInfo(this, &outErrorHandleMarshaled);
-			InteropTrace.Log.EndNativeCall(traceHandle, ret, outErrorHandleMarshaled);
+			InteropTrace.Log.EndNativeCall(callId, ret, outErrorHandleMarshaled);
 			var retWrapper = CoreWFSServiceInfo.PrivateCreateFromHandle(ret);
 			GC.KeepAlive(this);
 			Interop.CheckError(outErrorHandleMarshaled, true, new GCHandle());
@@ -345,8 +345,8 @@ internal sealed partial class CoreWFSService : CoreWrapperBase, ICoreLoadable
 		// CoreRT_WFSService_setDoneLoadingCallback. targetHandle is a GCHandle, and a weak one's
 		// Target is null once the wrapper is collected, so self may be null and every use is
 		// guarded.
-		var traceHandle = InteropTrace.Log.BeginCallback("Loadable_doneLoading", self != null ? self.Handle : IntPtr.Zero);
-		InteropTrace.Log.HandleReceived(traceHandle, "CoreError", loadError);
+		var callId = InteropTrace.Log.BeginCallback("Loadable_doneLoading", self != null ? self.Handle : IntPtr.Zero);
+		InteropTrace.Log.HandleReceived(callId, "CoreError", loadError);
 
 		// A live listener receives the error wrapper and takes over its disposal. With no wrapper,
 		// no listener or a collected listener, nobody holds it, so it is disposed here.
@@ -359,7 +359,7 @@ internal sealed partial class CoreWFSService : CoreWrapperBase, ICoreLoadable
 			if (loadErrorWrapper != null) loadErrorWrapper.Dispose();
 		}
 		GC.KeepAlive(self);
-		InteropTrace.Log.EndCallback(traceHandle);
+		InteropTrace.Log.EndCallback(callId);
 	}
 
 	/// <summary>
@@ -375,13 +375,13 @@ internal sealed partial class CoreWFSService : CoreWrapperBase, ICoreLoadable
 
 		// Convert parameters
 		var loadStatusWrapper = loadStatus;
-		var traceHandle = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", self != null ? self.Handle : IntPtr.Zero);
+		var callId = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", self != null ? self.Handle : IntPtr.Zero);
 		if (self != null && self._weakLoadStatusChangedCallback != null && self._weakLoadStatusChangedCallback.TryGetTarget(out var cb))
 		{
 			cb.LoadStatusChanged(loadStatusWrapper);
 		}
 		GC.KeepAlive(self);
-		InteropTrace.Log.EndCallback(traceHandle);
+		InteropTrace.Log.EndCallback(callId);
 	}
 
 	#endregion Callback Registrations
@@ -392,9 +392,9 @@ internal sealed partial class CoreWFSService : CoreWrapperBase, ICoreLoadable
 	public unsafe void CancelLoad()
 	{
 		IntPtr outErrorHandleMarshaled;
-		var traceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_WFSService_cancelLoad", this.Handle);
+		var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WFSService_cancelLoad", this.Handle);
 		CoreWFSService.CoreRT_WFSService_cancelLoad(this, &outErrorHandleMarshaled);
-		InteropTrace.Log.EndNativeCall(traceHandle, IntPtr.Zero, outErrorHandleMarshaled);
+		InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandleMarshaled);
 		GC.KeepAlive(this);
 		Interop.CheckError(outErrorHandleMarshaled, true, new GCHandle());
 	}
@@ -405,9 +405,9 @@ internal sealed partial class CoreWFSService : CoreWrapperBase, ICoreLoadable
 	public unsafe void Load()
 	{
 		IntPtr outErrorHandleMarshaled;
-		var traceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_WFSService_load", this.Handle);
+		var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WFSService_load", this.Handle);
 		CoreWFSService.CoreRT_WFSService_load(this, &outErrorHandleMarshaled);
-		InteropTrace.Log.EndNativeCall(traceHandle, IntPtr.Zero, outErrorHandleMarshaled);
+		InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandleMarshaled);
 		GC.KeepAlive(this);
 		Interop.CheckError(outErrorHandleMarshaled, true, new GCHandle());
 	}
@@ -418,9 +418,9 @@ internal sealed partial class CoreWFSService : CoreWrapperBase, ICoreLoadable
 	public unsafe void RetryLoad()
 	{
 		IntPtr outErrorHandleMarshaled;
-		var traceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_WFSService_retryLoad", this.Handle);
+		var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WFSService_retryLoad", this.Handle);
 		CoreWFSService.CoreRT_WFSService_retryLoad(this, &outErrorHandleMarshaled);
-		InteropTrace.Log.EndNativeCall(traceHandle, IntPtr.Zero, outErrorHandleMarshaled);
+		InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandleMarshaled);
 		GC.KeepAlive(this);
 		Interop.CheckError(outErrorHandleMarshaled, true, new GCHandle());
 	}

@@ -47,9 +47,9 @@ internal sealed class CoreWFSServiceInfo : CoreWrapperBase
 	/// </summary>
 	protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
 	{
-		var traceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_WFSServiceInfo_destroy", this.Handle);
+		var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WFSServiceInfo_destroy", this.Handle);
 		CoreRT_WFSServiceInfo_destroy(this, errorInfoHandle);
-		InteropTrace.Log.HandleDestroyed(traceHandle, this.Handle);
+		InteropTrace.Log.HandleDestroyed(callId, this.Handle);
 	}
 
 	protected override void DisposeCallbacks()
@@ -90,11 +90,11 @@ internal sealed class CoreWFSServiceInfo : CoreWrapperBase
 		get
 		{
 			IntPtr outErrorHandleMarshaled;
-			var traceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_WFSServiceInfo_getDescription", this.Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WFSServiceInfo_getDescription", this.Handle);
 			// The native string is converted to a managed one before KeepAlive, so the wrapper
 			// stays reachable for the whole native read.
 			var ret = Interop.ConvertString(CoreRT_WFSServiceInfo_getDescription(this, &outErrorHandleMarshaled));
-			InteropTrace.Log.EndNativeCall(traceHandle, IntPtr.Zero, outErrorHandleMarshaled);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandleMarshaled);
 			GC.KeepAlive(this);
 			Interop.CheckError(outErrorHandleMarshaled, true, new GCHandle());
 			return ret;
@@ -109,11 +109,11 @@ internal sealed class CoreWFSServiceInfo : CoreWrapperBase
 		get
 		{
 			IntPtr outErrorHandleMarshaled;
-			var traceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_WFSServiceInfo_getKeywords", this.Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WFSServiceInfo_getKeywords", this.Handle);
 			var ret = CoreWFSServiceInfo.CoreRT_WFSServiceInfo_getKeywords(this, &outErrorHandleMarshaled);
 			// Traced with the returned handle, unlike the string getters, which trace zero because
 			// they return no native object.
-			InteropTrace.Log.EndNativeCall(traceHandle, ret, outErrorHandleMarshaled);
+			InteropTrace.Log.EndNativeCall(callId, ret, outErrorHandleMarshaled);
 			var retWrapper = CoreArray.PrivateCreateFromHandle(ret);
 			GC.KeepAlive(this);
 			Interop.CheckError(outErrorHandleMarshaled, true, new GCHandle());
@@ -129,9 +129,9 @@ internal sealed class CoreWFSServiceInfo : CoreWrapperBase
 		get
 		{
 			IntPtr outErrorHandleMarshaled;
-			var traceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_WFSServiceInfo_getLayerInfos", this.Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WFSServiceInfo_getLayerInfos", this.Handle);
 			var ret = CoreWFSServiceInfo.CoreRT_WFSServiceInfo_getLayerInfos(this, &outErrorHandleMarshaled);
-			InteropTrace.Log.EndNativeCall(traceHandle, ret, outErrorHandleMarshaled);
+			InteropTrace.Log.EndNativeCall(callId, ret, outErrorHandleMarshaled);
 			// Keywords and LayerInfos both come back as an untyped CoreArray, so this wrapper does
 			// not fix the element type.
 			var retWrapper = CoreArray.PrivateCreateFromHandle(ret);
@@ -149,9 +149,9 @@ internal sealed class CoreWFSServiceInfo : CoreWrapperBase
 		get
 		{
 			IntPtr outErrorHandleMarshaled;
-			var traceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_WFSServiceInfo_getTitle", this.Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WFSServiceInfo_getTitle", this.Handle);
 			var ret = Interop.ConvertString(CoreRT_WFSServiceInfo_getTitle(this, &outErrorHandleMarshaled));
-			InteropTrace.Log.EndNativeCall(traceHandle, IntPtr.Zero, outErrorHandleMarshaled);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandleMarshaled);
 			GC.KeepAlive(this);
 			Interop.CheckError(outErrorHandleMarshaled, true, new GCHandle());
 			return ret;

@@ -50,9 +50,9 @@ internal sealed class CoreWMSFeature : CoreWrapperBase, ICoreGeoElement
 
 	protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
 	{
-		var traceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_WMSFeature_destroy", this.Handle);
+		var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSFeature_destroy", this.Handle);
 		CoreRT_WMSFeature_destroy(this, errorInfoHandle);
-		InteropTrace.Log.HandleDestroyed(traceHandle, this.Handle);
+		InteropTrace.Log.HandleDestroyed(callId, this.Handle);
 	}
 
 	protected override void DisposeCallbacks()
@@ -93,9 +93,9 @@ internal sealed class CoreWMSFeature : CoreWrapperBase, ICoreGeoElement
 		get
 		{
 			IntPtr outErrorHandleMarshaled;
-			var traceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_WMSFeature_getAttributes", this.Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSFeature_getAttributes", this.Handle);
 			var ret = CoreWMSFeature.CoreRT_WMSFeature_getAttributes(this, &outErrorHandleMarshaled);
-			InteropTrace.Log.EndNativeCall(traceHandle, ret, outErrorHandleMarshaled);
+			InteropTrace.Log.EndNativeCall(callId, ret, outErrorHandleMarshaled);
 			var retWrapper = CoreDictionary.PrivateCreateFromHandle(ret);
 			GC.KeepAlive(this);
 			Interop.CheckError(outErrorHandleMarshaled, true, new GCHandle());
@@ -111,9 +111,9 @@ internal sealed class CoreWMSFeature : CoreWrapperBase, ICoreGeoElement
 		get
 		{
 			IntPtr outErrorHandleMarshaled;
-			var traceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_WMSFeature_getGeometry", this.Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSFeature_getGeometry", this.Handle);
 			var ret = CoreWMSFeature.CoreRT_WMSFeature_getGeometry(this, &outErrorHandleMarshaled);
-			InteropTrace.Log.EndNativeCall(traceHandle, ret, outErrorHandleMarshaled);
+			InteropTrace.Log.EndNativeCall(callId, ret, outErrorHandleMarshaled);
 			var retWrapper = CoreGeometry.PrivateCreateFromHandle(ret);
 			GC.KeepAlive(this);
 			Interop.CheckError(outErrorHandleMarshaled, true, new GCHandle());
@@ -122,11 +122,11 @@ internal sealed class CoreWMSFeature : CoreWrapperBase, ICoreGeoElement
 		set
 		{
 			IntPtr outErrorHandleMarshaled;
-			var traceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_WMSFeature_setGeometry", this.Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSFeature_setGeometry", this.Handle);
 			// A null geometry is passed as a zero handle. KeepAlive on value below keeps the
 			// geometry reachable until the native call has returned.
 			CoreWMSFeature.CoreRT_WMSFeature_setGeometry(this, (value != null) ? value.Handle : IntPtr.Zero, &outErrorHandleMarshaled);
-			InteropTrace.Log.EndNativeCall(traceHandle, IntPtr.Zero, outErrorHandleMarshaled);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandleMarshaled);
 			GC.KeepAlive(this);
 			GC.KeepAlive(value);
 			Interop.CheckError(outErrorHandleMarshaled, true, new GCHandle());
@@ -142,11 +142,11 @@ internal sealed class CoreWMSFeature : CoreWrapperBase, ICoreGeoElement
 	public unsafe CorePoint ComputeCalloutLocation(CorePoint tapLocation, CoreMapView mapView)
 	{
 		IntPtr outErrorHandleMarshaled;
-		var traceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_WMSFeature_computeCalloutLocation", this.Handle);
+		var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSFeature_computeCalloutLocation", this.Handle);
 		// Either argument may be null and is then passed as a zero handle; whether that is
 		// accepted is decided natively.
 		var ret = CoreWMSFeature.CoreRT_WMSFeature_computeCalloutLocation(this, (tapLocation != null) ? tapLocation.Handle : IntPtr.Zero, (mapView != null) ? mapView.Handle : IntPtr.Zero, &outErrorHandleMarshaled);
-		InteropTrace.Log.EndNativeCall(traceHandle, ret, outErrorHandleMarshaled);
+		InteropTrace.Log.EndNativeCall(callId, ret, outErrorHandleMarshaled);
 		var retWrapper = CorePoint.PrivateCreateFromHandle(ret);
 		GC.KeepAlive(this);
 		// Only raw handles were passed, so all three wrappers must stay reachable until the native
@@ -163,10 +163,10 @@ internal sealed class CoreWMSFeature : CoreWrapperBase, ICoreGeoElement
 	internal unsafe CoreElement GetAttributeValue(string attributeName)
 	{
 		IntPtr outErrorHandleMarshaled;
-		var traceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_WMSFeature_getAttributeValue", this.Handle);
+		var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSFeature_getAttributeValue", this.Handle);
 		// The name is marshalled to a native byte string in the same expression as the call.
 		var ret = CoreWMSFeature.CoreRT_WMSFeature_getAttributeValue(this, Interop.PassStringToCore(attributeName), &outErrorHandleMarshaled);
-		InteropTrace.Log.EndNativeCall(traceHandle, ret, outErrorHandleMarshaled);
+		InteropTrace.Log.EndNativeCall(callId, ret, outErrorHandleMarshaled);
 		var retWrapper = CoreElement.PrivateCreateFromHandle(ret);
 		GC.KeepAlive(this);
 		Interop.CheckError(outErrorHandleMarshaled, true, new GCHandle());

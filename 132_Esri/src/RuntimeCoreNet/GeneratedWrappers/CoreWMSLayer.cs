@@ -80,9 +80,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             nint __outErrorHandle;
             // No handle exists before the create call, so the trace entry is opened with
             // IntPtr.Zero.
-            long __nativeToken1 = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayer_createWithItem", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayer_createWithItem", IntPtr.Zero);
             nint __nativeReturn = CoreRT_WMSLayer_createWithItem((nint)item, &__outErrorHandle);
-            InteropTrace.Log.EndNativeCall(__nativeToken1, __nativeReturn, __outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __nativeReturn, __outErrorHandle);
             // Keeps the item wrapper from being finalized while the native call still reads its
             // handle.
             GC.KeepAlive(item);
@@ -107,9 +107,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             nint __outErrorHandle;
             // Same sequence as the item constructor: create, set handle, dispose on error, throw,
             // then register.
-            long __nativeToken1 = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayer_createWithLayerInfos", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayer_createWithLayerInfos", IntPtr.Zero);
             nint __nativeReturn = CoreRT_WMSLayer_createWithLayerInfos((nint)layerInfos, &__outErrorHandle);
-            InteropTrace.Log.EndNativeCall(__nativeToken1, __nativeReturn, __outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __nativeReturn, __outErrorHandle);
             // Keeps the vector wrapper alive until the native call has finished with its handle.
             GC.KeepAlive(layerInfos);
             SetHandle(__nativeReturn);
@@ -122,11 +122,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             : this(IntPtr.Zero)
         {
             nint __outErrorHandle;
-            long __nativeToken1 = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayer_createWithURLAndLayerNames", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayer_createWithURLAndLayerNames", IntPtr.Zero);
             // The url is handed to the native side as a string. The layer names travel as a native
             // vector handle.
             nint __nativeReturn = CoreRT_WMSLayer_createWithURLAndLayerNames(Interop.PassStringToCore(url), (nint)layerNames, &__outErrorHandle);
-            InteropTrace.Log.EndNativeCall(__nativeToken1, __nativeReturn, __outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __nativeReturn, __outErrorHandle);
             // Only layerNames needs KeepAlive here, because the url is a managed string and not a
             // wrapper with a finalizable handle.
             GC.KeepAlive(layerNames);
@@ -144,11 +144,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __outErrorHandle;
-                long __nativeToken1 = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayer_getURL", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayer_getURL", Handle);
                 // The string is converted before the error check. If the call failed, CheckError
                 // throws and the converted value is discarded.
                 string __propertyReturn = Interop.ConvertString(CoreRT_WMSLayer_getURL((nint)this, &__outErrorHandle));
-                InteropTrace.Log.EndNativeCall(__nativeToken1, IntPtr.Zero, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle);
                 // This wrapper's last use is the handle cast in the native call. KeepAlive stops
                 // its finalizer from releasing the handle while that call runs. Every member below
                 // does the same.
@@ -166,9 +166,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __outErrorHandle;
-                long __nativeToken1 = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayer_getCustomParameters", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayer_getCustomParameters", Handle);
                 nint __propertyReturn = CoreRT_WMSLayer_getCustomParameters((nint)this, &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(__nativeToken1, __propertyReturn, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __propertyReturn, __outErrorHandle);
                 // The returned handle is wrapped before the error check, so a wrapper may exist
                 // even when CheckError then throws.
                 CoreDictionary __wrappedReturnValue = CoreDictionary.PrivateCreateFromHandle(__propertyReturn);
@@ -179,9 +179,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint __outErrorHandle;
-                long __nativeToken1 = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayer_setCustomParameters", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayer_setCustomParameters", Handle);
                 CoreRT_WMSLayer_setCustomParameters((nint)this, (nint)value, &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(__nativeToken1, IntPtr.Zero, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle);
                 GC.KeepAlive(this);
                 // Keeps the dictionary passed in alive until the native setter has taken what it
                 // needs from its handle.
@@ -202,7 +202,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             CoreWMSLayer? target = System.Runtime.InteropServices.GCHandle.FromIntPtr(targetHandle).Target as CoreWMSLayer;
             // The callback is traced even when there is no live target, with IntPtr.Zero standing
             // in for the handle.
-            long __nativeToken1 = InteropTrace.Log.BeginCallback("TimeAware_fullTimeExtentChanged", target?.Handle ?? IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginCallback("TimeAware_fullTimeExtentChanged", target?.Handle ?? IntPtr.Zero);
             // Three things must all be present for a notice to be delivered: the wrapper, a
             // registered callback, and a callback object that has not been collected. If any is
             // missing, the notice is silently skipped.
@@ -220,16 +220,16 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 }
             }
             GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(__nativeToken1);
+            InteropTrace.Log.EndCallback(callId);
         }
         public unsafe CoreTimeExtent FullTimeExtent
         {
             get
             {
                 nint __outErrorHandle;
-                long __nativeToken1 = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayer_getFullTimeExtent", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayer_getFullTimeExtent", Handle);
                 nint __propertyReturn = CoreRT_WMSLayer_getFullTimeExtent((nint)this, &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(__nativeToken1, __propertyReturn, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __propertyReturn, __outErrorHandle);
                 CoreTimeExtent __wrappedReturnValue = CoreTimeExtent.PrivateCreateFromHandle(__propertyReturn);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle, throwOnFailure: true);
@@ -248,10 +248,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __outErrorHandle;
-                long __nativeToken1 = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayer_getIsTimeFilteringEnabled", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayer_getIsTimeFilteringEnabled", Handle);
                 // The native side returns a byte flag. Any nonzero value reads as true.
                 bool __propertyReturn = CoreRT_WMSLayer_getIsTimeFilteringEnabled((nint)this, &__outErrorHandle) != 0;
-                InteropTrace.Log.EndNativeCall(__nativeToken1, IntPtr.Zero, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle, throwOnFailure: true);
                 return __propertyReturn;
@@ -259,10 +259,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint __outErrorHandle;
-                long __nativeToken1 = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayer_setIsTimeFilteringEnabled", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayer_setIsTimeFilteringEnabled", Handle);
                 // The flag is sent as exactly 1 or 0.
                 CoreRT_WMSLayer_setIsTimeFilteringEnabled((nint)this, (sbyte)(value ? 1 : 0), &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(__nativeToken1, IntPtr.Zero, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle, throwOnFailure: true);
             }
@@ -276,9 +276,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __outErrorHandle;
-                long __nativeToken1 = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayer_getLayerInfos", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayer_getLayerInfos", Handle);
                 nint __propertyReturn = CoreRT_WMSLayer_getLayerInfos((nint)this, &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(__nativeToken1, __propertyReturn, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __propertyReturn, __outErrorHandle);
                 // The vector is a separate wrapper around a native handle, not a managed copy made
                 // by this property.
                 CoreVector __wrappedReturnValue = CoreVector.PrivateCreateFromHandle(__propertyReturn);
@@ -296,9 +296,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __outErrorHandle;
-                long __nativeToken1 = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayer_getLayerNames", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayer_getLayerNames", Handle);
                 nint __propertyReturn = CoreRT_WMSLayer_getLayerNames((nint)this, &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(__nativeToken1, __propertyReturn, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __propertyReturn, __outErrorHandle);
                 CoreVector __wrappedReturnValue = CoreVector.PrivateCreateFromHandle(__propertyReturn);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle, throwOnFailure: true);
@@ -317,10 +317,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __outErrorHandle;
-                long __nativeToken1 = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayer_getPreferredImageFormat", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayer_getPreferredImageFormat", Handle);
                 // Enum values cross the boundary by value, so there is no handle to keep alive.
                 CoreMapServiceImageFormat __propertyReturn = CoreRT_WMSLayer_getPreferredImageFormat((nint)this, &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(__nativeToken1, IntPtr.Zero, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle, throwOnFailure: true);
                 return __propertyReturn;
@@ -328,9 +328,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint __outErrorHandle;
-                long __nativeToken1 = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayer_setPreferredImageFormat", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayer_setPreferredImageFormat", Handle);
                 CoreRT_WMSLayer_setPreferredImageFormat((nint)this, value, &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(__nativeToken1, IntPtr.Zero, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle, throwOnFailure: true);
             }
@@ -347,11 +347,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __outErrorHandle;
-                long __nativeToken1 = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayer_getRefreshInterval", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayer_getRefreshInterval", Handle);
                 // The interval is passed through unchanged as a 64-bit value. No range check or
                 // unit conversion happens on this side.
                 long __propertyReturn = CoreRT_WMSLayer_getRefreshInterval((nint)this, &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(__nativeToken1, IntPtr.Zero, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle, throwOnFailure: true);
                 return __propertyReturn;
@@ -359,9 +359,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint __outErrorHandle;
-                long __nativeToken1 = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayer_setRefreshInterval", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayer_setRefreshInterval", Handle);
                 CoreRT_WMSLayer_setRefreshInterval((nint)this, value, &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(__nativeToken1, IntPtr.Zero, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle, throwOnFailure: true);
             }
@@ -375,9 +375,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __outErrorHandle;
-                long __nativeToken1 = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayer_getSublayers", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayer_getSublayers", Handle);
                 nint __propertyReturn = CoreRT_WMSLayer_getSublayers((nint)this, &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(__nativeToken1, __propertyReturn, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __propertyReturn, __outErrorHandle);
                 // The sublayers come back as an observable native array wrapped on the managed
                 // side.
                 CoreArrayObservable __wrappedReturnValue = CoreArrayObservable.PrivateCreateFromHandle(__propertyReturn);
@@ -395,11 +395,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __outErrorHandle;
-                long __nativeToken1 = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayer_getSupportsTimeFiltering", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayer_getSupportsTimeFiltering", Handle);
                 // Reports only what the native layer supports. It does not say whether filtering
                 // is currently on; that is IsTimeFilteringEnabled.
                 bool __propertyReturn = CoreRT_WMSLayer_getSupportsTimeFiltering((nint)this, &__outErrorHandle) != 0;
-                InteropTrace.Log.EndNativeCall(__nativeToken1, IntPtr.Zero, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle, throwOnFailure: true);
                 return __propertyReturn;
@@ -414,9 +414,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __outErrorHandle;
-                long __nativeToken1 = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayer_getTimeInterval", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayer_getTimeInterval", Handle);
                 nint __propertyReturn = CoreRT_WMSLayer_getTimeInterval((nint)this, &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(__nativeToken1, __propertyReturn, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __propertyReturn, __outErrorHandle);
                 CoreTimeValue __wrappedReturnValue = CoreTimeValue.PrivateCreateFromHandle(__propertyReturn);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle, throwOnFailure: true);
@@ -435,9 +435,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __outErrorHandle;
-                long __nativeToken1 = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayer_getTimeOffset", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayer_getTimeOffset", Handle);
                 nint __propertyReturn = CoreRT_WMSLayer_getTimeOffset((nint)this, &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(__nativeToken1, __propertyReturn, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __propertyReturn, __outErrorHandle);
                 CoreTimeValue __wrappedReturnValue = CoreTimeValue.PrivateCreateFromHandle(__propertyReturn);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle, throwOnFailure: true);
@@ -446,9 +446,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint __outErrorHandle;
-                long __nativeToken1 = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayer_setTimeOffset", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayer_setTimeOffset", Handle);
                 CoreRT_WMSLayer_setTimeOffset((nint)this, (nint)value, &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(__nativeToken1, IntPtr.Zero, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle);
                 GC.KeepAlive(this);
                 // Keeps the time value passed in alive until the native setter returns.
                 GC.KeepAlive(value);
@@ -464,10 +464,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint __outErrorHandle;
-                long __nativeToken1 = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayer_getVersion", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayer_getVersion", Handle);
                 // The service version comes straight from the native layer as an enum value.
                 CoreWMSVersion __propertyReturn = CoreRT_WMSLayer_getVersion((nint)this, &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(__nativeToken1, IntPtr.Zero, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle, throwOnFailure: true);
                 return __propertyReturn;
@@ -505,9 +505,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayer_setFullTimeExtentChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayer_setFullTimeExtentChangedCallback", Handle);
             CoreRT_WMSLayer_setFullTimeExtentChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

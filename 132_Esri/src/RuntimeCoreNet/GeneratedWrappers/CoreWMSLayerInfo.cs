@@ -164,10 +164,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 // Traced as a destroy because this handle is never wrapped and will not reach
                 // PrivateDestroyHandle.
-                var traceCookie = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayerInfo_destroy", handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayerInfo_destroy", handle);
                 IntPtr errorInfoHandle;
                 CoreRT_WMSLayerInfo_destroy(handle, &errorInfoHandle);
-                InteropTrace.Log.HandleDestroyed(traceCookie, handle);
+                InteropTrace.Log.HandleDestroyed(callId, handle);
                 Interop.CheckError(errorInfoHandle, true);
 
                 return instance;
@@ -199,9 +199,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr errorInfoHandle;
             // The trace is closed before the error is checked, so the call is logged in the trace
             // in every case.
-            var traceCookie = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayerInfo_getInstanceId", handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayerInfo_getInstanceId", handle);
             long __result = CoreRT_WMSLayerInfo_getInstanceId(handle, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(traceCookie, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             Interop.CheckError(errorInfoHandle, true);
             return __result;
         }
@@ -221,9 +221,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 }
                 _referenceTable.UnregisterInstance(InstanceId);
 
-                var traceCookie = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayerInfo_destroy", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayerInfo_destroy", Handle);
                 CoreRT_WMSLayerInfo_destroy(this, errorInfoHandle);
-                InteropTrace.Log.HandleDestroyed(traceCookie, Handle);
+                InteropTrace.Log.HandleDestroyed(callId, Handle);
                 SetHandle(IntPtr.Zero);
             }
             else
@@ -264,11 +264,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorInfoHandle;
-                var traceCookie = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayerInfo_getDescription", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayerInfo_getDescription", Handle);
                 unsafe
                 {
                     string __returnCopy = Interop.ConvertString(CoreRT_WMSLayerInfo_getDescription(this, &errorInfoHandle));
-                    InteropTrace.Log.EndNativeCall(traceCookie, IntPtr.Zero, errorInfoHandle);
+                    InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                     // Keeps this wrapper reachable until the native call and the string copy have
                     // finished, so finalization cannot release the handle while native code is
                     // still using it.
@@ -284,11 +284,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorInfoHandle;
-                var traceCookie = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayerInfo_getExtent", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayerInfo_getExtent", Handle);
                 unsafe
                 {
                     System.IntPtr __result = CoreRT_WMSLayerInfo_getExtent(this, &errorInfoHandle);
-                    InteropTrace.Log.EndNativeCall(traceCookie, __result, errorInfoHandle);
+                    InteropTrace.Log.EndNativeCall(callId, __result, errorInfoHandle);
                     // The returned handle is wrapped before the error check, so it is owned by a
                     // managed object at the point the error is examined.
                     var __returnValue = CoreEnvelope.PrivateCreateFromHandle(__result);
@@ -304,13 +304,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorInfoHandle;
-                var traceCookie = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayerInfo_getFixedImageHeight", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayerInfo_getFixedImageHeight", Handle);
                 unsafe
                 {
                     // The value is passed through exactly as the native side returns it, with no
                     // range check or mapping applied.
                     int __returnCopy = CoreRT_WMSLayerInfo_getFixedImageHeight(this, &errorInfoHandle);
-                    InteropTrace.Log.EndNativeCall(traceCookie, IntPtr.Zero, errorInfoHandle);
+                    InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                     GC.KeepAlive(this);
                     Interop.CheckError(errorInfoHandle, true);
                     return __returnCopy;
@@ -323,11 +323,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorInfoHandle;
-                var traceCookie = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayerInfo_getFixedImageWidth", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayerInfo_getFixedImageWidth", Handle);
                 unsafe
                 {
                     int __returnCopy = CoreRT_WMSLayerInfo_getFixedImageWidth(this, &errorInfoHandle);
-                    InteropTrace.Log.EndNativeCall(traceCookie, IntPtr.Zero, errorInfoHandle);
+                    InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                     GC.KeepAlive(this);
                     Interop.CheckError(errorInfoHandle, true);
                     return __returnCopy;
@@ -346,11 +346,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorInfoHandle;
-                var traceCookie = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayerInfo_getKeywords", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayerInfo_getKeywords", Handle);
                 unsafe
                 {
                     System.IntPtr __result = CoreRT_WMSLayerInfo_getKeywords(this, &errorInfoHandle);
-                    InteropTrace.Log.EndNativeCall(traceCookie, __result, errorInfoHandle);
+                    InteropTrace.Log.EndNativeCall(callId, __result, errorInfoHandle);
                     var __returnValue = CoreArray.PrivateCreateFromHandle(__result);
                     GC.KeepAlive(this);
                     Interop.CheckError(errorInfoHandle, true);
@@ -364,11 +364,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorInfoHandle;
-                var traceCookie = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayerInfo_getName", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayerInfo_getName", Handle);
                 unsafe
                 {
                     string __returnCopy = Interop.ConvertString(CoreRT_WMSLayerInfo_getName(this, &errorInfoHandle));
-                    InteropTrace.Log.EndNativeCall(traceCookie, IntPtr.Zero, errorInfoHandle);
+                    InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                     GC.KeepAlive(this);
                     Interop.CheckError(errorInfoHandle, true);
                     return __returnCopy;
@@ -381,12 +381,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorInfoHandle;
-                var traceCookie = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayerInfo_getOpaque", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayerInfo_getOpaque", Handle);
                 unsafe
                 {
                     // The native flag is a signed byte, and any non-zero value counts as true.
                     bool __returnCopy = CoreRT_WMSLayerInfo_getOpaque(this, &errorInfoHandle) != 0;
-                    InteropTrace.Log.EndNativeCall(traceCookie, IntPtr.Zero, errorInfoHandle);
+                    InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                     GC.KeepAlive(this);
                     Interop.CheckError(errorInfoHandle, true);
                     return __returnCopy;
@@ -399,12 +399,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorInfoHandle;
-                var traceCookie = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayerInfo_getQueryable", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayerInfo_getQueryable", Handle);
                 unsafe
                 {
                     // The native flag is a signed byte, and any non-zero value counts as true.
                     bool __returnCopy = CoreRT_WMSLayerInfo_getQueryable(this, &errorInfoHandle) != 0;
-                    InteropTrace.Log.EndNativeCall(traceCookie, IntPtr.Zero, errorInfoHandle);
+                    InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                     GC.KeepAlive(this);
                     Interop.CheckError(errorInfoHandle, true);
                     return __returnCopy;
@@ -417,11 +417,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorInfoHandle;
-                var traceCookie = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayerInfo_getSpatialReferences", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayerInfo_getSpatialReferences", Handle);
                 unsafe
                 {
                     System.IntPtr __result = CoreRT_WMSLayerInfo_getSpatialReferences(this, &errorInfoHandle);
-                    InteropTrace.Log.EndNativeCall(traceCookie, __result, errorInfoHandle);
+                    InteropTrace.Log.EndNativeCall(callId, __result, errorInfoHandle);
                     var __returnValue = CoreArray.PrivateCreateFromHandle(__result);
                     GC.KeepAlive(this);
                     Interop.CheckError(errorInfoHandle, true);
@@ -435,11 +435,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorInfoHandle;
-                var traceCookie = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayerInfo_getStyles", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayerInfo_getStyles", Handle);
                 unsafe
                 {
                     System.IntPtr __result = CoreRT_WMSLayerInfo_getStyles(this, &errorInfoHandle);
-                    InteropTrace.Log.EndNativeCall(traceCookie, __result, errorInfoHandle);
+                    InteropTrace.Log.EndNativeCall(callId, __result, errorInfoHandle);
                     var __returnValue = CoreArray.PrivateCreateFromHandle(__result);
                     GC.KeepAlive(this);
                     Interop.CheckError(errorInfoHandle, true);
@@ -453,11 +453,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorInfoHandle;
-                var traceCookie = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayerInfo_getSublayerInfos", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayerInfo_getSublayerInfos", Handle);
                 unsafe
                 {
                     System.IntPtr __result = CoreRT_WMSLayerInfo_getSublayerInfos(this, &errorInfoHandle);
-                    InteropTrace.Log.EndNativeCall(traceCookie, __result, errorInfoHandle);
+                    InteropTrace.Log.EndNativeCall(callId, __result, errorInfoHandle);
                     var __returnValue = CoreVector.PrivateCreateFromHandle(__result);
                     GC.KeepAlive(this);
                     Interop.CheckError(errorInfoHandle, true);
@@ -471,11 +471,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorInfoHandle;
-                var traceCookie = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayerInfo_getTitle", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayerInfo_getTitle", Handle);
                 unsafe
                 {
                     string __returnCopy = Interop.ConvertString(CoreRT_WMSLayerInfo_getTitle(this, &errorInfoHandle));
-                    InteropTrace.Log.EndNativeCall(traceCookie, IntPtr.Zero, errorInfoHandle);
+                    InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
                     GC.KeepAlive(this);
                     Interop.CheckError(errorInfoHandle, true);
                     return __returnCopy;

@@ -32,9 +32,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_WMSService_setDoneLoadingCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSService_setDoneLoadingCallback", Handle);
             CoreRT_WMSService_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -59,9 +59,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_WMSService_setLoadStatusChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSService_setLoadStatusChangedCallback", Handle);
             CoreRT_WMSService_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -134,9 +134,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
 		protected unsafe override void PrivateDestroyHandle(IntPtr* errorInfoHandle)
 		{
-			var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_WMSService_destroy", Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSService_destroy", Handle);
 			CoreRT_WMSService_destroy(this, errorInfoHandle);
-			InteropTrace.Log.HandleDestroyed(nativeCallToken, Handle);
+			InteropTrace.Log.HandleDestroyed(callId, Handle);
 		}
 
 		protected override void DisposeCallbacks()
@@ -194,9 +194,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			// Call native constructor.
 			IntPtr __outErrorHandle_native;
-			var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_WMSService_createWithURL", IntPtr.Zero);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSService_createWithURL", IntPtr.Zero);
 			var _returnValue = CoreRT_WMSService_createWithURL(Interop.PassStringToCore(url), &__outErrorHandle_native);
-			InteropTrace.Log.EndNativeCall(nativeCallToken, _returnValue, __outErrorHandle_native);
+			InteropTrace.Log.EndNativeCall(callId, _returnValue, __outErrorHandle_native);
 			// The handle is stored before the error check so that Dispose below can release any
 			// native object that came back together with an error.
 			SetHandle(_returnValue);
@@ -215,11 +215,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr __outErrorHandle_native;
-				var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_WMSService_getURL", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSService_getURL", Handle);
 				var _returnValue = CoreRT_WMSService_getURL(this, &__outErrorHandle_native);
 				// Only handle-returning calls pass their result to the trace. String and enum
 				// results are logged as IntPtr.Zero.
-				InteropTrace.Log.EndNativeCall(nativeCallToken, IntPtr.Zero, __outErrorHandle_native);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
 				var __value_to_managed = Interop.ConvertString(_returnValue)!;
 				// Keeps the wrapper reachable until the native call returns. Once this is
 				// converted to a raw handle nothing else references it, and finalization could
@@ -245,9 +245,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr __outErrorHandle_native;
-				var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_WMSService_getCustomParameters", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSService_getCustomParameters", Handle);
 				var _returnValue = CoreRT_WMSService_getCustomParameters(this, &__outErrorHandle_native);
-				InteropTrace.Log.EndNativeCall(nativeCallToken, _returnValue, __outErrorHandle_native);
+				InteropTrace.Log.EndNativeCall(callId, _returnValue, __outErrorHandle_native);
 				// A zero handle yields null here. The ! on return only silences the nullable
 				// warning, so callers can still receive null.
 				var __value_to_managed = CoreDictionary.PrivateCreateFromHandle(_returnValue);
@@ -259,9 +259,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				IntPtr __outErrorHandle_native;
-				var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_WMSService_setCustomParameters", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSService_setCustomParameters", Handle);
 				CoreRT_WMSService_setCustomParameters(this, value, &__outErrorHandle_native);
-				InteropTrace.Log.EndNativeCall(nativeCallToken, IntPtr.Zero, __outErrorHandle_native);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
 				GC.KeepAlive(this);
 				// The dictionary reaches native code only as a raw handle, so it must also stay
 				// alive until the call returns.
@@ -279,9 +279,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr __outErrorHandle_native;
-				var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_WMSService_getLoadError", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSService_getLoadError", Handle);
 				var _returnValue = CoreRT_WMSService_getLoadError(this, &__outErrorHandle_native);
-				InteropTrace.Log.EndNativeCall(nativeCallToken, _returnValue, __outErrorHandle_native);
+				InteropTrace.Log.EndNativeCall(callId, _returnValue, __outErrorHandle_native);
 				var __value_to_managed = CoreError.PrivateCreateFromHandle(_returnValue)!;
 				GC.KeepAlive(this);
 				Interop.CheckError(__outErrorHandle_native);
@@ -300,9 +300,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr __outErrorHandle_native;
-				var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_WMSService_getLoadStatus", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSService_getLoadStatus", Handle);
 				var _returnValue = CoreRT_WMSService_getLoadStatus(this, &__outErrorHandle_native);
-				InteropTrace.Log.EndNativeCall(nativeCallToken, IntPtr.Zero, __outErrorHandle_native);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
 				GC.KeepAlive(this);
 				Interop.CheckError(__outErrorHandle_native);
 				return _returnValue;
@@ -318,9 +318,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr __outErrorHandle_native;
-				var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_WMSService_getServiceInfo", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSService_getServiceInfo", Handle);
 				var _returnValue = CoreRT_WMSService_getServiceInfo(this, &__outErrorHandle_native);
-				InteropTrace.Log.EndNativeCall(nativeCallToken, _returnValue, __outErrorHandle_native);
+				InteropTrace.Log.EndNativeCall(callId, _returnValue, __outErrorHandle_native);
 				// Per the summary, this is null before loading completes, and the ! below does not
 				// prevent that.
 				var __value_to_managed = CoreWMSServiceInfo.PrivateCreateFromHandle(_returnValue);
@@ -339,9 +339,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr __outErrorHandle_native;
-				var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_WMSService_getVersion", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSService_getVersion", Handle);
 				var _returnValue = CoreRT_WMSService_getVersion(this, &__outErrorHandle_native);
-				InteropTrace.Log.EndNativeCall(nativeCallToken, IntPtr.Zero, __outErrorHandle_native);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
 				GC.KeepAlive(this);
 				Interop.CheckError(__outErrorHandle_native);
 				return _returnValue;
@@ -359,8 +359,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			// process.
 			var _weakTargetThis = GCHandle.FromIntPtr(targetHandle).Target as CoreWMSService;
 			var _loadError_to_managed = CoreError.PrivateCreateFromHandle(loadError);
-			var token = InteropTrace.Log.BeginCallback("Loadable_doneLoading", _weakTargetThis?.Handle ?? IntPtr.Zero);
-			InteropTrace.Log.HandleReceived(token, "CoreError", loadError);
+			var callId = InteropTrace.Log.BeginCallback("Loadable_doneLoading", _weakTargetThis?.Handle ?? IntPtr.Zero);
+			InteropTrace.Log.HandleReceived(callId, "CoreError", loadError);
 			// Delivery needs both a live wrapper and a live listener.
 			if (_weakTargetThis != null && _weakTargetThis._weakDoneLoadingCallback != null && _weakTargetThis._weakDoneLoadingCallback.TryGetTarget(out var _cb))
 			{
@@ -375,7 +375,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			}
 			// Holds the wrapper until the callback has finished.
 			GC.KeepAlive(_weakTargetThis);
-			InteropTrace.Log.EndCallback(token);
+			InteropTrace.Log.EndCallback(callId);
 		}
 
 		/// <summary>
@@ -388,13 +388,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			// Load status arrives by value, so unlike DoneLoading there is nothing to release when
 			// no listener is alive.
 			var _loadStatus_to_managed = loadStatus;
-			var token = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", _weakTargetThis?.Handle ?? IntPtr.Zero);
+			var callId = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", _weakTargetThis?.Handle ?? IntPtr.Zero);
 			if (_weakTargetThis != null && _weakTargetThis._weakLoadStatusChangedCallback != null && _weakTargetThis._weakLoadStatusChangedCallback.TryGetTarget(out var _cb))
 			{
 				_cb.LoadStatusChanged(_loadStatus_to_managed);
 			}
 			GC.KeepAlive(_weakTargetThis);
-			InteropTrace.Log.EndCallback(token);
+			InteropTrace.Log.EndCallback(callId);
 		}
 
 		/// <summary>
@@ -404,10 +404,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe void CancelLoad()
 		{
 			IntPtr __outErrorHandle_native;
-			var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_WMSService_cancelLoad", Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSService_cancelLoad", Handle);
 			// Per the summary, cancelling returns the status to Not Loaded.
 			CoreRT_WMSService_cancelLoad(this, &__outErrorHandle_native);
-			InteropTrace.Log.EndNativeCall(nativeCallToken, IntPtr.Zero, __outErrorHandle_native);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
 			GC.KeepAlive(this);
 			Interop.CheckError(__outErrorHandle_native);
 		}
@@ -420,9 +420,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe void Load()
 		{
 			IntPtr __outErrorHandle_native;
-			var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_WMSService_load", Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSService_load", Handle);
 			CoreRT_WMSService_load(this, &__outErrorHandle_native);
-			InteropTrace.Log.EndNativeCall(nativeCallToken, IntPtr.Zero, __outErrorHandle_native);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
 			GC.KeepAlive(this);
 			Interop.CheckError(__outErrorHandle_native);
 		}
@@ -434,9 +434,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe void RetryLoad()
 		{
 			IntPtr __outErrorHandle_native;
-			var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_WMSService_retryLoad", Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSService_retryLoad", Handle);
 			CoreRT_WMSService_retryLoad(this, &__outErrorHandle_native);
-			InteropTrace.Log.EndNativeCall(nativeCallToken, IntPtr.Zero, __outErrorHandle_native);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
 			GC.KeepAlive(this);
 			Interop.CheckError(__outErrorHandle_native);
 		}

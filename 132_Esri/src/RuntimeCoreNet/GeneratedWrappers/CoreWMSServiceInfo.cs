@@ -40,9 +40,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
 		protected unsafe override void PrivateDestroyHandle(IntPtr* errorInfoHandle)
 		{
-			var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_WMSServiceInfo_destroy", Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSServiceInfo_destroy", Handle);
 			CoreRT_WMSServiceInfo_destroy(this, errorInfoHandle);
-			InteropTrace.Log.HandleDestroyed(nativeCallToken, Handle);
+			InteropTrace.Log.HandleDestroyed(callId, Handle);
 		}
 
 		/// <summary>
@@ -80,11 +80,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr __outErrorHandle_native;
-				var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_WMSServiceInfo_getDescription", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSServiceInfo_getDescription", Handle);
 				var _returnValue = CoreRT_WMSServiceInfo_getDescription(this, &__outErrorHandle_native);
 				// String results are not handles, so the trace logs IntPtr.Zero instead of the
 				// returned value.
-				InteropTrace.Log.EndNativeCall(nativeCallToken, IntPtr.Zero, __outErrorHandle_native);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
 				// The ! only suppresses the nullable warning. The value is whatever ConvertString
 				// returns.
 				var __value_to_managed = Interop.ConvertString(_returnValue)!;
@@ -102,9 +102,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr __outErrorHandle_native;
-				var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_WMSServiceInfo_getImageFormats", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSServiceInfo_getImageFormats", Handle);
 				var _returnValue = CoreRT_WMSServiceInfo_getImageFormats(this, &__outErrorHandle_native);
-				InteropTrace.Log.EndNativeCall(nativeCallToken, _returnValue, __outErrorHandle_native);
+				InteropTrace.Log.EndNativeCall(callId, _returnValue, __outErrorHandle_native);
 				// Every read wraps the returned handle in a new CoreArray, so repeated reads give
 				// distinct wrapper objects. A zero handle gives null despite the ! on return.
 				var __value_to_managed = CoreArray.PrivateCreateFromHandle(_returnValue);
@@ -124,9 +124,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr __outErrorHandle_native;
-				var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_WMSServiceInfo_getKeywords", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSServiceInfo_getKeywords", Handle);
 				var _returnValue = CoreRT_WMSServiceInfo_getKeywords(this, &__outErrorHandle_native);
-				InteropTrace.Log.EndNativeCall(nativeCallToken, _returnValue, __outErrorHandle_native);
+				InteropTrace.Log.EndNativeCall(callId, _returnValue, __outErrorHandle_native);
 				// As with ImageFormats, each read gives a new wrapper, or null for a zero handle.
 				var __value_to_managed = CoreArray.PrivateCreateFromHandle(_returnValue);
 				GC.KeepAlive(this);
@@ -144,9 +144,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr __outErrorHandle_native;
-				var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_WMSServiceInfo_getLayerInfos", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSServiceInfo_getLayerInfos", Handle);
 				var _returnValue = CoreRT_WMSServiceInfo_getLayerInfos(this, &__outErrorHandle_native);
-				InteropTrace.Log.EndNativeCall(nativeCallToken, _returnValue, __outErrorHandle_native);
+				InteropTrace.Log.EndNativeCall(callId, _returnValue, __outErrorHandle_native);
 				// A new CoreVector wrapper is created on every read, or null for a zero handle.
 				var __value_to_managed = CoreVector.PrivateCreateFromHandle(_returnValue);
 				GC.KeepAlive(this);
@@ -163,9 +163,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr __outErrorHandle_native;
-				var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_WMSServiceInfo_getName", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSServiceInfo_getName", Handle);
 				var _returnValue = CoreRT_WMSServiceInfo_getName(this, &__outErrorHandle_native);
-				InteropTrace.Log.EndNativeCall(nativeCallToken, IntPtr.Zero, __outErrorHandle_native);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
 				var __value_to_managed = Interop.ConvertString(_returnValue)!;
 				GC.KeepAlive(this);
 				Interop.CheckError(__outErrorHandle_native);
@@ -181,9 +181,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				IntPtr __outErrorHandle_native;
-				var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_WMSServiceInfo_getTitle", Handle);
+				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSServiceInfo_getTitle", Handle);
 				var _returnValue = CoreRT_WMSServiceInfo_getTitle(this, &__outErrorHandle_native);
-				InteropTrace.Log.EndNativeCall(nativeCallToken, IntPtr.Zero, __outErrorHandle_native);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
 				var __value_to_managed = Interop.ConvertString(_returnValue)!;
 				GC.KeepAlive(this);
 				Interop.CheckError(__outErrorHandle_native);

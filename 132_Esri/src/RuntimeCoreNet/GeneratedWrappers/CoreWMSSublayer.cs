@@ -143,9 +143,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             if (result != null)
             {
                 System.IntPtr errorInfoHandle;
-                long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSSublayer_destroy", handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSSublayer_destroy", handle);
                 CoreRT_WMSSublayer_destroy(handle, &errorInfoHandle);
-                InteropTrace.Log.HandleDestroyed(traceId, handle);
+                InteropTrace.Log.HandleDestroyed(callId, handle);
                 Interop.CheckError(errorInfoHandle, true, default);
                 return result;
             }
@@ -179,9 +179,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static unsafe long GetCoreInstanceId(System.IntPtr handle)
         {
             System.IntPtr errorInfoHandle;
-            long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSSublayer_getInstanceId", handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSSublayer_getInstanceId", handle);
             var value = CoreRT_WMSSublayer_getInstanceId(handle, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(traceId, System.IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
             Interop.CheckError(errorInfoHandle, true, default);
             return value;
         }
@@ -201,9 +201,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                     _instanceOwner = null;
                 }
                 _referenceTable.UnregisterInstance(InstanceId);
-                long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSSublayer_destroy", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSSublayer_destroy", Handle);
                 CoreRT_WMSSublayer_destroy(this, errorInfoHandle);
-                InteropTrace.Log.HandleDestroyed(traceId, Handle);
+                InteropTrace.Log.HandleDestroyed(callId, Handle);
                 SetHandle(System.IntPtr.Zero);
             }
             else
@@ -271,12 +271,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorInfoHandle;
-                long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSSublayer_getCanChangeVisibility", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSSublayer_getCanChangeVisibility", Handle);
                 // Native booleans come back as sbyte; any nonzero value is true.
                 bool result = CoreRT_WMSSublayer_getCanChangeVisibility(this, &errorInfoHandle) != 0;
                 // The trace is closed before CheckError so a thrown error still leaves a matched
                 // begin and end entry.
-                InteropTrace.Log.EndNativeCall(traceId, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 // Keeps the wrapper reachable until the native call has returned, so a finalizer
                 // cannot destroy the handle during the call.
                 System.GC.KeepAlive(this);
@@ -290,9 +290,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorInfoHandle;
-                long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSSublayer_getCurrentStyle", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSSublayer_getCurrentStyle", Handle);
                 var result = Interop.ConvertString(CoreRT_WMSSublayer_getCurrentStyle(this, &errorInfoHandle));
-                InteropTrace.Log.EndNativeCall(traceId, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true, default);
                 return result;
@@ -301,9 +301,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr errorInfoHandle;
-                long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSSublayer_setCurrentStyle", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSSublayer_setCurrentStyle", Handle);
                 CoreRT_WMSSublayer_setCurrentStyle(this, Interop.PassStringToCore(value), &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(traceId, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true, default);
             }
@@ -316,9 +316,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorInfoHandle;
-                long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSSublayer_getIsVisible", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSSublayer_getIsVisible", Handle);
                 bool result = CoreRT_WMSSublayer_getIsVisible(this, &errorInfoHandle) != 0;
-                InteropTrace.Log.EndNativeCall(traceId, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true, default);
                 return result;
@@ -327,10 +327,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr errorInfoHandle;
-                long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSSublayer_setIsVisible", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSSublayer_setIsVisible", Handle);
                 // True is passed as 1 and false as 0.
                 CoreRT_WMSSublayer_setIsVisible(this, value ? (sbyte)1 : (sbyte)0, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(traceId, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true, default);
             }
@@ -341,9 +341,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorInfoHandle;
-                long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSSublayer_getName", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSSublayer_getName", Handle);
                 var result = Interop.ConvertString(CoreRT_WMSSublayer_getName(this, &errorInfoHandle));
-                InteropTrace.Log.EndNativeCall(traceId, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true, default);
                 return result;
@@ -355,9 +355,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorInfoHandle;
-                long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSSublayer_getShowInLegend", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSSublayer_getShowInLegend", Handle);
                 bool result = CoreRT_WMSSublayer_getShowInLegend(this, &errorInfoHandle) != 0;
-                InteropTrace.Log.EndNativeCall(traceId, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true, default);
                 return result;
@@ -366,9 +366,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr errorInfoHandle;
-                long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSSublayer_setShowInLegend", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSSublayer_setShowInLegend", Handle);
                 CoreRT_WMSSublayer_setShowInLegend(this, value ? (sbyte)1 : (sbyte)0, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(traceId, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true, default);
             }
@@ -379,9 +379,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorInfoHandle;
-                long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSSublayer_getSubLayerContents", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSSublayer_getSubLayerContents", Handle);
                 var nativeResult = CoreRT_WMSSublayer_getSubLayerContents(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(traceId, nativeResult, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, nativeResult, errorInfoHandle);
                 var result = CoreArrayObservable.PrivateCreateFromHandle(nativeResult);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true, default);
@@ -394,9 +394,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr errorInfoHandle;
-                long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSSublayer_getSublayerInfo", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSSublayer_getSublayerInfo", Handle);
                 var nativeResult = CoreRT_WMSSublayer_getSublayerInfo(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(traceId, nativeResult, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, nativeResult, errorInfoHandle);
                 var result = CoreWMSLayerInfo.PrivateCreateFromHandle(nativeResult);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle, true, default);
@@ -413,7 +413,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static void OnPrivateLayerContent_SubLayerContentChanged(IntPtr targetHandle)
         {
             var targetObj = GCHandle.FromIntPtr(targetHandle).Target as CoreWMSSublayer;
-            var traceId = InteropTrace.Log.BeginCallback("LayerContent_subLayerContentChanged", targetObj != null ? targetObj.Handle : IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginCallback("LayerContent_subLayerContentChanged", targetObj != null ? targetObj.Handle : IntPtr.Zero);
             if (targetObj is not null
                 && targetObj._weakSubLayerContentChangedCallback is not null
                 && targetObj._weakSubLayerContentChangedCallback.TryGetTarget(out var callback))
@@ -421,18 +421,18 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 callback.SubLayerContentChanged();
             }
             System.GC.KeepAlive(targetObj);
-            InteropTrace.Log.EndCallback(traceId);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         public unsafe CoreTask FetchLegendInfosAsync()
         {
             System.IntPtr errorInfoHandle;
-            long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSSublayer_fetchLegendInfos", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSSublayer_fetchLegendInfos", Handle);
             // A strong handle keeps this wrapper reachable while the native fetch runs, even if
             // the caller drops every reference to it.
             var thisHandle = GCHandle.Alloc(this);
             var nativeResult = CoreRT_WMSSublayer_fetchLegendInfos(this, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(traceId, nativeResult, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, nativeResult, errorInfoHandle);
             var result = CoreTask.PrivateCreateFromHandle(nativeResult);
             // dispose the GC handle when the task is done
             if (result != null)
@@ -459,9 +459,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe bool IsEqual(RuntimeCoreNet.GeneratedWrappers.CoreWMSSublayer handle2)
         {
             System.IntPtr errorInfoHandle;
-            long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSSublayer_isEqual", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSSublayer_isEqual", Handle);
             bool result = CoreRT_WMSSublayer_isEqual(this, handle2, &errorInfoHandle) != 0;
-            InteropTrace.Log.EndNativeCall(traceId, System.IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
             System.GC.KeepAlive(this);
             // The other wrapper's handle is also in use for the duration of the call and must stay
             // reachable too.
@@ -473,9 +473,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe bool IsVisibleAtScale(double scale)
         {
             System.IntPtr errorInfoHandle;
-            long traceId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSSublayer_isVisibleAtScale", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSSublayer_isVisibleAtScale", Handle);
             bool result = CoreRT_WMSSublayer_isVisibleAtScale(this, scale, &errorInfoHandle) != 0;
-            InteropTrace.Log.EndNativeCall(traceId, System.IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
             System.GC.KeepAlive(this);
             Interop.CheckError(errorInfoHandle, true, default);
             return result;
@@ -506,9 +506,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_WMSSublayer_setSubLayerContentChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSSublayer_setSubLayerContentChangedCallback", Handle);
             CoreRT_WMSSublayer_setSubLayerContentChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

@@ -111,9 +111,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr __outErrorHandle_native;
             // The span is opened with IntPtr.Zero because no native object exists yet to attribute
             // the call to.
-            var _span_CoreRT_WMTSLayer_create = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSLayer_create", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSLayer_create", IntPtr.Zero);
             IntPtr returnValue = CoreRT_WMTSLayer_create(&__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(_span_CoreRT_WMTSLayer_create, returnValue, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, returnValue, __outErrorHandle_native);
             // The handle is stored before the error check so that Dispose below has whatever the
             // native call returned to release. The constructor chain passed IntPtr.Zero, so until
             // this line the wrapper owns nothing.
@@ -134,9 +134,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreWMTSLayer(CorePortalItem portalItem) : this(IntPtr.Zero)
         {
             IntPtr __outErrorHandle_native;
-            var _span_CoreRT_WMTSLayer_createWithPortalItem = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSLayer_createWithPortalItem", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSLayer_createWithPortalItem", IntPtr.Zero);
             IntPtr returnValue = CoreRT_WMTSLayer_createWithPortalItem((IntPtr)portalItem, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(_span_CoreRT_WMTSLayer_createWithPortalItem, returnValue, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, returnValue, __outErrorHandle_native);
             // The cast hands native code only the raw handle, so nothing else keeps the managed
             // wrapper reachable during the call. Calling KeepAlive after the call stops the
             // collector from finalizing portalItem and releasing its native object mid-call.
@@ -155,11 +155,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreWMTSLayer(string url, string layerId) : this(IntPtr.Zero)
         {
             IntPtr __outErrorHandle_native;
-            var _span_CoreRT_WMTSLayer_createWithURLAndLayerId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSLayer_createWithURLAndLayerId", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSLayer_createWithURLAndLayerId", IntPtr.Zero);
             // Both strings are converted inline as arguments, and their order must match the
             // native signature: url first, then layerId.
             IntPtr returnValue = CoreRT_WMTSLayer_createWithURLAndLayerId(Interop.PassStringToCore(url), Interop.PassStringToCore(layerId), &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(_span_CoreRT_WMTSLayer_createWithURLAndLayerId, returnValue, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, returnValue, __outErrorHandle_native);
             SetHandle(returnValue);
             if (__outErrorHandle_native != IntPtr.Zero)
             {
@@ -174,9 +174,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreWMTSLayer(string url, string layerId, CoreTileImageFormat preferredImageFormat) : this(IntPtr.Zero)
         {
             IntPtr __outErrorHandle_native;
-            var _span_CoreRT_WMTSLayer_createWithURLLayerIdAndImageFormat = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSLayer_createWithURLLayerIdAndImageFormat", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSLayer_createWithURLLayerIdAndImageFormat", IntPtr.Zero);
             IntPtr returnValue = CoreRT_WMTSLayer_createWithURLLayerIdAndImageFormat(Interop.PassStringToCore(url), Interop.PassStringToCore(layerId), preferredImageFormat, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(_span_CoreRT_WMTSLayer_createWithURLLayerIdAndImageFormat, returnValue, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, returnValue, __outErrorHandle_native);
             SetHandle(returnValue);
             if (__outErrorHandle_native != IntPtr.Zero)
             {
@@ -191,11 +191,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreWMTSLayer(string url, string layerId, string matrixSetId) : this(IntPtr.Zero)
         {
             IntPtr __outErrorHandle_native;
-            var _span_CoreRT_WMTSLayer_createWithURLLayerIdAndMatrixSetId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSLayer_createWithURLLayerIdAndMatrixSetId", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSLayer_createWithURLLayerIdAndMatrixSetId", IntPtr.Zero);
             // The three strings go to native code in the order url, layerId, matrixSetId. Swapping
             // two of them still compiles because all three are byte pointers.
             IntPtr returnValue = CoreRT_WMTSLayer_createWithURLLayerIdAndMatrixSetId(Interop.PassStringToCore(url), Interop.PassStringToCore(layerId), Interop.PassStringToCore(matrixSetId), &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(_span_CoreRT_WMTSLayer_createWithURLLayerIdAndMatrixSetId, returnValue, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, returnValue, __outErrorHandle_native);
             SetHandle(returnValue);
             if (__outErrorHandle_native != IntPtr.Zero)
             {
@@ -210,9 +210,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreWMTSLayer(string url, string layerId, string matrixSetId, CoreTileImageFormat preferredImageFormat) : this(IntPtr.Zero)
         {
             IntPtr __outErrorHandle_native;
-            var _span_CoreRT_WMTSLayer_createWithURLLayerIdMatrixSetIdAndImageFormat = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSLayer_createWithURLLayerIdMatrixSetIdAndImageFormat", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSLayer_createWithURLLayerIdMatrixSetIdAndImageFormat", IntPtr.Zero);
             IntPtr returnValue = CoreRT_WMTSLayer_createWithURLLayerIdMatrixSetIdAndImageFormat(Interop.PassStringToCore(url), Interop.PassStringToCore(layerId), Interop.PassStringToCore(matrixSetId), preferredImageFormat, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(_span_CoreRT_WMTSLayer_createWithURLLayerIdMatrixSetIdAndImageFormat, returnValue, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, returnValue, __outErrorHandle_native);
             SetHandle(returnValue);
             if (__outErrorHandle_native != IntPtr.Zero)
             {
@@ -227,11 +227,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreWMTSLayer(CoreWMTSLayerInfo layerInfo) : this(IntPtr.Zero)
         {
             IntPtr __outErrorHandle_native;
-            var _span_CoreRT_WMTSLayer_createWithWMTSLayerInfo = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSLayer_createWithWMTSLayerInfo", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSLayer_createWithWMTSLayerInfo", IntPtr.Zero);
             // layerInfo is passed as a bare handle, and the KeepAlive below holds it until the
             // native create call has returned.
             IntPtr returnValue = CoreRT_WMTSLayer_createWithWMTSLayerInfo((IntPtr)layerInfo, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(_span_CoreRT_WMTSLayer_createWithWMTSLayerInfo, returnValue, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, returnValue, __outErrorHandle_native);
             GC.KeepAlive(layerInfo);
             SetHandle(returnValue);
             if (__outErrorHandle_native != IntPtr.Zero)
@@ -247,9 +247,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreWMTSLayer(CoreWMTSLayerInfo layerInfo, CoreTileImageFormat preferredImageFormat) : this(IntPtr.Zero)
         {
             IntPtr __outErrorHandle_native;
-            var _span_CoreRT_WMTSLayer_createWithWMTSLayerInfoAndImageFormat = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSLayer_createWithWMTSLayerInfoAndImageFormat", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSLayer_createWithWMTSLayerInfoAndImageFormat", IntPtr.Zero);
             IntPtr returnValue = CoreRT_WMTSLayer_createWithWMTSLayerInfoAndImageFormat((IntPtr)layerInfo, preferredImageFormat, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(_span_CoreRT_WMTSLayer_createWithWMTSLayerInfoAndImageFormat, returnValue, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, returnValue, __outErrorHandle_native);
             GC.KeepAlive(layerInfo);
             SetHandle(returnValue);
             if (__outErrorHandle_native != IntPtr.Zero)
@@ -265,9 +265,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreWMTSLayer(CoreWMTSLayerInfo layerInfo, CoreWMTSTileMatrixSet tileMatrixSet) : this(IntPtr.Zero)
         {
             IntPtr __outErrorHandle_native;
-            var _span_CoreRT_WMTSLayer_createWithWMTSLayerInfoAndTileMatrixSet = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSLayer_createWithWMTSLayerInfoAndTileMatrixSet", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSLayer_createWithWMTSLayerInfoAndTileMatrixSet", IntPtr.Zero);
             IntPtr returnValue = CoreRT_WMTSLayer_createWithWMTSLayerInfoAndTileMatrixSet((IntPtr)layerInfo, (IntPtr)tileMatrixSet, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(_span_CoreRT_WMTSLayer_createWithWMTSLayerInfoAndTileMatrixSet, returnValue, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, returnValue, __outErrorHandle_native);
             GC.KeepAlive(layerInfo);
             // Each wrapper was passed as a bare handle, so each needs its own KeepAlive. Dropping
             // either lets that argument be finalized during the native call.
@@ -286,9 +286,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreWMTSLayer(CoreWMTSLayerInfo layerInfo, CoreWMTSTileMatrixSet tileMatrixSet, CoreTileImageFormat preferredImageFormat) : this(IntPtr.Zero)
         {
             IntPtr __outErrorHandle_native;
-            var _span_CoreRT_WMTSLayer_createWithWMTSLayerInfoTileMatrixSetAndImageFormat = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSLayer_createWithWMTSLayerInfoTileMatrixSetAndImageFormat", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSLayer_createWithWMTSLayerInfoTileMatrixSetAndImageFormat", IntPtr.Zero);
             IntPtr returnValue = CoreRT_WMTSLayer_createWithWMTSLayerInfoTileMatrixSetAndImageFormat((IntPtr)layerInfo, (IntPtr)tileMatrixSet, preferredImageFormat, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(_span_CoreRT_WMTSLayer_createWithWMTSLayerInfoTileMatrixSetAndImageFormat, returnValue, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, returnValue, __outErrorHandle_native);
             GC.KeepAlive(layerInfo);
             GC.KeepAlive(tileMatrixSet);
             SetHandle(returnValue);
@@ -307,13 +307,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                var _span_CoreRT_WMTSLayer_getURL = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSLayer_getURL", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSLayer_getURL", Handle);
                 // ConvertString runs before the error check, so it sees the native return value
                 // even when the call reported an error.
                 string returnValue = Interop.ConvertString(CoreRT_WMTSLayer_getURL(this, &__outErrorHandle_native));
                 // The native call returns a string struct, not a handle, so the trace records
                 // IntPtr.Zero in place of a return value.
-                InteropTrace.Log.EndNativeCall(_span_CoreRT_WMTSLayer_getURL, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 // The layer is converted to its raw handle for the call. KeepAlive comes after
                 // ConvertString so the layer cannot be finalized while the returned native string
                 // is still being read.
@@ -326,9 +326,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __outErrorHandle_native;
-                var _span_CoreRT_WMTSLayer_setURL = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSLayer_setURL", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSLayer_setURL", Handle);
                 CoreRT_WMTSLayer_setURL(this, Interop.PassStringToCore(value), &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(_span_CoreRT_WMTSLayer_setURL, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 // The layer's handle is used only during the native call, and KeepAlive keeps the
                 // layer reachable until that call has returned.
                 GC.KeepAlive(this);
@@ -341,9 +341,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                var _span_CoreRT_WMTSLayer_getCustomParameters = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSLayer_getCustomParameters", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSLayer_getCustomParameters", Handle);
                 IntPtr returnValue = CoreRT_WMTSLayer_getCustomParameters(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(_span_CoreRT_WMTSLayer_getCustomParameters, returnValue, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, __outErrorHandle_native);
                 // Wrapping happens before the error check. A zero handle becomes null through
                 // PrivateCreateFromHandle, which is why this property is nullable.
                 var ptr__returnValue = CoreDictionary.PrivateCreateFromHandle(returnValue);
@@ -355,11 +355,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __outErrorHandle_native;
-                var _span_CoreRT_WMTSLayer_setCustomParameters = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSLayer_setCustomParameters", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSLayer_setCustomParameters", Handle);
                 // The dictionary is passed as a raw handle taken from value at the moment of the
                 // call.
                 CoreRT_WMTSLayer_setCustomParameters(this, (IntPtr)value, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(_span_CoreRT_WMTSLayer_setCustomParameters, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 // value crosses to native code only as a raw handle, so it must stay reachable
                 // until the setter returns, just like the layer itself.
@@ -373,9 +373,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                var _span_CoreRT_WMTSLayer_getLayerId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSLayer_getLayerId", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSLayer_getLayerId", Handle);
                 string returnValue = Interop.ConvertString(CoreRT_WMTSLayer_getLayerId(this, &__outErrorHandle_native));
-                InteropTrace.Log.EndNativeCall(_span_CoreRT_WMTSLayer_getLayerId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
                 return returnValue;
@@ -385,9 +385,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __outErrorHandle_native;
-                var _span_CoreRT_WMTSLayer_setLayerId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSLayer_setLayerId", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSLayer_setLayerId", Handle);
                 CoreRT_WMTSLayer_setLayerId(this, Interop.PassStringToCore(value), &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(_span_CoreRT_WMTSLayer_setLayerId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
             }
@@ -398,9 +398,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                var _span_CoreRT_WMTSLayer_getLayerInfo = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSLayer_getLayerInfo", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSLayer_getLayerInfo", Handle);
                 IntPtr returnValue = CoreRT_WMTSLayer_getLayerInfo(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(_span_CoreRT_WMTSLayer_getLayerInfo, returnValue, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, __outErrorHandle_native);
                 // PrivateCreateFromHandle returns the existing wrapper when one is registered for
                 // this native object, so repeated reads can hand back the same instance.
                 var ptr__returnValue = CoreWMTSLayerInfo.PrivateCreateFromHandle(returnValue);
@@ -415,11 +415,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                var _span_CoreRT_WMTSLayer_getPreferredImageFormat = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSLayer_getPreferredImageFormat", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSLayer_getPreferredImageFormat", Handle);
                 // The format comes back as an enum by value, so there is no handle to wrap or
                 // trace, and the trace again records IntPtr.Zero.
                 CoreTileImageFormat returnValue = CoreRT_WMTSLayer_getPreferredImageFormat(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(_span_CoreRT_WMTSLayer_getPreferredImageFormat, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
                 return returnValue;
@@ -429,9 +429,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __outErrorHandle_native;
-                var _span_CoreRT_WMTSLayer_setPreferredImageFormat = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSLayer_setPreferredImageFormat", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSLayer_setPreferredImageFormat", Handle);
                 CoreRT_WMTSLayer_setPreferredImageFormat(this, value, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(_span_CoreRT_WMTSLayer_setPreferredImageFormat, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
             }
@@ -442,9 +442,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                var _span_CoreRT_WMTSLayer_getTileMatrixSet = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSLayer_getTileMatrixSet", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSLayer_getTileMatrixSet", Handle);
                 IntPtr returnValue = CoreRT_WMTSLayer_getTileMatrixSet(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(_span_CoreRT_WMTSLayer_getTileMatrixSet, returnValue, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, __outErrorHandle_native);
                 // The same wrapping rule as LayerInfo applies: a registered wrapper for the
                 // returned handle is reused rather than duplicated.
                 var ptr__returnValue = CoreWMTSTileMatrixSet.PrivateCreateFromHandle(returnValue);
@@ -459,9 +459,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                var _span_CoreRT_WMTSLayer_getTileMatrixSetId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSLayer_getTileMatrixSetId", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSLayer_getTileMatrixSetId", Handle);
                 string returnValue = Interop.ConvertString(CoreRT_WMTSLayer_getTileMatrixSetId(this, &__outErrorHandle_native));
-                InteropTrace.Log.EndNativeCall(_span_CoreRT_WMTSLayer_getTileMatrixSetId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
                 return returnValue;
@@ -471,9 +471,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __outErrorHandle_native;
-                var _span_CoreRT_WMTSLayer_setTileMatrixSetId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSLayer_setTileMatrixSetId", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSLayer_setTileMatrixSetId", Handle);
                 CoreRT_WMTSLayer_setTileMatrixSetId(this, Interop.PassStringToCore(value), &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(_span_CoreRT_WMTSLayer_setTileMatrixSetId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
             }

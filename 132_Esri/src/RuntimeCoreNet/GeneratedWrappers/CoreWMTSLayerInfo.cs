@@ -55,9 +55,9 @@ internal sealed class CoreWMTSLayerInfo : CoreWrapperBase
     /// </summary>
     protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
     {
-        long interopId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSLayerInfo_destroy", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSLayerInfo_destroy", Handle);
         CoreRT_WMTSLayerInfo_destroy((nint)this, errorInfoHandle);
-        InteropTrace.Log.HandleDestroyed(interopId, Handle);
+        InteropTrace.Log.HandleDestroyed(callId, Handle);
     }
 
     protected override void DisposeCallbacks()
@@ -98,11 +98,11 @@ internal sealed class CoreWMTSLayerInfo : CoreWrapperBase
             // value is treated as a failure.
             nint errorInfoHandle = 0;
 
-            long interopId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSLayerInfo_getDescription", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSLayerInfo_getDescription", Handle);
             string result = Interop.ConvertString(CoreRT_WMTSLayerInfo_getDescription(
                 (nint)this, &errorInfoHandle));
             // String results carry no native handle, so the trace records zero as the result.
-            InteropTrace.Log.EndNativeCall(interopId, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             // Keeps this wrapper reachable until the native call has returned. Otherwise a
             // finalizer could destroy the handle while the call is still using it.
             GC.KeepAlive(this);
@@ -121,10 +121,10 @@ internal sealed class CoreWMTSLayerInfo : CoreWrapperBase
         {
             nint errorInfoHandle = 0;
 
-            long interopId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSLayerInfo_getId", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSLayerInfo_getId", Handle);
             string result = Interop.ConvertString(CoreRT_WMTSLayerInfo_getId(
                 (nint)this, &errorInfoHandle));
-            InteropTrace.Log.EndNativeCall(interopId, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             GC.KeepAlive(this);
 
             Interop.CheckError(errorInfoHandle);
@@ -139,12 +139,12 @@ internal sealed class CoreWMTSLayerInfo : CoreWrapperBase
         {
             nint errorInfoHandle = 0;
 
-            long interopId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSLayerInfo_getImageFormats", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSLayerInfo_getImageFormats", Handle);
             // HandleRef pairs the returned handle with this wrapper so the wrapper stays reachable
             // while the handle is read.
             HandleRef onStack_result = new HandleRef(this, CoreRT_WMTSLayerInfo_getImageFormats(
                 (nint)this, &errorInfoHandle));
-            InteropTrace.Log.EndNativeCall(interopId, onStack_result.Handle, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, onStack_result.Handle, errorInfoHandle);
             // The collection is wrapped before the error check and is taken to be non-null.
             CoreArray result = CoreArray.PrivateCreateFromHandle(onStack_result.Handle)!;
             GC.KeepAlive(this);
@@ -164,10 +164,10 @@ internal sealed class CoreWMTSLayerInfo : CoreWrapperBase
         {
             nint errorInfoHandle = 0;
 
-            long interopId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSLayerInfo_getKeywords", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSLayerInfo_getKeywords", Handle);
             HandleRef onStack_result = new HandleRef(this, CoreRT_WMTSLayerInfo_getKeywords(
                 (nint)this, &errorInfoHandle));
-            InteropTrace.Log.EndNativeCall(interopId, onStack_result.Handle, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, onStack_result.Handle, errorInfoHandle);
             CoreArray result = CoreArray.PrivateCreateFromHandle(onStack_result.Handle)!;
             GC.KeepAlive(this);
 
@@ -186,10 +186,10 @@ internal sealed class CoreWMTSLayerInfo : CoreWrapperBase
         {
             nint errorInfoHandle = 0;
 
-            long interopId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSLayerInfo_getStyles", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSLayerInfo_getStyles", Handle);
             HandleRef onStack_result = new HandleRef(this, CoreRT_WMTSLayerInfo_getStyles(
                 (nint)this, &errorInfoHandle));
-            InteropTrace.Log.EndNativeCall(interopId, onStack_result.Handle, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, onStack_result.Handle, errorInfoHandle);
             CoreArray result = CoreArray.PrivateCreateFromHandle(onStack_result.Handle)!;
             GC.KeepAlive(this);
 
@@ -208,10 +208,10 @@ internal sealed class CoreWMTSLayerInfo : CoreWrapperBase
         {
             nint errorInfoHandle = 0;
 
-            long interopId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSLayerInfo_getTileMatrixSets", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSLayerInfo_getTileMatrixSets", Handle);
             HandleRef onStack_result = new HandleRef(this, CoreRT_WMTSLayerInfo_getTileMatrixSets(
                 (nint)this, &errorInfoHandle));
-            InteropTrace.Log.EndNativeCall(interopId, onStack_result.Handle, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, onStack_result.Handle, errorInfoHandle);
             CoreArray result = CoreArray.PrivateCreateFromHandle(onStack_result.Handle)!;
             GC.KeepAlive(this);
 
@@ -227,10 +227,10 @@ internal sealed class CoreWMTSLayerInfo : CoreWrapperBase
         {
             nint errorInfoHandle = 0;
 
-            long interopId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSLayerInfo_getTitle", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSLayerInfo_getTitle", Handle);
             string result = Interop.ConvertString(CoreRT_WMTSLayerInfo_getTitle(
                 (nint)this, &errorInfoHandle));
-            InteropTrace.Log.EndNativeCall(interopId, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             GC.KeepAlive(this);
 
             Interop.CheckError(errorInfoHandle);

@@ -27,9 +27,9 @@ internal sealed partial class CoreWMTSService : CoreWrapperBase, ICoreLoadable
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSService_setDoneLoadingCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSService_setDoneLoadingCallback", Handle);
             CoreRT_WMTSService_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -54,9 +54,9 @@ internal sealed partial class CoreWMTSService : CoreWrapperBase, ICoreLoadable
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSService_setLoadStatusChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSService_setLoadStatusChangedCallback", Handle);
             CoreRT_WMTSService_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -153,9 +153,9 @@ internal sealed partial class CoreWMTSService : CoreWrapperBase, ICoreLoadable
 
     protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
     {
-        long interopId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSService_destroy", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSService_destroy", Handle);
         CoreRT_WMTSService_destroy((nint)this, errorInfoHandle);
-        InteropTrace.Log.HandleDestroyed(interopId, Handle);
+        InteropTrace.Log.HandleDestroyed(callId, Handle);
     }
 
     /// <summary>
@@ -226,9 +226,9 @@ internal sealed partial class CoreWMTSService : CoreWrapperBase, ICoreLoadable
     {
         nint errorInfoHandle;
 
-        long interopId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSService_create", 0);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSService_create", 0);
         nint onStack_result = CoreRT_WMTSService_create(&errorInfoHandle);
-        InteropTrace.Log.EndNativeCall(interopId, onStack_result, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, onStack_result, errorInfoHandle);
         SetHandle(onStack_result);
 
         // On failure the partly built object is disposed before CheckError throws, so no native
@@ -247,9 +247,9 @@ internal sealed partial class CoreWMTSService : CoreWrapperBase, ICoreLoadable
     {
         nint errorInfoHandle;
 
-        long interopId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSService_createWithURL", 0);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSService_createWithURL", 0);
         nint onStack_result = CoreRT_WMTSService_createWithURL(Interop.PassStringToCore(url), &errorInfoHandle);
-        InteropTrace.Log.EndNativeCall(interopId, onStack_result, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, onStack_result, errorInfoHandle);
         // The handle is set before the error check so Dispose can release whatever the native call
         // returned.
         SetHandle(onStack_result);
@@ -266,10 +266,10 @@ internal sealed partial class CoreWMTSService : CoreWrapperBase, ICoreLoadable
         {
             nint errorInfoHandle = 0;
 
-            long interopId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSService_getURL", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSService_getURL", Handle);
             string result = Interop.ConvertString(CoreRT_WMTSService_getURL(
                 (nint)this, &errorInfoHandle));
-            InteropTrace.Log.EndNativeCall(interopId, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             // Keeps this wrapper reachable until the native call has returned.
             GC.KeepAlive(this);
 
@@ -283,9 +283,9 @@ internal sealed partial class CoreWMTSService : CoreWrapperBase, ICoreLoadable
         {
             nint errorInfoHandle = 0;
 
-            long interopId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSService_setURL", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSService_setURL", Handle);
             CoreRT_WMTSService_setURL((nint)this, Interop.PassStringToCore(value), &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(interopId, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             GC.KeepAlive(this);
 
             Interop.CheckError(errorInfoHandle);
@@ -298,10 +298,10 @@ internal sealed partial class CoreWMTSService : CoreWrapperBase, ICoreLoadable
         {
             nint errorInfoHandle = 0;
 
-            long interopId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSService_getCustomParameters", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSService_getCustomParameters", Handle);
             HandleRef onStack_result = new HandleRef(this, CoreRT_WMTSService_getCustomParameters(
                 (nint)this, &errorInfoHandle));
-            InteropTrace.Log.EndNativeCall(interopId, onStack_result.Handle, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, onStack_result.Handle, errorInfoHandle);
             CoreDictionary result = CoreDictionary.PrivateCreateFromHandle(onStack_result.Handle)!;
             GC.KeepAlive(this);
 
@@ -314,10 +314,10 @@ internal sealed partial class CoreWMTSService : CoreWrapperBase, ICoreLoadable
         {
             nint errorInfoHandle = 0;
 
-            long interopId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSService_setCustomParameters", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSService_setCustomParameters", Handle);
             CoreRT_WMTSService_setCustomParameters(
                 (nint)this, (nint)value, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(interopId, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             GC.KeepAlive(this);
             // Only the raw handle of value crossed into native code, so value must also stay
             // reachable until the call returns.
@@ -336,10 +336,10 @@ internal sealed partial class CoreWMTSService : CoreWrapperBase, ICoreLoadable
         {
             nint errorInfoHandle = 0;
 
-            long interopId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSService_getLoadError", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSService_getLoadError", Handle);
             HandleRef onStack_result = new HandleRef(this, CoreRT_WMTSService_getLoadError(
                 (nint)this, &errorInfoHandle));
-            InteropTrace.Log.EndNativeCall(interopId, onStack_result.Handle, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, onStack_result.Handle, errorInfoHandle);
             CoreError result = CoreError.PrivateCreateFromHandle(onStack_result.Handle)!;
             GC.KeepAlive(this);
 
@@ -355,10 +355,10 @@ internal sealed partial class CoreWMTSService : CoreWrapperBase, ICoreLoadable
         {
             nint errorInfoHandle = 0;
 
-            long interopId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSService_getLoadStatus", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSService_getLoadStatus", Handle);
             CoreLoadStatus result = CoreRT_WMTSService_getLoadStatus(
                 (nint)this, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(interopId, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
             GC.KeepAlive(this);
 
             Interop.CheckError(errorInfoHandle);
@@ -377,10 +377,10 @@ internal sealed partial class CoreWMTSService : CoreWrapperBase, ICoreLoadable
         {
             nint errorInfoHandle = 0;
 
-            long interopId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSService_getServiceInfo", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSService_getServiceInfo", Handle);
             HandleRef onStack_result = new HandleRef(this, CoreRT_WMTSService_getServiceInfo(
                 (nint)this, &errorInfoHandle));
-            InteropTrace.Log.EndNativeCall(interopId, onStack_result.Handle, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, onStack_result.Handle, errorInfoHandle);
             CoreWMTSServiceInfo? result = CoreWMTSServiceInfo.PrivateCreateFromHandle(onStack_result.Handle);
             GC.KeepAlive(this);
 
@@ -402,8 +402,8 @@ internal sealed partial class CoreWMTSService : CoreWrapperBase, ICoreLoadable
         CoreWMTSService? receiver = GCHandle.FromIntPtr(targetHandle).Target as CoreWMTSService;
         // Wrapped before the listener lookup, so a zero error handle reaches the listener as null.
         CoreError? onStack_loadError = CoreError.PrivateCreateFromHandle(loadError);
-        long interopId = InteropTrace.Log.BeginCallback("Loadable_doneLoading", receiver != null ? receiver.Handle : 0);
-        InteropTrace.Log.HandleReceived(interopId, "CoreError", loadError);
+        long callId = InteropTrace.Log.BeginCallback("Loadable_doneLoading", receiver != null ? receiver.Handle : 0);
+        InteropTrace.Log.HandleReceived(callId, "CoreError", loadError);
         // When a live listener exists, it takes ownership of the error wrapper. Otherwise nobody
         // will, so it is disposed here.
         if (receiver != null && receiver._weakDoneLoadingCallback != null && receiver._weakDoneLoadingCallback.TryGetTarget(out ICoreCallback_Loadable_DoneLoading? callback))
@@ -412,7 +412,7 @@ internal sealed partial class CoreWMTSService : CoreWrapperBase, ICoreLoadable
             onStack_loadError?.Dispose();
         // Keeps the service reachable until the listener has returned.
         GC.KeepAlive(receiver);
-        InteropTrace.Log.EndCallback(interopId);
+        InteropTrace.Log.EndCallback(callId);
     }
 
     [UnmanagedCallersOnly(CallConvs = new[] { typeof(CallConvCdecl) })]
@@ -421,11 +421,11 @@ internal sealed partial class CoreWMTSService : CoreWrapperBase, ICoreLoadable
         // The status is a plain value, so nothing needs disposing if no listener is alive.
         CoreWMTSService? receiver = GCHandle.FromIntPtr(targetHandle).Target as CoreWMTSService;
         CoreLoadStatus onStack_loadStatus = loadStatus;
-        long interopId = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", receiver != null ? receiver.Handle : 0);
+        long callId = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", receiver != null ? receiver.Handle : 0);
         if (receiver != null && receiver._weakLoadStatusChangedCallback != null && receiver._weakLoadStatusChangedCallback.TryGetTarget(out ICoreCallback_Loadable_LoadStatusChanged? callback))
             callback.LoadStatusChanged(onStack_loadStatus);
         GC.KeepAlive(receiver);
-        InteropTrace.Log.EndCallback(interopId);
+        InteropTrace.Log.EndCallback(callId);
     }
 
     /// <summary>
@@ -435,9 +435,9 @@ internal sealed partial class CoreWMTSService : CoreWrapperBase, ICoreLoadable
     {
         nint errorInfoHandle = 0;
 
-        long interopId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSService_cancelLoad", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSService_cancelLoad", Handle);
         CoreRT_WMTSService_cancelLoad((nint)this, &errorInfoHandle);
-        InteropTrace.Log.EndNativeCall(interopId, IntPtr.Zero, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
         GC.KeepAlive(this);
 
         Interop.CheckError(errorInfoHandle);
@@ -450,9 +450,9 @@ internal sealed partial class CoreWMTSService : CoreWrapperBase, ICoreLoadable
     {
         nint errorInfoHandle = 0;
 
-        long interopId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSService_load", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSService_load", Handle);
         CoreRT_WMTSService_load((nint)this, &errorInfoHandle);
-        InteropTrace.Log.EndNativeCall(interopId, IntPtr.Zero, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
         GC.KeepAlive(this);
 
         Interop.CheckError(errorInfoHandle);
@@ -465,9 +465,9 @@ internal sealed partial class CoreWMTSService : CoreWrapperBase, ICoreLoadable
     {
         nint errorInfoHandle = 0;
 
-        long interopId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSService_retryLoad", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSService_retryLoad", Handle);
         CoreRT_WMTSService_retryLoad((nint)this, &errorInfoHandle);
-        InteropTrace.Log.EndNativeCall(interopId, IntPtr.Zero, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
         GC.KeepAlive(this);
 
         Interop.CheckError(errorInfoHandle);

@@ -42,11 +42,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             // The trace entry opens before the native destroy so the log can pair it with
             // HandleDestroyed. After destruction, Handle is read only as a value for the log.
-            var entryId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSServiceInfo_destroy",
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSServiceInfo_destroy",
                                                            Handle);
             // Native errors go into the caller's errorInfoHandle and are not checked here.
             CoreRT_WMTSServiceInfo_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(entryId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -90,10 +90,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // Every getter follows the same order: trace, call, wrap, KeepAlive, then
                 // CheckError. No result handle is traced here because the native string is
                 // converted to a managed string at once.
-                var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSServiceInfo_getDescription",
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSServiceInfo_getDescription",
                                                                     Handle);
                 string retVal = Interop.ConvertString(CoreRT_WMTSServiceInfo_getDescription(this, &outError));
-                InteropTrace.Log.EndNativeCall(nativeCallId,
+                InteropTrace.Log.EndNativeCall(callId,
                                                returnedHandle: System.IntPtr.Zero,
                                                errorHandler: outError);
                 // The wrapper is passed to native code only as a raw handle. Placing KeepAlive
@@ -111,10 +111,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint outError;
-                var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSServiceInfo_getKeywords",
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSServiceInfo_getKeywords",
                                                                     Handle);
                 var retVal = CoreRT_WMTSServiceInfo_getKeywords(this, &outError);
-                InteropTrace.Log.EndNativeCall(nativeCallId,
+                InteropTrace.Log.EndNativeCall(callId,
                                                returnedHandle: retVal,
                                                errorHandler: outError);
                 // A zero handle gives a null array, so the keyword list can be null rather than
@@ -130,10 +130,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint outError;
-                var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSServiceInfo_getLayerInfos",
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSServiceInfo_getLayerInfos",
                                                                     Handle);
                 var retVal = CoreRT_WMTSServiceInfo_getLayerInfos(this, &outError);
-                InteropTrace.Log.EndNativeCall(nativeCallId,
+                InteropTrace.Log.EndNativeCall(callId,
                                                returnedHandle: retVal,
                                                errorHandler: outError);
                 // The same rule applies here: a zero handle gives null layer infos.
@@ -148,10 +148,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint outError;
-                var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSServiceInfo_getTileMatrixSets",
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSServiceInfo_getTileMatrixSets",
                                                                     Handle);
                 var retVal = CoreRT_WMTSServiceInfo_getTileMatrixSets(this, &outError);
-                InteropTrace.Log.EndNativeCall(nativeCallId,
+                InteropTrace.Log.EndNativeCall(callId,
                                                returnedHandle: retVal,
                                                errorHandler: outError);
                 // Tile matrix sets are likewise null when the native side returns a zero handle.
@@ -166,10 +166,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint outError;
-                var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSServiceInfo_getTitle",
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSServiceInfo_getTitle",
                                                                     Handle);
                 string retVal = Interop.ConvertString(CoreRT_WMTSServiceInfo_getTitle(this, &outError));
-                InteropTrace.Log.EndNativeCall(nativeCallId,
+                InteropTrace.Log.EndNativeCall(callId,
                                                returnedHandle: System.IntPtr.Zero,
                                                errorHandler: outError);
                 System.GC.KeepAlive(this);
@@ -182,10 +182,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint outError;
-                var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSServiceInfo_getVersion",
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSServiceInfo_getVersion",
                                                                     Handle);
                 string retVal = Interop.ConvertString(CoreRT_WMTSServiceInfo_getVersion(this, &outError));
-                InteropTrace.Log.EndNativeCall(nativeCallId,
+                InteropTrace.Log.EndNativeCall(callId,
                                                returnedHandle: System.IntPtr.Zero,
                                                errorHandler: outError);
                 System.GC.KeepAlive(this);

@@ -22,11 +22,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
         {
-            var entryId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSTileMatrix_destroy",
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSTileMatrix_destroy",
                                                            Handle);
             // Any native error goes to the caller's errorInfoHandle and is not checked here.
             CoreRT_WMTSTileMatrix_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(entryId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         protected override void DisposeCallbacks()
@@ -59,12 +59,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint outError;
-                var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSTileMatrix_getId",
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSTileMatrix_getId",
                                                                     Handle);
                 // The result is converted to a managed string at once, so no result handle is
                 // traced.
                 string retVal = Interop.ConvertString(CoreRT_WMTSTileMatrix_getId(this, &outError));
-                InteropTrace.Log.EndNativeCall(nativeCallId,
+                InteropTrace.Log.EndNativeCall(callId,
                                                System.IntPtr.Zero,
                                                outError);
                 System.GC.KeepAlive(this);
@@ -81,12 +81,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint outError;
-                var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSTileMatrix_getScaleDenominator",
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSTileMatrix_getScaleDenominator",
                                                                     Handle);
                 // A plain double comes back, so there is nothing to wrap and no result handle to
                 // trace. KeepAlive still covers the native call.
                 var retVal = CoreRT_WMTSTileMatrix_getScaleDenominator(this, &outError);
-                InteropTrace.Log.EndNativeCall(nativeCallId,
+                InteropTrace.Log.EndNativeCall(callId,
                                                System.IntPtr.Zero,
                                                outError);
                 System.GC.KeepAlive(this);

@@ -47,10 +47,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             // The trace entry opens before the destroy and closes with HandleDestroyed afterwards.
             // Once the handle is destroyed, Handle is read only as a value for logging.
-            var entryId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSTileMatrixSet_destroy",
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSTileMatrixSet_destroy",
                                                            Handle);
             CoreRT_WMTSTileMatrixSet_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(entryId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -89,12 +89,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint outError;
-                var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSTileMatrixSet_getDescription",
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSTileMatrixSet_getDescription",
                                                                     Handle);
                 // The string is copied into managed memory before the trace ends, so the trace
                 // records no result handle.
                 string retVal = Interop.ConvertString(CoreRT_WMTSTileMatrixSet_getDescription(this, &outError));
-                InteropTrace.Log.EndNativeCall(nativeCallId,
+                InteropTrace.Log.EndNativeCall(callId,
                                                System.IntPtr.Zero,
                                                outError);
                 System.GC.KeepAlive(this);
@@ -107,12 +107,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint outError;
-                var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSTileMatrixSet_getExtent",
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSTileMatrixSet_getExtent",
                                                                     Handle);
                 // The extent comes back as a separate native object handle, and that handle is
                 // traced as the result.
                 var retVal = CoreRT_WMTSTileMatrixSet_getExtent(this, &outError);
-                InteropTrace.Log.EndNativeCall(nativeCallId,
+                InteropTrace.Log.EndNativeCall(callId,
                                                retVal,
                                                outError);
                 // This is null when the native side returns zero, so callers must handle a missing
@@ -132,10 +132,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint outError;
-                var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSTileMatrixSet_getId",
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSTileMatrixSet_getId",
                                                                     Handle);
                 string retVal = Interop.ConvertString(CoreRT_WMTSTileMatrixSet_getId(this, &outError));
-                InteropTrace.Log.EndNativeCall(nativeCallId,
+                InteropTrace.Log.EndNativeCall(callId,
                                                System.IntPtr.Zero,
                                                outError);
                 System.GC.KeepAlive(this);
@@ -148,10 +148,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint outError;
-                var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSTileMatrixSet_getKeywords",
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSTileMatrixSet_getKeywords",
                                                                     Handle);
                 var retVal = CoreRT_WMTSTileMatrixSet_getKeywords(this, &outError);
-                InteropTrace.Log.EndNativeCall(nativeCallId,
+                InteropTrace.Log.EndNativeCall(callId,
                                                retVal,
                                                outError);
                 // A zero handle gives a null array, the same as Keywords on the service info.
@@ -166,10 +166,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint outError;
-                var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSTileMatrixSet_getSpatialReference",
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSTileMatrixSet_getSpatialReference",
                                                                     Handle);
                 var retVal = CoreRT_WMTSTileMatrixSet_getSpatialReference(this, &outError);
-                InteropTrace.Log.EndNativeCall(nativeCallId,
+                InteropTrace.Log.EndNativeCall(callId,
                                                retVal,
                                                outError);
                 // A zero handle gives a null spatial reference rather than a default one.
@@ -184,10 +184,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint outError;
-                var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSTileMatrixSet_getTileMatrices",
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSTileMatrixSet_getTileMatrices",
                                                                     Handle);
                 var retVal = CoreRT_WMTSTileMatrixSet_getTileMatrices(this, &outError);
-                InteropTrace.Log.EndNativeCall(nativeCallId,
+                InteropTrace.Log.EndNativeCall(callId,
                                                retVal,
                                                outError);
                 // The array of tile matrices is null when the native handle is zero.
@@ -202,10 +202,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint outError;
-                var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSTileMatrixSet_getTitle",
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSTileMatrixSet_getTitle",
                                                                     Handle);
                 string retVal = Interop.ConvertString(CoreRT_WMTSTileMatrixSet_getTitle(this, &outError));
-                InteropTrace.Log.EndNativeCall(nativeCallId,
+                InteropTrace.Log.EndNativeCall(callId,
                                                System.IntPtr.Zero,
                                                outError);
                 System.GC.KeepAlive(this);
@@ -218,10 +218,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 nint outError;
-                var nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSTileMatrixSet_getWellKnownScaleSetId",
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSTileMatrixSet_getWellKnownScaleSetId",
                                                                     Handle);
                 string retVal = Interop.ConvertString(CoreRT_WMTSTileMatrixSet_getWellKnownScaleSetId(this, &outError));
-                InteropTrace.Log.EndNativeCall(nativeCallId,
+                InteropTrace.Log.EndNativeCall(callId,
                                                System.IntPtr.Zero,
                                                outError);
                 System.GC.KeepAlive(this);

@@ -60,9 +60,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            long traceScopeId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_WebSocketConnection_destroy), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_WebSocketConnection_destroy), Handle);
             CoreRT_WebSocketConnection_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(traceScopeId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         protected override void DisposeCallbacks()
@@ -121,11 +121,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __errorInfoHandle;
-                long traceScopeId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_WebSocketConnection_getURI), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_WebSocketConnection_getURI), Handle);
                 // The native string is converted before the error check, so conversion runs even
                 // when the call reported an error.
                 string result = Interop.ConvertString(CoreRT_WebSocketConnection_getURI(this, &__errorInfoHandle));
-                InteropTrace.Log.EndNativeCall(traceScopeId, IntPtr.Zero, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
                 // Keeps this wrapper, and so its native handle, from being finalised while the
                 // native call may still use it. Every native call below follows the same pattern.
                 GC.KeepAlive(this);
@@ -146,7 +146,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // Target is null once the wrapper has been collected. In that case the trace logs
             // IntPtr.Zero and no listener is invoked.
             CoreWebSocketConnection target = GCHandle.FromIntPtr(targetHandle).Target as CoreWebSocketConnection;
-            long traceScopeId = InteropTrace.Log.BeginCallback("WebSocketConnection_cancel", target?.Handle ?? IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginCallback("WebSocketConnection_cancel", target?.Handle ?? IntPtr.Zero);
             ICoreCallback_WebSocketConnection_Cancel callbackTarget;
             if (target != null && target._weakCancelConnectCallback != null && target._weakCancelConnectCallback.TryGetTarget(out callbackTarget))
             {
@@ -154,7 +154,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             // Keeps the resolved wrapper alive until the listener call and trace have finished.
             GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(traceScopeId);
+            InteropTrace.Log.EndCallback(callId);
         }
         #pragma warning restore IDE0060
 
@@ -167,14 +167,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static void OnPrivateWebSocketConnection_Disconnect(IntPtr targetHandle)
         {
             CoreWebSocketConnection target = GCHandle.FromIntPtr(targetHandle).Target as CoreWebSocketConnection;
-            long traceScopeId = InteropTrace.Log.BeginCallback("WebSocketConnection_disconnect", target?.Handle ?? IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginCallback("WebSocketConnection_disconnect", target?.Handle ?? IntPtr.Zero);
             ICoreCallback_WebSocketConnection_Disconnect callbackTarget;
             if (target != null && target._weakDisconnectCallback != null && target._weakDisconnectCallback.TryGetTarget(out callbackTarget))
             {
                 callbackTarget.Disconnect();
             }
             GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(traceScopeId);
+            InteropTrace.Log.EndCallback(callId);
         }
         #pragma warning restore IDE0060
 
@@ -185,7 +185,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void PushData(System.ReadOnlySpan<byte> data)
         {
             IntPtr __errorInfoHandle;
-            long traceScopeId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_WebSocketConnection_pushData), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_WebSocketConnection_pushData), Handle);
             // The int length is widened to the native long size parameter. An empty span gives a
             // size of 0 and may give a null pointer.
             int __dataSize_native = data.Length;
@@ -194,7 +194,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             fixed (byte* __data_native = &MemoryMarshal.GetReference(data))
             {
                 CoreRT_WebSocketConnection_pushData(this, __data_native, __dataSize_native, &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(traceScopeId, IntPtr.Zero, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
             }
             GC.KeepAlive(this);
             Interop.CheckError(__errorInfoHandle);
@@ -207,10 +207,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void PushString(string data)
         {
             IntPtr __errorInfoHandle;
-            long traceScopeId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_WebSocketConnection_pushString), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_WebSocketConnection_pushString), Handle);
             // The converted string goes straight into the native call without pinning.
             CoreRT_WebSocketConnection_pushString(this, Interop.PassStringToCore(data), &__errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(traceScopeId, IntPtr.Zero, __errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
             GC.KeepAlive(this);
             Interop.CheckError(__errorInfoHandle);
         }
@@ -223,9 +223,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void ReportConnectionFailure(uint statusCode, CoreClientReference platformApiError)
         {
             IntPtr __errorInfoHandle;
-            long traceScopeId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_WebSocketConnection_reportConnectionFailure), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_WebSocketConnection_reportConnectionFailure), Handle);
             CoreRT_WebSocketConnection_reportConnectionFailure(this, statusCode, platformApiError, &__errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(traceScopeId, IntPtr.Zero, __errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
             GC.KeepAlive(this);
             // platformApiError reaches native code as a raw handle, so it is kept alive until the
             // call has returned.
@@ -241,9 +241,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetConnectCompleted(uint statusCode, CoreClientReference platformApiError = null)
         {
             IntPtr __errorInfoHandle;
-            long traceScopeId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_WebSocketConnection_setConnectCompleted), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_WebSocketConnection_setConnectCompleted), Handle);
             CoreRT_WebSocketConnection_setConnectCompleted(this, statusCode, platformApiError, &__errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(traceScopeId, IntPtr.Zero, __errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
             GC.KeepAlive(this);
             // Same as above: the raw handle passed for platformApiError must outlive the native
             // call.
@@ -258,9 +258,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetDisconnectCompleted(CoreClientReference platformApiError = null)
         {
             IntPtr __errorInfoHandle;
-            long traceScopeId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_WebSocketConnection_setDisconnectCompleted), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_WebSocketConnection_setDisconnectCompleted), Handle);
             CoreRT_WebSocketConnection_setDisconnectCompleted(this, platformApiError, &__errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(traceScopeId, IntPtr.Zero, __errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
             GC.KeepAlive(this);
             // Same as above: the raw handle passed for platformApiError must outlive the native
             // call.
@@ -288,9 +288,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_WebSocketConnection_setDisconnectCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WebSocketConnection_setDisconnectCallback", Handle);
             CoreRT_WebSocketConnection_setDisconnectCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -315,9 +315,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_WebSocketConnection_setCancelConnectCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WebSocketConnection_setCancelConnectCallback", Handle);
             CoreRT_WebSocketConnection_setCancelConnectCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }

@@ -77,9 +77,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreWebTiledLayer() : this(new IntPtr(0))
         {
             IntPtr __errorInfoHandle;
-            long traceScopeId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_WebTiledLayer_create), IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_WebTiledLayer_create), IntPtr.Zero);
             IntPtr handle = CoreRT_WebTiledLayer_create(&__errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(traceScopeId, handle, __errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, handle, __errorInfoHandle);
             // SetHandle precedes the error check, so Dispose acts on whatever handle native
             // returned, even one returned alongside an error.
             SetHandle(handle);
@@ -102,9 +102,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreWebTiledLayer(string templateUri, CoreVector subDomains) : this(new IntPtr(0))
         {
             IntPtr __errorInfoHandle;
-            long traceScopeId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_WebTiledLayer_createWithSubDomains), IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_WebTiledLayer_createWithSubDomains), IntPtr.Zero);
             IntPtr handle = CoreRT_WebTiledLayer_createWithSubDomains(Interop.PassStringToCore(templateUri), subDomains, &__errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(traceScopeId, handle, __errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, handle, __errorInfoHandle);
             // subDomains crosses to native code as a raw handle, so it is kept alive until the
             // create call returns.
             GC.KeepAlive(subDomains);
@@ -128,9 +128,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreWebTiledLayer(string templateUri, CoreTileInfo tileInfo, CoreEnvelope fullExtent) : this(new IntPtr(0))
         {
             IntPtr __errorInfoHandle;
-            long traceScopeId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_WebTiledLayer_createWithTileInfo), IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_WebTiledLayer_createWithTileInfo), IntPtr.Zero);
             IntPtr handle = CoreRT_WebTiledLayer_createWithTileInfo(Interop.PassStringToCore(templateUri), tileInfo, fullExtent, &__errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(traceScopeId, handle, __errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, handle, __errorInfoHandle);
             // tileInfo and fullExtent cross as raw handles and must outlive the create call.
             GC.KeepAlive(tileInfo);
             GC.KeepAlive(fullExtent);
@@ -154,9 +154,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreWebTiledLayer(string templateUri, CoreVector subDomains, CoreTileInfo tileInfo, CoreEnvelope fullExtent) : this(new IntPtr(0))
         {
             IntPtr __errorInfoHandle;
-            long traceScopeId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_WebTiledLayer_createWithTileInfoAndSubDomains), IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_WebTiledLayer_createWithTileInfoAndSubDomains), IntPtr.Zero);
             IntPtr handle = CoreRT_WebTiledLayer_createWithTileInfoAndSubDomains(Interop.PassStringToCore(templateUri), subDomains, tileInfo, fullExtent, &__errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(traceScopeId, handle, __errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, handle, __errorInfoHandle);
             // All three object arguments cross as raw handles and are kept alive past the create
             // call.
             GC.KeepAlive(subDomains);
@@ -179,9 +179,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreWebTiledLayer(string templateUri) : this(new IntPtr(0))
         {
             IntPtr __errorInfoHandle;
-            long traceScopeId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_WebTiledLayer_createWithURI), IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_WebTiledLayer_createWithURI), IntPtr.Zero);
             IntPtr handle = CoreRT_WebTiledLayer_createWithURI(Interop.PassStringToCore(templateUri), &__errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(traceScopeId, handle, __errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, handle, __errorInfoHandle);
             // Same set, dispose, check, register order. There are no object arguments here to keep
             // alive.
             SetHandle(handle);
@@ -201,9 +201,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __errorInfoHandle;
-                long traceScopeId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_WebTiledLayer_getSubDomains), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_WebTiledLayer_getSubDomains), Handle);
                 IntPtr resultHandle = CoreRT_WebTiledLayer_getSubDomains(this, &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(traceScopeId, resultHandle, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, resultHandle, __errorInfoHandle);
                 // The returned handle is wrapped before the error check. How a zero handle is
                 // handled is left to CoreArray.PrivateCreateFromHandle.
                 CoreArray result = CoreArray.PrivateCreateFromHandle(resultHandle);
@@ -221,10 +221,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __errorInfoHandle;
-                long traceScopeId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_WebTiledLayer_getTemplateURI), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_WebTiledLayer_getTemplateURI), Handle);
                 // The native string is converted before the error check, as in the other getters.
                 string result = Interop.ConvertString(CoreRT_WebTiledLayer_getTemplateURI(this, &__errorInfoHandle));
-                InteropTrace.Log.EndNativeCall(traceScopeId, IntPtr.Zero, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle);
                 return result;
@@ -234,11 +234,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __errorInfoHandle;
-                long traceScopeId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_WebTiledLayer_setTemplateURI), Handle);
+                long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_WebTiledLayer_setTemplateURI), Handle);
                 // Only this wrapper is kept alive afterwards. The string argument is passed
                 // through PassStringToCore with no further lifetime handling.
                 CoreRT_WebTiledLayer_setTemplateURI(this, Interop.PassStringToCore(value), &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(traceScopeId, IntPtr.Zero, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(__errorInfoHandle);
             }
@@ -252,9 +252,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetSubDomains(CoreVector subDomains)
         {
             IntPtr __errorInfoHandle;
-            long traceScopeId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_WebTiledLayer_setSubDomains), Handle);
+            long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_WebTiledLayer_setSubDomains), Handle);
             CoreRT_WebTiledLayer_setSubDomains(this, subDomains, &__errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(traceScopeId, IntPtr.Zero, __errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
             GC.KeepAlive(this);
             // subDomains crosses as a raw handle and is kept alive until the native setter
             // returns.

@@ -44,9 +44,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             nint _handle;
             nint errorInfoHandle;
-            var __trace_handle__ = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_WebmapLabelExpression_create", System.IntPtr.Zero);
+            var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_WebmapLabelExpression_create", System.IntPtr.Zero);
             _handle = CoreRT_WebmapLabelExpression_create(&errorInfoHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__trace_handle__, _handle, errorInfoHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, _handle, errorInfoHandle);
 
             SetHandle(_handle);
 
@@ -69,9 +69,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             nint _handle;
             nint errorInfoHandle;
-            var __trace_handle__ = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_WebmapLabelExpression_createWithExpression", System.IntPtr.Zero);
+            var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_WebmapLabelExpression_createWithExpression", System.IntPtr.Zero);
             _handle = CoreRT_WebmapLabelExpression_createWithExpression(Interop.PassStringToCore(webmapExpression), &errorInfoHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__trace_handle__, _handle, errorInfoHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, _handle, errorInfoHandle);
 
             SetHandle(_handle);
 

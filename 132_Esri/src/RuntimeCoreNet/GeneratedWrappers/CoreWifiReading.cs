@@ -40,9 +40,9 @@ internal sealed class CoreWifiReading : CoreWrapperBase
 
 	protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
 	{
-		var traceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_WifiReading_destroy", this.Handle);
+		var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WifiReading_destroy", this.Handle);
 		CoreRT_WifiReading_destroy(this, errorInfoHandle);
-		InteropTrace.Log.HandleDestroyed(traceHandle, this.Handle);
+		InteropTrace.Log.HandleDestroyed(callId, this.Handle);
 	}
 
 	protected override void DisposeCallbacks()
@@ -86,9 +86,9 @@ internal sealed class CoreWifiReading : CoreWrapperBase
 	public unsafe CoreWifiReading(long bssid, int rssi): this(IntPtr.Zero)
 	{
 		IntPtr outErrorHandleMarshaled;
-		var traceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_WifiReading_createWithParameters", IntPtr.Zero);
+		var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WifiReading_createWithParameters", IntPtr.Zero);
 		var __nativeHandle = CoreWifiReading.CoreRT_WifiReading_createWithParameters(bssid, rssi, &outErrorHandleMarshaled);
-		InteropTrace.Log.EndNativeCall(traceHandle, __nativeHandle, outErrorHandleMarshaled);
+		InteropTrace.Log.EndNativeCall(callId, __nativeHandle, outErrorHandleMarshaled);
 		SetHandle(__nativeHandle);
 		if (outErrorHandleMarshaled != IntPtr.Zero)
 		{
@@ -105,10 +105,10 @@ internal sealed class CoreWifiReading : CoreWrapperBase
 		get
 		{
 			IntPtr outErrorHandleMarshaled;
-			var traceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_WifiReading_getBSSID", this.Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WifiReading_getBSSID", this.Handle);
 			// The result is a plain value, so zero is traced in place of a returned handle.
 			var ret = CoreRT_WifiReading_getBSSID(this, &outErrorHandleMarshaled);
-			InteropTrace.Log.EndNativeCall(traceHandle, IntPtr.Zero, outErrorHandleMarshaled);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandleMarshaled);
 			GC.KeepAlive(this);
 			Interop.CheckError(outErrorHandleMarshaled, true, new GCHandle());
 			return ret;
@@ -123,9 +123,9 @@ internal sealed class CoreWifiReading : CoreWrapperBase
 		get
 		{
 			IntPtr outErrorHandleMarshaled;
-			var traceHandle = InteropTrace.Log.BeginNativeCall("CoreRT_WifiReading_getRSSI", this.Handle);
+			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WifiReading_getRSSI", this.Handle);
 			var ret = CoreRT_WifiReading_getRSSI(this, &outErrorHandleMarshaled);
-			InteropTrace.Log.EndNativeCall(traceHandle, IntPtr.Zero, outErrorHandleMarshaled);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandleMarshaled);
 			GC.KeepAlive(this);
 			Interop.CheckError(outErrorHandleMarshaled, true, new GCHandle());
 			return ret;

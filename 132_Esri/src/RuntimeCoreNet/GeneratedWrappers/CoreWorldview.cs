@@ -93,11 +93,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            var __cheTrace = InteropTrace.Log.BeginNativeCall("CoreRT_Worldview_destroy", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Worldview_destroy", Handle);
             CoreRT_Worldview_destroy(
                 (IntPtr)this,
                 errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(__cheTrace, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -140,10 +140,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr errorInfoHandle_native;
             // Zero is traced because no instance handle exists yet.
-            var __cheTrace = InteropTrace.Log.BeginNativeCall("CoreRT_Worldview_createWithCode", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Worldview_createWithCode", IntPtr.Zero);
             
             IntPtr __retVal_native = CoreRT_Worldview_createWithCode_Native(Interop.PassStringToCore(code), &errorInfoHandle_native);
-            InteropTrace.Log.EndNativeCall(__cheTrace, __retVal_native, errorInfoHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __retVal_native, errorInfoHandle_native);
             
             SetHandle(__retVal_native);
         
@@ -162,14 +162,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle_native;
-                var __cheTrace = InteropTrace.Log.BeginNativeCall("CoreRT_Worldview_getCode", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Worldview_getCode", Handle);
                 // The returned interop string is converted right away. Only the managed copy is
                 // kept and returned.
                 var __result_native = CoreRT_Worldview_getCode(
                     (IntPtr)this,
                     &errorInfoHandle_native);
                 var __result_managed = Interop.ConvertString(__result_native);
-                InteropTrace.Log.EndNativeCall(__cheTrace, IntPtr.Zero, errorInfoHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle_native);
 
                 // This keeps the wrapper reachable until the native call has finished with its
                 // handle, so the collector cannot reclaim it mid-call.
@@ -186,14 +186,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfoHandle_native;
-                var __cheTrace = InteropTrace.Log.BeginNativeCall("CoreRT_Worldview_getDisplayName", Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Worldview_getDisplayName", Handle);
                 // This follows the same order as Code: call, convert, trace, keep alive, then
                 // check.
                 var __result_native = CoreRT_Worldview_getDisplayName(
                     (IntPtr)this,
                     &errorInfoHandle_native);
                 var __result_managed = Interop.ConvertString(__result_native);
-                InteropTrace.Log.EndNativeCall(__cheTrace, IntPtr.Zero, errorInfoHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle_native);
 
                 GC.KeepAlive(this);
                 Interop.CheckError(errorInfoHandle_native);
@@ -209,10 +209,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreWorldview? China()
         {
             IntPtr errorInfoHandle_native;
-            var __cheTrace = InteropTrace.Log.BeginNativeCall("CoreRT_Worldview_china", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Worldview_china", IntPtr.Zero);
             
             IntPtr __retVal_native = CoreRT_Worldview_china(&errorInfoHandle_native);
-            InteropTrace.Log.EndNativeCall(__cheTrace, __retVal_native, errorInfoHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __retVal_native, errorInfoHandle_native);
             
             // The wrapper is built before the error check, using the same null-on-zero rule as
             // PrivateCreateFromHandle.
@@ -225,10 +225,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreWorldview? India()
         {
             IntPtr errorInfoHandle_native;
-            var __cheTrace = InteropTrace.Log.BeginNativeCall("CoreRT_Worldview_india", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Worldview_india", IntPtr.Zero);
             
             IntPtr __retVal_native = CoreRT_Worldview_india(&errorInfoHandle_native);
-            InteropTrace.Log.EndNativeCall(__cheTrace, __retVal_native, errorInfoHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __retVal_native, errorInfoHandle_native);
             
             var __retVal_managed = PrivateCreateFromHandle(__retVal_native);
 
@@ -239,10 +239,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreWorldview? Israel()
         {
             IntPtr errorInfoHandle_native;
-            var __cheTrace = InteropTrace.Log.BeginNativeCall("CoreRT_Worldview_israel", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Worldview_israel", IntPtr.Zero);
             
             IntPtr __retVal_native = CoreRT_Worldview_israel(&errorInfoHandle_native);
-            InteropTrace.Log.EndNativeCall(__cheTrace, __retVal_native, errorInfoHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __retVal_native, errorInfoHandle_native);
             
             var __retVal_managed = PrivateCreateFromHandle(__retVal_native);
 
@@ -253,10 +253,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreWorldview? Japan()
         {
             IntPtr errorInfoHandle_native;
-            var __cheTrace = InteropTrace.Log.BeginNativeCall("CoreRT_Worldview_japan", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Worldview_japan", IntPtr.Zero);
             
             IntPtr __retVal_native = CoreRT_Worldview_japan(&errorInfoHandle_native);
-            InteropTrace.Log.EndNativeCall(__cheTrace, __retVal_native, errorInfoHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __retVal_native, errorInfoHandle_native);
             
             var __retVal_managed = PrivateCreateFromHandle(__retVal_native);
 
@@ -267,10 +267,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreWorldview? Morocco()
         {
             IntPtr errorInfoHandle_native;
-            var __cheTrace = InteropTrace.Log.BeginNativeCall("CoreRT_Worldview_morocco", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Worldview_morocco", IntPtr.Zero);
             
             IntPtr __retVal_native = CoreRT_Worldview_morocco(&errorInfoHandle_native);
-            InteropTrace.Log.EndNativeCall(__cheTrace, __retVal_native, errorInfoHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __retVal_native, errorInfoHandle_native);
             
             var __retVal_managed = PrivateCreateFromHandle(__retVal_native);
 
@@ -281,10 +281,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreWorldview? Pakistan()
         {
             IntPtr errorInfoHandle_native;
-            var __cheTrace = InteropTrace.Log.BeginNativeCall("CoreRT_Worldview_pakistan", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Worldview_pakistan", IntPtr.Zero);
             
             IntPtr __retVal_native = CoreRT_Worldview_pakistan(&errorInfoHandle_native);
-            InteropTrace.Log.EndNativeCall(__cheTrace, __retVal_native, errorInfoHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __retVal_native, errorInfoHandle_native);
             
             var __retVal_managed = PrivateCreateFromHandle(__retVal_native);
 
@@ -295,10 +295,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreWorldview? SouthKorea()
         {
             IntPtr errorInfoHandle_native;
-            var __cheTrace = InteropTrace.Log.BeginNativeCall("CoreRT_Worldview_southKorea", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Worldview_southKorea", IntPtr.Zero);
             
             IntPtr __retVal_native = CoreRT_Worldview_southKorea(&errorInfoHandle_native);
-            InteropTrace.Log.EndNativeCall(__cheTrace, __retVal_native, errorInfoHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __retVal_native, errorInfoHandle_native);
             
             var __retVal_managed = PrivateCreateFromHandle(__retVal_native);
 
@@ -309,10 +309,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreWorldview? UnitedArabEmirates()
         {
             IntPtr errorInfoHandle_native;
-            var __cheTrace = InteropTrace.Log.BeginNativeCall("CoreRT_Worldview_unitedArabEmirates", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Worldview_unitedArabEmirates", IntPtr.Zero);
             
             IntPtr __retVal_native = CoreRT_Worldview_unitedArabEmirates(&errorInfoHandle_native);
-            InteropTrace.Log.EndNativeCall(__cheTrace, __retVal_native, errorInfoHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __retVal_native, errorInfoHandle_native);
             
             var __retVal_managed = PrivateCreateFromHandle(__retVal_native);
 
@@ -323,10 +323,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreWorldview? UnitedStatesOfAmerica()
         {
             IntPtr errorInfoHandle_native;
-            var __cheTrace = InteropTrace.Log.BeginNativeCall("CoreRT_Worldview_unitedStatesOfAmerica", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Worldview_unitedStatesOfAmerica", IntPtr.Zero);
             
             IntPtr __retVal_native = CoreRT_Worldview_unitedStatesOfAmerica(&errorInfoHandle_native);
-            InteropTrace.Log.EndNativeCall(__cheTrace, __retVal_native, errorInfoHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __retVal_native, errorInfoHandle_native);
             
             var __retVal_managed = PrivateCreateFromHandle(__retVal_native);
 
@@ -337,10 +337,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreWorldview? Vietnam()
         {
             IntPtr errorInfoHandle_native;
-            var __cheTrace = InteropTrace.Log.BeginNativeCall("CoreRT_Worldview_vietnam", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Worldview_vietnam", IntPtr.Zero);
             
             IntPtr __retVal_native = CoreRT_Worldview_vietnam(&errorInfoHandle_native);
-            InteropTrace.Log.EndNativeCall(__cheTrace, __retVal_native, errorInfoHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __retVal_native, errorInfoHandle_native);
             
             var __retVal_managed = PrivateCreateFromHandle(__retVal_native);
 

@@ -39,12 +39,12 @@ internal sealed partial class CoreByteArray : CoreWrapperBase {
     {
         // Destroy function
         // Start tracking lifetime for a destroy call
-        var callIndex = InteropTrace.Log.BeginNativeCall("CoreRT_ByteArray_destroy", Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ByteArray_destroy", Handle);
         // The trace opens before the native destroy and HandleDestroyed closes it after, so the
         // handle is logged as gone only once it is. Errors are left in errorInfoHandle for the
         // caller.
         CoreRT_ByteArray_destroy(this, errorInfoHandle);
-        InteropTrace.Log.HandleDestroyed(callIndex, Handle);
+        InteropTrace.Log.HandleDestroyed(callId, Handle);
     }
 
     protected override void DisposeCallbacks()

@@ -60,9 +60,9 @@ internal sealed partial class CoreClientReference : CoreWrapperBase {
         // counts allocated handles rather than native references created.
         Interlocked.Increment(ref s_clientReferenceHandleCount);
         IntPtr errorHandle;
-        var trackingIndex = InteropTrace.Log.BeginNativeCall("CoreRT_ClientReference_createFromHandle", IntPtr.Zero);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClientReference_createFromHandle", IntPtr.Zero);
         IntPtr resultHandle = Interop.CoreRT_ClientReference_createFromHandle(weak, &errorHandle);
-        InteropTrace.Log.EndNativeCall(trackingIndex, resultHandle, errorHandle);
+        InteropTrace.Log.EndNativeCall(callId, resultHandle, errorHandle);
         Interop.CheckError(errorHandle, true);
         return resultHandle;
     }
@@ -74,9 +74,9 @@ internal sealed partial class CoreClientReference : CoreWrapperBase {
         IntPtr weak = (IntPtr)GCHandle.Alloc(obj);
         Interlocked.Increment(ref s_clientReferenceHandleCount);
         IntPtr errorHandle;
-        var trackingIndex = InteropTrace.Log.BeginNativeCall("CoreRT_ClientReference_createFromHandle", IntPtr.Zero);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClientReference_createFromHandle", IntPtr.Zero);
         IntPtr resultHandle = Interop.CoreRT_ClientReference_createFromHandle(weak, &errorHandle);
-        InteropTrace.Log.EndNativeCall(trackingIndex, resultHandle, errorHandle);
+        InteropTrace.Log.EndNativeCall(callId, resultHandle, errorHandle);
         Interop.CheckError(errorHandle, true, (GCHandle)weak);
         return resultHandle;
     }
@@ -133,9 +133,9 @@ internal sealed partial class CoreClientReference : CoreWrapperBase {
     {
         // Destroy function
         // Start tracking lifetime for a destroy call
-        var callIndex = InteropTrace.Log.BeginNativeCall("CoreRT_ClientReference_destroy", Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClientReference_destroy", Handle);
         CoreRT_ClientReference_destroy(this, errorInfoHandle);
-        InteropTrace.Log.HandleDestroyed(callIndex, Handle);
+        InteropTrace.Log.HandleDestroyed(callId, Handle);
     }
 
     protected override void DisposeCallbacks()
@@ -171,9 +171,9 @@ internal sealed partial class CoreClientReference : CoreWrapperBase {
         {
             // Function getter for property
             IntPtr errorHandle;
-            var trackingIndex = InteropTrace.Log.BeginNativeCall("CoreRT_ClientReference_getData", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClientReference_getData", Handle);
             IntPtr ret = CoreRT_ClientReference_getData(this, &errorHandle);
-            InteropTrace.Log.EndNativeCall(trackingIndex, IntPtr.Zero, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             // Ensure that 'this' does not get GC'ed and the handle destroyed while in use by the runtime
             System.GC.KeepAlive(this);
             Interop.CheckError(errorHandle, true);
@@ -187,7 +187,7 @@ internal sealed partial class CoreClientReference : CoreWrapperBase {
     public static unsafe CoreClientReference? FromClientData(IntPtr clientData)
     {
         // Static function: done on one line to ensure source code coverage
-        IntPtr errorHandle; var trackingIndex = InteropTrace.Log.BeginNativeCall("CoreRT_ClientReference_fromClientData", IntPtr.Zero); var ret = CoreClientReference.PrivateCreateFromHandle(CoreRT_ClientReference_fromClientData(clientData, &errorHandle)); InteropTrace.Log.EndNativeCall(trackingIndex, ret != null ? (ret!).Handle : IntPtr.Zero , errorHandle);
+        IntPtr errorHandle; var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClientReference_fromClientData", IntPtr.Zero); var ret = CoreClientReference.PrivateCreateFromHandle(CoreRT_ClientReference_fromClientData(clientData, &errorHandle)); InteropTrace.Log.EndNativeCall(callId, ret != null ? (ret!).Handle : IntPtr.Zero , errorHandle);
         // A zero handle from native code gives null, and the trace then records IntPtr.Zero.
         Interop.CheckError(errorHandle, true);
         return ret;
@@ -200,7 +200,7 @@ internal sealed partial class CoreClientReference : CoreWrapperBase {
     public static unsafe CoreClientReference? FromUserData(IntPtr userData)
     {
         // Static function: done on one line to ensure source code coverage
-        IntPtr errorHandle; var trackingIndex = InteropTrace.Log.BeginNativeCall("CoreRT_ClientReference_fromUserData", IntPtr.Zero); var ret = CoreClientReference.PrivateCreateFromHandle(CoreRT_ClientReference_fromUserData(userData, &errorHandle)); InteropTrace.Log.EndNativeCall(trackingIndex, ret != null ? (ret!).Handle : IntPtr.Zero , errorHandle);
+        IntPtr errorHandle; var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClientReference_fromUserData", IntPtr.Zero); var ret = CoreClientReference.PrivateCreateFromHandle(CoreRT_ClientReference_fromUserData(userData, &errorHandle)); InteropTrace.Log.EndNativeCall(callId, ret != null ? (ret!).Handle : IntPtr.Zero , errorHandle);
         Interop.CheckError(errorHandle, true);
         return ret;
     }
@@ -232,7 +232,7 @@ internal sealed partial class CoreIterator : CoreWrapperBase {
     public unsafe CoreFeature? NextFeature()
     {
         // Function for method nextFeature: done on one line to ensure source code coverage
-        IntPtr errorHandle; var trackingIndex = InteropTrace.Log.BeginNativeCall("CoreRT_Iterator_next", Handle); var ret = CoreFeature.PrivateCreateFromHandle(CoreRT_Iterator_nextFeature(this, &errorHandle)); InteropTrace.Log.EndNativeCall(trackingIndex, ret != null ? (ret!).Handle : IntPtr.Zero , errorHandle);
+        IntPtr errorHandle; var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Iterator_next", Handle); var ret = CoreFeature.PrivateCreateFromHandle(CoreRT_Iterator_nextFeature(this, &errorHandle)); InteropTrace.Log.EndNativeCall(callId, ret != null ? (ret!).Handle : IntPtr.Zero , errorHandle);
         // Ensure that 'this' does not get GC'ed and the handle destroyed while in use by the runtime
         System.GC.KeepAlive(this);
         Interop.CheckError(errorHandle, true);
@@ -242,7 +242,7 @@ internal sealed partial class CoreIterator : CoreWrapperBase {
     public unsafe CoreDynamicEntity? NextDynamicEntity()
     {
         // Function for method nextDynamicEntity: done on one line to ensure source code coverage
-        IntPtr errorHandle; var trackingIndex = InteropTrace.Log.BeginNativeCall("CoreRT_Iterator_next", Handle); var ret = CoreDynamicEntity.PrivateCreateFromHandle(CoreRT_Iterator_nextDynamicEntity(this, &errorHandle)); InteropTrace.Log.EndNativeCall(trackingIndex, ret != null ? (ret!).Handle : IntPtr.Zero , errorHandle);
+        IntPtr errorHandle; var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Iterator_next", Handle); var ret = CoreDynamicEntity.PrivateCreateFromHandle(CoreRT_Iterator_nextDynamicEntity(this, &errorHandle)); InteropTrace.Log.EndNativeCall(callId, ret != null ? (ret!).Handle : IntPtr.Zero , errorHandle);
         // Ensure that 'this' does not get GC'ed and the handle destroyed while in use by the runtime
         System.GC.KeepAlive(this);
         Interop.CheckError(errorHandle, true);
@@ -257,9 +257,9 @@ internal sealed partial class CoreIterator : CoreWrapperBase {
     {
         // Destroy function
         // Start tracking lifetime for a destroy call
-        var callIndex = InteropTrace.Log.BeginNativeCall("CoreRT_Iterator_destroy", Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Iterator_destroy", Handle);
         CoreRT_Iterator_destroy(this, errorInfoHandle);
-        InteropTrace.Log.HandleDestroyed(callIndex, Handle);
+        InteropTrace.Log.HandleDestroyed(callId, Handle);
     }
 
     protected override void DisposeCallbacks()
@@ -287,7 +287,7 @@ internal sealed partial class CoreIterator : CoreWrapperBase {
     public unsafe bool HasNext()
     {
         // Function for method hasNext: done on one line to ensure source code coverage
-        IntPtr errorHandle; var trackingIndex = InteropTrace.Log.BeginNativeCall("CoreRT_Iterator_hasNext", Handle); var ret = CoreRT_Iterator_hasNext(this, &errorHandle) != 0; InteropTrace.Log.EndNativeCall(trackingIndex, IntPtr.Zero, errorHandle);
+        IntPtr errorHandle; var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Iterator_hasNext", Handle); var ret = CoreRT_Iterator_hasNext(this, &errorHandle) != 0; InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
         // Ensure that 'this' does not get GC'ed and the handle destroyed while in use by the runtime
         System.GC.KeepAlive(this);
         Interop.CheckError(errorHandle, true);
@@ -297,7 +297,7 @@ internal sealed partial class CoreIterator : CoreWrapperBase {
     public unsafe CoreElement? Next()
     {
         // Function for method next: done on one line to ensure source code coverage
-        IntPtr errorHandle; var trackingIndex = InteropTrace.Log.BeginNativeCall("CoreRT_Iterator_next", Handle); var ret = CoreElement.PrivateCreateFromHandle(CoreRT_Iterator_next(this, &errorHandle)); InteropTrace.Log.EndNativeCall(trackingIndex, ret != null ? (ret!).Handle : IntPtr.Zero , errorHandle);
+        IntPtr errorHandle; var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Iterator_next", Handle); var ret = CoreElement.PrivateCreateFromHandle(CoreRT_Iterator_next(this, &errorHandle)); InteropTrace.Log.EndNativeCall(callId, ret != null ? (ret!).Handle : IntPtr.Zero , errorHandle);
         // Ensure that 'this' does not get GC'ed and the handle destroyed while in use by the runtime
         System.GC.KeepAlive(this);
         Interop.CheckError(errorHandle, true);
@@ -310,9 +310,9 @@ internal sealed partial class CoreIterator : CoreWrapperBase {
     public unsafe void Reset()
     {
         IntPtr errorHandle;
-        var trackingIndex = InteropTrace.Log.BeginNativeCall("CoreRT_Iterator_reset", Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Iterator_reset", Handle);
         CoreRT_Iterator_reset(this, &errorHandle);
-        InteropTrace.Log.EndNativeCall(trackingIndex, IntPtr.Zero, errorHandle);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
         // Ensure that 'this' does not get GC'ed and the handle destroyed while in use by the runtime
         System.GC.KeepAlive(this);
         Interop.CheckError(errorHandle, true);
@@ -354,9 +354,9 @@ internal sealed partial class CoreString : CoreWrapperBase {
     {
         // Destroy function
         // Start tracking lifetime for a destroy call
-        var callIndex = InteropTrace.Log.BeginNativeCall("CoreRT_String_destroy", Handle);
+        var callId = InteropTrace.Log.BeginNativeCall("CoreRT_String_destroy", Handle);
         CoreRT_String_destroy(this, errorInfoHandle);
-        InteropTrace.Log.HandleDestroyed(callIndex, Handle);
+        InteropTrace.Log.HandleDestroyed(callId, Handle);
     }
 
     protected override void DisposeCallbacks()
@@ -386,9 +386,9 @@ internal sealed partial class CoreString : CoreWrapperBase {
         {
             // Function getter for property
             IntPtr errorHandle;
-            var trackingIndex = InteropTrace.Log.BeginNativeCall("CoreRT_String_getSize", Handle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_String_getSize", Handle);
             long ret = CoreRT_String_getSize(this, &errorHandle);
-            InteropTrace.Log.EndNativeCall(trackingIndex, IntPtr.Zero, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             // Ensure that 'this' does not get GC'ed and the handle destroyed while in use by the runtime
             System.GC.KeepAlive(this);
             Interop.CheckError(errorHandle, true);
@@ -402,7 +402,7 @@ internal sealed partial class CoreString : CoreWrapperBase {
     public unsafe byte[] GetByteArray()
     {
         // Function for method getByteArray: done on one line to ensure source code coverage
-        IntPtr errorHandle; var trackingIndex = InteropTrace.Log.BeginNativeCall("CoreRT_String_getByteArray", Handle); var ret = Interop.ConvertByteArray(CoreRT_String_getByteArray(this, &errorHandle)); InteropTrace.Log.EndNativeCall(trackingIndex, IntPtr.Zero, errorHandle);
+        IntPtr errorHandle; var callId = InteropTrace.Log.BeginNativeCall("CoreRT_String_getByteArray", Handle); var ret = Interop.ConvertByteArray(CoreRT_String_getByteArray(this, &errorHandle)); InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
         // Ensure that 'this' does not get GC'ed and the handle destroyed while in use by the runtime
         System.GC.KeepAlive(this);
         // ConvertByteArray has already run on the returned struct before the error is checked

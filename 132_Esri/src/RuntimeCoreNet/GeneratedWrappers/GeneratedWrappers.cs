@@ -86,9 +86,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             global::System.IntPtr result;
             global::System.IntPtr outOutError;
             // The trace passes a zero handle because no native object exists yet for this wrapper.
-            long nativeLogId = InteropTrace.Log.BeginNativeCall("CoreRT_TableQuerySublayerSource_createWithIdQueryAndObjectIdFieldNames", global::System.IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TableQuerySublayerSource_createWithIdQueryAndObjectIdFieldNames", global::System.IntPtr.Zero);
             result = NativeCreateWithIdQueryAndObjectIdFieldNames(Interop.PassStringToCore(workspaceId), Interop.PassStringToCore(sqlQuery), (System.IntPtr)objectIdFieldNames, &outOutError);
-            InteropTrace.Log.EndNativeCall(nativeLogId, result, outOutError);
+            InteropTrace.Log.EndNativeCall(callId, result, outOutError);
             // The array is passed only as a raw handle, so nothing else keeps it reachable during
             // the call. Without this its finalizer could release the native array while the create
             // call still reads it.
@@ -111,11 +111,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get 
             {
                 global::System.IntPtr outOutError;
-                long nativeLogId = InteropTrace.Log.BeginNativeCall("CoreRT_TableQuerySublayerSource_getSQLQuery", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TableQuerySublayerSource_getSQLQuery", Handle);
                 // The returned interop string is converted to a managed String before tracing ends
                 // and before the error check.
                 String result = Interop.ConvertString(CoreRT_TableQuerySublayerSource_getSQLQuery((IntPtr)this, &outOutError));
-                InteropTrace.Log.EndNativeCall(nativeLogId, global::System.IntPtr.Zero, outOutError);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, outOutError);
                 // After the cast to IntPtr nothing else refers to this wrapper. Without this line
                 // the GC could finalize it and release the native object in the middle of the
                 // call.
@@ -131,9 +131,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get 
             {
                 global::System.IntPtr outOutError;
-                long nativeLogId = InteropTrace.Log.BeginNativeCall("CoreRT_TableQuerySublayerSource_getFields", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TableQuerySublayerSource_getFields", Handle);
                 global::System.IntPtr intPtrval = CoreRT_TableQuerySublayerSource_getFields((IntPtr)this, &outOutError);
-                InteropTrace.Log.EndNativeCall(nativeLogId, intPtrval, outOutError);
+                InteropTrace.Log.EndNativeCall(callId, intPtrval, outOutError);
                 // The returned handle is wrapped before the error check. A zero handle becomes
                 // null rather than a wrapper.
                 CoreVector? listval = CoreVector.PrivateCreateFromHandle(intPtrval);
@@ -144,11 +144,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 global::System.IntPtr outOutError;
-                long nativeLogId = InteropTrace.Log.BeginNativeCall("CoreRT_TableQuerySublayerSource_setFields", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TableQuerySublayerSource_setFields", Handle);
                 // The value is sent only as its raw handle, so its own lifetime is not tied to the
                 // call.
                 CoreRT_TableQuerySublayerSource_setFields((IntPtr)this, (IntPtr)value, &outOutError);
-                InteropTrace.Log.EndNativeCall(nativeLogId, global::System.IntPtr.Zero, outOutError);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, outOutError);
                 global::System.GC.KeepAlive(this);
                 // Keeps the assigned vector reachable until the native setter has returned, so its
                 // finalizer cannot release it mid-call.
@@ -161,11 +161,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get 
             {
                 global::System.IntPtr outOutError;
-                long nativeLogId = InteropTrace.Log.BeginNativeCall("CoreRT_TableQuerySublayerSource_getGeometryType", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TableQuerySublayerSource_getGeometryType", Handle);
                 // The enum comes back by value, so the only native resource involved is this
                 // wrapper's handle.
                 CoreGeometryType result = CoreRT_TableQuerySublayerSource_getGeometryType((IntPtr)this, &outOutError);
-                InteropTrace.Log.EndNativeCall(nativeLogId, global::System.IntPtr.Zero, outOutError);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, outOutError);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(outOutError);
                 return result;
@@ -173,9 +173,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 global::System.IntPtr outOutError;
-                long nativeLogId = InteropTrace.Log.BeginNativeCall("CoreRT_TableQuerySublayerSource_setGeometryType", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TableQuerySublayerSource_setGeometryType", Handle);
                 CoreRT_TableQuerySublayerSource_setGeometryType((IntPtr)this, value, &outOutError);
-                InteropTrace.Log.EndNativeCall(nativeLogId, global::System.IntPtr.Zero, outOutError);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, outOutError);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(outOutError);
             }
@@ -185,9 +185,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get 
             {
                 global::System.IntPtr outOutError;
-                long nativeLogId = InteropTrace.Log.BeginNativeCall("CoreRT_TableQuerySublayerSource_getObjectIdFieldNames", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TableQuerySublayerSource_getObjectIdFieldNames", Handle);
                 global::System.IntPtr intPtrval = CoreRT_TableQuerySublayerSource_getObjectIdFieldNames((IntPtr)this, &outOutError);
-                InteropTrace.Log.EndNativeCall(nativeLogId, intPtrval, outOutError);
+                InteropTrace.Log.EndNativeCall(callId, intPtrval, outOutError);
                 // A zero handle from the native getter comes back as null.
                 CoreArray? listval = CoreArray.PrivateCreateFromHandle(intPtrval);
                 global::System.GC.KeepAlive(this);
@@ -200,9 +200,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get 
             {
                 global::System.IntPtr outOutError;
-                long nativeLogId = InteropTrace.Log.BeginNativeCall("CoreRT_TableQuerySublayerSource_getSpatialReference", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TableQuerySublayerSource_getSpatialReference", Handle);
                 global::System.IntPtr intPtrval = CoreRT_TableQuerySublayerSource_getSpatialReference((IntPtr)this, &outOutError);
-                InteropTrace.Log.EndNativeCall(nativeLogId, intPtrval, outOutError);
+                InteropTrace.Log.EndNativeCall(callId, intPtrval, outOutError);
                 // A zero handle from the native getter comes back as null.
                 CoreSpatialReference? listval = CoreSpatialReference.PrivateCreateFromHandle(intPtrval);
                 global::System.GC.KeepAlive(this);
@@ -212,9 +212,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 global::System.IntPtr outOutError;
-                long nativeLogId = InteropTrace.Log.BeginNativeCall("CoreRT_TableQuerySublayerSource_setSpatialReference", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TableQuerySublayerSource_setSpatialReference", Handle);
                 CoreRT_TableQuerySublayerSource_setSpatialReference((IntPtr)this, (IntPtr)value, &outOutError);
-                InteropTrace.Log.EndNativeCall(nativeLogId, global::System.IntPtr.Zero, outOutError);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, outOutError);
                 global::System.GC.KeepAlive(this);
                 // Keeps the assigned spatial reference reachable until the native setter has
                 // returned.
@@ -227,9 +227,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get 
             {
                 global::System.IntPtr outOutError;
-                long nativeLogId = InteropTrace.Log.BeginNativeCall("CoreRT_TableQuerySublayerSource_getWorkspaceId", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TableQuerySublayerSource_getWorkspaceId", Handle);
                 String result = Interop.ConvertString(CoreRT_TableQuerySublayerSource_getWorkspaceId((IntPtr)this, &outOutError));
-                InteropTrace.Log.EndNativeCall(nativeLogId, global::System.IntPtr.Zero, outOutError);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, outOutError);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(outOutError);
                 return result;
@@ -291,9 +291,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             global::System.IntPtr result;
             global::System.IntPtr outOutError;
-            long nativeLogId = InteropTrace.Log.BeginNativeCall("CoreRT_TableSublayerSource_createWithIdAndName", global::System.IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TableSublayerSource_createWithIdAndName", global::System.IntPtr.Zero);
             result = NativeCreateWithIdAndName(Interop.PassStringToCore(workspaceId), Interop.PassStringToCore(dataSourceName), &outOutError);
-            InteropTrace.Log.EndNativeCall(nativeLogId, result, outOutError);
+            InteropTrace.Log.EndNativeCall(callId, result, outOutError);
             // The handle is attached before the error test so that Dispose can release it on
             // failure.
             SetHandle(result);
@@ -308,9 +308,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get 
             {
                 global::System.IntPtr outOutError;
-                long nativeLogId = InteropTrace.Log.BeginNativeCall("CoreRT_TableSublayerSource_getDataSourceName", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TableSublayerSource_getDataSourceName", Handle);
                 String result = Interop.ConvertString(CoreRT_TableSublayerSource_getDataSourceName((IntPtr)this, &outOutError));
-                InteropTrace.Log.EndNativeCall(nativeLogId, global::System.IntPtr.Zero, outOutError);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, outOutError);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(outOutError);
                 return result;
@@ -321,9 +321,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get 
             {
                 global::System.IntPtr outOutError;
-                long nativeLogId = InteropTrace.Log.BeginNativeCall("CoreRT_TableSublayerSource_getFields", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TableSublayerSource_getFields", Handle);
                 global::System.IntPtr intPtrval = CoreRT_TableSublayerSource_getFields((IntPtr)this, &outOutError);
-                InteropTrace.Log.EndNativeCall(nativeLogId, intPtrval, outOutError);
+                InteropTrace.Log.EndNativeCall(callId, intPtrval, outOutError);
                 CoreVector? listval = CoreVector.PrivateCreateFromHandle(intPtrval);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(outOutError);
@@ -332,9 +332,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 global::System.IntPtr outOutError;
-                long nativeLogId = InteropTrace.Log.BeginNativeCall("CoreRT_TableSublayerSource_setFields", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TableSublayerSource_setFields", Handle);
                 CoreRT_TableSublayerSource_setFields((IntPtr)this, (IntPtr)value, &outOutError);
-                InteropTrace.Log.EndNativeCall(nativeLogId, global::System.IntPtr.Zero, outOutError);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, outOutError);
                 global::System.GC.KeepAlive(this);
                 global::System.GC.KeepAlive(value);
                 Interop.CheckError(outOutError);
@@ -347,9 +347,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 global::System.IntPtr outOutError;
-                long nativeLogId = InteropTrace.Log.BeginNativeCall("CoreRT_TableSublayerSource_getGeodatabaseVersion", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TableSublayerSource_getGeodatabaseVersion", Handle);
                 String result = Interop.ConvertString(CoreRT_TableSublayerSource_getGeodatabaseVersion((IntPtr)this, &outOutError));
-                InteropTrace.Log.EndNativeCall(nativeLogId, global::System.IntPtr.Zero, outOutError);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, outOutError);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(outOutError);
                 return result;
@@ -357,11 +357,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 global::System.IntPtr outOutError;
-                long nativeLogId = InteropTrace.Log.BeginNativeCall("CoreRT_TableSublayerSource_setGeodatabaseVersion", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TableSublayerSource_setGeodatabaseVersion", Handle);
                 // The string is marshalled by Interop.PassStringToCore for the duration of the
                 // call. No managed object besides this wrapper has to be kept alive.
                 NativeSetGeodatabaseVersion((IntPtr)this, Interop.PassStringToCore(value), &outOutError);
-                InteropTrace.Log.EndNativeCall(nativeLogId, global::System.IntPtr.Zero, outOutError);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, outOutError);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(outOutError);
             }
@@ -371,9 +371,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get 
             {
                 global::System.IntPtr outOutError;
-                long nativeLogId = InteropTrace.Log.BeginNativeCall("CoreRT_TableSublayerSource_getWorkspaceId", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TableSublayerSource_getWorkspaceId", Handle);
                 String result = Interop.ConvertString(CoreRT_TableSublayerSource_getWorkspaceId((IntPtr)this, &outOutError));
-                InteropTrace.Log.EndNativeCall(nativeLogId, global::System.IntPtr.Zero, outOutError);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, outOutError);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(outOutError);
                 return result;
@@ -419,9 +419,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get 
             {
                 global::System.IntPtr outOutError;
-                long nativeLogId = InteropTrace.Log.BeginNativeCall("CoreRT_TextAreaFormInput_getMaxLength", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TextAreaFormInput_getMaxLength", Handle);
                 uint result = CoreRT_TextAreaFormInput_getMaxLength((IntPtr)this, &outOutError);
-                InteropTrace.Log.EndNativeCall(nativeLogId, global::System.IntPtr.Zero, outOutError);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, outOutError);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(outOutError);
                 return result;
@@ -435,9 +435,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get 
             {
                 global::System.IntPtr outOutError;
-                long nativeLogId = InteropTrace.Log.BeginNativeCall("CoreRT_TextAreaFormInput_getMinLength", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TextAreaFormInput_getMinLength", Handle);
                 uint result = CoreRT_TextAreaFormInput_getMinLength((IntPtr)this, &outOutError);
-                InteropTrace.Log.EndNativeCall(nativeLogId, global::System.IntPtr.Zero, outOutError);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, outOutError);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(outOutError);
                 return result;
@@ -483,9 +483,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get 
             {
                 global::System.IntPtr outOutError;
-                long nativeLogId = InteropTrace.Log.BeginNativeCall("CoreRT_TextBoxFormInput_getMaxLength", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TextBoxFormInput_getMaxLength", Handle);
                 uint result = CoreRT_TextBoxFormInput_getMaxLength((IntPtr)this, &outOutError);
-                InteropTrace.Log.EndNativeCall(nativeLogId, global::System.IntPtr.Zero, outOutError);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, outOutError);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(outOutError);
                 return result;
@@ -496,9 +496,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get 
             {
                 global::System.IntPtr outOutError;
-                long nativeLogId = InteropTrace.Log.BeginNativeCall("CoreRT_TextBoxFormInput_getMinLength", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TextBoxFormInput_getMinLength", Handle);
                 uint result = CoreRT_TextBoxFormInput_getMinLength((IntPtr)this, &outOutError);
-                InteropTrace.Log.EndNativeCall(nativeLogId, global::System.IntPtr.Zero, outOutError);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, outOutError);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(outOutError);
                 return result;
@@ -582,9 +582,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get 
             {
                 global::System.IntPtr outOutError;
-                long nativeLogId = InteropTrace.Log.BeginNativeCall("CoreRT_TextFormElement_getFormat", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TextFormElement_getFormat", Handle);
                 CoreFormTextFormat result = CoreRT_TextFormElement_getFormat((IntPtr)this, &outOutError);
-                InteropTrace.Log.EndNativeCall(nativeLogId, global::System.IntPtr.Zero, outOutError);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, outOutError);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(outOutError);
                 return result;
@@ -595,11 +595,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get 
             {
                 global::System.IntPtr outOutError;
-                long nativeLogId = InteropTrace.Log.BeginNativeCall("CoreRT_TextFormElement_getText", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TextFormElement_getText", Handle);
                 // The interop string is converted before tracing ends, so the managed copy exists
                 // before any error is reported.
                 String result = Interop.ConvertString(CoreRT_TextFormElement_getText((IntPtr)this, &outOutError));
-                InteropTrace.Log.EndNativeCall(nativeLogId, global::System.IntPtr.Zero, outOutError);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, outOutError);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(outOutError);
                 return result;
@@ -624,7 +624,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             String text_converted = Interop.ConvertString(text);
             // When no wrapper is alive the trace is given a zero handle instead of dereferencing
             // null.
-            long nativeLogId = InteropTrace.Log.BeginCallback("TextFormElement_textChanged", target is not null ? target.Handle : global::System.IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginCallback("TextFormElement_textChanged", target is not null ? target.Handle : global::System.IntPtr.Zero);
             ICoreCallback_TextFormElement_TextChanged? callback;
             // The event is delivered only when all three hold: the wrapper is alive, a listener
             // was registered, and that listener has not been collected.
@@ -635,7 +635,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // Keeps the wrapper reachable until the listener has returned, so it cannot be
             // finalized while its own event is being handled.
             global::System.GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(nativeLogId);
+            InteropTrace.Log.EndCallback(callId);
         }
     
         /// <summary>
@@ -658,9 +658,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_TextFormElement_setTextChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TextFormElement_setTextChangedCallback", Handle);
             CoreRT_TextFormElement_setTextChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -704,9 +704,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             global::System.IntPtr result;
             global::System.IntPtr outOutError;
-            long nativeLogId = InteropTrace.Log.BeginNativeCall("CoreRT_TextPopupElement_createWithText", global::System.IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TextPopupElement_createWithText", global::System.IntPtr.Zero);
             result = NativeCreateWithText(Interop.PassStringToCore(text), &outOutError);
-            InteropTrace.Log.EndNativeCall(nativeLogId, result, outOutError);
+            InteropTrace.Log.EndNativeCall(callId, result, outOutError);
             // The handle is attached before the error test so that Dispose releases it if creation
             // reported an error.
             SetHandle(result);
@@ -723,9 +723,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get 
             {
                 global::System.IntPtr outOutError;
-                long nativeLogId = InteropTrace.Log.BeginNativeCall("CoreRT_TextPopupElement_getText", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TextPopupElement_getText", Handle);
                 String result = Interop.ConvertString(CoreRT_TextPopupElement_getText((IntPtr)this, &outOutError));
-                InteropTrace.Log.EndNativeCall(nativeLogId, global::System.IntPtr.Zero, outOutError);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, outOutError);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(outOutError);
                 return result;
@@ -733,11 +733,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 global::System.IntPtr outOutError;
-                long nativeLogId = InteropTrace.Log.BeginNativeCall("CoreRT_TextPopupElement_setText", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TextPopupElement_setText", Handle);
                 // The new text is marshalled for the duration of the call. Only this wrapper's
                 // handle has to stay alive.
                 NativeSetText((IntPtr)this, Interop.PassStringToCore(value), &outOutError);
-                InteropTrace.Log.EndNativeCall(nativeLogId, global::System.IntPtr.Zero, outOutError);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, outOutError);
                 global::System.GC.KeepAlive(this);
                 Interop.CheckError(outOutError);
             }

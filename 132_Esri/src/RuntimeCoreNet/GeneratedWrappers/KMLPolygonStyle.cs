@@ -42,9 +42,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr __errorNative;
             // No handle exists yet, so the call is traced against zero. The returned id ties
             // EndNativeCall to this call.
-            long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLPolygonStyle_createWithFillColor", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLPolygonStyle_createWithFillColor", IntPtr.Zero);
             var tempHandle = CoreRT_KMLPolygonStyle_createWithFillColor((IntPtr)fillColor /* IntPtr */, &__errorNative);
-            InteropTrace.Log.EndNativeCall(nativeCallId, tempHandle, __errorNative);
+            InteropTrace.Log.EndNativeCall(callId, tempHandle, __errorNative);
             // Keeps fillColor reachable until native code has read its handle, so its finalizer
             // cannot release the color during the call.
             GC.KeepAlive(fillColor);
@@ -69,10 +69,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // Marshal input parameters to unmanaged data types.
 
                 IntPtr __errorNative;
-                long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLPolygonStyle_getIsFilled", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLPolygonStyle_getIsFilled", Handle);
                 // The native getter returns an sbyte, and any nonzero value counts as true.
                 var tempBool = CoreRT_KMLPolygonStyle_getIsFilled((IntPtr)this, &__errorNative);
-                InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, __errorNative);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorNative);
 
                 var __retVal = (tempBool != 0) ? true : false;
 
@@ -93,9 +93,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // Marshal input parameters to unmanaged data types.
                 var __tempBool = value ? (sbyte)1 : (sbyte)0;
                 IntPtr __errorNative;
-                long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLPolygonStyle_setIsFilled", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLPolygonStyle_setIsFilled", Handle);
                 CoreRT_KMLPolygonStyle_setIsFilled((IntPtr)this, __tempBool /* bool */, &__errorNative);
-                InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, __errorNative);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorNative);
 
 
                 GC.KeepAlive(this);
@@ -114,9 +114,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // Marshal input parameters to unmanaged data types.
 
                 IntPtr __errorNative;
-                long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLPolygonStyle_getIsOutlined", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLPolygonStyle_getIsOutlined", Handle);
                 var tempBool = CoreRT_KMLPolygonStyle_getIsOutlined((IntPtr)this, &__errorNative);
-                InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, __errorNative);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorNative);
 
                 var __retVal = (tempBool != 0) ? true : false;
 
@@ -132,9 +132,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // Marshal input parameters to unmanaged data types.
                 var __tempBool = value ? (sbyte)1 : (sbyte)0;
                 IntPtr __errorNative;
-                long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLPolygonStyle_setIsOutlined", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLPolygonStyle_setIsOutlined", Handle);
                 CoreRT_KMLPolygonStyle_setIsOutlined((IntPtr)this, __tempBool /* bool */, &__errorNative);
-                InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, __errorNative);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorNative);
 
 
                 GC.KeepAlive(this);

@@ -13,11 +13,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLScale_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLScale_destroy", Handle);
             CoreRT_KMLScale_destroy((IntPtr)this, errorInfoHandle);
             // Only the handle value is traced, because the native object has already been
             // destroyed at this point.
-            InteropTrace.Log.HandleDestroyed(nativeCallId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -55,9 +55,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr __errorNative;
             // The three factors are plain doubles passed by value, so they need no KeepAlive. Any
             // limits on them are enforced natively and come back through __errorNative.
-            long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLScale_create", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLScale_create", IntPtr.Zero);
             var tempHandle = CoreRT_KMLScale_create(scaleX, scaleY, scaleZ, &__errorNative);
-            InteropTrace.Log.EndNativeCall(nativeCallId, tempHandle, __errorNative);
+            InteropTrace.Log.EndNativeCall(callId, tempHandle, __errorNative);
             // The handle is set even when creation failed, so that Dispose below can release it.
             SetHandle(tempHandle);
 
@@ -78,11 +78,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // Marshal input parameters to unmanaged data types.
 
                 IntPtr __errorNative;
-                long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLScale_getScaleX", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLScale_getScaleX", Handle);
                 // The double comes back directly and needs no conversion, unlike the
                 // sbyte-returning calls.
                 var __retVal = CoreRT_KMLScale_getScaleX((IntPtr)this, &__errorNative);
-                InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, __errorNative);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorNative);
 
 
                 // Keeps this wrapper alive until the native read has finished with its handle.
@@ -103,9 +103,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // Marshal input parameters to unmanaged data types.
 
                 IntPtr __errorNative;
-                long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLScale_getScaleY", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLScale_getScaleY", Handle);
                 var __retVal = CoreRT_KMLScale_getScaleY((IntPtr)this, &__errorNative);
-                InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, __errorNative);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorNative);
 
 
                 GC.KeepAlive(this);
@@ -125,9 +125,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // Marshal input parameters to unmanaged data types.
 
                 IntPtr __errorNative;
-                long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLScale_getScaleZ", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLScale_getScaleZ", Handle);
                 var __retVal = CoreRT_KMLScale_getScaleZ((IntPtr)this, &__errorNative);
-                InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, __errorNative);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorNative);
 
 
                 GC.KeepAlive(this);
@@ -146,9 +146,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr __errorNative;
             // The hash is computed natively. Two wrappers over equal scales are still distinct
             // managed objects, so compare them with IsEqual and not with reference equality.
-            long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLScale_hash", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLScale_hash", Handle);
             var __retVal = CoreRT_KMLScale_hash((IntPtr)this, &__errorNative);
-            InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, __errorNative);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorNative);
 
 
             GC.KeepAlive(this);
@@ -164,11 +164,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // Marshal input parameters to unmanaged data types.
 
             IntPtr __errorNative;
-            long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLScale_isEqual", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLScale_isEqual", Handle);
             // Equality is decided natively from the two handles; ScaleX, ScaleY and ScaleZ are not
             // compared here.
             var tempBool = CoreRT_KMLScale_isEqual((IntPtr)this, (IntPtr)other /* KMLScale */, (IntPtr*)&__errorNative);
-            InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, __errorNative);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorNative);
 
             // Any nonzero sbyte from native code means equal.
             var __retVal = (tempBool != 0) ? true : false;

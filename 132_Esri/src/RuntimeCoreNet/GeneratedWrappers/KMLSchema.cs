@@ -13,9 +13,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLSchema_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLSchema_destroy", Handle);
             CoreRT_KMLSchema_destroy((IntPtr)this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(nativeCallId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         protected override void DisposeCallbacks()
@@ -47,11 +47,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             // Marshal input parameters to unmanaged data types.
             IntPtr __errorNative;
-            long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLSchema_create", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLSchema_create", IntPtr.Zero);
             // name and schemaId go through PassStringToCore, which produces the byte pointers that
             // the create import expects.
             var tempHandle = CoreRT_KMLSchema_create((IntPtr)fields /* IntPtr */, Interop.PassStringToCore(name) /* string */, Interop.PassStringToCore(schemaId) /* string */, &__errorNative);
-            InteropTrace.Log.EndNativeCall(nativeCallId, tempHandle, __errorNative);
+            InteropTrace.Log.EndNativeCall(callId, tempHandle, __errorNative);
             // Only fields carries a native handle that must stay alive across the call, since the
             // strings were converted before it.
             GC.KeepAlive(fields);
@@ -75,11 +75,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // Marshal input parameters to unmanaged data types.
 
                 IntPtr __errorNative;
-                long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLSchema_getFields", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLSchema_getFields", Handle);
                 // Every read calls native code and wraps the returned handle. Nothing is cached
                 // here, so each read of Fields costs a native call.
                 var tempHandle = CoreRT_KMLSchema_getFields((IntPtr)this, &__errorNative);
-                InteropTrace.Log.EndNativeCall(nativeCallId, tempHandle, __errorNative);
+                InteropTrace.Log.EndNativeCall(callId, tempHandle, __errorNative);
 
                 CoreArray __retVal = CoreArray.PrivateCreateFromHandle(tempHandle);
 
@@ -101,9 +101,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // Marshal input parameters to unmanaged data types.
 
                 IntPtr __errorNative;
-                long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLSchema_getName", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLSchema_getName", Handle);
                 var tempRetVal = CoreRT_KMLSchema_getName((IntPtr)this, &__errorNative); // string
-                InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, __errorNative);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorNative);
                 var __retVal = Interop.ConvertString(tempRetVal); // string
 
 
@@ -123,9 +123,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // Marshal input parameters to unmanaged data types.
 
                 IntPtr __errorNative;
-                long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLSchema_getSchemaId", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLSchema_getSchemaId", Handle);
                 var tempRetVal = CoreRT_KMLSchema_getSchemaId((IntPtr)this, &__errorNative); // string
-                InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, __errorNative);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorNative);
                 var __retVal = Interop.ConvertString(tempRetVal); // string
 
 
@@ -143,11 +143,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // Marshal input parameters to unmanaged data types.
 
             IntPtr __errorNative;
-            long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLSchema_getField", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLSchema_getField", Handle);
             // The lookup by name happens in native code, and this method does no matching of its
             // own.
             var tempHandle = CoreRT_KMLSchema_getField((IntPtr)this, Interop.PassStringToCore(name) /* string */, &__errorNative);
-            InteropTrace.Log.EndNativeCall(nativeCallId, tempHandle, __errorNative);
+            InteropTrace.Log.EndNativeCall(callId, tempHandle, __errorNative);
 
             CoreKMLSimpleField __retVal = CoreKMLSimpleField.PrivateCreateFromHandle(tempHandle);
 

@@ -40,9 +40,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLSchemaData_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLSchemaData_destroy", Handle);
             CoreRT_KMLSchemaData_destroy((IntPtr)this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(nativeCallId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -78,11 +78,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             // Marshal input parameters to unmanaged data types.
             IntPtr __errorNative;
-            long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLSchemaData_create", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLSchemaData_create", IntPtr.Zero);
             // Both inputs are passed by handle, and the new object is built from them in native
             // code.
             var tempHandle = CoreRT_KMLSchemaData_create((IntPtr)attributes /* IntPtr */, (IntPtr)schema /* IntPtr */, &__errorNative);
-            InteropTrace.Log.EndNativeCall(nativeCallId, tempHandle, __errorNative);
+            InteropTrace.Log.EndNativeCall(callId, tempHandle, __errorNative);
             // Keeps attributes and schema reachable until native code has read both handles.
             GC.KeepAlive(attributes);
             GC.KeepAlive(schema);
@@ -105,11 +105,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // Marshal input parameters to unmanaged data types.
 
                 IntPtr __errorNative;
-                long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLSchemaData_getAttributes", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLSchemaData_getAttributes", Handle);
                 // Each read fetches the dictionary from native code, and nothing is cached in this
                 // wrapper.
                 var tempHandle = CoreRT_KMLSchemaData_getAttributes((IntPtr)this, &__errorNative);
-                InteropTrace.Log.EndNativeCall(nativeCallId, tempHandle, __errorNative);
+                InteropTrace.Log.EndNativeCall(callId, tempHandle, __errorNative);
 
                 CoreDictionary __retVal = CoreDictionary.PrivateCreateFromHandle(tempHandle);
 
@@ -131,9 +131,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // Marshal input parameters to unmanaged data types.
 
                 IntPtr __errorNative;
-                long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLSchemaData_getSchema", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLSchemaData_getSchema", Handle);
                 var tempHandle = CoreRT_KMLSchemaData_getSchema((IntPtr)this, &__errorNative);
-                InteropTrace.Log.EndNativeCall(nativeCallId, tempHandle, __errorNative);
+                InteropTrace.Log.EndNativeCall(callId, tempHandle, __errorNative);
 
                 // This is null when native code returns a zero handle, because
                 // CoreKMLSchema.PrivateCreateFromHandle maps zero to null.
@@ -154,10 +154,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             // Marshal input parameters to unmanaged data types.
             IntPtr __errorNative;
-            long nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLSchemaData_setAttributeValue", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLSchemaData_setAttributeValue", Handle);
             // The name is converted by PassStringToCore, and the value is passed by its handle.
             CoreRT_KMLSchemaData_setAttributeValue((IntPtr)this, Interop.PassStringToCore(attributeName) /* string */, (IntPtr)attributeValue /* IntPtr */, &__errorNative);
-            InteropTrace.Log.EndNativeCall(nativeCallId, IntPtr.Zero, __errorNative);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorNative);
 
 
             GC.KeepAlive(this);

@@ -42,9 +42,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            long __id = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkState_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkState_destroy", Handle);
             CoreRT_UtilityNetworkState_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(__id, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         protected override void DisposeCallbacks()
@@ -78,10 +78,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __error;
-                long __id = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkState_getHasDirtyAreas", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkState_getHasDirtyAreas", Handle);
                 // Native booleans arrive as a signed byte, and any non-zero value reads as true.
                 bool __result0 = CoreRT_UtilityNetworkState_getHasDirtyAreas(this, &__error) != 0;
-                InteropTrace.Log.EndNativeCall(__id, IntPtr.Zero, __error);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __error);
                 // Keeps this wrapper reachable until the native call has returned, so its handle
                 // cannot be released during the call.
                 GC.KeepAlive(this);
@@ -97,9 +97,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __error;
-                long __id = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkState_getHasErrors", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkState_getHasErrors", Handle);
                 bool __result0 = CoreRT_UtilityNetworkState_getHasErrors(this, &__error) != 0;
-                InteropTrace.Log.EndNativeCall(__id, IntPtr.Zero, __error);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __error);
                 GC.KeepAlive(this);
                 Interop.CheckError(__error);
                 return __result0;
@@ -111,9 +111,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __error;
-                long __id = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkState_getIsNetworkTopologyEnabled", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkState_getIsNetworkTopologyEnabled", Handle);
                 bool __result0 = CoreRT_UtilityNetworkState_getIsNetworkTopologyEnabled(this, &__error) != 0;
-                InteropTrace.Log.EndNativeCall(__id, IntPtr.Zero, __error);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __error);
                 GC.KeepAlive(this);
                 Interop.CheckError(__error);
                 return __result0;

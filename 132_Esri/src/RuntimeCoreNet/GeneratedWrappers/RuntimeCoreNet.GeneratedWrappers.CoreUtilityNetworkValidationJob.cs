@@ -53,9 +53,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __error;
-                long __id = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkValidationJob_getResult", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkValidationJob_getResult", Handle);
                 IntPtr __result0 = CoreRT_UtilityNetworkValidationJob_getResult(this, &__error);
-                InteropTrace.Log.EndNativeCall(__id, __result0, __error);
+                InteropTrace.Log.EndNativeCall(callId, __result0, __error);
                 // Wrapped before the error check. A zero result handle comes back as null.
                 CoreUtilityValidationResult? __result = CoreUtilityValidationResult.PrivateCreateFromHandle(__result0);
                 GC.KeepAlive(this);

@@ -62,9 +62,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            long __id = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityPropagator_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityPropagator_destroy", Handle);
             CoreRT_UtilityPropagator_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(__id, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -101,9 +101,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr __error0;
             // The trace starts with a zero handle because the native object does not exist yet.
-            long __id = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityPropagator_createWithAttribute", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityPropagator_createWithAttribute", IntPtr.Zero);
             IntPtr __result = CoreRT_UtilityPropagator_createWithAttribute(networkAttribute, propagatorFunctionType, comparisonOperator, value, &__error0);
-            InteropTrace.Log.EndNativeCall(__id, __result, __error0);
+            InteropTrace.Log.EndNativeCall(callId, __result, __error0);
             // Keeps the argument wrappers reachable until the native create has read their
             // handles.
             GC.KeepAlive(networkAttribute);
@@ -126,9 +126,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr __error0;
             // Same order as the first constructor. The substitution attribute is passed as well
             // and kept alive with the other arguments.
-            long __id = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityPropagator_createWithAttributeAndSubstitutionAttribute", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityPropagator_createWithAttributeAndSubstitutionAttribute", IntPtr.Zero);
             IntPtr __result = CoreRT_UtilityPropagator_createWithAttributeAndSubstitutionAttribute(networkAttribute, propagatorFunctionType, comparisonOperator, value, substitutionAttribute, &__error0);
-            InteropTrace.Log.EndNativeCall(__id, __result, __error0);
+            InteropTrace.Log.EndNativeCall(callId, __result, __error0);
             GC.KeepAlive(networkAttribute);
             GC.KeepAlive(value);
             GC.KeepAlive(substitutionAttribute);
@@ -148,10 +148,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __error;
-                long __id = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityPropagator_getComparisonOperator", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityPropagator_getComparisonOperator", Handle);
                 // The enum is returned by value, so no wrapper or null case is involved.
                 CoreUtilityAttributeComparisonOperator __result0 = CoreRT_UtilityPropagator_getComparisonOperator(this, &__error);
-                InteropTrace.Log.EndNativeCall(__id, IntPtr.Zero, __error);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __error);
                 GC.KeepAlive(this);
                 Interop.CheckError(__error);
                 return __result0;
@@ -164,9 +164,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __error;
-                long __id = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityPropagator_getNetworkAttribute", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityPropagator_getNetworkAttribute", Handle);
                 IntPtr __result0 = CoreRT_UtilityPropagator_getNetworkAttribute(this, &__error);
-                InteropTrace.Log.EndNativeCall(__id, __result0, __error);
+                InteropTrace.Log.EndNativeCall(callId, __result0, __error);
                 // A zero handle comes back as null, and any other handle gets a new wrapper on
                 // every read.
                 CoreUtilityNetworkAttribute? __result = CoreUtilityNetworkAttribute.PrivateCreateFromHandle(__result0);
@@ -182,9 +182,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __error;
-                long __id = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityPropagator_getPropagatorFunctionType", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityPropagator_getPropagatorFunctionType", Handle);
                 CoreUtilityPropagatorFunctionType __result0 = CoreRT_UtilityPropagator_getPropagatorFunctionType(this, &__error);
-                InteropTrace.Log.EndNativeCall(__id, IntPtr.Zero, __error);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __error);
                 GC.KeepAlive(this);
                 Interop.CheckError(__error);
                 return __result0;
@@ -197,9 +197,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __error;
-                long __id = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityPropagator_getSubstitutionNetworkAttribute", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityPropagator_getSubstitutionNetworkAttribute", Handle);
                 IntPtr __result0 = CoreRT_UtilityPropagator_getSubstitutionNetworkAttribute(this, &__error);
-                InteropTrace.Log.EndNativeCall(__id, __result0, __error);
+                InteropTrace.Log.EndNativeCall(callId, __result0, __error);
                 // A zero handle comes back as null rather than as a wrapper.
                 CoreUtilityNetworkAttribute? __result = CoreUtilityNetworkAttribute.PrivateCreateFromHandle(__result0);
                 GC.KeepAlive(this);
@@ -214,9 +214,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __error;
-                long __id = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityPropagator_getValue", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityPropagator_getValue", Handle);
                 IntPtr __result0 = CoreRT_UtilityPropagator_getValue(this, &__error);
-                InteropTrace.Log.EndNativeCall(__id, __result0, __error);
+                InteropTrace.Log.EndNativeCall(callId, __result0, __error);
                 // A zero handle comes back as null, and each read builds a new element wrapper.
                 CoreElement? __result = CoreElement.PrivateCreateFromHandle(__result0);
                 GC.KeepAlive(this);

@@ -49,9 +49,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            long __id = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityRule_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityRule_destroy", Handle);
             CoreRT_UtilityRule_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(__id, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         protected override void DisposeCallbacks()
@@ -85,9 +85,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __error;
-                long __id = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityRule_getFromElement", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityRule_getFromElement", Handle);
                 IntPtr __result0 = CoreRT_UtilityRule_getFromElement(this, &__error);
-                InteropTrace.Log.EndNativeCall(__id, __result0, __error);
+                InteropTrace.Log.EndNativeCall(callId, __result0, __error);
                 // A zero handle comes back as null. Each read makes a new wrapper, so two reads of
                 // one rule are not reference-equal.
                 CoreUtilityRuleElement? __result = CoreUtilityRuleElement.PrivateCreateFromHandle(__result0);
@@ -106,10 +106,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __error;
-                long __id = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityRule_getRuleId", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityRule_getRuleId", Handle);
                 // The id crosses as a 64-bit value with no narrowing.
                 long __result0 = CoreRT_UtilityRule_getRuleId(this, &__error);
-                InteropTrace.Log.EndNativeCall(__id, IntPtr.Zero, __error);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __error);
                 GC.KeepAlive(this);
                 Interop.CheckError(__error);
                 return __result0;
@@ -121,9 +121,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __error;
-                long __id = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityRule_getRuleType", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityRule_getRuleType", Handle);
                 CoreUtilityRuleType __result0 = CoreRT_UtilityRule_getRuleType(this, &__error);
-                InteropTrace.Log.EndNativeCall(__id, IntPtr.Zero, __error);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __error);
                 GC.KeepAlive(this);
                 Interop.CheckError(__error);
                 return __result0;
@@ -135,9 +135,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __error;
-                long __id = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityRule_getToElement", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityRule_getToElement", Handle);
                 IntPtr __result0 = CoreRT_UtilityRule_getToElement(this, &__error);
-                InteropTrace.Log.EndNativeCall(__id, __result0, __error);
+                InteropTrace.Log.EndNativeCall(callId, __result0, __error);
                 // A zero handle comes back as null.
                 CoreUtilityRuleElement? __result = CoreUtilityRuleElement.PrivateCreateFromHandle(__result0);
                 GC.KeepAlive(this);
@@ -151,9 +151,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __error;
-                long __id = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityRule_getViaElement", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityRule_getViaElement", Handle);
                 IntPtr __result0 = CoreRT_UtilityRule_getViaElement(this, &__error);
-                InteropTrace.Log.EndNativeCall(__id, __result0, __error);
+                InteropTrace.Log.EndNativeCall(callId, __result0, __error);
                 // A zero handle comes back as null, so callers of the via element must handle
                 // null.
                 CoreUtilityRuleElement? __result = CoreUtilityRuleElement.PrivateCreateFromHandle(__result0);

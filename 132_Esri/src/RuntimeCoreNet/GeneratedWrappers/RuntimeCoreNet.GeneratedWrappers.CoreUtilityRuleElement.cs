@@ -45,9 +45,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            long __id = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityRuleElement_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityRuleElement_destroy", Handle);
             CoreRT_UtilityRuleElement_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(__id, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         protected override void DisposeCallbacks()
@@ -81,9 +81,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __error;
-                long __id = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityRuleElement_getAssetGroup", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityRuleElement_getAssetGroup", Handle);
                 IntPtr __result0 = CoreRT_UtilityRuleElement_getAssetGroup(this, &__error);
-                InteropTrace.Log.EndNativeCall(__id, __result0, __error);
+                InteropTrace.Log.EndNativeCall(callId, __result0, __error);
                 // A zero handle comes back as null, and each read builds a new wrapper.
                 CoreUtilityAssetGroup? __result = CoreUtilityAssetGroup.PrivateCreateFromHandle(__result0);
                 // Keeps this element reachable until the native call has returned, so its handle
@@ -101,9 +101,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __error;
-                long __id = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityRuleElement_getAssetType", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityRuleElement_getAssetType", Handle);
                 IntPtr __result0 = CoreRT_UtilityRuleElement_getAssetType(this, &__error);
-                InteropTrace.Log.EndNativeCall(__id, __result0, __error);
+                InteropTrace.Log.EndNativeCall(callId, __result0, __error);
                 // A zero handle comes back as null.
                 CoreUtilityAssetType? __result = CoreUtilityAssetType.PrivateCreateFromHandle(__result0);
                 GC.KeepAlive(this);
@@ -117,9 +117,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __error;
-                long __id = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityRuleElement_getNetworkSource", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityRuleElement_getNetworkSource", Handle);
                 IntPtr __result0 = CoreRT_UtilityRuleElement_getNetworkSource(this, &__error);
-                InteropTrace.Log.EndNativeCall(__id, __result0, __error);
+                InteropTrace.Log.EndNativeCall(callId, __result0, __error);
                 // A zero handle comes back as null.
                 CoreUtilityNetworkSource? __result = CoreUtilityNetworkSource.PrivateCreateFromHandle(__result0);
                 GC.KeepAlive(this);
@@ -133,9 +133,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __error;
-                long __id = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityRuleElement_getTerminal", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityRuleElement_getTerminal", Handle);
                 IntPtr __result0 = CoreRT_UtilityRuleElement_getTerminal(this, &__error);
-                InteropTrace.Log.EndNativeCall(__id, __result0, __error);
+                InteropTrace.Log.EndNativeCall(callId, __result0, __error);
                 // A zero handle comes back as null, so callers must allow for an element without a
                 // terminal wrapper.
                 CoreUtilityTerminal? __result = CoreUtilityTerminal.PrivateCreateFromHandle(__result0);

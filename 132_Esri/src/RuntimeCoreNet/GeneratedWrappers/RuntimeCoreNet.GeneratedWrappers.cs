@@ -23,13 +23,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         protected override unsafe void PrivateDestroyHandle(System.IntPtr* errorInfoHandle)
         {
-            long id = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ChartImage_destroy", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ChartImage_destroy", Handle);
             // The wrapper is passed where the native signature expects an IntPtr, so it is
             // converted to its handle at the call.
             CoreRT_ChartImage_destroy(this, errorInfoHandle);
             // The destroyed handle is logged after the native destroy, to pair with the
             // BeginNativeCall entry.
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(id, Handle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -61,9 +61,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr retVal;
-                long id = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ChartImage_getImage", Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ChartImage_getImage", Handle);
                 System.IntPtr ret = CoreRT_ChartImage_getImage(this, &retVal);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(id, ret, retVal);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, ret, retVal);
                 // The result is wrapped before the error check; a zero handle becomes null rather
                 // than a wrapper.
                 CoreImage __ret = CoreImage.PrivateCreateFromHandle(ret);
@@ -121,9 +121,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         protected override unsafe void PrivateDestroyHandle(System.IntPtr* errorInfoHandle)
         {
-            long id = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ChartImageParameters_destroy", Handle);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ChartImageParameters_destroy", Handle);
             CoreRT_ChartImageParameters_destroy(this, errorInfoHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(id, Handle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         protected override void DisposeCallbacks() {}
@@ -151,9 +151,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             System.IntPtr retVal;
             // Traced with a zero handle because no native instance exists yet.
-            long id = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ChartImageParameters_createWithSize", System.IntPtr.Zero);
+            long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ChartImageParameters_createWithSize", System.IntPtr.Zero);
             System.IntPtr ret = CoreRT_ChartImageParameters_createWithSize(width, height, &retVal);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(id, ret, retVal);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, ret, retVal);
             // The handle is stored before any error is examined, so Dispose has something to
             // destroy when the call failed.
             SetHandle(ret);
@@ -167,10 +167,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr retVal;
-                long id = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ChartImageParameters_getGenerateLegend", Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ChartImageParameters_getGenerateLegend", Handle);
                 // The native flag is an sbyte; any non-zero value reads as true.
                 bool retBool = CoreRT_ChartImageParameters_getGenerateLegend(this, &retVal) != 0;
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(id, System.IntPtr.Zero, retVal);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, retVal);
                 GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(retVal);
                 return retBool;
@@ -178,10 +178,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr retVal;
-                long id = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ChartImageParameters_setGenerateLegend", Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ChartImageParameters_setGenerateLegend", Handle);
                 // True is sent as 1 and false as 0, matching the sbyte the native side uses.
                 CoreRT_ChartImageParameters_setGenerateLegend(this, (sbyte)(value ? 1 : 0), &retVal);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(id, System.IntPtr.Zero, retVal);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, retVal);
                 GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(retVal);            }
         }
@@ -194,9 +194,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr retVal;
-                long id = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ChartImageParameters_getHeight", Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ChartImageParameters_getHeight", Handle);
                 int ret = CoreRT_ChartImageParameters_getHeight(this, &retVal);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(id, System.IntPtr.Zero, retVal);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, retVal);
                 GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(retVal);
                 return ret;
@@ -208,9 +208,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr retVal;
-                long id = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ChartImageParameters_getScreenScale", Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ChartImageParameters_getScreenScale", Handle);
                 float ret = CoreRT_ChartImageParameters_getScreenScale(this, &retVal);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(id, System.IntPtr.Zero, retVal);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, retVal);
                 GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(retVal);
                 return ret;
@@ -218,9 +218,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr retVal;
-                long id = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ChartImageParameters_setScreenScale", Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ChartImageParameters_setScreenScale", Handle);
                 CoreRT_ChartImageParameters_setScreenScale(this, value, &retVal);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(id, System.IntPtr.Zero, retVal);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, retVal);
                 GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(retVal);            }
         }
@@ -230,9 +230,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr retVal;
-                long id = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ChartImageParameters_getStyle", Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ChartImageParameters_getStyle", Handle);
                 CoreChartImageStyle ret = CoreRT_ChartImageParameters_getStyle(this, &retVal);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(id, System.IntPtr.Zero, retVal);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, retVal);
                 GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(retVal);
                 return ret;
@@ -240,9 +240,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr retVal;
-                long id = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ChartImageParameters_setStyle", Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ChartImageParameters_setStyle", Handle);
                 CoreRT_ChartImageParameters_setStyle(this, value, &retVal);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(id, System.IntPtr.Zero, retVal);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, retVal);
                 GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(retVal);            }
         }
@@ -255,9 +255,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr retVal;
-                long id = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ChartImageParameters_getWidth", Handle);
+                long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ChartImageParameters_getWidth", Handle);
                 int ret = CoreRT_ChartImageParameters_getWidth(this, &retVal);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(id, System.IntPtr.Zero, retVal);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, retVal);
                 GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(retVal);
                 return ret;

@@ -154,9 +154,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             {
                 nint err;
-                var __tmp_log_index = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsEditResult", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsEditResult", this.Handle);
                 nint __ret = CoreRT_Element_getValueAsEditResult(this, &err);
-                InteropTrace.Log.EndNativeCall(__tmp_log_index, unchecked((nint)__ret), err);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreEditResult.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(err);
@@ -168,9 +168,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             {
                 nint err;
-                var __tmp_log_index = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsElevationSource", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsElevationSource", this.Handle);
                 nint __ret = CoreRT_Element_getValueAsElevationSource(this, &err);
-                InteropTrace.Log.EndNativeCall(__tmp_log_index, unchecked((nint)__ret), err);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreElevationSource.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(err);
@@ -182,9 +182,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             {
                 nint err;
-                var __tmp_log_index = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsError", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsError", this.Handle);
                 nint __ret = CoreRT_Element_getValueAsError(this, &err);
-                InteropTrace.Log.EndNativeCall(__tmp_log_index, unchecked((nint)__ret), err);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreError.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(err);
@@ -196,9 +196,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             {
                 nint err;
-                var __tmp_log_index = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsEstimateTileCacheSizeResult", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsEstimateTileCacheSizeResult", this.Handle);
                 nint __ret = CoreRT_Element_getValueAsEstimateTileCacheSizeResult(this, &err);
-                InteropTrace.Log.EndNativeCall(__tmp_log_index, unchecked((nint)__ret), err);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreEstimateTileCacheSizeResult.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(err);
@@ -210,9 +210,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             {
                 nint err;
-                var __tmp_log_index = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsExportTileCacheParameters", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsExportTileCacheParameters", this.Handle);
                 nint __ret = CoreRT_Element_getValueAsExportTileCacheParameters(this, &err);
-                InteropTrace.Log.EndNativeCall(__tmp_log_index, unchecked((nint)__ret), err);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreExportTileCacheParameters.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(err);
@@ -224,9 +224,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             {
                 nint err;
-                var __tmp_log_index = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsExportVectorTilesParameters", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsExportVectorTilesParameters", this.Handle);
                 nint __ret = CoreRT_Element_getValueAsExportVectorTilesParameters(this, &err);
-                InteropTrace.Log.EndNativeCall(__tmp_log_index, unchecked((nint)__ret), err);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreExportVectorTilesParameters.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(err);
@@ -238,9 +238,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             {
                 nint err;
-                var __tmp_log_index = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsExtensionLicense", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsExtensionLicense", this.Handle);
                 nint __ret = CoreRT_Element_getValueAsExtensionLicense(this, &err);
-                InteropTrace.Log.EndNativeCall(__tmp_log_index, unchecked((nint)__ret), err);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreExtensionLicense.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(err);
@@ -252,9 +252,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             {
                 nint err;
-                var __tmp_log_index = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsFacility", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsFacility", this.Handle);
                 nint __ret = CoreRT_Element_getValueAsFacility(this, &err);
-                InteropTrace.Log.EndNativeCall(__tmp_log_index, unchecked((nint)__ret), err);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreFacility.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(err);
@@ -266,9 +266,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             {
                 nint err;
-                var __tmp_log_index = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsFeature", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsFeature", this.Handle);
                 nint __ret = CoreRT_Element_getValueAsFeature(this, &err);
-                InteropTrace.Log.EndNativeCall(__tmp_log_index, unchecked((nint)__ret), err);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreFeature.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(err);
@@ -280,9 +280,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             {
                 nint err;
-                var __tmp_log_index = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsFeatureCollectionTable", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsFeatureCollectionTable", this.Handle);
                 nint __ret = CoreRT_Element_getValueAsFeatureCollectionTable(this, &err);
-                InteropTrace.Log.EndNativeCall(__tmp_log_index, unchecked((nint)__ret), err);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreFeatureCollectionTable.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(err);
@@ -294,9 +294,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             {
                 nint err;
-                var __tmp_log_index = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsFeatureEditResult", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsFeatureEditResult", this.Handle);
                 nint __ret = CoreRT_Element_getValueAsFeatureEditResult(this, &err);
-                InteropTrace.Log.EndNativeCall(__tmp_log_index, unchecked((nint)__ret), err);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreFeatureEditResult.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(err);
@@ -308,9 +308,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             {
                 nint err;
-                var __tmp_log_index = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsFeatureQueryResult", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsFeatureQueryResult", this.Handle);
                 nint __ret = CoreRT_Element_getValueAsFeatureQueryResult(this, &err);
-                InteropTrace.Log.EndNativeCall(__tmp_log_index, unchecked((nint)__ret), err);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreFeatureQueryResult.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(err);
@@ -322,9 +322,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             {
                 nint err;
-                var __tmp_log_index = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsFeatureSubtype", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsFeatureSubtype", this.Handle);
                 nint __ret = CoreRT_Element_getValueAsFeatureSubtype(this, &err);
-                InteropTrace.Log.EndNativeCall(__tmp_log_index, unchecked((nint)__ret), err);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreFeatureSubtype.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(err);
@@ -336,9 +336,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             {
                 nint err;
-                var __tmp_log_index = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsFeatureTable", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsFeatureTable", this.Handle);
                 nint __ret = CoreRT_Element_getValueAsFeatureTable(this, &err);
-                InteropTrace.Log.EndNativeCall(__tmp_log_index, unchecked((nint)__ret), err);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreFeatureTable.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(err);
@@ -350,9 +350,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             {
                 nint err;
-                var __tmp_log_index = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsFeatureTableEditResult", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsFeatureTableEditResult", this.Handle);
                 nint __ret = CoreRT_Element_getValueAsFeatureTableEditResult(this, &err);
-                InteropTrace.Log.EndNativeCall(__tmp_log_index, unchecked((nint)__ret), err);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreFeatureTableEditResult.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(err);
@@ -364,9 +364,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             {
                 nint err;
-                var __tmp_log_index = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsFeatureTemplate", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsFeatureTemplate", this.Handle);
                 nint __ret = CoreRT_Element_getValueAsFeatureTemplate(this, &err);
-                InteropTrace.Log.EndNativeCall(__tmp_log_index, unchecked((nint)__ret), err);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreFeatureTemplate.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(err);
@@ -378,9 +378,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             {
                 nint err;
-                var __tmp_log_index = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsFeatureType", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsFeatureType", this.Handle);
                 nint __ret = CoreRT_Element_getValueAsFeatureType(this, &err);
-                InteropTrace.Log.EndNativeCall(__tmp_log_index, unchecked((nint)__ret), err);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreFeatureType.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(err);
@@ -392,9 +392,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             {
                 nint err;
-                var __tmp_log_index = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsField", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsField", this.Handle);
                 nint __ret = CoreRT_Element_getValueAsField(this, &err);
-                InteropTrace.Log.EndNativeCall(__tmp_log_index, unchecked((nint)__ret), err);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreField.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(err);
@@ -406,9 +406,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             {
                 nint err;
-                var __tmp_log_index = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsFieldDescription", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsFieldDescription", this.Handle);
                 nint __ret = CoreRT_Element_getValueAsFieldDescription(this, &err);
-                InteropTrace.Log.EndNativeCall(__tmp_log_index, unchecked((nint)__ret), err);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreFieldDescription.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(err);
@@ -420,9 +420,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             {
                 nint err;
-                var __tmp_log_index = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsFieldGroup", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsFieldGroup", this.Handle);
                 nint __ret = CoreRT_Element_getValueAsFieldGroup(this, &err);
-                InteropTrace.Log.EndNativeCall(__tmp_log_index, unchecked((nint)__ret), err);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreFieldGroup.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(err);
@@ -434,9 +434,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             {
                 nint err;
-                var __tmp_log_index = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsFloat32", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsFloat32", this.Handle);
                 float __ret = CoreRT_Element_getValueAsFloat32(this, &err);
-                InteropTrace.Log.EndNativeCall(__tmp_log_index, System.IntPtr.Zero, err);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, err);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(err);
                 return (float)__ret;
@@ -447,9 +447,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             {
                 nint err;
-                var __tmp_log_index = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsFloat64", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsFloat64", this.Handle);
                 double __ret = CoreRT_Element_getValueAsFloat64(this, &err);
-                InteropTrace.Log.EndNativeCall(__tmp_log_index, System.IntPtr.Zero, err);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, err);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(err);
                 return (double)__ret;
@@ -460,9 +460,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             {
                 nint err;
-                var __tmp_log_index = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsFloorFacility", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsFloorFacility", this.Handle);
                 nint __ret = CoreRT_Element_getValueAsFloorFacility(this, &err);
-                InteropTrace.Log.EndNativeCall(__tmp_log_index, unchecked((nint)__ret), err);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreFloorFacility.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(err);
@@ -474,9 +474,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             {
                 nint err;
-                var __tmp_log_index = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsFloorLevel", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsFloorLevel", this.Handle);
                 nint __ret = CoreRT_Element_getValueAsFloorLevel(this, &err);
-                InteropTrace.Log.EndNativeCall(__tmp_log_index, unchecked((nint)__ret), err);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreFloorLevel.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(err);
@@ -488,9 +488,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             {
                 nint err;
-                var __tmp_log_index = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsFloorSite", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsFloorSite", this.Handle);
                 nint __ret = CoreRT_Element_getValueAsFloorSite(this, &err);
-                InteropTrace.Log.EndNativeCall(__tmp_log_index, unchecked((nint)__ret), err);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreFloorSite.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(err);
@@ -502,9 +502,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             {
                 nint err;
-                var __tmp_log_index = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsFormAttachment", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsFormAttachment", this.Handle);
                 nint __ret = CoreRT_Element_getValueAsFormAttachment(this, &err);
-                InteropTrace.Log.EndNativeCall(__tmp_log_index, unchecked((nint)__ret), err);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreFormAttachment.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(err);
@@ -516,9 +516,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             {
                 nint err;
-                var __tmp_log_index = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsFormElement", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsFormElement", this.Handle);
                 nint __ret = CoreRT_Element_getValueAsFormElement(this, &err);
-                InteropTrace.Log.EndNativeCall(__tmp_log_index, unchecked((nint)__ret), err);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreFormElement.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(err);
@@ -530,9 +530,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             {
                 nint err;
-                var __tmp_log_index = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsFormExpressionEvaluationError", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsFormExpressionEvaluationError", this.Handle);
                 nint __ret = CoreRT_Element_getValueAsFormExpressionEvaluationError(this, &err);
-                InteropTrace.Log.EndNativeCall(__tmp_log_index, unchecked((nint)__ret), err);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreFormExpressionEvaluationError.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(err);
@@ -544,9 +544,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             {
                 nint err;
-                var __tmp_log_index = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsGUID", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsGUID", this.Handle);
                 nint __ret = CoreRT_Element_getValueAsGUID(this, &err);
-                InteropTrace.Log.EndNativeCall(__tmp_log_index, unchecked((nint)__ret), err);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreGUID.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(err);
@@ -558,9 +558,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             {
                 nint err;
-                var __tmp_log_index = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsGenerateGeodatabaseParameters", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsGenerateGeodatabaseParameters", this.Handle);
                 nint __ret = CoreRT_Element_getValueAsGenerateGeodatabaseParameters(this, &err);
-                InteropTrace.Log.EndNativeCall(__tmp_log_index, unchecked((nint)__ret), err);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreGenerateGeodatabaseParameters.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(err);
@@ -572,9 +572,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             {
                 nint err;
-                var __tmp_log_index = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsGenerateLayerOption", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsGenerateLayerOption", this.Handle);
                 nint __ret = CoreRT_Element_getValueAsGenerateLayerOption(this, &err);
-                InteropTrace.Log.EndNativeCall(__tmp_log_index, unchecked((nint)__ret), err);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreGenerateLayerOption.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(err);
@@ -586,9 +586,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             {
                 nint err;
-                var __tmp_log_index = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsGenerateOfflineMapParameterOverrides", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsGenerateOfflineMapParameterOverrides", this.Handle);
                 nint __ret = CoreRT_Element_getValueAsGenerateOfflineMapParameterOverrides(this, &err);
-                InteropTrace.Log.EndNativeCall(__tmp_log_index, unchecked((nint)__ret), err);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreGenerateOfflineMapParameterOverrides.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(err);
@@ -600,9 +600,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             {
                 nint err;
-                var __tmp_log_index = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsGenerateOfflineMapParameters", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsGenerateOfflineMapParameters", this.Handle);
                 nint __ret = CoreRT_Element_getValueAsGenerateOfflineMapParameters(this, &err);
-                InteropTrace.Log.EndNativeCall(__tmp_log_index, unchecked((nint)__ret), err);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreGenerateOfflineMapParameters.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(err);
@@ -614,9 +614,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             {
                 nint err;
-                var __tmp_log_index = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsGeoPackageFeatureTable", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsGeoPackageFeatureTable", this.Handle);
                 nint __ret = CoreRT_Element_getValueAsGeoPackageFeatureTable(this, &err);
-                InteropTrace.Log.EndNativeCall(__tmp_log_index, unchecked((nint)__ret), err);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreGeoPackageFeatureTable.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(err);
@@ -628,9 +628,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             {
                 nint err;
-                var __tmp_log_index = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsGeoPackageRaster", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsGeoPackageRaster", this.Handle);
                 nint __ret = CoreRT_Element_getValueAsGeoPackageRaster(this, &err);
-                InteropTrace.Log.EndNativeCall(__tmp_log_index, unchecked((nint)__ret), err);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreGeoPackageRaster.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(err);
@@ -642,9 +642,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             {
                 nint err;
-                var __tmp_log_index = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsGeocodeResult", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsGeocodeResult", this.Handle);
                 nint __ret = CoreRT_Element_getValueAsGeocodeResult(this, &err);
-                InteropTrace.Log.EndNativeCall(__tmp_log_index, unchecked((nint)__ret), err);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreGeocodeResult.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(err);
@@ -656,9 +656,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             {
                 nint err;
-                var __tmp_log_index = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsGeodatabase", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsGeodatabase", this.Handle);
                 nint __ret = CoreRT_Element_getValueAsGeodatabase(this, &err);
-                InteropTrace.Log.EndNativeCall(__tmp_log_index, unchecked((nint)__ret), err);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreGeodatabase.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(err);
@@ -670,9 +670,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             {
                 nint err;
-                var __tmp_log_index = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsGeodatabaseDeltaInfo", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsGeodatabaseDeltaInfo", this.Handle);
                 nint __ret = CoreRT_Element_getValueAsGeodatabaseDeltaInfo(this, &err);
-                InteropTrace.Log.EndNativeCall(__tmp_log_index, unchecked((nint)__ret), err);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreGeodatabaseDeltaInfo.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(err);
@@ -684,9 +684,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             {
                 nint err;
-                var __tmp_log_index = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsGeodatabaseFeatureTable", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsGeodatabaseFeatureTable", this.Handle);
                 nint __ret = CoreRT_Element_getValueAsGeodatabaseFeatureTable(this, &err);
-                InteropTrace.Log.EndNativeCall(__tmp_log_index, unchecked((nint)__ret), err);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreGeodatabaseFeatureTable.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(err);
@@ -698,9 +698,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             {
                 nint err;
-                var __tmp_log_index = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsGeographicTransformationStep", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsGeographicTransformationStep", this.Handle);
                 nint __ret = CoreRT_Element_getValueAsGeographicTransformationStep(this, &err);
-                InteropTrace.Log.EndNativeCall(__tmp_log_index, unchecked((nint)__ret), err);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreGeographicTransformationStep.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(err);
@@ -712,9 +712,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             {
                 nint err;
-                var __tmp_log_index = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsGeometricEffect", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsGeometricEffect", this.Handle);
                 nint __ret = CoreRT_Element_getValueAsGeometricEffect(this, &err);
-                InteropTrace.Log.EndNativeCall(__tmp_log_index, unchecked((nint)__ret), err);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreGeometricEffect.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(err);
@@ -726,9 +726,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             {
                 nint err;
-                var __tmp_log_index = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsGeometry", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsGeometry", this.Handle);
                 nint __ret = CoreRT_Element_getValueAsGeometry(this, &err);
-                InteropTrace.Log.EndNativeCall(__tmp_log_index, unchecked((nint)__ret), err);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreGeometry.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(err);
@@ -740,9 +740,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             {
                 nint err;
-                var __tmp_log_index = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsGeometryEditorElement", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsGeometryEditorElement", this.Handle);
                 nint __ret = CoreRT_Element_getValueAsGeometryEditorElement(this, &err);
-                InteropTrace.Log.EndNativeCall(__tmp_log_index, unchecked((nint)__ret), err);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreGeometryEditorElement.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(err);
@@ -754,9 +754,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             {
                 nint err;
-                var __tmp_log_index = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsGeoprocessingFeatureSet", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsGeoprocessingFeatureSet", this.Handle);
                 nint __ret = CoreRT_Element_getValueAsGeoprocessingFeatureSet(this, &err);
-                InteropTrace.Log.EndNativeCall(__tmp_log_index, unchecked((nint)__ret), err);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreGeoprocessingFeatureSet.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(err);
@@ -768,9 +768,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             {
                 nint err;
-                var __tmp_log_index = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsGeoprocessingParameter", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsGeoprocessingParameter", this.Handle);
                 nint __ret = CoreRT_Element_getValueAsGeoprocessingParameter(this, &err);
-                InteropTrace.Log.EndNativeCall(__tmp_log_index, unchecked((nint)__ret), err);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreGeoprocessingParameter.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(err);
@@ -782,9 +782,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             {
                 nint err;
-                var __tmp_log_index = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsGeoprocessingParameterInfo", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsGeoprocessingParameterInfo", this.Handle);
                 nint __ret = CoreRT_Element_getValueAsGeoprocessingParameterInfo(this, &err);
-                InteropTrace.Log.EndNativeCall(__tmp_log_index, unchecked((nint)__ret), err);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreGeoprocessingParameterInfo.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(err);
@@ -796,9 +796,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             {
                 nint err;
-                var __tmp_log_index = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsGeoprocessingParameters", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsGeoprocessingParameters", this.Handle);
                 nint __ret = CoreRT_Element_getValueAsGeoprocessingParameters(this, &err);
-                InteropTrace.Log.EndNativeCall(__tmp_log_index, unchecked((nint)__ret), err);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreGeoprocessingParameters.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(err);
@@ -810,9 +810,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             {
                 nint err;
-                var __tmp_log_index = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsGeotrigger", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsGeotrigger", this.Handle);
                 nint __ret = CoreRT_Element_getValueAsGeotrigger(this, &err);
-                InteropTrace.Log.EndNativeCall(__tmp_log_index, unchecked((nint)__ret), err);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreGeotrigger.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(err);
@@ -824,9 +824,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             {
                 nint err;
-                var __tmp_log_index = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsGraphic", this.Handle);
+                var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsGraphic", this.Handle);
                 nint __ret = CoreRT_Element_getValueAsGraphic(this, &err);
-                InteropTrace.Log.EndNativeCall(__tmp_log_index, unchecked((nint)__ret), err);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreGraphic.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(err);

@@ -34,9 +34,9 @@ internal sealed partial class CoreUTMGrid : CoreGrid
 	public unsafe CoreUTMGrid() : this(System.IntPtr.Zero)
 	{
 		IntPtr result, errorInfoPtr;
-		var callId_NativeCall = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_UTMGrid_create", System.IntPtr.Zero);
+		var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_UTMGrid_create", System.IntPtr.Zero);
 		result = CoreRT_UTMGrid_create(&errorInfoPtr);
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId_NativeCall, result, errorInfoPtr);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, result, errorInfoPtr);
 		// The handle is stored before the error check so Dispose can release it on failure. The
 		// error is reported only afterwards.
 		this.SetHandle(result);

@@ -45,9 +45,9 @@ internal sealed partial class CoreUtilityTraversability : CoreWrapperBase
 	/// </summary>
 	protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
 	{
-		long callId_NativeCall = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraversability_destroy", this.Handle);
+		long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraversability_destroy", this.Handle);
 		CoreRT_UtilityTraversability_destroy(this, errorInfoHandle);
-		RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(callId_NativeCall, this.Handle);
+		RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(callId, this.Handle);
 	}
 	
 	/// <summary>
@@ -83,9 +83,9 @@ internal sealed partial class CoreUtilityTraversability : CoreWrapperBase
 	public unsafe CoreUtilityTraversability() : this(System.IntPtr.Zero)
 	{
 		IntPtr result, errorInfoPtr;
-		var callId_NativeCall = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraversability_create", System.IntPtr.Zero);
+		var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraversability_create", System.IntPtr.Zero);
 		result = CoreRT_UtilityTraversability_create(&errorInfoPtr);
-        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId_NativeCall, result, errorInfoPtr);
+        RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, result, errorInfoPtr);
 		// The handle is stored before the error check so Dispose can release whatever the native
 		// create returned, even when it failed.
 		this.SetHandle(result);
@@ -104,9 +104,9 @@ internal sealed partial class CoreUtilityTraversability : CoreWrapperBase
         get 
 		{
 			IntPtr errorInfoPtr;
-			var callId_NativeCall = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraversability_getBarriers", this.Handle);
+			var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraversability_getBarriers", this.Handle);
             IntPtr result = CoreRT_UtilityTraversability_getBarriers(this, &errorInfoPtr);
-			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId_NativeCall, result, errorInfoPtr);
+			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, result, errorInfoPtr);
 			var returnValue = CoreUtilityTraceCondition.PrivateCreateFromHandle(result);
             // Keeps this wrapper reachable until the native call has returned, so its handle
             // cannot be destroyed mid-call.
@@ -117,9 +117,9 @@ internal sealed partial class CoreUtilityTraversability : CoreWrapperBase
         set
 		{
 			IntPtr errorInfoPtr;
-			var callId_NativeCall = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraversability_setBarriers", this.Handle);
+			var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraversability_setBarriers", this.Handle);
             CoreRT_UtilityTraversability_setBarriers(this, value, &errorInfoPtr);
-			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId_NativeCall, System.IntPtr.Zero, errorInfoPtr);
+			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoPtr);
 			GC.KeepAlive(this);
 			// The passed condition must also stay reachable while native code uses its handle.
 			GC.KeepAlive(value);
@@ -132,9 +132,9 @@ internal sealed partial class CoreUtilityTraversability : CoreWrapperBase
         get 
 		{
 			IntPtr errorInfoPtr;
-			var callId_NativeCall = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraversability_getFunctionBarriers", this.Handle);
+			var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraversability_getFunctionBarriers", this.Handle);
             IntPtr result = CoreRT_UtilityTraversability_getFunctionBarriers(this, &errorInfoPtr);
-			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId_NativeCall, result, errorInfoPtr);
+			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, result, errorInfoPtr);
 			var returnValue = CoreVector.PrivateCreateFromHandle(result);
             GC.KeepAlive(this);
 			RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoPtr, true);
@@ -143,9 +143,9 @@ internal sealed partial class CoreUtilityTraversability : CoreWrapperBase
         set
 		{
 			IntPtr errorInfoPtr;
-			var callId_NativeCall = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraversability_setFunctionBarriers", this.Handle);
+			var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraversability_setFunctionBarriers", this.Handle);
             CoreRT_UtilityTraversability_setFunctionBarriers(this, value, &errorInfoPtr);
-			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId_NativeCall, System.IntPtr.Zero, errorInfoPtr);
+			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoPtr);
 			GC.KeepAlive(this);
 			// The passed vector must also stay reachable while native code uses its handle.
 			GC.KeepAlive(value);
@@ -158,10 +158,10 @@ internal sealed partial class CoreUtilityTraversability : CoreWrapperBase
         get 
 		{
 			IntPtr errorInfoPtr;
-			var callId_NativeCall = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraversability_getScope", this.Handle);
+			var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraversability_getScope", this.Handle);
             CoreUtilityTraversabilityScope result = CoreRT_UtilityTraversability_getScope(this, &errorInfoPtr);
 			// The result is an enum value, not a handle, so zero is logged in its place.
-			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId_NativeCall, System.IntPtr.Zero, errorInfoPtr);
+			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoPtr);
 			GC.KeepAlive(this);
 			RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoPtr, true);
 			return result;
@@ -169,9 +169,9 @@ internal sealed partial class CoreUtilityTraversability : CoreWrapperBase
         set
 		{
 			IntPtr errorInfoPtr;
-			var callId_NativeCall = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraversability_setScope", this.Handle);
+			var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraversability_setScope", this.Handle);
             CoreRT_UtilityTraversability_setScope(this, value, &errorInfoPtr);
-			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId_NativeCall, System.IntPtr.Zero, errorInfoPtr);
+			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoPtr);
 			GC.KeepAlive(this);
 			RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoPtr, true);
 		}

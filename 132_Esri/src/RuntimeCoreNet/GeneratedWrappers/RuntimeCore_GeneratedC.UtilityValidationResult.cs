@@ -28,9 +28,9 @@ internal sealed partial class CoreUtilityValidationResult : CoreWrapperBase
 
 	protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
 	{
-		long callId_NativeCall = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_UtilityValidationResult_destroy", this.Handle);
+		long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_UtilityValidationResult_destroy", this.Handle);
 		CoreRT_UtilityValidationResult_destroy(this, errorInfoHandle);
-		RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(callId_NativeCall, this.Handle);
+		RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(callId, this.Handle);
 	}
 	
 	/// <summary>
@@ -65,9 +65,9 @@ internal sealed partial class CoreUtilityValidationResult : CoreWrapperBase
         get 
 		{
 			IntPtr errorInfoPtr;
-			var callId_NativeCall = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_UtilityValidationResult_getHasDirtyAreas", this.Handle);
+			var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_UtilityValidationResult_getHasDirtyAreas", this.Handle);
             bool result = CoreRT_UtilityValidationResult_getHasDirtyAreas(this, &errorInfoPtr) != 0;
-			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId_NativeCall, System.IntPtr.Zero, errorInfoPtr);
+			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoPtr);
 			// Keeps the handle alive until the native read has returned.
 			GC.KeepAlive(this);
 			RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoPtr, true);
@@ -80,9 +80,9 @@ internal sealed partial class CoreUtilityValidationResult : CoreWrapperBase
         get 
 		{
 			IntPtr errorInfoPtr;
-			var callId_NativeCall = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_UtilityValidationResult_getHasErrors", this.Handle);
+			var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_UtilityValidationResult_getHasErrors", this.Handle);
             bool result = CoreRT_UtilityValidationResult_getHasErrors(this, &errorInfoPtr) != 0;
-			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId_NativeCall, System.IntPtr.Zero, errorInfoPtr);
+			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoPtr);
 			GC.KeepAlive(this);
 			RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoPtr, true);
 			return result;

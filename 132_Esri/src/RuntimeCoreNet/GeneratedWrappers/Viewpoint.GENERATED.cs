@@ -21,9 +21,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
     public CoreViewpoint(CorePoint center, double scale) : this(IntPtr.Zero)
     {
       // No native object exists yet, so the trace records IntPtr.Zero as the owning handle.
-      var nativeCallToken = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Viewpoint_createWithCenterPointScale), IntPtr.Zero);
+      var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Viewpoint_createWithCenterPointScale), IntPtr.Zero);
       var result = CoreRT_Viewpoint_createWithCenterPointScale(center, scale, out var errorInfoHandle);
-      InteropTrace.Log.EndNativeCall(nativeCallToken, result, errorInfoHandle);
+      InteropTrace.Log.EndNativeCall(callId, result, errorInfoHandle);
       // center is passed where the import declares an IntPtr, so only its handle reaches native
       // code. KeepAlive holds the wrapper, and with it the native point, until the create call has
       // returned. Without it, a center not used again after the call could be finalized while
@@ -49,9 +49,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
     /// <exception cref="ArgumentException">There was an error trying to construct the geometry using the passed-in arguments. One or more of the provided arguments might be invalid.</exception>
     public CoreViewpoint(CorePoint center, double scale, double rotation) : this(IntPtr.Zero)
     {
-      var nativeCallToken = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Viewpoint_createWithCenterPointScaleRotation), IntPtr.Zero);
+      var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Viewpoint_createWithCenterPointScaleRotation), IntPtr.Zero);
       var result = CoreRT_Viewpoint_createWithCenterPointScaleRotation(center, scale, rotation, out var errorInfoHandle);
-      InteropTrace.Log.EndNativeCall(nativeCallToken, result, errorInfoHandle);
+      InteropTrace.Log.EndNativeCall(callId, result, errorInfoHandle);
       GC.KeepAlive(center);
       // This keeps the same order as the center-and-scale constructor: keep the argument alive,
       // take ownership of the handle, dispose on error, then report.
@@ -72,9 +72,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
     /// <exception cref="ArgumentException">There was an error trying to construct the geometry using the passed-in arguments. One or more of the provided arguments might be invalid.</exception>
     public CoreViewpoint(CorePoint center, double scale, double rotation, CoreCamera camera) : this(IntPtr.Zero)
     {
-      var nativeCallToken = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Viewpoint_createWithCenterPointScaleRotationCamera), IntPtr.Zero);
+      var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Viewpoint_createWithCenterPointScaleRotationCamera), IntPtr.Zero);
       var result = CoreRT_Viewpoint_createWithCenterPointScaleRotationCamera(center, scale, rotation, camera, out var errorInfoHandle);
-      InteropTrace.Log.EndNativeCall(nativeCallToken, result, errorInfoHandle);
+      InteropTrace.Log.EndNativeCall(callId, result, errorInfoHandle);
       GC.KeepAlive(center);
       // Both center and camera are passed only as handles, so each must stay alive until the
       // create call returns.
@@ -93,9 +93,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
     /// <exception cref="ArgumentException">There was an error attempting to construct an Envelope using the geometry provided. Ensure that targetGeometry is a valid Envelope, or an object that holds a valid Envelope such as a Viewpoint or Map.</exception>
     public CoreViewpoint(CoreGeometry targetExtent) : this(IntPtr.Zero)
     {
-      var nativeCallToken = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Viewpoint_createWithExtent), IntPtr.Zero);
+      var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Viewpoint_createWithExtent), IntPtr.Zero);
       var result = CoreRT_Viewpoint_createWithExtent(targetExtent, out var errorInfoHandle);
-      InteropTrace.Log.EndNativeCall(nativeCallToken, result, errorInfoHandle);
+      InteropTrace.Log.EndNativeCall(callId, result, errorInfoHandle);
       // targetExtent is passed only as its handle. Keeping it alive until here covers the whole
       // create call, even if the caller drops its last reference straight away.
       GC.KeepAlive(targetExtent);
@@ -114,9 +114,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
     /// <exception cref="ArgumentException">There was an error attempting to construct an Envelope using the geometry provided. Ensure that targetGeometry is a valid Envelope, or an object that holds a valid Envelope such as a Viewpoint or Map.</exception>
     public CoreViewpoint(CoreGeometry targetExtent, CoreCamera camera) : this(IntPtr.Zero)
     {
-      var nativeCallToken = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Viewpoint_createWithExtentCamera), IntPtr.Zero);
+      var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Viewpoint_createWithExtentCamera), IntPtr.Zero);
       var result = CoreRT_Viewpoint_createWithExtentCamera(targetExtent, camera, out var errorInfoHandle);
-      InteropTrace.Log.EndNativeCall(nativeCallToken, result, errorInfoHandle);
+      InteropTrace.Log.EndNativeCall(callId, result, errorInfoHandle);
       GC.KeepAlive(targetExtent);
       GC.KeepAlive(camera);
       SetHandle(result);
@@ -134,9 +134,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
     /// <exception cref="ArgumentException">There was an error attempting to construct an Envelope using the geometry provided. Ensure that targetGeometry is a valid Envelope, or an object that holds a valid Envelope such as a Viewpoint or Map.</exception>
     public CoreViewpoint(CoreGeometry targetExtent, double rotation) : this(IntPtr.Zero)
     {
-      var nativeCallToken = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Viewpoint_createWithExtentRotation), IntPtr.Zero);
+      var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Viewpoint_createWithExtentRotation), IntPtr.Zero);
       var result = CoreRT_Viewpoint_createWithExtentRotation(targetExtent, rotation, out var errorInfoHandle);
-      InteropTrace.Log.EndNativeCall(nativeCallToken, result, errorInfoHandle);
+      InteropTrace.Log.EndNativeCall(callId, result, errorInfoHandle);
       GC.KeepAlive(targetExtent);
       SetHandle(result);
       if (errorInfoHandle != IntPtr.Zero)
@@ -154,9 +154,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
     /// <exception cref="ArgumentException">There was an error attempting to construct an Envelope using the geometry provided. Ensure that targetGeometry is a valid Envelope, or an object that holds a valid Envelope such as a Viewpoint or Map.</exception>
     public CoreViewpoint(CoreGeometry targetExtent, double rotation, CoreCamera camera) : this(IntPtr.Zero)
     {
-      var nativeCallToken = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Viewpoint_createWithExtentRotationCamera), IntPtr.Zero);
+      var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Viewpoint_createWithExtentRotationCamera), IntPtr.Zero);
       var result = CoreRT_Viewpoint_createWithExtentRotationCamera(targetExtent, rotation, camera, out var errorInfoHandle);
-      InteropTrace.Log.EndNativeCall(nativeCallToken, result, errorInfoHandle);
+      InteropTrace.Log.EndNativeCall(callId, result, errorInfoHandle);
       GC.KeepAlive(targetExtent);
       GC.KeepAlive(camera);
       SetHandle(result);
@@ -175,9 +175,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
     /// <exception cref="ArgumentException">There was an error trying to construct the geometry using the passed-in arguments. One or more of the provided arguments might be invalid.</exception>
     public CoreViewpoint(double latitude, double longitude, double scale) : this(IntPtr.Zero)
     {
-      var nativeCallToken = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Viewpoint_createWithLatLongScale), IntPtr.Zero);
+      var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Viewpoint_createWithLatLongScale), IntPtr.Zero);
       var result = CoreRT_Viewpoint_createWithLatLongScale(latitude, longitude, scale, out var errorInfoHandle);
-      InteropTrace.Log.EndNativeCall(nativeCallToken, result, errorInfoHandle);
+      InteropTrace.Log.EndNativeCall(callId, result, errorInfoHandle);
       // Latitude, longitude and scale are plain doubles, so no wrapper needs keeping alive. The
       // ownership order before the error check stays the same.
       SetHandle(result);
@@ -197,9 +197,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
     /// <exception cref="ArgumentException">There was an error trying to construct the geometry using the passed-in arguments. One or more of the provided arguments might be invalid.</exception>
     public CoreViewpoint(double latitude, double longitude, double scale, CoreCamera camera) : this(IntPtr.Zero)
     {
-      var nativeCallToken = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Viewpoint_createWithLatLongScaleCamera), IntPtr.Zero);
+      var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Viewpoint_createWithLatLongScaleCamera), IntPtr.Zero);
       var result = CoreRT_Viewpoint_createWithLatLongScaleCamera(latitude, longitude, scale, camera, out var errorInfoHandle);
-      InteropTrace.Log.EndNativeCall(nativeCallToken, result, errorInfoHandle);
+      InteropTrace.Log.EndNativeCall(callId, result, errorInfoHandle);
       // Only the camera is a wrapper here. The three coordinates and the scale are copied by value
       // into the call.
       GC.KeepAlive(camera);
@@ -219,9 +219,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
     /// <exception cref="ArgumentException">There was an error trying to construct the geometry using the passed-in arguments. One or more of the provided arguments might be invalid.</exception>
     public CoreViewpoint(CorePoint center, double scale, CoreCamera camera) : this(IntPtr.Zero)
     {
-      var nativeCallToken = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Viewpoint_createWithPointScaleCamera), IntPtr.Zero);
+      var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Viewpoint_createWithPointScaleCamera), IntPtr.Zero);
       var result = CoreRT_Viewpoint_createWithPointScaleCamera(center, scale, camera, out var errorInfoHandle);
-      InteropTrace.Log.EndNativeCall(nativeCallToken, result, errorInfoHandle);
+      InteropTrace.Log.EndNativeCall(callId, result, errorInfoHandle);
       GC.KeepAlive(center);
       GC.KeepAlive(camera);
       SetHandle(result);
@@ -240,9 +240,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
     {
       get
       {
-        var nativeCallToken = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Viewpoint_getCamera), Handle);
+        var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Viewpoint_getCamera), Handle);
         var result = CoreRT_Viewpoint_getCamera(this, out var errorInfoHandle);
-        InteropTrace.Log.EndNativeCall(nativeCallToken, result, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, result, errorInfoHandle);
         // The handle is wrapped before CheckError so a returned camera is owned by a managed
         // object even when an error is then raised. A zero handle becomes null, which matches a
         // viewpoint created without a camera.
@@ -262,11 +262,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
     {
       get
       {
-        var nativeCallToken = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Viewpoint_getRotation), Handle);
+        var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Viewpoint_getRotation), Handle);
         var result = CoreRT_Viewpoint_getRotation(this, out var errorInfoHandle);
         // Rotation is a double, not a handle, so the trace receives IntPtr.Zero as the result. The
         // value is returned as is, with no wrapping into the 0 to 360 range.
-        InteropTrace.Log.EndNativeCall(nativeCallToken, IntPtr.Zero, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
         GC.KeepAlive(this);
         Interop.CheckError(errorInfoHandle);
         return result;
@@ -281,9 +281,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
     {
       get
       {
-        var nativeCallToken = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Viewpoint_getTargetGeometry), Handle);
+        var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Viewpoint_getTargetGeometry), Handle);
         var result = CoreRT_Viewpoint_getTargetGeometry(this, out var errorInfoHandle);
-        InteropTrace.Log.EndNativeCall(nativeCallToken, result, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, result, errorInfoHandle);
         // This follows the same order as the camera getter: wrap first so a returned geometry is
         // owned, then keep this alive, then report. A zero handle gives null when the viewpoint
         // has no target.
@@ -301,11 +301,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
     {
       get
       {
-        var nativeCallToken = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Viewpoint_getTargetScale), Handle);
+        var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Viewpoint_getTargetScale), Handle);
         var result = CoreRT_Viewpoint_getTargetScale(this, out var errorInfoHandle);
         // TargetScale returns 0.0 both on error and when no scale exists. Callers can tell the two
         // apart only by whether CheckError reports an error.
-        InteropTrace.Log.EndNativeCall(nativeCallToken, IntPtr.Zero, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
         GC.KeepAlive(this);
         Interop.CheckError(errorInfoHandle);
         return result;
@@ -321,9 +321,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
     {
       get
       {
-        var nativeCallToken = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Viewpoint_getUnknownJSON), Handle);
+        var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Viewpoint_getUnknownJSON), Handle);
         var result = CoreRT_Viewpoint_getUnknownJSON(this, out var errorInfoHandle);
-        InteropTrace.Log.EndNativeCall(nativeCallToken, result, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, result, errorInfoHandle);
         // A zero handle becomes null here when all JSON was parsed. The dictionary is wrapped
         // before the error check so it is never left unowned.
         var managedResult = CoreDictionary.PrivateCreateFromHandle(result);
@@ -342,9 +342,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
     {
       get
       {
-        var nativeCallToken = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Viewpoint_getUnsupportedJSON), Handle);
+        var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Viewpoint_getUnsupportedJSON), Handle);
         var result = CoreRT_Viewpoint_getUnsupportedJSON(this, out var errorInfoHandle);
-        InteropTrace.Log.EndNativeCall(nativeCallToken, result, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, result, errorInfoHandle);
         // This has the same ownership order as UnknownJSON. A null result means there is no
         // unsupported JSON.
         var managedResult = CoreDictionary.PrivateCreateFromHandle(result);
@@ -361,11 +361,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
     {
       get
       {
-        var nativeCallToken = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Viewpoint_getViewpointType), Handle);
+        var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Viewpoint_getViewpointType), Handle);
         var result = CoreRT_Viewpoint_getViewpointType(this, out var errorInfoHandle);
         // The enum comes back by value, so there is no handle to wrap and the trace receives
         // IntPtr.Zero.
-        InteropTrace.Log.EndNativeCall(nativeCallToken, IntPtr.Zero, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
         GC.KeepAlive(this);
         Interop.CheckError(errorInfoHandle);
         return result;
@@ -380,9 +380,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
     public static CoreViewpoint FromJSON(string json)
     {
       // This is a static call with no owning object, so the trace records IntPtr.Zero.
-      var nativeCallToken = InteropTrace.Log.BeginNativeCall("CoreRT_Viewpoint_fromJSON", IntPtr.Zero);
+      var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Viewpoint_fromJSON", IntPtr.Zero);
       var result = CoreRT_Viewpoint_fromJSON_Native(Interop.PassStringToCore(json), out var errorInfoHandle);
-      InteropTrace.Log.EndNativeCall(nativeCallToken, result, errorInfoHandle);
+      InteropTrace.Log.EndNativeCall(callId, result, errorInfoHandle);
       // The handle is wrapped before CheckError, so a non-zero result is never left without an
       // owner. No KeepAlive is needed here because no wrapper object is passed to the native call.
       var managedResult = PrivateCreateFromHandle(result);
@@ -396,10 +396,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
     /// <value>A hash value specific to the object</value>
     public long GetHash()
     {
-      var nativeCallToken = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Viewpoint_getHash), Handle);
+      var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Viewpoint_getHash), Handle);
       var result = CoreRT_Viewpoint_getHash(this, out var errorInfoHandle);
       // The hash is a plain long with no handle, so IntPtr.Zero is traced as the result.
-      InteropTrace.Log.EndNativeCall(nativeCallToken, IntPtr.Zero, errorInfoHandle);
+      InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
       GC.KeepAlive(this);
       Interop.CheckError(errorInfoHandle);
       return result;
@@ -413,10 +413,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
     /// <value>True if the two Viewpoints are the same by value, false otherwise.</value>
     public bool IsEqual(CoreViewpoint otherViewpoint)
     {
-      var nativeCallToken = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Viewpoint_isEqual), Handle);
+      var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Viewpoint_isEqual), Handle);
       // Any nonzero result counts as true, so both 1 and -1 mean the viewpoints are equal.
       var result = CoreRT_Viewpoint_isEqual(this, otherViewpoint, out var errorInfoHandle) != 0;
-      InteropTrace.Log.EndNativeCall(nativeCallToken, IntPtr.Zero, errorInfoHandle);
+      InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
       GC.KeepAlive(this);
       // otherViewpoint is also passed only as a handle. It is kept alive until the comparison has
       // returned, the same as this.
@@ -431,12 +431,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
     /// <value>A string representation of this object in JSON format</value>
     public string ToJSON()
     {
-      var nativeCallToken = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Viewpoint_toJSON), Handle);
+      var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Viewpoint_toJSON), Handle);
       var result = CoreRT_Viewpoint_toJSON(this, out var errorInfoHandle);
       // The native string is turned into a managed string right after the call, before tracing and
       // the error check. Whatever CheckError then does, the text is already in managed form.
       var managedResult = Interop.ConvertString(result);
-      InteropTrace.Log.EndNativeCall(nativeCallToken, IntPtr.Zero, errorInfoHandle);
+      InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
       GC.KeepAlive(this);
       Interop.CheckError(errorInfoHandle);
       return managedResult;
@@ -508,13 +508,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
     /// <exception cref="MethodAccessException">The current thread is not the object's owner thread.</exception>
     protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
     {
-      var nativeCallToken = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Viewpoint_destroy), Handle);
+      var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Viewpoint_destroy), Handle);
       // The error slot is the caller's pointer. A failure during destroy is written straight into
       // it rather than into a local that would then have to be copied.
       CoreRT_Viewpoint_destroy(this, out *errorInfoHandle);
       // This only traces the value of Handle that was passed to destroy. The native object behind
       // it must not be used after this point.
-      InteropTrace.Log.HandleDestroyed(nativeCallToken, Handle);
+      InteropTrace.Log.HandleDestroyed(callId, Handle);
     }
     protected override void DisposeCallbacks()
     {

@@ -88,9 +88,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             global::System.IntPtr __result0 = global::System.IntPtr.Zero;
             global::System.IntPtr __outErrorHandle_native = global::System.IntPtr.Zero;
-            long __interopTraceState0 = InteropTrace.Log.BeginNativeCall("CoreRT_KMLScreenOverlay_createWithIcon", global::System.IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLScreenOverlay_createWithIcon", global::System.IntPtr.Zero);
             __result0 = CoreRT_KMLScreenOverlay_createWithIcon((global::RuntimeCoreNet.GeneratedWrappers.CoreWrapperBase)icon, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__interopTraceState0, __result0, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __result0, __outErrorHandle_native);
             global::System.GC.KeepAlive(icon);
             SetHandle(__result0);
             if (__outErrorHandle_native != global::System.IntPtr.Zero) {
@@ -103,9 +103,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe global::RuntimeCoreNet.GeneratedWrappers.CoreColor Color {
             get {
                 global::System.IntPtr __outErrorHandle_native = global::System.IntPtr.Zero;
-                long __interopTraceState0 = InteropTrace.Log.BeginNativeCall("CoreRT_KMLScreenOverlay_getColor", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLScreenOverlay_getColor", Handle);
                 global::System.IntPtr __result0 = CoreRT_KMLScreenOverlay_getColor((global::RuntimeCoreNet.GeneratedWrappers.CoreWrapperBase)this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__interopTraceState0, __result0, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __result0, __outErrorHandle_native);
                 global::RuntimeCoreNet.GeneratedWrappers.CoreColor __retVal = global::RuntimeCoreNet.GeneratedWrappers.CoreColor.PrivateCreateFromHandle(__result0);
                 global::System.GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native, true, default(global::System.Runtime.InteropServices.GCHandle));
@@ -113,9 +113,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             set {
                 global::System.IntPtr __outErrorHandle_native = global::System.IntPtr.Zero;
-                long __interopTraceState0 = InteropTrace.Log.BeginNativeCall("CoreRT_KMLScreenOverlay_setColor", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLScreenOverlay_setColor", Handle);
                 CoreRT_KMLScreenOverlay_setColor((global::RuntimeCoreNet.GeneratedWrappers.CoreWrapperBase)this, (global::RuntimeCoreNet.GeneratedWrappers.CoreWrapperBase)value, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__interopTraceState0, global::System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, __outErrorHandle_native);
                 global::System.GC.KeepAlive(this);
                 global::System.GC.KeepAlive(value);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native, true, default(global::System.Runtime.InteropServices.GCHandle));
@@ -125,18 +125,18 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe int DrawOrder {
             get {
                 global::System.IntPtr __outErrorHandle_native = global::System.IntPtr.Zero;
-                long __interopTraceState0 = InteropTrace.Log.BeginNativeCall("CoreRT_KMLScreenOverlay_getDrawOrder", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLScreenOverlay_getDrawOrder", Handle);
                 int __retVal = CoreRT_KMLScreenOverlay_getDrawOrder((global::RuntimeCoreNet.GeneratedWrappers.CoreWrapperBase)this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__interopTraceState0, global::System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, __outErrorHandle_native);
                 global::System.GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native, true, default(global::System.Runtime.InteropServices.GCHandle));
                 return __retVal;
             }
             set {
                 global::System.IntPtr __outErrorHandle_native = global::System.IntPtr.Zero;
-                long __interopTraceState0 = InteropTrace.Log.BeginNativeCall("CoreRT_KMLScreenOverlay_setDrawOrder", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLScreenOverlay_setDrawOrder", Handle);
                 CoreRT_KMLScreenOverlay_setDrawOrder((global::RuntimeCoreNet.GeneratedWrappers.CoreWrapperBase)this, value, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__interopTraceState0, global::System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, __outErrorHandle_native);
                 global::System.GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native, true, default(global::System.Runtime.InteropServices.GCHandle));
             }
@@ -145,9 +145,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe global::RuntimeCoreNet.GeneratedWrappers.CoreKMLIcon Icon {
             get {
                 global::System.IntPtr __outErrorHandle_native = global::System.IntPtr.Zero;
-                long __interopTraceState0 = InteropTrace.Log.BeginNativeCall("CoreRT_KMLScreenOverlay_getIcon", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLScreenOverlay_getIcon", Handle);
                 global::System.IntPtr __result0 = CoreRT_KMLScreenOverlay_getIcon((global::RuntimeCoreNet.GeneratedWrappers.CoreWrapperBase)this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__interopTraceState0, __result0, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __result0, __outErrorHandle_native);
                 global::RuntimeCoreNet.GeneratedWrappers.CoreKMLIcon __retVal = global::RuntimeCoreNet.GeneratedWrappers.CoreKMLIcon.PrivateCreateFromHandle(__result0);
                 global::System.GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native, true, default(global::System.Runtime.InteropServices.GCHandle));
@@ -155,9 +155,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             set {
                 global::System.IntPtr __outErrorHandle_native = global::System.IntPtr.Zero;
-                long __interopTraceState0 = InteropTrace.Log.BeginNativeCall("CoreRT_KMLScreenOverlay_setIcon", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLScreenOverlay_setIcon", Handle);
                 CoreRT_KMLScreenOverlay_setIcon((global::RuntimeCoreNet.GeneratedWrappers.CoreWrapperBase)this, (global::RuntimeCoreNet.GeneratedWrappers.CoreWrapperBase)value, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__interopTraceState0, global::System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, __outErrorHandle_native);
                 global::System.GC.KeepAlive(this);
                 global::System.GC.KeepAlive(value);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native, true, default(global::System.Runtime.InteropServices.GCHandle));
@@ -167,9 +167,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe global::RuntimeCoreNet.GeneratedWrappers.CoreKMLImageCoordinate OverlayCoordinate {
             get {
                 global::System.IntPtr __outErrorHandle_native = global::System.IntPtr.Zero;
-                long __interopTraceState0 = InteropTrace.Log.BeginNativeCall("CoreRT_KMLScreenOverlay_getOverlayCoordinate", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLScreenOverlay_getOverlayCoordinate", Handle);
                 global::System.IntPtr __result0 = CoreRT_KMLScreenOverlay_getOverlayCoordinate((global::RuntimeCoreNet.GeneratedWrappers.CoreWrapperBase)this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__interopTraceState0, __result0, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __result0, __outErrorHandle_native);
                 global::RuntimeCoreNet.GeneratedWrappers.CoreKMLImageCoordinate __retVal = global::RuntimeCoreNet.GeneratedWrappers.CoreKMLImageCoordinate.PrivateCreateFromHandle(__result0);
                 global::System.GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native, true, default(global::System.Runtime.InteropServices.GCHandle));
@@ -177,9 +177,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             set {
                 global::System.IntPtr __outErrorHandle_native = global::System.IntPtr.Zero;
-                long __interopTraceState0 = InteropTrace.Log.BeginNativeCall("CoreRT_KMLScreenOverlay_setOverlayCoordinate", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLScreenOverlay_setOverlayCoordinate", Handle);
                 CoreRT_KMLScreenOverlay_setOverlayCoordinate((global::RuntimeCoreNet.GeneratedWrappers.CoreWrapperBase)this, (global::RuntimeCoreNet.GeneratedWrappers.CoreWrapperBase)value, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__interopTraceState0, global::System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, __outErrorHandle_native);
                 global::System.GC.KeepAlive(this);
                 global::System.GC.KeepAlive(value);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native, true, default(global::System.Runtime.InteropServices.GCHandle));
@@ -189,18 +189,18 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe double Rotation {
             get {
                 global::System.IntPtr __outErrorHandle_native = global::System.IntPtr.Zero;
-                long __interopTraceState0 = InteropTrace.Log.BeginNativeCall("CoreRT_KMLScreenOverlay_getRotation", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLScreenOverlay_getRotation", Handle);
                 double __retVal = CoreRT_KMLScreenOverlay_getRotation((global::RuntimeCoreNet.GeneratedWrappers.CoreWrapperBase)this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__interopTraceState0, global::System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, __outErrorHandle_native);
                 global::System.GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native, true, default(global::System.Runtime.InteropServices.GCHandle));
                 return __retVal;
             }
             set {
                 global::System.IntPtr __outErrorHandle_native = global::System.IntPtr.Zero;
-                long __interopTraceState0 = InteropTrace.Log.BeginNativeCall("CoreRT_KMLScreenOverlay_setRotation", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLScreenOverlay_setRotation", Handle);
                 CoreRT_KMLScreenOverlay_setRotation((global::RuntimeCoreNet.GeneratedWrappers.CoreWrapperBase)this, value, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__interopTraceState0, global::System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, __outErrorHandle_native);
                 global::System.GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native, true, default(global::System.Runtime.InteropServices.GCHandle));
             }
@@ -209,9 +209,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe global::RuntimeCoreNet.GeneratedWrappers.CoreKMLImageCoordinate RotationCoordinate {
             get {
                 global::System.IntPtr __outErrorHandle_native = global::System.IntPtr.Zero;
-                long __interopTraceState0 = InteropTrace.Log.BeginNativeCall("CoreRT_KMLScreenOverlay_getRotationCoordinate", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLScreenOverlay_getRotationCoordinate", Handle);
                 global::System.IntPtr __result0 = CoreRT_KMLScreenOverlay_getRotationCoordinate((global::RuntimeCoreNet.GeneratedWrappers.CoreWrapperBase)this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__interopTraceState0, __result0, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __result0, __outErrorHandle_native);
                 global::RuntimeCoreNet.GeneratedWrappers.CoreKMLImageCoordinate __retVal = global::RuntimeCoreNet.GeneratedWrappers.CoreKMLImageCoordinate.PrivateCreateFromHandle(__result0);
                 global::System.GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native, true, default(global::System.Runtime.InteropServices.GCHandle));
@@ -219,9 +219,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             set {
                 global::System.IntPtr __outErrorHandle_native = global::System.IntPtr.Zero;
-                long __interopTraceState0 = InteropTrace.Log.BeginNativeCall("CoreRT_KMLScreenOverlay_setRotationCoordinate", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLScreenOverlay_setRotationCoordinate", Handle);
                 CoreRT_KMLScreenOverlay_setRotationCoordinate((global::RuntimeCoreNet.GeneratedWrappers.CoreWrapperBase)this, (global::RuntimeCoreNet.GeneratedWrappers.CoreWrapperBase)value, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__interopTraceState0, global::System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, __outErrorHandle_native);
                 global::System.GC.KeepAlive(this);
                 global::System.GC.KeepAlive(value);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native, true, default(global::System.Runtime.InteropServices.GCHandle));
@@ -231,9 +231,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe global::RuntimeCoreNet.GeneratedWrappers.CoreKMLImageCoordinate ScreenCoordinate {
             get {
                 global::System.IntPtr __outErrorHandle_native = global::System.IntPtr.Zero;
-                long __interopTraceState0 = InteropTrace.Log.BeginNativeCall("CoreRT_KMLScreenOverlay_getScreenCoordinate", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLScreenOverlay_getScreenCoordinate", Handle);
                 global::System.IntPtr __result0 = CoreRT_KMLScreenOverlay_getScreenCoordinate((global::RuntimeCoreNet.GeneratedWrappers.CoreWrapperBase)this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__interopTraceState0, __result0, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __result0, __outErrorHandle_native);
                 global::RuntimeCoreNet.GeneratedWrappers.CoreKMLImageCoordinate __retVal = global::RuntimeCoreNet.GeneratedWrappers.CoreKMLImageCoordinate.PrivateCreateFromHandle(__result0);
                 global::System.GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native, true, default(global::System.Runtime.InteropServices.GCHandle));
@@ -241,9 +241,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             set {
                 global::System.IntPtr __outErrorHandle_native = global::System.IntPtr.Zero;
-                long __interopTraceState0 = InteropTrace.Log.BeginNativeCall("CoreRT_KMLScreenOverlay_setScreenCoordinate", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLScreenOverlay_setScreenCoordinate", Handle);
                 CoreRT_KMLScreenOverlay_setScreenCoordinate((global::RuntimeCoreNet.GeneratedWrappers.CoreWrapperBase)this, (global::RuntimeCoreNet.GeneratedWrappers.CoreWrapperBase)value, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__interopTraceState0, global::System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, __outErrorHandle_native);
                 global::System.GC.KeepAlive(this);
                 global::System.GC.KeepAlive(value);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native, true, default(global::System.Runtime.InteropServices.GCHandle));
@@ -253,9 +253,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe global::RuntimeCoreNet.GeneratedWrappers.CoreKMLImageCoordinate Size {
             get {
                 global::System.IntPtr __outErrorHandle_native = global::System.IntPtr.Zero;
-                long __interopTraceState0 = InteropTrace.Log.BeginNativeCall("CoreRT_KMLScreenOverlay_getSize", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLScreenOverlay_getSize", Handle);
                 global::System.IntPtr __result0 = CoreRT_KMLScreenOverlay_getSize((global::RuntimeCoreNet.GeneratedWrappers.CoreWrapperBase)this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__interopTraceState0, __result0, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __result0, __outErrorHandle_native);
                 global::RuntimeCoreNet.GeneratedWrappers.CoreKMLImageCoordinate __retVal = global::RuntimeCoreNet.GeneratedWrappers.CoreKMLImageCoordinate.PrivateCreateFromHandle(__result0);
                 global::System.GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native, true, default(global::System.Runtime.InteropServices.GCHandle));
@@ -263,9 +263,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             set {
                 global::System.IntPtr __outErrorHandle_native = global::System.IntPtr.Zero;
-                long __interopTraceState0 = InteropTrace.Log.BeginNativeCall("CoreRT_KMLScreenOverlay_setSize", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLScreenOverlay_setSize", Handle);
                 CoreRT_KMLScreenOverlay_setSize((global::RuntimeCoreNet.GeneratedWrappers.CoreWrapperBase)this, (global::RuntimeCoreNet.GeneratedWrappers.CoreWrapperBase)value, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__interopTraceState0, global::System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, __outErrorHandle_native);
                 global::System.GC.KeepAlive(this);
                 global::System.GC.KeepAlive(value);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native, true, default(global::System.Runtime.InteropServices.GCHandle));
@@ -307,9 +307,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         protected override unsafe void PrivateDestroyHandle(global::System.IntPtr* errorInfoHandle)
         {
-            long __interopTraceState1 = InteropTrace.Log.BeginNativeCall("CoreRT_KMLSimpleField_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLSimpleField_destroy", Handle);
             CoreRT_KMLSimpleField_destroy((global::RuntimeCoreNet.GeneratedWrappers.CoreWrapperBase)this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(__interopTraceState1, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         protected override void DisposeCallbacks() {}
@@ -333,9 +333,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             global::System.IntPtr __result0 = global::System.IntPtr.Zero;
             global::System.IntPtr __outErrorHandle_native = global::System.IntPtr.Zero;
-            long __interopTraceState0 = InteropTrace.Log.BeginNativeCall("CoreRT_KMLSimpleField_create", global::System.IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLSimpleField_create", global::System.IntPtr.Zero);
             __result0 = CoreRT_KMLSimpleField_create(/* CoreKMLSimpleFieldType */ @type, RuntimeCoreNet.GeneratedWrappers.Interop.PassStringToCore(@name), RuntimeCoreNet.GeneratedWrappers.Interop.PassStringToCore(@displayName), (global::System.SByte)(@isArray ? 1 : 0), &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__interopTraceState0, __result0, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __result0, __outErrorHandle_native);
             SetHandle(__result0);
             if (__outErrorHandle_native != global::System.IntPtr.Zero) {
                 Dispose();
@@ -346,9 +346,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe string DisplayName {
             get {
                 global::System.IntPtr __outErrorHandle_native = global::System.IntPtr.Zero;
-                long __interopTraceState0 = InteropTrace.Log.BeginNativeCall("CoreRT_KMLSimpleField_getDisplayName", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLSimpleField_getDisplayName", Handle);
                 string __retVal = RuntimeCoreNet.GeneratedWrappers.Interop.ConvertString(CoreRT_KMLSimpleField_getDisplayName((global::RuntimeCoreNet.GeneratedWrappers.CoreWrapperBase)this, &__outErrorHandle_native));
-                InteropTrace.Log.EndNativeCall(__interopTraceState0, global::System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, __outErrorHandle_native);
                 global::System.GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native, true, default(global::System.Runtime.InteropServices.GCHandle));
                 return __retVal;
@@ -358,9 +358,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe bool IsArray {
             get {
                 global::System.IntPtr __outErrorHandle_native = global::System.IntPtr.Zero;
-                long __interopTraceState0 = InteropTrace.Log.BeginNativeCall("CoreRT_KMLSimpleField_getIsArray", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLSimpleField_getIsArray", Handle);
                 bool __retVal = CoreRT_KMLSimpleField_getIsArray((global::RuntimeCoreNet.GeneratedWrappers.CoreWrapperBase)this, &__outErrorHandle_native) != 0;
-                InteropTrace.Log.EndNativeCall(__interopTraceState0, global::System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, __outErrorHandle_native);
                 global::System.GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native, true, default(global::System.Runtime.InteropServices.GCHandle));
                 return __retVal;
@@ -370,9 +370,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe string Name {
             get {
                 global::System.IntPtr __outErrorHandle_native = global::System.IntPtr.Zero;
-                long __interopTraceState0 = InteropTrace.Log.BeginNativeCall("CoreRT_KMLSimpleField_getName", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLSimpleField_getName", Handle);
                 string __retVal = RuntimeCoreNet.GeneratedWrappers.Interop.ConvertString(CoreRT_KMLSimpleField_getName((global::RuntimeCoreNet.GeneratedWrappers.CoreWrapperBase)this, &__outErrorHandle_native));
-                InteropTrace.Log.EndNativeCall(__interopTraceState0, global::System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, __outErrorHandle_native);
                 global::System.GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native, true, default(global::System.Runtime.InteropServices.GCHandle));
                 return __retVal;
@@ -382,9 +382,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe global::RuntimeCoreNet.GeneratedWrappers.CoreKMLSimpleFieldType Type {
             get {
                 global::System.IntPtr __outErrorHandle_native = global::System.IntPtr.Zero;
-                long __interopTraceState0 = InteropTrace.Log.BeginNativeCall("CoreRT_KMLSimpleField_getType", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLSimpleField_getType", Handle);
                 global::RuntimeCoreNet.GeneratedWrappers.CoreKMLSimpleFieldType __retVal = CoreRT_KMLSimpleField_getType((global::RuntimeCoreNet.GeneratedWrappers.CoreWrapperBase)this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__interopTraceState0, global::System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, __outErrorHandle_native);
                 global::System.GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native, true, default(global::System.Runtime.InteropServices.GCHandle));
                 return __retVal;
@@ -394,9 +394,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe long Hash()
         {
             global::System.IntPtr __outErrorHandle_native = global::System.IntPtr.Zero;
-            long __interopTraceState0 = InteropTrace.Log.BeginNativeCall("CoreRT_KMLSimpleField_hash", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLSimpleField_hash", Handle);
             long __retVal = CoreRT_KMLSimpleField_hash((global::RuntimeCoreNet.GeneratedWrappers.CoreWrapperBase)this, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__interopTraceState0, global::System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, __outErrorHandle_native);
             global::System.GC.KeepAlive(this);
             RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native, true, default(global::System.Runtime.InteropServices.GCHandle));
             return __retVal;
@@ -405,9 +405,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe bool IsEqual(global::RuntimeCoreNet.GeneratedWrappers.CoreKMLSimpleField @handle2)
         {
             global::System.IntPtr __outErrorHandle_native = global::System.IntPtr.Zero;
-            long __interopTraceState0 = InteropTrace.Log.BeginNativeCall("CoreRT_KMLSimpleField_isEqual", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLSimpleField_isEqual", Handle);
             bool __retVal = CoreRT_KMLSimpleField_isEqual((global::RuntimeCoreNet.GeneratedWrappers.CoreWrapperBase)this, (global::RuntimeCoreNet.GeneratedWrappers.CoreWrapperBase)@handle2, &__outErrorHandle_native) != 0;
-            InteropTrace.Log.EndNativeCall(__interopTraceState0, global::System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, global::System.IntPtr.Zero, __outErrorHandle_native);
             global::System.GC.KeepAlive(this);
             global::System.GC.KeepAlive(@handle2);
             RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__outErrorHandle_native, true, default(global::System.Runtime.InteropServices.GCHandle));

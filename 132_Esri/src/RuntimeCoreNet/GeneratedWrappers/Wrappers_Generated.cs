@@ -122,10 +122,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreKMLLayer(CoreKMLDataset kmlDataset) : this(IntPtr.Zero)
         {
             // The trace gets IntPtr.Zero because no native handle exists yet.
-            long traceInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLLayer_createWithDataset", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLLayer_createWithDataset", IntPtr.Zero);
             IntPtr errorHandle;
             IntPtr returnValue = CoreRT_KMLLayer_createWithDataset(kmlDataset, &errorHandle);
-            InteropTrace.Log.EndNativeCall(traceInstanceId, returnValue, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
             // kmlDataset goes to native code as a raw handle. Without KeepAlive its wrapper could
             // be finalized during the call and release the dataset it wraps.
             GC.KeepAlive(kmlDataset);
@@ -150,10 +150,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         
         public unsafe CoreKMLLayer(CoreItem item) : this(IntPtr.Zero)
         {
-            long traceInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLLayer_createWithItem", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLLayer_createWithItem", IntPtr.Zero);
             IntPtr errorHandle;
             IntPtr returnValue = CoreRT_KMLLayer_createWithItem(item, &errorHandle);
-            InteropTrace.Log.EndNativeCall(traceInstanceId, returnValue, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
             // item is passed as a raw handle and must stay reachable until the native call
             // returns.
             GC.KeepAlive(item);
@@ -173,10 +173,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                long traceInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLLayer_getDataset", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLLayer_getDataset", Handle);
                 IntPtr errorHandle;
                 IntPtr returnValue = CoreRT_KMLLayer_getDataset(this, &errorHandle);
-                InteropTrace.Log.EndNativeCall(traceInstanceId, returnValue, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
                 // PrivateCreateFromHandle turns a zero handle into null, so this property can
                 // return null.
                 CoreKMLDataset transformedReturnValue = CoreKMLDataset.PrivateCreateFromHandle(returnValue);
@@ -190,10 +190,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                long traceInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLLayer_getFullTimeExtent", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLLayer_getFullTimeExtent", Handle);
                 IntPtr errorHandle;
                 IntPtr returnValue = CoreRT_KMLLayer_getFullTimeExtent(this, &errorHandle);
-                InteropTrace.Log.EndNativeCall(traceInstanceId, returnValue, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
                 CoreTimeExtent transformedReturnValue = CoreTimeExtent.PrivateCreateFromHandle(returnValue);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
@@ -209,21 +209,21 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                long traceInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLLayer_getIsTimeFilteringEnabled", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLLayer_getIsTimeFilteringEnabled", Handle);
                 IntPtr errorHandle;
                 bool returnValue = CoreRT_KMLLayer_getIsTimeFilteringEnabled(this, &errorHandle) != 0;
                 // Results that are not handles are traced as IntPtr.Zero.
-                InteropTrace.Log.EndNativeCall(traceInstanceId, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
                 return returnValue;
             }
             set
             {
-                long traceInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLLayer_setIsTimeFilteringEnabled", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLLayer_setIsTimeFilteringEnabled", Handle);
                 IntPtr errorHandle;
                 CoreRT_KMLLayer_setIsTimeFilteringEnabled(this, (SByte)(value ? 1 : 0), &errorHandle);
-                InteropTrace.Log.EndNativeCall(traceInstanceId, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
             }
@@ -233,10 +233,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                long traceInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLLayer_getSupportsTimeFiltering", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLLayer_getSupportsTimeFiltering", Handle);
                 IntPtr errorHandle;
                 bool returnValue = CoreRT_KMLLayer_getSupportsTimeFiltering(this, &errorHandle) != 0;
-                InteropTrace.Log.EndNativeCall(traceInstanceId, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
                 return returnValue;
@@ -247,10 +247,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                long traceInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLLayer_getTimeInterval", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLLayer_getTimeInterval", Handle);
                 IntPtr errorHandle;
                 IntPtr returnValue = CoreRT_KMLLayer_getTimeInterval(this, &errorHandle);
-                InteropTrace.Log.EndNativeCall(traceInstanceId, returnValue, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
                 CoreTimeValue transformedReturnValue = CoreTimeValue.PrivateCreateFromHandle(returnValue);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
@@ -262,10 +262,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                long traceInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLLayer_getTimeOffset", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLLayer_getTimeOffset", Handle);
                 IntPtr errorHandle;
                 IntPtr returnValue = CoreRT_KMLLayer_getTimeOffset(this, &errorHandle);
-                InteropTrace.Log.EndNativeCall(traceInstanceId, returnValue, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
                 CoreTimeValue transformedReturnValue = CoreTimeValue.PrivateCreateFromHandle(returnValue);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
@@ -273,10 +273,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             set
             {
-                long traceInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLLayer_setTimeOffset", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLLayer_setTimeOffset", Handle);
                 IntPtr errorHandle;
                 CoreRT_KMLLayer_setTimeOffset(this, value, &errorHandle);
-                InteropTrace.Log.EndNativeCall(traceInstanceId, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 // The new offset is passed as a raw handle, so it is kept alive until the native
                 // call has returned.
@@ -329,7 +329,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // listener is called. The trace then records a zero handle.
             CoreKMLLayer targetObject = System.Runtime.InteropServices.GCHandle.FromIntPtr(targetHandle).Target as CoreKMLLayer;
 
-            long traceInstanceId = InteropTrace.Log.BeginCallback("TimeAware_fullTimeExtentChanged", targetObject != null ? targetObject.Handle : IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginCallback("TimeAware_fullTimeExtentChanged", targetObject != null ? targetObject.Handle : IntPtr.Zero);
 
             if (targetObject != null && targetObject._weakFullTimeExtentChangedCallback != null && targetObject._weakFullTimeExtentChangedCallback.TryGetTarget(out ICoreCallback_TimeAware_FullTimeExtentChanged callback))
             {
@@ -346,7 +346,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
             // Keeps the layer reachable until the listener has returned.
             GC.KeepAlive(targetObject);
-            InteropTrace.Log.EndCallback(traceInstanceId);
+            InteropTrace.Log.EndCallback(callId);
         }
     
         /// <summary>
@@ -369,9 +369,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             IntPtr __outErrorHandle_native;
-            long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_KMLLayer_setFullTimeExtentChangedCallback", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLLayer_setFullTimeExtentChangedCallback", Handle);
             CoreRT_KMLLayer_setFullTimeExtentChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -412,10 +412,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public unsafe CoreKMLLineStyle(CoreColor lineColor, double width) : this(IntPtr.Zero)
         {
-            long traceInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLLineStyle_createWithValues", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLLineStyle_createWithValues", IntPtr.Zero);
             IntPtr errorHandle;
             IntPtr returnValue = CoreRT_KMLLineStyle_createWithValues(lineColor, width, &errorHandle);
-            InteropTrace.Log.EndNativeCall(traceInstanceId, returnValue, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
             // lineColor is passed as a raw handle and is kept alive through the native call.
             GC.KeepAlive(lineColor);
 
@@ -432,20 +432,20 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                long traceInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLLineStyle_getWidth", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLLineStyle_getWidth", Handle);
                 IntPtr errorHandle;
                 Double returnValue = CoreRT_KMLLineStyle_getWidth(this, &errorHandle);
-                InteropTrace.Log.EndNativeCall(traceInstanceId, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
                 return returnValue;
             }
             set
             {
-                long traceInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLLineStyle_setWidth", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLLineStyle_setWidth", Handle);
                 IntPtr errorHandle;
                 CoreRT_KMLLineStyle_setWidth(this, value, &errorHandle);
-                InteropTrace.Log.EndNativeCall(traceInstanceId, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
             }
@@ -516,12 +516,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreKMLModel(string uri, CoreKMLOrientation orientation, CoreKMLScale scale) : this(IntPtr.Zero)
         {
             // The trace name matches the native create function called below.
-            long traceInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLModel_create", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLModel_create", IntPtr.Zero);
             IntPtr errorHandle;
             // uri is converted by Interop.PassStringToCore. orientation and scale go as raw
             // handles and are kept alive afterwards.
             IntPtr returnValue = CoreRT_KMLModel_create(Interop.PassStringToCore(uri), orientation, scale, &errorHandle);
-            InteropTrace.Log.EndNativeCall(traceInstanceId, returnValue, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
             GC.KeepAlive(orientation);
             GC.KeepAlive(scale);
 
@@ -536,12 +536,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         
         public unsafe CoreKMLModel(string uri, CorePoint geometry, CoreKMLAltitudeMode altitudeMode, CoreKMLOrientation orientation, CoreKMLScale scale) : this(IntPtr.Zero)
         {
-            long traceInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLModel_createWithURIPointAltitudeModeOrientationAndScale", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLModel_createWithURIPointAltitudeModeOrientationAndScale", IntPtr.Zero);
             IntPtr errorHandle;
             // geometry, orientation and scale are all raw handles, and each is kept alive below
             // until the call has returned.
             IntPtr returnValue = CoreRT_KMLModel_createWithURIPointAltitudeModeOrientationAndScale(Interop.PassStringToCore(uri), geometry, altitudeMode, orientation, scale, &errorHandle);
-            InteropTrace.Log.EndNativeCall(traceInstanceId, returnValue, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
             GC.KeepAlive(geometry);
             GC.KeepAlive(orientation);
             GC.KeepAlive(scale);
@@ -557,12 +557,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         
         public unsafe CoreKMLModel(string uri, CorePoint geometry, CoreKMLAltitudeMode altitudeMode) : this(IntPtr.Zero)
         {
-            long traceInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLModel_createWithURIPointAndAltitudeMode", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLModel_createWithURIPointAndAltitudeMode", IntPtr.Zero);
             IntPtr errorHandle;
             // This overload passes no orientation or scale, so only geometry needs to be kept
             // alive.
             IntPtr returnValue = CoreRT_KMLModel_createWithURIPointAndAltitudeMode(Interop.PassStringToCore(uri), geometry, altitudeMode, &errorHandle);
-            InteropTrace.Log.EndNativeCall(traceInstanceId, returnValue, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
             GC.KeepAlive(geometry);
 
             SetHandle(returnValue);
@@ -578,11 +578,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                long traceInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLModel_getURI", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLModel_getURI", Handle);
                 IntPtr errorHandle;
                 // The native string is converted to a managed string before the error is checked.
                 string returnValue = Interop.ConvertString(CoreRT_KMLModel_getURI(this, &errorHandle));
-                InteropTrace.Log.EndNativeCall(traceInstanceId, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
                 return returnValue;
@@ -593,10 +593,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                long traceInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLModel_getOrientation", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLModel_getOrientation", Handle);
                 IntPtr errorHandle;
                 IntPtr returnValue = CoreRT_KMLModel_getOrientation(this, &errorHandle);
-                InteropTrace.Log.EndNativeCall(traceInstanceId, returnValue, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
                 // A zero handle from native code becomes a null orientation.
                 CoreKMLOrientation transformedReturnValue = CoreKMLOrientation.PrivateCreateFromHandle(returnValue);
                 GC.KeepAlive(this);
@@ -609,10 +609,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                long traceInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLModel_getScale", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLModel_getScale", Handle);
                 IntPtr errorHandle;
                 IntPtr returnValue = CoreRT_KMLModel_getScale(this, &errorHandle);
-                InteropTrace.Log.EndNativeCall(traceInstanceId, returnValue, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
                 // A zero handle from native code becomes a null scale.
                 CoreKMLScale transformedReturnValue = CoreKMLScale.PrivateCreateFromHandle(returnValue);
                 GC.KeepAlive(this);
@@ -680,10 +680,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public unsafe CoreKMLMultiGeometry(CoreArray kmlGeometries) : this(IntPtr.Zero)
         {
-            long traceInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLMultiGeometry_create", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLMultiGeometry_create", IntPtr.Zero);
             IntPtr errorHandle;
             IntPtr returnValue = CoreRT_KMLMultiGeometry_create(kmlGeometries, &errorHandle);
-            InteropTrace.Log.EndNativeCall(traceInstanceId, returnValue, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
             GC.KeepAlive(kmlGeometries);
 
             SetHandle(returnValue);
@@ -699,10 +699,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                long traceInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLMultiGeometry_getKMLGeometries", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLMultiGeometry_getKMLGeometries", Handle);
                 IntPtr errorHandle;
                 IntPtr returnValue = CoreRT_KMLMultiGeometry_getKMLGeometries(this, &errorHandle);
-                InteropTrace.Log.EndNativeCall(traceInstanceId, returnValue, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
                 // A zero handle from native code becomes null.
                 CoreVector transformedReturnValue = CoreVector.PrivateCreateFromHandle(returnValue);
                 GC.KeepAlive(this);
@@ -711,10 +711,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             set
             {
-                long traceInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLMultiGeometry_setKMLGeometries", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLMultiGeometry_setKMLGeometries", Handle);
                 IntPtr errorHandle;
                 CoreRT_KMLMultiGeometry_setKMLGeometries(this, value, &errorHandle);
-                InteropTrace.Log.EndNativeCall(traceInstanceId, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 // The new collection is a raw handle, so it is kept alive until the native setter
                 // has returned.
@@ -777,11 +777,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         
         public unsafe CoreKMLMultiTrack(CoreArray tracks, bool isInterpolated) : this(IntPtr.Zero)
         {
-            long traceInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLMultiTrack_create", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLMultiTrack_create", IntPtr.Zero);
             IntPtr errorHandle;
             // isInterpolated is sent as exactly 1 or 0.
             IntPtr returnValue = CoreRT_KMLMultiTrack_create(tracks, (SByte)(isInterpolated ? 1 : 0), &errorHandle);
-            InteropTrace.Log.EndNativeCall(traceInstanceId, returnValue, errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
             // tracks is passed as a raw handle and kept alive through the call.
             GC.KeepAlive(tracks);
 
@@ -798,11 +798,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                long traceInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLMultiTrack_getIsInterpolated", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLMultiTrack_getIsInterpolated", Handle);
                 IntPtr errorHandle;
                 // Any nonzero byte from native code reads as true.
                 bool returnValue = CoreRT_KMLMultiTrack_getIsInterpolated(this, &errorHandle) != 0;
-                InteropTrace.Log.EndNativeCall(traceInstanceId, IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
                 return returnValue;
@@ -813,10 +813,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                long traceInstanceId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLMultiTrack_getTracks", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLMultiTrack_getTracks", Handle);
                 IntPtr errorHandle;
                 IntPtr returnValue = CoreRT_KMLMultiTrack_getTracks(this, &errorHandle);
-                InteropTrace.Log.EndNativeCall(traceInstanceId, returnValue, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
                 // A zero handle from native code becomes null.
                 CoreArray transformedReturnValue = CoreArray.PrivateCreateFromHandle(returnValue);
                 GC.KeepAlive(this);
