@@ -45,10 +45,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// Uses the caller's error slot and runs no CheckError here, so reporting a failed destroy
         /// is left to the caller. The trace marks the handle destroyed right after the native call.
         /// </summary>
-        protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
+        protected override unsafe void PrivateDestroyHandle(nint* errorHandle)
         {
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_AggregateGeoElement_destroy", Handle);
-            CoreRT_AggregateGeoElement_destroy((nint)this, errorInfoHandle);
+            CoreRT_AggregateGeoElement_destroy((nint)this, errorHandle);
             InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
@@ -85,16 +85,16 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint errorInfoHandle;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_AggregateGeoElement_getAttributes", Handle);
-                var returnResult = CoreRT_AggregateGeoElement_getAttributes((nint)this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, returnResult, errorInfoHandle);
+                var returnResult = CoreRT_AggregateGeoElement_getAttributes((nint)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, returnResult, errorHandle);
                 CoreDictionary CoreReturnResult = CoreDictionary.PrivateCreateFromHandle(returnResult);
                 // Keeps this wrapper reachable until the native call has returned, so its handle
                 // cannot be released mid-call. The result is wrapped before CheckError, so a
                 // wrapper exists even when the check throws.
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return CoreReturnResult;
             }
         }
@@ -102,51 +102,51 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint errorInfoHandle;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_AggregateGeoElement_getGeometry", Handle);
-                var returnResult = CoreRT_AggregateGeoElement_getGeometry((nint)this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, returnResult, errorInfoHandle);
+                var returnResult = CoreRT_AggregateGeoElement_getGeometry((nint)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, returnResult, errorHandle);
                 CoreGeometry CoreReturnResult = CoreGeometry.PrivateCreateFromHandle(returnResult);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return CoreReturnResult;
             }
             set
             {
-                nint errorInfoHandle;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_AggregateGeoElement_setGeometry", Handle);
-                CoreRT_AggregateGeoElement_setGeometry((nint)this, (nint)value, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                CoreRT_AggregateGeoElement_setGeometry((nint)this, (nint)value, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
             // value was passed as a raw handle, so it is kept alive until the native setter has
             // returned.
             GC.KeepAlive(value);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
             }
         }
         public unsafe bool IsSelected
         {
             get
             {
-                nint errorInfoHandle;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_AggregateGeoElement_getIsSelected", Handle);
                 // The native side reports the flag as a signed byte, and any non-zero value reads
                 // as true.
-                var returnResult = CoreRT_AggregateGeoElement_getIsSelected((nint)this, &errorInfoHandle) != 0;
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                var returnResult = CoreRT_AggregateGeoElement_getIsSelected((nint)this, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return returnResult;
             }
             set
             {
-                nint errorInfoHandle;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_AggregateGeoElement_setIsSelected", Handle);
                 // Sent as 1 or 0.
-                CoreRT_AggregateGeoElement_setIsSelected((nint)this, (sbyte)(value ? 1 : 0), &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                CoreRT_AggregateGeoElement_setIsSelected((nint)this, (sbyte)(value ? 1 : 0), &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
             }
         }
 
@@ -155,29 +155,29 @@ namespace RuntimeCoreNet.GeneratedWrappers
             CorePoint tapLocation,
             CoreMapView mapView)
         {
-            nint errorInfoHandle;
+            nint errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_AggregateGeoElement_computeCalloutLocation", Handle);
-            var returnResult = CoreRT_AggregateGeoElement_computeCalloutLocation((nint)this, (nint)tapLocation, (nint)mapView, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(callId, returnResult, errorInfoHandle);
+            var returnResult = CoreRT_AggregateGeoElement_computeCalloutLocation((nint)this, (nint)tapLocation, (nint)mapView, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, returnResult, errorHandle);
             CorePoint CoreReturnResult = CorePoint.PrivateCreateFromHandle(returnResult);
             GC.KeepAlive(this);
             // Both arguments were passed as raw handles, so they stay reachable until the native
             // call has finished with them.
             GC.KeepAlive(tapLocation);
                 GC.KeepAlive(mapView);
-            Interop.CheckError(errorInfoHandle);
+            Interop.CheckError(errorHandle);
             return CoreReturnResult;
         }
 
         public unsafe CoreTask GetGeoElementsAsync()
         {
-            nint errorInfoHandle;
+            nint errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_AggregateGeoElement_getGeoElementsAsync", Handle);
             // Roots this wrapper while the native task runs, so it is not collected before the
             // task completes. The root must be released on every path.
             GCHandle thisHandle = GCHandle.Alloc(this);
-            var returnResult = CoreRT_AggregateGeoElement_getGeoElementsAsync((nint)this, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(callId, returnResult, errorInfoHandle);
+            var returnResult = CoreRT_AggregateGeoElement_getGeoElementsAsync((nint)this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, returnResult, errorHandle);
             CoreTask CoreReturnResult = CoreTask.PrivateCreateFromHandle(returnResult);
             if (CoreReturnResult != null)
             {
@@ -199,7 +199,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             // The error is checked only after the root has either been freed or handed to the
             // completion handler.
-            Interop.CheckError(errorInfoHandle, true, thisHandle);
+            Interop.CheckError(errorHandle, true, thisHandle);
             return CoreReturnResult;
         }
     }

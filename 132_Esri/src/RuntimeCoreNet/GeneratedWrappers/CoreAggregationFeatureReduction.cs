@@ -87,52 +87,52 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint errorInfoHandle;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_AggregationFeatureReduction_getAggregateFields", Handle);
-                var returnResult = CoreRT_AggregationFeatureReduction_getAggregateFields((nint)this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, returnResult, errorInfoHandle);
+                var returnResult = CoreRT_AggregationFeatureReduction_getAggregateFields((nint)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, returnResult, errorHandle);
                 CoreVector CoreReturnResult = CoreVector.PrivateCreateFromHandle(returnResult);
                 // Keeps this reachable until the native getter has returned, so the handle passed
                 // as thisHandle stays valid during the call.
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return CoreReturnResult;
             }
             set
             {
-                nint errorInfoHandle;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_AggregationFeatureReduction_setAggregateFields", Handle);
-                CoreRT_AggregationFeatureReduction_setAggregateFields((nint)this, (nint)value, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                CoreRT_AggregationFeatureReduction_setAggregateFields((nint)this, (nint)value, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
             // value was passed as a raw handle, so it is kept alive until the native setter has
             // returned. The error is checked only after that.
             GC.KeepAlive(value);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
             }
         }
         public unsafe bool IsPopupEnabled
         {
             get
             {
-                nint errorInfoHandle;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_AggregationFeatureReduction_getIsPopupEnabled", Handle);
                 // Native flags travel as a signed byte. Any non-zero value reads as true, and the
                 // setter sends 1 or 0.
-                var returnResult = CoreRT_AggregationFeatureReduction_getIsPopupEnabled((nint)this, &errorInfoHandle) != 0;
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                var returnResult = CoreRT_AggregationFeatureReduction_getIsPopupEnabled((nint)this, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return returnResult;
             }
             set
             {
-                nint errorInfoHandle;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_AggregationFeatureReduction_setIsPopupEnabled", Handle);
-                CoreRT_AggregationFeatureReduction_setIsPopupEnabled((nint)this, (sbyte)(value ? 1 : 0), &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                CoreRT_AggregationFeatureReduction_setIsPopupEnabled((nint)this, (sbyte)(value ? 1 : 0), &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
             }
         }
         /// <summary>
@@ -143,24 +143,24 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint errorInfoHandle;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_AggregationFeatureReduction_getLabelDefinitions", Handle);
-                var returnResult = CoreRT_AggregationFeatureReduction_getLabelDefinitions((nint)this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, returnResult, errorInfoHandle);
+                var returnResult = CoreRT_AggregationFeatureReduction_getLabelDefinitions((nint)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, returnResult, errorHandle);
                 CoreVector CoreReturnResult = CoreVector.PrivateCreateFromHandle(returnResult);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return CoreReturnResult;
             }
             set
             {
-                nint errorInfoHandle;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_AggregationFeatureReduction_setLabelDefinitions", Handle);
-                CoreRT_AggregationFeatureReduction_setLabelDefinitions((nint)this, (nint)value, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                CoreRT_AggregationFeatureReduction_setLabelDefinitions((nint)this, (nint)value, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
             GC.KeepAlive(value);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
             }
         }
         /// <summary>
@@ -170,24 +170,24 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint errorInfoHandle;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_AggregationFeatureReduction_getMaxScale", Handle);
-                var returnResult = CoreRT_AggregationFeatureReduction_getMaxScale((nint)this, &errorInfoHandle);
+                var returnResult = CoreRT_AggregationFeatureReduction_getMaxScale((nint)this, &errorHandle);
                 // A double result carries no handle, so the trace logs IntPtr.Zero in its place,
                 // as the flag getters do.
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return returnResult;
             }
             set
             {
-                nint errorInfoHandle;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_AggregationFeatureReduction_setMaxScale", Handle);
-                CoreRT_AggregationFeatureReduction_setMaxScale((nint)this, value, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                CoreRT_AggregationFeatureReduction_setMaxScale((nint)this, value, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
             }
         }
         /// <summary>
@@ -198,73 +198,73 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint errorInfoHandle;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_AggregationFeatureReduction_getPopupDefinition", Handle);
-                var returnResult = CoreRT_AggregationFeatureReduction_getPopupDefinition((nint)this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, returnResult, errorInfoHandle);
+                var returnResult = CoreRT_AggregationFeatureReduction_getPopupDefinition((nint)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, returnResult, errorHandle);
                 CorePopupDefinition CoreReturnResult = CorePopupDefinition.PrivateCreateFromHandle(returnResult);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return CoreReturnResult;
             }
             set
             {
-                nint errorInfoHandle;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_AggregationFeatureReduction_setPopupDefinition", Handle);
-                CoreRT_AggregationFeatureReduction_setPopupDefinition((nint)this, (nint)value, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                CoreRT_AggregationFeatureReduction_setPopupDefinition((nint)this, (nint)value, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
             GC.KeepAlive(value);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
             }
         }
         public unsafe CoreRenderer Renderer
         {
             get
             {
-                nint errorInfoHandle;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_AggregationFeatureReduction_getRenderer", Handle);
-                var returnResult = CoreRT_AggregationFeatureReduction_getRenderer((nint)this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, returnResult, errorInfoHandle);
+                var returnResult = CoreRT_AggregationFeatureReduction_getRenderer((nint)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, returnResult, errorHandle);
                 // The wrapper type and the handling of a zero handle both come from CoreRenderer's
                 // factory, not from this class.
                 CoreRenderer CoreReturnResult = CoreRenderer.PrivateCreateFromHandle(returnResult);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return CoreReturnResult;
             }
             set
             {
-                nint errorInfoHandle;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_AggregationFeatureReduction_setRenderer", Handle);
-                CoreRT_AggregationFeatureReduction_setRenderer((nint)this, (nint)value, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                CoreRT_AggregationFeatureReduction_setRenderer((nint)this, (nint)value, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
             GC.KeepAlive(value);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
             }
         }
         public unsafe bool ShowLabels
         {
             get
             {
-                nint errorInfoHandle;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_AggregationFeatureReduction_getShowLabels", Handle);
-                var returnResult = CoreRT_AggregationFeatureReduction_getShowLabels((nint)this, &errorInfoHandle) != 0;
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                var returnResult = CoreRT_AggregationFeatureReduction_getShowLabels((nint)this, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return returnResult;
             }
             set
             {
-                nint errorInfoHandle;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_AggregationFeatureReduction_setShowLabels", Handle);
                 // Sent as 1 or 0. The getter treats any non-zero byte as true.
-                CoreRT_AggregationFeatureReduction_setShowLabels((nint)this, (sbyte)(value ? 1 : 0), &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                CoreRT_AggregationFeatureReduction_setShowLabels((nint)this, (sbyte)(value ? 1 : 0), &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
             }
         }
     }

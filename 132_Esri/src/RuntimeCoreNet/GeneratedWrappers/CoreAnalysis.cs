@@ -122,13 +122,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // if we have a cached managed instance, we will destroy the duplicate handle passed, and return the cached instance
             if (cachedInstance != null)
             {
-                IntPtr errorInfoPtr;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Analysis_destroy", handle);
-                CoreRT_Analysis_destroy(handle, &errorInfoPtr);
+                CoreRT_Analysis_destroy(handle, &errorHandle);
                 InteropTrace.Log.HandleDestroyed(callId, handle);
 
                 // Check for errors in interop, access error in Exception.Data.
-                Interop.CheckError(errorInfoPtr, true);
+                Interop.CheckError(errorHandle, true);
                 return cachedInstance;
             }
 
@@ -155,13 +155,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         protected static unsafe long GetCoreInstanceId(IntPtr handle)
         {            
-            IntPtr errorInfoPtr;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Analysis_getInstanceId", handle);
-            long instanceId = CoreRT_Analysis_getInstanceId(handle, &errorInfoPtr);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoPtr);
+            long instanceId = CoreRT_Analysis_getInstanceId(handle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             
             // Check for errors in interop, access error in Exception.Data.
-            Interop.CheckError(errorInfoPtr, true);
+            Interop.CheckError(errorHandle, true);
 
             return instanceId;
         }
@@ -209,13 +209,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 return refInstance;
             }
 
-            IntPtr errorInfoPtr;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Analysis_getObjectType", ptr);
-            CoreAnalysisType objectType = CoreRT_Analysis_getObjectType(ptr, &errorInfoPtr);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoPtr);
+            CoreAnalysisType objectType = CoreRT_Analysis_getObjectType(ptr, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             
             // Check for errors in interop, access error in Exception.Data.
-            Interop.CheckError(errorInfoPtr, true);
+            Interop.CheckError(errorHandle, true);
             
             switch (objectType)
             {
@@ -243,27 +243,27 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoPtr;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Analysis_getIsVisible", Handle);
-                bool value = CoreRT_Analysis_getIsVisible(this, &errorInfoPtr) != 0;
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoPtr);
+                bool value = CoreRT_Analysis_getIsVisible(this, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 
                 // Check for errors in interop, access error in Exception.Data.
-                Interop.CheckError(errorInfoPtr, true);
+                Interop.CheckError(errorHandle, true);
                 
                 return value;
             }
             set
             {
-                IntPtr errorInfoPtr;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Analysis_setIsVisible", Handle);
-                CoreRT_Analysis_setIsVisible(this, (sbyte)(value ? 1 : 0), &errorInfoPtr);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoPtr);
+                CoreRT_Analysis_setIsVisible(this, (sbyte)(value ? 1 : 0), &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 
                 // Check for errors in interop, access error in Exception.Data.
-                Interop.CheckError(errorInfoPtr, true);
+                Interop.CheckError(errorHandle, true);
             }
         }
         /// <summary>
@@ -274,14 +274,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoPtr;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Analysis_getObjectType", Handle);
-                CoreAnalysisType value = CoreRT_Analysis_getObjectType(this, &errorInfoPtr);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoPtr);
+                CoreAnalysisType value = CoreRT_Analysis_getObjectType(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 
                 // Check for errors in interop, access error in Exception.Data.
-                Interop.CheckError(errorInfoPtr, true);
+                Interop.CheckError(errorHandle, true);
                 
                 return value;
             }

@@ -76,15 +76,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// <returns>The angle converted to this unit.</returns>
         public unsafe double ConvertFrom(CoreAngularUnit fromUnit, double angle)
         {
-            IntPtr errorInfoPtr;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AngularUnit_convertFrom", Handle);
-            double value = CoreRT_AngularUnit_convertFrom(this, fromUnit, angle, &errorInfoPtr);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoPtr);
+            double value = CoreRT_AngularUnit_convertFrom(this, fromUnit, angle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             GC.KeepAlive(fromUnit);
 
             // Check for errors in interop, access error in Exception.Data.
-            Interop.CheckError(errorInfoPtr, true);
+            Interop.CheckError(errorHandle, true);
             
             return value;
         }
@@ -97,15 +97,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// <returns>The angle converted to the target unit.</returns>
         public unsafe double ConvertTo(CoreAngularUnit toUnit, double angle)
         {
-            IntPtr errorInfoPtr;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AngularUnit_convertTo", Handle);
-            double value = CoreRT_AngularUnit_convertTo(this, toUnit, angle, &errorInfoPtr);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoPtr);
+            double value = CoreRT_AngularUnit_convertTo(this, toUnit, angle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             GC.KeepAlive(toUnit);
 
             // Check for errors in interop, access error in Exception.Data.
-            Interop.CheckError(errorInfoPtr, true);
+            Interop.CheckError(errorHandle, true);
             
             return value;
         }
@@ -118,14 +118,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// <returns>The angle in this unit.</returns>
         public unsafe double FromRadians(double radians)
         {
-            IntPtr errorInfoPtr;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AngularUnit_fromRadians", Handle);
-            double value = CoreRT_AngularUnit_fromRadians(this, radians, &errorInfoPtr);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoPtr);
+            double value = CoreRT_AngularUnit_fromRadians(this, radians, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
 
             // Check for errors in interop, access error in Exception.Data.
-            Interop.CheckError(errorInfoPtr, true);
+            Interop.CheckError(errorHandle, true);
             
             return value;
         }
@@ -137,14 +137,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// <returns>Value of the angle of this unit in radians.</returns>
         public unsafe double ToRadians(double angle)
         {
-            IntPtr errorInfoPtr;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AngularUnit_toRadians", Handle);
-            double value = CoreRT_AngularUnit_toRadians(this, angle, &errorInfoPtr);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoPtr);
+            double value = CoreRT_AngularUnit_toRadians(this, angle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
 
             // Check for errors in interop, access error in Exception.Data.
-            Interop.CheckError(errorInfoPtr, true);
+            Interop.CheckError(errorHandle, true);
             
             return value;
         }

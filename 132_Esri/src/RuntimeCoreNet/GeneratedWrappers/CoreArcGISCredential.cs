@@ -194,14 +194,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 // Destroy the handle since we found the instance using the id. Don't use the handle to
                 // find the instance since we can't trust the core may not create a different handle.
-                IntPtr error_info;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredential_destroy", handle);
                 // Destroys only the duplicate handle passed in. The instance found in the table
                 // keeps its own handle, so after this the caller must not use the passed handle
                 // again.
-                CoreArcGISCredential.CoreRT_ArcGISCredential_destroy(handle, &error_info);
+                CoreArcGISCredential.CoreRT_ArcGISCredential_destroy(handle, &errorHandle);
                 InteropTrace.Log.HandleDestroyed(callId, handle);
-                Interop.CheckError(error_info);
+                Interop.CheckError(errorHandle);
                 return instance;
             }
 
@@ -242,13 +242,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// <returns>Instance id of the core object.</returns>
         protected static unsafe long GetCoreInstanceId(IntPtr handle)
         {
-            IntPtr error_info;
+            IntPtr errorHandle;
             // Logs the call with IntPtr.Zero as its result because the id is a plain number, not a
             // handle.
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredential_getInstanceId", handle);
-            var ret_val = CoreArcGISCredential.CoreRT_ArcGISCredential_getInstanceId(handle, &error_info);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error_info);
-            Interop.CheckError(error_info);
+            var ret_val = CoreArcGISCredential.CoreRT_ArcGISCredential_getInstanceId(handle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
+            Interop.CheckError(errorHandle);
             return ret_val;
         }
 
@@ -321,11 +321,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 return existingInstance;
             }
 
-            IntPtr error_info;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredential_getObjectType", ptr);
-            var objectType = CoreArcGISCredential.CoreRT_ArcGISCredential_getObjectType(ptr, &error_info);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error_info);
-            Interop.CheckError(error_info);
+            var objectType = CoreArcGISCredential.CoreRT_ArcGISCredential_getObjectType(ptr, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
+            Interop.CheckError(errorHandle);
 
             CoreArcGISCredential returnValue;
             // Picks the concrete wrapper from the native object type, because this class is
@@ -368,15 +368,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr error_info;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredential_getObjectType", Handle);
-                var ret_val = CoreArcGISCredential.CoreRT_ArcGISCredential_getObjectType(Handle, &error_info);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error_info);
+                var ret_val = CoreArcGISCredential.CoreRT_ArcGISCredential_getObjectType(Handle, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 // Keeps this wrapper reachable until the native call has returned. Without it a
                 // finalizer could destroy the handle while native code is still using it. The same
                 // pattern follows every native call on Handle.
                 GC.KeepAlive(this);
-                Interop.CheckError(error_info);
+                Interop.CheckError(errorHandle);
                 return ret_val;
             }
         }
@@ -389,12 +389,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr error_info;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredential_getReferer", Handle);
-                var ret_val = Interop.ConvertString(CoreArcGISCredential.CoreRT_ArcGISCredential_getReferer(Handle, &error_info));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error_info);
+                var ret_val = Interop.ConvertString(CoreArcGISCredential.CoreRT_ArcGISCredential_getReferer(Handle, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(error_info);
+                Interop.CheckError(errorHandle);
                 return ret_val;
             }
         }
@@ -407,12 +407,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr error_info;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredential_getServerContext", Handle);
-                var ret_val = Interop.ConvertString(CoreArcGISCredential.CoreRT_ArcGISCredential_getServerContext(Handle, &error_info));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error_info);
+                var ret_val = Interop.ConvertString(CoreArcGISCredential.CoreRT_ArcGISCredential_getServerContext(Handle, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(error_info);
+                Interop.CheckError(errorHandle);
                 return ret_val;
             }
         }
@@ -429,18 +429,18 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr error_info;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredential_getUnknownJSON", Handle);
-                var ret_val = CoreArcGISCredential.CoreRT_ArcGISCredential_getUnknownJSON(Handle, &error_info);
+                var ret_val = CoreArcGISCredential.CoreRT_ArcGISCredential_getUnknownJSON(Handle, &errorHandle);
                 // The returned pointer is passed to the trace here because this call hands back a
                 // new native object. The calls that return scalars or strings pass IntPtr.Zero
                 // instead.
-                InteropTrace.Log.EndNativeCall(callId, ret_val, error_info);
+                InteropTrace.Log.EndNativeCall(callId, ret_val, errorHandle);
                 // The wrapper is built before the error check. On failure the native handle is
                 // zero, so PrivateCreateFromHandle returns null before CheckError throws.
                 var returnvalue = CoreDictionary.PrivateCreateFromHandle(ret_val);
                 GC.KeepAlive(this);
-                Interop.CheckError(error_info);
+                Interop.CheckError(errorHandle);
             
                 return returnvalue;
             }
@@ -458,13 +458,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr error_info;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredential_getUnsupportedJSON", Handle);
-                var ret_val = CoreArcGISCredential.CoreRT_ArcGISCredential_getUnsupportedJSON(Handle, &error_info);
-                InteropTrace.Log.EndNativeCall(callId, ret_val, error_info);
+                var ret_val = CoreArcGISCredential.CoreRT_ArcGISCredential_getUnsupportedJSON(Handle, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, ret_val, errorHandle);
                 var returnvalue = CoreDictionary.PrivateCreateFromHandle(ret_val);
                 GC.KeepAlive(this);
-                Interop.CheckError(error_info);
+                Interop.CheckError(errorHandle);
             
                 return returnvalue;
             }
@@ -478,12 +478,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr error_info;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredential_getUsername", Handle);
-                var ret_val = Interop.ConvertString(CoreArcGISCredential.CoreRT_ArcGISCredential_getUsername(Handle, &error_info));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error_info);
+                var ret_val = Interop.ConvertString(CoreArcGISCredential.CoreRT_ArcGISCredential_getUsername(Handle, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(error_info);
+                Interop.CheckError(errorHandle);
                 return ret_val;
             }
         }
@@ -497,16 +497,16 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreArcGISCredential FromJSON(string json)
         {
             
-            IntPtr error_info;
+            IntPtr errorHandle;
             // This is a static call, so there is no instance handle to log and IntPtr.Zero is
             // passed instead.
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredential_fromJSON", IntPtr.Zero);
-            var ret_val = CoreArcGISCredential.CoreRT_ArcGISCredential_fromJSON(Interop.PassStringToCore(json), &error_info);
-            InteropTrace.Log.EndNativeCall(callId, ret_val, error_info);
+            var ret_val = CoreArcGISCredential.CoreRT_ArcGISCredential_fromJSON(Interop.PassStringToCore(json), &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, ret_val, errorHandle);
             // A zero handle from a failed parse becomes null here. If the id already belongs to a
             // live wrapper, that wrapper is returned and the new handle is destroyed.
             var returnvalue = CoreArcGISCredential.PrivateCreateFromHandle(ret_val);
-            Interop.CheckError(error_info);
+            Interop.CheckError(errorHandle);
             
             return returnvalue;
         }
@@ -521,14 +521,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         internal unsafe CoreTask GetArcGISTokenInfoAsync()
         {
             
-            IntPtr error_info;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredential_getArcGISTokenInfoAsync", Handle);
             // Pins this wrapper with a GCHandle so it cannot be collected while the native task
             // started below is still running. The handle is freed exactly once: in the Completed
             // handler, or right away when no task comes back.
             var thisHandle = GCHandle.Alloc(this);
-            var ret_val = CoreArcGISCredential.CoreRT_ArcGISCredential_getArcGISTokenInfoAsync(Handle, &error_info);
-            InteropTrace.Log.EndNativeCall(callId, ret_val, error_info);
+            var ret_val = CoreArcGISCredential.CoreRT_ArcGISCredential_getArcGISTokenInfoAsync(Handle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, ret_val, errorHandle);
             var returnvalue = CoreTask.PrivateCreateFromHandle(ret_val);
             if (returnvalue != null)
             {
@@ -552,7 +552,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             // Runs after the GCHandle has been dealt with on both paths, so throwing here cannot
             // leave the wrapper pinned when no task was created.
-            Interop.CheckError(error_info);
+            Interop.CheckError(errorHandle);
             
             return returnvalue;
         }
@@ -565,12 +565,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe long Hash()
         {
             
-            IntPtr error_info;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredential_hash", Handle);
-            var ret_val = CoreArcGISCredential.CoreRT_ArcGISCredential_hash(Handle, &error_info);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error_info);
+            var ret_val = CoreArcGISCredential.CoreRT_ArcGISCredential_hash(Handle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(error_info);
+            Interop.CheckError(errorHandle);
             
             return ret_val;
         }
@@ -586,16 +586,16 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe bool IsEqual(CoreArcGISCredential other)
         {
             
-            IntPtr error_info;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredential_isEqual", Handle);
             // A null other is sent to native code as a zero handle, and the call does not throw on
             // the managed side.
-            var ret_val = CoreArcGISCredential.CoreRT_ArcGISCredential_isEqual(Handle, (other == null ? (IntPtr)0 : other.Handle), &error_info);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error_info);
+            var ret_val = CoreArcGISCredential.CoreRT_ArcGISCredential_isEqual(Handle, (other == null ? (IntPtr)0 : other.Handle), &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             // Keeps other alive as well, because its handle is used during the native call.
             GC.KeepAlive(other);
-            Interop.CheckError(error_info);
+            Interop.CheckError(errorHandle);
             
             // The native result is a signed byte, and any nonzero value counts as true.
             return ret_val != 0;
@@ -608,12 +608,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         internal unsafe bool IsTokenInHeaderSupported()
         {
             
-            IntPtr error_info;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredential_isTokenInHeaderSupported", Handle);
-            var ret_val = CoreArcGISCredential.CoreRT_ArcGISCredential_isTokenInHeaderSupported(Handle, &error_info);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error_info);
+            var ret_val = CoreArcGISCredential.CoreRT_ArcGISCredential_isTokenInHeaderSupported(Handle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(error_info);
+            Interop.CheckError(errorHandle);
             
             return ret_val != 0;
         }
@@ -622,12 +622,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         internal unsafe bool IsValid()
         {
             
-            IntPtr error_info;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredential_isValid", Handle);
-            var ret_val = CoreArcGISCredential.CoreRT_ArcGISCredential_isValid(Handle, &error_info);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error_info);
+            var ret_val = CoreArcGISCredential.CoreRT_ArcGISCredential_isValid(Handle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(error_info);
+            Interop.CheckError(errorHandle);
             
             return ret_val != 0;
         }
@@ -640,12 +640,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe string ToJSON()
         {
             
-            IntPtr error_info;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISCredential_toJSON", Handle);
-            var ret_val = Interop.ConvertString(CoreArcGISCredential.CoreRT_ArcGISCredential_toJSON(Handle, &error_info));
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error_info);
+            var ret_val = Interop.ConvertString(CoreArcGISCredential.CoreRT_ArcGISCredential_toJSON(Handle, &errorHandle));
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(error_info);
+            Interop.CheckError(errorHandle);
             
             return ret_val;
         }

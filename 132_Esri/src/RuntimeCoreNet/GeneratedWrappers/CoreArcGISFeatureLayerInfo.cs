@@ -136,10 +136,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// what to do with a native error from destroy. The trace entry opened here is closed by
         /// HandleDestroyed, not by EndNativeCall.
         /// </summary>
-        protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
+        protected override unsafe void PrivateDestroyHandle(IntPtr* errorHandle)
         {
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_destroy", Handle);
-            CoreRT_ArcGISFeatureLayerInfo_destroy(this, errorInfoHandle);
+            CoreRT_ArcGISFeatureLayerInfo_destroy(this, errorHandle);
             // Handle is read after the destroy call only as a number for the trace. It is not
             // passed to native code again.
             InteropTrace.Log.HandleDestroyed(callId, Handle);
@@ -189,17 +189,17 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 // Receives error information through its address. The property is marked unsafe
                 // only so that the address can be taken.
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getCIMVersion", Handle);
                 // The native string is converted before the trace entry is closed and before the
                 // error check, so the conversion also runs on the failure path. Every string
                 // getter in this class follows this order.
-                var ret = Interop.ConvertString(CoreRT_ArcGISFeatureLayerInfo_getCIMVersion(this, &errorInfoHandle));
+                var ret = Interop.ConvertString(CoreRT_ArcGISFeatureLayerInfo_getCIMVersion(this, &errorHandle));
                 // The trace entry is closed before the error check so that a failed call, which
                 // makes the check throw, is still recorded together with its error handle. Getters
                 // that return a plain value pass IntPtr.Zero here because there is no native
                 // handle to log.
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 // Passing this to the native function turns it into its raw handle, after which
                 // nothing else in the getter refers to the wrapper. Keeping it alive until here
                 // stops the collector from reclaiming it, and anything tied to that, while the
@@ -207,7 +207,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // and before the return, not earlier.
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
 
                 return ret;
             }
@@ -221,13 +221,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getURL", Handle);
-                var ret = Interop.ConvertString(CoreRT_ArcGISFeatureLayerInfo_getURL(this, &errorInfoHandle));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                var ret = Interop.ConvertString(CoreRT_ArcGISFeatureLayerInfo_getURL(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
 
                 return ret;
             }
@@ -241,13 +241,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getAllowGeometryUpdates", Handle);
-                var ret = CoreRT_ArcGISFeatureLayerInfo_getAllowGeometryUpdates(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                var ret = CoreRT_ArcGISFeatureLayerInfo_getAllowGeometryUpdates(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
                 
                 // The native side reports the flag as a byte. Any non-zero value counts as true,
                 // so 1 and 255 both read as true and only 0 reads as false. The same test applies
@@ -262,13 +262,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getAttribution", Handle);
-                var ret = Interop.ConvertString(CoreRT_ArcGISFeatureLayerInfo_getAttribution(this, &errorInfoHandle));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                var ret = Interop.ConvertString(CoreRT_ArcGISFeatureLayerInfo_getAttribution(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
 
                 return ret;
             }
@@ -283,12 +283,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getCapabilities", Handle);
-                var ret = CoreRT_ArcGISFeatureLayerInfo_getCapabilities(this, &errorInfoHandle);
+                var ret = CoreRT_ArcGISFeatureLayerInfo_getCapabilities(this, &errorHandle);
                 // Getters that return a native object log the returned handle itself, not
                 // IntPtr.Zero, so the trace can link this call to that handle's later use.
-                InteropTrace.Log.EndNativeCall(callId, ret, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, ret, errorHandle);
                 // The returned handle is wrapped before the error check. A non-zero handle is
                 // therefore already held by a wrapper object if the check throws. A zero handle is
                 // passed to the factory as it is; what it turns into depends on the target type's
@@ -296,7 +296,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 var returnWrapped = CoreFeatureServiceCapabilities.PrivateCreateFromHandle(ret);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
 
                 return returnWrapped;
             }
@@ -307,13 +307,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getDataVersioned", Handle);
-                var ret = CoreRT_ArcGISFeatureLayerInfo_getDataVersioned(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                var ret = CoreRT_ArcGISFeatureLayerInfo_getDataVersioned(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
                 
                 return ret != 0;
             }
@@ -329,14 +329,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getDefaultSubtypeCode", Handle);
-                var ret = CoreRT_ArcGISFeatureLayerInfo_getDefaultSubtypeCode(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, ret, errorInfoHandle);
+                var ret = CoreRT_ArcGISFeatureLayerInfo_getDefaultSubtypeCode(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, ret, errorHandle);
                 var returnWrapped = CoreElement.PrivateCreateFromHandle(ret);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
 
                 return returnWrapped;
             }
@@ -347,13 +347,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getDefaultVisibility", Handle);
-                var ret = CoreRT_ArcGISFeatureLayerInfo_getDefaultVisibility(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                var ret = CoreRT_ArcGISFeatureLayerInfo_getDefaultVisibility(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
                 
                 return ret != 0;
             }
@@ -365,13 +365,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getDescription", Handle);
-                var ret = Interop.ConvertString(CoreRT_ArcGISFeatureLayerInfo_getDescription(this, &errorInfoHandle));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                var ret = Interop.ConvertString(CoreRT_ArcGISFeatureLayerInfo_getDescription(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
 
                 return ret;
             }
@@ -386,14 +386,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getDisplayFieldExpression", Handle);
-                var ret = CoreRT_ArcGISFeatureLayerInfo_getDisplayFieldExpression(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, ret, errorInfoHandle);
+                var ret = CoreRT_ArcGISFeatureLayerInfo_getDisplayFieldExpression(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, ret, errorHandle);
                 var returnWrapped = CoreArcadeExpression.PrivateCreateFromHandle(ret);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
 
                 return returnWrapped;
             }
@@ -408,13 +408,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getDisplayFieldName", Handle);
-                var ret = Interop.ConvertString(CoreRT_ArcGISFeatureLayerInfo_getDisplayFieldName(this, &errorInfoHandle));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                var ret = Interop.ConvertString(CoreRT_ArcGISFeatureLayerInfo_getDisplayFieldName(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
 
                 return ret;
             }
@@ -429,14 +429,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getDrawingInfo", Handle);
-                var ret = CoreRT_ArcGISFeatureLayerInfo_getDrawingInfo(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, ret, errorInfoHandle);
+                var ret = CoreRT_ArcGISFeatureLayerInfo_getDrawingInfo(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, ret, errorHandle);
                 var returnWrapped = CoreDrawingInfo.PrivateCreateFromHandle(ret);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
 
                 return returnWrapped;
             }
@@ -450,14 +450,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getEditFieldsInfo", Handle);
-                var ret = CoreRT_ArcGISFeatureLayerInfo_getEditFieldsInfo(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, ret, errorInfoHandle);
+                var ret = CoreRT_ArcGISFeatureLayerInfo_getEditFieldsInfo(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, ret, errorHandle);
                 var returnWrapped = CoreEditFieldsInfo.PrivateCreateFromHandle(ret);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
 
                 return returnWrapped;
             }
@@ -472,13 +472,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getEffectiveMaxScale", Handle);
-                var ret = CoreRT_ArcGISFeatureLayerInfo_getEffectiveMaxScale(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                var ret = CoreRT_ArcGISFeatureLayerInfo_getEffectiveMaxScale(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
                 
                 return ret;
             }
@@ -494,13 +494,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getEffectiveMinScale", Handle);
-                var ret = CoreRT_ArcGISFeatureLayerInfo_getEffectiveMinScale(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                var ret = CoreRT_ArcGISFeatureLayerInfo_getEffectiveMinScale(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
                 
                 return ret;
             }
@@ -516,14 +516,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getExtent", Handle);
-                var ret = CoreRT_ArcGISFeatureLayerInfo_getExtent(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, ret, errorInfoHandle);
+                var ret = CoreRT_ArcGISFeatureLayerInfo_getExtent(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, ret, errorHandle);
                 var returnWrapped = CoreEnvelope.PrivateCreateFromHandle(ret);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
 
                 return returnWrapped;
             }
@@ -537,14 +537,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getFeatureSubtypes", Handle);
-                var ret = CoreRT_ArcGISFeatureLayerInfo_getFeatureSubtypes(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, ret, errorInfoHandle);
+                var ret = CoreRT_ArcGISFeatureLayerInfo_getFeatureSubtypes(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, ret, errorHandle);
                 var returnWrapped = CoreArray.PrivateCreateFromHandle(ret);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
 
                 return returnWrapped;
             }
@@ -558,14 +558,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getFeatureTemplates", Handle);
-                var ret = CoreRT_ArcGISFeatureLayerInfo_getFeatureTemplates(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, ret, errorInfoHandle);
+                var ret = CoreRT_ArcGISFeatureLayerInfo_getFeatureTemplates(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, ret, errorHandle);
                 var returnWrapped = CoreArray.PrivateCreateFromHandle(ret);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
 
                 return returnWrapped;
             }
@@ -579,14 +579,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getFeatureTypes", Handle);
-                var ret = CoreRT_ArcGISFeatureLayerInfo_getFeatureTypes(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, ret, errorInfoHandle);
+                var ret = CoreRT_ArcGISFeatureLayerInfo_getFeatureTypes(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, ret, errorHandle);
                 var returnWrapped = CoreArray.PrivateCreateFromHandle(ret);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
 
                 return returnWrapped;
             }
@@ -601,14 +601,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getFields", Handle);
-                var ret = CoreRT_ArcGISFeatureLayerInfo_getFields(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, ret, errorInfoHandle);
+                var ret = CoreRT_ArcGISFeatureLayerInfo_getFields(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, ret, errorHandle);
                 var returnWrapped = CoreArray.PrivateCreateFromHandle(ret);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
 
                 return returnWrapped;
             }
@@ -623,13 +623,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getGeometryType", Handle);
-                var ret = CoreRT_ArcGISFeatureLayerInfo_getGeometryType(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                var ret = CoreRT_ArcGISFeatureLayerInfo_getGeometryType(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
                 
                 return ret;
             }
@@ -644,13 +644,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getGlobalIdFieldName", Handle);
-                var ret = Interop.ConvertString(CoreRT_ArcGISFeatureLayerInfo_getGlobalIdFieldName(this, &errorInfoHandle));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                var ret = Interop.ConvertString(CoreRT_ArcGISFeatureLayerInfo_getGlobalIdFieldName(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
 
                 return ret;
             }
@@ -661,13 +661,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getHasAttachments", Handle);
-                var ret = CoreRT_ArcGISFeatureLayerInfo_getHasAttachments(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                var ret = CoreRT_ArcGISFeatureLayerInfo_getHasAttachments(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
                 
                 return ret != 0;
             }
@@ -679,13 +679,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getHasM", Handle);
-                var ret = CoreRT_ArcGISFeatureLayerInfo_getHasM(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                var ret = CoreRT_ArcGISFeatureLayerInfo_getHasM(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
                 
                 return ret != 0;
             }
@@ -697,13 +697,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getHasZ", Handle);
-                var ret = CoreRT_ArcGISFeatureLayerInfo_getHasZ(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                var ret = CoreRT_ArcGISFeatureLayerInfo_getHasZ(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
                 
                 return ret != 0;
             }
@@ -719,13 +719,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getMaxRecordCount", Handle);
-                var ret = CoreRT_ArcGISFeatureLayerInfo_getMaxRecordCount(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                var ret = CoreRT_ArcGISFeatureLayerInfo_getMaxRecordCount(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
                 
                 return ret;
             }
@@ -741,13 +741,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getMaxScale", Handle);
-                var ret = CoreRT_ArcGISFeatureLayerInfo_getMaxScale(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                var ret = CoreRT_ArcGISFeatureLayerInfo_getMaxScale(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
                 
                 return ret;
             }
@@ -763,13 +763,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getMinScale", Handle);
-                var ret = CoreRT_ArcGISFeatureLayerInfo_getMinScale(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                var ret = CoreRT_ArcGISFeatureLayerInfo_getMinScale(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
                 
                 return ret;
             }
@@ -785,13 +785,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getObjectIdFieldName", Handle);
-                var ret = Interop.ConvertString(CoreRT_ArcGISFeatureLayerInfo_getObjectIdFieldName(this, &errorInfoHandle));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                var ret = Interop.ConvertString(CoreRT_ArcGISFeatureLayerInfo_getObjectIdFieldName(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
 
                 return ret;
             }
@@ -805,14 +805,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getOwnershipBasedAccessControl", Handle);
-                var ret = CoreRT_ArcGISFeatureLayerInfo_getOwnershipBasedAccessControl(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, ret, errorInfoHandle);
+                var ret = CoreRT_ArcGISFeatureLayerInfo_getOwnershipBasedAccessControl(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, ret, errorHandle);
                 var returnWrapped = CoreOwnershipBasedAccessControlInfo.PrivateCreateFromHandle(ret);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
 
                 return returnWrapped;
             }
@@ -826,14 +826,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getRelationshipInfos", Handle);
-                var ret = CoreRT_ArcGISFeatureLayerInfo_getRelationshipInfos(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, ret, errorInfoHandle);
+                var ret = CoreRT_ArcGISFeatureLayerInfo_getRelationshipInfos(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, ret, errorHandle);
                 var returnWrapped = CoreArray.PrivateCreateFromHandle(ret);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
 
                 return returnWrapped;
             }
@@ -847,13 +847,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getServiceLayerId", Handle);
-                var ret = CoreRT_ArcGISFeatureLayerInfo_getServiceLayerId(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                var ret = CoreRT_ArcGISFeatureLayerInfo_getServiceLayerId(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
                 
                 return ret;
             }
@@ -865,13 +865,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getServiceLayerName", Handle);
-                var ret = Interop.ConvertString(CoreRT_ArcGISFeatureLayerInfo_getServiceLayerName(this, &errorInfoHandle));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                var ret = Interop.ConvertString(CoreRT_ArcGISFeatureLayerInfo_getServiceLayerName(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
 
                 return ret;
             }
@@ -885,13 +885,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getServiceSourceType", Handle);
-                var ret = CoreRT_ArcGISFeatureLayerInfo_getServiceSourceType(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                var ret = CoreRT_ArcGISFeatureLayerInfo_getServiceSourceType(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
                 
                 return ret;
             }
@@ -906,13 +906,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getServiceType", Handle);
-                var ret = CoreRT_ArcGISFeatureLayerInfo_getServiceType(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                var ret = CoreRT_ArcGISFeatureLayerInfo_getServiceType(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
                 
                 return ret;
             }
@@ -927,13 +927,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getSubtypeField", Handle);
-                var ret = Interop.ConvertString(CoreRT_ArcGISFeatureLayerInfo_getSubtypeField(this, &errorInfoHandle));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                var ret = Interop.ConvertString(CoreRT_ArcGISFeatureLayerInfo_getSubtypeField(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
 
                 return ret;
             }
@@ -944,13 +944,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getSupportsAdvancedQueries", Handle);
-                var ret = CoreRT_ArcGISFeatureLayerInfo_getSupportsAdvancedQueries(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                var ret = CoreRT_ArcGISFeatureLayerInfo_getSupportsAdvancedQueries(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
                 
                 return ret != 0;
             }
@@ -962,13 +962,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getSupportsOBACForAnonymousUsers", Handle);
-                var ret = CoreRT_ArcGISFeatureLayerInfo_getSupportsOBACForAnonymousUsers(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                var ret = CoreRT_ArcGISFeatureLayerInfo_getSupportsOBACForAnonymousUsers(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
                 
                 return ret != 0;
             }
@@ -980,13 +980,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getSupportsPagination", Handle);
-                var ret = CoreRT_ArcGISFeatureLayerInfo_getSupportsPagination(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                var ret = CoreRT_ArcGISFeatureLayerInfo_getSupportsPagination(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
                 
                 return ret != 0;
             }
@@ -998,13 +998,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getSupportsQueryExtent", Handle);
-                var ret = CoreRT_ArcGISFeatureLayerInfo_getSupportsQueryExtent(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                var ret = CoreRT_ArcGISFeatureLayerInfo_getSupportsQueryExtent(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
                 
                 return ret != 0;
             }
@@ -1016,13 +1016,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getSupportsRollbackOnFailureParameter", Handle);
-                var ret = CoreRT_ArcGISFeatureLayerInfo_getSupportsRollbackOnFailureParameter(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                var ret = CoreRT_ArcGISFeatureLayerInfo_getSupportsRollbackOnFailureParameter(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
                 
                 return ret != 0;
             }
@@ -1034,13 +1034,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getSupportsStatistics", Handle);
-                var ret = CoreRT_ArcGISFeatureLayerInfo_getSupportsStatistics(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                var ret = CoreRT_ArcGISFeatureLayerInfo_getSupportsStatistics(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
                 
                 return ret != 0;
             }
@@ -1056,14 +1056,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getTimeInfo", Handle);
-                var ret = CoreRT_ArcGISFeatureLayerInfo_getTimeInfo(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, ret, errorInfoHandle);
+                var ret = CoreRT_ArcGISFeatureLayerInfo_getTimeInfo(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, ret, errorHandle);
                 var returnWrapped = CoreLayerTimeInfo.PrivateCreateFromHandle(ret);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
 
                 return returnWrapped;
             }
@@ -1077,13 +1077,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getTypeIdFieldName", Handle);
-                var ret = Interop.ConvertString(CoreRT_ArcGISFeatureLayerInfo_getTypeIdFieldName(this, &errorInfoHandle));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                var ret = Interop.ConvertString(CoreRT_ArcGISFeatureLayerInfo_getTypeIdFieldName(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
 
                 return ret;
             }
@@ -1097,13 +1097,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getVersion", Handle);
-                var ret = Interop.ConvertString(CoreRT_ArcGISFeatureLayerInfo_getVersion(this, &errorInfoHandle));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                var ret = Interop.ConvertString(CoreRT_ArcGISFeatureLayerInfo_getVersion(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
 
                 return ret;
             }
@@ -1118,13 +1118,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getZDefault", Handle);
-                var ret = CoreRT_ArcGISFeatureLayerInfo_getZDefault(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                var ret = CoreRT_ArcGISFeatureLayerInfo_getZDefault(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
                 
                 return ret;
             }
@@ -1139,13 +1139,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureLayerInfo_getZDefaultsEnabled", Handle);
-                var ret = CoreRT_ArcGISFeatureLayerInfo_getZDefaultsEnabled(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                var ret = CoreRT_ArcGISFeatureLayerInfo_getZDefaultsEnabled(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 // If this throws, we didn't catch an error (either here or in the runtime).
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
                 
                 return ret != 0;
             }

@@ -195,22 +195,22 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outErrorHandle_native;
+                IntPtr errorHandle;
                 // The trace is given the Handle property, while the native call receives this,
                 // which is converted to its native handle when passed as an IntPtr.
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getContingentValuesDefinition", Handle);
                 // Once this wrapper has been reduced to a raw handle, nothing in the call keeps
                 // the managed object reachable. The KeepAlive below must stay after the call, or
                 // the GC could collect the wrapper while native code is still using its handle.
-                var __retVal_native = CoreRT_ArcGISFeatureTable_getContingentValuesDefinition(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
+                var __retVal_native = CoreRT_ArcGISFeatureTable_getContingentValuesDefinition(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __retVal_native, errorHandle);
                 // The result wrapper is built before the error is checked. If the check throws,
                 // that wrapper is simply dropped.
                 var __retVal = CoreContingentValuesDefinition.PrivateCreateFromHandle(__retVal_native);
                 GC.KeepAlive(this);
                 // The error check comes last, after the trace has recorded both the result and the
                 // error handle, so a failed call is still logged when the check throws.
-                Interop.CheckError(__outErrorHandle_native);
+                Interop.CheckError(errorHandle);
                 return __retVal;
             }
         }
@@ -219,13 +219,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outErrorHandle_native;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getDefaultSubtypeCode", Handle);
-                var __retVal_native = CoreRT_ArcGISFeatureTable_getDefaultSubtypeCode(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
+                var __retVal_native = CoreRT_ArcGISFeatureTable_getDefaultSubtypeCode(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __retVal_native, errorHandle);
                 var __retVal = CoreElement.PrivateCreateFromHandle(__retVal_native);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle_native);
+                Interop.CheckError(errorHandle);
                 return __retVal;
             }
         }
@@ -234,13 +234,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outErrorHandle_native;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getEditableAttributeFields", Handle);
-                var __retVal_native = CoreRT_ArcGISFeatureTable_getEditableAttributeFields(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
+                var __retVal_native = CoreRT_ArcGISFeatureTable_getEditableAttributeFields(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __retVal_native, errorHandle);
                 var __retVal = CoreArray.PrivateCreateFromHandle(__retVal_native);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle_native);
+                Interop.CheckError(errorHandle);
                 return __retVal;
             }
         }
@@ -249,13 +249,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outErrorHandle_native;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getFeatureFormDefinition", Handle);
-                var __retVal_native = CoreRT_ArcGISFeatureTable_getFeatureFormDefinition(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
+                var __retVal_native = CoreRT_ArcGISFeatureTable_getFeatureFormDefinition(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __retVal_native, errorHandle);
                 var __retVal = CoreFeatureFormDefinition.PrivateCreateFromHandle(__retVal_native);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle_native);
+                Interop.CheckError(errorHandle);
                 return __retVal;
             }
         }
@@ -264,13 +264,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outErrorHandle_native;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getFeatureSubtypes", Handle);
-                var __retVal_native = CoreRT_ArcGISFeatureTable_getFeatureSubtypes(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
+                var __retVal_native = CoreRT_ArcGISFeatureTable_getFeatureSubtypes(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __retVal_native, errorHandle);
                 var __retVal = CoreArray.PrivateCreateFromHandle(__retVal_native);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle_native);
+                Interop.CheckError(errorHandle);
                 return __retVal;
             }
         }
@@ -279,13 +279,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outErrorHandle_native;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getFeatureTemplates", Handle);
-                var __retVal_native = CoreRT_ArcGISFeatureTable_getFeatureTemplates(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
+                var __retVal_native = CoreRT_ArcGISFeatureTable_getFeatureTemplates(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __retVal_native, errorHandle);
                 var __retVal = CoreArray.PrivateCreateFromHandle(__retVal_native);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle_native);
+                Interop.CheckError(errorHandle);
                 return __retVal;
             }
         }
@@ -294,13 +294,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outErrorHandle_native;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getFeatureTypes", Handle);
-                var __retVal_native = CoreRT_ArcGISFeatureTable_getFeatureTypes(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
+                var __retVal_native = CoreRT_ArcGISFeatureTable_getFeatureTypes(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __retVal_native, errorHandle);
                 var __retVal = CoreArray.PrivateCreateFromHandle(__retVal_native);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle_native);
+                Interop.CheckError(errorHandle);
                 return __retVal;
             }
         }
@@ -309,15 +309,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outErrorHandle_native;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getGlobalIdField", Handle);
                 // The native string is converted to a managed string in the same expression as the
                 // call. The native pointer is never stored, so the trace below reports IntPtr.Zero
                 // as the result.
-                String __retVal = Interop.ConvertString(CoreRT_ArcGISFeatureTable_getGlobalIdField(this, &__outErrorHandle_native));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
+                String __retVal = Interop.ConvertString(CoreRT_ArcGISFeatureTable_getGlobalIdField(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle_native);
+                Interop.CheckError(errorHandle);
                 return __retVal;
             }
         }
@@ -326,13 +326,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outErrorHandle_native;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getHasAttachments", Handle);
                 // Any nonzero byte counts as true, not just 1.
-                bool __retVal = CoreRT_ArcGISFeatureTable_getHasAttachments(this, &__outErrorHandle_native) != 0;
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
+                bool __retVal = CoreRT_ArcGISFeatureTable_getHasAttachments(this, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle_native);
+                Interop.CheckError(errorHandle);
                 return __retVal;
             }
         }
@@ -341,13 +341,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outErrorHandle_native;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getLayerInfo", Handle);
-                var __retVal_native = CoreRT_ArcGISFeatureTable_getLayerInfo(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
+                var __retVal_native = CoreRT_ArcGISFeatureTable_getLayerInfo(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __retVal_native, errorHandle);
                 var __retVal = CoreArcGISFeatureLayerInfo.PrivateCreateFromHandle(__retVal_native);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle_native);
+                Interop.CheckError(errorHandle);
                 return __retVal;
             }
         }
@@ -356,12 +356,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outErrorHandle_native;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getObjectIdField", Handle);
-                String __retVal = Interop.ConvertString(CoreRT_ArcGISFeatureTable_getObjectIdField(this, &__outErrorHandle_native));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
+                String __retVal = Interop.ConvertString(CoreRT_ArcGISFeatureTable_getObjectIdField(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle_native);
+                Interop.CheckError(errorHandle);
                 return __retVal;
             }
         }
@@ -370,14 +370,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outErrorHandle_native;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getServiceLayerId", Handle);
                 // The layer id comes back as a plain long and no wrapper is built, so the trace
                 // records IntPtr.Zero as the result.
-                long __retVal = CoreRT_ArcGISFeatureTable_getServiceLayerId(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
+                long __retVal = CoreRT_ArcGISFeatureTable_getServiceLayerId(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle_native);
+                Interop.CheckError(errorHandle);
                 return __retVal;
             }
         }
@@ -386,12 +386,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outErrorHandle_native;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getSubtypeField", Handle);
-                String __retVal = Interop.ConvertString(CoreRT_ArcGISFeatureTable_getSubtypeField(this, &__outErrorHandle_native));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
+                String __retVal = Interop.ConvertString(CoreRT_ArcGISFeatureTable_getSubtypeField(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle_native);
+                Interop.CheckError(errorHandle);
                 return __retVal;
             }
         }
@@ -400,26 +400,26 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outErrorHandle_native;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getSubtypeSubtables", Handle);
-                var __retVal_native = CoreRT_ArcGISFeatureTable_getSubtypeSubtables(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
+                var __retVal_native = CoreRT_ArcGISFeatureTable_getSubtypeSubtables(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __retVal_native, errorHandle);
                 var __retVal = CoreVector.PrivateCreateFromHandle(__retVal_native);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle_native);
+                Interop.CheckError(errorHandle);
                 return __retVal;
             }
             set
             {
-                IntPtr __outErrorHandle_native;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_setSubtypeSubtables", Handle);
                 // value is passed as a raw native handle. The KeepAlive(value) below keeps the
                 // vector wrapper reachable until this call returns.
-                CoreRT_ArcGISFeatureTable_setSubtypeSubtables(this, value, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
+                CoreRT_ArcGISFeatureTable_setSubtypeSubtables(this, value, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
-                Interop.CheckError(__outErrorHandle_native);
+                Interop.CheckError(errorHandle);
             }
         }
 
@@ -427,12 +427,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outErrorHandle_native;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getTypeIdField", Handle);
-                String __retVal = Interop.ConvertString(CoreRT_ArcGISFeatureTable_getTypeIdField(this, &__outErrorHandle_native));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
+                String __retVal = Interop.ConvertString(CoreRT_ArcGISFeatureTable_getTypeIdField(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle_native);
+                Interop.CheckError(errorHandle);
                 return __retVal;
             }
         }
@@ -446,13 +446,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outErrorHandle_native;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getUnknownJSON", Handle);
-                var __retVal_native = CoreRT_ArcGISFeatureTable_getUnknownJSON(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
+                var __retVal_native = CoreRT_ArcGISFeatureTable_getUnknownJSON(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __retVal_native, errorHandle);
                 var __retVal = CoreDictionary.PrivateCreateFromHandle(__retVal_native);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle_native);
+                Interop.CheckError(errorHandle);
                 return __retVal;
             }
         }
@@ -466,13 +466,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outErrorHandle_native;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getUnsupportedJSON", Handle);
-                var __retVal_native = CoreRT_ArcGISFeatureTable_getUnsupportedJSON(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
+                var __retVal_native = CoreRT_ArcGISFeatureTable_getUnsupportedJSON(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __retVal_native, errorHandle);
                 var __retVal = CoreDictionary.PrivateCreateFromHandle(__retVal_native);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle_native);
+                Interop.CheckError(errorHandle);
                 return __retVal;
             }
         }
@@ -481,24 +481,24 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outErrorHandle_native;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getUseAdvancedSymbology", Handle);
-                bool __retVal = CoreRT_ArcGISFeatureTable_getUseAdvancedSymbology(this, &__outErrorHandle_native) != 0;
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
+                bool __retVal = CoreRT_ArcGISFeatureTable_getUseAdvancedSymbology(this, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle_native);
+                Interop.CheckError(errorHandle);
                 return __retVal;
             }
             set
             {
-                IntPtr __outErrorHandle_native;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_setUseAdvancedSymbology", Handle);
                 // The setter always sends exactly 1 or 0, while the getter accepts any nonzero
                 // value as true.
-                CoreRT_ArcGISFeatureTable_setUseAdvancedSymbology(this, (sbyte)(value ? 1 : 0), &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
+                CoreRT_ArcGISFeatureTable_setUseAdvancedSymbology(this, (sbyte)(value ? 1 : 0), &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle_native);
+                Interop.CheckError(errorHandle);
             }
         }
 
@@ -506,12 +506,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outErrorHandle_native;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getUsername", Handle);
-                String __retVal = Interop.ConvertString(CoreRT_ArcGISFeatureTable_getUsername(this, &__outErrorHandle_native));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
+                String __retVal = Interop.ConvertString(CoreRT_ArcGISFeatureTable_getUsername(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle_native);
+                Interop.CheckError(errorHandle);
                 return __retVal;
             }
         }
@@ -522,14 +522,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public unsafe CoreArcGISFeature CreateFeature(CoreFeatureSubtype featureSubtype)
         {
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_createFeatureWithSubtype", Handle);
-            var __retVal_native = CoreRT_ArcGISFeatureTable_createFeatureWithSubtype(this, featureSubtype, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
+            var __retVal_native = CoreRT_ArcGISFeatureTable_createFeatureWithSubtype(this, featureSubtype, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retVal_native, errorHandle);
             var __retVal = CoreArcGISFeature.PrivateCreateFromHandle(__retVal_native);
             GC.KeepAlive(this);
             GC.KeepAlive(featureSubtype);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
             return __retVal;
         }
 
@@ -539,15 +539,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public unsafe CoreArcGISFeature CreateFeature(CoreFeatureSubtype featureSubtype, CoreGeometry geometry)
         {
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_createFeatureWithSubtypeAndGeometry", Handle);
-            var __retVal_native = CoreRT_ArcGISFeatureTable_createFeatureWithSubtypeAndGeometry(this, featureSubtype, geometry, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
+            var __retVal_native = CoreRT_ArcGISFeatureTable_createFeatureWithSubtypeAndGeometry(this, featureSubtype, geometry, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retVal_native, errorHandle);
             var __retVal = CoreArcGISFeature.PrivateCreateFromHandle(__retVal_native);
             GC.KeepAlive(this);
             GC.KeepAlive(featureSubtype);
             GC.KeepAlive(geometry);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
             return __retVal;
         }
 
@@ -557,28 +557,28 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public unsafe CoreArcGISFeature CreateFeature(CoreFeatureTemplate featureTemplate)
         {
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_createFeatureWithTemplate", Handle);
-            var __retVal_native = CoreRT_ArcGISFeatureTable_createFeatureWithTemplate(this, featureTemplate, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
+            var __retVal_native = CoreRT_ArcGISFeatureTable_createFeatureWithTemplate(this, featureTemplate, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retVal_native, errorHandle);
             var __retVal = CoreArcGISFeature.PrivateCreateFromHandle(__retVal_native);
             GC.KeepAlive(this);
             GC.KeepAlive(featureTemplate);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
             return __retVal;
         }
 
         public unsafe CoreArcGISFeature CreateFeature(CoreFeatureTemplate featureTemplate, CoreGeometry geometry)
         {
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_createFeatureWithTemplateAndGeometry", Handle);
-            var __retVal_native = CoreRT_ArcGISFeatureTable_createFeatureWithTemplateAndGeometry(this, featureTemplate, geometry, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
+            var __retVal_native = CoreRT_ArcGISFeatureTable_createFeatureWithTemplateAndGeometry(this, featureTemplate, geometry, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retVal_native, errorHandle);
             var __retVal = CoreArcGISFeature.PrivateCreateFromHandle(__retVal_native);
             GC.KeepAlive(this);
             GC.KeepAlive(featureTemplate);
             GC.KeepAlive(geometry);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
             return __retVal;
         }
 
@@ -587,34 +587,34 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public unsafe CoreArcGISFeature CreateFeature(CoreFeatureType featureType)
         {
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_createFeatureWithType", Handle);
-            var __retVal_native = CoreRT_ArcGISFeatureTable_createFeatureWithType(this, featureType, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
+            var __retVal_native = CoreRT_ArcGISFeatureTable_createFeatureWithType(this, featureType, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retVal_native, errorHandle);
             var __retVal = CoreArcGISFeature.PrivateCreateFromHandle(__retVal_native);
             GC.KeepAlive(this);
             GC.KeepAlive(featureType);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
             return __retVal;
         }
 
         public unsafe CoreArcGISFeature CreateFeature(CoreFeatureType featureType, CoreGeometry geometry)
         {
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_createFeatureWithTypeAndGeometry", Handle);
-            var __retVal_native = CoreRT_ArcGISFeatureTable_createFeatureWithTypeAndGeometry(this, featureType, geometry, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
+            var __retVal_native = CoreRT_ArcGISFeatureTable_createFeatureWithTypeAndGeometry(this, featureType, geometry, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retVal_native, errorHandle);
             var __retVal = CoreArcGISFeature.PrivateCreateFromHandle(__retVal_native);
             GC.KeepAlive(this);
             GC.KeepAlive(featureType);
             GC.KeepAlive(geometry);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
             return __retVal;
         }
 
         public unsafe CoreTask GetAddedFeaturesAsync()
         {
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getAddedFeatures", Handle);
             // A normal GCHandle roots this wrapper until the returned task completes. The native
             // task can still be running after this method returns, and nothing else here keeps the
@@ -622,8 +622,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // synchronous members use, and it must be allocated before the native call so the
             // wrapper is already rooted when the task starts.
             var __thisHandle = GCHandle.Alloc(this);
-            IntPtr __retVal_native = CoreRT_ArcGISFeatureTable_getAddedFeatures(this, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
+            IntPtr __retVal_native = CoreRT_ArcGISFeatureTable_getAddedFeatures(this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retVal_native, errorHandle);
             var __retVal = CoreTask.PrivateCreateFromHandle(__retVal_native);
             // Without a task wrapper there will be no Completed event to release the handle. The
             // else branch therefore frees it at once; otherwise this table would stay rooted for
@@ -644,137 +644,137 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // The error is checked only after the handle has been either freed or tied to the
             // task's Completed event, so a throw from the check cannot leave the handle without a
             // release path. The handle and the flag are passed along for the check's own use.
-            Interop.CheckError(__outErrorHandle_native, true, __thisHandle);
+            Interop.CheckError(errorHandle, true, __thisHandle);
             return __retVal;
         }
 
         public unsafe CoreTask GetAddedFeaturesCountAsync()
         {
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getAddedFeaturesCount", Handle);
             // Same rooting and release pattern as GetAddedFeaturesAsync. The count is not returned
             // directly; it comes through the task.
             var __thisHandle = GCHandle.Alloc(this);
-            IntPtr __retVal_native = CoreRT_ArcGISFeatureTable_getAddedFeaturesCount(this, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
+            IntPtr __retVal_native = CoreRT_ArcGISFeatureTable_getAddedFeaturesCount(this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retVal_native, errorHandle);
             var __retVal = CoreTask.PrivateCreateFromHandle(__retVal_native);
             if (__retVal != null) {
                 EventHandler __completedHandler = null;
                 __completedHandler = (object o, EventArgs e) => { __retVal.Completed -= __completedHandler; if (__thisHandle.IsAllocated) { __thisHandle.Free(); } };
                 __retVal.Completed += __completedHandler;
             } else { if (__thisHandle.IsAllocated) { __thisHandle.Free(); } } 
-            Interop.CheckError(__outErrorHandle_native, true, __thisHandle);
+            Interop.CheckError(errorHandle, true, __thisHandle);
             return __retVal;
         }
 
         public unsafe CoreContingentValuesResult GetContingentValues(CoreArcGISFeature feature, String field)
         {
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getContingentValues", Handle);
             // field goes through Interop.PassStringToCore inside the call expression. Only the
             // feature wrapper needs a KeepAlive afterwards, because the string is not a wrapper
             // around a native handle.
-            var __retVal_native = CoreRT_ArcGISFeatureTable_getContingentValues(this, feature, Interop.PassStringToCore(field), &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
+            var __retVal_native = CoreRT_ArcGISFeatureTable_getContingentValues(this, feature, Interop.PassStringToCore(field), &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retVal_native, errorHandle);
             var __retVal = CoreContingentValuesResult.PrivateCreateFromHandle(__retVal_native);
             GC.KeepAlive(this);
             GC.KeepAlive(feature);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
             return __retVal;
         }
 
         public unsafe CoreTask GetDeletedFeaturesAsync()
         {
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getDeletedFeatures", Handle);
             var __thisHandle = GCHandle.Alloc(this);
-            IntPtr __retVal_native = CoreRT_ArcGISFeatureTable_getDeletedFeatures(this, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
+            IntPtr __retVal_native = CoreRT_ArcGISFeatureTable_getDeletedFeatures(this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retVal_native, errorHandle);
             var __retVal = CoreTask.PrivateCreateFromHandle(__retVal_native);
             if (__retVal != null) {
                 EventHandler __completedHandler = null;
                 __completedHandler = (object o, EventArgs e) => { __retVal.Completed -= __completedHandler; if (__thisHandle.IsAllocated) { __thisHandle.Free(); } };
                 __retVal.Completed += __completedHandler;
             } else { if (__thisHandle.IsAllocated) { __thisHandle.Free(); } } 
-            Interop.CheckError(__outErrorHandle_native, true, __thisHandle);
+            Interop.CheckError(errorHandle, true, __thisHandle);
             return __retVal;
         }
 
         public unsafe CoreTask GetDeletedFeaturesCountAsync()
         {
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getDeletedFeaturesCount", Handle);
             var __thisHandle = GCHandle.Alloc(this);
-            IntPtr __retVal_native = CoreRT_ArcGISFeatureTable_getDeletedFeaturesCount(this, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
+            IntPtr __retVal_native = CoreRT_ArcGISFeatureTable_getDeletedFeaturesCount(this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retVal_native, errorHandle);
             var __retVal = CoreTask.PrivateCreateFromHandle(__retVal_native);
             if (__retVal != null) {
                 EventHandler __completedHandler = null;
                 __completedHandler = (object o, EventArgs e) => { __retVal.Completed -= __completedHandler; if (__thisHandle.IsAllocated) { __thisHandle.Free(); } };
                 __retVal.Completed += __completedHandler;
             } else { if (__thisHandle.IsAllocated) { __thisHandle.Free(); } } 
-            Interop.CheckError(__outErrorHandle_native, true, __thisHandle);
+            Interop.CheckError(errorHandle, true, __thisHandle);
             return __retVal;
         }
 
         public unsafe CoreFeatureTemplate GetFeatureTemplate(String name)
         {
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getFeatureTemplate", Handle);
             // The template is looked up by name on the native side. The result is passed straight
             // to the factory without a null check here.
-            var __retVal_native = CoreRT_ArcGISFeatureTable_getFeatureTemplate(this, Interop.PassStringToCore(name), &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
+            var __retVal_native = CoreRT_ArcGISFeatureTable_getFeatureTemplate(this, Interop.PassStringToCore(name), &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retVal_native, errorHandle);
             var __retVal = CoreFeatureTemplate.PrivateCreateFromHandle(__retVal_native);
             GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
             return __retVal;
         }
 
         public unsafe CoreFeatureType GetFeatureType(String name)
         {
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getFeatureType", Handle);
             // Same lookup-by-name shape as GetFeatureTemplate, but for feature types.
-            var __retVal_native = CoreRT_ArcGISFeatureTable_getFeatureType(this, Interop.PassStringToCore(name), &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
+            var __retVal_native = CoreRT_ArcGISFeatureTable_getFeatureType(this, Interop.PassStringToCore(name), &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retVal_native, errorHandle);
             var __retVal = CoreFeatureType.PrivateCreateFromHandle(__retVal_native);
             GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
             return __retVal;
         }
 
         public unsafe CoreTask GetLocalEditsAsync()
         {
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getLocalEdits", Handle);
             var __thisHandle = GCHandle.Alloc(this);
-            IntPtr __retVal_native = CoreRT_ArcGISFeatureTable_getLocalEdits(this, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
+            IntPtr __retVal_native = CoreRT_ArcGISFeatureTable_getLocalEdits(this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retVal_native, errorHandle);
             var __retVal = CoreTask.PrivateCreateFromHandle(__retVal_native);
             if (__retVal != null) {
                 EventHandler __completedHandler = null;
                 __completedHandler = (object o, EventArgs e) => { __retVal.Completed -= __completedHandler; if (__thisHandle.IsAllocated) { __thisHandle.Free(); } };
                 __retVal.Completed += __completedHandler;
             } else { if (__thisHandle.IsAllocated) { __thisHandle.Free(); } } 
-            Interop.CheckError(__outErrorHandle_native, true, __thisHandle);
+            Interop.CheckError(errorHandle, true, __thisHandle);
             return __retVal;
         }
 
         public unsafe CoreTask GetLocalEditsCountAsync()
         {
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getLocalEditsCount", Handle);
             var __thisHandle = GCHandle.Alloc(this);
-            IntPtr __retVal_native = CoreRT_ArcGISFeatureTable_getLocalEditsCount(this, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
+            IntPtr __retVal_native = CoreRT_ArcGISFeatureTable_getLocalEditsCount(this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retVal_native, errorHandle);
             var __retVal = CoreTask.PrivateCreateFromHandle(__retVal_native);
             if (__retVal != null) {
                 EventHandler __completedHandler = null;
                 __completedHandler = (object o, EventArgs e) => { __retVal.Completed -= __completedHandler; if (__thisHandle.IsAllocated) { __thisHandle.Free(); } };
                 __retVal.Completed += __completedHandler;
             } else { if (__thisHandle.IsAllocated) { __thisHandle.Free(); } } 
-            Interop.CheckError(__outErrorHandle_native, true, __thisHandle);
+            Interop.CheckError(errorHandle, true, __thisHandle);
             return __retVal;
         }
 
@@ -783,85 +783,85 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public unsafe CoreArray GetRelatedTables()
         {
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getRelatedTables", Handle);
-            var __retVal_native = CoreRT_ArcGISFeatureTable_getRelatedTables(this, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
+            var __retVal_native = CoreRT_ArcGISFeatureTable_getRelatedTables(this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retVal_native, errorHandle);
             var __retVal = CoreArray.PrivateCreateFromHandle(__retVal_native);
             GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
             return __retVal;
         }
 
         public unsafe CoreArray GetRelatedTables(CoreRelationshipInfo relationshipInfo)
         {
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getRelatedTablesWithRelationshipInfo", Handle);
             // relationshipInfo is passed as a raw handle and kept reachable until the call
             // returns.
-            var __retVal_native = CoreRT_ArcGISFeatureTable_getRelatedTablesWithRelationshipInfo(this, relationshipInfo, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
+            var __retVal_native = CoreRT_ArcGISFeatureTable_getRelatedTablesWithRelationshipInfo(this, relationshipInfo, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retVal_native, errorHandle);
             var __retVal = CoreArray.PrivateCreateFromHandle(__retVal_native);
             GC.KeepAlive(this);
             GC.KeepAlive(relationshipInfo);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
             return __retVal;
         }
 
         public unsafe CoreTask GetUpdatedFeaturesAsync()
         {
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getUpdatedFeatures", Handle);
             var __thisHandle = GCHandle.Alloc(this);
-            IntPtr __retVal_native = CoreRT_ArcGISFeatureTable_getUpdatedFeatures(this, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
+            IntPtr __retVal_native = CoreRT_ArcGISFeatureTable_getUpdatedFeatures(this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retVal_native, errorHandle);
             var __retVal = CoreTask.PrivateCreateFromHandle(__retVal_native);
             if (__retVal != null) {
                 EventHandler __completedHandler = null;
                 __completedHandler = (object o, EventArgs e) => { __retVal.Completed -= __completedHandler; if (__thisHandle.IsAllocated) { __thisHandle.Free(); } };
                 __retVal.Completed += __completedHandler;
             } else { if (__thisHandle.IsAllocated) { __thisHandle.Free(); } } 
-            Interop.CheckError(__outErrorHandle_native, true, __thisHandle);
+            Interop.CheckError(errorHandle, true, __thisHandle);
             return __retVal;
         }
 
         public unsafe CoreTask GetUpdatedFeaturesCountAsync()
         {
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_getUpdatedFeaturesCount", Handle);
             var __thisHandle = GCHandle.Alloc(this);
-            IntPtr __retVal_native = CoreRT_ArcGISFeatureTable_getUpdatedFeaturesCount(this, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
+            IntPtr __retVal_native = CoreRT_ArcGISFeatureTable_getUpdatedFeaturesCount(this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retVal_native, errorHandle);
             var __retVal = CoreTask.PrivateCreateFromHandle(__retVal_native);
             if (__retVal != null) {
                 EventHandler __completedHandler = null;
                 __completedHandler = (object o, EventArgs e) => { __retVal.Completed -= __completedHandler; if (__thisHandle.IsAllocated) { __thisHandle.Free(); } };
                 __retVal.Completed += __completedHandler;
             } else { if (__thisHandle.IsAllocated) { __thisHandle.Free(); } } 
-            Interop.CheckError(__outErrorHandle_native, true, __thisHandle);
+            Interop.CheckError(errorHandle, true, __thisHandle);
             return __retVal;
         }
 
         public unsafe bool HasLocalEdits()
         {
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_hasLocalEdits", Handle);
             // Synchronous, unlike GetLocalEditsAsync and GetLocalEditsCountAsync. It returns a
             // bool directly, and any nonzero byte counts as true.
-            bool __retVal = CoreRT_ArcGISFeatureTable_hasLocalEdits(this, &__outErrorHandle_native) != 0;
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
+            bool __retVal = CoreRT_ArcGISFeatureTable_hasLocalEdits(this, &errorHandle) != 0;
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
             return __retVal;
         }
 
         public unsafe CoreTask QueryRelatedFeatureCountAsync(CoreArcGISFeature feature)
         {
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_queryRelatedFeatureCount", Handle);
             var __thisHandle = GCHandle.Alloc(this);
-            IntPtr __retVal_native = CoreRT_ArcGISFeatureTable_queryRelatedFeatureCount(this, feature, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
+            IntPtr __retVal_native = CoreRT_ArcGISFeatureTable_queryRelatedFeatureCount(this, feature, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retVal_native, errorHandle);
             var __retVal = CoreTask.PrivateCreateFromHandle(__retVal_native);
             // The feature only needs to stay reachable while the native call runs, so a KeepAlive
             // right after the call is enough. Only the table is rooted by the GCHandle until the
@@ -872,17 +872,17 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 __completedHandler = (object o, EventArgs e) => { __retVal.Completed -= __completedHandler; if (__thisHandle.IsAllocated) { __thisHandle.Free(); } };
                 __retVal.Completed += __completedHandler;
             } else { if (__thisHandle.IsAllocated) { __thisHandle.Free(); } } 
-            Interop.CheckError(__outErrorHandle_native, true, __thisHandle);
+            Interop.CheckError(errorHandle, true, __thisHandle);
             return __retVal;
         }
 
         public unsafe CoreTask QueryRelatedFeatureCountAsync(CoreArcGISFeature feature, CoreRelatedQueryParameters parameters)
         {
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_queryRelatedFeatureCountWithParameters", Handle);
             var __thisHandle = GCHandle.Alloc(this);
-            IntPtr __retVal_native = CoreRT_ArcGISFeatureTable_queryRelatedFeatureCountWithParameters(this, feature, parameters, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
+            IntPtr __retVal_native = CoreRT_ArcGISFeatureTable_queryRelatedFeatureCountWithParameters(this, feature, parameters, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retVal_native, errorHandle);
             var __retVal = CoreTask.PrivateCreateFromHandle(__retVal_native);
             // Both feature and parameters are kept reachable only until the native call returns.
             // After that, the pending task roots the table alone.
@@ -893,17 +893,17 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 __completedHandler = (object o, EventArgs e) => { __retVal.Completed -= __completedHandler; if (__thisHandle.IsAllocated) { __thisHandle.Free(); } };
                 __retVal.Completed += __completedHandler;
             } else { if (__thisHandle.IsAllocated) { __thisHandle.Free(); } } 
-            Interop.CheckError(__outErrorHandle_native, true, __thisHandle);
+            Interop.CheckError(errorHandle, true, __thisHandle);
             return __retVal;
         }
 
         public unsafe CoreTask QueryRelatedFeaturesAsync(CoreArcGISFeature feature)
         {
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_queryRelatedFeatures", Handle);
             var __thisHandle = GCHandle.Alloc(this);
-            IntPtr __retVal_native = CoreRT_ArcGISFeatureTable_queryRelatedFeatures(this, feature, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
+            IntPtr __retVal_native = CoreRT_ArcGISFeatureTable_queryRelatedFeatures(this, feature, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retVal_native, errorHandle);
             var __retVal = CoreTask.PrivateCreateFromHandle(__retVal_native);
             GC.KeepAlive(feature);
             if (__retVal != null) {
@@ -911,17 +911,17 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 __completedHandler = (object o, EventArgs e) => { __retVal.Completed -= __completedHandler; if (__thisHandle.IsAllocated) { __thisHandle.Free(); } };
                 __retVal.Completed += __completedHandler;
             } else { if (__thisHandle.IsAllocated) { __thisHandle.Free(); } } 
-            Interop.CheckError(__outErrorHandle_native, true, __thisHandle);
+            Interop.CheckError(errorHandle, true, __thisHandle);
             return __retVal;
         }
 
         public unsafe CoreTask QueryRelatedFeaturesAsync(CoreArcGISFeature feature, CoreRelatedQueryParameters parameters)
         {
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_queryRelatedFeaturesWithParameters", Handle);
             var __thisHandle = GCHandle.Alloc(this);
-            IntPtr __retVal_native = CoreRT_ArcGISFeatureTable_queryRelatedFeaturesWithParameters(this, feature, parameters, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
+            IntPtr __retVal_native = CoreRT_ArcGISFeatureTable_queryRelatedFeaturesWithParameters(this, feature, parameters, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retVal_native, errorHandle);
             var __retVal = CoreTask.PrivateCreateFromHandle(__retVal_native);
             GC.KeepAlive(feature);
             GC.KeepAlive(parameters);
@@ -930,32 +930,32 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 __completedHandler = (object o, EventArgs e) => { __retVal.Completed -= __completedHandler; if (__thisHandle.IsAllocated) { __thisHandle.Free(); } };
                 __retVal.Completed += __completedHandler;
             } else { if (__thisHandle.IsAllocated) { __thisHandle.Free(); } } 
-            Interop.CheckError(__outErrorHandle_native, true, __thisHandle);
+            Interop.CheckError(errorHandle, true, __thisHandle);
             return __retVal;
         }
 
         public unsafe CoreArray ValidateContingencyConstraints(CoreArcGISFeature feature)
         {
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_validateContingencyConstraints", Handle);
             // Runs synchronously and returns the array from the call itself, so the caller gets
             // its result without awaiting a task.
-            var __retVal_native = CoreRT_ArcGISFeatureTable_validateContingencyConstraints(this, feature, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
+            var __retVal_native = CoreRT_ArcGISFeatureTable_validateContingencyConstraints(this, feature, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retVal_native, errorHandle);
             var __retVal = CoreArray.PrivateCreateFromHandle(__retVal_native);
             GC.KeepAlive(this);
             GC.KeepAlive(feature);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
             return __retVal;
         }
 
         public unsafe CoreTask ValidateRelationshipConstraintsAsync(CoreArcGISFeature feature)
         {
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeatureTable_validateRelationshipConstraintsAsync", Handle);
             var __thisHandle = GCHandle.Alloc(this);
-            IntPtr __retVal_native = CoreRT_ArcGISFeatureTable_validateRelationshipConstraintsAsync(this, feature, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
+            IntPtr __retVal_native = CoreRT_ArcGISFeatureTable_validateRelationshipConstraintsAsync(this, feature, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retVal_native, errorHandle);
             var __retVal = CoreTask.PrivateCreateFromHandle(__retVal_native);
             // Same pattern as the query methods: the feature is kept alive through the call, and
             // the table is rooted until the task completes. The validation result arrives through
@@ -966,7 +966,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 __completedHandler = (object o, EventArgs e) => { __retVal.Completed -= __completedHandler; if (__thisHandle.IsAllocated) { __thisHandle.Free(); } };
                 __retVal.Completed += __completedHandler;
             } else { if (__thisHandle.IsAllocated) { __thisHandle.Free(); } } 
-            Interop.CheckError(__outErrorHandle_native, true, __thisHandle);
+            Interop.CheckError(errorHandle, true, __thisHandle);
             return __retVal;
         }
     } // CoreArcGISFeatureTable

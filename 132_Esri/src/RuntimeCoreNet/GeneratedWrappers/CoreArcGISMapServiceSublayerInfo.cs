@@ -236,16 +236,16 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // the native call always writing this slot, zero or an error handle, before
                 // CheckError reads it. The same holds for every accessor and for FromJSON and
                 // ToJSON.
-                IntPtr __errorInfoHandle_native;
+                IntPtr errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getURL), Handle);
 
-                string __ret = Interop.ConvertString(CoreRT_ArcGISMapServiceSublayerInfo_getURL(this, &__errorInfoHandle_native));
+                string __ret = Interop.ConvertString(CoreRT_ArcGISMapServiceSublayerInfo_getURL(this, &errorHandle));
                 // The trace entry is closed before the error is checked. A call that fails is
                 // still logged with its end entry and error handle, even if the check that follows
                 // throws. Keep this order in every accessor so that begin and end entries stay
                 // paired.
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 // GC.KeepAlive keeps this wrapper reachable until the native call has returned.
                 // Without it the collector may treat the object as dead as soon as its handle has
                 // been taken for the call. Any cleanup that destroys the handle could then run
@@ -255,7 +255,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
                 // true and an unallocated default GCHandle are passed to CheckError, here and in
                 // every other accessor. This class allocates no GCHandle of its own.
-                Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
+                Interop.CheckError(errorHandle, true, new GCHandle());
 
                 return __ret;
             }
@@ -265,15 +265,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfoHandle_native;
+                IntPtr errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getAttribution), Handle);
 
-                string __ret = Interop.ConvertString(CoreRT_ArcGISMapServiceSublayerInfo_getAttribution(this, &__errorInfoHandle_native));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
+                string __ret = Interop.ConvertString(CoreRT_ArcGISMapServiceSublayerInfo_getAttribution(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
+                Interop.CheckError(errorHandle, true, new GCHandle());
 
                 return __ret;
             }
@@ -283,18 +283,18 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfoHandle_native;
+                IntPtr errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getCanModifyLayer), Handle);
 
                 // Native booleans arrive as one signed byte, and any nonzero value counts as true.
                 // For example, 1 and -1 both give true and only 0 gives false. Every bool accessor
                 // in this class converts the same way.
-                bool __ret = CoreRT_ArcGISMapServiceSublayerInfo_getCanModifyLayer(this, &__errorInfoHandle_native) !=0;
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
+                bool __ret = CoreRT_ArcGISMapServiceSublayerInfo_getCanModifyLayer(this, &errorHandle) !=0;
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
+                Interop.CheckError(errorHandle, true, new GCHandle());
 
                 return __ret;
             }
@@ -304,15 +304,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfoHandle_native;
+                IntPtr errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getCanScaleSymbols), Handle);
 
-                bool __ret = CoreRT_ArcGISMapServiceSublayerInfo_getCanScaleSymbols(this, &__errorInfoHandle_native) !=0;
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
+                bool __ret = CoreRT_ArcGISMapServiceSublayerInfo_getCanScaleSymbols(this, &errorHandle) !=0;
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
+                Interop.CheckError(errorHandle, true, new GCHandle());
 
                 return __ret;
             }
@@ -322,19 +322,19 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfoHandle_native;
+                IntPtr errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getCapabilities), Handle);
 
-                IntPtr __ret_native = CoreRT_ArcGISMapServiceSublayerInfo_getCapabilities(this, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, __ret_native, __errorInfoHandle_native);
+                IntPtr __ret_native = CoreRT_ArcGISMapServiceSublayerInfo_getCapabilities(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __ret_native, errorHandle);
                 // The returned handle is wrapped before the error check runs. EndNativeCall
                 // receives that handle so the trace records what came back. Accessors that return
                 // a plain value pass IntPtr.Zero in that position instead.
                 var __ret = CoreMapServiceCapabilities.PrivateCreateFromHandle(__ret_native);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
+                Interop.CheckError(errorHandle, true, new GCHandle());
 
                 return __ret;
             }
@@ -348,16 +348,16 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfoHandle_native;
+                IntPtr errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getDefaultSubtypeCode), Handle);
 
-                IntPtr __ret_native = CoreRT_ArcGISMapServiceSublayerInfo_getDefaultSubtypeCode(this, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, __ret_native, __errorInfoHandle_native);
+                IntPtr __ret_native = CoreRT_ArcGISMapServiceSublayerInfo_getDefaultSubtypeCode(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __ret_native, errorHandle);
                 var __ret = CoreElement.PrivateCreateFromHandle(__ret_native);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
+                Interop.CheckError(errorHandle, true, new GCHandle());
 
                 return __ret;
             }
@@ -367,15 +367,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfoHandle_native;
+                IntPtr errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getDefaultVisibility), Handle);
 
-                bool __ret = CoreRT_ArcGISMapServiceSublayerInfo_getDefaultVisibility(this, &__errorInfoHandle_native) !=0;
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
+                bool __ret = CoreRT_ArcGISMapServiceSublayerInfo_getDefaultVisibility(this, &errorHandle) !=0;
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
+                Interop.CheckError(errorHandle, true, new GCHandle());
 
                 return __ret;
             }
@@ -385,15 +385,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfoHandle_native;
+                IntPtr errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getDefinitionExpression), Handle);
 
-                string __ret = Interop.ConvertString(CoreRT_ArcGISMapServiceSublayerInfo_getDefinitionExpression(this, &__errorInfoHandle_native));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
+                string __ret = Interop.ConvertString(CoreRT_ArcGISMapServiceSublayerInfo_getDefinitionExpression(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
+                Interop.CheckError(errorHandle, true, new GCHandle());
 
                 return __ret;
             }
@@ -403,15 +403,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfoHandle_native;
+                IntPtr errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getDescription), Handle);
 
-                string __ret = Interop.ConvertString(CoreRT_ArcGISMapServiceSublayerInfo_getDescription(this, &__errorInfoHandle_native));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
+                string __ret = Interop.ConvertString(CoreRT_ArcGISMapServiceSublayerInfo_getDescription(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
+                Interop.CheckError(errorHandle, true, new GCHandle());
 
                 return __ret;
             }
@@ -421,16 +421,16 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfoHandle_native;
+                IntPtr errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getDisplayFieldExpression), Handle);
 
-                IntPtr __ret_native = CoreRT_ArcGISMapServiceSublayerInfo_getDisplayFieldExpression(this, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, __ret_native, __errorInfoHandle_native);
+                IntPtr __ret_native = CoreRT_ArcGISMapServiceSublayerInfo_getDisplayFieldExpression(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __ret_native, errorHandle);
                 var __ret = CoreArcadeExpression.PrivateCreateFromHandle(__ret_native);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
+                Interop.CheckError(errorHandle, true, new GCHandle());
 
                 return __ret;
             }
@@ -440,15 +440,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfoHandle_native;
+                IntPtr errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getDisplayFieldName), Handle);
 
-                string __ret = Interop.ConvertString(CoreRT_ArcGISMapServiceSublayerInfo_getDisplayFieldName(this, &__errorInfoHandle_native));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
+                string __ret = Interop.ConvertString(CoreRT_ArcGISMapServiceSublayerInfo_getDisplayFieldName(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
+                Interop.CheckError(errorHandle, true, new GCHandle());
 
                 return __ret;
             }
@@ -458,16 +458,16 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfoHandle_native;
+                IntPtr errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getDrawingInfo), Handle);
 
-                IntPtr __ret_native = CoreRT_ArcGISMapServiceSublayerInfo_getDrawingInfo(this, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, __ret_native, __errorInfoHandle_native);
+                IntPtr __ret_native = CoreRT_ArcGISMapServiceSublayerInfo_getDrawingInfo(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __ret_native, errorHandle);
                 var __ret = CoreDrawingInfo.PrivateCreateFromHandle(__ret_native);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
+                Interop.CheckError(errorHandle, true, new GCHandle());
 
                 return __ret;
             }
@@ -481,15 +481,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfoHandle_native;
+                IntPtr errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getEffectiveMaxScale), Handle);
 
-                double __ret = CoreRT_ArcGISMapServiceSublayerInfo_getEffectiveMaxScale(this, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
+                double __ret = CoreRT_ArcGISMapServiceSublayerInfo_getEffectiveMaxScale(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
+                Interop.CheckError(errorHandle, true, new GCHandle());
 
                 return __ret;
             }
@@ -499,15 +499,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfoHandle_native;
+                IntPtr errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getEffectiveMinScale), Handle);
 
-                double __ret = CoreRT_ArcGISMapServiceSublayerInfo_getEffectiveMinScale(this, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
+                double __ret = CoreRT_ArcGISMapServiceSublayerInfo_getEffectiveMinScale(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
+                Interop.CheckError(errorHandle, true, new GCHandle());
 
                 return __ret;
             }
@@ -517,16 +517,16 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfoHandle_native;
+                IntPtr errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getExtent), Handle);
 
-                IntPtr __ret_native = CoreRT_ArcGISMapServiceSublayerInfo_getExtent(this, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, __ret_native, __errorInfoHandle_native);
+                IntPtr __ret_native = CoreRT_ArcGISMapServiceSublayerInfo_getExtent(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __ret_native, errorHandle);
                 var __ret = CoreEnvelope.PrivateCreateFromHandle(__ret_native);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
+                Interop.CheckError(errorHandle, true, new GCHandle());
 
                 return __ret;
             }
@@ -536,16 +536,16 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfoHandle_native;
+                IntPtr errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getFeatureSubtypes), Handle);
 
-                IntPtr __ret_native = CoreRT_ArcGISMapServiceSublayerInfo_getFeatureSubtypes(this, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, __ret_native, __errorInfoHandle_native);
+                IntPtr __ret_native = CoreRT_ArcGISMapServiceSublayerInfo_getFeatureSubtypes(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __ret_native, errorHandle);
                 var __ret = CoreArray.PrivateCreateFromHandle(__ret_native);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
+                Interop.CheckError(errorHandle, true, new GCHandle());
 
                 return __ret;
             }
@@ -555,16 +555,16 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfoHandle_native;
+                IntPtr errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getFeatureTypes), Handle);
 
-                IntPtr __ret_native = CoreRT_ArcGISMapServiceSublayerInfo_getFeatureTypes(this, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, __ret_native, __errorInfoHandle_native);
+                IntPtr __ret_native = CoreRT_ArcGISMapServiceSublayerInfo_getFeatureTypes(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __ret_native, errorHandle);
                 var __ret = CoreArray.PrivateCreateFromHandle(__ret_native);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
+                Interop.CheckError(errorHandle, true, new GCHandle());
 
                 return __ret;
             }
@@ -574,16 +574,16 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfoHandle_native;
+                IntPtr errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getFields), Handle);
 
-                IntPtr __ret_native = CoreRT_ArcGISMapServiceSublayerInfo_getFields(this, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, __ret_native, __errorInfoHandle_native);
+                IntPtr __ret_native = CoreRT_ArcGISMapServiceSublayerInfo_getFields(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __ret_native, errorHandle);
                 var __ret = CoreArray.PrivateCreateFromHandle(__ret_native);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
+                Interop.CheckError(errorHandle, true, new GCHandle());
 
                 return __ret;
             }
@@ -593,17 +593,17 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfoHandle_native;
+                IntPtr errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getGeometryType), Handle);
 
                 // The enum comes straight from the native return value with no range check. A
                 // number outside the declared members passes through as it is.
-                CoreGeometryType __ret = CoreRT_ArcGISMapServiceSublayerInfo_getGeometryType(this, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
+                CoreGeometryType __ret = CoreRT_ArcGISMapServiceSublayerInfo_getGeometryType(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
+                Interop.CheckError(errorHandle, true, new GCHandle());
 
                 return __ret;
             }
@@ -613,15 +613,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfoHandle_native;
+                IntPtr errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getHasAttachments), Handle);
 
-                bool __ret = CoreRT_ArcGISMapServiceSublayerInfo_getHasAttachments(this, &__errorInfoHandle_native) !=0;
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
+                bool __ret = CoreRT_ArcGISMapServiceSublayerInfo_getHasAttachments(this, &errorHandle) !=0;
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
+                Interop.CheckError(errorHandle, true, new GCHandle());
 
                 return __ret;
             }
@@ -631,15 +631,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfoHandle_native;
+                IntPtr errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getHasLabels), Handle);
 
-                bool __ret = CoreRT_ArcGISMapServiceSublayerInfo_getHasLabels(this, &__errorInfoHandle_native) !=0;
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
+                bool __ret = CoreRT_ArcGISMapServiceSublayerInfo_getHasLabels(this, &errorHandle) !=0;
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
+                Interop.CheckError(errorHandle, true, new GCHandle());
 
                 return __ret;
             }
@@ -649,15 +649,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfoHandle_native;
+                IntPtr errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getHasM), Handle);
 
-                bool __ret = CoreRT_ArcGISMapServiceSublayerInfo_getHasM(this, &__errorInfoHandle_native) !=0;
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
+                bool __ret = CoreRT_ArcGISMapServiceSublayerInfo_getHasM(this, &errorHandle) !=0;
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
+                Interop.CheckError(errorHandle, true, new GCHandle());
 
                 return __ret;
             }
@@ -667,15 +667,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfoHandle_native;
+                IntPtr errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getHasZ), Handle);
 
-                bool __ret = CoreRT_ArcGISMapServiceSublayerInfo_getHasZ(this, &__errorInfoHandle_native) !=0;
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
+                bool __ret = CoreRT_ArcGISMapServiceSublayerInfo_getHasZ(this, &errorHandle) !=0;
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
+                Interop.CheckError(errorHandle, true, new GCHandle());
 
                 return __ret;
             }
@@ -685,15 +685,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfoHandle_native;
+                IntPtr errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getIsDataVersioned), Handle);
 
-                bool __ret = CoreRT_ArcGISMapServiceSublayerInfo_getIsDataVersioned(this, &__errorInfoHandle_native) !=0;
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
+                bool __ret = CoreRT_ArcGISMapServiceSublayerInfo_getIsDataVersioned(this, &errorHandle) !=0;
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
+                Interop.CheckError(errorHandle, true, new GCHandle());
 
                 return __ret;
             }
@@ -707,15 +707,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfoHandle_native;
+                IntPtr errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getMaxRecordCount), Handle);
 
-                long __ret = CoreRT_ArcGISMapServiceSublayerInfo_getMaxRecordCount(this, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
+                long __ret = CoreRT_ArcGISMapServiceSublayerInfo_getMaxRecordCount(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
+                Interop.CheckError(errorHandle, true, new GCHandle());
 
                 return __ret;
             }
@@ -725,15 +725,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfoHandle_native;
+                IntPtr errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getMaxScale), Handle);
 
-                double __ret = CoreRT_ArcGISMapServiceSublayerInfo_getMaxScale(this, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
+                double __ret = CoreRT_ArcGISMapServiceSublayerInfo_getMaxScale(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
+                Interop.CheckError(errorHandle, true, new GCHandle());
 
                 return __ret;
             }
@@ -743,15 +743,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfoHandle_native;
+                IntPtr errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getMinScale), Handle);
 
-                double __ret = CoreRT_ArcGISMapServiceSublayerInfo_getMinScale(this, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
+                double __ret = CoreRT_ArcGISMapServiceSublayerInfo_getMinScale(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
+                Interop.CheckError(errorHandle, true, new GCHandle());
 
                 return __ret;
             }
@@ -761,16 +761,16 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfoHandle_native;
+                IntPtr errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getOwnershipBasedAccessControl), Handle);
 
-                IntPtr __ret_native = CoreRT_ArcGISMapServiceSublayerInfo_getOwnershipBasedAccessControl(this, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, __ret_native, __errorInfoHandle_native);
+                IntPtr __ret_native = CoreRT_ArcGISMapServiceSublayerInfo_getOwnershipBasedAccessControl(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __ret_native, errorHandle);
                 var __ret = CoreOwnershipBasedAccessControlInfo.PrivateCreateFromHandle(__ret_native);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
+                Interop.CheckError(errorHandle, true, new GCHandle());
 
                 return __ret;
             }
@@ -780,16 +780,16 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfoHandle_native;
+                IntPtr errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getParentLayerInfo), Handle);
 
-                IntPtr __ret_native = CoreRT_ArcGISMapServiceSublayerInfo_getParentLayerInfo(this, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, __ret_native, __errorInfoHandle_native);
+                IntPtr __ret_native = CoreRT_ArcGISMapServiceSublayerInfo_getParentLayerInfo(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __ret_native, errorHandle);
                 var __ret = CoreIdInfo.PrivateCreateFromHandle(__ret_native);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
+                Interop.CheckError(errorHandle, true, new GCHandle());
 
                 return __ret;
             }
@@ -799,16 +799,16 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfoHandle_native;
+                IntPtr errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getRelationshipInfos), Handle);
 
-                IntPtr __ret_native = CoreRT_ArcGISMapServiceSublayerInfo_getRelationshipInfos(this, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, __ret_native, __errorInfoHandle_native);
+                IntPtr __ret_native = CoreRT_ArcGISMapServiceSublayerInfo_getRelationshipInfos(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __ret_native, errorHandle);
                 var __ret = CoreArray.PrivateCreateFromHandle(__ret_native);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
+                Interop.CheckError(errorHandle, true, new GCHandle());
 
                 return __ret;
             }
@@ -818,15 +818,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfoHandle_native;
+                IntPtr errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getServiceLayerId), Handle);
 
-                long __ret = CoreRT_ArcGISMapServiceSublayerInfo_getServiceLayerId(this, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
+                long __ret = CoreRT_ArcGISMapServiceSublayerInfo_getServiceLayerId(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
+                Interop.CheckError(errorHandle, true, new GCHandle());
 
                 return __ret;
             }
@@ -836,15 +836,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfoHandle_native;
+                IntPtr errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getServiceLayerName), Handle);
 
-                string __ret = Interop.ConvertString(CoreRT_ArcGISMapServiceSublayerInfo_getServiceLayerName(this, &__errorInfoHandle_native));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
+                string __ret = Interop.ConvertString(CoreRT_ArcGISMapServiceSublayerInfo_getServiceLayerName(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
+                Interop.CheckError(errorHandle, true, new GCHandle());
 
                 return __ret;
             }
@@ -854,16 +854,16 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfoHandle_native;
+                IntPtr errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getSublayerInfos), Handle);
 
-                IntPtr __ret_native = CoreRT_ArcGISMapServiceSublayerInfo_getSublayerInfos(this, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, __ret_native, __errorInfoHandle_native);
+                IntPtr __ret_native = CoreRT_ArcGISMapServiceSublayerInfo_getSublayerInfos(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __ret_native, errorHandle);
                 var __ret = CoreArray.PrivateCreateFromHandle(__ret_native);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
+                Interop.CheckError(errorHandle, true, new GCHandle());
 
                 return __ret;
             }
@@ -873,15 +873,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfoHandle_native;
+                IntPtr errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getSublayerType), Handle);
 
-                CoreArcGISMapServiceSublayerType __ret = CoreRT_ArcGISMapServiceSublayerInfo_getSublayerType(this, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
+                CoreArcGISMapServiceSublayerType __ret = CoreRT_ArcGISMapServiceSublayerInfo_getSublayerType(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
+                Interop.CheckError(errorHandle, true, new GCHandle());
 
                 return __ret;
             }
@@ -891,15 +891,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfoHandle_native;
+                IntPtr errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getSubtypeField), Handle);
 
-                string __ret = Interop.ConvertString(CoreRT_ArcGISMapServiceSublayerInfo_getSubtypeField(this, &__errorInfoHandle_native));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
+                string __ret = Interop.ConvertString(CoreRT_ArcGISMapServiceSublayerInfo_getSubtypeField(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
+                Interop.CheckError(errorHandle, true, new GCHandle());
 
                 return __ret;
             }
@@ -909,15 +909,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfoHandle_native;
+                IntPtr errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getSupportsAdvancedQueries), Handle);
 
-                bool __ret = CoreRT_ArcGISMapServiceSublayerInfo_getSupportsAdvancedQueries(this, &__errorInfoHandle_native) !=0;
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
+                bool __ret = CoreRT_ArcGISMapServiceSublayerInfo_getSupportsAdvancedQueries(this, &errorHandle) !=0;
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
+                Interop.CheckError(errorHandle, true, new GCHandle());
 
                 return __ret;
             }
@@ -927,15 +927,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfoHandle_native;
+                IntPtr errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getSupportsStatistics), Handle);
 
-                bool __ret = CoreRT_ArcGISMapServiceSublayerInfo_getSupportsStatistics(this, &__errorInfoHandle_native) !=0;
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
+                bool __ret = CoreRT_ArcGISMapServiceSublayerInfo_getSupportsStatistics(this, &errorHandle) !=0;
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
+                Interop.CheckError(errorHandle, true, new GCHandle());
 
                 return __ret;
             }
@@ -945,16 +945,16 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfoHandle_native;
+                IntPtr errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getTimeInfo), Handle);
 
-                IntPtr __ret_native = CoreRT_ArcGISMapServiceSublayerInfo_getTimeInfo(this, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, __ret_native, __errorInfoHandle_native);
+                IntPtr __ret_native = CoreRT_ArcGISMapServiceSublayerInfo_getTimeInfo(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __ret_native, errorHandle);
                 var __ret = CoreLayerTimeInfo.PrivateCreateFromHandle(__ret_native);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
+                Interop.CheckError(errorHandle, true, new GCHandle());
 
                 return __ret;
             }
@@ -964,15 +964,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfoHandle_native;
+                IntPtr errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getTypeIdFieldName), Handle);
 
-                string __ret = Interop.ConvertString(CoreRT_ArcGISMapServiceSublayerInfo_getTypeIdFieldName(this, &__errorInfoHandle_native));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
+                string __ret = Interop.ConvertString(CoreRT_ArcGISMapServiceSublayerInfo_getTypeIdFieldName(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
+                Interop.CheckError(errorHandle, true, new GCHandle());
 
                 return __ret;
             }
@@ -988,16 +988,16 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfoHandle_native;
+                IntPtr errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getUnknownJSON), Handle);
 
-                IntPtr __ret_native = CoreRT_ArcGISMapServiceSublayerInfo_getUnknownJSON(this, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, __ret_native, __errorInfoHandle_native);
+                IntPtr __ret_native = CoreRT_ArcGISMapServiceSublayerInfo_getUnknownJSON(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __ret_native, errorHandle);
                 var __ret = CoreDictionary.PrivateCreateFromHandle(__ret_native);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
+                Interop.CheckError(errorHandle, true, new GCHandle());
 
                 return __ret;
             }
@@ -1012,16 +1012,16 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfoHandle_native;
+                IntPtr errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getUnsupportedJSON), Handle);
 
-                IntPtr __ret_native = CoreRT_ArcGISMapServiceSublayerInfo_getUnsupportedJSON(this, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, __ret_native, __errorInfoHandle_native);
+                IntPtr __ret_native = CoreRT_ArcGISMapServiceSublayerInfo_getUnsupportedJSON(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __ret_native, errorHandle);
                 var __ret = CoreDictionary.PrivateCreateFromHandle(__ret_native);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
+                Interop.CheckError(errorHandle, true, new GCHandle());
 
                 return __ret;
             }
@@ -1031,15 +1031,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfoHandle_native;
+                IntPtr errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getUseStandardizedQueries), Handle);
 
-                bool __ret = CoreRT_ArcGISMapServiceSublayerInfo_getUseStandardizedQueries(this, &__errorInfoHandle_native) !=0;
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
+                bool __ret = CoreRT_ArcGISMapServiceSublayerInfo_getUseStandardizedQueries(this, &errorHandle) !=0;
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
+                Interop.CheckError(errorHandle, true, new GCHandle());
 
                 return __ret;
             }
@@ -1049,15 +1049,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfoHandle_native;
+                IntPtr errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_getVersion), Handle);
 
-                string __ret = Interop.ConvertString(CoreRT_ArcGISMapServiceSublayerInfo_getVersion(this, &__errorInfoHandle_native));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
+                string __ret = Interop.ConvertString(CoreRT_ArcGISMapServiceSublayerInfo_getVersion(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
+                Interop.CheckError(errorHandle, true, new GCHandle());
 
                 return __ret;
             }
@@ -1069,7 +1069,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreArcGISMapServiceSublayerInfo FromJSON(string json)
         {
-            IntPtr __errorInfoHandle_native;
+            IntPtr errorHandle;
 
             // No instance exists yet, so the trace starts with IntPtr.Zero in place of a handle.
             // For the same reason there is no GC.KeepAlive in this method.
@@ -1077,13 +1077,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
             // PassStringToCore hands the text to native code as the byte pointer that the import's
             // first parameter expects.
-            IntPtr __ret_native = CoreRT_ArcGISMapServiceSublayerInfo_fromJSON(Interop.PassStringToCore(json), &__errorInfoHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, __ret_native, __errorInfoHandle_native);
+            IntPtr __ret_native = CoreRT_ArcGISMapServiceSublayerInfo_fromJSON(Interop.PassStringToCore(json), &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __ret_native, errorHandle);
             // Wrapped before the error check, as in the accessors. A zero handle becomes null
             // here.
             var __ret = CoreArcGISMapServiceSublayerInfo.PrivateCreateFromHandle(__ret_native);
 
-            Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
+            Interop.CheckError(errorHandle, true, new GCHandle());
 
             return __ret;
         }
@@ -1094,17 +1094,17 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public unsafe string ToJSON()
         {
-            IntPtr __errorInfoHandle_native;
+            IntPtr errorHandle;
 
             long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISMapServiceSublayerInfo_toJSON), Handle);
 
-            string __ret = Interop.ConvertString(CoreRT_ArcGISMapServiceSublayerInfo_toJSON(this, &__errorInfoHandle_native));
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
+            string __ret = Interop.ConvertString(CoreRT_ArcGISMapServiceSublayerInfo_toJSON(this, &errorHandle));
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             // Placed after the string conversion, so the wrapper stays reachable for the whole
             // native call and the conversion of its result.
             GC.KeepAlive(this);
 
-            Interop.CheckError(__errorInfoHandle_native, true, new GCHandle());
+            Interop.CheckError(errorHandle, true, new GCHandle());
 
             return __ret;
         }

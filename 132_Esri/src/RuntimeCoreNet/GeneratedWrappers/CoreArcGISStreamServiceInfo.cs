@@ -139,13 +139,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // Left unassigned because the native call writes the error slot through this
                 // pointer. Tracing and the error check both read it, so every entry point is
                 // relied on to set it, including on success.
-                nint exceptionHandle;
+                nint errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceInfo_getArchiveMaximumFeatureAge", Handle);
-                double returnValue = CoreRT_ArcGISStreamServiceInfo_getArchiveMaximumFeatureAge(this, &exceptionHandle);
+                double returnValue = CoreRT_ArcGISStreamServiceInfo_getArchiveMaximumFeatureAge(this, &errorHandle);
                 // Scalar and string getters pass zero as the traced result. Only the getters that
                 // return a native handle pass the real value.
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, exceptionHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
                 // Keeps this wrapper reachable until the native call has returned. Without it the
                 // collector could finalize the wrapper and destroy the handle while the call is
@@ -154,7 +154,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // Runs only after the trace has closed the call, so the trace records the call
                 // even when an error is reported. If the check raises, the value read above is
                 // discarded.
-                Interop.CheckError(exceptionHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return returnValue;
             }
         }
@@ -163,16 +163,16 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint exceptionHandle;
+                nint errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceInfo_getArchiveServiceURL", Handle);
                 // The native string is converted before the error check, so conversion also runs
                 // on a call that reported an error.
-                string returnValue = Interop.ConvertString(CoreRT_ArcGISStreamServiceInfo_getArchiveServiceURL(this, &exceptionHandle));
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, exceptionHandle);
+                string returnValue = Interop.ConvertString(CoreRT_ArcGISStreamServiceInfo_getArchiveServiceURL(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
                 System.GC.KeepAlive(this);
-                Interop.CheckError(exceptionHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return returnValue;
             }
         }
@@ -185,14 +185,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint exceptionHandle;
+                nint errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceInfo_getArchiveUpdateInterval", Handle);
-                long returnValue = CoreRT_ArcGISStreamServiceInfo_getArchiveUpdateInterval(this, &exceptionHandle);
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, exceptionHandle);
+                long returnValue = CoreRT_ArcGISStreamServiceInfo_getArchiveUpdateInterval(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
                 System.GC.KeepAlive(this);
-                Interop.CheckError(exceptionHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return returnValue;
             }
         }
@@ -201,14 +201,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint exceptionHandle;
+                nint errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceInfo_getCurrentVersion", Handle);
-                string returnValue = Interop.ConvertString(CoreRT_ArcGISStreamServiceInfo_getCurrentVersion(this, &exceptionHandle));
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, exceptionHandle);
+                string returnValue = Interop.ConvertString(CoreRT_ArcGISStreamServiceInfo_getCurrentVersion(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
                 System.GC.KeepAlive(this);
-                Interop.CheckError(exceptionHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return returnValue;
             }
         }
@@ -217,14 +217,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint exceptionHandle;
+                nint errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceInfo_getDescription", Handle);
-                string returnValue = Interop.ConvertString(CoreRT_ArcGISStreamServiceInfo_getDescription(this, &exceptionHandle));
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, exceptionHandle);
+                string returnValue = Interop.ConvertString(CoreRT_ArcGISStreamServiceInfo_getDescription(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
                 System.GC.KeepAlive(this);
-                Interop.CheckError(exceptionHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return returnValue;
             }
         }
@@ -237,13 +237,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint exceptionHandle;
+                nint errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceInfo_getDrawingInfo", Handle);
-                nint returnValue = CoreRT_ArcGISStreamServiceInfo_getDrawingInfo(this, &exceptionHandle);
+                nint returnValue = CoreRT_ArcGISStreamServiceInfo_getDrawingInfo(this, &errorHandle);
                 // Here the raw handle is traced, unlike the string and number getters, so the
                 // trace can follow the returned object.
-                InteropTrace.Log.EndNativeCall(callId, returnValue, exceptionHandle);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
 
                 // The wrapper is built before the error check. A nonzero handle is therefore
                 // already wrapped when the check runs, and the getter returns nothing if the check
@@ -251,7 +251,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 CoreDrawingInfo returnValuePreparedValue = CoreDrawingInfo.PrivateCreateFromHandle(returnValue);
 
                 System.GC.KeepAlive(this);
-                Interop.CheckError(exceptionHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return returnValuePreparedValue;
             }
         }
@@ -260,14 +260,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint exceptionHandle;
+                nint errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceInfo_getEndTimeField", Handle);
-                string returnValue = Interop.ConvertString(CoreRT_ArcGISStreamServiceInfo_getEndTimeField(this, &exceptionHandle));
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, exceptionHandle);
+                string returnValue = Interop.ConvertString(CoreRT_ArcGISStreamServiceInfo_getEndTimeField(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
                 System.GC.KeepAlive(this);
-                Interop.CheckError(exceptionHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return returnValue;
             }
         }
@@ -280,18 +280,18 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint exceptionHandle;
+                nint errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceInfo_getFields", Handle);
-                nint returnValue = CoreRT_ArcGISStreamServiceInfo_getFields(this, &exceptionHandle);
+                nint returnValue = CoreRT_ArcGISStreamServiceInfo_getFields(this, &errorHandle);
                 // Same order as the other handle getters: trace the handle, wrap it, then check
                 // the error.
-                InteropTrace.Log.EndNativeCall(callId, returnValue, exceptionHandle);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
 
                 CoreArray returnValuePreparedValue = CoreArray.PrivateCreateFromHandle(returnValue);
 
                 System.GC.KeepAlive(this);
-                Interop.CheckError(exceptionHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return returnValuePreparedValue;
             }
         }
@@ -300,14 +300,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint exceptionHandle;
+                nint errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceInfo_getGeometryField", Handle);
-                string returnValue = Interop.ConvertString(CoreRT_ArcGISStreamServiceInfo_getGeometryField(this, &exceptionHandle));
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, exceptionHandle);
+                string returnValue = Interop.ConvertString(CoreRT_ArcGISStreamServiceInfo_getGeometryField(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
                 System.GC.KeepAlive(this);
-                Interop.CheckError(exceptionHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return returnValue;
             }
         }
@@ -320,14 +320,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint exceptionHandle;
+                nint errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceInfo_getGeometryType", Handle);
-                CoreGeometryType returnValue = CoreRT_ArcGISStreamServiceInfo_getGeometryType(this, &exceptionHandle);
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, exceptionHandle);
+                CoreGeometryType returnValue = CoreRT_ArcGISStreamServiceInfo_getGeometryType(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
                 System.GC.KeepAlive(this);
-                Interop.CheckError(exceptionHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return returnValue;
             }
         }
@@ -336,14 +336,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint exceptionHandle;
+                nint errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceInfo_getGlobalIdField", Handle);
-                string returnValue = Interop.ConvertString(CoreRT_ArcGISStreamServiceInfo_getGlobalIdField(this, &exceptionHandle));
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, exceptionHandle);
+                string returnValue = Interop.ConvertString(CoreRT_ArcGISStreamServiceInfo_getGlobalIdField(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
                 System.GC.KeepAlive(this);
-                Interop.CheckError(exceptionHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return returnValue;
             }
         }
@@ -352,14 +352,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint exceptionHandle;
+                nint errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceInfo_getObjectIdField", Handle);
-                string returnValue = Interop.ConvertString(CoreRT_ArcGISStreamServiceInfo_getObjectIdField(this, &exceptionHandle));
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, exceptionHandle);
+                string returnValue = Interop.ConvertString(CoreRT_ArcGISStreamServiceInfo_getObjectIdField(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
                 System.GC.KeepAlive(this);
-                Interop.CheckError(exceptionHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return returnValue;
             }
         }
@@ -368,14 +368,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint exceptionHandle;
+                nint errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceInfo_getRelatedFeaturesJoinField", Handle);
-                string returnValue = Interop.ConvertString(CoreRT_ArcGISStreamServiceInfo_getRelatedFeaturesJoinField(this, &exceptionHandle));
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, exceptionHandle);
+                string returnValue = Interop.ConvertString(CoreRT_ArcGISStreamServiceInfo_getRelatedFeaturesJoinField(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
                 System.GC.KeepAlive(this);
-                Interop.CheckError(exceptionHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return returnValue;
             }
         }
@@ -384,14 +384,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint exceptionHandle;
+                nint errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceInfo_getRelatedFeaturesURL", Handle);
-                string returnValue = Interop.ConvertString(CoreRT_ArcGISStreamServiceInfo_getRelatedFeaturesURL(this, &exceptionHandle));
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, exceptionHandle);
+                string returnValue = Interop.ConvertString(CoreRT_ArcGISStreamServiceInfo_getRelatedFeaturesURL(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
                 System.GC.KeepAlive(this);
-                Interop.CheckError(exceptionHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return returnValue;
             }
         }
@@ -400,18 +400,18 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint exceptionHandle;
+                nint errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceInfo_getSpatialReference", Handle);
-                nint returnValue = CoreRT_ArcGISStreamServiceInfo_getSpatialReference(this, &exceptionHandle);
+                nint returnValue = CoreRT_ArcGISStreamServiceInfo_getSpatialReference(this, &errorHandle);
                 // Same order as the other handle getters: trace the handle, wrap it, then check
                 // the error.
-                InteropTrace.Log.EndNativeCall(callId, returnValue, exceptionHandle);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
 
                 CoreSpatialReference returnValuePreparedValue = CoreSpatialReference.PrivateCreateFromHandle(returnValue);
 
                 System.GC.KeepAlive(this);
-                Interop.CheckError(exceptionHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return returnValuePreparedValue;
             }
         }
@@ -420,14 +420,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint exceptionHandle;
+                nint errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceInfo_getStartTimeField", Handle);
-                string returnValue = Interop.ConvertString(CoreRT_ArcGISStreamServiceInfo_getStartTimeField(this, &exceptionHandle));
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, exceptionHandle);
+                string returnValue = Interop.ConvertString(CoreRT_ArcGISStreamServiceInfo_getStartTimeField(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
                 System.GC.KeepAlive(this);
-                Interop.CheckError(exceptionHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return returnValue;
             }
         }
@@ -440,14 +440,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint exceptionHandle;
+                nint errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceInfo_getToken", Handle);
-                string returnValue = Interop.ConvertString(CoreRT_ArcGISStreamServiceInfo_getToken(this, &exceptionHandle));
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, exceptionHandle);
+                string returnValue = Interop.ConvertString(CoreRT_ArcGISStreamServiceInfo_getToken(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
                 System.GC.KeepAlive(this);
-                Interop.CheckError(exceptionHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return returnValue;
             }
         }
@@ -456,14 +456,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint exceptionHandle;
+                nint errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceInfo_getTrackIdField", Handle);
-                string returnValue = Interop.ConvertString(CoreRT_ArcGISStreamServiceInfo_getTrackIdField(this, &exceptionHandle));
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, exceptionHandle);
+                string returnValue = Interop.ConvertString(CoreRT_ArcGISStreamServiceInfo_getTrackIdField(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
                 System.GC.KeepAlive(this);
-                Interop.CheckError(exceptionHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return returnValue;
             }
         }
@@ -476,14 +476,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint exceptionHandle;
+                nint errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISStreamServiceInfo_getWebSocketURL", Handle);
-                string returnValue = Interop.ConvertString(CoreRT_ArcGISStreamServiceInfo_getWebSocketURL(this, &exceptionHandle));
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, exceptionHandle);
+                string returnValue = Interop.ConvertString(CoreRT_ArcGISStreamServiceInfo_getWebSocketURL(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
                 System.GC.KeepAlive(this);
-                Interop.CheckError(exceptionHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return returnValue;
             }
         }

@@ -126,11 +126,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             var entry = _referenceTable.GetInstance(instanceId);
             if (entry != null)
             {
-                IntPtr errorPtr;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_destroy", handle);
-                CoreRT_ArcGISSublayer_destroy(handle, &errorPtr);
+                CoreRT_ArcGISSublayer_destroy(handle, &errorHandle);
                 InteropTrace.Log.HandleDestroyed(callId, handle);
-                Interop.CheckError(errorPtr);
+                Interop.CheckError(errorHandle);
                 return entry;
             }
 
@@ -163,11 +163,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected static unsafe Int64 GetCoreInstanceId(IntPtr handle)
         {
-            IntPtr errorPtr;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_getInstanceId", handle);
-            var result = CoreRT_ArcGISSublayer_getInstanceId(handle, &errorPtr);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorPtr);
-            Interop.CheckError(errorPtr);
+            var result = CoreRT_ArcGISSublayer_getInstanceId(handle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
+            Interop.CheckError(errorHandle);
             return result;
         }
 
@@ -261,11 +261,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             if (entry != null)
                 return entry;
 
-            IntPtr errorPtr;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_getObjectType", ptr);
-            CoreArcGISSublayerType subType = CoreRT_ArcGISSublayer_getObjectType(ptr, &errorPtr);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorPtr);
-            Interop.CheckError(errorPtr);
+            CoreArcGISSublayerType subType = CoreRT_ArcGISSublayer_getObjectType(ptr, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
+            Interop.CheckError(errorHandle);
             // The subtype decides which derived wrapper is built. An ObjectType with no case here
             // throws NotSupportedException.
             switch (subType)
@@ -465,16 +465,16 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorPtr;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_getCanChangeVisibility", this.Handle);
                 // The native side returns booleans as sbyte; any non-zero value is true.
-                bool returnValue = CoreRT_ArcGISSublayer_getCanChangeVisibility(this, &errorPtr) != 0;
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorPtr);
+                bool returnValue = CoreRT_ArcGISSublayer_getCanChangeVisibility(this, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 // KeepAlive follows the native call, so the wrapper cannot be finalized and its
                 // handle destroyed while the call is still using it. CheckError comes last, so the
                 // trace is closed before any exception is raised.
                 GC.KeepAlive(this);
-                Interop.CheckError(errorPtr);
+                Interop.CheckError(errorHandle);
                 return returnValue;
             }
         }
@@ -486,12 +486,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorPtr;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_getDefinitionExpression", this.Handle);
-                string returnValue = Interop.ConvertString(CoreRT_ArcGISSublayer_getDefinitionExpression(this, &errorPtr));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorPtr);
+                string returnValue = Interop.ConvertString(CoreRT_ArcGISSublayer_getDefinitionExpression(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorPtr);
+                Interop.CheckError(errorHandle);
                 return returnValue;
             }
         }
@@ -503,12 +503,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorPtr;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_getId", this.Handle);
-                Int64 returnValue = CoreRT_ArcGISSublayer_getId(this, &errorPtr);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorPtr);
+                Int64 returnValue = CoreRT_ArcGISSublayer_getId(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorPtr);
+                Interop.CheckError(errorHandle);
                 return returnValue;
             }
         }
@@ -523,23 +523,23 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorPtr;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_getIsPopupEnabled", this.Handle);
-                bool returnValue = CoreRT_ArcGISSublayer_getIsPopupEnabled(this, &errorPtr) != 0;
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorPtr);
+                bool returnValue = CoreRT_ArcGISSublayer_getIsPopupEnabled(this, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorPtr);
+                Interop.CheckError(errorHandle);
                 return returnValue;
             }
             set
             {
-                IntPtr errorPtr;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_setIsPopupEnabled", this.Handle);
                 // Booleans are sent to the native side as sbyte 1 or 0.
-                CoreRT_ArcGISSublayer_setIsPopupEnabled(this, (sbyte)(value ? 1 : 0), &errorPtr);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorPtr);
+                CoreRT_ArcGISSublayer_setIsPopupEnabled(this, (sbyte)(value ? 1 : 0), &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorPtr);
+                Interop.CheckError(errorHandle);
             }
         }
 
@@ -550,22 +550,22 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorPtr;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_getIsVisible", this.Handle);
-                bool returnValue = CoreRT_ArcGISSublayer_getIsVisible(this, &errorPtr) != 0;
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorPtr);
+                bool returnValue = CoreRT_ArcGISSublayer_getIsVisible(this, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorPtr);
+                Interop.CheckError(errorHandle);
                 return returnValue;
             }
             set
             {
-                IntPtr errorPtr;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_setIsVisible", this.Handle);
-                CoreRT_ArcGISSublayer_setIsVisible(this, (sbyte)(value ? 1 : 0), &errorPtr);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorPtr);
+                CoreRT_ArcGISSublayer_setIsVisible(this, (sbyte)(value ? 1 : 0), &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorPtr);
+                Interop.CheckError(errorHandle);
             }
         }
 
@@ -576,12 +576,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorPtr;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_getLabelsEnabled", this.Handle);
-                bool returnValue = CoreRT_ArcGISSublayer_getLabelsEnabled(this, &errorPtr) != 0;
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorPtr);
+                bool returnValue = CoreRT_ArcGISSublayer_getLabelsEnabled(this, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorPtr);
+                Interop.CheckError(errorHandle);
                 return returnValue;
             }
         }
@@ -593,13 +593,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorPtr;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_getLoadError", this.Handle);
-                IntPtr returnValue = CoreRT_ArcGISSublayer_getLoadError(this, &errorPtr);
-                InteropTrace.Log.EndNativeCall(callId, returnValue, errorPtr);
+                IntPtr returnValue = CoreRT_ArcGISSublayer_getLoadError(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
                 var returnValue_native = CoreError.PrivateCreateFromHandle(returnValue);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorPtr);
+                Interop.CheckError(errorHandle);
                 return returnValue_native;
             }
         }
@@ -618,12 +618,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorPtr;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_getLoadStatus", this.Handle);
-                CoreLoadStatus returnValue = CoreRT_ArcGISSublayer_getLoadStatus(this, &errorPtr);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorPtr);
+                CoreLoadStatus returnValue = CoreRT_ArcGISSublayer_getLoadStatus(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorPtr);
+                Interop.CheckError(errorHandle);
                 return returnValue;
             }
         }
@@ -635,13 +635,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorPtr;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_getMapServiceSublayerInfo", this.Handle);
-                IntPtr returnValue = CoreRT_ArcGISSublayer_getMapServiceSublayerInfo(this, &errorPtr);
-                InteropTrace.Log.EndNativeCall(callId, returnValue, errorPtr);
+                IntPtr returnValue = CoreRT_ArcGISSublayer_getMapServiceSublayerInfo(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
                 var returnValue_native = CoreArcGISMapServiceSublayerInfo.PrivateCreateFromHandle(returnValue);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorPtr);
+                Interop.CheckError(errorHandle);
                 return returnValue_native;
             }
         }
@@ -653,12 +653,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorPtr;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_getMaxScale", this.Handle);
-                double returnValue = CoreRT_ArcGISSublayer_getMaxScale(this, &errorPtr);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorPtr);
+                double returnValue = CoreRT_ArcGISSublayer_getMaxScale(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorPtr);
+                Interop.CheckError(errorHandle);
                 return returnValue;
             }
         }
@@ -670,12 +670,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorPtr;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_getMinScale", this.Handle);
-                double returnValue = CoreRT_ArcGISSublayer_getMinScale(this, &errorPtr);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorPtr);
+                double returnValue = CoreRT_ArcGISSublayer_getMinScale(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorPtr);
+                Interop.CheckError(errorHandle);
                 return returnValue;
             }
         }
@@ -687,12 +687,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorPtr;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_getName", this.Handle);
-                string returnValue = Interop.ConvertString(CoreRT_ArcGISSublayer_getName(this, &errorPtr));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorPtr);
+                string returnValue = Interop.ConvertString(CoreRT_ArcGISSublayer_getName(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorPtr);
+                Interop.CheckError(errorHandle);
                 return returnValue;
             }
         }
@@ -704,12 +704,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorPtr;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_getObjectType", this.Handle);
-                CoreArcGISSublayerType returnValue = CoreRT_ArcGISSublayer_getObjectType(this, &errorPtr);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorPtr);
+                CoreArcGISSublayerType returnValue = CoreRT_ArcGISSublayer_getObjectType(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorPtr);
+                Interop.CheckError(errorHandle);
                 return returnValue;
             }
         }
@@ -721,12 +721,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorPtr;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_getOpacity", this.Handle);
-                float returnValue = CoreRT_ArcGISSublayer_getOpacity(this, &errorPtr);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorPtr);
+                float returnValue = CoreRT_ArcGISSublayer_getOpacity(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorPtr);
+                Interop.CheckError(errorHandle);
                 return returnValue;
             }
         }
@@ -738,26 +738,26 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorPtr;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_getPopupDefinition", this.Handle);
-                IntPtr returnValue = CoreRT_ArcGISSublayer_getPopupDefinition(this, &errorPtr);
-                InteropTrace.Log.EndNativeCall(callId, returnValue, errorPtr);
+                IntPtr returnValue = CoreRT_ArcGISSublayer_getPopupDefinition(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
                 var returnValue_native = CorePopupDefinition.PrivateCreateFromHandle(returnValue);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorPtr);
+                Interop.CheckError(errorHandle);
                 return returnValue_native;
             }
             set
             {
-                IntPtr errorPtr;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_setPopupDefinition", this.Handle);
-                CoreRT_ArcGISSublayer_setPopupDefinition(this, value, &errorPtr);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorPtr);
+                CoreRT_ArcGISSublayer_setPopupDefinition(this, value, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 // The value's wrapper is kept alive until the native call has finished using its
                 // handle.
                 GC.KeepAlive(value);
-                Interop.CheckError(errorPtr);
+                Interop.CheckError(errorHandle);
             }
         }
 
@@ -768,13 +768,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorPtr;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_getRenderer", this.Handle);
-                IntPtr returnValue = CoreRT_ArcGISSublayer_getRenderer(this, &errorPtr);
-                InteropTrace.Log.EndNativeCall(callId, returnValue, errorPtr);
+                IntPtr returnValue = CoreRT_ArcGISSublayer_getRenderer(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
                 var returnValue_native = CoreRenderer.PrivateCreateFromHandle(returnValue);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorPtr);
+                Interop.CheckError(errorHandle);
                 return returnValue_native;
             }
         }
@@ -786,12 +786,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorPtr;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_getScaleSymbols", this.Handle);
-                bool returnValue = CoreRT_ArcGISSublayer_getScaleSymbols(this, &errorPtr) != 0;
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorPtr);
+                bool returnValue = CoreRT_ArcGISSublayer_getScaleSymbols(this, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorPtr);
+                Interop.CheckError(errorHandle);
                 return returnValue;
             }
         }
@@ -803,22 +803,22 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorPtr;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_getShowInLegend", this.Handle);
-                bool returnValue = CoreRT_ArcGISSublayer_getShowInLegend(this, &errorPtr) != 0;
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorPtr);
+                bool returnValue = CoreRT_ArcGISSublayer_getShowInLegend(this, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorPtr);
+                Interop.CheckError(errorHandle);
                 return returnValue;
             }
             set
             {
-                IntPtr errorPtr;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_setShowInLegend", this.Handle);
-                CoreRT_ArcGISSublayer_setShowInLegend(this, (sbyte)(value ? 1 : 0), &errorPtr);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorPtr);
+                CoreRT_ArcGISSublayer_setShowInLegend(this, (sbyte)(value ? 1 : 0), &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorPtr);
+                Interop.CheckError(errorHandle);
             }
         }
 
@@ -831,13 +831,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // array, while Sublayers returns a vector.
             get
             {
-                IntPtr errorPtr;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_getSubLayerContents", this.Handle);
-                IntPtr returnValue = CoreRT_ArcGISSublayer_getSubLayerContents(this, &errorPtr);
-                InteropTrace.Log.EndNativeCall(callId, returnValue, errorPtr);
+                IntPtr returnValue = CoreRT_ArcGISSublayer_getSubLayerContents(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
                 var returnValue_native = CoreArrayObservable.PrivateCreateFromHandle(returnValue);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorPtr);
+                Interop.CheckError(errorHandle);
                 return returnValue_native;
             }
         }
@@ -849,26 +849,26 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorPtr;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_getSublayers", this.Handle);
-                IntPtr returnValue = CoreRT_ArcGISSublayer_getSublayers(this, &errorPtr);
-                InteropTrace.Log.EndNativeCall(callId, returnValue, errorPtr);
+                IntPtr returnValue = CoreRT_ArcGISSublayer_getSublayers(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
                 var returnValue_native = CoreVector.PrivateCreateFromHandle(returnValue);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorPtr);
+                Interop.CheckError(errorHandle);
                 return returnValue_native;
             }
             set
             {
-                IntPtr errorPtr;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_setSublayers", this.Handle);
-                CoreRT_ArcGISSublayer_setSublayers(this, value, &errorPtr);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorPtr);
+                CoreRT_ArcGISSublayer_setSublayers(this, value, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 // The value's wrapper is kept alive until the native call has finished using its
                 // handle.
                 GC.KeepAlive(value);
-                Interop.CheckError(errorPtr);
+                Interop.CheckError(errorHandle);
             }
         }
 
@@ -881,14 +881,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public unsafe void CancelLoad()
         {
-            IntPtr errorPtr;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_cancelLoad", this.Handle);
             // Any status change caused by cancelling arrives through LoadStatusChanged, and only
             // to a listener that is still alive.
-            CoreRT_ArcGISSublayer_cancelLoad(this, &errorPtr);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorPtr);
+            CoreRT_ArcGISSublayer_cancelLoad(this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(errorPtr);
+            Interop.CheckError(errorHandle);
         }
 
         /// <summary>
@@ -896,15 +896,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public unsafe CoreArcGISSublayer Clone()
         {
-            IntPtr errorPtr;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_clone", this.Handle);
-            IntPtr returnValue = CoreRT_ArcGISSublayer_clone(this, &errorPtr);
-            InteropTrace.Log.EndNativeCall(callId, returnValue, errorPtr);
+            IntPtr returnValue = CoreRT_ArcGISSublayer_clone(this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
             // The copy goes through the same lookup as any incoming handle. If its instance ID is
             // already registered, the existing wrapper is returned.
             var returnValue_native = PrivateCreateFromHandle(returnValue);
             GC.KeepAlive(this);
-            Interop.CheckError(errorPtr);
+            Interop.CheckError(errorHandle);
             return returnValue_native;
         }
 
@@ -917,9 +917,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // A normal GCHandle keeps this wrapper alive while the native task runs. It is freed
             // when the task completes, or right away if no task was returned.
             var thisHandle = GCHandle.Alloc(this);
-            IntPtr errorPtr;
-            IntPtr returnValue = CoreRT_ArcGISSublayer_fetchLegendInfos(this, &errorPtr);
-            InteropTrace.Log.EndNativeCall(callId, returnValue, errorPtr);
+            IntPtr errorHandle;
+            IntPtr returnValue = CoreRT_ArcGISSublayer_fetchLegendInfos(this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
             var returnValue_native = CoreTask.PrivateCreateFromHandle(returnValue);
             if (returnValue_native != null)
             {
@@ -942,7 +942,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             // The handle is passed along, so the error check has access to it if the native call
             // reported an error.
-            Interop.CheckError(errorPtr, true, thisHandle);
+            Interop.CheckError(errorHandle, true, thisHandle);
             return returnValue_native;
         }
 
@@ -952,15 +952,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public unsafe bool IsEqual(CoreArcGISSublayer handle2)
         {
-            IntPtr errorPtr;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_isEqual", this.Handle);
-            bool returnValue = CoreRT_ArcGISSublayer_isEqual(this, handle2, &errorPtr) != 0;
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorPtr);
+            bool returnValue = CoreRT_ArcGISSublayer_isEqual(this, handle2, &errorHandle) != 0;
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             // The other wrapper is kept alive until the native comparison has finished with its
             // handle.
             GC.KeepAlive(handle2);
-            Interop.CheckError(errorPtr);
+            Interop.CheckError(errorHandle);
             return returnValue;
         }
 
@@ -969,12 +969,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public unsafe bool IsVisibleAtScale(double scale)
         {
-            IntPtr errorPtr;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_isVisibleAtScale", this.Handle);
-            bool returnValue = CoreRT_ArcGISSublayer_isVisibleAtScale(this, scale, &errorPtr) != 0;
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorPtr);
+            bool returnValue = CoreRT_ArcGISSublayer_isVisibleAtScale(this, scale, &errorHandle) != 0;
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(errorPtr);
+            Interop.CheckError(errorHandle);
             return returnValue;
         }
 
@@ -987,14 +987,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public unsafe void Load()
         {
-            IntPtr errorPtr;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_load", this.Handle);
             // The outcome arrives only through the DoneLoading and LoadStatusChanged callbacks,
             // and only to listeners that are still alive.
-            CoreRT_ArcGISSublayer_load(this, &errorPtr);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorPtr);
+            CoreRT_ArcGISSublayer_load(this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(errorPtr);
+            Interop.CheckError(errorHandle);
         }
 
         /// <summary>
@@ -1004,13 +1004,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public unsafe void RetryLoad()
         {
-            IntPtr errorPtr;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_retryLoad", this.Handle);
             // Like Load, completion is reported only through the loading callbacks.
-            CoreRT_ArcGISSublayer_retryLoad(this, &errorPtr);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorPtr);
+            CoreRT_ArcGISSublayer_retryLoad(this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(errorPtr);
+            Interop.CheckError(errorHandle);
         }
 
         #endregion methods
@@ -1034,12 +1034,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 _weakDoneLoadingCallback = null;
             }
 
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_setDoneLoadingCallback", Handle);
-            CoreRT_ArcGISSublayer_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+            CoreRT_ArcGISSublayer_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             System.GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
         }
 
         /// <summary>
@@ -1061,12 +1061,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 _weakLoadStatusChangedCallback = null;
             }
 
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_setLoadStatusChangedCallback", Handle);
-            CoreRT_ArcGISSublayer_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+            CoreRT_ArcGISSublayer_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             System.GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
         }
 
         /// <summary>
@@ -1088,12 +1088,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 _weakSubLayerContentChangedCallback = null;
             }
 
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISSublayer_setSubLayerContentChangedCallback", Handle);
-            CoreRT_ArcGISSublayer_setSubLayerContentChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+            CoreRT_ArcGISSublayer_setSubLayerContentChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             System.GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
         }
 }
 }

@@ -106,21 +106,21 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outErrorHandle_native;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTokenInfo_getAccessToken), Handle);
                 // The native string is converted to managed form in the same expression as the
                 // call, before the error slot is examined.
-                string __returnValue_managed = Interop.ConvertString(CoreRT_ArcGISTokenInfo_getAccessToken((this as IDisposeAccess).Get(), &__outErrorHandle_native));
+                string __returnValue_managed = Interop.ConvertString(CoreRT_ArcGISTokenInfo_getAccessToken((this as IDisposeAccess).Get(), &errorHandle));
                 // The result is logged as IntPtr.Zero because this call returns a string, not a
                 // handle. Only handle-returning calls pass their result to the trace.
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 
                 // Keeps this wrapper reachable until the native call has returned. Otherwise
                 // finalization could destroy the handle while native code is still using it.
                 GC.KeepAlive(this);
                 // The error slot is checked after the value is converted and the wrapper kept
                 // alive, whatever value came back.
-                Interop.CheckError(__outErrorHandle_native, true);
+                Interop.CheckError(errorHandle, true);
                 return __returnValue_managed;
             }
         }
@@ -129,17 +129,17 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outErrorHandle_native;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTokenInfo_getExpirationDate), Handle);
-                IntPtr __returnValue_native = CoreRT_ArcGISTokenInfo_getExpirationDate((this as IDisposeAccess).Get(), &__outErrorHandle_native);
+                IntPtr __returnValue_native = CoreRT_ArcGISTokenInfo_getExpirationDate((this as IDisposeAccess).Get(), &errorHandle);
                 // This call returns a handle, so the handle itself is logged.
-                InteropTrace.Log.EndNativeCall(callId, __returnValue_native, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __returnValue_native, errorHandle);
 
                 // A zero handle gives a null CoreDateTime, so callers must allow for a token
                 // without this date.
                 CoreDateTime __returnValue_managed = CoreDateTime.PrivateCreateFromHandle(__returnValue_native);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle_native, true);
+                Interop.CheckError(errorHandle, true);
                 return __returnValue_managed;
             }
         }
@@ -148,13 +148,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outErrorHandle_native;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTokenInfo_getIdToken), Handle);
-                string __returnValue_managed = Interop.ConvertString(CoreRT_ArcGISTokenInfo_getIdToken((this as IDisposeAccess).Get(), &__outErrorHandle_native));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
+                string __returnValue_managed = Interop.ConvertString(CoreRT_ArcGISTokenInfo_getIdToken((this as IDisposeAccess).Get(), &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle_native, true);
+                Interop.CheckError(errorHandle, true);
                 return __returnValue_managed;
             }
         }
@@ -163,14 +163,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outErrorHandle_native;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTokenInfo_getIdTokenExpirationDate), Handle);
-                IntPtr __returnValue_native = CoreRT_ArcGISTokenInfo_getIdTokenExpirationDate((this as IDisposeAccess).Get(), &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, __returnValue_native, __outErrorHandle_native);
+                IntPtr __returnValue_native = CoreRT_ArcGISTokenInfo_getIdTokenExpirationDate((this as IDisposeAccess).Get(), &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __returnValue_native, errorHandle);
 
                 CoreDateTime __returnValue_managed = CoreDateTime.PrivateCreateFromHandle(__returnValue_native);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle_native, true);
+                Interop.CheckError(errorHandle, true);
                 return __returnValue_managed;
             }
         }
@@ -179,14 +179,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outErrorHandle_native;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTokenInfo_getIsSSLRequired), Handle);
                 // The native side returns a one-byte flag, and any non-zero value counts as true.
-                bool __returnValue_managed = CoreRT_ArcGISTokenInfo_getIsSSLRequired((this as IDisposeAccess).Get(), &__outErrorHandle_native) != 0;
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
+                bool __returnValue_managed = CoreRT_ArcGISTokenInfo_getIsSSLRequired((this as IDisposeAccess).Get(), &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle_native, true);
+                Interop.CheckError(errorHandle, true);
                 return __returnValue_managed;
             }
         }
@@ -197,43 +197,43 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public unsafe long Hash()
         {
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTokenInfo_hash), Handle);
-            long __returnValue_managed = CoreRT_ArcGISTokenInfo_hash((this as IDisposeAccess).Get(), &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
+            long __returnValue_managed = CoreRT_ArcGISTokenInfo_hash((this as IDisposeAccess).Get(), &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 
             GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native, true);
+            Interop.CheckError(errorHandle, true);
             return __returnValue_managed;
         }
 
         public unsafe bool IsEqual(CoreArcGISTokenInfo other)
         {
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTokenInfo_isEqual), Handle);
             // Both raw handles are taken before the call, and the KeepAlive calls below cover both
             // wrappers.
-            bool __returnValue_managed = CoreRT_ArcGISTokenInfo_isEqual((this as IDisposeAccess).Get(), (other as IDisposeAccess).Get(), &__outErrorHandle_native) != 0;
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
+            bool __returnValue_managed = CoreRT_ArcGISTokenInfo_isEqual((this as IDisposeAccess).Get(), (other as IDisposeAccess).Get(), &errorHandle) != 0;
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 
             GC.KeepAlive(this);
             // The other wrapper must stay reachable too. Its raw handle would be invalid if it
             // were finalized during the call.
             GC.KeepAlive(other);
-            Interop.CheckError(__outErrorHandle_native, true);
+            Interop.CheckError(errorHandle, true);
             return __returnValue_managed;
         }
 
         public unsafe bool IsExpired()
         {
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISTokenInfo_isExpired), Handle);
             // Nothing is cached, so every call asks the native object again.
-            bool __returnValue_managed = CoreRT_ArcGISTokenInfo_isExpired((this as IDisposeAccess).Get(), &__outErrorHandle_native) != 0;
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
+            bool __returnValue_managed = CoreRT_ArcGISTokenInfo_isExpired((this as IDisposeAccess).Get(), &errorHandle) != 0;
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 
             GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native, true);
+            Interop.CheckError(errorHandle, true);
             return __returnValue_managed;
         }
     }

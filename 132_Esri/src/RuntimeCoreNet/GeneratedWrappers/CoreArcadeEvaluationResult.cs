@@ -52,42 +52,42 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public unsafe CoreElement? Result {
             get {
-                IntPtr d;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeEvaluationResult_getResult", Handle);
-                IntPtr intPtr = CoreRT_ArcadeEvaluationResult_getResult(this, &d);
-                InteropTrace.Log.EndNativeCall(callId, intPtr, d);
+                IntPtr intPtr = CoreRT_ArcadeEvaluationResult_getResult(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, intPtr, errorHandle);
                 // The returned handle gets a managed owner before the error check runs, and this
                 // wrapper is kept alive until the native call has returned.
                 CoreElement? coreElement = CoreElement.PrivateCreateFromHandle(intPtr);
                 GC.KeepAlive(this);
-                Interop.CheckError(d);
+                Interop.CheckError(errorHandle);
                 return coreElement;
             }
         }
 
         public unsafe CoreElement? CastTo(CoreArcadeExpressionReturnType toType) {
-            IntPtr d;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeEvaluationResult_castTo", Handle);
-            IntPtr intPtr = CoreRT_ArcadeEvaluationResult_castTo(this, toType, &d);
-            InteropTrace.Log.EndNativeCall(callId, intPtr, d);
+            IntPtr intPtr = CoreRT_ArcadeEvaluationResult_castTo(this, toType, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, intPtr, errorHandle);
             // A zero handle from the cast comes back as null.
             CoreElement? coreElement = CoreElement.PrivateCreateFromHandle(intPtr);
             GC.KeepAlive(this);
-            Interop.CheckError(d);
+            Interop.CheckError(errorHandle);
             return coreElement;
         }
 
         public unsafe bool IsEqual(CoreArcadeEvaluationResult other) {
-            IntPtr d;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeEvaluationResult_isEqual", Handle);
             // The native side returns a signed byte; any nonzero value means equal.
-            bool result = CoreRT_ArcadeEvaluationResult_isEqual(this, other, &d) != 0;
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, d);
+            bool result = CoreRT_ArcadeEvaluationResult_isEqual(this, other, &errorHandle) != 0;
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             // Only the raw handles reach the native side, so both wrappers must stay alive until
             // the comparison returns.
             GC.KeepAlive(other);
-            Interop.CheckError(d);
+            Interop.CheckError(errorHandle);
             return result;
         }
     }

@@ -24,12 +24,12 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                 _weakDoneLoadingCallback = null;
             }
 
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeEvaluator_setDoneLoadingCallback", Handle);
-            CoreRT_ArcadeEvaluator_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+            CoreRT_ArcadeEvaluator_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             System.GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
         }
 
         /// <summary>
@@ -51,12 +51,12 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                 _weakLoadStatusChangedCallback = null;
             }
 
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeEvaluator_setLoadStatusChangedCallback", Handle);
-            CoreRT_ArcadeEvaluator_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+            CoreRT_ArcadeEvaluator_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             System.GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
         }
 
         /// <summary>
@@ -204,26 +204,26 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public unsafe CoreArcadeExpression? Expression {
             get {
-                IntPtr e;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeEvaluator_getExpression", Handle);
-                IntPtr intPtr = CoreRT_ArcadeEvaluator_getExpression(this, &e);
-                InteropTrace.Log.EndNativeCall(callId, intPtr, e);
+                IntPtr intPtr = CoreRT_ArcadeEvaluator_getExpression(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, intPtr, errorHandle);
                 CoreArcadeExpression? coreArcadeExpression = CoreArcadeExpression.PrivateCreateFromHandle(intPtr);
                 GC.KeepAlive(this);
-                Interop.CheckError(e);
+                Interop.CheckError(errorHandle);
                 return coreArcadeExpression;
             }
         }
 
         public unsafe bool IsStable {
             get {
-                IntPtr c;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeEvaluator_getIsStable", Handle);
                 // The native bool arrives as a signed byte; any nonzero value is true.
-                bool result = CoreRT_ArcadeEvaluator_getIsStable(this, &c) != 0;
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, c);
+                bool result = CoreRT_ArcadeEvaluator_getIsStable(this, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(c);
+                Interop.CheckError(errorHandle);
                 return result;
             }
         }
@@ -233,13 +233,13 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         public unsafe CoreError? LoadError {
             get {
-                IntPtr d;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeEvaluator_getLoadError", Handle);
-                IntPtr intPtr = CoreRT_ArcadeEvaluator_getLoadError(this, &d);
-                InteropTrace.Log.EndNativeCall(callId, intPtr, d);
+                IntPtr intPtr = CoreRT_ArcadeEvaluator_getLoadError(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, intPtr, errorHandle);
                 CoreError? coreError = CoreError.PrivateCreateFromHandle(intPtr);
                 GC.KeepAlive(this);
-                Interop.CheckError(d);
+                Interop.CheckError(errorHandle);
                 return coreError;
             }
         }
@@ -340,13 +340,13 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         }
 
         public unsafe CoreTask? EvaluateAsync(CoreDictionary? profileVariables) {
-            IntPtr c;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcadeEvaluator_evaluateAsync", Handle);
             // Strong handle keeps this evaluator alive while the native task runs, even if the
             // caller drops every reference to it.
             GCHandle thisHandle = GCHandle.Alloc(this);
-            IntPtr intPtr = CoreRT_ArcadeEvaluator_evaluateAsync(this, profileVariables, &c);
-            InteropTrace.Log.EndNativeCall(callId, intPtr, c);
+            IntPtr intPtr = CoreRT_ArcadeEvaluator_evaluateAsync(this, profileVariables, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, intPtr, errorHandle);
             CoreTask? coreTask = CoreTask.PrivateCreateFromHandle(intPtr);
             // The variables dictionary must stay alive until the native call has taken its handle.
             GC.KeepAlive(profileVariables);
@@ -364,7 +364,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             } else if (thisHandle.IsAllocated) {
                 thisHandle.Free();
             }
-            Interop.CheckError(c, true, thisHandle);
+            Interop.CheckError(errorHandle, true, thisHandle);
             return coreTask;
         }
 

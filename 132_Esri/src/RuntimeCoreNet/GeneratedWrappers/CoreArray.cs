@@ -51,10 +51,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// <summary>
         /// Handle is read again after the destroy call only to record which handle was destroyed.
         /// </summary>
-        protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
+        protected override unsafe void PrivateDestroyHandle(nint* errorHandle)
         {
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Array_destroy", Handle);
-            CoreRT_Array_destroy(this, errorInfoHandle);
+            CoreRT_Array_destroy(this, errorHandle);
             InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
@@ -76,14 +76,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
             CoreArray result;
 
-            nint errorInfoHandle;
+            nint errorHandle;
 
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Array_getObjectType", ptr);
-            CoreArrayType arrayType = CoreRT_Array_getObjectType(ptr, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+            CoreArrayType arrayType = CoreRT_Array_getObjectType(ptr, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             // Checked before the switch, so a failed type query throws its own error rather than
             // NotSupportedException.
-            Interop.CheckError(errorInfoHandle);
+            Interop.CheckError(errorHandle);
 
             switch (arrayType)
             {
@@ -112,15 +112,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint errorInfoHandle;
+                nint errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Array_getObjectType", Handle);
-                CoreArrayType __result = CoreRT_Array_getObjectType(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                CoreArrayType __result = CoreRT_Array_getObjectType(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 // Keeps the wrapper reachable until the native call has returned, so its handle
                 // cannot be released by collection in the middle of the call.
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return __result;
             }
         }
@@ -128,13 +128,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint errorInfoHandle;
+                nint errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Array_getSize", Handle);
-                long __result = CoreRT_Array_getSize(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                long __result = CoreRT_Array_getSize(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return __result;
             }
         }
@@ -142,13 +142,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint errorInfoHandle;
+                nint errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Array_getValueType", Handle);
-                CoreElementType __result = CoreRT_Array_getValueType(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                CoreElementType __result = CoreRT_Array_getValueType(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return __result;
             }
         }
@@ -158,14 +158,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public unsafe CoreElement At(long position)
         {
-            nint errorInfoHandle;
+            nint errorHandle;
 
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Array_at", Handle);
-            IntPtr handle = CoreRT_Array_at(this, position, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(callId, handle, errorInfoHandle);
+            IntPtr handle = CoreRT_Array_at(this, position, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, handle, errorHandle);
             CoreElement __result = CoreElement.PrivateCreateFromHandle(handle);
             GC.KeepAlive(this);
-            Interop.CheckError(errorInfoHandle);
+            Interop.CheckError(errorHandle);
             return __result;
         }
         /// <summary>
@@ -174,15 +174,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public unsafe bool Contains(CoreElement value)
         {
-            nint errorInfoHandle;
+            nint errorHandle;
 
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Array_contains", Handle);
             // The native result is a byte-sized flag, and any non-zero value means true.
-            bool __result = CoreRT_Array_contains(this, value, &errorInfoHandle) != 0;
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+            bool __result = CoreRT_Array_contains(this, value, &errorHandle) != 0;
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
-            Interop.CheckError(errorInfoHandle);
+            Interop.CheckError(errorHandle);
             return __result;
         }
         /// <summary>
@@ -191,72 +191,72 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreArrayBuilder CreateBuilder(CoreElementType valueType)
         {
-            nint errorInfoHandle;
+            nint errorHandle;
 
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Array_createBuilder", IntPtr.Zero);
-            IntPtr handle = CoreRT_Array_createBuilder(valueType, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(callId, handle, errorInfoHandle);
+            IntPtr handle = CoreRT_Array_createBuilder(valueType, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, handle, errorHandle);
             CoreArrayBuilder __result = CoreArrayBuilder.PrivateCreateFromHandle(handle);
-            Interop.CheckError(errorInfoHandle);
+            Interop.CheckError(errorHandle);
             return __result;
         }
         public unsafe CoreElement First()
         {
-            nint errorInfoHandle;
+            nint errorHandle;
 
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Array_first", Handle);
-            IntPtr handle = CoreRT_Array_first(this, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(callId, handle, errorInfoHandle);
+            IntPtr handle = CoreRT_Array_first(this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, handle, errorHandle);
             CoreElement __result = CoreElement.PrivateCreateFromHandle(handle);
             GC.KeepAlive(this);
-            Interop.CheckError(errorInfoHandle);
+            Interop.CheckError(errorHandle);
             return __result;
         }
         public unsafe long IndexOf(CoreElement value)
         {
-            nint errorInfoHandle;
+            nint errorHandle;
 
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Array_indexOf", Handle);
-            long __result = CoreRT_Array_indexOf(this, value, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+            long __result = CoreRT_Array_indexOf(this, value, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
-            Interop.CheckError(errorInfoHandle);
+            Interop.CheckError(errorHandle);
             return __result;
         }
         public unsafe bool IsEmpty()
         {
-            nint errorInfoHandle;
+            nint errorHandle;
 
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Array_isEmpty", Handle);
-            bool __result = CoreRT_Array_isEmpty(this, &errorInfoHandle) != 0;
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+            bool __result = CoreRT_Array_isEmpty(this, &errorHandle) != 0;
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(errorInfoHandle);
+            Interop.CheckError(errorHandle);
             return __result;
         }
         public unsafe bool IsEqual(CoreArray array2)
         {
-            nint errorInfoHandle;
+            nint errorHandle;
 
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Array_isEqual", Handle);
-            bool __result = CoreRT_Array_isEqual(this, array2, &errorInfoHandle) != 0;
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+            bool __result = CoreRT_Array_isEqual(this, array2, &errorHandle) != 0;
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             GC.KeepAlive(array2);
-            Interop.CheckError(errorInfoHandle);
+            Interop.CheckError(errorHandle);
             return __result;
         }
         public unsafe CoreElement Last()
         {
-            nint errorInfoHandle;
+            nint errorHandle;
 
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Array_last", Handle);
-            IntPtr handle = CoreRT_Array_last(this, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(callId, handle, errorInfoHandle);
+            IntPtr handle = CoreRT_Array_last(this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, handle, errorHandle);
             CoreElement __result = CoreElement.PrivateCreateFromHandle(handle);
             GC.KeepAlive(this);
-            Interop.CheckError(errorInfoHandle);
+            Interop.CheckError(errorHandle);
             return __result;
         }
     }

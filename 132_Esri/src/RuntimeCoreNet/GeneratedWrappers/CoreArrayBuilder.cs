@@ -21,10 +21,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
         }
 
-        protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
+        protected override unsafe void PrivateDestroyHandle(nint* errorHandle)
         {
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArrayBuilder_destroy", Handle);
-            CoreRT_ArrayBuilder_destroy(this, errorInfoHandle);
+            CoreRT_ArrayBuilder_destroy(this, errorHandle);
             InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
@@ -55,14 +55,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         public unsafe void Add(CoreElement value)
         {
-            nint errorInfoHandle;
+            nint errorHandle;
 
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArrayBuilder_add", Handle);
-            CoreRT_ArrayBuilder_add(this, value, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+            CoreRT_ArrayBuilder_add(this, value, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             GC.KeepAlive(value);
-            Interop.CheckError(errorInfoHandle);
+            Interop.CheckError(errorHandle);
         }
         /// <summary>
         /// The result goes through CoreArray's factory, so it is a CoreArray or a
@@ -70,14 +70,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public unsafe CoreArray MoveToArray()
         {
-            nint errorInfoHandle;
+            nint errorHandle;
 
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArrayBuilder_moveToArray", Handle);
-            IntPtr handle = CoreRT_ArrayBuilder_moveToArray(this, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(callId, handle, errorInfoHandle);
+            IntPtr handle = CoreRT_ArrayBuilder_moveToArray(this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, handle, errorHandle);
             CoreArray __result = CoreArray.PrivateCreateFromHandle(handle);
             GC.KeepAlive(this);
-            Interop.CheckError(errorInfoHandle);
+            Interop.CheckError(errorHandle);
             return __result;
         }
     }

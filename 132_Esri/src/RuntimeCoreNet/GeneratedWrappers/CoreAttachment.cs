@@ -26,10 +26,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
         }
 
-        protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
+        protected override unsafe void PrivateDestroyHandle(nint* errorHandle)
         {
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Attachment_destroy", Handle);
-            CoreRT_Attachment_destroy(this, errorInfoHandle);
+            CoreRT_Attachment_destroy(this, errorHandle);
             InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
@@ -55,13 +55,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint errorInfoHandle;
+                nint errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Attachment_getContentType", Handle);
-                String __result = Interop.ConvertString(CoreRT_Attachment_getContentType(this, &errorInfoHandle));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                String __result = Interop.ConvertString(CoreRT_Attachment_getContentType(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return __result;
             }
         }
@@ -69,13 +69,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint errorInfoHandle;
+                nint errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Attachment_getHasFetchedData", Handle);
-                bool __result = CoreRT_Attachment_getHasFetchedData(this, &errorInfoHandle) != 0;
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                bool __result = CoreRT_Attachment_getHasFetchedData(this, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return __result;
             }
         }
@@ -83,13 +83,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint errorInfoHandle;
+                nint errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Attachment_getId", Handle);
-                long __result = CoreRT_Attachment_getId(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                long __result = CoreRT_Attachment_getId(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return __result;
             }
         }
@@ -97,13 +97,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint errorInfoHandle;
+                nint errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Attachment_getName", Handle);
-                String __result = Interop.ConvertString(CoreRT_Attachment_getName(this, &errorInfoHandle));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                String __result = Interop.ConvertString(CoreRT_Attachment_getName(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return __result;
             }
         }
@@ -111,13 +111,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint errorInfoHandle;
+                nint errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Attachment_getSize", Handle);
-                long __result = CoreRT_Attachment_getSize(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                long __result = CoreRT_Attachment_getSize(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return __result;
             }
         }
@@ -127,14 +127,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public unsafe CoreTask FetchDataAsync()
         {
-            nint errorInfoHandle;
+            nint errorHandle;
 
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Attachment_fetchData", Handle);
             // Allocated before the native call, so the wrapper is already rooted when the fetch
             // starts.
             var thisHandle = GCHandle.Alloc(this);
-            IntPtr handle = CoreRT_Attachment_fetchData(this, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(callId, handle, errorInfoHandle);
+            IntPtr handle = CoreRT_Attachment_fetchData(this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, handle, errorHandle);
             // A zero handle gives a null task, and the root is then released in the else branch.
             CoreTask __result = CoreTask.PrivateCreateFromHandle(handle);
             if (__result != null)
@@ -162,7 +162,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 thisHandle.Free();
             }
 
-            Interop.CheckError(errorInfoHandle, true, thisHandle);
+            Interop.CheckError(errorHandle, true, thisHandle);
             return __result;
         }
     }

@@ -61,10 +61,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint __error;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_BasemapStyleInfo_getLanguageStrategies), Handle);
-                var __result = CoreRT_BasemapStyleInfo_getLanguageStrategies(this, &__error);
-                InteropTrace.Log.EndNativeCall(callId, __result, __error);
+                var __result = CoreRT_BasemapStyleInfo_getLanguageStrategies(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, errorHandle);
                 var ____result = CoreArray.PrivateCreateFromHandle(__result);
                 // Only the handle taken from this is passed to native code, so KeepAlive stops the
                 // wrapper from being collected, and its handle destroyed, before the call returns.
@@ -72,7 +72,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
                 // The error is checked last, so the call is traced and the result wrapped even
                 // when the native call failed.
-                Interop.CheckError(__error, true, default(System.Runtime.InteropServices.GCHandle));
+                Interop.CheckError(errorHandle, true, default(System.Runtime.InteropServices.GCHandle));
                 return ____result;
             }
         }
@@ -87,14 +87,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint __error;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_BasemapStyleInfo_getLanguages), Handle);
-                var __result = CoreRT_BasemapStyleInfo_getLanguages(this, &__error);
-                InteropTrace.Log.EndNativeCall(callId, __result, __error);
+                var __result = CoreRT_BasemapStyleInfo_getLanguages(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, errorHandle);
                 var ____result = CoreArray.PrivateCreateFromHandle(__result);
                 System.GC.KeepAlive(this);
 
-                Interop.CheckError(__error, true, default(System.Runtime.InteropServices.GCHandle));
+                Interop.CheckError(errorHandle, true, default(System.Runtime.InteropServices.GCHandle));
                 return ____result;
             }
         }
@@ -110,14 +110,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint __error;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_BasemapStyleInfo_getStyle), Handle);
-                var __result = CoreRT_BasemapStyleInfo_getStyle(this, &__error);
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __error);
+                var __result = CoreRT_BasemapStyleInfo_getStyle(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 var ____result = (__result);
                 System.GC.KeepAlive(this);
 
-                Interop.CheckError(__error, true, default(System.Runtime.InteropServices.GCHandle));
+                Interop.CheckError(errorHandle, true, default(System.Runtime.InteropServices.GCHandle));
                 return ____result;
             }
         }
@@ -129,15 +129,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint __error;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_BasemapStyleInfo_getStyleName), Handle);
                 // The native string is converted before EndNativeCall, so the traced span covers
                 // the conversion and no handle is logged.
-                var ____result = (Interop.ConvertString(CoreRT_BasemapStyleInfo_getStyleName(this, &__error)));
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __error);
+                var ____result = (Interop.ConvertString(CoreRT_BasemapStyleInfo_getStyleName(this, &errorHandle)));
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
 
-                Interop.CheckError(__error, true, default(System.Runtime.InteropServices.GCHandle));
+                Interop.CheckError(errorHandle, true, default(System.Runtime.InteropServices.GCHandle));
                 return ____result;
             }
         }
@@ -152,14 +152,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint __error;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_BasemapStyleInfo_getThumbnail), Handle);
-                var __result = CoreRT_BasemapStyleInfo_getThumbnail(this, &__error);
-                InteropTrace.Log.EndNativeCall(callId, __result, __error);
+                var __result = CoreRT_BasemapStyleInfo_getThumbnail(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, errorHandle);
                 var ____result = CoreLoadableImage.PrivateCreateFromHandle(__result);
                 System.GC.KeepAlive(this);
 
-                Interop.CheckError(__error, true, default(System.Runtime.InteropServices.GCHandle));
+                Interop.CheckError(errorHandle, true, default(System.Runtime.InteropServices.GCHandle));
                 return ____result;
             }
         }
@@ -174,14 +174,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint __error;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_BasemapStyleInfo_getWorldviews), Handle);
-                var __result = CoreRT_BasemapStyleInfo_getWorldviews(this, &__error);
-                InteropTrace.Log.EndNativeCall(callId, __result, __error);
+                var __result = CoreRT_BasemapStyleInfo_getWorldviews(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, errorHandle);
                 var ____result = CoreArray.PrivateCreateFromHandle(__result);
                 System.GC.KeepAlive(this);
 
-                Interop.CheckError(__error, true, default(System.Runtime.InteropServices.GCHandle));
+                Interop.CheckError(errorHandle, true, default(System.Runtime.InteropServices.GCHandle));
                 return ____result;
             }
         }

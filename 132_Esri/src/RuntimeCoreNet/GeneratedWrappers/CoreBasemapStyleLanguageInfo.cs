@@ -56,16 +56,16 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint __error;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_BasemapStyleLanguageInfo_getDisplayName), Handle);
                 // The string is converted inside the traced span. Errors are raised only after
                 // tracing and KeepAlive, so failed calls are still logged.
-                var ____result = (Interop.ConvertString(CoreRT_BasemapStyleLanguageInfo_getDisplayName(this, &__error)));
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __error);
+                var ____result = (Interop.ConvertString(CoreRT_BasemapStyleLanguageInfo_getDisplayName(this, &errorHandle)));
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 // Keeps the wrapper, and so its handle, alive until the native call has returned.
                 System.GC.KeepAlive(this);
 
-                Interop.CheckError(__error, true, default(System.Runtime.InteropServices.GCHandle));
+                Interop.CheckError(errorHandle, true, default(System.Runtime.InteropServices.GCHandle));
                 return ____result;
             }
         }
@@ -77,15 +77,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint __error;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_BasemapStyleLanguageInfo_getLanguageCode), Handle);
                 // Follows the same order as DisplayName: convert, trace, keep alive, then check
                 // the error.
-                var ____result = (Interop.ConvertString(CoreRT_BasemapStyleLanguageInfo_getLanguageCode(this, &__error)));
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __error);
+                var ____result = (Interop.ConvertString(CoreRT_BasemapStyleLanguageInfo_getLanguageCode(this, &errorHandle)));
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
 
-                Interop.CheckError(__error, true, default(System.Runtime.InteropServices.GCHandle));
+                Interop.CheckError(errorHandle, true, default(System.Runtime.InteropServices.GCHandle));
                 return ____result;
             }
         }

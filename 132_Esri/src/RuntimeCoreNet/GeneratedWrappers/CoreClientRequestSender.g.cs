@@ -102,14 +102,14 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             {
                 __requestContext_native = (nint)(CoreWrapperBase)requestContext;
             }
-            nint __errorInfoHandle_native;
+            nint errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClientRequestSender_sendFileRequestAsync", nint.Zero);
             var __returnValue_native_result = CoreRT_ClientRequestSender_sendFileRequestAsync(
                 Esri.ArcGISRuntime.Interop.PassStringToCore(requestUrl),
                 Esri.ArcGISRuntime.Interop.PassStringToCore(filePath),
                 __requestContext_native,
-                &__errorInfoHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, __returnValue_native_result, __errorInfoHandle_native);
+                &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __returnValue_native_result, errorHandle);
             
             var __returnValue = CoreTask.PrivateCreateFromHandle(__returnValue_native_result);
             // finish call
@@ -117,7 +117,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             
             // mg/marshal native exception object
 
-            Interop.CheckError(__errorInfoHandle_native);
+            Interop.CheckError(errorHandle);
 
                 
             
@@ -136,14 +136,14 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             {
                 __requestContext_native = (nint)(CoreWrapperBase)requestContext;
             }
-            nint __errorInfoHandle_native;
+            nint errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClientRequestSender_sendRequestAsync", nint.Zero);
             var __returnValue_native_result = CoreRT_ClientRequestSender_sendRequestAsync(
                 Esri.ArcGISRuntime.Interop.PassStringToCore(requestUrl),
                 __authenticationMode_native,
                 __requestContext_native,
-                &__errorInfoHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, __returnValue_native_result, __errorInfoHandle_native);
+                &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __returnValue_native_result, errorHandle);
             
             var __returnValue = CoreTask.PrivateCreateFromHandle(__returnValue_native_result);
             // finish call
@@ -151,7 +151,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             
             // mg/marshal native exception object
 
-            Interop.CheckError(__errorInfoHandle_native);
+            Interop.CheckError(errorHandle);
 
                 
             

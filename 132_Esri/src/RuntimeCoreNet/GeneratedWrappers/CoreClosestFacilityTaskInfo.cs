@@ -91,9 +91,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// Releases the native object. The trace is opened before and closed after the destroy call
         /// with the same Handle value, so the log can pair the two.
         /// </summary>
-        protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle) {
+        protected override unsafe void PrivateDestroyHandle(IntPtr* errorHandle) {
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTaskInfo_destroy", Handle);
-            CoreRT_ClosestFacilityTaskInfo_destroy((IntPtr)this, errorInfoHandle);
+            CoreRT_ClosestFacilityTaskInfo_destroy((IntPtr)this, errorHandle);
             InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
@@ -132,12 +132,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTaskInfo_getAccumulateAttributeNames", Handle);
-                var cs_result = CoreRT_ClosestFacilityTaskInfo_getAccumulateAttributeNames((IntPtr)this, &errorInfoHandle);
+                var cs_result = CoreRT_ClosestFacilityTaskInfo_getAccumulateAttributeNames((IntPtr)this, &errorHandle);
                 // Handle-returning calls pass the raw handle to the trace. Value-returning getters
                 // pass IntPtr.Zero instead, because they have no handle to record.
-                InteropTrace.Log.EndNativeCall(callId, cs_result, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, cs_result, errorHandle);
                 // Null when the native call returns a zero handle.
                 var managedResult = CoreArray.PrivateCreateFromHandle(cs_result);
                 // Once its handle has been extracted, the wrapper is otherwise unreferenced.
@@ -146,7 +146,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 GC.KeepAlive(this);
                 // The error is checked last, after the result is wrapped. Moving the check earlier
                 // would leave a returned handle unwrapped on the error path.
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return managedResult;
             }
         }
@@ -158,13 +158,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTaskInfo_getCostAttributes", Handle);
-                var cs_result = CoreRT_ClosestFacilityTaskInfo_getCostAttributes((IntPtr)this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, cs_result, errorInfoHandle);
+                var cs_result = CoreRT_ClosestFacilityTaskInfo_getCostAttributes((IntPtr)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, cs_result, errorHandle);
                 var managedResult = CoreDictionary.PrivateCreateFromHandle(cs_result);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return managedResult;
             }
         }
@@ -176,13 +176,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTaskInfo_getDefaultImpedanceCutoff", Handle);
-                var cs_result = CoreRT_ClosestFacilityTaskInfo_getDefaultImpedanceCutoff((IntPtr)this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                var cs_result = CoreRT_ClosestFacilityTaskInfo_getDefaultImpedanceCutoff((IntPtr)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 var managedResult = cs_result;
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return managedResult;
             }
         }
@@ -194,13 +194,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTaskInfo_getDefaultTargetFacilityCount", Handle);
-                var cs_result = CoreRT_ClosestFacilityTaskInfo_getDefaultTargetFacilityCount((IntPtr)this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                var cs_result = CoreRT_ClosestFacilityTaskInfo_getDefaultTargetFacilityCount((IntPtr)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 var managedResult = cs_result;
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return managedResult;
             }
         }
@@ -213,15 +213,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTaskInfo_getDefaultTravelModeName", Handle);
-                var cs_result = CoreRT_ClosestFacilityTaskInfo_getDefaultTravelModeName((IntPtr)this, &errorInfoHandle);
+                var cs_result = CoreRT_ClosestFacilityTaskInfo_getDefaultTravelModeName((IntPtr)this, &errorHandle);
                 // The conversion also happens before CheckError, so a string is produced even when
                 // an error was reported.
                 var managedResult = Interop.ConvertString(cs_result);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return managedResult;
             }
         }
@@ -234,13 +234,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTaskInfo_getDirectionsDistanceUnits", Handle);
-                var cs_result = CoreRT_ClosestFacilityTaskInfo_getDirectionsDistanceUnits((IntPtr)this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                var cs_result = CoreRT_ClosestFacilityTaskInfo_getDirectionsDistanceUnits((IntPtr)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 var managedResult = cs_result;
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return managedResult;
             }
         }
@@ -252,13 +252,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTaskInfo_getDirectionsLanguage", Handle);
-                var cs_result = CoreRT_ClosestFacilityTaskInfo_getDirectionsLanguage((IntPtr)this, &errorInfoHandle);
+                var cs_result = CoreRT_ClosestFacilityTaskInfo_getDirectionsLanguage((IntPtr)this, &errorHandle);
                 var managedResult = Interop.ConvertString(cs_result);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return managedResult;
             }
         }
@@ -270,13 +270,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTaskInfo_getDirectionsStyle", Handle);
-                var cs_result = CoreRT_ClosestFacilityTaskInfo_getDirectionsStyle((IntPtr)this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                var cs_result = CoreRT_ClosestFacilityTaskInfo_getDirectionsStyle((IntPtr)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 var managedResult = cs_result;
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return managedResult;
             }
         }
@@ -288,13 +288,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTaskInfo_getDirectionsSupport", Handle);
-                var cs_result = CoreRT_ClosestFacilityTaskInfo_getDirectionsSupport((IntPtr)this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                var cs_result = CoreRT_ClosestFacilityTaskInfo_getDirectionsSupport((IntPtr)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 var managedResult = cs_result;
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return managedResult;
             }
         }
@@ -306,13 +306,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTaskInfo_getMaxLocatingDistance", Handle);
-                var cs_result = CoreRT_ClosestFacilityTaskInfo_getMaxLocatingDistance((IntPtr)this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                var cs_result = CoreRT_ClosestFacilityTaskInfo_getMaxLocatingDistance((IntPtr)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 var managedResult = cs_result;
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return managedResult;
             }
         }
@@ -324,13 +324,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTaskInfo_getNetworkName", Handle);
-                var cs_result = CoreRT_ClosestFacilityTaskInfo_getNetworkName((IntPtr)this, &errorInfoHandle);
+                var cs_result = CoreRT_ClosestFacilityTaskInfo_getNetworkName((IntPtr)this, &errorHandle);
                 var managedResult = Interop.ConvertString(cs_result);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return managedResult;
             }
         }
@@ -342,14 +342,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTaskInfo_getOutputSpatialReference", Handle);
-                var cs_result = CoreRT_ClosestFacilityTaskInfo_getOutputSpatialReference((IntPtr)this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, cs_result, errorInfoHandle);
+                var cs_result = CoreRT_ClosestFacilityTaskInfo_getOutputSpatialReference((IntPtr)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, cs_result, errorHandle);
                 // Wrapped before CheckError, in line with the shared getter order.
                 var managedResult = CoreSpatialReference.PrivateCreateFromHandle(cs_result);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return managedResult;
             }
         }
@@ -361,13 +361,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTaskInfo_getRestrictionAttributes", Handle);
-                var cs_result = CoreRT_ClosestFacilityTaskInfo_getRestrictionAttributes((IntPtr)this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, cs_result, errorInfoHandle);
+                var cs_result = CoreRT_ClosestFacilityTaskInfo_getRestrictionAttributes((IntPtr)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, cs_result, errorHandle);
                 var managedResult = CoreDictionary.PrivateCreateFromHandle(cs_result);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return managedResult;
             }
         }
@@ -379,13 +379,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTaskInfo_getRouteShapeType", Handle);
-                var cs_result = CoreRT_ClosestFacilityTaskInfo_getRouteShapeType((IntPtr)this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                var cs_result = CoreRT_ClosestFacilityTaskInfo_getRouteShapeType((IntPtr)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 var managedResult = cs_result;
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return managedResult;
             }
         }
@@ -397,13 +397,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTaskInfo_getStartTime", Handle);
-                var cs_result = CoreRT_ClosestFacilityTaskInfo_getStartTime((IntPtr)this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, cs_result, errorInfoHandle);
+                var cs_result = CoreRT_ClosestFacilityTaskInfo_getStartTime((IntPtr)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, cs_result, errorHandle);
                 var managedResult = CoreDateTime.PrivateCreateFromHandle(cs_result);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return managedResult;
             }
         }
@@ -415,13 +415,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTaskInfo_getStartTimeUsage", Handle);
-                var cs_result = CoreRT_ClosestFacilityTaskInfo_getStartTimeUsage((IntPtr)this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                var cs_result = CoreRT_ClosestFacilityTaskInfo_getStartTimeUsage((IntPtr)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 var managedResult = cs_result;
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return managedResult;
             }
         }
@@ -433,13 +433,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTaskInfo_getSupportedLanguages", Handle);
-                var cs_result = CoreRT_ClosestFacilityTaskInfo_getSupportedLanguages((IntPtr)this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, cs_result, errorInfoHandle);
+                var cs_result = CoreRT_ClosestFacilityTaskInfo_getSupportedLanguages((IntPtr)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, cs_result, errorHandle);
                 var managedResult = CoreArray.PrivateCreateFromHandle(cs_result);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return managedResult;
             }
         }
@@ -451,13 +451,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTaskInfo_getSupportedRestrictionUsageParameterValues", Handle);
-                var cs_result = CoreRT_ClosestFacilityTaskInfo_getSupportedRestrictionUsageParameterValues((IntPtr)this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, cs_result, errorInfoHandle);
+                var cs_result = CoreRT_ClosestFacilityTaskInfo_getSupportedRestrictionUsageParameterValues((IntPtr)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, cs_result, errorHandle);
                 var managedResult = CoreArray.PrivateCreateFromHandle(cs_result);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return managedResult;
             }
         }
@@ -469,13 +469,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTaskInfo_getTravelDirection", Handle);
-                var cs_result = CoreRT_ClosestFacilityTaskInfo_getTravelDirection((IntPtr)this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                var cs_result = CoreRT_ClosestFacilityTaskInfo_getTravelDirection((IntPtr)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 var managedResult = cs_result;
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return managedResult;
             }
         }
@@ -487,13 +487,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTaskInfo_getTravelModes", Handle);
-                var cs_result = CoreRT_ClosestFacilityTaskInfo_getTravelModes((IntPtr)this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, cs_result, errorInfoHandle);
+                var cs_result = CoreRT_ClosestFacilityTaskInfo_getTravelModes((IntPtr)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, cs_result, errorHandle);
                 var managedResult = CoreArray.PrivateCreateFromHandle(cs_result);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return managedResult;
             }
         }

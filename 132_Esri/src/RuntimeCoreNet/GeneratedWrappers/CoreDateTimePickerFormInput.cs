@@ -59,16 +59,16 @@ internal sealed class CoreDateTimePickerFormInput : CoreFormInput
         // The native sbyte is read as true for any nonzero value.
         get
         {
-            IntPtr __errorInfoHandle_native;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DateTimePickerFormInput_getIncludeTime", Handle);
-            sbyte __retVal = CoreRT_DateTimePickerFormInput_getIncludeTime(this, &__errorInfoHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
+            sbyte __retVal = CoreRT_DateTimePickerFormInput_getIncludeTime(this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 
             // Keeps this input reachable until the native call has returned, so its handle cannot
             // be destroyed during the call.
             GC.KeepAlive(this);
             // The incoming handle is already NON-CONST in C++.
-            Interop.CheckError(__errorInfoHandle_native, true);
+            Interop.CheckError(errorHandle, true);
             // No cleanup required for return value.
             return __retVal != 0;
         }
@@ -81,15 +81,15 @@ internal sealed class CoreDateTimePickerFormInput : CoreFormInput
         // handle. Callers must allow for the bound being absent.
         get
         {
-            IntPtr __errorInfoHandle_native;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DateTimePickerFormInput_getMax", Handle);
-            IntPtr __retVal = CoreRT_DateTimePickerFormInput_getMax(this, &__errorInfoHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, __retVal, __errorInfoHandle_native);
+            IntPtr __retVal = CoreRT_DateTimePickerFormInput_getMax(this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, errorHandle);
             RuntimeCoreNet.GeneratedWrappers.CoreDateTime __result = RuntimeCoreNet.GeneratedWrappers.CoreDateTime.PrivateCreateFromHandle(__retVal);
 
             GC.KeepAlive(this);
             // The incoming handle is already NON-CONST in C++.
-            Interop.CheckError(__errorInfoHandle_native, true);
+            Interop.CheckError(errorHandle, true);
             // No cleanup required for return value.
             return __result;
         }
@@ -101,15 +101,15 @@ internal sealed class CoreDateTimePickerFormInput : CoreFormInput
         // returned.
         get
         {
-            IntPtr __errorInfoHandle_native;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DateTimePickerFormInput_getMin", Handle);
-            IntPtr __retVal = CoreRT_DateTimePickerFormInput_getMin(this, &__errorInfoHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, __retVal, __errorInfoHandle_native);
+            IntPtr __retVal = CoreRT_DateTimePickerFormInput_getMin(this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, errorHandle);
             RuntimeCoreNet.GeneratedWrappers.CoreDateTime __result = RuntimeCoreNet.GeneratedWrappers.CoreDateTime.PrivateCreateFromHandle(__retVal);
 
             GC.KeepAlive(this);
             // The incoming handle is already NON-CONST in C++.
-            Interop.CheckError(__errorInfoHandle_native, true);
+            Interop.CheckError(errorHandle, true);
             // No cleanup required for return value.
             return __result;
         }

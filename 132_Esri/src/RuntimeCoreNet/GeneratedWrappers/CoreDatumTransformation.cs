@@ -76,11 +76,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             else
             {
                 CoreDatumTransformation instance;
-                nint outError;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DatumTransformation_getObjectType", ptr);
-                var objecttype = CoreRT_DatumTransformation_getObjectType(ptr, &outError);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
-                Interop.CheckError(outError, true);
+                var objecttype = CoreRT_DatumTransformation_getObjectType(ptr, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
+                Interop.CheckError(errorHandle, true);
                 switch(objecttype)
                 {
                     case CoreDatumTransformationType.GeographicTransformation:
@@ -100,14 +100,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint outError;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DatumTransformation_getInputSpatialReference", Handle);
-                var out_result = CoreRT_DatumTransformation_getInputSpatialReference(this, &outError);
-                InteropTrace.Log.EndNativeCall(callId, out_result, outError);
+                var out_result = CoreRT_DatumTransformation_getInputSpatialReference(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, out_result, errorHandle);
                 CoreSpatialReference return_out_result = CoreSpatialReference.PrivateCreateFromHandle(out_result);
               
                 GC.KeepAlive(this);
-                Interop.CheckError(outError, true);
+                Interop.CheckError(errorHandle, true);
                 return return_out_result;
             }
         }
@@ -116,14 +116,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint outError;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DatumTransformation_getIsMissingProjectionEngineFiles", Handle);
-                var out_result = CoreRT_DatumTransformation_getIsMissingProjectionEngineFiles(this, &outError);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+                var out_result = CoreRT_DatumTransformation_getIsMissingProjectionEngineFiles(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 bool return_out_result = out_result != 0;
               
                 GC.KeepAlive(this);
-                Interop.CheckError(outError, true);
+                Interop.CheckError(errorHandle, true);
                 return return_out_result;
             }
         }
@@ -132,14 +132,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint outError;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DatumTransformation_getName", Handle);
-                var out_result = CoreRT_DatumTransformation_getName(this, &outError);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+                var out_result = CoreRT_DatumTransformation_getName(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 string return_out_result = Interop.ConvertString(out_result);
               
                 GC.KeepAlive(this);
-                Interop.CheckError(outError, true);
+                Interop.CheckError(errorHandle, true);
                 return return_out_result;
             }
         }
@@ -148,13 +148,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint outError;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DatumTransformation_getObjectType", Handle);
-                var out_result = CoreRT_DatumTransformation_getObjectType(this, &outError);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+                var out_result = CoreRT_DatumTransformation_getObjectType(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
               
                 GC.KeepAlive(this);
-                Interop.CheckError(outError, true);
+                Interop.CheckError(errorHandle, true);
                 return out_result;
             }
         }
@@ -163,54 +163,54 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint outError;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DatumTransformation_getOutputSpatialReference", Handle);
-                var out_result = CoreRT_DatumTransformation_getOutputSpatialReference(this, &outError);
-                InteropTrace.Log.EndNativeCall(callId, out_result, outError);
+                var out_result = CoreRT_DatumTransformation_getOutputSpatialReference(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, out_result, errorHandle);
                 CoreSpatialReference return_out_result = CoreSpatialReference.PrivateCreateFromHandle(out_result);
               
                 GC.KeepAlive(this);
-                Interop.CheckError(outError, true);
+                Interop.CheckError(errorHandle, true);
                 return return_out_result;
             }
         }
 
         public unsafe long GetHash()
         {
-            nint outError;
+            nint errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DatumTransformation_getHash", Handle);
-            var out_result = CoreRT_DatumTransformation_getHash(this, &outError);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+            var out_result = CoreRT_DatumTransformation_getHash(this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
           
             GC.KeepAlive(this);
-            Interop.CheckError(outError, true);
+            Interop.CheckError(errorHandle, true);
             return out_result;
         }
 
         public unsafe CoreDatumTransformation GetInverse()
         {
-            nint outError;
+            nint errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DatumTransformation_getInverse", Handle);
-            var out_result = CoreRT_DatumTransformation_getInverse(this, &outError);
-            InteropTrace.Log.EndNativeCall(callId, out_result, outError);
+            var out_result = CoreRT_DatumTransformation_getInverse(this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, out_result, errorHandle);
             CoreDatumTransformation return_out_result = PrivateCreateFromHandle(out_result);
           
             GC.KeepAlive(this);
-            Interop.CheckError(outError, true);
+            Interop.CheckError(errorHandle, true);
             return return_out_result;
         }
 
         public unsafe bool IsEqual(CoreDatumTransformation rightDatumTransformation)
         {
-            nint outError;
+            nint errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DatumTransformation_isEqual", Handle);
-            var out_result = CoreRT_DatumTransformation_isEqual(this, rightDatumTransformation, &outError);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+            var out_result = CoreRT_DatumTransformation_isEqual(this, rightDatumTransformation, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             bool return_out_result = out_result != 0;
           
             GC.KeepAlive(this);
             GC.KeepAlive(rightDatumTransformation);
-            Interop.CheckError(outError, true);
+            Interop.CheckError(errorHandle, true);
             return return_out_result;
         }
     }

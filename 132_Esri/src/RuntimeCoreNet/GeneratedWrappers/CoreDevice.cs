@@ -74,46 +74,46 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         public static unsafe CoreDevice? CreateMetal(nint mapDevice, nint metalQueue, nint metalSurface)
         {
-            nint outError;
+            nint errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Device_createMetal", IntPtr.Zero);
-            var out_result = CoreRT_Device_createMetal(mapDevice, metalQueue, metalSurface, &outError);
-            InteropTrace.Log.EndNativeCall(callId, out_result, outError);
+            var out_result = CoreRT_Device_createMetal(mapDevice, metalQueue, metalSurface, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, out_result, errorHandle);
             CoreDevice? return_out_result = null;
             if(out_result != IntPtr.Zero)
             {
                 return_out_result = new CoreDevice(out_result);
             }
-            Interop.CheckError(outError, true);
+            Interop.CheckError(errorHandle, true);
             return return_out_result;
         }
 
         public static unsafe CoreDevice? CreateMetalWithCallback(nint mapDevice, nint metalQueue, nint metalSurfaceCallback)
         {
-            nint outError;
+            nint errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Device_createMetalWithCallback", IntPtr.Zero);
-            var out_result = CoreRT_Device_createMetalWithCallback(mapDevice, metalQueue, metalSurfaceCallback, &outError);
-            InteropTrace.Log.EndNativeCall(callId, out_result, outError);
+            var out_result = CoreRT_Device_createMetalWithCallback(mapDevice, metalQueue, metalSurfaceCallback, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, out_result, errorHandle);
             CoreDevice? return_out_result = null;
             if(out_result != IntPtr.Zero)
             {
                 return_out_result = new CoreDevice(out_result);
             }
-            Interop.CheckError(outError, true);
+            Interop.CheckError(errorHandle, true);
             return return_out_result;
         }
 
         public static unsafe CoreDevice? CreateOGL()
         {
-            nint outError;
+            nint errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Device_createOGL", IntPtr.Zero);
-            var out_result = CoreRT_Device_createOGL(&outError);
-            InteropTrace.Log.EndNativeCall(callId, out_result, outError);
+            var out_result = CoreRT_Device_createOGL(&errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, out_result, errorHandle);
             CoreDevice? return_out_result = null;
             if(out_result != IntPtr.Zero)
             {
                 return_out_result = new CoreDevice(out_result);
             }
-            Interop.CheckError(outError, true);
+            Interop.CheckError(errorHandle, true);
             return return_out_result;
         }
     }

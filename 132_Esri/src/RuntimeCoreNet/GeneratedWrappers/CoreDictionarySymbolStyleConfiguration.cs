@@ -58,17 +58,17 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfoHandle_native;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DictionarySymbolStyleConfiguration_getDomain", Handle);
-                IntPtr __retVal_native = CoreRT_DictionarySymbolStyleConfiguration_getDomain(this, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, __retVal_native, __errorInfoHandle_native);
+                IntPtr __retVal_native = CoreRT_DictionarySymbolStyleConfiguration_getDomain(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __retVal_native, errorHandle);
                 // The wrapper is built before the error check. If CheckError throws, it is never
                 // returned to the caller.
                 var __retVal = CoreArray.PrivateCreateFromHandle(__retVal_native);
                 // Keeps this wrapper reachable until the native call has returned, so it cannot be
                 // collected and its handle destroyed while native code still uses it.
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorInfoHandle_native);
+                Interop.CheckError(errorHandle);
                 return __retVal;
             }
         }
@@ -77,15 +77,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfoHandle_native;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DictionarySymbolStyleConfiguration_getInfo", Handle);
-                var __retVal_native = CoreRT_DictionarySymbolStyleConfiguration_getInfo(this, &__errorInfoHandle_native);
+                var __retVal_native = CoreRT_DictionarySymbolStyleConfiguration_getInfo(this, &errorHandle);
                 // The native string is converted before the trace closes. The trace records
                 // IntPtr.Zero because no handle is returned.
                 string __retVal = Interop.ConvertString(__retVal_native);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorInfoHandle_native);
+                Interop.CheckError(errorHandle);
                 return __retVal;
             }
         }
@@ -94,13 +94,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfoHandle_native;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DictionarySymbolStyleConfiguration_getName", Handle);
-                var __retVal_native = CoreRT_DictionarySymbolStyleConfiguration_getName(this, &__errorInfoHandle_native);
+                var __retVal_native = CoreRT_DictionarySymbolStyleConfiguration_getName(this, &errorHandle);
                 string __retVal = Interop.ConvertString(__retVal_native);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorInfoHandle_native);
+                Interop.CheckError(errorHandle);
                 return __retVal;
             }
         }
@@ -109,26 +109,26 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfoHandle_native;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DictionarySymbolStyleConfiguration_getValue", Handle);
-                IntPtr __retVal_native = CoreRT_DictionarySymbolStyleConfiguration_getValue(this, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, __retVal_native, __errorInfoHandle_native);
+                IntPtr __retVal_native = CoreRT_DictionarySymbolStyleConfiguration_getValue(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __retVal_native, errorHandle);
                 var __retVal = CoreElement.PrivateCreateFromHandle(__retVal_native);
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorInfoHandle_native);
+                Interop.CheckError(errorHandle);
                 return __retVal;
             }
             set
             {
-                IntPtr __errorInfoHandle_native;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DictionarySymbolStyleConfiguration_setValue", Handle);
-                CoreRT_DictionarySymbolStyleConfiguration_setValue(this, value, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
+                CoreRT_DictionarySymbolStyleConfiguration_setValue(this, value, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 // The element is passed by handle, so it is kept reachable until the native setter
                 // returns.
                 GC.KeepAlive(value);
-                Interop.CheckError(__errorInfoHandle_native);
+                Interop.CheckError(errorHandle);
             }
         }
 

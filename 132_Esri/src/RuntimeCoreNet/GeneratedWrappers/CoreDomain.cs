@@ -74,14 +74,14 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                 return null;
             }
 
-            nint err;
+            nint errorHandle;
             // The raw pointer is passed because no wrapper exists yet, so there is nothing to keep
             // alive.
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Domain_getObjectType", ptr);
-            var result = CoreRT_Domain_getObjectType(ptr, &err);
-            InteropTrace.Log.EndNativeCall(callId, default, err);
+            var result = CoreRT_Domain_getObjectType(ptr, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, default, errorHandle);
             // A failed type query is reported here, before the switch uses its result.
-            Interop.CheckError(err, true);
+            Interop.CheckError(errorHandle, true);
 
             CoreDomain cvRetVal;
             switch(result) {
@@ -104,12 +104,12 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public unsafe CoreFieldType FieldType {
             get {
-                nint outErrorHandle_native;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Domain_getFieldType", this.Handle);
-                var __return = CoreRT_Domain_getFieldType(this, &outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, default, outErrorHandle_native);
+                var __return = CoreRT_Domain_getFieldType(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, default, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outErrorHandle_native, true);
+                Interop.CheckError(errorHandle, true);
 
                 return __return;
             }
@@ -117,12 +117,12 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public unsafe string Name {
             get {
-                nint outErrorHandle_native;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Domain_getName", this.Handle);
-                var __return = Interop.ConvertString(CoreRT_Domain_getName(this, &outErrorHandle_native));
-                InteropTrace.Log.EndNativeCall(callId, default, outErrorHandle_native);
+                var __return = Interop.ConvertString(CoreRT_Domain_getName(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, default, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outErrorHandle_native, true);
+                Interop.CheckError(errorHandle, true);
 
                 return __return;
             }
@@ -133,12 +133,12 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         internal unsafe CoreDomainType ObjectType {
             get {
-                nint outErrorHandle_native;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Domain_getObjectType", this.Handle);
-                var __return = CoreRT_Domain_getObjectType(this, &outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, default, outErrorHandle_native);
+                var __return = CoreRT_Domain_getObjectType(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, default, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outErrorHandle_native, true);
+                Interop.CheckError(errorHandle, true);
 
                 return __return;
             }
@@ -151,13 +151,13 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         [System.Obsolete("200.8.0 Use ref@JSONSerializable.toJSON() to get all the object's JSON data")]
         public unsafe CoreDictionary? UnknownJSON {
             get {
-                nint outErrorHandle_native;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Domain_getUnknownJSON", this.Handle);
-                var __return_handle = CoreRT_Domain_getUnknownJSON(this, &outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, __return_handle, outErrorHandle_native);
+                var __return_handle = CoreRT_Domain_getUnknownJSON(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __return_handle, errorHandle);
                 var __return_wrapper = CoreDictionary.PrivateCreateFromHandle(__return_handle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outErrorHandle_native, true);
+                Interop.CheckError(errorHandle, true);
 
                 return __return_wrapper;
             }
@@ -166,13 +166,13 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         [System.Obsolete("200.8.0 Use ref@JSONSerializable.toJSON() to get all the object's JSON data")]
         public unsafe CoreDictionary? UnsupportedJSON {
             get {
-                nint outErrorHandle_native;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Domain_getUnsupportedJSON", this.Handle);
-                var __return_handle = CoreRT_Domain_getUnsupportedJSON(this, &outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, __return_handle, outErrorHandle_native);
+                var __return_handle = CoreRT_Domain_getUnsupportedJSON(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __return_handle, errorHandle);
                 var __return_wrapper = CoreDictionary.PrivateCreateFromHandle(__return_handle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outErrorHandle_native, true);
+                Interop.CheckError(errorHandle, true);
 
                 return __return_wrapper;
             }
@@ -183,14 +183,14 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         /// <param name="json">The JSON encoded representation of this object</param>
         public static unsafe CoreDomain? FromJSON(string json) {
-            nint outErrorHandle_native;
+            nint errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Domain_fromJSON", IntPtr.Zero);
-            var __return_handle = CoreRT_Domain_fromJSON(Interop.PassStringToCore(json), &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, __return_handle, outErrorHandle_native);
+            var __return_handle = CoreRT_Domain_fromJSON(Interop.PassStringToCore(json), &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __return_handle, errorHandle);
             // The result goes through PrivateCreateFromHandle, so it comes back as the concrete
             // subclass, or null for a zero handle. It is built before the error is checked.
             var __return_wrapper = PrivateCreateFromHandle(__return_handle);
-            Interop.CheckError(outErrorHandle_native, true);
+            Interop.CheckError(errorHandle, true);
 
             return __return_wrapper;
         }
@@ -200,39 +200,39 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// GetHashCode or Equals.
         /// </summary>
         public unsafe long Hash() {
-            nint outErrorHandle_native;
+            nint errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Domain_hash", Handle);
-            var __return = CoreRT_Domain_hash(this, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, default, outErrorHandle_native);
+            var __return = CoreRT_Domain_hash(this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, default, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(outErrorHandle_native, true);
+            Interop.CheckError(errorHandle, true);
 
             return __return;
         }
 
         public unsafe bool IsEqual(CoreDomain handle2) {
-            nint outErrorHandle_native;
+            nint errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Domain_isEqual", Handle);
             // The native result is a signed byte, and any non-zero value means equal.
-            var __return = CoreRT_Domain_isEqual(this, handle2, &outErrorHandle_native) != 0;
-            InteropTrace.Log.EndNativeCall(callId, default, outErrorHandle_native);
+            var __return = CoreRT_Domain_isEqual(this, handle2, &errorHandle) != 0;
+            InteropTrace.Log.EndNativeCall(callId, default, errorHandle);
             GC.KeepAlive(this);
             // handle2 is also passed as a raw handle, so it must outlive the call as well.
             GC.KeepAlive(handle2);
-            Interop.CheckError(outErrorHandle_native, true);
+            Interop.CheckError(errorHandle, true);
 
             return __return;
         }
 
         public unsafe string ToJSON() {
-            nint outErrorHandle_native;
+            nint errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Domain_toJSON", Handle);
             // The null-forgiving operator asserts that the converted JSON is never null; no check
             // follows.
-            var __return = Interop.ConvertString(CoreRT_Domain_toJSON(this, &outErrorHandle_native))!;
-            InteropTrace.Log.EndNativeCall(callId, default, outErrorHandle_native);
+            var __return = Interop.ConvertString(CoreRT_Domain_toJSON(this, &errorHandle))!;
+            InteropTrace.Log.EndNativeCall(callId, default, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(outErrorHandle_native, true);
+            Interop.CheckError(errorHandle, true);
 
             return __return;
         }

@@ -55,11 +55,11 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                 return null;
             }
 
-            nint err;
+            nint errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DomainDescription_getObjectType", ptr);
-            var result = CoreRT_DomainDescription_getObjectType(ptr, &err);
-            InteropTrace.Log.EndNativeCall(callId, default, err);
-            Interop.CheckError(err, true);
+            var result = CoreRT_DomainDescription_getObjectType(ptr, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, default, errorHandle);
+            Interop.CheckError(errorHandle, true);
 
             CoreDomainDescription cvRetVal;
             // Only coded value and range descriptions are mapped, and there is no inherited case
@@ -79,60 +79,60 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public unsafe CoreFieldType FieldType {
             get {
-                nint outErrorHandle_native;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DomainDescription_getFieldType", this.Handle);
-                var __return = CoreRT_DomainDescription_getFieldType(this, &outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, default, outErrorHandle_native);
+                var __return = CoreRT_DomainDescription_getFieldType(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, default, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outErrorHandle_native, true);
+                Interop.CheckError(errorHandle, true);
 
                 return __return;
             }
 
             set {
-                nint outErrorHandle_native;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DomainDescription_setFieldType", Handle);
                 // The field type is passed through unchanged. This wrapper does not check that it
                 // suits the description kind.
-                CoreRT_DomainDescription_setFieldType(this, value, &outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, default, outErrorHandle_native);
+                CoreRT_DomainDescription_setFieldType(this, value, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, default, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outErrorHandle_native, true);
+                Interop.CheckError(errorHandle, true);
             }
         }
 
         public unsafe string Name {
             get {
-                nint outErrorHandle_native;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DomainDescription_getName", this.Handle);
-                var __return = Interop.ConvertString(CoreRT_DomainDescription_getName(this, &outErrorHandle_native));
-                InteropTrace.Log.EndNativeCall(callId, default, outErrorHandle_native);
+                var __return = Interop.ConvertString(CoreRT_DomainDescription_getName(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, default, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outErrorHandle_native, true);
+                Interop.CheckError(errorHandle, true);
 
                 return __return;
             }
 
             set {
-                nint outErrorHandle_native;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DomainDescription_setName", Handle);
                 // The string is converted for the native call. The getter later reads the name
                 // back from native code, since no managed copy is kept.
-                CoreRT_DomainDescription_setName(this, Interop.PassStringToCore(value), &outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, default, outErrorHandle_native);
+                CoreRT_DomainDescription_setName(this, Interop.PassStringToCore(value), &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, default, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outErrorHandle_native, true);
+                Interop.CheckError(errorHandle, true);
             }
         }
 
         internal unsafe CoreDomainDescriptionType ObjectType {
             get {
-                nint outErrorHandle_native;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_DomainDescription_getObjectType", this.Handle);
-                var __return = CoreRT_DomainDescription_getObjectType(this, &outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, default, outErrorHandle_native);
+                var __return = CoreRT_DomainDescription_getObjectType(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, default, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outErrorHandle_native, true);
+                Interop.CheckError(errorHandle, true);
 
                 return __return;
             }

@@ -71,18 +71,18 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outErrorHandle_native_local;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DownloadPreplannedOfflineMapJob_getDownloadDirectoryPath", Handle);
                 // The native string is converted straight away. The trace end gets IntPtr.Zero
                 // because no handle is returned.
-                string nativeRetVal_local = Interop.ConvertString(CoreRT_DownloadPreplannedOfflineMapJob_getDownloadDirectoryPath(this, &__outErrorHandle_native_local));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native_local);
+                string nativeRetVal_local = Interop.ConvertString(CoreRT_DownloadPreplannedOfflineMapJob_getDownloadDirectoryPath(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 // Keeps this wrapper reachable until the native call has returned, so its handle
                 // cannot be released mid-call. It must stay after the call.
                 GC.KeepAlive(this);
                 // The error check comes last, after the result is converted and the wrapper is
                 // kept alive.
-                Interop.CheckError(__outErrorHandle_native_local, true, default);
+                Interop.CheckError(errorHandle, true, default);
                 return nativeRetVal_local;
             }
         }
@@ -90,15 +90,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outErrorHandle_native_local;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DownloadPreplannedOfflineMapJob_getOnlineMap", Handle);
-                IntPtr nativeRetVal_local = CoreRT_DownloadPreplannedOfflineMapJob_getOnlineMap(this, &__outErrorHandle_native_local);
-                InteropTrace.Log.EndNativeCall(callId, nativeRetVal_local, __outErrorHandle_native_local);
+                IntPtr nativeRetVal_local = CoreRT_DownloadPreplannedOfflineMapJob_getOnlineMap(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, nativeRetVal_local, errorHandle);
                 // The trace end records the raw handle before it is wrapped through
                 // CoreMap.PrivateCreateFromHandle.
                 CoreMap retVal = CoreMap.PrivateCreateFromHandle(nativeRetVal_local);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle_native_local, true, default);
+                Interop.CheckError(errorHandle, true, default);
                 return retVal;
             }
         }
@@ -106,15 +106,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outErrorHandle_native_local;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DownloadPreplannedOfflineMapJob_getParameters", Handle);
-                IntPtr nativeRetVal_local = CoreRT_DownloadPreplannedOfflineMapJob_getParameters(this, &__outErrorHandle_native_local);
-                InteropTrace.Log.EndNativeCall(callId, nativeRetVal_local, __outErrorHandle_native_local);
+                IntPtr nativeRetVal_local = CoreRT_DownloadPreplannedOfflineMapJob_getParameters(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, nativeRetVal_local, errorHandle);
                 // A zero handle yields null. The parameters factory does no reference-table
                 // lookup, so each read returns a new wrapper object.
                 CoreDownloadPreplannedOfflineMapParameters retVal = CoreDownloadPreplannedOfflineMapParameters.PrivateCreateFromHandle(nativeRetVal_local);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle_native_local, true, default);
+                Interop.CheckError(errorHandle, true, default);
                 return retVal;
             }
         }
@@ -122,15 +122,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outErrorHandle_native_local;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DownloadPreplannedOfflineMapJob_getResult", Handle);
-                IntPtr nativeRetVal_local = CoreRT_DownloadPreplannedOfflineMapJob_getResult(this, &__outErrorHandle_native_local);
-                InteropTrace.Log.EndNativeCall(callId, nativeRetVal_local, __outErrorHandle_native_local);
+                IntPtr nativeRetVal_local = CoreRT_DownloadPreplannedOfflineMapJob_getResult(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, nativeRetVal_local, errorHandle);
                 // As with Parameters, a zero handle gives null, and each read wraps the handle in
                 // a new object.
                 CoreDownloadPreplannedOfflineMapResult retVal = CoreDownloadPreplannedOfflineMapResult.PrivateCreateFromHandle(nativeRetVal_local);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle_native_local, true, default);
+                Interop.CheckError(errorHandle, true, default);
                 return retVal;
             }
         }
@@ -142,13 +142,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outErrorHandle_native_local;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DownloadPreplannedOfflineMapJob_getTask", Handle);
-                IntPtr nativeRetVal_local = CoreRT_DownloadPreplannedOfflineMapJob_getTask(this, &__outErrorHandle_native_local);
-                InteropTrace.Log.EndNativeCall(callId, nativeRetVal_local, __outErrorHandle_native_local);
+                IntPtr nativeRetVal_local = CoreRT_DownloadPreplannedOfflineMapJob_getTask(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, nativeRetVal_local, errorHandle);
                 CoreOfflineMapTask retVal = CoreOfflineMapTask.PrivateCreateFromHandle(nativeRetVal_local);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle_native_local, true, default);
+                Interop.CheckError(errorHandle, true, default);
                 return retVal;
             }
         }

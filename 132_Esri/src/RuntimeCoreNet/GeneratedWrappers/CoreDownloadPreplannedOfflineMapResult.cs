@@ -80,14 +80,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outErrorHandle_native_local;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DownloadPreplannedOfflineMapResult_getHasErrors", Handle);
-                sbyte nativeRetVal_local = CoreRT_DownloadPreplannedOfflineMapResult_getHasErrors(this, &__outErrorHandle_native_local);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native_local);
+                sbyte nativeRetVal_local = CoreRT_DownloadPreplannedOfflineMapResult_getHasErrors(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 // Any non-zero byte reads as true; only 0 reads as false.
                 bool retVal = Convert.ToBoolean(nativeRetVal_local);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle_native_local, true, default);
+                Interop.CheckError(errorHandle, true, default);
                 return retVal;
             }
         }
@@ -95,15 +95,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outErrorHandle_native_local;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DownloadPreplannedOfflineMapResult_getLayerErrors", Handle);
-                IntPtr nativeRetVal_local = CoreRT_DownloadPreplannedOfflineMapResult_getLayerErrors(this, &__outErrorHandle_native_local);
-                InteropTrace.Log.EndNativeCall(callId, nativeRetVal_local, __outErrorHandle_native_local);
+                IntPtr nativeRetVal_local = CoreRT_DownloadPreplannedOfflineMapResult_getLayerErrors(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, nativeRetVal_local, errorHandle);
                 // Each read asks the native side again and wraps the handle through
                 // CoreDictionary.PrivateCreateFromHandle. The trace records the raw handle first.
                 CoreDictionary retVal = CoreDictionary.PrivateCreateFromHandle(nativeRetVal_local);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle_native_local, true, default);
+                Interop.CheckError(errorHandle, true, default);
                 return retVal;
             }
         }
@@ -111,15 +111,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outErrorHandle_native_local;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DownloadPreplannedOfflineMapResult_getMobileMapPackage", Handle);
-                IntPtr nativeRetVal_local = CoreRT_DownloadPreplannedOfflineMapResult_getMobileMapPackage(this, &__outErrorHandle_native_local);
-                InteropTrace.Log.EndNativeCall(callId, nativeRetVal_local, __outErrorHandle_native_local);
+                IntPtr nativeRetVal_local = CoreRT_DownloadPreplannedOfflineMapResult_getMobileMapPackage(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, nativeRetVal_local, errorHandle);
                 // Wrapped through CoreMobileMapPackage.PrivateCreateFromHandle on every read.
                 // Nothing is cached on this object.
                 CoreMobileMapPackage retVal = CoreMobileMapPackage.PrivateCreateFromHandle(nativeRetVal_local);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle_native_local, true, default);
+                Interop.CheckError(errorHandle, true, default);
                 return retVal;
             }
         }
@@ -127,15 +127,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outErrorHandle_native_local;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DownloadPreplannedOfflineMapResult_getOfflineMap", Handle);
-                IntPtr nativeRetVal_local = CoreRT_DownloadPreplannedOfflineMapResult_getOfflineMap(this, &__outErrorHandle_native_local);
-                InteropTrace.Log.EndNativeCall(callId, nativeRetVal_local, __outErrorHandle_native_local);
+                IntPtr nativeRetVal_local = CoreRT_DownloadPreplannedOfflineMapResult_getOfflineMap(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, nativeRetVal_local, errorHandle);
                 // Uses the same CoreMap factory as the job's OnlineMap, so both maps come back as
                 // the same wrapper type.
                 CoreMap retVal = CoreMap.PrivateCreateFromHandle(nativeRetVal_local);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle_native_local, true, default);
+                Interop.CheckError(errorHandle, true, default);
                 return retVal;
             }
         }
@@ -143,14 +143,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outErrorHandle_native_local;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DownloadPreplannedOfflineMapResult_getTableErrors", Handle);
-                IntPtr nativeRetVal_local = CoreRT_DownloadPreplannedOfflineMapResult_getTableErrors(this, &__outErrorHandle_native_local);
-                InteropTrace.Log.EndNativeCall(callId, nativeRetVal_local, __outErrorHandle_native_local);
+                IntPtr nativeRetVal_local = CoreRT_DownloadPreplannedOfflineMapResult_getTableErrors(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, nativeRetVal_local, errorHandle);
                 // Same read-and-wrap sequence as LayerErrors, applied to the table errors.
                 CoreDictionary retVal = CoreDictionary.PrivateCreateFromHandle(nativeRetVal_local);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle_native_local, true, default);
+                Interop.CheckError(errorHandle, true, default);
                 return retVal;
             }
         }

@@ -491,12 +491,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 _weakDynamicEntityChangedEventCallback = null;
             }
 
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntity_setDynamicEntityChangedEventCallback", Handle);
-            CoreRT_DynamicEntity_setDynamicEntityChangedEventCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+            CoreRT_DynamicEntity_setDynamicEntityChangedEventCallback((IntPtr)(this), nativeCallback, targetHandle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             System.GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
         }
 }
 }

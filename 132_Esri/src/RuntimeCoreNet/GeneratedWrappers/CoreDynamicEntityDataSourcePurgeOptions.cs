@@ -84,23 +84,23 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __exception;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_DynamicEntityDataSourcePurgeOptions_getMaximumDuration), Handle);
-                var __retOSR = CoreRT_DynamicEntityDataSourcePurgeOptions_getMaximumDuration(this, &__exception);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __exception);
+                var __retOSR = CoreRT_DynamicEntityDataSourcePurgeOptions_getMaximumDuration(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 // This keeps the wrapper reachable until the native call has returned.
                 GC.KeepAlive(this);
-                Interop.CheckError(__exception);
+                Interop.CheckError(errorHandle);
                 return __retOSR;
             }
             set
             {
-                IntPtr __exception;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_DynamicEntityDataSourcePurgeOptions_setMaximumDuration), Handle);
-                CoreRT_DynamicEntityDataSourcePurgeOptions_setMaximumDuration(this, value, &__exception);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __exception);
+                CoreRT_DynamicEntityDataSourcePurgeOptions_setMaximumDuration(this, value, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__exception);
+                Interop.CheckError(errorHandle);
             }
         }
 
@@ -112,22 +112,22 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __exception;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_DynamicEntityDataSourcePurgeOptions_getMaximumObservations), Handle);
-                var __retOSS = CoreRT_DynamicEntityDataSourcePurgeOptions_getMaximumObservations(this, &__exception);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __exception);
+                var __retOSS = CoreRT_DynamicEntityDataSourcePurgeOptions_getMaximumObservations(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__exception);
+                Interop.CheckError(errorHandle);
                 return __retOSS;
             }
             set
             {
-                IntPtr __exception;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_DynamicEntityDataSourcePurgeOptions_setMaximumObservations), Handle);
-                CoreRT_DynamicEntityDataSourcePurgeOptions_setMaximumObservations(this, value, &__exception);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __exception);
+                CoreRT_DynamicEntityDataSourcePurgeOptions_setMaximumObservations(this, value, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__exception);
+                Interop.CheckError(errorHandle);
             }
         }
 
@@ -139,22 +139,22 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __exception;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_DynamicEntityDataSourcePurgeOptions_getMaximumObservationsPerTrack), Handle);
-                var __retOST = CoreRT_DynamicEntityDataSourcePurgeOptions_getMaximumObservationsPerTrack(this, &__exception);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __exception);
+                var __retOST = CoreRT_DynamicEntityDataSourcePurgeOptions_getMaximumObservationsPerTrack(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__exception);
+                Interop.CheckError(errorHandle);
                 return __retOST;
             }
             set
             {
-                IntPtr __exception;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_DynamicEntityDataSourcePurgeOptions_setMaximumObservationsPerTrack), Handle);
-                CoreRT_DynamicEntityDataSourcePurgeOptions_setMaximumObservationsPerTrack(this, value, &__exception);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __exception);
+                CoreRT_DynamicEntityDataSourcePurgeOptions_setMaximumObservationsPerTrack(this, value, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__exception);
+                Interop.CheckError(errorHandle);
             }
         }
     }

@@ -55,14 +55,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __exception;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_DynamicEntityInfo_getDynamicEntity), Handle);
-                var __retOSI = CoreRT_DynamicEntityInfo_getDynamicEntity(this, &__exception);
-                InteropTrace.Log.EndNativeCall(callId, __retOSI, __exception);
+                var __retOSI = CoreRT_DynamicEntityInfo_getDynamicEntity(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __retOSI, errorHandle);
                 var marCAO = CoreDynamicEntity.PrivateCreateFromHandle(__retOSI);
                 // This keeps the wrapper reachable until the native call has returned.
                 GC.KeepAlive(this);
-                Interop.CheckError(__exception);
+                Interop.CheckError(errorHandle);
                 return marCAO;
             }
         }

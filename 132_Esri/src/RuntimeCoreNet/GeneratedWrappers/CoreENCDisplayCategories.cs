@@ -70,93 +70,93 @@ internal sealed unsafe class CoreENCDisplayCategories : CoreWrapperBase
    {
       get
       {
-         IntPtr __exceptionInfoHandle;
+         IntPtr errorHandle;
 
          long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCDisplayCategories_getDisplayBase", Handle);
-         var result = CoreRT_ENCDisplayCategories_getDisplayBase(this, &__exceptionInfoHandle);
-         InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __exceptionInfoHandle);
+         var result = CoreRT_ENCDisplayCategories_getDisplayBase(this, &errorHandle);
+         InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 
          // Any nonzero byte reads as true, so a native 2 still gives true.
          bool __result = result != 0;
          GC.KeepAlive(this);
 
-         Interop.CheckError(__exceptionInfoHandle, true);
+         Interop.CheckError(errorHandle, true);
          return __result;
       }
       set
       {
-         IntPtr __exceptionInfoHandle;
+         IntPtr errorHandle;
 
          long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCDisplayCategories_setDisplayBase", Handle);
          // Only 1 or 0 is ever sent to native code, for true and false.
-         CoreRT_ENCDisplayCategories_setDisplayBase(this, value ? (byte)1 : (byte)0, &__exceptionInfoHandle);
-         InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __exceptionInfoHandle);
+         CoreRT_ENCDisplayCategories_setDisplayBase(this, value ? (byte)1 : (byte)0, &errorHandle);
+         InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 
          // Keeps the wrapper reachable until the native setter returns. Otherwise the finalizer
          // could destroy the native object while it is being written.
          GC.KeepAlive(this);
 
-         Interop.CheckError(__exceptionInfoHandle, true);
+         Interop.CheckError(errorHandle, true);
       }
    }
    public bool OtherDisplay
    {
       get
       {
-         IntPtr __exceptionInfoHandle;
+         IntPtr errorHandle;
 
          long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCDisplayCategories_getOtherDisplay", Handle);
-         var result = CoreRT_ENCDisplayCategories_getOtherDisplay(this, &__exceptionInfoHandle);
-         InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __exceptionInfoHandle);
+         var result = CoreRT_ENCDisplayCategories_getOtherDisplay(this, &errorHandle);
+         InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 
          bool __result = result != 0;
          GC.KeepAlive(this);
 
-         Interop.CheckError(__exceptionInfoHandle, true);
+         Interop.CheckError(errorHandle, true);
          return __result;
       }
       set
       {
-         IntPtr __exceptionInfoHandle;
+         IntPtr errorHandle;
 
          long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCDisplayCategories_setOtherDisplay", Handle);
          // Same 1/0 encoding as DisplayBase.
-         CoreRT_ENCDisplayCategories_setOtherDisplay(this, value ? (byte)1 : (byte)0, &__exceptionInfoHandle);
-         InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __exceptionInfoHandle);
+         CoreRT_ENCDisplayCategories_setOtherDisplay(this, value ? (byte)1 : (byte)0, &errorHandle);
+         InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 
          GC.KeepAlive(this);
 
-         Interop.CheckError(__exceptionInfoHandle, true);
+         Interop.CheckError(errorHandle, true);
       }
    }
    public bool StandardDisplay
    {
       get
       {
-         IntPtr __exceptionInfoHandle;
+         IntPtr errorHandle;
 
          long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCDisplayCategories_getStandardDisplay", Handle);
-         var result = CoreRT_ENCDisplayCategories_getStandardDisplay(this, &__exceptionInfoHandle);
-         InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __exceptionInfoHandle);
+         var result = CoreRT_ENCDisplayCategories_getStandardDisplay(this, &errorHandle);
+         InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 
          bool __result = result != 0;
          GC.KeepAlive(this);
 
-         Interop.CheckError(__exceptionInfoHandle, true);
+         Interop.CheckError(errorHandle, true);
          return __result;
       }
       set
       {
-         IntPtr __exceptionInfoHandle;
+         IntPtr errorHandle;
 
          long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCDisplayCategories_setStandardDisplay", Handle);
          // Same 1/0 encoding as DisplayBase.
-         CoreRT_ENCDisplayCategories_setStandardDisplay(this, value ? (byte)1 : (byte)0, &__exceptionInfoHandle);
-         InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __exceptionInfoHandle);
+         CoreRT_ENCDisplayCategories_setStandardDisplay(this, value ? (byte)1 : (byte)0, &errorHandle);
+         InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 
          GC.KeepAlive(this);
 
-         Interop.CheckError(__exceptionInfoHandle, true);
+         Interop.CheckError(errorHandle, true);
       }
    }
 }

@@ -75,17 +75,17 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreENCMarinerSettings MarinerSettings
         {
             get {
-                IntPtr outError;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCDisplaySettings_getMarinerSettings", Handle);
-                var returnedValue = CoreENCMarinerSettings.PrivateCreateFromHandle(CoreRT_ENCDisplaySettings_getMarinerSettings(this, &outError));
+                var returnedValue = CoreENCMarinerSettings.PrivateCreateFromHandle(CoreRT_ENCDisplaySettings_getMarinerSettings(this, &errorHandle));
                 // The trace logs a zero handle when the native call returned no object.
-                InteropTrace.Log.EndNativeCall(callId, returnedValue?.Handle ?? IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, returnedValue?.Handle ?? IntPtr.Zero, errorHandle);
                 // The wrapper is converted to a raw handle before the call and nothing references
                 // it after that, so this keeps it reachable until the native call has returned.
                 GC.KeepAlive(this);
                 // This runs after the trace and KeepAlive, so a call that reports an error is
                 // still logged.
-                Interop.CheckError(outError, true, default(GCHandle));
+                Interop.CheckError(errorHandle, true, default(GCHandle));
                 return returnedValue;
             }
         }
@@ -96,12 +96,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreENCTextGroupVisibilitySettings TextGroupVisibilitySettings
         {
             get {
-                IntPtr outError;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCDisplaySettings_getTextGroupVisibilitySettings", Handle);
-                var returnedValue = CoreENCTextGroupVisibilitySettings.PrivateCreateFromHandle(CoreRT_ENCDisplaySettings_getTextGroupVisibilitySettings(this, &outError));
-                InteropTrace.Log.EndNativeCall(callId, returnedValue?.Handle ?? IntPtr.Zero, outError);
+                var returnedValue = CoreENCTextGroupVisibilitySettings.PrivateCreateFromHandle(CoreRT_ENCDisplaySettings_getTextGroupVisibilitySettings(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, returnedValue?.Handle ?? IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outError, true, default(GCHandle));
+                Interop.CheckError(errorHandle, true, default(GCHandle));
                 return returnedValue;
             }
         }
@@ -112,12 +112,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreENCViewingGroupSettings ViewingGroupSettings
         {
             get {
-                IntPtr outError;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCDisplaySettings_getViewingGroupSettings", Handle);
-                var returnedValue = CoreENCViewingGroupSettings.PrivateCreateFromHandle(CoreRT_ENCDisplaySettings_getViewingGroupSettings(this, &outError));
-                InteropTrace.Log.EndNativeCall(callId, returnedValue?.Handle ?? IntPtr.Zero, outError);
+                var returnedValue = CoreENCViewingGroupSettings.PrivateCreateFromHandle(CoreRT_ENCDisplaySettings_getViewingGroupSettings(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, returnedValue?.Handle ?? IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outError, true, default(GCHandle));
+                Interop.CheckError(errorHandle, true, default(GCHandle));
                 return returnedValue;
             }
         }

@@ -82,25 +82,25 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe string SENCDataPath
         {
             get {
-                IntPtr outError;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCEnvironmentSettings_getSENCDataPath", Handle);
                 // The native string comes back as a CoreInteropString and is converted before the
                 // error check. There is no handle to trace, so zero is logged.
-                var returnedValue = Interop.ConvertString(CoreRT_ENCEnvironmentSettings_getSENCDataPath(this, &outError));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+                var returnedValue = Interop.ConvertString(CoreRT_ENCEnvironmentSettings_getSENCDataPath(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outError, true, default(GCHandle));
+                Interop.CheckError(errorHandle, true, default(GCHandle));
                 return returnedValue;
             }
             set {
-                IntPtr outError;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCEnvironmentSettings_setSENCDataPath", Handle);
                 // The order matches the getter: native call, trace, KeepAlive, then error check,
                 // so a failed set is still logged.
-                CoreRT_ENCEnvironmentSettings_setSENCDataPath(this, Interop.PassStringToCore(value), &outError);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+                CoreRT_ENCEnvironmentSettings_setSENCDataPath(this, Interop.PassStringToCore(value), &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outError, true, default(GCHandle));
+                Interop.CheckError(errorHandle, true, default(GCHandle));
             }
         }
 
@@ -111,14 +111,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreENCDisplaySettings DisplaySettings
         {
             get {
-                IntPtr outError;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCEnvironmentSettings_getDisplaySettings", Handle);
-                var returnedValue = CoreENCDisplaySettings.PrivateCreateFromHandle(CoreRT_ENCEnvironmentSettings_getDisplaySettings(this, &outError));
-                InteropTrace.Log.EndNativeCall(callId, returnedValue?.Handle ?? IntPtr.Zero, outError);
+                var returnedValue = CoreENCDisplaySettings.PrivateCreateFromHandle(CoreRT_ENCEnvironmentSettings_getDisplaySettings(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, returnedValue?.Handle ?? IntPtr.Zero, errorHandle);
                 // Keeps this wrapper reachable until the native call that received its raw handle
                 // has returned.
                 GC.KeepAlive(this);
-                Interop.CheckError(outError, true, default(GCHandle));
+                Interop.CheckError(errorHandle, true, default(GCHandle));
                 return returnedValue;
             }
         }
@@ -129,21 +129,21 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe string ResourcePath
         {
             get {
-                IntPtr outError;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCEnvironmentSettings_getResourcePath", Handle);
-                var returnedValue = Interop.ConvertString(CoreRT_ENCEnvironmentSettings_getResourcePath(this, &outError));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+                var returnedValue = Interop.ConvertString(CoreRT_ENCEnvironmentSettings_getResourcePath(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outError, true, default(GCHandle));
+                Interop.CheckError(errorHandle, true, default(GCHandle));
                 return returnedValue;
             }
             set {
-                IntPtr outError;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCEnvironmentSettings_setResourcePath", Handle);
-                CoreRT_ENCEnvironmentSettings_setResourcePath(this, Interop.PassStringToCore(value), &outError);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+                CoreRT_ENCEnvironmentSettings_setResourcePath(this, Interop.PassStringToCore(value), &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outError, true, default(GCHandle));
+                Interop.CheckError(errorHandle, true, default(GCHandle));
             }
         }
     }

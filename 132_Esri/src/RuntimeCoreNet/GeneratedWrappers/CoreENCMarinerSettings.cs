@@ -389,18 +389,18 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 // The native call receives the address of this slot and can write an error handle
                 // into it. Starting at zero keeps the check below from seeing a stale value.
-                IntPtr __err = IntPtr.Zero;
+                IntPtr errorHandle = IntPtr.Zero;
                 
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_getAreaSymbolizationType", Handle);
 
                 // `this` goes where an IntPtr is expected, so an implicit conversion to the native
                 // handle applies. A returned integer with no named member comes back unchanged.
-                var __result = CoreRT_ENCMarinerSettings_getAreaSymbolizationType(this, &__err);
+                var __result = CoreRT_ENCMarinerSettings_getAreaSymbolizationType(this, &errorHandle);
                 
                 // IntPtr.Zero is passed as the result because this call returns no handle. The
                 // trace is closed before the error check, so a failing call still gets a complete
                 // trace entry.
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __err);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 
                 // Keeps the wrapper reachable until the native call has returned. Without it, the
                 // garbage collector could treat the object as dead while native code is still
@@ -408,22 +408,22 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 GC.KeepAlive(this);
                 // Runs last, after tracing and keep-alive, so an exception thrown here causes
                 // neither of those steps to be skipped.
-                Interop.CheckError(__err, true);
+                Interop.CheckError(errorHandle, true);
                 return __result;
             }
             set
             {
-                IntPtr __err = IntPtr.Zero;
+                IntPtr errorHandle = IntPtr.Zero;
                 
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_setAreaSymbolizationType", Handle);
 
                 // An undefined enum value is sent as is. Only a native error, surfacing in the
                 // check below, can reject it.
-                CoreRT_ENCMarinerSettings_setAreaSymbolizationType(this, value, &__err);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __err);
+                CoreRT_ENCMarinerSettings_setAreaSymbolizationType(this, value, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 
                 GC.KeepAlive(this);
-                Interop.CheckError(__err, true);
+                Interop.CheckError(errorHandle, true);
             }
         }
         
@@ -431,29 +431,29 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __err = IntPtr.Zero;
+                IntPtr errorHandle = IntPtr.Zero;
                 
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_getColorScheme", Handle);
 
-                var __result = CoreRT_ENCMarinerSettings_getColorScheme(this, &__err);
+                var __result = CoreRT_ENCMarinerSettings_getColorScheme(this, &errorHandle);
                 
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __err);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 
                 GC.KeepAlive(this);
-                Interop.CheckError(__err, true);
+                Interop.CheckError(errorHandle, true);
                 return __result;
             }
             set
             {
-                IntPtr __err = IntPtr.Zero;
+                IntPtr errorHandle = IntPtr.Zero;
                 
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_setColorScheme", Handle);
 
-                CoreRT_ENCMarinerSettings_setColorScheme(this, value, &__err);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __err);
+                CoreRT_ENCMarinerSettings_setColorScheme(this, value, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 
                 GC.KeepAlive(this);
-                Interop.CheckError(__err, true);
+                Interop.CheckError(errorHandle, true);
             }
         }
         
@@ -465,32 +465,32 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __err = IntPtr.Zero;
+                IntPtr errorHandle = IntPtr.Zero;
                 
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_getDataQuality", Handle);
 
                 // Any non-zero byte reads as true, not only 1. For example, 2 or -1 from native
                 // code both give true.
-                var __result = CoreRT_ENCMarinerSettings_getDataQuality(this, &__err) != 0;
+                var __result = CoreRT_ENCMarinerSettings_getDataQuality(this, &errorHandle) != 0;
                 
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __err);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 
                 GC.KeepAlive(this);
-                Interop.CheckError(__err, true);
+                Interop.CheckError(errorHandle, true);
                 return __result;
             }
             set
             {
-                IntPtr __err = IntPtr.Zero;
+                IntPtr errorHandle = IntPtr.Zero;
                 
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_setDataQuality", Handle);
 
                 // Always sends exactly 1 or 0, whatever the bool's internal representation.
-                CoreRT_ENCMarinerSettings_setDataQuality(this, (sbyte)(value ? 1 : 0), &__err);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __err);
+                CoreRT_ENCMarinerSettings_setDataQuality(this, (sbyte)(value ? 1 : 0), &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 
                 GC.KeepAlive(this);
-                Interop.CheckError(__err, true);
+                Interop.CheckError(errorHandle, true);
             }
         }
         
@@ -503,29 +503,29 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __err = IntPtr.Zero;
+                IntPtr errorHandle = IntPtr.Zero;
                 
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_getDeepContour", Handle);
 
-                var __result = CoreRT_ENCMarinerSettings_getDeepContour(this, &__err);
+                var __result = CoreRT_ENCMarinerSettings_getDeepContour(this, &errorHandle);
                 
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __err);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 
                 GC.KeepAlive(this);
-                Interop.CheckError(__err, true);
+                Interop.CheckError(errorHandle, true);
                 return __result;
             }
             set
             {
-                IntPtr __err = IntPtr.Zero;
+                IntPtr errorHandle = IntPtr.Zero;
                 
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_setDeepContour", Handle);
 
-                CoreRT_ENCMarinerSettings_setDeepContour(this, value, &__err);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __err);
+                CoreRT_ENCMarinerSettings_setDeepContour(this, value, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 
                 GC.KeepAlive(this);
-                Interop.CheckError(__err, true);
+                Interop.CheckError(errorHandle, true);
             }
         }
         
@@ -537,21 +537,21 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __err = IntPtr.Zero;
+                IntPtr errorHandle = IntPtr.Zero;
                 
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_getDisplayCategories", Handle);
 
-                var __result0 = CoreRT_ENCMarinerSettings_getDisplayCategories(this, &__err);
+                var __result0 = CoreRT_ENCMarinerSettings_getDisplayCategories(this, &errorHandle);
                 
                 // Unlike the other properties, this passes the returned handle to the trace, so
                 // the trace entry records which native object was handed out.
-                InteropTrace.Log.EndNativeCall(callId, __result0, __err);
+                InteropTrace.Log.EndNativeCall(callId, __result0, errorHandle);
 
                 // The wrapper is built before the error check. If the check throws, the wrapper is
                 // never returned to the caller.
                 var __result = CoreENCDisplayCategories.PrivateCreateFromHandle(__result0);
                 GC.KeepAlive(this);
-                Interop.CheckError(__err, true);
+                Interop.CheckError(errorHandle, true);
                 return __result;
             }
         }
@@ -564,29 +564,29 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __err = IntPtr.Zero;
+                IntPtr errorHandle = IntPtr.Zero;
                 
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_getDisplayDepthUnits", Handle);
 
-                var __result = CoreRT_ENCMarinerSettings_getDisplayDepthUnits(this, &__err);
+                var __result = CoreRT_ENCMarinerSettings_getDisplayDepthUnits(this, &errorHandle);
                 
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __err);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 
                 GC.KeepAlive(this);
-                Interop.CheckError(__err, true);
+                Interop.CheckError(errorHandle, true);
                 return __result;
             }
             set
             {
-                IntPtr __err = IntPtr.Zero;
+                IntPtr errorHandle = IntPtr.Zero;
                 
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_setDisplayDepthUnits", Handle);
 
-                CoreRT_ENCMarinerSettings_setDisplayDepthUnits(this, value, &__err);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __err);
+                CoreRT_ENCMarinerSettings_setDisplayDepthUnits(this, value, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 
                 GC.KeepAlive(this);
-                Interop.CheckError(__err, true);
+                Interop.CheckError(errorHandle, true);
             }
         }
         
@@ -598,29 +598,29 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __err = IntPtr.Zero;
+                IntPtr errorHandle = IntPtr.Zero;
                 
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_getDisplayNOBJNM", Handle);
 
-                var __result = CoreRT_ENCMarinerSettings_getDisplayNOBJNM(this, &__err) != 0;
+                var __result = CoreRT_ENCMarinerSettings_getDisplayNOBJNM(this, &errorHandle) != 0;
                 
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __err);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 
                 GC.KeepAlive(this);
-                Interop.CheckError(__err, true);
+                Interop.CheckError(errorHandle, true);
                 return __result;
             }
             set
             {
-                IntPtr __err = IntPtr.Zero;
+                IntPtr errorHandle = IntPtr.Zero;
                 
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_setDisplayNOBJNM", Handle);
 
-                CoreRT_ENCMarinerSettings_setDisplayNOBJNM(this, (sbyte)(value ? 1 : 0), &__err);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __err);
+                CoreRT_ENCMarinerSettings_setDisplayNOBJNM(this, (sbyte)(value ? 1 : 0), &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 
                 GC.KeepAlive(this);
-                Interop.CheckError(__err, true);
+                Interop.CheckError(errorHandle, true);
             }
         }
         
@@ -632,29 +632,29 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __err = IntPtr.Zero;
+                IntPtr errorHandle = IntPtr.Zero;
                 
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_getHonorSCAMIN", Handle);
 
-                var __result = CoreRT_ENCMarinerSettings_getHonorSCAMIN(this, &__err) != 0;
+                var __result = CoreRT_ENCMarinerSettings_getHonorSCAMIN(this, &errorHandle) != 0;
                 
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __err);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 
                 GC.KeepAlive(this);
-                Interop.CheckError(__err, true);
+                Interop.CheckError(errorHandle, true);
                 return __result;
             }
             set
             {
-                IntPtr __err = IntPtr.Zero;
+                IntPtr errorHandle = IntPtr.Zero;
                 
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_setHonorSCAMIN", Handle);
 
-                CoreRT_ENCMarinerSettings_setHonorSCAMIN(this, (sbyte)(value ? 1 : 0), &__err);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __err);
+                CoreRT_ENCMarinerSettings_setHonorSCAMIN(this, (sbyte)(value ? 1 : 0), &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 
                 GC.KeepAlive(this);
-                Interop.CheckError(__err, true);
+                Interop.CheckError(errorHandle, true);
             }
         }
         
@@ -665,29 +665,29 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __err = IntPtr.Zero;
+                IntPtr errorHandle = IntPtr.Zero;
                 
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_getIsolatedDangers", Handle);
 
-                var __result = CoreRT_ENCMarinerSettings_getIsolatedDangers(this, &__err) != 0;
+                var __result = CoreRT_ENCMarinerSettings_getIsolatedDangers(this, &errorHandle) != 0;
                 
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __err);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 
                 GC.KeepAlive(this);
-                Interop.CheckError(__err, true);
+                Interop.CheckError(errorHandle, true);
                 return __result;
             }
             set
             {
-                IntPtr __err = IntPtr.Zero;
+                IntPtr errorHandle = IntPtr.Zero;
                 
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_setIsolatedDangers", Handle);
 
-                CoreRT_ENCMarinerSettings_setIsolatedDangers(this, (sbyte)(value ? 1 : 0), &__err);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __err);
+                CoreRT_ENCMarinerSettings_setIsolatedDangers(this, (sbyte)(value ? 1 : 0), &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 
                 GC.KeepAlive(this);
-                Interop.CheckError(__err, true);
+                Interop.CheckError(errorHandle, true);
             }
         }
         
@@ -695,29 +695,29 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __err = IntPtr.Zero;
+                IntPtr errorHandle = IntPtr.Zero;
                 
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_getLabelContours", Handle);
 
-                var __result = CoreRT_ENCMarinerSettings_getLabelContours(this, &__err) != 0;
+                var __result = CoreRT_ENCMarinerSettings_getLabelContours(this, &errorHandle) != 0;
                 
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __err);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 
                 GC.KeepAlive(this);
-                Interop.CheckError(__err, true);
+                Interop.CheckError(errorHandle, true);
                 return __result;
             }
             set
             {
-                IntPtr __err = IntPtr.Zero;
+                IntPtr errorHandle = IntPtr.Zero;
                 
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_setLabelContours", Handle);
 
-                CoreRT_ENCMarinerSettings_setLabelContours(this, (sbyte)(value ? 1 : 0), &__err);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __err);
+                CoreRT_ENCMarinerSettings_setLabelContours(this, (sbyte)(value ? 1 : 0), &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 
                 GC.KeepAlive(this);
-                Interop.CheckError(__err, true);
+                Interop.CheckError(errorHandle, true);
             }
         }
         
@@ -725,29 +725,29 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __err = IntPtr.Zero;
+                IntPtr errorHandle = IntPtr.Zero;
                 
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_getLabelSafetyContours", Handle);
 
-                var __result = CoreRT_ENCMarinerSettings_getLabelSafetyContours(this, &__err) != 0;
+                var __result = CoreRT_ENCMarinerSettings_getLabelSafetyContours(this, &errorHandle) != 0;
                 
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __err);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 
                 GC.KeepAlive(this);
-                Interop.CheckError(__err, true);
+                Interop.CheckError(errorHandle, true);
                 return __result;
             }
             set
             {
-                IntPtr __err = IntPtr.Zero;
+                IntPtr errorHandle = IntPtr.Zero;
                 
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_setLabelSafetyContours", Handle);
 
-                CoreRT_ENCMarinerSettings_setLabelSafetyContours(this, (sbyte)(value ? 1 : 0), &__err);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __err);
+                CoreRT_ENCMarinerSettings_setLabelSafetyContours(this, (sbyte)(value ? 1 : 0), &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 
                 GC.KeepAlive(this);
-                Interop.CheckError(__err, true);
+                Interop.CheckError(errorHandle, true);
             }
         }
         
@@ -755,29 +755,29 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __err = IntPtr.Zero;
+                IntPtr errorHandle = IntPtr.Zero;
                 
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_getLowAccuracy", Handle);
 
-                var __result = CoreRT_ENCMarinerSettings_getLowAccuracy(this, &__err) != 0;
+                var __result = CoreRT_ENCMarinerSettings_getLowAccuracy(this, &errorHandle) != 0;
                 
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __err);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 
                 GC.KeepAlive(this);
-                Interop.CheckError(__err, true);
+                Interop.CheckError(errorHandle, true);
                 return __result;
             }
             set
             {
-                IntPtr __err = IntPtr.Zero;
+                IntPtr errorHandle = IntPtr.Zero;
                 
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_setLowAccuracy", Handle);
 
-                CoreRT_ENCMarinerSettings_setLowAccuracy(this, (sbyte)(value ? 1 : 0), &__err);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __err);
+                CoreRT_ENCMarinerSettings_setLowAccuracy(this, (sbyte)(value ? 1 : 0), &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 
                 GC.KeepAlive(this);
-                Interop.CheckError(__err, true);
+                Interop.CheckError(errorHandle, true);
             }
         }
         
@@ -789,29 +789,29 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __err = IntPtr.Zero;
+                IntPtr errorHandle = IntPtr.Zero;
                 
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_getPointSymbolizationType", Handle);
 
-                var __result = CoreRT_ENCMarinerSettings_getPointSymbolizationType(this, &__err);
+                var __result = CoreRT_ENCMarinerSettings_getPointSymbolizationType(this, &errorHandle);
                 
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __err);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 
                 GC.KeepAlive(this);
-                Interop.CheckError(__err, true);
+                Interop.CheckError(errorHandle, true);
                 return __result;
             }
             set
             {
-                IntPtr __err = IntPtr.Zero;
+                IntPtr errorHandle = IntPtr.Zero;
                 
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_setPointSymbolizationType", Handle);
 
-                CoreRT_ENCMarinerSettings_setPointSymbolizationType(this, value, &__err);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __err);
+                CoreRT_ENCMarinerSettings_setPointSymbolizationType(this, value, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 
                 GC.KeepAlive(this);
-                Interop.CheckError(__err, true);
+                Interop.CheckError(errorHandle, true);
             }
         }
         
@@ -824,29 +824,29 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __err = IntPtr.Zero;
+                IntPtr errorHandle = IntPtr.Zero;
                 
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_getSafetyContour", Handle);
 
-                var __result = CoreRT_ENCMarinerSettings_getSafetyContour(this, &__err);
+                var __result = CoreRT_ENCMarinerSettings_getSafetyContour(this, &errorHandle);
                 
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __err);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 
                 GC.KeepAlive(this);
-                Interop.CheckError(__err, true);
+                Interop.CheckError(errorHandle, true);
                 return __result;
             }
             set
             {
-                IntPtr __err = IntPtr.Zero;
+                IntPtr errorHandle = IntPtr.Zero;
                 
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_setSafetyContour", Handle);
 
-                CoreRT_ENCMarinerSettings_setSafetyContour(this, value, &__err);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __err);
+                CoreRT_ENCMarinerSettings_setSafetyContour(this, value, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 
                 GC.KeepAlive(this);
-                Interop.CheckError(__err, true);
+                Interop.CheckError(errorHandle, true);
             }
         }
         
@@ -858,29 +858,29 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __err = IntPtr.Zero;
+                IntPtr errorHandle = IntPtr.Zero;
                 
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_getShallowContour", Handle);
 
-                var __result = CoreRT_ENCMarinerSettings_getShallowContour(this, &__err);
+                var __result = CoreRT_ENCMarinerSettings_getShallowContour(this, &errorHandle);
                 
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __err);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 
                 GC.KeepAlive(this);
-                Interop.CheckError(__err, true);
+                Interop.CheckError(errorHandle, true);
                 return __result;
             }
             set
             {
-                IntPtr __err = IntPtr.Zero;
+                IntPtr errorHandle = IntPtr.Zero;
                 
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_setShallowContour", Handle);
 
-                CoreRT_ENCMarinerSettings_setShallowContour(this, value, &__err);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __err);
+                CoreRT_ENCMarinerSettings_setShallowContour(this, value, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 
                 GC.KeepAlive(this);
-                Interop.CheckError(__err, true);
+                Interop.CheckError(errorHandle, true);
             }
         }
         
@@ -888,29 +888,29 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __err = IntPtr.Zero;
+                IntPtr errorHandle = IntPtr.Zero;
                 
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_getShallowDepthPattern", Handle);
 
-                var __result = CoreRT_ENCMarinerSettings_getShallowDepthPattern(this, &__err) != 0;
+                var __result = CoreRT_ENCMarinerSettings_getShallowDepthPattern(this, &errorHandle) != 0;
                 
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __err);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 
                 GC.KeepAlive(this);
-                Interop.CheckError(__err, true);
+                Interop.CheckError(errorHandle, true);
                 return __result;
             }
             set
             {
-                IntPtr __err = IntPtr.Zero;
+                IntPtr errorHandle = IntPtr.Zero;
                 
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_setShallowDepthPattern", Handle);
 
-                CoreRT_ENCMarinerSettings_setShallowDepthPattern(this, (sbyte)(value ? 1 : 0), &__err);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __err);
+                CoreRT_ENCMarinerSettings_setShallowDepthPattern(this, (sbyte)(value ? 1 : 0), &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 
                 GC.KeepAlive(this);
-                Interop.CheckError(__err, true);
+                Interop.CheckError(errorHandle, true);
             }
         }
         
@@ -921,29 +921,29 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __err = IntPtr.Zero;
+                IntPtr errorHandle = IntPtr.Zero;
                 
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_getTwoDepthShades", Handle);
 
-                var __result = CoreRT_ENCMarinerSettings_getTwoDepthShades(this, &__err) != 0;
+                var __result = CoreRT_ENCMarinerSettings_getTwoDepthShades(this, &errorHandle) != 0;
                 
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __err);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 
                 GC.KeepAlive(this);
-                Interop.CheckError(__err, true);
+                Interop.CheckError(errorHandle, true);
                 return __result;
             }
             set
             {
-                IntPtr __err = IntPtr.Zero;
+                IntPtr errorHandle = IntPtr.Zero;
                 
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_setTwoDepthShades", Handle);
 
-                CoreRT_ENCMarinerSettings_setTwoDepthShades(this, (sbyte)(value ? 1 : 0), &__err);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __err);
+                CoreRT_ENCMarinerSettings_setTwoDepthShades(this, (sbyte)(value ? 1 : 0), &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 
                 GC.KeepAlive(this);
-                Interop.CheckError(__err, true);
+                Interop.CheckError(errorHandle, true);
             }
         }
         #endregion // Properties
@@ -956,15 +956,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public unsafe void ResetToDefaults()
         {
-            IntPtr __err = IntPtr.Zero;
+            IntPtr errorHandle = IntPtr.Zero;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCMarinerSettings_resetToDefaults", Handle);
             // Follows the same order as the property accessors. The trace closes before the
             // keep-alive and error check, so a failed reset is still fully traced.
-            CoreRT_ENCMarinerSettings_resetToDefaults(this, &__err);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __err);
+            CoreRT_ENCMarinerSettings_resetToDefaults(this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 
             GC.KeepAlive(this);
-            Interop.CheckError(__err, true);
+            Interop.CheckError(errorHandle, true);
         }
         #endregion // Methods
     }

@@ -125,22 +125,22 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint errInfo;
+                nint errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCTextGroupVisibilitySettings_getBerthNumber", Handle);
-                bool result = CoreRT_ENCTextGroupVisibilitySettings_getBerthNumber(this, &errInfo) != 0;
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfo);
+                bool result = CoreRT_ENCTextGroupVisibilitySettings_getBerthNumber(this, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(errInfo);
+                Interop.CheckError(errorHandle);
                 return result;
             }
             set
             {
-                nint errInfo;
+                nint errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCTextGroupVisibilitySettings_setBerthNumber", Handle);
-                CoreRT_ENCTextGroupVisibilitySettings_setBerthNumber(this, value ? (sbyte)1 : (sbyte)0, &errInfo);
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfo);
+                CoreRT_ENCTextGroupVisibilitySettings_setBerthNumber(this, value ? (sbyte)1 : (sbyte)0, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(errInfo);
+                Interop.CheckError(errorHandle);
             }
         }
 
@@ -150,22 +150,22 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint errInfo;
+                nint errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCTextGroupVisibilitySettings_getCurrentVelocity", Handle);
-                bool result = CoreRT_ENCTextGroupVisibilitySettings_getCurrentVelocity(this, &errInfo) != 0;
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfo);
+                bool result = CoreRT_ENCTextGroupVisibilitySettings_getCurrentVelocity(this, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(errInfo);
+                Interop.CheckError(errorHandle);
                 return result;
             }
             set
             {
-                nint errInfo;
+                nint errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCTextGroupVisibilitySettings_setCurrentVelocity", Handle);
-                CoreRT_ENCTextGroupVisibilitySettings_setCurrentVelocity(this, value ? (sbyte)1 : (sbyte)0, &errInfo);
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfo);
+                CoreRT_ENCTextGroupVisibilitySettings_setCurrentVelocity(this, value ? (sbyte)1 : (sbyte)0, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(errInfo);
+                Interop.CheckError(errorHandle);
             }
         }
 
@@ -175,22 +175,22 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint errInfo;
+                nint errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCTextGroupVisibilitySettings_getGeographicNames", Handle);
-                bool result = CoreRT_ENCTextGroupVisibilitySettings_getGeographicNames(this, &errInfo) != 0;
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfo);
+                bool result = CoreRT_ENCTextGroupVisibilitySettings_getGeographicNames(this, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(errInfo);
+                Interop.CheckError(errorHandle);
                 return result;
             }
             set
             {
-                nint errInfo;
+                nint errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCTextGroupVisibilitySettings_setGeographicNames", Handle);
-                CoreRT_ENCTextGroupVisibilitySettings_setGeographicNames(this, value ? (sbyte)1 : (sbyte)0, &errInfo);
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfo);
+                CoreRT_ENCTextGroupVisibilitySettings_setGeographicNames(this, value ? (sbyte)1 : (sbyte)0, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(errInfo);
+                Interop.CheckError(errorHandle);
             }
         }
 
@@ -200,22 +200,22 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint errInfo;
+                nint errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCTextGroupVisibilitySettings_getHeightOfIsletOrLandFeature", Handle);
-                bool result = CoreRT_ENCTextGroupVisibilitySettings_getHeightOfIsletOrLandFeature(this, &errInfo) != 0;
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfo);
+                bool result = CoreRT_ENCTextGroupVisibilitySettings_getHeightOfIsletOrLandFeature(this, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(errInfo);
+                Interop.CheckError(errorHandle);
                 return result;
             }
             set
             {
-                nint errInfo;
+                nint errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCTextGroupVisibilitySettings_setHeightOfIsletOrLandFeature", Handle);
-                CoreRT_ENCTextGroupVisibilitySettings_setHeightOfIsletOrLandFeature(this, value ? (sbyte)1 : (sbyte)0, &errInfo);
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfo);
+                CoreRT_ENCTextGroupVisibilitySettings_setHeightOfIsletOrLandFeature(this, value ? (sbyte)1 : (sbyte)0, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(errInfo);
+                Interop.CheckError(errorHandle);
             }
         }
 
@@ -225,22 +225,22 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint errInfo;
+                nint errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCTextGroupVisibilitySettings_getImportantText", Handle);
-                bool result = CoreRT_ENCTextGroupVisibilitySettings_getImportantText(this, &errInfo) != 0;
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfo);
+                bool result = CoreRT_ENCTextGroupVisibilitySettings_getImportantText(this, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(errInfo);
+                Interop.CheckError(errorHandle);
                 return result;
             }
             set
             {
-                nint errInfo;
+                nint errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCTextGroupVisibilitySettings_setImportantText", Handle);
-                CoreRT_ENCTextGroupVisibilitySettings_setImportantText(this, value ? (sbyte)1 : (sbyte)0, &errInfo);
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfo);
+                CoreRT_ENCTextGroupVisibilitySettings_setImportantText(this, value ? (sbyte)1 : (sbyte)0, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(errInfo);
+                Interop.CheckError(errorHandle);
             }
         }
 
@@ -250,22 +250,22 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint errInfo;
+                nint errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCTextGroupVisibilitySettings_getLightDescription", Handle);
-                bool result = CoreRT_ENCTextGroupVisibilitySettings_getLightDescription(this, &errInfo) != 0;
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfo);
+                bool result = CoreRT_ENCTextGroupVisibilitySettings_getLightDescription(this, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(errInfo);
+                Interop.CheckError(errorHandle);
                 return result;
             }
             set
             {
-                nint errInfo;
+                nint errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCTextGroupVisibilitySettings_setLightDescription", Handle);
-                CoreRT_ENCTextGroupVisibilitySettings_setLightDescription(this, value ? (sbyte)1 : (sbyte)0, &errInfo);
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfo);
+                CoreRT_ENCTextGroupVisibilitySettings_setLightDescription(this, value ? (sbyte)1 : (sbyte)0, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(errInfo);
+                Interop.CheckError(errorHandle);
             }
         }
 
@@ -275,22 +275,22 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint errInfo;
+                nint errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCTextGroupVisibilitySettings_getMagneticVariationAndSweptDepth", Handle);
-                bool result = CoreRT_ENCTextGroupVisibilitySettings_getMagneticVariationAndSweptDepth(this, &errInfo) != 0;
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfo);
+                bool result = CoreRT_ENCTextGroupVisibilitySettings_getMagneticVariationAndSweptDepth(this, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(errInfo);
+                Interop.CheckError(errorHandle);
                 return result;
             }
             set
             {
-                nint errInfo;
+                nint errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCTextGroupVisibilitySettings_setMagneticVariationAndSweptDepth", Handle);
-                CoreRT_ENCTextGroupVisibilitySettings_setMagneticVariationAndSweptDepth(this, value ? (sbyte)1 : (sbyte)0, &errInfo);
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfo);
+                CoreRT_ENCTextGroupVisibilitySettings_setMagneticVariationAndSweptDepth(this, value ? (sbyte)1 : (sbyte)0, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(errInfo);
+                Interop.CheckError(errorHandle);
             }
         }
 
@@ -300,22 +300,22 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint errInfo;
+                nint errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCTextGroupVisibilitySettings_getNamesForPositionReporting", Handle);
-                bool result = CoreRT_ENCTextGroupVisibilitySettings_getNamesForPositionReporting(this, &errInfo) != 0;
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfo);
+                bool result = CoreRT_ENCTextGroupVisibilitySettings_getNamesForPositionReporting(this, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(errInfo);
+                Interop.CheckError(errorHandle);
                 return result;
             }
             set
             {
-                nint errInfo;
+                nint errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCTextGroupVisibilitySettings_setNamesForPositionReporting", Handle);
-                CoreRT_ENCTextGroupVisibilitySettings_setNamesForPositionReporting(this, value ? (sbyte)1 : (sbyte)0, &errInfo);
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfo);
+                CoreRT_ENCTextGroupVisibilitySettings_setNamesForPositionReporting(this, value ? (sbyte)1 : (sbyte)0, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(errInfo);
+                Interop.CheckError(errorHandle);
             }
         }
 
@@ -325,22 +325,22 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint errInfo;
+                nint errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCTextGroupVisibilitySettings_getNatureOfSeabed", Handle);
-                bool result = CoreRT_ENCTextGroupVisibilitySettings_getNatureOfSeabed(this, &errInfo) != 0;
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfo);
+                bool result = CoreRT_ENCTextGroupVisibilitySettings_getNatureOfSeabed(this, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(errInfo);
+                Interop.CheckError(errorHandle);
                 return result;
             }
             set
             {
-                nint errInfo;
+                nint errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCTextGroupVisibilitySettings_setNatureOfSeabed", Handle);
-                CoreRT_ENCTextGroupVisibilitySettings_setNatureOfSeabed(this, value ? (sbyte)1 : (sbyte)0, &errInfo);
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfo);
+                CoreRT_ENCTextGroupVisibilitySettings_setNatureOfSeabed(this, value ? (sbyte)1 : (sbyte)0, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(errInfo);
+                Interop.CheckError(errorHandle);
             }
         }
 
@@ -350,22 +350,22 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint errInfo;
+                nint errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCTextGroupVisibilitySettings_getNoteOnChartData", Handle);
-                bool result = CoreRT_ENCTextGroupVisibilitySettings_getNoteOnChartData(this, &errInfo) != 0;
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfo);
+                bool result = CoreRT_ENCTextGroupVisibilitySettings_getNoteOnChartData(this, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(errInfo);
+                Interop.CheckError(errorHandle);
                 return result;
             }
             set
             {
-                nint errInfo;
+                nint errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCTextGroupVisibilitySettings_setNoteOnChartData", Handle);
-                CoreRT_ENCTextGroupVisibilitySettings_setNoteOnChartData(this, value ? (sbyte)1 : (sbyte)0, &errInfo);
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfo);
+                CoreRT_ENCTextGroupVisibilitySettings_setNoteOnChartData(this, value ? (sbyte)1 : (sbyte)0, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(errInfo);
+                Interop.CheckError(errorHandle);
             }
         }
 
@@ -373,12 +373,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         public unsafe void ResetToDefaults()
         {
-            nint errInfo;
+            nint errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ENCTextGroupVisibilitySettings_resetToDefaults", Handle);
-            CoreRT_ENCTextGroupVisibilitySettings_resetToDefaults(this, &errInfo);
-            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errInfo);
+            CoreRT_ENCTextGroupVisibilitySettings_resetToDefaults(this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             System.GC.KeepAlive(this);
-            Interop.CheckError(errInfo);
+            Interop.CheckError(errorHandle);
         }
     }
 }

@@ -39,10 +39,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         //
         // Destroy
         //
-        protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
+        protected override unsafe void PrivateDestroyHandle(IntPtr* errorHandle)
         {
             var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_EditResult_destroy", this.Handle);
-            CoreRT_EditResult_destroy((IntPtr)this, errorInfoHandle);
+            CoreRT_EditResult_destroy((IntPtr)this, errorHandle);
             RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(callId, this.Handle);
         }
 
@@ -66,16 +66,16 @@ namespace RuntimeCoreNet.GeneratedWrappers
             if (ptr == IntPtr.Zero) return null;
 
             CoreEditResult? ret;
-            IntPtr errorInfoHandle;
+            IntPtr errorHandle;
             // The type is read from the raw pointer before any wrapper exists, so the matching
             // derived class can be chosen. No keep-alive is needed because no managed object holds
             // the pointer yet.
             var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_EditResult_getObjectType", ptr);
-            var objType = CoreRT_EditResult_getObjectType(ptr, &errorInfoHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+            var objType = CoreRT_EditResult_getObjectType(ptr, &errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             // The error check comes before the switch, so a failed type query is reported before
             // any wrapper is built.
-            Interop.CheckError(errorInfoHandle);
+            Interop.CheckError(errorHandle);
             switch (objType)
             {
                 case CoreEditResultType.FeatureEditResult:
@@ -114,12 +114,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_EditResult_getCompletedWithErrors", this.Handle);
-                var _tmp = CoreRT_EditResult_getCompletedWithErrors((IntPtr)this, &errorInfoHandle) != 0;
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                var _tmp = CoreRT_EditResult_getCompletedWithErrors((IntPtr)this, &errorHandle) != 0;
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return _tmp;
             }
         }
@@ -131,12 +131,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_EditResult_getEditOperation", this.Handle);
-                var _tmp = CoreRT_EditResult_getEditOperation((IntPtr)this, &errorInfoHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                var _tmp = CoreRT_EditResult_getEditOperation((IntPtr)this, &errorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return _tmp;
             }
         }
@@ -148,16 +148,16 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_EditResult_getError", this.Handle);
-                var _handle = CoreRT_EditResult_getError((IntPtr)this, &errorInfoHandle);
+                var _handle = CoreRT_EditResult_getError((IntPtr)this, &errorHandle);
                 // Unlike the value getters, this passes the returned handle to the trace, so the
                 // log records which error handle came back.
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, _handle, errorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, _handle, errorHandle);
                 // The returned handle is wrapped before the error check runs.
                 var _tmp = CoreError.PrivateCreateFromHandle(_handle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return _tmp;
             }
         }
@@ -169,14 +169,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_EditResult_getGlobalId", this.Handle);
                 // The native string is converted to a managed string inside the same call window,
                 // before the keep-alive and the error check.
-                var _tmp = Interop.ConvertString(CoreRT_EditResult_getGlobalId((IntPtr)this, &errorInfoHandle));
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                var _tmp = Interop.ConvertString(CoreRT_EditResult_getGlobalId((IntPtr)this, &errorHandle));
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return _tmp;
             }
         }
@@ -188,12 +188,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_EditResult_getObjectId", this.Handle);
-                var _tmp = CoreRT_EditResult_getObjectId((IntPtr)this, &errorInfoHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                var _tmp = CoreRT_EditResult_getObjectId((IntPtr)this, &errorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return _tmp;
             }
         }
@@ -205,14 +205,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 // This is the same native type query that PrivateCreateFromHandle runs on the raw
                 // pointer, here issued through the live wrapper.
                 var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_EditResult_getObjectType", this.Handle);
-                var _tmp = CoreRT_EditResult_getObjectType((IntPtr)this, &errorInfoHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                var _tmp = CoreRT_EditResult_getObjectType((IntPtr)this, &errorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return _tmp;
             }
         }

@@ -40,12 +40,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         //
         // Destroy
         //
-        protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
+        protected override unsafe void PrivateDestroyHandle(IntPtr* errorHandle)
         {
             // The trace gets the handle before it is destroyed, so the destroy entry can be
             // matched to the entry that created the same handle.
             var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_EditorTrackingInfo_destroy", this.Handle);
-            CoreRT_EditorTrackingInfo_destroy((IntPtr)this, errorInfoHandle);
+            CoreRT_EditorTrackingInfo_destroy((IntPtr)this, errorHandle);
             // The handle here only labels the trace entry. The native object is already destroyed,
             // so the value must not be passed to native code again.
             RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(callId, this.Handle);
@@ -91,19 +91,19 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_EditorTrackingInfo_getAllowAnonymousToDelete", this.Handle);
                 // The cast hands only the raw handle to native code, and nothing in the call
                 // itself keeps this wrapper reachable.
-                var _tmp = CoreRT_EditorTrackingInfo_getAllowAnonymousToDelete((IntPtr)this, &errorInfoHandle) != 0;
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                var _tmp = CoreRT_EditorTrackingInfo_getAllowAnonymousToDelete((IntPtr)this, &errorHandle) != 0;
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 // Keeps the wrapper reachable until the native call has returned. Without it the
                 // collector could finalize the wrapper and destroy the handle while the call is
                 // still using it.
                 GC.KeepAlive(this);
                 // The error is checked only after the trace entry is closed, so a failed call is
                 // still logged. The fetched value is returned only if this check does not throw.
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return _tmp;
             }
         }
@@ -115,14 +115,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 // This getter and the ones below use the same call, trace, keep-alive and check
                 // order as AllowAnonymousToDelete.
                 var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_EditorTrackingInfo_getAllowAnonymousToUpdate", this.Handle);
-                var _tmp = CoreRT_EditorTrackingInfo_getAllowAnonymousToUpdate((IntPtr)this, &errorInfoHandle) != 0;
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                var _tmp = CoreRT_EditorTrackingInfo_getAllowAnonymousToUpdate((IntPtr)this, &errorHandle) != 0;
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return _tmp;
             }
         }
@@ -134,12 +134,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_EditorTrackingInfo_getAllowOthersToDelete", this.Handle);
-                var _tmp = CoreRT_EditorTrackingInfo_getAllowOthersToDelete((IntPtr)this, &errorInfoHandle) != 0;
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                var _tmp = CoreRT_EditorTrackingInfo_getAllowOthersToDelete((IntPtr)this, &errorHandle) != 0;
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return _tmp;
             }
         }
@@ -151,12 +151,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_EditorTrackingInfo_getAllowOthersToUpdate", this.Handle);
-                var _tmp = CoreRT_EditorTrackingInfo_getAllowOthersToUpdate((IntPtr)this, &errorInfoHandle) != 0;
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                var _tmp = CoreRT_EditorTrackingInfo_getAllowOthersToUpdate((IntPtr)this, &errorHandle) != 0;
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return _tmp;
             }
         }
@@ -168,12 +168,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_EditorTrackingInfo_getEditorTrackingEnabled", this.Handle);
-                var _tmp = CoreRT_EditorTrackingInfo_getEditorTrackingEnabled((IntPtr)this, &errorInfoHandle) != 0;
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                var _tmp = CoreRT_EditorTrackingInfo_getEditorTrackingEnabled((IntPtr)this, &errorHandle) != 0;
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return _tmp;
             }
         }
@@ -185,12 +185,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_EditorTrackingInfo_getOwnershipBasedAccessControlEnabled", this.Handle);
-                var _tmp = CoreRT_EditorTrackingInfo_getOwnershipBasedAccessControlEnabled((IntPtr)this, &errorInfoHandle) != 0;
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                var _tmp = CoreRT_EditorTrackingInfo_getOwnershipBasedAccessControlEnabled((IntPtr)this, &errorHandle) != 0;
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return _tmp;
             }
         }

@@ -172,18 +172,18 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // The native call writes its error slot through this pointer. The local needs no
             // initial value because the callee sets it, and it stays on the stack, so taking its
             // address needs no pinning.
-            nint exceptionHandle;
+            nint errorHandle;
             // The scope token ties this begin to the matching end, so both sides of the call
             // appear as one traced native call.
             long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromOfflineCapability");
             // The explicit conversion hands over only the native handle. After this the managed
             // wrapper is not used again, so without a later reference the runtime could collect it
             // during the call.
-            var __result0 = CoreRT_Element_fromOfflineCapability((IntPtr)value, &exceptionHandle);
+            var __result0 = CoreRT_Element_fromOfflineCapability((IntPtr)value, &errorHandle);
             // The trace closes before the result is wrapped or checked. A call that failed is
             // still logged with its raw result and error slot, and the log entry appears even if a
             // later step throws.
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, errorHandle);
             // The raw handle is wrapped before the error is checked. Whatever the native side
             // returned then has a managed owner before any exception can leave this method.
             var __result = PrivateCreateFromHandle(__result0);
@@ -193,7 +193,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             GC.KeepAlive(value);
             // The error check comes last, so tracing and wrapping run on both success and failure.
             // Only after them is a native failure raised in managed code.
-            Interop.CheckError(exceptionHandle);
+            Interop.CheckError(errorHandle);
             // The new element is returned only when the error check did not throw.
             return __result;
         }
@@ -203,15 +203,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromOfflineMapCapabilities(CoreOfflineMapCapabilities value)
         {
-            nint exceptionHandle;
+            nint errorHandle;
             long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromOfflineMapCapabilities");
-            var __result0 = CoreRT_Element_fromOfflineMapCapabilities((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
+            var __result0 = CoreRT_Element_fromOfflineMapCapabilities((IntPtr)value, &errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, errorHandle);
             var __result = PrivateCreateFromHandle(__result0);
             // This has the same reason as the other KeepAlive calls: the wrapper must outlive the
             // native call that reads its handle.
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle);
+            Interop.CheckError(errorHandle);
             return __result;
         }
         /// <summary>
@@ -220,13 +220,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromOfflineMapParametersKey(CoreOfflineMapParametersKey value)
         {
-            nint exceptionHandle;
+            nint errorHandle;
             long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromOfflineMapParametersKey");
-            var __result0 = CoreRT_Element_fromOfflineMapParametersKey((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
+            var __result0 = CoreRT_Element_fromOfflineMapParametersKey((IntPtr)value, &errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, errorHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle);
+            Interop.CheckError(errorHandle);
             return __result;
         }
         /// <summary>
@@ -235,13 +235,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromOfflineMapSyncLayerResult(CoreOfflineMapSyncLayerResult value)
         {
-            nint exceptionHandle;
+            nint errorHandle;
             long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromOfflineMapSyncLayerResult");
-            var __result0 = CoreRT_Element_fromOfflineMapSyncLayerResult((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
+            var __result0 = CoreRT_Element_fromOfflineMapSyncLayerResult((IntPtr)value, &errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, errorHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle);
+            Interop.CheckError(errorHandle);
             return __result;
         }
         /// <summary>
@@ -249,13 +249,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromOfflineMapSyncParameters(CoreOfflineMapSyncParameters value)
         {
-            nint exceptionHandle;
+            nint errorHandle;
             long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromOfflineMapSyncParameters");
-            var __result0 = CoreRT_Element_fromOfflineMapSyncParameters((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
+            var __result0 = CoreRT_Element_fromOfflineMapSyncParameters((IntPtr)value, &errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, errorHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle);
+            Interop.CheckError(errorHandle);
             return __result;
         }
         /// <summary>
@@ -263,13 +263,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromOfflineMapUpdatesInfo(CoreOfflineMapUpdatesInfo value)
         {
-            nint exceptionHandle;
+            nint errorHandle;
             long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromOfflineMapUpdatesInfo");
-            var __result0 = CoreRT_Element_fromOfflineMapUpdatesInfo((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
+            var __result0 = CoreRT_Element_fromOfflineMapUpdatesInfo((IntPtr)value, &errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, errorHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle);
+            Interop.CheckError(errorHandle);
             return __result;
         }
         /// <summary>
@@ -278,13 +278,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromOrderBy(CoreOrderBy value)
         {
-            nint exceptionHandle;
+            nint errorHandle;
             long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromOrderBy");
-            var __result0 = CoreRT_Element_fromOrderBy((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
+            var __result0 = CoreRT_Element_fromOrderBy((IntPtr)value, &errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, errorHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle);
+            Interop.CheckError(errorHandle);
             return __result;
         }
         /// <summary>
@@ -292,35 +292,35 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromPointBarrier(CorePointBarrier value)
         {
-            nint exceptionHandle;
+            nint errorHandle;
             long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromPointBarrier");
-            var __result0 = CoreRT_Element_fromPointBarrier((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
+            var __result0 = CoreRT_Element_fromPointBarrier((IntPtr)value, &errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, errorHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle);
+            Interop.CheckError(errorHandle);
             return __result;
         }
         public static unsafe CoreElement FromPolygonBarrier(CorePolygonBarrier value)
         {
-            nint exceptionHandle;
+            nint errorHandle;
             long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromPolygonBarrier");
-            var __result0 = CoreRT_Element_fromPolygonBarrier((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
+            var __result0 = CoreRT_Element_fromPolygonBarrier((IntPtr)value, &errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, errorHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle);
+            Interop.CheckError(errorHandle);
             return __result;
         }
         public static unsafe CoreElement FromPolylineBarrier(CorePolylineBarrier value)
         {
-            nint exceptionHandle;
+            nint errorHandle;
             long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromPolylineBarrier");
-            var __result0 = CoreRT_Element_fromPolylineBarrier((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
+            var __result0 = CoreRT_Element_fromPolylineBarrier((IntPtr)value, &errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, errorHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle);
+            Interop.CheckError(errorHandle);
             return __result;
         }
         /// <summary>
@@ -329,46 +329,46 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromPopup(CorePopup value)
         {
-            nint exceptionHandle;
+            nint errorHandle;
             long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromPopup");
-            var __result0 = CoreRT_Element_fromPopup((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
+            var __result0 = CoreRT_Element_fromPopup((IntPtr)value, &errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, errorHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle);
+            Interop.CheckError(errorHandle);
             return __result;
         }
         public static unsafe CoreElement FromPopupAttachment(CorePopupAttachment value)
         {
-            nint exceptionHandle;
+            nint errorHandle;
             long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromPopupAttachment");
-            var __result0 = CoreRT_Element_fromPopupAttachment((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
+            var __result0 = CoreRT_Element_fromPopupAttachment((IntPtr)value, &errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, errorHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle);
+            Interop.CheckError(errorHandle);
             return __result;
         }
         public static unsafe CoreElement FromPopupElement(CorePopupElement value)
         {
-            nint exceptionHandle;
+            nint errorHandle;
             long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromPopupElement");
-            var __result0 = CoreRT_Element_fromPopupElement((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
+            var __result0 = CoreRT_Element_fromPopupElement((IntPtr)value, &errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, errorHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle);
+            Interop.CheckError(errorHandle);
             return __result;
         }
         public static unsafe CoreElement FromPopupExpression(CorePopupExpression value)
         {
-            nint exceptionHandle;
+            nint errorHandle;
             long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromPopupExpression");
-            var __result0 = CoreRT_Element_fromPopupExpression((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
+            var __result0 = CoreRT_Element_fromPopupExpression((IntPtr)value, &errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, errorHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle);
+            Interop.CheckError(errorHandle);
             return __result;
         }
         /// <summary>
@@ -376,35 +376,35 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromPopupExpressionEvaluation(CorePopupExpressionEvaluation value)
         {
-            nint exceptionHandle;
+            nint errorHandle;
             long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromPopupExpressionEvaluation");
-            var __result0 = CoreRT_Element_fromPopupExpressionEvaluation((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
+            var __result0 = CoreRT_Element_fromPopupExpressionEvaluation((IntPtr)value, &errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, errorHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle);
+            Interop.CheckError(errorHandle);
             return __result;
         }
         public static unsafe CoreElement FromPopupField(CorePopupField value)
         {
-            nint exceptionHandle;
+            nint errorHandle;
             long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromPopupField");
-            var __result0 = CoreRT_Element_fromPopupField((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
+            var __result0 = CoreRT_Element_fromPopupField((IntPtr)value, &errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, errorHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle);
+            Interop.CheckError(errorHandle);
             return __result;
         }
         public static unsafe CoreElement FromPopupMedia(CorePopupMedia value)
         {
-            nint exceptionHandle;
+            nint errorHandle;
             long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromPopupMedia");
-            var __result0 = CoreRT_Element_fromPopupMedia((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
+            var __result0 = CoreRT_Element_fromPopupMedia((IntPtr)value, &errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, errorHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle);
+            Interop.CheckError(errorHandle);
             return __result;
         }
         /// <summary>
@@ -413,13 +413,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromPopupRelatedFeaturesSortOrder(CorePopupRelatedFeaturesSortOrder value)
         {
-            nint exceptionHandle;
+            nint errorHandle;
             long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromPopupRelatedFeaturesSortOrder");
-            var __result0 = CoreRT_Element_fromPopupRelatedFeaturesSortOrder((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
+            var __result0 = CoreRT_Element_fromPopupRelatedFeaturesSortOrder((IntPtr)value, &errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, errorHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle);
+            Interop.CheckError(errorHandle);
             return __result;
         }
         /// <summary>
@@ -427,46 +427,46 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromPortal(CorePortal value)
         {
-            nint exceptionHandle;
+            nint errorHandle;
             long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromPortal");
-            var __result0 = CoreRT_Element_fromPortal((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
+            var __result0 = CoreRT_Element_fromPortal((IntPtr)value, &errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, errorHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle);
+            Interop.CheckError(errorHandle);
             return __result;
         }
         public static unsafe CoreElement FromPortalItem(CorePortalItem value)
         {
-            nint exceptionHandle;
+            nint errorHandle;
             long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromPortalItem");
-            var __result0 = CoreRT_Element_fromPortalItem((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
+            var __result0 = CoreRT_Element_fromPortalItem((IntPtr)value, &errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, errorHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle);
+            Interop.CheckError(errorHandle);
             return __result;
         }
         public static unsafe CoreElement FromPreplannedMapArea(CorePreplannedMapArea value)
         {
-            nint exceptionHandle;
+            nint errorHandle;
             long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromPreplannedMapArea");
-            var __result0 = CoreRT_Element_fromPreplannedMapArea((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
+            var __result0 = CoreRT_Element_fromPreplannedMapArea((IntPtr)value, &errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, errorHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle);
+            Interop.CheckError(errorHandle);
             return __result;
         }
         public static unsafe CoreElement FromQueryParameters(CoreQueryParameters value)
         {
-            nint exceptionHandle;
+            nint errorHandle;
             long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromQueryParameters");
-            var __result0 = CoreRT_Element_fromQueryParameters((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
+            var __result0 = CoreRT_Element_fromQueryParameters((IntPtr)value, &errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, errorHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle);
+            Interop.CheckError(errorHandle);
             return __result;
         }
         /// <summary>
@@ -474,13 +474,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromRasterCell(CoreRasterCell value)
         {
-            nint exceptionHandle;
+            nint errorHandle;
             long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromRasterCell");
-            var __result0 = CoreRT_Element_fromRasterCell((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
+            var __result0 = CoreRT_Element_fromRasterCell((IntPtr)value, &errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, errorHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle);
+            Interop.CheckError(errorHandle);
             return __result;
         }
         /// <summary>
@@ -488,13 +488,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromRelatedFeatureQueryResult(CoreRelatedFeatureQueryResult value)
         {
-            nint exceptionHandle;
+            nint errorHandle;
             long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromRelatedFeatureQueryResult");
-            var __result0 = CoreRT_Element_fromRelatedFeatureQueryResult((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
+            var __result0 = CoreRT_Element_fromRelatedFeatureQueryResult((IntPtr)value, &errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, errorHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle);
+            Interop.CheckError(errorHandle);
             return __result;
         }
         /// <summary>
@@ -504,16 +504,16 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromRelationshipConstraintViolation(CoreRelationshipConstraintViolationType value)
         {
-            nint exceptionHandle;
+            nint errorHandle;
             long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromRelationshipConstraintViolation");
             // The enum value goes straight to the native entry point with no conversion to a
             // handle.
-            var __result0 = CoreRT_Element_fromRelationshipConstraintViolation(value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
+            var __result0 = CoreRT_Element_fromRelationshipConstraintViolation(value, &errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, errorHandle);
             // Wrapping still comes before the error check, so a returned handle gets an owner even
             // on failure.
             var __result = PrivateCreateFromHandle(__result0);
-            Interop.CheckError(exceptionHandle);
+            Interop.CheckError(errorHandle);
             return __result;
         }
         /// <summary>
@@ -521,13 +521,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromRelationshipInfo(CoreRelationshipInfo value)
         {
-            nint exceptionHandle;
+            nint errorHandle;
             long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromRelationshipInfo");
-            var __result0 = CoreRT_Element_fromRelationshipInfo((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
+            var __result0 = CoreRT_Element_fromRelationshipInfo((IntPtr)value, &errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, errorHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle);
+            Interop.CheckError(errorHandle);
             return __result;
         }
         /// <summary>
@@ -535,13 +535,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromRenderingRuleInfo(CoreRenderingRuleInfo value)
         {
-            nint exceptionHandle;
+            nint errorHandle;
             long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromRenderingRuleInfo");
-            var __result0 = CoreRT_Element_fromRenderingRuleInfo((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
+            var __result0 = CoreRT_Element_fromRenderingRuleInfo((IntPtr)value, &errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, errorHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle);
+            Interop.CheckError(errorHandle);
             return __result;
         }
         /// <summary>
@@ -549,13 +549,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromRequestAttachment(CoreRequestAttachment value)
         {
-            nint exceptionHandle;
+            nint errorHandle;
             long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromRequestAttachment");
-            var __result0 = CoreRT_Element_fromRequestAttachment((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
+            var __result0 = CoreRT_Element_fromRequestAttachment((IntPtr)value, &errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, errorHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle);
+            Interop.CheckError(errorHandle);
             return __result;
         }
         /// <summary>
@@ -563,13 +563,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromRestrictionAttribute(CoreRestrictionAttribute value)
         {
-            nint exceptionHandle;
+            nint errorHandle;
             long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromRestrictionAttribute");
-            var __result0 = CoreRT_Element_fromRestrictionAttribute((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
+            var __result0 = CoreRT_Element_fromRestrictionAttribute((IntPtr)value, &errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, errorHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle);
+            Interop.CheckError(errorHandle);
             return __result;
         }
         /// <summary>
@@ -578,35 +578,35 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromRoute(CoreRoute value)
         {
-            nint exceptionHandle;
+            nint errorHandle;
             long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromRoute");
-            var __result0 = CoreRT_Element_fromRoute((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
+            var __result0 = CoreRT_Element_fromRoute((IntPtr)value, &errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, errorHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle);
+            Interop.CheckError(errorHandle);
             return __result;
         }
         public static unsafe CoreElement FromRouteParameters(CoreRouteParameters value)
         {
-            nint exceptionHandle;
+            nint errorHandle;
             long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromRouteParameters");
-            var __result0 = CoreRT_Element_fromRouteParameters((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
+            var __result0 = CoreRT_Element_fromRouteParameters((IntPtr)value, &errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, errorHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle);
+            Interop.CheckError(errorHandle);
             return __result;
         }
         public static unsafe CoreElement FromRouteResult(CoreRouteResult value)
         {
-            nint exceptionHandle;
+            nint errorHandle;
             long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromRouteResult");
-            var __result0 = CoreRT_Element_fromRouteResult((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
+            var __result0 = CoreRT_Element_fromRouteResult((IntPtr)value, &errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, errorHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle);
+            Interop.CheckError(errorHandle);
             return __result;
         }
         /// <summary>
@@ -614,13 +614,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromScaleRangeDisplayFilter(CoreScaleRangeDisplayFilter value)
         {
-            nint exceptionHandle;
+            nint errorHandle;
             long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromScaleRangeDisplayFilter");
-            var __result0 = CoreRT_Element_fromScaleRangeDisplayFilter((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
+            var __result0 = CoreRT_Element_fromScaleRangeDisplayFilter((IntPtr)value, &errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, errorHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle);
+            Interop.CheckError(errorHandle);
             return __result;
         }
         /// <summary>
@@ -628,13 +628,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromScene(CoreScene value)
         {
-            nint exceptionHandle;
+            nint errorHandle;
             long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromScene");
-            var __result0 = CoreRT_Element_fromScene((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
+            var __result0 = CoreRT_Element_fromScene((IntPtr)value, &errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, errorHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle);
+            Interop.CheckError(errorHandle);
             return __result;
         }
         /// <summary>
@@ -643,57 +643,57 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromServiceAreaFacility(CoreServiceAreaFacility value)
         {
-            nint exceptionHandle;
+            nint errorHandle;
             long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromServiceAreaFacility");
-            var __result0 = CoreRT_Element_fromServiceAreaFacility((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
+            var __result0 = CoreRT_Element_fromServiceAreaFacility((IntPtr)value, &errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, errorHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle);
+            Interop.CheckError(errorHandle);
             return __result;
         }
         public static unsafe CoreElement FromServiceAreaParameters(CoreServiceAreaParameters value)
         {
-            nint exceptionHandle;
+            nint errorHandle;
             long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromServiceAreaParameters");
-            var __result0 = CoreRT_Element_fromServiceAreaParameters((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
+            var __result0 = CoreRT_Element_fromServiceAreaParameters((IntPtr)value, &errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, errorHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle);
+            Interop.CheckError(errorHandle);
             return __result;
         }
         public static unsafe CoreElement FromServiceAreaPolygon(CoreServiceAreaPolygon value)
         {
-            nint exceptionHandle;
+            nint errorHandle;
             long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromServiceAreaPolygon");
-            var __result0 = CoreRT_Element_fromServiceAreaPolygon((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
+            var __result0 = CoreRT_Element_fromServiceAreaPolygon((IntPtr)value, &errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, errorHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle);
+            Interop.CheckError(errorHandle);
             return __result;
         }
         public static unsafe CoreElement FromServiceAreaPolyline(CoreServiceAreaPolyline value)
         {
-            nint exceptionHandle;
+            nint errorHandle;
             long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromServiceAreaPolyline");
-            var __result0 = CoreRT_Element_fromServiceAreaPolyline((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
+            var __result0 = CoreRT_Element_fromServiceAreaPolyline((IntPtr)value, &errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, errorHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle);
+            Interop.CheckError(errorHandle);
             return __result;
         }
         public static unsafe CoreElement FromServiceAreaResult(CoreServiceAreaResult value)
         {
-            nint exceptionHandle;
+            nint errorHandle;
             long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromServiceAreaResult");
-            var __result0 = CoreRT_Element_fromServiceAreaResult((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
+            var __result0 = CoreRT_Element_fromServiceAreaResult((IntPtr)value, &errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, errorHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle);
+            Interop.CheckError(errorHandle);
             return __result;
         }
         /// <summary>
@@ -701,13 +701,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromServiceFeatureTable(CoreServiceFeatureTable value)
         {
-            nint exceptionHandle;
+            nint errorHandle;
             long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromServiceFeatureTable");
-            var __result0 = CoreRT_Element_fromServiceFeatureTable((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
+            var __result0 = CoreRT_Element_fromServiceFeatureTable((IntPtr)value, &errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, errorHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle);
+            Interop.CheckError(errorHandle);
             return __result;
         }
         /// <summary>
@@ -715,13 +715,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromServiceGeodatabase(CoreServiceGeodatabase value)
         {
-            nint exceptionHandle;
+            nint errorHandle;
             long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromServiceGeodatabase");
-            var __result0 = CoreRT_Element_fromServiceGeodatabase((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
+            var __result0 = CoreRT_Element_fromServiceGeodatabase((IntPtr)value, &errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, errorHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle);
+            Interop.CheckError(errorHandle);
             return __result;
         }
         /// <summary>
@@ -729,24 +729,24 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromSnapRules(CoreSnapRules value)
         {
-            nint exceptionHandle;
+            nint errorHandle;
             long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromSnapRules");
-            var __result0 = CoreRT_Element_fromSnapRules((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
+            var __result0 = CoreRT_Element_fromSnapRules((IntPtr)value, &errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, errorHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle);
+            Interop.CheckError(errorHandle);
             return __result;
         }
         public static unsafe CoreElement FromSnapSourceSettings(CoreSnapSourceSettings value)
         {
-            nint exceptionHandle;
+            nint errorHandle;
             long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromSnapSourceSettings");
-            var __result0 = CoreRT_Element_fromSnapSourceSettings((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
+            var __result0 = CoreRT_Element_fromSnapSourceSettings((IntPtr)value, &errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, errorHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle);
+            Interop.CheckError(errorHandle);
             return __result;
         }
         /// <summary>
@@ -755,13 +755,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromSpatialReference(CoreSpatialReference value)
         {
-            nint exceptionHandle;
+            nint errorHandle;
             long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromSpatialReference");
-            var __result0 = CoreRT_Element_fromSpatialReference((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
+            var __result0 = CoreRT_Element_fromSpatialReference((IntPtr)value, &errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, errorHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle);
+            Interop.CheckError(errorHandle);
             return __result;
         }
         /// <summary>
@@ -769,46 +769,46 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromStatisticDefinition(CoreStatisticDefinition value)
         {
-            nint exceptionHandle;
+            nint errorHandle;
             long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromStatisticDefinition");
-            var __result0 = CoreRT_Element_fromStatisticDefinition((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
+            var __result0 = CoreRT_Element_fromStatisticDefinition((IntPtr)value, &errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, errorHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle);
+            Interop.CheckError(errorHandle);
             return __result;
         }
         public static unsafe CoreElement FromStatisticRecord(CoreStatisticRecord value)
         {
-            nint exceptionHandle;
+            nint errorHandle;
             long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromStatisticRecord");
-            var __result0 = CoreRT_Element_fromStatisticRecord((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
+            var __result0 = CoreRT_Element_fromStatisticRecord((IntPtr)value, &errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, errorHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle);
+            Interop.CheckError(errorHandle);
             return __result;
         }
         public static unsafe CoreElement FromStatisticsQueryParameters(CoreStatisticsQueryParameters value)
         {
-            nint exceptionHandle;
+            nint errorHandle;
             long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromStatisticsQueryParameters");
-            var __result0 = CoreRT_Element_fromStatisticsQueryParameters((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
+            var __result0 = CoreRT_Element_fromStatisticsQueryParameters((IntPtr)value, &errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, errorHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle);
+            Interop.CheckError(errorHandle);
             return __result;
         }
         public static unsafe CoreElement FromStatisticsQueryResult(CoreStatisticsQueryResult value)
         {
-            nint exceptionHandle;
+            nint errorHandle;
             long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromStatisticsQueryResult");
-            var __result0 = CoreRT_Element_fromStatisticsQueryResult((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
+            var __result0 = CoreRT_Element_fromStatisticsQueryResult((IntPtr)value, &errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, errorHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle);
+            Interop.CheckError(errorHandle);
             return __result;
         }
         /// <summary>
@@ -816,13 +816,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromStop(CoreStop value)
         {
-            nint exceptionHandle;
+            nint errorHandle;
             long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromStop");
-            var __result0 = CoreRT_Element_fromStop((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
+            var __result0 = CoreRT_Element_fromStop((IntPtr)value, &errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, errorHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle);
+            Interop.CheckError(errorHandle);
             return __result;
         }
         /// <summary>
@@ -832,18 +832,18 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromString(string value)
         {
-            nint exceptionHandle;
+            nint errorHandle;
             long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromString");
             // Interop.PassStringToCore prepares the managed string for the native call. Any
             // handling of a null or empty value happens there, not in this method.
-            var __result0 = CoreRT_Element_fromString(Interop.PassStringToCore(value), &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
+            var __result0 = CoreRT_Element_fromString(Interop.PassStringToCore(value), &errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, errorHandle);
             // As in the other factories, the result is wrapped before the error check, so it is
             // owned even when the call reports an error.
             var __result = PrivateCreateFromHandle(__result0);
             // A failure converting or storing the string surfaces here, after tracing has already
             // recorded the call.
-            Interop.CheckError(exceptionHandle);
+            Interop.CheckError(errorHandle);
             return __result;
         }
         /// <summary>
@@ -851,13 +851,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromSubtypeSublayer(CoreSubtypeSublayer value)
         {
-            nint exceptionHandle;
+            nint errorHandle;
             long callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromSubtypeSublayer");
-            var __result0 = CoreRT_Element_fromSubtypeSublayer((IntPtr)value, &exceptionHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, exceptionHandle);
+            var __result0 = CoreRT_Element_fromSubtypeSublayer((IntPtr)value, &errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __result0, errorHandle);
             var __result = PrivateCreateFromHandle(__result0);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle);
+            Interop.CheckError(errorHandle);
             return __result;
         }
         #endregion

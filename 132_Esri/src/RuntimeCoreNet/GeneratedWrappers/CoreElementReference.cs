@@ -32,10 +32,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         //
         // Destroy
         //
-        protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
+        protected override unsafe void PrivateDestroyHandle(IntPtr* errorHandle)
         {
             var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ElementReference_destroy", this.Handle);
-            CoreRT_ElementReference_destroy((IntPtr)this, errorInfoHandle);
+            CoreRT_ElementReference_destroy((IntPtr)this, errorHandle);
             RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(callId, this.Handle);
         }
 
@@ -75,15 +75,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         //
         public unsafe CoreElement GetValue()
         {
-            IntPtr errorInfoHandle;
+            IntPtr errorHandle;
             var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ElementReference_getValue", this.Handle);
-            var _handle = CoreRT_ElementReference_getValue((IntPtr)this, &errorInfoHandle);
+            var _handle = CoreRT_ElementReference_getValue((IntPtr)this, &errorHandle);
             // The returned element handle is passed to the trace so the log can follow it.
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, _handle, errorInfoHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, _handle, errorHandle);
             // The element wrapper is built before the error check runs.
             var _tmp = CoreElement.PrivateCreateFromHandle(_handle);
             GC.KeepAlive(this);
-            Interop.CheckError(errorInfoHandle);
+            Interop.CheckError(errorHandle);
             return _tmp;
         }
 
@@ -92,17 +92,17 @@ namespace RuntimeCoreNet.GeneratedWrappers
         //
         public unsafe void SetValue(CoreElement value)
         {
-            IntPtr errorInfoHandle;
+            IntPtr errorHandle;
             var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ElementReference_setValue", this.Handle);
             // Both the reference and the element cross as raw handles, so the call itself keeps
             // neither wrapper reachable.
-            CoreRT_ElementReference_setValue((IntPtr)this, (IntPtr)value, &errorInfoHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+            CoreRT_ElementReference_setValue((IntPtr)this, (IntPtr)value, &errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             // Keeps the element wrapper alive until the setter returns. Otherwise its handle could
             // be destroyed while native code is still reading it.
             GC.KeepAlive(value);
-            Interop.CheckError(errorInfoHandle);
+            Interop.CheckError(errorHandle);
         }
 
     } // CoreElementReference

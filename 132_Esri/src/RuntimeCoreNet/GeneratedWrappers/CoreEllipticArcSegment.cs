@@ -68,13 +68,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr _errInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_EllipticArcSegment_getCenterPoint", Handle);
-                var _returnValue = CoreRT_EllipticArcSegment_getCenterPoint(Handle, &_errInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, _returnValue, _errInfoHandle);
+                var _returnValue = CoreRT_EllipticArcSegment_getCenterPoint(Handle, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, _returnValue, errorHandle);
                 var _managedReturnValue = CorePoint.PrivateCreateFromHandle(_returnValue);
                 GC.KeepAlive(this);
-                Interop.CheckError(_errInfoHandle, throwOnFailure: true);
+                Interop.CheckError(errorHandle, throwOnFailure: true);
                 return _managedReturnValue;
             }
         }
@@ -83,12 +83,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr _errInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_EllipticArcSegment_getCentralAngle", Handle);
-                var _returnValue = CoreRT_EllipticArcSegment_getCentralAngle(Handle, &_errInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _errInfoHandle);
+                var _returnValue = CoreRT_EllipticArcSegment_getCentralAngle(Handle, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(_errInfoHandle, throwOnFailure: true);
+                Interop.CheckError(errorHandle, throwOnFailure: true);
                 return _returnValue;
             }
         }
@@ -97,12 +97,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr _errInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_EllipticArcSegment_getEndAngle", Handle);
-                var _returnValue = CoreRT_EllipticArcSegment_getEndAngle(Handle, &_errInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _errInfoHandle);
+                var _returnValue = CoreRT_EllipticArcSegment_getEndAngle(Handle, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(_errInfoHandle, throwOnFailure: true);
+                Interop.CheckError(errorHandle, throwOnFailure: true);
                 return _returnValue;
             }
         }
@@ -111,12 +111,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr _errInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_EllipticArcSegment_getIsCircular", Handle);
-                var _returnValue = (CoreRT_EllipticArcSegment_getIsCircular(Handle, &_errInfoHandle) != 0);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _errInfoHandle);
+                var _returnValue = (CoreRT_EllipticArcSegment_getIsCircular(Handle, &errorHandle) != 0);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(_errInfoHandle, throwOnFailure: true);
+                Interop.CheckError(errorHandle, throwOnFailure: true);
                 return _returnValue;
             }
         }
@@ -125,12 +125,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr _errInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_EllipticArcSegment_getIsCounterClockwise", Handle);
-                var _returnValue = (CoreRT_EllipticArcSegment_getIsCounterClockwise(Handle, &_errInfoHandle) != 0);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _errInfoHandle);
+                var _returnValue = (CoreRT_EllipticArcSegment_getIsCounterClockwise(Handle, &errorHandle) != 0);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(_errInfoHandle, throwOnFailure: true);
+                Interop.CheckError(errorHandle, throwOnFailure: true);
                 return _returnValue;
             }
         }
@@ -139,12 +139,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr _errInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_EllipticArcSegment_getMinorMajorRatio", Handle);
-                var _returnValue = CoreRT_EllipticArcSegment_getMinorMajorRatio(Handle, &_errInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _errInfoHandle);
+                var _returnValue = CoreRT_EllipticArcSegment_getMinorMajorRatio(Handle, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(_errInfoHandle, throwOnFailure: true);
+                Interop.CheckError(errorHandle, throwOnFailure: true);
                 return _returnValue;
             }
         }
@@ -153,12 +153,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr _errInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_EllipticArcSegment_getRotationAngle", Handle);
-                var _returnValue = CoreRT_EllipticArcSegment_getRotationAngle(Handle, &_errInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _errInfoHandle);
+                var _returnValue = CoreRT_EllipticArcSegment_getRotationAngle(Handle, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(_errInfoHandle, throwOnFailure: true);
+                Interop.CheckError(errorHandle, throwOnFailure: true);
                 return _returnValue;
             }
         }
@@ -167,12 +167,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr _errInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_EllipticArcSegment_getSemiMajorAxis", Handle);
-                var _returnValue = CoreRT_EllipticArcSegment_getSemiMajorAxis(Handle, &_errInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _errInfoHandle);
+                var _returnValue = CoreRT_EllipticArcSegment_getSemiMajorAxis(Handle, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(_errInfoHandle, throwOnFailure: true);
+                Interop.CheckError(errorHandle, throwOnFailure: true);
                 return _returnValue;
             }
         }
@@ -181,12 +181,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr _errInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_EllipticArcSegment_getSemiMinorAxis", Handle);
-                var _returnValue = CoreRT_EllipticArcSegment_getSemiMinorAxis(Handle, &_errInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _errInfoHandle);
+                var _returnValue = CoreRT_EllipticArcSegment_getSemiMinorAxis(Handle, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(_errInfoHandle, throwOnFailure: true);
+                Interop.CheckError(errorHandle, throwOnFailure: true);
                 return _returnValue;
             }
         }
@@ -195,41 +195,41 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr _errInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_EllipticArcSegment_getStartAngle", Handle);
-                var _returnValue = CoreRT_EllipticArcSegment_getStartAngle(Handle, &_errInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _errInfoHandle);
+                var _returnValue = CoreRT_EllipticArcSegment_getStartAngle(Handle, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(_errInfoHandle, throwOnFailure: true);
+                Interop.CheckError(errorHandle, throwOnFailure: true);
                 return _returnValue;
             }
         }
 
         public static unsafe CoreEllipticArcSegment? CreateCircularEllipticArc(CorePoint centerPoint, double radius, double startAngle, double centralAngle, CoreSpatialReference? spatialReference)
         {
-            IntPtr exception;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_EllipticArcSegment_createCircularEllipticArcWithCenterRadiusAndAngles), IntPtr.Zero);
-            var result = CoreRT_EllipticArcSegment_createCircularEllipticArcWithCenterRadiusAndAngles((IntPtr)centerPoint, radius, startAngle, centralAngle, spatialReference is null ? IntPtr.Zero : (IntPtr)spatialReference, &exception);
-            InteropTrace.Log.EndNativeCall(callId, result, exception);
+            var result = CoreRT_EllipticArcSegment_createCircularEllipticArcWithCenterRadiusAndAngles((IntPtr)centerPoint, radius, startAngle, centralAngle, spatialReference is null ? IntPtr.Zero : (IntPtr)spatialReference, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             var csresult = PrivateCreateFromHandle(result);
             GC.KeepAlive(centerPoint);
             GC.KeepAlive(spatialReference);
-            Interop.CheckError(exception);
+            Interop.CheckError(errorHandle);
             return csresult;
         }
 
         public static unsafe CoreEllipticArcSegment? CreateCircularEllipticArc(CorePoint startPoint, CorePoint endPoint, CorePoint interiorPoint, CoreSpatialReference? spatialReference)
         {
-            IntPtr exception;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_EllipticArcSegment_createCircularEllipticArcWithStartEndAndInteriorPoints), IntPtr.Zero);
-            var result = CoreRT_EllipticArcSegment_createCircularEllipticArcWithStartEndAndInteriorPoints((IntPtr)startPoint, (IntPtr)endPoint, (IntPtr)interiorPoint, spatialReference is null ? IntPtr.Zero : (IntPtr)spatialReference, &exception);
-            InteropTrace.Log.EndNativeCall(callId, result, exception);
+            var result = CoreRT_EllipticArcSegment_createCircularEllipticArcWithStartEndAndInteriorPoints((IntPtr)startPoint, (IntPtr)endPoint, (IntPtr)interiorPoint, spatialReference is null ? IntPtr.Zero : (IntPtr)spatialReference, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             var csresult = PrivateCreateFromHandle(result);
             GC.KeepAlive(startPoint);
             GC.KeepAlive(endPoint);
             GC.KeepAlive(interiorPoint);
             GC.KeepAlive(spatialReference);
-            Interop.CheckError(exception);
+            Interop.CheckError(errorHandle);
             return csresult;
         }
     }

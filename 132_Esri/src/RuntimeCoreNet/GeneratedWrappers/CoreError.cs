@@ -49,12 +49,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// after this returns. The destroy is logged against the same handle value that was passed
         /// in.
         /// </summary>
-        protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
+        protected override unsafe void PrivateDestroyHandle(IntPtr* errorHandle)
         {
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Error_destroy", this.Handle);
             // Passing this where an IntPtr is expected relies on the wrapper converting implicitly
             // to its handle.
-            CoreRT_Error_destroy(this, errorInfoHandle);
+            CoreRT_Error_destroy(this, errorHandle);
             InteropTrace.Log.HandleDestroyed(callId, this.Handle);
         }
 
@@ -97,10 +97,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 // Filled by the native call, and read only after that call returns.
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Error_getAdditionalInformation", this.Handle);
-                var tempReturnValue = CoreRT_Error_getAdditionalInformation(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, tempReturnValue, errorInfoHandle);
+                var tempReturnValue = CoreRT_Error_getAdditionalInformation(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, tempReturnValue, errorHandle);
                 // The null-forgiving operator only silences the compiler; a zero handle still
                 // yields null here.
                 var result = CoreDictionary.PrivateCreateFromHandle(tempReturnValue)!;
@@ -109,7 +109,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 GC.KeepAlive(this);
                 // The native error is examined only after the result has been wrapped and the
                 // keep-alive point has passed.
-                Interop.CheckError(errorInfoHandle, true, default);
+                Interop.CheckError(errorHandle, true, default);
                 return result;
             }
         }
@@ -122,14 +122,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Error_getAdditionalMessage", this.Handle);
-                var result = Interop.ConvertString(CoreRT_Error_getAdditionalMessage(this, &errorInfoHandle))!;
+                var result = Interop.ConvertString(CoreRT_Error_getAdditionalMessage(this, &errorHandle))!;
                 // The trace gets IntPtr.Zero because the return value is a string, not a handle.
                 // The string is converted before the call is logged as ended.
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle, true, default);
+                Interop.CheckError(errorHandle, true, default);
                 return result;
             }
         }
@@ -142,12 +142,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Error_getCode", this.Handle);
-                var result = CoreRT_Error_getCode(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                var result = CoreRT_Error_getCode(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle, true, default);
+                Interop.CheckError(errorHandle, true, default);
                 return result;
             }
         }
@@ -160,12 +160,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Error_getDomain", this.Handle);
-                var result = CoreRT_Error_getDomain(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                var result = CoreRT_Error_getDomain(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle, true, default);
+                Interop.CheckError(errorHandle, true, default);
                 return result;
             }
         }
@@ -178,12 +178,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Error_getMessage", this.Handle);
-                var result = Interop.ConvertString(CoreRT_Error_getMessage(this, &errorInfoHandle))!;
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                var result = Interop.ConvertString(CoreRT_Error_getMessage(this, &errorHandle))!;
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle, true, default);
+                Interop.CheckError(errorHandle, true, default);
                 return result;
             }
         }
@@ -196,15 +196,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Error_getUnderlyingError", this.Handle);
-                var tempReturnValue = CoreRT_Error_getUnderlyingError(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, tempReturnValue, errorInfoHandle);
+                var tempReturnValue = CoreRT_Error_getUnderlyingError(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, tempReturnValue, errorHandle);
                 // A zero handle means there is no nested error, and gives null. Each read builds a
                 // new wrapper.
                 var result = CoreError.PrivateCreateFromHandle(tempReturnValue)!;
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle, true, default);
+                Interop.CheckError(errorHandle, true, default);
                 return result;
             }
         }
@@ -217,14 +217,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Error_getUserDefinedFailure", this.Handle);
                 // Returned as a raw pointer and not wrapped, so this getter ties no wrapper's
                 // lifetime to it. The trace records IntPtr.Zero rather than this value.
-                var result = CoreRT_Error_getUserDefinedFailure(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                var result = CoreRT_Error_getUserDefinedFailure(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle, true, default);
+                Interop.CheckError(errorHandle, true, default);
                 return result;
             }
         }

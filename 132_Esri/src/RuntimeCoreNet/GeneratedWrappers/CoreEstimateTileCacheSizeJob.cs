@@ -55,15 +55,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_EstimateTileCacheSizeJob_getResult", this.Handle);
-                var tempReturnValue = CoreRT_EstimateTileCacheSizeJob_getResult(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, tempReturnValue, errorInfoHandle);
+                var tempReturnValue = CoreRT_EstimateTileCacheSizeJob_getResult(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, tempReturnValue, errorHandle);
                 // A zero handle, meaning there is no result yet, yields null despite the
                 // null-forgiving operator.
                 var result = CoreEstimateTileCacheSizeResult.PrivateCreateFromHandle(tempReturnValue)!;
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle, true, default);
+                Interop.CheckError(errorHandle, true, default);
                 return result;
             }
         }

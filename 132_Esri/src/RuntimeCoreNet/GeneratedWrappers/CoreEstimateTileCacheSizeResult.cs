@@ -28,10 +28,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// <summary>
         /// Logs the destroy against the handle value that was passed to the native call.
         /// </summary>
-        protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
+        protected override unsafe void PrivateDestroyHandle(IntPtr* errorHandle)
         {
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_EstimateTileCacheSizeResult_destroy", this.Handle);
-            CoreRT_EstimateTileCacheSizeResult_destroy(this, errorInfoHandle);
+            CoreRT_EstimateTileCacheSizeResult_destroy(this, errorHandle);
             InteropTrace.Log.HandleDestroyed(callId, this.Handle);
         }
 
@@ -73,14 +73,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_EstimateTileCacheSizeResult_getFileSize", this.Handle);
                 // The value is an unsigned byte count. To show megabytes, divide by 1,048,576; for
                 // example, 5,242,880 bytes is 5 MB.
-                var result = CoreRT_EstimateTileCacheSizeResult_getFileSize(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                var result = CoreRT_EstimateTileCacheSizeResult_getFileSize(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle, true, default);
+                Interop.CheckError(errorHandle, true, default);
                 return result;
             }
         }
@@ -93,14 +93,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_EstimateTileCacheSizeResult_getTileCount", this.Handle);
                 // UInt32 caps the count at 4,294,967,295. Because the value is unsigned,
                 // subtracting a larger count from it wraps around instead of going negative.
-                var result = CoreRT_EstimateTileCacheSizeResult_getTileCount(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                var result = CoreRT_EstimateTileCacheSizeResult_getTileCount(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle, true, default);
+                Interop.CheckError(errorHandle, true, default);
                 return result;
             }
         }

@@ -31,10 +31,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// <summary>
         /// Logs the destroy against the handle value that was passed to the native call.
         /// </summary>
-        protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
+        protected override unsafe void PrivateDestroyHandle(IntPtr* errorHandle)
         {
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Expiration_destroy", this.Handle);
-            CoreRT_Expiration_destroy(this, errorInfoHandle);
+            CoreRT_Expiration_destroy(this, errorHandle);
             InteropTrace.Log.HandleDestroyed(callId, this.Handle);
         }
 
@@ -71,15 +71,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Expiration_getDateTime", this.Handle);
-                var tempReturnValue = CoreRT_Expiration_getDateTime(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, tempReturnValue, errorInfoHandle);
+                var tempReturnValue = CoreRT_Expiration_getDateTime(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, tempReturnValue, errorHandle);
                 // A zero handle from the engine gives null here. Each read builds a new date
                 // wrapper.
                 var result = CoreDateTime.PrivateCreateFromHandle(tempReturnValue)!;
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle, true, default);
+                Interop.CheckError(errorHandle, true, default);
                 return result;
             }
         }
@@ -92,14 +92,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Expiration_getIsExpired", this.Handle);
                 // The engine returns a signed byte, and any nonzero value counts as expired, so 1
                 // and -1 both give true.
-                var result = CoreRT_Expiration_getIsExpired(this, &errorInfoHandle) != 0;
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                var result = CoreRT_Expiration_getIsExpired(this, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle, true, default);
+                Interop.CheckError(errorHandle, true, default);
                 return result;
             }
         }
@@ -108,14 +108,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Expiration_getMessage", this.Handle);
                 // The null-forgiving operator only silences the compiler. Whatever ConvertString
                 // returns, null included, is passed straight through to this nullable property.
-                var result = Interop.ConvertString(CoreRT_Expiration_getMessage(this, &errorInfoHandle))!;
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                var result = Interop.ConvertString(CoreRT_Expiration_getMessage(this, &errorHandle))!;
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle, true, default);
+                Interop.CheckError(errorHandle, true, default);
                 return result;
             }
         }
@@ -128,14 +128,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Expiration_getType", this.Handle);
                 // The native value is cast to the enum without validation, so it may hold a number
                 // that has no named member.
-                var result = CoreRT_Expiration_getType(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                var result = CoreRT_Expiration_getType(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle, true, default);
+                Interop.CheckError(errorHandle, true, default);
                 return result;
             }
         }

@@ -54,15 +54,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportTileCacheJob_getResult", this.Handle);
-                var tempReturnValue = CoreRT_ExportTileCacheJob_getResult(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, tempReturnValue, errorInfoHandle);
+                var tempReturnValue = CoreRT_ExportTileCacheJob_getResult(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, tempReturnValue, errorHandle);
                 // A zero handle, meaning no tile cache has been produced, yields null despite the
                 // null-forgiving operator.
                 var result = CoreTileCache.PrivateCreateFromHandle(tempReturnValue)!;
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle, true, default);
+                Interop.CheckError(errorHandle, true, default);
                 return result;
             }
         }

@@ -110,14 +110,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outErrorHandle_native;
+                IntPtr errorHandle;
                 long __native_traceId;
                 __native_traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesJob_getParameters", Handle);
-                System.IntPtr __result_native = CoreRT_ExportVectorTilesJob_getParameters(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__native_traceId, __result_native, __outErrorHandle_native);
+                System.IntPtr __result_native = CoreRT_ExportVectorTilesJob_getParameters(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(__native_traceId, __result_native, errorHandle);
                 var result = CoreExportVectorTilesParameters.PrivateCreateFromHandle(__result_native);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle_native);
+                Interop.CheckError(errorHandle);
                 return result;
             }
         }
@@ -130,14 +130,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outErrorHandle_native;
+                IntPtr errorHandle;
                 long __native_traceId;
                 __native_traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesJob_getPortalItem", Handle);
-                System.IntPtr __result_native = CoreRT_ExportVectorTilesJob_getPortalItem(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__native_traceId, __result_native, __outErrorHandle_native);
+                System.IntPtr __result_native = CoreRT_ExportVectorTilesJob_getPortalItem(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(__native_traceId, __result_native, errorHandle);
                 var result = CorePortalItem.PrivateCreateFromHandle(__result_native);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle_native);
+                Interop.CheckError(errorHandle);
                 return result;
             }
         }
@@ -146,14 +146,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outErrorHandle_native;
+                IntPtr errorHandle;
                 long __native_traceId;
                 __native_traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesJob_getResult", Handle);
-                System.IntPtr __result_native = CoreRT_ExportVectorTilesJob_getResult(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__native_traceId, __result_native, __outErrorHandle_native);
+                System.IntPtr __result_native = CoreRT_ExportVectorTilesJob_getResult(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(__native_traceId, __result_native, errorHandle);
                 var result = CoreExportVectorTilesResult.PrivateCreateFromHandle(__result_native);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle_native);
+                Interop.CheckError(errorHandle);
                 return result;
             }
         }
@@ -162,16 +162,16 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outErrorHandle_native;
+                IntPtr errorHandle;
                 long __native_traceId;
                 __native_traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesJob_getItemResourceCachePath", Handle);
                 // The string is converted before the error is checked. A failed call therefore
                 // still runs ConvertString on whatever native returned, before CheckError reports
                 // the failure.
-                var result = Interop.ConvertString(CoreRT_ExportVectorTilesJob_getItemResourceCachePath(this, &__outErrorHandle_native));
-                InteropTrace.Log.EndNativeCall(__native_traceId, System.IntPtr.Zero, __outErrorHandle_native);
+                var result = Interop.ConvertString(CoreRT_ExportVectorTilesJob_getItemResourceCachePath(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(__native_traceId, System.IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle_native);
+                Interop.CheckError(errorHandle);
                 return result;
             }
         }
@@ -180,13 +180,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outErrorHandle_native;
+                IntPtr errorHandle;
                 long __native_traceId;
                 __native_traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesJob_getVectorTileCachePath", Handle);
-                var result = Interop.ConvertString(CoreRT_ExportVectorTilesJob_getVectorTileCachePath(this, &__outErrorHandle_native));
-                InteropTrace.Log.EndNativeCall(__native_traceId, System.IntPtr.Zero, __outErrorHandle_native);
+                var result = Interop.ConvertString(CoreRT_ExportVectorTilesJob_getVectorTileCachePath(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(__native_traceId, System.IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle_native);
+                Interop.CheckError(errorHandle);
                 return result;
             }
         }
@@ -210,12 +210,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 _weakEnsurePortalItemHasRequestHandlerCallback = null;
             }
 
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesJob_setEnsurePortalItemHasRequestHandlerCallback", Handle);
-            CoreRT_ExportVectorTilesJob_setEnsurePortalItemHasRequestHandlerCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+            CoreRT_ExportVectorTilesJob_setEnsurePortalItemHasRequestHandlerCallback((IntPtr)(this), nativeCallback, targetHandle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             System.GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
         }
 }
 }

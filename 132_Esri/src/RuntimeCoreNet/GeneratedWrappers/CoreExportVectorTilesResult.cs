@@ -63,15 +63,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr outError;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesResult_getItemResourceCache", Handle);
-                var retVal = CoreRT_ExportVectorTilesResult_getItemResourceCache(this, &outError);
-                InteropTrace.Log.EndNativeCall(callId, retVal, outError);
+                var retVal = CoreRT_ExportVectorTilesResult_getItemResourceCache(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, retVal, errorHandle);
                 // Wrapped before the error check. A zero handle yields null.
                 var tempRetVal = CoreItemResourceCache.PrivateCreateFromHandle(retVal);
                 // Keeps the result alive until the native getter has returned.
                 GC.KeepAlive(this);
-                Interop.CheckError(outError);
+                Interop.CheckError(errorHandle);
                 return tempRetVal;
             }
         }
@@ -80,13 +80,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr outError;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesResult_getVectorTileCache", Handle);
-                var retVal = CoreRT_ExportVectorTilesResult_getVectorTileCache(this, &outError);
-                InteropTrace.Log.EndNativeCall(callId, retVal, outError);
+                var retVal = CoreRT_ExportVectorTilesResult_getVectorTileCache(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, retVal, errorHandle);
                 var tempRetVal = CoreVectorTileCache.PrivateCreateFromHandle(retVal);
                 GC.KeepAlive(this);
-                Interop.CheckError(outError);
+                Interop.CheckError(errorHandle);
                 return tempRetVal;
             }
         }

@@ -132,13 +132,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             if (existingInstance != null)
             {
                 // Need to destroy the original handle, because this instance has already been created previously
-                IntPtr __error_out;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureFormDefinition_destroy", handle);
-                CoreRT_FeatureFormDefinition_destroy(handle, &__error_out);
+                CoreRT_FeatureFormDefinition_destroy(handle, &errorHandle);
                 InteropTrace.Log.HandleDestroyed(callId, handle);
                // The duplicate handle is already released by the time this check runs, so an error
                // raised here never leaves it alive.
-               Interop.CheckError(__error_out);
+               Interop.CheckError(errorHandle);
 
                 return existingInstance;
             }
@@ -170,12 +170,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         private static unsafe System.Int64 GetCoreInstanceId(IntPtr handle)
         {
-            IntPtr __error_out;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureFormDefinition_getInstanceId", handle);
-            var _int64_com_esri_arcgisruntime_arcgisservices_FeatureFormDefinition_getCPtr_csout_2 = CoreRT_FeatureFormDefinition_getInstanceId(handle, &__error_out);
+            var _int64_com_esri_arcgisruntime_arcgisservices_FeatureFormDefinition_getCPtr_csout_2 = CoreRT_FeatureFormDefinition_getInstanceId(handle, &errorHandle);
             // The result is an id rather than a handle, so zero is logged in the result slot.
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __error_out);
-            Interop.CheckError(__error_out);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
+            Interop.CheckError(errorHandle);
 
             return _int64_com_esri_arcgisruntime_arcgisservices_FeatureFormDefinition_getCPtr_csout_2;
         }
@@ -253,15 +253,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __error_out;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureFormDefinition_getDescription", Handle);
-                var _string_com_esri_arcgisruntime_arcgisservices_FeatureFormDefinition_getCPtr_csout_2 = Interop.ConvertString(CoreRT_FeatureFormDefinition_getDescription(this, &__error_out));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __error_out);
+                var _string_com_esri_arcgisruntime_arcgisservices_FeatureFormDefinition_getCPtr_csout_2 = Interop.ConvertString(CoreRT_FeatureFormDefinition_getDescription(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 // Keeps this wrapper reachable until the native call that uses its handle has
                 // returned. It runs before the error check, so it also applies when that check
                 // throws.
                 GC.KeepAlive(this);
-                Interop.CheckError(__error_out);
+                Interop.CheckError(errorHandle);
 
                 return _string_com_esri_arcgisruntime_arcgisservices_FeatureFormDefinition_getCPtr_csout_2;
             }
@@ -276,12 +276,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __error_out;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureFormDefinition_getTitle", Handle);
-                var _string_com_esri_arcgisruntime_arcgisservices_FeatureFormDefinition_getCPtr_csout_2 = Interop.ConvertString(CoreRT_FeatureFormDefinition_getTitle(this, &__error_out));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __error_out);
+                var _string_com_esri_arcgisruntime_arcgisservices_FeatureFormDefinition_getCPtr_csout_2 = Interop.ConvertString(CoreRT_FeatureFormDefinition_getTitle(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__error_out);
+                Interop.CheckError(errorHandle);
 
                 return _string_com_esri_arcgisruntime_arcgisservices_FeatureFormDefinition_getCPtr_csout_2;
             }
@@ -299,15 +299,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __error_out;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureFormDefinition_getUnknownJSON", Handle);
-                var _intptr_com_esri_arcgisruntime_arcgisservices_FeatureFormDefinition_getCPtr_csout_2 = CoreRT_FeatureFormDefinition_getUnknownJSON(this, &__error_out);
-                InteropTrace.Log.EndNativeCall(callId, _intptr_com_esri_arcgisruntime_arcgisservices_FeatureFormDefinition_getCPtr_csout_2, __error_out);
+                var _intptr_com_esri_arcgisruntime_arcgisservices_FeatureFormDefinition_getCPtr_csout_2 = CoreRT_FeatureFormDefinition_getUnknownJSON(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, _intptr_com_esri_arcgisruntime_arcgisservices_FeatureFormDefinition_getCPtr_csout_2, errorHandle);
                 // The returned handle is wrapped before the error check, so it is owned by a
                 // wrapper even when the check then throws.
                 CoreDictionary _intptr_com_esri_arcgisruntime_arcgisservices_FeatureFormDefinition_getCPtr_csout_2_conv = CoreDictionary.PrivateCreateFromHandle(_intptr_com_esri_arcgisruntime_arcgisservices_FeatureFormDefinition_getCPtr_csout_2);
                 GC.KeepAlive(this);
-                Interop.CheckError(__error_out);
+                Interop.CheckError(errorHandle);
 
                 return _intptr_com_esri_arcgisruntime_arcgisservices_FeatureFormDefinition_getCPtr_csout_2_conv;
             }
@@ -324,13 +324,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __error_out;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureFormDefinition_getUnsupportedJSON", Handle);
-                var _intptr_com_esri_arcgisruntime_arcgisservices_FeatureFormDefinition_getCPtr_csout_2 = CoreRT_FeatureFormDefinition_getUnsupportedJSON(this, &__error_out);
-                InteropTrace.Log.EndNativeCall(callId, _intptr_com_esri_arcgisruntime_arcgisservices_FeatureFormDefinition_getCPtr_csout_2, __error_out);
+                var _intptr_com_esri_arcgisruntime_arcgisservices_FeatureFormDefinition_getCPtr_csout_2 = CoreRT_FeatureFormDefinition_getUnsupportedJSON(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, _intptr_com_esri_arcgisruntime_arcgisservices_FeatureFormDefinition_getCPtr_csout_2, errorHandle);
                 CoreDictionary _intptr_com_esri_arcgisruntime_arcgisservices_FeatureFormDefinition_getCPtr_csout_2_conv = CoreDictionary.PrivateCreateFromHandle(_intptr_com_esri_arcgisruntime_arcgisservices_FeatureFormDefinition_getCPtr_csout_2);
                 GC.KeepAlive(this);
-                Interop.CheckError(__error_out);
+                Interop.CheckError(errorHandle);
 
                 return _intptr_com_esri_arcgisruntime_arcgisservices_FeatureFormDefinition_getCPtr_csout_2_conv;
             }
@@ -338,27 +338,27 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         public static unsafe CoreFeatureFormDefinition FromJSON(string json)
         {
-            IntPtr __error_out;
+            IntPtr errorHandle;
             // There is no instance handle yet, so zero is logged as the target.
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureFormDefinition_fromJSON", IntPtr.Zero);
-            var _intptr_com_esri_arcgisruntime_arcgisservices_FeatureFormDefinition_getCPtr_csout_2 = CoreRT_FeatureFormDefinition_fromJSON(Interop.PassStringToCore(json), &__error_out);
-            InteropTrace.Log.EndNativeCall(callId, _intptr_com_esri_arcgisruntime_arcgisservices_FeatureFormDefinition_getCPtr_csout_2, __error_out);
+            var _intptr_com_esri_arcgisruntime_arcgisservices_FeatureFormDefinition_getCPtr_csout_2 = CoreRT_FeatureFormDefinition_fromJSON(Interop.PassStringToCore(json), &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, _intptr_com_esri_arcgisruntime_arcgisservices_FeatureFormDefinition_getCPtr_csout_2, errorHandle);
             // The handle is wrapped, or destroyed as a duplicate, before the error check. A zero
             // handle produces null here, and then the error check decides whether the call throws.
             CoreFeatureFormDefinition _intptr_com_esri_arcgisruntime_arcgisservices_FeatureFormDefinition_getCPtr_csout_2_conv = CoreFeatureFormDefinition.PrivateCreateFromHandle(_intptr_com_esri_arcgisruntime_arcgisservices_FeatureFormDefinition_getCPtr_csout_2);
-            Interop.CheckError(__error_out);
+            Interop.CheckError(errorHandle);
 
             return _intptr_com_esri_arcgisruntime_arcgisservices_FeatureFormDefinition_getCPtr_csout_2_conv;
         }
 
         public unsafe string ToJSON()
         {
-            IntPtr __error_out;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureFormDefinition_toJSON", Handle);
-            var _string_com_esri_arcgisruntime_arcgisservices_FeatureFormDefinition_getCPtr_csout_2 = Interop.ConvertString(CoreRT_FeatureFormDefinition_toJSON(this, &__error_out));
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __error_out);
+            var _string_com_esri_arcgisruntime_arcgisservices_FeatureFormDefinition_getCPtr_csout_2 = Interop.ConvertString(CoreRT_FeatureFormDefinition_toJSON(this, &errorHandle));
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(__error_out);
+            Interop.CheckError(errorHandle);
 
             return _string_com_esri_arcgisruntime_arcgisservices_FeatureFormDefinition_getCPtr_csout_2;
         }

@@ -91,10 +91,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outErrorHandle_native = default;
+                IntPtr errorHandle = default;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTableEditResult_getEditResults", Handle);
-                var returnValue_native = CoreRT_FeatureTableEditResult_getEditResults((CoreWrapperBase)this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, returnValue_native, __outErrorHandle_native);
+                var returnValue_native = CoreRT_FeatureTableEditResult_getEditResults((CoreWrapperBase)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, returnValue_native, errorHandle);
                 // The handle is wrapped before the error check, and a zero result becomes null.
                 var returnValue = CoreArray.PrivateCreateFromHandle(returnValue_native);
                 // Keeps this wrapper reachable until the native call has returned, so finalization
@@ -102,7 +102,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 GC.KeepAlive(this);
 
                 // Throws CoreRuntimeException on error.
-                Interop.CheckError(__outErrorHandle_native);
+                Interop.CheckError(errorHandle);
                 return returnValue;
             }
         }
@@ -111,15 +111,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outErrorHandle_native = default;
+                IntPtr errorHandle = default;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTableEditResult_getFeatureTable", Handle);
-                var returnValue_native = CoreRT_FeatureTableEditResult_getFeatureTable((CoreWrapperBase)this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, returnValue_native, __outErrorHandle_native);
+                var returnValue_native = CoreRT_FeatureTableEditResult_getFeatureTable((CoreWrapperBase)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, returnValue_native, errorHandle);
                 var returnValue = CoreFeatureTable.PrivateCreateFromHandle(returnValue_native);
                 GC.KeepAlive(this);
 
                 // Throws CoreRuntimeException on error.
-                Interop.CheckError(__outErrorHandle_native);
+                Interop.CheckError(errorHandle);
                 return returnValue;
             }
         }

@@ -107,21 +107,21 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outErrorHandle_native = default;
+                IntPtr errorHandle = default;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTemplate_getDescription", Handle);
                 // The cast goes through the base class conversion, so the native call receives
                 // this wrapper's handle.
-                var returnValue_native = CoreRT_FeatureTemplate_getDescription((CoreWrapperBase)this, &__outErrorHandle_native);
+                var returnValue_native = CoreRT_FeatureTemplate_getDescription((CoreWrapperBase)this, &errorHandle);
                 // The native string is converted before the trace ends. The trace gets IntPtr.Zero
                 // because the result is text, not an object handle.
                 var returnValue = Interop.ConvertString(returnValue_native);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 // Holds this wrapper alive past the native call, so its handle cannot be finalized
                 // while in use.
                 GC.KeepAlive(this);
 
                 // Throws CoreRuntimeException on error.
-                Interop.CheckError(__outErrorHandle_native);
+                Interop.CheckError(errorHandle);
                 return returnValue;
             }
         }
@@ -130,17 +130,17 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outErrorHandle_native = default;
+                IntPtr errorHandle = default;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTemplate_getDrawingTool", Handle);
-                var returnValue_native = CoreRT_FeatureTemplate_getDrawingTool((CoreWrapperBase)this, &__outErrorHandle_native);
+                var returnValue_native = CoreRT_FeatureTemplate_getDrawingTool((CoreWrapperBase)this, &errorHandle);
                 // The drawing tool is used exactly as native code returned it, with no conversion
                 // step.
                 var returnValue = returnValue_native;
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
 
                 // Throws CoreRuntimeException on error.
-                Interop.CheckError(__outErrorHandle_native);
+                Interop.CheckError(errorHandle);
                 return returnValue;
             }
         }
@@ -149,17 +149,17 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outErrorHandle_native = default;
+                IntPtr errorHandle = default;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTemplate_getName", Handle);
-                var returnValue_native = CoreRT_FeatureTemplate_getName((CoreWrapperBase)this, &__outErrorHandle_native);
+                var returnValue_native = CoreRT_FeatureTemplate_getName((CoreWrapperBase)this, &errorHandle);
                 // Same order as Description: convert first, then close the trace with IntPtr.Zero,
                 // since no handle is returned.
                 var returnValue = Interop.ConvertString(returnValue_native);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
 
                 // Throws CoreRuntimeException on error.
-                Interop.CheckError(__outErrorHandle_native);
+                Interop.CheckError(errorHandle);
                 return returnValue;
             }
         }
@@ -168,19 +168,19 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outErrorHandle_native = default;
+                IntPtr errorHandle = default;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureTemplate_getPrototypeAttributes", Handle);
-                var returnValue_native = CoreRT_FeatureTemplate_getPrototypeAttributes((CoreWrapperBase)this, &__outErrorHandle_native);
+                var returnValue_native = CoreRT_FeatureTemplate_getPrototypeAttributes((CoreWrapperBase)this, &errorHandle);
                 // Here the raw handle is traced, unlike in the string getters, because the result
                 // is a native object.
-                InteropTrace.Log.EndNativeCall(callId, returnValue_native, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, returnValue_native, errorHandle);
                 // A zero handle from native code turns into null, so callers must allow for a
                 // missing dictionary.
                 var returnValue = CoreDictionary.PrivateCreateFromHandle(returnValue_native);
                 GC.KeepAlive(this);
 
                 // Throws CoreRuntimeException on error.
-                Interop.CheckError(__outErrorHandle_native);
+                Interop.CheckError(errorHandle);
                 return returnValue;
             }
         }

@@ -107,10 +107,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outErrorHandle_native = default;
+                IntPtr errorHandle = default;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureType_getDomains", Handle);
-                var returnValue_native = CoreRT_FeatureType_getDomains((CoreWrapperBase)this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, returnValue_native, __outErrorHandle_native);
+                var returnValue_native = CoreRT_FeatureType_getDomains((CoreWrapperBase)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, returnValue_native, errorHandle);
                 // Null when native code returns no dictionary.
                 var returnValue = CoreDictionary.PrivateCreateFromHandle(returnValue_native);
                 // Prevents finalization of this wrapper, and so destruction of its handle, until
@@ -118,7 +118,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 GC.KeepAlive(this);
 
                 // Throws CoreRuntimeException on error.
-                Interop.CheckError(__outErrorHandle_native);
+                Interop.CheckError(errorHandle);
                 return returnValue;
             }
         }
@@ -127,17 +127,17 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outErrorHandle_native = default;
+                IntPtr errorHandle = default;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureType_getId", Handle);
-                var returnValue_native = CoreRT_FeatureType_getId((CoreWrapperBase)this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, returnValue_native, __outErrorHandle_native);
+                var returnValue_native = CoreRT_FeatureType_getId((CoreWrapperBase)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, returnValue_native, errorHandle);
                 // The id is wrapped as a CoreElement. A zero handle becomes null, so the id can be
                 // missing.
                 var returnValue = CoreElement.PrivateCreateFromHandle(returnValue_native);
                 GC.KeepAlive(this);
 
                 // Throws CoreRuntimeException on error.
-                Interop.CheckError(__outErrorHandle_native);
+                Interop.CheckError(errorHandle);
                 return returnValue;
             }
         }
@@ -146,17 +146,17 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outErrorHandle_native = default;
+                IntPtr errorHandle = default;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureType_getName", Handle);
-                var returnValue_native = CoreRT_FeatureType_getName((CoreWrapperBase)this, &__outErrorHandle_native);
+                var returnValue_native = CoreRT_FeatureType_getName((CoreWrapperBase)this, &errorHandle);
                 // The string is converted before the trace closes. The trace receives IntPtr.Zero
                 // because the result is not a handle.
                 var returnValue = Interop.ConvertString(returnValue_native);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
 
                 // Throws CoreRuntimeException on error.
-                Interop.CheckError(__outErrorHandle_native);
+                Interop.CheckError(errorHandle);
                 return returnValue;
             }
         }
@@ -165,19 +165,19 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outErrorHandle_native = default;
+                IntPtr errorHandle = default;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureType_getTemplates", Handle);
-                var returnValue_native = CoreRT_FeatureType_getTemplates((CoreWrapperBase)this, &__outErrorHandle_native);
+                var returnValue_native = CoreRT_FeatureType_getTemplates((CoreWrapperBase)this, &errorHandle);
                 // The raw array handle is logged before wrapping, so the trace shows what native
                 // code returned.
-                InteropTrace.Log.EndNativeCall(callId, returnValue_native, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, returnValue_native, errorHandle);
                 // Each read builds a new CoreArray wrapper, so repeated reads do not share one
                 // managed array.
                 var returnValue = CoreArray.PrivateCreateFromHandle(returnValue_native);
                 GC.KeepAlive(this);
 
                 // Throws CoreRuntimeException on error.
-                Interop.CheckError(__outErrorHandle_native);
+                Interop.CheckError(errorHandle);
                 return returnValue;
             }
         }

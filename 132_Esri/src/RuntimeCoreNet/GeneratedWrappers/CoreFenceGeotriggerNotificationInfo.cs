@@ -83,10 +83,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outErrorHandle_native = default;
+                IntPtr errorHandle = default;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FenceGeotriggerNotificationInfo_getFenceGeoElement", Handle);
-                var returnValue_native = CoreRT_FenceGeotriggerNotificationInfo_getFenceGeoElement((CoreWrapperBase)this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, returnValue_native, __outErrorHandle_native);
+                var returnValue_native = CoreRT_FenceGeotriggerNotificationInfo_getFenceGeoElement((CoreWrapperBase)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, returnValue_native, errorHandle);
                 // The geo element may be absent: a zero handle becomes null rather than an empty
                 // wrapper.
                 var returnValue = CoreElement.PrivateCreateFromHandle(returnValue_native);
@@ -95,7 +95,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 GC.KeepAlive(this);
 
                 // Throws CoreRuntimeException on error.
-                Interop.CheckError(__outErrorHandle_native);
+                Interop.CheckError(errorHandle);
                 return returnValue;
             }
         }
@@ -104,18 +104,18 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outErrorHandle_native = default;
+                IntPtr errorHandle = default;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FenceGeotriggerNotificationInfo_getFenceGeometry", Handle);
-                var returnValue_native = CoreRT_FenceGeotriggerNotificationInfo_getFenceGeometry((CoreWrapperBase)this, &__outErrorHandle_native);
+                var returnValue_native = CoreRT_FenceGeotriggerNotificationInfo_getFenceGeometry((CoreWrapperBase)this, &errorHandle);
                 // The raw geometry handle is traced before wrapping, so the log shows exactly what
                 // native code returned.
-                InteropTrace.Log.EndNativeCall(callId, returnValue_native, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, returnValue_native, errorHandle);
                 // Each read produces a new geometry wrapper, and a zero handle gives null.
                 var returnValue = CoreGeometry.PrivateCreateFromHandle(returnValue_native);
                 GC.KeepAlive(this);
 
                 // Throws CoreRuntimeException on error.
-                Interop.CheckError(__outErrorHandle_native);
+                Interop.CheckError(errorHandle);
                 return returnValue;
             }
         }
@@ -124,17 +124,17 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outErrorHandle_native = default;
+                IntPtr errorHandle = default;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FenceGeotriggerNotificationInfo_getFenceId", Handle);
-                var returnValue_native = CoreRT_FenceGeotriggerNotificationInfo_getFenceId((CoreWrapperBase)this, &__outErrorHandle_native);
+                var returnValue_native = CoreRT_FenceGeotriggerNotificationInfo_getFenceId((CoreWrapperBase)this, &errorHandle);
                 // Converted to a managed string before the trace closes. The trace gets
                 // IntPtr.Zero because no object handle is returned.
                 var returnValue = Interop.ConvertString(returnValue_native);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
 
                 // Throws CoreRuntimeException on error.
-                Interop.CheckError(__outErrorHandle_native);
+                Interop.CheckError(errorHandle);
                 return returnValue;
             }
         }
@@ -143,18 +143,18 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outErrorHandle_native = default;
+                IntPtr errorHandle = default;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FenceGeotriggerNotificationInfo_getFenceNotificationType", Handle);
-                var returnValue_native = CoreRT_FenceGeotriggerNotificationInfo_getFenceNotificationType((CoreWrapperBase)this, &__outErrorHandle_native);
+                var returnValue_native = CoreRT_FenceGeotriggerNotificationInfo_getFenceNotificationType((CoreWrapperBase)this, &errorHandle);
                 // The notification type comes back as an enum value and is returned without
                 // conversion.
                 var returnValue = returnValue_native;
                 // Traced with IntPtr.Zero because the result is a value, not a handle.
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
 
                 // Throws CoreRuntimeException on error.
-                Interop.CheckError(__outErrorHandle_native);
+                Interop.CheckError(errorHandle);
                 return returnValue;
             }
         }

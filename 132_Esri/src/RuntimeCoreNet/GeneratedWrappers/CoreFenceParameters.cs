@@ -53,13 +53,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             if (ptr == IntPtr.Zero) return null;
             CoreFenceParameters result;
 
-            nint __errorInfoHandle_forObjectType;
+            nint errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FenceParameters_getObjectType", ptr);
-            var objectType = CoreRT_FenceParameters_getObjectType(ptr, &__errorInfoHandle_forObjectType);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_forObjectType);
+            var objectType = CoreRT_FenceParameters_getObjectType(ptr, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             // Checked before the switch so that a failed type query is not dispatched on an
             // unreliable value.
-            Interop.CheckError(__errorInfoHandle_forObjectType, true);
+            Interop.CheckError(errorHandle, true);
             switch (objectType)
             {
                 case CoreFenceParametersType.FeatureFenceParameters:
@@ -82,26 +82,26 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe double BufferDistance
         {
             get {
-                nint __errorInfoHandle;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FenceParameters_getBufferDistance", Handle);
-                var __result = CoreRT_FenceParameters_getBufferDistance(this, &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
+                var __result = CoreRT_FenceParameters_getBufferDistance(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 // Keeps this wrapper reachable until the native call has returned. Without it, the
                 // wrapper could be collected mid-call and the handle destroyed while still in use.
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return __result;
             }
         }
         internal unsafe CoreFenceParametersType ObjectType
         {
             get {
-                nint __errorInfoHandle;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FenceParameters_getObjectType", Handle);
-                var __result = CoreRT_FenceParameters_getObjectType(this, &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
+                var __result = CoreRT_FenceParameters_getObjectType(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return __result;
             }
         }
@@ -111,17 +111,17 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreFenceParameters CreateFromGeoElement(CoreElement geoElement, double bufferDistance)
         {
-            nint __errorInfoHandle;
+            nint errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FenceParameters_createFromGeoElement", IntPtr.Zero);
-            var __result = CoreRT_FenceParameters_createFromGeoElement(geoElement, bufferDistance, &__errorInfoHandle);
+            var __result = CoreRT_FenceParameters_createFromGeoElement(geoElement, bufferDistance, &errorHandle);
             // The new handle is passed to the trace here. Getters pass IntPtr.Zero because they
             // return no handle.
-            InteropTrace.Log.EndNativeCall(callId, __result, __errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result, errorHandle);
             var ret = PrivateCreateFromHandle(__result);
             // Only the element's handle crosses into native code, so the element is kept reachable
             // until the call has finished.
             GC.KeepAlive(geoElement);
-            Interop.CheckError(__errorInfoHandle, true);
+            Interop.CheckError(errorHandle, true);
             return ret;
         }
     }

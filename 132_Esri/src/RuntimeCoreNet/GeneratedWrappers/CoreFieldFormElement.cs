@@ -450,12 +450,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 _weakIsEditableChangedCallback = null;
             }
 
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldFormElement_setIsEditableChangedCallback", Handle);
-            CoreRT_FieldFormElement_setIsEditableChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+            CoreRT_FieldFormElement_setIsEditableChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             System.GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
         }
 
         /// <summary>
@@ -477,12 +477,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 _weakIsRequiredChangedCallback = null;
             }
 
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldFormElement_setIsRequiredChangedCallback", Handle);
-            CoreRT_FieldFormElement_setIsRequiredChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+            CoreRT_FieldFormElement_setIsRequiredChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             System.GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
         }
 
         /// <summary>
@@ -504,12 +504,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 _weakValidationErrorsChangedCallback = null;
             }
 
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldFormElement_setValidationErrorsChangedCallback", Handle);
-            CoreRT_FieldFormElement_setValidationErrorsChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+            CoreRT_FieldFormElement_setValidationErrorsChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             System.GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
         }
 
         /// <summary>
@@ -531,12 +531,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 _weakValueChangedCallback = null;
             }
 
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldFormElement_setValueChangedCallback", Handle);
-            CoreRT_FieldFormElement_setValueChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+            CoreRT_FieldFormElement_setValueChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             System.GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
         }
 }
 

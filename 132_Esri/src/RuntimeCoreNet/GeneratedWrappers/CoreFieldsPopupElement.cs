@@ -89,16 +89,16 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 string ret_cs_native;
-                IntPtr error_native;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldsPopupElement_getDescription", Handle);
-                CoreInteropString ret_native = CoreRT_FieldsPopupElement_getDescription((CoreWrapperBase)this, &error_native);
+                CoreInteropString ret_native = CoreRT_FieldsPopupElement_getDescription((CoreWrapperBase)this, &errorHandle);
                 // The result is a string, not a handle, so zero is logged as the result.
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 ret_cs_native = Interop.ConvertString(ret_native);
                 GC.KeepAlive(this);
                 // Conversion runs before the check, so the returned string is already turned into
                 // a managed one even when the call reports an error.
-                Interop.CheckError(error_native);
+                Interop.CheckError(errorHandle);
                 return ret_cs_native;
             }
             set
@@ -168,13 +168,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 string ret_cs_native;
-                IntPtr error_native;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldsPopupElement_getTitle", Handle);
-                CoreInteropString ret_native = CoreRT_FieldsPopupElement_getTitle((CoreWrapperBase)this, &error_native);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error_native);
+                CoreInteropString ret_native = CoreRT_FieldsPopupElement_getTitle((CoreWrapperBase)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 ret_cs_native = Interop.ConvertString(ret_native);
                 GC.KeepAlive(this);
-                Interop.CheckError(error_native);
+                Interop.CheckError(errorHandle);
                 return ret_cs_native;
             }
             set

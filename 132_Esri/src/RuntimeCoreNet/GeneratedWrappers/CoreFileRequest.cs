@@ -68,13 +68,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 string ret_cs_native;
-                IntPtr error_native;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FileRequest_getFilePath", Handle);
-                CoreInteropString ret_native = CoreRT_FileRequest_getFilePath((CoreWrapperBase)this, &error_native);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error_native);
+                CoreInteropString ret_native = CoreRT_FileRequest_getFilePath((CoreWrapperBase)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 ret_cs_native = Interop.ConvertString(ret_native);
                 GC.KeepAlive(this);
-                Interop.CheckError(error_native);
+                Interop.CheckError(errorHandle);
                 return ret_cs_native;
             }
         }
@@ -84,14 +84,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 bool ret_cs_native;
-                IntPtr error_native;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FileRequest_getIsPaused", Handle);
-                sbyte ret_native = CoreRT_FileRequest_getIsPaused((CoreWrapperBase)this, &error_native);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error_native);
+                sbyte ret_native = CoreRT_FileRequest_getIsPaused((CoreWrapperBase)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 // Native booleans arrive as a signed byte, and any nonzero value is true.
                 ret_cs_native = (ret_native != 0);
                 GC.KeepAlive(this);
-                Interop.CheckError(error_native);
+                Interop.CheckError(errorHandle);
                 return ret_cs_native;
             }
         }
@@ -104,13 +104,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 string ret_cs_native;
-                IntPtr error_native;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FileRequest_getPersistentRequestId", Handle);
-                CoreInteropString ret_native = CoreRT_FileRequest_getPersistentRequestId((CoreWrapperBase)this, &error_native);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error_native);
+                CoreInteropString ret_native = CoreRT_FileRequest_getPersistentRequestId((CoreWrapperBase)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 ret_cs_native = Interop.ConvertString(ret_native);
                 GC.KeepAlive(this);
-                Interop.CheckError(error_native);
+                Interop.CheckError(errorHandle);
                 return ret_cs_native;
             }
             set

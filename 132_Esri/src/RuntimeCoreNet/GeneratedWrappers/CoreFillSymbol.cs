@@ -50,26 +50,26 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr nativeResult;
-                IntPtr __outErrorHandle_native;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FillSymbol_getColor", Handle);
-                nativeResult =  CoreRT_FillSymbol_getColor((CoreWrapperBase)this, &__outErrorHandle_native);        
-                InteropTrace.Log.EndNativeCall(callId, nativeResult, __outErrorHandle_native);
+                nativeResult =  CoreRT_FillSymbol_getColor((CoreWrapperBase)this, &errorHandle);        
+                InteropTrace.Log.EndNativeCall(callId, nativeResult, errorHandle);
                 CoreColor ret_cs = CoreColor.PrivateCreateFromHandle(nativeResult);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle_native);
+                Interop.CheckError(errorHandle);
                 return ret_cs;            
             }
             set
             {
-                IntPtr __outErrorHandle_native;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FillSymbol_setColor", Handle);
-                CoreRT_FillSymbol_setColor((CoreWrapperBase)this, (CoreWrapperBase)value, &__outErrorHandle_native);        
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
+                CoreRT_FillSymbol_setColor((CoreWrapperBase)this, (CoreWrapperBase)value, &errorHandle);        
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 // The colour wrapper must stay reachable until native code has finished with its
                 // handle.
                 GC.KeepAlive(value);
-                Interop.CheckError(__outErrorHandle_native);
+                Interop.CheckError(errorHandle);
             }
         }
 
@@ -78,25 +78,25 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr nativeResult;
-                IntPtr __outErrorHandle_native;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FillSymbol_getOutline", Handle);
-                nativeResult =  CoreRT_FillSymbol_getOutline((CoreWrapperBase)this, &__outErrorHandle_native);        
-                InteropTrace.Log.EndNativeCall(callId, nativeResult, __outErrorHandle_native);
+                nativeResult =  CoreRT_FillSymbol_getOutline((CoreWrapperBase)this, &errorHandle);        
+                InteropTrace.Log.EndNativeCall(callId, nativeResult, errorHandle);
                 CoreLineSymbol ret_cs = CoreLineSymbol.PrivateCreateFromHandle(nativeResult);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle_native);
+                Interop.CheckError(errorHandle);
                 return ret_cs;            
             }
             set
             {
-                IntPtr __outErrorHandle_native;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FillSymbol_setOutline", Handle);
-                CoreRT_FillSymbol_setOutline((CoreWrapperBase)this, (CoreWrapperBase)value, &__outErrorHandle_native);        
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
+                CoreRT_FillSymbol_setOutline((CoreWrapperBase)this, (CoreWrapperBase)value, &errorHandle);        
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 // Same for the outline wrapper.
                 GC.KeepAlive(value);
-                Interop.CheckError(__outErrorHandle_native);
+                Interop.CheckError(errorHandle);
             }
         }
 
@@ -107,15 +107,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe bool IsEqual(CoreFillSymbol fillSymbol2)
         {
             bool ret_cs_native;
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FillSymbol_isEqual", Handle);
-            sbyte ret_native = CoreRT_FillSymbol_isEqual((CoreWrapperBase)this, (CoreWrapperBase)fillSymbol2, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
+            sbyte ret_native = CoreRT_FillSymbol_isEqual((CoreWrapperBase)this, (CoreWrapperBase)fillSymbol2, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             // Any nonzero byte means equal.
             ret_cs_native = (ret_native != 0);
             GC.KeepAlive(this);
             GC.KeepAlive(fillSymbol2);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
             return ret_cs_native;
         }
     }

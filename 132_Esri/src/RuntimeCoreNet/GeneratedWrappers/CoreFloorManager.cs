@@ -161,12 +161,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             var item = _referenceTable.GetInstance(instanceId);
             if (item is not null)
             {
-                IntPtr __errorInfo;
+                IntPtr errorHandle;
 
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FloorManager_destroy", handle);
-                CoreRT_FloorManager_destroy(handle, &__errorInfo);
+                CoreRT_FloorManager_destroy(handle, &errorHandle);
                 InteropTrace.Log.HandleDestroyed(callId, handle);
-                Interop.CheckError(__errorInfo);
+                Interop.CheckError(errorHandle);
 
                 return item;
             }
@@ -199,15 +199,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         private static unsafe long GetCoreInstanceId(IntPtr handle)
         {
-            IntPtr __errorInfo;
+            IntPtr errorHandle;
 
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FloorManager_getInstanceId", handle);
-            var __result = CoreRT_FloorManager_getInstanceId(handle, &__errorInfo);
+            var __result = CoreRT_FloorManager_getInstanceId(handle, &errorHandle);
 
             // IntPtr.Zero is logged because the result is an id, not a handle.
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 
-            Interop.CheckError(__errorInfo);
+            Interop.CheckError(errorHandle);
 
             return __result;
         }
@@ -302,20 +302,20 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfo;
+                IntPtr errorHandle;
 
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FloorManager_getFacilities", Handle);
                 // The wrapper is passed as the handle. The GC.KeepAlive below keeps it from being
                 // finalized, and its handle destroyed, until the call and the wrapping of the
                 // result are done.
-                var ____result = CoreRT_FloorManager_getFacilities(this, &__errorInfo);
+                var ____result = CoreRT_FloorManager_getFacilities(this, &errorHandle);
 
-                InteropTrace.Log.EndNativeCall(callId, ____result, __errorInfo);
+                InteropTrace.Log.EndNativeCall(callId, ____result, errorHandle);
                 // The result is wrapped before the error check, so a returned handle is already
                 // owned by a wrapper if CheckError throws.
                 var __result = CoreArray.PrivateCreateFromHandle(____result);
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorInfo);
+                Interop.CheckError(errorHandle);
 
                 return __result;
             }
@@ -325,15 +325,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfo;
+                IntPtr errorHandle;
 
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FloorManager_getFacilityLayer", Handle);
-                var ____result = CoreRT_FloorManager_getFacilityLayer(this, &__errorInfo);
+                var ____result = CoreRT_FloorManager_getFacilityLayer(this, &errorHandle);
 
-                InteropTrace.Log.EndNativeCall(callId, ____result, __errorInfo);
+                InteropTrace.Log.EndNativeCall(callId, ____result, errorHandle);
                 var __result = CoreLayer.PrivateCreateFromHandle(____result);
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorInfo);
+                Interop.CheckError(errorHandle);
 
                 return __result;
             }
@@ -345,15 +345,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfo;
+                IntPtr errorHandle;
 
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FloorManager_getLevelLayer", Handle);
-                var ____result = CoreRT_FloorManager_getLevelLayer(this, &__errorInfo);
+                var ____result = CoreRT_FloorManager_getLevelLayer(this, &errorHandle);
 
-                InteropTrace.Log.EndNativeCall(callId, ____result, __errorInfo);
+                InteropTrace.Log.EndNativeCall(callId, ____result, errorHandle);
                 var __result = CoreLayer.PrivateCreateFromHandle(____result);
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorInfo);
+                Interop.CheckError(errorHandle);
 
                 return __result;
             }
@@ -363,15 +363,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfo;
+                IntPtr errorHandle;
 
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FloorManager_getLevels", Handle);
-                var ____result = CoreRT_FloorManager_getLevels(this, &__errorInfo);
+                var ____result = CoreRT_FloorManager_getLevels(this, &errorHandle);
 
-                InteropTrace.Log.EndNativeCall(callId, ____result, __errorInfo);
+                InteropTrace.Log.EndNativeCall(callId, ____result, errorHandle);
                 var __result = CoreArray.PrivateCreateFromHandle(____result);
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorInfo);
+                Interop.CheckError(errorHandle);
 
                 return __result;
             }
@@ -381,15 +381,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfo;
+                IntPtr errorHandle;
 
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FloorManager_getLoadError", Handle);
-                var ____result = CoreRT_FloorManager_getLoadError(this, &__errorInfo);
+                var ____result = CoreRT_FloorManager_getLoadError(this, &errorHandle);
 
-                InteropTrace.Log.EndNativeCall(callId, ____result, __errorInfo);
+                InteropTrace.Log.EndNativeCall(callId, ____result, errorHandle);
                 var __result = CoreError.PrivateCreateFromHandle(____result);
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorInfo);
+                Interop.CheckError(errorHandle);
 
                 return __result;
             }
@@ -399,15 +399,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfo;
+                IntPtr errorHandle;
 
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FloorManager_getLoadStatus", Handle);
                 // IntPtr.Zero is logged below because the result is an enum, not a handle.
-                var __result = CoreRT_FloorManager_getLoadStatus(this, &__errorInfo);
+                var __result = CoreRT_FloorManager_getLoadStatus(this, &errorHandle);
 
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorInfo);
+                Interop.CheckError(errorHandle);
 
                 return __result;
             }
@@ -417,15 +417,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfo;
+                IntPtr errorHandle;
 
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FloorManager_getSiteLayer", Handle);
-                var ____result = CoreRT_FloorManager_getSiteLayer(this, &__errorInfo);
+                var ____result = CoreRT_FloorManager_getSiteLayer(this, &errorHandle);
 
-                InteropTrace.Log.EndNativeCall(callId, ____result, __errorInfo);
+                InteropTrace.Log.EndNativeCall(callId, ____result, errorHandle);
                 var __result = CoreLayer.PrivateCreateFromHandle(____result);
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorInfo);
+                Interop.CheckError(errorHandle);
 
                 return __result;
             }
@@ -435,15 +435,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfo;
+                IntPtr errorHandle;
 
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FloorManager_getSites", Handle);
-                var ____result = CoreRT_FloorManager_getSites(this, &__errorInfo);
+                var ____result = CoreRT_FloorManager_getSites(this, &errorHandle);
 
-                InteropTrace.Log.EndNativeCall(callId, ____result, __errorInfo);
+                InteropTrace.Log.EndNativeCall(callId, ____result, errorHandle);
                 var __result = CoreArray.PrivateCreateFromHandle(____result);
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorInfo);
+                Interop.CheckError(errorHandle);
 
                 return __result;
             }
@@ -508,38 +508,38 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public unsafe void CancelLoad()
         {
-            IntPtr __errorInfo;
+            IntPtr errorHandle;
 
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FloorManager_cancelLoad", Handle);
-            CoreRT_FloorManager_cancelLoad(this, &__errorInfo);
+            CoreRT_FloorManager_cancelLoad(this, &errorHandle);
 
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(__errorInfo);
+            Interop.CheckError(errorHandle);
         }
 
         public unsafe void Load()
         {
-            IntPtr __errorInfo;
+            IntPtr errorHandle;
 
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FloorManager_load", Handle);
-            CoreRT_FloorManager_load(this, &__errorInfo);
+            CoreRT_FloorManager_load(this, &errorHandle);
 
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(__errorInfo);
+            Interop.CheckError(errorHandle);
         }
 
         public unsafe void RetryLoad()
         {
-            IntPtr __errorInfo;
+            IntPtr errorHandle;
 
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FloorManager_retryLoad", Handle);
-            CoreRT_FloorManager_retryLoad(this, &__errorInfo);
+            CoreRT_FloorManager_retryLoad(this, &errorHandle);
 
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(__errorInfo);
+            Interop.CheckError(errorHandle);
         }
     
         /// <summary>
@@ -561,12 +561,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 _weakDoneLoadingCallback = null;
             }
 
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FloorManager_setDoneLoadingCallback", Handle);
-            CoreRT_FloorManager_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+            CoreRT_FloorManager_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             System.GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
         }
 
         /// <summary>
@@ -588,12 +588,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 _weakLoadStatusChangedCallback = null;
             }
 
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FloorManager_setLoadStatusChangedCallback", Handle);
-            CoreRT_FloorManager_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+            CoreRT_FloorManager_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             System.GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
         }
 }
 }

@@ -112,12 +112,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             var item = _referenceTable.GetInstance(instanceId);
             if (item is not null)
             {
-                IntPtr __errorInfo;
+                IntPtr errorHandle;
 
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FloorSite_destroy", handle);
-                CoreRT_FloorSite_destroy(handle, &__errorInfo);
+                CoreRT_FloorSite_destroy(handle, &errorHandle);
                 InteropTrace.Log.HandleDestroyed(callId, handle);
-                Interop.CheckError(__errorInfo);
+                Interop.CheckError(errorHandle);
 
                 return item;
             }
@@ -145,14 +145,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         private static unsafe long GetCoreInstanceId(IntPtr handle)
         {
-            IntPtr __errorInfo;
+            IntPtr errorHandle;
 
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FloorSite_getInstanceId", handle);
-            var __result = CoreRT_FloorSite_getInstanceId(handle, &__errorInfo);
+            var __result = CoreRT_FloorSite_getInstanceId(handle, &errorHandle);
 
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 
-            Interop.CheckError(__errorInfo);
+            Interop.CheckError(errorHandle);
 
             return __result;
         }
@@ -219,18 +219,18 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfo;
+                IntPtr errorHandle;
 
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FloorSite_getFacilities", Handle);
                 // The GC.KeepAlive below keeps this wrapper, and so its handle, alive through the
                 // native call. The result is wrapped before CheckError, so the returned handle has
                 // an owner if that check throws.
-                var ____result = CoreRT_FloorSite_getFacilities(this, &__errorInfo);
+                var ____result = CoreRT_FloorSite_getFacilities(this, &errorHandle);
 
-                InteropTrace.Log.EndNativeCall(callId, ____result, __errorInfo);
+                InteropTrace.Log.EndNativeCall(callId, ____result, errorHandle);
                 var __result = CoreArray.PrivateCreateFromHandle(____result);
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorInfo);
+                Interop.CheckError(errorHandle);
 
                 return __result;
             }
@@ -240,15 +240,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfo;
+                IntPtr errorHandle;
 
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FloorSite_getGeometry", Handle);
-                var ____result = CoreRT_FloorSite_getGeometry(this, &__errorInfo);
+                var ____result = CoreRT_FloorSite_getGeometry(this, &errorHandle);
 
-                InteropTrace.Log.EndNativeCall(callId, ____result, __errorInfo);
+                InteropTrace.Log.EndNativeCall(callId, ____result, errorHandle);
                 var __result = CoreGeometry.PrivateCreateFromHandle(____result);
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorInfo);
+                Interop.CheckError(errorHandle);
 
                 return __result;
             }
@@ -260,16 +260,16 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfo;
+                IntPtr errorHandle;
 
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FloorSite_getName", Handle);
                 // The native string is converted inside the trace window and before the error
                 // check, so the conversion runs whether or not CheckError then throws.
-                var __result = Interop.ConvertString(CoreRT_FloorSite_getName(this, &__errorInfo));
+                var __result = Interop.ConvertString(CoreRT_FloorSite_getName(this, &errorHandle));
 
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorInfo);
+                Interop.CheckError(errorHandle);
 
                 return __result;
             }
@@ -279,14 +279,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfo;
+                IntPtr errorHandle;
 
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FloorSite_getSiteId", Handle);
-                var __result = Interop.ConvertString(CoreRT_FloorSite_getSiteId(this, &__errorInfo));
+                var __result = Interop.ConvertString(CoreRT_FloorSite_getSiteId(this, &errorHandle));
 
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorInfo);
+                Interop.CheckError(errorHandle);
 
                 return __result;
             }

@@ -91,11 +91,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             CoreFormAttachment? ptr = _referenceTable.GetInstance(instanceId);
             if (ptr != null)
             {
-                IntPtr innerErrorHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FormAttachment_destroy), handle);
-                CoreRT_FormAttachment_destroy(handle, &innerErrorHandle);
+                CoreRT_FormAttachment_destroy(handle, &errorHandle);
                 InteropTrace.Log.HandleDestroyed(callId, handle);
-                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(innerErrorHandle, throwOnFailure: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, throwOnFailure: true);
                 return ptr;
             }
             return null;
@@ -125,11 +125,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         private static unsafe Int64 GetCoreInstanceId(IntPtr handle)
         {
-            IntPtr innerErrorHandle;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FormAttachment_getInstanceId), handle);
-            Int64 returnValue = CoreRT_FormAttachment_getInstanceId(handle, &innerErrorHandle);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, innerErrorHandle);
-            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(innerErrorHandle, throwOnFailure: true);
+            Int64 returnValue = CoreRT_FormAttachment_getInstanceId(handle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, throwOnFailure: true);
             return returnValue;
         }
 
@@ -220,16 +220,16 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr innerErrorHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FormAttachment_getAttachment), Handle);
-                IntPtr ptr = CoreRT_FormAttachment_getAttachment(this, &innerErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, ptr, innerErrorHandle);
+                IntPtr ptr = CoreRT_FormAttachment_getAttachment(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, ptr, errorHandle);
                 CoreAttachment? returnValue = CoreAttachment.PrivateCreateFromHandle(ptr);
                 // KeepAlive after the native call keeps the wrapper, and so its handle, alive
                 // until the call returns. The child wrapper is created before the error check, so
                 // it exists even when an exception follows.
                 GC.KeepAlive(this);
-                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(innerErrorHandle, throwOnFailure: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, throwOnFailure: true);
                 return returnValue;
             }
         }
@@ -238,12 +238,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr innerErrorHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FormAttachment_getContentType), Handle);
-                String? returnValue = RuntimeCoreNet.GeneratedWrappers.Interop.ConvertString(CoreRT_FormAttachment_getContentType(this, &innerErrorHandle));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, innerErrorHandle);
+                String? returnValue = RuntimeCoreNet.GeneratedWrappers.Interop.ConvertString(CoreRT_FormAttachment_getContentType(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(innerErrorHandle, throwOnFailure: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, throwOnFailure: true);
                 return returnValue!;
             }
         }
@@ -252,12 +252,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr innerErrorHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FormAttachment_getFilePath), Handle);
-                String? returnValue = RuntimeCoreNet.GeneratedWrappers.Interop.ConvertString(CoreRT_FormAttachment_getFilePath(this, &innerErrorHandle));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, innerErrorHandle);
+                String? returnValue = RuntimeCoreNet.GeneratedWrappers.Interop.ConvertString(CoreRT_FormAttachment_getFilePath(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(innerErrorHandle, throwOnFailure: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, throwOnFailure: true);
                 return returnValue!;
             }
         }
@@ -268,14 +268,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr innerErrorHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FormAttachment_getIsLocal), Handle);
-                SByte value = CoreRT_FormAttachment_getIsLocal(this, &innerErrorHandle);
+                SByte value = CoreRT_FormAttachment_getIsLocal(this, &errorHandle);
                 // Any nonzero byte from native code counts as true.
                 Boolean returnValue = value != 0;
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, innerErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(innerErrorHandle, throwOnFailure: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, throwOnFailure: true);
                 return returnValue;
             }
         }
@@ -284,13 +284,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr innerErrorHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FormAttachment_getLoadError), Handle);
-                IntPtr ptr = CoreRT_FormAttachment_getLoadError(this, &innerErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, ptr, innerErrorHandle);
+                IntPtr ptr = CoreRT_FormAttachment_getLoadError(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, ptr, errorHandle);
                 CoreError? returnValue = CoreError.PrivateCreateFromHandle(ptr);
                 GC.KeepAlive(this);
-                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(innerErrorHandle, throwOnFailure: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, throwOnFailure: true);
                 return returnValue;
             }
         }
@@ -299,12 +299,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr innerErrorHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FormAttachment_getLoadStatus), Handle);
-                CoreLoadStatus returnValue = CoreRT_FormAttachment_getLoadStatus(this, &innerErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, innerErrorHandle);
+                CoreLoadStatus returnValue = CoreRT_FormAttachment_getLoadStatus(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(innerErrorHandle, throwOnFailure: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, throwOnFailure: true);
                 return returnValue;
             }
         }
@@ -313,24 +313,24 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr innerErrorHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FormAttachment_getName), Handle);
-                String? returnValue = RuntimeCoreNet.GeneratedWrappers.Interop.ConvertString(CoreRT_FormAttachment_getName(this, &innerErrorHandle));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, innerErrorHandle);
+                String? returnValue = RuntimeCoreNet.GeneratedWrappers.Interop.ConvertString(CoreRT_FormAttachment_getName(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(innerErrorHandle, throwOnFailure: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, throwOnFailure: true);
                 return returnValue!;
             }
             set
             {
-                IntPtr innerErrorHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FormAttachment_setName), Handle);
                 // The managed string is converted by PassStringToCore into the byte pointer that
                 // the DllImport declaration expects.
-                CoreRT_FormAttachment_setName(this, RuntimeCoreNet.GeneratedWrappers.Interop.PassStringToCore(value), &innerErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, innerErrorHandle);
+                CoreRT_FormAttachment_setName(this, RuntimeCoreNet.GeneratedWrappers.Interop.PassStringToCore(value), &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(innerErrorHandle, throwOnFailure: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, throwOnFailure: true);
             }
         }
 
@@ -338,12 +338,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr innerErrorHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FormAttachment_getSize), Handle);
-                Int64 returnValue = CoreRT_FormAttachment_getSize(this, &innerErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, innerErrorHandle);
+                Int64 returnValue = CoreRT_FormAttachment_getSize(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(innerErrorHandle, throwOnFailure: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, throwOnFailure: true);
                 return returnValue;
             }
         }
@@ -352,12 +352,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr innerErrorHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FormAttachment_getType), Handle);
-                CoreFormAttachmentType returnValue = CoreRT_FormAttachment_getType(this, &innerErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, innerErrorHandle);
+                CoreFormAttachmentType returnValue = CoreRT_FormAttachment_getType(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(innerErrorHandle, throwOnFailure: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, throwOnFailure: true);
                 return returnValue;
             }
         }
@@ -425,22 +425,22 @@ namespace RuntimeCoreNet.GeneratedWrappers
         // API methods
         public unsafe void CancelLoad()
         {
-            IntPtr innerErrorHandle;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FormAttachment_cancelLoad), Handle);
-            CoreRT_FormAttachment_cancelLoad(this, &innerErrorHandle);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, innerErrorHandle);
+            CoreRT_FormAttachment_cancelLoad(this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(innerErrorHandle, throwOnFailure: true);
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, throwOnFailure: true);
         }
 
         public unsafe CoreTask? CreateFullImageAsync()
         {
-            IntPtr innerErrorHandle;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FormAttachment_createFullImageAsync), Handle);
             // Mark as locked in case C++ needs to keep a reference
             var thisHandle = GCHandle.Alloc(this);
-            IntPtr ptr = CoreRT_FormAttachment_createFullImageAsync(this, &innerErrorHandle);
-            InteropTrace.Log.EndNativeCall(callId, ptr, innerErrorHandle);
+            IntPtr ptr = CoreRT_FormAttachment_createFullImageAsync(this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, ptr, errorHandle);
             CoreTask? returnValue = CoreTask.PrivateCreateFromHandle(ptr);
             // Unlock the native object if the task completes
             if (returnValue != null)
@@ -464,7 +464,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             // The pinning handle is passed along with the error check. By this point it has
             // already been freed when no task was returned.
-            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(innerErrorHandle, throwOnFailure: true, thisHandle);
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, throwOnFailure: true, thisHandle);
             return returnValue;
         }
 
@@ -473,12 +473,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public unsafe CoreTask? CreateThumbnailAsync(int width, int height)
         {
-            IntPtr innerErrorHandle;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FormAttachment_createThumbnailAsync), Handle);
             // Mark as locked in case C++ needs to keep a reference
             var thisHandle = GCHandle.Alloc(this);
-            IntPtr ptr = CoreRT_FormAttachment_createThumbnailAsync(this, width, height, &innerErrorHandle);
-            InteropTrace.Log.EndNativeCall(callId, ptr, innerErrorHandle);
+            IntPtr ptr = CoreRT_FormAttachment_createThumbnailAsync(this, width, height, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, ptr, errorHandle);
             CoreTask? returnValue = CoreTask.PrivateCreateFromHandle(ptr);
             // Unlock the native object if the task completes
             if (returnValue != null)
@@ -498,7 +498,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 thisHandle.Free();
             }
-            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(innerErrorHandle, throwOnFailure: true, thisHandle);
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, throwOnFailure: true, thisHandle);
             return returnValue;
         }
 
@@ -508,12 +508,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public unsafe void Load()
         {
-            IntPtr innerErrorHandle;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FormAttachment_load), Handle);
-            CoreRT_FormAttachment_load(this, &innerErrorHandle);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, innerErrorHandle);
+            CoreRT_FormAttachment_load(this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(innerErrorHandle, throwOnFailure: true);
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, throwOnFailure: true);
         }
 
         /// <summary>
@@ -521,12 +521,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public unsafe void RetryLoad()
         {
-            IntPtr innerErrorHandle;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FormAttachment_retryLoad), Handle);
-            CoreRT_FormAttachment_retryLoad(this, &innerErrorHandle);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, innerErrorHandle);
+            CoreRT_FormAttachment_retryLoad(this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(innerErrorHandle, throwOnFailure: true);
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, throwOnFailure: true);
         }
 
         // Native declarations

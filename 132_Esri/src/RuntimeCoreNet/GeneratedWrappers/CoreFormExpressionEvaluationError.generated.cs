@@ -40,10 +40,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// Destroys the native object through this wrapper's handle. The trace entry is written
         /// after the destroy call.
         /// </summary>
-        protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
+        protected override unsafe void PrivateDestroyHandle(IntPtr* errorHandle)
         {
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FormExpressionEvaluationError_destroy", Handle);
-            CoreRT_FormExpressionEvaluationError_destroy(this, errorInfoHandle);
+            CoreRT_FormExpressionEvaluationError_destroy(this, errorHandle);
             InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
@@ -85,17 +85,17 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FormExpressionEvaluationError_getError", Handle);
-                IntPtr result = CoreRT_FormExpressionEvaluationError_getError(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, result, errorInfoHandle);
+                IntPtr result = CoreRT_FormExpressionEvaluationError_getError(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
                 // The returned handle is wrapped before CheckError, so it is owned even when
                 // CheckError then throws.
                 var converted = CoreError.PrivateCreateFromHandle(result);
                 // Keeps this wrapper alive until the native call has returned and its result has
                 // been wrapped.
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return converted;
             }
         }
@@ -109,12 +109,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FormExpressionEvaluationError_getExpressionName", Handle);
-                string? result = Interop.ConvertString(CoreRT_FormExpressionEvaluationError_getExpressionName(this, &errorInfoHandle));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                string? result = Interop.ConvertString(CoreRT_FormExpressionEvaluationError_getExpressionName(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return result;
             }
         }

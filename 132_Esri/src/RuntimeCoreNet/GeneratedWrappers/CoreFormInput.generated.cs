@@ -39,10 +39,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// <summary>
         /// Destroys the native object and traces the handle afterwards.
         /// </summary>
-        protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
+        protected override unsafe void PrivateDestroyHandle(IntPtr* errorHandle)
         {
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FormInput_destroy", Handle);
-            CoreRT_FormInput_destroy(this, errorInfoHandle);
+            CoreRT_FormInput_destroy(this, errorHandle);
             InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
@@ -61,13 +61,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             CoreFormInput createdFromHandle;
-            IntPtr errorInfoHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FormInput_getObjectType", ptr);
             // The type is read from the raw pointer because no wrapper exists yet. CheckError runs
             // before the switch, so a failed query never reaches dispatch.
-            CoreFormInputType objectType = CoreRT_FormInput_getObjectType(ptr, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
-            Interop.CheckError(errorInfoHandle);
+            CoreFormInputType objectType = CoreRT_FormInput_getObjectType(ptr, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
+            Interop.CheckError(errorHandle);
             // Every concrete form input type needs a case here. An unlisted type throws
             // NotSupportedException instead of returning a base wrapper.
             switch (objectType)
@@ -114,14 +114,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FormInput_getObjectType", Handle);
-                CoreFormInputType result = CoreRT_FormInput_getObjectType(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                CoreFormInputType result = CoreRT_FormInput_getObjectType(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 // Keeps the wrapper, and with it the native handle, from being finalized until the
                 // native call returns.
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return result;
             }
         }
@@ -138,15 +138,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FormInput_getUnknownJSON", Handle);
-                IntPtr result = CoreRT_FormInput_getUnknownJSON(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, result, errorInfoHandle);
+                IntPtr result = CoreRT_FormInput_getUnknownJSON(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
                 // The returned dictionary handle is wrapped before CheckError, so it is owned even
                 // when CheckError then throws.
                 var converted = CoreDictionary.PrivateCreateFromHandle(result);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return converted;
             }
         }
@@ -163,13 +163,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FormInput_getUnsupportedJSON", Handle);
-                IntPtr result = CoreRT_FormInput_getUnsupportedJSON(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, result, errorInfoHandle);
+                IntPtr result = CoreRT_FormInput_getUnsupportedJSON(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
                 var converted = CoreDictionary.PrivateCreateFromHandle(result);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return converted;
             }
         }
@@ -185,14 +185,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// <since>200.8.0</since>
         public unsafe string? ToJSON()
         {
-            IntPtr errorInfoHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_FormInput_toJSON", Handle);
             // The native string is converted before the trace closes and before CheckError, so a
             // native error still leaves a complete trace entry.
-            string? result = Interop.ConvertString(CoreRT_FormInput_toJSON(this, &errorInfoHandle));
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+            string? result = Interop.ConvertString(CoreRT_FormInput_toJSON(this, &errorHandle));
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(errorInfoHandle);
+            Interop.CheckError(errorHandle);
             return result;
         }
 

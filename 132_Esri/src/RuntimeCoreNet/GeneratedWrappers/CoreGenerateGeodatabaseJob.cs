@@ -41,13 +41,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateGeodatabaseJob_getResult", this.Handle);
-                var tempReturnValue = CoreRT_GenerateGeodatabaseJob_getResult(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, tempReturnValue, errorInfoHandle);
+                var tempReturnValue = CoreRT_GenerateGeodatabaseJob_getResult(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, tempReturnValue, errorHandle);
                 var result = CoreGeodatabase.PrivateCreateFromHandle(tempReturnValue);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle, true, default);
+                Interop.CheckError(errorHandle, true, default);
                 return result;
             }
         }

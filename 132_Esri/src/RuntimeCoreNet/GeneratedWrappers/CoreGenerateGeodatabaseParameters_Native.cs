@@ -328,11 +328,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             if (instance != null)
             {
                 // this handle is a duplicat of one we already have, so destroy one
-                IntPtr errPtr;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateGeodatabaseParameters_destroy", handle);
-                CoreRT_GenerateGeodatabaseParameters_destroy(handle, &errPtr);
+                CoreRT_GenerateGeodatabaseParameters_destroy(handle, &errorHandle);
                 InteropTrace.Log.HandleDestroyed(callId, handle);
-                Interop.CheckError(errPtr);
+                Interop.CheckError(errorHandle);
                 return instance;
             }
 
@@ -356,11 +356,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         private static unsafe long GetCoreInstanceId(IntPtr handle)
         {
-            IntPtr errPtr;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateGeodatabaseParameters_getInstanceId", handle);
-            var result = CoreRT_GenerateGeodatabaseParameters_getInstanceId(handle, &errPtr);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errPtr);
-            Interop.CheckError(errPtr);
+            var result = CoreRT_GenerateGeodatabaseParameters_getInstanceId(handle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
+            Interop.CheckError(errorHandle);
             return result;
         }
 

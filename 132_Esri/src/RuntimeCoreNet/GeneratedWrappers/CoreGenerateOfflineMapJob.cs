@@ -87,14 +87,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr getErrorHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateOfflineMapJob_getDownloadDirectoryPath", Handle);
-                System.String ret = Interop.ConvertString(CoreRT_GenerateOfflineMapJob_getDownloadDirectoryPath((IntPtr)this, (IntPtr*)&getErrorHandle));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, getErrorHandle);
+                System.String ret = Interop.ConvertString(CoreRT_GenerateOfflineMapJob_getDownloadDirectoryPath((IntPtr)this, (IntPtr*)&errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 // Checked after the string is converted, so a failed call has already gone through
                 // Interop.ConvertString.
-                Interop.CheckError(getErrorHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return ret;
             }
         }
@@ -103,19 +103,19 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr getErrorHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateOfflineMapJob_getJobs", Handle);
-                IntPtr retPtr = CoreRT_GenerateOfflineMapJob_getJobs((IntPtr)this, (IntPtr*)&getErrorHandle);
+                IntPtr retPtr = CoreRT_GenerateOfflineMapJob_getJobs((IntPtr)this, (IntPtr*)&errorHandle);
                 // Unlike the value getters, this passes the returned handle to the trace so it can
                 // follow the child object.
-                InteropTrace.Log.EndNativeCall(callId, retPtr, getErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, retPtr, errorHandle);
                 // The wrapper is built before the error check, so a failed call still wraps
                 // whatever handle came back.
                 CoreArrayObservable ret = CoreArrayObservable.PrivateCreateFromHandle(retPtr);
                 // Keeps the job alive across the native call and the wrapping of its result, so
                 // its handle cannot be released in between.
                 GC.KeepAlive(this);
-                Interop.CheckError(getErrorHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return ret;
             }
         }
@@ -124,13 +124,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr getErrorHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateOfflineMapJob_getOnlineMap", Handle);
-                IntPtr retPtr = CoreRT_GenerateOfflineMapJob_getOnlineMap((IntPtr)this, (IntPtr*)&getErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, retPtr, getErrorHandle);
+                IntPtr retPtr = CoreRT_GenerateOfflineMapJob_getOnlineMap((IntPtr)this, (IntPtr*)&errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, retPtr, errorHandle);
                 CoreMap ret = CoreMap.PrivateCreateFromHandle(retPtr);
                 GC.KeepAlive(this);
-                Interop.CheckError(getErrorHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return ret;
             }
         }
@@ -139,13 +139,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr getErrorHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateOfflineMapJob_getParameterOverrides", Handle);
-                IntPtr retPtr = CoreRT_GenerateOfflineMapJob_getParameterOverrides((IntPtr)this, (IntPtr*)&getErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, retPtr, getErrorHandle);
+                IntPtr retPtr = CoreRT_GenerateOfflineMapJob_getParameterOverrides((IntPtr)this, (IntPtr*)&errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, retPtr, errorHandle);
                 CoreGenerateOfflineMapParameterOverrides ret = CoreGenerateOfflineMapParameterOverrides.PrivateCreateFromHandle(retPtr);
                 GC.KeepAlive(this);
-                Interop.CheckError(getErrorHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return ret;
             }
         }
@@ -154,13 +154,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr getErrorHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateOfflineMapJob_getParameters", Handle);
-                IntPtr retPtr = CoreRT_GenerateOfflineMapJob_getParameters((IntPtr)this, (IntPtr*)&getErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, retPtr, getErrorHandle);
+                IntPtr retPtr = CoreRT_GenerateOfflineMapJob_getParameters((IntPtr)this, (IntPtr*)&errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, retPtr, errorHandle);
                 CoreGenerateOfflineMapParameters ret = CoreGenerateOfflineMapParameters.PrivateCreateFromHandle(retPtr);
                 GC.KeepAlive(this);
-                Interop.CheckError(getErrorHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return ret;
             }
         }
@@ -169,13 +169,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr getErrorHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateOfflineMapJob_getResult", Handle);
-                IntPtr retPtr = CoreRT_GenerateOfflineMapJob_getResult((IntPtr)this, (IntPtr*)&getErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, retPtr, getErrorHandle);
+                IntPtr retPtr = CoreRT_GenerateOfflineMapJob_getResult((IntPtr)this, (IntPtr*)&errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, retPtr, errorHandle);
                 CoreGenerateOfflineMapResult ret = CoreGenerateOfflineMapResult.PrivateCreateFromHandle(retPtr);
                 GC.KeepAlive(this);
-                Interop.CheckError(getErrorHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return ret;
             }
         }
@@ -184,13 +184,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr getErrorHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateOfflineMapJob_getTask", Handle);
-                IntPtr retPtr = CoreRT_GenerateOfflineMapJob_getTask((IntPtr)this, (IntPtr*)&getErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, retPtr, getErrorHandle);
+                IntPtr retPtr = CoreRT_GenerateOfflineMapJob_getTask((IntPtr)this, (IntPtr*)&errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, retPtr, errorHandle);
                 CoreOfflineMapTask ret = CoreOfflineMapTask.PrivateCreateFromHandle(retPtr);
                 GC.KeepAlive(this);
-                Interop.CheckError(getErrorHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return ret;
             }
         }

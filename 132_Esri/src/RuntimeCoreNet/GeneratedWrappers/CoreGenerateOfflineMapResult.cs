@@ -40,10 +40,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// HandleDestroyed after it, so each teardown is logged against the handle value it
         /// released.
         /// </summary>
-        protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
+        protected override unsafe void PrivateDestroyHandle(nint* errorHandle)
         {
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateOfflineMapResult_destroy", Handle);
-            CoreRT_GenerateOfflineMapResult_destroy(this, errorInfoHandle);
+            CoreRT_GenerateOfflineMapResult_destroy(this, errorHandle);
             InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
@@ -84,18 +84,18 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint errorInfoHandle;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateOfflineMapResult_getHasErrors", Handle);
                 // The native flag arrives as an sbyte, and any non-zero value reads as true.
-                var result = CoreRT_GenerateOfflineMapResult_getHasErrors(this, &errorInfoHandle) != 0;
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
+                var result = CoreRT_GenerateOfflineMapResult_getHasErrors(this, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 // Keeps this wrapper reachable until the native call has returned. Otherwise it
                 // could be finalized and its handle destroyed while the engine is still reading
                 // it.
                 GC.KeepAlive(this);
                 // The error is checked only after tracing and KeepAlive, so a failed call is still
                 // logged before the error is raised.
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return result;
             }
         }
@@ -107,16 +107,16 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint errorInfoHandle;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateOfflineMapResult_getLayerErrors", Handle);
-                var nativeResult = CoreRT_GenerateOfflineMapResult_getLayerErrors(this, &errorInfoHandle);
+                var nativeResult = CoreRT_GenerateOfflineMapResult_getLayerErrors(this, &errorHandle);
                 // The returned handle is recorded in the trace before it is wrapped.
-                InteropTrace.Log.EndNativeCall(callId, nativeResult, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, nativeResult, errorHandle);
                 // The handle is wrapped before the error check. If CheckError throws, this wrapper
                 // is never returned.
                 var result = CoreDictionary.PrivateCreateFromHandle(nativeResult);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return result;
             }
         }
@@ -128,14 +128,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint errorInfoHandle;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateOfflineMapResult_getMobileMapPackage", Handle);
-                var nativeResult = CoreRT_GenerateOfflineMapResult_getMobileMapPackage(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, nativeResult, errorInfoHandle);
+                var nativeResult = CoreRT_GenerateOfflineMapResult_getMobileMapPackage(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, nativeResult, errorHandle);
                 // Same order as the other getters: trace, wrap, keep alive, then check.
                 var result = CoreMobileMapPackage.PrivateCreateFromHandle(nativeResult);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return result;
             }
         }
@@ -148,14 +148,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint errorInfoHandle;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateOfflineMapResult_getOfflineMap", Handle);
-                var nativeResult = CoreRT_GenerateOfflineMapResult_getOfflineMap(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, nativeResult, errorInfoHandle);
+                var nativeResult = CoreRT_GenerateOfflineMapResult_getOfflineMap(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, nativeResult, errorHandle);
                 // Same order as the other getters: trace, wrap, keep alive, then check.
                 var result = CoreMap.PrivateCreateFromHandle(nativeResult);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return result;
             }
         }
@@ -167,14 +167,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint errorInfoHandle;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GenerateOfflineMapResult_getTableErrors", Handle);
-                var nativeResult = CoreRT_GenerateOfflineMapResult_getTableErrors(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, nativeResult, errorInfoHandle);
+                var nativeResult = CoreRT_GenerateOfflineMapResult_getTableErrors(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, nativeResult, errorHandle);
                 // The table dictionary is wrapped the same way as the layer dictionary.
                 var result = CoreDictionary.PrivateCreateFromHandle(nativeResult);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return result;
             }
         }

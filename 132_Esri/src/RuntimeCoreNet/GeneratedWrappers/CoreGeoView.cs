@@ -269,12 +269,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // The type query runs on the raw pointer because no wrapper exists yet. Its error is
             // checked before the switch, so a failed query throws instead of its result being used
             // as a type.
-            IntPtr __outError;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_getObjectType", ptr);
-            CoreGeoViewType __retVal = CoreRT_GeoView_getObjectType(ptr, &__outError);
+            CoreGeoViewType __retVal = CoreRT_GeoView_getObjectType(ptr, &errorHandle);
             // The result is an enum, not a handle, so the trace records zero.
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
-            Interop.CheckError(__outError);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
+            Interop.CheckError(errorHandle);
 
             switch (__retVal)
             {
@@ -294,19 +294,19 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outError;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_getAttributionText", Handle);
                 // The native string is converted before the error check, so if the call failed the
                 // converted value is simply thrown away.
-                string __retVal = Interop.ConvertString(CoreRT_GeoView_getAttributionText(this, &__outError));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
+                string __retVal = Interop.ConvertString(CoreRT_GeoView_getAttributionText(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 // Only the raw handle reaches native code. Without this call the wrapper could
                 // become unreachable and be collected while the native call is still running.
                 // Every synchronous member below ends with the same keep-alive.
                 GC.KeepAlive(this);
                 // The error check follows the end of the trace, so the trace records the error
                 // value before any exception is raised.
-                Interop.CheckError(__outError);
+                Interop.CheckError(errorHandle);
                 return __retVal;
             }
         }
@@ -315,12 +315,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outError;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_getDrawStatus", Handle);
-                CoreDrawStatus __retVal = CoreRT_GeoView_getDrawStatus(this, &__outError);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
+                CoreDrawStatus __retVal = CoreRT_GeoView_getDrawStatus(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outError);
+                Interop.CheckError(errorHandle);
                 return __retVal;
             }
         }
@@ -329,30 +329,30 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outError;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_getGraphicsOverlays", Handle);
-                IntPtr __retValHandle = CoreRT_GeoView_getGraphicsOverlays(this, &__outError);
+                IntPtr __retValHandle = CoreRT_GeoView_getGraphicsOverlays(this, &errorHandle);
                 // Returned handles are passed to the trace so that it can follow them.
-                InteropTrace.Log.EndNativeCall(callId, __retValHandle, __outError);
+                InteropTrace.Log.EndNativeCall(callId, __retValHandle, errorHandle);
                 // The ! only silences the nullable warning. A zero handle from native still yields
                 // null here, and the same holds for every wrapped getter result below.
                 CoreVector __retVal = CoreVector.PrivateCreateFromHandle(__retValHandle)!;
                 GC.KeepAlive(this);
-                Interop.CheckError(__outError);
+                Interop.CheckError(errorHandle);
                 return __retVal;
             }
 
             set
             {
-                IntPtr __outError;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setGraphicsOverlays", Handle);
-                CoreRT_GeoView_setGraphicsOverlays(this, value, &__outError);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
+                CoreRT_GeoView_setGraphicsOverlays(this, value, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 // Keeps the argument's wrapper reachable until the native call returns, since only
                 // its raw handle was passed.
                 GC.KeepAlive(value);
-                Interop.CheckError(__outError);
+                Interop.CheckError(errorHandle);
             }
         }
 
@@ -360,25 +360,25 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outError;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_getGrid", Handle);
-                IntPtr __retValHandle = CoreRT_GeoView_getGrid(this, &__outError);
-                InteropTrace.Log.EndNativeCall(callId, __retValHandle, __outError);
+                IntPtr __retValHandle = CoreRT_GeoView_getGrid(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __retValHandle, errorHandle);
                 CoreGrid __retVal = CoreGrid.PrivateCreateFromHandle(__retValHandle)!;
                 GC.KeepAlive(this);
-                Interop.CheckError(__outError);
+                Interop.CheckError(errorHandle);
                 return __retVal;
             }
 
             set
             {
-                IntPtr __outError;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setGrid", Handle);
-                CoreRT_GeoView_setGrid(this, value, &__outError);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
+                CoreRT_GeoView_setGrid(this, value, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
-                Interop.CheckError(__outError);
+                Interop.CheckError(errorHandle);
             }
         }
 
@@ -386,12 +386,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outError;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_getHeight", Handle);
-                int __retVal = CoreRT_GeoView_getHeight(this, &__outError);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
+                int __retVal = CoreRT_GeoView_getHeight(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outError);
+                Interop.CheckError(errorHandle);
                 return __retVal;
             }
         }
@@ -400,25 +400,25 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outError;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_getImageOverlays", Handle);
-                IntPtr __retValHandle = CoreRT_GeoView_getImageOverlays(this, &__outError);
-                InteropTrace.Log.EndNativeCall(callId, __retValHandle, __outError);
+                IntPtr __retValHandle = CoreRT_GeoView_getImageOverlays(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __retValHandle, errorHandle);
                 CoreVector __retVal = CoreVector.PrivateCreateFromHandle(__retValHandle)!;
                 GC.KeepAlive(this);
-                Interop.CheckError(__outError);
+                Interop.CheckError(errorHandle);
                 return __retVal;
             }
 
             set
             {
-                IntPtr __outError;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setImageOverlays", Handle);
-                CoreRT_GeoView_setImageOverlays(this, value, &__outError);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
+                CoreRT_GeoView_setImageOverlays(this, value, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
-                Interop.CheckError(__outError);
+                Interop.CheckError(errorHandle);
             }
         }
 
@@ -426,25 +426,25 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outError;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_getIsAttributionTextVisible", Handle);
                 // Any nonzero byte reads as true.
-                bool __retVal = CoreRT_GeoView_getIsAttributionTextVisible(this, &__outError) != 0;
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
+                bool __retVal = CoreRT_GeoView_getIsAttributionTextVisible(this, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outError);
+                Interop.CheckError(errorHandle);
                 return __retVal;
             }
 
             set
             {
-                IntPtr __outError;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setIsAttributionTextVisible", Handle);
                 // Sends exactly 0 or 1.
-                CoreRT_GeoView_setIsAttributionTextVisible(this, (sbyte)(value ? 1 : 0), &__outError);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
+                CoreRT_GeoView_setIsAttributionTextVisible(this, (sbyte)(value ? 1 : 0), &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outError);
+                Interop.CheckError(errorHandle);
             }
         }
 
@@ -452,23 +452,23 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outError;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_getIsInteracting", Handle);
-                bool __retVal = CoreRT_GeoView_getIsInteracting(this, &__outError) != 0;
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
+                bool __retVal = CoreRT_GeoView_getIsInteracting(this, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outError);
+                Interop.CheckError(errorHandle);
                 return __retVal;
             }
 
             set
             {
-                IntPtr __outError;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setIsInteracting", Handle);
-                CoreRT_GeoView_setIsInteracting(this, (sbyte)(value ? 1 : 0), &__outError);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
+                CoreRT_GeoView_setIsInteracting(this, (sbyte)(value ? 1 : 0), &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outError);
+                Interop.CheckError(errorHandle);
             }
         }
 
@@ -476,12 +476,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outError;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_getIsNavigating", Handle);
-                bool __retVal = CoreRT_GeoView_getIsNavigating(this, &__outError) != 0;
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
+                bool __retVal = CoreRT_GeoView_getIsNavigating(this, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outError);
+                Interop.CheckError(errorHandle);
                 return __retVal;
             }
         }
@@ -490,12 +490,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outError;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_getIsWrapAroundEnabled", Handle);
-                bool __retVal = CoreRT_GeoView_getIsWrapAroundEnabled(this, &__outError) != 0;
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
+                bool __retVal = CoreRT_GeoView_getIsWrapAroundEnabled(this, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outError);
+                Interop.CheckError(errorHandle);
                 return __retVal;
             }
         }
@@ -504,25 +504,25 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outError;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_getLabeling", Handle);
-                IntPtr __retValHandle = CoreRT_GeoView_getLabeling(this, &__outError);
-                InteropTrace.Log.EndNativeCall(callId, __retValHandle, __outError);
+                IntPtr __retValHandle = CoreRT_GeoView_getLabeling(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __retValHandle, errorHandle);
                 CoreViewLabelProperties __retVal = CoreViewLabelProperties.PrivateCreateFromHandle(__retValHandle)!;
                 GC.KeepAlive(this);
-                Interop.CheckError(__outError);
+                Interop.CheckError(errorHandle);
                 return __retVal;
             }
 
             set
             {
-                IntPtr __outError;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setLabeling", Handle);
-                CoreRT_GeoView_setLabeling(this, value, &__outError);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
+                CoreRT_GeoView_setLabeling(this, value, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
-                Interop.CheckError(__outError);
+                Interop.CheckError(errorHandle);
             }
         }
 
@@ -534,12 +534,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outError;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_getObjectType", Handle);
-                CoreGeoViewType __retVal = CoreRT_GeoView_getObjectType(this, &__outError);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
+                CoreGeoViewType __retVal = CoreRT_GeoView_getObjectType(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outError);
+                Interop.CheckError(errorHandle);
                 return __retVal;
             }
         }
@@ -548,25 +548,25 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outError;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_getSelectionProperties", Handle);
-                IntPtr __retValHandle = CoreRT_GeoView_getSelectionProperties(this, &__outError);
-                InteropTrace.Log.EndNativeCall(callId, __retValHandle, __outError);
+                IntPtr __retValHandle = CoreRT_GeoView_getSelectionProperties(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __retValHandle, errorHandle);
                 CoreSelectionProperties __retVal = CoreSelectionProperties.PrivateCreateFromHandle(__retValHandle)!;
                 GC.KeepAlive(this);
-                Interop.CheckError(__outError);
+                Interop.CheckError(errorHandle);
                 return __retVal;
             }
 
             set
             {
-                IntPtr __outError;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setSelectionProperties", Handle);
-                CoreRT_GeoView_setSelectionProperties(this, value, &__outError);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
+                CoreRT_GeoView_setSelectionProperties(this, value, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
-                Interop.CheckError(__outError);
+                Interop.CheckError(errorHandle);
             }
         }
 
@@ -574,25 +574,25 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outError;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_getSketchOverlay", Handle);
-                IntPtr __retValHandle = CoreRT_GeoView_getSketchOverlay(this, &__outError);
-                InteropTrace.Log.EndNativeCall(callId, __retValHandle, __outError);
+                IntPtr __retValHandle = CoreRT_GeoView_getSketchOverlay(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __retValHandle, errorHandle);
                 CoreGraphicsOverlay __retVal = CoreGraphicsOverlay.PrivateCreateFromHandle(__retValHandle)!;
                 GC.KeepAlive(this);
-                Interop.CheckError(__outError);
+                Interop.CheckError(errorHandle);
                 return __retVal;
             }
 
             set
             {
-                IntPtr __outError;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setSketchOverlay", Handle);
-                CoreRT_GeoView_setSketchOverlay(this, value, &__outError);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
+                CoreRT_GeoView_setSketchOverlay(this, value, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
-                Interop.CheckError(__outError);
+                Interop.CheckError(errorHandle);
             }
         }
 
@@ -600,13 +600,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outError;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_getSpatialReference", Handle);
-                IntPtr __retValHandle = CoreRT_GeoView_getSpatialReference(this, &__outError);
-                InteropTrace.Log.EndNativeCall(callId, __retValHandle, __outError);
+                IntPtr __retValHandle = CoreRT_GeoView_getSpatialReference(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __retValHandle, errorHandle);
                 CoreSpatialReference __retVal = CoreSpatialReference.PrivateCreateFromHandle(__retValHandle)!;
                 GC.KeepAlive(this);
-                Interop.CheckError(__outError);
+                Interop.CheckError(errorHandle);
                 return __retVal;
             }
         }
@@ -615,25 +615,25 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outError;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_getTimeExtent", Handle);
-                IntPtr __retValHandle = CoreRT_GeoView_getTimeExtent(this, &__outError);
-                InteropTrace.Log.EndNativeCall(callId, __retValHandle, __outError);
+                IntPtr __retValHandle = CoreRT_GeoView_getTimeExtent(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __retValHandle, errorHandle);
                 CoreTimeExtent __retVal = CoreTimeExtent.PrivateCreateFromHandle(__retValHandle)!;
                 GC.KeepAlive(this);
-                Interop.CheckError(__outError);
+                Interop.CheckError(errorHandle);
                 return __retVal;
             }
 
             set
             {
-                IntPtr __outError;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setTimeExtent", Handle);
-                CoreRT_GeoView_setTimeExtent(this, value, &__outError);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
+                CoreRT_GeoView_setTimeExtent(this, value, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
-                Interop.CheckError(__outError);
+                Interop.CheckError(errorHandle);
             }
         }
 
@@ -641,12 +641,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outError;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_getWidth", Handle);
-                int __retVal = CoreRT_GeoView_getWidth(this, &__outError);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
+                int __retVal = CoreRT_GeoView_getWidth(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outError);
+                Interop.CheckError(errorHandle);
                 return __retVal;
             }
         }
@@ -803,13 +803,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         internal unsafe void Draw(CoreDevice device)
         {
-            IntPtr __outError;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_draw", Handle);
-            CoreRT_GeoView_draw(this, device, &__outError);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
+            CoreRT_GeoView_draw(this, device, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             GC.KeepAlive(device);
-            Interop.CheckError(__outError);
+            Interop.CheckError(errorHandle);
         }
 
         public unsafe CoreTask ExportImageAsync()
@@ -819,10 +819,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // GC.KeepAlive(this) follows the native call. The root is released once, either in the
             // Completed handler below or right away when no task wrapper comes back.
             GCHandle __thisHandle = GCHandle.Alloc(this);
-            IntPtr __outError;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_exportImageAsync", Handle);
-            IntPtr __retValHandle = CoreRT_GeoView_exportImageAsync(this, &__outError);
-            InteropTrace.Log.EndNativeCall(callId, __retValHandle, __outError);
+            IntPtr __retValHandle = CoreRT_GeoView_exportImageAsync(this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retValHandle, errorHandle);
             CoreTask? __promiseRetVal = CoreTask.PrivateCreateFromHandle(__retValHandle);
             if (__promiseRetVal is not null)
             {
@@ -854,7 +854,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // The error check comes only after the root has been handed to the task or released. A
             // thrown error therefore never skips that step. The handle is passed along with the
             // error value.
-            Interop.CheckError(__outError, true, __thisHandle);
+            Interop.CheckError(errorHandle, true, __thisHandle);
             // The ! only silences the nullable warning. If the native call returns a zero handle
             // without reporting an error, the caller gets null despite the non-nullable return
             // type.
@@ -863,97 +863,97 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         internal unsafe void GeometryEditorInteractionCancel()
         {
-            IntPtr __outError;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_geometryEditorInteractionCancel", Handle);
-            CoreRT_GeoView_geometryEditorInteractionCancel(this, &__outError);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
+            CoreRT_GeoView_geometryEditorInteractionCancel(this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(__outError);
+            Interop.CheckError(errorHandle);
         }
 
         internal unsafe void GeometryEditorInteractionDragEnd(CoreCoordinate2D screenPoint)
         {
-            IntPtr __outError;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_geometryEditorInteractionDragEnd", Handle);
-            CoreRT_GeoView_geometryEditorInteractionDragEnd(this, screenPoint, &__outError);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
+            CoreRT_GeoView_geometryEditorInteractionDragEnd(this, screenPoint, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(__outError);
+            Interop.CheckError(errorHandle);
         }
 
         internal unsafe void GeometryEditorInteractionDragMove(CoreCoordinate2D screenPoint)
         {
-            IntPtr __outError;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_geometryEditorInteractionDragMove", Handle);
-            CoreRT_GeoView_geometryEditorInteractionDragMove(this, screenPoint, &__outError);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
+            CoreRT_GeoView_geometryEditorInteractionDragMove(this, screenPoint, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(__outError);
+            Interop.CheckError(errorHandle);
         }
 
         internal unsafe bool GeometryEditorInteractionDragStart(CoreCoordinate2D screenPoint, CoreInteractionDeviceType interactionDevice)
         {
-            IntPtr __outError;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_geometryEditorInteractionDragStart", Handle);
             // The native result comes back as a byte, and any nonzero value means true.
-            bool __retVal = CoreRT_GeoView_geometryEditorInteractionDragStart(this, screenPoint, interactionDevice, &__outError) != 0;
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
+            bool __retVal = CoreRT_GeoView_geometryEditorInteractionDragStart(this, screenPoint, interactionDevice, &errorHandle) != 0;
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(__outError);
+            Interop.CheckError(errorHandle);
             return __retVal;
         }
 
         internal unsafe bool GeometryEditorInteractionLongPress(CoreCoordinate2D screenPoint, CoreInteractionDeviceType interactionDevice)
         {
-            IntPtr __outError;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_geometryEditorInteractionLongPress", Handle);
-            bool __retVal = CoreRT_GeoView_geometryEditorInteractionLongPress(this, screenPoint, interactionDevice, &__outError) != 0;
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
+            bool __retVal = CoreRT_GeoView_geometryEditorInteractionLongPress(this, screenPoint, interactionDevice, &errorHandle) != 0;
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(__outError);
+            Interop.CheckError(errorHandle);
             return __retVal;
         }
 
         internal unsafe void GeometryEditorInteractionMouseExit()
         {
-            IntPtr __outError;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_geometryEditorInteractionMouseExit", Handle);
-            CoreRT_GeoView_geometryEditorInteractionMouseExit(this, &__outError);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
+            CoreRT_GeoView_geometryEditorInteractionMouseExit(this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(__outError);
+            Interop.CheckError(errorHandle);
         }
 
         internal unsafe void GeometryEditorInteractionMouseMove(CoreCoordinate2D screenPoint, CoreInteractionDeviceType interactionDevice)
         {
-            IntPtr __outError;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_geometryEditorInteractionMouseMove", Handle);
-            CoreRT_GeoView_geometryEditorInteractionMouseMove(this, screenPoint, interactionDevice, &__outError);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
+            CoreRT_GeoView_geometryEditorInteractionMouseMove(this, screenPoint, interactionDevice, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(__outError);
+            Interop.CheckError(errorHandle);
         }
 
         internal unsafe bool GeometryEditorInteractionTap(CoreCoordinate2D screenPoint, CoreInteractionDeviceType interactionDevice)
         {
-            IntPtr __outError;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_geometryEditorInteractionTap", Handle);
-            bool __retVal = CoreRT_GeoView_geometryEditorInteractionTap(this, screenPoint, interactionDevice, &__outError) != 0;
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
+            bool __retVal = CoreRT_GeoView_geometryEditorInteractionTap(this, screenPoint, interactionDevice, &errorHandle) != 0;
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(__outError);
+            Interop.CheckError(errorHandle);
             return __retVal;
         }
 
         public unsafe CoreViewpoint GetCurrentViewpoint(CoreViewpointType viewpointType)
         {
-            IntPtr __outError;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_getCurrentViewpoint", Handle);
-            IntPtr __retValHandle = CoreRT_GeoView_getCurrentViewpoint(this, viewpointType, &__outError);
-            InteropTrace.Log.EndNativeCall(callId, __retValHandle, __outError);
+            IntPtr __retValHandle = CoreRT_GeoView_getCurrentViewpoint(this, viewpointType, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retValHandle, errorHandle);
             CoreViewpoint __retVal = CoreViewpoint.PrivateCreateFromHandle(__retValHandle)!;
             GC.KeepAlive(this);
-            Interop.CheckError(__outError);
+            Interop.CheckError(errorHandle);
             return __retVal;
         }
 
@@ -963,25 +963,25 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public unsafe CoreLayerViewState GetLayerViewState(CoreLayer layer)
         {
-            IntPtr __outError;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_getLayerViewState", Handle);
-            IntPtr __retValHandle = CoreRT_GeoView_getLayerViewState(this, layer, &__outError);
-            InteropTrace.Log.EndNativeCall(callId, __retValHandle, __outError);
+            IntPtr __retValHandle = CoreRT_GeoView_getLayerViewState(this, layer, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retValHandle, errorHandle);
             CoreLayerViewState __retVal = CoreLayerViewState.PrivateCreateFromHandle(__retValHandle)!;
             GC.KeepAlive(this);
             GC.KeepAlive(layer);
-            Interop.CheckError(__outError);
+            Interop.CheckError(errorHandle);
             return __retVal;
         }
 
         internal unsafe void HasValidSize()
         {
-            IntPtr __outError;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_hasValidSize", Handle);
-            CoreRT_GeoView_hasValidSize(this, &__outError);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
+            CoreRT_GeoView_hasValidSize(this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(__outError);
+            Interop.CheckError(errorHandle);
         }
 
         public unsafe CoreTask IdentifyGraphicsOverlay(CoreGraphicsOverlay graphicsOverlay, CoreCoordinate2D screenPoint, double tolerance, bool returnPopupsOnly)
@@ -989,10 +989,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // Same rooting as ExportImageAsync: the strong handle keeps the view reachable until
             // the task completes.
             GCHandle __thisHandle = GCHandle.Alloc(this);
-            IntPtr __outError;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_identifyGraphicsOverlay", Handle);
-            IntPtr __retValHandle = CoreRT_GeoView_identifyGraphicsOverlay(this, graphicsOverlay, screenPoint, tolerance, (sbyte)(returnPopupsOnly ? 1 : 0), &__outError);
-            InteropTrace.Log.EndNativeCall(callId, __retValHandle, __outError);
+            IntPtr __retValHandle = CoreRT_GeoView_identifyGraphicsOverlay(this, graphicsOverlay, screenPoint, tolerance, (sbyte)(returnPopupsOnly ? 1 : 0), &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retValHandle, errorHandle);
             CoreTask? __promiseRetVal = CoreTask.PrivateCreateFromHandle(__retValHandle);
             // Keeps the overlay wrapper reachable only until the native call returns, since only
             // its raw handle is passed. Unlike the view, it is not rooted for the life of the
@@ -1016,19 +1016,19 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 __thisHandle.Free();
             }
-            Interop.CheckError(__outError, true, __thisHandle);
+            Interop.CheckError(errorHandle, true, __thisHandle);
             return __promiseRetVal!;
         }
 
         public unsafe CoreTask IdentifyGraphicsOverlay(CoreGraphicsOverlay graphicsOverlay, CoreCoordinate2D screenPoint, double tolerance, bool returnPopupsOnly, int maximumResults)
         {
             GCHandle __thisHandle = GCHandle.Alloc(this);
-            IntPtr __outError;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_identifyGraphicsOverlayWithMaxResults", Handle);
             // maximumResults is passed through unchecked, so zero or negative values reach the
             // native call exactly as given.
-            IntPtr __retValHandle = CoreRT_GeoView_identifyGraphicsOverlayWithMaxResults(this, graphicsOverlay, screenPoint, tolerance, (sbyte)(returnPopupsOnly ? 1 : 0), maximumResults, &__outError);
-            InteropTrace.Log.EndNativeCall(callId, __retValHandle, __outError);
+            IntPtr __retValHandle = CoreRT_GeoView_identifyGraphicsOverlayWithMaxResults(this, graphicsOverlay, screenPoint, tolerance, (sbyte)(returnPopupsOnly ? 1 : 0), maximumResults, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retValHandle, errorHandle);
             CoreTask? __promiseRetVal = CoreTask.PrivateCreateFromHandle(__retValHandle);
             GC.KeepAlive(graphicsOverlay);
             if (__promiseRetVal is not null)
@@ -1049,7 +1049,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 __thisHandle.Free();
             }
-            Interop.CheckError(__outError, true, __thisHandle);
+            Interop.CheckError(errorHandle, true, __thisHandle);
             return __promiseRetVal!;
         }
 
@@ -1059,10 +1059,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreTask IdentifyGraphicsOverlays(CoreCoordinate2D screenPoint, double tolerance, bool returnPopupsOnly)
         {
             GCHandle __thisHandle = GCHandle.Alloc(this);
-            IntPtr __outError;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_identifyGraphicsOverlays", Handle);
-            IntPtr __retValHandle = CoreRT_GeoView_identifyGraphicsOverlays(this, screenPoint, tolerance, (sbyte)(returnPopupsOnly ? 1 : 0), &__outError);
-            InteropTrace.Log.EndNativeCall(callId, __retValHandle, __outError);
+            IntPtr __retValHandle = CoreRT_GeoView_identifyGraphicsOverlays(this, screenPoint, tolerance, (sbyte)(returnPopupsOnly ? 1 : 0), &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retValHandle, errorHandle);
             CoreTask? __promiseRetVal = CoreTask.PrivateCreateFromHandle(__retValHandle);
             if (__promiseRetVal is not null)
             {
@@ -1082,19 +1082,19 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 __thisHandle.Free();
             }
-            Interop.CheckError(__outError, true, __thisHandle);
+            Interop.CheckError(errorHandle, true, __thisHandle);
             return __promiseRetVal!;
         }
 
         public unsafe CoreTask IdentifyGraphicsOverlays(CoreCoordinate2D screenPoint, double tolerance, bool returnPopupsOnly, int maximumResultsPerOverlay)
         {
             GCHandle __thisHandle = GCHandle.Alloc(this);
-            IntPtr __outError;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_identifyGraphicsOverlaysWithMaxResults", Handle);
             // maximumResultsPerOverlay is passed through unchecked, just as maximumResults is in
             // the single-overlay overload.
-            IntPtr __retValHandle = CoreRT_GeoView_identifyGraphicsOverlaysWithMaxResults(this, screenPoint, tolerance, (sbyte)(returnPopupsOnly ? 1 : 0), maximumResultsPerOverlay, &__outError);
-            InteropTrace.Log.EndNativeCall(callId, __retValHandle, __outError);
+            IntPtr __retValHandle = CoreRT_GeoView_identifyGraphicsOverlaysWithMaxResults(this, screenPoint, tolerance, (sbyte)(returnPopupsOnly ? 1 : 0), maximumResultsPerOverlay, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retValHandle, errorHandle);
             CoreTask? __promiseRetVal = CoreTask.PrivateCreateFromHandle(__retValHandle);
             if (__promiseRetVal is not null)
             {
@@ -1114,7 +1114,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 __thisHandle.Free();
             }
-            Interop.CheckError(__outError, true, __thisHandle);
+            Interop.CheckError(errorHandle, true, __thisHandle);
             return __promiseRetVal!;
         }
 
@@ -1125,10 +1125,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreTask IdentifyLayer(CoreLayer layer, CoreCoordinate2D screenPoint, double tolerance, bool returnPopupsOnly)
         {
             GCHandle __thisHandle = GCHandle.Alloc(this);
-            IntPtr __outError;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_identifyLayer", Handle);
-            IntPtr __retValHandle = CoreRT_GeoView_identifyLayer(this, layer, screenPoint, tolerance, (sbyte)(returnPopupsOnly ? 1 : 0), &__outError);
-            InteropTrace.Log.EndNativeCall(callId, __retValHandle, __outError);
+            IntPtr __retValHandle = CoreRT_GeoView_identifyLayer(this, layer, screenPoint, tolerance, (sbyte)(returnPopupsOnly ? 1 : 0), &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retValHandle, errorHandle);
             CoreTask? __promiseRetVal = CoreTask.PrivateCreateFromHandle(__retValHandle);
             // Only the raw layer handle was passed, so the wrapper has to stay reachable until the
             // call returns.
@@ -1151,17 +1151,17 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 __thisHandle.Free();
             }
-            Interop.CheckError(__outError, true, __thisHandle);
+            Interop.CheckError(errorHandle, true, __thisHandle);
             return __promiseRetVal!;
         }
 
         public unsafe CoreTask IdentifyLayer(CoreLayer layer, CoreCoordinate2D screenPoint, double tolerance, bool returnPopupsOnly, int maximumResults)
         {
             GCHandle __thisHandle = GCHandle.Alloc(this);
-            IntPtr __outError;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_identifyLayerWithMaxResults", Handle);
-            IntPtr __retValHandle = CoreRT_GeoView_identifyLayerWithMaxResults(this, layer, screenPoint, tolerance, (sbyte)(returnPopupsOnly ? 1 : 0), maximumResults, &__outError);
-            InteropTrace.Log.EndNativeCall(callId, __retValHandle, __outError);
+            IntPtr __retValHandle = CoreRT_GeoView_identifyLayerWithMaxResults(this, layer, screenPoint, tolerance, (sbyte)(returnPopupsOnly ? 1 : 0), maximumResults, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retValHandle, errorHandle);
             CoreTask? __promiseRetVal = CoreTask.PrivateCreateFromHandle(__retValHandle);
             GC.KeepAlive(layer);
             if (__promiseRetVal is not null)
@@ -1182,7 +1182,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 __thisHandle.Free();
             }
-            Interop.CheckError(__outError, true, __thisHandle);
+            Interop.CheckError(errorHandle, true, __thisHandle);
             return __promiseRetVal!;
         }
 
@@ -1192,10 +1192,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreTask IdentifyLayers(CoreCoordinate2D screenPoint, double tolerance, bool returnPopupsOnly)
         {
             GCHandle __thisHandle = GCHandle.Alloc(this);
-            IntPtr __outError;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_identifyLayers", Handle);
-            IntPtr __retValHandle = CoreRT_GeoView_identifyLayers(this, screenPoint, tolerance, (sbyte)(returnPopupsOnly ? 1 : 0), &__outError);
-            InteropTrace.Log.EndNativeCall(callId, __retValHandle, __outError);
+            IntPtr __retValHandle = CoreRT_GeoView_identifyLayers(this, screenPoint, tolerance, (sbyte)(returnPopupsOnly ? 1 : 0), &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retValHandle, errorHandle);
             CoreTask? __promiseRetVal = CoreTask.PrivateCreateFromHandle(__retValHandle);
             if (__promiseRetVal is not null)
             {
@@ -1215,18 +1215,18 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 __thisHandle.Free();
             }
-            Interop.CheckError(__outError, true, __thisHandle);
+            Interop.CheckError(errorHandle, true, __thisHandle);
             return __promiseRetVal!;
         }
 
         public unsafe CoreTask IdentifyLayers(CoreCoordinate2D screenPoint, double tolerance, bool returnPopupsOnly, int maximumResultsPerLayer)
         {
             GCHandle __thisHandle = GCHandle.Alloc(this);
-            IntPtr __outError;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_identifyLayersWithMaxResults", Handle);
             // maximumResultsPerLayer is passed through unchecked.
-            IntPtr __retValHandle = CoreRT_GeoView_identifyLayersWithMaxResults(this, screenPoint, tolerance, (sbyte)(returnPopupsOnly ? 1 : 0), maximumResultsPerLayer, &__outError);
-            InteropTrace.Log.EndNativeCall(callId, __retValHandle, __outError);
+            IntPtr __retValHandle = CoreRT_GeoView_identifyLayersWithMaxResults(this, screenPoint, tolerance, (sbyte)(returnPopupsOnly ? 1 : 0), maximumResultsPerLayer, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retValHandle, errorHandle);
             CoreTask? __promiseRetVal = CoreTask.PrivateCreateFromHandle(__retValHandle);
             if (__promiseRetVal is not null)
             {
@@ -1246,7 +1246,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 __thisHandle.Free();
             }
-            Interop.CheckError(__outError, true, __thisHandle);
+            Interop.CheckError(errorHandle, true, __thisHandle);
             return __promiseRetVal!;
         }
 
@@ -1255,32 +1255,32 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         internal unsafe void InteractionZoomInAnimated(CoreCoordinate2D screenPoint, double zoomFactor)
         {
-            IntPtr __outError;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_interactionZoomInAnimated", Handle);
-            CoreRT_GeoView_interactionZoomInAnimated(this, screenPoint, zoomFactor, &__outError);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
+            CoreRT_GeoView_interactionZoomInAnimated(this, screenPoint, zoomFactor, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(__outError);
+            Interop.CheckError(errorHandle);
         }
 
         internal unsafe void InteractionZoomOutAnimated(CoreCoordinate2D screenPoint, double zoomFactor)
         {
-            IntPtr __outError;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_interactionZoomOutAnimated", Handle);
-            CoreRT_GeoView_interactionZoomOutAnimated(this, screenPoint, zoomFactor, &__outError);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
+            CoreRT_GeoView_interactionZoomOutAnimated(this, screenPoint, zoomFactor, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(__outError);
+            Interop.CheckError(errorHandle);
         }
 
         internal unsafe bool IsPaused()
         {
-            IntPtr __outError;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_isPaused", Handle);
-            bool __retVal = CoreRT_GeoView_isPaused(this, &__outError) != 0;
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
+            bool __retVal = CoreRT_GeoView_isPaused(this, &errorHandle) != 0;
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(__outError);
+            Interop.CheckError(errorHandle);
             return __retVal;
         }
 
@@ -1290,23 +1290,23 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         internal unsafe void Pause(CoreDevice device, CoreGraphicsHardwareResources resources)
         {
-            IntPtr __outError;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_pause", Handle);
-            CoreRT_GeoView_pause(this, device, resources, &__outError);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
+            CoreRT_GeoView_pause(this, device, resources, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             GC.KeepAlive(device);
-            Interop.CheckError(__outError);
+            Interop.CheckError(errorHandle);
         }
 
         internal unsafe void Pulse()
         {
-            IntPtr __outError;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_pulse", Handle);
-            CoreRT_GeoView_pulse(this, &__outError);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
+            CoreRT_GeoView_pulse(this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(__outError);
+            Interop.CheckError(errorHandle);
         }
 
         /// <summary>
@@ -1314,12 +1314,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         internal unsafe void Resize(int width, int height)
         {
-            IntPtr __outError;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_resize", Handle);
-            CoreRT_GeoView_resize(this, width, height, &__outError);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
+            CoreRT_GeoView_resize(this, width, height, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(__outError);
+            Interop.CheckError(errorHandle);
         }
 
         /// <summary>
@@ -1327,13 +1327,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         internal unsafe void Resume(CoreDevice device)
         {
-            IntPtr __outError;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_resume", Handle);
-            CoreRT_GeoView_resume(this, device, &__outError);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
+            CoreRT_GeoView_resume(this, device, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             GC.KeepAlive(device);
-            Interop.CheckError(__outError);
+            Interop.CheckError(errorHandle);
         }
 
         public unsafe CoreTask SetBookmarkAsync(CoreBookmark bookmark)
@@ -1341,10 +1341,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // Same rooting as ExportImageAsync. The bookmark wrapper is kept reachable only
             // through the native call itself.
             GCHandle __thisHandle = GCHandle.Alloc(this);
-            IntPtr __outError;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setBookmarkAsync", Handle);
-            IntPtr __retValHandle = CoreRT_GeoView_setBookmarkAsync(this, bookmark, &__outError);
-            InteropTrace.Log.EndNativeCall(callId, __retValHandle, __outError);
+            IntPtr __retValHandle = CoreRT_GeoView_setBookmarkAsync(this, bookmark, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retValHandle, errorHandle);
             CoreTask? __promiseRetVal = CoreTask.PrivateCreateFromHandle(__retValHandle);
             GC.KeepAlive(bookmark);
             if (__promiseRetVal is not null)
@@ -1365,7 +1365,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 __thisHandle.Free();
             }
-            Interop.CheckError(__outError, true, __thisHandle);
+            Interop.CheckError(errorHandle, true, __thisHandle);
             return __promiseRetVal!;
         }
 
@@ -1374,12 +1374,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         internal unsafe void SetPulseRate(uint pulsesPerSecond)
         {
-            IntPtr __outError;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setPulseRate", Handle);
-            CoreRT_GeoView_setPulseRate(this, pulsesPerSecond, &__outError);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
+            CoreRT_GeoView_setPulseRate(this, pulsesPerSecond, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(__outError);
+            Interop.CheckError(errorHandle);
         }
 
         /// <summary>
@@ -1387,12 +1387,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         internal unsafe void SetScreenScale(float screenScale)
         {
-            IntPtr __outError;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setScreenScale", Handle);
-            CoreRT_GeoView_setScreenScale(this, screenScale, &__outError);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
+            CoreRT_GeoView_setScreenScale(this, screenScale, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(__outError);
+            Interop.CheckError(errorHandle);
         }
 
         /// <summary>
@@ -1401,22 +1401,22 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public unsafe void SetViewpoint(CoreViewpoint viewpoint)
         {
-            IntPtr __outError;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setViewpoint", Handle);
-            CoreRT_GeoView_setViewpoint(this, viewpoint, &__outError);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
+            CoreRT_GeoView_setViewpoint(this, viewpoint, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             GC.KeepAlive(viewpoint);
-            Interop.CheckError(__outError);
+            Interop.CheckError(errorHandle);
         }
 
         public unsafe CoreTask SetViewpointAsync(CoreViewpoint viewpoint)
         {
             GCHandle __thisHandle = GCHandle.Alloc(this);
-            IntPtr __outError;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setViewpointAsync", Handle);
-            IntPtr __retValHandle = CoreRT_GeoView_setViewpointAsync(this, viewpoint, &__outError);
-            InteropTrace.Log.EndNativeCall(callId, __retValHandle, __outError);
+            IntPtr __retValHandle = CoreRT_GeoView_setViewpointAsync(this, viewpoint, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retValHandle, errorHandle);
             CoreTask? __promiseRetVal = CoreTask.PrivateCreateFromHandle(__retValHandle);
             // The viewpoint wrapper is kept reachable through the native call but is not rooted
             // for the life of the task.
@@ -1439,7 +1439,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 __thisHandle.Free();
             }
-            Interop.CheckError(__outError, true, __thisHandle);
+            Interop.CheckError(errorHandle, true, __thisHandle);
             return __promiseRetVal!;
         }
 
@@ -1449,10 +1449,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreTask SetViewpointAsync(CoreViewpoint viewpoint, float durationSeconds)
         {
             GCHandle __thisHandle = GCHandle.Alloc(this);
-            IntPtr __outError;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setViewpointWithDurationAsync", Handle);
-            IntPtr __retValHandle = CoreRT_GeoView_setViewpointWithDurationAsync(this, viewpoint, durationSeconds, &__outError);
-            InteropTrace.Log.EndNativeCall(callId, __retValHandle, __outError);
+            IntPtr __retValHandle = CoreRT_GeoView_setViewpointWithDurationAsync(this, viewpoint, durationSeconds, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __retValHandle, errorHandle);
             CoreTask? __promiseRetVal = CoreTask.PrivateCreateFromHandle(__retValHandle);
             GC.KeepAlive(viewpoint);
             if (__promiseRetVal is not null)
@@ -1473,7 +1473,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 __thisHandle.Free();
             }
-            Interop.CheckError(__outError, true, __thisHandle);
+            Interop.CheckError(errorHandle, true, __thisHandle);
             return __promiseRetVal!;
         }
     
@@ -1496,12 +1496,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 _weakAttributionChangedCallback = null;
             }
 
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setAttributionChangedCallback", Handle);
-            CoreRT_GeoView_setAttributionChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+            CoreRT_GeoView_setAttributionChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             System.GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
         }
 
         /// <summary>
@@ -1523,12 +1523,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 _weakDrawRequestedCallback = null;
             }
 
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setDrawRequestedCallback", Handle);
-            CoreRT_GeoView_setDrawRequestedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+            CoreRT_GeoView_setDrawRequestedCallback((IntPtr)(this), nativeCallback, targetHandle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             System.GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
         }
 
         /// <summary>
@@ -1550,12 +1550,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 _weakDrawStatusChangedCallback = null;
             }
 
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setDrawStatusChangedCallback", Handle);
-            CoreRT_GeoView_setDrawStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+            CoreRT_GeoView_setDrawStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             System.GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
         }
 
         /// <summary>
@@ -1577,12 +1577,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 _weakLayerViewStateChangedCallback = null;
             }
 
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setLayerViewStateChangedCallback", Handle);
-            CoreRT_GeoView_setLayerViewStateChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+            CoreRT_GeoView_setLayerViewStateChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             System.GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
         }
 
         /// <summary>
@@ -1604,12 +1604,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 _weakNavigationChangedCallback = null;
             }
 
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setNavigationChangedCallback", Handle);
-            CoreRT_GeoView_setNavigationChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+            CoreRT_GeoView_setNavigationChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             System.GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
         }
 
         /// <summary>
@@ -1631,12 +1631,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 _weakSpatialReferenceChangedCallback = null;
             }
 
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setSpatialReferenceChangedCallback", Handle);
-            CoreRT_GeoView_setSpatialReferenceChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+            CoreRT_GeoView_setSpatialReferenceChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             System.GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
         }
 
         /// <summary>
@@ -1658,12 +1658,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 _weakTimeExtentChangedCallback = null;
             }
 
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setTimeExtentChangedCallback", Handle);
-            CoreRT_GeoView_setTimeExtentChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+            CoreRT_GeoView_setTimeExtentChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             System.GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
         }
 
         /// <summary>
@@ -1685,12 +1685,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 _weakViewpointChangedCallback = null;
             }
 
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoView_setViewpointChangedCallback", Handle);
-            CoreRT_GeoView_setViewpointChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+            CoreRT_GeoView_setViewpointChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             System.GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
         }
 }
 }

@@ -60,10 +60,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint other;
+                nint errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoViewViewState_getError", this.Handle);
-                nint r_native = CoreRT_GeoViewViewState_getError((nint)this, &other);
-                InteropTrace.Log.EndNativeCall(callId, r_native, other);
+                nint r_native = CoreRT_GeoViewViewState_getError((nint)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, r_native, errorHandle);
                 CoreError ret = CoreError.PrivateCreateFromHandle(r_native);
                 // Keeps this wrapper reachable until the native call has returned, so its
                 // finalizer cannot free the handle while the call is still using it.
@@ -71,7 +71,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // The error is checked only after the result is wrapped and the wrapper kept
                 // alive. A failure reported through the out handle is raised here instead of being
                 // returned.
-                Interop.CheckError(other, true);
+                Interop.CheckError(errorHandle, true);
 
                 return ret;
             }
@@ -81,14 +81,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint other;
+                nint errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoViewViewState_getStatus", this.Handle);
-                CoreGeoViewViewStatus r_native = CoreRT_GeoViewViewState_getStatus((nint)this, &other);
+                CoreGeoViewViewStatus r_native = CoreRT_GeoViewViewState_getStatus((nint)this, &errorHandle);
                 // The status is a value and not a handle, so the trace records zero as the
                 // returned handle.
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, other);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(other, true);
+                Interop.CheckError(errorHandle, true);
 
                 return r_native;
             }

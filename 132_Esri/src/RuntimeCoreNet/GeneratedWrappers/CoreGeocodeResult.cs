@@ -91,10 +91,10 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         {
             get
             {
-                IntPtr _errorHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeocodeResult_getAttributes), Handle);
-                IntPtr _handle = CoreRT_GeocodeResult_getAttributes(this, &_errorHandle);
-                InteropTrace.Log.EndNativeCall(callId, _handle, _errorHandle);
+                IntPtr _handle = CoreRT_GeocodeResult_getAttributes(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, _handle, errorHandle);
                 // The wrapper is built before the error check, so a zero handle from the engine
                 // yields null here rather than an exception.
                 CoreDictionary returnValue = CoreDictionary.PrivateCreateFromHandle(_handle);
@@ -103,7 +103,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                 GC.KeepAlive(this);
                 // The error is checked last, after the result is wrapped and this object has been
                 // kept alive.
-                Interop.CheckError(_errorHandle, true, default(GCHandle));
+                Interop.CheckError(errorHandle, true, default(GCHandle));
                 return returnValue;
             }
         }
@@ -111,15 +111,15 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         {
             get
             {
-                IntPtr _errorHandle;
+                IntPtr errorHandle;
                 // Follows the same order as Attributes: trace, call, trace, wrap, keep alive, then
                 // check the error.
                 long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeocodeResult_getDisplayLocation), Handle);
-                IntPtr _handle = CoreRT_GeocodeResult_getDisplayLocation(this, &_errorHandle);
-                InteropTrace.Log.EndNativeCall(callId, _handle, _errorHandle);
+                IntPtr _handle = CoreRT_GeocodeResult_getDisplayLocation(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, _handle, errorHandle);
                 CorePoint returnValue = CorePoint.PrivateCreateFromHandle(_handle);
                 GC.KeepAlive(this);
-                Interop.CheckError(_errorHandle, true, default(GCHandle));
+                Interop.CheckError(errorHandle, true, default(GCHandle));
                 return returnValue;
             }
         }
@@ -127,13 +127,13 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         {
             get
             {
-                IntPtr _errorHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeocodeResult_getExtent), Handle);
-                IntPtr _handle = CoreRT_GeocodeResult_getExtent(this, &_errorHandle);
-                InteropTrace.Log.EndNativeCall(callId, _handle, _errorHandle);
+                IntPtr _handle = CoreRT_GeocodeResult_getExtent(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, _handle, errorHandle);
                 CoreEnvelope returnValue = CoreEnvelope.PrivateCreateFromHandle(_handle);
                 GC.KeepAlive(this);
-                Interop.CheckError(_errorHandle, true, default(GCHandle));
+                Interop.CheckError(errorHandle, true, default(GCHandle));
                 return returnValue;
             }
         }
@@ -141,13 +141,13 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         {
             get
             {
-                IntPtr _errorHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeocodeResult_getInputLocation), Handle);
-                IntPtr _handle = CoreRT_GeocodeResult_getInputLocation(this, &_errorHandle);
-                InteropTrace.Log.EndNativeCall(callId, _handle, _errorHandle);
+                IntPtr _handle = CoreRT_GeocodeResult_getInputLocation(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, _handle, errorHandle);
                 CorePoint returnValue = CorePoint.PrivateCreateFromHandle(_handle);
                 GC.KeepAlive(this);
-                Interop.CheckError(_errorHandle, true, default(GCHandle));
+                Interop.CheckError(errorHandle, true, default(GCHandle));
                 return returnValue;
             }
         }
@@ -155,14 +155,14 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         {
             get
             {
-                IntPtr _errorHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeocodeResult_getLabel), Handle);
                 // The native string is converted at once, so the trace end receives no handle and
                 // records IntPtr.Zero.
-                string returnValue = Interop.ConvertString(CoreRT_GeocodeResult_getLabel(this, &_errorHandle));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _errorHandle);
+                string returnValue = Interop.ConvertString(CoreRT_GeocodeResult_getLabel(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(_errorHandle, true, default(GCHandle));
+                Interop.CheckError(errorHandle, true, default(GCHandle));
                 return returnValue;
             }
         }
@@ -170,13 +170,13 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         {
             get
             {
-                IntPtr _errorHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeocodeResult_getRouteLocation), Handle);
-                IntPtr _handle = CoreRT_GeocodeResult_getRouteLocation(this, &_errorHandle);
-                InteropTrace.Log.EndNativeCall(callId, _handle, _errorHandle);
+                IntPtr _handle = CoreRT_GeocodeResult_getRouteLocation(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, _handle, errorHandle);
                 CorePoint returnValue = CorePoint.PrivateCreateFromHandle(_handle);
                 GC.KeepAlive(this);
-                Interop.CheckError(_errorHandle, true, default(GCHandle));
+                Interop.CheckError(errorHandle, true, default(GCHandle));
                 return returnValue;
             }
         }
@@ -184,13 +184,13 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         {
             get
             {
-                IntPtr _errorHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeocodeResult_getScore), Handle);
                 // A plain double comes back, so there is no handle to wrap or log.
-                double returnValue = CoreRT_GeocodeResult_getScore(this, &_errorHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _errorHandle);
+                double returnValue = CoreRT_GeocodeResult_getScore(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(_errorHandle, true, default(GCHandle));
+                Interop.CheckError(errorHandle, true, default(GCHandle));
                 return returnValue;
             }
         }

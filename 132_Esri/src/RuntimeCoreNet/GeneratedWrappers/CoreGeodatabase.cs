@@ -1060,12 +1060,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 _weakDoneLoadingCallback = null;
             }
 
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Geodatabase_setDoneLoadingCallback", Handle);
-            CoreRT_Geodatabase_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+            CoreRT_Geodatabase_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             System.GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
         }
 
         /// <summary>
@@ -1087,12 +1087,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 _weakLoadStatusChangedCallback = null;
             }
 
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Geodatabase_setLoadStatusChangedCallback", Handle);
-            CoreRT_Geodatabase_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+            CoreRT_Geodatabase_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             System.GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
         }
 
         /// <summary>
@@ -1114,12 +1114,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 _weakTransactionStatusChangedCallback = null;
             }
 
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Geodatabase_setTransactionStatusChangedCallback", Handle);
-            CoreRT_Geodatabase_setTransactionStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+            CoreRT_Geodatabase_setTransactionStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             System.GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
         }
 }
 }

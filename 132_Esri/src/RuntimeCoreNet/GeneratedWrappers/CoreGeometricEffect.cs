@@ -36,11 +36,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             if (ptr == IntPtr.Zero) { return null; }
 
-            IntPtr errHandle;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometricEffect_getObjectType", ptr);
-            var objectType = CoreRT_GeometricEffect_getObjectType(ptr, &errHandle);
-            InteropTrace.Log.EndNativeCall(callId, default, errHandle);
-            Interop.CheckError(errHandle);
+            var objectType = CoreRT_GeometricEffect_getObjectType(ptr, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, default, errorHandle);
+            Interop.CheckError(errorHandle);
 
             CoreGeometricEffect result;
             switch (objectType)
@@ -60,14 +60,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometricEffect_getObjectType", this.Handle);
-                var __result = CoreRT_GeometricEffect_getObjectType(this, &errHandle);
-                InteropTrace.Log.EndNativeCall(callId, default, errHandle);
+                var __result = CoreRT_GeometricEffect_getObjectType(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, default, errorHandle);
                 // Keeps the wrapper reachable until the native call has returned, so finalization
                 // cannot release the handle while native code is using it.
                 GC.KeepAlive(this);
-                Interop.CheckError(errHandle);
+                Interop.CheckError(errorHandle);
                 return __result;
             }
         }
@@ -75,12 +75,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static extern unsafe long CoreRT_GeometricEffect_getHash(IntPtr thisHandle, IntPtr* outErrorHandle);
         public unsafe long GetHash()
         {
-            IntPtr errHandle;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometricEffect_getHash", this.Handle);
-            var __result = CoreRT_GeometricEffect_getHash(this, &errHandle);
-            InteropTrace.Log.EndNativeCall(callId, default, errHandle);
+            var __result = CoreRT_GeometricEffect_getHash(this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, default, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(errHandle);
+            Interop.CheckError(errorHandle);
             return __result;
         }
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint="CoreRT_GeometricEffect_isEqual", ExactSpelling = true)]
@@ -88,15 +88,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static extern unsafe bool CoreRT_GeometricEffect_isEqual(IntPtr thisHandle, IntPtr geometricEffect2, IntPtr* outErrorHandle);
         public unsafe bool IsEqual(CoreGeometricEffect geometricEffect2)
         {
-            IntPtr errHandle;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometricEffect_isEqual", this.Handle);
-            var __result = CoreRT_GeometricEffect_isEqual(this, geometricEffect2, &errHandle);
-            InteropTrace.Log.EndNativeCall(callId, default, errHandle);
+            var __result = CoreRT_GeometricEffect_isEqual(this, geometricEffect2, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, default, errorHandle);
             GC.KeepAlive(this);
             // Both wrappers are passed to native code as handles, so both must stay reachable
             // until the call returns.
             GC.KeepAlive(geometricEffect2);
-            Interop.CheckError(errHandle);
+            Interop.CheckError(errorHandle);
             return __result;
         }
     }

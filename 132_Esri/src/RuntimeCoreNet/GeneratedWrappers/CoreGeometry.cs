@@ -50,13 +50,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             if (ptr == IntPtr.Zero) { return null; }
 
-            IntPtr errHandle;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Geometry_getObjectType", ptr);
-            var objectType = CoreRT_Geometry_getObjectType(ptr, &errHandle);
-            InteropTrace.Log.EndNativeCall(callId, default, errHandle);
+            var objectType = CoreRT_Geometry_getObjectType(ptr, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, default, errorHandle);
             // The error is raised before the switch, so the switch only sees a type value from a
             // call that succeeded.
-            Interop.CheckError(errHandle);
+            Interop.CheckError(errorHandle);
 
             CoreGeometry result;
             switch (objectType)
@@ -88,15 +88,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Geometry_getDimension", this.Handle);
-                var __result = CoreRT_Geometry_getDimension(this, &errHandle);
-                InteropTrace.Log.EndNativeCall(callId, default, errHandle);
+                var __result = CoreRT_Geometry_getDimension(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, default, errorHandle);
                 // Every getter in this class follows this order. The trace is closed before
                 // CheckError, so failed calls are still logged. KeepAlive after the call keeps the
                 // handle valid for the whole native call.
                 GC.KeepAlive(this);
-                Interop.CheckError(errHandle);
+                Interop.CheckError(errorHandle);
                 return __result;
             }
         }
@@ -106,17 +106,17 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Geometry_getExtent", this.Handle);
-                var __result = CoreRT_Geometry_getExtent(this, &errHandle);
+                var __result = CoreRT_Geometry_getExtent(this, &errorHandle);
                 // Calls that return a handle pass it to the trace, while calls that return a value
                 // pass default.
-                InteropTrace.Log.EndNativeCall(callId, __result, errHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, errorHandle);
                 // The returned handle is wrapped before CheckError. As a result, it is already
                 // held by a managed object if the check throws.
                 var managedResult = CoreEnvelope.PrivateCreateFromHandle(__result);
                 GC.KeepAlive(this);
-                Interop.CheckError(errHandle);
+                Interop.CheckError(errorHandle);
                 return managedResult;
             }
         }
@@ -127,12 +127,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Geometry_getHasCurves", this.Handle);
-                var __result = CoreRT_Geometry_getHasCurves(this, &errHandle);
-                InteropTrace.Log.EndNativeCall(callId, default, errHandle);
+                var __result = CoreRT_Geometry_getHasCurves(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, default, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errHandle);
+                Interop.CheckError(errorHandle);
                 return __result;
             }
         }
@@ -143,12 +143,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Geometry_getHasM", this.Handle);
-                var __result = CoreRT_Geometry_getHasM(this, &errHandle);
-                InteropTrace.Log.EndNativeCall(callId, default, errHandle);
+                var __result = CoreRT_Geometry_getHasM(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, default, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errHandle);
+                Interop.CheckError(errorHandle);
                 return __result;
             }
         }
@@ -159,12 +159,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Geometry_getHasZ", this.Handle);
-                var __result = CoreRT_Geometry_getHasZ(this, &errHandle);
-                InteropTrace.Log.EndNativeCall(callId, default, errHandle);
+                var __result = CoreRT_Geometry_getHasZ(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, default, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errHandle);
+                Interop.CheckError(errorHandle);
                 return __result;
             }
         }
@@ -175,12 +175,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Geometry_getIsEmpty", this.Handle);
-                var __result = CoreRT_Geometry_getIsEmpty(this, &errHandle);
-                InteropTrace.Log.EndNativeCall(callId, default, errHandle);
+                var __result = CoreRT_Geometry_getIsEmpty(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, default, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errHandle);
+                Interop.CheckError(errorHandle);
                 return __result;
             }
         }
@@ -194,12 +194,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Geometry_getObjectType", this.Handle);
-                var __result = CoreRT_Geometry_getObjectType(this, &errHandle);
-                InteropTrace.Log.EndNativeCall(callId, default, errHandle);
+                var __result = CoreRT_Geometry_getObjectType(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, default, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errHandle);
+                Interop.CheckError(errorHandle);
                 return __result;
             }
         }
@@ -209,13 +209,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Geometry_getSpatialReference", this.Handle);
-                var __result = CoreRT_Geometry_getSpatialReference(this, &errHandle);
-                InteropTrace.Log.EndNativeCall(callId, __result, errHandle);
+                var __result = CoreRT_Geometry_getSpatialReference(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, errorHandle);
                 var managedResult = CoreSpatialReference.PrivateCreateFromHandle(__result);
                 GC.KeepAlive(this);
-                Interop.CheckError(errHandle);
+                Interop.CheckError(errorHandle);
                 return managedResult;
             }
         }
@@ -227,13 +227,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Geometry_getUnknownJSON", this.Handle);
-                var __result = CoreRT_Geometry_getUnknownJSON(this, &errHandle);
-                InteropTrace.Log.EndNativeCall(callId, __result, errHandle);
+                var __result = CoreRT_Geometry_getUnknownJSON(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, errorHandle);
                 var managedResult = CoreDictionary.PrivateCreateFromHandle(__result);
                 GC.KeepAlive(this);
-                Interop.CheckError(errHandle);
+                Interop.CheckError(errorHandle);
                 return managedResult;
             }
         }
@@ -245,13 +245,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Geometry_getUnsupportedJSON", this.Handle);
-                var __result = CoreRT_Geometry_getUnsupportedJSON(this, &errHandle);
-                InteropTrace.Log.EndNativeCall(callId, __result, errHandle);
+                var __result = CoreRT_Geometry_getUnsupportedJSON(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, errorHandle);
                 var managedResult = CoreDictionary.PrivateCreateFromHandle(__result);
                 GC.KeepAlive(this);
-                Interop.CheckError(errHandle);
+                Interop.CheckError(errorHandle);
                 return managedResult;
             }
         }
@@ -264,13 +264,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public unsafe bool Equals(CoreGeometry right, double tolerance)
         {
-            IntPtr errHandle;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Geometry_equalsWithTolerance", this.Handle);
-            var __result = CoreRT_Geometry_equalsWithTolerance(this, right, tolerance, &errHandle);
-            InteropTrace.Log.EndNativeCall(callId, default, errHandle);
+            var __result = CoreRT_Geometry_equalsWithTolerance(this, right, tolerance, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, default, errorHandle);
             GC.KeepAlive(this);
             GC.KeepAlive(right);
-            Interop.CheckError(errHandle);
+            Interop.CheckError(errorHandle);
             return __result;
         }
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint="CoreRT_Geometry_fromJSON", ExactSpelling = true)]
@@ -282,27 +282,27 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreGeometry FromJSON(string json)
         {
-            IntPtr errHandle;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Geometry_fromJSON", IntPtr.Zero);
-            var __result = CoreRT_Geometry_fromJSON(Interop.PassStringToCore(json), &errHandle);
-            InteropTrace.Log.EndNativeCall(callId, __result, errHandle);
+            var __result = CoreRT_Geometry_fromJSON(Interop.PassStringToCore(json), &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result, errorHandle);
             var managedResult = CoreGeometry.PrivateCreateFromHandle(__result);
-            Interop.CheckError(errHandle);
+            Interop.CheckError(errorHandle);
             return managedResult;
         }
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint="CoreRT_Geometry_fromJSONWithSpatialReference", ExactSpelling = true)]
         internal static extern unsafe IntPtr CoreRT_Geometry_fromJSONWithSpatialReference([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string inputJson, IntPtr spatialReference, IntPtr* outErrorHandle);
         public static unsafe CoreGeometry FromJSON(string inputJson, CoreSpatialReference spatialReference)
         {
-            IntPtr errHandle;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Geometry_fromJSONWithSpatialReference", IntPtr.Zero);
-            var __result = CoreRT_Geometry_fromJSONWithSpatialReference(Interop.PassStringToCore(inputJson), spatialReference, &errHandle);
-            InteropTrace.Log.EndNativeCall(callId, __result, errHandle);
+            var __result = CoreRT_Geometry_fromJSONWithSpatialReference(Interop.PassStringToCore(inputJson), spatialReference, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result, errorHandle);
             var managedResult = CoreGeometry.PrivateCreateFromHandle(__result);
             // The spatial reference is passed as a handle and must stay reachable until the call
             // returns. There is no instance to keep alive here.
             GC.KeepAlive(spatialReference);
-            Interop.CheckError(errHandle);
+            Interop.CheckError(errorHandle);
             return managedResult;
         }
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint="CoreRT_Geometry_getHash", ExactSpelling = true)]
@@ -312,12 +312,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public unsafe long GetHash()
         {
-            IntPtr errHandle;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Geometry_getHash", this.Handle);
-            var __result = CoreRT_Geometry_getHash(this, &errHandle);
-            InteropTrace.Log.EndNativeCall(callId, default, errHandle);
+            var __result = CoreRT_Geometry_getHash(this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, default, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(errHandle);
+            Interop.CheckError(errorHandle);
             return __result;
         }
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint="CoreRT_Geometry_isEqual", ExactSpelling = true)]
@@ -329,28 +329,28 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public unsafe bool Equals(CoreGeometry right)
         {
-            IntPtr errHandle;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Geometry_isEqual", this.Handle);
-            var __result = CoreRT_Geometry_isEqual(this, right, &errHandle);
-            InteropTrace.Log.EndNativeCall(callId, default, errHandle);
+            var __result = CoreRT_Geometry_isEqual(this, right, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, default, errorHandle);
             GC.KeepAlive(this);
             GC.KeepAlive(right);
-            Interop.CheckError(errHandle);
+            Interop.CheckError(errorHandle);
             return __result;
         }
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint="CoreRT_Geometry_toJSON", ExactSpelling = true)]
         private static extern unsafe CoreInteropString CoreRT_Geometry_toJSON(IntPtr thisHandle, IntPtr* outErrorHandle);
         public unsafe string ToJSON()
         {
-            IntPtr errHandle;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Geometry_toJSON", this.Handle);
-            var __result = CoreRT_Geometry_toJSON(this, &errHandle);
+            var __result = CoreRT_Geometry_toJSON(this, &errorHandle);
             // The native string is converted right after the call, before the trace is closed and
             // before CheckError can throw.
             var managedResult = Interop.ConvertString(__result);
-            InteropTrace.Log.EndNativeCall(callId, default, errHandle);
+            InteropTrace.Log.EndNativeCall(callId, default, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(errHandle);
+            Interop.CheckError(errorHandle);
             return managedResult;
         }
     }

@@ -70,11 +70,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			Esri.ArcGISRuntime.ArcGISRuntimeEnvironment.OnBeforeFirstUseOfGeneratedWrapper();
 		}
 
-		protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
+		protected override unsafe void PrivateDestroyHandle(nint* errorHandle)
 		{
 			// The handle is read only for tracing; the native destroy call releases it.
 			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryBuilder_destroy", Handle);
-			CoreRT_GeometryBuilder_destroy(this, errorInfoHandle);
+			CoreRT_GeometryBuilder_destroy(this, errorHandle);
 			InteropTrace.Log.HandleDestroyed(callId, Handle);
 		}
 
@@ -90,13 +90,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			}
 
 			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryBuilder_getObjectType", ptr);
-			IntPtr errorInfoHandle;
+			IntPtr errorHandle;
 			// Uses the raw pointer because no wrapper exists yet, so there is nothing to keep
 			// alive.
-			CoreGeometryBuilderType corebuilderType = CoreRT_GeometryBuilder_getObjectType(ptr, &errorInfoHandle);
+			CoreGeometryBuilderType corebuilderType = CoreRT_GeometryBuilder_getObjectType(ptr, &errorHandle);
 			// The result is an enum, not a handle, so default is logged in its place.
-			InteropTrace.Log.EndNativeCall(callId, default, errorInfoHandle);
-			Interop.CheckError(errorInfoHandle);
+			InteropTrace.Log.EndNativeCall(callId, default, errorHandle);
+			Interop.CheckError(errorHandle);
 
 			// Picks the concrete wrapper from the native builder kind. Any kind without a case
 			// here throws, so each new builder kind needs its own case.
@@ -116,16 +116,16 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryBuilder_getExtent", Handle);
-				IntPtr errorInfoHandle;
-				nint result = CoreRT_GeometryBuilder_getExtent(this, &errorInfoHandle);
-				InteropTrace.Log.EndNativeCall(callId, result, errorInfoHandle);
+				IntPtr errorHandle;
+				nint result = CoreRT_GeometryBuilder_getExtent(this, &errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
 				CoreEnvelope returnResult = CoreEnvelope.PrivateCreateFromHandle(result);
 				// Keeps this wrapper reachable until the native call has returned. Without it, the
 				// wrapper could be collected while the call still uses its handle.
 				GC.KeepAlive(this);
 				// Errors are raised only after the result has been wrapped and this wrapper kept
 				// alive.
-				Interop.CheckError(errorInfoHandle);
+				Interop.CheckError(errorHandle);
 				return returnResult;
 			}
 		}
@@ -135,12 +135,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryBuilder_getHasCurves", Handle);
-				IntPtr errorInfoHandle;
+				IntPtr errorHandle;
 				// The native side returns a signed byte, and any nonzero value counts as true.
-				bool returnResult = CoreRT_GeometryBuilder_getHasCurves(this, &errorInfoHandle) != 0;
-				InteropTrace.Log.EndNativeCall(callId, default, errorInfoHandle);
+				bool returnResult = CoreRT_GeometryBuilder_getHasCurves(this, &errorHandle) != 0;
+				InteropTrace.Log.EndNativeCall(callId, default, errorHandle);
 				GC.KeepAlive(this);
-				Interop.CheckError(errorInfoHandle);
+				Interop.CheckError(errorHandle);
 				return returnResult;
 			}
 		}
@@ -150,11 +150,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryBuilder_getHasM", Handle);
-				IntPtr errorInfoHandle;
-				bool returnResult = CoreRT_GeometryBuilder_getHasM(this, &errorInfoHandle) != 0;
-				InteropTrace.Log.EndNativeCall(callId, default, errorInfoHandle);
+				IntPtr errorHandle;
+				bool returnResult = CoreRT_GeometryBuilder_getHasM(this, &errorHandle) != 0;
+				InteropTrace.Log.EndNativeCall(callId, default, errorHandle);
 				GC.KeepAlive(this);
-				Interop.CheckError(errorInfoHandle);
+				Interop.CheckError(errorHandle);
 				return returnResult;
 			}
 		}
@@ -164,11 +164,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryBuilder_getHasZ", Handle);
-				IntPtr errorInfoHandle;
-				bool returnResult = CoreRT_GeometryBuilder_getHasZ(this, &errorInfoHandle) != 0;
-				InteropTrace.Log.EndNativeCall(callId, default, errorInfoHandle);
+				IntPtr errorHandle;
+				bool returnResult = CoreRT_GeometryBuilder_getHasZ(this, &errorHandle) != 0;
+				InteropTrace.Log.EndNativeCall(callId, default, errorHandle);
 				GC.KeepAlive(this);
-				Interop.CheckError(errorInfoHandle);
+				Interop.CheckError(errorHandle);
 				return returnResult;
 			}
 		}
@@ -178,11 +178,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryBuilder_getIsEmpty", Handle);
-				IntPtr errorInfoHandle;
-				bool returnResult = CoreRT_GeometryBuilder_getIsEmpty(this, &errorInfoHandle) != 0;
-				InteropTrace.Log.EndNativeCall(callId, default, errorInfoHandle);
+				IntPtr errorHandle;
+				bool returnResult = CoreRT_GeometryBuilder_getIsEmpty(this, &errorHandle) != 0;
+				InteropTrace.Log.EndNativeCall(callId, default, errorHandle);
 				GC.KeepAlive(this);
-				Interop.CheckError(errorInfoHandle);
+				Interop.CheckError(errorHandle);
 				return returnResult;
 			}
 		}
@@ -192,11 +192,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryBuilder_getIsSketchValid", Handle);
-				IntPtr errorInfoHandle;
-				bool returnResult = CoreRT_GeometryBuilder_getIsSketchValid(this, &errorInfoHandle) != 0;
-				InteropTrace.Log.EndNativeCall(callId, default, errorInfoHandle);
+				IntPtr errorHandle;
+				bool returnResult = CoreRT_GeometryBuilder_getIsSketchValid(this, &errorHandle) != 0;
+				InteropTrace.Log.EndNativeCall(callId, default, errorHandle);
 				GC.KeepAlive(this);
-				Interop.CheckError(errorInfoHandle);
+				Interop.CheckError(errorHandle);
 				return returnResult;
 			}
 		}
@@ -206,11 +206,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryBuilder_getObjectType", Handle);
-				IntPtr errorInfoHandle;
-				CoreGeometryBuilderType returnResult = CoreRT_GeometryBuilder_getObjectType(this, &errorInfoHandle);
-				InteropTrace.Log.EndNativeCall(callId, default, errorInfoHandle);
+				IntPtr errorHandle;
+				CoreGeometryBuilderType returnResult = CoreRT_GeometryBuilder_getObjectType(this, &errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, default, errorHandle);
 				GC.KeepAlive(this);
-				Interop.CheckError(errorInfoHandle);
+				Interop.CheckError(errorHandle);
 				return returnResult;
 			}
 		}
@@ -220,12 +220,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryBuilder_getSpatialReference", Handle);
-				IntPtr errorInfoHandle;
-				nint result = CoreRT_GeometryBuilder_getSpatialReference(this, &errorInfoHandle);
-				InteropTrace.Log.EndNativeCall(callId, result, errorInfoHandle);
+				IntPtr errorHandle;
+				nint result = CoreRT_GeometryBuilder_getSpatialReference(this, &errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
 				CoreSpatialReference returnResult = CoreSpatialReference.PrivateCreateFromHandle(result);
 				GC.KeepAlive(this);
-				Interop.CheckError(errorInfoHandle);
+				Interop.CheckError(errorHandle);
 				return returnResult;
 			}
 		}
@@ -236,28 +236,28 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			// Logs a zero handle because no builder instance exists yet.
 			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryBuilder_createFromGeometry", IntPtr.Zero);
-			IntPtr errorInfoHandle;
-			nint result = CoreRT_GeometryBuilder_createFromGeometry(geometry, &errorInfoHandle);
-			InteropTrace.Log.EndNativeCall(callId, result, errorInfoHandle);
+			IntPtr errorHandle;
+			nint result = CoreRT_GeometryBuilder_createFromGeometry(geometry, &errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
 			// The result is wrapped before the error check. A zero handle from a failed call
 			// becomes null, and CheckError then raises the native error.
 			CoreGeometryBuilder returnResult = CoreGeometryBuilder.PrivateCreateFromHandle(result);
 			// Only the argument needs keeping alive, since a static factory has no instance.
 			GC.KeepAlive(geometry);
-			Interop.CheckError(errorInfoHandle);
+			Interop.CheckError(errorHandle);
 			return returnResult;
 		}
 
 		public static unsafe CoreGeometryBuilder Create(CoreGeometryType geometryType, CoreSpatialReference spatialReference)
 		{
 			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryBuilder_createFromGeometryTypeAndSpatialReference", IntPtr.Zero);
-			IntPtr errorInfoHandle;
-			nint result = CoreRT_GeometryBuilder_createFromGeometryTypeAndSpatialReference(geometryType, spatialReference, &errorInfoHandle);
-			InteropTrace.Log.EndNativeCall(callId, result, errorInfoHandle);
+			IntPtr errorHandle;
+			nint result = CoreRT_GeometryBuilder_createFromGeometryTypeAndSpatialReference(geometryType, spatialReference, &errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
 			CoreGeometryBuilder returnResult = CoreGeometryBuilder.PrivateCreateFromHandle(result);
 			// The spatial reference must stay reachable until the native create call returns.
 			GC.KeepAlive(spatialReference);
-			Interop.CheckError(errorInfoHandle);
+			Interop.CheckError(errorHandle);
 			return returnResult;
 		}
 
@@ -266,25 +266,25 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe void ReplaceGeometry(CoreGeometry geometry)
 		{
 			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryBuilder_replaceGeometry", Handle);
-			IntPtr errorInfoHandle;
-			CoreRT_GeometryBuilder_replaceGeometry(this, geometry, &errorInfoHandle);
-			InteropTrace.Log.EndNativeCall(callId, default, errorInfoHandle);
+			IntPtr errorHandle;
+			CoreRT_GeometryBuilder_replaceGeometry(this, geometry, &errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, default, errorHandle);
 			GC.KeepAlive(this);
 			// Both the builder and the incoming geometry must stay reachable until the native call
 			// returns.
 			GC.KeepAlive(geometry);
-			Interop.CheckError(errorInfoHandle);
+			Interop.CheckError(errorHandle);
 		}
 
 		public unsafe CoreGeometry ToGeometry()
 		{
 			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryBuilder_toGeometry", Handle);
-			IntPtr errorInfoHandle;
-			nint result = CoreRT_GeometryBuilder_toGeometry(this, &errorInfoHandle);
-			InteropTrace.Log.EndNativeCall(callId, result, errorInfoHandle);
+			IntPtr errorHandle;
+			nint result = CoreRT_GeometryBuilder_toGeometry(this, &errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
 			CoreGeometry returnResult = CoreGeometry.PrivateCreateFromHandle(result);
 			GC.KeepAlive(this);
-			Interop.CheckError(errorInfoHandle);
+			Interop.CheckError(errorHandle);
 			return returnResult;
 		}
 	}

@@ -101,13 +101,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
             // Determine type
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorElement_getObjectType",ptr);
-            IntPtr nativeError0;
+            IntPtr errorHandle;
             // The raw pointer is queried directly because no wrapper exists yet. The error is
             // checked before the switch, so a failed query throws the native error instead of
             // falling into NotSupportedException on a meaningless value.
-            CoreGeometryEditorElementType elementType = CoreRT_GeometryEditorElement_getObjectType(ptr, &nativeError0);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, nativeError0);
-            CheckError(nativeError0);
+            CoreGeometryEditorElementType elementType = CoreRT_GeometryEditorElement_getObjectType(ptr, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
+            CheckError(errorHandle);
 
             CoreGeometryEditorElement retval;
             switch (elementType)
@@ -146,15 +146,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorElement_getCanDelete",Handle);
-                IntPtr nativeError0;
-                bool retval = CoreRT_GeometryEditorElement_getCanDelete(this, &nativeError0) != 0;
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, nativeError0);
+                IntPtr errorHandle;
+                bool retval = CoreRT_GeometryEditorElement_getCanDelete(this, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 // Keeps this wrapper reachable until the native call has returned, so its handle
                 // cannot be destroyed while still in use.
                 GC.KeepAlive(this);
                 // The error is checked after tracing and KeepAlive, so a failing call is still
                 // logged before it throws.
-                CheckError(nativeError0);
+                CheckError(errorHandle);
                 return retval;
             }
         }
@@ -166,11 +166,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorElement_getCanMove",Handle);
-                IntPtr nativeError0;
-                bool retval = CoreRT_GeometryEditorElement_getCanMove(this, &nativeError0) != 0;
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, nativeError0);
+                IntPtr errorHandle;
+                bool retval = CoreRT_GeometryEditorElement_getCanMove(this, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                CheckError(nativeError0);
+                CheckError(errorHandle);
                 return retval;
             }
         }
@@ -182,11 +182,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorElement_getCanRotate",Handle);
-                IntPtr nativeError0;
-                bool retval = CoreRT_GeometryEditorElement_getCanRotate(this, &nativeError0) != 0;
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, nativeError0);
+                IntPtr errorHandle;
+                bool retval = CoreRT_GeometryEditorElement_getCanRotate(this, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                CheckError(nativeError0);
+                CheckError(errorHandle);
                 return retval;
             }
         }
@@ -198,11 +198,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorElement_getCanScale",Handle);
-                IntPtr nativeError0;
-                bool retval = CoreRT_GeometryEditorElement_getCanScale(this, &nativeError0) != 0;
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, nativeError0);
+                IntPtr errorHandle;
+                bool retval = CoreRT_GeometryEditorElement_getCanScale(this, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                CheckError(nativeError0);
+                CheckError(errorHandle);
                 return retval;
             }
         }
@@ -214,14 +214,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorElement_getExtent",Handle);
-                IntPtr nativeError0;
-                IntPtr retval_native = CoreRT_GeometryEditorElement_getExtent(this, &nativeError0);
-                InteropTrace.Log.EndNativeCall(callId, retval_native, nativeError0);
+                IntPtr errorHandle;
+                IntPtr retval_native = CoreRT_GeometryEditorElement_getExtent(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, retval_native, errorHandle);
                 // The wrapper is built before the error check. A zero native handle gives a null
                 // envelope.
                 var retval = CoreEnvelope.PrivateCreateFromHandle(retval_native);
                 GC.KeepAlive(this);
-                CheckError(nativeError0);
+                CheckError(errorHandle);
                 return retval;
             }
         }
@@ -234,11 +234,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorElement_getObjectType",Handle);
-                IntPtr nativeError0;
-                CoreGeometryEditorElementType retval = CoreRT_GeometryEditorElement_getObjectType(this, &nativeError0);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, nativeError0);
+                IntPtr errorHandle;
+                CoreGeometryEditorElementType retval = CoreRT_GeometryEditorElement_getObjectType(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                CheckError(nativeError0);
+                CheckError(errorHandle);
                 return retval;
             }
         }

@@ -65,14 +65,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorGeometry_getGeometry",Handle);
-                IntPtr nativeError0;
-                IntPtr retval_native = CoreRT_GeometryEditorGeometry_getGeometry(this, &nativeError0);
-                InteropTrace.Log.EndNativeCall(callId, retval_native, nativeError0);
+                IntPtr errorHandle;
+                IntPtr retval_native = CoreRT_GeometryEditorGeometry_getGeometry(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, retval_native, errorHandle);
                 // A zero native handle gives a null geometry. The error check still runs
                 // afterwards.
                 var retval = CoreGeometry.PrivateCreateFromHandle(retval_native);
                 GC.KeepAlive(this);
-                CheckError(nativeError0);
+                CheckError(errorHandle);
                 return retval;
             }
         }

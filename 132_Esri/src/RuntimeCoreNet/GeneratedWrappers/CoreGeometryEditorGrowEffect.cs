@@ -130,28 +130,28 @@ Interop.CheckError(onError);
         {
             get
             {
-                nint errorPtr;
+                nint errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeometryEditorGrowEffect_getApplyToMidVertices), this.Handle);
                 // The native side returns an sbyte; any nonzero value counts as true, not just 1.
-                var result = CoreRT_GeometryEditorGrowEffect_getApplyToMidVertices(this, &errorPtr) != 0;
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorPtr);
+                var result = CoreRT_GeometryEditorGrowEffect_getApplyToMidVertices(this, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
               // Keeps this wrapper reachable until the native call has returned, so it cannot be
               // finalized and its handle destroyed while the native side is still using it.
               System.GC.KeepAlive(this);
               // The error is checked only after tracing and KeepAlive, so the trace records the
               // call's end even when an exception follows.
-              Interop.CheckError(errorPtr);
+              Interop.CheckError(errorHandle);
               return result;
             }
             set
             {
-                nint errorPtr;
+                nint errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeometryEditorGrowEffect_setApplyToMidVertices), this.Handle);
                 // Convert.ToSByte maps true to 1 and false to 0, the form the native setter takes.
-                CoreRT_GeometryEditorGrowEffect_setApplyToMidVertices(this, System.Convert.ToSByte(value), &errorPtr);
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorPtr);
+                CoreRT_GeometryEditorGrowEffect_setApplyToMidVertices(this, System.Convert.ToSByte(value), &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(errorPtr);
+                Interop.CheckError(errorHandle);
             }
         }
         /// <summary>
@@ -164,25 +164,25 @@ Interop.CheckError(onError);
         {
             get
             {
-                nint errorPtr;
+                nint errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeometryEditorGrowEffect_getApplyToVertices), this.Handle);
                 // Same mapping as the mid-vertex getter: any nonzero byte reads as true.
-                var result = CoreRT_GeometryEditorGrowEffect_getApplyToVertices(this, &errorPtr) != 0;
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorPtr);
+                var result = CoreRT_GeometryEditorGrowEffect_getApplyToVertices(this, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
               // Same reason as in the mid-vertex getter: the wrapper must outlive the native call.
               System.GC.KeepAlive(this);
-              Interop.CheckError(errorPtr);
+              Interop.CheckError(errorHandle);
               return result;
             }
             set
             {
-                nint errorPtr;
+                nint errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeometryEditorGrowEffect_setApplyToVertices), this.Handle);
-                CoreRT_GeometryEditorGrowEffect_setApplyToVertices(this, System.Convert.ToSByte(value), &errorPtr);
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorPtr);
+                CoreRT_GeometryEditorGrowEffect_setApplyToVertices(this, System.Convert.ToSByte(value), &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 // Keeps the wrapper alive until the native setter has finished with the handle.
                 System.GC.KeepAlive(this);
-                Interop.CheckError(errorPtr);
+                Interop.CheckError(errorHandle);
             }
         }
         #endregion

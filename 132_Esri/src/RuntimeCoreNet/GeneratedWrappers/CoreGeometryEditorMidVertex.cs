@@ -75,14 +75,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorMidVertex_getPartIndex",Handle);
-                IntPtr nativeError0;
+                IntPtr errorHandle;
                 // PartIndex locates the part within the geometry, and SegmentIndex locates the
                 // segment within that part. Together the pair identifies this mid vertex, for
                 // example part 0, segment 2.
-                long retval = CoreRT_GeometryEditorMidVertex_getPartIndex(this, &nativeError0);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, nativeError0);
+                long retval = CoreRT_GeometryEditorMidVertex_getPartIndex(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                CheckError(nativeError0);
+                CheckError(errorHandle);
                 return retval;
             }
         }
@@ -94,13 +94,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorMidVertex_getPoint",Handle);
-                IntPtr nativeError0;
-                IntPtr retval_native = CoreRT_GeometryEditorMidVertex_getPoint(this, &nativeError0);
-                InteropTrace.Log.EndNativeCall(callId, retval_native, nativeError0);
+                IntPtr errorHandle;
+                IntPtr retval_native = CoreRT_GeometryEditorMidVertex_getPoint(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, retval_native, errorHandle);
                 // Null when the native point handle is zero.
                 var retval = CorePoint.PrivateCreateFromHandle(retval_native);
                 GC.KeepAlive(this);
-                CheckError(nativeError0);
+                CheckError(errorHandle);
                 return retval;
             }
         }
@@ -112,13 +112,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorMidVertex_getSegmentIndex",Handle);
-                IntPtr nativeError0;
+                IntPtr errorHandle;
                 // This index is only meaningful together with PartIndex, because it is relative to
                 // the containing part.
-                long retval = CoreRT_GeometryEditorMidVertex_getSegmentIndex(this, &nativeError0);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, nativeError0);
+                long retval = CoreRT_GeometryEditorMidVertex_getSegmentIndex(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                CheckError(nativeError0);
+                CheckError(errorHandle);
                 return retval;
             }
         }

@@ -69,13 +69,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorPart_getPart",Handle);
-                IntPtr nativeError0;
-                IntPtr retval_native = CoreRT_GeometryEditorPart_getPart(this, &nativeError0);
-                InteropTrace.Log.EndNativeCall(callId, retval_native, nativeError0);
+                IntPtr errorHandle;
+                IntPtr retval_native = CoreRT_GeometryEditorPart_getPart(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, retval_native, errorHandle);
                 // A zero native handle gives a null part.
                 var retval = CoreImmutablePart.PrivateCreateFromHandle(retval_native);
                 GC.KeepAlive(this);
-                CheckError(nativeError0);
+                CheckError(errorHandle);
                 return retval;
             }
         }
@@ -87,13 +87,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorPart_getPartIndex",Handle);
-                IntPtr nativeError0;
+                IntPtr errorHandle;
                 // The -1 value described above passes through unchanged. Nothing here converts it
                 // or throws.
-                long retval = CoreRT_GeometryEditorPart_getPartIndex(this, &nativeError0);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, nativeError0);
+                long retval = CoreRT_GeometryEditorPart_getPartIndex(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                CheckError(nativeError0);
+                CheckError(errorHandle);
                 return retval;
             }
         }

@@ -66,15 +66,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			}
 
 			// Get the type of the instance.
-			IntPtr errPtr;
+			IntPtr errorHandle;
 			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorTool_getObjectType", ptr);
 			// The raw pointer is used because no wrapper exists yet; the type must be known before
 			// the right subclass can be built.
-			CoreGeometryEditorToolType type = CoreRT_GeometryEditorTool_getObjectType(ptr, &errPtr);
-			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errPtr);
+			CoreGeometryEditorToolType type = CoreRT_GeometryEditorTool_getObjectType(ptr, &errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 			// The error is checked after the trace ends, so a failed call is still logged before
 			// it throws.
-			Interop.CheckError(errPtr);
+			Interop.CheckError(errorHandle);
 
 			// check type and return the new instance
 			switch (type)
@@ -122,14 +122,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			get
 			{
-				IntPtr errPtr;
+				IntPtr errorHandle;
 				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorTool_getObjectType", Handle);
-				CoreGeometryEditorToolType result = CoreRT_GeometryEditorTool_getObjectType(this, &errPtr);
-				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errPtr);
+				CoreGeometryEditorToolType result = CoreRT_GeometryEditorTool_getObjectType(this, &errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 				// Keeps this wrapper reachable until the native call returns, so its handle cannot
 				// be destroyed mid-call.
 				System.GC.KeepAlive(this);
-				Interop.CheckError(errPtr);
+				Interop.CheckError(errorHandle);
 				return result;
 			}
 		}
@@ -143,28 +143,28 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			get
 			{
-				IntPtr errPtr;
+				IntPtr errorHandle;
 				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorTool_getStyle", Handle);
-				IntPtr nativeReturn = CoreRT_GeometryEditorTool_getStyle(this, &errPtr);
-				InteropTrace.Log.EndNativeCall(callId, nativeReturn, errPtr);
+				IntPtr nativeReturn = CoreRT_GeometryEditorTool_getStyle(this, &errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, nativeReturn, errorHandle);
 				// The returned handle is wrapped before the error check, and the trace records the
 				// raw handle.
 				CoreGeometryEditorStyle result = CoreGeometryEditorStyle.PrivateCreateFromHandle(nativeReturn);
 				System.GC.KeepAlive(this);
-				Interop.CheckError(errPtr);
+				Interop.CheckError(errorHandle);
 				return result;
 			}
 			set
 			{
-				IntPtr errPtr;
+				IntPtr errorHandle;
 				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorTool_setStyle", Handle);
-				CoreRT_GeometryEditorTool_setStyle(this, value, &errPtr);
-				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errPtr);
+				CoreRT_GeometryEditorTool_setStyle(this, value, &errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 				System.GC.KeepAlive(this);
 				// The style's handle went to native code, so the style must stay reachable through
 				// the call as well.
 				System.GC.KeepAlive(value);
-				Interop.CheckError(errPtr);
+				Interop.CheckError(errorHandle);
 			}
 		}
 		#endregion

@@ -65,13 +65,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			get
 			{
-				IntPtr errPtr;
+				IntPtr errorHandle;
 				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorVertex_getPartIndex", Handle);
-				long result = CoreRT_GeometryEditorVertex_getPartIndex(this, &errPtr);
-				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errPtr);
+				long result = CoreRT_GeometryEditorVertex_getPartIndex(this, &errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 				// Holds the wrapper alive until the native call has finished with its handle.
 				System.GC.KeepAlive(this);
-				Interop.CheckError(errPtr);
+				Interop.CheckError(errorHandle);
 				return result;
 			}
 		}
@@ -81,15 +81,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			get
 			{
-				IntPtr errPtr;
+				IntPtr errorHandle;
 				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorVertex_getPoint", Handle);
-				IntPtr nativeReturn = CoreRT_GeometryEditorVertex_getPoint(this, &errPtr);
-				InteropTrace.Log.EndNativeCall(callId, nativeReturn, errPtr);
+				IntPtr nativeReturn = CoreRT_GeometryEditorVertex_getPoint(this, &errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, nativeReturn, errorHandle);
 				// The point is wrapped before the error check, so the wrap happens even when the
 				// call reports an error.
 				CorePoint result = CorePoint.PrivateCreateFromHandle(nativeReturn);
 				System.GC.KeepAlive(this);
-				Interop.CheckError(errPtr);
+				Interop.CheckError(errorHandle);
 				return result;
 			}
 		}
@@ -99,12 +99,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			get
 			{
-				IntPtr errPtr;
+				IntPtr errorHandle;
 				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEditorVertex_getVertexIndex", Handle);
-				long result = CoreRT_GeometryEditorVertex_getVertexIndex(this, &errPtr);
-				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errPtr);
+				long result = CoreRT_GeometryEditorVertex_getVertexIndex(this, &errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 				System.GC.KeepAlive(this);
-				Interop.CheckError(errPtr);
+				Interop.CheckError(errorHandle);
 				return result;
 			}
 		}

@@ -197,711 +197,711 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         }
         
         public static unsafe double Area(CoreGeometry geometry) {
-            nint outErrorHandle_native = default;
+            nint errorHandle = default;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_area", IntPtr.Zero);
-            var __retVal = CoreRT_GeometryEngine_area((nint)(CoreWrapperBase)geometry, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, default(IntPtr), outErrorHandle_native);
+            var __retVal = CoreRT_GeometryEngine_area((nint)(CoreWrapperBase)geometry, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, default(IntPtr), errorHandle);
             GC.KeepAlive(geometry);
-            Interop.CheckError(outErrorHandle_native, true);
+            Interop.CheckError(errorHandle, true);
             return __retVal;
         }
 
         public static unsafe double AreaGeodetic(CoreGeometry geometry, CoreAreaUnit unit, CoreGeodeticCurveType curveType) {
-            nint outErrorHandle_native = default;
+            nint errorHandle = default;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_areaGeodetic", IntPtr.Zero);
-            var __retVal = CoreRT_GeometryEngine_areaGeodetic((nint)(CoreWrapperBase)geometry, (nint)(CoreWrapperBase)unit, curveType, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, default(IntPtr), outErrorHandle_native);
+            var __retVal = CoreRT_GeometryEngine_areaGeodetic((nint)(CoreWrapperBase)geometry, (nint)(CoreWrapperBase)unit, curveType, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, default(IntPtr), errorHandle);
             GC.KeepAlive(geometry);
             GC.KeepAlive(unit);
-            Interop.CheckError(outErrorHandle_native, true);
+            Interop.CheckError(errorHandle, true);
             return __retVal;
         }
 
         public static unsafe CoreArray AutoComplete(CoreVector existingBoundaries, CoreVector newBoundaries) {
-            nint outErrorHandle_native = default;
+            nint errorHandle = default;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_autoComplete", IntPtr.Zero);
-            var __retVal = CoreRT_GeometryEngine_autoComplete((nint)(CoreWrapperBase)existingBoundaries, (nint)(CoreWrapperBase)newBoundaries, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
+            var __retVal = CoreRT_GeometryEngine_autoComplete((nint)(CoreWrapperBase)existingBoundaries, (nint)(CoreWrapperBase)newBoundaries, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, errorHandle);
             CoreArray __retCoreWrapper = CoreArray.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(existingBoundaries);
             GC.KeepAlive(newBoundaries);
-            Interop.CheckError(outErrorHandle_native, true);
+            Interop.CheckError(errorHandle, true);
             return __retCoreWrapper;
         }
 
         public static unsafe CoreGeometry Boundary(CoreGeometry geometry) {
-            nint outErrorHandle_native = default;
+            nint errorHandle = default;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_boundary", IntPtr.Zero);
-            var __retVal = CoreRT_GeometryEngine_boundary((nint)(CoreWrapperBase)geometry, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
+            var __retVal = CoreRT_GeometryEngine_boundary((nint)(CoreWrapperBase)geometry, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, errorHandle);
             CoreGeometry __retCoreWrapper = CoreGeometry.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometry);
-            Interop.CheckError(outErrorHandle_native, true);
+            Interop.CheckError(errorHandle, true);
             return __retCoreWrapper;
         }
 
         public static unsafe CorePolygon Buffer(CoreGeometry geometry, double distance) {
-            nint outErrorHandle_native = default;
+            nint errorHandle = default;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_buffer", IntPtr.Zero);
-            var __retVal = CoreRT_GeometryEngine_buffer((nint)(CoreWrapperBase)geometry, distance, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
+            var __retVal = CoreRT_GeometryEngine_buffer((nint)(CoreWrapperBase)geometry, distance, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, errorHandle);
             CorePolygon __retCoreWrapper = CorePolygon.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometry);
-            Interop.CheckError(outErrorHandle_native, true);
+            Interop.CheckError(errorHandle, true);
             return __retCoreWrapper;
         }
 
         public static unsafe CoreArray Buffer(CoreVector geometries, CoreVector distances, bool unionResult) {
-            nint outErrorHandle_native = default;
+            nint errorHandle = default;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_bufferCollection", IntPtr.Zero);
-            var __retVal = CoreRT_GeometryEngine_bufferCollection((nint)(CoreWrapperBase)geometries, (nint)(CoreWrapperBase)distances, (sbyte)(unionResult ? 1 : 0), &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
+            var __retVal = CoreRT_GeometryEngine_bufferCollection((nint)(CoreWrapperBase)geometries, (nint)(CoreWrapperBase)distances, (sbyte)(unionResult ? 1 : 0), &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, errorHandle);
             CoreArray __retCoreWrapper = CoreArray.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometries);
             GC.KeepAlive(distances);
-            Interop.CheckError(outErrorHandle_native, true);
+            Interop.CheckError(errorHandle, true);
             return __retCoreWrapper;
         }
 
         public static unsafe CorePolygon BufferGeodetic(CoreGeometry geometry, double distance, CoreLinearUnit distanceUnit, double maxDeviation, CoreGeodeticCurveType curveType) {
-            nint outErrorHandle_native = default;
+            nint errorHandle = default;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_bufferGeodetic", IntPtr.Zero);
-            var __retVal = CoreRT_GeometryEngine_bufferGeodetic((nint)(CoreWrapperBase)geometry, distance, (nint)(CoreWrapperBase)distanceUnit, maxDeviation, curveType, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
+            var __retVal = CoreRT_GeometryEngine_bufferGeodetic((nint)(CoreWrapperBase)geometry, distance, (nint)(CoreWrapperBase)distanceUnit, maxDeviation, curveType, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, errorHandle);
             CorePolygon __retCoreWrapper = CorePolygon.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometry);
             GC.KeepAlive(distanceUnit);
-            Interop.CheckError(outErrorHandle_native, true);
+            Interop.CheckError(errorHandle, true);
             return __retCoreWrapper;
         }
 
         public static unsafe CoreArray BufferGeodetic(CoreVector geometries, CoreVector distances, CoreLinearUnit distanceUnit, double maxDeviation, CoreGeodeticCurveType curveType, bool unionResult) {
-            nint outErrorHandle_native = default;
+            nint errorHandle = default;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_bufferGeodeticCollection", IntPtr.Zero);
-            var __retVal = CoreRT_GeometryEngine_bufferGeodeticCollection((nint)(CoreWrapperBase)geometries, (nint)(CoreWrapperBase)distances, (nint)(CoreWrapperBase)distanceUnit, maxDeviation, curveType, (sbyte)(unionResult ? 1 : 0), &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
+            var __retVal = CoreRT_GeometryEngine_bufferGeodeticCollection((nint)(CoreWrapperBase)geometries, (nint)(CoreWrapperBase)distances, (nint)(CoreWrapperBase)distanceUnit, maxDeviation, curveType, (sbyte)(unionResult ? 1 : 0), &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, errorHandle);
             CoreArray __retCoreWrapper = CoreArray.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometries);
             GC.KeepAlive(distances);
             GC.KeepAlive(distanceUnit);
-            Interop.CheckError(outErrorHandle_native, true);
+            Interop.CheckError(errorHandle, true);
             return __retCoreWrapper;
         }
 
         public static unsafe CoreGeometry Clip(CoreGeometry geometry, CoreEnvelope envelope) {
-            nint outErrorHandle_native = default;
+            nint errorHandle = default;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_clip", IntPtr.Zero);
-            var __retVal = CoreRT_GeometryEngine_clip((nint)(CoreWrapperBase)geometry, (nint)(CoreWrapperBase)envelope, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
+            var __retVal = CoreRT_GeometryEngine_clip((nint)(CoreWrapperBase)geometry, (nint)(CoreWrapperBase)envelope, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, errorHandle);
             CoreGeometry __retCoreWrapper = CoreGeometry.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometry);
             GC.KeepAlive(envelope);
-            Interop.CheckError(outErrorHandle_native, true);
+            Interop.CheckError(errorHandle, true);
             return __retCoreWrapper;
         }
 
         public static unsafe CoreEnvelope CombineExtents(CoreGeometry geometry1, CoreGeometry geometry2) {
-            nint outErrorHandle_native = default;
+            nint errorHandle = default;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_combineExtents", IntPtr.Zero);
-            var __retVal = CoreRT_GeometryEngine_combineExtents((nint)(CoreWrapperBase)geometry1, (nint)(CoreWrapperBase)geometry2, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
+            var __retVal = CoreRT_GeometryEngine_combineExtents((nint)(CoreWrapperBase)geometry1, (nint)(CoreWrapperBase)geometry2, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, errorHandle);
             CoreEnvelope __retCoreWrapper = CoreEnvelope.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometry1);
             GC.KeepAlive(geometry2);
-            Interop.CheckError(outErrorHandle_native, true);
+            Interop.CheckError(errorHandle, true);
             return __retCoreWrapper;
         }
 
         public static unsafe CoreEnvelope CombineExtents(CoreVector geometries) {
-            nint outErrorHandle_native = default;
+            nint errorHandle = default;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_combineExtentsCollection", IntPtr.Zero);
-            var __retVal = CoreRT_GeometryEngine_combineExtentsCollection((nint)(CoreWrapperBase)geometries, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
+            var __retVal = CoreRT_GeometryEngine_combineExtentsCollection((nint)(CoreWrapperBase)geometries, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, errorHandle);
             CoreEnvelope __retCoreWrapper = CoreEnvelope.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometries);
-            Interop.CheckError(outErrorHandle_native, true);
+            Interop.CheckError(errorHandle, true);
             return __retCoreWrapper;
         }
 
         public static unsafe bool Contains(CoreGeometry geometry1, CoreGeometry geometry2) {
-            nint outErrorHandle_native = default;
+            nint errorHandle = default;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_contains", IntPtr.Zero);
-            var __retVal = CoreRT_GeometryEngine_contains((nint)(CoreWrapperBase)geometry1, (nint)(CoreWrapperBase)geometry2, &outErrorHandle_native) != 0;
-            InteropTrace.Log.EndNativeCall(callId, default(IntPtr), outErrorHandle_native);
+            var __retVal = CoreRT_GeometryEngine_contains((nint)(CoreWrapperBase)geometry1, (nint)(CoreWrapperBase)geometry2, &errorHandle) != 0;
+            InteropTrace.Log.EndNativeCall(callId, default(IntPtr), errorHandle);
             GC.KeepAlive(geometry1);
             GC.KeepAlive(geometry2);
-            Interop.CheckError(outErrorHandle_native, true);
+            Interop.CheckError(errorHandle, true);
             return __retVal;
         }
 
         public static unsafe CoreGeometry ConvexHull(CoreGeometry geometry) {
-            nint outErrorHandle_native = default;
+            nint errorHandle = default;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_convexHull", IntPtr.Zero);
-            var __retVal = CoreRT_GeometryEngine_convexHull((nint)(CoreWrapperBase)geometry, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
+            var __retVal = CoreRT_GeometryEngine_convexHull((nint)(CoreWrapperBase)geometry, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, errorHandle);
             CoreGeometry __retCoreWrapper = CoreGeometry.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometry);
-            Interop.CheckError(outErrorHandle_native, true);
+            Interop.CheckError(errorHandle, true);
             return __retCoreWrapper;
         }
 
         public static unsafe CoreArray ConvexHull(CoreVector geometries, bool merge) {
-            nint outErrorHandle_native = default;
+            nint errorHandle = default;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_convexHullCollection", IntPtr.Zero);
-            var __retVal = CoreRT_GeometryEngine_convexHullCollection((nint)(CoreWrapperBase)geometries, (sbyte)(merge ? 1 : 0), &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
+            var __retVal = CoreRT_GeometryEngine_convexHullCollection((nint)(CoreWrapperBase)geometries, (sbyte)(merge ? 1 : 0), &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, errorHandle);
             CoreArray __retCoreWrapper = CoreArray.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometries);
-            Interop.CheckError(outErrorHandle_native, true);
+            Interop.CheckError(errorHandle, true);
             return __retCoreWrapper;
         }
 
         public static unsafe CorePoint CreatePointAlong(CorePolyline polyline, double distance) {
-            nint outErrorHandle_native = default;
+            nint errorHandle = default;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_createPointAlong", IntPtr.Zero);
-            var __retVal = CoreRT_GeometryEngine_createPointAlong((nint)(CoreWrapperBase)polyline, distance, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
+            var __retVal = CoreRT_GeometryEngine_createPointAlong((nint)(CoreWrapperBase)polyline, distance, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, errorHandle);
             CorePoint __retCoreWrapper = CorePoint.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(polyline);
-            Interop.CheckError(outErrorHandle_native, true);
+            Interop.CheckError(errorHandle, true);
             return __retCoreWrapper;
         }
 
         public static unsafe bool Crosses(CoreGeometry geometry1, CoreGeometry geometry2) {
-            nint outErrorHandle_native = default;
+            nint errorHandle = default;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_crosses", IntPtr.Zero);
-            var __retVal = CoreRT_GeometryEngine_crosses((nint)(CoreWrapperBase)geometry1, (nint)(CoreWrapperBase)geometry2, &outErrorHandle_native) != 0;
-            InteropTrace.Log.EndNativeCall(callId, default(IntPtr), outErrorHandle_native);
+            var __retVal = CoreRT_GeometryEngine_crosses((nint)(CoreWrapperBase)geometry1, (nint)(CoreWrapperBase)geometry2, &errorHandle) != 0;
+            InteropTrace.Log.EndNativeCall(callId, default(IntPtr), errorHandle);
             GC.KeepAlive(geometry1);
             GC.KeepAlive(geometry2);
-            Interop.CheckError(outErrorHandle_native, true);
+            Interop.CheckError(errorHandle, true);
             return __retVal;
         }
 
         public static unsafe CoreArray Cut(CoreGeometry geometry, CorePolyline cutter) {
-            nint outErrorHandle_native = default;
+            nint errorHandle = default;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_cut", IntPtr.Zero);
-            var __retVal = CoreRT_GeometryEngine_cut((nint)(CoreWrapperBase)geometry, (nint)(CoreWrapperBase)cutter, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
+            var __retVal = CoreRT_GeometryEngine_cut((nint)(CoreWrapperBase)geometry, (nint)(CoreWrapperBase)cutter, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, errorHandle);
             CoreArray __retCoreWrapper = CoreArray.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometry);
             GC.KeepAlive(cutter);
-            Interop.CheckError(outErrorHandle_native, true);
+            Interop.CheckError(errorHandle, true);
             return __retCoreWrapper;
         }
 
         public static unsafe CoreGeometry Densify(CoreGeometry geometry, double maxSegmentLength) {
-            nint outErrorHandle_native = default;
+            nint errorHandle = default;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_densify", IntPtr.Zero);
-            var __retVal = CoreRT_GeometryEngine_densify((nint)(CoreWrapperBase)geometry, maxSegmentLength, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
+            var __retVal = CoreRT_GeometryEngine_densify((nint)(CoreWrapperBase)geometry, maxSegmentLength, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, errorHandle);
             CoreGeometry __retCoreWrapper = CoreGeometry.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometry);
-            Interop.CheckError(outErrorHandle_native, true);
+            Interop.CheckError(errorHandle, true);
             return __retCoreWrapper;
         }
 
         public static unsafe CoreGeometry DensifyGeodetic(CoreGeometry geometry, double maxSegmentLength, CoreLinearUnit lengthUnit, CoreGeodeticCurveType curveType) {
-            nint outErrorHandle_native = default;
+            nint errorHandle = default;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_densifyGeodetic", IntPtr.Zero);
-            var __retVal = CoreRT_GeometryEngine_densifyGeodetic((nint)(CoreWrapperBase)geometry, maxSegmentLength, (nint)(CoreWrapperBase)lengthUnit, curveType, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
+            var __retVal = CoreRT_GeometryEngine_densifyGeodetic((nint)(CoreWrapperBase)geometry, maxSegmentLength, (nint)(CoreWrapperBase)lengthUnit, curveType, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, errorHandle);
             CoreGeometry __retCoreWrapper = CoreGeometry.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometry);
             GC.KeepAlive(lengthUnit);
-            Interop.CheckError(outErrorHandle_native, true);
+            Interop.CheckError(errorHandle, true);
             return __retCoreWrapper;
         }
 
         public static unsafe CoreGeometry Difference(CoreGeometry geometry1, CoreGeometry geometry2) {
-            nint outErrorHandle_native = default;
+            nint errorHandle = default;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_difference", IntPtr.Zero);
-            var __retVal = CoreRT_GeometryEngine_difference((nint)(CoreWrapperBase)geometry1, (nint)(CoreWrapperBase)geometry2, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
+            var __retVal = CoreRT_GeometryEngine_difference((nint)(CoreWrapperBase)geometry1, (nint)(CoreWrapperBase)geometry2, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, errorHandle);
             CoreGeometry __retCoreWrapper = CoreGeometry.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometry1);
             GC.KeepAlive(geometry2);
-            Interop.CheckError(outErrorHandle_native, true);
+            Interop.CheckError(errorHandle, true);
             return __retCoreWrapper;
         }
 
         public static unsafe bool Disjoint(CoreGeometry geometry1, CoreGeometry geometry2) {
-            nint outErrorHandle_native = default;
+            nint errorHandle = default;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_disjoint", IntPtr.Zero);
-            var __retVal = CoreRT_GeometryEngine_disjoint((nint)(CoreWrapperBase)geometry1, (nint)(CoreWrapperBase)geometry2, &outErrorHandle_native) != 0;
-            InteropTrace.Log.EndNativeCall(callId, default(IntPtr), outErrorHandle_native);
+            var __retVal = CoreRT_GeometryEngine_disjoint((nint)(CoreWrapperBase)geometry1, (nint)(CoreWrapperBase)geometry2, &errorHandle) != 0;
+            InteropTrace.Log.EndNativeCall(callId, default(IntPtr), errorHandle);
             GC.KeepAlive(geometry1);
             GC.KeepAlive(geometry2);
-            Interop.CheckError(outErrorHandle_native, true);
+            Interop.CheckError(errorHandle, true);
             return __retVal;
         }
 
         public static unsafe double Distance(CoreGeometry geometry1, CoreGeometry geometry2) {
-            nint outErrorHandle_native = default;
+            nint errorHandle = default;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_distance", IntPtr.Zero);
-            var __retVal = CoreRT_GeometryEngine_distance((nint)(CoreWrapperBase)geometry1, (nint)(CoreWrapperBase)geometry2, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, default(IntPtr), outErrorHandle_native);
+            var __retVal = CoreRT_GeometryEngine_distance((nint)(CoreWrapperBase)geometry1, (nint)(CoreWrapperBase)geometry2, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, default(IntPtr), errorHandle);
             GC.KeepAlive(geometry1);
             GC.KeepAlive(geometry2);
-            Interop.CheckError(outErrorHandle_native, true);
+            Interop.CheckError(errorHandle, true);
             return __retVal;
         }
 
         public static unsafe CoreGeodeticDistanceResult DistanceGeodetic(CorePoint point1, CorePoint point2, CoreLinearUnit distanceUnit, CoreAngularUnit azimuthUnit, CoreGeodeticCurveType curveType) {
-            nint outErrorHandle_native = default;
+            nint errorHandle = default;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_distanceGeodetic", IntPtr.Zero);
-            var __retVal = CoreRT_GeometryEngine_distanceGeodetic((nint)(CoreWrapperBase)point1, (nint)(CoreWrapperBase)point2, (nint)(CoreWrapperBase)distanceUnit, (nint)(CoreWrapperBase)azimuthUnit, curveType, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
+            var __retVal = CoreRT_GeometryEngine_distanceGeodetic((nint)(CoreWrapperBase)point1, (nint)(CoreWrapperBase)point2, (nint)(CoreWrapperBase)distanceUnit, (nint)(CoreWrapperBase)azimuthUnit, curveType, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, errorHandle);
             CoreGeodeticDistanceResult __retCoreWrapper = CoreGeodeticDistanceResult.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(point1);
             GC.KeepAlive(point2);
             GC.KeepAlive(distanceUnit);
             GC.KeepAlive(azimuthUnit);
-            Interop.CheckError(outErrorHandle_native, true);
+            Interop.CheckError(errorHandle, true);
             return __retCoreWrapper;
         }
 
         public static unsafe CoreGeometry EllipseGeodesic(CoreGeodesicEllipseParameters parameters) {
-            nint outErrorHandle_native = default;
+            nint errorHandle = default;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_ellipseGeodesic", IntPtr.Zero);
-            var __retVal = CoreRT_GeometryEngine_ellipseGeodesic((nint)(CoreWrapperBase)parameters, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
+            var __retVal = CoreRT_GeometryEngine_ellipseGeodesic((nint)(CoreWrapperBase)parameters, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, errorHandle);
             CoreGeometry __retCoreWrapper = CoreGeometry.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(parameters);
-            Interop.CheckError(outErrorHandle_native, true);
+            Interop.CheckError(errorHandle, true);
             return __retCoreWrapper;
         }
 
         public static unsafe bool Equals(CoreGeometry geometry1, CoreGeometry geometry2) {
-            nint outErrorHandle_native = default;
+            nint errorHandle = default;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_equals", IntPtr.Zero);
-            var __retVal = CoreRT_GeometryEngine_equals((nint)(CoreWrapperBase)geometry1, (nint)(CoreWrapperBase)geometry2, &outErrorHandle_native) != 0;
-            InteropTrace.Log.EndNativeCall(callId, default(IntPtr), outErrorHandle_native);
+            var __retVal = CoreRT_GeometryEngine_equals((nint)(CoreWrapperBase)geometry1, (nint)(CoreWrapperBase)geometry2, &errorHandle) != 0;
+            InteropTrace.Log.EndNativeCall(callId, default(IntPtr), errorHandle);
             GC.KeepAlive(geometry1);
             GC.KeepAlive(geometry2);
-            Interop.CheckError(outErrorHandle_native, true);
+            Interop.CheckError(errorHandle, true);
             return __retVal;
         }
 
         public static unsafe CorePolyline Extend(CorePolyline polyline, CorePolyline extender, CoreGeometryExtendOptions extendOptions) {
-            nint outErrorHandle_native = default;
+            nint errorHandle = default;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_extend", IntPtr.Zero);
-            var __retVal = CoreRT_GeometryEngine_extend((nint)(CoreWrapperBase)polyline, (nint)(CoreWrapperBase)extender, extendOptions, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
+            var __retVal = CoreRT_GeometryEngine_extend((nint)(CoreWrapperBase)polyline, (nint)(CoreWrapperBase)extender, extendOptions, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, errorHandle);
             CorePolyline __retCoreWrapper = CorePolyline.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(polyline);
             GC.KeepAlive(extender);
-            Interop.CheckError(outErrorHandle_native, true);
+            Interop.CheckError(errorHandle, true);
             return __retCoreWrapper;
         }
 
         public static unsafe double FractionAlong(CorePolyline line, CorePoint point, double tolerance) {
-            nint outErrorHandle_native = default;
+            nint errorHandle = default;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_fractionAlong", IntPtr.Zero);
-            var __retVal = CoreRT_GeometryEngine_fractionAlong((nint)(CoreWrapperBase)line, (nint)(CoreWrapperBase)point, tolerance, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, default(IntPtr), outErrorHandle_native);
+            var __retVal = CoreRT_GeometryEngine_fractionAlong((nint)(CoreWrapperBase)line, (nint)(CoreWrapperBase)point, tolerance, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, default(IntPtr), errorHandle);
             GC.KeepAlive(line);
             GC.KeepAlive(point);
-            Interop.CheckError(outErrorHandle_native, true);
+            Interop.CheckError(errorHandle, true);
             return __retVal;
         }
 
         public static unsafe CoreGeometry Generalize(CoreGeometry geometry, double maxDeviation, bool removeDegenerateParts) {
-            nint outErrorHandle_native = default;
+            nint errorHandle = default;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_generalize", IntPtr.Zero);
-            var __retVal = CoreRT_GeometryEngine_generalize((nint)(CoreWrapperBase)geometry, maxDeviation, (sbyte)(removeDegenerateParts ? 1 : 0), &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
+            var __retVal = CoreRT_GeometryEngine_generalize((nint)(CoreWrapperBase)geometry, maxDeviation, (sbyte)(removeDegenerateParts ? 1 : 0), &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, errorHandle);
             CoreGeometry __retCoreWrapper = CoreGeometry.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometry);
-            Interop.CheckError(outErrorHandle_native, true);
+            Interop.CheckError(errorHandle, true);
             return __retCoreWrapper;
         }
 
         public static unsafe CoreGeometry Intersection(CoreGeometry geometry1, CoreGeometry geometry2) {
-            nint outErrorHandle_native = default;
+            nint errorHandle = default;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_intersection", IntPtr.Zero);
-            var __retVal = CoreRT_GeometryEngine_intersection((nint)(CoreWrapperBase)geometry1, (nint)(CoreWrapperBase)geometry2, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
+            var __retVal = CoreRT_GeometryEngine_intersection((nint)(CoreWrapperBase)geometry1, (nint)(CoreWrapperBase)geometry2, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, errorHandle);
             CoreGeometry __retCoreWrapper = CoreGeometry.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometry1);
             GC.KeepAlive(geometry2);
-            Interop.CheckError(outErrorHandle_native, true);
+            Interop.CheckError(errorHandle, true);
             return __retCoreWrapper;
         }
 
         public static unsafe CoreArray Intersections(CoreGeometry geometry1, CoreGeometry geometry2) {
-            nint outErrorHandle_native = default;
+            nint errorHandle = default;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_intersections", IntPtr.Zero);
-            var __retVal = CoreRT_GeometryEngine_intersections((nint)(CoreWrapperBase)geometry1, (nint)(CoreWrapperBase)geometry2, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
+            var __retVal = CoreRT_GeometryEngine_intersections((nint)(CoreWrapperBase)geometry1, (nint)(CoreWrapperBase)geometry2, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, errorHandle);
             CoreArray __retCoreWrapper = CoreArray.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometry1);
             GC.KeepAlive(geometry2);
-            Interop.CheckError(outErrorHandle_native, true);
+            Interop.CheckError(errorHandle, true);
             return __retCoreWrapper;
         }
 
         public static unsafe bool Intersects(CoreGeometry geometry1, CoreGeometry geometry2) {
-            nint outErrorHandle_native = default;
+            nint errorHandle = default;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_intersects", IntPtr.Zero);
-            var __retVal = CoreRT_GeometryEngine_intersects((nint)(CoreWrapperBase)geometry1, (nint)(CoreWrapperBase)geometry2, &outErrorHandle_native) != 0;
-            InteropTrace.Log.EndNativeCall(callId, default(IntPtr), outErrorHandle_native);
+            var __retVal = CoreRT_GeometryEngine_intersects((nint)(CoreWrapperBase)geometry1, (nint)(CoreWrapperBase)geometry2, &errorHandle) != 0;
+            InteropTrace.Log.EndNativeCall(callId, default(IntPtr), errorHandle);
             GC.KeepAlive(geometry1);
             GC.KeepAlive(geometry2);
-            Interop.CheckError(outErrorHandle_native, true);
+            Interop.CheckError(errorHandle, true);
             return __retVal;
         }
 
         public static unsafe bool IsSimple(CoreGeometry geometry) {
-            nint outErrorHandle_native = default;
+            nint errorHandle = default;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_isSimple", IntPtr.Zero);
-            var __retVal = CoreRT_GeometryEngine_isSimple((nint)(CoreWrapperBase)geometry, &outErrorHandle_native) != 0;
-            InteropTrace.Log.EndNativeCall(callId, default(IntPtr), outErrorHandle_native);
+            var __retVal = CoreRT_GeometryEngine_isSimple((nint)(CoreWrapperBase)geometry, &errorHandle) != 0;
+            InteropTrace.Log.EndNativeCall(callId, default(IntPtr), errorHandle);
             GC.KeepAlive(geometry);
-            Interop.CheckError(outErrorHandle_native, true);
+            Interop.CheckError(errorHandle, true);
             return __retVal;
         }
 
         public static unsafe CorePoint LabelPoint(CorePolygon polygon) {
-            nint outErrorHandle_native = default;
+            nint errorHandle = default;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_labelPoint", IntPtr.Zero);
-            var __retVal = CoreRT_GeometryEngine_labelPoint((nint)(CoreWrapperBase)polygon, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
+            var __retVal = CoreRT_GeometryEngine_labelPoint((nint)(CoreWrapperBase)polygon, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, errorHandle);
             CorePoint __retCoreWrapper = CorePoint.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(polygon);
-            Interop.CheckError(outErrorHandle_native, true);
+            Interop.CheckError(errorHandle, true);
             return __retCoreWrapper;
         }
 
         public static unsafe double Length(CoreGeometry geometry) {
-            nint outErrorHandle_native = default;
+            nint errorHandle = default;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_length", IntPtr.Zero);
-            var __retVal = CoreRT_GeometryEngine_length((nint)(CoreWrapperBase)geometry, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, default(IntPtr), outErrorHandle_native);
+            var __retVal = CoreRT_GeometryEngine_length((nint)(CoreWrapperBase)geometry, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, default(IntPtr), errorHandle);
             GC.KeepAlive(geometry);
-            Interop.CheckError(outErrorHandle_native, true);
+            Interop.CheckError(errorHandle, true);
             return __retVal;
         }
 
         public static unsafe double LengthGeodetic(CoreGeometry geometry, CoreLinearUnit lengthUnit, CoreGeodeticCurveType curveType) {
-            nint outErrorHandle_native = default;
+            nint errorHandle = default;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_lengthGeodetic", IntPtr.Zero);
-            var __retVal = CoreRT_GeometryEngine_lengthGeodetic((nint)(CoreWrapperBase)geometry, (nint)(CoreWrapperBase)lengthUnit, curveType, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, default(IntPtr), outErrorHandle_native);
+            var __retVal = CoreRT_GeometryEngine_lengthGeodetic((nint)(CoreWrapperBase)geometry, (nint)(CoreWrapperBase)lengthUnit, curveType, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, default(IntPtr), errorHandle);
             GC.KeepAlive(geometry);
             GC.KeepAlive(lengthUnit);
-            Interop.CheckError(outErrorHandle_native, true);
+            Interop.CheckError(errorHandle, true);
             return __retVal;
         }
 
         public static unsafe CoreGeometry Move(CoreGeometry geometry, double deltaX, double deltaY) {
-            nint outErrorHandle_native = default;
+            nint errorHandle = default;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_move", IntPtr.Zero);
-            var __retVal = CoreRT_GeometryEngine_move((nint)(CoreWrapperBase)geometry, deltaX, deltaY, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
+            var __retVal = CoreRT_GeometryEngine_move((nint)(CoreWrapperBase)geometry, deltaX, deltaY, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, errorHandle);
             CoreGeometry __retCoreWrapper = CoreGeometry.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometry);
-            Interop.CheckError(outErrorHandle_native, true);
+            Interop.CheckError(errorHandle, true);
             return __retCoreWrapper;
         }
 
         public static unsafe CoreArray MoveGeodetic(CoreVector pointCollection, double distance, CoreLinearUnit distanceUnit, double azimuth, CoreAngularUnit azimuthUnit, CoreGeodeticCurveType curveType) {
-            nint outErrorHandle_native = default;
+            nint errorHandle = default;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_moveGeodetic", IntPtr.Zero);
-            var __retVal = CoreRT_GeometryEngine_moveGeodetic((nint)(CoreWrapperBase)pointCollection, distance, (nint)(CoreWrapperBase)distanceUnit, azimuth, (nint)(CoreWrapperBase)azimuthUnit, curveType, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
+            var __retVal = CoreRT_GeometryEngine_moveGeodetic((nint)(CoreWrapperBase)pointCollection, distance, (nint)(CoreWrapperBase)distanceUnit, azimuth, (nint)(CoreWrapperBase)azimuthUnit, curveType, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, errorHandle);
             CoreArray __retCoreWrapper = CoreArray.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(pointCollection);
             GC.KeepAlive(distanceUnit);
             GC.KeepAlive(azimuthUnit);
-            Interop.CheckError(outErrorHandle_native, true);
+            Interop.CheckError(errorHandle, true);
             return __retCoreWrapper;
         }
 
         public static unsafe CoreProximityResult NearestCoordinate(CoreGeometry geometry, CorePoint point) {
-            nint outErrorHandle_native = default;
+            nint errorHandle = default;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_nearestCoordinate", IntPtr.Zero);
-            var __retVal = CoreRT_GeometryEngine_nearestCoordinate((nint)(CoreWrapperBase)geometry, (nint)(CoreWrapperBase)point, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
+            var __retVal = CoreRT_GeometryEngine_nearestCoordinate((nint)(CoreWrapperBase)geometry, (nint)(CoreWrapperBase)point, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, errorHandle);
             CoreProximityResult __retCoreWrapper = CoreProximityResult.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometry);
             GC.KeepAlive(point);
-            Interop.CheckError(outErrorHandle_native, true);
+            Interop.CheckError(errorHandle, true);
             return __retCoreWrapper;
         }
 
         public static unsafe CoreProximityResult NearestCoordinateGeodetic(CoreGeometry geometry, CorePoint point, double maxDeviation, CoreLinearUnit deviationUnit) {
-            nint outErrorHandle_native = default;
+            nint errorHandle = default;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_nearestCoordinateGeodetic", IntPtr.Zero);
-            var __retVal = CoreRT_GeometryEngine_nearestCoordinateGeodetic((nint)(CoreWrapperBase)geometry, (nint)(CoreWrapperBase)point, maxDeviation, (nint)(CoreWrapperBase)deviationUnit, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
+            var __retVal = CoreRT_GeometryEngine_nearestCoordinateGeodetic((nint)(CoreWrapperBase)geometry, (nint)(CoreWrapperBase)point, maxDeviation, (nint)(CoreWrapperBase)deviationUnit, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, errorHandle);
             CoreProximityResult __retCoreWrapper = CoreProximityResult.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometry);
             GC.KeepAlive(point);
             GC.KeepAlive(deviationUnit);
-            Interop.CheckError(outErrorHandle_native, true);
+            Interop.CheckError(errorHandle, true);
             return __retCoreWrapper;
         }
 
         public static unsafe CoreProximityResult NearestVertex(CoreGeometry geometry, CorePoint point) {
-            nint outErrorHandle_native = default;
+            nint errorHandle = default;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_nearestVertex", IntPtr.Zero);
-            var __retVal = CoreRT_GeometryEngine_nearestVertex((nint)(CoreWrapperBase)geometry, (nint)(CoreWrapperBase)point, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
+            var __retVal = CoreRT_GeometryEngine_nearestVertex((nint)(CoreWrapperBase)geometry, (nint)(CoreWrapperBase)point, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, errorHandle);
             CoreProximityResult __retCoreWrapper = CoreProximityResult.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometry);
             GC.KeepAlive(point);
-            Interop.CheckError(outErrorHandle_native, true);
+            Interop.CheckError(errorHandle, true);
             return __retCoreWrapper;
         }
 
         public static unsafe CoreGeometry NormalizeCentralMeridian(CoreGeometry geometry) {
-            nint outErrorHandle_native = default;
+            nint errorHandle = default;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_normalizeCentralMeridian", IntPtr.Zero);
-            var __retVal = CoreRT_GeometryEngine_normalizeCentralMeridian((nint)(CoreWrapperBase)geometry, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
+            var __retVal = CoreRT_GeometryEngine_normalizeCentralMeridian((nint)(CoreWrapperBase)geometry, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, errorHandle);
             CoreGeometry __retCoreWrapper = CoreGeometry.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometry);
-            Interop.CheckError(outErrorHandle_native, true);
+            Interop.CheckError(errorHandle, true);
             return __retCoreWrapper;
         }
 
         public static unsafe CoreGeometry Offset(CoreGeometry geometry, double distance, CoreGeometryOffsetType offsetType, double bevelRatio, double flattenError) {
-            nint outErrorHandle_native = default;
+            nint errorHandle = default;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_offset", IntPtr.Zero);
-            var __retVal = CoreRT_GeometryEngine_offset((nint)(CoreWrapperBase)geometry, distance, offsetType, bevelRatio, flattenError, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
+            var __retVal = CoreRT_GeometryEngine_offset((nint)(CoreWrapperBase)geometry, distance, offsetType, bevelRatio, flattenError, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, errorHandle);
             CoreGeometry __retCoreWrapper = CoreGeometry.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometry);
-            Interop.CheckError(outErrorHandle_native, true);
+            Interop.CheckError(errorHandle, true);
             return __retCoreWrapper;
         }
 
         public static unsafe bool Overlaps(CoreGeometry geometry1, CoreGeometry geometry2) {
-            nint outErrorHandle_native = default;
+            nint errorHandle = default;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_overlaps", IntPtr.Zero);
-            var __retVal = CoreRT_GeometryEngine_overlaps((nint)(CoreWrapperBase)geometry1, (nint)(CoreWrapperBase)geometry2, &outErrorHandle_native) != 0;
-            InteropTrace.Log.EndNativeCall(callId, default(IntPtr), outErrorHandle_native);
+            var __retVal = CoreRT_GeometryEngine_overlaps((nint)(CoreWrapperBase)geometry1, (nint)(CoreWrapperBase)geometry2, &errorHandle) != 0;
+            InteropTrace.Log.EndNativeCall(callId, default(IntPtr), errorHandle);
             GC.KeepAlive(geometry1);
             GC.KeepAlive(geometry2);
-            Interop.CheckError(outErrorHandle_native, true);
+            Interop.CheckError(errorHandle, true);
             return __retVal;
         }
 
         public static unsafe CoreGeometry Project(CoreGeometry geometry, CoreSpatialReference spatialReference) {
-            nint outErrorHandle_native = default;
+            nint errorHandle = default;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_project", IntPtr.Zero);
-            var __retVal = CoreRT_GeometryEngine_project((nint)(CoreWrapperBase)geometry, (nint)(CoreWrapperBase)spatialReference, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
+            var __retVal = CoreRT_GeometryEngine_project((nint)(CoreWrapperBase)geometry, (nint)(CoreWrapperBase)spatialReference, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, errorHandle);
             CoreGeometry __retCoreWrapper = CoreGeometry.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometry);
             GC.KeepAlive(spatialReference);
-            Interop.CheckError(outErrorHandle_native, true);
+            Interop.CheckError(errorHandle, true);
             return __retCoreWrapper;
         }
 
         public static unsafe CoreGeometry Project(CoreGeometry geometry, CoreSpatialReference outputSpatialReference, CoreDatumTransformation datumTransformation) {
-            nint outErrorHandle_native = default;
+            nint errorHandle = default;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_projectWithTransformation", IntPtr.Zero);
-            var __retVal = CoreRT_GeometryEngine_projectWithTransformation((nint)(CoreWrapperBase)geometry, (nint)(CoreWrapperBase)outputSpatialReference, (nint)(CoreWrapperBase)datumTransformation, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
+            var __retVal = CoreRT_GeometryEngine_projectWithTransformation((nint)(CoreWrapperBase)geometry, (nint)(CoreWrapperBase)outputSpatialReference, (nint)(CoreWrapperBase)datumTransformation, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, errorHandle);
             CoreGeometry __retCoreWrapper = CoreGeometry.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometry);
             GC.KeepAlive(outputSpatialReference);
             GC.KeepAlive(datumTransformation);
-            Interop.CheckError(outErrorHandle_native, true);
+            Interop.CheckError(errorHandle, true);
             return __retCoreWrapper;
         }
 
         public static unsafe bool Relate(CoreGeometry geometry1, CoreGeometry geometry2, string relation) {
-            nint outErrorHandle_native = default;
+            nint errorHandle = default;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_relate", IntPtr.Zero);
-            var __retVal = CoreRT_GeometryEngine_relate((nint)(CoreWrapperBase)geometry1, (nint)(CoreWrapperBase)geometry2, Interop.PassStringToCore(relation), &outErrorHandle_native) != 0;
-            InteropTrace.Log.EndNativeCall(callId, default(IntPtr), outErrorHandle_native);
+            var __retVal = CoreRT_GeometryEngine_relate((nint)(CoreWrapperBase)geometry1, (nint)(CoreWrapperBase)geometry2, Interop.PassStringToCore(relation), &errorHandle) != 0;
+            InteropTrace.Log.EndNativeCall(callId, default(IntPtr), errorHandle);
             GC.KeepAlive(geometry1);
             GC.KeepAlive(geometry2);
-            Interop.CheckError(outErrorHandle_native, true);
+            Interop.CheckError(errorHandle, true);
             return __retVal;
         }
 
         public static unsafe CoreGeometry RemoveM(CoreGeometry geometry) {
-            nint outErrorHandle_native = default;
+            nint errorHandle = default;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_removeM", IntPtr.Zero);
-            var __retVal = CoreRT_GeometryEngine_removeM((nint)(CoreWrapperBase)geometry, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
+            var __retVal = CoreRT_GeometryEngine_removeM((nint)(CoreWrapperBase)geometry, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, errorHandle);
             CoreGeometry __retCoreWrapper = CoreGeometry.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometry);
-            Interop.CheckError(outErrorHandle_native, true);
+            Interop.CheckError(errorHandle, true);
             return __retCoreWrapper;
         }
 
         public static unsafe CoreGeometry RemoveZ(CoreGeometry geometry) {
-            nint outErrorHandle_native = default;
+            nint errorHandle = default;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_removeZ", IntPtr.Zero);
-            var __retVal = CoreRT_GeometryEngine_removeZ((nint)(CoreWrapperBase)geometry, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
+            var __retVal = CoreRT_GeometryEngine_removeZ((nint)(CoreWrapperBase)geometry, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, errorHandle);
             CoreGeometry __retCoreWrapper = CoreGeometry.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometry);
-            Interop.CheckError(outErrorHandle_native, true);
+            Interop.CheckError(errorHandle, true);
             return __retCoreWrapper;
         }
 
         public static unsafe CoreGeometry RemoveZAndM(CoreGeometry geometry) {
-            nint outErrorHandle_native = default;
+            nint errorHandle = default;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_removeZAndM", IntPtr.Zero);
-            var __retVal = CoreRT_GeometryEngine_removeZAndM((nint)(CoreWrapperBase)geometry, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
+            var __retVal = CoreRT_GeometryEngine_removeZAndM((nint)(CoreWrapperBase)geometry, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, errorHandle);
             CoreGeometry __retCoreWrapper = CoreGeometry.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometry);
-            Interop.CheckError(outErrorHandle_native, true);
+            Interop.CheckError(errorHandle, true);
             return __retCoreWrapper;
         }
 
         public static unsafe CoreMultipart Reshape(CoreMultipart geometry, CorePolyline reshaper) {
-            nint outErrorHandle_native = default;
+            nint errorHandle = default;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_reshape", IntPtr.Zero);
-            var __retVal = CoreRT_GeometryEngine_reshape((nint)(CoreWrapperBase)geometry, (nint)(CoreWrapperBase)reshaper, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
+            var __retVal = CoreRT_GeometryEngine_reshape((nint)(CoreWrapperBase)geometry, (nint)(CoreWrapperBase)reshaper, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, errorHandle);
             CoreMultipart __retCoreWrapper = CoreMultipart.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometry);
             GC.KeepAlive(reshaper);
-            Interop.CheckError(outErrorHandle_native, true);
+            Interop.CheckError(errorHandle, true);
             return __retCoreWrapper;
         }
 
         public static unsafe CoreGeometry Rotate(CoreGeometry geometry, double angle, CorePoint origin) {
-            nint outErrorHandle_native = default;
+            nint errorHandle = default;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_rotate", IntPtr.Zero);
-            var __retVal = CoreRT_GeometryEngine_rotate((nint)(CoreWrapperBase)geometry, angle, (nint)(CoreWrapperBase)origin, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
+            var __retVal = CoreRT_GeometryEngine_rotate((nint)(CoreWrapperBase)geometry, angle, (nint)(CoreWrapperBase)origin, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, errorHandle);
             CoreGeometry __retCoreWrapper = CoreGeometry.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometry);
             GC.KeepAlive(origin);
-            Interop.CheckError(outErrorHandle_native, true);
+            Interop.CheckError(errorHandle, true);
             return __retCoreWrapper;
         }
 
         public static unsafe CoreGeometry Scale(CoreGeometry geometry, double scaleX, double scaleY, CorePoint origin) {
-            nint outErrorHandle_native = default;
+            nint errorHandle = default;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_scale", IntPtr.Zero);
-            var __retVal = CoreRT_GeometryEngine_scale((nint)(CoreWrapperBase)geometry, scaleX, scaleY, (nint)(CoreWrapperBase)origin, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
+            var __retVal = CoreRT_GeometryEngine_scale((nint)(CoreWrapperBase)geometry, scaleX, scaleY, (nint)(CoreWrapperBase)origin, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, errorHandle);
             CoreGeometry __retCoreWrapper = CoreGeometry.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometry);
             GC.KeepAlive(origin);
-            Interop.CheckError(outErrorHandle_native, true);
+            Interop.CheckError(errorHandle, true);
             return __retCoreWrapper;
         }
 
         public static unsafe CoreGeometry SectorGeodesic(CoreGeodesicSectorParameters parameters) {
-            nint outErrorHandle_native = default;
+            nint errorHandle = default;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_sectorGeodesic", IntPtr.Zero);
-            var __retVal = CoreRT_GeometryEngine_sectorGeodesic((nint)(CoreWrapperBase)parameters, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
+            var __retVal = CoreRT_GeometryEngine_sectorGeodesic((nint)(CoreWrapperBase)parameters, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, errorHandle);
             CoreGeometry __retCoreWrapper = CoreGeometry.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(parameters);
-            Interop.CheckError(outErrorHandle_native, true);
+            Interop.CheckError(errorHandle, true);
             return __retCoreWrapper;
         }
 
         public static unsafe CoreGeometry SetM(CoreGeometry geometry, double m) {
-            nint outErrorHandle_native = default;
+            nint errorHandle = default;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_setM", IntPtr.Zero);
-            var __retVal = CoreRT_GeometryEngine_setM((nint)(CoreWrapperBase)geometry, m, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
+            var __retVal = CoreRT_GeometryEngine_setM((nint)(CoreWrapperBase)geometry, m, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, errorHandle);
             CoreGeometry __retCoreWrapper = CoreGeometry.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometry);
-            Interop.CheckError(outErrorHandle_native, true);
+            Interop.CheckError(errorHandle, true);
             return __retCoreWrapper;
         }
 
         public static unsafe CoreGeometry SetZ(CoreGeometry geometry, double z) {
-            nint outErrorHandle_native = default;
+            nint errorHandle = default;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_setZ", IntPtr.Zero);
-            var __retVal = CoreRT_GeometryEngine_setZ((nint)(CoreWrapperBase)geometry, z, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
+            var __retVal = CoreRT_GeometryEngine_setZ((nint)(CoreWrapperBase)geometry, z, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, errorHandle);
             CoreGeometry __retCoreWrapper = CoreGeometry.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometry);
-            Interop.CheckError(outErrorHandle_native, true);
+            Interop.CheckError(errorHandle, true);
             return __retCoreWrapper;
         }
 
         public static unsafe CoreGeometry SetZAndM(CoreGeometry geometry, double z, double m) {
-            nint outErrorHandle_native = default;
+            nint errorHandle = default;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_setZAndM", IntPtr.Zero);
-            var __retVal = CoreRT_GeometryEngine_setZAndM((nint)(CoreWrapperBase)geometry, z, m, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
+            var __retVal = CoreRT_GeometryEngine_setZAndM((nint)(CoreWrapperBase)geometry, z, m, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, errorHandle);
             CoreGeometry __retCoreWrapper = CoreGeometry.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometry);
-            Interop.CheckError(outErrorHandle_native, true);
+            Interop.CheckError(errorHandle, true);
             return __retCoreWrapper;
         }
 
         public static unsafe CoreGeometry Simplify(CoreGeometry geometry) {
-            nint outErrorHandle_native = default;
+            nint errorHandle = default;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_simplify", IntPtr.Zero);
-            var __retVal = CoreRT_GeometryEngine_simplify((nint)(CoreWrapperBase)geometry, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
+            var __retVal = CoreRT_GeometryEngine_simplify((nint)(CoreWrapperBase)geometry, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, errorHandle);
             CoreGeometry __retCoreWrapper = CoreGeometry.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometry);
-            Interop.CheckError(outErrorHandle_native, true);
+            Interop.CheckError(errorHandle, true);
             return __retCoreWrapper;
         }
 
         public static unsafe CoreGeometry SymmetricDifference(CoreGeometry geometry1, CoreGeometry geometry2) {
-            nint outErrorHandle_native = default;
+            nint errorHandle = default;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_symmetricDifference", IntPtr.Zero);
-            var __retVal = CoreRT_GeometryEngine_symmetricDifference((nint)(CoreWrapperBase)geometry1, (nint)(CoreWrapperBase)geometry2, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
+            var __retVal = CoreRT_GeometryEngine_symmetricDifference((nint)(CoreWrapperBase)geometry1, (nint)(CoreWrapperBase)geometry2, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, errorHandle);
             CoreGeometry __retCoreWrapper = CoreGeometry.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometry1);
             GC.KeepAlive(geometry2);
-            Interop.CheckError(outErrorHandle_native, true);
+            Interop.CheckError(errorHandle, true);
             return __retCoreWrapper;
         }
 
         public static unsafe bool Touches(CoreGeometry geometry1, CoreGeometry geometry2) {
-            nint outErrorHandle_native = default;
+            nint errorHandle = default;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_touches", IntPtr.Zero);
-            var __retVal = CoreRT_GeometryEngine_touches((nint)(CoreWrapperBase)geometry1, (nint)(CoreWrapperBase)geometry2, &outErrorHandle_native) != 0;
-            InteropTrace.Log.EndNativeCall(callId, default(IntPtr), outErrorHandle_native);
+            var __retVal = CoreRT_GeometryEngine_touches((nint)(CoreWrapperBase)geometry1, (nint)(CoreWrapperBase)geometry2, &errorHandle) != 0;
+            InteropTrace.Log.EndNativeCall(callId, default(IntPtr), errorHandle);
             GC.KeepAlive(geometry1);
             GC.KeepAlive(geometry2);
-            Interop.CheckError(outErrorHandle_native, true);
+            Interop.CheckError(errorHandle, true);
             return __retVal;
         }
 
         public static unsafe CoreGeometry Union(CoreGeometry geometry1, CoreGeometry geometry2) {
-            nint outErrorHandle_native = default;
+            nint errorHandle = default;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_union", IntPtr.Zero);
-            var __retVal = CoreRT_GeometryEngine_union((nint)(CoreWrapperBase)geometry1, (nint)(CoreWrapperBase)geometry2, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
+            var __retVal = CoreRT_GeometryEngine_union((nint)(CoreWrapperBase)geometry1, (nint)(CoreWrapperBase)geometry2, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, errorHandle);
             CoreGeometry __retCoreWrapper = CoreGeometry.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometry1);
             GC.KeepAlive(geometry2);
-            Interop.CheckError(outErrorHandle_native, true);
+            Interop.CheckError(errorHandle, true);
             return __retCoreWrapper;
         }
 
         public static unsafe CoreGeometry Union(CoreVector geometries) {
-            nint outErrorHandle_native = default;
+            nint errorHandle = default;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_unionCollection", IntPtr.Zero);
-            var __retVal = CoreRT_GeometryEngine_unionCollection((nint)(CoreWrapperBase)geometries, &outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, outErrorHandle_native);
+            var __retVal = CoreRT_GeometryEngine_unionCollection((nint)(CoreWrapperBase)geometries, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, (nint)__retVal, errorHandle);
             CoreGeometry __retCoreWrapper = CoreGeometry.PrivateCreateFromHandle(__retVal);
             GC.KeepAlive(geometries);
-            Interop.CheckError(outErrorHandle_native, true);
+            Interop.CheckError(errorHandle, true);
             return __retCoreWrapper;
         }
 
         public static unsafe bool Within(CoreGeometry geometry1, CoreGeometry geometry2) {
-            nint outErrorHandle_native = default;
+            nint errorHandle = default;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeometryEngine_within", IntPtr.Zero);
-            var __retVal = CoreRT_GeometryEngine_within((nint)(CoreWrapperBase)geometry1, (nint)(CoreWrapperBase)geometry2, &outErrorHandle_native) != 0;
-            InteropTrace.Log.EndNativeCall(callId, default(IntPtr), outErrorHandle_native);
+            var __retVal = CoreRT_GeometryEngine_within((nint)(CoreWrapperBase)geometry1, (nint)(CoreWrapperBase)geometry2, &errorHandle) != 0;
+            InteropTrace.Log.EndNativeCall(callId, default(IntPtr), errorHandle);
             GC.KeepAlive(geometry1);
             GC.KeepAlive(geometry2);
-            Interop.CheckError(outErrorHandle_native, true);
+            Interop.CheckError(errorHandle, true);
             return __retVal;
         }
     }

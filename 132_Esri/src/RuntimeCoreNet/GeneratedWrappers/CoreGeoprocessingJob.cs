@@ -49,14 +49,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint error;
+                nint errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingJob_getParameters", Handle);
-                nint result = CoreRT_GeoprocessingJob_getParameters(this, &error);
-                InteropTrace.Log.EndNativeCall(callId, result, error);
+                nint result = CoreRT_GeoprocessingJob_getParameters(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
                 // Null when native code returns a zero handle.
                 CoreGeoprocessingParameters? retval = CoreGeoprocessingParameters.PrivateCreateFromHandle(result);
                 GC.KeepAlive(this);
-                Interop.CheckError(error, true);
+                Interop.CheckError(errorHandle, true);
                 return retval;
             }
         }
@@ -65,14 +65,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint error;
+                nint errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingJob_getResult", Handle);
-                nint result = CoreRT_GeoprocessingJob_getResult(this, &error);
-                InteropTrace.Log.EndNativeCall(callId, result, error);
+                nint result = CoreRT_GeoprocessingJob_getResult(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
                 // Null when native code returns a zero handle.
                 CoreGeoprocessingResult? retval = CoreGeoprocessingResult.PrivateCreateFromHandle(result);
                 GC.KeepAlive(this);
-                Interop.CheckError(error, true);
+                Interop.CheckError(errorHandle, true);
                 return retval;
             }
         }

@@ -28,12 +28,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 _weakDoneLoadingCallback = null;
             }
 
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingTask_setDoneLoadingCallback", Handle);
-            CoreRT_GeoprocessingTask_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+            CoreRT_GeoprocessingTask_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             System.GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
         }
 
         /// <summary>
@@ -55,12 +55,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 _weakLoadStatusChangedCallback = null;
             }
 
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeoprocessingTask_setLoadStatusChangedCallback", Handle);
-            CoreRT_GeoprocessingTask_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+            CoreRT_GeoprocessingTask_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             System.GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
         }
 
         /// <summary>
@@ -333,13 +333,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         public unsafe CoreTask CreateDefaultParametersAsync()
         {
-            IntPtr __outErrorHandle;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeoprocessingTask_createDefaultParametersAsync), Handle);
             // A strong handle keeps this wrapper alive for the whole asynchronous operation.
             // GC.KeepAlive would cover only this call.
             GCHandle thisHandle = GCHandle.Alloc(this);
-            var __result = CoreRT_GeoprocessingTask_createDefaultParametersAsync(this, &__outErrorHandle);
-            InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle);
+            var __result = CoreRT_GeoprocessingTask_createDefaultParametersAsync(this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result, errorHandle);
             var __return = CoreTask.PrivateCreateFromHandle(__result);
             if (__return != null)
             {
@@ -362,7 +362,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 if (thisHandle.IsAllocated)
                     thisHandle.Free();
             }
-            Interop.CheckError(__outErrorHandle, true, thisHandle);
+            Interop.CheckError(errorHandle, true, thisHandle);
             return __return;
         }
 

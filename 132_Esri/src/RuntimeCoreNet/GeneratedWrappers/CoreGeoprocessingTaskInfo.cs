@@ -94,16 +94,16 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr ___outErrorHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeoprocessingTaskInfo_getURL), Handle);
                 // The string is converted before the error check and is returned only if that
                 // check passes.
-                var __return = Interop.ConvertString(CoreRT_GeoprocessingTaskInfo_getURL(this, &___outErrorHandle));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, ___outErrorHandle);
+                var __return = Interop.ConvertString(CoreRT_GeoprocessingTaskInfo_getURL(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 // Keeps this wrapper reachable until the native call returns, so its handle stays
                 // valid during the call.
                 GC.KeepAlive(this);
-                Interop.CheckError(___outErrorHandle);
+                Interop.CheckError(errorHandle);
                 return __return;
             }
         }
@@ -115,12 +115,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr ___outErrorHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeoprocessingTaskInfo_getCategory), Handle);
-                var __return = Interop.ConvertString(CoreRT_GeoprocessingTaskInfo_getCategory(this, &___outErrorHandle));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, ___outErrorHandle);
+                var __return = Interop.ConvertString(CoreRT_GeoprocessingTaskInfo_getCategory(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(___outErrorHandle);
+                Interop.CheckError(errorHandle);
                 return __return;
             }
         }
@@ -132,12 +132,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr ___outErrorHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeoprocessingTaskInfo_getDescription), Handle);
-                var __return = Interop.ConvertString(CoreRT_GeoprocessingTaskInfo_getDescription(this, &___outErrorHandle));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, ___outErrorHandle);
+                var __return = Interop.ConvertString(CoreRT_GeoprocessingTaskInfo_getDescription(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(___outErrorHandle);
+                Interop.CheckError(errorHandle);
                 return __return;
             }
         }
@@ -149,12 +149,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr ___outErrorHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeoprocessingTaskInfo_getDisplayName), Handle);
-                var __return = Interop.ConvertString(CoreRT_GeoprocessingTaskInfo_getDisplayName(this, &___outErrorHandle));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, ___outErrorHandle);
+                var __return = Interop.ConvertString(CoreRT_GeoprocessingTaskInfo_getDisplayName(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(___outErrorHandle);
+                Interop.CheckError(errorHandle);
                 return __return;
             }
         }
@@ -166,13 +166,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr ___outErrorHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeoprocessingTaskInfo_getExecutionType), Handle);
                 // The enum comes back by value and needs no conversion or release.
-                var __return = CoreRT_GeoprocessingTaskInfo_getExecutionType(this, &___outErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, ___outErrorHandle);
+                var __return = CoreRT_GeoprocessingTaskInfo_getExecutionType(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(___outErrorHandle);
+                Interop.CheckError(errorHandle);
                 return __return;
             }
         }
@@ -184,12 +184,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr ___outErrorHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeoprocessingTaskInfo_getHelpURL), Handle);
-                var __return = Interop.ConvertString(CoreRT_GeoprocessingTaskInfo_getHelpURL(this, &___outErrorHandle));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, ___outErrorHandle);
+                var __return = Interop.ConvertString(CoreRT_GeoprocessingTaskInfo_getHelpURL(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(___outErrorHandle);
+                Interop.CheckError(errorHandle);
                 return __return;
             }
         }
@@ -201,12 +201,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr ___outErrorHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeoprocessingTaskInfo_getName), Handle);
-                var __return = Interop.ConvertString(CoreRT_GeoprocessingTaskInfo_getName(this, &___outErrorHandle));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, ___outErrorHandle);
+                var __return = Interop.ConvertString(CoreRT_GeoprocessingTaskInfo_getName(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(___outErrorHandle);
+                Interop.CheckError(errorHandle);
                 return __return;
             }
         }
@@ -218,13 +218,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr ___outErrorHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_GeoprocessingTaskInfo_getParameterInfos), Handle);
-                var __result = CoreRT_GeoprocessingTaskInfo_getParameterInfos(this, &___outErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, __result, ___outErrorHandle);
+                var __result = CoreRT_GeoprocessingTaskInfo_getParameterInfos(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, errorHandle);
                 var __return = CoreArray.PrivateCreateFromHandle(__result);
                 GC.KeepAlive(this);
-                Interop.CheckError(___outErrorHandle);
+                Interop.CheckError(errorHandle);
                 return __return;
             }
         }

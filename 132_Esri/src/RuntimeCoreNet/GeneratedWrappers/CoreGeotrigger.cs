@@ -256,11 +256,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 return refExisting;
             }
 
-            IntPtr getObjectTypeError;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Geotrigger_getObjectType", ptr);
-            CoreGeotriggerType getObjectTypePropValue = CoreRT_Geotrigger_getObjectType(ptr, &getObjectTypeError);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, getObjectTypeError);
-            Interop.CheckError(getObjectTypeError, true);
+            CoreGeotriggerType getObjectTypePropValue = CoreRT_Geotrigger_getObjectType(ptr, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
+            Interop.CheckError(errorHandle, true);
             CoreGeotrigger derivedNative;
             switch (getObjectTypePropValue)
             {
@@ -280,17 +280,17 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr propertyReadError;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Geotrigger_getFeed", Handle);
-                IntPtr result = CoreRT_Geotrigger_getFeed(this, &propertyReadError);
-                InteropTrace.Log.EndNativeCall(callId, result, propertyReadError);
+                IntPtr result = CoreRT_Geotrigger_getFeed(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
                 CoreGeotriggerFeed propValue = CoreGeotriggerFeed.PrivateCreateFromHandle(result);
                 // Keeps this wrapper, and so its handle, from being finalized until the native
                 // call has returned.
                 GC.KeepAlive(this);
                 // The error is checked only after the result has been wrapped and this has been
                 // kept alive.
-                Interop.CheckError(propertyReadError, true);
+                Interop.CheckError(errorHandle, true);
                 return propValue;
             }
         }
@@ -299,12 +299,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr propertyReadError;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Geotrigger_getGeotriggerId", Handle);
-                string propValue = Interop.ConvertString(CoreRT_Geotrigger_getGeotriggerId(this, &propertyReadError));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, propertyReadError);
+                string propValue = Interop.ConvertString(CoreRT_Geotrigger_getGeotriggerId(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(propertyReadError, true);
+                Interop.CheckError(errorHandle, true);
                 return propValue;
             }
         }
@@ -313,27 +313,27 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr propertyReadError;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Geotrigger_getMessageExpression", Handle);
-                IntPtr result = CoreRT_Geotrigger_getMessageExpression(this, &propertyReadError);
-                InteropTrace.Log.EndNativeCall(callId, result, propertyReadError);
+                IntPtr result = CoreRT_Geotrigger_getMessageExpression(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
                 CoreArcadeExpression propValue = CoreArcadeExpression.PrivateCreateFromHandle(result);
                 GC.KeepAlive(this);
-                Interop.CheckError(propertyReadError, true);
+                Interop.CheckError(errorHandle, true);
                 return propValue;
             }
 
             set
             {
-                IntPtr propertyWriteError;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Geotrigger_setMessageExpression", Handle);
-                CoreRT_Geotrigger_setMessageExpression(this, value, &propertyWriteError);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, propertyWriteError);
+                CoreRT_Geotrigger_setMessageExpression(this, value, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 // Only value's handle crosses into native code, so value itself must stay
                 // reachable until the call returns.
                 GC.KeepAlive(value);
-                Interop.CheckError(propertyWriteError, true);
+                Interop.CheckError(errorHandle, true);
             }
         }
 
@@ -341,24 +341,24 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr propertyReadError;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Geotrigger_getName", Handle);
-                string propValue = Interop.ConvertString(CoreRT_Geotrigger_getName(this, &propertyReadError));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, propertyReadError);
+                string propValue = Interop.ConvertString(CoreRT_Geotrigger_getName(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(propertyReadError, true);
+                Interop.CheckError(errorHandle, true);
                 return propValue;
             }
 
             set
             {
-                IntPtr propertyWriteError;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Geotrigger_setName", Handle);
                 // The string is marshalled as UTF-8 through the LibraryImport declaration.
-                CoreRT_Geotrigger_setName(this, Interop.PassStringToCore(value), &propertyWriteError);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, propertyWriteError);
+                CoreRT_Geotrigger_setName(this, Interop.PassStringToCore(value), &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(propertyWriteError, true);
+                Interop.CheckError(errorHandle, true);
             }
         }
 
@@ -369,12 +369,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr propertyReadError;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Geotrigger_getObjectType", Handle);
-                CoreGeotriggerType propValue = CoreRT_Geotrigger_getObjectType(this, &propertyReadError);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, propertyReadError);
+                CoreGeotriggerType propValue = CoreRT_Geotrigger_getObjectType(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(propertyReadError, true);
+                Interop.CheckError(errorHandle, true);
                 return propValue;
             }
         }
@@ -383,25 +383,25 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr propertyReadError;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Geotrigger_getRequestedActions", Handle);
-                IntPtr result = CoreRT_Geotrigger_getRequestedActions(this, &propertyReadError);
-                InteropTrace.Log.EndNativeCall(callId, result, propertyReadError);
+                IntPtr result = CoreRT_Geotrigger_getRequestedActions(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
                 CoreVector propValue = CoreVector.PrivateCreateFromHandle(result);
                 GC.KeepAlive(this);
-                Interop.CheckError(propertyReadError, true);
+                Interop.CheckError(errorHandle, true);
                 return propValue;
             }
 
             set
             {
-                IntPtr propertyWriteError;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Geotrigger_setRequestedActions", Handle);
-                CoreRT_Geotrigger_setRequestedActions(this, value, &propertyWriteError);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, propertyWriteError);
+                CoreRT_Geotrigger_setRequestedActions(this, value, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
-                Interop.CheckError(propertyWriteError, true);
+                Interop.CheckError(errorHandle, true);
             }
         }
     }

@@ -59,13 +59,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 return null;
             }
 
-            IntPtr getObjectTypeError;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeotriggerFeed_getObjectType", ptr);
-            CoreGeotriggerFeedType getObjectTypePropValue = CoreRT_GeotriggerFeed_getObjectType(ptr, &getObjectTypeError);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, getObjectTypeError);
+            CoreGeotriggerFeedType getObjectTypePropValue = CoreRT_GeotriggerFeed_getObjectType(ptr, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             // Throws before the switch if the type query failed, so the dispatch never runs on an
             // invalid type value.
-            Interop.CheckError(getObjectTypeError, true);
+            Interop.CheckError(errorHandle, true);
             CoreGeotriggerFeed derivedNative;
             switch (getObjectTypePropValue)
             {
@@ -87,12 +87,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr propertyReadError;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeotriggerFeed_getObjectType", Handle);
-                CoreGeotriggerFeedType propValue = CoreRT_GeotriggerFeed_getObjectType(this, &propertyReadError);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, propertyReadError);
+                CoreGeotriggerFeedType propValue = CoreRT_GeotriggerFeed_getObjectType(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(propertyReadError, true);
+                Interop.CheckError(errorHandle, true);
                 return propValue;
             }
         }

@@ -141,10 +141,10 @@ using RuntimeCoreNet;
         public unsafe string IAPClientId {
             get {
                 /* PROPERTY GET FOR IAPClientId */
-                IntPtr _outErrorHandle_;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPConfiguration_getIAPClientId", this.Handle);
-                string _result_ = Interop.ConvertString(CoreRT_IAPConfiguration_getIAPClientId(this, &_outErrorHandle_));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorHandle_);
+                string _result_ = Interop.ConvertString(CoreRT_IAPConfiguration_getIAPClientId(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 // Keeping the wrapper reachable until after the native call returns stops the
                 // garbage collector from reclaiming it, and destroying its handle, while native
                 // code still reads from it. The same call appears after every instance call in
@@ -153,7 +153,7 @@ using RuntimeCoreNet;
                 // The error is checked only after the result is converted and the wrapper is kept
                 // alive. If the call failed, the exception is thrown with those steps already
                 // done, and the value read is never returned.
-                Interop.CheckError(_outErrorHandle_, true);
+                Interop.CheckError(errorHandle, true);
                 return _result_;
             }
         }
@@ -161,12 +161,12 @@ using RuntimeCoreNet;
         public unsafe CoreIAPAuthorizationPromptType AuthorizationPromptType {
             get {
                 /* PROPERTY GET FOR AuthorizationPromptType */
-                IntPtr _outErrorHandle_;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPConfiguration_getAuthorizationPromptType", this.Handle);
-                CoreIAPAuthorizationPromptType _result_ = CoreRT_IAPConfiguration_getAuthorizationPromptType(this, &_outErrorHandle_);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorHandle_);
+                CoreIAPAuthorizationPromptType _result_ = CoreRT_IAPConfiguration_getAuthorizationPromptType(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(_outErrorHandle_, true);
+                Interop.CheckError(errorHandle, true);
                 return _result_;
             }
         }
@@ -174,12 +174,12 @@ using RuntimeCoreNet;
         public unsafe string AuthorizeURL {
             get {
                 /* PROPERTY GET FOR AuthorizeURL */
-                IntPtr _outErrorHandle_;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPConfiguration_getAuthorizeURL", this.Handle);
-                string _result_ = Interop.ConvertString(CoreRT_IAPConfiguration_getAuthorizeURL(this, &_outErrorHandle_));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorHandle_);
+                string _result_ = Interop.ConvertString(CoreRT_IAPConfiguration_getAuthorizeURL(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(_outErrorHandle_, true);
+                Interop.CheckError(errorHandle, true);
                 return _result_;
             }
         }
@@ -187,12 +187,12 @@ using RuntimeCoreNet;
         public unsafe string ClientId {
             get {
                 /* PROPERTY GET FOR ClientId */
-                IntPtr _outErrorHandle_;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPConfiguration_getClientId", this.Handle);
-                string _result_ = Interop.ConvertString(CoreRT_IAPConfiguration_getClientId(this, &_outErrorHandle_));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorHandle_);
+                string _result_ = Interop.ConvertString(CoreRT_IAPConfiguration_getClientId(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(_outErrorHandle_, true);
+                Interop.CheckError(errorHandle, true);
                 return _result_;
             }
         }
@@ -200,12 +200,12 @@ using RuntimeCoreNet;
         public unsafe string ClientSecret {
             get {
                 /* PROPERTY GET FOR ClientSecret */
-                IntPtr _outErrorHandle_;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPConfiguration_getClientSecret", this.Handle);
-                string _result_ = Interop.ConvertString(CoreRT_IAPConfiguration_getClientSecret(this, &_outErrorHandle_));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorHandle_);
+                string _result_ = Interop.ConvertString(CoreRT_IAPConfiguration_getClientSecret(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(_outErrorHandle_, true);
+                Interop.CheckError(errorHandle, true);
                 return _result_;
             }
         }
@@ -217,17 +217,17 @@ using RuntimeCoreNet;
         public unsafe CoreArray HostsBehindProxy {
             get {
                 /* PROPERTY GET FOR HostsBehindProxy */
-                IntPtr _outErrorHandle_;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPConfiguration_getHostsBehindProxy", this.Handle);
-                IntPtr _nativeOut_ = CoreRT_IAPConfiguration_getHostsBehindProxy(this, &_outErrorHandle_);
+                IntPtr _nativeOut_ = CoreRT_IAPConfiguration_getHostsBehindProxy(this, &errorHandle);
                 // Object-returning calls log the returned handle, while string and value calls log
                 // zero. That way the trace ties only real native objects to this call.
-                InteropTrace.Log.EndNativeCall(callId, _nativeOut_, _outErrorHandle_);
+                InteropTrace.Log.EndNativeCall(callId, _nativeOut_, errorHandle);
                 // The array handle is wrapped before the error check, so any returned handle
                 // already has a managed owner when CheckError throws.
                 CoreArray _result_ = CoreArray.PrivateCreateFromHandle(_nativeOut_);
                 GC.KeepAlive(this);
-                Interop.CheckError(_outErrorHandle_, true);
+                Interop.CheckError(errorHandle, true);
                 return _result_;
             }
         }
@@ -235,12 +235,12 @@ using RuntimeCoreNet;
         public unsafe string LogoutURL {
             get {
                 /* PROPERTY GET FOR LogoutURL */
-                IntPtr _outErrorHandle_;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPConfiguration_getLogoutURL", this.Handle);
-                string _result_ = Interop.ConvertString(CoreRT_IAPConfiguration_getLogoutURL(this, &_outErrorHandle_));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorHandle_);
+                string _result_ = Interop.ConvertString(CoreRT_IAPConfiguration_getLogoutURL(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(_outErrorHandle_, true);
+                Interop.CheckError(errorHandle, true);
                 return _result_;
             }
         }
@@ -248,12 +248,12 @@ using RuntimeCoreNet;
         public unsafe string RedirectURL {
             get {
                 /* PROPERTY GET FOR RedirectURL */
-                IntPtr _outErrorHandle_;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPConfiguration_getRedirectURL", this.Handle);
-                string _result_ = Interop.ConvertString(CoreRT_IAPConfiguration_getRedirectURL(this, &_outErrorHandle_));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorHandle_);
+                string _result_ = Interop.ConvertString(CoreRT_IAPConfiguration_getRedirectURL(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(_outErrorHandle_, true);
+                Interop.CheckError(errorHandle, true);
                 return _result_;
             }
         }
@@ -261,13 +261,13 @@ using RuntimeCoreNet;
         public unsafe CoreArray Scopes {
             get {
                 /* PROPERTY GET FOR Scopes */
-                IntPtr _outErrorHandle_;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPConfiguration_getScopes", this.Handle);
-                IntPtr _nativeOut_ = CoreRT_IAPConfiguration_getScopes(this, &_outErrorHandle_);
-                InteropTrace.Log.EndNativeCall(callId, _nativeOut_, _outErrorHandle_);
+                IntPtr _nativeOut_ = CoreRT_IAPConfiguration_getScopes(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, _nativeOut_, errorHandle);
                 CoreArray _result_ = CoreArray.PrivateCreateFromHandle(_nativeOut_);
                 GC.KeepAlive(this);
-                Interop.CheckError(_outErrorHandle_, true);
+                Interop.CheckError(errorHandle, true);
                 return _result_;
             }
         }
@@ -275,12 +275,12 @@ using RuntimeCoreNet;
         public unsafe string TokenURL {
             get {
                 /* PROPERTY GET FOR TokenURL */
-                IntPtr _outErrorHandle_;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPConfiguration_getTokenURL", this.Handle);
-                string _result_ = Interop.ConvertString(CoreRT_IAPConfiguration_getTokenURL(this, &_outErrorHandle_));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorHandle_);
+                string _result_ = Interop.ConvertString(CoreRT_IAPConfiguration_getTokenURL(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(_outErrorHandle_, true);
+                Interop.CheckError(errorHandle, true);
                 return _result_;
             }
         }
@@ -293,13 +293,13 @@ using RuntimeCoreNet;
         public unsafe CoreDictionary UnknownJSON {
             get {
                 /* PROPERTY GET FOR UnknownJSON */
-                IntPtr _outErrorHandle_;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPConfiguration_getUnknownJSON", this.Handle);
-                IntPtr _nativeOut_ = CoreRT_IAPConfiguration_getUnknownJSON(this, &_outErrorHandle_);
-                InteropTrace.Log.EndNativeCall(callId, _nativeOut_, _outErrorHandle_);
+                IntPtr _nativeOut_ = CoreRT_IAPConfiguration_getUnknownJSON(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, _nativeOut_, errorHandle);
                 CoreDictionary _result_ = CoreDictionary.PrivateCreateFromHandle(_nativeOut_);
                 GC.KeepAlive(this);
-                Interop.CheckError(_outErrorHandle_, true);
+                Interop.CheckError(errorHandle, true);
                 return _result_;
             }
         }
@@ -312,13 +312,13 @@ using RuntimeCoreNet;
         public unsafe CoreDictionary UnsupportedJSON {
             get {
                 /* PROPERTY GET FOR UnsupportedJSON */
-                IntPtr _outErrorHandle_;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPConfiguration_getUnsupportedJSON", this.Handle);
-                IntPtr _nativeOut_ = CoreRT_IAPConfiguration_getUnsupportedJSON(this, &_outErrorHandle_);
-                InteropTrace.Log.EndNativeCall(callId, _nativeOut_, _outErrorHandle_);
+                IntPtr _nativeOut_ = CoreRT_IAPConfiguration_getUnsupportedJSON(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, _nativeOut_, errorHandle);
                 CoreDictionary _result_ = CoreDictionary.PrivateCreateFromHandle(_nativeOut_);
                 GC.KeepAlive(this);
-                Interop.CheckError(_outErrorHandle_, true);
+                Interop.CheckError(errorHandle, true);
                 return _result_;
             }
         }
@@ -328,14 +328,14 @@ using RuntimeCoreNet;
         /// it returns counts as true.
         /// </summary>
         public unsafe bool CanBeUsedForURL(string url) {
-            IntPtr _outErrorHandle_;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPConfiguration_canBeUsedForURL", this.Handle);
             // The URL string is converted for the native call right at the call site. Nothing
             // keeps a reference to it once the call returns.
-            bool _result_ =  CoreRT_IAPConfiguration_canBeUsedForURL(this, Interop.PassStringToCore(url), &_outErrorHandle_) != 0;
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorHandle_);
+            bool _result_ =  CoreRT_IAPConfiguration_canBeUsedForURL(this, Interop.PassStringToCore(url), &errorHandle) != 0;
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(_outErrorHandle_, true);
+            Interop.CheckError(errorHandle, true);
             return _result_;
         }
 
@@ -345,11 +345,11 @@ using RuntimeCoreNet;
         /// native signature exactly.
         /// </summary>
         public static unsafe CoreIAPConfiguration Create(string authorizeUrl, string tokenUrl, string logoutUrl, string clientId, string clientSecret, string redirectUrl, string iapClientId, CoreArray scopes, CoreArray hostsBehindProxy, CoreIAPAuthorizationPromptType authorizationPromptType) {
-            IntPtr _outErrorHandle_;
+            IntPtr errorHandle;
             // Static factories log against a zero handle because no instance exists yet.
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPConfiguration_create", IntPtr.Zero);
-            IntPtr _nativeOut_ =  CoreRT_IAPConfiguration_create(Interop.PassStringToCore(authorizeUrl), Interop.PassStringToCore(tokenUrl), Interop.PassStringToCore(logoutUrl), Interop.PassStringToCore(clientId), Interop.PassStringToCore(clientSecret), Interop.PassStringToCore(redirectUrl), Interop.PassStringToCore(iapClientId), scopes, hostsBehindProxy, authorizationPromptType, &_outErrorHandle_);
-            InteropTrace.Log.EndNativeCall(callId, _nativeOut_, _outErrorHandle_);
+            IntPtr _nativeOut_ =  CoreRT_IAPConfiguration_create(Interop.PassStringToCore(authorizeUrl), Interop.PassStringToCore(tokenUrl), Interop.PassStringToCore(logoutUrl), Interop.PassStringToCore(clientId), Interop.PassStringToCore(clientSecret), Interop.PassStringToCore(redirectUrl), Interop.PassStringToCore(iapClientId), scopes, hostsBehindProxy, authorizationPromptType, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, _nativeOut_, errorHandle);
             // The new handle gets its wrapper before the error check, so a handle returned
             // alongside an error still has an owner.
             CoreIAPConfiguration _result_ = PrivateCreateFromHandle(_nativeOut_);
@@ -358,7 +358,7 @@ using RuntimeCoreNet;
             // call.
             GC.KeepAlive(scopes);
             GC.KeepAlive(hostsBehindProxy);
-            Interop.CheckError(_outErrorHandle_, true);
+            Interop.CheckError(errorHandle, true);
             return _result_;
         }
 
@@ -367,13 +367,13 @@ using RuntimeCoreNet;
         /// configuration. No managed object is passed by handle, so there is nothing to keep alive.
         /// </summary>
         public static unsafe CoreTask CreateAsync(string path) {
-            IntPtr _outErrorHandle_;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPConfiguration_createAsync", IntPtr.Zero);
-            IntPtr _nativeOut_ =  CoreRT_IAPConfiguration_createAsync(Interop.PassStringToCore(path), &_outErrorHandle_);
-            InteropTrace.Log.EndNativeCall(callId, _nativeOut_, _outErrorHandle_);
+            IntPtr _nativeOut_ =  CoreRT_IAPConfiguration_createAsync(Interop.PassStringToCore(path), &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, _nativeOut_, errorHandle);
             // The task is wrapped before the error check, matching the other factories.
             CoreTask _result_ = CoreTask.PrivateCreateFromHandle(_nativeOut_);
-            Interop.CheckError(_outErrorHandle_, true);
+            Interop.CheckError(errorHandle, true);
             return _result_;
         }
 
@@ -382,15 +382,15 @@ using RuntimeCoreNet;
         /// are left for native code to derive, since no parameter supplies them here.
         /// </summary>
         public static unsafe CoreIAPConfiguration CreateForMicrosoft(string tenantId, string clientId, string redirectUrl, CoreArray hostsBehindProxy, CoreIAPAuthorizationPromptType authorizationPromptType) {
-            IntPtr _outErrorHandle_;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPConfiguration_createForMicrosoft", IntPtr.Zero);
-            IntPtr _nativeOut_ =  CoreRT_IAPConfiguration_createForMicrosoft(Interop.PassStringToCore(tenantId), Interop.PassStringToCore(clientId), Interop.PassStringToCore(redirectUrl), hostsBehindProxy, authorizationPromptType, &_outErrorHandle_);
-            InteropTrace.Log.EndNativeCall(callId, _nativeOut_, _outErrorHandle_);
+            IntPtr _nativeOut_ =  CoreRT_IAPConfiguration_createForMicrosoft(Interop.PassStringToCore(tenantId), Interop.PassStringToCore(clientId), Interop.PassStringToCore(redirectUrl), hostsBehindProxy, authorizationPromptType, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, _nativeOut_, errorHandle);
             CoreIAPConfiguration _result_ = PrivateCreateFromHandle(_nativeOut_);
             // hostsBehindProxy crosses only as a handle, so its wrapper is kept alive for the
             // length of the call.
             GC.KeepAlive(hostsBehindProxy);
-            Interop.CheckError(_outErrorHandle_, true);
+            Interop.CheckError(errorHandle, true);
             return _result_;
         }
 
@@ -399,12 +399,12 @@ using RuntimeCoreNet;
         /// error handle and is thrown by CheckError.
         /// </summary>
         public static unsafe CoreIAPConfiguration FromJSON(string json) {
-            IntPtr _outErrorHandle_;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPConfiguration_fromJSON", IntPtr.Zero);
-            IntPtr _nativeOut_ =  CoreRT_IAPConfiguration_fromJSON(Interop.PassStringToCore(json), &_outErrorHandle_);
-            InteropTrace.Log.EndNativeCall(callId, _nativeOut_, _outErrorHandle_);
+            IntPtr _nativeOut_ =  CoreRT_IAPConfiguration_fromJSON(Interop.PassStringToCore(json), &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, _nativeOut_, errorHandle);
             CoreIAPConfiguration _result_ = PrivateCreateFromHandle(_nativeOut_);
-            Interop.CheckError(_outErrorHandle_, true);
+            Interop.CheckError(errorHandle, true);
             return _result_;
         }
 
@@ -413,12 +413,12 @@ using RuntimeCoreNet;
         /// and is not an override of GetHashCode.
         /// </summary>
         public unsafe long Hash() {
-            IntPtr _outErrorHandle_;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPConfiguration_hash", this.Handle);
-            long _result_ =  CoreRT_IAPConfiguration_hash(this, &_outErrorHandle_);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorHandle_);
+            long _result_ =  CoreRT_IAPConfiguration_hash(this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(_outErrorHandle_, true);
+            Interop.CheckError(errorHandle, true);
             return _result_;
         }
 
@@ -428,13 +428,13 @@ using RuntimeCoreNet;
         /// call.
         /// </summary>
         public unsafe bool IsEqual(CoreIAPConfiguration other) {
-            IntPtr _outErrorHandle_;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPConfiguration_isEqual", this.Handle);
-            bool _result_ =  CoreRT_IAPConfiguration_isEqual(this, other, &_outErrorHandle_) != 0;
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorHandle_);
+            bool _result_ =  CoreRT_IAPConfiguration_isEqual(this, other, &errorHandle) != 0;
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             GC.KeepAlive(other);
-            Interop.CheckError(_outErrorHandle_, true);
+            Interop.CheckError(errorHandle, true);
             return _result_;
         }
 
@@ -443,12 +443,12 @@ using RuntimeCoreNet;
         /// obsolete JSON properties point here.
         /// </summary>
         public unsafe string ToJSON() {
-            IntPtr _outErrorHandle_;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IAPConfiguration_toJSON", this.Handle);
-            string _result_ =  Interop.ConvertString(CoreRT_IAPConfiguration_toJSON(this, &_outErrorHandle_));
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorHandle_);
+            string _result_ =  Interop.ConvertString(CoreRT_IAPConfiguration_toJSON(this, &errorHandle));
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(_outErrorHandle_, true);
+            Interop.CheckError(errorHandle, true);
             return _result_;
         }
 

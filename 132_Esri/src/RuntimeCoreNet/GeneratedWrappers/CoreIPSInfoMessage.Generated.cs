@@ -64,19 +64,19 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint nativeReturnValueOut;
+                nint errorHandle;
                 var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_IPSInfoMessage_getMessage", Handle);
-                var nativeReturnValue = CoreRT_IPSInfoMessage_getMessage(this, &nativeReturnValueOut);
+                var nativeReturnValue = CoreRT_IPSInfoMessage_getMessage(this, &errorHandle);
                 string returnValue = Interop.ConvertString(nativeReturnValue);
                 // The result is a string rather than a native handle, so zero is traced as the
                 // returned handle.
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, nativeReturnValueOut);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 // Keeps this wrapper reachable until the native call has returned, so its handle
                 // cannot be destroyed while native code is still using it.
                 global::System.GC.KeepAlive(this);
                 // The error is checked only after the call is traced and the string converted, so
                 // a failing call is still logged before it throws.
-                Interop.CheckError(nativeReturnValueOut);
+                Interop.CheckError(errorHandle);
 
                 return returnValue;
             }
@@ -89,13 +89,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint nativeReturnValueOut;
+                nint errorHandle;
                 var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_IPSInfoMessage_getTimestamp", Handle);
-                var nativeReturnValue = CoreRT_IPSInfoMessage_getTimestamp(this, &nativeReturnValueOut);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, nativeReturnValue, nativeReturnValueOut);
+                var nativeReturnValue = CoreRT_IPSInfoMessage_getTimestamp(this, &errorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, nativeReturnValue, errorHandle);
                 CoreDateTime returnValue = CoreDateTime.PrivateCreateFromHandle(nativeReturnValue);
                 global::System.GC.KeepAlive(this);
-                Interop.CheckError(nativeReturnValueOut);
+                Interop.CheckError(errorHandle);
 
                 return returnValue;
             }

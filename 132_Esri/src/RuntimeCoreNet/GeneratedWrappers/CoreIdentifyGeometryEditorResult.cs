@@ -74,18 +74,18 @@ namespace RuntimeCoreNet.GeneratedWrappers
       {
         // ::Esri::ArcGISRuntime::CoreArray<::Esri::ArcGISRuntime::CoreGeoElement> ::Esri::ArcGISRuntime::CoreIdentifyGeometryEditorResult::getElements() const
 
-        IntPtr error;
+        IntPtr errorHandle;
 
         long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IdentifyGeometryEditorResult_getElements", Handle);
-        IntPtr nativeResult = CoreRT_IdentifyGeometryEditorResult_getElements(this, &error);
-        InteropTrace.Log.EndNativeCall(callId, nativeResult, error);
+        IntPtr nativeResult = CoreRT_IdentifyGeometryEditorResult_getElements(this, &errorHandle);
+        InteropTrace.Log.EndNativeCall(callId, nativeResult, errorHandle);
 
         // Each read builds a new array wrapper over the native element array. A zero handle gives
         // null.
         CoreArray result = CoreArray.PrivateCreateFromHandle(nativeResult);
 
         GC.KeepAlive(this);
-        Interop.CheckError(error);
+        Interop.CheckError(errorHandle);
 
         return result;
       }

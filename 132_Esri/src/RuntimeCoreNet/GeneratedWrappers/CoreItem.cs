@@ -123,26 +123,26 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 // Starts at zero so CheckError sees no error unless the native call writes one.
-                IntPtr __errorInfo_native = IntPtr.Zero;
+                IntPtr errorHandle = IntPtr.Zero;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Item_getAccessInformation", Handle);
-                var __result = Interop.ConvertString(CoreRT_Item_getAccessInformation((IntPtr)this, &__errorInfo_native));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo_native);
+                var __result = Interop.ConvertString(CoreRT_Item_getAccessInformation((IntPtr)this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 // Keeps this wrapper reachable until the native call has returned; the call
                 // receives only the raw pointer, which does not keep the object alive.
                 System.GC.KeepAlive(this);
                 // The error is checked last, after the trace is closed and the wrapper kept alive,
                 // so the trace records the call even when this throws.
-                Interop.CheckError(__errorInfo_native, true);
+                Interop.CheckError(errorHandle, true);
                 return __result;
             }
             set
             {
-                IntPtr __errorInfo_native = IntPtr.Zero;
+                IntPtr errorHandle = IntPtr.Zero;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Item_setAccessInformation", Handle);
-                CoreRT_Item_setAccessInformation((IntPtr)this, Interop.PassStringToCore(value), &__errorInfo_native);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo_native);
+                CoreRT_Item_setAccessInformation((IntPtr)this, Interop.PassStringToCore(value), &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(__errorInfo_native, true);
+                Interop.CheckError(errorHandle, true);
             }
         }
 
@@ -153,17 +153,17 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfo_native = IntPtr.Zero;
+                IntPtr errorHandle = IntPtr.Zero;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Item_getCreated", Handle);
-                var __result_native = CoreRT_Item_getCreated((IntPtr)this, &__errorInfo_native);
+                var __result_native = CoreRT_Item_getCreated((IntPtr)this, &errorHandle);
                 // Object-returning getters hand the returned handle to the trace; string getters
                 // pass zero because the string is already converted.
-                InteropTrace.Log.EndNativeCall(callId, __result_native, __errorInfo_native);
+                InteropTrace.Log.EndNativeCall(callId, __result_native, errorHandle);
                 // The returned handle gets its wrapper before the error check, so it is already
                 // wrapped if CheckError throws.
                 var __result = CoreDateTime.PrivateCreateFromHandle(__result_native);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(__errorInfo_native, true);
+                Interop.CheckError(errorHandle, true);
                 return __result;
             }
         }
@@ -175,22 +175,22 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfo_native = IntPtr.Zero;
+                IntPtr errorHandle = IntPtr.Zero;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Item_getDescription", Handle);
-                var __result = Interop.ConvertString(CoreRT_Item_getDescription((IntPtr)this, &__errorInfo_native));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo_native);
+                var __result = Interop.ConvertString(CoreRT_Item_getDescription((IntPtr)this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(__errorInfo_native, true);
+                Interop.CheckError(errorHandle, true);
                 return __result;
             }
             set
             {
-                IntPtr __errorInfo_native = IntPtr.Zero;
+                IntPtr errorHandle = IntPtr.Zero;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Item_setDescription", Handle);
-                CoreRT_Item_setDescription((IntPtr)this, Interop.PassStringToCore(value), &__errorInfo_native);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo_native);
+                CoreRT_Item_setDescription((IntPtr)this, Interop.PassStringToCore(value), &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(__errorInfo_native, true);
+                Interop.CheckError(errorHandle, true);
             }
         }
 
@@ -201,28 +201,28 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfo_native = IntPtr.Zero;
+                IntPtr errorHandle = IntPtr.Zero;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Item_getExtent", Handle);
-                var __result_native = CoreRT_Item_getExtent((IntPtr)this, &__errorInfo_native);
-                InteropTrace.Log.EndNativeCall(callId, __result_native, __errorInfo_native);
+                var __result_native = CoreRT_Item_getExtent((IntPtr)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result_native, errorHandle);
                 var __result = CoreEnvelope.PrivateCreateFromHandle(__result_native);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(__errorInfo_native, true);
+                Interop.CheckError(errorHandle, true);
                 return __result;
             }
             set
             {
-                IntPtr __errorInfo_native = IntPtr.Zero;
+                IntPtr errorHandle = IntPtr.Zero;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Item_setExtent", Handle);
                 // Only the raw handle of value is passed, so value must also be kept alive until
                 // the call returns.
-                CoreRT_Item_setExtent((IntPtr)this, (IntPtr)value, &__errorInfo_native);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo_native);
+                CoreRT_Item_setExtent((IntPtr)this, (IntPtr)value, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
                 // Without this, a value with no other references could be collected while the core
                 // is still reading it.
                 System.GC.KeepAlive(value);
-                Interop.CheckError(__errorInfo_native, true);
+                Interop.CheckError(errorHandle, true);
             }
         }
 
@@ -240,22 +240,22 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfo_native = IntPtr.Zero;
+                IntPtr errorHandle = IntPtr.Zero;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Item_getItemId", Handle);
-                var __result = Interop.ConvertString(CoreRT_Item_getItemId((IntPtr)this, &__errorInfo_native));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo_native);
+                var __result = Interop.ConvertString(CoreRT_Item_getItemId((IntPtr)this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(__errorInfo_native, true);
+                Interop.CheckError(errorHandle, true);
                 return __result;
             }
             set
             {
-                IntPtr __errorInfo_native = IntPtr.Zero;
+                IntPtr errorHandle = IntPtr.Zero;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Item_setItemId", Handle);
-                CoreRT_Item_setItemId((IntPtr)this, Interop.PassStringToCore(value), &__errorInfo_native);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo_native);
+                CoreRT_Item_setItemId((IntPtr)this, Interop.PassStringToCore(value), &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(__errorInfo_native, true);
+                Interop.CheckError(errorHandle, true);
             }
         }
 
@@ -266,13 +266,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfo_native = IntPtr.Zero;
+                IntPtr errorHandle = IntPtr.Zero;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Item_getModified", Handle);
-                var __result_native = CoreRT_Item_getModified((IntPtr)this, &__errorInfo_native);
-                InteropTrace.Log.EndNativeCall(callId, __result_native, __errorInfo_native);
+                var __result_native = CoreRT_Item_getModified((IntPtr)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result_native, errorHandle);
                 var __result = CoreDateTime.PrivateCreateFromHandle(__result_native);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(__errorInfo_native, true);
+                Interop.CheckError(errorHandle, true);
                 return __result;
             }
         }
@@ -284,22 +284,22 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfo_native = IntPtr.Zero;
+                IntPtr errorHandle = IntPtr.Zero;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Item_getName", Handle);
-                var __result = Interop.ConvertString(CoreRT_Item_getName((IntPtr)this, &__errorInfo_native));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo_native);
+                var __result = Interop.ConvertString(CoreRT_Item_getName((IntPtr)this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(__errorInfo_native, true);
+                Interop.CheckError(errorHandle, true);
                 return __result;
             }
             set
             {
-                IntPtr __errorInfo_native = IntPtr.Zero;
+                IntPtr errorHandle = IntPtr.Zero;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Item_setName", Handle);
-                CoreRT_Item_setName((IntPtr)this, Interop.PassStringToCore(value), &__errorInfo_native);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo_native);
+                CoreRT_Item_setName((IntPtr)this, Interop.PassStringToCore(value), &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(__errorInfo_native, true);
+                Interop.CheckError(errorHandle, true);
             }
         }
 
@@ -311,12 +311,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfo_native = IntPtr.Zero;
+                IntPtr errorHandle = IntPtr.Zero;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Item_getObjectType", Handle);
-                var __result = CoreRT_Item_getObjectType((IntPtr)this, &__errorInfo_native);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo_native);
+                var __result = CoreRT_Item_getObjectType((IntPtr)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(__errorInfo_native, true);
+                Interop.CheckError(errorHandle, true);
                 return __result;
             }
         }
@@ -328,22 +328,22 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfo_native = IntPtr.Zero;
+                IntPtr errorHandle = IntPtr.Zero;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Item_getSnippet", Handle);
-                var __result = Interop.ConvertString(CoreRT_Item_getSnippet((IntPtr)this, &__errorInfo_native));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo_native);
+                var __result = Interop.ConvertString(CoreRT_Item_getSnippet((IntPtr)this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(__errorInfo_native, true);
+                Interop.CheckError(errorHandle, true);
                 return __result;
             }
             set
             {
-                IntPtr __errorInfo_native = IntPtr.Zero;
+                IntPtr errorHandle = IntPtr.Zero;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Item_setSnippet", Handle);
-                CoreRT_Item_setSnippet((IntPtr)this, Interop.PassStringToCore(value), &__errorInfo_native);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo_native);
+                CoreRT_Item_setSnippet((IntPtr)this, Interop.PassStringToCore(value), &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(__errorInfo_native, true);
+                Interop.CheckError(errorHandle, true);
             }
         }
 
@@ -354,22 +354,22 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfo_native = IntPtr.Zero;
+                IntPtr errorHandle = IntPtr.Zero;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Item_getSpatialReferenceName", Handle);
-                var __result = Interop.ConvertString(CoreRT_Item_getSpatialReferenceName((IntPtr)this, &__errorInfo_native));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo_native);
+                var __result = Interop.ConvertString(CoreRT_Item_getSpatialReferenceName((IntPtr)this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(__errorInfo_native, true);
+                Interop.CheckError(errorHandle, true);
                 return __result;
             }
             set
             {
-                IntPtr __errorInfo_native = IntPtr.Zero;
+                IntPtr errorHandle = IntPtr.Zero;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Item_setSpatialReferenceName", Handle);
-                CoreRT_Item_setSpatialReferenceName((IntPtr)this, Interop.PassStringToCore(value), &__errorInfo_native);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo_native);
+                CoreRT_Item_setSpatialReferenceName((IntPtr)this, Interop.PassStringToCore(value), &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(__errorInfo_native, true);
+                Interop.CheckError(errorHandle, true);
             }
         }
 
@@ -380,26 +380,26 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfo_native = IntPtr.Zero;
+                IntPtr errorHandle = IntPtr.Zero;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Item_getTags", Handle);
-                var __result_native = CoreRT_Item_getTags((IntPtr)this, &__errorInfo_native);
-                InteropTrace.Log.EndNativeCall(callId, __result_native, __errorInfo_native);
+                var __result_native = CoreRT_Item_getTags((IntPtr)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result_native, errorHandle);
                 var __result = CoreVector.PrivateCreateFromHandle(__result_native);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(__errorInfo_native, true);
+                Interop.CheckError(errorHandle, true);
                 return __result;
             }
             set
             {
-                IntPtr __errorInfo_native = IntPtr.Zero;
+                IntPtr errorHandle = IntPtr.Zero;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Item_setTags", Handle);
                 // As with Extent, the vector is passed by raw handle and kept alive below until
                 // the call returns.
-                CoreRT_Item_setTags((IntPtr)this, (IntPtr)value, &__errorInfo_native);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo_native);
+                CoreRT_Item_setTags((IntPtr)this, (IntPtr)value, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
                 System.GC.KeepAlive(value);
-                Interop.CheckError(__errorInfo_native, true);
+                Interop.CheckError(errorHandle, true);
             }
         }
 
@@ -410,22 +410,22 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfo_native = IntPtr.Zero;
+                IntPtr errorHandle = IntPtr.Zero;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Item_getTermsOfUse", Handle);
-                var __result = Interop.ConvertString(CoreRT_Item_getTermsOfUse((IntPtr)this, &__errorInfo_native));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo_native);
+                var __result = Interop.ConvertString(CoreRT_Item_getTermsOfUse((IntPtr)this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(__errorInfo_native, true);
+                Interop.CheckError(errorHandle, true);
                 return __result;
             }
             set
             {
-                IntPtr __errorInfo_native = IntPtr.Zero;
+                IntPtr errorHandle = IntPtr.Zero;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Item_setTermsOfUse", Handle);
-                CoreRT_Item_setTermsOfUse((IntPtr)this, Interop.PassStringToCore(value), &__errorInfo_native);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo_native);
+                CoreRT_Item_setTermsOfUse((IntPtr)this, Interop.PassStringToCore(value), &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(__errorInfo_native, true);
+                Interop.CheckError(errorHandle, true);
             }
         }
 
@@ -436,13 +436,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfo_native = IntPtr.Zero;
+                IntPtr errorHandle = IntPtr.Zero;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Item_getThumbnail", Handle);
-                var __result_native = CoreRT_Item_getThumbnail((IntPtr)this, &__errorInfo_native);
-                InteropTrace.Log.EndNativeCall(callId, __result_native, __errorInfo_native);
+                var __result_native = CoreRT_Item_getThumbnail((IntPtr)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result_native, errorHandle);
                 var __result = CoreLoadableImage.PrivateCreateFromHandle(__result_native);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(__errorInfo_native, true);
+                Interop.CheckError(errorHandle, true);
                 return __result;
             }
         }
@@ -454,22 +454,22 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfo_native = IntPtr.Zero;
+                IntPtr errorHandle = IntPtr.Zero;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Item_getTitle", Handle);
-                var __result = Interop.ConvertString(CoreRT_Item_getTitle((IntPtr)this, &__errorInfo_native));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo_native);
+                var __result = Interop.ConvertString(CoreRT_Item_getTitle((IntPtr)this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(__errorInfo_native, true);
+                Interop.CheckError(errorHandle, true);
                 return __result;
             }
             set
             {
-                IntPtr __errorInfo_native = IntPtr.Zero;
+                IntPtr errorHandle = IntPtr.Zero;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Item_setTitle", Handle);
-                CoreRT_Item_setTitle((IntPtr)this, Interop.PassStringToCore(value), &__errorInfo_native);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo_native);
+                CoreRT_Item_setTitle((IntPtr)this, Interop.PassStringToCore(value), &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(__errorInfo_native, true);
+                Interop.CheckError(errorHandle, true);
             }
         }
 
@@ -484,24 +484,24 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfo_native = IntPtr.Zero;
+                IntPtr errorHandle = IntPtr.Zero;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Item_getTypeKeywords", Handle);
-                var __result_native = CoreRT_Item_getTypeKeywords((IntPtr)this, &__errorInfo_native);
-                InteropTrace.Log.EndNativeCall(callId, __result_native, __errorInfo_native);
+                var __result_native = CoreRT_Item_getTypeKeywords((IntPtr)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result_native, errorHandle);
                 var __result = CoreVector.PrivateCreateFromHandle(__result_native);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(__errorInfo_native, true);
+                Interop.CheckError(errorHandle, true);
                 return __result;
             }
             set
             {
-                IntPtr __errorInfo_native = IntPtr.Zero;
+                IntPtr errorHandle = IntPtr.Zero;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Item_setTypeKeywords", Handle);
-                CoreRT_Item_setTypeKeywords((IntPtr)this, (IntPtr)value, &__errorInfo_native);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo_native);
+                CoreRT_Item_setTypeKeywords((IntPtr)this, (IntPtr)value, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
                 System.GC.KeepAlive(value);
-                Interop.CheckError(__errorInfo_native, true);
+                Interop.CheckError(errorHandle, true);
             }
         }
 
@@ -515,9 +515,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // Explicitly track instances and reference count when async calls are in flight
             GCHandle __thisHandle = GCHandle.Alloc(this);
 
-            IntPtr __errorInfo_native = IntPtr.Zero;
-            var __result_native = CoreRT_Item_fetchData((IntPtr)this, &__errorInfo_native);
-            InteropTrace.Log.EndNativeCall(callId, __result_native, __errorInfo_native);
+            IntPtr errorHandle = IntPtr.Zero;
+            var __result_native = CoreRT_Item_fetchData((IntPtr)this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, errorHandle);
             var __result = CoreTask.PrivateCreateFromHandle(__result_native);
             // A null task means no completion will ever fire, so the handle is freed at once
             // instead of in the handler.
@@ -540,7 +540,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 __thisHandle.Free();
             // The handle is still allocated here when a task was returned, and already freed when
             // none was.
-            Interop.CheckError(__errorInfo_native, true, __thisHandle);
+            Interop.CheckError(errorHandle, true, __thisHandle);
             return __result;
         }
 
@@ -549,15 +549,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public void SetThumbnail(RuntimeCoreNet.GeneratedWrappers.CoreImage image)
         {
-            IntPtr __errorInfo_native = IntPtr.Zero;
+            IntPtr errorHandle = IntPtr.Zero;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Item_setThumbnailWithImage", Handle);
-            CoreRT_Item_setThumbnailWithImage((IntPtr)this, (IntPtr)image, &__errorInfo_native);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo_native);
+            CoreRT_Item_setThumbnailWithImage((IntPtr)this, (IntPtr)image, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             System.GC.KeepAlive(this);
             // The image is passed by raw handle, so it must stay reachable until the native call
             // returns.
             System.GC.KeepAlive(image);
-            Interop.CheckError(__errorInfo_native, true);
+            Interop.CheckError(errorHandle, true);
         }
 
         /// <summary>
@@ -570,9 +570,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // Explicitly track instances and reference count when async calls are in flight
             GCHandle __thisHandle = GCHandle.Alloc(this);
 
-            IntPtr __errorInfo_native = IntPtr.Zero;
-            var __result_native = CoreRT_Item_updateItemPropertiesAsync((IntPtr)this, &__errorInfo_native);
-            InteropTrace.Log.EndNativeCall(callId, __result_native, __errorInfo_native);
+            IntPtr errorHandle = IntPtr.Zero;
+            var __result_native = CoreRT_Item_updateItemPropertiesAsync((IntPtr)this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, errorHandle);
             var __result = CoreTask.PrivateCreateFromHandle(__result_native);
             if (__result != null)
             {
@@ -588,7 +588,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             else if (__thisHandle.IsAllocated)
                 __thisHandle.Free();
-            Interop.CheckError(__errorInfo_native, true, __thisHandle);
+            Interop.CheckError(errorHandle, true, __thisHandle);
             return __result;
         }
 
@@ -674,13 +674,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // The Core object may have been destroyed if it has multiple
                 // .Net instances wrapping it. In that case when we remove it from
                 // the table we'll need to destroy the underlying object here. 
-                IntPtr errorInfo;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Item_destroy", handle);
-                CoreRT_Item_destroy(handle, &errorInfo);
+                CoreRT_Item_destroy(handle, &errorHandle);
                 InteropTrace.Log.HandleDestroyed(callId, handle);
                 // Checked after the destroy, so an error here is thrown in place of returning the
                 // existing wrapper.
-                Interop.CheckError(errorInfo, true);
+                Interop.CheckError(errorHandle, true);
                 return instance;
             }
 
@@ -713,11 +713,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         protected static long GetCoreInstanceId(IntPtr handle)
         {
-            IntPtr errorInfo;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Item_getInstanceId", handle);
-            var instanceId = CoreRT_Item_getInstanceId(handle, &errorInfo);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfo);
-            Interop.CheckError(errorInfo, true);
+            var instanceId = CoreRT_Item_getInstanceId(handle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
+            Interop.CheckError(errorHandle, true);
             return instanceId;
         }
 
@@ -769,13 +769,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             if (FromReferenceTable(ptr, instanceId) is CoreItem result)
                 return result;
 
-            IntPtr _errorInfo_native_objectType;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Item_getObjectType", ptr);
-            var rtnObjectType = CoreRT_Item_getObjectType(ptr, &_errorInfo_native_objectType);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _errorInfo_native_objectType);
+            var rtnObjectType = CoreRT_Item_getObjectType(ptr, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             // Object type errors are raised before the switch, so an unknown type is only reported
             // when the query itself succeeded.
-            Interop.CheckError(_errorInfo_native_objectType, true);
+            Interop.CheckError(errorHandle, true);
 
             // CoreItem is abstract, so each type needs a concrete subclass; a type missing from
             // the switch falls through to the exception below.

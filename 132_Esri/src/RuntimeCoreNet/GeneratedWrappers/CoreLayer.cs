@@ -126,13 +126,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             if (existing != null)
                 return existing;
 
-            nint __errorInfo;
+            nint errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_getObjectType", ptr);
             // The subtype is asked only on a miss, so a reused wrapper keeps whatever subtype it
             // was created with.
-            var objectType = CoreRT_Layer_getObjectType(ptr, &__errorInfo);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
-            Interop.CheckError(__errorInfo, true, default(GCHandle));
+            var objectType = CoreRT_Layer_getObjectType(ptr, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
+            Interop.CheckError(errorHandle, true, default(GCHandle));
 
             // Each branch passes the already-fetched instanceId, so the subtype constructor
             // registers it without a second native query.
@@ -209,14 +209,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
             var instance = _referenceTable.GetInstance(instanceId);
             if (instance != null)
             {
-                nint __errorInfo;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_destroy", handle);
                 // The registered wrapper already owns its own handle to the same native object.
                 // The duplicate handle is released here so that each native object stays
                 // referenced by one wrapper handle.
-                CoreRT_Layer_destroy(handle, &__errorInfo);
+                CoreRT_Layer_destroy(handle, &errorHandle);
                 InteropTrace.Log.HandleDestroyed(callId, handle);
-                Interop.CheckError(__errorInfo, true, default(GCHandle));
+                Interop.CheckError(errorHandle, true, default(GCHandle));
                 // If CheckError throws, the duplicate has still been destroyed, but the existing
                 // wrapper is not returned.
                 return instance;
@@ -236,11 +236,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected static unsafe long GetCoreInstanceId(IntPtr handle)
         {
-            nint __errorInfo;
+            nint errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_getInstanceId", handle);
-            var result = CoreRT_Layer_getInstanceId(handle, &__errorInfo);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
-            Interop.CheckError(__errorInfo, true, default(GCHandle));
+            var result = CoreRT_Layer_getInstanceId(handle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
+            Interop.CheckError(errorHandle, true, default(GCHandle));
             return result;
         }
         #endregion
@@ -572,32 +572,32 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint __errorInfo;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_getDescription", Handle);
                 // (IntPtr)this converts the wrapper to its native handle. The native string is
                 // turned into a managed string before the error check.
-                var result = Interop.ConvertString(CoreRT_Layer_getDescription((IntPtr)this, &__errorInfo));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
+                var result = Interop.ConvertString(CoreRT_Layer_getDescription((IntPtr)this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 // This keeps the wrapper alive until the native call has finished, so finalization
                 // cannot release the handle mid-call. The same step follows every native call
                 // below.
                 GC.KeepAlive(this);
                 // Errors are checked after the value is read, so a failed call throws and the
                 // value read is discarded.
-                Interop.CheckError(__errorInfo, true, default(GCHandle));
+                Interop.CheckError(errorHandle, true, default(GCHandle));
                 return result;
             }
             
             set
             {
-                nint __errorInfo;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_setDescription", Handle);
                 // The managed string is converted for the native side at the call; nothing here
                 // validates its contents.
-                CoreRT_Layer_setDescription((IntPtr)this, Interop.PassStringToCore(value), &__errorInfo);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
+                CoreRT_Layer_setDescription((IntPtr)this, Interop.PassStringToCore(value), &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorInfo, true, default(GCHandle));
+                Interop.CheckError(errorHandle, true, default(GCHandle));
             }
         }
         /// <summary>
@@ -607,15 +607,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint __errorInfo;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_getFullExtent", Handle);
-                var result = CoreRT_Layer_getFullExtent((IntPtr)this, &__errorInfo);
-                InteropTrace.Log.EndNativeCall(callId, result, __errorInfo);
+                var result = CoreRT_Layer_getFullExtent((IntPtr)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
                 // The returned handle is wrapped before the error check. The same order is used
                 // for Item, LoadError, SpatialReference and SubLayerContents.
                 var __result_wrapper = RuntimeCoreNet.GeneratedWrappers.CoreEnvelope.PrivateCreateFromHandle(result);
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorInfo, true, default(GCHandle));
+                Interop.CheckError(errorHandle, true, default(GCHandle));
                 return __result_wrapper;
             }
         }
@@ -626,23 +626,23 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint __errorInfo;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_getId", Handle);
-                var result = Interop.ConvertString(CoreRT_Layer_getId((IntPtr)this, &__errorInfo));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
+                var result = Interop.ConvertString(CoreRT_Layer_getId((IntPtr)this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorInfo, true, default(GCHandle));
+                Interop.CheckError(errorHandle, true, default(GCHandle));
                 return result;
             }
             
             set
             {
-                nint __errorInfo;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_setId", Handle);
-                CoreRT_Layer_setId((IntPtr)this, Interop.PassStringToCore(value), &__errorInfo);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
+                CoreRT_Layer_setId((IntPtr)this, Interop.PassStringToCore(value), &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorInfo, true, default(GCHandle));
+                Interop.CheckError(errorHandle, true, default(GCHandle));
             }
         }
         /// <summary>
@@ -657,12 +657,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint __errorInfo;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_getIsIdentifyEnabled", Handle);
-                var result = CoreRT_Layer_getIsIdentifyEnabled((IntPtr)this, &__errorInfo) != 0;
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
+                var result = CoreRT_Layer_getIsIdentifyEnabled((IntPtr)this, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorInfo, true, default(GCHandle));
+                Interop.CheckError(errorHandle, true, default(GCHandle));
                 return result;
             }
         }
@@ -673,25 +673,25 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint __errorInfo;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_getIsVisible", Handle);
                 // A nonzero sbyte means true, as in the callbacks.
-                var result = CoreRT_Layer_getIsVisible((IntPtr)this, &__errorInfo) != 0;
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
+                var result = CoreRT_Layer_getIsVisible((IntPtr)this, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorInfo, true, default(GCHandle));
+                Interop.CheckError(errorHandle, true, default(GCHandle));
                 return result;
             }
             
             set
             {
-                nint __errorInfo;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_setIsVisible", Handle);
                 // Booleans are sent as exactly 1 or 0.
-                CoreRT_Layer_setIsVisible((IntPtr)this, (sbyte)(value ? 1 : 0), &__errorInfo);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
+                CoreRT_Layer_setIsVisible((IntPtr)this, (sbyte)(value ? 1 : 0), &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorInfo, true, default(GCHandle));
+                Interop.CheckError(errorHandle, true, default(GCHandle));
             }
         }
         /// <summary>
@@ -701,13 +701,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint __errorInfo;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_getItem", Handle);
-                var result = CoreRT_Layer_getItem((IntPtr)this, &__errorInfo);
-                InteropTrace.Log.EndNativeCall(callId, result, __errorInfo);
+                var result = CoreRT_Layer_getItem((IntPtr)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
                 var __result_wrapper = RuntimeCoreNet.GeneratedWrappers.CoreItem.PrivateCreateFromHandle(result);
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorInfo, true, default(GCHandle));
+                Interop.CheckError(errorHandle, true, default(GCHandle));
                 return __result_wrapper;
             }
         }
@@ -718,14 +718,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint __errorInfo;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_getLoadError", Handle);
-                var result = CoreRT_Layer_getLoadError((IntPtr)this, &__errorInfo);
-                InteropTrace.Log.EndNativeCall(callId, result, __errorInfo);
+                var result = CoreRT_Layer_getLoadError((IntPtr)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
                 // Reading the load error creates a new wrapper on each access.
                 var __result_wrapper = RuntimeCoreNet.GeneratedWrappers.CoreError.PrivateCreateFromHandle(result);
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorInfo, true, default(GCHandle));
+                Interop.CheckError(errorHandle, true, default(GCHandle));
                 return __result_wrapper;
             }
         }
@@ -736,12 +736,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint __errorInfo;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_getLoadStatus", Handle);
-                var result = CoreRT_Layer_getLoadStatus((IntPtr)this, &__errorInfo);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
+                var result = CoreRT_Layer_getLoadStatus((IntPtr)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorInfo, true, default(GCHandle));
+                Interop.CheckError(errorHandle, true, default(GCHandle));
                 return result;
             }
         }
@@ -752,23 +752,23 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint __errorInfo;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_getMaxScale", Handle);
-                var result = CoreRT_Layer_getMaxScale((IntPtr)this, &__errorInfo);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
+                var result = CoreRT_Layer_getMaxScale((IntPtr)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorInfo, true, default(GCHandle));
+                Interop.CheckError(errorHandle, true, default(GCHandle));
                 return result;
             }
             
             set
             {
-                nint __errorInfo;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_setMaxScale", Handle);
-                CoreRT_Layer_setMaxScale((IntPtr)this, value, &__errorInfo);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
+                CoreRT_Layer_setMaxScale((IntPtr)this, value, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorInfo, true, default(GCHandle));
+                Interop.CheckError(errorHandle, true, default(GCHandle));
             }
         }
         /// <summary>
@@ -778,23 +778,23 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint __errorInfo;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_getMinScale", Handle);
-                var result = CoreRT_Layer_getMinScale((IntPtr)this, &__errorInfo);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
+                var result = CoreRT_Layer_getMinScale((IntPtr)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorInfo, true, default(GCHandle));
+                Interop.CheckError(errorHandle, true, default(GCHandle));
                 return result;
             }
             
             set
             {
-                nint __errorInfo;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_setMinScale", Handle);
-                CoreRT_Layer_setMinScale((IntPtr)this, value, &__errorInfo);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
+                CoreRT_Layer_setMinScale((IntPtr)this, value, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorInfo, true, default(GCHandle));
+                Interop.CheckError(errorHandle, true, default(GCHandle));
             }
         }
         /// <summary>
@@ -804,23 +804,23 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint __errorInfo;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_getName", Handle);
-                var result = Interop.ConvertString(CoreRT_Layer_getName((IntPtr)this, &__errorInfo));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
+                var result = Interop.ConvertString(CoreRT_Layer_getName((IntPtr)this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorInfo, true, default(GCHandle));
+                Interop.CheckError(errorHandle, true, default(GCHandle));
                 return result;
             }
             
             set
             {
-                nint __errorInfo;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_setName", Handle);
-                CoreRT_Layer_setName((IntPtr)this, Interop.PassStringToCore(value), &__errorInfo);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
+                CoreRT_Layer_setName((IntPtr)this, Interop.PassStringToCore(value), &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorInfo, true, default(GCHandle));
+                Interop.CheckError(errorHandle, true, default(GCHandle));
             }
         }
         /// <summary>
@@ -831,12 +831,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // This is the same native query PrivateCreateFromHandle uses to pick the subtype.
             get
             {
-                nint __errorInfo;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_getObjectType", Handle);
-                var result = CoreRT_Layer_getObjectType((IntPtr)this, &__errorInfo);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
+                var result = CoreRT_Layer_getObjectType((IntPtr)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorInfo, true, default(GCHandle));
+                Interop.CheckError(errorHandle, true, default(GCHandle));
                 return result;
             }
         }
@@ -847,23 +847,23 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint __errorInfo;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_getOpacity", Handle);
-                var result = CoreRT_Layer_getOpacity((IntPtr)this, &__errorInfo);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
+                var result = CoreRT_Layer_getOpacity((IntPtr)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorInfo, true, default(GCHandle));
+                Interop.CheckError(errorHandle, true, default(GCHandle));
                 return result;
             }
             
             set
             {
-                nint __errorInfo;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_setOpacity", Handle);
-                CoreRT_Layer_setOpacity((IntPtr)this, value, &__errorInfo);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
+                CoreRT_Layer_setOpacity((IntPtr)this, value, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorInfo, true, default(GCHandle));
+                Interop.CheckError(errorHandle, true, default(GCHandle));
             }
         }
         /// <summary>
@@ -873,23 +873,23 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint __errorInfo;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_getShowInLegend", Handle);
-                var result = CoreRT_Layer_getShowInLegend((IntPtr)this, &__errorInfo) != 0;
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
+                var result = CoreRT_Layer_getShowInLegend((IntPtr)this, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorInfo, true, default(GCHandle));
+                Interop.CheckError(errorHandle, true, default(GCHandle));
                 return result;
             }
             
             set
             {
-                nint __errorInfo;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_setShowInLegend", Handle);
-                CoreRT_Layer_setShowInLegend((IntPtr)this, (sbyte)(value ? 1 : 0), &__errorInfo);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
+                CoreRT_Layer_setShowInLegend((IntPtr)this, (sbyte)(value ? 1 : 0), &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorInfo, true, default(GCHandle));
+                Interop.CheckError(errorHandle, true, default(GCHandle));
             }
         }
         /// <summary>
@@ -899,13 +899,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint __errorInfo;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_getSpatialReference", Handle);
-                var result = CoreRT_Layer_getSpatialReference((IntPtr)this, &__errorInfo);
-                InteropTrace.Log.EndNativeCall(callId, result, __errorInfo);
+                var result = CoreRT_Layer_getSpatialReference((IntPtr)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
                 var __result_wrapper = RuntimeCoreNet.GeneratedWrappers.CoreSpatialReference.PrivateCreateFromHandle(result);
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorInfo, true, default(GCHandle));
+                Interop.CheckError(errorHandle, true, default(GCHandle));
                 return __result_wrapper;
             }
         }
@@ -916,13 +916,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint __errorInfo;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_getSubLayerContents", Handle);
-                var result = CoreRT_Layer_getSubLayerContents((IntPtr)this, &__errorInfo);
-                InteropTrace.Log.EndNativeCall(callId, result, __errorInfo);
+                var result = CoreRT_Layer_getSubLayerContents((IntPtr)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
                 var __result_wrapper = RuntimeCoreNet.GeneratedWrappers.CoreArrayObservable.PrivateCreateFromHandle(result);
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorInfo, true, default(GCHandle));
+                Interop.CheckError(errorHandle, true, default(GCHandle));
                 return __result_wrapper;
             }
         }
@@ -934,12 +934,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint __errorInfo;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_getAttribution", Handle);
-                var result = Interop.ConvertString(CoreRT_Layer_getAttribution((IntPtr)this, &__errorInfo));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
+                var result = Interop.ConvertString(CoreRT_Layer_getAttribution((IntPtr)this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorInfo, true, default(GCHandle));
+                Interop.CheckError(errorHandle, true, default(GCHandle));
                 return result;
             }
         }
@@ -950,12 +950,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint __errorInfo;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_getCanChangeVisibility", Handle);
-                var result = CoreRT_Layer_getCanChangeVisibility((IntPtr)this, &__errorInfo) != 0;
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
+                var result = CoreRT_Layer_getCanChangeVisibility((IntPtr)this, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorInfo, true, default(GCHandle));
+                Interop.CheckError(errorHandle, true, default(GCHandle));
                 return result;
             }
         }
@@ -969,16 +969,16 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void CancelLoad()
         {
             // Native method invocation
-            nint __errorInfo;
+            nint errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_cancelLoad", Handle);
             // The call returns nothing; the outcome shows up in LoadStatus and through the load
             // callbacks.
-            CoreRT_Layer_cancelLoad((IntPtr)this, &__errorInfo);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
+            CoreRT_Layer_cancelLoad((IntPtr)this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
 
             // Check for error
-            Interop.CheckError(__errorInfo, true, default(GCHandle));
+            Interop.CheckError(errorHandle, true, default(GCHandle));
         }
 
         /// <summary>
@@ -987,11 +987,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe RuntimeCoreNet.GeneratedWrappers.CoreLayer Clone()
         {
             // Native method invocation
-            nint __errorInfo;
+            nint errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_clone", Handle);
-            var result = CoreRT_Layer_clone((IntPtr)this, &__errorInfo);
+            var result = CoreRT_Layer_clone((IntPtr)this, &errorHandle);
             // The clone's handle is traced before wrapping.
-            InteropTrace.Log.EndNativeCall(callId, result, __errorInfo);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
 
             // Marshal return value and out parameters.
             var __result_wrapper = PrivateCreateFromHandle(result);
@@ -1000,7 +1000,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             GC.KeepAlive(this);
 
             // Check for error
-            Interop.CheckError(__errorInfo, true, default(GCHandle));
+            Interop.CheckError(errorHandle, true, default(GCHandle));
 
             // Return value
             return __result_wrapper;
@@ -1012,13 +1012,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe RuntimeCoreNet.GeneratedWrappers.CoreTask FetchLegendInfosAsync()
         {
             // Native method invocation
-            nint __errorInfo;
+            nint errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_fetchLegendInfos", Handle);
             // This normal handle keeps the wrapper reachable during the native call and for as
             // long as the returned task is pending. It stands in for GC.KeepAlive in this method.
             var thisHandle = GCHandle.Alloc(this);
-            var result = CoreRT_Layer_fetchLegendInfos((IntPtr)this, &__errorInfo);
-            InteropTrace.Log.EndNativeCall(callId, result, __errorInfo);
+            var result = CoreRT_Layer_fetchLegendInfos((IntPtr)this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
 
             // Marshal return value and out parameters.
             var __result_wrapper = RuntimeCoreNet.GeneratedWrappers.CoreTask.PrivateCreateFromHandle(result);
@@ -1047,7 +1047,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             // Check for error
-            Interop.CheckError(__errorInfo, true, thisHandle);
+            Interop.CheckError(errorHandle, true, thisHandle);
 
             // Return value
             return __result_wrapper;
@@ -1059,14 +1059,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe long GetHash()
         {
             // Native method invocation
-            nint __errorInfo;
+            nint errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_getHash", Handle);
-            var result = CoreRT_Layer_getHash((IntPtr)this, &__errorInfo);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
+            var result = CoreRT_Layer_getHash((IntPtr)this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
 
             // Check for error
-            Interop.CheckError(__errorInfo, true, default(GCHandle));
+            Interop.CheckError(errorHandle, true, default(GCHandle));
 
             // Return value
             return result;
@@ -1078,14 +1078,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         internal static unsafe long InvalidId()
         {
             // Native method invocation
-            nint __errorInfo;
+            nint errorHandle;
             // This is traced against a zero handle because the call belongs to no instance.
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_invalidId", IntPtr.Zero);
-            var result = CoreRT_Layer_invalidId(&__errorInfo);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
+            var result = CoreRT_Layer_invalidId(&errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 
             // Check for error
-            Interop.CheckError(__errorInfo, true, default(GCHandle));
+            Interop.CheckError(errorHandle, true, default(GCHandle));
 
             // Return value
             return result;
@@ -1097,17 +1097,17 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe bool IsEqual(RuntimeCoreNet.GeneratedWrappers.CoreLayer otherLayer)
         {
             // Native method invocation
-            nint __errorInfo;
+            nint errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_isEqual", Handle);
             // Both wrappers are converted to their native handles for the comparison.
-            var result = CoreRT_Layer_isEqual((IntPtr)this, (IntPtr)otherLayer, &__errorInfo) != 0;
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
+            var result = CoreRT_Layer_isEqual((IntPtr)this, (IntPtr)otherLayer, &errorHandle) != 0;
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             // The second layer must also stay alive until native code is finished with its handle.
             GC.KeepAlive(otherLayer);
 
             // Check for error
-            Interop.CheckError(__errorInfo, true, default(GCHandle));
+            Interop.CheckError(errorHandle, true, default(GCHandle));
 
             // Return value
             return result;
@@ -1119,15 +1119,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe bool IsVisibleAtScale(double scale)
         {
             // Native method invocation
-            nint __errorInfo;
+            nint errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_isVisibleAtScale", Handle);
             // The scale is passed through unchanged; no range check happens here.
-            var result = CoreRT_Layer_isVisibleAtScale((IntPtr)this, scale, &__errorInfo) != 0;
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
+            var result = CoreRT_Layer_isVisibleAtScale((IntPtr)this, scale, &errorHandle) != 0;
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
 
             // Check for error
-            Interop.CheckError(__errorInfo, true, default(GCHandle));
+            Interop.CheckError(errorHandle, true, default(GCHandle));
 
             // Return value
             return result;
@@ -1139,16 +1139,16 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void Load()
         {
             // Native method invocation
-            nint __errorInfo;
+            nint errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_load", Handle);
             // The call returns nothing; the outcome shows up in LoadStatus, in LoadError and
             // through the load callbacks.
-            CoreRT_Layer_load((IntPtr)this, &__errorInfo);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
+            CoreRT_Layer_load((IntPtr)this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
 
             // Check for error
-            Interop.CheckError(__errorInfo, true, default(GCHandle));
+            Interop.CheckError(errorHandle, true, default(GCHandle));
         }
 
         /// <summary>
@@ -1157,16 +1157,16 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void RetryLoad()
         {
             // Native method invocation
-            nint __errorInfo;
+            nint errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Layer_retryLoad", Handle);
             // As with Load, the outcome of a retry is observed through LoadStatus and the load
             // callbacks, not through a return value.
-            CoreRT_Layer_retryLoad((IntPtr)this, &__errorInfo);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfo);
+            CoreRT_Layer_retryLoad((IntPtr)this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
 
             // Check for error
-            Interop.CheckError(__errorInfo, true, default(GCHandle));
+            Interop.CheckError(errorHandle, true, default(GCHandle));
         }
         #endregion
     

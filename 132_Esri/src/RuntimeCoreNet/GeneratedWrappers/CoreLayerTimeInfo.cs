@@ -104,16 +104,16 @@ public unsafe string EndTimeField
 {
     get
     {
-        IntPtr __outErrorHandle_native;
+        IntPtr errorHandle;
         long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LayerTimeInfo_getEndTimeField", Handle);
         // The result is a string, so IntPtr.Zero stands in for a handle in the trace.
-        string ret__result = Interop.ConvertString(CoreRT_LayerTimeInfo_getEndTimeField(this, &__outErrorHandle_native));
-        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
+        string ret__result = Interop.ConvertString(CoreRT_LayerTimeInfo_getEndTimeField(this, &errorHandle));
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
         // Keeps the wrapper reachable until the native call returns, so the finalizer cannot
         // destroy the handle mid-call.
         GC.KeepAlive(this);
         // Tracing ends before the error check so failed reads are still logged.
-        Interop.CheckError(__outErrorHandle_native, true);
+        Interop.CheckError(errorHandle, true);
         return ret__result;
     }
 }
@@ -125,13 +125,13 @@ public unsafe bool HasLiveData
 {
     get
     {
-        IntPtr __outErrorHandle_native;
+        IntPtr errorHandle;
         long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LayerTimeInfo_getHasLiveData", Handle);
         // Any nonzero byte counts as true, for example 1 or -1; only 0 gives false.
-        bool ret__result = CoreRT_LayerTimeInfo_getHasLiveData(this, &__outErrorHandle_native) != 0;
-        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
+        bool ret__result = CoreRT_LayerTimeInfo_getHasLiveData(this, &errorHandle) != 0;
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
         GC.KeepAlive(this);
-        Interop.CheckError(__outErrorHandle_native, true);
+        Interop.CheckError(errorHandle, true);
         return ret__result;
     }
 }
@@ -143,15 +143,15 @@ public unsafe CoreTimeValue Interval
 {
     get
     {
-        IntPtr __outErrorHandle_native;
+        IntPtr errorHandle;
         long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LayerTimeInfo_getInterval", Handle);
-        IntPtr nativeValue_getInterval= CoreRT_LayerTimeInfo_getInterval(this, &__outErrorHandle_native);
+        IntPtr nativeValue_getInterval= CoreRT_LayerTimeInfo_getInterval(this, &errorHandle);
         // Unlike the string getters, the returned handle is passed to the trace.
-        InteropTrace.Log.EndNativeCall(callId, nativeValue_getInterval, __outErrorHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, nativeValue_getInterval, errorHandle);
         // Null when the engine returns a zero handle.
         CoreTimeValue ret__result = CoreTimeValue.PrivateCreateFromHandle(nativeValue_getInterval);
         GC.KeepAlive(this);
-        Interop.CheckError(__outErrorHandle_native, true);
+        Interop.CheckError(errorHandle, true);
         return ret__result;
     }
 }
@@ -163,12 +163,12 @@ public unsafe string StartTimeField
 {
     get
     {
-        IntPtr __outErrorHandle_native;
+        IntPtr errorHandle;
         long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LayerTimeInfo_getStartTimeField", Handle);
-        string ret__result = Interop.ConvertString(CoreRT_LayerTimeInfo_getStartTimeField(this, &__outErrorHandle_native));
-        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
+        string ret__result = Interop.ConvertString(CoreRT_LayerTimeInfo_getStartTimeField(this, &errorHandle));
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
         GC.KeepAlive(this);
-        Interop.CheckError(__outErrorHandle_native, true);
+        Interop.CheckError(errorHandle, true);
         return ret__result;
     }
 }
@@ -180,14 +180,14 @@ public unsafe CoreTimeExtent TimeExtent
 {
     get
     {
-        IntPtr __outErrorHandle_native;
+        IntPtr errorHandle;
         long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LayerTimeInfo_getTimeExtent", Handle);
-        IntPtr nativeValue_getTimeExtent= CoreRT_LayerTimeInfo_getTimeExtent(this, &__outErrorHandle_native);
-        InteropTrace.Log.EndNativeCall(callId, nativeValue_getTimeExtent, __outErrorHandle_native);
+        IntPtr nativeValue_getTimeExtent= CoreRT_LayerTimeInfo_getTimeExtent(this, &errorHandle);
+        InteropTrace.Log.EndNativeCall(callId, nativeValue_getTimeExtent, errorHandle);
         // Null when the engine returns a zero handle.
         CoreTimeExtent ret__result = CoreTimeExtent.PrivateCreateFromHandle(nativeValue_getTimeExtent);
         GC.KeepAlive(this);
-        Interop.CheckError(__outErrorHandle_native, true);
+        Interop.CheckError(errorHandle, true);
         return ret__result;
     }
 }
@@ -204,13 +204,13 @@ public unsafe long TimeInterval
 {
     get
     {
-        IntPtr __outErrorHandle_native;
+        IntPtr errorHandle;
         long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LayerTimeInfo_getTimeInterval", Handle);
         // The 64-bit count is returned unchanged, with no unit attached.
-        long ret__result = CoreRT_LayerTimeInfo_getTimeInterval(this, &__outErrorHandle_native);
-        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
+        long ret__result = CoreRT_LayerTimeInfo_getTimeInterval(this, &errorHandle);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
         GC.KeepAlive(this);
-        Interop.CheckError(__outErrorHandle_native, true);
+        Interop.CheckError(errorHandle, true);
         return ret__result;
     }
 }
@@ -222,14 +222,14 @@ public unsafe CoreTimeReference TimeReference
 {
     get
     {
-        IntPtr __outErrorHandle_native;
+        IntPtr errorHandle;
         long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LayerTimeInfo_getTimeReference", Handle);
-        IntPtr nativeValue_getTimeReference= CoreRT_LayerTimeInfo_getTimeReference(this, &__outErrorHandle_native);
-        InteropTrace.Log.EndNativeCall(callId, nativeValue_getTimeReference, __outErrorHandle_native);
+        IntPtr nativeValue_getTimeReference= CoreRT_LayerTimeInfo_getTimeReference(this, &errorHandle);
+        InteropTrace.Log.EndNativeCall(callId, nativeValue_getTimeReference, errorHandle);
         // Null when the engine returns a zero handle.
         CoreTimeReference ret__result = CoreTimeReference.PrivateCreateFromHandle(nativeValue_getTimeReference);
         GC.KeepAlive(this);
-        Interop.CheckError(__outErrorHandle_native, true);
+        Interop.CheckError(errorHandle, true);
         return ret__result;
     }
 }
@@ -245,13 +245,13 @@ public unsafe CoreTimeUnit TimeUnit
 {
     get
     {
-        IntPtr __outErrorHandle_native;
+        IntPtr errorHandle;
         long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LayerTimeInfo_getTimeUnit", Handle);
         // The enum crosses by value, so there is nothing to wrap.
-        CoreTimeUnit ret__result = CoreRT_LayerTimeInfo_getTimeUnit(this, &__outErrorHandle_native);
-        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
+        CoreTimeUnit ret__result = CoreRT_LayerTimeInfo_getTimeUnit(this, &errorHandle);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
         GC.KeepAlive(this);
-        Interop.CheckError(__outErrorHandle_native, true);
+        Interop.CheckError(errorHandle, true);
         return ret__result;
     }
 }
@@ -263,13 +263,13 @@ public unsafe string TrackIdField
 {
     get
     {
-        IntPtr __outErrorHandle_native;
+        IntPtr errorHandle;
         long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LayerTimeInfo_getTrackIdField", Handle);
         // Read fresh from the native object on every access; no managed copy is kept.
-        string ret__result = Interop.ConvertString(CoreRT_LayerTimeInfo_getTrackIdField(this, &__outErrorHandle_native));
-        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
+        string ret__result = Interop.ConvertString(CoreRT_LayerTimeInfo_getTrackIdField(this, &errorHandle));
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
         GC.KeepAlive(this);
-        Interop.CheckError(__outErrorHandle_native, true);
+        Interop.CheckError(errorHandle, true);
         return ret__result;
     }
 }

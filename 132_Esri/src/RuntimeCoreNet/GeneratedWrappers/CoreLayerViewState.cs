@@ -41,29 +41,29 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// If Status is Error, constructs an error object containing information about why the layer failed to load in the view, otherwise, returns nil
         public unsafe CoreError Error {
             get {
-                nint _outErrorInfoHandle = default;
+                nint errorHandle = default;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LayerViewState_getError", (IntPtr)Handle);
-                nint _result_native = CoreRT_LayerViewState_getError(this, &_outErrorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, _result_native, _outErrorInfoHandle);
+                nint _result_native = CoreRT_LayerViewState_getError(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, _result_native, errorHandle);
                 // Wrapping comes before the error check, so a returned handle already has a
                 // managed owner if the check raises. A zero handle, meaning no error, gives null.
                 var _result = CoreError.PrivateCreateFromHandle(_result_native);
                 // Keeps this wrapper reachable until the native call has returned, so its handle
                 // cannot be released while still in use.
                 GC.KeepAlive(this);
-                Interop.CheckError(_outErrorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return _result;
             }
         }
         /// The status describing the layer's current state and attempt to load in the MapView. Used as a hint for preferred drawing orders. It is possible that one of the initial statuses, not yet attempted to be loaded, is preferred over an error hint.
         public unsafe CoreLayerViewStatus Status {
             get {
-                nint _outErrorInfoHandle = default;
+                nint errorHandle = default;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LayerViewState_getStatus", (IntPtr)Handle);
-                CoreLayerViewStatus _result = CoreRT_LayerViewState_getStatus(this, &_outErrorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, default, _outErrorInfoHandle);
+                CoreLayerViewStatus _result = CoreRT_LayerViewState_getStatus(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, default, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(_outErrorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return _result;
             }
         }

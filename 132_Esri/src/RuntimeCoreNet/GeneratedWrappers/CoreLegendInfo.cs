@@ -44,54 +44,54 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// The name of the layer
         public unsafe string Name {
             get {
-                nint _outErrorInfoHandle = default;
+                nint errorHandle = default;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LegendInfo_getName", (IntPtr)Handle);
                 // The native string is converted before the error check, so conversion runs
                 // whether or not an error was reported.
-                string _result = Interop.ConvertString(CoreRT_LegendInfo_getName(this, &_outErrorInfoHandle));
-                InteropTrace.Log.EndNativeCall(callId, default, _outErrorInfoHandle);
+                string _result = Interop.ConvertString(CoreRT_LegendInfo_getName(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, default, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(_outErrorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return _result;
             }
         }
         /// The layer's symbol
         public unsafe CoreSymbol Symbol {
             get {
-                nint _outErrorInfoHandle = default;
+                nint errorHandle = default;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LegendInfo_getSymbol", (IntPtr)Handle);
-                nint _result_native = CoreRT_LegendInfo_getSymbol(this, &_outErrorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, _result_native, _outErrorInfoHandle);
+                nint _result_native = CoreRT_LegendInfo_getSymbol(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, _result_native, errorHandle);
                 // Null when the native side returns a zero symbol handle. Wrapping before the
                 // check gives any returned handle an owner.
                 var _result = CoreSymbol.PrivateCreateFromHandle(_result_native);
                 GC.KeepAlive(this);
-                Interop.CheckError(_outErrorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return _result;
             }
         }
         /// Gets the hash value for this legend info instance
         public unsafe long GetHash() {
-            nint _outErrorInfoHandle = default;
+            nint errorHandle = default;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LegendInfo_getHash", (IntPtr)Handle);
-            long _result = CoreRT_LegendInfo_getHash(this, &_outErrorInfoHandle);
-            InteropTrace.Log.EndNativeCall(callId, default, _outErrorInfoHandle);
+            long _result = CoreRT_LegendInfo_getHash(this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, default, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(_outErrorInfoHandle, true);
+            Interop.CheckError(errorHandle, true);
             return _result;
         }
         /// Determines if legend info has the same properties as this object instance
         public unsafe bool IsEqual(CoreLegendInfo info2) {
-            nint _outErrorInfoHandle = default;
+            nint errorHandle = default;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LegendInfo_isEqual", (IntPtr)Handle);
             // The native result is a byte flag, and any nonzero value counts as equal.
-            bool _result = CoreRT_LegendInfo_isEqual(this, info2, &_outErrorInfoHandle) != 0;
-            InteropTrace.Log.EndNativeCall(callId, default, _outErrorInfoHandle);
+            bool _result = CoreRT_LegendInfo_isEqual(this, info2, &errorHandle) != 0;
+            InteropTrace.Log.EndNativeCall(callId, default, errorHandle);
             GC.KeepAlive(this);
             // info2 crossed into native code as a raw handle, so it must also stay reachable until
             // the call returns.
             GC.KeepAlive(info2);
-            Interop.CheckError(_outErrorInfoHandle, true);
+            Interop.CheckError(errorHandle, true);
             return _result;
         }
     }

@@ -124,15 +124,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr exception;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_LineOfSight_getTargetVisibility), Handle);
-                var result = CoreRT_LineOfSight_getTargetVisibility((IntPtr)this, &exception);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, exception);
+                var result = CoreRT_LineOfSight_getTargetVisibility((IntPtr)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 // Keeps this wrapper alive until the native call has returned, so its handle
                 // cannot be released mid-call. The error is checked only after the trace entry is
                 // closed, so a thrown error still leaves a complete trace.
                 GC.KeepAlive(this);
-                Interop.CheckError(exception);
+                Interop.CheckError(errorHandle);
                 return result;
             }
         }
@@ -171,67 +171,67 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe float GetLineWidth()
         {
-            IntPtr exception;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_LineOfSight_getLineWidth), IntPtr.Zero);
-            var result = CoreRT_LineOfSight_getLineWidth(&exception);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, exception);
-            Interop.CheckError(exception);
+            var result = CoreRT_LineOfSight_getLineWidth(&errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
+            Interop.CheckError(errorHandle);
             return result;
         }
 
         public static unsafe CoreColor GetObstructedColor()
         {
-            IntPtr exception;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_LineOfSight_getObstructedColor), IntPtr.Zero);
-            var result = CoreRT_LineOfSight_getObstructedColor(&exception);
-            InteropTrace.Log.EndNativeCall(callId, result, exception);
+            var result = CoreRT_LineOfSight_getObstructedColor(&errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             // The returned handle is wrapped before the error check, so an error thrown below
             // discards this wrapper.
             var csresult = CoreColor.PrivateCreateFromHandle(result);
-            Interop.CheckError(exception);
+            Interop.CheckError(errorHandle);
             return csresult;
         }
 
         public static unsafe CoreColor GetVisibleColor()
         {
-            IntPtr exception;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_LineOfSight_getVisibleColor), IntPtr.Zero);
-            var result = CoreRT_LineOfSight_getVisibleColor(&exception);
-            InteropTrace.Log.EndNativeCall(callId, result, exception);
+            var result = CoreRT_LineOfSight_getVisibleColor(&errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             var csresult = CoreColor.PrivateCreateFromHandle(result);
-            Interop.CheckError(exception);
+            Interop.CheckError(errorHandle);
             return csresult;
         }
 
         public static unsafe void SetLineWidth(float lineWidth)
         {
-            IntPtr exception;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_LineOfSight_setLineWidth), IntPtr.Zero);
-            CoreRT_LineOfSight_setLineWidth(lineWidth, &exception);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, exception);
-            Interop.CheckError(exception);
+            CoreRT_LineOfSight_setLineWidth(lineWidth, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
+            Interop.CheckError(errorHandle);
         }
 
         public static unsafe void SetObstructedColor(CoreColor obstructedColor)
         {
-            IntPtr exception;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_LineOfSight_setObstructedColor), IntPtr.Zero);
-            CoreRT_LineOfSight_setObstructedColor((IntPtr)obstructedColor, &exception);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, exception);
+            CoreRT_LineOfSight_setObstructedColor((IntPtr)obstructedColor, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             // Keeps the colour wrapper alive until the native call has read its handle.
             GC.KeepAlive(obstructedColor);
-            Interop.CheckError(exception);
+            Interop.CheckError(errorHandle);
         }
 
         public static unsafe void SetVisibleColor(CoreColor visibleColor)
         {
-            IntPtr exception;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_LineOfSight_setVisibleColor), IntPtr.Zero);
-            CoreRT_LineOfSight_setVisibleColor((IntPtr)visibleColor, &exception);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, exception);
+            CoreRT_LineOfSight_setVisibleColor((IntPtr)visibleColor, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             // Keeps the colour wrapper alive until the native call has read its handle.
             GC.KeepAlive(visibleColor);
-            Interop.CheckError(exception);
+            Interop.CheckError(errorHandle);
         }
     
         /// <summary>
@@ -253,12 +253,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 _weakTargetVisibilityChangedCallback = null;
             }
 
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LineOfSight_setTargetVisibilityChangedCallback", Handle);
-            CoreRT_LineOfSight_setTargetVisibilityChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+            CoreRT_LineOfSight_setTargetVisibilityChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             System.GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
         }
 }
 }

@@ -70,25 +70,25 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr exception;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_LineSymbol_getAntiAlias), Handle);
                 // Native booleans arrive as sbyte, and any nonzero value reads as true. For
                 // example, 2 or -1 both give true.
-                var result = CoreRT_LineSymbol_getAntiAlias((IntPtr)this, &exception) != 0;
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, exception);
+                var result = CoreRT_LineSymbol_getAntiAlias((IntPtr)this, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(exception);
+                Interop.CheckError(errorHandle);
                 return result;
             }
             set
             {
-                IntPtr exception;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_LineSymbol_setAntiAlias), Handle);
                 // Only 1 or 0 is ever written.
-                CoreRT_LineSymbol_setAntiAlias((IntPtr)this, value ? (sbyte)1 : (sbyte)0, &exception);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, exception);
+                CoreRT_LineSymbol_setAntiAlias((IntPtr)this, value ? (sbyte)1 : (sbyte)0, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(exception);
+                Interop.CheckError(errorHandle);
             }
         }
 
@@ -96,27 +96,27 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr exception;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_LineSymbol_getColor), Handle);
-                var result = CoreRT_LineSymbol_getColor((IntPtr)this, &exception);
-                InteropTrace.Log.EndNativeCall(callId, result, exception);
+                var result = CoreRT_LineSymbol_getColor((IntPtr)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
                 // The returned handle is wrapped before the error check, so an error thrown below
                 // discards this wrapper.
                 var csresult = CoreColor.PrivateCreateFromHandle(result);
                 GC.KeepAlive(this);
-                Interop.CheckError(exception);
+                Interop.CheckError(errorHandle);
                 return csresult;
             }
             set
             {
-                IntPtr exception;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_LineSymbol_setColor), Handle);
-                CoreRT_LineSymbol_setColor((IntPtr)this, (IntPtr)value, &exception);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, exception);
+                CoreRT_LineSymbol_setColor((IntPtr)this, (IntPtr)value, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 // The colour wrapper must outlive the native call that reads its handle.
                 GC.KeepAlive(value);
-                Interop.CheckError(exception);
+                Interop.CheckError(errorHandle);
             }
         }
 
@@ -124,22 +124,22 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr exception;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_LineSymbol_getWidth), Handle);
-                var result = CoreRT_LineSymbol_getWidth((IntPtr)this, &exception);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, exception);
+                var result = CoreRT_LineSymbol_getWidth((IntPtr)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(exception);
+                Interop.CheckError(errorHandle);
                 return result;
             }
             set
             {
-                IntPtr exception;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_LineSymbol_setWidth), Handle);
-                CoreRT_LineSymbol_setWidth((IntPtr)this, value, &exception);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, exception);
+                CoreRT_LineSymbol_setWidth((IntPtr)this, value, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(exception);
+                Interop.CheckError(errorHandle);
             }
         }
 
@@ -149,13 +149,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public unsafe bool IsEqual(CoreLineSymbol lineSymbol2)
         {
-            IntPtr exception;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_LineSymbol_isEqual), Handle);
-            var result = CoreRT_LineSymbol_isEqual((IntPtr)this, (IntPtr)lineSymbol2, &exception) != 0;
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, exception);
+            var result = CoreRT_LineSymbol_isEqual((IntPtr)this, (IntPtr)lineSymbol2, &errorHandle) != 0;
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             GC.KeepAlive(lineSymbol2);
-            Interop.CheckError(exception);
+            Interop.CheckError(errorHandle);
             return result;
         }
     }

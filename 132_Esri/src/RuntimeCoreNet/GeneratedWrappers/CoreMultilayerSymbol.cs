@@ -79,29 +79,29 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __nativeOutErrorHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MultilayerSymbol_getColor", Handle);
-                IntPtr ___retVal = CoreRT_MultilayerSymbol_getColor((IntPtr)this, &__nativeOutErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, ___retVal, __nativeOutErrorHandle);
+                IntPtr ___retVal = CoreRT_MultilayerSymbol_getColor((IntPtr)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, ___retVal, errorHandle);
                 // The result is wrapped before the error is checked, so wrapping also runs when
                 // the native call reported an error.
                 CoreColor __retVal = CoreColor.PrivateCreateFromHandle(___retVal);
                 GC.KeepAlive(this);
-                Interop.CheckError(__nativeOutErrorHandle);
+                Interop.CheckError(errorHandle);
                 return __retVal;
             }
 
             set
             {
-                IntPtr __nativeOutErrorHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MultilayerSymbol_setColor", Handle);
-                CoreRT_MultilayerSymbol_setColor((IntPtr)this, (IntPtr)value, &__nativeOutErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __nativeOutErrorHandle);
+                CoreRT_MultilayerSymbol_setColor((IntPtr)this, (IntPtr)value, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 // The colour went across as a raw handle, so it is kept alive along with this
                 // wrapper until the call returns.
                 GC.KeepAlive(value);
-                Interop.CheckError(__nativeOutErrorHandle);
+                Interop.CheckError(errorHandle);
             }
         }
         /// <summary>
@@ -112,25 +112,25 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __nativeOutErrorHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MultilayerSymbol_getReferenceProperties", Handle);
-                IntPtr ___retVal = CoreRT_MultilayerSymbol_getReferenceProperties((IntPtr)this, &__nativeOutErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, ___retVal, __nativeOutErrorHandle);
+                IntPtr ___retVal = CoreRT_MultilayerSymbol_getReferenceProperties((IntPtr)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, ___retVal, errorHandle);
                 CoreSymbolReferenceProperties __retVal = CoreSymbolReferenceProperties.PrivateCreateFromHandle(___retVal);
                 GC.KeepAlive(this);
-                Interop.CheckError(__nativeOutErrorHandle);
+                Interop.CheckError(errorHandle);
                 return __retVal;
             }
 
             set
             {
-                IntPtr __nativeOutErrorHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MultilayerSymbol_setReferenceProperties", Handle);
-                CoreRT_MultilayerSymbol_setReferenceProperties((IntPtr)this, (IntPtr)value, &__nativeOutErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __nativeOutErrorHandle);
+                CoreRT_MultilayerSymbol_setReferenceProperties((IntPtr)this, (IntPtr)value, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
-                Interop.CheckError(__nativeOutErrorHandle);
+                Interop.CheckError(errorHandle);
             }
         }
         /// <summary>
@@ -141,27 +141,27 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __nativeOutErrorHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MultilayerSymbol_getSymbolLayers", Handle);
-                IntPtr ___retVal = CoreRT_MultilayerSymbol_getSymbolLayers((IntPtr)this, &__nativeOutErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, ___retVal, __nativeOutErrorHandle);
+                IntPtr ___retVal = CoreRT_MultilayerSymbol_getSymbolLayers((IntPtr)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, ___retVal, errorHandle);
                 // The vector wrapper is built from the returned handle before the error check, as
                 // in the other handle getters.
                 CoreVector __retVal = CoreVector.PrivateCreateFromHandle(___retVal);
                 GC.KeepAlive(this);
-                Interop.CheckError(__nativeOutErrorHandle);
+                Interop.CheckError(errorHandle);
                 return __retVal;
             }
 
             set
             {
-                IntPtr __nativeOutErrorHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MultilayerSymbol_setSymbolLayers", Handle);
-                CoreRT_MultilayerSymbol_setSymbolLayers((IntPtr)this, (IntPtr)value, &__nativeOutErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __nativeOutErrorHandle);
+                CoreRT_MultilayerSymbol_setSymbolLayers((IntPtr)this, (IntPtr)value, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
-                Interop.CheckError(__nativeOutErrorHandle);
+                Interop.CheckError(errorHandle);
             }
         }
     }

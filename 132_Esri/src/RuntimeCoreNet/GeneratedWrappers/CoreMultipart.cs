@@ -49,14 +49,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __nativeOutErrorHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Multipart_getParts", Handle);
-                IntPtr ___retVal = CoreRT_Multipart_getParts((IntPtr)this, &__nativeOutErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, ___retVal, __nativeOutErrorHandle);
+                IntPtr ___retVal = CoreRT_Multipart_getParts((IntPtr)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, ___retVal, errorHandle);
                 // The part collection is wrapped from the returned handle before the error check.
                 CoreImmutablePartCollection __retVal = CoreImmutablePartCollection.PrivateCreateFromHandle(___retVal);
                 GC.KeepAlive(this);
-                Interop.CheckError(__nativeOutErrorHandle);
+                Interop.CheckError(errorHandle);
                 return __retVal;
             }
         }
@@ -72,13 +72,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			outTotalPointCount = 0;
 			outHash = 0;
 			outGeometryFlags = default(CoreGeometryFlags);
-			IntPtr __nativeOutErrorHandle;
+			IntPtr errorHandle;
 			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Multipart_info", Handle);
-            CoreRT_Multipart_info((IntPtr)this, out outSize, out outTotalPointCount, out outHash, out outGeometryFlags, &__nativeOutErrorHandle);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __nativeOutErrorHandle);
+            CoreRT_Multipart_info((IntPtr)this, out outSize, out outTotalPointCount, out outHash, out outGeometryFlags, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             // Keeps this wrapper alive until the native call has returned.
             GC.KeepAlive(this);
-            Interop.CheckError(__nativeOutErrorHandle);
+            Interop.CheckError(errorHandle);
 		}
 
     }

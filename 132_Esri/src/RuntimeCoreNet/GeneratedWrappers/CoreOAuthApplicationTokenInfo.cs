@@ -102,22 +102,22 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe string AccessToken {
             get
             {
-                nint outError_handle;
+                nint errorHandle;
                 string __result;
                 {
                     // Native call
                     long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthApplicationTokenInfo_getAccessToken", Handle);
                     // The native string is converted before the call is logged as finished. The
                     // error handle is checked only after both steps.
-                    var __result_native = CoreRT_OAuthApplicationTokenInfo_getAccessToken(Handle, &outError_handle);
+                    var __result_native = CoreRT_OAuthApplicationTokenInfo_getAccessToken(Handle, &errorHandle);
                     // Conversion code
                     __result = Interop.ConvertString(__result_native);
-                    InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError_handle);
+                    InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 }
                 // Keeps the wrapper reachable until the native call has returned, so its handle
                 // cannot be released during the call.
                 GC.KeepAlive(this);
-                Interop.CheckError(outError_handle, true);
+                Interop.CheckError(errorHandle, true);
                 return __result;
             }
         }
@@ -125,39 +125,39 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreDateTime ExpirationDate {
             get
             {
-                nint outError_handle;
+                nint errorHandle;
                 CoreDateTime __result;
                 {
                     // Native call
                     long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthApplicationTokenInfo_getExpirationDate", Handle);
                     // The returned handle is logged before wrapping. A zero handle becomes a null
                     // CoreDateTime, so ExpirationDate can be null.
-                    var __result_native = CoreRT_OAuthApplicationTokenInfo_getExpirationDate(Handle, &outError_handle);
-                    InteropTrace.Log.EndNativeCall(callId, __result_native, outError_handle);
+                    var __result_native = CoreRT_OAuthApplicationTokenInfo_getExpirationDate(Handle, &errorHandle);
+                    InteropTrace.Log.EndNativeCall(callId, __result_native, errorHandle);
                     // Conversion code
                     __result = CoreDateTime.PrivateCreateFromHandle(__result_native);
                 }
                 GC.KeepAlive(this);
-                Interop.CheckError(outError_handle, true);
+                Interop.CheckError(errorHandle, true);
                 return __result;
             }
         }
 
         public unsafe long Hash ()
         {
-            nint outError_handle;
+            nint errorHandle;
             long __result;
             {
                 // Native call
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthApplicationTokenInfo_hash", Handle);
-                var __result_native = CoreRT_OAuthApplicationTokenInfo_hash(Handle, &outError_handle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError_handle);
+                var __result_native = CoreRT_OAuthApplicationTokenInfo_hash(Handle, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 
                 // Conversion code
                 __result = (long)(__result_native);
             }
             GC.KeepAlive (this);
-            Interop.CheckError(outError_handle, true);
+            Interop.CheckError(errorHandle, true);
             return __result;
         }
 
@@ -166,15 +166,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public unsafe bool IsEqual (CoreOAuthApplicationTokenInfo other)
         {
-            nint outError_handle;
+            nint errorHandle;
             bool __result;
             {
                 // Native call
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthApplicationTokenInfo_isEqual", Handle);
                 // other must not be null. other.Handle is read before the native call, so a null
                 // argument throws NullReferenceException here.
-                var __result_native = CoreRT_OAuthApplicationTokenInfo_isEqual(Handle, other.Handle, &outError_handle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError_handle);
+                var __result_native = CoreRT_OAuthApplicationTokenInfo_isEqual(Handle, other.Handle, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 
                 // Conversion code
                 __result = (__result_native != 0);
@@ -182,7 +182,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             GC.KeepAlive (this);
             // other is kept alive too, because its handle was passed to native code.
             GC.KeepAlive (other);
-            Interop.CheckError(outError_handle, true);
+            Interop.CheckError(errorHandle, true);
             return __result;
         }
     }

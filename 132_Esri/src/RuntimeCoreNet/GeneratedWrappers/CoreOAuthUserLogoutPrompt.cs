@@ -77,9 +77,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserLogoutPrompt_getContext", Handle);
-                IntPtr outError = default;
-                IntPtr converted = CoreRT_OAuthUserLogoutPrompt_getContext((CoreWrapperBase)this, (IntPtr*)&outError);
-                InteropTrace.Log.EndNativeCall(callId, converted, outError);
+                IntPtr errorHandle = default;
+                IntPtr converted = CoreRT_OAuthUserLogoutPrompt_getContext((CoreWrapperBase)this, (IntPtr*)&errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, converted, errorHandle);
                 // A non-null context is assumed here; the wrapper is built before the error check,
                 // so it exists even when the call also reported an error.
                 CoreClientReference returnValValue = CoreClientReference.PrivateCreateFromHandle(converted)!;
@@ -88,7 +88,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 GC.KeepAlive(this);
                 // Errors are checked only after tracing and the keep-alive, so every call is
                 // logged with its error before an exception can leave the getter.
-                Interop.CheckError(outError);
+                Interop.CheckError(errorHandle);
                 return returnValValue;
             }
         }
@@ -98,13 +98,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserLogoutPrompt_getLogoutURL", Handle);
-                IntPtr outError = default;
+                IntPtr errorHandle = default;
                 // The native string is converted right away, before the error check, so the result
                 // is already managed text by the time an error is raised.
-                string returnValValue = Interop.ConvertString(CoreRT_OAuthUserLogoutPrompt_getLogoutURL((CoreWrapperBase)this, (IntPtr*)&outError));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+                string returnValValue = Interop.ConvertString(CoreRT_OAuthUserLogoutPrompt_getLogoutURL((CoreWrapperBase)this, (IntPtr*)&errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outError);
+                Interop.CheckError(errorHandle);
                 return returnValValue;
             }
         }
@@ -114,11 +114,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserLogoutPrompt_getRedirectURL", Handle);
-                IntPtr outError = default;
-                string returnValValue = Interop.ConvertString(CoreRT_OAuthUserLogoutPrompt_getRedirectURL((CoreWrapperBase)this, (IntPtr*)&outError));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+                IntPtr errorHandle = default;
+                string returnValValue = Interop.ConvertString(CoreRT_OAuthUserLogoutPrompt_getRedirectURL((CoreWrapperBase)this, (IntPtr*)&errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outError);
+                Interop.CheckError(errorHandle);
                 return returnValValue;
             }
         }
@@ -129,16 +129,16 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void Respond(CoreClientReference platformApiError)
         {
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserLogoutPrompt_respondWithError", Handle);
-            IntPtr outError = default;
+            IntPtr errorHandle = default;
             // The casts to CoreWrapperBase turn each wrapper into the raw handle the native
             // signature expects.
-            CoreRT_OAuthUserLogoutPrompt_respondWithError((CoreWrapperBase)this, (CoreWrapperBase)platformApiError, (IntPtr*)&outError);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+            CoreRT_OAuthUserLogoutPrompt_respondWithError((CoreWrapperBase)this, (CoreWrapperBase)platformApiError, (IntPtr*)&errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             // The error object must also stay alive until the native call returns, because only
             // its handle is passed across.
             GC.KeepAlive(platformApiError);
-            Interop.CheckError(outError);
+            Interop.CheckError(errorHandle);
         }
 
         /// <summary>
@@ -147,13 +147,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void Respond(bool result)
         {
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OAuthUserLogoutPrompt_respondWithLogoutStatus", Handle);
-            IntPtr outError = default;
+            IntPtr errorHandle = default;
             // The native side takes a signed byte rather than a bool, so true is sent as 1 and
             // false as 0.
-            CoreRT_OAuthUserLogoutPrompt_respondWithLogoutStatus((CoreWrapperBase)this, result ? (sbyte)1 : (sbyte)0, (IntPtr*)&outError);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+            CoreRT_OAuthUserLogoutPrompt_respondWithLogoutStatus((CoreWrapperBase)this, result ? (sbyte)1 : (sbyte)0, (IntPtr*)&errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(outError);
+            Interop.CheckError(errorHandle);
         }
     }
 }

@@ -27,12 +27,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 _weakDoneLoadingCallback = null;
             }
 
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OGCFeatureService_setDoneLoadingCallback", Handle);
-            CoreRT_OGCFeatureService_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+            CoreRT_OGCFeatureService_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             System.GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
         }
 
         /// <summary>
@@ -54,12 +54,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 _weakLoadStatusChangedCallback = null;
             }
 
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_OGCFeatureService_setLoadStatusChangedCallback", Handle);
-            CoreRT_OGCFeatureService_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+            CoreRT_OGCFeatureService_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             System.GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
         }
 
 		/// <summary>
@@ -128,33 +128,33 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OGCFeatureService_cancelLoad), Handle);
 
-			IntPtr errorInfoHandle;
-			CoreRT_OGCFeatureService_cancelLoad(this, &errorInfoHandle);
-			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+			IntPtr errorHandle;
+			CoreRT_OGCFeatureService_cancelLoad(this, &errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 			GC.KeepAlive(this);
-			Interop.CheckError(errorInfoHandle);
+			Interop.CheckError(errorHandle);
 		}
 
 		public unsafe void Load()
 		{
 			var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OGCFeatureService_load), Handle);
 
-			IntPtr errorInfoHandle;
-			CoreRT_OGCFeatureService_load(this, &errorInfoHandle);
-			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+			IntPtr errorHandle;
+			CoreRT_OGCFeatureService_load(this, &errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 			GC.KeepAlive(this);
-			Interop.CheckError(errorInfoHandle);
+			Interop.CheckError(errorHandle);
 		}
 
 		public unsafe void RetryLoad()
 		{
 			var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OGCFeatureService_retryLoad), Handle);
 
-			IntPtr errorInfoHandle;
-			CoreRT_OGCFeatureService_retryLoad(this, &errorInfoHandle);
-			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+			IntPtr errorHandle;
+			CoreRT_OGCFeatureService_retryLoad(this, &errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 			GC.KeepAlive(this);
-			Interop.CheckError(errorInfoHandle);
+			Interop.CheckError(errorHandle);
 		}
 	}
 }

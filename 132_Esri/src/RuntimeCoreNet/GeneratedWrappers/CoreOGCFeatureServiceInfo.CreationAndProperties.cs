@@ -14,13 +14,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
 				var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OGCFeatureServiceInfo_getDescription), Handle);
 
-				IntPtr errorInfoHandle;
+				IntPtr errorHandle;
 				// Each read calls into native code; the string is converted fresh every time.
-				string result = Interop.ConvertString(CoreRT_OGCFeatureServiceInfo_getDescription(this, &errorInfoHandle));
-				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+				string result = Interop.ConvertString(CoreRT_OGCFeatureServiceInfo_getDescription(this, &errorHandle));
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 				// Keeps the wrapper alive until the native getter returns.
 				GC.KeepAlive(this);
-				Interop.CheckError(errorInfoHandle);
+				Interop.CheckError(errorHandle);
 				return result;
 			}
 		}
@@ -32,14 +32,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
 				var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OGCFeatureServiceInfo_getFeatureCollectionInfos), Handle);
 
-				IntPtr errorInfoHandle;
-				IntPtr handle_native = CoreRT_OGCFeatureServiceInfo_getFeatureCollectionInfos(this, &errorInfoHandle);
-				InteropTrace.Log.EndNativeCall(callId, handle_native, errorInfoHandle);
+				IntPtr errorHandle;
+				IntPtr handle_native = CoreRT_OGCFeatureServiceInfo_getFeatureCollectionInfos(this, &errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, handle_native, errorHandle);
 
 				// The array wrapper is built before the error check.
 				CoreArray result = CoreArray.PrivateCreateFromHandle(handle_native);
 				GC.KeepAlive(this);
-				Interop.CheckError(errorInfoHandle);
+				Interop.CheckError(errorHandle);
 				return result;
 			}
 		}
@@ -51,12 +51,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
 				var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_OGCFeatureServiceInfo_getTitle), Handle);
 
-				IntPtr errorInfoHandle;
+				IntPtr errorHandle;
 				// Like Description, converted on every read with no caching.
-				string result = Interop.ConvertString(CoreRT_OGCFeatureServiceInfo_getTitle(this, &errorInfoHandle));
-				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+				string result = Interop.ConvertString(CoreRT_OGCFeatureServiceInfo_getTitle(this, &errorHandle));
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 				GC.KeepAlive(this);
-				Interop.CheckError(errorInfoHandle);
+				Interop.CheckError(errorHandle);
 				return result;
 			}
 		}

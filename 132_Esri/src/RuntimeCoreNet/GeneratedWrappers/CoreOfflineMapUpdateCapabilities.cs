@@ -50,12 +50,12 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         {
             get
             {
-                nint __outErrorHandle_native;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapUpdateCapabilities_getSupportsScheduledUpdatesForFeatures", Handle);
-                bool result = CoreRT_OfflineMapUpdateCapabilities_getSupportsScheduledUpdatesForFeatures(this, &__outErrorHandle_native) != 0;
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
+                bool result = CoreRT_OfflineMapUpdateCapabilities_getSupportsScheduledUpdatesForFeatures(this, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle_native);
+                Interop.CheckError(errorHandle);
                 return result;
             }
         }
@@ -64,12 +64,12 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         {
             get
             {
-                nint __outErrorHandle_native;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapUpdateCapabilities_getSupportsSyncWithFeatureServices", Handle);
-                bool result = CoreRT_OfflineMapUpdateCapabilities_getSupportsSyncWithFeatureServices(this, &__outErrorHandle_native) != 0;
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
+                bool result = CoreRT_OfflineMapUpdateCapabilities_getSupportsSyncWithFeatureServices(this, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle_native);
+                Interop.CheckError(errorHandle);
                 return result;
             }
         }

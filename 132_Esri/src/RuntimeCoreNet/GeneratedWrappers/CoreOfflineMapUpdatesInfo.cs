@@ -56,12 +56,12 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         {
             get
             {
-                nint __outErrorHandle_native;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapUpdatesInfo_getDownloadAvailability", Handle);
-                CoreOfflineUpdateAvailability result = CoreRT_OfflineMapUpdatesInfo_getDownloadAvailability(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
+                CoreOfflineUpdateAvailability result = CoreRT_OfflineMapUpdatesInfo_getDownloadAvailability(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle_native);
+                Interop.CheckError(errorHandle);
                 return result;
             }
         }
@@ -70,12 +70,12 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         {
             get
             {
-                nint __outErrorHandle_native;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapUpdatesInfo_getIsMobileMapPackageReopenRequired", Handle);
-                bool result = CoreRT_OfflineMapUpdatesInfo_getIsMobileMapPackageReopenRequired(this, &__outErrorHandle_native) != 0;
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
+                bool result = CoreRT_OfflineMapUpdatesInfo_getIsMobileMapPackageReopenRequired(this, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle_native);
+                Interop.CheckError(errorHandle);
                 return result;
             }
         }
@@ -84,12 +84,12 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         {
             get
             {
-                nint __outErrorHandle_native;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapUpdatesInfo_getScheduledUpdatesDownloadSize", Handle);
-                long result = CoreRT_OfflineMapUpdatesInfo_getScheduledUpdatesDownloadSize(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
+                long result = CoreRT_OfflineMapUpdatesInfo_getScheduledUpdatesDownloadSize(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle_native);
+                Interop.CheckError(errorHandle);
                 return result;
             }
         }
@@ -98,12 +98,12 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         {
             get
             {
-                nint __outErrorHandle_native;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineMapUpdatesInfo_getUploadAvailability", Handle);
-                CoreOfflineUpdateAvailability result = CoreRT_OfflineMapUpdatesInfo_getUploadAvailability(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
+                CoreOfflineUpdateAvailability result = CoreRT_OfflineMapUpdatesInfo_getUploadAvailability(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle_native);
+                Interop.CheckError(errorHandle);
                 return result;
             }
         }

@@ -62,12 +62,12 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         {
             get
             {
-                nint __outErrorHandle_native;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineSettings_getAttachmentSyncDirection", Handle);
-                CoreAttachmentSyncDirection result = CoreRT_OfflineSettings_getAttachmentSyncDirection(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
+                CoreAttachmentSyncDirection result = CoreRT_OfflineSettings_getAttachmentSyncDirection(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle_native);
+                Interop.CheckError(errorHandle);
                 return result;
             }
         }
@@ -76,13 +76,13 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         {
             get
             {
-                nint __outErrorHandle_native;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineSettings_getOnlineLayers", Handle);
-                nint __returnHandle_native = CoreRT_OfflineSettings_getOnlineLayers(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, __returnHandle_native, __outErrorHandle_native);
+                nint __returnHandle_native = CoreRT_OfflineSettings_getOnlineLayers(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __returnHandle_native, errorHandle);
                 var __result_converted = CoreArray.PrivateCreateFromHandle(__returnHandle_native);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle_native);
+                Interop.CheckError(errorHandle);
                 return __result_converted;
             }
         }
@@ -91,13 +91,13 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         {
             get
             {
-                nint __outErrorHandle_native;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineSettings_getOnlineTables", Handle);
-                nint __returnHandle_native = CoreRT_OfflineSettings_getOnlineTables(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, __returnHandle_native, __outErrorHandle_native);
+                nint __returnHandle_native = CoreRT_OfflineSettings_getOnlineTables(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __returnHandle_native, errorHandle);
                 var __result_converted = CoreArray.PrivateCreateFromHandle(__returnHandle_native);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle_native);
+                Interop.CheckError(errorHandle);
                 return __result_converted;
             }
         }
@@ -106,12 +106,12 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         {
             get
             {
-                nint __outErrorHandle_native;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineSettings_getReferenceBasemapFilename", Handle);
-                string result = Interop.ConvertString(CoreRT_OfflineSettings_getReferenceBasemapFilename(this, &__outErrorHandle_native));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
+                string result = Interop.ConvertString(CoreRT_OfflineSettings_getReferenceBasemapFilename(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle_native);
+                Interop.CheckError(errorHandle);
                 return result;
             }
         }
@@ -120,12 +120,12 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         {
             get
             {
-                nint __outErrorHandle_native;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineSettings_getReturnLayerAttachmentOption", Handle);
-                CoreReturnLayerAttachmentOption result = CoreRT_OfflineSettings_getReturnLayerAttachmentOption(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
+                CoreReturnLayerAttachmentOption result = CoreRT_OfflineSettings_getReturnLayerAttachmentOption(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle_native);
+                Interop.CheckError(errorHandle);
                 return result;
             }
         }
@@ -134,12 +134,12 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         {
             get
             {
-                nint __outErrorHandle_native;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_OfflineSettings_getReturnSchemaOnlyForEditableLayers", Handle);
-                bool result = CoreRT_OfflineSettings_getReturnSchemaOnlyForEditableLayers(this, &__outErrorHandle_native) != 0;
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
+                bool result = CoreRT_OfflineSettings_getReturnSchemaOnlyForEditableLayers(this, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle_native);
+                Interop.CheckError(errorHandle);
                 return result;
             }
         }

@@ -426,12 +426,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 _weakDoneLoadingCallback = null;
             }
 
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureMarkerSymbolLayer_setDoneLoadingCallback", Handle);
-            CoreRT_PictureMarkerSymbolLayer_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+            CoreRT_PictureMarkerSymbolLayer_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             System.GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
         }
 
         /// <summary>
@@ -453,12 +453,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 _weakLoadStatusChangedCallback = null;
             }
 
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureMarkerSymbolLayer_setLoadStatusChangedCallback", Handle);
-            CoreRT_PictureMarkerSymbolLayer_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+            CoreRT_PictureMarkerSymbolLayer_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             System.GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
         }
 }
 }

@@ -69,15 +69,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
             CorePopupElement handle;
 
             // create using the PopupElementType
-            IntPtr outError;
+            IntPtr errorHandle;
             // The concrete wrapper class is chosen from the native object type, so callers get the
             // subclass that matches the element.
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupElement_getObjectType", ptr);
-            var type = CoreRT_PopupElement_getObjectType(ptr, &outError);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+            var type = CoreRT_PopupElement_getObjectType(ptr, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             // The error from the type query is checked before the type value is used to pick a
             // class.
-            Interop.CheckError(outError);
+            Interop.CheckError(errorHandle);
 
             // Each case wraps the same pointer in the subclass for that type. None of them queries
             // the type again.
@@ -127,15 +127,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outError;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupElement_getIsEvaluated", Handle);
                 // The native flag is a signed byte, and any nonzero value counts as true.
-                var __result = CoreRT_PopupElement_getIsEvaluated(this, &__outError) != 0;
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
+                var __result = CoreRT_PopupElement_getIsEvaluated(this, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 // Keeps this wrapper reachable until the native call has returned, so its handle
                 // cannot be released while the call is still using it.
                 GC.KeepAlive(this);
-                Interop.CheckError(__outError);
+                Interop.CheckError(errorHandle);
                 return __result;
             }
         }
@@ -151,14 +151,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outError;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupElement_getObjectType", Handle);
                 // This is the same native query PrivateCreateFromHandle makes on a raw pointer,
                 // but here it runs on this wrapper's own handle.
-                var __result = CoreRT_PopupElement_getObjectType(this, &__outError);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
+                var __result = CoreRT_PopupElement_getObjectType(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outError);
+                Interop.CheckError(errorHandle);
                 return __result;
             }
         }
@@ -178,16 +178,16 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outError;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupElement_getUnknownJSON", Handle);
-                var __result = CoreRT_PopupElement_getUnknownJSON(this, &__outError);
+                var __result = CoreRT_PopupElement_getUnknownJSON(this, &errorHandle);
 
                 // The raw handle is logged as the call's result before it is wrapped. Wrapping
                 // also happens before the error check.
-                InteropTrace.Log.EndNativeCall(callId, __result, __outError);
+                InteropTrace.Log.EndNativeCall(callId, __result, errorHandle);
                 var __runtimeCoreDictionaryResult = CoreDictionary.PrivateCreateFromHandle(__result);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outError); return __runtimeCoreDictionaryResult;
+                Interop.CheckError(errorHandle); return __runtimeCoreDictionaryResult;
             }
         }
 
@@ -204,16 +204,16 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outError;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupElement_getUnsupportedJSON", Handle);
-                var __result = CoreRT_PopupElement_getUnsupportedJSON(this, &__outError);
+                var __result = CoreRT_PopupElement_getUnsupportedJSON(this, &errorHandle);
 
                 // The raw handle is logged as the call's result before it is wrapped. Wrapping
                 // also happens before the error check.
-                InteropTrace.Log.EndNativeCall(callId, __result, __outError);
+                InteropTrace.Log.EndNativeCall(callId, __result, errorHandle);
                 var __runtimeCoreDictionaryResult = CoreDictionary.PrivateCreateFromHandle(__result);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outError); return __runtimeCoreDictionaryResult;
+                Interop.CheckError(errorHandle); return __runtimeCoreDictionaryResult;
             }
         }
 
@@ -225,16 +225,16 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// <returns>A *RuntimeCore_PopupElement</returns>
         public static unsafe CorePopupElement FromJSON(string json)
         {
-            IntPtr __outError;
+            IntPtr errorHandle;
             // No wrapper exists yet, so the trace call uses a zero handle.
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupElement_fromJSON", IntPtr.Zero);
-            var __result = CoreRT_PopupElement_fromJSON_Native(Interop.PassStringToCore(json), &__outError);
+            var __result = CoreRT_PopupElement_fromJSON_Native(Interop.PassStringToCore(json), &errorHandle);
 
-            InteropTrace.Log.EndNativeCall(callId, __result, __outError);
+            InteropTrace.Log.EndNativeCall(callId, __result, errorHandle);
             // The result goes through PrivateCreateFromHandle, so the caller gets the subclass
             // matching the parsed element's type. A zero result gives null.
             var __runtimeCorePopupElementResult = PrivateCreateFromHandle(__result);
-            Interop.CheckError(__outError); return __runtimeCorePopupElementResult;
+            Interop.CheckError(errorHandle); return __runtimeCorePopupElementResult;
         }
 
         /// <summary>
@@ -244,14 +244,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// <returns>The json representation</returns>
         public unsafe string ToJSON()
         {
-            IntPtr __outError;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupElement_toJSON", Handle);
             // The native string is converted to a managed string before the trace call and the
             // error check.
-            var __result = Interop.ConvertString(CoreRT_PopupElement_toJSON(this, &__outError));
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
+            var __result = Interop.ConvertString(CoreRT_PopupElement_toJSON(this, &errorHandle));
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(__outError);
+            Interop.CheckError(errorHandle);
             return __result;
         }
 

@@ -422,12 +422,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// <returns>The hash value</returns>
         internal unsafe Int64 Hash()
         {
-            IntPtr __outError;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupExpression_hash", Handle);
-            var __result = CoreRT_PopupExpression_hash(this, &__outError);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
+            var __result = CoreRT_PopupExpression_hash(this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(__outError);
+            Interop.CheckError(errorHandle);
             return __result;
         }
 
@@ -439,16 +439,16 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// <returns>The return from the native invocation</returns>
         internal unsafe bool IsEqual(CorePopupExpression handle2)
         {
-            IntPtr __outError;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupExpression_isEqual", Handle);
             // Any nonzero native result means equal.
-            var __result = CoreRT_PopupExpression_isEqual(this, handle2, &__outError) != 0;
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outError);
+            var __result = CoreRT_PopupExpression_isEqual(this, handle2, &errorHandle) != 0;
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             // The compared wrapper is kept alive as well, so neither handle is released while the
             // call is in progress.
             GC.KeepAlive(handle2);
-            Interop.CheckError(__outError);
+            Interop.CheckError(errorHandle);
             return __result;
         }
 

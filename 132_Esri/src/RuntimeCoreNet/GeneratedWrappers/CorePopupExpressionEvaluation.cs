@@ -77,16 +77,16 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outError;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupExpressionEvaluation_getError", Handle);
-                var __result = CoreRT_PopupExpressionEvaluation_getError(this, &__outError);
+                var __result = CoreRT_PopupExpressionEvaluation_getError(this, &errorHandle);
 
-                InteropTrace.Log.EndNativeCall(callId, __result, __outError);
+                InteropTrace.Log.EndNativeCall(callId, __result, errorHandle);
                 // The handle is wrapped before the error check. Per the summary, this returns null
                 // when the expression succeeded.
                 var __runtimeCoreErrorResult = CoreError.PrivateCreateFromHandle(__result);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outError); return __runtimeCoreErrorResult;
+                Interop.CheckError(errorHandle); return __runtimeCoreErrorResult;
             }
         }
 
@@ -98,17 +98,17 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outError;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupExpressionEvaluation_getPopupExpression", Handle);
-                var __result = CoreRT_PopupExpressionEvaluation_getPopupExpression(this, &__outError);
+                var __result = CoreRT_PopupExpressionEvaluation_getPopupExpression(this, &errorHandle);
 
-                InteropTrace.Log.EndNativeCall(callId, __result, __outError);
+                InteropTrace.Log.EndNativeCall(callId, __result, errorHandle);
                 // This goes through CorePopupExpression's instance table. If a wrapper with the
                 // same instance ID is registered, that wrapper is returned and the extra handle is
                 // destroyed.
                 var __runtimeCorePopupExpressionResult = CorePopupExpression.PrivateCreateFromHandle(__result);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outError); return __runtimeCorePopupExpressionResult;
+                Interop.CheckError(errorHandle); return __runtimeCorePopupExpressionResult;
             }
         }
 
@@ -123,16 +123,16 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outError;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupExpressionEvaluation_getResult", Handle);
-                var __result = CoreRT_PopupExpressionEvaluation_getResult(this, &__outError);
+                var __result = CoreRT_PopupExpressionEvaluation_getResult(this, &errorHandle);
 
-                InteropTrace.Log.EndNativeCall(callId, __result, __outError);
+                InteropTrace.Log.EndNativeCall(callId, __result, errorHandle);
                 // The concrete element type follows the expression's ReturnType, so callers must
                 // check or cast the CoreElement to match it.
                 var __runtimeCoreElementResult = CoreElement.PrivateCreateFromHandle(__result);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outError); return __runtimeCoreElementResult;
+                Interop.CheckError(errorHandle); return __runtimeCoreElementResult;
             }
         }
 

@@ -58,27 +58,27 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr outError;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMedia_getCaption", Handle);
-                string ret = Interop.ConvertString(CoreRT_PopupMedia_getCaption(this, &outError));
+                string ret = Interop.ConvertString(CoreRT_PopupMedia_getCaption(this, &errorHandle));
                 // The trace end records IntPtr.Zero because the result is a string, not a native
                 // handle.
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 // Keeps this wrapper reachable until the native call has returned, so it cannot be
                 // collected while its handle is in use. Every accessor below follows the same
                 // order.
                 GC.KeepAlive(this);
-                Interop.CheckError(outError);
+                Interop.CheckError(errorHandle);
                 return ret;
             }
             set
             {
-                IntPtr outError;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMedia_setCaption", Handle);
-                CoreRT_PopupMedia_setCaption(this, Interop.PassStringToCore(value), &outError);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+                CoreRT_PopupMedia_setCaption(this, Interop.PassStringToCore(value), &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outError);
+                Interop.CheckError(errorHandle);
             }
         }
 
@@ -87,24 +87,24 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr outError;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMedia_getImageRefreshInterval", Handle);
                 // Unsigned 64-bit on both sides, so a negative interval cannot be passed or
                 // returned.
-                ulong ret = CoreRT_PopupMedia_getImageRefreshInterval(this, &outError);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+                ulong ret = CoreRT_PopupMedia_getImageRefreshInterval(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outError);
+                Interop.CheckError(errorHandle);
                 return ret;
             }
             set
             {
-                IntPtr outError;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMedia_setImageRefreshInterval", Handle);
-                CoreRT_PopupMedia_setImageRefreshInterval(this, value, &outError);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+                CoreRT_PopupMedia_setImageRefreshInterval(this, value, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outError);
+                Interop.CheckError(errorHandle);
             }
         }
 
@@ -113,22 +113,22 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr outError;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMedia_getTitle", Handle);
-                string ret = Interop.ConvertString(CoreRT_PopupMedia_getTitle(this, &outError));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+                string ret = Interop.ConvertString(CoreRT_PopupMedia_getTitle(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outError);
+                Interop.CheckError(errorHandle);
                 return ret;
             }
             set
             {
-                IntPtr outError;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMedia_setTitle", Handle);
-                CoreRT_PopupMedia_setTitle(this, Interop.PassStringToCore(value), &outError);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+                CoreRT_PopupMedia_setTitle(this, Interop.PassStringToCore(value), &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outError);
+                Interop.CheckError(errorHandle);
             }
         }
 
@@ -137,22 +137,22 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr outError;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMedia_getType", Handle);
-                CorePopupMediaType ret = CoreRT_PopupMedia_getType(this, &outError);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+                CorePopupMediaType ret = CoreRT_PopupMedia_getType(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outError);
+                Interop.CheckError(errorHandle);
                 return ret;
             }
             set
             {
-                IntPtr outError;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMedia_setType", Handle);
-                CoreRT_PopupMedia_setType(this, value, &outError);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+                CoreRT_PopupMedia_setType(this, value, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outError);
+                Interop.CheckError(errorHandle);
             }
         }
 
@@ -161,30 +161,30 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr outError;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMedia_getValue", Handle);
-                IntPtr handle = CoreRT_PopupMedia_getValue(this, &outError);
+                IntPtr handle = CoreRT_PopupMedia_getValue(this, &errorHandle);
                 // Here the trace end records the returned handle, since the result is a native
                 // object.
-                InteropTrace.Log.EndNativeCall(callId, handle, outError);
+                InteropTrace.Log.EndNativeCall(callId, handle, errorHandle);
                 // Wrapped before the error check; a zero handle yields null, so media with no
                 // value reads as null.
                 CorePopupMediaValue ret = CorePopupMediaValue.PrivateCreateFromHandle(handle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outError);
+                Interop.CheckError(errorHandle);
                 return ret;
             }
             set
             {
-                IntPtr outError;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMedia_setValue", Handle);
-                CoreRT_PopupMedia_setValue(this, value, &outError);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+                CoreRT_PopupMedia_setValue(this, value, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 // The value's wrapper is held too, so its handle stays valid for the whole native
                 // call.
                 GC.KeepAlive(value);
-                Interop.CheckError(outError);
+                Interop.CheckError(errorHandle);
             }
         }
 

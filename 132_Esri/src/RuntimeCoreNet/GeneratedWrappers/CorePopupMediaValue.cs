@@ -58,32 +58,32 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr outError;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMediaValue_getChartColors", Handle);
-                IntPtr handle = CoreRT_PopupMediaValue_getChartColors(this, &outError);
+                IntPtr handle = CoreRT_PopupMediaValue_getChartColors(this, &errorHandle);
                 // The trace end records the returned collection handle, unlike the string getters,
                 // which log zero.
-                InteropTrace.Log.EndNativeCall(callId, handle, outError);
+                InteropTrace.Log.EndNativeCall(callId, handle, errorHandle);
                 // Wrapped before the error check, so the collection wrapper is built from whatever
                 // handle came back.
                 CoreVector ret = CoreVector.PrivateCreateFromHandle(handle);
                 // Keeps this wrapper reachable until the native getter returns, so its handle
                 // cannot be released mid-call. Every accessor below keeps the same order.
                 GC.KeepAlive(this);
-                Interop.CheckError(outError);
+                Interop.CheckError(errorHandle);
                 return ret;
             }
             set
             {
-                IntPtr outError;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMediaValue_setChartColors", Handle);
-                CoreRT_PopupMediaValue_setChartColors(this, value, &outError);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+                CoreRT_PopupMediaValue_setChartColors(this, value, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 // The vector's wrapper is held as well, so its handle stays valid until the native
                 // setter has returned.
                 GC.KeepAlive(value);
-                Interop.CheckError(outError);
+                Interop.CheckError(errorHandle);
             }
         }
 
@@ -94,13 +94,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // replaced.
             get
             {
-                IntPtr outError;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMediaValue_getData", Handle);
-                IntPtr handle = CoreRT_PopupMediaValue_getData(this, &outError);
-                InteropTrace.Log.EndNativeCall(callId, handle, outError);
+                IntPtr handle = CoreRT_PopupMediaValue_getData(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, handle, errorHandle);
                 CoreArray ret = CoreArray.PrivateCreateFromHandle(handle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outError);
+                Interop.CheckError(errorHandle);
                 return ret;
             }
         }
@@ -111,26 +111,26 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // Field names can be both read and replaced, unlike Data and Labels.
             get
             {
-                IntPtr outError;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMediaValue_getFieldNames", Handle);
-                IntPtr handle = CoreRT_PopupMediaValue_getFieldNames(this, &outError);
-                InteropTrace.Log.EndNativeCall(callId, handle, outError);
+                IntPtr handle = CoreRT_PopupMediaValue_getFieldNames(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, handle, errorHandle);
                 CoreVector ret = CoreVector.PrivateCreateFromHandle(handle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outError);
+                Interop.CheckError(errorHandle);
                 return ret;
             }
             set
             {
-                IntPtr outError;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMediaValue_setFieldNames", Handle);
-                CoreRT_PopupMediaValue_setFieldNames(this, value, &outError);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+                CoreRT_PopupMediaValue_setFieldNames(this, value, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 // Holds the supplied vector until the native setter has returned, as in
                 // ChartColors.
                 GC.KeepAlive(value);
-                Interop.CheckError(outError);
+                Interop.CheckError(errorHandle);
             }
         }
 
@@ -140,13 +140,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // Labels, like Data, is read-only through this wrapper.
             get
             {
-                IntPtr outError;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMediaValue_getLabels", Handle);
-                IntPtr handle = CoreRT_PopupMediaValue_getLabels(this, &outError);
-                InteropTrace.Log.EndNativeCall(callId, handle, outError);
+                IntPtr handle = CoreRT_PopupMediaValue_getLabels(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, handle, errorHandle);
                 CoreArray ret = CoreArray.PrivateCreateFromHandle(handle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outError);
+                Interop.CheckError(errorHandle);
                 return ret;
             }
         }
@@ -156,25 +156,25 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr outError;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMediaValue_getLinkURL", Handle);
-                string ret = Interop.ConvertString(CoreRT_PopupMediaValue_getLinkURL(this, &outError));
+                string ret = Interop.ConvertString(CoreRT_PopupMediaValue_getLinkURL(this, &errorHandle));
                 // The result is a string, so the trace end logs IntPtr.Zero rather than a handle.
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outError);
+                Interop.CheckError(errorHandle);
                 return ret;
             }
             set
             {
-                IntPtr outError;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMediaValue_setLinkURL", Handle);
                 // The string goes to the native side through Interop.PassStringToCore, as in every
                 // string setter in this type.
-                CoreRT_PopupMediaValue_setLinkURL(this, Interop.PassStringToCore(value), &outError);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+                CoreRT_PopupMediaValue_setLinkURL(this, Interop.PassStringToCore(value), &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outError);
+                Interop.CheckError(errorHandle);
             }
         }
 
@@ -183,22 +183,22 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr outError;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMediaValue_getNormalizeFieldName", Handle);
-                string ret = Interop.ConvertString(CoreRT_PopupMediaValue_getNormalizeFieldName(this, &outError));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+                string ret = Interop.ConvertString(CoreRT_PopupMediaValue_getNormalizeFieldName(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outError);
+                Interop.CheckError(errorHandle);
                 return ret;
             }
             set
             {
-                IntPtr outError;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMediaValue_setNormalizeFieldName", Handle);
-                CoreRT_PopupMediaValue_setNormalizeFieldName(this, Interop.PassStringToCore(value), &outError);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+                CoreRT_PopupMediaValue_setNormalizeFieldName(this, Interop.PassStringToCore(value), &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outError);
+                Interop.CheckError(errorHandle);
             }
         }
 
@@ -207,22 +207,22 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr outError;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMediaValue_getSourceURL", Handle);
-                string ret = Interop.ConvertString(CoreRT_PopupMediaValue_getSourceURL(this, &outError));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+                string ret = Interop.ConvertString(CoreRT_PopupMediaValue_getSourceURL(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outError);
+                Interop.CheckError(errorHandle);
                 return ret;
             }
             set
             {
-                IntPtr outError;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMediaValue_setSourceURL", Handle);
-                CoreRT_PopupMediaValue_setSourceURL(this, Interop.PassStringToCore(value), &outError);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+                CoreRT_PopupMediaValue_setSourceURL(this, Interop.PassStringToCore(value), &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outError);
+                Interop.CheckError(errorHandle);
             }
         }
 
@@ -231,22 +231,22 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr outError;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMediaValue_getTooltipFieldName", Handle);
-                string ret = Interop.ConvertString(CoreRT_PopupMediaValue_getTooltipFieldName(this, &outError));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+                string ret = Interop.ConvertString(CoreRT_PopupMediaValue_getTooltipFieldName(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outError);
+                Interop.CheckError(errorHandle);
                 return ret;
             }
             set
             {
-                IntPtr outError;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PopupMediaValue_setTooltipFieldName", Handle);
-                CoreRT_PopupMediaValue_setTooltipFieldName(this, Interop.PassStringToCore(value), &outError);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+                CoreRT_PopupMediaValue_setTooltipFieldName(this, Interop.PassStringToCore(value), &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outError);
+                Interop.CheckError(errorHandle);
             }
         }
 

@@ -13,10 +13,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
         }
 
-        protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
+        protected override unsafe void PrivateDestroyHandle(IntPtr* errorHandle)
         {
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PortalNetworkSecuredInquiry_destroy", Handle);
-            CoreRT_PortalNetworkSecuredInquiry_destroy(this, errorInfoHandle);
+            CoreRT_PortalNetworkSecuredInquiry_destroy(this, errorHandle);
             InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
@@ -47,15 +47,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PortalNetworkSecuredInquiry_getPortalURL", Handle);
-                IntPtr errorInfoHandle;
-                var __retVal = Interop.ConvertString(CoreRT_PortalNetworkSecuredInquiry_getPortalURL(this, &errorInfoHandle));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                IntPtr errorHandle;
+                var __retVal = Interop.ConvertString(CoreRT_PortalNetworkSecuredInquiry_getPortalURL(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 // Keeps this wrapper reachable until the native call has returned, so its handle
                 // cannot be destroyed while the call is still using it.
                 GC.KeepAlive(this);
                 // Checked only after tracing and KeepAlive, so a native error throws only once the
                 // call has been logged.
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return __retVal;
             }
         }
@@ -63,13 +63,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void Respond(bool isPortalNetworkSecured)
         {
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_PortalNetworkSecuredInquiry_respond", Handle);
-            IntPtr errorInfoHandle;
+            IntPtr errorHandle;
             // The native side takes a signed byte rather than a bool, so true is sent as 1 and
             // false as 0.
-            CoreRT_PortalNetworkSecuredInquiry_respond(this, isPortalNetworkSecured ? (sbyte)1 : (sbyte)0, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+            CoreRT_PortalNetworkSecuredInquiry_respond(this, isPortalNetworkSecured ? (sbyte)1 : (sbyte)0, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(errorInfoHandle);
+            Interop.CheckError(errorHandle);
         }
 
         [DllImport("RuntimeCoreNet200_6.dll", ExactSpelling = true, EntryPoint = "CoreRT_PortalNetworkSecuredInquiry_destroy")]

@@ -86,22 +86,22 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ProximityResult_getCoordinate", Handle);
-                IntPtr __errorInfoHandle;
+                IntPtr errorHandle;
                 // The wrapper itself is passed where an IntPtr is expected, so it converts to its
                 // native handle.
                 var __result = CoreRT_ProximityResult_getCoordinate(
                     this,
-                    &__errorInfoHandle);
+                    &errorHandle);
                 // The returned point handle is logged here. The value-typed getters below log
                 // IntPtr.Zero instead.
-                InteropTrace.Log.EndNativeCall(callId, __result, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, errorHandle);
                 var __resultPublic = CorePoint.PrivateCreateFromHandle(__result);
                 // Keeps this wrapper reachable until the native call has returned, so it cannot be
                 // collected mid-call.
                 GC.KeepAlive(this);
                 // The error is checked last, after the trace entry is closed and the result is
                 // wrapped, so the trace is complete whether or not an error is reported.
-                Interop.CheckError(__errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return __resultPublic;
             }
         }
@@ -112,14 +112,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ProximityResult_getDistance", Handle);
-                IntPtr __errorInfoHandle;
+                IntPtr errorHandle;
                 var __result = CoreRT_ProximityResult_getDistance(
                     this,
-                    &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
+                    &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 var __resultPublic = __result;
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return __resultPublic;
             }
         }
@@ -130,14 +130,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ProximityResult_getPartIndex", Handle);
-                IntPtr __errorInfoHandle;
+                IntPtr errorHandle;
                 var __result = CoreRT_ProximityResult_getPartIndex(
                     this,
-                    &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
+                    &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 var __resultPublic = __result;
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return __resultPublic;
             }
         }
@@ -148,14 +148,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ProximityResult_getPointIndex", Handle);
-                IntPtr __errorInfoHandle;
+                IntPtr errorHandle;
                 var __result = CoreRT_ProximityResult_getPointIndex(
                     this,
-                    &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
+                    &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 var __resultPublic = __result;
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return __resultPublic;
             }
         }

@@ -85,19 +85,19 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_QueryFormats_getSupportsAMF", Handle);
-                IntPtr __errorInfoHandle;
+                IntPtr errorHandle;
                 var __result = CoreRT_QueryFormats_getSupportsAMF(
                     this,
-                    &__errorInfoHandle);
+                    &errorHandle);
                 // IntPtr.Zero is logged because the result is a flag, not a handle.
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 // Any nonzero byte counts as supported, not only 1.
                 var __resultPublic = __result != 0;
                 // Keeps the wrapper, and with it the handle, alive until the native call has
                 // returned.
                 GC.KeepAlive(this);
                 // Errors are checked last, after tracing has ended and the flag has been computed.
-                Interop.CheckError(__errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return __resultPublic;
             }
         }
@@ -110,14 +110,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_QueryFormats_getSupportsJSON", Handle);
-                IntPtr __errorInfoHandle;
+                IntPtr errorHandle;
                 var __result = CoreRT_QueryFormats_getSupportsJSON(
                     this,
-                    &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
+                    &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 var __resultPublic = __result != 0;
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return __resultPublic;
             }
         }
@@ -130,14 +130,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_QueryFormats_getSupportsPBF", Handle);
-                IntPtr __errorInfoHandle;
+                IntPtr errorHandle;
                 var __result = CoreRT_QueryFormats_getSupportsPBF(
                     this,
-                    &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
+                    &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 var __resultPublic = __result != 0;
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return __resultPublic;
             }
         }

@@ -53,11 +53,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_RasterRenderer_getObjectType", ptr);
-            IntPtr errorOutHandle;
-            CoreRasterRendererType objectType = CoreRT_RasterRenderer_getObjectType(ptr, &errorOutHandle);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorOutHandle);
+            IntPtr errorHandle;
+            CoreRasterRendererType objectType = CoreRT_RasterRenderer_getObjectType(ptr, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             // A failed type query throws here, before any wrapper is created.
-            Interop.CheckError(errorOutHandle);
+            Interop.CheckError(errorHandle);
             CoreRasterRenderer result;
 
             // Picks the subclass from the engine-reported type. A type with no case below throws
@@ -98,11 +98,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_RasterRenderer_getObjectType", Handle);
-                IntPtr errorOutHandle;
-                CoreRasterRendererType ____result = CoreRT_RasterRenderer_getObjectType((IntPtr)(CoreWrapperBase)this, &errorOutHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorOutHandle);
+                IntPtr errorHandle;
+                CoreRasterRendererType ____result = CoreRT_RasterRenderer_getObjectType((IntPtr)(CoreWrapperBase)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorOutHandle);
+                Interop.CheckError(errorHandle);
                 return ____result;
             }
         }

@@ -51,13 +51,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_RasterRequest_getLength", Handle);
-                IntPtr errorOutHandle;
-                int ____result = CoreRT_RasterRequest_getLength((IntPtr)(CoreWrapperBase)this, &errorOutHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorOutHandle);
+                IntPtr errorHandle;
+                int ____result = CoreRT_RasterRequest_getLength((IntPtr)(CoreWrapperBase)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 // Keeps this wrapper alive until the native call has returned, so its handle
                 // cannot be released mid-call.
                 GC.KeepAlive(this);
-                Interop.CheckError(errorOutHandle);
+                Interop.CheckError(errorHandle);
                 return ____result;
             }
         }
@@ -67,11 +67,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_RasterRequest_getOffset", Handle);
-                IntPtr errorOutHandle;
-                ulong ____result = CoreRT_RasterRequest_getOffset((IntPtr)(CoreWrapperBase)this, &errorOutHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorOutHandle);
+                IntPtr errorHandle;
+                ulong ____result = CoreRT_RasterRequest_getOffset((IntPtr)(CoreWrapperBase)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorOutHandle);
+                Interop.CheckError(errorHandle);
                 return ____result;
             }
         }

@@ -107,17 +107,17 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // Nothing is cached. Every read of a property that returns a handle makes a new
                 // native call and builds a new wrapper, so two non-null reads never return the
                 // same object.
-                IntPtr _outErrorHandleData = IntPtr.Zero;
+                IntPtr errorHandle = IntPtr.Zero;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RelatedFeatureQueryResult_getFeature", this.Handle);
-                IntPtr _retData = CoreRT_RelatedFeatureQueryResult_getFeature(this, &_outErrorHandleData);
-                InteropTrace.Log.EndNativeCall(callId, _retData, _outErrorHandleData);
+                IntPtr _retData = CoreRT_RelatedFeatureQueryResult_getFeature(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, _retData, errorHandle);
                 // The feature handle is wrapped before the error check. A zero handle gives null,
                 // which the nullable return type allows.
                 CoreArcGISFeature? __returnData = CoreArcGISFeature.PrivateCreateFromHandle(_retData);
                 // Keeps this result reachable until the native call has returned, so it cannot be
                 // collected while native code still uses its handle.
                 GC.KeepAlive(this);
-                Interop.CheckError(_outErrorHandleData);
+                Interop.CheckError(errorHandle);
                 return __returnData;
             }
         }
@@ -134,15 +134,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr _outErrorHandleData = IntPtr.Zero;
+                IntPtr errorHandle = IntPtr.Zero;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RelatedFeatureQueryResult_getFields", this.Handle);
-                IntPtr _retData = CoreRT_RelatedFeatureQueryResult_getFields(this, &_outErrorHandleData);
-                InteropTrace.Log.EndNativeCall(callId, _retData, _outErrorHandleData);
+                IntPtr _retData = CoreRT_RelatedFeatureQueryResult_getFields(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, _retData, errorHandle);
                 // A zero handle from the native side yields null here, even though the property
                 // type is declared without a null annotation.
                 CoreArray? __returnData = CoreArray.PrivateCreateFromHandle(_retData);
                 GC.KeepAlive(this);
-                Interop.CheckError(_outErrorHandleData);
+                Interop.CheckError(errorHandle);
                 return __returnData;
             }
         }
@@ -159,14 +159,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr _outErrorHandleData = IntPtr.Zero;
+                IntPtr errorHandle = IntPtr.Zero;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RelatedFeatureQueryResult_getGeometryType", this.Handle);
                 // The geometry type comes back by value, so the trace gets a zero handle in place
                 // of a result.
-                CoreGeometryType __returnData = CoreRT_RelatedFeatureQueryResult_getGeometryType(this, &_outErrorHandleData);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorHandleData);
+                CoreGeometryType __returnData = CoreRT_RelatedFeatureQueryResult_getGeometryType(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(_outErrorHandleData);
+                Interop.CheckError(errorHandle);
                 return __returnData;
             }
         }
@@ -189,14 +189,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr _outErrorHandleData = IntPtr.Zero;
+                IntPtr errorHandle = IntPtr.Zero;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RelatedFeatureQueryResult_getIsTransferLimitExceeded", this.Handle);
                 // The native boolean arrives as a signed byte and any nonzero value counts as
                 // true. For example, 1 and -1 both give true, and only 0 gives false.
-                bool __returnData = CoreRT_RelatedFeatureQueryResult_getIsTransferLimitExceeded(this, &_outErrorHandleData) != 0;
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _outErrorHandleData);
+                bool __returnData = CoreRT_RelatedFeatureQueryResult_getIsTransferLimitExceeded(this, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(_outErrorHandleData);
+                Interop.CheckError(errorHandle);
                 return __returnData;
             }
         }
@@ -213,13 +213,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr _outErrorHandleData = IntPtr.Zero;
+                IntPtr errorHandle = IntPtr.Zero;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RelatedFeatureQueryResult_getRelatedTable", this.Handle);
-                IntPtr _retData = CoreRT_RelatedFeatureQueryResult_getRelatedTable(this, &_outErrorHandleData);
-                InteropTrace.Log.EndNativeCall(callId, _retData, _outErrorHandleData);
+                IntPtr _retData = CoreRT_RelatedFeatureQueryResult_getRelatedTable(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, _retData, errorHandle);
                 CoreArcGISFeatureTable? __returnData = CoreArcGISFeatureTable.PrivateCreateFromHandle(_retData);
                 GC.KeepAlive(this);
-                Interop.CheckError(_outErrorHandleData);
+                Interop.CheckError(errorHandle);
                 return __returnData;
             }
         }
@@ -236,13 +236,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr _outErrorHandleData = IntPtr.Zero;
+                IntPtr errorHandle = IntPtr.Zero;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RelatedFeatureQueryResult_getRelationshipInfo", this.Handle);
-                IntPtr _retData = CoreRT_RelatedFeatureQueryResult_getRelationshipInfo(this, &_outErrorHandleData);
-                InteropTrace.Log.EndNativeCall(callId, _retData, _outErrorHandleData);
+                IntPtr _retData = CoreRT_RelatedFeatureQueryResult_getRelationshipInfo(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, _retData, errorHandle);
                 CoreRelationshipInfo? __returnData = CoreRelationshipInfo.PrivateCreateFromHandle(_retData);
                 GC.KeepAlive(this);
-                Interop.CheckError(_outErrorHandleData);
+                Interop.CheckError(errorHandle);
                 return __returnData;
             }
         }
@@ -259,13 +259,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr _outErrorHandleData = IntPtr.Zero;
+                IntPtr errorHandle = IntPtr.Zero;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RelatedFeatureQueryResult_getSpatialReference", this.Handle);
-                IntPtr _retData = CoreRT_RelatedFeatureQueryResult_getSpatialReference(this, &_outErrorHandleData);
-                InteropTrace.Log.EndNativeCall(callId, _retData, _outErrorHandleData);
+                IntPtr _retData = CoreRT_RelatedFeatureQueryResult_getSpatialReference(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, _retData, errorHandle);
                 CoreSpatialReference? __returnData = CoreSpatialReference.PrivateCreateFromHandle(_retData);
                 GC.KeepAlive(this);
-                Interop.CheckError(_outErrorHandleData);
+                Interop.CheckError(errorHandle);
                 return __returnData;
             }
         }
@@ -285,17 +285,17 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// <since>100.7.0</since>
         public unsafe CoreIterator Iterator()
         {
-            IntPtr _outErrorHandleData = IntPtr.Zero;
+            IntPtr errorHandle = IntPtr.Zero;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RelatedFeatureQueryResult_iterator", this.Handle);
             // Each call asks the native side for a new iterator and wraps it in a new object.
             // Nothing is reused between calls.
-            IntPtr _retData = CoreRT_RelatedFeatureQueryResult_iterator(this, &_outErrorHandleData);
-            InteropTrace.Log.EndNativeCall(callId, _retData, _outErrorHandleData);
+            IntPtr _retData = CoreRT_RelatedFeatureQueryResult_iterator(this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, _retData, errorHandle);
             CoreIterator? __returnData = CoreIterator.PrivateCreateFromHandle(_retData);
             // Kept alive until after the iterator call, so the result cannot be collected while
             // native code builds the iterator from it.
             GC.KeepAlive(this);
-            Interop.CheckError(_outErrorHandleData);
+            Interop.CheckError(errorHandle);
             return __returnData;
         }
     }

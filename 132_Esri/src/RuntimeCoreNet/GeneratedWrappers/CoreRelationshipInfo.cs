@@ -73,19 +73,19 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorHandle_native;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RelationshipInfo_getCardinality", Handle);
-                var __result_converted = CoreRT_RelationshipInfo_getCardinality(this, &__errorHandle_native);
+                var __result_converted = CoreRT_RelationshipInfo_getCardinality(this, &errorHandle);
                 // IntPtr.Zero is logged as the result because the result is a plain value, not a
                 // native handle.
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 // Keeps the wrapper reachable until the native call has returned. Without it, the
                 // wrapper could be finalized and its handle destroyed while native code is still
                 // using the raw IntPtr.
                 GC.KeepAlive(this);
                 // Checked last, so the trace entry is already closed and the wrapper already kept
                 // alive even if the check throws.
-                Interop.CheckError(__errorHandle_native);
+                Interop.CheckError(errorHandle);
                 return (__result_converted);
             }
         }
@@ -99,12 +99,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorHandle_native;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RelationshipInfo_getId", Handle);
-                var __result_converted = CoreRT_RelationshipInfo_getId(this, &__errorHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorHandle_native);
+                var __result_converted = CoreRT_RelationshipInfo_getId(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorHandle_native);
+                Interop.CheckError(errorHandle);
                 return (__result_converted);
             }
         }
@@ -115,12 +115,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorHandle_native;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RelationshipInfo_getIsComposite", Handle);
-                var __result_converted = CoreRT_RelationshipInfo_getIsComposite(this, &__errorHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorHandle_native);
+                var __result_converted = CoreRT_RelationshipInfo_getIsComposite(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorHandle_native);
+                Interop.CheckError(errorHandle);
                 // Any non-zero byte reads as true, not just 1. For example, 0 gives false, while 1
                 // and -1 both give true.
                 return (__result_converted != 0);
@@ -133,14 +133,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorHandle_native;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RelationshipInfo_getKeyField", Handle);
                 // The string is converted before the error is checked. A failed call therefore
                 // still runs ConvertString on whatever the native side returned.
-                var __result_converted = Interop.ConvertString(CoreRT_RelationshipInfo_getKeyField(this, &__errorHandle_native));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorHandle_native);
+                var __result_converted = Interop.ConvertString(CoreRT_RelationshipInfo_getKeyField(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorHandle_native);
+                Interop.CheckError(errorHandle);
                 return (__result_converted);
             }
         }
@@ -151,12 +151,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorHandle_native;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RelationshipInfo_getKeyFieldInRelationshipTable", Handle);
-                var __result_converted = Interop.ConvertString(CoreRT_RelationshipInfo_getKeyFieldInRelationshipTable(this, &__errorHandle_native));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorHandle_native);
+                var __result_converted = Interop.ConvertString(CoreRT_RelationshipInfo_getKeyFieldInRelationshipTable(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorHandle_native);
+                Interop.CheckError(errorHandle);
                 return (__result_converted);
             }
         }
@@ -167,12 +167,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorHandle_native;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RelationshipInfo_getName", Handle);
-                var __result_converted = Interop.ConvertString(CoreRT_RelationshipInfo_getName(this, &__errorHandle_native));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorHandle_native);
+                var __result_converted = Interop.ConvertString(CoreRT_RelationshipInfo_getName(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorHandle_native);
+                Interop.CheckError(errorHandle);
                 return (__result_converted);
             }
         }
@@ -183,12 +183,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorHandle_native;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RelationshipInfo_getRelatedTableId", Handle);
-                var __result_converted = CoreRT_RelationshipInfo_getRelatedTableId(this, &__errorHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorHandle_native);
+                var __result_converted = CoreRT_RelationshipInfo_getRelatedTableId(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorHandle_native);
+                Interop.CheckError(errorHandle);
                 return (__result_converted);
             }
         }
@@ -199,12 +199,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorHandle_native;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RelationshipInfo_getRelationshipTableId", Handle);
-                var __result_converted = CoreRT_RelationshipInfo_getRelationshipTableId(this, &__errorHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorHandle_native);
+                var __result_converted = CoreRT_RelationshipInfo_getRelationshipTableId(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorHandle_native);
+                Interop.CheckError(errorHandle);
                 return (__result_converted);
             }
         }
@@ -215,12 +215,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorHandle_native;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_RelationshipInfo_getRole", Handle);
-                var __result_converted = CoreRT_RelationshipInfo_getRole(this, &__errorHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorHandle_native);
+                var __result_converted = CoreRT_RelationshipInfo_getRole(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorHandle_native);
+                Interop.CheckError(errorHandle);
                 return (__result_converted);
             }
         }

@@ -109,13 +109,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             var item = _referenceTable.GetInstance(instanceId);
             if (item != null)
             {
-                IntPtr outErrorInfo;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_destroy", handle);
                 // Nothing else holds this raw handle once this method returns, so this call is its
                 // only release.
-                CoreRT_Renderer_destroy(handle, &outErrorInfo);
+                CoreRT_Renderer_destroy(handle, &errorHandle);
                 InteropTrace.Log.HandleDestroyed(callId, handle);
-                Interop.CheckError(outErrorInfo, true);
+                Interop.CheckError(errorHandle, true);
                 return item;
             }
 
@@ -149,10 +149,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // Static and used before a wrapper exists, so there is no object to keep alive. Only
             // the raw handle is traced.
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_getInstanceId", handle);
-            IntPtr outErrorInfo;
-            var result = CoreRT_Renderer_getInstanceId(handle, &outErrorInfo);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorInfo);
-            Interop.CheckError(outErrorInfo, true);
+            IntPtr errorHandle;
+            var result = CoreRT_Renderer_getInstanceId(handle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
+            Interop.CheckError(errorHandle, true);
             return result;
         }
 
@@ -175,10 +175,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_getObjectType", ptr);
-            IntPtr outErrorInfo;
-            var objectType = CoreRT_Renderer_getObjectType(ptr, &outErrorInfo);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorInfo);
-            Interop.CheckError(outErrorInfo, true);
+            IntPtr errorHandle;
+            var objectType = CoreRT_Renderer_getObjectType(ptr, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
+            Interop.CheckError(errorHandle, true);
             CoreRenderer result;
 
             // Each subclass factory gets the id read above and does not query it again. A type
@@ -264,15 +264,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_getObjectType", Handle);
-                IntPtr outErrorInfo;
-                var __result_native = CoreRT_Renderer_getObjectType(this, &outErrorInfo);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorInfo);
+                IntPtr errorHandle;
+                var __result_native = CoreRT_Renderer_getObjectType(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 // KeepAlive after the native call stops this wrapper, and so its handle, from
                 // being finalized while native code still uses it. Every instance call below
                 // follows the same pattern. CheckError comes last, so any throw happens only after
                 // the call and the trace have finished.
                 GC.KeepAlive(this);
-                Interop.CheckError(outErrorInfo, true);
+                Interop.CheckError(errorHandle, true);
                 return __result_native;
             }
         }
@@ -282,23 +282,23 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_getRotationExpression", Handle);
-                IntPtr outErrorInfo;
-                var __result_native = CoreRT_Renderer_getRotationExpression(this, &outErrorInfo);
+                IntPtr errorHandle;
+                var __result_native = CoreRT_Renderer_getRotationExpression(this, &errorHandle);
                 var __result = Interop.ConvertString(__result_native);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorInfo);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outErrorInfo, true);
+                Interop.CheckError(errorHandle, true);
                 return __result;
             }
             set
             {
                 var __value_native = Interop.PassStringToCore(value);
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_setRotationExpression", Handle);
-                IntPtr outErrorInfo;
-                CoreRT_Renderer_setRotationExpression(this, __value_native, &outErrorInfo);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorInfo);
+                IntPtr errorHandle;
+                CoreRT_Renderer_setRotationExpression(this, __value_native, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outErrorInfo, true);
+                Interop.CheckError(errorHandle, true);
             }
         }
 
@@ -307,21 +307,21 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_getRotationType", Handle);
-                IntPtr outErrorInfo;
-                var __result_native = CoreRT_Renderer_getRotationType(this, &outErrorInfo);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorInfo);
+                IntPtr errorHandle;
+                var __result_native = CoreRT_Renderer_getRotationType(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outErrorInfo, true);
+                Interop.CheckError(errorHandle, true);
                 return __result_native;
             }
             set
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_setRotationType", Handle);
-                IntPtr outErrorInfo;
-                CoreRT_Renderer_setRotationType(this, value, &outErrorInfo);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorInfo);
+                IntPtr errorHandle;
+                CoreRT_Renderer_setRotationType(this, value, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outErrorInfo, true);
+                Interop.CheckError(errorHandle, true);
             }
         }
 
@@ -330,26 +330,26 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_getSceneProperties", Handle);
-                IntPtr outErrorInfo;
-                var __result_native = CoreRT_Renderer_getSceneProperties(this, &outErrorInfo);
-                InteropTrace.Log.EndNativeCall(callId, __result_native, outErrorInfo);
+                IntPtr errorHandle;
+                var __result_native = CoreRT_Renderer_getSceneProperties(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result_native, errorHandle);
                 var __result = CoreRendererSceneProperties.PrivateCreateFromHandle(__result_native);
                 GC.KeepAlive(this);
-                Interop.CheckError(outErrorInfo, true);
+                Interop.CheckError(errorHandle, true);
                 return __result;
             }
             set
             {
                 var __value_native = value;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_setSceneProperties", Handle);
-                IntPtr outErrorInfo;
-                CoreRT_Renderer_setSceneProperties(this, __value_native, &outErrorInfo);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorInfo);
+                IntPtr errorHandle;
+                CoreRT_Renderer_setSceneProperties(this, __value_native, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 // Only value's handle crosses to native code, so value is also kept alive until
                 // the call returns.
                 GC.KeepAlive(value);
-                Interop.CheckError(outErrorInfo, true);
+                Interop.CheckError(errorHandle, true);
             }
         }
 
@@ -359,12 +359,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_getUnknownJSON", Handle);
-                IntPtr outErrorInfo;
-                var __result_native = CoreRT_Renderer_getUnknownJSON(this, &outErrorInfo);
-                InteropTrace.Log.EndNativeCall(callId, __result_native, outErrorInfo);
+                IntPtr errorHandle;
+                var __result_native = CoreRT_Renderer_getUnknownJSON(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result_native, errorHandle);
                 var __result = CoreDictionary.PrivateCreateFromHandle(__result_native);
                 GC.KeepAlive(this);
-                Interop.CheckError(outErrorInfo, true);
+                Interop.CheckError(errorHandle, true);
                 return __result;
             }
         }
@@ -375,12 +375,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_getUnsupportedJSON", Handle);
-                IntPtr outErrorInfo;
-                var __result_native = CoreRT_Renderer_getUnsupportedJSON(this, &outErrorInfo);
-                InteropTrace.Log.EndNativeCall(callId, __result_native, outErrorInfo);
+                IntPtr errorHandle;
+                var __result_native = CoreRT_Renderer_getUnsupportedJSON(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result_native, errorHandle);
                 var __result = CoreDictionary.PrivateCreateFromHandle(__result_native);
                 GC.KeepAlive(this);
-                Interop.CheckError(outErrorInfo, true);
+                Interop.CheckError(errorHandle, true);
                 return __result;
             }
         }
@@ -462,14 +462,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreRenderer Clone()
         {
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_clone", Handle);
-            IntPtr outErrorInfo;
-            var __result_native = CoreRT_Renderer_clone(this, &outErrorInfo);
-            InteropTrace.Log.EndNativeCall(callId, __result_native, outErrorInfo);
+            IntPtr errorHandle;
+            var __result_native = CoreRT_Renderer_clone(this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, errorHandle);
             // The clone goes through the same lookup as any incoming handle. If its instance id is
             // already registered, the existing wrapper is returned.
             var __result = PrivateCreateFromHandle(__result_native);
             GC.KeepAlive(this);
-            Interop.CheckError(outErrorInfo, true);
+            Interop.CheckError(errorHandle, true);
             return __result;
         }
 
@@ -479,50 +479,50 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // A static call with no instance, so the trace records a zero handle and no KeepAlive
             // is needed.
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_fromJSON", IntPtr.Zero);
-            IntPtr outErrorInfo;
-            var __result_native = CoreRT_Renderer_fromJSON(__json_native, &outErrorInfo);
-            InteropTrace.Log.EndNativeCall(callId, __result_native, outErrorInfo);
+            IntPtr errorHandle;
+            var __result_native = CoreRT_Renderer_fromJSON(__json_native, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, errorHandle);
             // The wrapper is built before the error check. A zero handle gives null here, and
             // CheckError then reports any native error.
             var __result = PrivateCreateFromHandle(__result_native);
-            Interop.CheckError(outErrorInfo, true);
+            Interop.CheckError(errorHandle, true);
             return __result;
         }
 
         public unsafe long GetHash()
         {
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_getHash", Handle);
-            IntPtr outErrorInfo;
-            var __result_native = CoreRT_Renderer_getHash(this, &outErrorInfo);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorInfo);
+            IntPtr errorHandle;
+            var __result_native = CoreRT_Renderer_getHash(this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(outErrorInfo, true);
+            Interop.CheckError(errorHandle, true);
             return __result_native;
         }
 
         public unsafe CoreSymbol GetSymbol(CoreDynamicEntity dynamicEntity)
         {
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_getSymbolForDynamicEntity", Handle);
-            IntPtr outErrorInfo;
-            var __result_native = CoreRT_Renderer_getSymbolForDynamicEntity(this, dynamicEntity, &outErrorInfo);
-            InteropTrace.Log.EndNativeCall(callId, __result_native, outErrorInfo);
+            IntPtr errorHandle;
+            var __result_native = CoreRT_Renderer_getSymbolForDynamicEntity(this, dynamicEntity, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, errorHandle);
             var __result = CoreSymbol.PrivateCreateFromHandle(__result_native);
             GC.KeepAlive(this);
             GC.KeepAlive(dynamicEntity);
-            Interop.CheckError(outErrorInfo, true);
+            Interop.CheckError(errorHandle, true);
             return __result;
         }
 
         public unsafe CoreSymbol GetSymbol(CoreDynamicEntityObservation dynamicEntityObservation)
         {
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_getSymbolForDynamicEntityObservation", Handle);
-            IntPtr outErrorInfo;
-            var __result_native = CoreRT_Renderer_getSymbolForDynamicEntityObservation(this, dynamicEntityObservation, &outErrorInfo);
-            InteropTrace.Log.EndNativeCall(callId, __result_native, outErrorInfo);
+            IntPtr errorHandle;
+            var __result_native = CoreRT_Renderer_getSymbolForDynamicEntityObservation(this, dynamicEntityObservation, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, errorHandle);
             var __result = CoreSymbol.PrivateCreateFromHandle(__result_native);
             GC.KeepAlive(this);
             GC.KeepAlive(dynamicEntityObservation);
-            Interop.CheckError(outErrorInfo, true);
+            Interop.CheckError(errorHandle, true);
             return __result;
         }
 
@@ -531,13 +531,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // The native side takes the flag as a signed byte: 1 for true, 0 for false.
             var __applyAttributeOverrides_native = applyAttributeOverrides ? (sbyte)1 : (sbyte)0;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_getSymbolForDynamicEntityObservationWithAttributeOverrides", Handle);
-            IntPtr outErrorInfo;
-            var __result_native = CoreRT_Renderer_getSymbolForDynamicEntityObservationWithAttributeOverrides(this, dynamicEntityObservation, __applyAttributeOverrides_native, &outErrorInfo);
-            InteropTrace.Log.EndNativeCall(callId, __result_native, outErrorInfo);
+            IntPtr errorHandle;
+            var __result_native = CoreRT_Renderer_getSymbolForDynamicEntityObservationWithAttributeOverrides(this, dynamicEntityObservation, __applyAttributeOverrides_native, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, errorHandle);
             var __result = CoreSymbol.PrivateCreateFromHandle(__result_native);
             GC.KeepAlive(this);
             GC.KeepAlive(dynamicEntityObservation);
-            Interop.CheckError(outErrorInfo, true);
+            Interop.CheckError(errorHandle, true);
             return __result;
         }
 
@@ -545,26 +545,26 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             var __applyAttributeOverrides_native = applyAttributeOverrides ? (sbyte)1 : (sbyte)0;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_getSymbolForDynamicEntityWithAttributeOverrides", Handle);
-            IntPtr outErrorInfo;
-            var __result_native = CoreRT_Renderer_getSymbolForDynamicEntityWithAttributeOverrides(this, dynamicEntity, __applyAttributeOverrides_native, &outErrorInfo);
-            InteropTrace.Log.EndNativeCall(callId, __result_native, outErrorInfo);
+            IntPtr errorHandle;
+            var __result_native = CoreRT_Renderer_getSymbolForDynamicEntityWithAttributeOverrides(this, dynamicEntity, __applyAttributeOverrides_native, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, errorHandle);
             var __result = CoreSymbol.PrivateCreateFromHandle(__result_native);
             GC.KeepAlive(this);
             GC.KeepAlive(dynamicEntity);
-            Interop.CheckError(outErrorInfo, true);
+            Interop.CheckError(errorHandle, true);
             return __result;
         }
 
         public unsafe CoreSymbol GetSymbol(CoreFeature feature)
         {
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_getSymbolForFeature", Handle);
-            IntPtr outErrorInfo;
-            var __result_native = CoreRT_Renderer_getSymbolForFeature(this, feature, &outErrorInfo);
-            InteropTrace.Log.EndNativeCall(callId, __result_native, outErrorInfo);
+            IntPtr errorHandle;
+            var __result_native = CoreRT_Renderer_getSymbolForFeature(this, feature, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, errorHandle);
             var __result = CoreSymbol.PrivateCreateFromHandle(__result_native);
             GC.KeepAlive(this);
             GC.KeepAlive(feature);
-            Interop.CheckError(outErrorInfo, true);
+            Interop.CheckError(errorHandle, true);
             return __result;
         }
 
@@ -572,26 +572,26 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             var __applyAttributeOverrides_native = applyAttributeOverrides ? (sbyte)1 : (sbyte)0;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_getSymbolForFeatureWithAttributeOverrides", Handle);
-            IntPtr outErrorInfo;
-            var __result_native = CoreRT_Renderer_getSymbolForFeatureWithAttributeOverrides(this, feature, __applyAttributeOverrides_native, &outErrorInfo);
-            InteropTrace.Log.EndNativeCall(callId, __result_native, outErrorInfo);
+            IntPtr errorHandle;
+            var __result_native = CoreRT_Renderer_getSymbolForFeatureWithAttributeOverrides(this, feature, __applyAttributeOverrides_native, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, errorHandle);
             var __result = CoreSymbol.PrivateCreateFromHandle(__result_native);
             GC.KeepAlive(this);
             GC.KeepAlive(feature);
-            Interop.CheckError(outErrorInfo, true);
+            Interop.CheckError(errorHandle, true);
             return __result;
         }
 
         public unsafe CoreSymbol GetSymbol(CoreGraphic graphic)
         {
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_getSymbolForGraphic", Handle);
-            IntPtr outErrorInfo;
-            var __result_native = CoreRT_Renderer_getSymbolForGraphic(this, graphic, &outErrorInfo);
-            InteropTrace.Log.EndNativeCall(callId, __result_native, outErrorInfo);
+            IntPtr errorHandle;
+            var __result_native = CoreRT_Renderer_getSymbolForGraphic(this, graphic, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, errorHandle);
             var __result = CoreSymbol.PrivateCreateFromHandle(__result_native);
             GC.KeepAlive(this);
             GC.KeepAlive(graphic);
-            Interop.CheckError(outErrorInfo, true);
+            Interop.CheckError(errorHandle, true);
             return __result;
         }
 
@@ -599,26 +599,26 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             var __applyAttributeOverrides_native = applyAttributeOverrides ? (sbyte)1 : (sbyte)0;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_getSymbolForGraphicWithAttributeOverrides", Handle);
-            IntPtr outErrorInfo;
-            var __result_native = CoreRT_Renderer_getSymbolForGraphicWithAttributeOverrides(this, graphic, __applyAttributeOverrides_native, &outErrorInfo);
-            InteropTrace.Log.EndNativeCall(callId, __result_native, outErrorInfo);
+            IntPtr errorHandle;
+            var __result_native = CoreRT_Renderer_getSymbolForGraphicWithAttributeOverrides(this, graphic, __applyAttributeOverrides_native, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, errorHandle);
             var __result = CoreSymbol.PrivateCreateFromHandle(__result_native);
             GC.KeepAlive(this);
             GC.KeepAlive(graphic);
-            Interop.CheckError(outErrorInfo, true);
+            Interop.CheckError(errorHandle, true);
             return __result;
         }
 
         public unsafe bool IsEqual(CoreRenderer right)
         {
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_isEqual", Handle);
-            IntPtr outErrorInfo;
-            var __result_native = CoreRT_Renderer_isEqual(this, right, &outErrorInfo);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorInfo);
+            IntPtr errorHandle;
+            var __result_native = CoreRT_Renderer_isEqual(this, right, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             // right is passed as its handle, so it is kept alive until the call returns.
             GC.KeepAlive(right);
-            Interop.CheckError(outErrorInfo, true);
+            Interop.CheckError(errorHandle, true);
             // Any nonzero byte counts as equal, not only 1.
             return __result_native != 0;
         }
@@ -626,12 +626,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe string ToJSON()
         {
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Renderer_toJSON", Handle);
-            IntPtr outErrorInfo;
-            var __result_native = CoreRT_Renderer_toJSON(this, &outErrorInfo);
+            IntPtr errorHandle;
+            var __result_native = CoreRT_Renderer_toJSON(this, &errorHandle);
             var __result = Interop.ConvertString(__result_native);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorInfo);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(outErrorInfo, true);
+            Interop.CheckError(errorHandle, true);
             return __result;
         }
     }

@@ -59,17 +59,17 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfoHandle;
+                IntPtr errorHandle;
 
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_RestrictionAttribute_getParameterValues", Handle);
-                IntPtr retVal = CoreRT_RestrictionAttribute_getParameterValues(this, &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, retVal, __errorInfoHandle);
+                IntPtr retVal = CoreRT_RestrictionAttribute_getParameterValues(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, retVal, errorHandle);
 
                 // A zero return gives null, not an empty dictionary.
                 var retValWrapped = CoreDictionary.PrivateCreateFromHandle(retVal);
                 System.GC.KeepAlive(this);
 
-                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__errorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle);
                 return retValWrapped;
             }
         }
@@ -78,19 +78,19 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfoHandle;
+                IntPtr errorHandle;
 
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_RestrictionAttribute_getRestrictionUsageParameterName", Handle);
                 // The native string is converted to a managed string straight away, before the
                 // trace and the error check. The trace then gets a null pointer, because no handle
                 // is returned.
-                string retVal = Interop.ConvertString(CoreRT_RestrictionAttribute_getRestrictionUsageParameterName(this, &__errorInfoHandle));
-                InteropTrace.Log.EndNativeCall(callId, (IntPtr)null, __errorInfoHandle);
+                string retVal = Interop.ConvertString(CoreRT_RestrictionAttribute_getRestrictionUsageParameterName(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, (IntPtr)null, errorHandle);
 
                 // Keeps this wrapper and its handle alive until the native call has finished.
                 System.GC.KeepAlive(this);
 
-                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(__errorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle);
                 return retVal;
             }
         }

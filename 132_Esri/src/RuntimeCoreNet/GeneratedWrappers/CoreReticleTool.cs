@@ -34,32 +34,32 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr outError;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ReticleTool_getReticle), Handle);
                 // The implicit conversion from this wrapper to IntPtr passes its native handle.
-                var returnValue = CoreRT_ReticleTool_getReticle(this, &outError);
-                InteropTrace.Log.EndNativeCall(callId, returnValue, outError);
+                var returnValue = CoreRT_ReticleTool_getReticle(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
                 var objResult = CoreGeometryEditorReticle.PrivateCreateFromHandle(returnValue);
                 // Keeps this wrapper reachable until the native call has returned, so a finalizer
                 // cannot release the handle while native code is still using it.
                 GC.KeepAlive(this);
                 // The error is checked only after the trace entry and the wrapper are complete, so
                 // every native call is traced whether or not it fails.
-                Interop.CheckError(outError);
+                Interop.CheckError(errorHandle);
                 return objResult;
             }
 
             set
             {
-                IntPtr outError;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ReticleTool_setReticle), Handle);
-                CoreRT_ReticleTool_setReticle(this, value, &outError);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+                CoreRT_ReticleTool_setReticle(this, value, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 // The reticle is passed to native code as a raw pointer, so it too must stay alive
                 // until the native call returns.
                 GC.KeepAlive(value);
-                Interop.CheckError(outError);
+                Interop.CheckError(errorHandle);
             }
         }
     }

@@ -14,10 +14,10 @@ internal sealed partial class CoreRouteResult : CoreWrapperBase
     {
     }
 
-    protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
+    protected override unsafe void PrivateDestroyHandle(nint* errorHandle)
     {
         long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_RouteResult_destroy), Handle);
-        CoreRT_RouteResult_destroy(this, errorInfoHandle);
+        CoreRT_RouteResult_destroy(this, errorHandle);
         // The same trace id links the destroy call to its start entry, and the handle is logged as
         // destroyed after the native call returns.
         InteropTrace.Log.HandleDestroyed(callId, Handle);
@@ -57,21 +57,21 @@ internal sealed partial class CoreRouteResult : CoreWrapperBase
     {
         get
         {
-            nint errorInfoHandle;
+            nint errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_RouteResult_getDirectionsLanguage), Handle);
             string value = Interop.ConvertString(
                 CoreRT_RouteResult_getDirectionsLanguage(
                     this,
-                    &errorInfoHandle));
+                    &errorHandle));
             // The result is a string, not a native handle, so zero is logged in place of a handle.
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             // The extern receives only a handle converted from this, so without GC.KeepAlive the
             // wrapper could be collected and finalized, destroying the native result while the
             // call is still running. It must stay after the native call.
             GC.KeepAlive(this);
             // The error is checked only after the trace is closed, so failed calls are still
             // logged with their error before the exception is thrown.
-            Interop.CheckError(errorInfoHandle);
+            Interop.CheckError(errorHandle);
             return value;
         }
     }
@@ -80,17 +80,17 @@ internal sealed partial class CoreRouteResult : CoreWrapperBase
     {
         get
         {
-            nint errorInfoHandle;
+            nint errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_RouteResult_getMessages), Handle);
             var coreValue = CoreRT_RouteResult_getMessages(
                     this,
-                    &errorInfoHandle);
+                    &errorHandle);
             // The returned handle is logged before it is wrapped, so the trace shows the raw
             // native value.
-            InteropTrace.Log.EndNativeCall(callId, coreValue, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, coreValue, errorHandle);
             var value = CoreArray.PrivateCreateFromHandle(coreValue);
             GC.KeepAlive(this);
-            Interop.CheckError(errorInfoHandle);
+            Interop.CheckError(errorHandle);
             return value;
         }
     }
@@ -99,15 +99,15 @@ internal sealed partial class CoreRouteResult : CoreWrapperBase
     {
         get
         {
-            nint errorInfoHandle;
+            nint errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_RouteResult_getPointBarriers), Handle);
             var coreValue = CoreRT_RouteResult_getPointBarriers(
                     this,
-                    &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(callId, coreValue, errorInfoHandle);
+                    &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, coreValue, errorHandle);
             var value = CoreArray.PrivateCreateFromHandle(coreValue);
             GC.KeepAlive(this);
-            Interop.CheckError(errorInfoHandle);
+            Interop.CheckError(errorHandle);
             return value;
         }
     }
@@ -116,15 +116,15 @@ internal sealed partial class CoreRouteResult : CoreWrapperBase
     {
         get
         {
-            nint errorInfoHandle;
+            nint errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_RouteResult_getPolygonBarriers), Handle);
             var coreValue = CoreRT_RouteResult_getPolygonBarriers(
                     this,
-                    &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(callId, coreValue, errorInfoHandle);
+                    &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, coreValue, errorHandle);
             var value = CoreArray.PrivateCreateFromHandle(coreValue);
             GC.KeepAlive(this);
-            Interop.CheckError(errorInfoHandle);
+            Interop.CheckError(errorHandle);
             return value;
         }
     }
@@ -133,15 +133,15 @@ internal sealed partial class CoreRouteResult : CoreWrapperBase
     {
         get
         {
-            nint errorInfoHandle;
+            nint errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_RouteResult_getPolylineBarriers), Handle);
             var coreValue = CoreRT_RouteResult_getPolylineBarriers(
                     this,
-                    &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(callId, coreValue, errorInfoHandle);
+                    &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, coreValue, errorHandle);
             var value = CoreArray.PrivateCreateFromHandle(coreValue);
             GC.KeepAlive(this);
-            Interop.CheckError(errorInfoHandle);
+            Interop.CheckError(errorHandle);
             return value;
         }
     }
@@ -150,15 +150,15 @@ internal sealed partial class CoreRouteResult : CoreWrapperBase
     {
         get
         {
-            nint errorInfoHandle;
+            nint errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_RouteResult_getRoutes), Handle);
             var coreValue = CoreRT_RouteResult_getRoutes(
                     this,
-                    &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(callId, coreValue, errorInfoHandle);
+                    &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, coreValue, errorHandle);
             var value = CoreArray.PrivateCreateFromHandle(coreValue);
             GC.KeepAlive(this);
-            Interop.CheckError(errorInfoHandle);
+            Interop.CheckError(errorHandle);
             return value;
         }
     }

@@ -68,15 +68,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 return null;
 
             CoreSegment _returnValue;
-            IntPtr _errInfoHandle;
+            IntPtr errorHandle;
             // There is no wrapper yet, so the raw pointer is passed for tracing and for the native
             // type query.
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Segment_getObjectType", ptr);
-            var _realReturnValue = CoreRT_Segment_getObjectType(ptr, &_errInfoHandle);
+            var _realReturnValue = CoreRT_Segment_getObjectType(ptr, &errorHandle);
             // The result is an enum, not a handle, so the trace records IntPtr.Zero as the
             // returned handle.
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _errInfoHandle);
-            Interop.CheckError(_errInfoHandle, throwOnFailure: true);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
+            Interop.CheckError(errorHandle, throwOnFailure: true);
             // The zero pointer was ruled out above, so the Internal factories, which do not test
             // for zero, only ever get a non-zero pointer.
             switch (_realReturnValue)
@@ -100,17 +100,17 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr _errInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Segment_getEndPoint", Handle);
-                var _returnValue = CoreRT_Segment_getEndPoint(Handle, &_errInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, _returnValue, _errInfoHandle);
+                var _returnValue = CoreRT_Segment_getEndPoint(Handle, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, _returnValue, errorHandle);
                 // The returned handle is wrapped before the error check. A zero handle becomes
                 // null rather than an exception.
                 var _managedReturnValue = CorePoint.PrivateCreateFromHandle(_returnValue);
                 // KeepAlive stops this wrapper from being collected and its native segment
                 // released while the native call is still using Handle.
                 GC.KeepAlive(this);
-                Interop.CheckError(_errInfoHandle, throwOnFailure: true);
+                Interop.CheckError(errorHandle, throwOnFailure: true);
                 return _managedReturnValue;
             }
         }
@@ -119,13 +119,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr _errInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Segment_getIsClosed", Handle);
                 // The native call returns a signed byte, and any non-zero value counts as true.
-                var _returnValue = (CoreRT_Segment_getIsClosed(Handle, &_errInfoHandle) != 0);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _errInfoHandle);
+                var _returnValue = (CoreRT_Segment_getIsClosed(Handle, &errorHandle) != 0);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(_errInfoHandle, throwOnFailure: true);
+                Interop.CheckError(errorHandle, throwOnFailure: true);
                 return _returnValue;
             }
         }
@@ -134,12 +134,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr _errInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Segment_getIsCurve", Handle);
-                var _returnValue = (CoreRT_Segment_getIsCurve(Handle, &_errInfoHandle) != 0);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _errInfoHandle);
+                var _returnValue = (CoreRT_Segment_getIsCurve(Handle, &errorHandle) != 0);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(_errInfoHandle, throwOnFailure: true);
+                Interop.CheckError(errorHandle, throwOnFailure: true);
                 return _returnValue;
             }
         }
@@ -152,12 +152,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr _errInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Segment_getObjectType", Handle);
-                var _returnValue = CoreRT_Segment_getObjectType(Handle, &_errInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _errInfoHandle);
+                var _returnValue = CoreRT_Segment_getObjectType(Handle, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(_errInfoHandle, throwOnFailure: true);
+                Interop.CheckError(errorHandle, throwOnFailure: true);
                 return _returnValue;
             }
         }
@@ -166,13 +166,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr _errInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Segment_getSpatialReference", Handle);
-                var _returnValue = CoreRT_Segment_getSpatialReference(Handle, &_errInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, _returnValue, _errInfoHandle);
+                var _returnValue = CoreRT_Segment_getSpatialReference(Handle, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, _returnValue, errorHandle);
                 var _managedReturnValue = CoreSpatialReference.PrivateCreateFromHandle(_returnValue);
                 GC.KeepAlive(this);
-                Interop.CheckError(_errInfoHandle, throwOnFailure: true);
+                Interop.CheckError(errorHandle, throwOnFailure: true);
                 return _managedReturnValue;
             }
         }
@@ -181,13 +181,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr _errInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Segment_getStartPoint", Handle);
-                var _returnValue = CoreRT_Segment_getStartPoint(Handle, &_errInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, _returnValue, _errInfoHandle);
+                var _returnValue = CoreRT_Segment_getStartPoint(Handle, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, _returnValue, errorHandle);
                 var _managedReturnValue = CorePoint.PrivateCreateFromHandle(_returnValue);
                 GC.KeepAlive(this);
-                Interop.CheckError(_errInfoHandle, throwOnFailure: true);
+                Interop.CheckError(errorHandle, throwOnFailure: true);
                 return _managedReturnValue;
             }
         }
@@ -198,12 +198,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public unsafe long GetHash()
         {
-            IntPtr _errInfoHandle;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Segment_getHash", Handle);
-            var _returnValue = CoreRT_Segment_getHash(Handle, &_errInfoHandle);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _errInfoHandle);
+            var _returnValue = CoreRT_Segment_getHash(Handle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(_errInfoHandle, throwOnFailure: true);
+            Interop.CheckError(errorHandle, throwOnFailure: true);
             return _returnValue;
         }
 
@@ -214,14 +214,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public unsafe bool Equals(CoreSegment right)
         {
-            IntPtr _errInfoHandle;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Segment_isEqual", Handle);
-            var _returnValue = (CoreRT_Segment_isEqual(Handle, right.Handle, &_errInfoHandle) != 0);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, _errInfoHandle);
+            var _returnValue = (CoreRT_Segment_isEqual(Handle, right.Handle, &errorHandle) != 0);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             // Both operands must survive until the native comparison returns.
             GC.KeepAlive(right);
-            Interop.CheckError(_errInfoHandle, throwOnFailure: true);
+            Interop.CheckError(errorHandle, throwOnFailure: true);
             return _returnValue;
         }
 

@@ -21,12 +21,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// Releases the native object. The error slot comes from the caller, so any error written
         /// here is checked by the caller and not in this method.
         /// </summary>
-        unsafe protected override void PrivateDestroyHandle(IntPtr* errorInfoHandle)
+        unsafe protected override void PrivateDestroyHandle(IntPtr* errorHandle)
         {
             // The handle is read before destroy so the trace can still match it to the object
             // after the native side has freed it.
             var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_destroy", Handle);
-            CoreRT_ServiceAreaParameters_destroy((IntPtr)this, errorInfoHandle);
+            CoreRT_ServiceAreaParameters_destroy((IntPtr)this, errorHandle);
             // Logged as a destruction and not as EndNativeCall. The handle must not be treated as
             // live once this line runs.
             RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(callId, Handle);                
@@ -105,14 +105,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 
                 // Must start at zero. CheckError treats a slot that is still zero as success, and
                 // the native call only writes to it on failure.
-                IntPtr errorInfoHandle = default;
+                IntPtr errorHandle = default;
                 var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getAccumulateAttributeNames", Handle);                
                 // The address of a local can be passed without pinning because stack locals are
                 // never moved by the garbage collector.
-                var retHandle = CoreRT_ServiceAreaParameters_getAccumulateAttributeNames((IntPtr)this, &errorInfoHandle);                
+                var retHandle = CoreRT_ServiceAreaParameters_getAccumulateAttributeNames((IntPtr)this, &errorHandle);                
                 // The returned handle goes into the trace so it can be matched with later calls on
                 // that object. Calls that return nothing log IntPtr.Zero instead.
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, retHandle, errorInfoHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, retHandle, errorHandle);                
                 // The handle is wrapped before the error check. A non-zero result therefore has a
                 // managed owner even if CheckError throws next.
                 CoreVector retVal = CoreVector.PrivateCreateFromHandle(retHandle);
@@ -123,24 +123,24 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // Comes after the trace and the keep-alive so that failed calls are still logged
                 // and the object stays alive through the call. raiseErrorMode true turns a native
                 // error into a thrown exception.
-                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, throwOnFailure: true);
                 return retVal;
             }
             set
             {
                 
-                IntPtr errorInfoHandle = default;
+                IntPtr errorHandle = default;
                 var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setAccumulateAttributeNames", Handle);                
                 // Only the raw handle of value reaches native code. The managed wrapper is held by
                 // the keep-alive below, not by this argument.
-                CoreRT_ServiceAreaParameters_setAccumulateAttributeNames((IntPtr)this, (IntPtr)value, &errorInfoHandle);                
+                CoreRT_ServiceAreaParameters_setAccumulateAttributeNames((IntPtr)this, (IntPtr)value, &errorHandle);                
                 // Setters return nothing, so the trace records IntPtr.Zero as the result.
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);                
                 GC.KeepAlive(this);
                 // Keeps the argument's wrapper reachable until the native call has returned, for
                 // the same reason as this object.
                 GC.KeepAlive(value);
-                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, throwOnFailure: true);
             }
         }
 
@@ -160,26 +160,26 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 
-                IntPtr errorInfoHandle = default;
+                IntPtr errorHandle = default;
                 var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getDefaultImpedanceCutoffs", Handle);                
-                var retHandle = CoreRT_ServiceAreaParameters_getDefaultImpedanceCutoffs((IntPtr)this, &errorInfoHandle);                
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, retHandle, errorInfoHandle);                
+                var retHandle = CoreRT_ServiceAreaParameters_getDefaultImpedanceCutoffs((IntPtr)this, &errorHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, retHandle, errorHandle);                
                 // Zero becomes null here, so callers must allow for a missing cutoff vector.
                 CoreVector retVal = CoreVector.PrivateCreateFromHandle(retHandle);
                 GC.KeepAlive(this);
-                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, throwOnFailure: true);
                 return retVal;
             }
             set
             {
                 
-                IntPtr errorInfoHandle = default;
+                IntPtr errorHandle = default;
                 var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setDefaultImpedanceCutoffs", Handle);                
-                CoreRT_ServiceAreaParameters_setDefaultImpedanceCutoffs((IntPtr)this, (IntPtr)value, &errorInfoHandle);                
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);                
+                CoreRT_ServiceAreaParameters_setDefaultImpedanceCutoffs((IntPtr)this, (IntPtr)value, &errorHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);                
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
-                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, throwOnFailure: true);
             }
         }
 
@@ -202,27 +202,27 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 
-                IntPtr errorInfoHandle = default;
+                IntPtr errorHandle = default;
                 var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getGeometryAtCutoff", Handle);                
                 // Nothing is wrapped here, so the trace gets IntPtr.Zero even though the call
                 // returns a value.
-                var retVal = CoreRT_ServiceAreaParameters_getGeometryAtCutoff((IntPtr)this, &errorInfoHandle);                
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);                
+                var retVal = CoreRT_ServiceAreaParameters_getGeometryAtCutoff((IntPtr)this, &errorHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);                
                 GC.KeepAlive(this);
-                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, throwOnFailure: true);
                 return retVal;
             }
             set
             {
                 
-                IntPtr errorInfoHandle = default;
+                IntPtr errorHandle = default;
                 var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setGeometryAtCutoff", Handle);                
                 // The enum is passed as is. Range checks on its value are left to native code and
                 // reported through the error slot.
-                CoreRT_ServiceAreaParameters_setGeometryAtCutoff((IntPtr)this, value, &errorInfoHandle);                
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);                
+                CoreRT_ServiceAreaParameters_setGeometryAtCutoff((IntPtr)this, value, &errorHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);                
                 GC.KeepAlive(this);
-                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, throwOnFailure: true);
             }
         }
 
@@ -241,23 +241,23 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 
-                IntPtr errorInfoHandle = default;
+                IntPtr errorHandle = default;
                 var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getGeometryAtOverlap", Handle);                
-                var retVal = CoreRT_ServiceAreaParameters_getGeometryAtOverlap((IntPtr)this, &errorInfoHandle);                
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);                
+                var retVal = CoreRT_ServiceAreaParameters_getGeometryAtOverlap((IntPtr)this, &errorHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);                
                 GC.KeepAlive(this);
-                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, throwOnFailure: true);
                 return retVal;
             }
             set
             {
                 
-                IntPtr errorInfoHandle = default;
+                IntPtr errorHandle = default;
                 var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setGeometryAtOverlap", Handle);                
-                CoreRT_ServiceAreaParameters_setGeometryAtOverlap((IntPtr)this, value, &errorInfoHandle);                
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);                
+                CoreRT_ServiceAreaParameters_setGeometryAtOverlap((IntPtr)this, value, &errorHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);                
                 GC.KeepAlive(this);
-                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, throwOnFailure: true);
             }
         }
 
@@ -279,28 +279,28 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 
-                IntPtr errorInfoHandle = default;
+                IntPtr errorHandle = default;
                 var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getOutputSpatialReference", Handle);                
-                var retHandle = CoreRT_ServiceAreaParameters_getOutputSpatialReference((IntPtr)this, &errorInfoHandle);                
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, retHandle, errorInfoHandle);                
+                var retHandle = CoreRT_ServiceAreaParameters_getOutputSpatialReference((IntPtr)this, &errorHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, retHandle, errorHandle);                
                 // Wrapped before CheckError, like the other handle-returning getters.
                 CoreSpatialReference retVal = CoreSpatialReference.PrivateCreateFromHandle(retHandle);
                 GC.KeepAlive(this);
-                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, throwOnFailure: true);
                 return retVal;
             }
             set
             {
                 
-                IntPtr errorInfoHandle = default;
+                IntPtr errorHandle = default;
                 var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setOutputSpatialReference", Handle);                
-                CoreRT_ServiceAreaParameters_setOutputSpatialReference((IntPtr)this, (IntPtr)value, &errorInfoHandle);                
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);                
+                CoreRT_ServiceAreaParameters_setOutputSpatialReference((IntPtr)this, (IntPtr)value, &errorHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);                
                 GC.KeepAlive(this);
                 // The spatial reference wrapper must outlive the native call, or its handle could
                 // be released while native code copies from it.
                 GC.KeepAlive(value);
-                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, throwOnFailure: true);
             }
         }
 
@@ -322,23 +322,23 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 
-                IntPtr errorInfoHandle = default;
+                IntPtr errorHandle = default;
                 var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getPolygonBufferDistance", Handle);                
-                var retVal = CoreRT_ServiceAreaParameters_getPolygonBufferDistance((IntPtr)this, &errorInfoHandle);                
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);                
+                var retVal = CoreRT_ServiceAreaParameters_getPolygonBufferDistance((IntPtr)this, &errorHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);                
                 GC.KeepAlive(this);
-                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, throwOnFailure: true);
                 return retVal;
             }
             set
             {
                 
-                IntPtr errorInfoHandle = default;
+                IntPtr errorHandle = default;
                 var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setPolygonBufferDistance", Handle);                
-                CoreRT_ServiceAreaParameters_setPolygonBufferDistance((IntPtr)this, value, &errorInfoHandle);                
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);                
+                CoreRT_ServiceAreaParameters_setPolygonBufferDistance((IntPtr)this, value, &errorHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);                
                 GC.KeepAlive(this);
-                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, throwOnFailure: true);
             }
         }
 
@@ -359,23 +359,23 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 
-                IntPtr errorInfoHandle = default;
+                IntPtr errorHandle = default;
                 var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getPolygonDetail", Handle);                
-                var retVal = CoreRT_ServiceAreaParameters_getPolygonDetail((IntPtr)this, &errorInfoHandle);                
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);                
+                var retVal = CoreRT_ServiceAreaParameters_getPolygonDetail((IntPtr)this, &errorHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);                
                 GC.KeepAlive(this);
-                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, throwOnFailure: true);
                 return retVal;
             }
             set
             {
                 
-                IntPtr errorInfoHandle = default;
+                IntPtr errorHandle = default;
                 var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setPolygonDetail", Handle);                
-                CoreRT_ServiceAreaParameters_setPolygonDetail((IntPtr)this, value, &errorInfoHandle);                
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);                
+                CoreRT_ServiceAreaParameters_setPolygonDetail((IntPtr)this, value, &errorHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);                
                 GC.KeepAlive(this);
-                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, throwOnFailure: true);
             }
         }
 
@@ -397,27 +397,27 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 
-                IntPtr errorInfoHandle = default;
+                IntPtr errorHandle = default;
                 var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getReturnPointBarriers", Handle);                
                 // The comparison with zero happens inline, before the trace entry closes.
                 var retVal = 
-                CoreRT_ServiceAreaParameters_getReturnPointBarriers((IntPtr)this, &errorInfoHandle) != 0;                
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);                
+                CoreRT_ServiceAreaParameters_getReturnPointBarriers((IntPtr)this, &errorHandle) != 0;                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);                
                 GC.KeepAlive(this);
-                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, throwOnFailure: true);
                 return retVal;
             }
             set
             {
                 
-                IntPtr errorInfoHandle = default;
+                IntPtr errorHandle = default;
                 var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setReturnPointBarriers", Handle);                
                 // true is sent as 1 and false as 0, so native code only ever receives those two
                 // values from this setter.
-                CoreRT_ServiceAreaParameters_setReturnPointBarriers((IntPtr)this, (sbyte)(value ? 1 : 0), &errorInfoHandle);                
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);                
+                CoreRT_ServiceAreaParameters_setReturnPointBarriers((IntPtr)this, (sbyte)(value ? 1 : 0), &errorHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);                
                 GC.KeepAlive(this);
-                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, throwOnFailure: true);
             }
         }
 
@@ -435,24 +435,24 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 
-                IntPtr errorInfoHandle = default;
+                IntPtr errorHandle = default;
                 var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getReturnPolygonBarriers", Handle);                
                 var retVal = 
-                CoreRT_ServiceAreaParameters_getReturnPolygonBarriers((IntPtr)this, &errorInfoHandle) != 0;                
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);                
+                CoreRT_ServiceAreaParameters_getReturnPolygonBarriers((IntPtr)this, &errorHandle) != 0;                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);                
                 GC.KeepAlive(this);
-                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, throwOnFailure: true);
                 return retVal;
             }
             set
             {
                 
-                IntPtr errorInfoHandle = default;
+                IntPtr errorHandle = default;
                 var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setReturnPolygonBarriers", Handle);                
-                CoreRT_ServiceAreaParameters_setReturnPolygonBarriers((IntPtr)this, (sbyte)(value ? 1 : 0), &errorInfoHandle);                
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);                
+                CoreRT_ServiceAreaParameters_setReturnPolygonBarriers((IntPtr)this, (sbyte)(value ? 1 : 0), &errorHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);                
                 GC.KeepAlive(this);
-                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, throwOnFailure: true);
             }
         }
 
@@ -470,24 +470,24 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 
-                IntPtr errorInfoHandle = default;
+                IntPtr errorHandle = default;
                 var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getReturnPolygons", Handle);                
                 var retVal = 
-                CoreRT_ServiceAreaParameters_getReturnPolygons((IntPtr)this, &errorInfoHandle) != 0;                
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);                
+                CoreRT_ServiceAreaParameters_getReturnPolygons((IntPtr)this, &errorHandle) != 0;                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);                
                 GC.KeepAlive(this);
-                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, throwOnFailure: true);
                 return retVal;
             }
             set
             {
                 
-                IntPtr errorInfoHandle = default;
+                IntPtr errorHandle = default;
                 var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setReturnPolygons", Handle);                
-                CoreRT_ServiceAreaParameters_setReturnPolygons((IntPtr)this, (sbyte)(value ? 1 : 0), &errorInfoHandle);                
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);                
+                CoreRT_ServiceAreaParameters_setReturnPolygons((IntPtr)this, (sbyte)(value ? 1 : 0), &errorHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);                
                 GC.KeepAlive(this);
-                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, throwOnFailure: true);
             }
         }
 
@@ -505,24 +505,24 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 
-                IntPtr errorInfoHandle = default;
+                IntPtr errorHandle = default;
                 var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getReturnPolylineBarriers", Handle);                
                 var retVal = 
-                CoreRT_ServiceAreaParameters_getReturnPolylineBarriers((IntPtr)this, &errorInfoHandle) != 0;                
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);                
+                CoreRT_ServiceAreaParameters_getReturnPolylineBarriers((IntPtr)this, &errorHandle) != 0;                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);                
                 GC.KeepAlive(this);
-                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, throwOnFailure: true);
                 return retVal;
             }
             set
             {
                 
-                IntPtr errorInfoHandle = default;
+                IntPtr errorHandle = default;
                 var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setReturnPolylineBarriers", Handle);                
-                CoreRT_ServiceAreaParameters_setReturnPolylineBarriers((IntPtr)this, (sbyte)(value ? 1 : 0), &errorInfoHandle);                
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);                
+                CoreRT_ServiceAreaParameters_setReturnPolylineBarriers((IntPtr)this, (sbyte)(value ? 1 : 0), &errorHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);                
                 GC.KeepAlive(this);
-                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, throwOnFailure: true);
             }
         }
 
@@ -540,24 +540,24 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 
-                IntPtr errorInfoHandle = default;
+                IntPtr errorHandle = default;
                 var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getReturnPolylines", Handle);                
                 var retVal = 
-                CoreRT_ServiceAreaParameters_getReturnPolylines((IntPtr)this, &errorInfoHandle) != 0;                
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);                
+                CoreRT_ServiceAreaParameters_getReturnPolylines((IntPtr)this, &errorHandle) != 0;                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);                
                 GC.KeepAlive(this);
-                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, throwOnFailure: true);
                 return retVal;
             }
             set
             {
                 
-                IntPtr errorInfoHandle = default;
+                IntPtr errorHandle = default;
                 var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setReturnPolylines", Handle);                
-                CoreRT_ServiceAreaParameters_setReturnPolylines((IntPtr)this, (sbyte)(value ? 1 : 0), &errorInfoHandle);                
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);                
+                CoreRT_ServiceAreaParameters_setReturnPolylines((IntPtr)this, (sbyte)(value ? 1 : 0), &errorHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);                
                 GC.KeepAlive(this);
-                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, throwOnFailure: true);
             }
         }
 
@@ -579,27 +579,27 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 
-                IntPtr errorInfoHandle = default;
+                IntPtr errorHandle = default;
                 var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getStartTime", Handle);                
-                var retHandle = CoreRT_ServiceAreaParameters_getStartTime((IntPtr)this, &errorInfoHandle);                
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, retHandle, errorInfoHandle);                
+                var retHandle = CoreRT_ServiceAreaParameters_getStartTime((IntPtr)this, &errorHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, retHandle, errorHandle);                
                 // Zero becomes null, so an unset start time shows up as null here.
                 CoreDateTime retVal = CoreDateTime.PrivateCreateFromHandle(retHandle);
                 GC.KeepAlive(this);
-                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, throwOnFailure: true);
                 return retVal;
             }
             set
             {
                 
-                IntPtr errorInfoHandle = default;
+                IntPtr errorHandle = default;
                 var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setStartTime", Handle);                
-                CoreRT_ServiceAreaParameters_setStartTime((IntPtr)this, (IntPtr)value, &errorInfoHandle);                
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);                
+                CoreRT_ServiceAreaParameters_setStartTime((IntPtr)this, (IntPtr)value, &errorHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);                
                 GC.KeepAlive(this);
                 // Holds the date wrapper until the native call has finished with its handle.
                 GC.KeepAlive(value);
-                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, throwOnFailure: true);
             }
         }
 
@@ -620,23 +620,23 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 
-                IntPtr errorInfoHandle = default;
+                IntPtr errorHandle = default;
                 var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getTravelDirection", Handle);                
-                var retVal = CoreRT_ServiceAreaParameters_getTravelDirection((IntPtr)this, &errorInfoHandle);                
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);                
+                var retVal = CoreRT_ServiceAreaParameters_getTravelDirection((IntPtr)this, &errorHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);                
                 GC.KeepAlive(this);
-                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, throwOnFailure: true);
                 return retVal;
             }
             set
             {
                 
-                IntPtr errorInfoHandle = default;
+                IntPtr errorHandle = default;
                 var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setTravelDirection", Handle);                
-                CoreRT_ServiceAreaParameters_setTravelDirection((IntPtr)this, value, &errorInfoHandle);                
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);                
+                CoreRT_ServiceAreaParameters_setTravelDirection((IntPtr)this, value, &errorHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);                
                 GC.KeepAlive(this);
-                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, throwOnFailure: true);
             }
         }
 
@@ -658,26 +658,26 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 
-                IntPtr errorInfoHandle = default;
+                IntPtr errorHandle = default;
                 var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getTravelMode", Handle);                
-                var retHandle = CoreRT_ServiceAreaParameters_getTravelMode((IntPtr)this, &errorInfoHandle);                
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, retHandle, errorInfoHandle);                
+                var retHandle = CoreRT_ServiceAreaParameters_getTravelMode((IntPtr)this, &errorHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, retHandle, errorHandle);                
                 // Wrapped before the error check so a returned handle always has an owner.
                 CoreTravelMode retVal = CoreTravelMode.PrivateCreateFromHandle(retHandle);
                 GC.KeepAlive(this);
-                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, throwOnFailure: true);
                 return retVal;
             }
             set
             {
                 
-                IntPtr errorInfoHandle = default;
+                IntPtr errorHandle = default;
                 var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setTravelMode", Handle);                
-                CoreRT_ServiceAreaParameters_setTravelMode((IntPtr)this, (IntPtr)value, &errorInfoHandle);                
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);                
+                CoreRT_ServiceAreaParameters_setTravelMode((IntPtr)this, (IntPtr)value, &errorHandle);                
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);                
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
-                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
+                RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, throwOnFailure: true);
             }
         }
 
@@ -688,12 +688,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public  void ClearFacilities()
         {
             
-            IntPtr errorInfoHandle = default;
+            IntPtr errorHandle = default;
             var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_clearFacilities", Handle);            
-            CoreRT_ServiceAreaParameters_clearFacilities((IntPtr)this, &errorInfoHandle);            
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);            
+            CoreRT_ServiceAreaParameters_clearFacilities((IntPtr)this, &errorHandle);            
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);            
             GC.KeepAlive(this);
-            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);                        
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, throwOnFailure: true);                        
         }   
 
         /// <summary>
@@ -702,34 +702,34 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public  void ClearPointBarriers()
         {
             
-            IntPtr errorInfoHandle = default;
+            IntPtr errorHandle = default;
             var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_clearPointBarriers", Handle);            
-            CoreRT_ServiceAreaParameters_clearPointBarriers((IntPtr)this, &errorInfoHandle);            
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);            
+            CoreRT_ServiceAreaParameters_clearPointBarriers((IntPtr)this, &errorHandle);            
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);            
             GC.KeepAlive(this);
-            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);                        
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, throwOnFailure: true);                        
         }   
 
         public  void ClearPolygonBarriers()
         {
             
-            IntPtr errorInfoHandle = default;
+            IntPtr errorHandle = default;
             var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_clearPolygonBarriers", Handle);            
-            CoreRT_ServiceAreaParameters_clearPolygonBarriers((IntPtr)this, &errorInfoHandle);            
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);            
+            CoreRT_ServiceAreaParameters_clearPolygonBarriers((IntPtr)this, &errorHandle);            
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);            
             GC.KeepAlive(this);
-            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);                        
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, throwOnFailure: true);                        
         }   
 
         public  void ClearPolylineBarriers()
         {
             
-            IntPtr errorInfoHandle = default;
+            IntPtr errorHandle = default;
             var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_clearPolylineBarriers", Handle);            
-            CoreRT_ServiceAreaParameters_clearPolylineBarriers((IntPtr)this, &errorInfoHandle);            
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);            
+            CoreRT_ServiceAreaParameters_clearPolylineBarriers((IntPtr)this, &errorHandle);            
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);            
             GC.KeepAlive(this);
-            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);                        
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, throwOnFailure: true);                        
         }   
 
         /// <summary>
@@ -745,16 +745,16 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public  string GetSearchWhereClause(string sourceName)
         {
             
-            IntPtr errorInfoHandle = default;
+            IntPtr errorHandle = default;
             var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_getSearchWhereClause", Handle);            
             // ConvertString runs inside the same expression as the native call. The returned text
             // is turned into a managed string before the trace entry closes and before the error
             // check.
             var retVal = RuntimeCoreNet.GeneratedWrappers.Interop.ConvertString(
-            CoreRT_ServiceAreaParameters_getSearchWhereClause((IntPtr)this,RuntimeCoreNet.GeneratedWrappers.Interop.PassStringToCore( sourceName), &errorInfoHandle));            
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);            
+            CoreRT_ServiceAreaParameters_getSearchWhereClause((IntPtr)this,RuntimeCoreNet.GeneratedWrappers.Interop.PassStringToCore( sourceName), &errorHandle));            
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);            
             GC.KeepAlive(this);
-            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, throwOnFailure: true);
             return retVal;
         }
 
@@ -771,14 +771,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public  void SetFacilities(CoreVector facilities)
         {
             
-            IntPtr errorInfoHandle = default;
+            IntPtr errorHandle = default;
             var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setFacilities", Handle);            
-            CoreRT_ServiceAreaParameters_setFacilities((IntPtr)this,(IntPtr)facilities, &errorInfoHandle);            
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);            
+            CoreRT_ServiceAreaParameters_setFacilities((IntPtr)this,(IntPtr)facilities, &errorHandle);            
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);            
             GC.KeepAlive(this);
             // Keeps the vector reachable until native code has returned from reading it.
             GC.KeepAlive(facilities);
-            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);                        
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, throwOnFailure: true);                        
         }   
 
         /// <summary>
@@ -794,16 +794,16 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public  void SetFacilities(CoreArcGISFeatureTable featureTable, CoreQueryParameters queryParameters)
         {
             
-            IntPtr errorInfoHandle = default;
+            IntPtr errorHandle = default;
             var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setFacilitiesWithFeatureTable", Handle);            
-            CoreRT_ServiceAreaParameters_setFacilitiesWithFeatureTable((IntPtr)this,(IntPtr)featureTable,(IntPtr)queryParameters, &errorInfoHandle);            
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);            
+            CoreRT_ServiceAreaParameters_setFacilitiesWithFeatureTable((IntPtr)this,(IntPtr)featureTable,(IntPtr)queryParameters, &errorHandle);            
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);            
             GC.KeepAlive(this);
             // Both argument wrappers are kept alive together, since native code may read from both
             // during the call.
             GC.KeepAlive(featureTable);
             GC.KeepAlive(queryParameters);
-            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);                        
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, throwOnFailure: true);                        
         }   
 
         [LibraryImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ServiceAreaParameters_setPointBarriers")]
@@ -815,13 +815,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public  void SetPointBarriers(CoreVector pointBarriers)
         {
             
-            IntPtr errorInfoHandle = default;
+            IntPtr errorHandle = default;
             var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setPointBarriers", Handle);            
-            CoreRT_ServiceAreaParameters_setPointBarriers((IntPtr)this,(IntPtr)pointBarriers, &errorInfoHandle);            
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);            
+            CoreRT_ServiceAreaParameters_setPointBarriers((IntPtr)this,(IntPtr)pointBarriers, &errorHandle);            
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);            
             GC.KeepAlive(this);
             GC.KeepAlive(pointBarriers);
-            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);                        
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, throwOnFailure: true);                        
         }   
 
         [LibraryImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ServiceAreaParameters_setPointBarriersWithFeatureTable")]
@@ -833,14 +833,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public  void SetPointBarriers(CoreArcGISFeatureTable featureTable, CoreQueryParameters queryParameters)
         {
             
-            IntPtr errorInfoHandle = default;
+            IntPtr errorHandle = default;
             var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setPointBarriersWithFeatureTable", Handle);            
-            CoreRT_ServiceAreaParameters_setPointBarriersWithFeatureTable((IntPtr)this,(IntPtr)featureTable,(IntPtr)queryParameters, &errorInfoHandle);            
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);            
+            CoreRT_ServiceAreaParameters_setPointBarriersWithFeatureTable((IntPtr)this,(IntPtr)featureTable,(IntPtr)queryParameters, &errorHandle);            
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);            
             GC.KeepAlive(this);
             GC.KeepAlive(featureTable);
             GC.KeepAlive(queryParameters);
-            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);                        
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, throwOnFailure: true);                        
         }   
 
         [LibraryImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ServiceAreaParameters_setPolygonBarriers")]
@@ -852,13 +852,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public  void SetPolygonBarriers(CoreVector polygonBarriers)
         {
             
-            IntPtr errorInfoHandle = default;
+            IntPtr errorHandle = default;
             var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setPolygonBarriers", Handle);            
-            CoreRT_ServiceAreaParameters_setPolygonBarriers((IntPtr)this,(IntPtr)polygonBarriers, &errorInfoHandle);            
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);            
+            CoreRT_ServiceAreaParameters_setPolygonBarriers((IntPtr)this,(IntPtr)polygonBarriers, &errorHandle);            
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);            
             GC.KeepAlive(this);
             GC.KeepAlive(polygonBarriers);
-            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);                        
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, throwOnFailure: true);                        
         }   
 
         [LibraryImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ServiceAreaParameters_setPolygonBarriersWithFeatureTable")]
@@ -870,14 +870,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public  void SetPolygonBarriers(CoreArcGISFeatureTable featureTable, CoreQueryParameters queryParameters)
         {
             
-            IntPtr errorInfoHandle = default;
+            IntPtr errorHandle = default;
             var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setPolygonBarriersWithFeatureTable", Handle);            
-            CoreRT_ServiceAreaParameters_setPolygonBarriersWithFeatureTable((IntPtr)this,(IntPtr)featureTable,(IntPtr)queryParameters, &errorInfoHandle);            
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);            
+            CoreRT_ServiceAreaParameters_setPolygonBarriersWithFeatureTable((IntPtr)this,(IntPtr)featureTable,(IntPtr)queryParameters, &errorHandle);            
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);            
             GC.KeepAlive(this);
             GC.KeepAlive(featureTable);
             GC.KeepAlive(queryParameters);
-            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);                        
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, throwOnFailure: true);                        
         }   
 
         [LibraryImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ServiceAreaParameters_setPolylineBarriers")]
@@ -889,13 +889,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public  void SetPolylineBarriers(CoreVector lineBarriers)
         {
             
-            IntPtr errorInfoHandle = default;
+            IntPtr errorHandle = default;
             var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setPolylineBarriers", Handle);            
-            CoreRT_ServiceAreaParameters_setPolylineBarriers((IntPtr)this,(IntPtr)lineBarriers, &errorInfoHandle);            
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);            
+            CoreRT_ServiceAreaParameters_setPolylineBarriers((IntPtr)this,(IntPtr)lineBarriers, &errorHandle);            
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);            
             GC.KeepAlive(this);
             GC.KeepAlive(lineBarriers);
-            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);                        
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, throwOnFailure: true);                        
         }   
 
         [LibraryImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ServiceAreaParameters_setPolylineBarriersWithFeatureTable")]
@@ -907,14 +907,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public  void SetPolylineBarriers(CoreArcGISFeatureTable featureTable, CoreQueryParameters queryParameters)
         {
             
-            IntPtr errorInfoHandle = default;
+            IntPtr errorHandle = default;
             var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setPolylineBarriersWithFeatureTable", Handle);            
-            CoreRT_ServiceAreaParameters_setPolylineBarriersWithFeatureTable((IntPtr)this,(IntPtr)featureTable,(IntPtr)queryParameters, &errorInfoHandle);            
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);            
+            CoreRT_ServiceAreaParameters_setPolylineBarriersWithFeatureTable((IntPtr)this,(IntPtr)featureTable,(IntPtr)queryParameters, &errorHandle);            
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);            
             GC.KeepAlive(this);
             GC.KeepAlive(featureTable);
             GC.KeepAlive(queryParameters);
-            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);                        
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, throwOnFailure: true);                        
         }   
 
         /// <summary>
@@ -930,14 +930,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public  void SetSearchWhereClause(string sourceName, string searchWhereClause)
         {
             
-            IntPtr errorInfoHandle = default;
+            IntPtr errorHandle = default;
             var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaParameters_setSearchWhereClause", Handle);            
             // Each string goes through PassStringToCore separately, so the argument order here
             // must match the native parameter order.
-            CoreRT_ServiceAreaParameters_setSearchWhereClause((IntPtr)this,RuntimeCoreNet.GeneratedWrappers.Interop.PassStringToCore( sourceName),RuntimeCoreNet.GeneratedWrappers.Interop.PassStringToCore( searchWhereClause), &errorInfoHandle);            
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);            
+            CoreRT_ServiceAreaParameters_setSearchWhereClause((IntPtr)this,RuntimeCoreNet.GeneratedWrappers.Interop.PassStringToCore( sourceName),RuntimeCoreNet.GeneratedWrappers.Interop.PassStringToCore( searchWhereClause), &errorHandle);            
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);            
             GC.KeepAlive(this);
-            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoHandle, throwOnFailure: true);                        
+            RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, throwOnFailure: true);                        
         }   
     }
 }

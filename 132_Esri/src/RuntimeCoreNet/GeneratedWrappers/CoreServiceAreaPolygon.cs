@@ -21,12 +21,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         : base(handle)
         {
         }
-        protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
+        protected override unsafe void PrivateDestroyHandle(IntPtr* errorHandle)
         {
             // The index returned here links this destroy call to its trace entry, which
             // HandleDestroyed then closes.
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaPolygon_destroy", this.Handle);
-            CoreRT_ServiceAreaPolygon_destroy(this, errorInfoHandle);
+            CoreRT_ServiceAreaPolygon_destroy(this, errorHandle);
             InteropTrace.Log.HandleDestroyed(callId, this.Handle);
         }
         protected override void DisposeCallbacks()
@@ -58,14 +58,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle; long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaPolygon_getFromImpedanceCutoff", this.Handle);
-                double fromImpedanceCutoffResult = CoreRT_ServiceAreaPolygon_getFromImpedanceCutoff(this, &errorInfoHandle);
+                IntPtr errorHandle; long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaPolygon_getFromImpedanceCutoff", this.Handle);
+                double fromImpedanceCutoffResult = CoreRT_ServiceAreaPolygon_getFromImpedanceCutoff(this, &errorHandle);
                 // A double result carries no handle to trace, so zero is logged in its place.
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 // Keeps this wrapper reachable until the native call has returned, so it cannot be
                 // finalized while native code is still using its handle.
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return fromImpedanceCutoffResult;
             }
         }
@@ -73,15 +73,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle; long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaPolygon_getGeometry", this.Handle);
-                var geometryResult = CoreRT_ServiceAreaPolygon_getGeometry(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, geometryResult, errorInfoHandle);
+                IntPtr errorHandle; long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaPolygon_getGeometry", this.Handle);
+                var geometryResult = CoreRT_ServiceAreaPolygon_getGeometry(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, geometryResult, errorHandle);
                 // Each read wraps the returned handle in a new object, so two reads give two
                 // distinct wrappers. Wrapping happens before the error check, so the handle
                 // already has an owner when the check runs.
                 var result = CorePolygon.PrivateCreateFromHandle(geometryResult);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return result;
             }
         }
@@ -89,11 +89,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle; long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaPolygon_getToImpedanceCutoff", this.Handle);
-                double toImpedanceCutoffResult = CoreRT_ServiceAreaPolygon_getToImpedanceCutoff(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                IntPtr errorHandle; long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaPolygon_getToImpedanceCutoff", this.Handle);
+                double toImpedanceCutoffResult = CoreRT_ServiceAreaPolygon_getToImpedanceCutoff(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return toImpedanceCutoffResult;
             }
         }

@@ -106,11 +106,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTaskInfo_getAccumulateAttributeNames", Handle);
-                IntPtr outError;
-                var retVal = CoreRT_ServiceAreaTaskInfo_getAccumulateAttributeNames((IntPtr)this, &outError);
+                IntPtr errorHandle;
+                var retVal = CoreRT_ServiceAreaTaskInfo_getAccumulateAttributeNames((IntPtr)this, &errorHandle);
                 // Handle-returning getters log the returned handle so it can be matched with later
                 // calls on that handle in the trace.
-                InteropTrace.Log.EndNativeCall(callId, retVal, outError);
+                InteropTrace.Log.EndNativeCall(callId, retVal, errorHandle);
                 // The returned handle is wrapped before the error check, so any handle the native
                 // side hands back already has a managed owner when the check runs.
                 var result2 = CoreArray.PrivateCreateFromHandle(retVal);
@@ -121,7 +121,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 GC.KeepAlive(this);
                 // The error check comes last, so the trace end and KeepAlive still happen when the
                 // call has reported an error.
-                Interop.CheckError(outError);
+                Interop.CheckError(errorHandle);
                 return result2;
             }
         }
@@ -131,12 +131,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTaskInfo_getCostAttributes", Handle);
-                IntPtr outError;
-                var retVal = CoreRT_ServiceAreaTaskInfo_getCostAttributes((IntPtr)this, &outError);
-                InteropTrace.Log.EndNativeCall(callId, retVal, outError);
+                IntPtr errorHandle;
+                var retVal = CoreRT_ServiceAreaTaskInfo_getCostAttributes((IntPtr)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, retVal, errorHandle);
                 var result2 = CoreDictionary.PrivateCreateFromHandle(retVal);
                 GC.KeepAlive(this);
-                Interop.CheckError(outError);
+                Interop.CheckError(errorHandle);
                 return result2;
             }
         }
@@ -146,12 +146,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTaskInfo_getDefaultImpedanceCutoffs", Handle);
-                IntPtr outError;
-                var retVal = CoreRT_ServiceAreaTaskInfo_getDefaultImpedanceCutoffs((IntPtr)this, &outError);
-                InteropTrace.Log.EndNativeCall(callId, retVal, outError);
+                IntPtr errorHandle;
+                var retVal = CoreRT_ServiceAreaTaskInfo_getDefaultImpedanceCutoffs((IntPtr)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, retVal, errorHandle);
                 var result2 = CoreArray.PrivateCreateFromHandle(retVal);
                 GC.KeepAlive(this);
-                Interop.CheckError(outError);
+                Interop.CheckError(errorHandle);
                 return result2;
             }
         }
@@ -161,13 +161,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTaskInfo_getDefaultTravelModeName", Handle);
-                IntPtr outError;
-                var result = Interop.ConvertString(CoreRT_ServiceAreaTaskInfo_getDefaultTravelModeName((IntPtr)this, &outError));
+                IntPtr errorHandle;
+                var result = Interop.ConvertString(CoreRT_ServiceAreaTaskInfo_getDefaultTravelModeName((IntPtr)this, &errorHandle));
                 // Nothing handle-valued comes back, so zero is logged. The native string is
                 // already converted to a managed string inside the call expression above.
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outError);
+                Interop.CheckError(errorHandle);
                 return result;
             }
         }
@@ -177,13 +177,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTaskInfo_getGeometryAtCutoff", Handle);
-                IntPtr outError;
+                IntPtr errorHandle;
                 // Returned by value, so there is no handle to wrap, own or release. The same holds
                 // for the enum and double getters.
-                var retVal = CoreRT_ServiceAreaTaskInfo_getGeometryAtCutoff((IntPtr)this, &outError);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+                var retVal = CoreRT_ServiceAreaTaskInfo_getGeometryAtCutoff((IntPtr)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outError);
+                Interop.CheckError(errorHandle);
                 return retVal;
             }
         }
@@ -193,11 +193,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTaskInfo_getGeometryAtOverlap", Handle);
-                IntPtr outError;
-                var retVal = CoreRT_ServiceAreaTaskInfo_getGeometryAtOverlap((IntPtr)this, &outError);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+                IntPtr errorHandle;
+                var retVal = CoreRT_ServiceAreaTaskInfo_getGeometryAtOverlap((IntPtr)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outError);
+                Interop.CheckError(errorHandle);
                 return retVal;
             }
         }
@@ -207,11 +207,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTaskInfo_getMaxLocatingDistance", Handle);
-                IntPtr outError;
-                var retVal = CoreRT_ServiceAreaTaskInfo_getMaxLocatingDistance((IntPtr)this, &outError);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+                IntPtr errorHandle;
+                var retVal = CoreRT_ServiceAreaTaskInfo_getMaxLocatingDistance((IntPtr)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outError);
+                Interop.CheckError(errorHandle);
                 return retVal;
             }
         }
@@ -221,11 +221,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTaskInfo_getNetworkName", Handle);
-                IntPtr outError;
-                var result = Interop.ConvertString(CoreRT_ServiceAreaTaskInfo_getNetworkName((IntPtr)this, &outError));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+                IntPtr errorHandle;
+                var result = Interop.ConvertString(CoreRT_ServiceAreaTaskInfo_getNetworkName((IntPtr)this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outError);
+                Interop.CheckError(errorHandle);
                 return result;
             }
         }
@@ -235,14 +235,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTaskInfo_getOutputSpatialReference", Handle);
-                IntPtr outError;
-                var retVal = CoreRT_ServiceAreaTaskInfo_getOutputSpatialReference((IntPtr)this, &outError);
-                InteropTrace.Log.EndNativeCall(callId, retVal, outError);
+                IntPtr errorHandle;
+                var retVal = CoreRT_ServiceAreaTaskInfo_getOutputSpatialReference((IntPtr)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, retVal, errorHandle);
                 // The spatial reference handle is wrapped like the collection getters, so the same
                 // ownership rule applies.
                 var result2 = CoreSpatialReference.PrivateCreateFromHandle(retVal);
                 GC.KeepAlive(this);
-                Interop.CheckError(outError);
+                Interop.CheckError(errorHandle);
                 return result2;
             }
         }
@@ -252,11 +252,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTaskInfo_getPolygonBufferDistance", Handle);
-                IntPtr outError;
-                var retVal = CoreRT_ServiceAreaTaskInfo_getPolygonBufferDistance((IntPtr)this, &outError);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+                IntPtr errorHandle;
+                var retVal = CoreRT_ServiceAreaTaskInfo_getPolygonBufferDistance((IntPtr)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outError);
+                Interop.CheckError(errorHandle);
                 return retVal;
             }
         }
@@ -266,11 +266,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTaskInfo_getPolygonDetail", Handle);
-                IntPtr outError;
-                var retVal = CoreRT_ServiceAreaTaskInfo_getPolygonDetail((IntPtr)this, &outError);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+                IntPtr errorHandle;
+                var retVal = CoreRT_ServiceAreaTaskInfo_getPolygonDetail((IntPtr)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outError);
+                Interop.CheckError(errorHandle);
                 return retVal;
             }
         }
@@ -280,12 +280,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTaskInfo_getRestrictionAttributes", Handle);
-                IntPtr outError;
-                var retVal = CoreRT_ServiceAreaTaskInfo_getRestrictionAttributes((IntPtr)this, &outError);
-                InteropTrace.Log.EndNativeCall(callId, retVal, outError);
+                IntPtr errorHandle;
+                var retVal = CoreRT_ServiceAreaTaskInfo_getRestrictionAttributes((IntPtr)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, retVal, errorHandle);
                 var result2 = CoreDictionary.PrivateCreateFromHandle(retVal);
                 GC.KeepAlive(this);
-                Interop.CheckError(outError);
+                Interop.CheckError(errorHandle);
                 return result2;
             }
         }
@@ -295,13 +295,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTaskInfo_getReturnPolygons", Handle);
-                IntPtr outError;
+                IntPtr errorHandle;
                 // The native side returns a one-byte flag, and any non-zero value counts as true,
                 // so both 1 and -1 give true.
-                var result = CoreRT_ServiceAreaTaskInfo_getReturnPolygons((IntPtr)this, &outError) != 0;
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+                var result = CoreRT_ServiceAreaTaskInfo_getReturnPolygons((IntPtr)this, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outError);
+                Interop.CheckError(errorHandle);
                 return result;
             }
         }
@@ -311,11 +311,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTaskInfo_getReturnPolylines", Handle);
-                IntPtr outError;
-                var result = CoreRT_ServiceAreaTaskInfo_getReturnPolylines((IntPtr)this, &outError) != 0;
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+                IntPtr errorHandle;
+                var result = CoreRT_ServiceAreaTaskInfo_getReturnPolylines((IntPtr)this, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outError);
+                Interop.CheckError(errorHandle);
                 return result;
             }
         }
@@ -325,12 +325,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTaskInfo_getStartTime", Handle);
-                IntPtr outError;
-                var retVal = CoreRT_ServiceAreaTaskInfo_getStartTime((IntPtr)this, &outError);
-                InteropTrace.Log.EndNativeCall(callId, retVal, outError);
+                IntPtr errorHandle;
+                var retVal = CoreRT_ServiceAreaTaskInfo_getStartTime((IntPtr)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, retVal, errorHandle);
                 var result2 = CoreDateTime.PrivateCreateFromHandle(retVal);
                 GC.KeepAlive(this);
-                Interop.CheckError(outError);
+                Interop.CheckError(errorHandle);
                 return result2;
             }
         }
@@ -340,12 +340,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTaskInfo_getSupportedRestrictionUsageParameterValues", Handle);
-                IntPtr outError;
-                var retVal = CoreRT_ServiceAreaTaskInfo_getSupportedRestrictionUsageParameterValues((IntPtr)this, &outError);
-                InteropTrace.Log.EndNativeCall(callId, retVal, outError);
+                IntPtr errorHandle;
+                var retVal = CoreRT_ServiceAreaTaskInfo_getSupportedRestrictionUsageParameterValues((IntPtr)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, retVal, errorHandle);
                 var result2 = CoreArray.PrivateCreateFromHandle(retVal);
                 GC.KeepAlive(this);
-                Interop.CheckError(outError);
+                Interop.CheckError(errorHandle);
                 return result2;
             }
         }
@@ -355,11 +355,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTaskInfo_getTravelDirection", Handle);
-                IntPtr outError;
-                var retVal = CoreRT_ServiceAreaTaskInfo_getTravelDirection((IntPtr)this, &outError);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+                IntPtr errorHandle;
+                var retVal = CoreRT_ServiceAreaTaskInfo_getTravelDirection((IntPtr)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outError);
+                Interop.CheckError(errorHandle);
                 return retVal;
             }
         }
@@ -369,12 +369,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTaskInfo_getTravelModes", Handle);
-                IntPtr outError;
-                var retVal = CoreRT_ServiceAreaTaskInfo_getTravelModes((IntPtr)this, &outError);
-                InteropTrace.Log.EndNativeCall(callId, retVal, outError);
+                IntPtr errorHandle;
+                var retVal = CoreRT_ServiceAreaTaskInfo_getTravelModes((IntPtr)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, retVal, errorHandle);
                 var result2 = CoreArray.PrivateCreateFromHandle(retVal);
                 GC.KeepAlive(this);
-                Interop.CheckError(outError);
+                Interop.CheckError(errorHandle);
                 return result2;
             }
         }

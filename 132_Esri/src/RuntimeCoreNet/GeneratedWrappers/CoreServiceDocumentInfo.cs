@@ -70,15 +70,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceDocumentInfo_getAntialiasingMode", Handle);
-                IntPtr outError;
+                IntPtr errorHandle;
                 // The enum is returned by value, so zero is logged in place of a handle.
-                var retVal = CoreRT_ServiceDocumentInfo_getAntialiasingMode((IntPtr)this, &outError);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+                var retVal = CoreRT_ServiceDocumentInfo_getAntialiasingMode((IntPtr)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 // Keeps the wrapper alive until the native call has returned, so the handle cannot
                 // be reclaimed while it is in use.
                 GC.KeepAlive(this);
                 // The error check runs last, so a failing call has still been traced.
-                Interop.CheckError(outError);
+                Interop.CheckError(errorHandle);
                 return retVal;
             }
         }
@@ -88,13 +88,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceDocumentInfo_getAuthor", Handle);
-                IntPtr outError;
+                IntPtr errorHandle;
                 // The native string is converted to a managed string inside the call expression,
                 // before the trace end is recorded.
-                var result = Interop.ConvertString(CoreRT_ServiceDocumentInfo_getAuthor((IntPtr)this, &outError));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+                var result = Interop.ConvertString(CoreRT_ServiceDocumentInfo_getAuthor((IntPtr)this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outError);
+                Interop.CheckError(errorHandle);
                 return result;
             }
         }
@@ -104,11 +104,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceDocumentInfo_getCategory", Handle);
-                IntPtr outError;
-                var result = Interop.ConvertString(CoreRT_ServiceDocumentInfo_getCategory((IntPtr)this, &outError));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+                IntPtr errorHandle;
+                var result = Interop.ConvertString(CoreRT_ServiceDocumentInfo_getCategory((IntPtr)this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outError);
+                Interop.CheckError(errorHandle);
                 return result;
             }
         }
@@ -118,11 +118,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceDocumentInfo_getComments", Handle);
-                IntPtr outError;
-                var result = Interop.ConvertString(CoreRT_ServiceDocumentInfo_getComments((IntPtr)this, &outError));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+                IntPtr errorHandle;
+                var result = Interop.ConvertString(CoreRT_ServiceDocumentInfo_getComments((IntPtr)this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outError);
+                Interop.CheckError(errorHandle);
                 return result;
             }
         }
@@ -132,14 +132,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceDocumentInfo_getKeywords", Handle);
-                IntPtr outError;
-                var retVal = CoreRT_ServiceDocumentInfo_getKeywords((IntPtr)this, &outError);
-                InteropTrace.Log.EndNativeCall(callId, retVal, outError);
+                IntPtr errorHandle;
+                var retVal = CoreRT_ServiceDocumentInfo_getKeywords((IntPtr)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, retVal, errorHandle);
                 // The keyword collection handle is wrapped before the error check, so it already
                 // has an owner when the check runs.
                 var result2 = CoreArray.PrivateCreateFromHandle(retVal);
                 GC.KeepAlive(this);
-                Interop.CheckError(outError);
+                Interop.CheckError(errorHandle);
                 return result2;
             }
         }
@@ -149,11 +149,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceDocumentInfo_getSubject", Handle);
-                IntPtr outError;
-                var result = Interop.ConvertString(CoreRT_ServiceDocumentInfo_getSubject((IntPtr)this, &outError));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+                IntPtr errorHandle;
+                var result = Interop.ConvertString(CoreRT_ServiceDocumentInfo_getSubject((IntPtr)this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outError);
+                Interop.CheckError(errorHandle);
                 return result;
             }
         }
@@ -163,11 +163,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceDocumentInfo_getTextAntialiasingMode", Handle);
-                IntPtr outError;
-                var retVal = CoreRT_ServiceDocumentInfo_getTextAntialiasingMode((IntPtr)this, &outError);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+                IntPtr errorHandle;
+                var retVal = CoreRT_ServiceDocumentInfo_getTextAntialiasingMode((IntPtr)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outError);
+                Interop.CheckError(errorHandle);
                 return retVal;
             }
         }
@@ -177,11 +177,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceDocumentInfo_getTitle", Handle);
-                IntPtr outError;
-                var result = Interop.ConvertString(CoreRT_ServiceDocumentInfo_getTitle((IntPtr)this, &outError));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+                IntPtr errorHandle;
+                var result = Interop.ConvertString(CoreRT_ServiceDocumentInfo_getTitle((IntPtr)this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outError);
+                Interop.CheckError(errorHandle);
                 return result;
             }
         }

@@ -189,11 +189,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			unsafe
 			{
-				IntPtr __result0;
+				IntPtr errorHandle;
 				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_getInstanceId", handle);
-				var __returnValue = CoreRT_ServiceGeodatabase_getInstanceId(handle, &__result0);
-				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __result0);
-				Interop.CheckError(__result0, true, default(GCHandle));
+				var __returnValue = CoreRT_ServiceGeodatabase_getInstanceId(handle, &errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
+				Interop.CheckError(errorHandle, true, default(GCHandle));
 				return __returnValue;
 			}
 		}
@@ -413,15 +413,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
 				unsafe
 				{
-					IntPtr __result110;
+					IntPtr errorHandle;
 					var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_getURL", Handle);
-					var __returnValue = Interop.ConvertString(CoreRT_ServiceGeodatabase_getURL(this, &__result110));
-					InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __result110);
+					var __returnValue = Interop.ConvertString(CoreRT_ServiceGeodatabase_getURL(this, &errorHandle));
+					InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 					// `this` converts to its native handle for the call. KeepAlive keeps the
 					// wrapper reachable until the call has returned, so collection cannot release
 					// the handle mid-call. Every member below follows this pattern.
 					GC.KeepAlive(this);
-					Interop.CheckError(__result110, true, default(GCHandle));
+					Interop.CheckError(errorHandle, true, default(GCHandle));
 					return __returnValue;
 				}
 			}
@@ -432,15 +432,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
 				unsafe
 				{
-					IntPtr __result110;
+					IntPtr errorHandle;
 					var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_getConnectedTables", Handle);
-					var __returnValue = CoreRT_ServiceGeodatabase_getConnectedTables(this, &__result110);
-					InteropTrace.Log.EndNativeCall(callId, __returnValue, __result110);
+					var __returnValue = CoreRT_ServiceGeodatabase_getConnectedTables(this, &errorHandle);
+					InteropTrace.Log.EndNativeCall(callId, __returnValue, errorHandle);
 					// The native result is wrapped before CheckError so that, on the error path,
 					// the returned handle is already owned by a managed wrapper.
 					var __value = CoreArrayObservable.PrivateCreateFromHandle(__returnValue);
 					GC.KeepAlive(this);
-					Interop.CheckError(__result110, true, default(GCHandle));
+					Interop.CheckError(errorHandle, true, default(GCHandle));
 					return __value;
 				}
 			}
@@ -451,12 +451,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
 				unsafe
 				{
-					IntPtr __result110;
+					IntPtr errorHandle;
 					var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_getDefaultVersionName", Handle);
-					var __returnValue = Interop.ConvertString(CoreRT_ServiceGeodatabase_getDefaultVersionName(this, &__result110));
-					InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __result110);
+					var __returnValue = Interop.ConvertString(CoreRT_ServiceGeodatabase_getDefaultVersionName(this, &errorHandle));
+					InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 					GC.KeepAlive(this);
-					Interop.CheckError(__result110, true, default(GCHandle));
+					Interop.CheckError(errorHandle, true, default(GCHandle));
 					return __returnValue;
 				}
 			}
@@ -468,15 +468,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
 				unsafe
 				{
-					IntPtr __result110;
+					IntPtr errorHandle;
 					var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_getLoadError", Handle);
-					var __returnValue = CoreRT_ServiceGeodatabase_getLoadError(this, &__result110);
-					InteropTrace.Log.EndNativeCall(callId, __returnValue, __result110);
+					var __returnValue = CoreRT_ServiceGeodatabase_getLoadError(this, &errorHandle);
+					InteropTrace.Log.EndNativeCall(callId, __returnValue, errorHandle);
 					// The error wrapper is created before CheckError for the same ownership
 					// reason. A load that has not failed may give a null wrapper.
 					var __value = CoreError.PrivateCreateFromHandle(__returnValue);
 					GC.KeepAlive(this);
-					Interop.CheckError(__result110, true, default(GCHandle));
+					Interop.CheckError(errorHandle, true, default(GCHandle));
 					return __value;
 				}
 			}
@@ -487,12 +487,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
 				unsafe
 				{
-					IntPtr __result110;
+					IntPtr errorHandle;
 					var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_getLoadStatus", Handle);
-					var __returnValue = CoreRT_ServiceGeodatabase_getLoadStatus(this, &__result110);
-					InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __result110);
+					var __returnValue = CoreRT_ServiceGeodatabase_getLoadStatus(this, &errorHandle);
+					InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 					GC.KeepAlive(this);
-					Interop.CheckError(__result110, true, default(GCHandle));
+					Interop.CheckError(errorHandle, true, default(GCHandle));
 					return __returnValue;
 				}
 			}
@@ -503,13 +503,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
 				unsafe
 				{
-					IntPtr __result110;
+					IntPtr errorHandle;
 					var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_getPortalItem", Handle);
-					var __returnValue = CoreRT_ServiceGeodatabase_getPortalItem(this, &__result110);
-					InteropTrace.Log.EndNativeCall(callId, __returnValue, __result110);
+					var __returnValue = CoreRT_ServiceGeodatabase_getPortalItem(this, &errorHandle);
+					InteropTrace.Log.EndNativeCall(callId, __returnValue, errorHandle);
 					var __value = CorePortalItem.PrivateCreateFromHandle(__returnValue);
 					GC.KeepAlive(this);
-					Interop.CheckError(__result110, true, default(GCHandle));
+					Interop.CheckError(errorHandle, true, default(GCHandle));
 					return __value;
 				}
 			}
@@ -520,13 +520,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
 				unsafe
 				{
-					IntPtr __result110;
+					IntPtr errorHandle;
 					var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_getServiceInfo", Handle);
-					var __returnValue = CoreRT_ServiceGeodatabase_getServiceInfo(this, &__result110);
-					InteropTrace.Log.EndNativeCall(callId, __returnValue, __result110);
+					var __returnValue = CoreRT_ServiceGeodatabase_getServiceInfo(this, &errorHandle);
+					InteropTrace.Log.EndNativeCall(callId, __returnValue, errorHandle);
 					var __value = CoreArcGISFeatureServiceInfo.PrivateCreateFromHandle(__returnValue);
 					GC.KeepAlive(this);
-					Interop.CheckError(__result110, true, default(GCHandle));
+					Interop.CheckError(errorHandle, true, default(GCHandle));
 					return __value;
 				}
 			}
@@ -537,12 +537,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
 				unsafe
 				{
-					IntPtr __result110;
+					IntPtr errorHandle;
 					var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_getSessionType", Handle);
-					var __returnValue = CoreRT_ServiceGeodatabase_getSessionType(this, &__result110);
-					InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __result110);
+					var __returnValue = CoreRT_ServiceGeodatabase_getSessionType(this, &errorHandle);
+					InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 					GC.KeepAlive(this);
-					Interop.CheckError(__result110, true, default(GCHandle));
+					Interop.CheckError(errorHandle, true, default(GCHandle));
 					return __returnValue;
 				}
 			}
@@ -550,12 +550,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
 				unsafe
 				{
-					IntPtr __result110;
+					IntPtr errorHandle;
 					var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_setSessionType", Handle);
-					CoreRT_ServiceGeodatabase_setSessionType(this, value, &__result110);
-					InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __result110);
+					CoreRT_ServiceGeodatabase_setSessionType(this, value, &errorHandle);
+					InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 					GC.KeepAlive(this);
-					Interop.CheckError(__result110, true, default(GCHandle));
+					Interop.CheckError(errorHandle, true, default(GCHandle));
 				}
 			}
 		}
@@ -565,16 +565,16 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
 				unsafe
 				{
-					IntPtr __result110;
+					IntPtr errorHandle;
 					var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_getSupportsBranchVersioning", Handle);
-					var __returnValue = CoreRT_ServiceGeodatabase_getSupportsBranchVersioning(this, &__result110);
-					InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __result110);
+					var __returnValue = CoreRT_ServiceGeodatabase_getSupportsBranchVersioning(this, &errorHandle);
+					InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 					Boolean __value;
 					// The native side returns a signed byte, and any non-zero value counts as
 					// true.
 					__value = __returnValue != 0;
 					GC.KeepAlive(this);
-					Interop.CheckError(__result110, true, default(GCHandle));
+					Interop.CheckError(errorHandle, true, default(GCHandle));
 					return __value;
 				}
 			}
@@ -585,12 +585,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
 				unsafe
 				{
-					IntPtr __result110;
+					IntPtr errorHandle;
 					var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_getVersionName", Handle);
-					var __returnValue = Interop.ConvertString(CoreRT_ServiceGeodatabase_getVersionName(this, &__result110));
-					InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __result110);
+					var __returnValue = Interop.ConvertString(CoreRT_ServiceGeodatabase_getVersionName(this, &errorHandle));
+					InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 					GC.KeepAlive(this);
-					Interop.CheckError(__result110, true, default(GCHandle));
+					Interop.CheckError(errorHandle, true, default(GCHandle));
 					return __returnValue;
 				}
 			}
@@ -645,14 +645,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			unsafe
 			{
 				EventHandler completedHandler;
-				IntPtr sig_out110;
+				IntPtr errorHandle;
 				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_applyEditsAsync", Handle);
 				// The strong GCHandle keeps this wrapper alive while the native task runs, even if
 				// the caller drops every reference. It is freed when the task completes, or at
 				// once if no task was returned.
 				GCHandle thisHandle = GCHandle.Alloc(this);
-				var returnValue = CoreRT_ServiceGeodatabase_applyEditsAsync(this, &sig_out110);
-				InteropTrace.Log.EndNativeCall(callId, returnValue, sig_out110);
+				var returnValue = CoreRT_ServiceGeodatabase_applyEditsAsync(this, &errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
 				var result = CoreTask.PrivateCreateFromHandle(returnValue);
 				if (result != null)
 				{
@@ -677,7 +677,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				{
 					thisHandle.Free();
 				}
-				Interop.CheckError(sig_out110, true, thisHandle);
+				Interop.CheckError(errorHandle, true, thisHandle);
 				return result;
 			}
 		}
@@ -685,12 +685,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			unsafe
 			{
-				IntPtr sig_out110;
+				IntPtr errorHandle;
 				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_cancelLoad", Handle);
-				CoreRT_ServiceGeodatabase_cancelLoad(this, &sig_out110);
-				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, sig_out110);
+				CoreRT_ServiceGeodatabase_cancelLoad(this, &errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 				GC.KeepAlive(this);
-				Interop.CheckError(sig_out110, true, default(GCHandle));
+				Interop.CheckError(errorHandle, true, default(GCHandle));
 			}
 		}
 		public CoreTask CloseAsync()
@@ -698,11 +698,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			unsafe
 			{
 				EventHandler completedHandler;
-				IntPtr sig_out110;
+				IntPtr errorHandle;
 				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_closeAsync", Handle);
 				GCHandle thisHandle = GCHandle.Alloc(this);
-				var returnValue = CoreRT_ServiceGeodatabase_closeAsync(this, &sig_out110);
-				InteropTrace.Log.EndNativeCall(callId, returnValue, sig_out110);
+				var returnValue = CoreRT_ServiceGeodatabase_closeAsync(this, &errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
 				var result = CoreTask.PrivateCreateFromHandle(returnValue);
 				if (result != null)
 				{
@@ -721,7 +721,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				{
 					thisHandle.Free();
 				}
-				Interop.CheckError(sig_out110, true, thisHandle);
+				Interop.CheckError(errorHandle, true, thisHandle);
 				return result;
 			}
 		}
@@ -730,11 +730,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			unsafe
 			{
 				EventHandler completedHandler;
-				IntPtr sig_out110;
+				IntPtr errorHandle;
 				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_createVersionAsync", Handle);
 				GCHandle thisHandle = GCHandle.Alloc(this);
-				var returnValue = CoreRT_ServiceGeodatabase_createVersionAsync(this, newVersion, &sig_out110);
-				InteropTrace.Log.EndNativeCall(callId, returnValue, sig_out110);
+				var returnValue = CoreRT_ServiceGeodatabase_createVersionAsync(this, newVersion, &errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
 				var result = CoreTask.PrivateCreateFromHandle(returnValue);
 				// newVersion is passed as a native handle. Keeping it reachable until after the
 				// call prevents it from being collected while the native side reads it.
@@ -756,7 +756,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				{
 					thisHandle.Free();
 				}
-				Interop.CheckError(sig_out110, true, thisHandle);
+				Interop.CheckError(errorHandle, true, thisHandle);
 				return result;
 			}
 		}
@@ -765,11 +765,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			unsafe
 			{
 				EventHandler completedHandler;
-				IntPtr sig_out110;
+				IntPtr errorHandle;
 				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_fetchVersionsAsync", Handle);
 				GCHandle thisHandle = GCHandle.Alloc(this);
-				var returnValue = CoreRT_ServiceGeodatabase_fetchVersionsAsync(this, &sig_out110);
-				InteropTrace.Log.EndNativeCall(callId, returnValue, sig_out110);
+				var returnValue = CoreRT_ServiceGeodatabase_fetchVersionsAsync(this, &errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
 				var result = CoreTask.PrivateCreateFromHandle(returnValue);
 				if (result != null)
 				{
@@ -788,7 +788,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				{
 					thisHandle.Free();
 				}
-				Interop.CheckError(sig_out110, true, thisHandle);
+				Interop.CheckError(errorHandle, true, thisHandle);
 				return result;
 			}
 		}
@@ -796,15 +796,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			unsafe
 			{
-				IntPtr sig_out110;
+				IntPtr errorHandle;
 				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_getTable", Handle);
-				var returnValue = CoreRT_ServiceGeodatabase_getTable(this, layerId, &sig_out110);
-				InteropTrace.Log.EndNativeCall(callId, returnValue, sig_out110);
+				var returnValue = CoreRT_ServiceGeodatabase_getTable(this, layerId, &errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
 				// The table wrapper goes through its own PrivateCreateFromHandle, so an id already
 				// known yields the existing wrapper rather than a new one.
 				var result = CoreServiceFeatureTable.PrivateCreateFromHandle(returnValue);
 				GC.KeepAlive(this);
-				Interop.CheckError(sig_out110, true, default(GCHandle));
+				Interop.CheckError(errorHandle, true, default(GCHandle));
 				return result;
 			}
 		}
@@ -812,15 +812,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			unsafe
 			{
-				IntPtr sig_out110;
+				IntPtr errorHandle;
 				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_hasLocalEdits", Handle);
-				var returnValue = CoreRT_ServiceGeodatabase_hasLocalEdits(this, &sig_out110);
-				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, sig_out110);
+				var returnValue = CoreRT_ServiceGeodatabase_hasLocalEdits(this, &errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 				Boolean sig_return;
 				// Any non-zero byte from the native side counts as true.
 				sig_return = returnValue != 0;
 				GC.KeepAlive(this);
-				Interop.CheckError(sig_out110, true, default(GCHandle));
+				Interop.CheckError(errorHandle, true, default(GCHandle));
 				return sig_return;
 			}
 		}
@@ -828,24 +828,24 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			unsafe
 			{
-				IntPtr sig_out110;
+				IntPtr errorHandle;
 				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_load", Handle);
-				CoreRT_ServiceGeodatabase_load(this, &sig_out110);
-				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, sig_out110);
+				CoreRT_ServiceGeodatabase_load(this, &errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 				GC.KeepAlive(this);
-				Interop.CheckError(sig_out110, true, default(GCHandle));
+				Interop.CheckError(errorHandle, true, default(GCHandle));
 			}
 		}
 		public void RetryLoad()
 		{
 			unsafe
 			{
-				IntPtr sig_out110;
+				IntPtr errorHandle;
 				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_retryLoad", Handle);
-				CoreRT_ServiceGeodatabase_retryLoad(this, &sig_out110);
-				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, sig_out110);
+				CoreRT_ServiceGeodatabase_retryLoad(this, &errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 				GC.KeepAlive(this);
-				Interop.CheckError(sig_out110, true, default(GCHandle));
+				Interop.CheckError(errorHandle, true, default(GCHandle));
 			}
 		}
 		public CoreTask SwitchVersionAsync(String versionName)
@@ -853,11 +853,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			unsafe
 			{
 				EventHandler completedHandler;
-				IntPtr sig_out110;
+				IntPtr errorHandle;
 				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_switchVersionAsync", Handle);
 				GCHandle thisHandle = GCHandle.Alloc(this);
-				var returnValue = CoreRT_ServiceGeodatabase_switchVersionAsync(this, Interop.PassStringToCore(versionName), &sig_out110);
-				InteropTrace.Log.EndNativeCall(callId, returnValue, sig_out110);
+				var returnValue = CoreRT_ServiceGeodatabase_switchVersionAsync(this, Interop.PassStringToCore(versionName), &errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
 				var result = CoreTask.PrivateCreateFromHandle(returnValue);
 				if (result != null)
 				{
@@ -876,7 +876,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				{
 					thisHandle.Free();
 				}
-				Interop.CheckError(sig_out110, true, thisHandle);
+				Interop.CheckError(errorHandle, true, thisHandle);
 				return result;
 			}
 		}
@@ -885,11 +885,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			unsafe
 			{
 				EventHandler completedHandler;
-				IntPtr sig_out110;
+				IntPtr errorHandle;
 				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_undoLocalEditsAsync", Handle);
 				GCHandle thisHandle = GCHandle.Alloc(this);
-				var returnValue = CoreRT_ServiceGeodatabase_undoLocalEditsAsync(this, &sig_out110);
-				InteropTrace.Log.EndNativeCall(callId, returnValue, sig_out110);
+				var returnValue = CoreRT_ServiceGeodatabase_undoLocalEditsAsync(this, &errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
 				var result = CoreTask.PrivateCreateFromHandle(returnValue);
 				if (result != null)
 				{
@@ -908,7 +908,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				{
 					thisHandle.Free();
 				}
-				Interop.CheckError(sig_out110, true, thisHandle);
+				Interop.CheckError(errorHandle, true, thisHandle);
 				return result;
 			}
 		}
@@ -939,12 +939,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 _weakDoneLoadingCallback = null;
             }
 
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_setDoneLoadingCallback", Handle);
-            CoreRT_ServiceGeodatabase_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+            CoreRT_ServiceGeodatabase_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             System.GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
         }
 
         /// <summary>
@@ -966,12 +966,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 _weakLoadStatusChangedCallback = null;
             }
 
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceGeodatabase_setLoadStatusChangedCallback", Handle);
-            CoreRT_ServiceGeodatabase_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+            CoreRT_ServiceGeodatabase_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             System.GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
         }
 }
 }

@@ -112,11 +112,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceTimeInfo_getDefaultInterval", Handle);
-                IntPtr __outErrorHandle = default;
-                var __result = CoreRT_ServiceTimeInfo_getDefaultInterval(this, &__outErrorHandle);
+                IntPtr errorHandle = default;
+                var __result = CoreRT_ServiceTimeInfo_getDefaultInterval(this, &errorHandle);
                 // Object results are traced with their handle. Value results further down are
                 // traced with IntPtr.Zero because they carry no handle.
-                InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, errorHandle);
                 // Wrapped before the error check; a zero result becomes null.
                 var __value2 = CoreTimeValue.PrivateCreateFromHandle(__result);
                 // Keeps this wrapper from being finalized, and its native object destroyed, while
@@ -124,7 +124,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 GC.KeepAlive(this);
                 // Throws on a native error, so the wrapped value is returned only when no error
                 // was reported.
-                Interop.CheckError(__outErrorHandle, true, default);
+                Interop.CheckError(errorHandle, true, default);
                 return __value2;
             }
         }
@@ -139,13 +139,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceTimeInfo_getDefaultTimeInterval", Handle);
-                IntPtr __outErrorHandle = default;
+                IntPtr errorHandle = default;
                 // Legacy entry point. The count is in the units that DefaultTimeIntervalUnit
                 // reports; for example, 6 with an hour unit is a six-hour step.
-                var __result = CoreRT_ServiceTimeInfo_getDefaultTimeInterval(this, &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle);
+                var __result = CoreRT_ServiceTimeInfo_getDefaultTimeInterval(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle, true, default);
+                Interop.CheckError(errorHandle, true, default);
                 return __result;
             }
         }
@@ -160,13 +160,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceTimeInfo_getDefaultTimeIntervalUnit", Handle);
-                IntPtr __outErrorHandle = default;
+                IntPtr errorHandle = default;
                 // The enum comes back from native code unchanged, with no range check on the
                 // managed side.
-                var __result = CoreRT_ServiceTimeInfo_getDefaultTimeIntervalUnit(this, &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle);
+                var __result = CoreRT_ServiceTimeInfo_getDefaultTimeIntervalUnit(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle, true, default);
+                Interop.CheckError(errorHandle, true, default);
                 return __result;
             }
         }
@@ -182,13 +182,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceTimeInfo_getDefaultTimeWindow", Handle);
-                IntPtr __outErrorHandle = default;
+                IntPtr errorHandle = default;
                 // Returns a single int, for example 2 for a window of two units. TimeWindow
                 // returns a time value object instead.
-                var __result = CoreRT_ServiceTimeInfo_getDefaultTimeWindow(this, &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle);
+                var __result = CoreRT_ServiceTimeInfo_getDefaultTimeWindow(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle, true, default);
+                Interop.CheckError(errorHandle, true, default);
                 return __result;
             }
         }
@@ -198,12 +198,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceTimeInfo_getHasLiveData", Handle);
-                IntPtr __outErrorHandle = default;
+                IntPtr errorHandle = default;
                 // The native flag is a signed byte, and any nonzero value counts as true.
-                var __result = CoreRT_ServiceTimeInfo_getHasLiveData(this, &__outErrorHandle) != 0;
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle);
+                var __result = CoreRT_ServiceTimeInfo_getHasLiveData(this, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle, true, default);
+                Interop.CheckError(errorHandle, true, default);
                 return __result;
             }
         }
@@ -213,12 +213,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceTimeInfo_getTimeExtent", Handle);
-                IntPtr __outErrorHandle = default;
-                var __result = CoreRT_ServiceTimeInfo_getTimeExtent(this, &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle);
+                IntPtr errorHandle = default;
+                var __result = CoreRT_ServiceTimeInfo_getTimeExtent(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, errorHandle);
                 var __value2 = CoreTimeExtent.PrivateCreateFromHandle(__result);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle, true, default);
+                Interop.CheckError(errorHandle, true, default);
                 return __value2;
             }
         }
@@ -228,12 +228,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceTimeInfo_getTimeReference", Handle);
-                IntPtr __outErrorHandle = default;
-                var __result = CoreRT_ServiceTimeInfo_getTimeReference(this, &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle);
+                IntPtr errorHandle = default;
+                var __result = CoreRT_ServiceTimeInfo_getTimeReference(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, errorHandle);
                 var __value2 = CoreTimeReference.PrivateCreateFromHandle(__result);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle, true, default);
+                Interop.CheckError(errorHandle, true, default);
                 return __value2;
             }
         }
@@ -247,12 +247,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceTimeInfo_getTimeRelation", Handle);
-                IntPtr __outErrorHandle = default;
+                IntPtr errorHandle = default;
                 // Returned as the native enum value, with no range check here.
-                var __result = CoreRT_ServiceTimeInfo_getTimeRelation(this, &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle);
+                var __result = CoreRT_ServiceTimeInfo_getTimeRelation(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle, true, default);
+                Interop.CheckError(errorHandle, true, default);
                 return __result;
             }
         }
@@ -262,13 +262,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceTimeInfo_getTimeWindow", Handle);
-                IntPtr __outErrorHandle = default;
-                var __result = CoreRT_ServiceTimeInfo_getTimeWindow(this, &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle);
+                IntPtr errorHandle = default;
+                var __result = CoreRT_ServiceTimeInfo_getTimeWindow(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, errorHandle);
                 // A zero handle yields null.
                 var __value2 = CoreTimeValue.PrivateCreateFromHandle(__result);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle, true, default);
+                Interop.CheckError(errorHandle, true, default);
                 return __value2;
             }
         }
@@ -279,12 +279,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe long Hash()
         {
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceTimeInfo_hash", Handle);
-            IntPtr __outErrorHandle = default;
+            IntPtr errorHandle = default;
             // The 64-bit hash is computed in native code and returned unchanged.
-            var __result = CoreRT_ServiceTimeInfo_hash(this, &__outErrorHandle);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle);
+            var __result = CoreRT_ServiceTimeInfo_hash(this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle, true, default);
+            Interop.CheckError(errorHandle, true, default);
             return __result;
         }
         /// <summary>
@@ -294,15 +294,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe bool IsEqual(CoreServiceTimeInfo? handle2)
         {
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceTimeInfo_isEqual", Handle);
-            IntPtr __outErrorHandle = default;
+            IntPtr errorHandle = default;
             // Compared in native code rather than by managed reference. Any nonzero signed-byte
             // result counts as equal.
-            var __result = CoreRT_ServiceTimeInfo_isEqual(this, handle2, &__outErrorHandle) != 0;
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle);
+            var __result = CoreRT_ServiceTimeInfo_isEqual(this, handle2, &errorHandle) != 0;
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             // Keeps the other wrapper alive until the comparison has returned.
             GC.KeepAlive(handle2!);
-            Interop.CheckError(__outErrorHandle, true, default);
+            Interop.CheckError(errorHandle, true, default);
             return __result;
         }
     }

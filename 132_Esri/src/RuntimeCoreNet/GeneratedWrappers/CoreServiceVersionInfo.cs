@@ -105,14 +105,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceVersionInfo_getAccess", Handle);
-                IntPtr __outErrorHandle = default;
+                IntPtr errorHandle = default;
                 // The access enum comes back unchanged, with no range check on the managed side.
-                var __result = CoreRT_ServiceVersionInfo_getAccess(this, &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle);
+                var __result = CoreRT_ServiceVersionInfo_getAccess(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 // Keeps this wrapper alive until the native getter has returned, so the handle
                 // stays valid during the call.
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle, true, default);
+                Interop.CheckError(errorHandle, true, default);
                 return __result;
             }
         }
@@ -122,10 +122,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceVersionInfo_getCommonAncestorDate", Handle);
-                IntPtr __outErrorHandle = default;
-                var __result = CoreRT_ServiceVersionInfo_getCommonAncestorDate(this, &__outErrorHandle);
+                IntPtr errorHandle = default;
+                var __result = CoreRT_ServiceVersionInfo_getCommonAncestorDate(this, &errorHandle);
                 // Traced with the raw date handle before it is wrapped.
-                InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, errorHandle);
                 // A zero handle becomes null.
                 var __value2 = CoreDateTime.PrivateCreateFromHandle(__result);
                 // Keeps this wrapper from being finalized while the native getter is still
@@ -133,7 +133,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 GC.KeepAlive(this);
                 // Throws on a native error, so the date is returned only when no error was
                 // reported.
-                Interop.CheckError(__outErrorHandle, true, default);
+                Interop.CheckError(errorHandle, true, default);
                 return __value2;
             }
         }
@@ -143,12 +143,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceVersionInfo_getCreationDate", Handle);
-                IntPtr __outErrorHandle = default;
-                var __result = CoreRT_ServiceVersionInfo_getCreationDate(this, &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle);
+                IntPtr errorHandle = default;
+                var __result = CoreRT_ServiceVersionInfo_getCreationDate(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, errorHandle);
                 var __value2 = CoreDateTime.PrivateCreateFromHandle(__result);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle, true, default);
+                Interop.CheckError(errorHandle, true, default);
                 return __value2;
             }
         }
@@ -158,14 +158,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceVersionInfo_getDescription", Handle);
-                IntPtr __outErrorHandle = default;
+                IntPtr errorHandle = default;
                 // The native string is converted to a managed string inside the call expression,
                 // before tracing and the error check.
-                var __result = Interop.ConvertString(CoreRT_ServiceVersionInfo_getDescription(this, &__outErrorHandle));
+                var __result = Interop.ConvertString(CoreRT_ServiceVersionInfo_getDescription(this, &errorHandle));
                 // Traced with IntPtr.Zero because the result is a string, not a handle.
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle, true, default);
+                Interop.CheckError(errorHandle, true, default);
                 return __result;
             }
         }
@@ -175,12 +175,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceVersionInfo_getEvaluationDate", Handle);
-                IntPtr __outErrorHandle = default;
-                var __result = CoreRT_ServiceVersionInfo_getEvaluationDate(this, &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle);
+                IntPtr errorHandle = default;
+                var __result = CoreRT_ServiceVersionInfo_getEvaluationDate(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, errorHandle);
                 var __value2 = CoreDateTime.PrivateCreateFromHandle(__result);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle, true, default);
+                Interop.CheckError(errorHandle, true, default);
                 return __value2;
             }
         }
@@ -190,12 +190,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceVersionInfo_getIsOwner", Handle);
-                IntPtr __outErrorHandle = default;
+                IntPtr errorHandle = default;
                 // Any nonzero signed byte counts as owner.
-                var __result = CoreRT_ServiceVersionInfo_getIsOwner(this, &__outErrorHandle) != 0;
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle);
+                var __result = CoreRT_ServiceVersionInfo_getIsOwner(this, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle, true, default);
+                Interop.CheckError(errorHandle, true, default);
                 return __result;
             }
         }
@@ -205,12 +205,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceVersionInfo_getModifiedDate", Handle);
-                IntPtr __outErrorHandle = default;
-                var __result = CoreRT_ServiceVersionInfo_getModifiedDate(this, &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle);
+                IntPtr errorHandle = default;
+                var __result = CoreRT_ServiceVersionInfo_getModifiedDate(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, errorHandle);
                 var __value2 = CoreDateTime.PrivateCreateFromHandle(__result);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle, true, default);
+                Interop.CheckError(errorHandle, true, default);
                 return __value2;
             }
         }
@@ -220,12 +220,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceVersionInfo_getName", Handle);
-                IntPtr __outErrorHandle = default;
+                IntPtr errorHandle = default;
                 // Converted the same way as Description, before tracing and the error check.
-                var __result = Interop.ConvertString(CoreRT_ServiceVersionInfo_getName(this, &__outErrorHandle));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle);
+                var __result = Interop.ConvertString(CoreRT_ServiceVersionInfo_getName(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle, true, default);
+                Interop.CheckError(errorHandle, true, default);
                 return __result;
             }
         }
@@ -235,12 +235,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceVersionInfo_getReconcileDate", Handle);
-                IntPtr __outErrorHandle = default;
-                var __result = CoreRT_ServiceVersionInfo_getReconcileDate(this, &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle);
+                IntPtr errorHandle = default;
+                var __result = CoreRT_ServiceVersionInfo_getReconcileDate(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, errorHandle);
                 var __value2 = CoreDateTime.PrivateCreateFromHandle(__result);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle, true, default);
+                Interop.CheckError(errorHandle, true, default);
                 return __value2;
             }
         }
@@ -250,13 +250,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceVersionInfo_getVersionId", Handle);
-                IntPtr __outErrorHandle = default;
-                var __result = CoreRT_ServiceVersionInfo_getVersionId(this, &__outErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, __result, __outErrorHandle);
+                IntPtr errorHandle = default;
+                var __result = CoreRT_ServiceVersionInfo_getVersionId(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, errorHandle);
                 // The id is wrapped as a CoreGUID; a zero handle becomes null.
                 var __value2 = CoreGUID.PrivateCreateFromHandle(__result);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle, true, default);
+                Interop.CheckError(errorHandle, true, default);
                 return __value2;
             }
         }

@@ -91,12 +91,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr outError;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ShapeTool_getConfiguration", Handle);
 
-                var __result_native = CoreRT_ShapeTool_getConfiguration(this, &outError);
+                var __result_native = CoreRT_ShapeTool_getConfiguration(this, &errorHandle);
 
-                InteropTrace.Log.EndNativeCall(callId, __result_native, outError);
+                InteropTrace.Log.EndNativeCall(callId, __result_native, errorHandle);
 
                 // A zero handle gives null. Otherwise every read returns a new wrapper.
                 var __result_corrected = CoreInteractionConfiguration.PrivateCreateFromHandle(__result_native);
@@ -104,7 +104,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 GC.KeepAlive(this);
 
                 // Check for thrown errors
-                Interop.CheckError(outError, true, new());
+                Interop.CheckError(errorHandle, true, new());
 
                 // Return result
                 return __result_corrected;
@@ -112,12 +112,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
             set
             {
-                IntPtr outError;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ShapeTool_setConfiguration", Handle);
 
-                CoreRT_ShapeTool_setConfiguration(this, value, &outError);
+                CoreRT_ShapeTool_setConfiguration(this, value, &errorHandle);
 
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 
                 GC.KeepAlive(this);
                 // This keeps the configuration wrapper alive, so its handle stays valid, until the
@@ -125,7 +125,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 GC.KeepAlive(value);
 
                 // Check for thrown errors
-                Interop.CheckError(outError, true, new());
+                Interop.CheckError(errorHandle, true, new());
             }
         }
 
@@ -139,17 +139,17 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr outError;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ShapeTool_getShapeType", Handle);
 
-                var __result_native = CoreRT_ShapeTool_getShapeType(this, &outError);
+                var __result_native = CoreRT_ShapeTool_getShapeType(this, &errorHandle);
 
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 
                 GC.KeepAlive(this);
 
                 // Check for thrown errors
-                Interop.CheckError(outError, true, new());
+                Interop.CheckError(errorHandle, true, new());
 
                 // Return result
                 return __result_native;
@@ -169,19 +169,19 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </remarks>
         public static unsafe CoreShapeTool Create(CoreShapeToolType shapeType)
         {
-            IntPtr outError;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ShapeTool_create", IntPtr.Zero);
 
-            var __result_native = CoreRT_ShapeTool_create(shapeType, &outError);
+            var __result_native = CoreRT_ShapeTool_create(shapeType, &errorHandle);
 
-            InteropTrace.Log.EndNativeCall(callId, __result_native, outError);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, errorHandle);
 
             // The handle is wrapped before the error check. A zero result gives null from
             // PrivateCreateFromHandle.
             var __result_corrected = CoreShapeTool.PrivateCreateFromHandle(__result_native);
 
             // Check for thrown errors
-            Interop.CheckError(outError, true, new());
+            Interop.CheckError(errorHandle, true, new());
 
             // Return result
             return __result_corrected;

@@ -58,12 +58,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// the interop trace. The caller supplies the error slot, so error handling stays with the
         /// base class.
         /// </summary>
-        protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
+        protected override unsafe void PrivateDestroyHandle(IntPtr* errorHandle)
         {
             // The trace begins before the destroy call so that the logged duration covers only the
             // native release.
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReferenceBuilder_destroy", this.Handle);
-            CoreRT_SpatialReferenceBuilder_destroy(this, errorInfoHandle);
+            CoreRT_SpatialReferenceBuilder_destroy(this, errorHandle);
             InteropTrace.Log.HandleDestroyed(callId, this.Handle);
         }
         /// <summary>
@@ -188,15 +188,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // trace always records the call, even when it fails.
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReferenceBuilder_getWKID", this.Handle);
-                int result = CoreRT_SpatialReferenceBuilder_getWKID(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
+                int result = CoreRT_SpatialReferenceBuilder_getWKID(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 // Every accessor keeps this instance alive until the native call has returned,
                 // because the handle is passed implicitly through the wrapper. Without this, a
                 // finalizer could destroy the native builder mid-call.
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return result;
             }
         }
@@ -208,15 +208,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReferenceBuilder_getWKText", this.Handle);
                 // The native string is converted with Interop.ConvertString before CheckError
                 // runs. As a result, an error still throws, but only after the conversion has
                 // finished.
-                string result = Interop.ConvertString(CoreRT_SpatialReferenceBuilder_getWKText(this, &errorInfoHandle));
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
+                string result = Interop.ConvertString(CoreRT_SpatialReferenceBuilder_getWKText(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return result;
             }
         }
@@ -225,14 +225,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReferenceBuilder_getIsValid", this.Handle);
                 // The native side reports validity as a signed byte. Any nonzero value counts as
                 // valid, not only 1.
-                bool result = CoreRT_SpatialReferenceBuilder_getIsValid(this, &errorInfoHandle) != 0;
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
+                bool result = CoreRT_SpatialReferenceBuilder_getIsValid(this, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return result;
             }
         }
@@ -241,24 +241,24 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReferenceBuilder_getResolution", this.Handle);
-                double result = CoreRT_SpatialReferenceBuilder_getResolution(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
+                double result = CoreRT_SpatialReferenceBuilder_getResolution(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return result;
             }
             // Setters pass the value straight to the native side without any range check in
             // managed code. Rejected values come back only through CheckError as a thrown error.
             set
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReferenceBuilder_setResolution", this.Handle);
-                CoreRT_SpatialReferenceBuilder_setResolution(this, value, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
+                CoreRT_SpatialReferenceBuilder_setResolution(this, value, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
             }
         }
 
@@ -266,22 +266,22 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReferenceBuilder_getTolerance", this.Handle);
-                double result = CoreRT_SpatialReferenceBuilder_getTolerance(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
+                double result = CoreRT_SpatialReferenceBuilder_getTolerance(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return result;
             }
             set
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReferenceBuilder_setTolerance", this.Handle);
-                CoreRT_SpatialReferenceBuilder_setTolerance(this, value, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
+                CoreRT_SpatialReferenceBuilder_setTolerance(this, value, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
             }
         }
 
@@ -290,15 +290,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReferenceBuilder_getUnit", this.Handle);
-                IntPtr returnHandle = CoreRT_SpatialReferenceBuilder_getUnit(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, returnHandle, errorInfoHandle);
+                IntPtr returnHandle = CoreRT_SpatialReferenceBuilder_getUnit(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, returnHandle, errorHandle);
                 // The wrapper is built before CheckError. If the call fails, the new wrapper is
                 // dropped when CheckError throws. A zero handle yields null instead of a wrapper.
                 CoreUnit result = CoreUnit.PrivateCreateFromHandle(returnHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return result;
             }
         }
@@ -307,22 +307,22 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReferenceBuilder_getVerticalResolution", this.Handle);
-                double result = CoreRT_SpatialReferenceBuilder_getVerticalResolution(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
+                double result = CoreRT_SpatialReferenceBuilder_getVerticalResolution(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return result;
             }
             set
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReferenceBuilder_setVerticalResolution", this.Handle);
-                CoreRT_SpatialReferenceBuilder_setVerticalResolution(this, value, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
+                CoreRT_SpatialReferenceBuilder_setVerticalResolution(this, value, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
             }
         }
 
@@ -330,22 +330,22 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReferenceBuilder_getVerticalTolerance", this.Handle);
-                double result = CoreRT_SpatialReferenceBuilder_getVerticalTolerance(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
+                double result = CoreRT_SpatialReferenceBuilder_getVerticalTolerance(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return result;
             }
             set
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReferenceBuilder_setVerticalTolerance", this.Handle);
-                CoreRT_SpatialReferenceBuilder_setVerticalTolerance(this, value, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
+                CoreRT_SpatialReferenceBuilder_setVerticalTolerance(this, value, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
             }
         }
 
@@ -353,15 +353,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReferenceBuilder_getVerticalUnit", this.Handle);
-                IntPtr returnHandle = CoreRT_SpatialReferenceBuilder_getVerticalUnit(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, returnHandle, errorInfoHandle);
+                IntPtr returnHandle = CoreRT_SpatialReferenceBuilder_getVerticalUnit(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, returnHandle, errorHandle);
                 // Like Unit, a zero handle produces null, and the wrapper is created before the
                 // error check so that an error still throws.
                 CoreLinearUnit result = CoreLinearUnit.PrivateCreateFromHandle(returnHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return result;
             }
         }
@@ -370,12 +370,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReferenceBuilder_getVerticalWKID", this.Handle);
-                int result = CoreRT_SpatialReferenceBuilder_getVerticalWKID(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
+                int result = CoreRT_SpatialReferenceBuilder_getVerticalWKID(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return result;
             }
         }
@@ -386,15 +386,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public unsafe CoreSpatialReference ToSpatialReference()
         {
-            IntPtr errorInfoHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SpatialReferenceBuilder_toSpatialReference", this.Handle);
-            IntPtr returnHandle = CoreRT_SpatialReferenceBuilder_toSpatialReference(this, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(callId, returnHandle, errorInfoHandle);
+            IntPtr returnHandle = CoreRT_SpatialReferenceBuilder_toSpatialReference(this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, returnHandle, errorHandle);
             // A zero handle from the native side becomes null rather than an empty wrapper. Errors
             // are raised by CheckError after the wrapper is built.
             CoreSpatialReference result = CoreSpatialReference.PrivateCreateFromHandle(returnHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(errorInfoHandle);
+            Interop.CheckError(errorHandle);
             return result;
         }
 

@@ -41,12 +41,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             if (ptr == IntPtr.Zero) { return null; }
 
-            IntPtr __errorInfoHandle_native;
+            IntPtr errorHandle;
             // Uses the raw pointer because no wrapper exists yet that would need keeping alive.
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_StretchParameters_getObjectType", ptr);
-            CoreStretchParametersType objType = CoreRT_StretchParameters_getObjectType(ptr, &__errorInfoHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
-            Interop.CheckError(__errorInfoHandle_native);
+            CoreStretchParametersType objType = CoreRT_StretchParameters_getObjectType(ptr, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
+            Interop.CheckError(errorHandle);
             switch (objType)
             {
             case CoreStretchParametersType.HistogramEqualizationStretchParameters:
@@ -66,14 +66,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfoHandle_native;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_StretchParameters_getObjectType", Handle);
-                CoreStretchParametersType __result_native = CoreRT_StretchParameters_getObjectType(this, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
+                CoreStretchParametersType __result_native = CoreRT_StretchParameters_getObjectType(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 // Keeps the wrapper reachable until the native call returns, so its handle stays
                 // valid for the whole call.
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorInfoHandle_native);
+                Interop.CheckError(errorHandle);
                 return __result_native;
             }
         }

@@ -50,27 +50,27 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfoHandle_native;
+                IntPtr errorHandle;
                 // Value results are traced with IntPtr.Zero in the result slot. Only calls that
                 // return a native handle pass that handle to EndNativeCall.
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_StrokeSymbolLayer_getCapStyle", Handle);
-                CoreStrokeSymbolLayerCapStyle __result_native = CoreRT_StrokeSymbolLayer_getCapStyle(this, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
+                CoreStrokeSymbolLayerCapStyle __result_native = CoreRT_StrokeSymbolLayer_getCapStyle(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 // Every accessor below uses the same order. The wrapper stays reachable until the
                 // native call has returned, and only then is the native error checked.
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorInfoHandle_native);
+                Interop.CheckError(errorHandle);
                 return __result_native;
             }
             set
             {
-                IntPtr __errorInfoHandle_native;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_StrokeSymbolLayer_setCapStyle", Handle);
                 CoreRT_StrokeSymbolLayer_setCapStyle(this,
-                    value, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
+                    value, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorInfoHandle_native);
+                Interop.CheckError(errorHandle);
             }
         }
 
@@ -78,23 +78,23 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfoHandle_native;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_StrokeSymbolLayer_getLineStyle3D", Handle);
-                CoreStrokeSymbolLayerLineStyle3D __result_native = CoreRT_StrokeSymbolLayer_getLineStyle3D(this, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
+                CoreStrokeSymbolLayerLineStyle3D __result_native = CoreRT_StrokeSymbolLayer_getLineStyle3D(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorInfoHandle_native);
+                Interop.CheckError(errorHandle);
                 return __result_native;
             }
             set
             {
-                IntPtr __errorInfoHandle_native;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_StrokeSymbolLayer_setLineStyle3D", Handle);
                 CoreRT_StrokeSymbolLayer_setLineStyle3D(this,
-                    value, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
+                    value, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorInfoHandle_native);
+                Interop.CheckError(errorHandle);
             }
         }
 
@@ -102,25 +102,25 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfoHandle_native;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_StrokeSymbolLayer_getWidth", Handle);
-                double __result_native = CoreRT_StrokeSymbolLayer_getWidth(this, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
+                double __result_native = CoreRT_StrokeSymbolLayer_getWidth(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorInfoHandle_native);
+                Interop.CheckError(errorHandle);
                 return __result_native;
             }
             // The width goes to the native side unchanged, with no range check here. Any rejection
             // shows up only through the error handle checked below.
             set
             {
-                IntPtr __errorInfoHandle_native;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_StrokeSymbolLayer_setWidth", Handle);
                 CoreRT_StrokeSymbolLayer_setWidth(this,
-                    value, &__errorInfoHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
+                    value, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorInfoHandle_native);
+                Interop.CheckError(errorHandle);
             }
         }
     }

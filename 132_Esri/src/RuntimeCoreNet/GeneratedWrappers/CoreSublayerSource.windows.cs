@@ -40,12 +40,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             if (ptr == IntPtr.Zero) { return null; }
 
-            IntPtr __errorInfoHandle_native;
+            IntPtr errorHandle;
             // Traced against the raw pointer, since no wrapper exists yet to keep alive.
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SublayerSource_getObjectType", ptr);
-            CoreSublayerSourceType objType = CoreRT_SublayerSource_getObjectType(ptr, &__errorInfoHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
-            Interop.CheckError(__errorInfoHandle_native);
+            CoreSublayerSourceType objType = CoreRT_SublayerSource_getObjectType(ptr, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
+            Interop.CheckError(errorHandle);
             switch (objType)
             {
             case CoreSublayerSourceType.MapSublayerSource:
@@ -69,12 +69,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         internal unsafe CoreSublayerSourceType GetObjectType()
         {
-            IntPtr __errorInfoHandle_native;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SublayerSource_getObjectType", Handle);
-            CoreSublayerSourceType __result_native = CoreRT_SublayerSource_getObjectType(this, &__errorInfoHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle_native);
+            CoreSublayerSourceType __result_native = CoreRT_SublayerSource_getObjectType(this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(__errorInfoHandle_native);
+            Interop.CheckError(errorHandle);
             return __result_native;
         }
     }

@@ -82,17 +82,17 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 sbyte __result_native;
-                IntPtr __errorHandleInfo_native;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SuggestResult_getIsCollection", Handle);
                 unsafe
                 {
-                    __result_native = CoreRT_SuggestResult_getIsCollection(this, &__errorHandleInfo_native);
+                    __result_native = CoreRT_SuggestResult_getIsCollection(this, &errorHandle);
                 }
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorHandleInfo_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 // Any non-zero byte counts as true, so both 1 and -1 give true.
                 bool result = __result_native != 0;
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorHandleInfo_native);
+                Interop.CheckError(errorHandle);
                 return result;
             }
         }
@@ -102,18 +102,18 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 CoreInteropString __result_native;
-                IntPtr __errorHandleInfo_native;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SuggestResult_getLabel", Handle);
                 unsafe
                 {
-                    __result_native = CoreRT_SuggestResult_getLabel(this, &__errorHandleInfo_native);
+                    __result_native = CoreRT_SuggestResult_getLabel(this, &errorHandle);
                 }
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorHandleInfo_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 // The string is converted before CheckError, so the conversion runs even when the
                 // call reported an error.
                 string result = Interop.ConvertString(__result_native);
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorHandleInfo_native);
+                Interop.CheckError(errorHandle);
                 return result;
             }
         }

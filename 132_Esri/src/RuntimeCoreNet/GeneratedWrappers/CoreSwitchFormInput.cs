@@ -42,10 +42,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SwitchFormInput_getOffValue", Handle);
 
-                IntPtr errorInfoHandle;
-                var __output_native = CoreRT_SwitchFormInput_getOffValue(this, &errorInfoHandle);
+                IntPtr errorHandle;
+                var __output_native = CoreRT_SwitchFormInput_getOffValue(this, &errorHandle);
 
-                InteropTrace.Log.EndNativeCall(callId, __output_native, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, __output_native, errorHandle);
 
                 // A zero native result gives null, so callers must allow for a null OffValue.
                 var __output = CoreCodedValue.PrivateCreateFromHandle(__output_native);
@@ -53,7 +53,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // Keeps this wrapper reachable until the native call using its handle has
                 // returned.
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle, true, new GCHandle());
+                Interop.CheckError(errorHandle, true, new GCHandle());
 
                 return __output;
             }
@@ -70,16 +70,16 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SwitchFormInput_getOnValue", Handle);
 
-                IntPtr errorInfoHandle;
-                var __output_native = CoreRT_SwitchFormInput_getOnValue(this, &errorInfoHandle);
+                IntPtr errorHandle;
+                var __output_native = CoreRT_SwitchFormInput_getOnValue(this, &errorHandle);
 
-                InteropTrace.Log.EndNativeCall(callId, __output_native, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, __output_native, errorHandle);
 
                 // The same null rule as for OffValue applies here.
                 var __output = CoreCodedValue.PrivateCreateFromHandle(__output_native);
 
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle, true, new GCHandle());
+                Interop.CheckError(errorHandle, true, new GCHandle());
 
                 return __output;
             }

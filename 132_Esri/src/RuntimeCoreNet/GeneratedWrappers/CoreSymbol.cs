@@ -147,11 +147,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             if (instance != null)
             {
                 // Destroy the new native instance as it is a duplicate
-                IntPtr err;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Symbol_destroy), handle);
-                CoreRT_Symbol_destroy(handle, &err);
+                CoreRT_Symbol_destroy(handle, &errorHandle);
                 InteropTrace.Log.HandleDestroyed(callId, handle);
-                Interop.CheckError(err);
+                Interop.CheckError(errorHandle);
                 return instance;
             }
             return null;
@@ -186,11 +186,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         protected static unsafe long GetCoreInstanceId(IntPtr handle)
         {
-            IntPtr err;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Symbol_getInstanceId), handle);
-            var result = CoreRT_Symbol_getInstanceId(handle, &err);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, err);
-            Interop.CheckError(err);
+            var result = CoreRT_Symbol_getInstanceId(handle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
+            Interop.CheckError(errorHandle);
             return result;
         }
 
@@ -260,13 +260,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             // Call native handle for object to get what type we should be using
-            IntPtr err;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Symbol_getObjectType), ptr);
             // The object type picks the concrete subclass. A type with no case below throws
             // NotSupportedException.
-            CoreSymbolType typeEnum = CoreRT_Symbol_getObjectType(ptr, &err);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, err);
-            Interop.CheckError(err);
+            CoreSymbolType typeEnum = CoreRT_Symbol_getObjectType(ptr, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
+            Interop.CheckError(errorHandle);
             switch (typeEnum)
             {
                 case CoreSymbolType.CompositeSymbol:
@@ -311,14 +311,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr err;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Symbol_getObjectType), Handle);
-                var result = CoreRT_Symbol_getObjectType(this, &err);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, err);
+                var result = CoreRT_Symbol_getObjectType(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 // Keeps this wrapper reachable until the native call returns, so it cannot be
                 // finalized and its handle destroyed mid-call.
                 GC.KeepAlive(this);
-                Interop.CheckError(err);
+                Interop.CheckError(errorHandle);
                 return result;
             }
         }
@@ -327,15 +327,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr err;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Symbol_getUnknownJSON), Handle);
-                var result = CoreRT_Symbol_getUnknownJSON(this, &err);
-                InteropTrace.Log.EndNativeCall(callId, result, err);
+                var result = CoreRT_Symbol_getUnknownJSON(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
                 // The returned handle is wrapped before the error check. If CheckError throws, the
                 // handle is still held by a managed object.
                 CoreDictionary convertedResult = CoreDictionary.PrivateCreateFromHandle(result);
                 GC.KeepAlive(this);
-                Interop.CheckError(err);
+                Interop.CheckError(errorHandle);
                 return convertedResult;
             }
         }
@@ -344,13 +344,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr err;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Symbol_getUnsupportedJSON), Handle);
-                var result = CoreRT_Symbol_getUnsupportedJSON(this, &err);
-                InteropTrace.Log.EndNativeCall(callId, result, err);
+                var result = CoreRT_Symbol_getUnsupportedJSON(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
                 CoreDictionary convertedResult = CoreDictionary.PrivateCreateFromHandle(result);
                 GC.KeepAlive(this);
-                Interop.CheckError(err);
+                Interop.CheckError(errorHandle);
                 return convertedResult;
             }
         }
@@ -361,15 +361,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public unsafe CoreSymbol Clone()
         {
-            IntPtr err;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Symbol_clone), Handle);
-            var result = CoreRT_Symbol_clone(this, &err);
-            InteropTrace.Log.EndNativeCall(callId, result, err);
+            var result = CoreRT_Symbol_clone(this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             // Routed through PrivateCreateFromHandle so the clone gets its concrete subtype. A
             // handle whose instance id is already registered yields the cached wrapper.
             CoreSymbol convertedResult = CoreSymbol.PrivateCreateFromHandle(result);
             GC.KeepAlive(this);
-            Interop.CheckError(err);
+            Interop.CheckError(errorHandle);
             return convertedResult;
         }
 
@@ -378,14 +378,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public unsafe CoreTask CreateSwatchAsync(CoreColor backgroundColor, float screenScale)
         {
-            IntPtr err;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Symbol_createSwatchAsync), Handle);
             // A normal GCHandle keeps this symbol reachable while the native task runs, even if
             // the caller drops every reference. It is freed when the task completes, or right away
             // when no task came back.
             var thisHandle = GCHandle.Alloc(this);
-            var result = CoreRT_Symbol_createSwatchAsync(this, backgroundColor, screenScale, &err);
-            InteropTrace.Log.EndNativeCall(callId, result, err);
+            var result = CoreRT_Symbol_createSwatchAsync(this, backgroundColor, screenScale, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             CoreTask convertedResult = CoreTask.PrivateCreateFromHandle(result);
             GC.KeepAlive(backgroundColor);
             if (convertedResult is not null)
@@ -409,7 +409,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 thisHandle.Free();
             }
 
-            Interop.CheckError(err, true, thisHandle);
+            Interop.CheckError(errorHandle, true, thisHandle);
             return convertedResult;
         }
 
@@ -418,13 +418,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public unsafe CoreTask CreateSwatchAsync(float width, float height, float screenScale, CoreColor backgroundColor, CoreGeometry geometry)
         {
-            IntPtr err;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Symbol_createSwatchWithGeometryAsync), Handle);
             // Same lifetime rule as the first overload: this symbol stays reachable until the task
             // completes.
             var thisHandle = GCHandle.Alloc(this);
-            var result = CoreRT_Symbol_createSwatchWithGeometryAsync(this, width, height, screenScale, backgroundColor, geometry, &err);
-            InteropTrace.Log.EndNativeCall(callId, result, err);
+            var result = CoreRT_Symbol_createSwatchWithGeometryAsync(this, width, height, screenScale, backgroundColor, geometry, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             CoreTask convertedResult = CoreTask.PrivateCreateFromHandle(result);
             GC.KeepAlive(backgroundColor);
             // The geometry is passed by handle, so it must stay alive for the whole native call,
@@ -448,7 +448,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 thisHandle.Free();
             }
 
-            Interop.CheckError(err, true, thisHandle);
+            Interop.CheckError(errorHandle, true, thisHandle);
             return convertedResult;
         }
 
@@ -457,12 +457,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public unsafe CoreTask CreateSwatchAsync(float width, float height, float screenScale, CoreColor backgroundColor)
         {
-            IntPtr err;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Symbol_createSwatchWithImageSizeAsync), Handle);
             // Same lifetime rule as the other swatch overloads.
             var thisHandle = GCHandle.Alloc(this);
-            var result = CoreRT_Symbol_createSwatchWithImageSizeAsync(this, width, height, screenScale, backgroundColor, &err);
-            InteropTrace.Log.EndNativeCall(callId, result, err);
+            var result = CoreRT_Symbol_createSwatchWithImageSizeAsync(this, width, height, screenScale, backgroundColor, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             CoreTask convertedResult = CoreTask.PrivateCreateFromHandle(result);
             GC.KeepAlive(backgroundColor);
             if (convertedResult is not null)
@@ -483,7 +483,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 thisHandle.Free();
             }
 
-            Interop.CheckError(err, true, thisHandle);
+            Interop.CheckError(errorHandle, true, thisHandle);
             return convertedResult;
         }
 
@@ -492,14 +492,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreSymbol FromJSON(string json)
         {
-            IntPtr err;
+            IntPtr errorHandle;
             // A static call with no instance, so the trace records a zero handle. A zero result
             // from native gives a null symbol.
             var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Symbol_fromJSON), IntPtr.Zero);
-            var result = CoreRT_Symbol_fromJSON(Interop.PassStringToCore(json), &err);
-            InteropTrace.Log.EndNativeCall(callId, result, err);
+            var result = CoreRT_Symbol_fromJSON(Interop.PassStringToCore(json), &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             CoreSymbol convertedResult = CoreSymbol.PrivateCreateFromHandle(result);
-            Interop.CheckError(err);
+            Interop.CheckError(errorHandle);
             return convertedResult;
         }
 
@@ -508,12 +508,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public unsafe long GetHash()
         {
-            IntPtr err;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Symbol_getHash), Handle);
-            var result = CoreRT_Symbol_getHash(this, &err);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, err);
+            var result = CoreRT_Symbol_getHash(this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(err);
+            Interop.CheckError(errorHandle);
             return result;
         }
 
@@ -525,15 +525,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </returns>
         public unsafe bool IsEqual(CoreSymbol symbol2)
         {
-            IntPtr err;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Symbol_isEqual), Handle);
             // The native side returns a byte flag; any nonzero value means equal.
-            var result = CoreRT_Symbol_isEqual(this, symbol2, &err) != 0;
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, err);
+            var result = CoreRT_Symbol_isEqual(this, symbol2, &errorHandle) != 0;
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             // symbol2 is passed as a handle too, so it must stay alive until the call returns.
             GC.KeepAlive(symbol2);
-            Interop.CheckError(err);
+            Interop.CheckError(errorHandle);
             return result;
         }
 
@@ -542,13 +542,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public unsafe string ToJSON()
         {
-            IntPtr err;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_Symbol_toJSON), Handle);
             // The native string is converted to a managed string before the error check.
-            var result = Interop.ConvertString(CoreRT_Symbol_toJSON(this, &err));
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, err);
+            var result = Interop.ConvertString(CoreRT_Symbol_toJSON(this, &errorHandle));
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(err);
+            Interop.CheckError(errorHandle);
             return result;
         }
 

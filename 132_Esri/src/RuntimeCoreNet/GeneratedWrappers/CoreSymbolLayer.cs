@@ -68,10 +68,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// method leaves checking it to that caller. After the destroy call, the handle value is
         /// still passed to the trace, but only for logging.
         /// </summary>
-        protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
+        protected override unsafe void PrivateDestroyHandle(IntPtr* errorHandle)
         {
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolLayer_destroy", Handle);
-            CoreRT_SymbolLayer_destroy(this, errorInfoHandle);
+            CoreRT_SymbolLayer_destroy(this, errorHandle);
             InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
@@ -93,13 +93,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 return null;
             }
 
-            IntPtr errorInfoHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolLayer_getObjectType", ptr);
-            CoreSymbolLayerType objectType = CoreRT_SymbolLayer_getObjectType(ptr, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
+            CoreSymbolLayerType objectType = CoreRT_SymbolLayer_getObjectType(ptr, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             // A failed type query throws here, before the switch, so dispatch never runs on a type
             // value from a failed call.
-            Interop.CheckError(errorInfoHandle, throwOnFailure: true);
+            Interop.CheckError(errorHandle, throwOnFailure: true);
 
             CoreSymbolLayer wrapperForHandle;
             // Each case maps one CoreSymbolLayerType value to its wrapper. A value not listed here
@@ -165,27 +165,27 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolLayer_getColorLocked", Handle);
-                bool __result2 = CoreRT_SymbolLayer_getColorLocked(this, &errorInfoHandle) != 0;
+                bool __result2 = CoreRT_SymbolLayer_getColorLocked(this, &errorHandle) != 0;
                 // The call is traced as finished before the error check, so failed calls still
                 // appear in the trace.
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 // Keeps this wrapper reachable until the native call has returned, so collection
                 // cannot release its handle while native code still uses it.
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle, throwOnFailure: true);
+                Interop.CheckError(errorHandle, throwOnFailure: true);
                 return __result2;
             }
             set
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolLayer_setColorLocked", Handle);
                 // The flag is sent as 1 for true and 0 for false.
-                CoreRT_SymbolLayer_setColorLocked(this, (sbyte)(value ? 1 : 0), &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
+                CoreRT_SymbolLayer_setColorLocked(this, (sbyte)(value ? 1 : 0), &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle, throwOnFailure: true);
+                Interop.CheckError(errorHandle, throwOnFailure: true);
             }
         }
         /// <summary>
@@ -196,22 +196,22 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolLayer_getEnabled", Handle);
-                bool __result2 = CoreRT_SymbolLayer_getEnabled(this, &errorInfoHandle) != 0;
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
+                bool __result2 = CoreRT_SymbolLayer_getEnabled(this, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle, throwOnFailure: true);
+                Interop.CheckError(errorHandle, throwOnFailure: true);
                 return __result2;
             }
             set
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolLayer_setEnabled", Handle);
-                CoreRT_SymbolLayer_setEnabled(this, (sbyte)(value ? 1 : 0), &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
+                CoreRT_SymbolLayer_setEnabled(this, (sbyte)(value ? 1 : 0), &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle, throwOnFailure: true);
+                Interop.CheckError(errorHandle, throwOnFailure: true);
             }
         }
         /// <summary>
@@ -222,12 +222,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolLayer_getObjectType", Handle);
-                CoreSymbolLayerType __result2 = CoreRT_SymbolLayer_getObjectType(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
+                CoreSymbolLayerType __result2 = CoreRT_SymbolLayer_getObjectType(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle, throwOnFailure: true);
+                Interop.CheckError(errorHandle, throwOnFailure: true);
                 return __result2;
             }
         }
@@ -238,16 +238,16 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// <since>200.3.0</since>
         public unsafe bool IsEqual(CoreSymbolLayer symbolLayer2)
         {
-            IntPtr errorInfoHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SymbolLayer_isEqual", Handle);
             // Both handles go to native code, so both wrappers must stay reachable until the call
             // returns.
-            bool __result2 = CoreRT_SymbolLayer_isEqual(this, symbolLayer2, &errorInfoHandle) != 0;
-            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
+            bool __result2 = CoreRT_SymbolLayer_isEqual(this, symbolLayer2, &errorHandle) != 0;
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             // The second layer is kept alive as well, for the same reason as this one.
             GC.KeepAlive(symbolLayer2);
-            Interop.CheckError(errorInfoHandle, throwOnFailure: true);
+            Interop.CheckError(errorHandle, throwOnFailure: true);
             return __result2;
         }
     }

@@ -81,17 +81,17 @@ internal sealed partial class CoreSymbolStyleSearchResult : CoreWrapperBase
     {
         get
         {
-            nint outError;
+            nint errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SymbolStyleSearchResult_getCategory), Handle);
-            var returnValue = Interop.ConvertString(CoreRT_SymbolStyleSearchResult_getCategory(((nint)this), &outError));
+            var returnValue = Interop.ConvertString(CoreRT_SymbolStyleSearchResult_getCategory(((nint)this), &errorHandle));
             // A string result is not a handle, so the trace records IntPtr.Zero as the result.
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             // Native code receives only the raw handle, so KeepAlive keeps the wrapper reachable
             // until the call returns. Without it the wrapper could be collected during the call.
             GC.KeepAlive(this);
             // The error is checked only after the call has been traced and the wrapper kept alive,
             // so a failing call still shows up in the trace.
-            Interop.CheckError(outError, true);
+            Interop.CheckError(errorHandle, true);
             return returnValue;
         }
     }
@@ -102,12 +102,12 @@ internal sealed partial class CoreSymbolStyleSearchResult : CoreWrapperBase
     {
         get
         {
-            nint outError;
+            nint errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SymbolStyleSearchResult_getKey), Handle);
-            var returnValue = Interop.ConvertString(CoreRT_SymbolStyleSearchResult_getKey(((nint)this), &outError));
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+            var returnValue = Interop.ConvertString(CoreRT_SymbolStyleSearchResult_getKey(((nint)this), &errorHandle));
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(outError, true);
+            Interop.CheckError(errorHandle, true);
             return returnValue;
         }
     }
@@ -118,12 +118,12 @@ internal sealed partial class CoreSymbolStyleSearchResult : CoreWrapperBase
     {
         get
         {
-            nint outError;
+            nint errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SymbolStyleSearchResult_getName), Handle);
-            var returnValue = Interop.ConvertString(CoreRT_SymbolStyleSearchResult_getName(((nint)this), &outError));
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+            var returnValue = Interop.ConvertString(CoreRT_SymbolStyleSearchResult_getName(((nint)this), &errorHandle));
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(outError, true);
+            Interop.CheckError(errorHandle, true);
             return returnValue;
         }
     }
@@ -140,15 +140,15 @@ internal sealed partial class CoreSymbolStyleSearchResult : CoreWrapperBase
     {
         get
         {
-            nint outError;
+            nint errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SymbolStyleSearchResult_getSymbol), Handle);
-            var returnValue = CoreRT_SymbolStyleSearchResult_getSymbol(((nint)this), &outError);
-            InteropTrace.Log.EndNativeCall(callId, returnValue, outError);
+            var returnValue = CoreRT_SymbolStyleSearchResult_getSymbol(((nint)this), &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
             // A zero native handle becomes null here. The ! only silences the nullable warning, so
             // null can still reach the caller under the non-nullable type.
             var returnValue_unboxed = CoreSymbol.PrivateCreateFromHandle(returnValue);
             GC.KeepAlive(this);
-            Interop.CheckError(outError, true);
+            Interop.CheckError(errorHandle, true);
             return returnValue_unboxed!;
         }
     }
@@ -157,14 +157,14 @@ internal sealed partial class CoreSymbolStyleSearchResult : CoreWrapperBase
     private static unsafe partial nint CoreRT_SymbolStyleSearchResult_getSymbolAsync(nint thisHandle, nint* outErrorHandle);
     public unsafe CoreTask GetSymbolAsync()
     {
-        nint outError;
+        nint errorHandle;
         var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SymbolStyleSearchResult_getSymbolAsync), Handle);
         // The GCHandle roots this wrapper while the native task runs, so its handle stays valid
         // until the task completes. It is released in the Completed handler, or at once when no
         // task comes back.
         GCHandle thisHandle = GCHandle.Alloc(this);
-        var returnValue = CoreRT_SymbolStyleSearchResult_getSymbolAsync(((nint)this), &outError);
-        InteropTrace.Log.EndNativeCall(callId, returnValue, outError);
+        var returnValue = CoreRT_SymbolStyleSearchResult_getSymbolAsync(((nint)this), &errorHandle);
+        InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
         var returnValue_unboxed = CoreTask.PrivateCreateFromHandle(returnValue);
         if (returnValue_unboxed is not null)
         {
@@ -190,7 +190,7 @@ internal sealed partial class CoreSymbolStyleSearchResult : CoreWrapperBase
             thisHandle.Free();
         }
 
-        Interop.CheckError(outError, true, thisHandle);
+        Interop.CheckError(errorHandle, true, thisHandle);
         return returnValue_unboxed!;
     }
 
@@ -200,12 +200,12 @@ internal sealed partial class CoreSymbolStyleSearchResult : CoreWrapperBase
     {
         get
         {
-            nint outError;
+            nint errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SymbolStyleSearchResult_getSymbolClass), Handle);
-            var returnValue = Interop.ConvertString(CoreRT_SymbolStyleSearchResult_getSymbolClass(((nint)this), &outError));
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+            var returnValue = Interop.ConvertString(CoreRT_SymbolStyleSearchResult_getSymbolClass(((nint)this), &errorHandle));
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(outError, true);
+            Interop.CheckError(errorHandle, true);
             return returnValue;
         }
     }
@@ -216,15 +216,15 @@ internal sealed partial class CoreSymbolStyleSearchResult : CoreWrapperBase
     {
         get
         {
-            nint outError;
+            nint errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SymbolStyleSearchResult_getTags), Handle);
-            var returnValue = CoreRT_SymbolStyleSearchResult_getTags(((nint)this), &outError);
-            InteropTrace.Log.EndNativeCall(callId, returnValue, outError);
+            var returnValue = CoreRT_SymbolStyleSearchResult_getTags(((nint)this), &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, returnValue, errorHandle);
             // Follows the same zero-handle rule as Symbol: a null array passes through under a
             // non-nullable type.
             var returnValue_unboxed = CoreArray.PrivateCreateFromHandle(returnValue);
             GC.KeepAlive(this);
-            Interop.CheckError(outError, true);
+            Interop.CheckError(errorHandle, true);
             return returnValue_unboxed!;
         }
     }

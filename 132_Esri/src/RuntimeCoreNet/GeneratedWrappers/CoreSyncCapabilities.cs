@@ -85,17 +85,17 @@ internal sealed partial class CoreSyncCapabilities : CoreWrapperBase
     {
         get
         {
-            nint outError;
+            nint errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SyncCapabilities_getSupportsAnnotations), Handle);
             // The native side returns a signed byte. Any nonzero value reads as true, not only 1.
-            var returnValue = (CoreRT_SyncCapabilities_getSupportsAnnotations(((nint)this), &outError) != 0);
+            var returnValue = (CoreRT_SyncCapabilities_getSupportsAnnotations(((nint)this), &errorHandle) != 0);
             // A flag is not a handle, so IntPtr.Zero is logged as the result.
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             // Only the raw handle crosses into native code, so the wrapper is kept reachable until
             // the call has returned.
             GC.KeepAlive(this);
             // The error is checked after tracing and KeepAlive, so a failed query is still logged.
-            Interop.CheckError(outError, true);
+            Interop.CheckError(errorHandle, true);
             return returnValue;
         }
     }
@@ -110,12 +110,12 @@ internal sealed partial class CoreSyncCapabilities : CoreWrapperBase
     {
         get
         {
-            nint outError;
+            nint errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SyncCapabilities_getSupportsAsync), Handle);
-            var returnValue = (CoreRT_SyncCapabilities_getSupportsAsync(((nint)this), &outError) != 0);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+            var returnValue = (CoreRT_SyncCapabilities_getSupportsAsync(((nint)this), &errorHandle) != 0);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(outError, true);
+            Interop.CheckError(errorHandle, true);
             return returnValue;
         }
     }
@@ -129,12 +129,12 @@ internal sealed partial class CoreSyncCapabilities : CoreWrapperBase
     {
         get
         {
-            nint outError;
+            nint errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SyncCapabilities_getSupportsAttachmentsSyncDirection), Handle);
-            var returnValue = (CoreRT_SyncCapabilities_getSupportsAttachmentsSyncDirection(((nint)this), &outError) != 0);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+            var returnValue = (CoreRT_SyncCapabilities_getSupportsAttachmentsSyncDirection(((nint)this), &errorHandle) != 0);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(outError, true);
+            Interop.CheckError(errorHandle, true);
             return returnValue;
         }
     }
@@ -149,12 +149,12 @@ internal sealed partial class CoreSyncCapabilities : CoreWrapperBase
     {
         get
         {
-            nint outError;
+            nint errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SyncCapabilities_getSupportsAttributeRules), Handle);
-            var returnValue = (CoreRT_SyncCapabilities_getSupportsAttributeRules(((nint)this), &outError) != 0);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+            var returnValue = (CoreRT_SyncCapabilities_getSupportsAttributeRules(((nint)this), &errorHandle) != 0);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(outError, true);
+            Interop.CheckError(errorHandle, true);
             return returnValue;
         }
     }
@@ -168,12 +168,12 @@ internal sealed partial class CoreSyncCapabilities : CoreWrapperBase
     {
         get
         {
-            nint outError;
+            nint errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SyncCapabilities_getSupportsBranchVersionReconcile), Handle);
-            var returnValue = (CoreRT_SyncCapabilities_getSupportsBranchVersionReconcile(((nint)this), &outError) != 0);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+            var returnValue = (CoreRT_SyncCapabilities_getSupportsBranchVersionReconcile(((nint)this), &errorHandle) != 0);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(outError, true);
+            Interop.CheckError(errorHandle, true);
             return returnValue;
         }
     }
@@ -187,12 +187,12 @@ internal sealed partial class CoreSyncCapabilities : CoreWrapperBase
     {
         get
         {
-            nint outError;
+            nint errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SyncCapabilities_getSupportsContingentValues), Handle);
-            var returnValue = (CoreRT_SyncCapabilities_getSupportsContingentValues(((nint)this), &outError) != 0);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+            var returnValue = (CoreRT_SyncCapabilities_getSupportsContingentValues(((nint)this), &errorHandle) != 0);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(outError, true);
+            Interop.CheckError(errorHandle, true);
             return returnValue;
         }
     }
@@ -206,12 +206,12 @@ internal sealed partial class CoreSyncCapabilities : CoreWrapperBase
     {
         get
         {
-            nint outError;
+            nint errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SyncCapabilities_getSupportsDimensions), Handle);
-            var returnValue = (CoreRT_SyncCapabilities_getSupportsDimensions(((nint)this), &outError) != 0);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+            var returnValue = (CoreRT_SyncCapabilities_getSupportsDimensions(((nint)this), &errorHandle) != 0);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(outError, true);
+            Interop.CheckError(errorHandle, true);
             return returnValue;
         }
     }
@@ -225,12 +225,12 @@ internal sealed partial class CoreSyncCapabilities : CoreWrapperBase
     {
         get
         {
-            nint outError;
+            nint errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SyncCapabilities_getSupportsRegisteringExistingData), Handle);
-            var returnValue = (CoreRT_SyncCapabilities_getSupportsRegisteringExistingData(((nint)this), &outError) != 0);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+            var returnValue = (CoreRT_SyncCapabilities_getSupportsRegisteringExistingData(((nint)this), &errorHandle) != 0);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(outError, true);
+            Interop.CheckError(errorHandle, true);
             return returnValue;
         }
     }
@@ -244,12 +244,12 @@ internal sealed partial class CoreSyncCapabilities : CoreWrapperBase
     {
         get
         {
-            nint outError;
+            nint errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SyncCapabilities_getSupportsRollbackOnFailure), Handle);
-            var returnValue = (CoreRT_SyncCapabilities_getSupportsRollbackOnFailure(((nint)this), &outError) != 0);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+            var returnValue = (CoreRT_SyncCapabilities_getSupportsRollbackOnFailure(((nint)this), &errorHandle) != 0);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(outError, true);
+            Interop.CheckError(errorHandle, true);
             return returnValue;
         }
     }
@@ -263,12 +263,12 @@ internal sealed partial class CoreSyncCapabilities : CoreWrapperBase
     {
         get
         {
-            nint outError;
+            nint errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SyncCapabilities_getSupportsSyncDirectionControl), Handle);
-            var returnValue = (CoreRT_SyncCapabilities_getSupportsSyncDirectionControl(((nint)this), &outError) != 0);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+            var returnValue = (CoreRT_SyncCapabilities_getSupportsSyncDirectionControl(((nint)this), &errorHandle) != 0);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(outError, true);
+            Interop.CheckError(errorHandle, true);
             return returnValue;
         }
     }
@@ -282,12 +282,12 @@ internal sealed partial class CoreSyncCapabilities : CoreWrapperBase
     {
         get
         {
-            nint outError;
+            nint errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SyncCapabilities_getSupportsSyncModelGeodatabase), Handle);
-            var returnValue = (CoreRT_SyncCapabilities_getSupportsSyncModelGeodatabase(((nint)this), &outError) != 0);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+            var returnValue = (CoreRT_SyncCapabilities_getSupportsSyncModelGeodatabase(((nint)this), &errorHandle) != 0);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(outError, true);
+            Interop.CheckError(errorHandle, true);
             return returnValue;
         }
     }
@@ -302,12 +302,12 @@ internal sealed partial class CoreSyncCapabilities : CoreWrapperBase
     {
         get
         {
-            nint outError;
+            nint errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SyncCapabilities_getSupportsSyncModelLayer), Handle);
-            var returnValue = (CoreRT_SyncCapabilities_getSupportsSyncModelLayer(((nint)this), &outError) != 0);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+            var returnValue = (CoreRT_SyncCapabilities_getSupportsSyncModelLayer(((nint)this), &errorHandle) != 0);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(outError, true);
+            Interop.CheckError(errorHandle, true);
             return returnValue;
         }
     }
@@ -321,12 +321,12 @@ internal sealed partial class CoreSyncCapabilities : CoreWrapperBase
     {
         get
         {
-            nint outError;
+            nint errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SyncCapabilities_getSupportsSyncModelNone), Handle);
-            var returnValue = (CoreRT_SyncCapabilities_getSupportsSyncModelNone(((nint)this), &outError) != 0);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+            var returnValue = (CoreRT_SyncCapabilities_getSupportsSyncModelNone(((nint)this), &errorHandle) != 0);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(outError, true);
+            Interop.CheckError(errorHandle, true);
             return returnValue;
         }
     }
@@ -340,12 +340,12 @@ internal sealed partial class CoreSyncCapabilities : CoreWrapperBase
     {
         get
         {
-            nint outError;
+            nint errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SyncCapabilities_getSupportsUtilityNetworkSystem), Handle);
-            var returnValue = (CoreRT_SyncCapabilities_getSupportsUtilityNetworkSystem(((nint)this), &outError) != 0);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+            var returnValue = (CoreRT_SyncCapabilities_getSupportsUtilityNetworkSystem(((nint)this), &errorHandle) != 0);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(outError, true);
+            Interop.CheckError(errorHandle, true);
             return returnValue;
         }
     }
@@ -359,12 +359,12 @@ internal sealed partial class CoreSyncCapabilities : CoreWrapperBase
     {
         get
         {
-            nint outError;
+            nint errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SyncCapabilities_getSupportsUtilityNetworkTopology), Handle);
-            var returnValue = (CoreRT_SyncCapabilities_getSupportsUtilityNetworkTopology(((nint)this), &outError) != 0);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+            var returnValue = (CoreRT_SyncCapabilities_getSupportsUtilityNetworkTopology(((nint)this), &errorHandle) != 0);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(outError, true);
+            Interop.CheckError(errorHandle, true);
             return returnValue;
         }
     }
@@ -379,12 +379,12 @@ internal sealed partial class CoreSyncCapabilities : CoreWrapperBase
     {
         get
         {
-            nint outError;
+            nint errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SyncCapabilities_getSupportsUtilityNetworkTopologySync), Handle);
-            var returnValue = (CoreRT_SyncCapabilities_getSupportsUtilityNetworkTopologySync(((nint)this), &outError) != 0);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+            var returnValue = (CoreRT_SyncCapabilities_getSupportsUtilityNetworkTopologySync(((nint)this), &errorHandle) != 0);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(outError, true);
+            Interop.CheckError(errorHandle, true);
             return returnValue;
         }
     }
@@ -399,12 +399,12 @@ internal sealed partial class CoreSyncCapabilities : CoreWrapperBase
     {
         get
         {
-            nint outError;
+            nint errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_SyncCapabilities_getSupportsUtilityNetworkTopologySyncDownloadOnly), Handle);
-            var returnValue = (CoreRT_SyncCapabilities_getSupportsUtilityNetworkTopologySyncDownloadOnly(((nint)this), &outError) != 0);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outError);
+            var returnValue = (CoreRT_SyncCapabilities_getSupportsUtilityNetworkTopologySyncDownloadOnly(((nint)this), &errorHandle) != 0);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(outError, true);
+            Interop.CheckError(errorHandle, true);
             return returnValue;
         }
     }

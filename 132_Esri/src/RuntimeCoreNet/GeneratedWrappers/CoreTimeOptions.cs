@@ -112,14 +112,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public unsafe bool IsTimeDataCumulative {
             get {
-                IntPtr resultError0;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TimeOptions_getIsTimeDataCumulative", Handle);
-                var resultValue0 = CoreRT_TimeOptions_getIsTimeDataCumulative(this, &resultError0) != 0;
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, resultError0);
+                var resultValue0 = CoreRT_TimeOptions_getIsTimeDataCumulative(this, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 // Keeps this instance reachable until the native call has returned and its handle
                 // is no longer in use.
                 GC.KeepAlive(this);
-                Interop.CheckError(resultError0);
+                Interop.CheckError(errorHandle);
                 return resultValue0;
             }
         }
@@ -131,13 +131,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // Each read creates a new CoreTimeValue; a zero handle from the native side gives
             // null, and the wrapper exists before any error is reported.
             get {
-                IntPtr resultError0;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TimeOptions_getOffset", Handle);
-                var resultValue0 = CoreRT_TimeOptions_getOffset(this, &resultError0);
-                InteropTrace.Log.EndNativeCall(callId, resultValue0, resultError0);
+                var resultValue0 = CoreRT_TimeOptions_getOffset(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, resultValue0, errorHandle);
                 var resultObject0 = CoreTimeValue.PrivateCreateFromHandle(resultValue0);
                 GC.KeepAlive(this);
-                Interop.CheckError(resultError0);
+                Interop.CheckError(errorHandle);
                 return resultObject0;
             }
         }
@@ -150,13 +150,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // Offset reports value and unit in one object; this getter and TimeOffsetUnit report
             // the same two parts separately.
             get {
-                IntPtr resultError0;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TimeOptions_getTimeOffset", Handle);
-                var resultValue0 = CoreRT_TimeOptions_getTimeOffset(this, &resultError0);
+                var resultValue0 = CoreRT_TimeOptions_getTimeOffset(this, &errorHandle);
                 // A plain value rather than a handle, so zero is logged as the result.
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, resultError0);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(resultError0);
+                Interop.CheckError(errorHandle);
                 return resultValue0;
             }
         }
@@ -167,12 +167,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         [Obsolete("100.2.0 Use ref@TimeOptions.offset instead.")]
         public unsafe CoreTimeUnit TimeOffsetUnit {
             get {
-                IntPtr resultError0;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TimeOptions_getTimeOffsetUnit", Handle);
-                var resultValue0 = CoreRT_TimeOptions_getTimeOffsetUnit(this, &resultError0);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, resultError0);
+                var resultValue0 = CoreRT_TimeOptions_getTimeOffsetUnit(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(resultError0);
+                Interop.CheckError(errorHandle);
                 return resultValue0;
             }
         }
@@ -182,13 +182,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public unsafe bool UseTime {
             get {
-                IntPtr resultError0;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TimeOptions_getUseTime", Handle);
                 // Any non-zero byte from the native side means the time component is used.
-                var resultValue0 = CoreRT_TimeOptions_getUseTime(this, &resultError0) != 0;
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, resultError0);
+                var resultValue0 = CoreRT_TimeOptions_getUseTime(this, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(resultError0);
+                Interop.CheckError(errorHandle);
                 return resultValue0;
             }
         }

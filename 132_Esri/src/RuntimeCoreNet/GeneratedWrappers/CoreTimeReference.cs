@@ -87,14 +87,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public unsafe bool RespectsDaylightSavings {
             get {
-                IntPtr resultError0;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TimeReference_getRespectsDaylightSavings", Handle);
-                var resultValue0 = CoreRT_TimeReference_getRespectsDaylightSavings(this, &resultError0) != 0;
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, resultError0);
+                var resultValue0 = CoreRT_TimeReference_getRespectsDaylightSavings(this, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 // Keeps this instance reachable until the native call has finished with its
                 // handle.
                 GC.KeepAlive(this);
-                Interop.CheckError(resultError0);
+                Interop.CheckError(errorHandle);
                 return resultValue0;
             }
         }
@@ -104,14 +104,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public unsafe string TimeZone {
             get {
-                IntPtr resultError0;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_TimeReference_getTimeZone", Handle);
                 // The native string is converted before the call is logged and before the error is
                 // checked.
-                var resultValue0 = Interop.ConvertString(CoreRT_TimeReference_getTimeZone(this, &resultError0));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, resultError0);
+                var resultValue0 = Interop.ConvertString(CoreRT_TimeReference_getTimeZone(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(resultError0);
+                Interop.CheckError(errorHandle);
                 return resultValue0;
             }
         }

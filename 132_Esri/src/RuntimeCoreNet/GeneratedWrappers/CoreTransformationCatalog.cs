@@ -53,25 +53,25 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 // The native call writes this through its address, and it is read only after the
                 // call returns.
-                IntPtr exceptionHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TransformationCatalog_getProjectionEngineDirectory", IntPtr.Zero);
-                var __result_native = CoreRT_TransformationCatalog_getProjectionEngineDirectory(&exceptionHandle);
+                var __result_native = CoreRT_TransformationCatalog_getProjectionEngineDirectory(&errorHandle);
                 var __result_netPtr = Interop.ConvertString(__result_native);
                 // The trace gets IntPtr.Zero as its result because this call returns a string, not
                 // a handle.
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, exceptionHandle);
-                Interop.CheckError(exceptionHandle, true);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
+                Interop.CheckError(errorHandle, true);
                 return __result_netPtr;
             }
             set
             {
-                IntPtr exceptionHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TransformationCatalog_setProjectionEngineDirectory", IntPtr.Zero);
                 // The managed string goes through PassStringToCore to get the byte pointer that
                 // the native setter takes.
-                CoreRT_TransformationCatalog_setProjectionEngineDirectory(Interop.PassStringToCore(value), &exceptionHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, exceptionHandle);
-                Interop.CheckError(exceptionHandle, true);
+                CoreRT_TransformationCatalog_setProjectionEngineDirectory(Interop.PassStringToCore(value), &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
+                Interop.CheckError(errorHandle, true);
             }
         }
 
@@ -81,19 +81,19 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreDatumTransformation GetTransformation(CoreSpatialReference inputSpatialReference, CoreSpatialReference outputSpatialReference)
         {
-            IntPtr exceptionHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TransformationCatalog_getTransformation", IntPtr.Zero);
-            var __result_native = CoreRT_TransformationCatalog_getTransformation((IntPtr)inputSpatialReference, (IntPtr)outputSpatialReference, &exceptionHandle);
+            var __result_native = CoreRT_TransformationCatalog_getTransformation((IntPtr)inputSpatialReference, (IntPtr)outputSpatialReference, &errorHandle);
             // The trace is closed before CheckError runs, so it is ended even when CheckError
             // raises the native error.
-            InteropTrace.Log.EndNativeCall(callId, __result_native, exceptionHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, errorHandle);
             var __result_netPtr = CoreDatumTransformation.PrivateCreateFromHandle(__result_native);
             // The arguments crossed as raw handles, so nothing keeps their managed wrappers
             // reachable during the native call. Without these calls the collector could reclaim a
             // wrapper, and let its native object go, while native code still reads it.
             GC.KeepAlive(inputSpatialReference);
             GC.KeepAlive(outputSpatialReference);
-            Interop.CheckError(exceptionHandle, true);
+            Interop.CheckError(errorHandle, true);
             return __result_netPtr;
         }
 
@@ -102,17 +102,17 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreDatumTransformation GetTransformation(CoreSpatialReference inputSpatialReference, CoreSpatialReference outputSpatialReference, CoreEnvelope areaOfInterest)
         {
-            IntPtr exceptionHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TransformationCatalog_getTransformationWithAreaOfInterest", IntPtr.Zero);
-            var __result_native = CoreRT_TransformationCatalog_getTransformationWithAreaOfInterest((IntPtr)inputSpatialReference, (IntPtr)outputSpatialReference, (IntPtr)areaOfInterest, &exceptionHandle);
-            InteropTrace.Log.EndNativeCall(callId, __result_native, exceptionHandle);
+            var __result_native = CoreRT_TransformationCatalog_getTransformationWithAreaOfInterest((IntPtr)inputSpatialReference, (IntPtr)outputSpatialReference, (IntPtr)areaOfInterest, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, errorHandle);
             var __result_netPtr = CoreDatumTransformation.PrivateCreateFromHandle(__result_native);
             GC.KeepAlive(inputSpatialReference);
             GC.KeepAlive(outputSpatialReference);
             // The area of interest also crossed as a raw handle, so it is kept alive with the
             // spatial references.
             GC.KeepAlive(areaOfInterest);
-            Interop.CheckError(exceptionHandle, true);
+            Interop.CheckError(errorHandle, true);
             return __result_netPtr;
         }
 
@@ -121,18 +121,18 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreDatumTransformation GetTransformation(CoreSpatialReference inputSpatialReference, CoreSpatialReference outputSpatialReference, CoreEnvelope areaOfInterest, bool ignoreVertical)
         {
-            IntPtr exceptionHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TransformationCatalog_getTransformationWithAreaOfInterestAndIgnoreVertical", IntPtr.Zero);
             // The flag crosses as a single signed byte, 1 for true and 0 for false. A plain bool
             // parameter would be marshalled by P/Invoke as a four-byte value, which would not
             // match this entry point.
-            var __result_native = CoreRT_TransformationCatalog_getTransformationWithAreaOfInterestAndIgnoreVertical((IntPtr)inputSpatialReference, (IntPtr)outputSpatialReference, (IntPtr)areaOfInterest, (sbyte)(ignoreVertical ? 1 : 0), &exceptionHandle);
-            InteropTrace.Log.EndNativeCall(callId, __result_native, exceptionHandle);
+            var __result_native = CoreRT_TransformationCatalog_getTransformationWithAreaOfInterestAndIgnoreVertical((IntPtr)inputSpatialReference, (IntPtr)outputSpatialReference, (IntPtr)areaOfInterest, (sbyte)(ignoreVertical ? 1 : 0), &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, errorHandle);
             var __result_netPtr = CoreDatumTransformation.PrivateCreateFromHandle(__result_native);
             GC.KeepAlive(inputSpatialReference);
             GC.KeepAlive(outputSpatialReference);
             GC.KeepAlive(areaOfInterest);
-            Interop.CheckError(exceptionHandle, true);
+            Interop.CheckError(errorHandle, true);
             return __result_netPtr;
         }
 
@@ -142,28 +142,28 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreArray GetTransformationsBySuitability(CoreSpatialReference inputSpatialReference, CoreSpatialReference outputSpatialReference)
         {
-            IntPtr exceptionHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TransformationCatalog_getTransformationsBySuitability", IntPtr.Zero);
-            var __result_native = CoreRT_TransformationCatalog_getTransformationsBySuitability((IntPtr)inputSpatialReference, (IntPtr)outputSpatialReference, &exceptionHandle);
-            InteropTrace.Log.EndNativeCall(callId, __result_native, exceptionHandle);
+            var __result_native = CoreRT_TransformationCatalog_getTransformationsBySuitability((IntPtr)inputSpatialReference, (IntPtr)outputSpatialReference, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, errorHandle);
             var __result_netPtr = CoreArray.PrivateCreateFromHandle(__result_native);
             GC.KeepAlive(inputSpatialReference);
             GC.KeepAlive(outputSpatialReference);
-            Interop.CheckError(exceptionHandle, true);
+            Interop.CheckError(errorHandle, true);
             return __result_netPtr;
         }
 
         public static unsafe CoreArray GetTransformationsBySuitability(CoreSpatialReference inputSpatialReference, CoreSpatialReference outputSpatialReference, CoreEnvelope areaOfInterest)
         {
-            IntPtr exceptionHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TransformationCatalog_getTransformationsBySuitabilityWithAreaOfInterest", IntPtr.Zero);
-            var __result_native = CoreRT_TransformationCatalog_getTransformationsBySuitabilityWithAreaOfInterest((IntPtr)inputSpatialReference, (IntPtr)outputSpatialReference, (IntPtr)areaOfInterest, &exceptionHandle);
-            InteropTrace.Log.EndNativeCall(callId, __result_native, exceptionHandle);
+            var __result_native = CoreRT_TransformationCatalog_getTransformationsBySuitabilityWithAreaOfInterest((IntPtr)inputSpatialReference, (IntPtr)outputSpatialReference, (IntPtr)areaOfInterest, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, errorHandle);
             var __result_netPtr = CoreArray.PrivateCreateFromHandle(__result_native);
             GC.KeepAlive(inputSpatialReference);
             GC.KeepAlive(outputSpatialReference);
             GC.KeepAlive(areaOfInterest);
-            Interop.CheckError(exceptionHandle, true);
+            Interop.CheckError(errorHandle, true);
             return __result_netPtr;
         }
 
@@ -173,15 +173,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreArray GetTransformationsBySuitability(CoreSpatialReference inputSpatialReference, CoreSpatialReference outputSpatialReference, CoreEnvelope areaOfInterest, bool ignoreVertical)
         {
-            IntPtr exceptionHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TransformationCatalog_getTransformationsBySuitabilityWithAreaOfInterestAndIgnoreVertical", IntPtr.Zero);
-            var __result_native = CoreRT_TransformationCatalog_getTransformationsBySuitabilityWithAreaOfInterestAndIgnoreVertical((IntPtr)inputSpatialReference, (IntPtr)outputSpatialReference, (IntPtr)areaOfInterest, (sbyte)(ignoreVertical ? 1 : 0), &exceptionHandle);
-            InteropTrace.Log.EndNativeCall(callId, __result_native, exceptionHandle);
+            var __result_native = CoreRT_TransformationCatalog_getTransformationsBySuitabilityWithAreaOfInterestAndIgnoreVertical((IntPtr)inputSpatialReference, (IntPtr)outputSpatialReference, (IntPtr)areaOfInterest, (sbyte)(ignoreVertical ? 1 : 0), &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, errorHandle);
             var __result_netPtr = CoreArray.PrivateCreateFromHandle(__result_native);
             GC.KeepAlive(inputSpatialReference);
             GC.KeepAlive(outputSpatialReference);
             GC.KeepAlive(areaOfInterest);
-            Interop.CheckError(exceptionHandle, true);
+            Interop.CheckError(errorHandle, true);
             return __result_netPtr;
         }
 

@@ -72,49 +72,49 @@ namespace RuntimeCoreNet.GeneratedWrappers
         }
             internal static CoreTransformationMatrix CreateWithQuaternionAndTranslation(double quaternionX, double quaternionY, double quaternionZ, double quaternionW, double translationX, double translationY, double translationZ)
         {
-            nint error;
+            nint errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TransformationMatrix_createWithQuaternionAndTranslation", IntPtr.Zero);
-            var result = CoreRT_TransformationMatrix_createWithQuaternionAndTranslation(quaternionX, quaternionY, quaternionZ, quaternionW, translationX, translationY, translationZ, &error);
-            InteropTrace.Log.EndNativeCall(callId, result, error);
+            var result = CoreRT_TransformationMatrix_createWithQuaternionAndTranslation(quaternionX, quaternionY, quaternionZ, quaternionW, translationX, translationY, translationZ, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             var matrix = PrivateCreateFromHandle(result);
-            Interop.CheckError(error);
+            Interop.CheckError(errorHandle);
             return matrix;
         }
 
         internal static CoreTransformationMatrix CreateIdentityMatrix()
         {
-            nint error;
+            nint errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TransformationMatrix_createIdentityMatrix", IntPtr.Zero);
-            var result = CoreRT_TransformationMatrix_createIdentityMatrix(&error);
-            InteropTrace.Log.EndNativeCall(callId, result, error);
+            var result = CoreRT_TransformationMatrix_createIdentityMatrix(&errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             var matrix = PrivateCreateFromHandle(result);
-            Interop.CheckError(error);
+            Interop.CheckError(errorHandle);
             return matrix;
         }
 
         internal CoreTransformationMatrix AddTransformation(CoreTransformationMatrix transformationMatrix)
         {
-            nint error;
+            nint errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TransformationMatrix_addTransformation", Handle);
-            var result = CoreRT_TransformationMatrix_addTransformation((nint)this, (nint)transformationMatrix, &error);
-            InteropTrace.Log.EndNativeCall(callId, result, error);
+            var result = CoreRT_TransformationMatrix_addTransformation((nint)this, (nint)transformationMatrix, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             GC.KeepAlive(this);
             GC.KeepAlive(transformationMatrix);
             var matrix = PrivateCreateFromHandle(result);
-            Interop.CheckError(error);
+            Interop.CheckError(errorHandle);
             return matrix;
         }
 
         internal CoreTransformationMatrix SubtractTransformation(CoreTransformationMatrix transformationMatrix)
         {
-            nint error;
+            nint errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TransformationMatrix_subtractTransformation", Handle);
-            var result = CoreRT_TransformationMatrix_subtractTransformation((nint)this, (nint)transformationMatrix, &error);
-            InteropTrace.Log.EndNativeCall(callId, result, error);
+            var result = CoreRT_TransformationMatrix_subtractTransformation((nint)this, (nint)transformationMatrix, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             GC.KeepAlive(this);
             GC.KeepAlive(transformationMatrix);
             var matrix = PrivateCreateFromHandle(result);
-            Interop.CheckError(error);
+            Interop.CheckError(errorHandle);
             return matrix;
         }
 
@@ -122,12 +122,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint error;
+                nint errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TransformationMatrix_getQuaternionX", Handle);
-                var result = CoreRT_TransformationMatrix_getQuaternionX((nint)this, &error);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
+                var result = CoreRT_TransformationMatrix_getQuaternionX((nint)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(error);
+                Interop.CheckError(errorHandle);
                 return result;
             }
         }
@@ -136,12 +136,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint error;
+                nint errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TransformationMatrix_getQuaternionY", Handle);
-                var result = CoreRT_TransformationMatrix_getQuaternionY((nint)this, &error);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
+                var result = CoreRT_TransformationMatrix_getQuaternionY((nint)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(error);
+                Interop.CheckError(errorHandle);
                 return result;
             }
         }
@@ -150,12 +150,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint error;
+                nint errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TransformationMatrix_getQuaternionZ", Handle);
-                var result = CoreRT_TransformationMatrix_getQuaternionZ((nint)this, &error);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
+                var result = CoreRT_TransformationMatrix_getQuaternionZ((nint)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(error);
+                Interop.CheckError(errorHandle);
                 return result;
             }
         }
@@ -164,12 +164,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint error;
+                nint errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TransformationMatrix_getQuaternionW", Handle);
-                var result = CoreRT_TransformationMatrix_getQuaternionW((nint)this, &error);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
+                var result = CoreRT_TransformationMatrix_getQuaternionW((nint)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(error);
+                Interop.CheckError(errorHandle);
                 return result;
             }
         }
@@ -178,12 +178,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint error;
+                nint errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TransformationMatrix_getTranslationX", Handle);
-                var result = CoreRT_TransformationMatrix_getTranslationX((nint)this, &error);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
+                var result = CoreRT_TransformationMatrix_getTranslationX((nint)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(error);
+                Interop.CheckError(errorHandle);
                 return result;
             }
         }
@@ -192,12 +192,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint error;
+                nint errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TransformationMatrix_getTranslationY", Handle);
-                var result = CoreRT_TransformationMatrix_getTranslationY((nint)this, &error);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
+                var result = CoreRT_TransformationMatrix_getTranslationY((nint)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(error);
+                Interop.CheckError(errorHandle);
                 return result;
             }
         }
@@ -206,12 +206,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint error;
+                nint errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TransformationMatrix_getTranslationZ", Handle);
-                var result = CoreRT_TransformationMatrix_getTranslationZ((nint)this, &error);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, error);
+                var result = CoreRT_TransformationMatrix_getTranslationZ((nint)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(error);
+                Interop.CheckError(errorHandle);
                 return result;
             }
         }

@@ -83,16 +83,16 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 string __result;
                 long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TransportationNetworkDataset_getAlias), Handle);
-                IntPtr __errorHandle = IntPtr.Zero;
+                IntPtr errorHandle = IntPtr.Zero;
                 {
                     // ConvertString runs before the error check, so the returned native string is
                     // converted even when an error is then reported.
-                    __result = Interop.ConvertString(CoreRT_TransportationNetworkDataset_getAlias((IntPtr)this, &__errorHandle));
+                    __result = Interop.ConvertString(CoreRT_TransportationNetworkDataset_getAlias((IntPtr)this, &errorHandle));
                 }
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(__errorHandle);
+                Interop.CheckError(errorHandle);
                 return __result;
             }
         }
@@ -107,17 +107,17 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __result;
                 long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TransportationNetworkDataset_getGeodatabase), Handle);
-                IntPtr __errorHandle = IntPtr.Zero;
+                IntPtr errorHandle = IntPtr.Zero;
                 {
-                    __result = CoreRT_TransportationNetworkDataset_getGeodatabase((IntPtr)this, &__errorHandle);
+                    __result = CoreRT_TransportationNetworkDataset_getGeodatabase((IntPtr)this, &errorHandle);
                 }
-                InteropTrace.Log.EndNativeCall(callId, __result, __errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, errorHandle);
                 // Null when the native side returns a zero handle. The wrapper is built before the
                 // error check.
                 CoreGeodatabase coreWrapper_CoreGeodatabase = CoreGeodatabase.PrivateCreateFromHandle(__result);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(__errorHandle);
+                Interop.CheckError(errorHandle);
                 return coreWrapper_CoreGeodatabase;
             }
         }
@@ -132,14 +132,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 string __result;
                 long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TransportationNetworkDataset_getName), Handle);
-                IntPtr __errorHandle = IntPtr.Zero;
+                IntPtr errorHandle = IntPtr.Zero;
                 {
-                    __result = Interop.ConvertString(CoreRT_TransportationNetworkDataset_getName((IntPtr)this, &__errorHandle));
+                    __result = Interop.ConvertString(CoreRT_TransportationNetworkDataset_getName((IntPtr)this, &errorHandle));
                 }
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(__errorHandle);
+                Interop.CheckError(errorHandle);
                 return __result;
             }
         }
@@ -154,16 +154,16 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 CoreGeodatabaseDatasetType __result;
                 long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_TransportationNetworkDataset_getType), Handle);
-                IntPtr __errorHandle = IntPtr.Zero;
+                IntPtr errorHandle = IntPtr.Zero;
                 {
                     // The dataset type comes back by value as an enum, so no wrapper or conversion
                     // is needed.
-                    __result = CoreRT_TransportationNetworkDataset_getType((IntPtr)this, &__errorHandle);
+                    __result = CoreRT_TransportationNetworkDataset_getType((IntPtr)this, &errorHandle);
                 }
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(__errorHandle);
+                Interop.CheckError(errorHandle);
                 return __result;
             }
         }

@@ -66,13 +66,13 @@ internal sealed class CoreUtilityAssociationsFilterResult : CoreWrapperBase
 	{
 		get
 		{
-			IntPtr nativeErrorInfoHandle;
+			IntPtr errorHandle;
 			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsFilterResult_getFilter", Handle);
-			var __result__ = CoreRT_UtilityAssociationsFilterResult_getFilter(this, &nativeErrorInfoHandle);
-			InteropTrace.Log.EndNativeCall(callId, __result__, nativeErrorInfoHandle);
+			var __result__ = CoreRT_UtilityAssociationsFilterResult_getFilter(this, &errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, __result__, errorHandle);
 			CoreUtilityAssociationsFilter result = CoreUtilityAssociationsFilter.PrivateCreateFromHandle(__result__);
 			GC.KeepAlive(this);
-    		Interop.CheckError(nativeErrorInfoHandle);
+    		Interop.CheckError(errorHandle);
 
 			return result;
 		}
@@ -82,14 +82,14 @@ internal sealed class CoreUtilityAssociationsFilterResult : CoreWrapperBase
 	{
 		get
 		{
-			IntPtr nativeErrorInfoHandle;
+			IntPtr errorHandle;
 			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsFilterResult_getGroupResults", Handle);
-			var __result__ = CoreRT_UtilityAssociationsFilterResult_getGroupResults(this, &nativeErrorInfoHandle);
-			InteropTrace.Log.EndNativeCall(callId, __result__, nativeErrorInfoHandle);
+			var __result__ = CoreRT_UtilityAssociationsFilterResult_getGroupResults(this, &errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, __result__, errorHandle);
 			// A zero handle from the engine makes this null rather than an empty array.
 			CoreArray result = CoreArray.PrivateCreateFromHandle(__result__);
 			GC.KeepAlive(this);
-    		Interop.CheckError(nativeErrorInfoHandle);
+    		Interop.CheckError(errorHandle);
 
 			return result;
 		}
@@ -103,12 +103,12 @@ internal sealed class CoreUtilityAssociationsFilterResult : CoreWrapperBase
 	{
 		get
 		{
-			IntPtr nativeErrorInfoHandle;
+			IntPtr errorHandle;
 			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsFilterResult_getResultCount", Handle);
-			var __result__ = CoreRT_UtilityAssociationsFilterResult_getResultCount(this, &nativeErrorInfoHandle);
-			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, nativeErrorInfoHandle);
+			var __result__ = CoreRT_UtilityAssociationsFilterResult_getResultCount(this, &errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 			GC.KeepAlive(this);
-    		Interop.CheckError(nativeErrorInfoHandle);
+    		Interop.CheckError(errorHandle);
 
 			return __result__;
 		}

@@ -75,13 +75,13 @@ internal sealed partial class CoreUtilityAssociationsFormElement : CoreFormEleme
 	{
 		get
 		{
-			IntPtr nativeErrorInfoHandle;
+			IntPtr errorHandle;
 			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsFormElement_getAssociationFilters", Handle);
-			var __result__ = CoreRT_UtilityAssociationsFormElement_getAssociationFilters(this, &nativeErrorInfoHandle);
-			InteropTrace.Log.EndNativeCall(callId, __result__, nativeErrorInfoHandle);
+			var __result__ = CoreRT_UtilityAssociationsFormElement_getAssociationFilters(this, &errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, __result__, errorHandle);
 			CoreArray result = CoreArray.PrivateCreateFromHandle(__result__);
 			GC.KeepAlive(this);
-    		Interop.CheckError(nativeErrorInfoHandle);
+    		Interop.CheckError(errorHandle);
 
 			return result;
 		}
@@ -91,13 +91,13 @@ internal sealed partial class CoreUtilityAssociationsFormElement : CoreFormEleme
 	{
 		get
 		{
-			IntPtr nativeErrorInfoHandle;
+			IntPtr errorHandle;
 			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsFormElement_getAssociationsFilterResults", Handle);
-			var __result__ = CoreRT_UtilityAssociationsFormElement_getAssociationsFilterResults(this, &nativeErrorInfoHandle);
-			InteropTrace.Log.EndNativeCall(callId, __result__, nativeErrorInfoHandle);
+			var __result__ = CoreRT_UtilityAssociationsFormElement_getAssociationsFilterResults(this, &errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, __result__, errorHandle);
 			CoreArray result = CoreArray.PrivateCreateFromHandle(__result__);
 			GC.KeepAlive(this);
-    		Interop.CheckError(nativeErrorInfoHandle);
+    		Interop.CheckError(errorHandle);
 
 			return result;
 		}
@@ -107,14 +107,14 @@ internal sealed partial class CoreUtilityAssociationsFormElement : CoreFormEleme
 	{
 		get
 		{
-			IntPtr nativeErrorInfoHandle;
+			IntPtr errorHandle;
 			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsFormElement_getIsEditable", Handle);
-			var __result__ = CoreRT_UtilityAssociationsFormElement_getIsEditable(this, &nativeErrorInfoHandle);
+			var __result__ = CoreRT_UtilityAssociationsFormElement_getIsEditable(this, &errorHandle);
 			// Any nonzero byte counts as true.
 			bool result = __result__ != 0;
-			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, nativeErrorInfoHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 			GC.KeepAlive(this);
-    		Interop.CheckError(nativeErrorInfoHandle);
+    		Interop.CheckError(errorHandle);
 
 			return result;
 		}
@@ -155,11 +155,11 @@ internal sealed partial class CoreUtilityAssociationsFormElement : CoreFormEleme
 	/// </summary>
 	public unsafe CoreTask FetchAssociationsFilterResultsAsync()
 	{
-		IntPtr nativeErrorInfoHandle;
+		IntPtr errorHandle;
 		var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsFormElement_fetchAssociationsFilterResultsAsync", Handle);
 		GCHandle thisHandle = GCHandle.Alloc(this);
-		var __result__ = CoreRT_UtilityAssociationsFormElement_fetchAssociationsFilterResultsAsync(this, &nativeErrorInfoHandle);
-		InteropTrace.Log.EndNativeCall(callId, __result__, nativeErrorInfoHandle);
+		var __result__ = CoreRT_UtilityAssociationsFormElement_fetchAssociationsFilterResultsAsync(this, &errorHandle);
+		InteropTrace.Log.EndNativeCall(callId, __result__, errorHandle);
 		CoreTask tempResult = CoreTask.PrivateCreateFromHandle(__result__);
 		if (tempResult != null)
 		{
@@ -184,7 +184,7 @@ internal sealed partial class CoreUtilityAssociationsFormElement : CoreFormEleme
 		}
 		// This runs after the handle bookkeeping, so when no task came back the handle is already
 		// released before any error is raised.
-		Interop.CheckError(nativeErrorInfoHandle, true, thisHandle);
+		Interop.CheckError(errorHandle, true, thisHandle);
 
 		return tempResult;
 	}
@@ -208,12 +208,12 @@ internal sealed partial class CoreUtilityAssociationsFormElement : CoreFormEleme
                 _weakIsEditableChangedCallback = null;
             }
 
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssociationsFormElement_setIsEditableChangedCallback", Handle);
-            CoreRT_UtilityAssociationsFormElement_setIsEditableChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+            CoreRT_UtilityAssociationsFormElement_setIsEditableChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             System.GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
         }
 }
 }

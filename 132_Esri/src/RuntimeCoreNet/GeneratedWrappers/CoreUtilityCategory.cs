@@ -62,13 +62,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint __errorInfoHandle = IntPtr.Zero;
+                nint errorHandle = IntPtr.Zero;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityCategory_getName", Handle);
-                CoreInteropString __result = CoreRT_UtilityCategory_getName(this, &__errorInfoHandle);
+                CoreInteropString __result = CoreRT_UtilityCategory_getName(this, &errorHandle);
                 string? __returnValue = Interop.ConvertString(__result);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return __returnValue;
             }
         }

@@ -43,15 +43,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityElementTraceResult_getElements", this.Handle);
-                IntPtr resultHandle = CoreRT_UtilityElementTraceResult_getElements(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, resultHandle, errorInfoHandle);
+                IntPtr resultHandle = CoreRT_UtilityElementTraceResult_getElements(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, resultHandle, errorHandle);
                 CoreArray returnValue = CoreArray.PrivateCreateFromHandle(resultHandle);
                 // Keeps this result reachable until the native call returns, so its handle cannot
                 // be released mid-call.
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return returnValue;
             }
         }

@@ -20,11 +20,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// <summary>
         /// Every subclass is released through this single native destroy entry point.
         /// </summary>
-        protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
+        protected override unsafe void PrivateDestroyHandle(IntPtr* errorHandle)
         {
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceCondition_destroy",(IntPtr)Handle);
-                CoreRT_UtilityTraceCondition_destroy(this, errorInfoHandle);
+                CoreRT_UtilityTraceCondition_destroy(this, errorHandle);
                 InteropTrace.Log.HandleDestroyed(callId, Handle);
             }
         }
@@ -40,13 +40,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         internal static unsafe CoreUtilityTraceCondition PrivateCreateFromHandle(IntPtr ptr) {
             if ( ptr == IntPtr.Zero ) { return null;}
-            IntPtr errorInfoHandle;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceCondition_getObjectType",(IntPtr)ptr);
-            var objectType = CoreRT_UtilityTraceCondition_getObjectType(ptr, &errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+            var objectType = CoreRT_UtilityTraceCondition_getObjectType(ptr, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             // Checked before the switch so a failed type query throws instead of being dispatched
             // on.
-            Interop.CheckError(errorInfoHandle, true);
+            Interop.CheckError(errorHandle, true);
             // Each case calls the subclass's Internal factory, which constructs directly instead
             // of re-entering this dispatch.
             switch (objectType) {
@@ -66,14 +66,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         #region properties
         internal unsafe CoreUtilityTraceConditionType ObjectType {
             get {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceCondition_getObjectType", (IntPtr)Handle);
 
-                var result = CoreRT_UtilityTraceCondition_getObjectType(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                var result = CoreRT_UtilityTraceCondition_getObjectType(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 // Attempt to keep CLR from collecting CLR object (Look for AccessViolationException while debugging and become dizzy)
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return result;
             }
         }

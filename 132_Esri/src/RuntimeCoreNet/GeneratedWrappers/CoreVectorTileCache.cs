@@ -189,11 +189,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         
         private static long GetCoreInstanceId(IntPtr handle)
         {
-            IntPtr outErrorInfo;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileCache_getInstanceId", handle);
-            long returnVal = CoreRT_VectorTileCache_getInstanceId(handle, &outErrorInfo);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorInfo);
-            Interop.CheckError(outErrorInfo);
+            long returnVal = CoreRT_VectorTileCache_getInstanceId(handle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
+            Interop.CheckError(errorHandle);
             return returnVal;
         }
         

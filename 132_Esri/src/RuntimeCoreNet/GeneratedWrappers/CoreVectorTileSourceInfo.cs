@@ -85,10 +85,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         #endregion
 
         #region Private Implementation
-        protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
+        protected override unsafe void PrivateDestroyHandle(IntPtr* errorHandle)
         {
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileSourceInfo_destroy", Handle);
-            CoreRT_VectorTileSourceInfo_destroy(this, errorInfoHandle); InteropTrace.Log.HandleDestroyed(callId, ((CoreWrapperBase)this).Handle);
+            CoreRT_VectorTileSourceInfo_destroy(this, errorHandle); InteropTrace.Log.HandleDestroyed(callId, ((CoreWrapperBase)this).Handle);
         }
 
         protected override void DisposeCallbacks()
@@ -102,11 +102,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileSourceInfo_getURI", Handle);
-                string _ret = Interop.ConvertString(CoreRT_VectorTileSourceInfo_getURI(this, &errorInfoHandle)); InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                string _ret = Interop.ConvertString(CoreRT_VectorTileSourceInfo_getURI(this, &errorHandle)); InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle, true, default(GCHandle));
+                Interop.CheckError(errorHandle, true, default(GCHandle));
                 return _ret;
             }
         }
@@ -115,13 +115,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileSourceInfo_getDefaultStyle", Handle);
-                IntPtr nativeCallResult = CoreRT_VectorTileSourceInfo_getDefaultStyle(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, nativeCallResult, errorInfoHandle);
+                IntPtr nativeCallResult = CoreRT_VectorTileSourceInfo_getDefaultStyle(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, nativeCallResult, errorHandle);
                 CoreVectorTileStyle _ret = CoreVectorTileStyle.PrivateCreateFromHandle(nativeCallResult);;
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle, true, default(GCHandle));
+                Interop.CheckError(errorHandle, true, default(GCHandle));
                 return _ret;
             }
         }
@@ -130,11 +130,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileSourceInfo_getDefaultStyleURI", Handle);
-                string _ret = Interop.ConvertString(CoreRT_VectorTileSourceInfo_getDefaultStyleURI(this, &errorInfoHandle)); InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                string _ret = Interop.ConvertString(CoreRT_VectorTileSourceInfo_getDefaultStyleURI(this, &errorHandle)); InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle, true, default(GCHandle));
+                Interop.CheckError(errorHandle, true, default(GCHandle));
                 return _ret;
             }
         }
@@ -143,11 +143,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileSourceInfo_getExportTilesAllowed", Handle);
-                bool _ret = CoreRT_VectorTileSourceInfo_getExportTilesAllowed(this, &errorInfoHandle) != 0; InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                bool _ret = CoreRT_VectorTileSourceInfo_getExportTilesAllowed(this, &errorHandle) != 0; InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle, true, default(GCHandle));
+                Interop.CheckError(errorHandle, true, default(GCHandle));
                 return _ret;
             }
         }
@@ -156,13 +156,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileSourceInfo_getFullExtent", Handle);
-                IntPtr nativeCallResult = CoreRT_VectorTileSourceInfo_getFullExtent(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, nativeCallResult, errorInfoHandle);
+                IntPtr nativeCallResult = CoreRT_VectorTileSourceInfo_getFullExtent(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, nativeCallResult, errorHandle);
                 CoreEnvelope _ret = CoreEnvelope.PrivateCreateFromHandle(nativeCallResult);;
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle, true, default(GCHandle));
+                Interop.CheckError(errorHandle, true, default(GCHandle));
                 return _ret;
             }
         }
@@ -171,13 +171,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileSourceInfo_getInitialExtent", Handle);
-                IntPtr nativeCallResult = CoreRT_VectorTileSourceInfo_getInitialExtent(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, nativeCallResult, errorInfoHandle);
+                IntPtr nativeCallResult = CoreRT_VectorTileSourceInfo_getInitialExtent(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, nativeCallResult, errorHandle);
                 CoreEnvelope _ret = CoreEnvelope.PrivateCreateFromHandle(nativeCallResult);;
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle, true, default(GCHandle));
+                Interop.CheckError(errorHandle, true, default(GCHandle));
                 return _ret;
             }
         }
@@ -186,13 +186,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileSourceInfo_getLevelsOfDetail", Handle);
-                IntPtr nativeCallResult = CoreRT_VectorTileSourceInfo_getLevelsOfDetail(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, nativeCallResult, errorInfoHandle);
+                IntPtr nativeCallResult = CoreRT_VectorTileSourceInfo_getLevelsOfDetail(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, nativeCallResult, errorHandle);
                 CoreArray _ret = CoreArray.PrivateCreateFromHandle(nativeCallResult);;
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle, true, default(GCHandle));
+                Interop.CheckError(errorHandle, true, default(GCHandle));
                 return _ret;
             }
         }
@@ -201,11 +201,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileSourceInfo_getMaxExportTilesCount", Handle);
-                int _ret = CoreRT_VectorTileSourceInfo_getMaxExportTilesCount(this, &errorInfoHandle); InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                int _ret = CoreRT_VectorTileSourceInfo_getMaxExportTilesCount(this, &errorHandle); InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle, true, default(GCHandle));
+                Interop.CheckError(errorHandle, true, default(GCHandle));
                 return _ret;
             }
         }
@@ -214,11 +214,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileSourceInfo_getMaxScale", Handle);
-                double _ret = CoreRT_VectorTileSourceInfo_getMaxScale(this, &errorInfoHandle); InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                double _ret = CoreRT_VectorTileSourceInfo_getMaxScale(this, &errorHandle); InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle, true, default(GCHandle));
+                Interop.CheckError(errorHandle, true, default(GCHandle));
                 return _ret;
             }
         }
@@ -227,11 +227,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileSourceInfo_getMinScale", Handle);
-                double _ret = CoreRT_VectorTileSourceInfo_getMinScale(this, &errorInfoHandle); InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                double _ret = CoreRT_VectorTileSourceInfo_getMinScale(this, &errorHandle); InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle, true, default(GCHandle));
+                Interop.CheckError(errorHandle, true, default(GCHandle));
                 return _ret;
             }
         }
@@ -240,11 +240,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileSourceInfo_getName", Handle);
-                string _ret = Interop.ConvertString(CoreRT_VectorTileSourceInfo_getName(this, &errorInfoHandle)); InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                string _ret = Interop.ConvertString(CoreRT_VectorTileSourceInfo_getName(this, &errorHandle)); InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle, true, default(GCHandle));
+                Interop.CheckError(errorHandle, true, default(GCHandle));
                 return _ret;
             }
         }
@@ -253,13 +253,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileSourceInfo_getOrigin", Handle);
-                IntPtr nativeCallResult = CoreRT_VectorTileSourceInfo_getOrigin(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, nativeCallResult, errorInfoHandle);
+                IntPtr nativeCallResult = CoreRT_VectorTileSourceInfo_getOrigin(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, nativeCallResult, errorHandle);
                 CorePoint _ret = CorePoint.PrivateCreateFromHandle(nativeCallResult);;
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle, true, default(GCHandle));
+                Interop.CheckError(errorHandle, true, default(GCHandle));
                 return _ret;
             }
         }
@@ -268,13 +268,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileSourceInfo_getSpatialReference", Handle);
-                IntPtr nativeCallResult = CoreRT_VectorTileSourceInfo_getSpatialReference(this, &errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, nativeCallResult, errorInfoHandle);
+                IntPtr nativeCallResult = CoreRT_VectorTileSourceInfo_getSpatialReference(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, nativeCallResult, errorHandle);
                 CoreSpatialReference _ret = CoreSpatialReference.PrivateCreateFromHandle(nativeCallResult);;
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle, true, default(GCHandle));
+                Interop.CheckError(errorHandle, true, default(GCHandle));
                 return _ret;
             }
         }
@@ -283,11 +283,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileSourceInfo_getVersion", Handle);
-                string _ret = Interop.ConvertString(CoreRT_VectorTileSourceInfo_getVersion(this, &errorInfoHandle)); InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                string _ret = Interop.ConvertString(CoreRT_VectorTileSourceInfo_getVersion(this, &errorHandle)); InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle, true, default(GCHandle));
+                Interop.CheckError(errorHandle, true, default(GCHandle));
                 return _ret;
             }
         }

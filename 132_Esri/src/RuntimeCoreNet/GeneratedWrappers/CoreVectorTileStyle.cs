@@ -49,10 +49,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         #endregion
 
         #region Private Implementation
-        protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
+        protected override unsafe void PrivateDestroyHandle(IntPtr* errorHandle)
         {
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileStyle_destroy", Handle);
-            CoreRT_VectorTileStyle_destroy(this, errorInfoHandle); InteropTrace.Log.HandleDestroyed(callId, ((CoreWrapperBase)this).Handle);
+            CoreRT_VectorTileStyle_destroy(this, errorHandle); InteropTrace.Log.HandleDestroyed(callId, ((CoreWrapperBase)this).Handle);
         }
 
         protected override void DisposeCallbacks()
@@ -66,11 +66,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileStyle_getSourceURI", Handle);
-                string _ret = Interop.ConvertString(CoreRT_VectorTileStyle_getSourceURI(this, &errorInfoHandle)); InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                string _ret = Interop.ConvertString(CoreRT_VectorTileStyle_getSourceURI(this, &errorHandle)); InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle, true, default(GCHandle));
+                Interop.CheckError(errorHandle, true, default(GCHandle));
                 return _ret;
             }
         }
@@ -79,11 +79,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr errorInfoHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_VectorTileStyle_getVersion", Handle);
-                string _ret = Interop.ConvertString(CoreRT_VectorTileStyle_getVersion(this, &errorInfoHandle)); InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                string _ret = Interop.ConvertString(CoreRT_VectorTileStyle_getVersion(this, &errorHandle)); InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle, true, default(GCHandle));
+                Interop.CheckError(errorHandle, true, default(GCHandle));
                 return _ret;
             }
         }

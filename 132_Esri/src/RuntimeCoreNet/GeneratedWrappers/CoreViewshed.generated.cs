@@ -129,28 +129,28 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint errorInfoHandle;
+                nint errorHandle;
                 var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Viewshed_getFrustumOutlineVisible", Handle);
-                var __retval = (CoreRT_Viewshed_getFrustumOutlineVisible(Handle, &errorInfoHandle)) != 0;
+                var __retval = (CoreRT_Viewshed_getFrustumOutlineVisible(Handle, &errorHandle)) != 0;
                 // The trace is closed before the error check, so a failed call still logs its end.
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 // This keeps the wrapper reachable until the native call has returned, so a
                 // finalizer cannot release Handle while native code still uses it. CheckError
                 // comes after, so any exception is raised only once the call and its trace are
                 // complete.
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return __retval;
             }
             set
             {
-                nint errorInfoHandle;
+                nint errorHandle;
                 var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Viewshed_setFrustumOutlineVisible", Handle);
                 // True is sent as 1 and false as 0.
-                CoreRT_Viewshed_setFrustumOutlineVisible(Handle, (sbyte)((value) ? 1 : 0), &errorInfoHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
+                CoreRT_Viewshed_setFrustumOutlineVisible(Handle, (sbyte)((value) ? 1 : 0), &errorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
             }
         }
 
@@ -164,22 +164,22 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint errorInfoHandle;
+                nint errorHandle;
                 var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Viewshed_getHorizontalAngle", Handle);
-                var __retval = CoreRT_Viewshed_getHorizontalAngle(Handle, &errorInfoHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
+                var __retval = CoreRT_Viewshed_getHorizontalAngle(Handle, &errorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return __retval;
             }
             set
             {
-                nint errorInfoHandle;
+                nint errorHandle;
                 var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Viewshed_setHorizontalAngle", Handle);
-                CoreRT_Viewshed_setHorizontalAngle(Handle, value, &errorInfoHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
+                CoreRT_Viewshed_setHorizontalAngle(Handle, value, &errorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
             }
         }
 
@@ -192,22 +192,22 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint errorInfoHandle;
+                nint errorHandle;
                 var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Viewshed_getMaxDistance", Handle);
-                var __retval = CoreRT_Viewshed_getMaxDistance(Handle, &errorInfoHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
+                var __retval = CoreRT_Viewshed_getMaxDistance(Handle, &errorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return __retval;
             }
             set
             {
-                nint errorInfoHandle;
+                nint errorHandle;
                 var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Viewshed_setMaxDistance", Handle);
-                CoreRT_Viewshed_setMaxDistance(Handle, value, &errorInfoHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
+                CoreRT_Viewshed_setMaxDistance(Handle, value, &errorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
             }
         }
 
@@ -216,22 +216,22 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint errorInfoHandle;
+                nint errorHandle;
                 var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Viewshed_getMinDistance", Handle);
-                var __retval = CoreRT_Viewshed_getMinDistance(Handle, &errorInfoHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
+                var __retval = CoreRT_Viewshed_getMinDistance(Handle, &errorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return __retval;
             }
             set
             {
-                nint errorInfoHandle;
+                nint errorHandle;
                 var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Viewshed_setMinDistance", Handle);
-                CoreRT_Viewshed_setMinDistance(Handle, value, &errorInfoHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
+                CoreRT_Viewshed_setMinDistance(Handle, value, &errorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
             }
         }
 
@@ -240,22 +240,22 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint errorInfoHandle;
+                nint errorHandle;
                 var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Viewshed_getVerticalAngle", Handle);
-                var __retval = CoreRT_Viewshed_getVerticalAngle(Handle, &errorInfoHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
+                var __retval = CoreRT_Viewshed_getVerticalAngle(Handle, &errorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return __retval;
             }
             set
             {
-                nint errorInfoHandle;
+                nint errorHandle;
                 var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Viewshed_setVerticalAngle", Handle);
-                CoreRT_Viewshed_setVerticalAngle(Handle, value, &errorInfoHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
+                CoreRT_Viewshed_setVerticalAngle(Handle, value, &errorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
             }
         }
 
@@ -268,12 +268,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreColor GetFrustumOutlineColor()
         {
             CoreColor __retval;
-            nint errorInfoHandle;
+            nint errorHandle;
             var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Viewshed_getFrustumOutlineColor", System.IntPtr.Zero);
-            var __retval_native = CoreRT_Viewshed_getFrustumOutlineColor(&errorInfoHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __retval_native, errorInfoHandle);
+            var __retval_native = CoreRT_Viewshed_getFrustumOutlineColor(&errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __retval_native, errorHandle);
             __retval = CoreColor.PrivateCreateFromHandle(__retval_native);
-            Interop.CheckError(errorInfoHandle, true);
+            Interop.CheckError(errorHandle, true);
             return __retval;
         }
 
@@ -281,12 +281,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreColor GetObstructedColor()
         {
             CoreColor __retval;
-            nint errorInfoHandle;
+            nint errorHandle;
             var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Viewshed_getObstructedColor", System.IntPtr.Zero);
-            var __retval_native = CoreRT_Viewshed_getObstructedColor(&errorInfoHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __retval_native, errorInfoHandle);
+            var __retval_native = CoreRT_Viewshed_getObstructedColor(&errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __retval_native, errorHandle);
             __retval = CoreColor.PrivateCreateFromHandle(__retval_native);
-            Interop.CheckError(errorInfoHandle, true);
+            Interop.CheckError(errorHandle, true);
             return __retval;
         }
 
@@ -294,12 +294,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreColor GetVisibleColor()
         {
             CoreColor __retval;
-            nint errorInfoHandle;
+            nint errorHandle;
             var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Viewshed_getVisibleColor", System.IntPtr.Zero);
-            var __retval_native = CoreRT_Viewshed_getVisibleColor(&errorInfoHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __retval_native, errorInfoHandle);
+            var __retval_native = CoreRT_Viewshed_getVisibleColor(&errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __retval_native, errorHandle);
             __retval = CoreColor.PrivateCreateFromHandle(__retval_native);
-            Interop.CheckError(errorInfoHandle, true);
+            Interop.CheckError(errorHandle, true);
             return __retval;
         }
 
@@ -310,36 +310,36 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe void SetFrustumOutlineColor(CoreColor frustumOutlineColor)
         {
-            nint errorInfoHandle;
+            nint errorHandle;
             var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Viewshed_setFrustumOutlineColor", System.IntPtr.Zero);
-            CoreRT_Viewshed_setFrustumOutlineColor(frustumOutlineColor, &errorInfoHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
+            CoreRT_Viewshed_setFrustumOutlineColor(frustumOutlineColor, &errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             // The colour is passed as its native handle. Keeping the managed wrapper alive stops
             // its finalizer from freeing that handle before the native setter returns.
             GC.KeepAlive(frustumOutlineColor);
-            Interop.CheckError(errorInfoHandle, true);
+            Interop.CheckError(errorHandle, true);
         }
 
 
         public static unsafe void SetObstructedColor(CoreColor obstructedColor)
         {
-            nint errorInfoHandle;
+            nint errorHandle;
             var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Viewshed_setObstructedColor", System.IntPtr.Zero);
-            CoreRT_Viewshed_setObstructedColor(obstructedColor, &errorInfoHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
+            CoreRT_Viewshed_setObstructedColor(obstructedColor, &errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             GC.KeepAlive(obstructedColor);
-            Interop.CheckError(errorInfoHandle, true);
+            Interop.CheckError(errorHandle, true);
         }
 
 
         public static unsafe void SetVisibleColor(CoreColor visibleColor)
         {
-            nint errorInfoHandle;
+            nint errorHandle;
             var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_Viewshed_setVisibleColor", System.IntPtr.Zero);
-            CoreRT_Viewshed_setVisibleColor(visibleColor, &errorInfoHandle);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
+            CoreRT_Viewshed_setVisibleColor(visibleColor, &errorHandle);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             GC.KeepAlive(visibleColor);
-            Interop.CheckError(errorInfoHandle, true);
+            Interop.CheckError(errorHandle, true);
         }
 
 

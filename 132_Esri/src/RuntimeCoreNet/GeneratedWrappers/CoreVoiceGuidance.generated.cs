@@ -33,10 +33,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// HandleDestroyed is logged instead of EndNativeCall because the handle is no longer valid
         /// from here on.
         /// </summary>
-        protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
+        protected override unsafe void PrivateDestroyHandle(nint* errorHandle)
         {
             var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_VoiceGuidance_destroy", Handle);
-            CoreRT_VoiceGuidance_destroy(Handle, errorInfoHandle);
+            CoreRT_VoiceGuidance_destroy(Handle, errorHandle);
             RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
@@ -77,14 +77,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint errorInfoHandle;
+                nint errorHandle;
                 var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_VoiceGuidance_getText", Handle);
                 // The native string is turned into a managed string inside the call expression,
                 // before the error check runs.
-                var __retval = Interop.ConvertString(CoreRT_VoiceGuidance_getText(Handle, &errorInfoHandle));
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
+                var __retval = Interop.ConvertString(CoreRT_VoiceGuidance_getText(Handle, &errorHandle));
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return __retval;
             }
         }
@@ -94,12 +94,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint errorInfoHandle;
+                nint errorHandle;
                 var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_VoiceGuidance_getType", Handle);
-                var __retval = CoreRT_VoiceGuidance_getType(Handle, &errorInfoHandle);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
+                var __retval = CoreRT_VoiceGuidance_getType(Handle, &errorHandle);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return __retval;
             }
         }

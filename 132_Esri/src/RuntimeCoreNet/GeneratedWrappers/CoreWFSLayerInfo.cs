@@ -20,11 +20,11 @@ internal sealed class CoreWFSLayerInfo : CoreWrapperBase, ICoreInstanceId
             get
             {
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WFSLayerInfo_getDescription",this.Handle);
-                nint __errorInfoHandle;
-                string __result = Interop.ConvertString(CoreRT_WFSLayerInfo_getDescription((nint)this, &__errorInfoHandle));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
+                nint errorHandle;
+                string __result = Interop.ConvertString(CoreRT_WFSLayerInfo_getDescription((nint)this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return __result;
             }
         }
@@ -34,12 +34,12 @@ internal sealed class CoreWFSLayerInfo : CoreWrapperBase, ICoreInstanceId
             get
             {
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WFSLayerInfo_getExtent",this.Handle);
-                nint __errorInfoHandle;
-                var __result = CoreRT_WFSLayerInfo_getExtent((nint)this, &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, __result, __errorInfoHandle);
+                nint errorHandle;
+                var __result = CoreRT_WFSLayerInfo_getExtent((nint)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, errorHandle);
                 var tmp1 = CoreEnvelope.PrivateCreateFromHandle(__result);
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return tmp1;
             }
         }
@@ -51,12 +51,12 @@ internal sealed class CoreWFSLayerInfo : CoreWrapperBase, ICoreInstanceId
             get
             {
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WFSLayerInfo_getKeywords",this.Handle);
-                nint __errorInfoHandle;
-                var __result = CoreRT_WFSLayerInfo_getKeywords((nint)this, &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, __result, __errorInfoHandle);
+                nint errorHandle;
+                var __result = CoreRT_WFSLayerInfo_getKeywords((nint)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, errorHandle);
                 var tmp2 = CoreArray.PrivateCreateFromHandle(__result);
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return tmp2;
             }
         }
@@ -66,11 +66,11 @@ internal sealed class CoreWFSLayerInfo : CoreWrapperBase, ICoreInstanceId
             get
             {
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WFSLayerInfo_getName",this.Handle);
-                nint __errorInfoHandle;
-                string __result = Interop.ConvertString(CoreRT_WFSLayerInfo_getName((nint)this, &__errorInfoHandle));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
+                nint errorHandle;
+                string __result = Interop.ConvertString(CoreRT_WFSLayerInfo_getName((nint)this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return __result;
             }
         }
@@ -80,12 +80,12 @@ internal sealed class CoreWFSLayerInfo : CoreWrapperBase, ICoreInstanceId
             get
             {
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WFSLayerInfo_getSpatialReferences",this.Handle);
-                nint __errorInfoHandle;
-                var __result = CoreRT_WFSLayerInfo_getSpatialReferences((nint)this, &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, __result, __errorInfoHandle);
+                nint errorHandle;
+                var __result = CoreRT_WFSLayerInfo_getSpatialReferences((nint)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, errorHandle);
                 var tmp3 = CoreArray.PrivateCreateFromHandle(__result);
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return tmp3;
             }
         }
@@ -95,11 +95,11 @@ internal sealed class CoreWFSLayerInfo : CoreWrapperBase, ICoreInstanceId
             get
             {
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WFSLayerInfo_getTitle",this.Handle);
-                nint __errorInfoHandle;
-                string __result = Interop.ConvertString(CoreRT_WFSLayerInfo_getTitle((nint)this, &__errorInfoHandle));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
+                nint errorHandle;
+                string __result = Interop.ConvertString(CoreRT_WFSLayerInfo_getTitle((nint)this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return __result;
             }
         }
@@ -191,11 +191,11 @@ internal sealed class CoreWFSLayerInfo : CoreWrapperBase, ICoreInstanceId
             {
                 // Only callers that want to construct a new instance can call this.
                 //  In that case we need to destroy the newly created native proxy object.
-                nint __errorInfoHandle;
+                nint errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WFSLayerInfo_destroy", handle);
-                CoreRT_WFSLayerInfo_destroy(handle, &__errorInfoHandle);
+                CoreRT_WFSLayerInfo_destroy(handle, &errorHandle);
                 InteropTrace.Log.HandleDestroyed(callId, handle);
-                Interop.CheckError(__errorInfoHandle);
+                Interop.CheckError(errorHandle);
 
                 return result;
             }
@@ -228,11 +228,11 @@ internal sealed class CoreWFSLayerInfo : CoreWrapperBase, ICoreInstanceId
         /// </summary>
         private static unsafe long GetCoreInstanceId(IntPtr handle)
         {
-            nint __errorInfoHandle;
+            nint errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WFSLayerInfo_getInstanceId", handle);
-            long result = CoreRT_WFSLayerInfo_getInstanceId(handle, &__errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
-            Interop.CheckError(__errorInfoHandle);
+            long result = CoreRT_WFSLayerInfo_getInstanceId(handle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
+            Interop.CheckError(errorHandle);
             return result;
         }
 

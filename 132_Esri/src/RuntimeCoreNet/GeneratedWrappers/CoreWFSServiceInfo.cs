@@ -89,14 +89,14 @@ internal sealed class CoreWFSServiceInfo : CoreWrapperBase
 	{
 		get
 		{
-			IntPtr outErrorHandleMarshaled;
+			IntPtr errorHandle;
 			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WFSServiceInfo_getDescription", this.Handle);
 			// The native string is converted to a managed one before KeepAlive, so the wrapper
 			// stays reachable for the whole native read.
-			var ret = Interop.ConvertString(CoreRT_WFSServiceInfo_getDescription(this, &outErrorHandleMarshaled));
-			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandleMarshaled);
+			var ret = Interop.ConvertString(CoreRT_WFSServiceInfo_getDescription(this, &errorHandle));
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 			GC.KeepAlive(this);
-			Interop.CheckError(outErrorHandleMarshaled, true, new GCHandle());
+			Interop.CheckError(errorHandle, true, new GCHandle());
 			return ret;
 		}
 	}
@@ -108,15 +108,15 @@ internal sealed class CoreWFSServiceInfo : CoreWrapperBase
 	{
 		get
 		{
-			IntPtr outErrorHandleMarshaled;
+			IntPtr errorHandle;
 			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WFSServiceInfo_getKeywords", this.Handle);
-			var ret = CoreWFSServiceInfo.CoreRT_WFSServiceInfo_getKeywords(this, &outErrorHandleMarshaled);
+			var ret = CoreWFSServiceInfo.CoreRT_WFSServiceInfo_getKeywords(this, &errorHandle);
 			// Traced with the returned handle, unlike the string getters, which trace zero because
 			// they return no native object.
-			InteropTrace.Log.EndNativeCall(callId, ret, outErrorHandleMarshaled);
+			InteropTrace.Log.EndNativeCall(callId, ret, errorHandle);
 			var retWrapper = CoreArray.PrivateCreateFromHandle(ret);
 			GC.KeepAlive(this);
-			Interop.CheckError(outErrorHandleMarshaled, true, new GCHandle());
+			Interop.CheckError(errorHandle, true, new GCHandle());
 			return retWrapper;
 		}
 	}
@@ -128,15 +128,15 @@ internal sealed class CoreWFSServiceInfo : CoreWrapperBase
 	{
 		get
 		{
-			IntPtr outErrorHandleMarshaled;
+			IntPtr errorHandle;
 			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WFSServiceInfo_getLayerInfos", this.Handle);
-			var ret = CoreWFSServiceInfo.CoreRT_WFSServiceInfo_getLayerInfos(this, &outErrorHandleMarshaled);
-			InteropTrace.Log.EndNativeCall(callId, ret, outErrorHandleMarshaled);
+			var ret = CoreWFSServiceInfo.CoreRT_WFSServiceInfo_getLayerInfos(this, &errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, ret, errorHandle);
 			// Keywords and LayerInfos both come back as an untyped CoreArray, so this wrapper does
 			// not fix the element type.
 			var retWrapper = CoreArray.PrivateCreateFromHandle(ret);
 			GC.KeepAlive(this);
-			Interop.CheckError(outErrorHandleMarshaled, true, new GCHandle());
+			Interop.CheckError(errorHandle, true, new GCHandle());
 			return retWrapper;
 		}
 	}
@@ -148,12 +148,12 @@ internal sealed class CoreWFSServiceInfo : CoreWrapperBase
 	{
 		get
 		{
-			IntPtr outErrorHandleMarshaled;
+			IntPtr errorHandle;
 			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WFSServiceInfo_getTitle", this.Handle);
-			var ret = Interop.ConvertString(CoreRT_WFSServiceInfo_getTitle(this, &outErrorHandleMarshaled));
-			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandleMarshaled);
+			var ret = Interop.ConvertString(CoreRT_WFSServiceInfo_getTitle(this, &errorHandle));
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 			GC.KeepAlive(this);
-			Interop.CheckError(outErrorHandleMarshaled, true, new GCHandle());
+			Interop.CheckError(errorHandle, true, new GCHandle());
 			return ret;
 		}
 	}

@@ -92,13 +92,13 @@ internal sealed class CoreWMSFeature : CoreWrapperBase, ICoreGeoElement
 	{
 		get
 		{
-			IntPtr outErrorHandleMarshaled;
+			IntPtr errorHandle;
 			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSFeature_getAttributes", this.Handle);
-			var ret = CoreWMSFeature.CoreRT_WMSFeature_getAttributes(this, &outErrorHandleMarshaled);
-			InteropTrace.Log.EndNativeCall(callId, ret, outErrorHandleMarshaled);
+			var ret = CoreWMSFeature.CoreRT_WMSFeature_getAttributes(this, &errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, ret, errorHandle);
 			var retWrapper = CoreDictionary.PrivateCreateFromHandle(ret);
 			GC.KeepAlive(this);
-			Interop.CheckError(outErrorHandleMarshaled, true, new GCHandle());
+			Interop.CheckError(errorHandle, true, new GCHandle());
 			return retWrapper;
 		}
 	}
@@ -110,26 +110,26 @@ internal sealed class CoreWMSFeature : CoreWrapperBase, ICoreGeoElement
 	{
 		get
 		{
-			IntPtr outErrorHandleMarshaled;
+			IntPtr errorHandle;
 			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSFeature_getGeometry", this.Handle);
-			var ret = CoreWMSFeature.CoreRT_WMSFeature_getGeometry(this, &outErrorHandleMarshaled);
-			InteropTrace.Log.EndNativeCall(callId, ret, outErrorHandleMarshaled);
+			var ret = CoreWMSFeature.CoreRT_WMSFeature_getGeometry(this, &errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, ret, errorHandle);
 			var retWrapper = CoreGeometry.PrivateCreateFromHandle(ret);
 			GC.KeepAlive(this);
-			Interop.CheckError(outErrorHandleMarshaled, true, new GCHandle());
+			Interop.CheckError(errorHandle, true, new GCHandle());
 			return retWrapper;
 		}
 		set
 		{
-			IntPtr outErrorHandleMarshaled;
+			IntPtr errorHandle;
 			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSFeature_setGeometry", this.Handle);
 			// A null geometry is passed as a zero handle. KeepAlive on value below keeps the
 			// geometry reachable until the native call has returned.
-			CoreWMSFeature.CoreRT_WMSFeature_setGeometry(this, (value != null) ? value.Handle : IntPtr.Zero, &outErrorHandleMarshaled);
-			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandleMarshaled);
+			CoreWMSFeature.CoreRT_WMSFeature_setGeometry(this, (value != null) ? value.Handle : IntPtr.Zero, &errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 			GC.KeepAlive(this);
 			GC.KeepAlive(value);
-			Interop.CheckError(outErrorHandleMarshaled, true, new GCHandle());
+			Interop.CheckError(errorHandle, true, new GCHandle());
 		}
 	}
 
@@ -141,19 +141,19 @@ internal sealed class CoreWMSFeature : CoreWrapperBase, ICoreGeoElement
 	// start portable method computeCalloutLocation
 	public unsafe CorePoint ComputeCalloutLocation(CorePoint tapLocation, CoreMapView mapView)
 	{
-		IntPtr outErrorHandleMarshaled;
+		IntPtr errorHandle;
 		var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSFeature_computeCalloutLocation", this.Handle);
 		// Either argument may be null and is then passed as a zero handle; whether that is
 		// accepted is decided natively.
-		var ret = CoreWMSFeature.CoreRT_WMSFeature_computeCalloutLocation(this, (tapLocation != null) ? tapLocation.Handle : IntPtr.Zero, (mapView != null) ? mapView.Handle : IntPtr.Zero, &outErrorHandleMarshaled);
-		InteropTrace.Log.EndNativeCall(callId, ret, outErrorHandleMarshaled);
+		var ret = CoreWMSFeature.CoreRT_WMSFeature_computeCalloutLocation(this, (tapLocation != null) ? tapLocation.Handle : IntPtr.Zero, (mapView != null) ? mapView.Handle : IntPtr.Zero, &errorHandle);
+		InteropTrace.Log.EndNativeCall(callId, ret, errorHandle);
 		var retWrapper = CorePoint.PrivateCreateFromHandle(ret);
 		GC.KeepAlive(this);
 		// Only raw handles were passed, so all three wrappers must stay reachable until the native
 		// call returns.
 		GC.KeepAlive(tapLocation);
 		GC.KeepAlive(mapView);
-		Interop.CheckError(outErrorHandleMarshaled, true, new GCHandle());
+		Interop.CheckError(errorHandle, true, new GCHandle());
 		return retWrapper;
 	}
 
@@ -162,14 +162,14 @@ internal sealed class CoreWMSFeature : CoreWrapperBase, ICoreGeoElement
 	// start portable method getAttributeValue
 	internal unsafe CoreElement GetAttributeValue(string attributeName)
 	{
-		IntPtr outErrorHandleMarshaled;
+		IntPtr errorHandle;
 		var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSFeature_getAttributeValue", this.Handle);
 		// The name is marshalled to a native byte string in the same expression as the call.
-		var ret = CoreWMSFeature.CoreRT_WMSFeature_getAttributeValue(this, Interop.PassStringToCore(attributeName), &outErrorHandleMarshaled);
-		InteropTrace.Log.EndNativeCall(callId, ret, outErrorHandleMarshaled);
+		var ret = CoreWMSFeature.CoreRT_WMSFeature_getAttributeValue(this, Interop.PassStringToCore(attributeName), &errorHandle);
+		InteropTrace.Log.EndNativeCall(callId, ret, errorHandle);
 		var retWrapper = CoreElement.PrivateCreateFromHandle(ret);
 		GC.KeepAlive(this);
-		Interop.CheckError(outErrorHandleMarshaled, true, new GCHandle());
+		Interop.CheckError(errorHandle, true, new GCHandle());
 		return retWrapper;
 	}
 

@@ -79,17 +79,17 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			get
 			{
-				IntPtr __outErrorHandle_native;
+				IntPtr errorHandle;
 				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSServiceInfo_getDescription", Handle);
-				var _returnValue = CoreRT_WMSServiceInfo_getDescription(this, &__outErrorHandle_native);
+				var _returnValue = CoreRT_WMSServiceInfo_getDescription(this, &errorHandle);
 				// String results are not handles, so the trace logs IntPtr.Zero instead of the
 				// returned value.
-				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 				// The ! only suppresses the nullable warning. The value is whatever ConvertString
 				// returns.
 				var __value_to_managed = Interop.ConvertString(_returnValue)!;
 				GC.KeepAlive(this);
-				Interop.CheckError(__outErrorHandle_native);
+				Interop.CheckError(errorHandle);
 				return __value_to_managed;
 			}
 		}
@@ -101,17 +101,17 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			get
 			{
-				IntPtr __outErrorHandle_native;
+				IntPtr errorHandle;
 				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSServiceInfo_getImageFormats", Handle);
-				var _returnValue = CoreRT_WMSServiceInfo_getImageFormats(this, &__outErrorHandle_native);
-				InteropTrace.Log.EndNativeCall(callId, _returnValue, __outErrorHandle_native);
+				var _returnValue = CoreRT_WMSServiceInfo_getImageFormats(this, &errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, _returnValue, errorHandle);
 				// Every read wraps the returned handle in a new CoreArray, so repeated reads give
 				// distinct wrapper objects. A zero handle gives null despite the ! on return.
 				var __value_to_managed = CoreArray.PrivateCreateFromHandle(_returnValue);
 				// Keeps this info object alive until the native call has returned, since only its
 				// raw handle reached native code.
 				GC.KeepAlive(this);
-				Interop.CheckError(__outErrorHandle_native);
+				Interop.CheckError(errorHandle);
 				return __value_to_managed!;
 			}
 		}
@@ -123,14 +123,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			get
 			{
-				IntPtr __outErrorHandle_native;
+				IntPtr errorHandle;
 				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSServiceInfo_getKeywords", Handle);
-				var _returnValue = CoreRT_WMSServiceInfo_getKeywords(this, &__outErrorHandle_native);
-				InteropTrace.Log.EndNativeCall(callId, _returnValue, __outErrorHandle_native);
+				var _returnValue = CoreRT_WMSServiceInfo_getKeywords(this, &errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, _returnValue, errorHandle);
 				// As with ImageFormats, each read gives a new wrapper, or null for a zero handle.
 				var __value_to_managed = CoreArray.PrivateCreateFromHandle(_returnValue);
 				GC.KeepAlive(this);
-				Interop.CheckError(__outErrorHandle_native);
+				Interop.CheckError(errorHandle);
 				return __value_to_managed!;
 			}
 		}
@@ -143,14 +143,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			get
 			{
-				IntPtr __outErrorHandle_native;
+				IntPtr errorHandle;
 				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSServiceInfo_getLayerInfos", Handle);
-				var _returnValue = CoreRT_WMSServiceInfo_getLayerInfos(this, &__outErrorHandle_native);
-				InteropTrace.Log.EndNativeCall(callId, _returnValue, __outErrorHandle_native);
+				var _returnValue = CoreRT_WMSServiceInfo_getLayerInfos(this, &errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, _returnValue, errorHandle);
 				// A new CoreVector wrapper is created on every read, or null for a zero handle.
 				var __value_to_managed = CoreVector.PrivateCreateFromHandle(_returnValue);
 				GC.KeepAlive(this);
-				Interop.CheckError(__outErrorHandle_native);
+				Interop.CheckError(errorHandle);
 				return __value_to_managed!;
 			}
 		}
@@ -162,13 +162,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			get
 			{
-				IntPtr __outErrorHandle_native;
+				IntPtr errorHandle;
 				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSServiceInfo_getName", Handle);
-				var _returnValue = CoreRT_WMSServiceInfo_getName(this, &__outErrorHandle_native);
-				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
+				var _returnValue = CoreRT_WMSServiceInfo_getName(this, &errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 				var __value_to_managed = Interop.ConvertString(_returnValue)!;
 				GC.KeepAlive(this);
-				Interop.CheckError(__outErrorHandle_native);
+				Interop.CheckError(errorHandle);
 				return __value_to_managed;
 			}
 		}
@@ -180,13 +180,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			get
 			{
-				IntPtr __outErrorHandle_native;
+				IntPtr errorHandle;
 				var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSServiceInfo_getTitle", Handle);
-				var _returnValue = CoreRT_WMSServiceInfo_getTitle(this, &__outErrorHandle_native);
-				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
+				var _returnValue = CoreRT_WMSServiceInfo_getTitle(this, &errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 				var __value_to_managed = Interop.ConvertString(_returnValue)!;
 				GC.KeepAlive(this);
-				Interop.CheckError(__outErrorHandle_native);
+				Interop.CheckError(errorHandle);
 				return __value_to_managed;
 			}
 		}

@@ -53,10 +53,10 @@ internal sealed class CoreWMTSLayerInfo : CoreWrapperBase
     /// Frees the native layer-info object. The trace records it as a handle destruction, not as a
     /// call end.
     /// </summary>
-    protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
+    protected override unsafe void PrivateDestroyHandle(nint* errorHandle)
     {
         long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSLayerInfo_destroy", Handle);
-        CoreRT_WMTSLayerInfo_destroy((nint)this, errorInfoHandle);
+        CoreRT_WMTSLayerInfo_destroy((nint)this, errorHandle);
         InteropTrace.Log.HandleDestroyed(callId, Handle);
     }
 
@@ -96,20 +96,20 @@ internal sealed class CoreWMTSLayerInfo : CoreWrapperBase
         {
             // Stays zero unless the native call reports an error through this pointer. A nonzero
             // value is treated as a failure.
-            nint errorInfoHandle = 0;
+            nint errorHandle = 0;
 
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSLayerInfo_getDescription", Handle);
             string result = Interop.ConvertString(CoreRT_WMTSLayerInfo_getDescription(
-                (nint)this, &errorInfoHandle));
+                (nint)this, &errorHandle));
             // String results carry no native handle, so the trace records zero as the result.
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             // Keeps this wrapper reachable until the native call has returned. Otherwise a
             // finalizer could destroy the handle while the call is still using it.
             GC.KeepAlive(this);
 
             // The error is raised only after the call is ended in the trace and KeepAlive has run.
             // That way every begun call is also logged as ended, even on failure.
-            Interop.CheckError(errorInfoHandle);
+            Interop.CheckError(errorHandle);
 
             return result;
         }
@@ -119,15 +119,15 @@ internal sealed class CoreWMTSLayerInfo : CoreWrapperBase
     {
         get
         {
-            nint errorInfoHandle = 0;
+            nint errorHandle = 0;
 
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSLayerInfo_getId", Handle);
             string result = Interop.ConvertString(CoreRT_WMTSLayerInfo_getId(
-                (nint)this, &errorInfoHandle));
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                (nint)this, &errorHandle));
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
 
-            Interop.CheckError(errorInfoHandle);
+            Interop.CheckError(errorHandle);
 
             return result;
         }
@@ -137,19 +137,19 @@ internal sealed class CoreWMTSLayerInfo : CoreWrapperBase
     {
         get
         {
-            nint errorInfoHandle = 0;
+            nint errorHandle = 0;
 
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSLayerInfo_getImageFormats", Handle);
             // HandleRef pairs the returned handle with this wrapper so the wrapper stays reachable
             // while the handle is read.
             HandleRef onStack_result = new HandleRef(this, CoreRT_WMTSLayerInfo_getImageFormats(
-                (nint)this, &errorInfoHandle));
-            InteropTrace.Log.EndNativeCall(callId, onStack_result.Handle, errorInfoHandle);
+                (nint)this, &errorHandle));
+            InteropTrace.Log.EndNativeCall(callId, onStack_result.Handle, errorHandle);
             // The collection is wrapped before the error check and is taken to be non-null.
             CoreArray result = CoreArray.PrivateCreateFromHandle(onStack_result.Handle)!;
             GC.KeepAlive(this);
 
-            Interop.CheckError(errorInfoHandle);
+            Interop.CheckError(errorHandle);
 
             return result;
         }
@@ -162,16 +162,16 @@ internal sealed class CoreWMTSLayerInfo : CoreWrapperBase
     {
         get
         {
-            nint errorInfoHandle = 0;
+            nint errorHandle = 0;
 
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSLayerInfo_getKeywords", Handle);
             HandleRef onStack_result = new HandleRef(this, CoreRT_WMTSLayerInfo_getKeywords(
-                (nint)this, &errorInfoHandle));
-            InteropTrace.Log.EndNativeCall(callId, onStack_result.Handle, errorInfoHandle);
+                (nint)this, &errorHandle));
+            InteropTrace.Log.EndNativeCall(callId, onStack_result.Handle, errorHandle);
             CoreArray result = CoreArray.PrivateCreateFromHandle(onStack_result.Handle)!;
             GC.KeepAlive(this);
 
-            Interop.CheckError(errorInfoHandle);
+            Interop.CheckError(errorHandle);
 
             return result;
         }
@@ -184,16 +184,16 @@ internal sealed class CoreWMTSLayerInfo : CoreWrapperBase
     {
         get
         {
-            nint errorInfoHandle = 0;
+            nint errorHandle = 0;
 
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSLayerInfo_getStyles", Handle);
             HandleRef onStack_result = new HandleRef(this, CoreRT_WMTSLayerInfo_getStyles(
-                (nint)this, &errorInfoHandle));
-            InteropTrace.Log.EndNativeCall(callId, onStack_result.Handle, errorInfoHandle);
+                (nint)this, &errorHandle));
+            InteropTrace.Log.EndNativeCall(callId, onStack_result.Handle, errorHandle);
             CoreArray result = CoreArray.PrivateCreateFromHandle(onStack_result.Handle)!;
             GC.KeepAlive(this);
 
-            Interop.CheckError(errorInfoHandle);
+            Interop.CheckError(errorHandle);
 
             return result;
         }
@@ -206,16 +206,16 @@ internal sealed class CoreWMTSLayerInfo : CoreWrapperBase
     {
         get
         {
-            nint errorInfoHandle = 0;
+            nint errorHandle = 0;
 
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSLayerInfo_getTileMatrixSets", Handle);
             HandleRef onStack_result = new HandleRef(this, CoreRT_WMTSLayerInfo_getTileMatrixSets(
-                (nint)this, &errorInfoHandle));
-            InteropTrace.Log.EndNativeCall(callId, onStack_result.Handle, errorInfoHandle);
+                (nint)this, &errorHandle));
+            InteropTrace.Log.EndNativeCall(callId, onStack_result.Handle, errorHandle);
             CoreArray result = CoreArray.PrivateCreateFromHandle(onStack_result.Handle)!;
             GC.KeepAlive(this);
 
-            Interop.CheckError(errorInfoHandle);
+            Interop.CheckError(errorHandle);
 
             return result;
         }
@@ -225,15 +225,15 @@ internal sealed class CoreWMTSLayerInfo : CoreWrapperBase
     {
         get
         {
-            nint errorInfoHandle = 0;
+            nint errorHandle = 0;
 
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSLayerInfo_getTitle", Handle);
             string result = Interop.ConvertString(CoreRT_WMTSLayerInfo_getTitle(
-                (nint)this, &errorInfoHandle));
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
+                (nint)this, &errorHandle));
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
 
-            Interop.CheckError(errorInfoHandle);
+            Interop.CheckError(errorHandle);
 
             return result;
         }

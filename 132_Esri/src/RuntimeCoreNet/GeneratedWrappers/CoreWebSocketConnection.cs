@@ -120,16 +120,16 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __errorInfoHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_WebSocketConnection_getURI), Handle);
                 // The native string is converted before the error check, so conversion runs even
                 // when the call reported an error.
-                string result = Interop.ConvertString(CoreRT_WebSocketConnection_getURI(this, &__errorInfoHandle));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
+                string result = Interop.ConvertString(CoreRT_WebSocketConnection_getURI(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 // Keeps this wrapper, and so its native handle, from being finalised while the
                 // native call may still use it. Every native call below follows the same pattern.
                 GC.KeepAlive(this);
-                Interop.CheckError(__errorInfoHandle);
+                Interop.CheckError(errorHandle);
                 return result;
             }
         }
@@ -184,7 +184,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// <param name="data">data in binary form to be pushed</param>
         public unsafe void PushData(System.ReadOnlySpan<byte> data)
         {
-            IntPtr __errorInfoHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_WebSocketConnection_pushData), Handle);
             // The int length is widened to the native long size parameter. An empty span gives a
             // size of 0 and may give a null pointer.
@@ -193,11 +193,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // after the fixed block, so native code may not use it once pushData returns.
             fixed (byte* __data_native = &MemoryMarshal.GetReference(data))
             {
-                CoreRT_WebSocketConnection_pushData(this, __data_native, __dataSize_native, &__errorInfoHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
+                CoreRT_WebSocketConnection_pushData(this, __data_native, __dataSize_native, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             }
             GC.KeepAlive(this);
-            Interop.CheckError(__errorInfoHandle);
+            Interop.CheckError(errorHandle);
         }
 
         /// <summary>
@@ -206,13 +206,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// <param name="data">data in string form to be pushed</param>
         public unsafe void PushString(string data)
         {
-            IntPtr __errorInfoHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_WebSocketConnection_pushString), Handle);
             // The converted string goes straight into the native call without pinning.
-            CoreRT_WebSocketConnection_pushString(this, Interop.PassStringToCore(data), &__errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
+            CoreRT_WebSocketConnection_pushString(this, Interop.PassStringToCore(data), &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(__errorInfoHandle);
+            Interop.CheckError(errorHandle);
         }
 
         /// <summary>
@@ -222,15 +222,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// <param name="platformApiError">platform specific response to the HTTP upgrade request, provided it is an instance of the platform specific native object. Otherwise, this can be Nil</param>
         public unsafe void ReportConnectionFailure(uint statusCode, CoreClientReference platformApiError)
         {
-            IntPtr __errorInfoHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_WebSocketConnection_reportConnectionFailure), Handle);
-            CoreRT_WebSocketConnection_reportConnectionFailure(this, statusCode, platformApiError, &__errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
+            CoreRT_WebSocketConnection_reportConnectionFailure(this, statusCode, platformApiError, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             // platformApiError reaches native code as a raw handle, so it is kept alive until the
             // call has returned.
             GC.KeepAlive(platformApiError);
-            Interop.CheckError(__errorInfoHandle);
+            Interop.CheckError(errorHandle);
         }
 
         /// <summary>
@@ -240,15 +240,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// <param name="platformApiError">platform specific response to the HTTP upgrade request, provided it is an instance of the platform specific native object. Otherwise, this can be Nil</param>
         public unsafe void SetConnectCompleted(uint statusCode, CoreClientReference platformApiError = null)
         {
-            IntPtr __errorInfoHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_WebSocketConnection_setConnectCompleted), Handle);
-            CoreRT_WebSocketConnection_setConnectCompleted(this, statusCode, platformApiError, &__errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
+            CoreRT_WebSocketConnection_setConnectCompleted(this, statusCode, platformApiError, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             // Same as above: the raw handle passed for platformApiError must outlive the native
             // call.
             GC.KeepAlive(platformApiError);
-            Interop.CheckError(__errorInfoHandle);
+            Interop.CheckError(errorHandle);
         }
 
         /// <summary>
@@ -257,15 +257,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// <param name="platformApiError">platform specific response to the request to be disconnected, provided it is an instance of the platform specific native object. Otherwise, this can be Nil</param>
         public unsafe void SetDisconnectCompleted(CoreClientReference platformApiError = null)
         {
-            IntPtr __errorInfoHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_WebSocketConnection_setDisconnectCompleted), Handle);
-            CoreRT_WebSocketConnection_setDisconnectCompleted(this, platformApiError, &__errorInfoHandle);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __errorInfoHandle);
+            CoreRT_WebSocketConnection_setDisconnectCompleted(this, platformApiError, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             // Same as above: the raw handle passed for platformApiError must outlive the native
             // call.
             GC.KeepAlive(platformApiError);
-            Interop.CheckError(__errorInfoHandle);
+            Interop.CheckError(errorHandle);
         }
     
         /// <summary>

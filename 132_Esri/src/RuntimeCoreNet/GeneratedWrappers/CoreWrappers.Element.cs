@@ -175,7 +175,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             // The native export writes an error handle into this slot. It is read only after the
             // call, by the trace and then by the error check, and both must see the same value.
-            IntPtr exceptionHandle;
+            IntPtr errorHandle;
             // The trace entry is opened before the native call so that its timing covers the call
             // itself. The name passed here is the export name, which lets a trace line be matched
             // to the entry point that ran.
@@ -184,10 +184,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // Once the cast has run, nothing in the call keeps the wrapper reachable, so the
             // KeepAlive further down is what stops it from being collected or finalized while
             // native code is still using the handle.
-            var result = CoreRT_Element_fromGeoprocessingFeatureSet((IntPtr)value, &exceptionHandle);
+            var result = CoreRT_Element_fromGeoprocessingFeatureSet((IntPtr)value, &errorHandle);
             // The trace entry is closed with both the result and the error handle before anything
             // can throw. This means a failing call still produces a complete trace entry.
-            InteropTrace.Log.EndNativeCall(callId, result, exceptionHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             // The returned handle is wrapped before the error check. If CheckError then throws,
             // the handle has already been handed to a managed wrapper instead of being left as a
             // bare IntPtr on the stack.
@@ -199,7 +199,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // The error check is the last step before returning, so a native failure surfaces as a
             // managed exception only after tracing and wrapping are done. The default GCHandle
             // shows that no managed callback state is tied to this call.
-            Interop.CheckError(exceptionHandle, true, default(GCHandle));
+            Interop.CheckError(errorHandle, true, default(GCHandle));
             return element;
         }
 
@@ -209,13 +209,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromGeoprocessingParameter(CoreGeoprocessingParameter value)
         {
-            IntPtr exceptionHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromGeoprocessingParameter", System.IntPtr.Zero);
-            var result = CoreRT_Element_fromGeoprocessingParameter((IntPtr)value, &exceptionHandle);
-            InteropTrace.Log.EndNativeCall(callId, result, exceptionHandle);
+            var result = CoreRT_Element_fromGeoprocessingParameter((IntPtr)value, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             CoreElement element = PrivateCreateFromHandle(result);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle, true, default(GCHandle));
+            Interop.CheckError(errorHandle, true, default(GCHandle));
             return element;
         }
 
@@ -225,13 +225,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromGeoprocessingParameterInfo(CoreGeoprocessingParameterInfo value)
         {
-            IntPtr exceptionHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromGeoprocessingParameterInfo", System.IntPtr.Zero);
-            var result = CoreRT_Element_fromGeoprocessingParameterInfo((IntPtr)value, &exceptionHandle);
-            InteropTrace.Log.EndNativeCall(callId, result, exceptionHandle);
+            var result = CoreRT_Element_fromGeoprocessingParameterInfo((IntPtr)value, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             CoreElement element = PrivateCreateFromHandle(result);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle, true, default(GCHandle));
+            Interop.CheckError(errorHandle, true, default(GCHandle));
             return element;
         }
 
@@ -241,13 +241,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromGeoprocessingParameters(CoreGeoprocessingParameters value)
         {
-            IntPtr exceptionHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromGeoprocessingParameters", System.IntPtr.Zero);
-            var result = CoreRT_Element_fromGeoprocessingParameters((IntPtr)value, &exceptionHandle);
-            InteropTrace.Log.EndNativeCall(callId, result, exceptionHandle);
+            var result = CoreRT_Element_fromGeoprocessingParameters((IntPtr)value, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             CoreElement element = PrivateCreateFromHandle(result);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle, true, default(GCHandle));
+            Interop.CheckError(errorHandle, true, default(GCHandle));
             return element;
         }
 
@@ -257,13 +257,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromGeotrigger(CoreGeotrigger value)
         {
-            IntPtr exceptionHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromGeotrigger", System.IntPtr.Zero);
-            var result = CoreRT_Element_fromGeotrigger((IntPtr)value, &exceptionHandle);
-            InteropTrace.Log.EndNativeCall(callId, result, exceptionHandle);
+            var result = CoreRT_Element_fromGeotrigger((IntPtr)value, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             CoreElement element = PrivateCreateFromHandle(result);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle, true, default(GCHandle));
+            Interop.CheckError(errorHandle, true, default(GCHandle));
             return element;
         }
 
@@ -272,13 +272,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromGraphic(CoreGraphic value)
         {
-            IntPtr exceptionHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromGraphic", System.IntPtr.Zero);
-            var result = CoreRT_Element_fromGraphic((IntPtr)value, &exceptionHandle);
-            InteropTrace.Log.EndNativeCall(callId, result, exceptionHandle);
+            var result = CoreRT_Element_fromGraphic((IntPtr)value, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             CoreElement element = PrivateCreateFromHandle(result);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle, true, default(GCHandle));
+            Interop.CheckError(errorHandle, true, default(GCHandle));
             return element;
         }
 
@@ -288,13 +288,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromGraphicsOverlay(CoreGraphicsOverlay value)
         {
-            IntPtr exceptionHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromGraphicsOverlay", System.IntPtr.Zero);
-            var result = CoreRT_Element_fromGraphicsOverlay((IntPtr)value, &exceptionHandle);
-            InteropTrace.Log.EndNativeCall(callId, result, exceptionHandle);
+            var result = CoreRT_Element_fromGraphicsOverlay((IntPtr)value, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             CoreElement element = PrivateCreateFromHandle(result);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle, true, default(GCHandle));
+            Interop.CheckError(errorHandle, true, default(GCHandle));
             return element;
         }
 
@@ -304,13 +304,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromHorizontalVerticalTransformationStep(CoreHorizontalVerticalTransformationStep value)
         {
-            IntPtr exceptionHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromHorizontalVerticalTransformationStep", System.IntPtr.Zero);
-            var result = CoreRT_Element_fromHorizontalVerticalTransformationStep((IntPtr)value, &exceptionHandle);
-            InteropTrace.Log.EndNativeCall(callId, result, exceptionHandle);
+            var result = CoreRT_Element_fromHorizontalVerticalTransformationStep((IntPtr)value, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             CoreElement element = PrivateCreateFromHandle(result);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle, true, default(GCHandle));
+            Interop.CheckError(errorHandle, true, default(GCHandle));
             return element;
         }
 
@@ -319,13 +319,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromIAPConfiguration(CoreIAPConfiguration value)
         {
-            IntPtr exceptionHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromIAPConfiguration", System.IntPtr.Zero);
-            var result = CoreRT_Element_fromIAPConfiguration((IntPtr)value, &exceptionHandle);
-            InteropTrace.Log.EndNativeCall(callId, result, exceptionHandle);
+            var result = CoreRT_Element_fromIAPConfiguration((IntPtr)value, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             CoreElement element = PrivateCreateFromHandle(result);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle, true, default(GCHandle));
+            Interop.CheckError(errorHandle, true, default(GCHandle));
             return element;
         }
 
@@ -335,13 +335,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromIAPCredential(CoreIAPCredential value)
         {
-            IntPtr exceptionHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromIAPCredential", System.IntPtr.Zero);
-            var result = CoreRT_Element_fromIAPCredential((IntPtr)value, &exceptionHandle);
-            InteropTrace.Log.EndNativeCall(callId, result, exceptionHandle);
+            var result = CoreRT_Element_fromIAPCredential((IntPtr)value, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             CoreElement element = PrivateCreateFromHandle(result);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle, true, default(GCHandle));
+            Interop.CheckError(errorHandle, true, default(GCHandle));
             return element;
         }
 
@@ -350,13 +350,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromIAPTokenInfo(CoreIAPTokenInfo value)
         {
-            IntPtr exceptionHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromIAPTokenInfo", System.IntPtr.Zero);
-            var result = CoreRT_Element_fromIAPTokenInfo((IntPtr)value, &exceptionHandle);
-            InteropTrace.Log.EndNativeCall(callId, result, exceptionHandle);
+            var result = CoreRT_Element_fromIAPTokenInfo((IntPtr)value, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             CoreElement element = PrivateCreateFromHandle(result);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle, true, default(GCHandle));
+            Interop.CheckError(errorHandle, true, default(GCHandle));
             return element;
         }
 
@@ -365,13 +365,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromIdInfo(CoreIdInfo value)
         {
-            IntPtr exceptionHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromIdInfo", System.IntPtr.Zero);
-            var result = CoreRT_Element_fromIdInfo((IntPtr)value, &exceptionHandle);
-            InteropTrace.Log.EndNativeCall(callId, result, exceptionHandle);
+            var result = CoreRT_Element_fromIdInfo((IntPtr)value, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             CoreElement element = PrivateCreateFromHandle(result);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle, true, default(GCHandle));
+            Interop.CheckError(errorHandle, true, default(GCHandle));
             return element;
         }
 
@@ -381,13 +381,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromIdentifyGeometryEditorResult(CoreIdentifyGeometryEditorResult value)
         {
-            IntPtr exceptionHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromIdentifyGeometryEditorResult", System.IntPtr.Zero);
-            var result = CoreRT_Element_fromIdentifyGeometryEditorResult((IntPtr)value, &exceptionHandle);
-            InteropTrace.Log.EndNativeCall(callId, result, exceptionHandle);
+            var result = CoreRT_Element_fromIdentifyGeometryEditorResult((IntPtr)value, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             CoreElement element = PrivateCreateFromHandle(result);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle, true, default(GCHandle));
+            Interop.CheckError(errorHandle, true, default(GCHandle));
             return element;
         }
 
@@ -397,13 +397,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromIdentifyGraphicsOverlayResult(CoreIdentifyGraphicsOverlayResult value)
         {
-            IntPtr exceptionHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromIdentifyGraphicsOverlayResult", System.IntPtr.Zero);
-            var result = CoreRT_Element_fromIdentifyGraphicsOverlayResult((IntPtr)value, &exceptionHandle);
-            InteropTrace.Log.EndNativeCall(callId, result, exceptionHandle);
+            var result = CoreRT_Element_fromIdentifyGraphicsOverlayResult((IntPtr)value, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             CoreElement element = PrivateCreateFromHandle(result);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle, true, default(GCHandle));
+            Interop.CheckError(errorHandle, true, default(GCHandle));
             return element;
         }
 
@@ -412,13 +412,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromIdentifyLayerResult(CoreIdentifyLayerResult value)
         {
-            IntPtr exceptionHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromIdentifyLayerResult", System.IntPtr.Zero);
-            var result = CoreRT_Element_fromIdentifyLayerResult((IntPtr)value, &exceptionHandle);
-            InteropTrace.Log.EndNativeCall(callId, result, exceptionHandle);
+            var result = CoreRT_Element_fromIdentifyLayerResult((IntPtr)value, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             CoreElement element = PrivateCreateFromHandle(result);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle, true, default(GCHandle));
+            Interop.CheckError(errorHandle, true, default(GCHandle));
             return element;
         }
 
@@ -427,13 +427,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromImage(CoreImage value)
         {
-            IntPtr exceptionHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromImage", System.IntPtr.Zero);
-            var result = CoreRT_Element_fromImage((IntPtr)value, &exceptionHandle);
-            InteropTrace.Log.EndNativeCall(callId, result, exceptionHandle);
+            var result = CoreRT_Element_fromImage((IntPtr)value, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             CoreElement element = PrivateCreateFromHandle(result);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle, true, default(GCHandle));
+            Interop.CheckError(errorHandle, true, default(GCHandle));
             return element;
         }
 
@@ -442,13 +442,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromImageFrame(CoreImageFrame value)
         {
-            IntPtr exceptionHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromImageFrame", System.IntPtr.Zero);
-            var result = CoreRT_Element_fromImageFrame((IntPtr)value, &exceptionHandle);
-            InteropTrace.Log.EndNativeCall(callId, result, exceptionHandle);
+            var result = CoreRT_Element_fromImageFrame((IntPtr)value, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             CoreElement element = PrivateCreateFromHandle(result);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle, true, default(GCHandle));
+            Interop.CheckError(errorHandle, true, default(GCHandle));
             return element;
         }
 
@@ -457,13 +457,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromImageOverlay(CoreImageOverlay value)
         {
-            IntPtr exceptionHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromImageOverlay", System.IntPtr.Zero);
-            var result = CoreRT_Element_fromImageOverlay((IntPtr)value, &exceptionHandle);
-            InteropTrace.Log.EndNativeCall(callId, result, exceptionHandle);
+            var result = CoreRT_Element_fromImageOverlay((IntPtr)value, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             CoreElement element = PrivateCreateFromHandle(result);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle, true, default(GCHandle));
+            Interop.CheckError(errorHandle, true, default(GCHandle));
             return element;
         }
 
@@ -472,13 +472,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromIncident(CoreIncident value)
         {
-            IntPtr exceptionHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromIncident", System.IntPtr.Zero);
-            var result = CoreRT_Element_fromIncident((IntPtr)value, &exceptionHandle);
-            InteropTrace.Log.EndNativeCall(callId, result, exceptionHandle);
+            var result = CoreRT_Element_fromIncident((IntPtr)value, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             CoreElement element = PrivateCreateFromHandle(result);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle, true, default(GCHandle));
+            Interop.CheckError(errorHandle, true, default(GCHandle));
             return element;
         }
 
@@ -489,13 +489,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromInt16(short value)
         {
-            IntPtr exceptionHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromInt16", System.IntPtr.Zero);
             // The value is passed directly, with no cast to a handle.
-            var result = CoreRT_Element_fromInt16(value, &exceptionHandle);
-            InteropTrace.Log.EndNativeCall(callId, result, exceptionHandle);
+            var result = CoreRT_Element_fromInt16(value, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             CoreElement element = PrivateCreateFromHandle(result);
-            Interop.CheckError(exceptionHandle, true, default(GCHandle));
+            Interop.CheckError(errorHandle, true, default(GCHandle));
             return element;
         }
 
@@ -505,12 +505,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromInt32(int value)
         {
-            IntPtr exceptionHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromInt32", System.IntPtr.Zero);
-            var result = CoreRT_Element_fromInt32(value, &exceptionHandle);
-            InteropTrace.Log.EndNativeCall(callId, result, exceptionHandle);
+            var result = CoreRT_Element_fromInt32(value, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             CoreElement element = PrivateCreateFromHandle(result);
-            Interop.CheckError(exceptionHandle, true, default(GCHandle));
+            Interop.CheckError(errorHandle, true, default(GCHandle));
             return element;
         }
 
@@ -520,12 +520,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromInt64(long value)
         {
-            IntPtr exceptionHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromInt64", System.IntPtr.Zero);
-            var result = CoreRT_Element_fromInt64(value, &exceptionHandle);
-            InteropTrace.Log.EndNativeCall(callId, result, exceptionHandle);
+            var result = CoreRT_Element_fromInt64(value, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             CoreElement element = PrivateCreateFromHandle(result);
-            Interop.CheckError(exceptionHandle, true, default(GCHandle));
+            Interop.CheckError(errorHandle, true, default(GCHandle));
             return element;
         }
 
@@ -535,12 +535,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromInt8(sbyte value)
         {
-            IntPtr exceptionHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromInt8", System.IntPtr.Zero);
-            var result = CoreRT_Element_fromInt8(value, &exceptionHandle);
-            InteropTrace.Log.EndNativeCall(callId, result, exceptionHandle);
+            var result = CoreRT_Element_fromInt8(value, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             CoreElement element = PrivateCreateFromHandle(result);
-            Interop.CheckError(exceptionHandle, true, default(GCHandle));
+            Interop.CheckError(errorHandle, true, default(GCHandle));
             return element;
         }
 
@@ -549,13 +549,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromItemResourceCache(CoreItemResourceCache value)
         {
-            IntPtr exceptionHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromItemResourceCache", System.IntPtr.Zero);
-            var result = CoreRT_Element_fromItemResourceCache((IntPtr)value, &exceptionHandle);
-            InteropTrace.Log.EndNativeCall(callId, result, exceptionHandle);
+            var result = CoreRT_Element_fromItemResourceCache((IntPtr)value, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             CoreElement element = PrivateCreateFromHandle(result);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle, true, default(GCHandle));
+            Interop.CheckError(errorHandle, true, default(GCHandle));
             return element;
         }
 
@@ -564,13 +564,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromJob(CoreJob value)
         {
-            IntPtr exceptionHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromJob", System.IntPtr.Zero);
-            var result = CoreRT_Element_fromJob((IntPtr)value, &exceptionHandle);
-            InteropTrace.Log.EndNativeCall(callId, result, exceptionHandle);
+            var result = CoreRT_Element_fromJob((IntPtr)value, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             CoreElement element = PrivateCreateFromHandle(result);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle, true, default(GCHandle));
+            Interop.CheckError(errorHandle, true, default(GCHandle));
             return element;
         }
 
@@ -579,13 +579,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromJobMessage(CoreJobMessage value)
         {
-            IntPtr exceptionHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromJobMessage", System.IntPtr.Zero);
-            var result = CoreRT_Element_fromJobMessage((IntPtr)value, &exceptionHandle);
-            InteropTrace.Log.EndNativeCall(callId, result, exceptionHandle);
+            var result = CoreRT_Element_fromJobMessage((IntPtr)value, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             CoreElement element = PrivateCreateFromHandle(result);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle, true, default(GCHandle));
+            Interop.CheckError(errorHandle, true, default(GCHandle));
             return element;
         }
 
@@ -594,13 +594,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromKMLGeometry(CoreKMLGeometry value)
         {
-            IntPtr exceptionHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromKMLGeometry", System.IntPtr.Zero);
-            var result = CoreRT_Element_fromKMLGeometry((IntPtr)value, &exceptionHandle);
-            InteropTrace.Log.EndNativeCall(callId, result, exceptionHandle);
+            var result = CoreRT_Element_fromKMLGeometry((IntPtr)value, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             CoreElement element = PrivateCreateFromHandle(result);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle, true, default(GCHandle));
+            Interop.CheckError(errorHandle, true, default(GCHandle));
             return element;
         }
 
@@ -609,13 +609,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromKMLNode(CoreKMLNode value)
         {
-            IntPtr exceptionHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromKMLNode", System.IntPtr.Zero);
-            var result = CoreRT_Element_fromKMLNode((IntPtr)value, &exceptionHandle);
-            InteropTrace.Log.EndNativeCall(callId, result, exceptionHandle);
+            var result = CoreRT_Element_fromKMLNode((IntPtr)value, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             CoreElement element = PrivateCreateFromHandle(result);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle, true, default(GCHandle));
+            Interop.CheckError(errorHandle, true, default(GCHandle));
             return element;
         }
 
@@ -624,13 +624,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromKMLSchema(CoreKMLSchema value)
         {
-            IntPtr exceptionHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromKMLSchema", System.IntPtr.Zero);
-            var result = CoreRT_Element_fromKMLSchema((IntPtr)value, &exceptionHandle);
-            InteropTrace.Log.EndNativeCall(callId, result, exceptionHandle);
+            var result = CoreRT_Element_fromKMLSchema((IntPtr)value, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             CoreElement element = PrivateCreateFromHandle(result);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle, true, default(GCHandle));
+            Interop.CheckError(errorHandle, true, default(GCHandle));
             return element;
         }
 
@@ -639,13 +639,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromKMLSchemaData(CoreKMLSchemaData value)
         {
-            IntPtr exceptionHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromKMLSchemaData", System.IntPtr.Zero);
-            var result = CoreRT_Element_fromKMLSchemaData((IntPtr)value, &exceptionHandle);
-            InteropTrace.Log.EndNativeCall(callId, result, exceptionHandle);
+            var result = CoreRT_Element_fromKMLSchemaData((IntPtr)value, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             CoreElement element = PrivateCreateFromHandle(result);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle, true, default(GCHandle));
+            Interop.CheckError(errorHandle, true, default(GCHandle));
             return element;
         }
 
@@ -654,13 +654,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromKMLSimpleField(CoreKMLSimpleField value)
         {
-            IntPtr exceptionHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromKMLSimpleField", System.IntPtr.Zero);
-            var result = CoreRT_Element_fromKMLSimpleField((IntPtr)value, &exceptionHandle);
-            InteropTrace.Log.EndNativeCall(callId, result, exceptionHandle);
+            var result = CoreRT_Element_fromKMLSimpleField((IntPtr)value, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             CoreElement element = PrivateCreateFromHandle(result);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle, true, default(GCHandle));
+            Interop.CheckError(errorHandle, true, default(GCHandle));
             return element;
         }
 
@@ -669,13 +669,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromKMLTrack(CoreKMLTrack value)
         {
-            IntPtr exceptionHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromKMLTrack", System.IntPtr.Zero);
-            var result = CoreRT_Element_fromKMLTrack((IntPtr)value, &exceptionHandle);
-            InteropTrace.Log.EndNativeCall(callId, result, exceptionHandle);
+            var result = CoreRT_Element_fromKMLTrack((IntPtr)value, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             CoreElement element = PrivateCreateFromHandle(result);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle, true, default(GCHandle));
+            Interop.CheckError(errorHandle, true, default(GCHandle));
             return element;
         }
 
@@ -684,13 +684,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromKMLTrackElement(CoreKMLTrackElement value)
         {
-            IntPtr exceptionHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromKMLTrackElement", System.IntPtr.Zero);
-            var result = CoreRT_Element_fromKMLTrackElement((IntPtr)value, &exceptionHandle);
-            InteropTrace.Log.EndNativeCall(callId, result, exceptionHandle);
+            var result = CoreRT_Element_fromKMLTrackElement((IntPtr)value, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             CoreElement element = PrivateCreateFromHandle(result);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle, true, default(GCHandle));
+            Interop.CheckError(errorHandle, true, default(GCHandle));
             return element;
         }
 
@@ -699,13 +699,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromLabelDefinition(CoreLabelDefinition value)
         {
-            IntPtr exceptionHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromLabelDefinition", System.IntPtr.Zero);
-            var result = CoreRT_Element_fromLabelDefinition((IntPtr)value, &exceptionHandle);
-            InteropTrace.Log.EndNativeCall(callId, result, exceptionHandle);
+            var result = CoreRT_Element_fromLabelDefinition((IntPtr)value, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             CoreElement element = PrivateCreateFromHandle(result);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle, true, default(GCHandle));
+            Interop.CheckError(errorHandle, true, default(GCHandle));
             return element;
         }
 
@@ -714,13 +714,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromLabelStackSeparator(CoreLabelStackSeparator value)
         {
-            IntPtr exceptionHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromLabelStackSeparator", System.IntPtr.Zero);
-            var result = CoreRT_Element_fromLabelStackSeparator((IntPtr)value, &exceptionHandle);
-            InteropTrace.Log.EndNativeCall(callId, result, exceptionHandle);
+            var result = CoreRT_Element_fromLabelStackSeparator((IntPtr)value, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             CoreElement element = PrivateCreateFromHandle(result);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle, true, default(GCHandle));
+            Interop.CheckError(errorHandle, true, default(GCHandle));
             return element;
         }
 
@@ -729,13 +729,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromLabelingInfo(CoreLabelingInfo value)
         {
-            IntPtr exceptionHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromLabelingInfo", System.IntPtr.Zero);
-            var result = CoreRT_Element_fromLabelingInfo((IntPtr)value, &exceptionHandle);
-            InteropTrace.Log.EndNativeCall(callId, result, exceptionHandle);
+            var result = CoreRT_Element_fromLabelingInfo((IntPtr)value, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             CoreElement element = PrivateCreateFromHandle(result);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle, true, default(GCHandle));
+            Interop.CheckError(errorHandle, true, default(GCHandle));
             return element;
         }
 
@@ -744,13 +744,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromLayer(CoreLayer value)
         {
-            IntPtr exceptionHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromLayer", System.IntPtr.Zero);
-            var result = CoreRT_Element_fromLayer((IntPtr)value, &exceptionHandle);
-            InteropTrace.Log.EndNativeCall(callId, result, exceptionHandle);
+            var result = CoreRT_Element_fromLayer((IntPtr)value, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             CoreElement element = PrivateCreateFromHandle(result);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle, true, default(GCHandle));
+            Interop.CheckError(errorHandle, true, default(GCHandle));
             return element;
         }
 
@@ -759,13 +759,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromLegendInfo(CoreLegendInfo value)
         {
-            IntPtr exceptionHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromLegendInfo", System.IntPtr.Zero);
-            var result = CoreRT_Element_fromLegendInfo((IntPtr)value, &exceptionHandle);
-            InteropTrace.Log.EndNativeCall(callId, result, exceptionHandle);
+            var result = CoreRT_Element_fromLegendInfo((IntPtr)value, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             CoreElement element = PrivateCreateFromHandle(result);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle, true, default(GCHandle));
+            Interop.CheckError(errorHandle, true, default(GCHandle));
             return element;
         }
 
@@ -774,13 +774,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromLevelOfDetail(CoreLevelOfDetail value)
         {
-            IntPtr exceptionHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromLevelOfDetail", System.IntPtr.Zero);
-            var result = CoreRT_Element_fromLevelOfDetail((IntPtr)value, &exceptionHandle);
-            InteropTrace.Log.EndNativeCall(callId, result, exceptionHandle);
+            var result = CoreRT_Element_fromLevelOfDetail((IntPtr)value, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             CoreElement element = PrivateCreateFromHandle(result);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle, true, default(GCHandle));
+            Interop.CheckError(errorHandle, true, default(GCHandle));
             return element;
         }
 
@@ -789,13 +789,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromLicenseInfo(CoreLicenseInfo value)
         {
-            IntPtr exceptionHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromLicenseInfo", System.IntPtr.Zero);
-            var result = CoreRT_Element_fromLicenseInfo((IntPtr)value, &exceptionHandle);
-            InteropTrace.Log.EndNativeCall(callId, result, exceptionHandle);
+            var result = CoreRT_Element_fromLicenseInfo((IntPtr)value, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             CoreElement element = PrivateCreateFromHandle(result);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle, true, default(GCHandle));
+            Interop.CheckError(errorHandle, true, default(GCHandle));
             return element;
         }
 
@@ -804,13 +804,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromLocalFeatureEdit(CoreLocalFeatureEdit value)
         {
-            IntPtr exceptionHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromLocalFeatureEdit", System.IntPtr.Zero);
-            var result = CoreRT_Element_fromLocalFeatureEdit((IntPtr)value, &exceptionHandle);
-            InteropTrace.Log.EndNativeCall(callId, result, exceptionHandle);
+            var result = CoreRT_Element_fromLocalFeatureEdit((IntPtr)value, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             CoreElement element = PrivateCreateFromHandle(result);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle, true, default(GCHandle));
+            Interop.CheckError(errorHandle, true, default(GCHandle));
             return element;
         }
 
@@ -819,13 +819,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromLocation(CoreLocation value)
         {
-            IntPtr exceptionHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromLocation", System.IntPtr.Zero);
-            var result = CoreRT_Element_fromLocation((IntPtr)value, &exceptionHandle);
-            InteropTrace.Log.EndNativeCall(callId, result, exceptionHandle);
+            var result = CoreRT_Element_fromLocation((IntPtr)value, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             CoreElement element = PrivateCreateFromHandle(result);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle, true, default(GCHandle));
+            Interop.CheckError(errorHandle, true, default(GCHandle));
             return element;
         }
 
@@ -834,13 +834,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromLocatorAttribute(CoreLocatorAttribute value)
         {
-            IntPtr exceptionHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromLocatorAttribute", System.IntPtr.Zero);
-            var result = CoreRT_Element_fromLocatorAttribute((IntPtr)value, &exceptionHandle);
-            InteropTrace.Log.EndNativeCall(callId, result, exceptionHandle);
+            var result = CoreRT_Element_fromLocatorAttribute((IntPtr)value, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             CoreElement element = PrivateCreateFromHandle(result);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle, true, default(GCHandle));
+            Interop.CheckError(errorHandle, true, default(GCHandle));
             return element;
         }
 
@@ -849,13 +849,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromMap(CoreMap value)
         {
-            IntPtr exceptionHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromMap", System.IntPtr.Zero);
-            var result = CoreRT_Element_fromMap((IntPtr)value, &exceptionHandle);
-            InteropTrace.Log.EndNativeCall(callId, result, exceptionHandle);
+            var result = CoreRT_Element_fromMap((IntPtr)value, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             CoreElement element = PrivateCreateFromHandle(result);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle, true, default(GCHandle));
+            Interop.CheckError(errorHandle, true, default(GCHandle));
             return element;
         }
 
@@ -866,12 +866,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromMapServiceImageFormat(CoreMapServiceImageFormat value)
         {
-            IntPtr exceptionHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromMapServiceImageFormat", System.IntPtr.Zero);
-            var result = CoreRT_Element_fromMapServiceImageFormat(value, &exceptionHandle);
-            InteropTrace.Log.EndNativeCall(callId, result, exceptionHandle);
+            var result = CoreRT_Element_fromMapServiceImageFormat(value, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             CoreElement element = PrivateCreateFromHandle(result);
-            Interop.CheckError(exceptionHandle, true, default(GCHandle));
+            Interop.CheckError(errorHandle, true, default(GCHandle));
             return element;
         }
 
@@ -880,13 +880,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromNMEASatelliteInfo(CoreNMEASatelliteInfo value)
         {
-            IntPtr exceptionHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromNMEASatelliteInfo", System.IntPtr.Zero);
-            var result = CoreRT_Element_fromNMEASatelliteInfo((IntPtr)value, &exceptionHandle);
-            InteropTrace.Log.EndNativeCall(callId, result, exceptionHandle);
+            var result = CoreRT_Element_fromNMEASatelliteInfo((IntPtr)value, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             CoreElement element = PrivateCreateFromHandle(result);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle, true, default(GCHandle));
+            Interop.CheckError(errorHandle, true, default(GCHandle));
             return element;
         }
 
@@ -896,13 +896,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromOAuthApplicationCredential(CoreOAuthApplicationCredential value)
         {
-            IntPtr exceptionHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromOAuthApplicationCredential", System.IntPtr.Zero);
-            var result = CoreRT_Element_fromOAuthApplicationCredential((IntPtr)value, &exceptionHandle);
-            InteropTrace.Log.EndNativeCall(callId, result, exceptionHandle);
+            var result = CoreRT_Element_fromOAuthApplicationCredential((IntPtr)value, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             CoreElement element = PrivateCreateFromHandle(result);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle, true, default(GCHandle));
+            Interop.CheckError(errorHandle, true, default(GCHandle));
             return element;
         }
 
@@ -911,13 +911,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromOAuthApplicationTokenInfo(CoreOAuthApplicationTokenInfo value)
         {
-            IntPtr exceptionHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromOAuthApplicationTokenInfo", System.IntPtr.Zero);
-            var result = CoreRT_Element_fromOAuthApplicationTokenInfo((IntPtr)value, &exceptionHandle);
-            InteropTrace.Log.EndNativeCall(callId, result, exceptionHandle);
+            var result = CoreRT_Element_fromOAuthApplicationTokenInfo((IntPtr)value, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             CoreElement element = PrivateCreateFromHandle(result);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle, true, default(GCHandle));
+            Interop.CheckError(errorHandle, true, default(GCHandle));
             return element;
         }
 
@@ -926,13 +926,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromOAuthUserCredential(CoreOAuthUserCredential value)
         {
-            IntPtr exceptionHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromOAuthUserCredential", System.IntPtr.Zero);
-            var result = CoreRT_Element_fromOAuthUserCredential((IntPtr)value, &exceptionHandle);
-            InteropTrace.Log.EndNativeCall(callId, result, exceptionHandle);
+            var result = CoreRT_Element_fromOAuthUserCredential((IntPtr)value, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             CoreElement element = PrivateCreateFromHandle(result);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle, true, default(GCHandle));
+            Interop.CheckError(errorHandle, true, default(GCHandle));
             return element;
         }
 
@@ -941,13 +941,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromOAuthUserTokenInfo(CoreOAuthUserTokenInfo value)
         {
-            IntPtr exceptionHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromOAuthUserTokenInfo", System.IntPtr.Zero);
-            var result = CoreRT_Element_fromOAuthUserTokenInfo((IntPtr)value, &exceptionHandle);
-            InteropTrace.Log.EndNativeCall(callId, result, exceptionHandle);
+            var result = CoreRT_Element_fromOAuthUserTokenInfo((IntPtr)value, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             CoreElement element = PrivateCreateFromHandle(result);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle, true, default(GCHandle));
+            Interop.CheckError(errorHandle, true, default(GCHandle));
             return element;
         }
 
@@ -956,13 +956,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromOGCFeatureCollectionInfo(CoreOGCFeatureCollectionInfo value)
         {
-            IntPtr exceptionHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromOGCFeatureCollectionInfo", System.IntPtr.Zero);
-            var result = CoreRT_Element_fromOGCFeatureCollectionInfo((IntPtr)value, &exceptionHandle);
-            InteropTrace.Log.EndNativeCall(callId, result, exceptionHandle);
+            var result = CoreRT_Element_fromOGCFeatureCollectionInfo((IntPtr)value, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             CoreElement element = PrivateCreateFromHandle(result);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle, true, default(GCHandle));
+            Interop.CheckError(errorHandle, true, default(GCHandle));
             return element;
         }
 
@@ -972,13 +972,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static unsafe CoreElement FromOGCFeatureCollectionTable(CoreOGCFeatureCollectionTable value)
         {
-            IntPtr exceptionHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_fromOGCFeatureCollectionTable", System.IntPtr.Zero);
-            var result = CoreRT_Element_fromOGCFeatureCollectionTable((IntPtr)value, &exceptionHandle);
-            InteropTrace.Log.EndNativeCall(callId, result, exceptionHandle);
+            var result = CoreRT_Element_fromOGCFeatureCollectionTable((IntPtr)value, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
             CoreElement element = PrivateCreateFromHandle(result);
             GC.KeepAlive(value);
-            Interop.CheckError(exceptionHandle, true, default(GCHandle));
+            Interop.CheckError(errorHandle, true, default(GCHandle));
             return element;
         }
     }

@@ -77,17 +77,17 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __error;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkState_getHasDirtyAreas", Handle);
                 // Native booleans arrive as a signed byte, and any non-zero value reads as true.
-                bool __result0 = CoreRT_UtilityNetworkState_getHasDirtyAreas(this, &__error) != 0;
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __error);
+                bool __result0 = CoreRT_UtilityNetworkState_getHasDirtyAreas(this, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 // Keeps this wrapper reachable until the native call has returned, so its handle
                 // cannot be released during the call.
                 GC.KeepAlive(this);
                 // The error is checked after tracing and KeepAlive, so the trace records a failure
                 // before any exception.
-                Interop.CheckError(__error);
+                Interop.CheckError(errorHandle);
                 return __result0;
             }
         }
@@ -96,12 +96,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __error;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkState_getHasErrors", Handle);
-                bool __result0 = CoreRT_UtilityNetworkState_getHasErrors(this, &__error) != 0;
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __error);
+                bool __result0 = CoreRT_UtilityNetworkState_getHasErrors(this, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__error);
+                Interop.CheckError(errorHandle);
                 return __result0;
             }
         }
@@ -110,12 +110,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __error;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkState_getIsNetworkTopologyEnabled", Handle);
-                bool __result0 = CoreRT_UtilityNetworkState_getIsNetworkTopologyEnabled(this, &__error) != 0;
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __error);
+                bool __result0 = CoreRT_UtilityNetworkState_getIsNetworkTopologyEnabled(this, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__error);
+                Interop.CheckError(errorHandle);
                 return __result0;
             }
         }

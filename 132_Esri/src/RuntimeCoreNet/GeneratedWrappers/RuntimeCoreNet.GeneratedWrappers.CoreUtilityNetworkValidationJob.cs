@@ -52,14 +52,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __error;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityNetworkValidationJob_getResult", Handle);
-                IntPtr __result0 = CoreRT_UtilityNetworkValidationJob_getResult(this, &__error);
-                InteropTrace.Log.EndNativeCall(callId, __result0, __error);
+                IntPtr __result0 = CoreRT_UtilityNetworkValidationJob_getResult(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result0, errorHandle);
                 // Wrapped before the error check. A zero result handle comes back as null.
                 CoreUtilityValidationResult? __result = CoreUtilityValidationResult.PrivateCreateFromHandle(__result0);
                 GC.KeepAlive(this);
-                Interop.CheckError(__error);
+                Interop.CheckError(errorHandle);
                 return __result;
             }
         }

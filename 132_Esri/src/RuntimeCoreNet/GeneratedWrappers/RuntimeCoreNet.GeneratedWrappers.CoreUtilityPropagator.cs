@@ -147,13 +147,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __error;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityPropagator_getComparisonOperator", Handle);
                 // The enum is returned by value, so no wrapper or null case is involved.
-                CoreUtilityAttributeComparisonOperator __result0 = CoreRT_UtilityPropagator_getComparisonOperator(this, &__error);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __error);
+                CoreUtilityAttributeComparisonOperator __result0 = CoreRT_UtilityPropagator_getComparisonOperator(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__error);
+                Interop.CheckError(errorHandle);
                 return __result0;
             }
         }
@@ -163,15 +163,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __error;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityPropagator_getNetworkAttribute", Handle);
-                IntPtr __result0 = CoreRT_UtilityPropagator_getNetworkAttribute(this, &__error);
-                InteropTrace.Log.EndNativeCall(callId, __result0, __error);
+                IntPtr __result0 = CoreRT_UtilityPropagator_getNetworkAttribute(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result0, errorHandle);
                 // A zero handle comes back as null, and any other handle gets a new wrapper on
                 // every read.
                 CoreUtilityNetworkAttribute? __result = CoreUtilityNetworkAttribute.PrivateCreateFromHandle(__result0);
                 GC.KeepAlive(this);
-                Interop.CheckError(__error);
+                Interop.CheckError(errorHandle);
                 return __result;
             }
         }
@@ -181,12 +181,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __error;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityPropagator_getPropagatorFunctionType", Handle);
-                CoreUtilityPropagatorFunctionType __result0 = CoreRT_UtilityPropagator_getPropagatorFunctionType(this, &__error);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __error);
+                CoreUtilityPropagatorFunctionType __result0 = CoreRT_UtilityPropagator_getPropagatorFunctionType(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__error);
+                Interop.CheckError(errorHandle);
                 return __result0;
             }
         }
@@ -196,14 +196,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __error;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityPropagator_getSubstitutionNetworkAttribute", Handle);
-                IntPtr __result0 = CoreRT_UtilityPropagator_getSubstitutionNetworkAttribute(this, &__error);
-                InteropTrace.Log.EndNativeCall(callId, __result0, __error);
+                IntPtr __result0 = CoreRT_UtilityPropagator_getSubstitutionNetworkAttribute(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result0, errorHandle);
                 // A zero handle comes back as null rather than as a wrapper.
                 CoreUtilityNetworkAttribute? __result = CoreUtilityNetworkAttribute.PrivateCreateFromHandle(__result0);
                 GC.KeepAlive(this);
-                Interop.CheckError(__error);
+                Interop.CheckError(errorHandle);
                 return __result;
             }
         }
@@ -213,16 +213,16 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __error;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityPropagator_getValue", Handle);
-                IntPtr __result0 = CoreRT_UtilityPropagator_getValue(this, &__error);
-                InteropTrace.Log.EndNativeCall(callId, __result0, __error);
+                IntPtr __result0 = CoreRT_UtilityPropagator_getValue(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result0, errorHandle);
                 // A zero handle comes back as null, and each read builds a new element wrapper.
                 CoreElement? __result = CoreElement.PrivateCreateFromHandle(__result0);
                 GC.KeepAlive(this);
                 // Checked after KeepAlive and after the wrapper is built, so the trace and the
                 // returned handle are recorded before any exception.
-                Interop.CheckError(__error);
+                Interop.CheckError(errorHandle);
                 return __result;
             }
         }

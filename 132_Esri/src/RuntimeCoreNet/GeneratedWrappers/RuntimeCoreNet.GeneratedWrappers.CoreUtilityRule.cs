@@ -84,10 +84,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __error;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityRule_getFromElement", Handle);
-                IntPtr __result0 = CoreRT_UtilityRule_getFromElement(this, &__error);
-                InteropTrace.Log.EndNativeCall(callId, __result0, __error);
+                IntPtr __result0 = CoreRT_UtilityRule_getFromElement(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result0, errorHandle);
                 // A zero handle comes back as null. Each read makes a new wrapper, so two reads of
                 // one rule are not reference-equal.
                 CoreUtilityRuleElement? __result = CoreUtilityRuleElement.PrivateCreateFromHandle(__result0);
@@ -96,7 +96,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 GC.KeepAlive(this);
                 // The error is checked after tracing, so the trace records a failure before any
                 // exception.
-                Interop.CheckError(__error);
+                Interop.CheckError(errorHandle);
                 return __result;
             }
         }
@@ -105,13 +105,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __error;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityRule_getRuleId", Handle);
                 // The id crosses as a 64-bit value with no narrowing.
-                long __result0 = CoreRT_UtilityRule_getRuleId(this, &__error);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __error);
+                long __result0 = CoreRT_UtilityRule_getRuleId(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__error);
+                Interop.CheckError(errorHandle);
                 return __result0;
             }
         }
@@ -120,12 +120,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __error;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityRule_getRuleType", Handle);
-                CoreUtilityRuleType __result0 = CoreRT_UtilityRule_getRuleType(this, &__error);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __error);
+                CoreUtilityRuleType __result0 = CoreRT_UtilityRule_getRuleType(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__error);
+                Interop.CheckError(errorHandle);
                 return __result0;
             }
         }
@@ -134,14 +134,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __error;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityRule_getToElement", Handle);
-                IntPtr __result0 = CoreRT_UtilityRule_getToElement(this, &__error);
-                InteropTrace.Log.EndNativeCall(callId, __result0, __error);
+                IntPtr __result0 = CoreRT_UtilityRule_getToElement(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result0, errorHandle);
                 // A zero handle comes back as null.
                 CoreUtilityRuleElement? __result = CoreUtilityRuleElement.PrivateCreateFromHandle(__result0);
                 GC.KeepAlive(this);
-                Interop.CheckError(__error);
+                Interop.CheckError(errorHandle);
                 return __result;
             }
         }
@@ -150,15 +150,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __error;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityRule_getViaElement", Handle);
-                IntPtr __result0 = CoreRT_UtilityRule_getViaElement(this, &__error);
-                InteropTrace.Log.EndNativeCall(callId, __result0, __error);
+                IntPtr __result0 = CoreRT_UtilityRule_getViaElement(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result0, errorHandle);
                 // A zero handle comes back as null, so callers of the via element must handle
                 // null.
                 CoreUtilityRuleElement? __result = CoreUtilityRuleElement.PrivateCreateFromHandle(__result0);
                 GC.KeepAlive(this);
-                Interop.CheckError(__error);
+                Interop.CheckError(errorHandle);
                 return __result;
             }
         }

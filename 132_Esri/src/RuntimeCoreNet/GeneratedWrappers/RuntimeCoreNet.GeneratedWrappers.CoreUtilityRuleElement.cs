@@ -80,10 +80,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __error;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityRuleElement_getAssetGroup", Handle);
-                IntPtr __result0 = CoreRT_UtilityRuleElement_getAssetGroup(this, &__error);
-                InteropTrace.Log.EndNativeCall(callId, __result0, __error);
+                IntPtr __result0 = CoreRT_UtilityRuleElement_getAssetGroup(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result0, errorHandle);
                 // A zero handle comes back as null, and each read builds a new wrapper.
                 CoreUtilityAssetGroup? __result = CoreUtilityAssetGroup.PrivateCreateFromHandle(__result0);
                 // Keeps this element reachable until the native call has returned, so its handle
@@ -91,7 +91,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 GC.KeepAlive(this);
                 // The error is checked after the trace has recorded both the returned handle and
                 // the error.
-                Interop.CheckError(__error);
+                Interop.CheckError(errorHandle);
                 return __result;
             }
         }
@@ -100,14 +100,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __error;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityRuleElement_getAssetType", Handle);
-                IntPtr __result0 = CoreRT_UtilityRuleElement_getAssetType(this, &__error);
-                InteropTrace.Log.EndNativeCall(callId, __result0, __error);
+                IntPtr __result0 = CoreRT_UtilityRuleElement_getAssetType(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result0, errorHandle);
                 // A zero handle comes back as null.
                 CoreUtilityAssetType? __result = CoreUtilityAssetType.PrivateCreateFromHandle(__result0);
                 GC.KeepAlive(this);
-                Interop.CheckError(__error);
+                Interop.CheckError(errorHandle);
                 return __result;
             }
         }
@@ -116,14 +116,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __error;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityRuleElement_getNetworkSource", Handle);
-                IntPtr __result0 = CoreRT_UtilityRuleElement_getNetworkSource(this, &__error);
-                InteropTrace.Log.EndNativeCall(callId, __result0, __error);
+                IntPtr __result0 = CoreRT_UtilityRuleElement_getNetworkSource(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result0, errorHandle);
                 // A zero handle comes back as null.
                 CoreUtilityNetworkSource? __result = CoreUtilityNetworkSource.PrivateCreateFromHandle(__result0);
                 GC.KeepAlive(this);
-                Interop.CheckError(__error);
+                Interop.CheckError(errorHandle);
                 return __result;
             }
         }
@@ -132,15 +132,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __error;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityRuleElement_getTerminal", Handle);
-                IntPtr __result0 = CoreRT_UtilityRuleElement_getTerminal(this, &__error);
-                InteropTrace.Log.EndNativeCall(callId, __result0, __error);
+                IntPtr __result0 = CoreRT_UtilityRuleElement_getTerminal(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result0, errorHandle);
                 // A zero handle comes back as null, so callers must allow for an element without a
                 // terminal wrapper.
                 CoreUtilityTerminal? __result = CoreUtilityTerminal.PrivateCreateFromHandle(__result0);
                 GC.KeepAlive(this);
-                Interop.CheckError(__error);
+                Interop.CheckError(errorHandle);
                 return __result;
             }
         }

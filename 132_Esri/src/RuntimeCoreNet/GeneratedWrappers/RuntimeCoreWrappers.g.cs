@@ -153,13 +153,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreEditResult GetValueAsEditResult()
         {
             {
-                nint err;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsEditResult", this.Handle);
-                nint __ret = CoreRT_Element_getValueAsEditResult(this, &err);
-                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
+                nint __ret = CoreRT_Element_getValueAsEditResult(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), errorHandle);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreEditResult.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(err);
+                Interop.CheckError(errorHandle);
                 return __opaque_return;
             }
         }
@@ -167,13 +167,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreElevationSource GetValueAsElevationSource()
         {
             {
-                nint err;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsElevationSource", this.Handle);
-                nint __ret = CoreRT_Element_getValueAsElevationSource(this, &err);
-                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
+                nint __ret = CoreRT_Element_getValueAsElevationSource(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), errorHandle);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreElevationSource.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(err);
+                Interop.CheckError(errorHandle);
                 return __opaque_return;
             }
         }
@@ -181,13 +181,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreError GetValueAsError()
         {
             {
-                nint err;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsError", this.Handle);
-                nint __ret = CoreRT_Element_getValueAsError(this, &err);
-                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
+                nint __ret = CoreRT_Element_getValueAsError(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), errorHandle);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreError.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(err);
+                Interop.CheckError(errorHandle);
                 return __opaque_return;
             }
         }
@@ -195,13 +195,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreEstimateTileCacheSizeResult GetValueAsEstimateTileCacheSizeResult()
         {
             {
-                nint err;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsEstimateTileCacheSizeResult", this.Handle);
-                nint __ret = CoreRT_Element_getValueAsEstimateTileCacheSizeResult(this, &err);
-                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
+                nint __ret = CoreRT_Element_getValueAsEstimateTileCacheSizeResult(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), errorHandle);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreEstimateTileCacheSizeResult.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(err);
+                Interop.CheckError(errorHandle);
                 return __opaque_return;
             }
         }
@@ -209,13 +209,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreExportTileCacheParameters GetValueAsExportTileCacheParameters()
         {
             {
-                nint err;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsExportTileCacheParameters", this.Handle);
-                nint __ret = CoreRT_Element_getValueAsExportTileCacheParameters(this, &err);
-                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
+                nint __ret = CoreRT_Element_getValueAsExportTileCacheParameters(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), errorHandle);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreExportTileCacheParameters.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(err);
+                Interop.CheckError(errorHandle);
                 return __opaque_return;
             }
         }
@@ -223,13 +223,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreExportVectorTilesParameters GetValueAsExportVectorTilesParameters()
         {
             {
-                nint err;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsExportVectorTilesParameters", this.Handle);
-                nint __ret = CoreRT_Element_getValueAsExportVectorTilesParameters(this, &err);
-                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
+                nint __ret = CoreRT_Element_getValueAsExportVectorTilesParameters(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), errorHandle);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreExportVectorTilesParameters.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(err);
+                Interop.CheckError(errorHandle);
                 return __opaque_return;
             }
         }
@@ -237,13 +237,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreExtensionLicense GetValueAsExtensionLicense()
         {
             {
-                nint err;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsExtensionLicense", this.Handle);
-                nint __ret = CoreRT_Element_getValueAsExtensionLicense(this, &err);
-                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
+                nint __ret = CoreRT_Element_getValueAsExtensionLicense(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), errorHandle);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreExtensionLicense.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(err);
+                Interop.CheckError(errorHandle);
                 return __opaque_return;
             }
         }
@@ -251,13 +251,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreFacility GetValueAsFacility()
         {
             {
-                nint err;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsFacility", this.Handle);
-                nint __ret = CoreRT_Element_getValueAsFacility(this, &err);
-                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
+                nint __ret = CoreRT_Element_getValueAsFacility(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), errorHandle);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreFacility.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(err);
+                Interop.CheckError(errorHandle);
                 return __opaque_return;
             }
         }
@@ -265,13 +265,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreFeature GetValueAsFeature()
         {
             {
-                nint err;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsFeature", this.Handle);
-                nint __ret = CoreRT_Element_getValueAsFeature(this, &err);
-                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
+                nint __ret = CoreRT_Element_getValueAsFeature(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), errorHandle);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreFeature.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(err);
+                Interop.CheckError(errorHandle);
                 return __opaque_return;
             }
         }
@@ -279,13 +279,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreFeatureCollectionTable GetValueAsFeatureCollectionTable()
         {
             {
-                nint err;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsFeatureCollectionTable", this.Handle);
-                nint __ret = CoreRT_Element_getValueAsFeatureCollectionTable(this, &err);
-                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
+                nint __ret = CoreRT_Element_getValueAsFeatureCollectionTable(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), errorHandle);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreFeatureCollectionTable.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(err);
+                Interop.CheckError(errorHandle);
                 return __opaque_return;
             }
         }
@@ -293,13 +293,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreFeatureEditResult GetValueAsFeatureEditResult()
         {
             {
-                nint err;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsFeatureEditResult", this.Handle);
-                nint __ret = CoreRT_Element_getValueAsFeatureEditResult(this, &err);
-                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
+                nint __ret = CoreRT_Element_getValueAsFeatureEditResult(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), errorHandle);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreFeatureEditResult.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(err);
+                Interop.CheckError(errorHandle);
                 return __opaque_return;
             }
         }
@@ -307,13 +307,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreFeatureQueryResult GetValueAsFeatureQueryResult()
         {
             {
-                nint err;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsFeatureQueryResult", this.Handle);
-                nint __ret = CoreRT_Element_getValueAsFeatureQueryResult(this, &err);
-                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
+                nint __ret = CoreRT_Element_getValueAsFeatureQueryResult(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), errorHandle);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreFeatureQueryResult.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(err);
+                Interop.CheckError(errorHandle);
                 return __opaque_return;
             }
         }
@@ -321,13 +321,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreFeatureSubtype GetValueAsFeatureSubtype()
         {
             {
-                nint err;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsFeatureSubtype", this.Handle);
-                nint __ret = CoreRT_Element_getValueAsFeatureSubtype(this, &err);
-                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
+                nint __ret = CoreRT_Element_getValueAsFeatureSubtype(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), errorHandle);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreFeatureSubtype.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(err);
+                Interop.CheckError(errorHandle);
                 return __opaque_return;
             }
         }
@@ -335,13 +335,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreFeatureTable GetValueAsFeatureTable()
         {
             {
-                nint err;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsFeatureTable", this.Handle);
-                nint __ret = CoreRT_Element_getValueAsFeatureTable(this, &err);
-                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
+                nint __ret = CoreRT_Element_getValueAsFeatureTable(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), errorHandle);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreFeatureTable.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(err);
+                Interop.CheckError(errorHandle);
                 return __opaque_return;
             }
         }
@@ -349,13 +349,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreFeatureTableEditResult GetValueAsFeatureTableEditResult()
         {
             {
-                nint err;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsFeatureTableEditResult", this.Handle);
-                nint __ret = CoreRT_Element_getValueAsFeatureTableEditResult(this, &err);
-                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
+                nint __ret = CoreRT_Element_getValueAsFeatureTableEditResult(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), errorHandle);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreFeatureTableEditResult.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(err);
+                Interop.CheckError(errorHandle);
                 return __opaque_return;
             }
         }
@@ -363,13 +363,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreFeatureTemplate GetValueAsFeatureTemplate()
         {
             {
-                nint err;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsFeatureTemplate", this.Handle);
-                nint __ret = CoreRT_Element_getValueAsFeatureTemplate(this, &err);
-                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
+                nint __ret = CoreRT_Element_getValueAsFeatureTemplate(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), errorHandle);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreFeatureTemplate.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(err);
+                Interop.CheckError(errorHandle);
                 return __opaque_return;
             }
         }
@@ -377,13 +377,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreFeatureType GetValueAsFeatureType()
         {
             {
-                nint err;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsFeatureType", this.Handle);
-                nint __ret = CoreRT_Element_getValueAsFeatureType(this, &err);
-                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
+                nint __ret = CoreRT_Element_getValueAsFeatureType(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), errorHandle);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreFeatureType.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(err);
+                Interop.CheckError(errorHandle);
                 return __opaque_return;
             }
         }
@@ -391,13 +391,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreField GetValueAsField()
         {
             {
-                nint err;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsField", this.Handle);
-                nint __ret = CoreRT_Element_getValueAsField(this, &err);
-                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
+                nint __ret = CoreRT_Element_getValueAsField(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), errorHandle);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreField.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(err);
+                Interop.CheckError(errorHandle);
                 return __opaque_return;
             }
         }
@@ -405,13 +405,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreFieldDescription GetValueAsFieldDescription()
         {
             {
-                nint err;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsFieldDescription", this.Handle);
-                nint __ret = CoreRT_Element_getValueAsFieldDescription(this, &err);
-                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
+                nint __ret = CoreRT_Element_getValueAsFieldDescription(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), errorHandle);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreFieldDescription.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(err);
+                Interop.CheckError(errorHandle);
                 return __opaque_return;
             }
         }
@@ -419,13 +419,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreFieldGroup GetValueAsFieldGroup()
         {
             {
-                nint err;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsFieldGroup", this.Handle);
-                nint __ret = CoreRT_Element_getValueAsFieldGroup(this, &err);
-                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
+                nint __ret = CoreRT_Element_getValueAsFieldGroup(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), errorHandle);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreFieldGroup.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(err);
+                Interop.CheckError(errorHandle);
                 return __opaque_return;
             }
         }
@@ -433,12 +433,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe float GetValueAsFloat32()
         {
             {
-                nint err;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsFloat32", this.Handle);
-                float __ret = CoreRT_Element_getValueAsFloat32(this, &err);
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, err);
+                float __ret = CoreRT_Element_getValueAsFloat32(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(err);
+                Interop.CheckError(errorHandle);
                 return (float)__ret;
             }
         }
@@ -446,12 +446,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe double GetValueAsFloat64()
         {
             {
-                nint err;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsFloat64", this.Handle);
-                double __ret = CoreRT_Element_getValueAsFloat64(this, &err);
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, err);
+                double __ret = CoreRT_Element_getValueAsFloat64(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(err);
+                Interop.CheckError(errorHandle);
                 return (double)__ret;
             }
         }
@@ -459,13 +459,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreFloorFacility GetValueAsFloorFacility()
         {
             {
-                nint err;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsFloorFacility", this.Handle);
-                nint __ret = CoreRT_Element_getValueAsFloorFacility(this, &err);
-                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
+                nint __ret = CoreRT_Element_getValueAsFloorFacility(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), errorHandle);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreFloorFacility.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(err);
+                Interop.CheckError(errorHandle);
                 return __opaque_return;
             }
         }
@@ -473,13 +473,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreFloorLevel GetValueAsFloorLevel()
         {
             {
-                nint err;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsFloorLevel", this.Handle);
-                nint __ret = CoreRT_Element_getValueAsFloorLevel(this, &err);
-                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
+                nint __ret = CoreRT_Element_getValueAsFloorLevel(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), errorHandle);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreFloorLevel.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(err);
+                Interop.CheckError(errorHandle);
                 return __opaque_return;
             }
         }
@@ -487,13 +487,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreFloorSite GetValueAsFloorSite()
         {
             {
-                nint err;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsFloorSite", this.Handle);
-                nint __ret = CoreRT_Element_getValueAsFloorSite(this, &err);
-                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
+                nint __ret = CoreRT_Element_getValueAsFloorSite(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), errorHandle);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreFloorSite.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(err);
+                Interop.CheckError(errorHandle);
                 return __opaque_return;
             }
         }
@@ -501,13 +501,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreFormAttachment GetValueAsFormAttachment()
         {
             {
-                nint err;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsFormAttachment", this.Handle);
-                nint __ret = CoreRT_Element_getValueAsFormAttachment(this, &err);
-                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
+                nint __ret = CoreRT_Element_getValueAsFormAttachment(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), errorHandle);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreFormAttachment.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(err);
+                Interop.CheckError(errorHandle);
                 return __opaque_return;
             }
         }
@@ -515,13 +515,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreFormElement GetValueAsFormElement()
         {
             {
-                nint err;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsFormElement", this.Handle);
-                nint __ret = CoreRT_Element_getValueAsFormElement(this, &err);
-                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
+                nint __ret = CoreRT_Element_getValueAsFormElement(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), errorHandle);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreFormElement.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(err);
+                Interop.CheckError(errorHandle);
                 return __opaque_return;
             }
         }
@@ -529,13 +529,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreFormExpressionEvaluationError GetValueAsFormExpressionEvaluationError()
         {
             {
-                nint err;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsFormExpressionEvaluationError", this.Handle);
-                nint __ret = CoreRT_Element_getValueAsFormExpressionEvaluationError(this, &err);
-                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
+                nint __ret = CoreRT_Element_getValueAsFormExpressionEvaluationError(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), errorHandle);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreFormExpressionEvaluationError.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(err);
+                Interop.CheckError(errorHandle);
                 return __opaque_return;
             }
         }
@@ -543,13 +543,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreGUID GetValueAsGUID()
         {
             {
-                nint err;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsGUID", this.Handle);
-                nint __ret = CoreRT_Element_getValueAsGUID(this, &err);
-                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
+                nint __ret = CoreRT_Element_getValueAsGUID(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), errorHandle);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreGUID.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(err);
+                Interop.CheckError(errorHandle);
                 return __opaque_return;
             }
         }
@@ -557,13 +557,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreGenerateGeodatabaseParameters GetValueAsGenerateGeodatabaseParameters()
         {
             {
-                nint err;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsGenerateGeodatabaseParameters", this.Handle);
-                nint __ret = CoreRT_Element_getValueAsGenerateGeodatabaseParameters(this, &err);
-                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
+                nint __ret = CoreRT_Element_getValueAsGenerateGeodatabaseParameters(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), errorHandle);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreGenerateGeodatabaseParameters.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(err);
+                Interop.CheckError(errorHandle);
                 return __opaque_return;
             }
         }
@@ -571,13 +571,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreGenerateLayerOption GetValueAsGenerateLayerOption()
         {
             {
-                nint err;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsGenerateLayerOption", this.Handle);
-                nint __ret = CoreRT_Element_getValueAsGenerateLayerOption(this, &err);
-                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
+                nint __ret = CoreRT_Element_getValueAsGenerateLayerOption(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), errorHandle);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreGenerateLayerOption.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(err);
+                Interop.CheckError(errorHandle);
                 return __opaque_return;
             }
         }
@@ -585,13 +585,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreGenerateOfflineMapParameterOverrides GetValueAsGenerateOfflineMapParameterOverrides()
         {
             {
-                nint err;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsGenerateOfflineMapParameterOverrides", this.Handle);
-                nint __ret = CoreRT_Element_getValueAsGenerateOfflineMapParameterOverrides(this, &err);
-                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
+                nint __ret = CoreRT_Element_getValueAsGenerateOfflineMapParameterOverrides(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), errorHandle);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreGenerateOfflineMapParameterOverrides.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(err);
+                Interop.CheckError(errorHandle);
                 return __opaque_return;
             }
         }
@@ -599,13 +599,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreGenerateOfflineMapParameters GetValueAsGenerateOfflineMapParameters()
         {
             {
-                nint err;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsGenerateOfflineMapParameters", this.Handle);
-                nint __ret = CoreRT_Element_getValueAsGenerateOfflineMapParameters(this, &err);
-                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
+                nint __ret = CoreRT_Element_getValueAsGenerateOfflineMapParameters(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), errorHandle);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreGenerateOfflineMapParameters.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(err);
+                Interop.CheckError(errorHandle);
                 return __opaque_return;
             }
         }
@@ -613,13 +613,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreGeoPackageFeatureTable GetValueAsGeoPackageFeatureTable()
         {
             {
-                nint err;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsGeoPackageFeatureTable", this.Handle);
-                nint __ret = CoreRT_Element_getValueAsGeoPackageFeatureTable(this, &err);
-                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
+                nint __ret = CoreRT_Element_getValueAsGeoPackageFeatureTable(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), errorHandle);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreGeoPackageFeatureTable.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(err);
+                Interop.CheckError(errorHandle);
                 return __opaque_return;
             }
         }
@@ -627,13 +627,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreGeoPackageRaster GetValueAsGeoPackageRaster()
         {
             {
-                nint err;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsGeoPackageRaster", this.Handle);
-                nint __ret = CoreRT_Element_getValueAsGeoPackageRaster(this, &err);
-                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
+                nint __ret = CoreRT_Element_getValueAsGeoPackageRaster(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), errorHandle);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreGeoPackageRaster.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(err);
+                Interop.CheckError(errorHandle);
                 return __opaque_return;
             }
         }
@@ -641,13 +641,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreGeocodeResult GetValueAsGeocodeResult()
         {
             {
-                nint err;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsGeocodeResult", this.Handle);
-                nint __ret = CoreRT_Element_getValueAsGeocodeResult(this, &err);
-                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
+                nint __ret = CoreRT_Element_getValueAsGeocodeResult(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), errorHandle);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreGeocodeResult.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(err);
+                Interop.CheckError(errorHandle);
                 return __opaque_return;
             }
         }
@@ -655,13 +655,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreGeodatabase GetValueAsGeodatabase()
         {
             {
-                nint err;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsGeodatabase", this.Handle);
-                nint __ret = CoreRT_Element_getValueAsGeodatabase(this, &err);
-                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
+                nint __ret = CoreRT_Element_getValueAsGeodatabase(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), errorHandle);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreGeodatabase.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(err);
+                Interop.CheckError(errorHandle);
                 return __opaque_return;
             }
         }
@@ -669,13 +669,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreGeodatabaseDeltaInfo GetValueAsGeodatabaseDeltaInfo()
         {
             {
-                nint err;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsGeodatabaseDeltaInfo", this.Handle);
-                nint __ret = CoreRT_Element_getValueAsGeodatabaseDeltaInfo(this, &err);
-                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
+                nint __ret = CoreRT_Element_getValueAsGeodatabaseDeltaInfo(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), errorHandle);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreGeodatabaseDeltaInfo.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(err);
+                Interop.CheckError(errorHandle);
                 return __opaque_return;
             }
         }
@@ -683,13 +683,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreGeodatabaseFeatureTable GetValueAsGeodatabaseFeatureTable()
         {
             {
-                nint err;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsGeodatabaseFeatureTable", this.Handle);
-                nint __ret = CoreRT_Element_getValueAsGeodatabaseFeatureTable(this, &err);
-                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
+                nint __ret = CoreRT_Element_getValueAsGeodatabaseFeatureTable(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), errorHandle);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreGeodatabaseFeatureTable.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(err);
+                Interop.CheckError(errorHandle);
                 return __opaque_return;
             }
         }
@@ -697,13 +697,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreGeographicTransformationStep GetValueAsGeographicTransformationStep()
         {
             {
-                nint err;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsGeographicTransformationStep", this.Handle);
-                nint __ret = CoreRT_Element_getValueAsGeographicTransformationStep(this, &err);
-                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
+                nint __ret = CoreRT_Element_getValueAsGeographicTransformationStep(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), errorHandle);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreGeographicTransformationStep.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(err);
+                Interop.CheckError(errorHandle);
                 return __opaque_return;
             }
         }
@@ -711,13 +711,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreGeometricEffect GetValueAsGeometricEffect()
         {
             {
-                nint err;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsGeometricEffect", this.Handle);
-                nint __ret = CoreRT_Element_getValueAsGeometricEffect(this, &err);
-                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
+                nint __ret = CoreRT_Element_getValueAsGeometricEffect(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), errorHandle);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreGeometricEffect.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(err);
+                Interop.CheckError(errorHandle);
                 return __opaque_return;
             }
         }
@@ -725,13 +725,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreGeometry GetValueAsGeometry()
         {
             {
-                nint err;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsGeometry", this.Handle);
-                nint __ret = CoreRT_Element_getValueAsGeometry(this, &err);
-                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
+                nint __ret = CoreRT_Element_getValueAsGeometry(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), errorHandle);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreGeometry.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(err);
+                Interop.CheckError(errorHandle);
                 return __opaque_return;
             }
         }
@@ -739,13 +739,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreGeometryEditorElement GetValueAsGeometryEditorElement()
         {
             {
-                nint err;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsGeometryEditorElement", this.Handle);
-                nint __ret = CoreRT_Element_getValueAsGeometryEditorElement(this, &err);
-                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
+                nint __ret = CoreRT_Element_getValueAsGeometryEditorElement(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), errorHandle);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreGeometryEditorElement.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(err);
+                Interop.CheckError(errorHandle);
                 return __opaque_return;
             }
         }
@@ -753,13 +753,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreGeoprocessingFeatureSet GetValueAsGeoprocessingFeatureSet()
         {
             {
-                nint err;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsGeoprocessingFeatureSet", this.Handle);
-                nint __ret = CoreRT_Element_getValueAsGeoprocessingFeatureSet(this, &err);
-                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
+                nint __ret = CoreRT_Element_getValueAsGeoprocessingFeatureSet(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), errorHandle);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreGeoprocessingFeatureSet.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(err);
+                Interop.CheckError(errorHandle);
                 return __opaque_return;
             }
         }
@@ -767,13 +767,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreGeoprocessingParameter GetValueAsGeoprocessingParameter()
         {
             {
-                nint err;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsGeoprocessingParameter", this.Handle);
-                nint __ret = CoreRT_Element_getValueAsGeoprocessingParameter(this, &err);
-                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
+                nint __ret = CoreRT_Element_getValueAsGeoprocessingParameter(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), errorHandle);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreGeoprocessingParameter.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(err);
+                Interop.CheckError(errorHandle);
                 return __opaque_return;
             }
         }
@@ -781,13 +781,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreGeoprocessingParameterInfo GetValueAsGeoprocessingParameterInfo()
         {
             {
-                nint err;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsGeoprocessingParameterInfo", this.Handle);
-                nint __ret = CoreRT_Element_getValueAsGeoprocessingParameterInfo(this, &err);
-                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
+                nint __ret = CoreRT_Element_getValueAsGeoprocessingParameterInfo(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), errorHandle);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreGeoprocessingParameterInfo.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(err);
+                Interop.CheckError(errorHandle);
                 return __opaque_return;
             }
         }
@@ -795,13 +795,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreGeoprocessingParameters GetValueAsGeoprocessingParameters()
         {
             {
-                nint err;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsGeoprocessingParameters", this.Handle);
-                nint __ret = CoreRT_Element_getValueAsGeoprocessingParameters(this, &err);
-                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
+                nint __ret = CoreRT_Element_getValueAsGeoprocessingParameters(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), errorHandle);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreGeoprocessingParameters.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(err);
+                Interop.CheckError(errorHandle);
                 return __opaque_return;
             }
         }
@@ -809,13 +809,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreGeotrigger GetValueAsGeotrigger()
         {
             {
-                nint err;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsGeotrigger", this.Handle);
-                nint __ret = CoreRT_Element_getValueAsGeotrigger(this, &err);
-                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
+                nint __ret = CoreRT_Element_getValueAsGeotrigger(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), errorHandle);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreGeotrigger.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(err);
+                Interop.CheckError(errorHandle);
                 return __opaque_return;
             }
         }
@@ -823,13 +823,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreGraphic GetValueAsGraphic()
         {
             {
-                nint err;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Element_getValueAsGraphic", this.Handle);
-                nint __ret = CoreRT_Element_getValueAsGraphic(this, &err);
-                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), err);
+                nint __ret = CoreRT_Element_getValueAsGraphic(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, unchecked((nint)__ret), errorHandle);
                 var __opaque_return = global::RuntimeCoreNet.GeneratedWrappers.CoreGraphic.PrivateCreateFromHandle(__ret);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(err);
+                Interop.CheckError(errorHandle);
                 return __opaque_return;
             }
         }

@@ -64,13 +64,13 @@ internal sealed partial class CoreUtilityValidationResult : CoreWrapperBase
 	{
         get 
 		{
-			IntPtr errorInfoPtr;
+			IntPtr errorHandle;
 			var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_UtilityValidationResult_getHasDirtyAreas", this.Handle);
-            bool result = CoreRT_UtilityValidationResult_getHasDirtyAreas(this, &errorInfoPtr) != 0;
-			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoPtr);
+            bool result = CoreRT_UtilityValidationResult_getHasDirtyAreas(this, &errorHandle) != 0;
+			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 			// Keeps the handle alive until the native read has returned.
 			GC.KeepAlive(this);
-			RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoPtr, true);
+			RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, true);
 			return result;
 		}
     }
@@ -79,12 +79,12 @@ internal sealed partial class CoreUtilityValidationResult : CoreWrapperBase
 	{
         get 
 		{
-			IntPtr errorInfoPtr;
+			IntPtr errorHandle;
 			var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall("CoreRT_UtilityValidationResult_getHasErrors", this.Handle);
-            bool result = CoreRT_UtilityValidationResult_getHasErrors(this, &errorInfoPtr) != 0;
-			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoPtr);
+            bool result = CoreRT_UtilityValidationResult_getHasErrors(this, &errorHandle) != 0;
+			RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 			GC.KeepAlive(this);
-			RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorInfoPtr, true);
+			RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(errorHandle, true);
 			return result;
 		}
     }
