@@ -294,8 +294,7 @@ namespace ESRI.ImageServer.ServiceEditorApp
             {
                 Exception e = ex;
 
-                // 9987 is the value of StatusID.UnableToUpdateLayerList.
-                Status.Append(9987, General.ResourceTable.GetValue("General.UnableToUpdateLayerList"), "", e.Message.ToString());
+                Status.Append((int)Application.StatusID.UnableToUpdateLayerList, General.ResourceTable.GetValue("General.UnableToUpdateLayerList"), "", e.Message.ToString());
                 General.ReportStatus( Status,
                                                  General.ResourceTable.GetValue("ServiceEditorTitle"),
                                                 ESRI.ImageServer.GeneralUtility.IStatus.StatusType.Error,

@@ -155,9 +155,8 @@ namespace ESRI.ImageServer.ServiceEditorApp
 
 			catch (Exception ex)
 			{
-				// 30463 is StatusID.Undefined. The message is shown to the user as a warning
-				// rather than thrown.
-				Status.Append((long)30463, ex.Message.ToString(), "", "");
+				// The message is shown to the user as a warning rather than thrown.
+				Status.Append((long)StatusID.Undefined, ex.Message.ToString(), "", "");
 				General.ReportStatus((ESRI.ImageServer.GeneralUtility.Status)this.Status, General.ResourceTable.GetValue("ServiceEditorTitle"), ESRI.ImageServer.GeneralUtility.IStatus.StatusType.Warning, true, true);
 				return false;
 			}
@@ -707,7 +706,7 @@ namespace ESRI.ImageServer.ServiceEditorApp
 
 			catch (Exception ex)
 			{
-				Status.Append((long)30463, ex.Message.ToString(), "", "");
+				Status.Append((long)StatusID.Undefined, ex.Message.ToString(), "", "");
 				General.ReportStatus((ESRI.ImageServer.GeneralUtility.Status)this.Status, General.ResourceTable.GetValue("ServiceEditorTitle"), ESRI.ImageServer.GeneralUtility.IStatus.StatusType.Warning, true, true);
 				return false;
 			}
