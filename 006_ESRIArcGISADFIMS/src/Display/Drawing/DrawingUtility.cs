@@ -826,9 +826,8 @@ namespace ESRI.ArcGIS.ADF.IMS.Display.Drawing
       
 			// Create the path for this true type symbol
 			GraphicsPath path			= new GraphicsPath();
-			// Style 1 is FontStyle.Bold. With centred alignment on both axes, the glyph is centred
-			// on centerPoint.
-			path.AddString(sym.Character.ToString(), new FontFamily(sym.Font.Name), 1, (float)sym.Font.Size, centerPoint, format);
+			// With centred alignment on both axes, the glyph is centred on centerPoint.
+			path.AddString(sym.Character.ToString(), new FontFamily(sym.Font.Name), (int)FontStyle.Bold, (float)sym.Font.Size, centerPoint, format);
 
 			// The angle depends on the rotate method (Arithmetic or Mod Arithmetic)... otherwise it is degrees...
 			if(sym.Angle != 0.0)
