@@ -33,7 +33,7 @@ namespace ExplorerCore
 
         public static Location Parse(string text) 
         {
-            bool isLatFirst = false;
+            bool isLonFirst = false;
 
             text = text.Trim();
 
@@ -61,13 +61,12 @@ namespace ExplorerCore
                 lat = Coordinate.ParseLatitude(parts[1].Trim());
                 if (lat == null)
                     return null;
-                // The flag actually means the parts were reversed, longitude first, so longitude
-                // is read from parts[0].
-                isLatFirst = true;
+                // The parts were reversed, longitude first, so longitude is read from parts[0].
+                isLonFirst = true;
             }
 
             Coordinate lon;
-            if (isLatFirst)
+            if (isLonFirst)
             {
                 lon = Coordinate.ParseLongitude(parts[0]);
             }
