@@ -84,9 +84,9 @@ namespace ESRI.Production.Reviewer.Engine
                     if (ipTrackCancel != null && !ipTrackCancel.Continue())
                         return null;
 
-                    // Despite its name, this holds the value of the current property for this
-                    // topology, not a name. The key of the dictionary is the topology name.
-                    string baseTopologyName = baseTopoDict[baseFeatureDataset];
+                    // The value of the current property for this topology. The key of the
+                    // dictionary is the topology name.
+                    string basePropertyValue = baseTopoDict[baseFeatureDataset];
 
 
                     if (!testTopoDict.ContainsKey(baseFeatureDataset))
@@ -106,9 +106,9 @@ namespace ESRI.Production.Reviewer.Engine
                         continue;
                     }
 
-                    string testTopologyName = testTopoDict[baseFeatureDataset];
+                    string testPropertyValue = testTopoDict[baseFeatureDataset];
 
-                    if (testTopologyName != baseTopologyName)
+                    if (testPropertyValue != basePropertyValue)
                     {
                         if (strDeTopologyProperty == "ClusterTolerance" || strDeTopologyProperty == "ZClusterTolerance")
                         {
@@ -117,8 +117,8 @@ namespace ESRI.Production.Reviewer.Engine
                             // normalized numbers. A value that isn't a number, such as an empty
                             // one, is reported as it is.
                             decimal baseClust, testClust;
-                            string baseShown = decimal.TryParse(baseTopologyName, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out baseClust) ? baseClust.ToString() : baseTopologyName;
-                            string testShown = decimal.TryParse(testTopologyName, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out testClust) ? testClust.ToString() : testTopologyName;
+                            string baseShown = decimal.TryParse(basePropertyValue, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out baseClust) ? baseClust.ToString() : basePropertyValue;
+                            string testShown = decimal.TryParse(testPropertyValue, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out testClust) ? testClust.ToString() : testPropertyValue;
                             listDiffUnitAdded.Add("<Difference><Type>Mismatch Property FeatureClass</Type><Category>Topology</Category><Message>Topology has mismatch with " + strDeTopologyProperty +
                             " Property</Message><CatalogPath>" + baseFeatureDataset + "</CatalogPath><FeatureDataset>" + baseFeatureDataset + "</FeatureDataset><Topology>" + baseFeatureDataset +
                             "</Topology><DifferentValues><DifferenceType>" + strDeTopologyProperty + "</DifferenceType><Base>" + baseShown + "</Base><Test>" + testShown + "</Test></DifferentValues></Difference>");
@@ -126,7 +126,7 @@ namespace ESRI.Production.Reviewer.Engine
                         else
                             listDiffUnitAdded.Add("<Difference><Type>Mismatch Property FeatureClass</Type><Category>Topology</Category><Message>Topology has mismatch with " + strDeTopologyProperty +
                             " Property</Message><CatalogPath>" + baseFeatureDataset + "</CatalogPath><FeatureDataset>" + baseFeatureDataset + "</FeatureDataset><Topology>" + baseFeatureDataset +
-                            "</Topology><DifferentValues><DifferenceType>" + strDeTopologyProperty + "</DifferenceType><Base>" + baseTopologyName + "</Base><Test>" + testTopologyName + "</Test></DifferentValues></Difference>");
+                            "</Topology><DifferentValues><DifferenceType>" + strDeTopologyProperty + "</DifferenceType><Base>" + basePropertyValue + "</Base><Test>" + testPropertyValue + "</Test></DifferentValues></Difference>");
                     }
 
                 }
