@@ -200,7 +200,7 @@ namespace ESRI.Production.Reviewer.Engine
 			if (m_bDisposed == false)
 			{
 				m_sName = sGroupName;
-				string sBatch;
+				string sCheckGroupName;
 
 				SetEmpty();
 
@@ -208,14 +208,14 @@ namespace ESRI.Production.Reviewer.Engine
 				// display text.
 				if (blnIsDefualtNode)
 				{
-					sBatch = "Default";
+					sCheckGroupName = "Default";
 				}
 				else
 				{
-					sBatch = sGroupName;
+					sCheckGroupName = sGroupName;
 				}
 
-				IArray ipChecks = ipNewJob.GetOrderedCheckGroup(sBatch);
+				IArray ipChecks = ipNewJob.GetOrderedCheckGroup(sCheckGroupName);
 
 				for (int i = 0; i < ipChecks.Count; ++i)
 				{
