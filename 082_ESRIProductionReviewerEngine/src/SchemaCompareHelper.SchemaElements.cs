@@ -25,7 +25,7 @@ namespace ESRI.Production.Reviewer.Engine
 		/// either document is null, when the user cancels, or when an exception is caught; the
 		/// caller gets no partial result.
 		/// </summary>
-		private XElement GetSchemaElements(ref XDocument ipInputBaseDoc, ref XDocument ipInputTestDoc, XElement blnFindAdditionalOnly, ITrackCancel ipTrackCancel)
+		private XElement GetSchemaElements(ref XDocument ipInputBaseDoc, ref XDocument ipInputTestDoc, XElement differences, ITrackCancel ipTrackCancel)
 		{
 			try
 			{
@@ -38,7 +38,7 @@ namespace ESRI.Production.Reviewer.Engine
 
 				// Gathers the distinct non-empty FeatureDataset names named by Difference
 				// elements, in first-seen order. Null or empty names are skipped.
-				foreach (XElement elemDiff in blnFindAdditionalOnly.Descendants("Difference"))
+				foreach (XElement elemDiff in differences.Descendants("Difference"))
 				{
 					if (ipTrackCancel != null && !ipTrackCancel.Continue())
 					{ return null; }

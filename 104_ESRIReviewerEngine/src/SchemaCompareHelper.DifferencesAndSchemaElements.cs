@@ -366,7 +366,7 @@ namespace ESRI.Reviewer.Engine
             return null;
         }
 
-        private XElement GetSchemaElements(ref XDocument ipInputBaseDoc, ref XDocument ipInputTestDoc, XElement blnFindAdditionalOnly, ITrackCancel ipTrackCancel)
+        private XElement GetSchemaElements(ref XDocument ipInputBaseDoc, ref XDocument ipInputTestDoc, XElement differences, ITrackCancel ipTrackCancel)
         {
             try
             {
@@ -376,9 +376,9 @@ namespace ESRI.Reviewer.Engine
                 #region LocateRequiredNodes
                 // Get a list of datasets that are contained in the Difference elements
                 ArrayList arrOfFeatureDatasets = new ArrayList();
-                // Despite its name, this parameter is the Differences element built by
-                // GetDifferences. The feature dataset names gathered here are not used further on.
-                foreach (XElement element in blnFindAdditionalOnly.Descendants("Difference"))
+                // The parameter is the Differences element built by GetDifferences. The feature
+                // dataset names gathered here are not used further on.
+                foreach (XElement element in differences.Descendants("Difference"))
                 {
                     if (ipTrackCancel != null && !ipTrackCancel.Continue())
                         return null;
