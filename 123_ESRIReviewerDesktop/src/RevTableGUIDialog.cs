@@ -834,21 +834,21 @@ namespace ESRI.Reviewer.Desktop
                     // is greater, so the list stays in presenter order. For example, indexes 2,5,9
                     // with a new 6 give 2,5,6,9.
                     int index = m_pPresenter.GetIndexForRecord(record);
-                    // Despite its name, this flag is true when the record was inserted in the
-                    // middle, and false means it still has to be appended.
-                    bool addToEnd = false;
+                    // True when the record was inserted in the middle; false means it still has
+                    // to be appended.
+                    bool isInserted = false;
 
                     for (int j = 0; j < m_lstOfRevTableRecords.Count; j++)
                     {
                         if (index < m_pPresenter.GetIndexForRecord(m_lstOfRevTableRecords[j]))
                         {
                             m_lstOfRevTableRecords.Insert(j, record);
-                            addToEnd = true;
+                            isInserted = true;
                             break;
                         }
                     }
 
-                    if (!addToEnd)
+                    if (!isInserted)
                     {
                         m_lstOfRevTableRecords.Add(record);
                     }
