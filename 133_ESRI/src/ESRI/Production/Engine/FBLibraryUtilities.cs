@@ -156,19 +156,19 @@ namespace ESRI.Production.Engine
         /// </remarks>
 		public static IPolyline LoxodromicDensifyLine(IFBSpatialLibrary ipFBLibrary, IPoint ipFromPoint, IPoint ipToPoint, double dblMaxSegmentLength)
 		{
-			double dblAngle;
-			double dblLongAngle;
-			// dblAngle receives the rhumb distance in meters, despite its name, and dblLongAngle
-			// receives the azimuth in radians.
-			ipFBLibrary.GetRhumbLineParameters(ipFromPoint, ipToPoint, out dblLongAngle, out dblAngle, esriDirectionUnits.esriDURadians, pltsFBLinearUnits.pltsFBLinearMeters);
+			double dblDistance;
+			double dblAzimuth;
+			// dblDistance receives the rhumb distance in meters and dblAzimuth the azimuth in
+			// radians.
+			ipFBLibrary.GetRhumbLineParameters(ipFromPoint, ipToPoint, out dblAzimuth, out dblDistance, esriDirectionUnits.esriDURadians, pltsFBLinearUnits.pltsFBLinearMeters);
 
 			// Rounding the distance over the maximum length gives the segment count; a line
 			// shorter than half the maximum rounds to zero and makes the next division infinite.
-			int intNumSegments = (int)Math.Round(dblAngle / dblMaxSegmentLength);
+			int intNumSegments = (int)Math.Round(dblDistance / dblMaxSegmentLength);
 
 			// Example: a distance of 1000 with a maximum of 300 gives 3 segments of about 333.3
 			// each.
-			double dblStepAngle = dblAngle / intNumSegments;
+			double dblStepDistance = dblDistance / intNumSegments;
 
             object objMissing = System.Type.Missing;
             ISpatialReference ipOrigSpatRef = ipFromPoint.SpatialReference;
@@ -181,12 +181,12 @@ namespace ESRI.Production.Engine
 
 			IGeodesyUtilities ipGeo = new GeodesyUtilitiesClass();
 			// The azimuth is normalized so the range test below sees one consistent interval.
-			dblLongAngle = ipGeo.NormalizeAngle(dblLongAngle, esriDirectionUnits.esriDURadians);
+			dblAzimuth = ipGeo.NormalizeAngle(dblAzimuth, esriDirectionUnits.esriDURadians);
 
 			bool bMeridian = false;
 			// An azimuth from pi to 2 pi points west, so the date line is crossed going from
 			// negative X to positive X; otherwise it is crossed from positive to negative.
-			if((dblLongAngle >= Math.PI) && (dblLongAngle <= 2*Math.PI))
+			if((dblAzimuth >= Math.PI) && (dblAzimuth <= 2*Math.PI))
 			{
 				bMeridian = true;
 			}
@@ -194,7 +194,7 @@ namespace ESRI.Production.Engine
 			IPoint ipPrevPoint = ipStartPoint;
 
 			IGeometryCollection ipPolyline = new PolylineClass();
-			dblAngle = dblStepAngle;
+			dblDistance = dblStepDistance;
             IPath ipPathToAdd;
             IPolyline ipRetPolyline;
 			//Go through all but the last segment
@@ -202,7 +202,7 @@ namespace ESRI.Production.Engine
 			{
 				// Each point is measured from the start at a cumulative distance, so step errors
 				// do not add up.
-				ipCurPoint = ipFBLibrary.GetRhumbLineEndPoint(ipStartPoint, dblLongAngle, dblAngle, esriDirectionUnits.esriDURadians, pltsFBLinearUnits.pltsFBLinearMeters);
+				ipCurPoint = ipFBLibrary.GetRhumbLineEndPoint(ipStartPoint, dblAzimuth, dblDistance, esriDirectionUnits.esriDURadians, pltsFBLinearUnits.pltsFBLinearMeters);
 
 				if ( bMeridian )
 				{
@@ -225,7 +225,7 @@ namespace ESRI.Production.Engine
 
 				ipPathGeometry.AddPoint(ipCurPoint, ref objMissing, ref objMissing);
 				ipPrevPoint = ipCurPoint;
-				dblAngle += dblStepAngle;
+				dblDistance += dblStepDistance;
 			}
 
 			// The exact end point is added last instead of a computed one, so the line ends
