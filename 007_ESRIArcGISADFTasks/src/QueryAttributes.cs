@@ -316,8 +316,7 @@ namespace ESRI.ArcGIS.ADF.Tasks
       // First we need to get a list of the map resource managers on
       // this page
       int previousResourceIndex = 0;
-      // This holds the index of the resource item, not of a layer, despite its name.
-      int previousLayerIndex = 0;
+      int resourceItemIndex = 0;
 
 
 
@@ -334,14 +333,14 @@ namespace ESRI.ArcGIS.ADF.Tasks
       
       MapResourceManager mrm = mrManagers[previousResourceIndex] as MapResourceManager;
       
-      previousLayerIndex = GetResourceIndex(mrm, this.MapResource, this.mapResourceDefinition);
+      resourceItemIndex = GetResourceIndex(mrm, this.MapResource, this.mapResourceDefinition);
 
-      if(previousLayerIndex == -1)
+      if(resourceItemIndex == -1)
       {
         throw new Exception(Utility.GetStringResource("QueryAttributesValidationInvalidResource"));
       }
       
-      GISResourceItem ri = mrm.ResourceItems[previousLayerIndex];
+      GISResourceItem ri = mrm.ResourceItems[resourceItemIndex];
       
       // The order matters: the manager lookup comes first, then the resource, then the layer,
       // because each lookup needs the one before it.
