@@ -71,9 +71,8 @@ namespace ESRI.ArcGIS.Client
                     ESRI.ArcGIS.Client.Geometry.PointCollection pc =
                         new ESRI.ArcGIS.Client.Geometry.PointCollection();
 
-                    // Despite the name, this is -1 degree in radians, so every vertex is rotated
-                    // by -1 degree before scaling.
-                    double r45 = -Math.PI / 180;
+                    // -1 degree in radians: every vertex is rotated by -1 degree before scaling.
+                    double minusOneDegree = -Math.PI / 180;
                     double t = 0;
 
                     MapPoint firstPoint = null;
@@ -82,10 +81,10 @@ namespace ESRI.ArcGIS.Client
                     for (int i = 0; i < 360; i += 10)
                     {
                         t = i * (Math.PI / 180);
-                        // Rotation of the unit-circle point by r45, scaled by sqrt(2); at i = 0
-                        // this gives x = sqrt(2)·cos(-1°) ≈ 1.414, y ≈ -0.025.
-                        double x = (Math.Cos(t) * Math.Cos(r45) - Math.Sin(t) * Math.Sin(r45)) * Math.Sqrt(2);
-                        double y = (Math.Cos(t) * Math.Sin(r45) + Math.Sin(t) * Math.Cos(r45)) * Math.Sqrt(2);
+                        // Rotation of the unit-circle point by minusOneDegree, scaled by sqrt(2);
+                        // at i = 0 this gives x = sqrt(2)·cos(-1°) ≈ 1.414, y ≈ -0.025.
+                        double x = (Math.Cos(t) * Math.Cos(minusOneDegree) - Math.Sin(t) * Math.Sin(minusOneDegree)) * Math.Sqrt(2);
+                        double y = (Math.Cos(t) * Math.Sin(minusOneDegree) + Math.Sin(t) * Math.Cos(minusOneDegree)) * Math.Sqrt(2);
                         MapPoint mp = new MapPoint(x, y);
                         if (firstPoint == null)
                             firstPoint = mp;
@@ -111,15 +110,15 @@ namespace ESRI.ArcGIS.Client
                 {
                     PointCollection pc = new PointCollection();
 
-                    double r45 = -Math.PI / 180;
+                    double minusOneDegree = -Math.PI / 180;
                     double t = 0;
                     double sqrt2 = Math.Sqrt(2);
                     MapPoint firstPoint = null;
                     for (int i = 0; i < 360; i += 10)
                     {
                         t = i * (Math.PI / 180);
-                        double x = (sqrt2 * Math.Cos(t) * Math.Cos(r45)) - (sqrt2 * Math.Sin(t) * Math.Sin(r45));
-                        double y = (sqrt2 * Math.Cos(t) * Math.Sin(r45)) + (sqrt2 * Math.Sin(t) * Math.Cos(r45));
+                        double x = (sqrt2 * Math.Cos(t) * Math.Cos(minusOneDegree)) - (sqrt2 * Math.Sin(t) * Math.Sin(minusOneDegree));
+                        double y = (sqrt2 * Math.Cos(t) * Math.Sin(minusOneDegree)) + (sqrt2 * Math.Sin(t) * Math.Cos(minusOneDegree));
                         MapPoint mp = new MapPoint(x, y);
                         if (firstPoint == null)
                             firstPoint = mp;
