@@ -2140,9 +2140,9 @@ namespace ESRI.ArcGIS.Client
             Rect searchTolerance = Transform.BufferPoint(this.Map, sp, snapSize);
             //convert snap distance from pixel to map units
             double snapDistance = snapSize * this.Map.Resolution;
-            // The name says pixel, but this is the squared snap distance in map units. With
-            // snapSize 10 and Resolution 2 it is (10 * 2)^2 = 400.
-            double pixelDist = Math.Pow(snapDistance, 2);
+            // The squared snap distance in map units. With snapSize 10 and Resolution 2 it is
+            // (10 * 2)^2 = 400.
+            double squaredSnapDistance = Math.Pow(snapDistance, 2);
             MapPoint closestPoint = null;
             double closest = double.PositiveInfinity;
 
@@ -2161,7 +2161,7 @@ namespace ESRI.ArcGIS.Client
                         if (!ContainsReference<MapPoint>(pc[i], DraggingVertex.Geometry as MapPoint))
                         {
                             MapPoint lastKnown = Snapping.FindClosestVertex(pc[i], mp, snapDistance, out newdist, enableSnapToEdge, this.Map.Resolution);
-                            if (lastKnown != null && newdist < closest && newdist < pixelDist)
+                            if (lastKnown != null && newdist < closest && newdist < squaredSnapDistance)
                             {
                                 closestPoint = Geometry.Geometry.Clone(lastKnown) as MapPoint;
                                 closest = newdist;
@@ -2186,7 +2186,7 @@ namespace ESRI.ArcGIS.Client
                         Geometry.Geometry geom = currentLayer.GetDisplayGeometry(i);
                         // Check whether the current geometry is closer and update it
                         MapPoint lastKnown = Snapping.FindClosestVertex(geom, mp, snapDistance, out newdist, enableSnapToEdge, this.Map.Resolution);
-                        if (lastKnown != null && newdist < closest && newdist < pixelDist)
+                        if (lastKnown != null && newdist < closest && newdist < squaredSnapDistance)
                         {
                             closestPoint = Geometry.Geometry.Clone(lastKnown) as MapPoint;
                             closest = newdist;
