@@ -76,10 +76,10 @@ namespace ESRI.ArcGIS.Client.Symbols
         ImageSource source = (e.NewValue as ImageSource);
         ImageBrush brush = new ImageBrush() { ImageSource = source };
 
-        // Both factors are 1, so the viewport is exactly the image's pixel size; despite the names
-        // they do not apply the symbol's opacity or angle.
-        double SymbolOpacity = 1;
-        double SymbolAngle = 1;
+        // Scale factors of the viewport's width and height. Both are 1, so the viewport is exactly
+        // the image's pixel size.
+        double widthScale = 1;
+        double heightScale = 1;
         double PixelWidth = source.GetPixelWidth(double.NaN, double.NaN);
         double PixelHeight = source.GetPixelHeight(double.NaN,double.NaN);
 
@@ -89,7 +89,7 @@ namespace ESRI.ArcGIS.Client.Symbols
         brush.TileMode = TileMode.Tile;
         brush.ViewboxUnits = BrushMappingMode.RelativeToBoundingBox;
         brush.Viewbox = new Rect(0, 0, 1, 1);
-        brush.Viewport = new Rect(0, 0, PixelWidth * SymbolOpacity, PixelHeight * SymbolAngle);
+        brush.Viewport = new Rect(0, 0, PixelWidth * widthScale, PixelHeight * heightScale);
         brush.ViewportUnits = BrushMappingMode.Absolute;
 
         ps.Fill = brush;
