@@ -167,7 +167,7 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
                 // x is the first column of the pivot body; the result is assumed to use
                 // consecutive columns starting there.
                 int x = pivotTable.TableRange1 != null ? pivotTable.TableRange1.Column : -1;
-                int end = -1, targetColumnCount = -1;
+                int end = -1, lastRow = -1;
                 foreach (Microsoft.Office.Interop.Excel.PivotField field in pivotTable.get_RowFields(Type.Missing))
                 {
                     Microsoft.Office.Interop.Excel.Range labelRange = field.LabelRange;
@@ -186,11 +186,11 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
                         start = field.DataRange.Row;
                     }
 
-                    if (targetColumnCount < 0)
+                    if (lastRow < 0)
                     {
-                        // Despite its name, this holds the last row number: for example, data
-                        // starting at row 5 with 10 rows gives 5 + 10 - 1 = 14.
-                        targetColumnCount = start + field.DataRange.Rows.Count - 1;
+                        // For example, data starting at row 5 with 10 rows ends at row
+                        // 5 + 10 - 1 = 14.
+                        lastRow = start + field.DataRange.Rows.Count - 1;
                     }
                 }
 
@@ -210,11 +210,11 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
                 end = x + columns.Count - 1;
                 // All four bounds must have been found; with no row fields, start stays -1 and no
                 // range is built.
-                if (-1 != start && -1 != x && -1 != targetColumnCount && -1 != end)
+                if (-1 != start && -1 != x && -1 != lastRow && -1 != end)
                 {
                     var pivotTableRange = pivotTable.TableRange1;
                     string startRange = (pivotTableRange.Worksheet.Cells[start, x] as Microsoft.Office.Interop.Excel.Range).get_Address(Type.Missing, Type.Missing, Microsoft.Office.Interop.Excel.XlReferenceStyle.xlA1, Type.Missing, Type.Missing);
-                    string endRange = (pivotTableRange.Worksheet.Cells[targetColumnCount, end] as Microsoft.Office.Interop.Excel.Range).get_Address(Type.Missing, Type.Missing, Microsoft.Office.Interop.Excel.XlReferenceStyle.xlA1, Type.Missing, Type.Missing);
+                    string endRange = (pivotTableRange.Worksheet.Cells[lastRow, end] as Microsoft.Office.Interop.Excel.Range).get_Address(Type.Missing, Type.Missing, Microsoft.Office.Interop.Excel.XlReferenceStyle.xlA1, Type.Missing, Type.Missing);
                     range = pivotTableRange.Worksheet.Cells.get_Range(startRange, endRange);
                 }
             }
