@@ -54,13 +54,13 @@ namespace ESRI.ArcGIS.ReportWriter.Styles
         {
             if (reader == null) throw new ArgumentNullException("reader");
 
-            // Despite the name, setting this to true ends the loop.
-            bool keepReading = false;
+            // Setting this to true ends the loop.
+            bool doneReading = false;
 
             // read to access first element
             reader.Read();
 
-            while (!keepReading)
+            while (!doneReading)
             {
                 // If EOF, we are done
                 if (reader.EOF)
@@ -83,7 +83,7 @@ namespace ESRI.ArcGIS.ReportWriter.Styles
                             default:
                                 // Any other element name stops reading; elements after it are
                                 // ignored.
-                                keepReading = true;
+                                doneReading = true;
                                 continue;
                         }
                         break;
