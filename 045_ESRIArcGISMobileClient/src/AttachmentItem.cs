@@ -189,7 +189,7 @@ namespace ESRI.ArcGIS.Mobile.Client
                             nIndex = int.Parse(strIndex);
                         }
 
-                        IntPtr[] large = new IntPtr[1] { IntPtr.Zero };
+                        IntPtr[] smallIcons = new IntPtr[1] { IntPtr.Zero };
 
                         int index = strFullPath.IndexOf(".");
                         if (index > 0)
@@ -217,16 +217,15 @@ namespace ESRI.ArcGIS.Mobile.Client
                         // path the registry gives.
                         strPictureDir = "Windows\\" + fileName;
                         IntPtr largeIco = IntPtr.Zero;
-                        // Only the small-icon slot is requested, and it is the one returned,
-                        // despite the array's name.
-                        largeIco = ExtractIconEx(strPictureDir, nIndex, null, large, 1);
-                        if (largeIco != IntPtr.Zero && large[0] != IntPtr.Zero)
+                        // Only the small-icon slot is requested, and it is the one returned.
+                        largeIco = ExtractIconEx(strPictureDir, nIndex, null, smallIcons, 1);
+                        if (largeIco != IntPtr.Zero && smallIcons[0] != IntPtr.Zero)
                         {
                             //Load the handle for the Icon and return                            
-                            Icon attachmentIcon = Icon.FromHandle(large[0]);
+                            Icon attachmentIcon = Icon.FromHandle(smallIcons[0]);
                             Icon ownedIcon = attachmentIcon.Clone() as Icon;
                             attachmentIcon.Dispose();
-                            DestroyIcon(large[0]);
+                            DestroyIcon(smallIcons[0]);
                             return ownedIcon;
                         }
                     }
