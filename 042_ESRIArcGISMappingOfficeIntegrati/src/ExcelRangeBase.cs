@@ -410,10 +410,9 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
                                                 // area then runs from the marquee's top-left cell to
                                                 // that row.
                                                 var shiftUp = -marqueeRange.Rows.Count;
-                                                // This cell is the last row's last column, despite
-                                                // the variable name.
-                                                var selfBottomLeft = Rows.Cells[rowsCount, columnsCount];
-                                                Range selfShifted = selfBottomLeft.Offset[shiftUp];
+                                                // The last row's last column.
+                                                var selfBottomRight = Rows.Cells[rowsCount, columnsCount];
+                                                Range selfShifted = selfBottomRight.Offset[shiftUp];
                                                 var selfRow = _worksheet.Range[lastTopLeft, selfShifted];
                                                 if (selfRow != null)
                                                 {
