@@ -642,9 +642,8 @@ namespace Esri.ArcGISRuntime.UI
             if (_isActiveMouseButtonDown)
             {
                 var currentPosition = e.GetPosition(this.Element);
-                // Despite its name, this returns true once the movement is beyond the tap
-                // threshold, which ends the tap.
-                if (IsWithinFuzzyTapThreshold(_originPosition.X - currentPosition.X, _originPosition.Y - currentPosition.Y, DateTime.Now - _leftMouseButtonDownTime))
+                // Movement beyond the tap threshold ends the tap.
+                if (IsBeyondFuzzyTapThreshold(_originPosition.X - currentPosition.X, _originPosition.Y - currentPosition.Y, DateTime.Now - _leftMouseButtonDownTime))
                 {
                     _isTapInProgress = false;
                 }
@@ -677,7 +676,7 @@ namespace Esri.ArcGISRuntime.UI
         /// elapsed time in milliseconds, truncated to an integer result. Example: after 50 ms the
         /// threshold is 500/50*9 = 90 squared pixels (about 9.5 px), clamped to 9..900.
         /// </summary>
-        private bool IsWithinFuzzyTapThreshold(double dx, double dy, TimeSpan time)
+        private bool IsBeyondFuzzyTapThreshold(double dx, double dy, TimeSpan time)
         {
             var squaredDist = Math.Pow(dx, 2) + Math.Pow(dy, 2);
 
@@ -691,9 +690,9 @@ namespace Esri.ArcGISRuntime.UI
                 mouseMoveBasedThreshold = Math.Min(Math.Max(mouseMoveBasedThreshold, tapThresholdInMinSquaredPixels), tapThresholdInMaxSquaredPixels);
             }
 
-            var isWithinThreshold = squaredDist > mouseMoveBasedThreshold;
+            var isBeyondThreshold = squaredDist > mouseMoveBasedThreshold;
 
-            return isWithinThreshold;
+            return isBeyondThreshold;
         }
 
         /// <summary>
