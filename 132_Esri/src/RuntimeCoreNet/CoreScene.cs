@@ -1207,15 +1207,14 @@ namespace RuntimeCoreNet
         {
             get
             {
-                // The local is named animating, but it holds the navigation state. It is false
-                // when there is no scene.
-                bool animating = false;
+                // This returns false when there is no scene.
+                bool isNavigating = false;
                 if (m_NativeScene != IntPtr.Zero)
                 {
-                    Interop.HandleException(SceneGetNavigating(this.m_NativeScene, out animating));
+                    Interop.HandleException(SceneGetNavigating(this.m_NativeScene, out isNavigating));
                 }
 
-                return animating;
+                return isNavigating;
             }
         }
 
