@@ -339,20 +339,20 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                // Despite its name, __resultHandle_native receives the native error handle. The
-                // string itself comes back as the return value.
-                System.IntPtr __resultHandle_native;
+                // The string itself comes back as the return value; errorHandle receives the
+                // native error handle.
+                System.IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getDefinitionExpression", Handle);
                 // The interop string is converted to a managed string before the error is checked.
-                var __result = Interop.ConvertString(CoreRT_FeatureLayer_getDefinitionExpression(this, &__resultHandle_native));
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __resultHandle_native);
+                var __result = Interop.ConvertString(CoreRT_FeatureLayer_getDefinitionExpression(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 // KeepAlive(this) follows the native call so this wrapper, and with it its native
                 // handle, stays reachable for the whole call even if the caller dropped its last
                 // reference. Every member here repeats this.
                 System.GC.KeepAlive(this);
                 // CheckError runs after the trace has ended, so the call is traced even when an
                 // error is reported.
-                Interop.CheckError(__resultHandle_native);
+                Interop.CheckError(errorHandle);
                 return __result;
             }
 
@@ -373,17 +373,17 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                System.IntPtr __resultHandle_native;
+                System.IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getDisplayFilterDefinition", Handle);
-                // The variable with the trailing underscore is the returned object handle. The one
-                // without it receives the error handle through the out pointer.
-                var __resultHandle_native_ = CoreRT_FeatureLayer_getDisplayFilterDefinition(this, &__resultHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, __resultHandle_native_, __resultHandle_native);
+                // resultHandle is the returned object handle; errorHandle receives the error handle
+                // through the out pointer.
+                var resultHandle = CoreRT_FeatureLayer_getDisplayFilterDefinition(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, resultHandle, errorHandle);
                 // The wrapper is built from the returned handle before CheckError runs. The handle
                 // is passed to PrivateCreateFromHandle unchecked.
-                var __result = CoreDisplayFilterDefinition.PrivateCreateFromHandle(__resultHandle_native_);
+                var __result = CoreDisplayFilterDefinition.PrivateCreateFromHandle(resultHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(__resultHandle_native);
+                Interop.CheckError(errorHandle);
                 return __result;
             }
 
@@ -406,13 +406,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                System.IntPtr __resultHandle_native;
+                System.IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getFeatureFormDefinition", Handle);
-                var __resultHandle_native_ = CoreRT_FeatureLayer_getFeatureFormDefinition(this, &__resultHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, __resultHandle_native_, __resultHandle_native);
-                var __result = CoreFeatureFormDefinition.PrivateCreateFromHandle(__resultHandle_native_);
+                var resultHandle = CoreRT_FeatureLayer_getFeatureFormDefinition(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, resultHandle, errorHandle);
+                var __result = CoreFeatureFormDefinition.PrivateCreateFromHandle(resultHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(__resultHandle_native);
+                Interop.CheckError(errorHandle);
                 return __result;
             }
         }
@@ -421,13 +421,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                System.IntPtr __resultHandle_native;
+                System.IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getFeatureReduction", Handle);
-                var __resultHandle_native_ = CoreRT_FeatureLayer_getFeatureReduction(this, &__resultHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, __resultHandle_native_, __resultHandle_native);
-                var __result = CoreFeatureReduction.PrivateCreateFromHandle(__resultHandle_native_);
+                var resultHandle = CoreRT_FeatureLayer_getFeatureReduction(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, resultHandle, errorHandle);
+                var __result = CoreFeatureReduction.PrivateCreateFromHandle(resultHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(__resultHandle_native);
+                Interop.CheckError(errorHandle);
                 return __result;
             }
 
@@ -447,13 +447,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                System.IntPtr __resultHandle_native;
+                System.IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getFeatureTable", Handle);
-                var __resultHandle_native_ = CoreRT_FeatureLayer_getFeatureTable(this, &__resultHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, __resultHandle_native_, __resultHandle_native);
-                var __result = CoreFeatureTable.PrivateCreateFromHandle(__resultHandle_native_);
+                var resultHandle = CoreRT_FeatureLayer_getFeatureTable(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, resultHandle, errorHandle);
+                var __result = CoreFeatureTable.PrivateCreateFromHandle(resultHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(__resultHandle_native);
+                Interop.CheckError(errorHandle);
                 return __result;
             }
 
@@ -476,13 +476,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                System.IntPtr __resultHandle_native;
+                System.IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getFloorDefinition", Handle);
-                var __resultHandle_native_ = CoreRT_FeatureLayer_getFloorDefinition(this, &__resultHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, __resultHandle_native_, __resultHandle_native);
-                var __result = CoreLayerFloorDefinition.PrivateCreateFromHandle(__resultHandle_native_);
+                var resultHandle = CoreRT_FeatureLayer_getFloorDefinition(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, resultHandle, errorHandle);
+                var __result = CoreLayerFloorDefinition.PrivateCreateFromHandle(resultHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(__resultHandle_native);
+                Interop.CheckError(errorHandle);
                 return __result;
             }
 
@@ -504,13 +504,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // OnPrivateTimeAware_FullTimeExtentChanged.
             get
             {
-                System.IntPtr __resultHandle_native;
+                System.IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getFullTimeExtent", Handle);
-                var __resultHandle_native_ = CoreRT_FeatureLayer_getFullTimeExtent(this, &__resultHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, __resultHandle_native_, __resultHandle_native);
-                var __result = CoreTimeExtent.PrivateCreateFromHandle(__resultHandle_native_);
+                var resultHandle = CoreRT_FeatureLayer_getFullTimeExtent(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, resultHandle, errorHandle);
+                var __result = CoreTimeExtent.PrivateCreateFromHandle(resultHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(__resultHandle_native);
+                Interop.CheckError(errorHandle);
                 return __result;
             }
         }
@@ -519,14 +519,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                System.IntPtr __resultHandle_native;
+                System.IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getIsPopupEnabled", Handle);
                 // The native boolean is an sbyte, and any non-zero value reads as true, not just
                 // 1.
-                var __result = CoreRT_FeatureLayer_getIsPopupEnabled(this, &__resultHandle_native) != 0;
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __resultHandle_native);
+                var __result = CoreRT_FeatureLayer_getIsPopupEnabled(this, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(__resultHandle_native);
+                Interop.CheckError(errorHandle);
                 return __result;
             }
 
@@ -546,12 +546,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                System.IntPtr __resultHandle_native;
+                System.IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getIsTimeFilteringEnabled", Handle);
-                var __result = CoreRT_FeatureLayer_getIsTimeFilteringEnabled(this, &__resultHandle_native) != 0;
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __resultHandle_native);
+                var __result = CoreRT_FeatureLayer_getIsTimeFilteringEnabled(this, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(__resultHandle_native);
+                Interop.CheckError(errorHandle);
                 return __result;
             }
 
@@ -570,13 +570,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                System.IntPtr __resultHandle_native;
+                System.IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getLabelDefinitions", Handle);
-                var __resultHandle_native_ = CoreRT_FeatureLayer_getLabelDefinitions(this, &__resultHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, __resultHandle_native_, __resultHandle_native);
-                var __result = CoreVector.PrivateCreateFromHandle(__resultHandle_native_);
+                var resultHandle = CoreRT_FeatureLayer_getLabelDefinitions(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, resultHandle, errorHandle);
+                var __result = CoreVector.PrivateCreateFromHandle(resultHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(__resultHandle_native);
+                Interop.CheckError(errorHandle);
                 return __result;
             }
 
@@ -598,12 +598,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                System.IntPtr __resultHandle_native;
+                System.IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getLabelsEnabled", Handle);
-                var __result = CoreRT_FeatureLayer_getLabelsEnabled(this, &__resultHandle_native) != 0;
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __resultHandle_native);
+                var __result = CoreRT_FeatureLayer_getLabelsEnabled(this, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(__resultHandle_native);
+                Interop.CheckError(errorHandle);
                 return __result;
             }
 
@@ -622,13 +622,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                System.IntPtr __resultHandle_native;
+                System.IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getPopupDefinition", Handle);
-                var __resultHandle_native_ = CoreRT_FeatureLayer_getPopupDefinition(this, &__resultHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, __resultHandle_native_, __resultHandle_native);
-                var __result = CorePopupDefinition.PrivateCreateFromHandle(__resultHandle_native_);
+                var resultHandle = CoreRT_FeatureLayer_getPopupDefinition(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, resultHandle, errorHandle);
+                var __result = CorePopupDefinition.PrivateCreateFromHandle(resultHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(__resultHandle_native);
+                Interop.CheckError(errorHandle);
                 return __result;
             }
 
@@ -648,14 +648,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                System.IntPtr __resultHandle_native;
+                System.IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getRefreshInterval", Handle);
                 // The value passes through as a raw long in both directions, with no unit
                 // conversion or range check in this wrapper.
-                var __result = CoreRT_FeatureLayer_getRefreshInterval(this, &__resultHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __resultHandle_native);
+                var __result = CoreRT_FeatureLayer_getRefreshInterval(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(__resultHandle_native);
+                Interop.CheckError(errorHandle);
                 return __result;
             }
 
@@ -675,13 +675,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                System.IntPtr __resultHandle_native;
+                System.IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getRenderer", Handle);
-                var __resultHandle_native_ = CoreRT_FeatureLayer_getRenderer(this, &__resultHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, __resultHandle_native_, __resultHandle_native);
-                var __result = CoreRenderer.PrivateCreateFromHandle(__resultHandle_native_);
+                var resultHandle = CoreRT_FeatureLayer_getRenderer(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, resultHandle, errorHandle);
+                var __result = CoreRenderer.PrivateCreateFromHandle(resultHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(__resultHandle_native);
+                Interop.CheckError(errorHandle);
                 return __result;
             }
 
@@ -701,15 +701,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                System.IntPtr __resultHandle_native;
+                System.IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getRenderingMode", Handle);
                 // The enum crosses by value, so the numbers of CoreFeatureRenderingMode must match
                 // the native ones. An unknown native value arrives as an undefined enum value
                 // rather than as an error.
-                CoreFeatureRenderingMode __result = CoreRT_FeatureLayer_getRenderingMode(this, &__resultHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __resultHandle_native);
+                CoreFeatureRenderingMode __result = CoreRT_FeatureLayer_getRenderingMode(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(__resultHandle_native);
+                Interop.CheckError(errorHandle);
                 return __result;
             }
 
@@ -728,12 +728,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                System.IntPtr __resultHandle_native;
+                System.IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getScaleSymbols", Handle);
-                var __result = CoreRT_FeatureLayer_getScaleSymbols(this, &__resultHandle_native) != 0;
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __resultHandle_native);
+                var __result = CoreRT_FeatureLayer_getScaleSymbols(this, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(__resultHandle_native);
+                Interop.CheckError(errorHandle);
                 return __result;
             }
 
@@ -752,13 +752,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                System.IntPtr __resultHandle_native;
+                System.IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getSceneProperties", Handle);
-                var __resultHandle_native_ = CoreRT_FeatureLayer_getSceneProperties(this, &__resultHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, __resultHandle_native_, __resultHandle_native);
-                var __result = CoreLayerSceneProperties.PrivateCreateFromHandle(__resultHandle_native_);
+                var resultHandle = CoreRT_FeatureLayer_getSceneProperties(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, resultHandle, errorHandle);
+                var __result = CoreLayerSceneProperties.PrivateCreateFromHandle(resultHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(__resultHandle_native);
+                Interop.CheckError(errorHandle);
                 return __result;
             }
 
@@ -779,13 +779,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                System.IntPtr __resultHandle_native;
+                System.IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getSelectionColor", Handle);
-                var __resultHandle_native_ = CoreRT_FeatureLayer_getSelectionColor(this, &__resultHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, __resultHandle_native_, __resultHandle_native);
-                var __result = CoreColor.PrivateCreateFromHandle(__resultHandle_native_);
+                var resultHandle = CoreRT_FeatureLayer_getSelectionColor(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, resultHandle, errorHandle);
+                var __result = CoreColor.PrivateCreateFromHandle(resultHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(__resultHandle_native);
+                Interop.CheckError(errorHandle);
                 return __result;
             }
 
@@ -806,12 +806,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                System.IntPtr __resultHandle_native;
+                System.IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getSelectionWidth", Handle);
-                var __result = CoreRT_FeatureLayer_getSelectionWidth(this, &__resultHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __resultHandle_native);
+                var __result = CoreRT_FeatureLayer_getSelectionWidth(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(__resultHandle_native);
+                Interop.CheckError(errorHandle);
                 return __result;
             }
 
@@ -832,12 +832,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                System.IntPtr __resultHandle_native;
+                System.IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getSupportsTimeFiltering", Handle);
-                var __result = CoreRT_FeatureLayer_getSupportsTimeFiltering(this, &__resultHandle_native) != 0;
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __resultHandle_native);
+                var __result = CoreRT_FeatureLayer_getSupportsTimeFiltering(this, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(__resultHandle_native);
+                Interop.CheckError(errorHandle);
                 return __result;
             }
         }
@@ -846,14 +846,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                System.IntPtr __resultHandle_native;
+                System.IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getTilingMode", Handle);
                 // The same rule applies to CoreFeatureTilingMode: its numeric values must match
                 // the native enum.
-                CoreFeatureTilingMode __result = CoreRT_FeatureLayer_getTilingMode(this, &__resultHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __resultHandle_native);
+                CoreFeatureTilingMode __result = CoreRT_FeatureLayer_getTilingMode(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(__resultHandle_native);
+                Interop.CheckError(errorHandle);
                 return __result;
             }
 
@@ -872,13 +872,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                System.IntPtr __resultHandle_native;
+                System.IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getTimeInterval", Handle);
-                var __resultHandle_native_ = CoreRT_FeatureLayer_getTimeInterval(this, &__resultHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, __resultHandle_native_, __resultHandle_native);
-                var __result = CoreTimeValue.PrivateCreateFromHandle(__resultHandle_native_);
+                var resultHandle = CoreRT_FeatureLayer_getTimeInterval(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, resultHandle, errorHandle);
+                var __result = CoreTimeValue.PrivateCreateFromHandle(resultHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(__resultHandle_native);
+                Interop.CheckError(errorHandle);
                 return __result;
             }
         }
@@ -887,13 +887,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                System.IntPtr __resultHandle_native;
+                System.IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getTimeOffset", Handle);
-                var __resultHandle_native_ = CoreRT_FeatureLayer_getTimeOffset(this, &__resultHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, __resultHandle_native_, __resultHandle_native);
-                var __result = CoreTimeValue.PrivateCreateFromHandle(__resultHandle_native_);
+                var resultHandle = CoreRT_FeatureLayer_getTimeOffset(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, resultHandle, errorHandle);
+                var __result = CoreTimeValue.PrivateCreateFromHandle(resultHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(__resultHandle_native);
+                Interop.CheckError(errorHandle);
                 return __result;
             }
 
@@ -916,13 +916,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                System.IntPtr __resultHandle_native;
+                System.IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getUnknownJSON", Handle);
-                var __resultHandle_native_ = CoreRT_FeatureLayer_getUnknownJSON(this, &__resultHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, __resultHandle_native_, __resultHandle_native);
-                var __result = CoreDictionary.PrivateCreateFromHandle(__resultHandle_native_);
+                var resultHandle = CoreRT_FeatureLayer_getUnknownJSON(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, resultHandle, errorHandle);
+                var __result = CoreDictionary.PrivateCreateFromHandle(resultHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(__resultHandle_native);
+                Interop.CheckError(errorHandle);
                 return __result;
             }
         }
@@ -932,13 +932,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                System.IntPtr __resultHandle_native;
+                System.IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getUnsupportedJSON", Handle);
-                var __resultHandle_native_ = CoreRT_FeatureLayer_getUnsupportedJSON(this, &__resultHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, __resultHandle_native_, __resultHandle_native);
-                var __result = CoreDictionary.PrivateCreateFromHandle(__resultHandle_native_);
+                var resultHandle = CoreRT_FeatureLayer_getUnsupportedJSON(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, resultHandle, errorHandle);
+                var __result = CoreDictionary.PrivateCreateFromHandle(resultHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(__resultHandle_native);
+                Interop.CheckError(errorHandle);
                 return __result;
             }
         }
@@ -998,7 +998,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public unsafe CoreTask GetSelectedFeaturesAsync()
         {
-            System.IntPtr __resultHandle_native;
+            System.IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_getSelectedFeatures", Handle);
             // This roots the wrapper, without pinning it, so the layer stays reachable while the
             // native task runs, even if the caller drops every reference. The handle is freed on
@@ -1007,9 +1007,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             var __thisHandle = GCHandle.Alloc(this);
             // There is no KeepAlive(this) here, because the GCHandle above already keeps the
             // wrapper reachable across the native call.
-            var __resultHandle_native_ = CoreRT_FeatureLayer_getSelectedFeatures(this, &__resultHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, __resultHandle_native_, __resultHandle_native);
-            var __result = CoreTask.PrivateCreateFromHandle(__resultHandle_native_);
+            var resultHandle = CoreRT_FeatureLayer_getSelectedFeatures(this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, resultHandle, errorHandle);
+            var __result = CoreTask.PrivateCreateFromHandle(resultHandle);
             if (__result != null)
             {
                 // The handler is set to null first so the lambda can refer to itself to
@@ -1035,7 +1035,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
             // The error is checked only after the completion hook is attached. The root handle is
             // passed along with it.
-            Interop.CheckError(__resultHandle_native, true, __thisHandle);
+            Interop.CheckError(errorHandle, true, __thisHandle);
             return __result;
         }
 
@@ -1089,16 +1089,16 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         public unsafe CoreTask SelectFeatures(CoreQueryParameters parameters, CoreSelectionMode mode)
         {
-            System.IntPtr __resultHandle_native;
+            System.IntPtr errorHandle;
             // This overload uses a different entry point from SelectFeatures(CoreVector) and
             // returns a task instead of completing synchronously.
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_FeatureLayer_selectFeaturesWithQuery", Handle);
             var __thisHandle = GCHandle.Alloc(this);
             // mode crosses by value, so the numbers of CoreSelectionMode must match the native
             // enum.
-            var __resultHandle_native_ = CoreRT_FeatureLayer_selectFeaturesWithQuery(this, parameters, mode, &__resultHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, __resultHandle_native_, __resultHandle_native);
-            var __result = CoreTask.PrivateCreateFromHandle(__resultHandle_native_);
+            var resultHandle = CoreRT_FeatureLayer_selectFeaturesWithQuery(this, parameters, mode, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, resultHandle, errorHandle);
+            var __result = CoreTask.PrivateCreateFromHandle(resultHandle);
             // parameters crossed only as a raw handle, so its wrapper is kept alive until the
             // native call that starts the query has returned.
             System.GC.KeepAlive(parameters);
@@ -1117,7 +1117,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 if (__thisHandle.IsAllocated) { __thisHandle.Free(); }
             }
 
-            Interop.CheckError(__resultHandle_native, true, __thisHandle);
+            Interop.CheckError(errorHandle, true, __thisHandle);
             return __result;
         }
 
