@@ -158,17 +158,16 @@ internal sealed class CoreSimpleMarkerSceneSymbol : CoreMarkerSceneSymbol
     {
         get
         {
-            nint handle;
+            nint errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleMarkerSceneSymbol_getStyle", Handle);
-            CoreSimpleMarkerSceneSymbolStyle result = CoreRT_SimpleMarkerSceneSymbol_getStyle((nint)this, &handle);
+            CoreSimpleMarkerSceneSymbolStyle result = CoreRT_SimpleMarkerSceneSymbol_getStyle((nint)this, &errorHandle);
             // Style comes back by value rather than as a handle, so the trace records IntPtr.Zero
-            // as the result. The variable named handle holds the native error pointer, not an
-            // object handle.
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, handle);
+            // as the result.
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             // The (nint)this cast hands native code only the raw handle. This call keeps the
             // wrapper, and with it the handle, alive until the native call has returned.
             GC.KeepAlive(this);
-            Interop.CheckError(handle, true);
+            Interop.CheckError(errorHandle, true);
             return result;
         }
 
@@ -176,12 +175,12 @@ internal sealed class CoreSimpleMarkerSceneSymbol : CoreMarkerSceneSymbol
         // setter returns nothing, so the trace result is IntPtr.Zero.
         set
         {
-            nint handle;
+            nint errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleMarkerSceneSymbol_setStyle", Handle);
-            CoreRT_SimpleMarkerSceneSymbol_setStyle((nint)this, value, &handle);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, handle);
+            CoreRT_SimpleMarkerSceneSymbol_setStyle((nint)this, value, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(handle, true);
+            Interop.CheckError(errorHandle, true);
         }
     }
 
@@ -192,152 +191,152 @@ internal sealed class CoreSimpleMarkerSceneSymbol : CoreMarkerSceneSymbol
     /// </summary>
     public static unsafe CoreSimpleMarkerSceneSymbol Cone(CoreColor color, double diameter, double height)
     {
-        nint handle;
+        nint errorHandle;
         long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleMarkerSceneSymbol_coneWithColorDiameterHeight", IntPtr.Zero);
-        nint handle2 = CoreRT_SimpleMarkerSceneSymbol_coneWithColorDiameterHeight((nint)color, diameter, height, &handle);
-        InteropTrace.Log.EndNativeCall(callId, handle2, handle);
+        nint resultHandle = CoreRT_SimpleMarkerSceneSymbol_coneWithColorDiameterHeight((nint)color, diameter, height, &errorHandle);
+        InteropTrace.Log.EndNativeCall(callId, resultHandle, errorHandle);
         // PrivateCreateFromHandle returns null for a zero handle, and the ! only silences the
         // nullable warning without adding a runtime check. The wrapper is built before
         // Interop.CheckError runs, so a handle that comes back with an error is still wrapped or
         // matched in the reference table first.
-        CoreSimpleMarkerSceneSymbol coreSimpleMarkerSceneSymbol = PrivateCreateFromHandle(handle2)!;
+        CoreSimpleMarkerSceneSymbol coreSimpleMarkerSceneSymbol = PrivateCreateFromHandle(resultHandle)!;
         // Only the raw handle of the color was passed, so this keeps the color wrapper reachable
         // until the native call has returned. Without it, the wrapper could be collected and its
         // cleanup could run while native code still reads that handle.
         GC.KeepAlive(color);
-        Interop.CheckError(handle, true);
+        Interop.CheckError(errorHandle, true);
         return coreSimpleMarkerSceneSymbol;
     }
 
     public static unsafe CoreSimpleMarkerSceneSymbol Cone(CoreColor color, double diameter, double height, CoreSceneSymbolAnchorPosition anchorPosition)
     {
-        nint handle;
+        nint errorHandle;
         long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleMarkerSceneSymbol_coneWithColorDiameterHeightAnchorPosition", IntPtr.Zero);
-        nint handle2 = CoreRT_SimpleMarkerSceneSymbol_coneWithColorDiameterHeightAnchorPosition((nint)color, diameter, height, anchorPosition, &handle);
-        InteropTrace.Log.EndNativeCall(callId, handle2, handle);
-        CoreSimpleMarkerSceneSymbol coreSimpleMarkerSceneSymbol = PrivateCreateFromHandle(handle2)!;
+        nint resultHandle = CoreRT_SimpleMarkerSceneSymbol_coneWithColorDiameterHeightAnchorPosition((nint)color, diameter, height, anchorPosition, &errorHandle);
+        InteropTrace.Log.EndNativeCall(callId, resultHandle, errorHandle);
+        CoreSimpleMarkerSceneSymbol coreSimpleMarkerSceneSymbol = PrivateCreateFromHandle(resultHandle)!;
         GC.KeepAlive(color);
-        Interop.CheckError(handle, true);
+        Interop.CheckError(errorHandle, true);
         return coreSimpleMarkerSceneSymbol;
     }
 
     public static unsafe CoreSimpleMarkerSceneSymbol Cube(CoreColor color, double size)
     {
-        nint handle;
+        nint errorHandle;
         long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleMarkerSceneSymbol_cubeWithColorSize", IntPtr.Zero);
-        nint handle2 = CoreRT_SimpleMarkerSceneSymbol_cubeWithColorSize((nint)color, size, &handle);
-        InteropTrace.Log.EndNativeCall(callId, handle2, handle);
-        CoreSimpleMarkerSceneSymbol coreSimpleMarkerSceneSymbol = PrivateCreateFromHandle(handle2)!;
+        nint resultHandle = CoreRT_SimpleMarkerSceneSymbol_cubeWithColorSize((nint)color, size, &errorHandle);
+        InteropTrace.Log.EndNativeCall(callId, resultHandle, errorHandle);
+        CoreSimpleMarkerSceneSymbol coreSimpleMarkerSceneSymbol = PrivateCreateFromHandle(resultHandle)!;
         GC.KeepAlive(color);
-        Interop.CheckError(handle, true);
+        Interop.CheckError(errorHandle, true);
         return coreSimpleMarkerSceneSymbol;
     }
 
     public static unsafe CoreSimpleMarkerSceneSymbol Cube(CoreColor color, double size, CoreSceneSymbolAnchorPosition anchorPosition)
     {
-        nint handle;
+        nint errorHandle;
         long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleMarkerSceneSymbol_cubeWithColorSizeAnchorPosition", IntPtr.Zero);
-        nint handle2 = CoreRT_SimpleMarkerSceneSymbol_cubeWithColorSizeAnchorPosition((nint)color, size, anchorPosition, &handle);
-        InteropTrace.Log.EndNativeCall(callId, handle2, handle);
-        CoreSimpleMarkerSceneSymbol coreSimpleMarkerSceneSymbol = PrivateCreateFromHandle(handle2)!;
+        nint resultHandle = CoreRT_SimpleMarkerSceneSymbol_cubeWithColorSizeAnchorPosition((nint)color, size, anchorPosition, &errorHandle);
+        InteropTrace.Log.EndNativeCall(callId, resultHandle, errorHandle);
+        CoreSimpleMarkerSceneSymbol coreSimpleMarkerSceneSymbol = PrivateCreateFromHandle(resultHandle)!;
         GC.KeepAlive(color);
-        Interop.CheckError(handle, true);
+        Interop.CheckError(errorHandle, true);
         return coreSimpleMarkerSceneSymbol;
     }
 
     public static unsafe CoreSimpleMarkerSceneSymbol Cylinder(CoreColor color, double diameter, double height)
     {
-        nint handle;
+        nint errorHandle;
         long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleMarkerSceneSymbol_cylinderWithColorDiameterHeight", IntPtr.Zero);
-        nint handle2 = CoreRT_SimpleMarkerSceneSymbol_cylinderWithColorDiameterHeight((nint)color, diameter, height, &handle);
-        InteropTrace.Log.EndNativeCall(callId, handle2, handle);
-        CoreSimpleMarkerSceneSymbol coreSimpleMarkerSceneSymbol = PrivateCreateFromHandle(handle2)!;
+        nint resultHandle = CoreRT_SimpleMarkerSceneSymbol_cylinderWithColorDiameterHeight((nint)color, diameter, height, &errorHandle);
+        InteropTrace.Log.EndNativeCall(callId, resultHandle, errorHandle);
+        CoreSimpleMarkerSceneSymbol coreSimpleMarkerSceneSymbol = PrivateCreateFromHandle(resultHandle)!;
         GC.KeepAlive(color);
-        Interop.CheckError(handle, true);
+        Interop.CheckError(errorHandle, true);
         return coreSimpleMarkerSceneSymbol;
     }
 
     public static unsafe CoreSimpleMarkerSceneSymbol Cylinder(CoreColor color, double diameter, double height, CoreSceneSymbolAnchorPosition anchorPosition)
     {
-        nint handle;
+        nint errorHandle;
         long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleMarkerSceneSymbol_cylinderWithColorDiameterHeightAnchorPosition", IntPtr.Zero);
-        nint handle2 = CoreRT_SimpleMarkerSceneSymbol_cylinderWithColorDiameterHeightAnchorPosition((nint)color, diameter, height, anchorPosition, &handle);
-        InteropTrace.Log.EndNativeCall(callId, handle2, handle);
-        CoreSimpleMarkerSceneSymbol coreSimpleMarkerSceneSymbol = PrivateCreateFromHandle(handle2)!;
+        nint resultHandle = CoreRT_SimpleMarkerSceneSymbol_cylinderWithColorDiameterHeightAnchorPosition((nint)color, diameter, height, anchorPosition, &errorHandle);
+        InteropTrace.Log.EndNativeCall(callId, resultHandle, errorHandle);
+        CoreSimpleMarkerSceneSymbol coreSimpleMarkerSceneSymbol = PrivateCreateFromHandle(resultHandle)!;
         GC.KeepAlive(color);
-        Interop.CheckError(handle, true);
+        Interop.CheckError(errorHandle, true);
         return coreSimpleMarkerSceneSymbol;
     }
 
     public static unsafe CoreSimpleMarkerSceneSymbol Diamond(CoreColor color, double size, double height)
     {
-        nint handle;
+        nint errorHandle;
         long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleMarkerSceneSymbol_diamondWithColorSizeHeight", IntPtr.Zero);
-        nint handle2 = CoreRT_SimpleMarkerSceneSymbol_diamondWithColorSizeHeight((nint)color, size, height, &handle);
-        InteropTrace.Log.EndNativeCall(callId, handle2, handle);
-        CoreSimpleMarkerSceneSymbol coreSimpleMarkerSceneSymbol = PrivateCreateFromHandle(handle2)!;
+        nint resultHandle = CoreRT_SimpleMarkerSceneSymbol_diamondWithColorSizeHeight((nint)color, size, height, &errorHandle);
+        InteropTrace.Log.EndNativeCall(callId, resultHandle, errorHandle);
+        CoreSimpleMarkerSceneSymbol coreSimpleMarkerSceneSymbol = PrivateCreateFromHandle(resultHandle)!;
         GC.KeepAlive(color);
-        Interop.CheckError(handle, true);
+        Interop.CheckError(errorHandle, true);
         return coreSimpleMarkerSceneSymbol;
     }
 
     public static unsafe CoreSimpleMarkerSceneSymbol Diamond(CoreColor color, double size, double height, CoreSceneSymbolAnchorPosition anchorPosition)
     {
-        nint handle;
+        nint errorHandle;
         long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleMarkerSceneSymbol_diamondWithColorSizeHeightAnchorPosition", IntPtr.Zero);
-        nint handle2 = CoreRT_SimpleMarkerSceneSymbol_diamondWithColorSizeHeightAnchorPosition((nint)color, size, height, anchorPosition, &handle);
-        InteropTrace.Log.EndNativeCall(callId, handle2, handle);
-        CoreSimpleMarkerSceneSymbol coreSimpleMarkerSceneSymbol = PrivateCreateFromHandle(handle2)!;
+        nint resultHandle = CoreRT_SimpleMarkerSceneSymbol_diamondWithColorSizeHeightAnchorPosition((nint)color, size, height, anchorPosition, &errorHandle);
+        InteropTrace.Log.EndNativeCall(callId, resultHandle, errorHandle);
+        CoreSimpleMarkerSceneSymbol coreSimpleMarkerSceneSymbol = PrivateCreateFromHandle(resultHandle)!;
         GC.KeepAlive(color);
-        Interop.CheckError(handle, true);
+        Interop.CheckError(errorHandle, true);
         return coreSimpleMarkerSceneSymbol;
     }
 
     public static unsafe CoreSimpleMarkerSceneSymbol Sphere(CoreColor color, double diameter)
     {
-        nint handle;
+        nint errorHandle;
         long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleMarkerSceneSymbol_sphereWithColorDiameter", IntPtr.Zero);
-        nint handle2 = CoreRT_SimpleMarkerSceneSymbol_sphereWithColorDiameter((nint)color, diameter, &handle);
-        InteropTrace.Log.EndNativeCall(callId, handle2, handle);
-        CoreSimpleMarkerSceneSymbol coreSimpleMarkerSceneSymbol = PrivateCreateFromHandle(handle2)!;
+        nint resultHandle = CoreRT_SimpleMarkerSceneSymbol_sphereWithColorDiameter((nint)color, diameter, &errorHandle);
+        InteropTrace.Log.EndNativeCall(callId, resultHandle, errorHandle);
+        CoreSimpleMarkerSceneSymbol coreSimpleMarkerSceneSymbol = PrivateCreateFromHandle(resultHandle)!;
         GC.KeepAlive(color);
-        Interop.CheckError(handle, true);
+        Interop.CheckError(errorHandle, true);
         return coreSimpleMarkerSceneSymbol;
     }
 
     public static unsafe CoreSimpleMarkerSceneSymbol Sphere(CoreColor color, double diameter, CoreSceneSymbolAnchorPosition anchorPosition)
     {
-        nint handle;
+        nint errorHandle;
         long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleMarkerSceneSymbol_sphereWithColorDiameterAnchorPosition", IntPtr.Zero);
-        nint handle2 = CoreRT_SimpleMarkerSceneSymbol_sphereWithColorDiameterAnchorPosition((nint)color, diameter, anchorPosition, &handle);
-        InteropTrace.Log.EndNativeCall(callId, handle2, handle);
-        CoreSimpleMarkerSceneSymbol coreSimpleMarkerSceneSymbol = PrivateCreateFromHandle(handle2)!;
+        nint resultHandle = CoreRT_SimpleMarkerSceneSymbol_sphereWithColorDiameterAnchorPosition((nint)color, diameter, anchorPosition, &errorHandle);
+        InteropTrace.Log.EndNativeCall(callId, resultHandle, errorHandle);
+        CoreSimpleMarkerSceneSymbol coreSimpleMarkerSceneSymbol = PrivateCreateFromHandle(resultHandle)!;
         GC.KeepAlive(color);
-        Interop.CheckError(handle, true);
+        Interop.CheckError(errorHandle, true);
         return coreSimpleMarkerSceneSymbol;
     }
 
     public static unsafe CoreSimpleMarkerSceneSymbol Tetrahedron(CoreColor color, double size, double height)
     {
-        nint handle;
+        nint errorHandle;
         long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleMarkerSceneSymbol_tetrahedronWithColorSizeHeight", IntPtr.Zero);
-        nint handle2 = CoreRT_SimpleMarkerSceneSymbol_tetrahedronWithColorSizeHeight((nint)color, size, height, &handle);
-        InteropTrace.Log.EndNativeCall(callId, handle2, handle);
-        CoreSimpleMarkerSceneSymbol coreSimpleMarkerSceneSymbol = PrivateCreateFromHandle(handle2)!;
+        nint resultHandle = CoreRT_SimpleMarkerSceneSymbol_tetrahedronWithColorSizeHeight((nint)color, size, height, &errorHandle);
+        InteropTrace.Log.EndNativeCall(callId, resultHandle, errorHandle);
+        CoreSimpleMarkerSceneSymbol coreSimpleMarkerSceneSymbol = PrivateCreateFromHandle(resultHandle)!;
         GC.KeepAlive(color);
-        Interop.CheckError(handle, true);
+        Interop.CheckError(errorHandle, true);
         return coreSimpleMarkerSceneSymbol;
     }
 
     public static unsafe CoreSimpleMarkerSceneSymbol Tetrahedron(CoreColor color, double size, double height, CoreSceneSymbolAnchorPosition anchorPosition)
     {
-        nint handle;
+        nint errorHandle;
         long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SimpleMarkerSceneSymbol_tetrahedronWithColorSizeHeightAnchorPosition", IntPtr.Zero);
-        nint handle2 = CoreRT_SimpleMarkerSceneSymbol_tetrahedronWithColorSizeHeightAnchorPosition((nint)color, size, height, anchorPosition, &handle);
-        InteropTrace.Log.EndNativeCall(callId, handle2, handle);
-        CoreSimpleMarkerSceneSymbol coreSimpleMarkerSceneSymbol = PrivateCreateFromHandle(handle2)!;
+        nint resultHandle = CoreRT_SimpleMarkerSceneSymbol_tetrahedronWithColorSizeHeightAnchorPosition((nint)color, size, height, anchorPosition, &errorHandle);
+        InteropTrace.Log.EndNativeCall(callId, resultHandle, errorHandle);
+        CoreSimpleMarkerSceneSymbol coreSimpleMarkerSceneSymbol = PrivateCreateFromHandle(resultHandle)!;
         GC.KeepAlive(color);
-        Interop.CheckError(handle, true);
+        Interop.CheckError(errorHandle, true);
         return coreSimpleMarkerSceneSymbol;
     }
 }
