@@ -107,8 +107,6 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// @cond HIDDEN_SYMBOLS
         protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle) {
             const string functionName = "CoreRT_BeaconScanner_destroy";
-            // The same local is first logged as this object's handle and then reused as the error
-            // out-parameter. After the call it holds the error handle that CheckError reads.
             nint nativeHandle = Handle;
             long callId = InteropTrace.Log.BeginNativeCall(functionName, nativeHandle);
             CoreRT_BeaconScanner_destroy(this, errorInfoHandle);
@@ -165,18 +163,18 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             const string functionName = "CoreRT_BeaconScanner_create";
             // Starts at zero because no native object exists yet. It serves only as the error
             // out-parameter.
-            nint nativeHandle = IntPtr.Zero;
-            long callId = InteropTrace.Log.BeginNativeCall(functionName, nativeHandle);
-            nint __result = CoreRT_BeaconScanner_create(definition, &nativeHandle);
-            InteropTrace.Log.EndNativeCall(callId, __result, nativeHandle);
+            nint errorHandle = IntPtr.Zero;
+            long callId = InteropTrace.Log.BeginNativeCall(functionName, errorHandle);
+            nint __result = CoreRT_BeaconScanner_create(definition, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result, errorHandle);
             // Only the definition's handle crosses into native code. This keeps the managed
             // wrapper, and so its handle, alive until create has returned.
             GC.KeepAlive(definition);
             SetHandle(__result);
             // When create reports an error, the wrapper is disposed before CheckError throws. Any
             // handle that was set is then not left on an object the caller never receives.
-            if (nativeHandle != IntPtr.Zero) Dispose();
-            Interop.CheckError(nativeHandle);
+            if (errorHandle != IntPtr.Zero) Dispose();
+            Interop.CheckError(errorHandle);
         }
 
         // -------------------------------------------------------------------------
@@ -254,85 +252,88 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         // -------------------------------------------------------------------------
         internal unsafe CoreArray GetiBeaconUUIDs() {
             const string functionName = "CoreRT_BeaconScanner_getiBeaconUUIDs";
-            nint nativeHandle = Handle;
-            long callId = InteropTrace.Log.BeginNativeCall(functionName, nativeHandle);
-            nint __result = CoreRT_BeaconScanner_getiBeaconUUIDs(this, &nativeHandle);
-            InteropTrace.Log.EndNativeCall(callId, __result, nativeHandle);
+            // errorHandle starts as this object's handle, which the trace logs, and is then the
+            // error out-parameter; after the call it holds the error handle that CheckError
+            // reads. The members below do the same.
+            nint errorHandle = Handle;
+            long callId = InteropTrace.Log.BeginNativeCall(functionName, errorHandle);
+            nint __result = CoreRT_BeaconScanner_getiBeaconUUIDs(this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result, errorHandle);
             var res = CoreArray.PrivateCreateFromHandle(__result)!;
             // Keeps the scanner alive through the native call. It is placed before CheckError so
             // that it also holds on the throwing path.
             GC.KeepAlive(this);
-            Interop.CheckError(nativeHandle);
+            Interop.CheckError(errorHandle);
             return res;
         }
 
         internal unsafe void HandleDisableBluetoothRequest(CoreClientReference userDefinedError) {
             const string functionName = "CoreRT_BeaconScanner_handleDisableBluetoothRequest";
-            nint nativeHandle = Handle;
-            long callId = InteropTrace.Log.BeginNativeCall(functionName, nativeHandle);
-            CoreRT_BeaconScanner_handleDisableBluetoothRequest(this, userDefinedError, &nativeHandle);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, nativeHandle);
+            nint errorHandle = Handle;
+            long callId = InteropTrace.Log.BeginNativeCall(functionName, errorHandle);
+            CoreRT_BeaconScanner_handleDisableBluetoothRequest(this, userDefinedError, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             // The caller's error object is passed only as a handle. It must stay reachable until
             // the native call returns.
             GC.KeepAlive(userDefinedError);
-            Interop.CheckError(nativeHandle);
+            Interop.CheckError(errorHandle);
         }
 
         internal unsafe void HandleEnableBluetoothRequest(CoreClientReference userDefinedError) {
             const string functionName = "CoreRT_BeaconScanner_handleEnableBluetoothRequest";
-            nint nativeHandle = Handle;
-            long callId = InteropTrace.Log.BeginNativeCall(functionName, nativeHandle);
-            CoreRT_BeaconScanner_handleEnableBluetoothRequest(this, userDefinedError, &nativeHandle);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, nativeHandle);
+            nint errorHandle = Handle;
+            long callId = InteropTrace.Log.BeginNativeCall(functionName, errorHandle);
+            CoreRT_BeaconScanner_handleEnableBluetoothRequest(this, userDefinedError, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             GC.KeepAlive(userDefinedError);
-            Interop.CheckError(nativeHandle);
+            Interop.CheckError(errorHandle);
         }
 
         internal unsafe void PushServiceData(CoreDateTime timestamp, CoreGUID serviceUuid, ReadOnlySpan<byte> serviceData, sbyte rssi) {
             const string functionName = "CoreRT_BeaconScanner_pushServiceData";
-            nint nativeHandle = Handle;
-            long callId = InteropTrace.Log.BeginNativeCall(functionName, nativeHandle);
+            nint errorHandle = Handle;
+            long callId = InteropTrace.Log.BeginNativeCall(functionName, errorHandle);
             // Passed as an int and widened to the long the native call expects. For example, a
             // 20-byte span is sent as 20L.
             int serviceDataSize = serviceData.Length;
             // The pointer is valid only inside this block, and the bytes are unpinned once it
             // ends. An empty span can give a null pointer, sent with size 0.
             fixed (byte* serviceData_p = &MemoryMarshal.GetReference(serviceData)) {
-                CoreRT_BeaconScanner_pushServiceData(this, timestamp, serviceUuid, serviceData_p, serviceDataSize, rssi, &nativeHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, nativeHandle);
+                CoreRT_BeaconScanner_pushServiceData(this, timestamp, serviceUuid, serviceData_p, serviceDataSize, rssi, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             }
             GC.KeepAlive(this);
             // timestamp and serviceUuid cross as handles. They are kept alive until after the
             // native call.
             GC.KeepAlive(timestamp);
             GC.KeepAlive(serviceUuid);
-            Interop.CheckError(nativeHandle);
+            Interop.CheckError(errorHandle);
         }
 
         internal unsafe void PushiBeaconReading(CoreDateTime timestamp, string name, sbyte txPower, sbyte rssi) {
             const string functionName = "CoreRT_BeaconScanner_pushiBeaconReading";
-            nint nativeHandle = Handle;
-            long callId = InteropTrace.Log.BeginNativeCall(functionName, nativeHandle);
+            nint errorHandle = Handle;
+            long callId = InteropTrace.Log.BeginNativeCall(functionName, errorHandle);
             // txPower and rssi are sbyte, so they range from -128 to 127, and are widened to int.
             // For example, an rssi of -70 is sent as -70.
-            CoreRT_BeaconScanner_pushiBeaconReading(this, timestamp, Interop.PassStringToCore(name), txPower, rssi, &nativeHandle);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, nativeHandle);
+            CoreRT_BeaconScanner_pushiBeaconReading(this, timestamp, Interop.PassStringToCore(name), txPower, rssi, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             GC.KeepAlive(timestamp);
-            Interop.CheckError(nativeHandle);
+            Interop.CheckError(errorHandle);
         }
 
         public unsafe CoreTask StartAsync() {
             const string functionName = "CoreRT_BeaconScanner_startAsync";
-            nint nativeHandle = Handle;
-            long callId = InteropTrace.Log.BeginNativeCall(functionName, nativeHandle);
+            nint errorHandle = Handle;
+            long callId = InteropTrace.Log.BeginNativeCall(functionName, errorHandle);
             // A strong handle roots the scanner while the start task is pending, even if the
             // caller drops every reference to it.
             GCHandle thisHandle = GCHandle.Alloc(this);
-            nint __result = CoreRT_BeaconScanner_startAsync(this, &nativeHandle);
-            InteropTrace.Log.EndNativeCall(callId, __result, nativeHandle);
+            nint __result = CoreRT_BeaconScanner_startAsync(this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result, errorHandle);
             CoreTask? result = CoreTask.PrivateCreateFromHandle(__result);
             if (result != null) {
                 // The handler is declared first, as null, so that the lambda can refer to itself
@@ -351,19 +352,19 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                 // once.
                 if (thisHandle.IsAllocated) thisHandle.Free();
             }
-            Interop.CheckError(nativeHandle, true, thisHandle);
+            Interop.CheckError(errorHandle, true, thisHandle);
             return result!;
         }
 
         public unsafe CoreTask StopAsync() {
             const string functionName = "CoreRT_BeaconScanner_stopAsync";
-            nint nativeHandle = Handle;
-            long callId = InteropTrace.Log.BeginNativeCall(functionName, nativeHandle);
+            nint errorHandle = Handle;
+            long callId = InteropTrace.Log.BeginNativeCall(functionName, errorHandle);
             // Same lifetime rule as StartAsync. The scanner stays rooted until the stop task
             // completes.
             GCHandle thisHandle = GCHandle.Alloc(this);
-            nint __result = CoreRT_BeaconScanner_stopAsync(this, &nativeHandle);
-            InteropTrace.Log.EndNativeCall(callId, __result, nativeHandle);
+            nint __result = CoreRT_BeaconScanner_stopAsync(this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result, errorHandle);
             CoreTask? result = CoreTask.PrivateCreateFromHandle(__result);
             if (result != null) {
                 EventHandler? completedHandler = null;
@@ -376,19 +377,19 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             else {
                 if (thisHandle.IsAllocated) thisHandle.Free();
             }
-            Interop.CheckError(nativeHandle, true, thisHandle);
+            Interop.CheckError(errorHandle, true, thisHandle);
             return result!;
         }
 
         internal unsafe CoreTask StopAsync(CoreClientReference userDefinedError) {
             const string functionName = "CoreRT_BeaconScanner_stopAsyncWithError";
-            nint nativeHandle = Handle;
-            long callId = InteropTrace.Log.BeginNativeCall(functionName, nativeHandle);
+            nint errorHandle = Handle;
+            long callId = InteropTrace.Log.BeginNativeCall(functionName, errorHandle);
             // Same rooting scheme as the other start and stop calls, with the root released on
             // Completed or immediately when no task is returned.
             GCHandle thisHandle = GCHandle.Alloc(this);
-            nint __result = CoreRT_BeaconScanner_stopAsyncWithError(this, userDefinedError, &nativeHandle);
-            InteropTrace.Log.EndNativeCall(callId, __result, nativeHandle);
+            nint __result = CoreRT_BeaconScanner_stopAsyncWithError(this, userDefinedError, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result, errorHandle);
             CoreTask? result = CoreTask.PrivateCreateFromHandle(__result);
             // Placed after the native call, so the error object stays reachable for its whole
             // duration.
@@ -404,22 +405,22 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             else {
                 if (thisHandle.IsAllocated) thisHandle.Free();
             }
-            Interop.CheckError(nativeHandle, true, thisHandle);
+            Interop.CheckError(errorHandle, true, thisHandle);
             return result!;
         }
 
         public unsafe CoreArrayObservable AllDiscoveredBeacons {
             get {
                 const string functionName = "CoreRT_BeaconScanner_getAllDiscoveredBeacons";
-                nint nativeHandle = Handle;
-                long callId = InteropTrace.Log.BeginNativeCall(functionName, nativeHandle);
-                nint __result = CoreRT_BeaconScanner_getAllDiscoveredBeacons(this, &nativeHandle);
-                InteropTrace.Log.EndNativeCall(callId, __result, nativeHandle);
+                nint errorHandle = Handle;
+                long callId = InteropTrace.Log.BeginNativeCall(functionName, errorHandle);
+                nint __result = CoreRT_BeaconScanner_getAllDiscoveredBeacons(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, errorHandle);
                 // Each read makes a native call and returns a new wrapper around the returned
                 // handle.
                 var res = CoreArrayObservable.PrivateCreateFromHandle(__result)!;
                 GC.KeepAlive(this);
-                Interop.CheckError(nativeHandle);
+                Interop.CheckError(errorHandle);
                 return res;
             }
         }
@@ -427,14 +428,14 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe CoreError Error {
             get {
                 const string functionName = "CoreRT_BeaconScanner_getError";
-                nint nativeHandle = Handle;
-                long callId = InteropTrace.Log.BeginNativeCall(functionName, nativeHandle);
-                nint __result = CoreRT_BeaconScanner_getError(this, &nativeHandle);
-                InteropTrace.Log.EndNativeCall(callId, __result, nativeHandle);
+                nint errorHandle = Handle;
+                long callId = InteropTrace.Log.BeginNativeCall(functionName, errorHandle);
+                nint __result = CoreRT_BeaconScanner_getError(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, errorHandle);
                 // A new wrapper is created from the returned handle on each read.
                 var res = CoreError.PrivateCreateFromHandle(__result)!;
                 GC.KeepAlive(this);
-                Interop.CheckError(nativeHandle);
+                Interop.CheckError(errorHandle);
                 return res;
             }
         }
@@ -442,14 +443,14 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         public unsafe CoreBeaconScannerStatus Status {
             get {
                 const string functionName = "CoreRT_BeaconScanner_getStatus";
-                nint nativeHandle = Handle;
-                long callId = InteropTrace.Log.BeginNativeCall(functionName, nativeHandle);
-                CoreBeaconScannerStatus __result = CoreRT_BeaconScanner_getStatus(this, &nativeHandle);
+                nint errorHandle = Handle;
+                long callId = InteropTrace.Log.BeginNativeCall(functionName, errorHandle);
+                CoreBeaconScannerStatus __result = CoreRT_BeaconScanner_getStatus(this, &errorHandle);
                 // The result is an enum value, not a handle, so 0 is logged in the handle slot.
-                InteropTrace.Log.EndNativeCall(callId, 0, nativeHandle);
+                InteropTrace.Log.EndNativeCall(callId, 0, errorHandle);
                 var res = __result;
                 GC.KeepAlive(this);
-                Interop.CheckError(nativeHandle);
+                Interop.CheckError(errorHandle);
                 return res;
             }
         }
