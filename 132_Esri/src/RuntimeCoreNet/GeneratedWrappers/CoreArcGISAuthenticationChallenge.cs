@@ -112,18 +112,18 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         
              : this(System.IntPtr.Zero)
         {
-            long traceEntryNumberNativeMethodInnerCall;
+            long callId;
             System.IntPtr nativeMethodInnerCallResult;
             
             System.IntPtr __outErrorHandle_native;
-            traceEntryNumberNativeMethodInnerCall = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISAuthenticationChallenge_create", System.IntPtr.Zero);
+            callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISAuthenticationChallenge_create", System.IntPtr.Zero);
             // The converted request address is pinned only for the duration of the create call, so
             // the native side must not keep this pointer after it returns.
             fixed (byte* __requestUrl_native = System.Text.Encoding.UTF8.GetBytes((Interop.PassStringToCore(requestUrl) ?? string.Empty) + "\0"))
             {
             nativeMethodInnerCallResult = CoreRT_ArcGISAuthenticationChallenge_create(__requestUrl_native, (RuntimeCoreNet.GeneratedWrappers.CoreErrorType)error, &__outErrorHandle_native);
             }
-            InteropTrace.Log.EndNativeCall(traceEntryNumberNativeMethodInnerCall, nativeMethodInnerCallResult, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, nativeMethodInnerCallResult, __outErrorHandle_native);
             // The handle is stored even when the engine reported an error, so the Dispose below
             // can destroy whatever the create call returned.
             SetHandle(nativeMethodInnerCallResult);
@@ -140,13 +140,13 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         {
             get
             {
-                long traceEntryNumberNativeMethodInnerCall;
+                long callId;
                 System.IntPtr nativeMethodInnerCallResult;
                 
                 System.IntPtr __outErrorHandle_native;
-                traceEntryNumberNativeMethodInnerCall = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISAuthenticationChallenge_getError", Handle);
+                callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISAuthenticationChallenge_getError", Handle);
                 nativeMethodInnerCallResult = CoreArcGISAuthenticationChallenge.CoreRT_ArcGISAuthenticationChallenge_getError(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(traceEntryNumberNativeMethodInnerCall, nativeMethodInnerCallResult, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, nativeMethodInnerCallResult, __outErrorHandle_native);
                 // The result is wrapped before the error check, so a handle returned alongside an
                 // error still gets a wrapper.
                 CoreError __getReturnValue = CoreError.PrivateCreateFromHandle(nativeMethodInnerCallResult);
@@ -166,15 +166,15 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         {
             get
             {
-                long traceEntryNumberNativeMethodInnerCall;
+                long callId;
                 byte nativeMethodInnerCallResult;
                 
                 System.IntPtr __outErrorHandle_native;
-                traceEntryNumberNativeMethodInnerCall = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISAuthenticationChallenge_getPreviousFailureCount", Handle);
+                callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISAuthenticationChallenge_getPreviousFailureCount", Handle);
                 nativeMethodInnerCallResult = CoreArcGISAuthenticationChallenge.CoreRT_ArcGISAuthenticationChallenge_getPreviousFailureCount(this, &__outErrorHandle_native);
                 // Only handle results are given to the trace. Plain values such as this count are
                 // logged as zero.
-                InteropTrace.Log.EndNativeCall(traceEntryNumberNativeMethodInnerCall, System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 byte __getReturnValue = nativeMethodInnerCallResult;
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
@@ -187,13 +187,13 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         {
             get
             {
-                long traceEntryNumberNativeMethodInnerCall;
+                long callId;
                 CoreInteropString nativeMethodInnerCallResult;
                 
                 System.IntPtr __outErrorHandle_native;
-                traceEntryNumberNativeMethodInnerCall = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISAuthenticationChallenge_getRequestURL", Handle);
+                callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISAuthenticationChallenge_getRequestURL", Handle);
                 nativeMethodInnerCallResult = CoreArcGISAuthenticationChallenge.CoreRT_ArcGISAuthenticationChallenge_getRequestURL(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(traceEntryNumberNativeMethodInnerCall, System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 string __getReturnValue = Interop.ConvertString(nativeMethodInnerCallResult);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
@@ -206,13 +206,13 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         {
             get
             {
-                long traceEntryNumberNativeMethodInnerCall;
+                long callId;
                 CoreArcGISAuthenticationChallengeType nativeMethodInnerCallResult;
                 
                 System.IntPtr __outErrorHandle_native;
-                traceEntryNumberNativeMethodInnerCall = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISAuthenticationChallenge_getType", Handle);
+                callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISAuthenticationChallenge_getType", Handle);
                 nativeMethodInnerCallResult = CoreArcGISAuthenticationChallenge.CoreRT_ArcGISAuthenticationChallenge_getType(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(traceEntryNumberNativeMethodInnerCall, System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 CoreArcGISAuthenticationChallengeType __getReturnValue = nativeMethodInnerCallResult;
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
@@ -227,12 +227,12 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         public unsafe void Cancel()
         {
-            long traceEntryNumberNativeMethodInnerCall;
+            long callId;
             
             System.IntPtr __outErrorHandle_native;
-            traceEntryNumberNativeMethodInnerCall = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISAuthenticationChallenge_cancel", Handle);
+            callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISAuthenticationChallenge_cancel", Handle);
             CoreArcGISAuthenticationChallenge.CoreRT_ArcGISAuthenticationChallenge_cancel(this, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(traceEntryNumberNativeMethodInnerCall, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             // The error is checked only after the trace entry is closed and the wrapper kept
             // alive, so a throw never leaves a trace entry open.
@@ -241,12 +241,12 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public unsafe void ContinueAndFail()
         {
-            long traceEntryNumberNativeMethodInnerCall;
+            long callId;
             
             System.IntPtr __outErrorHandle_native;
-            traceEntryNumberNativeMethodInnerCall = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISAuthenticationChallenge_continueAndFail", Handle);
+            callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISAuthenticationChallenge_continueAndFail", Handle);
             CoreArcGISAuthenticationChallenge.CoreRT_ArcGISAuthenticationChallenge_continueAndFail(this, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(traceEntryNumberNativeMethodInnerCall, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -254,12 +254,12 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         [System.Obsolete("200.8.0 This API did not provide enough information for core. Use ref@ArcGISAuthenticationChallenge.continueWithPlatformAPIError(ClientReference, bool) instead.")]
         internal unsafe void ContinueAndFailWithPlatformAPIError(CoreClientReference platformApiError)
         {
-            long traceEntryNumberNativeMethodInnerCall;
+            long callId;
             
             System.IntPtr __outErrorHandle_native;
-            traceEntryNumberNativeMethodInnerCall = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISAuthenticationChallenge_continueAndFailWithPlatformAPIError", Handle);
+            callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISAuthenticationChallenge_continueAndFailWithPlatformAPIError", Handle);
             CoreArcGISAuthenticationChallenge.CoreRT_ArcGISAuthenticationChallenge_continueAndFailWithPlatformAPIError(this, platformApiError, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(traceEntryNumberNativeMethodInnerCall, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             // The platform error reference is passed as a raw pointer, so it must stay reachable
             // until the call returns.
@@ -269,12 +269,12 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public unsafe void ContinueWithCredential(RuntimeCoreNet.GeneratedWrappers.CoreArcGISCredential credential)
         {
-            long traceEntryNumberNativeMethodInnerCall;
+            long callId;
             
             System.IntPtr __outErrorHandle_native;
-            traceEntryNumberNativeMethodInnerCall = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISAuthenticationChallenge_continueWithCredential", Handle);
+            callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISAuthenticationChallenge_continueWithCredential", Handle);
             CoreArcGISAuthenticationChallenge.CoreRT_ArcGISAuthenticationChallenge_continueWithCredential(this, credential, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(traceEntryNumberNativeMethodInnerCall, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             // The credential is kept alive as well as this wrapper, because only its raw handle
             // reaches the native call.
@@ -284,13 +284,13 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         internal unsafe void ContinueWithPlatformAPIError(CoreClientReference platformApiError, bool isArcGisAuthenticationError)
         {
-            long traceEntryNumberNativeMethodInnerCall;
+            long callId;
             
             System.IntPtr __outErrorHandle_native;
-            traceEntryNumberNativeMethodInnerCall = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISAuthenticationChallenge_continueWithPlatformAPIError", Handle);
+            callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISAuthenticationChallenge_continueWithPlatformAPIError", Handle);
             // The flag crosses the boundary as a signed byte, with 1 for true and 0 for false.
             CoreArcGISAuthenticationChallenge.CoreRT_ArcGISAuthenticationChallenge_continueWithPlatformAPIError(this, platformApiError, (sbyte)(isArcGisAuthenticationError ? 1 : 0), &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(traceEntryNumberNativeMethodInnerCall, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             // The platform error reference is kept alive until the native call has returned.
             System.GC.KeepAlive(platformApiError);
@@ -299,14 +299,14 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         internal unsafe bool IsMatch(RuntimeCoreNet.GeneratedWrappers.CoreArcGISAuthenticationChallenge other)
         {
-            long traceEntryNumberNativeMethodInnerCall;
+            long callId;
             bool nativeMethodInnerCallResult;
             
             System.IntPtr __outErrorHandle_native;
-            traceEntryNumberNativeMethodInnerCall = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISAuthenticationChallenge_isMatch", Handle);
+            callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISAuthenticationChallenge_isMatch", Handle);
             // The native result is a signed byte, and any nonzero value counts as a match.
             nativeMethodInnerCallResult = CoreArcGISAuthenticationChallenge.CoreRT_ArcGISAuthenticationChallenge_isMatch(this, other, &__outErrorHandle_native) != 0;
-            InteropTrace.Log.EndNativeCall(traceEntryNumberNativeMethodInnerCall, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             bool __getReturnValue = nativeMethodInnerCallResult;
             System.GC.KeepAlive(this);
             // The other challenge is passed as a raw handle, so it must also stay alive through

@@ -16,8 +16,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
         [UnmanagedCallersOnly(CallConvs = new[] { typeof(System.Runtime.CompilerServices.CallConvCdecl) })]
         private static void OnPrivateArcGISRuntimeEnvironment_ArcadeConsoleMessage(IntPtr arcGISRuntimeEnvironment, IntPtr context, CoreInteropString message)
         {
-            var beginCallbackLogId = InteropTrace.Log.BeginCallback("ArcadeConsole_messageReceived");
-            InteropTrace.Log.HandleReceived(beginCallbackLogId, "CoreArcadeConsoleMessageContext", context);
+            var callId = InteropTrace.Log.BeginCallback("ArcadeConsole_messageReceived");
+            InteropTrace.Log.HandleReceived(callId, "CoreArcadeConsoleMessageContext", context);
             // The raw handles are turned into managed objects and the native string is converted
             // before the subscriber runs. The subscriber never touches native memory directly.
             var _context = CoreArcadeConsoleMessageContext.PrivateCreateFromHandle(context);
@@ -26,7 +26,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // can raise this callback. Any exception the subscriber throws leaves this method
             // before EndCallback runs.
             s_publicArcadeConsoleMessageDelegate(_context, _message);
-            InteropTrace.Log.EndCallback(beginCallbackLogId);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         /// <summary>
@@ -36,11 +36,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         [UnmanagedCallersOnly(CallConvs = new [] {typeof(System.Runtime.CompilerServices.CallConvCdecl)})]
         private static void OnPrivateArcGISRuntimeEnvironment_RequestRequired(IntPtr arcGISRuntimeEnvironment, IntPtr request)
         {
-            var beginCallbackLogId = InteropTrace.Log.BeginCallback("Request_requestRequired");
-            InteropTrace.Log.HandleReceived(beginCallbackLogId, "CoreRequest", request);
+            var callId = InteropTrace.Log.BeginCallback("Request_requestRequired");
+            InteropTrace.Log.HandleReceived(callId, "CoreRequest", request);
             var _request = CoreRequest.PrivateCreateFromHandle(request);
             s_publicRequestRequiredDelegate(_request);
-            InteropTrace.Log.EndCallback(beginCallbackLogId);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         /// <summary>
@@ -50,13 +50,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         [UnmanagedCallersOnly(CallConvs = new[] { typeof(System.Runtime.CompilerServices.CallConvCdecl) })]
         private static void OnPrivateArcGISRuntimeEnvironment_WebSocketConnectionRequired(IntPtr arcGISRuntimeEnvironment, IntPtr connection, IntPtr connectionContext)
         {
-            var beginCallbackLogId = InteropTrace.Log.BeginCallback("WebSocketConnection_required");
-            InteropTrace.Log.HandleReceived(beginCallbackLogId, "CoreWebSocketConnection", connection);
-            InteropTrace.Log.HandleReceived(beginCallbackLogId, "CoreElementReference", connectionContext);
+            var callId = InteropTrace.Log.BeginCallback("WebSocketConnection_required");
+            InteropTrace.Log.HandleReceived(callId, "CoreWebSocketConnection", connection);
+            InteropTrace.Log.HandleReceived(callId, "CoreElementReference", connectionContext);
             var _connection = CoreWebSocketConnection.PrivateCreateFromHandle(connection);
             var _connectionContext = CoreElementReference.PrivateCreateFromHandle(connectionContext);
             s_publicWebSocketConnectionRequiredDelegate(_connection, _connectionContext);
-            InteropTrace.Log.EndCallback(beginCallbackLogId);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         /// <summary>
@@ -203,21 +203,21 @@ namespace RuntimeCoreNet.GeneratedWrappers
         }
 
         /// <summary>The APIKey for authenticating the application with ArcGIS location services.</summary>
-        public static unsafe string APIKey { get { IntPtr outErrorHandle; var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_getAPIKey", IntPtr.Zero); var __result_native = Interop.ConvertString(CoreRT_ArcGISRuntimeEnvironment_getAPIKey(&outErrorHandle)); InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, outErrorHandle); Interop.CheckError(outErrorHandle); return __result_native; } 
+        public static unsafe string APIKey { get { IntPtr outErrorHandle; var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_getAPIKey", IntPtr.Zero); var __result_native = Interop.ConvertString(CoreRT_ArcGISRuntimeEnvironment_getAPIKey(&outErrorHandle)); InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle); Interop.CheckError(outErrorHandle); return __result_native; } 
             // The attribute applies to the setter's value parameter. The key itself goes through
             // Interop.PassStringToCore. Any rejection by native is reported through outErrorHandle
             // and raised by CheckError after the trace is closed.
             [param: MarshalAs(UnmanagedType.LPUTF8Str)]
-            set { IntPtr outErrorHandle; var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_setAPIKey", IntPtr.Zero); CoreRT_ArcGISRuntimeEnvironment_setAPIKey(Interop.PassStringToCore(value), &outErrorHandle); InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, outErrorHandle); Interop.CheckError(outErrorHandle); }
+            set { IntPtr outErrorHandle; var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_setAPIKey", IntPtr.Zero); CoreRT_ArcGISRuntimeEnvironment_setAPIKey(Interop.PassStringToCore(value), &outErrorHandle); InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle); Interop.CheckError(outErrorHandle); }
         }
 
         /// <summary>The AuthenticationManager that manages the lifecycle of an OAuth credential.</summary>
-        public static unsafe CoreAuthenticationManager AuthenticationManager { get { IntPtr outErrorHandle; var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_getAuthenticationManager", IntPtr.Zero); var __result_native = CoreRT_ArcGISRuntimeEnvironment_getAuthenticationManager(&outErrorHandle); InteropTrace.Log.EndNativeCall(traceId, __result_native, outErrorHandle); var __result = CoreAuthenticationManager.PrivateCreateFromHandle(__result_native); Interop.CheckError(outErrorHandle); return __result; } 
+        public static unsafe CoreAuthenticationManager AuthenticationManager { get { IntPtr outErrorHandle; var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_getAuthenticationManager", IntPtr.Zero); var __result_native = CoreRT_ArcGISRuntimeEnvironment_getAuthenticationManager(&outErrorHandle); InteropTrace.Log.EndNativeCall(callId, __result_native, outErrorHandle); var __result = CoreAuthenticationManager.PrivateCreateFromHandle(__result_native); Interop.CheckError(outErrorHandle); return __result; } 
             // The cast to IntPtr passes only the raw handle, so nothing else keeps the wrapper
             // alive during the call. GC.KeepAlive keeps value reachable until the native call has
             // returned; without it the wrapper could be collected while native still reads the
             // handle. It sits before CheckError, so it is reached on the error path too.
-            set { IntPtr outErrorHandle; var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_setAuthenticationManager", IntPtr.Zero); CoreRT_ArcGISRuntimeEnvironment_setAuthenticationManager((IntPtr)value, &outErrorHandle); InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, outErrorHandle); GC.KeepAlive(value); Interop.CheckError(outErrorHandle); }
+            set { IntPtr outErrorHandle; var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_setAuthenticationManager", IntPtr.Zero); CoreRT_ArcGISRuntimeEnvironment_setAuthenticationManager((IntPtr)value, &outErrorHandle); InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle); GC.KeepAlive(value); Interop.CheckError(outErrorHandle); }
         }
 
         /// <summary>
@@ -243,46 +243,46 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // CheckError runs last. Closing the trace before CheckError means a failing call is
             // still logged when CheckError throws. outErrorHandle is a stack local, so taking its
             // address needs no pinning.
-            var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_disableRequestChaining", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_disableRequestChaining", IntPtr.Zero);
             CoreRT_ArcGISRuntimeEnvironment_disableRequestChaining(&outErrorHandle);
-            InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
             Interop.CheckError(outErrorHandle);
         }
         /// <summary>A flag for enabling break on exception. Enabling this feature means that in debug builds where applicable ArcGIS Runtime will raise a break on exceptions. Default value is false on all platforms.  On iOS this is implemented with bitcode so you must compile debug builds with "Enable Bitcode" on. Note this only works (by design) when the debugger is attached.</summary>
         internal static unsafe void EnableBreakOnException(bool enable)
         {
             IntPtr outErrorHandle;
-            var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_enableBreakOnException", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_enableBreakOnException", IntPtr.Zero);
             // The native flag is one signed byte, so true maps to 1 and false maps to 0.
             CoreRT_ArcGISRuntimeEnvironment_enableBreakOnException(enable ? (sbyte)1 : (sbyte)0, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
             Interop.CheckError(outErrorHandle);
         }
         /// <summary>A flag for enabling reporting memory leaks. This current feature is an experimental feature only enabled for Windows and Windows UWP builds. Default value is false.</summary>
         internal static unsafe void EnableLeakDetection(bool enable)
         {
             IntPtr outErrorHandle;
-            var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_enableLeakDetection", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_enableLeakDetection", IntPtr.Zero);
             CoreRT_ArcGISRuntimeEnvironment_enableLeakDetection(enable ? (sbyte)1 : (sbyte)0, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
             Interop.CheckError(outErrorHandle);
         }
         /// <summary>A flag for enabling runtime to raise native asserts. Default value is false on all platforms.</summary>
         internal static unsafe void EnableRaiseAssertion(bool enable)
         {
             IntPtr outErrorHandle;
-            var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_enableRaiseAssertion", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_enableRaiseAssertion", IntPtr.Zero);
             CoreRT_ArcGISRuntimeEnvironment_enableRaiseAssertion(enable ? (sbyte)1 : (sbyte)0, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
             Interop.CheckError(outErrorHandle);
         }
         /// <summary>A flag for enabling alert of the first native assert. Default value is false on all platforms.</summary>
         internal static unsafe void EnableShowAssertDialog(bool enable)
         {
             IntPtr outErrorHandle;
-            var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_enableShowAssertDialog", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_enableShowAssertDialog", IntPtr.Zero);
             CoreRT_ArcGISRuntimeEnvironment_enableShowAssertDialog(enable ? (sbyte)1 : (sbyte)0, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
             Interop.CheckError(outErrorHandle);
         }
 
@@ -290,21 +290,21 @@ namespace RuntimeCoreNet.GeneratedWrappers
         internal static unsafe void ForceServiceCurveGeometryMode(CoreServiceCurveGeometryMode serviceCurveGeometryMode)
         {
             IntPtr outErrorHandle;
-            var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_forceServiceCurveGeometryMode", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_forceServiceCurveGeometryMode", IntPtr.Zero);
             // The mode is passed by value as the native enum. The summary above says it takes
             // effect only after a restart.
             CoreRT_ArcGISRuntimeEnvironment_forceServiceCurveGeometryMode(serviceCurveGeometryMode, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
             Interop.CheckError(outErrorHandle);
         }
 
         /// <summary>Gets the directory the runtime will search for feature toggling xml files. Default value is the directory where the ArcGIS Runtime is located.</summary>
         internal static unsafe string GetFeatureToggleDirectory()
         { IntPtr outErrorHandle;
-            var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_getFeatureToggleDirectory", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_getFeatureToggleDirectory", IntPtr.Zero);
             // The native string is converted to a managed string before CheckError, so the
             // conversion runs even when the call has failed.
-            var __result_native = Interop.ConvertString(CoreRT_ArcGISRuntimeEnvironment_getFeatureToggleDirectory(&outErrorHandle)); InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, outErrorHandle);
+            var __result_native = Interop.ConvertString(CoreRT_ArcGISRuntimeEnvironment_getFeatureToggleDirectory(&outErrorHandle)); InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
             Interop.CheckError(outErrorHandle);
             return __result_native;
         }
@@ -312,10 +312,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// <summary>The currently configured installation directory, where calling SetInstallDirectory(const std::string&) triggers a configuration error if not called on Apple platforms during early initialization.  Returns a default based on platform conventions if SetInstallDirectory(const std::string&) has not been called.</summary>
         public static unsafe string GetInstallDirectory()
         { IntPtr outErrorHandle;
-            var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_getInstallDirectory", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_getInstallDirectory", IntPtr.Zero);
             // Same order as the feature toggle getter: convert, close the trace, then check the
             // error.
-            var __result_native = Interop.ConvertString(CoreRT_ArcGISRuntimeEnvironment_getInstallDirectory(&outErrorHandle)); InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, outErrorHandle);
+            var __result_native = Interop.ConvertString(CoreRT_ArcGISRuntimeEnvironment_getInstallDirectory(&outErrorHandle)); InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
             Interop.CheckError(outErrorHandle);
             return __result_native;
         }
@@ -323,10 +323,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// <summary>Returns the current application license.</summary>
         public static unsafe CoreLicense GetLicense()
         { IntPtr outErrorHandle;
-            var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_getLicense", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_getLicense", IntPtr.Zero);
             // The returned handle is traced along with the error handle, then wrapped before
             // CheckError. This means the wrapper already exists when an error is raised.
-            var __result_native = CoreRT_ArcGISRuntimeEnvironment_getLicense(&outErrorHandle); InteropTrace.Log.EndNativeCall(traceId, __result_native, outErrorHandle);
+            var __result_native = CoreRT_ArcGISRuntimeEnvironment_getLicense(&outErrorHandle); InteropTrace.Log.EndNativeCall(callId, __result_native, outErrorHandle);
             var __result = CoreLicense.PrivateCreateFromHandle(__result_native);
             Interop.CheckError(outErrorHandle);
             return __result;
@@ -338,8 +338,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         internal static unsafe CoreScreenCoordinateType GetScreenCoordinateType()
         { IntPtr outErrorHandle;
-            var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_getScreenCoordinateType", IntPtr.Zero);
-            var __result_native = CoreRT_ArcGISRuntimeEnvironment_getScreenCoordinateType(&outErrorHandle); InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, outErrorHandle);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_getScreenCoordinateType", IntPtr.Zero);
+            var __result_native = CoreRT_ArcGISRuntimeEnvironment_getScreenCoordinateType(&outErrorHandle); InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
             Interop.CheckError(outErrorHandle);
             return __result_native;
         }
@@ -348,18 +348,18 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// The enum crosses the boundary by value in both directions. ForceServiceCurveGeometryMode
         /// is a separate native entry point and does not go through this setter.
         /// </summary>
-        public static unsafe CoreServiceCurveGeometryMode ServiceCurveGeometryMode { get { IntPtr outErrorHandle; var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_getServiceCurveGeometryMode", IntPtr.Zero); var __result_native = CoreRT_ArcGISRuntimeEnvironment_getServiceCurveGeometryMode(&outErrorHandle); InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, outErrorHandle); Interop.CheckError(outErrorHandle); return __result_native; }
-            set { IntPtr outErrorHandle; var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_setServiceCurveGeometryMode", IntPtr.Zero); CoreRT_ArcGISRuntimeEnvironment_setServiceCurveGeometryMode(value, &outErrorHandle); InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, outErrorHandle); Interop.CheckError(outErrorHandle); }
+        public static unsafe CoreServiceCurveGeometryMode ServiceCurveGeometryMode { get { IntPtr outErrorHandle; var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_getServiceCurveGeometryMode", IntPtr.Zero); var __result_native = CoreRT_ArcGISRuntimeEnvironment_getServiceCurveGeometryMode(&outErrorHandle); InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle); Interop.CheckError(outErrorHandle); return __result_native; }
+            set { IntPtr outErrorHandle; var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_setServiceCurveGeometryMode", IntPtr.Zero); CoreRT_ArcGISRuntimeEnvironment_setServiceCurveGeometryMode(value, &outErrorHandle); InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle); Interop.CheckError(outErrorHandle); }
         }
 
         /// <summary>This applies the beta watermark. This value is false by default.</summary>
         internal static unsafe void SetBetaWatermark(bool @set)
         {
             IntPtr outErrorHandle;
-            var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_setBetaWatermark", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_setBetaWatermark", IntPtr.Zero);
             // Same one-byte flag mapping as the debug switches: true becomes 1, false becomes 0.
             CoreRT_ArcGISRuntimeEnvironment_setBetaWatermark(@set ? (sbyte)1 : (sbyte)0, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
             Interop.CheckError(outErrorHandle);
         }
 
@@ -367,20 +367,20 @@ namespace RuntimeCoreNet.GeneratedWrappers
         internal static unsafe void SetGraphicsAPI(CoreGraphicAPIType type)
         {
             IntPtr outErrorHandle;
-            var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_setGraphicsAPI", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_setGraphicsAPI", IntPtr.Zero);
             // The graphics API enum is passed by value and must match the native numbering.
             CoreRT_ArcGISRuntimeEnvironment_setGraphicsAPI(type, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
             Interop.CheckError(outErrorHandle);
         }
 
         /// <summary>Sets the application license. This is a single method that can be used to perform online or offline licensing. To perform offline licensing the client will need to embed a CreateLicenseFile.json file which contains the product, license level, and optional extensions the application is licensed to use. This file can be generated with the Create License File tool in the ArcGIS Developer Dashboard. Use this method to perform online licensing with a named user.</summary>
         public static unsafe CoreLicenseResult SetLicense(CoreLicenseInfo licenseInfo)
         { IntPtr outErrorHandle;
-            var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_setLicenseInfo", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_setLicenseInfo", IntPtr.Zero);
             // The result handle is wrapped before GC.KeepAlive and CheckError. The licence info
             // therefore stays reachable through both the call and the wrapping.
-            var __result_native = CoreRT_ArcGISRuntimeEnvironment_setLicenseInfo((IntPtr)licenseInfo, &outErrorHandle); InteropTrace.Log.EndNativeCall(traceId, __result_native, outErrorHandle);
+            var __result_native = CoreRT_ArcGISRuntimeEnvironment_setLicenseInfo((IntPtr)licenseInfo, &outErrorHandle); InteropTrace.Log.EndNativeCall(callId, __result_native, outErrorHandle);
             var __result = CoreLicenseResult.PrivateCreateFromHandle(__result_native);
             // Keeps licenseInfo reachable until both the native call and the wrapping of its
             // result have finished. Only its raw handle crossed the boundary.
@@ -392,9 +392,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         internal static unsafe void SetPlatformHelpersProvider(CorePlatformHelpersProvider platformHelpersProvider)
         {
             IntPtr outErrorHandle;
-            var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_setPlatformHelpersProvider", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_setPlatformHelpersProvider", IntPtr.Zero);
             CoreRT_ArcGISRuntimeEnvironment_setPlatformHelpersProvider((IntPtr)platformHelpersProvider, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
             // Same rule as for the licence info: only the raw handle reached native, so the
             // provider wrapper is kept reachable until the call has returned.
             GC.KeepAlive(platformHelpersProvider);
@@ -405,11 +405,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         internal static unsafe void SetScreenCoordinateType(CoreScreenCoordinateType screenCoordType)
         {
             IntPtr outErrorHandle;
-            var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_setScreenCoordinateType", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_setScreenCoordinateType", IntPtr.Zero);
             // The value set here controls how screen points are read; the summary gives
             // "LowerLeft" as the default.
             CoreRT_ArcGISRuntimeEnvironment_setScreenCoordinateType(screenCoordType, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
             Interop.CheckError(outErrorHandle);
         }
 
@@ -418,53 +418,53 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// true, so only 0 means disabled.
         /// </summary>
         internal static unsafe bool IsFeatureEnabled([MarshalAs(UnmanagedType.LPUTF8Str)] string featureToggle)
-        { var __featureToggle_native = Interop.PassStringToCore(featureToggle); IntPtr __outErrorHandle_native; var __traceId_IsFeatureEnabled = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_isFeatureEnabled", IntPtr.Zero); var __return_value = CoreRT_ArcGISRuntimeEnvironment_isFeatureEnabled(__featureToggle_native, &__outErrorHandle_native) != 0; InteropTrace.Log.EndNativeCall(__traceId_IsFeatureEnabled, IntPtr.Zero, __outErrorHandle_native); Interop.CheckError(__outErrorHandle_native); return __return_value; }
+        { var __featureToggle_native = Interop.PassStringToCore(featureToggle); IntPtr __outErrorHandle_native; var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_isFeatureEnabled", IntPtr.Zero); var __return_value = CoreRT_ArcGISRuntimeEnvironment_isFeatureEnabled(__featureToggle_native, &__outErrorHandle_native) != 0; InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native); Interop.CheckError(__outErrorHandle_native); return __return_value; }
         
         /// <summary>
         /// Each string setter from here on converts its argument with PassStringToCore before the
         /// trace begins. Native errors reach the caller only through CheckError.
         /// </summary>
         internal static unsafe void SetAndroidAPKPath([MarshalAs(UnmanagedType.LPUTF8Str)] string apkPath)
-        { var __apkPath_native = Interop.PassStringToCore(apkPath); IntPtr __outErrorHandle_native; var __traceId_SetAndroidAPKPath = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_setAndroidAPKPath", IntPtr.Zero); CoreRT_ArcGISRuntimeEnvironment_setAndroidAPKPath(__apkPath_native, &__outErrorHandle_native); InteropTrace.Log.EndNativeCall(__traceId_SetAndroidAPKPath, IntPtr.Zero, __outErrorHandle_native); Interop.CheckError(__outErrorHandle_native); }
+        { var __apkPath_native = Interop.PassStringToCore(apkPath); IntPtr __outErrorHandle_native; var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_setAndroidAPKPath", IntPtr.Zero); CoreRT_ArcGISRuntimeEnvironment_setAndroidAPKPath(__apkPath_native, &__outErrorHandle_native); InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native); Interop.CheckError(__outErrorHandle_native); }
         
         internal static unsafe void SetCustomEglLibFilename([MarshalAs(UnmanagedType.LPUTF8Str)] string eglLibraryFilename)
-        { var __eglLibraryFilename_native = Interop.PassStringToCore(eglLibraryFilename); IntPtr __outErrorHandle_native; var __traceId_SetCustomEglLibFilename = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_setCustomEglLibFilename", IntPtr.Zero); CoreRT_ArcGISRuntimeEnvironment_setCustomEglLibFilename(__eglLibraryFilename_native, &__outErrorHandle_native); InteropTrace.Log.EndNativeCall(__traceId_SetCustomEglLibFilename, IntPtr.Zero, __outErrorHandle_native); Interop.CheckError(__outErrorHandle_native); }
+        { var __eglLibraryFilename_native = Interop.PassStringToCore(eglLibraryFilename); IntPtr __outErrorHandle_native; var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_setCustomEglLibFilename", IntPtr.Zero); CoreRT_ArcGISRuntimeEnvironment_setCustomEglLibFilename(__eglLibraryFilename_native, &__outErrorHandle_native); InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native); Interop.CheckError(__outErrorHandle_native); }
         
         internal static unsafe void SetCustomOpenglLibFilename([MarshalAs(UnmanagedType.LPUTF8Str)] string openglLibraryFilename)
-        { var __openglLibraryFilename_native = Interop.PassStringToCore(openglLibraryFilename); IntPtr __outErrorHandle_native; var __traceId_SetCustomOpenglLibFilename = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_setCustomOpenglLibFilename", IntPtr.Zero); CoreRT_ArcGISRuntimeEnvironment_setCustomOpenglLibFilename(__openglLibraryFilename_native, &__outErrorHandle_native); InteropTrace.Log.EndNativeCall(__traceId_SetCustomOpenglLibFilename, IntPtr.Zero, __outErrorHandle_native); Interop.CheckError(__outErrorHandle_native); }
+        { var __openglLibraryFilename_native = Interop.PassStringToCore(openglLibraryFilename); IntPtr __outErrorHandle_native; var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_setCustomOpenglLibFilename", IntPtr.Zero); CoreRT_ArcGISRuntimeEnvironment_setCustomOpenglLibFilename(__openglLibraryFilename_native, &__outErrorHandle_native); InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native); Interop.CheckError(__outErrorHandle_native); }
         
         internal static unsafe void SetFeatureToggleDirectory([MarshalAs(UnmanagedType.LPUTF8Str)] string featureToggleDirectory)
-        { var __featureToggleDirectory_native = Interop.PassStringToCore(featureToggleDirectory); IntPtr __outErrorHandle_native; var __traceId_SetFeatureToggleDirectory = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_setFeatureToggleDirectory", IntPtr.Zero); CoreRT_ArcGISRuntimeEnvironment_setFeatureToggleDirectory(__featureToggleDirectory_native, &__outErrorHandle_native); InteropTrace.Log.EndNativeCall(__traceId_SetFeatureToggleDirectory, IntPtr.Zero, __outErrorHandle_native); Interop.CheckError(__outErrorHandle_native); }
+        { var __featureToggleDirectory_native = Interop.PassStringToCore(featureToggleDirectory); IntPtr __outErrorHandle_native; var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_setFeatureToggleDirectory", IntPtr.Zero); CoreRT_ArcGISRuntimeEnvironment_setFeatureToggleDirectory(__featureToggleDirectory_native, &__outErrorHandle_native); InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native); Interop.CheckError(__outErrorHandle_native); }
         
         /// <summary>
         /// According to the GetInstallDirectory summary, on Apple platforms this must run during
         /// early initialization or it raises a configuration error.
         /// </summary>
         internal static unsafe void SetInstallDirectory([MarshalAs(UnmanagedType.LPUTF8Str)] string installPath)
-        { var __installPath_native = Interop.PassStringToCore(installPath); IntPtr __outErrorHandle_native; var __traceId_SetInstallDirectory = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_setInstallDirectory", IntPtr.Zero); CoreRT_ArcGISRuntimeEnvironment_setInstallDirectory(__installPath_native, &__outErrorHandle_native); InteropTrace.Log.EndNativeCall(__traceId_SetInstallDirectory, IntPtr.Zero, __outErrorHandle_native); Interop.CheckError(__outErrorHandle_native); }
+        { var __installPath_native = Interop.PassStringToCore(installPath); IntPtr __outErrorHandle_native; var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_setInstallDirectory", IntPtr.Zero); CoreRT_ArcGISRuntimeEnvironment_setInstallDirectory(__installPath_native, &__outErrorHandle_native); InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native); Interop.CheckError(__outErrorHandle_native); }
         
         /// <summary>Sets the application license. This method only works for online licensing and will not fallback to an offline license (e.g. it will not look for CreateLicenseFiles.json file and try to offline activate because it only takes a license key). If the license key is valid (or a valid key can be activated) then the runtime license is returned (e.g. LicenseResult::Valid, LicenseResult::ValidButExpired). If the license key is not valid or an activation error occurred LicenseResult::Invalid is returned. Can also return LicenseResult::ValidWithNewExtensions if new extensions not previously activated were detected after this environment was first constructed. Indicates that at least one new extension was detected. If the new extensions were expected the process does not normally need to be restarted - they will be honoured within the currently running process. If the new extensions were unexpected which can happen if the license file is changed while an environment is associated with it (within the same process) the client may need to be revalidated Can also return LicenseResult::NotActivated This indicates that the client was previously online deactivated and subsequently in the same process this method was called.</summary>
         public static unsafe CoreLicenseResult SetLicense([MarshalAs(UnmanagedType.LPUTF8Str)] string licenseKey)
-        { var __licenseKey_native = Interop.PassStringToCore(licenseKey); IntPtr __outErrorHandle_native; var __traceId_SetLicense = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_setLicense", IntPtr.Zero); IntPtr __return_value = CoreRT_ArcGISRuntimeEnvironment_setLicense(__licenseKey_native, &__outErrorHandle_native); InteropTrace.Log.EndNativeCall(__traceId_SetLicense, __return_value, __outErrorHandle_native); var __marshaler = CoreLicenseResult.PrivateCreateFromHandle(__return_value); Interop.CheckError(__outErrorHandle_native); return __marshaler; }
+        { var __licenseKey_native = Interop.PassStringToCore(licenseKey); IntPtr __outErrorHandle_native; var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_setLicense", IntPtr.Zero); IntPtr __return_value = CoreRT_ArcGISRuntimeEnvironment_setLicense(__licenseKey_native, &__outErrorHandle_native); InteropTrace.Log.EndNativeCall(callId, __return_value, __outErrorHandle_native); var __marshaler = CoreLicenseResult.PrivateCreateFromHandle(__return_value); Interop.CheckError(__outErrorHandle_native); return __marshaler; }
         /// <summary>Sets the application license. This method only works for online licensing and will not fallback to an offline license (e.g. it will not look for CreateLicenseFiles.json file and try to offline activate because it only takes a license key). This method currently only checks for the named user license. If the key is valid and the extensions are also valid, the runtime license is returned (e.g. NotValid, Valid, ValidWithLimitations) If the license key or extensions are not valid (or can't be activated) null is returned since a license type could not be determined. Can also return LicenseResult::ValidWithNewExtensions if new extensions not previously activated were detected after this environment was first constructed. Indicates that at least one new extension was detected. If the new extensions were expected the process does not normally need to be restarted - they will be honoured within the currently running process. If the new extensions were unexpected which can happen if the license file is changed while an environment is associated with it (within the same process) the client may need to be revalidated Can also return LicenseResult::NotActivated This indicates that the client was previously online deactivated and subsequently in the same process this method was called.</summary>
         public static unsafe CoreLicenseResult SetLicense([MarshalAs(UnmanagedType.LPUTF8Str)] string licenseKey, CoreVector extensions)
-        { var __licenseKey_native = Interop.PassStringToCore(licenseKey); IntPtr __outErrorHandle_native; var __traceId_SetLicense = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_setLicenseWithExtensions", IntPtr.Zero); IntPtr __return_value = CoreRT_ArcGISRuntimeEnvironment_setLicenseWithExtensions(__licenseKey_native, (IntPtr)extensions, &__outErrorHandle_native); InteropTrace.Log.EndNativeCall(__traceId_SetLicense, __return_value, __outErrorHandle_native); var __marshaler = CoreLicenseResult.PrivateCreateFromHandle(__return_value); GC.KeepAlive(extensions); Interop.CheckError(__outErrorHandle_native); return __marshaler; }
+        { var __licenseKey_native = Interop.PassStringToCore(licenseKey); IntPtr __outErrorHandle_native; var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_setLicenseWithExtensions", IntPtr.Zero); IntPtr __return_value = CoreRT_ArcGISRuntimeEnvironment_setLicenseWithExtensions(__licenseKey_native, (IntPtr)extensions, &__outErrorHandle_native); InteropTrace.Log.EndNativeCall(callId, __return_value, __outErrorHandle_native); var __marshaler = CoreLicenseResult.PrivateCreateFromHandle(__return_value); GC.KeepAlive(extensions); Interop.CheckError(__outErrorHandle_native); return __marshaler; }
         
         internal static unsafe void SetResourcesDirectory([MarshalAs(UnmanagedType.LPUTF8Str)] string resourcesPath)
-        { var __resourcesPath_native = Interop.PassStringToCore(resourcesPath); IntPtr __outErrorHandle_native; var __traceId_SetResourcesDirectory = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_setResourcesDirectory", IntPtr.Zero); CoreRT_ArcGISRuntimeEnvironment_setResourcesDirectory(__resourcesPath_native, &__outErrorHandle_native); InteropTrace.Log.EndNativeCall(__traceId_SetResourcesDirectory, IntPtr.Zero, __outErrorHandle_native); Interop.CheckError(__outErrorHandle_native); }
+        { var __resourcesPath_native = Interop.PassStringToCore(resourcesPath); IntPtr __outErrorHandle_native; var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_setResourcesDirectory", IntPtr.Zero); CoreRT_ArcGISRuntimeEnvironment_setResourcesDirectory(__resourcesPath_native, &__outErrorHandle_native); InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native); Interop.CheckError(__outErrorHandle_native); }
         
         /// <summary>
         /// The client enum and the version string go to native in a single call, so the two values
         /// are always set together.
         /// </summary>
         internal static unsafe void SetRuntimeClient(CoreRuntimeClient runtimeClient, [MarshalAs(UnmanagedType.LPUTF8Str)] string version)
-        { var __version_native = Interop.PassStringToCore(version); IntPtr __outErrorHandle_native; var __traceId_SetRuntimeClient = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_setRuntimeClient", IntPtr.Zero); CoreRT_ArcGISRuntimeEnvironment_setRuntimeClient(runtimeClient, __version_native, &__outErrorHandle_native); InteropTrace.Log.EndNativeCall(__traceId_SetRuntimeClient, IntPtr.Zero, __outErrorHandle_native); Interop.CheckError(__outErrorHandle_native); }
+        { var __version_native = Interop.PassStringToCore(version); IntPtr __outErrorHandle_native; var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_setRuntimeClient", IntPtr.Zero); CoreRT_ArcGISRuntimeEnvironment_setRuntimeClient(runtimeClient, __version_native, &__outErrorHandle_native); InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native); Interop.CheckError(__outErrorHandle_native); }
         
         internal static unsafe void SetShaderDirectory([MarshalAs(UnmanagedType.LPUTF8Str)] string shaderPath)
-        { var __shaderPath_native = Interop.PassStringToCore(shaderPath); IntPtr __outErrorHandle_native; var __traceId_SetShaderDirectory = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_setShaderDirectory", IntPtr.Zero); CoreRT_ArcGISRuntimeEnvironment_setShaderDirectory(__shaderPath_native, &__outErrorHandle_native); InteropTrace.Log.EndNativeCall(__traceId_SetShaderDirectory, IntPtr.Zero, __outErrorHandle_native); Interop.CheckError(__outErrorHandle_native); }
+        { var __shaderPath_native = Interop.PassStringToCore(shaderPath); IntPtr __outErrorHandle_native; var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_setShaderDirectory", IntPtr.Zero); CoreRT_ArcGISRuntimeEnvironment_setShaderDirectory(__shaderPath_native, &__outErrorHandle_native); InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native); Interop.CheckError(__outErrorHandle_native); }
         
         internal static unsafe void SetTempDirectory([MarshalAs(UnmanagedType.LPUTF8Str)] string tempPath)
-        { var __tempPath_native = Interop.PassStringToCore(tempPath); IntPtr __outErrorHandle_native; var __traceId_SetTempDirectory = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_setTempDirectory", IntPtr.Zero); CoreRT_ArcGISRuntimeEnvironment_setTempDirectory(__tempPath_native, &__outErrorHandle_native); InteropTrace.Log.EndNativeCall(__traceId_SetTempDirectory, IntPtr.Zero, __outErrorHandle_native); Interop.CheckError(__outErrorHandle_native); }
+        { var __tempPath_native = Interop.PassStringToCore(tempPath); IntPtr __outErrorHandle_native; var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_setTempDirectory", IntPtr.Zero); CoreRT_ArcGISRuntimeEnvironment_setTempDirectory(__tempPath_native, &__outErrorHandle_native); InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native); Interop.CheckError(__outErrorHandle_native); }
 
         /// <summary>
         /// Keeps the handler in its static slot, then registers the static entry point that reads
@@ -474,9 +474,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             s_publicArcadeConsoleMessageDelegate = callback;
             IntPtr outErrorHandle;
-            var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_setArcadeConsoleMessageCallback", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_setArcadeConsoleMessageCallback", IntPtr.Zero);
             CoreRT_ArcGISRuntimeEnvironment_setArcadeConsoleMessageCallback(&OnPrivateArcGISRuntimeEnvironment_ArcadeConsoleMessage, IntPtr.Zero, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
             Interop.CheckError(outErrorHandle);
         }
 
@@ -484,9 +484,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             s_publicRequestRequiredDelegate = callback;
             IntPtr outErrorHandle;
-            var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_setRequestRequiredCallback", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_setRequestRequiredCallback", IntPtr.Zero);
             CoreRT_ArcGISRuntimeEnvironment_setRequestRequiredCallback(&OnPrivateArcGISRuntimeEnvironment_RequestRequired, IntPtr.Zero, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
             Interop.CheckError(outErrorHandle);
         }
 
@@ -494,9 +494,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             s_publicWebSocketConnectionRequiredDelegate = callback;
             IntPtr outErrorHandle;
-            var traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_setWebSocketConnectionRequiredCallback", IntPtr.Zero);
+            var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISRuntimeEnvironment_setWebSocketConnectionRequiredCallback", IntPtr.Zero);
             CoreRT_ArcGISRuntimeEnvironment_setWebSocketConnectionRequiredCallback(&OnPrivateArcGISRuntimeEnvironment_WebSocketConnectionRequired, IntPtr.Zero, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
             Interop.CheckError(outErrorHandle);
         }
     }

@@ -40,11 +40,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             // Both the begin call and HandleDestroyed log Handle, so the destroy is paired with
             // its call id in the trace.
-            long runtimeCoreCallId = InteropTrace.Log.BeginNativeCall("CoreRT_Bookmark_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Bookmark_destroy", Handle);
 
             CoreRT_Bookmark_destroy((nint)this, errorInfoHandle);
 
-            InteropTrace.Log.HandleDestroyed(runtimeCoreCallId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
 
         }
 
@@ -80,11 +80,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public CoreBookmark() : this(IntPtr.Zero)
         {
             nint errorInfoHandleNative;
-            long runtimeCoreCallId = InteropTrace.Log.BeginNativeCall("CoreRT_Bookmark_create", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Bookmark_create", IntPtr.Zero);
 
             nint resultAsIntPtr = CoreRT_Bookmark_create(&errorInfoHandleNative);
 
-            InteropTrace.Log.EndNativeCall(runtimeCoreCallId, resultAsIntPtr, errorInfoHandleNative);
+            InteropTrace.Log.EndNativeCall(callId, resultAsIntPtr, errorInfoHandleNative);
             SetHandle(resultAsIntPtr);
 
             // Dispose runs before the error check so the handle just installed is released; if the
@@ -101,14 +101,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
             nint errorInfoHandleNative;
 
-            long runtimeCoreCallId = InteropTrace.Log.BeginNativeCall("CoreRT_Bookmark_createWith", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Bookmark_createWith", IntPtr.Zero);
 
             nint resultAsIntPtr = CoreRT_Bookmark_createWith(
                 Interop.PassStringToCore(name),
                 viewpoint,
                 &errorInfoHandleNative);
 
-            InteropTrace.Log.EndNativeCall(runtimeCoreCallId, resultAsIntPtr, errorInfoHandleNative);
+            InteropTrace.Log.EndNativeCall(callId, resultAsIntPtr, errorInfoHandleNative);
             // viewpoint was passed as a raw handle; keeping the wrapper alive until here stops it
             // from being finalized and its native object destroyed while the call is using it.
             GC.KeepAlive(viewpoint);
@@ -128,7 +128,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint errorInfoHandleNative;
 
-                long runtimeCoreCallId =
+                long callId =
                     InteropTrace.Log.BeginNativeCall("CoreRT_Bookmark_getName", Handle);
 
                 // The string is converted before the error check, and the trace logs a zero result
@@ -136,7 +136,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 string resultValue = Interop.ConvertString(
                     CoreRT_Bookmark_getName((nint)this, &errorInfoHandleNative));
 
-                InteropTrace.Log.EndNativeCall(runtimeCoreCallId, IntPtr.Zero, errorInfoHandleNative);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandleNative);
                 // (nint)this hands native code only a raw handle; without KeepAlive this wrapper
                 // could be collected and destroyed during the call.
                 GC.KeepAlive(this);
@@ -148,11 +148,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint errorInfoHandleNative;
-                long runtimeCoreCallId = InteropTrace.Log.BeginNativeCall("CoreRT_Bookmark_setName", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Bookmark_setName", Handle);
 
                 CoreRT_Bookmark_setName((nint)this, Interop.PassStringToCore(value), &errorInfoHandleNative);
 
-                InteropTrace.Log.EndNativeCall(runtimeCoreCallId, IntPtr.Zero, errorInfoHandleNative);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandleNative);
                 GC.KeepAlive(this);
 
                 Interop.CheckError(errorInfoHandleNative);
@@ -165,13 +165,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint errorInfoHandleNative;
 
-                long runtimeCoreCallId =
+                long callId =
                     InteropTrace.Log.BeginNativeCall("CoreRT_Bookmark_getViewpoint", Handle);
 
                 nint resultAsIntPtr =
                     CoreRT_Bookmark_getViewpoint((nint)this, &errorInfoHandleNative);
 
-                InteropTrace.Log.EndNativeCall(runtimeCoreCallId, resultAsIntPtr, errorInfoHandleNative);
+                InteropTrace.Log.EndNativeCall(callId, resultAsIntPtr, errorInfoHandleNative);
                 CoreViewpoint resultValue = CoreViewpoint.PrivateCreateFromHandle(resultAsIntPtr);
                 GC.KeepAlive(this);
 
@@ -182,11 +182,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 nint errorInfoHandleNative;
-                long runtimeCoreCallId = InteropTrace.Log.BeginNativeCall("CoreRT_Bookmark_setViewpoint", Handle);
+                long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Bookmark_setViewpoint", Handle);
 
                 CoreRT_Bookmark_setViewpoint((nint)this, value, &errorInfoHandleNative);
 
-                InteropTrace.Log.EndNativeCall(runtimeCoreCallId, IntPtr.Zero, errorInfoHandleNative);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandleNative);
                 GC.KeepAlive(this);
                 // Both wrappers must outlive the call: this as the target and value as the handle
                 // being passed in.
@@ -200,13 +200,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             nint errorInfoHandleNative;
 
-            long runtimeCoreCallId =
+            long callId =
                 InteropTrace.Log.BeginNativeCall("CoreRT_Bookmark_clone", Handle);
 
             nint resultAsIntPtr =
                 CoreRT_Bookmark_clone((nint)this, &errorInfoHandleNative);
 
-            InteropTrace.Log.EndNativeCall(runtimeCoreCallId, resultAsIntPtr, errorInfoHandleNative);
+            InteropTrace.Log.EndNativeCall(callId, resultAsIntPtr, errorInfoHandleNative);
             CoreBookmark resultValue = CoreBookmark.PrivateCreateFromHandle(resultAsIntPtr);
             GC.KeepAlive(this);
 

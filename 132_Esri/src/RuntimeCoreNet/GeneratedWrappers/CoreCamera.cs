@@ -63,11 +63,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         // Destroy the handle using the proper native implementation
         protected override void PrivateDestroyHandle(nint* errorInfoHandle)
         {
-            long runtimeCoreCallId = InteropTrace.Log.BeginNativeCall("CoreRT_Camera_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Camera_destroy", Handle);
 
             CoreRT_Camera_destroy((nint)this, errorInfoHandle);
 
-            InteropTrace.Log.HandleDestroyed(runtimeCoreCallId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
 
         }
 
@@ -107,7 +107,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public CoreCamera(double latitude, double longitude, double altitude, double heading, double pitch, double roll) : this(IntPtr.Zero)
         {
             nint errorInfoHandleNative;
-            long runtimeCoreCallId = InteropTrace.Log.BeginNativeCall("CoreRT_Camera_createWithLatLongAltitudeHeadingPitchRoll", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Camera_createWithLatLongAltitudeHeadingPitchRoll", IntPtr.Zero);
 
             nint resultAsIntPtr = CoreRT_Camera_createWithLatLongAltitudeHeadingPitchRoll(
                 latitude,
@@ -118,7 +118,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 roll,
                 &errorInfoHandleNative);
 
-            InteropTrace.Log.EndNativeCall(runtimeCoreCallId, resultAsIntPtr, errorInfoHandleNative);
+            InteropTrace.Log.EndNativeCall(callId, resultAsIntPtr, errorInfoHandleNative);
             SetHandle(resultAsIntPtr);
 
             if (errorInfoHandleNative != IntPtr.Zero)
@@ -133,7 +133,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
             nint errorInfoHandleNative;
 
-            long runtimeCoreCallId = InteropTrace.Log.BeginNativeCall("CoreRT_Camera_createWithLocationHeadingPitchRoll", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Camera_createWithLocationHeadingPitchRoll", IntPtr.Zero);
 
             nint resultAsIntPtr = CoreRT_Camera_createWithLocationHeadingPitchRoll(
                 locationPoint,
@@ -142,7 +142,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 roll,
                 &errorInfoHandleNative);
 
-            InteropTrace.Log.EndNativeCall(runtimeCoreCallId, resultAsIntPtr, errorInfoHandleNative);
+            InteropTrace.Log.EndNativeCall(callId, resultAsIntPtr, errorInfoHandleNative);
             // locationPoint was passed as its raw handle; keeping it alive until after the call
             // stops its finalizer from destroying the native point mid-call.
             GC.KeepAlive(locationPoint);
@@ -161,7 +161,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
             nint errorInfoHandleNative;
 
-            long runtimeCoreCallId = InteropTrace.Log.BeginNativeCall("CoreRT_Camera_createWithLookAtPointDistanceHeadingPitchRoll", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Camera_createWithLookAtPointDistanceHeadingPitchRoll", IntPtr.Zero);
 
             nint resultAsIntPtr = CoreRT_Camera_createWithLookAtPointDistanceHeadingPitchRoll(
                 lookAtPoint,
@@ -171,7 +171,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 roll,
                 &errorInfoHandleNative);
 
-            InteropTrace.Log.EndNativeCall(runtimeCoreCallId, resultAsIntPtr, errorInfoHandleNative);
+            InteropTrace.Log.EndNativeCall(callId, resultAsIntPtr, errorInfoHandleNative);
             // lookAtPoint is kept alive for the same reason as the point in the location
             // constructor.
             GC.KeepAlive(lookAtPoint);
@@ -190,13 +190,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
             nint errorInfoHandleNative;
 
-            long runtimeCoreCallId = InteropTrace.Log.BeginNativeCall("CoreRT_Camera_createWithTransformationMatrix", IntPtr.Zero);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Camera_createWithTransformationMatrix", IntPtr.Zero);
 
             nint resultAsIntPtr = CoreRT_Camera_createWithTransformationMatrix(
                 transformationMatrix,
                 &errorInfoHandleNative);
 
-            InteropTrace.Log.EndNativeCall(runtimeCoreCallId, resultAsIntPtr, errorInfoHandleNative);
+            InteropTrace.Log.EndNativeCall(callId, resultAsIntPtr, errorInfoHandleNative);
             // transformationMatrix is only seen natively as a raw handle, so it too must stay
             // alive past the call.
             GC.KeepAlive(transformationMatrix);
@@ -216,14 +216,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint errorInfoHandleNative;
 
-                long runtimeCoreCallId =
+                long callId =
                     InteropTrace.Log.BeginNativeCall("CoreRT_Camera_getHeading", Handle);
 
                 // The value is read before the error check and only returned if the check passes;
                 // the trace logs a zero result because a double is not a handle.
                 double resultValue = CoreRT_Camera_getHeading((nint)this, &errorInfoHandleNative);
 
-                InteropTrace.Log.EndNativeCall(runtimeCoreCallId, IntPtr.Zero, errorInfoHandleNative);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandleNative);
                 GC.KeepAlive(this);
 
                 Interop.CheckError(errorInfoHandleNative);
@@ -238,13 +238,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint errorInfoHandleNative;
 
-                long runtimeCoreCallId =
+                long callId =
                     InteropTrace.Log.BeginNativeCall("CoreRT_Camera_getLocation", Handle);
 
                 nint resultAsIntPtr =
                     CoreRT_Camera_getLocation((nint)this, &errorInfoHandleNative);
 
-                InteropTrace.Log.EndNativeCall(runtimeCoreCallId, resultAsIntPtr, errorInfoHandleNative);
+                InteropTrace.Log.EndNativeCall(callId, resultAsIntPtr, errorInfoHandleNative);
                 // Wrapped before the error check; a zero handle gives null.
                 CorePoint resultValue = CorePoint.PrivateCreateFromHandle(resultAsIntPtr);
                 GC.KeepAlive(this);
@@ -261,12 +261,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint errorInfoHandleNative;
 
-                long runtimeCoreCallId =
+                long callId =
                     InteropTrace.Log.BeginNativeCall("CoreRT_Camera_getPitch", Handle);
 
                 double resultValue = CoreRT_Camera_getPitch((nint)this, &errorInfoHandleNative);
 
-                InteropTrace.Log.EndNativeCall(runtimeCoreCallId, IntPtr.Zero, errorInfoHandleNative);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandleNative);
                 GC.KeepAlive(this);
 
                 Interop.CheckError(errorInfoHandleNative);
@@ -281,12 +281,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint errorInfoHandleNative;
 
-                long runtimeCoreCallId =
+                long callId =
                     InteropTrace.Log.BeginNativeCall("CoreRT_Camera_getRoll", Handle);
 
                 double resultValue = CoreRT_Camera_getRoll((nint)this, &errorInfoHandleNative);
 
-                InteropTrace.Log.EndNativeCall(runtimeCoreCallId, IntPtr.Zero, errorInfoHandleNative);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandleNative);
                 GC.KeepAlive(this);
 
                 Interop.CheckError(errorInfoHandleNative);
@@ -301,13 +301,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint errorInfoHandleNative;
 
-                long runtimeCoreCallId =
+                long callId =
                     InteropTrace.Log.BeginNativeCall("CoreRT_Camera_getTransformationMatrix", Handle);
 
                 nint resultAsIntPtr =
                     CoreRT_Camera_getTransformationMatrix((nint)this, &errorInfoHandleNative);
 
-                InteropTrace.Log.EndNativeCall(runtimeCoreCallId, resultAsIntPtr, errorInfoHandleNative);
+                InteropTrace.Log.EndNativeCall(callId, resultAsIntPtr, errorInfoHandleNative);
                 CoreTransformationMatrix resultValue = CoreTransformationMatrix.PrivateCreateFromHandle(resultAsIntPtr);
                 GC.KeepAlive(this);
 
@@ -325,13 +325,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             nint errorInfoHandleNative;
 
-            long runtimeCoreCallId =
+            long callId =
                 InteropTrace.Log.BeginNativeCall("CoreRT_Camera_elevate", Handle);
 
             nint resultAsIntPtr =
                 CoreRT_Camera_elevate((nint)this, deltaAltitude, &errorInfoHandleNative);
 
-            InteropTrace.Log.EndNativeCall(runtimeCoreCallId, resultAsIntPtr, errorInfoHandleNative);
+            InteropTrace.Log.EndNativeCall(callId, resultAsIntPtr, errorInfoHandleNative);
             CoreCamera resultValue = CoreCamera.PrivateCreateFromHandle(resultAsIntPtr);
             GC.KeepAlive(this);
 
@@ -344,7 +344,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             nint errorInfoHandleNative;
 
-            long runtimeCoreCallId =
+            long callId =
                 InteropTrace.Log.BeginNativeCall("CoreRT_Camera_isEqual", Handle);
 
             // The native result arrives as an sbyte and any non-zero value counts as true, so 1 or
@@ -354,7 +354,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                     (nint)otherCamera,
                     &errorInfoHandleNative) != 0;
 
-            InteropTrace.Log.EndNativeCall(runtimeCoreCallId, IntPtr.Zero, errorInfoHandleNative);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandleNative);
             GC.KeepAlive(this);
             // otherCamera is passed as a raw handle, so it is kept alive together with this until
             // the call is over.
@@ -369,13 +369,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             nint errorInfoHandleNative;
 
-            long runtimeCoreCallId =
+            long callId =
                 InteropTrace.Log.BeginNativeCall("CoreRT_Camera_moveForward", Handle);
 
             nint resultAsIntPtr =
                 CoreRT_Camera_moveForward((nint)this, distance, &errorInfoHandleNative);
 
-            InteropTrace.Log.EndNativeCall(runtimeCoreCallId, resultAsIntPtr, errorInfoHandleNative);
+            InteropTrace.Log.EndNativeCall(callId, resultAsIntPtr, errorInfoHandleNative);
             CoreCamera resultValue = CoreCamera.PrivateCreateFromHandle(resultAsIntPtr);
             GC.KeepAlive(this);
 
@@ -388,13 +388,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             nint errorInfoHandleNative;
 
-            long runtimeCoreCallId =
+            long callId =
                 InteropTrace.Log.BeginNativeCall("CoreRT_Camera_moveTo", Handle);
 
             nint resultAsIntPtr =
                 CoreRT_Camera_moveTo((nint)this, location, &errorInfoHandleNative);
 
-            InteropTrace.Log.EndNativeCall(runtimeCoreCallId, resultAsIntPtr, errorInfoHandleNative);
+            InteropTrace.Log.EndNativeCall(callId, resultAsIntPtr, errorInfoHandleNative);
             CoreCamera resultValue = CoreCamera.PrivateCreateFromHandle(resultAsIntPtr);
             GC.KeepAlive(this);
             // Point arguments are kept alive alongside this, because native code sees only their
@@ -410,13 +410,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             nint errorInfoHandleNative;
 
-            long runtimeCoreCallId =
+            long callId =
                 InteropTrace.Log.BeginNativeCall("CoreRT_Camera_moveToward", Handle);
 
             nint resultAsIntPtr =
                 CoreRT_Camera_moveToward((nint)this, targetPoint, distance, &errorInfoHandleNative);
 
-            InteropTrace.Log.EndNativeCall(runtimeCoreCallId, resultAsIntPtr, errorInfoHandleNative);
+            InteropTrace.Log.EndNativeCall(callId, resultAsIntPtr, errorInfoHandleNative);
             CoreCamera resultValue = CoreCamera.PrivateCreateFromHandle(resultAsIntPtr);
             GC.KeepAlive(this);
             GC.KeepAlive(targetPoint);
@@ -434,13 +434,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             nint errorInfoHandleNative;
 
-            long runtimeCoreCallId =
+            long callId =
                 InteropTrace.Log.BeginNativeCall("CoreRT_Camera_rotateAround", Handle);
 
             nint resultAsIntPtr =
                 CoreRT_Camera_rotateAround((nint)this, targetPoint, deltaHeading, deltaPitch, deltaRoll, &errorInfoHandleNative);
 
-            InteropTrace.Log.EndNativeCall(runtimeCoreCallId, resultAsIntPtr, errorInfoHandleNative);
+            InteropTrace.Log.EndNativeCall(callId, resultAsIntPtr, errorInfoHandleNative);
             CoreCamera resultValue = CoreCamera.PrivateCreateFromHandle(resultAsIntPtr);
             GC.KeepAlive(this);
             GC.KeepAlive(targetPoint);
@@ -454,13 +454,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             nint errorInfoHandleNative;
 
-            long runtimeCoreCallId =
+            long callId =
                 InteropTrace.Log.BeginNativeCall("CoreRT_Camera_rotateTo", Handle);
 
             nint resultAsIntPtr =
                 CoreRT_Camera_rotateTo((nint)this, heading, pitch, roll, &errorInfoHandleNative);
 
-            InteropTrace.Log.EndNativeCall(runtimeCoreCallId, resultAsIntPtr, errorInfoHandleNative);
+            InteropTrace.Log.EndNativeCall(callId, resultAsIntPtr, errorInfoHandleNative);
             CoreCamera resultValue = CoreCamera.PrivateCreateFromHandle(resultAsIntPtr);
             GC.KeepAlive(this);
 
@@ -476,13 +476,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             nint errorInfoHandleNative;
 
-            long runtimeCoreCallId =
+            long callId =
                 InteropTrace.Log.BeginNativeCall("CoreRT_Camera_zoomToward", Handle);
 
             nint resultAsIntPtr =
                 CoreRT_Camera_zoomToward((nint)this, targetPoint, factor, &errorInfoHandleNative);
 
-            InteropTrace.Log.EndNativeCall(runtimeCoreCallId, resultAsIntPtr, errorInfoHandleNative);
+            InteropTrace.Log.EndNativeCall(callId, resultAsIntPtr, errorInfoHandleNative);
             CoreCamera resultValue = CoreCamera.PrivateCreateFromHandle(resultAsIntPtr);
             GC.KeepAlive(this);
             GC.KeepAlive(targetPoint);

@@ -27,11 +27,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         // Destroy the handle using the proper native implementation
         protected override void PrivateDestroyHandle(nint* errorInfoHandle)
         {
-            long runtimeCoreCallId = InteropTrace.Log.BeginNativeCall("CoreRT_CameraController_destroy", Handle);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_CameraController_destroy", Handle);
 
             CoreRT_CameraController_destroy((nint)this, errorInfoHandle);
 
-            InteropTrace.Log.HandleDestroyed(runtimeCoreCallId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
 
         }
 
@@ -50,13 +50,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
             nint errorInfoHandleNative;
 
-            long runtimeCoreCallId = InteropTrace.Log.BeginNativeCall("CoreRT_CameraController_getObjectType", ptr);
+            long callId = InteropTrace.Log.BeginNativeCall("CoreRT_CameraController_getObjectType", ptr);
 
             // No wrapper exists yet, so there is nothing to keep alive; the pointer is used
             // directly.
             CoreCameraControllerType objectType = CoreRT_CameraController_getObjectType((IntPtr)ptr, &errorInfoHandleNative);
 
-            InteropTrace.Log.EndNativeCall(runtimeCoreCallId, IntPtr.Zero, errorInfoHandleNative);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandleNative);
 
             // The error is checked before the switch so that a failed type query is never read as
             // a type.
@@ -93,12 +93,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint errorInfoHandleNative;
 
-                long runtimeCoreCallId =
+                long callId =
                     InteropTrace.Log.BeginNativeCall("CoreRT_CameraController_getObjectType", Handle);
 
                 CoreCameraControllerType resultValue = CoreRT_CameraController_getObjectType((nint)this, &errorInfoHandleNative);
 
-                InteropTrace.Log.EndNativeCall(runtimeCoreCallId, IntPtr.Zero, errorInfoHandleNative);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandleNative);
                 GC.KeepAlive(this);
 
                 Interop.CheckError(errorInfoHandleNative);

@@ -47,11 +47,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
         {
-            long interopTraceToken = InteropTrace.Log.BeginNativeCall(
+            long callId = InteropTrace.Log.BeginNativeCall(
                 "CoreRT_ClosestFacilityResult_destroy",
                 Handle);
             CoreRT_ClosestFacilityResult_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(interopTraceToken, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         protected override void DisposeCallbacks()
@@ -80,12 +80,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint errorInfoHandle;
 
-                long interopTraceToken = InteropTrace.Log.BeginNativeCall(
+                long callId = InteropTrace.Log.BeginNativeCall(
                     "CoreRT_ClosestFacilityResult_getDirectionsLanguage",
                     Handle);
                 var result = Interop.ConvertString(CoreRT_ClosestFacilityResult_getDirectionsLanguage(this, &errorInfoHandle));
                 InteropTrace.Log.EndNativeCall(
-                    interopTraceToken,
+                    callId,
                     IntPtr.Zero,
                     errorInfoHandle);
                 GC.KeepAlive(this);
@@ -101,12 +101,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint errorInfoHandle;
 
-                long interopTraceToken = InteropTrace.Log.BeginNativeCall(
+                long callId = InteropTrace.Log.BeginNativeCall(
                     "CoreRT_ClosestFacilityResult_getFacilities",
                     Handle);
                 var resultHandle = CoreRT_ClosestFacilityResult_getFacilities(this, &errorInfoHandle);
                 InteropTrace.Log.EndNativeCall(
-                    interopTraceToken,
+                    callId,
                     resultHandle,
                     errorInfoHandle);
                 var result = CoreArray.PrivateCreateFromHandle(resultHandle);
@@ -123,12 +123,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint errorInfoHandle;
 
-                long interopTraceToken = InteropTrace.Log.BeginNativeCall(
+                long callId = InteropTrace.Log.BeginNativeCall(
                     "CoreRT_ClosestFacilityResult_getIncidents",
                     Handle);
                 var resultHandle = CoreRT_ClosestFacilityResult_getIncidents(this, &errorInfoHandle);
                 InteropTrace.Log.EndNativeCall(
-                    interopTraceToken,
+                    callId,
                     resultHandle,
                     errorInfoHandle);
                 var result = CoreArray.PrivateCreateFromHandle(resultHandle);
@@ -145,12 +145,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint errorInfoHandle;
 
-                long interopTraceToken = InteropTrace.Log.BeginNativeCall(
+                long callId = InteropTrace.Log.BeginNativeCall(
                     "CoreRT_ClosestFacilityResult_getMessages",
                     Handle);
                 var resultHandle = CoreRT_ClosestFacilityResult_getMessages(this, &errorInfoHandle);
                 InteropTrace.Log.EndNativeCall(
-                    interopTraceToken,
+                    callId,
                     resultHandle,
                     errorInfoHandle);
                 var result = CoreArray.PrivateCreateFromHandle(resultHandle);
@@ -167,12 +167,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint errorInfoHandle;
 
-                long interopTraceToken = InteropTrace.Log.BeginNativeCall(
+                long callId = InteropTrace.Log.BeginNativeCall(
                     "CoreRT_ClosestFacilityResult_getPointBarriers",
                     Handle);
                 var resultHandle = CoreRT_ClosestFacilityResult_getPointBarriers(this, &errorInfoHandle);
                 InteropTrace.Log.EndNativeCall(
-                    interopTraceToken,
+                    callId,
                     resultHandle,
                     errorInfoHandle);
                 var result = CoreArray.PrivateCreateFromHandle(resultHandle);
@@ -189,12 +189,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint errorInfoHandle;
 
-                long interopTraceToken = InteropTrace.Log.BeginNativeCall(
+                long callId = InteropTrace.Log.BeginNativeCall(
                     "CoreRT_ClosestFacilityResult_getPolygonBarriers",
                     Handle);
                 var resultHandle = CoreRT_ClosestFacilityResult_getPolygonBarriers(this, &errorInfoHandle);
                 InteropTrace.Log.EndNativeCall(
-                    interopTraceToken,
+                    callId,
                     resultHandle,
                     errorInfoHandle);
                 var result = CoreArray.PrivateCreateFromHandle(resultHandle);
@@ -211,12 +211,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint errorInfoHandle;
 
-                long interopTraceToken = InteropTrace.Log.BeginNativeCall(
+                long callId = InteropTrace.Log.BeginNativeCall(
                     "CoreRT_ClosestFacilityResult_getPolylineBarriers",
                     Handle);
                 var resultHandle = CoreRT_ClosestFacilityResult_getPolylineBarriers(this, &errorInfoHandle);
                 InteropTrace.Log.EndNativeCall(
-                    interopTraceToken,
+                    callId,
                     resultHandle,
                     errorInfoHandle);
                 var result = CoreArray.PrivateCreateFromHandle(resultHandle);
@@ -231,12 +231,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             nint errorInfoHandle;
 
-            long interopTraceToken = InteropTrace.Log.BeginNativeCall(
+            long callId = InteropTrace.Log.BeginNativeCall(
                 "CoreRT_ClosestFacilityResult_getFacilityCosts",
                 Handle);
             var resultHandle = NativeGetFacilityCosts(this, Interop.PassStringToCore(attributeName), facilityIndex, &errorInfoHandle);
             InteropTrace.Log.EndNativeCall(
-                interopTraceToken,
+                callId,
                 resultHandle,
                 errorInfoHandle);
             var result = CoreArray.PrivateCreateFromHandle(resultHandle);
@@ -250,12 +250,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             nint errorInfoHandle;
 
-            long interopTraceToken = InteropTrace.Log.BeginNativeCall(
+            long callId = InteropTrace.Log.BeginNativeCall(
                 "CoreRT_ClosestFacilityResult_getRankedFacilityIndexes",
                 Handle);
             var resultHandle = CoreRT_ClosestFacilityResult_getRankedFacilityIndexes(this, incidentIndex, &errorInfoHandle);
             InteropTrace.Log.EndNativeCall(
-                interopTraceToken,
+                callId,
                 resultHandle,
                 errorInfoHandle);
             var result = CoreArray.PrivateCreateFromHandle(resultHandle);
@@ -269,12 +269,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             nint errorInfoHandle;
 
-            long interopTraceToken = InteropTrace.Log.BeginNativeCall(
+            long callId = InteropTrace.Log.BeginNativeCall(
                 "CoreRT_ClosestFacilityResult_getRoute",
                 Handle);
             var resultHandle = CoreRT_ClosestFacilityResult_getRoute(this, facilityIndex, incidentIndex, &errorInfoHandle);
             InteropTrace.Log.EndNativeCall(
-                interopTraceToken,
+                callId,
                 resultHandle,
                 errorInfoHandle);
             var result = CoreClosestFacilityRoute.PrivateCreateFromHandle(resultHandle);

@@ -53,11 +53,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
         {
-            long interopTraceToken = InteropTrace.Log.BeginNativeCall(
+            long callId = InteropTrace.Log.BeginNativeCall(
                 "CoreRT_ClosestFacilityRoute_destroy",
                 Handle);
             CoreRT_ClosestFacilityRoute_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(interopTraceToken, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         protected override void DisposeCallbacks()
@@ -86,12 +86,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint errorInfoHandle;
 
-                long interopTraceToken = InteropTrace.Log.BeginNativeCall(
+                long callId = InteropTrace.Log.BeginNativeCall(
                     "CoreRT_ClosestFacilityRoute_getArrivalCurbApproach",
                     Handle);
                 var result = CoreRT_ClosestFacilityRoute_getArrivalCurbApproach(this, &errorInfoHandle);
                 InteropTrace.Log.EndNativeCall(
-                    interopTraceToken,
+                    callId,
                     IntPtr.Zero,
                     errorInfoHandle);
                 GC.KeepAlive(this);
@@ -107,12 +107,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint errorInfoHandle;
 
-                long interopTraceToken = InteropTrace.Log.BeginNativeCall(
+                long callId = InteropTrace.Log.BeginNativeCall(
                     "CoreRT_ClosestFacilityRoute_getDepartureCurbApproach",
                     Handle);
                 var result = CoreRT_ClosestFacilityRoute_getDepartureCurbApproach(this, &errorInfoHandle);
                 InteropTrace.Log.EndNativeCall(
-                    interopTraceToken,
+                    callId,
                     IntPtr.Zero,
                     errorInfoHandle);
                 GC.KeepAlive(this);
@@ -128,12 +128,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint errorInfoHandle;
 
-                long interopTraceToken = InteropTrace.Log.BeginNativeCall(
+                long callId = InteropTrace.Log.BeginNativeCall(
                     "CoreRT_ClosestFacilityRoute_getDirectionManeuvers",
                     Handle);
                 var resultHandle = CoreRT_ClosestFacilityRoute_getDirectionManeuvers(this, &errorInfoHandle);
                 InteropTrace.Log.EndNativeCall(
-                    interopTraceToken,
+                    callId,
                     resultHandle,
                     errorInfoHandle);
                 var result = CoreArray.PrivateCreateFromHandle(resultHandle);
@@ -150,12 +150,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint errorInfoHandle;
 
-                long interopTraceToken = InteropTrace.Log.BeginNativeCall(
+                long callId = InteropTrace.Log.BeginNativeCall(
                     "CoreRT_ClosestFacilityRoute_getEndTime",
                     Handle);
                 var resultHandle = CoreRT_ClosestFacilityRoute_getEndTime(this, &errorInfoHandle);
                 InteropTrace.Log.EndNativeCall(
-                    interopTraceToken,
+                    callId,
                     resultHandle,
                     errorInfoHandle);
                 var result = CoreDateTime.PrivateCreateFromHandle(resultHandle);
@@ -172,12 +172,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint errorInfoHandle;
 
-                long interopTraceToken = InteropTrace.Log.BeginNativeCall(
+                long callId = InteropTrace.Log.BeginNativeCall(
                     "CoreRT_ClosestFacilityRoute_getEndTimeShift",
                     Handle);
                 var result = CoreRT_ClosestFacilityRoute_getEndTimeShift(this, &errorInfoHandle);
                 InteropTrace.Log.EndNativeCall(
-                    interopTraceToken,
+                    callId,
                     IntPtr.Zero,
                     errorInfoHandle);
                 GC.KeepAlive(this);
@@ -193,12 +193,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint errorInfoHandle;
 
-                long interopTraceToken = InteropTrace.Log.BeginNativeCall(
+                long callId = InteropTrace.Log.BeginNativeCall(
                     "CoreRT_ClosestFacilityRoute_getRouteGeometry",
                     Handle);
                 var resultHandle = CoreRT_ClosestFacilityRoute_getRouteGeometry(this, &errorInfoHandle);
                 InteropTrace.Log.EndNativeCall(
-                    interopTraceToken,
+                    callId,
                     resultHandle,
                     errorInfoHandle);
                 var result = CorePolyline.PrivateCreateFromHandle(resultHandle);
@@ -215,12 +215,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint errorInfoHandle;
 
-                long interopTraceToken = InteropTrace.Log.BeginNativeCall(
+                long callId = InteropTrace.Log.BeginNativeCall(
                     "CoreRT_ClosestFacilityRoute_getStartTime",
                     Handle);
                 var resultHandle = CoreRT_ClosestFacilityRoute_getStartTime(this, &errorInfoHandle);
                 InteropTrace.Log.EndNativeCall(
-                    interopTraceToken,
+                    callId,
                     resultHandle,
                     errorInfoHandle);
                 var result = CoreDateTime.PrivateCreateFromHandle(resultHandle);
@@ -237,12 +237,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint errorInfoHandle;
 
-                long interopTraceToken = InteropTrace.Log.BeginNativeCall(
+                long callId = InteropTrace.Log.BeginNativeCall(
                     "CoreRT_ClosestFacilityRoute_getStartTimeShift",
                     Handle);
                 var result = CoreRT_ClosestFacilityRoute_getStartTimeShift(this, &errorInfoHandle);
                 InteropTrace.Log.EndNativeCall(
-                    interopTraceToken,
+                    callId,
                     IntPtr.Zero,
                     errorInfoHandle);
                 GC.KeepAlive(this);
@@ -258,12 +258,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint errorInfoHandle;
 
-                long interopTraceToken = InteropTrace.Log.BeginNativeCall(
+                long callId = InteropTrace.Log.BeginNativeCall(
                     "CoreRT_ClosestFacilityRoute_getTotalLength",
                     Handle);
                 var result = CoreRT_ClosestFacilityRoute_getTotalLength(this, &errorInfoHandle);
                 InteropTrace.Log.EndNativeCall(
-                    interopTraceToken,
+                    callId,
                     IntPtr.Zero,
                     errorInfoHandle);
                 GC.KeepAlive(this);
@@ -279,12 +279,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint errorInfoHandle;
 
-                long interopTraceToken = InteropTrace.Log.BeginNativeCall(
+                long callId = InteropTrace.Log.BeginNativeCall(
                     "CoreRT_ClosestFacilityRoute_getTotalTime",
                     Handle);
                 var result = CoreRT_ClosestFacilityRoute_getTotalTime(this, &errorInfoHandle);
                 InteropTrace.Log.EndNativeCall(
-                    interopTraceToken,
+                    callId,
                     IntPtr.Zero,
                     errorInfoHandle);
                 GC.KeepAlive(this);
@@ -300,12 +300,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 nint errorInfoHandle;
 
-                long interopTraceToken = InteropTrace.Log.BeginNativeCall(
+                long callId = InteropTrace.Log.BeginNativeCall(
                     "CoreRT_ClosestFacilityRoute_getTravelTime",
                     Handle);
                 var result = CoreRT_ClosestFacilityRoute_getTravelTime(this, &errorInfoHandle);
                 InteropTrace.Log.EndNativeCall(
-                    interopTraceToken,
+                    callId,
                     IntPtr.Zero,
                     errorInfoHandle);
                 GC.KeepAlive(this);
@@ -319,12 +319,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             nint errorInfoHandle;
 
-            long interopTraceToken = InteropTrace.Log.BeginNativeCall(
+            long callId = InteropTrace.Log.BeginNativeCall(
                 "CoreRT_ClosestFacilityRoute_getCost",
                 Handle);
             var result = NativeGetCost(this, Interop.PassStringToCore(attributeName), &errorInfoHandle);
             InteropTrace.Log.EndNativeCall(
-                interopTraceToken,
+                callId,
                 IntPtr.Zero,
                 errorInfoHandle);
             GC.KeepAlive(this);

@@ -50,10 +50,10 @@ private CoreCodedValue(IntPtr handle)
 /// </summary>
 protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
 {
-long trackedHandle = 0;
-trackedHandle = InteropTrace.Log.BeginNativeCall("CoreRT_CodedValue_destroy", this.Handle);
+long callId = 0;
+callId = InteropTrace.Log.BeginNativeCall("CoreRT_CodedValue_destroy", this.Handle);
 CoreRT_CodedValue_destroy(this, errorInfoHandle);
-InteropTrace.Log.HandleDestroyed(trackedHandle, this.Handle);
+InteropTrace.Log.HandleDestroyed(callId, this.Handle);
 }
 
 /// <summary>
@@ -96,9 +96,9 @@ get
 unsafe
 {
 IntPtr outErrorHandle;
-var trackedHandle = InteropTrace.Log.BeginNativeCall("CoreRT_CodedValue_getCode", this.Handle);
+var callId = InteropTrace.Log.BeginNativeCall("CoreRT_CodedValue_getCode", this.Handle);
 IntPtr returnResult = CoreRT_CodedValue_getCode(this, &outErrorHandle);
-InteropTrace.Log.EndNativeCall(trackedHandle, returnResult, outErrorHandle);
+InteropTrace.Log.EndNativeCall(callId, returnResult, outErrorHandle);
 // Wrapped before the error check, so a non-zero handle returned alongside an error is already held
 // by a wrapper when CheckError throws. Null when the native side returns no element.
 CoreElement wrappedReturnResult = CoreElement.PrivateCreateFromHandle(returnResult);
@@ -118,10 +118,10 @@ get
 unsafe
 {
 IntPtr outErrorHandle;
-var trackedHandle = InteropTrace.Log.BeginNativeCall("CoreRT_CodedValue_getName", this.Handle);
+var callId = InteropTrace.Log.BeginNativeCall("CoreRT_CodedValue_getName", this.Handle);
 string returnResult = Interop.ConvertString(CoreRT_CodedValue_getName(this, &outErrorHandle));
 // The result is a string, not a handle, so the trace records a zero handle.
-InteropTrace.Log.EndNativeCall(trackedHandle, IntPtr.Zero, outErrorHandle);
+InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 GC.KeepAlive(this);
 Interop.CheckError(outErrorHandle, true);
 return returnResult;

@@ -54,10 +54,10 @@ private CoreCodedValueDescription(IntPtr handle)
 
 protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
 {
-long trackedHandle = 0;
-trackedHandle = InteropTrace.Log.BeginNativeCall("CoreRT_CodedValueDescription_destroy", this.Handle);
+long callId = 0;
+callId = InteropTrace.Log.BeginNativeCall("CoreRT_CodedValueDescription_destroy", this.Handle);
 CoreRT_CodedValueDescription_destroy(this, errorInfoHandle);
-InteropTrace.Log.HandleDestroyed(trackedHandle, this.Handle);
+InteropTrace.Log.HandleDestroyed(callId, this.Handle);
 }
 
 protected override void DisposeCallbacks()
@@ -97,9 +97,9 @@ return returnResult;
 public unsafe CoreCodedValueDescription(string name, CoreElement value) : this(IntPtr.Zero)
 {
 IntPtr outErrorHandle;
-var trackedHandle = InteropTrace.Log.BeginNativeCall("CoreRT_CodedValueDescription_createWithNameAndValue", IntPtr.Zero);
+var callId = InteropTrace.Log.BeginNativeCall("CoreRT_CodedValueDescription_createWithNameAndValue", IntPtr.Zero);
 IntPtr newHandle = NativeCreateWithNameAndValue(Interop.PassStringToCore(name), value, &outErrorHandle);
-InteropTrace.Log.EndNativeCall(trackedHandle, newHandle, outErrorHandle);
+InteropTrace.Log.EndNativeCall(callId, newHandle, outErrorHandle);
 // The element's handle is what crosses the boundary, so the wrapper must stay reachable until the
 // create call has returned.
 GC.KeepAlive(value);
@@ -118,10 +118,10 @@ get
 unsafe
 {
 IntPtr outErrorHandle;
-var trackedHandle = InteropTrace.Log.BeginNativeCall("CoreRT_CodedValueDescription_getName", this.Handle);
+var callId = InteropTrace.Log.BeginNativeCall("CoreRT_CodedValueDescription_getName", this.Handle);
 string returnResult = Interop.ConvertString(CoreRT_CodedValueDescription_getName(this, &outErrorHandle));
 // A string result carries no handle, so the trace gets zero.
-InteropTrace.Log.EndNativeCall(trackedHandle, IntPtr.Zero, outErrorHandle);
+InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 GC.KeepAlive(this);
 Interop.CheckError(outErrorHandle, true);
 return returnResult;
@@ -135,9 +135,9 @@ set
 unsafe
 {
 IntPtr outErrorHandle;
-var trackedHandle = InteropTrace.Log.BeginNativeCall("CoreRT_CodedValueDescription_setName", this.Handle);
+var callId = InteropTrace.Log.BeginNativeCall("CoreRT_CodedValueDescription_setName", this.Handle);
 NativeSetName(this, Interop.PassStringToCore(value), &outErrorHandle);
-InteropTrace.Log.EndNativeCall(trackedHandle, IntPtr.Zero, outErrorHandle);
+InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 GC.KeepAlive(this);
 Interop.CheckError(outErrorHandle, true);
 }
@@ -151,9 +151,9 @@ get
 unsafe
 {
 IntPtr outErrorHandle;
-var trackedHandle = InteropTrace.Log.BeginNativeCall("CoreRT_CodedValueDescription_getValue", this.Handle);
+var callId = InteropTrace.Log.BeginNativeCall("CoreRT_CodedValueDescription_getValue", this.Handle);
 IntPtr returnResult = CoreRT_CodedValueDescription_getValue(this, &outErrorHandle);
-InteropTrace.Log.EndNativeCall(trackedHandle, returnResult, outErrorHandle);
+InteropTrace.Log.EndNativeCall(callId, returnResult, outErrorHandle);
 // Null when the native value handle is zero. It is wrapped before the error check so a returned
 // handle is never left bare.
 CoreElement wrappedReturnResult = CoreElement.PrivateCreateFromHandle(returnResult);
@@ -170,9 +170,9 @@ set
 unsafe
 {
 IntPtr outErrorHandle;
-var trackedHandle = InteropTrace.Log.BeginNativeCall("CoreRT_CodedValueDescription_setValue", this.Handle);
+var callId = InteropTrace.Log.BeginNativeCall("CoreRT_CodedValueDescription_setValue", this.Handle);
 CoreRT_CodedValueDescription_setValue(this, value, &outErrorHandle);
-InteropTrace.Log.EndNativeCall(trackedHandle, IntPtr.Zero, outErrorHandle);
+InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 GC.KeepAlive(this);
 GC.KeepAlive(value);
 Interop.CheckError(outErrorHandle, true);

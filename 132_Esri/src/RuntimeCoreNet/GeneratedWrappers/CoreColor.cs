@@ -42,10 +42,10 @@ protected CoreColor(IntPtr handle)
 
 protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
 {
-long trackedHandle = 0;
-trackedHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Color_destroy", this.Handle);
+long callId = 0;
+callId = InteropTrace.Log.BeginNativeCall("CoreRT_Color_destroy", this.Handle);
 CoreRT_Color_destroy(this, errorInfoHandle);
-InteropTrace.Log.HandleDestroyed(trackedHandle, this.Handle);
+InteropTrace.Log.HandleDestroyed(callId, this.Handle);
 }
 
 protected override void DisposeCallbacks()
@@ -65,9 +65,9 @@ return null;
 CoreColor r;
 IntPtr outErrorHandle;
 // ptr is a raw handle with no wrapper yet, so there is nothing to keep alive here.
-var trackedHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Color_getObjectType", ptr);
+var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Color_getObjectType", ptr);
     var type = CoreRT_Color_getObjectType(ptr, &outErrorHandle);
-InteropTrace.Log.EndNativeCall(trackedHandle, IntPtr.Zero, outErrorHandle);
+InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 // Checked before the switch, so a failed type query throws the native error rather than
 // NotSupportedException for a type value that was never valid.
 Interop.CheckError(outErrorHandle, true);
@@ -90,10 +90,10 @@ get
 unsafe
 {
 IntPtr outErrorHandle;
-var trackedHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Color_getObjectType", this.Handle);
+var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Color_getObjectType", this.Handle);
 // The type is read from the native side on every access and is never cached.
 CoreColorType returnResult = CoreRT_Color_getObjectType(this, &outErrorHandle);
-InteropTrace.Log.EndNativeCall(trackedHandle, IntPtr.Zero, outErrorHandle);
+InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
 GC.KeepAlive(this);
 Interop.CheckError(outErrorHandle, true);
 return returnResult;

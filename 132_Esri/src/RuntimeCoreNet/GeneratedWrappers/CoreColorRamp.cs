@@ -51,10 +51,10 @@ Esri.ArcGISRuntime.ArcGISRuntimeEnvironment.OnBeforeFirstUseOfGeneratedWrapper()
 
 protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
 {
-long trackedHandle = 0;
-trackedHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ColorRamp_destroy", this.Handle);
+long callId = 0;
+callId = InteropTrace.Log.BeginNativeCall("CoreRT_ColorRamp_destroy", this.Handle);
 CoreRT_ColorRamp_destroy(this, errorInfoHandle);
-InteropTrace.Log.HandleDestroyed(trackedHandle, this.Handle);
+InteropTrace.Log.HandleDestroyed(callId, this.Handle);
 }
 
 protected override void DisposeCallbacks()
@@ -90,9 +90,9 @@ return returnResult;
 public static unsafe CoreColorRamp Create(CorePresetColorRampType type, uint size)
 {
 IntPtr outErrorHandle;
-var trackedHandle = InteropTrace.Log.BeginNativeCall("CoreRT_ColorRamp_createWithPresetColorRampTypeAndSize", IntPtr.Zero);
+var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ColorRamp_createWithPresetColorRampTypeAndSize", IntPtr.Zero);
 IntPtr returnResult = CoreRT_ColorRamp_createWithPresetColorRampTypeAndSize(type, size, &outErrorHandle);
-InteropTrace.Log.EndNativeCall(trackedHandle, returnResult, outErrorHandle);
+InteropTrace.Log.EndNativeCall(callId, returnResult, outErrorHandle);
 CoreColorRamp wrappedReturnResult = PrivateCreateFromHandle(returnResult);
 // No GC.KeepAlive is needed because both arguments are plain values, not wrappers.
 Interop.CheckError(outErrorHandle, true);

@@ -51,10 +51,10 @@ Esri.ArcGISRuntime.ArcGISRuntimeEnvironment.OnBeforeFirstUseOfGeneratedWrapper()
 
 protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
 {
-long trackedHandle = 0;
-trackedHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Colormap_destroy", this.Handle);
+long callId = 0;
+callId = InteropTrace.Log.BeginNativeCall("CoreRT_Colormap_destroy", this.Handle);
 CoreRT_Colormap_destroy(this, errorInfoHandle);
-InteropTrace.Log.HandleDestroyed(trackedHandle, this.Handle);
+InteropTrace.Log.HandleDestroyed(callId, this.Handle);
 }
 
 protected override void DisposeCallbacks()
@@ -91,9 +91,9 @@ return returnResult;
 public static unsafe CoreColormap Create(CoreVector colors)
 {
 IntPtr outErrorHandle;
-var trackedHandle = InteropTrace.Log.BeginNativeCall("CoreRT_Colormap_createWithColors", IntPtr.Zero);
+var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Colormap_createWithColors", IntPtr.Zero);
 IntPtr returnResult = CoreRT_Colormap_createWithColors(colors, &outErrorHandle);
-InteropTrace.Log.EndNativeCall(trackedHandle, returnResult, outErrorHandle);
+InteropTrace.Log.EndNativeCall(callId, returnResult, outErrorHandle);
 CoreColormap wrappedReturnResult = PrivateCreateFromHandle(returnResult);
 // The colour vector is passed by handle and must outlive the native call.
 GC.KeepAlive(colors);

@@ -230,13 +230,13 @@ internal sealed class CoreDynamicEntityLayer : CoreLayer, ICorePopupSource
         {
             System.IntPtr err_native = default(System.IntPtr);
             // The trace gets a zero handle because this object has no native handle yet.
-            var start_native =
+            var callId =
                 RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(
                     "CoreRT_DynamicEntityLayer_createWithDynamicEntityDataSource", System.IntPtr.Zero);
             System.IntPtr res_native =
                 RuntimeCoreNet.GeneratedWrappers.CoreDynamicEntityLayer.CoreRT_DynamicEntityLayer_createWithDynamicEntityDataSource(
                     dataSource, &err_native);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(start_native, res_native, err_native);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, res_native, err_native);
             // Keeps dataSource reachable until the native call has returned, so its handle cannot
             // be released by finalization while native code is still using it.
             GC.KeepAlive(dataSource);
@@ -268,13 +268,13 @@ internal sealed class CoreDynamicEntityLayer : CoreLayer, ICorePopupSource
         unsafe
         {
             System.IntPtr err_native = default(System.IntPtr);
-            var start_native =
+            var callId =
                 RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(
                     "CoreRT_DynamicEntityLayer_createWithPortalItem", System.IntPtr.Zero);
             System.IntPtr res_native =
                 RuntimeCoreNet.GeneratedWrappers.CoreDynamicEntityLayer.CoreRT_DynamicEntityLayer_createWithPortalItem(
                     portalItem, &err_native);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(start_native, res_native, err_native);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, res_native, err_native);
             // Keeps portalItem reachable until the native create call has returned.
             GC.KeepAlive(portalItem);
 
@@ -302,14 +302,14 @@ internal sealed class CoreDynamicEntityLayer : CoreLayer, ICorePopupSource
             unsafe
             {
                 System.IntPtr err_native = default(System.IntPtr);
-                var start_native = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(
                     "CoreRT_DynamicEntityLayer_getDataSource", Handle);
                 // this is passed where a native handle is expected, so the wrapper's conversion to
                 // its handle supplies the argument.
                 System.IntPtr res_native =
                     RuntimeCoreNet.GeneratedWrappers.CoreDynamicEntityLayer.CoreRT_DynamicEntityLayer_getDataSource(
                         this, &err_native);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(start_native, res_native, err_native);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, res_native, err_native);
                 // The result is wrapped before the error check. If CheckError throws, the wrapper
                 // is discarded without being returned.
                 var bclResult =
@@ -331,14 +331,14 @@ internal sealed class CoreDynamicEntityLayer : CoreLayer, ICorePopupSource
             unsafe
             {
                 System.IntPtr err_native = default(System.IntPtr);
-                var start_native = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(
                     "CoreRT_DynamicEntityLayer_getIsPopupEnabled", Handle);
                 // Any nonzero byte from native code reads as true.
                 bool res_bclnative =
                     RuntimeCoreNet.GeneratedWrappers.CoreDynamicEntityLayer.CoreRT_DynamicEntityLayer_getIsPopupEnabled(
                         this, &err_native) != 0;
                 // The call returns no handle, so the trace records zero as the result.
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(start_native, System.IntPtr.Zero,
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero,
                     err_native);
                 GC.KeepAlive(this);
 
@@ -352,12 +352,12 @@ internal sealed class CoreDynamicEntityLayer : CoreLayer, ICorePopupSource
             unsafe
             {
                 System.IntPtr err_native = default(System.IntPtr);
-                var start_native = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(
                     "CoreRT_DynamicEntityLayer_setIsPopupEnabled", Handle);
                 // true is sent as 1 and false as 0.
                 RuntimeCoreNet.GeneratedWrappers.CoreDynamicEntityLayer.CoreRT_DynamicEntityLayer_setIsPopupEnabled(this,
                     (sbyte)(value ? 1 : 0), &err_native);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(start_native, System.IntPtr.Zero,
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero,
                     err_native);
                 GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(err_native);
@@ -375,12 +375,12 @@ internal sealed class CoreDynamicEntityLayer : CoreLayer, ICorePopupSource
             unsafe
             {
                 System.IntPtr err_native = default(System.IntPtr);
-                var start_native = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(
                     "CoreRT_DynamicEntityLayer_getLabelDefinitions", Handle);
                 System.IntPtr res_native =
                     RuntimeCoreNet.GeneratedWrappers.CoreDynamicEntityLayer.CoreRT_DynamicEntityLayer_getLabelDefinitions(
                         this, &err_native);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(start_native, res_native, err_native);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, res_native, err_native);
                 var bclResult = RuntimeCoreNet.GeneratedWrappers.CoreVector.PrivateCreateFromHandle(res_native);
                 GC.KeepAlive(this);
 
@@ -394,11 +394,11 @@ internal sealed class CoreDynamicEntityLayer : CoreLayer, ICorePopupSource
             unsafe
             {
                 System.IntPtr err_native = default(System.IntPtr);
-                var start_native = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(
                     "CoreRT_DynamicEntityLayer_setLabelDefinitions", Handle);
                 RuntimeCoreNet.GeneratedWrappers.CoreDynamicEntityLayer.CoreRT_DynamicEntityLayer_setLabelDefinitions(this,
                     value, &err_native);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(start_native, System.IntPtr.Zero,
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero,
                     err_native);
                 GC.KeepAlive(this);
                 // Keeps the vector that was passed in reachable until the native setter has
@@ -416,12 +416,12 @@ internal sealed class CoreDynamicEntityLayer : CoreLayer, ICorePopupSource
             unsafe
             {
                 System.IntPtr err_native = default(System.IntPtr);
-                var start_native = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(
                     "CoreRT_DynamicEntityLayer_getLabelsEnabled", Handle);
                 bool res_bclnative =
                     RuntimeCoreNet.GeneratedWrappers.CoreDynamicEntityLayer.CoreRT_DynamicEntityLayer_getLabelsEnabled(
                         this, &err_native) != 0;
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(start_native, System.IntPtr.Zero,
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero,
                     err_native);
                 GC.KeepAlive(this);
 
@@ -435,11 +435,11 @@ internal sealed class CoreDynamicEntityLayer : CoreLayer, ICorePopupSource
             unsafe
             {
                 System.IntPtr err_native = default(System.IntPtr);
-                var start_native = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(
                     "CoreRT_DynamicEntityLayer_setLabelsEnabled", Handle);
                 RuntimeCoreNet.GeneratedWrappers.CoreDynamicEntityLayer.CoreRT_DynamicEntityLayer_setLabelsEnabled(this,
                     (sbyte)(value ? 1 : 0), &err_native);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(start_native, System.IntPtr.Zero,
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero,
                     err_native);
                 GC.KeepAlive(this);
                 RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(err_native);
@@ -457,12 +457,12 @@ internal sealed class CoreDynamicEntityLayer : CoreLayer, ICorePopupSource
             unsafe
             {
                 System.IntPtr err_native = default(System.IntPtr);
-                var start_native = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(
                     "CoreRT_DynamicEntityLayer_getPerformanceMetrics", Handle);
                 System.IntPtr res_native =
                     RuntimeCoreNet.GeneratedWrappers.CoreDynamicEntityLayer.CoreRT_DynamicEntityLayer_getPerformanceMetrics(
                         this, &err_native);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(start_native, res_native, err_native);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, res_native, err_native);
                 var bclResult =
                     RuntimeCoreNet.GeneratedWrappers.CoreDictionary.PrivateCreateFromHandle(res_native);
                 GC.KeepAlive(this);
@@ -484,12 +484,12 @@ internal sealed class CoreDynamicEntityLayer : CoreLayer, ICorePopupSource
             unsafe
             {
                 System.IntPtr err_native = default(System.IntPtr);
-                var start_native = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(
                     "CoreRT_DynamicEntityLayer_getPopupDefinition", Handle);
                 System.IntPtr res_native =
                     RuntimeCoreNet.GeneratedWrappers.CoreDynamicEntityLayer.CoreRT_DynamicEntityLayer_getPopupDefinition(
                         this, &err_native);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(start_native, res_native, err_native);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, res_native, err_native);
                 var bclResult =
                     RuntimeCoreNet.GeneratedWrappers.CorePopupDefinition.PrivateCreateFromHandle(res_native);
                 GC.KeepAlive(this);
@@ -504,11 +504,11 @@ internal sealed class CoreDynamicEntityLayer : CoreLayer, ICorePopupSource
             unsafe
             {
                 System.IntPtr err_native = default(System.IntPtr);
-                var start_native = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(
                     "CoreRT_DynamicEntityLayer_setPopupDefinition", Handle);
                 RuntimeCoreNet.GeneratedWrappers.CoreDynamicEntityLayer.CoreRT_DynamicEntityLayer_setPopupDefinition(
                     this, value, &err_native);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(start_native, System.IntPtr.Zero,
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero,
                     err_native);
                 GC.KeepAlive(this);
                 // Keeps the popup definition that was passed in reachable until the native setter
@@ -529,12 +529,12 @@ internal sealed class CoreDynamicEntityLayer : CoreLayer, ICorePopupSource
             unsafe
             {
                 System.IntPtr err_native = default(System.IntPtr);
-                var start_native = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(
                     "CoreRT_DynamicEntityLayer_getRenderer", Handle);
                 System.IntPtr res_native =
                     RuntimeCoreNet.GeneratedWrappers.CoreDynamicEntityLayer.CoreRT_DynamicEntityLayer_getRenderer(
                         this, &err_native);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(start_native, res_native, err_native);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, res_native, err_native);
                 var bclResult = RuntimeCoreNet.GeneratedWrappers.CoreRenderer.PrivateCreateFromHandle(res_native);
                 GC.KeepAlive(this);
 
@@ -548,11 +548,11 @@ internal sealed class CoreDynamicEntityLayer : CoreLayer, ICorePopupSource
             unsafe
             {
                 System.IntPtr err_native = default(System.IntPtr);
-                var start_native = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(
                     "CoreRT_DynamicEntityLayer_setRenderer", Handle);
                 RuntimeCoreNet.GeneratedWrappers.CoreDynamicEntityLayer.CoreRT_DynamicEntityLayer_setRenderer(this, value,
                     &err_native);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(start_native, System.IntPtr.Zero,
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero,
                     err_native);
                 GC.KeepAlive(this);
                 // Keeps the renderer reachable until the native setter has returned.
@@ -572,12 +572,12 @@ internal sealed class CoreDynamicEntityLayer : CoreLayer, ICorePopupSource
             unsafe
             {
                 System.IntPtr err_native = default(System.IntPtr);
-                var start_native = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(
                     "CoreRT_DynamicEntityLayer_getSceneProperties", Handle);
                 System.IntPtr res_native =
                     RuntimeCoreNet.GeneratedWrappers.CoreDynamicEntityLayer.CoreRT_DynamicEntityLayer_getSceneProperties(
                         this, &err_native);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(start_native, res_native, err_native);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, res_native, err_native);
                 var bclResult =
                     RuntimeCoreNet.GeneratedWrappers.CoreLayerSceneProperties.PrivateCreateFromHandle(res_native);
                 GC.KeepAlive(this);
@@ -592,11 +592,11 @@ internal sealed class CoreDynamicEntityLayer : CoreLayer, ICorePopupSource
             unsafe
             {
                 System.IntPtr err_native = default(System.IntPtr);
-                var start_native = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(
                     "CoreRT_DynamicEntityLayer_setSceneProperties", Handle);
                 RuntimeCoreNet.GeneratedWrappers.CoreDynamicEntityLayer.CoreRT_DynamicEntityLayer_setSceneProperties(this,
                     value, &err_native);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(start_native, System.IntPtr.Zero,
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero,
                     err_native);
                 GC.KeepAlive(this);
                 // Keeps the scene properties reachable until the native setter has returned.
@@ -616,12 +616,12 @@ internal sealed class CoreDynamicEntityLayer : CoreLayer, ICorePopupSource
             unsafe
             {
                 System.IntPtr err_native = default(System.IntPtr);
-                var start_native = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(
+                var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(
                     "CoreRT_DynamicEntityLayer_getTrackDisplayProperties", Handle);
                 System.IntPtr res_native =
                     RuntimeCoreNet.GeneratedWrappers.CoreDynamicEntityLayer.CoreRT_DynamicEntityLayer_getTrackDisplayProperties(
                         this, &err_native);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(start_native, res_native, err_native);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, res_native, err_native);
                 var bclResult =
                     RuntimeCoreNet.GeneratedWrappers.CoreTrackDisplayProperties.PrivateCreateFromHandle(res_native);
                 GC.KeepAlive(this);
@@ -640,11 +640,11 @@ internal sealed class CoreDynamicEntityLayer : CoreLayer, ICorePopupSource
         unsafe
         {
             System.IntPtr err_native = default(System.IntPtr);
-            var start_native = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(
+            var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(
                 "CoreRT_DynamicEntityLayer_clearPerformanceMetrics", Handle);
             RuntimeCoreNet.GeneratedWrappers.CoreDynamicEntityLayer.CoreRT_DynamicEntityLayer_clearPerformanceMetrics(
                 this, &err_native);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(start_native, System.IntPtr.Zero, err_native);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, err_native);
             GC.KeepAlive(this);
             RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(err_native);
         }
@@ -659,11 +659,11 @@ internal sealed class CoreDynamicEntityLayer : CoreLayer, ICorePopupSource
         unsafe
         {
             System.IntPtr err_native = default(System.IntPtr);
-            var start_native = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(
+            var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(
                 "CoreRT_DynamicEntityLayer_clearSelection", Handle);
             RuntimeCoreNet.GeneratedWrappers.CoreDynamicEntityLayer.CoreRT_DynamicEntityLayer_clearSelection(this,
                 &err_native);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(start_native, System.IntPtr.Zero, err_native);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, err_native);
             GC.KeepAlive(this);
             RuntimeCoreNet.GeneratedWrappers.Interop.CheckError(err_native);
         }
@@ -678,12 +678,12 @@ internal sealed class CoreDynamicEntityLayer : CoreLayer, ICorePopupSource
         unsafe
         {
             System.IntPtr err_native = default(System.IntPtr);
-            var start_native = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(
+            var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(
                 "CoreRT_DynamicEntityLayer_getSelectedDynamicEntities", Handle);
             System.IntPtr res_native =
                 RuntimeCoreNet.GeneratedWrappers.CoreDynamicEntityLayer.CoreRT_DynamicEntityLayer_getSelectedDynamicEntities(
                     this, &err_native);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(start_native, res_native, err_native);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, res_native, err_native);
             // Wrapped before the error check, as in the property getters.
             var bclResult = RuntimeCoreNet.GeneratedWrappers.CoreArray.PrivateCreateFromHandle(res_native);
             GC.KeepAlive(this);
@@ -701,12 +701,12 @@ internal sealed class CoreDynamicEntityLayer : CoreLayer, ICorePopupSource
         unsafe
         {
             System.IntPtr err_native = default(System.IntPtr);
-            var start_native = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(
+            var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(
                 "CoreRT_DynamicEntityLayer_getSelectedDynamicEntityObservations", Handle);
             System.IntPtr res_native =
                 RuntimeCoreNet.GeneratedWrappers.CoreDynamicEntityLayer.CoreRT_DynamicEntityLayer_getSelectedDynamicEntityObservations(
                     this, &err_native);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(start_native, res_native, err_native);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, res_native, err_native);
             var bclResult = RuntimeCoreNet.GeneratedWrappers.CoreArray.PrivateCreateFromHandle(res_native);
             GC.KeepAlive(this);
 
@@ -724,11 +724,11 @@ internal sealed class CoreDynamicEntityLayer : CoreLayer, ICorePopupSource
         unsafe
         {
             System.IntPtr err_native = default(System.IntPtr);
-            var start_native = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(
+            var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(
                 "CoreRT_DynamicEntityLayer_selectDynamicEntities", Handle);
             RuntimeCoreNet.GeneratedWrappers.CoreDynamicEntityLayer.CoreRT_DynamicEntityLayer_selectDynamicEntities(this,
                 dynamicEntities, &err_native);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(start_native, System.IntPtr.Zero, err_native);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, err_native);
             GC.KeepAlive(this);
             // Keeps the vector reachable until native code has finished reading it.
             GC.KeepAlive(dynamicEntities);
@@ -744,11 +744,11 @@ internal sealed class CoreDynamicEntityLayer : CoreLayer, ICorePopupSource
         unsafe
         {
             System.IntPtr err_native = default(System.IntPtr);
-            var start_native = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(
+            var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(
                 "CoreRT_DynamicEntityLayer_selectDynamicEntity", Handle);
             RuntimeCoreNet.GeneratedWrappers.CoreDynamicEntityLayer.CoreRT_DynamicEntityLayer_selectDynamicEntity(this,
                 dynamicEntity, &err_native);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(start_native, System.IntPtr.Zero, err_native);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, err_native);
             GC.KeepAlive(this);
             // Keeps the entity wrapper reachable until the native call has returned.
             GC.KeepAlive(dynamicEntity);
@@ -765,11 +765,11 @@ internal sealed class CoreDynamicEntityLayer : CoreLayer, ICorePopupSource
         unsafe
         {
             System.IntPtr err_native = default(System.IntPtr);
-            var start_native = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(
+            var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(
                 "CoreRT_DynamicEntityLayer_selectDynamicEntityObservation", Handle);
             RuntimeCoreNet.GeneratedWrappers.CoreDynamicEntityLayer
                 .CoreRT_DynamicEntityLayer_selectDynamicEntityObservation(this, dynamicEntityObservation, &err_native);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(start_native, System.IntPtr.Zero, err_native);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, err_native);
             GC.KeepAlive(this);
             // Keeps the observation wrapper reachable until the native call has returned.
             GC.KeepAlive(dynamicEntityObservation);
@@ -785,11 +785,11 @@ internal sealed class CoreDynamicEntityLayer : CoreLayer, ICorePopupSource
         unsafe
         {
             System.IntPtr err_native = default(System.IntPtr);
-            var start_native = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(
+            var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(
                 "CoreRT_DynamicEntityLayer_selectDynamicEntityObservations", Handle);
             RuntimeCoreNet.GeneratedWrappers.CoreDynamicEntityLayer
                 .CoreRT_DynamicEntityLayer_selectDynamicEntityObservations(this, dynamicEntityObservations, &err_native);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(start_native, System.IntPtr.Zero, err_native);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, err_native);
             GC.KeepAlive(this);
             // Keeps the vector reachable until native code has finished reading it.
             GC.KeepAlive(dynamicEntityObservations);
@@ -805,11 +805,11 @@ internal sealed class CoreDynamicEntityLayer : CoreLayer, ICorePopupSource
         unsafe
         {
             System.IntPtr err_native = default(System.IntPtr);
-            var start_native = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(
+            var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(
                 "CoreRT_DynamicEntityLayer_unselectDynamicEntities", Handle);
             RuntimeCoreNet.GeneratedWrappers.CoreDynamicEntityLayer.CoreRT_DynamicEntityLayer_unselectDynamicEntities(this,
                 dynamicEntities, &err_native);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(start_native, System.IntPtr.Zero, err_native);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, err_native);
             GC.KeepAlive(this);
             // Keeps the vector reachable until the native call has returned.
             GC.KeepAlive(dynamicEntities);
@@ -825,11 +825,11 @@ internal sealed class CoreDynamicEntityLayer : CoreLayer, ICorePopupSource
         unsafe
         {
             System.IntPtr err_native = default(System.IntPtr);
-            var start_native = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(
+            var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(
                 "CoreRT_DynamicEntityLayer_unselectDynamicEntity", Handle);
             RuntimeCoreNet.GeneratedWrappers.CoreDynamicEntityLayer.CoreRT_DynamicEntityLayer_unselectDynamicEntity(this,
                 dynamicEntity, &err_native);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(start_native, System.IntPtr.Zero, err_native);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, err_native);
             GC.KeepAlive(this);
             // Keeps the entity wrapper reachable until the native call has returned.
             GC.KeepAlive(dynamicEntity);
@@ -846,12 +846,12 @@ internal sealed class CoreDynamicEntityLayer : CoreLayer, ICorePopupSource
         unsafe
         {
             System.IntPtr err_native = default(System.IntPtr);
-            var start_native = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(
+            var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(
                 "CoreRT_DynamicEntityLayer_unselectDynamicEntityObservation", Handle);
             RuntimeCoreNet.GeneratedWrappers.CoreDynamicEntityLayer
                 .CoreRT_DynamicEntityLayer_unselectDynamicEntityObservation(this, dynamicEntityObservation,
                     &err_native);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(start_native, System.IntPtr.Zero, err_native);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, err_native);
             GC.KeepAlive(this);
             // Keeps the observation wrapper reachable until the native call has returned.
             GC.KeepAlive(dynamicEntityObservation);
@@ -867,12 +867,12 @@ internal sealed class CoreDynamicEntityLayer : CoreLayer, ICorePopupSource
         unsafe
         {
             System.IntPtr err_native = default(System.IntPtr);
-            var start_native = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(
+            var callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(
                 "CoreRT_DynamicEntityLayer_unselectDynamicEntityObservations", Handle);
             RuntimeCoreNet.GeneratedWrappers.CoreDynamicEntityLayer
                 .CoreRT_DynamicEntityLayer_unselectDynamicEntityObservations(this, dynamicEntityObservations,
                     &err_native);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(start_native, System.IntPtr.Zero, err_native);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, err_native);
             GC.KeepAlive(this);
             // Keeps the vector reachable until the native call has returned.
             GC.KeepAlive(dynamicEntityObservations);

@@ -170,7 +170,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         // Every from-constructor is static, so the trace begins with IntPtr.Zero as the instance
         // handle. The name string must match the native entry point called below, or the trace
         // will pair this call with the wrong function.
-        var __callId =
+        var callId =
             InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_fromDirectionEvent", IntPtr.Zero);
             // This holds the native error slot. Its address is passed into the call, and because
@@ -181,7 +181,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr __callResult = CoreRT_Element_fromDirectionEvent((IntPtr)value, &__errorHandle);
             // The trace is closed before the result is wrapped or checked, so it records the call
             // even when CheckError throws below.
-            InteropTrace.Log.EndNativeCall(__callId, __callResult, __errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __callResult, __errorHandle);
             // The returned handle is put into a managed object before the error check. If
             // CheckError throws, the handle is then already held by a CoreElement rather than left
             // as a bare IntPtr.
@@ -201,14 +201,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static CoreElement FromDirectionManeuver(CoreDirectionManeuver value)
         {
-        var __callId =
+        var callId =
             InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_fromDirectionManeuver", IntPtr.Zero);
             IntPtr __errorHandle;
             // This follows the same pass-the-raw-handle pattern as FromDirectionEvent. value must
             // stay alive until line 44.
             IntPtr __callResult = CoreRT_Element_fromDirectionManeuver((IntPtr)value, &__errorHandle);
-            InteropTrace.Log.EndNativeCall(__callId, __callResult, __errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __callResult, __errorHandle);
             CoreElement __temp = PrivateCreateFromHandle(__callResult);
             // This keeps the maneuver wrapper reachable across the native call. Do not move it
             // above line 41.
@@ -222,14 +222,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static CoreElement FromDirectionMessage(CoreDirectionMessage value)
         {
-        var __callId =
+        var callId =
             InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_fromDirectionMessage", IntPtr.Zero);
             IntPtr __errorHandle;
             // Only the raw handle is passed, and line 61 keeps the source object alive until the
             // call is done.
             IntPtr __callResult = CoreRT_Element_fromDirectionMessage((IntPtr)value, &__errorHandle);
-            InteropTrace.Log.EndNativeCall(__callId, __callResult, __errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __callResult, __errorHandle);
             CoreElement __temp = PrivateCreateFromHandle(__callResult);
             // This must stay after the native call and before returning, for the same reason as in
             // FromDirectionEvent.
@@ -243,13 +243,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static CoreElement FromDisplayFilter(CoreDisplayFilter value)
         {
-        var __callId =
+        var callId =
             InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_fromDisplayFilter", IntPtr.Zero);
             IntPtr __errorHandle;
             // The display filter's handle is passed by cast. Its wrapper is kept alive on line 78.
             IntPtr __callResult = CoreRT_Element_fromDisplayFilter((IntPtr)value, &__errorHandle);
-            InteropTrace.Log.EndNativeCall(__callId, __callResult, __errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __callResult, __errorHandle);
             CoreElement __temp = PrivateCreateFromHandle(__callResult);
             GC.KeepAlive(value);
             Interop.CheckError(__errorHandle, true);
@@ -261,14 +261,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static CoreElement FromDistanceSymbolRange(CoreDistanceSymbolRange value)
         {
-        var __callId =
+        var callId =
             InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_fromDistanceSymbolRange", IntPtr.Zero);
             IntPtr __errorHandle;
             // The distance symbol range's handle is passed by cast. Its wrapper is kept alive on
             // line 95.
             IntPtr __callResult = CoreRT_Element_fromDistanceSymbolRange((IntPtr)value, &__errorHandle);
-            InteropTrace.Log.EndNativeCall(__callId, __callResult, __errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __callResult, __errorHandle);
             CoreElement __temp = PrivateCreateFromHandle(__callResult);
             GC.KeepAlive(value);
             Interop.CheckError(__errorHandle, true);
@@ -280,13 +280,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static CoreElement FromDomain(CoreDomain value)
         {
-        var __callId =
+        var callId =
             InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_fromDomain", IntPtr.Zero);
             IntPtr __errorHandle;
             // The domain's handle is passed by cast. Its wrapper is kept alive on line 112.
             IntPtr __callResult = CoreRT_Element_fromDomain((IntPtr)value, &__errorHandle);
-            InteropTrace.Log.EndNativeCall(__callId, __callResult, __errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __callResult, __errorHandle);
             CoreElement __temp = PrivateCreateFromHandle(__callResult);
             GC.KeepAlive(value);
             Interop.CheckError(__errorHandle, true);
@@ -298,13 +298,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static CoreElement FromDownloadPreplannedOfflineMapParameters(CoreDownloadPreplannedOfflineMapParameters value)
         {
-        var __callId =
+        var callId =
             InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_fromDownloadPreplannedOfflineMapParameters", IntPtr.Zero);
             IntPtr __errorHandle;
             // The parameters' handle is passed by cast. Its wrapper is kept alive on line 129.
             IntPtr __callResult = CoreRT_Element_fromDownloadPreplannedOfflineMapParameters((IntPtr)value, &__errorHandle);
-            InteropTrace.Log.EndNativeCall(__callId, __callResult, __errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __callResult, __errorHandle);
             CoreElement __temp = PrivateCreateFromHandle(__callResult);
             GC.KeepAlive(value);
             Interop.CheckError(__errorHandle, true);
@@ -316,14 +316,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static CoreElement FromDynamicEntity(CoreDynamicEntity value)
         {
-        var __callId =
+        var callId =
             InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_fromDynamicEntity", IntPtr.Zero);
             IntPtr __errorHandle;
             // The dynamic entity's handle is passed by cast. Its wrapper is kept alive on line
             // 146.
             IntPtr __callResult = CoreRT_Element_fromDynamicEntity((IntPtr)value, &__errorHandle);
-            InteropTrace.Log.EndNativeCall(__callId, __callResult, __errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __callResult, __errorHandle);
             CoreElement __temp = PrivateCreateFromHandle(__callResult);
             GC.KeepAlive(value);
             Interop.CheckError(__errorHandle, true);
@@ -335,13 +335,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static CoreElement FromDynamicEntityObservation(CoreDynamicEntityObservation value)
         {
-        var __callId =
+        var callId =
             InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_fromDynamicEntityObservation", IntPtr.Zero);
             IntPtr __errorHandle;
             // The observation's handle is passed by cast. Its wrapper is kept alive on line 163.
             IntPtr __callResult = CoreRT_Element_fromDynamicEntityObservation((IntPtr)value, &__errorHandle);
-            InteropTrace.Log.EndNativeCall(__callId, __callResult, __errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __callResult, __errorHandle);
             CoreElement __temp = PrivateCreateFromHandle(__callResult);
             GC.KeepAlive(value);
             Interop.CheckError(__errorHandle, true);
@@ -353,13 +353,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static CoreElement FromDynamicEntityQueryResult(CoreDynamicEntityQueryResult value)
         {
-        var __callId =
+        var callId =
             InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_fromDynamicEntityQueryResult", IntPtr.Zero);
             IntPtr __errorHandle;
             // The query result's handle is passed by cast. Its wrapper is kept alive on line 180.
             IntPtr __callResult = CoreRT_Element_fromDynamicEntityQueryResult((IntPtr)value, &__errorHandle);
-            InteropTrace.Log.EndNativeCall(__callId, __callResult, __errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __callResult, __errorHandle);
             CoreElement __temp = PrivateCreateFromHandle(__callResult);
             GC.KeepAlive(value);
             Interop.CheckError(__errorHandle, true);
@@ -371,13 +371,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static CoreElement FromENCDataset(CoreENCDataset value)
         {
-        var __callId =
+        var callId =
             InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_fromENCDataset", IntPtr.Zero);
             IntPtr __errorHandle;
             // The dataset's handle is passed by cast. Its wrapper is kept alive on line 197.
             IntPtr __callResult = CoreRT_Element_fromENCDataset((IntPtr)value, &__errorHandle);
-            InteropTrace.Log.EndNativeCall(__callId, __callResult, __errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __callResult, __errorHandle);
             CoreElement __temp = PrivateCreateFromHandle(__callResult);
             GC.KeepAlive(value);
             Interop.CheckError(__errorHandle, true);
@@ -389,13 +389,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static CoreElement FromENCFeature(CoreENCFeature value)
         {
-        var __callId =
+        var callId =
             InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_fromENCFeature", IntPtr.Zero);
             IntPtr __errorHandle;
             // The ENC feature's handle is passed by cast. Its wrapper is kept alive on line 214.
             IntPtr __callResult = CoreRT_Element_fromENCFeature((IntPtr)value, &__errorHandle);
-            InteropTrace.Log.EndNativeCall(__callId, __callResult, __errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __callResult, __errorHandle);
             CoreElement __temp = PrivateCreateFromHandle(__callResult);
             GC.KeepAlive(value);
             Interop.CheckError(__errorHandle, true);
@@ -407,13 +407,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static CoreElement FromEditResult(CoreEditResult value)
         {
-        var __callId =
+        var callId =
             InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_fromEditResult", IntPtr.Zero);
             IntPtr __errorHandle;
             // The edit result's handle is passed by cast. Its wrapper is kept alive on line 231.
             IntPtr __callResult = CoreRT_Element_fromEditResult((IntPtr)value, &__errorHandle);
-            InteropTrace.Log.EndNativeCall(__callId, __callResult, __errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __callResult, __errorHandle);
             CoreElement __temp = PrivateCreateFromHandle(__callResult);
             GC.KeepAlive(value);
             Interop.CheckError(__errorHandle, true);
@@ -425,14 +425,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static CoreElement FromElevationSource(CoreElevationSource value)
         {
-        var __callId =
+        var callId =
             InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_fromElevationSource", IntPtr.Zero);
             IntPtr __errorHandle;
             // The elevation source's handle is passed by cast. Its wrapper is kept alive on line
             // 248.
             IntPtr __callResult = CoreRT_Element_fromElevationSource((IntPtr)value, &__errorHandle);
-            InteropTrace.Log.EndNativeCall(__callId, __callResult, __errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __callResult, __errorHandle);
             CoreElement __temp = PrivateCreateFromHandle(__callResult);
             GC.KeepAlive(value);
             Interop.CheckError(__errorHandle, true);
@@ -444,14 +444,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static CoreElement FromError(CoreError value)
         {
-        var __callId =
+        var callId =
             InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_fromError", IntPtr.Zero);
             IntPtr __errorHandle;
             // The wrapped CoreError is only the payload here. Failures of this call itself still
             // come back through __errorHandle and line 266.
             IntPtr __callResult = CoreRT_Element_fromError((IntPtr)value, &__errorHandle);
-            InteropTrace.Log.EndNativeCall(__callId, __callResult, __errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __callResult, __errorHandle);
             CoreElement __temp = PrivateCreateFromHandle(__callResult);
             GC.KeepAlive(value);
             Interop.CheckError(__errorHandle, true);
@@ -463,13 +463,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static CoreElement FromEstimateTileCacheSizeResult(CoreEstimateTileCacheSizeResult value)
         {
-        var __callId =
+        var callId =
             InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_fromEstimateTileCacheSizeResult", IntPtr.Zero);
             IntPtr __errorHandle;
             // The result's handle is passed by cast. Its wrapper is kept alive on line 282.
             IntPtr __callResult = CoreRT_Element_fromEstimateTileCacheSizeResult((IntPtr)value, &__errorHandle);
-            InteropTrace.Log.EndNativeCall(__callId, __callResult, __errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __callResult, __errorHandle);
             CoreElement __temp = PrivateCreateFromHandle(__callResult);
             GC.KeepAlive(value);
             Interop.CheckError(__errorHandle, true);
@@ -481,13 +481,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static CoreElement FromExportTileCacheParameters(CoreExportTileCacheParameters value)
         {
-        var __callId =
+        var callId =
             InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_fromExportTileCacheParameters", IntPtr.Zero);
             IntPtr __errorHandle;
             // The parameters' handle is passed by cast. Its wrapper is kept alive on line 299.
             IntPtr __callResult = CoreRT_Element_fromExportTileCacheParameters((IntPtr)value, &__errorHandle);
-            InteropTrace.Log.EndNativeCall(__callId, __callResult, __errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __callResult, __errorHandle);
             CoreElement __temp = PrivateCreateFromHandle(__callResult);
             GC.KeepAlive(value);
             Interop.CheckError(__errorHandle, true);
@@ -499,13 +499,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static CoreElement FromExportVectorTilesParameters(CoreExportVectorTilesParameters value)
         {
-        var __callId =
+        var callId =
             InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_fromExportVectorTilesParameters", IntPtr.Zero);
             IntPtr __errorHandle;
             // The parameters' handle is passed by cast. Its wrapper is kept alive on line 316.
             IntPtr __callResult = CoreRT_Element_fromExportVectorTilesParameters((IntPtr)value, &__errorHandle);
-            InteropTrace.Log.EndNativeCall(__callId, __callResult, __errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __callResult, __errorHandle);
             CoreElement __temp = PrivateCreateFromHandle(__callResult);
             GC.KeepAlive(value);
             Interop.CheckError(__errorHandle, true);
@@ -517,13 +517,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static CoreElement FromExtensionLicense(CoreExtensionLicense value)
         {
-        var __callId =
+        var callId =
             InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_fromExtensionLicense", IntPtr.Zero);
             IntPtr __errorHandle;
             // The license's handle is passed by cast. Its wrapper is kept alive on line 333.
             IntPtr __callResult = CoreRT_Element_fromExtensionLicense((IntPtr)value, &__errorHandle);
-            InteropTrace.Log.EndNativeCall(__callId, __callResult, __errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __callResult, __errorHandle);
             CoreElement __temp = PrivateCreateFromHandle(__callResult);
             GC.KeepAlive(value);
             Interop.CheckError(__errorHandle, true);
@@ -535,13 +535,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static CoreElement FromFacility(CoreFacility value)
         {
-        var __callId =
+        var callId =
             InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_fromFacility", IntPtr.Zero);
             IntPtr __errorHandle;
             // The facility's handle is passed by cast. Its wrapper is kept alive on line 350.
             IntPtr __callResult = CoreRT_Element_fromFacility((IntPtr)value, &__errorHandle);
-            InteropTrace.Log.EndNativeCall(__callId, __callResult, __errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __callResult, __errorHandle);
             CoreElement __temp = PrivateCreateFromHandle(__callResult);
             GC.KeepAlive(value);
             Interop.CheckError(__errorHandle, true);
@@ -553,13 +553,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static CoreElement FromFeature(CoreFeature value)
         {
-        var __callId =
+        var callId =
             InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_fromFeature", IntPtr.Zero);
             IntPtr __errorHandle;
             // The feature's handle is passed by cast. Its wrapper is kept alive on line 367.
             IntPtr __callResult = CoreRT_Element_fromFeature((IntPtr)value, &__errorHandle);
-            InteropTrace.Log.EndNativeCall(__callId, __callResult, __errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __callResult, __errorHandle);
             CoreElement __temp = PrivateCreateFromHandle(__callResult);
             GC.KeepAlive(value);
             Interop.CheckError(__errorHandle, true);
@@ -571,13 +571,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static CoreElement FromFeatureCollectionTable(CoreFeatureCollectionTable value)
         {
-        var __callId =
+        var callId =
             InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_fromFeatureCollectionTable", IntPtr.Zero);
             IntPtr __errorHandle;
             // The table's handle is passed by cast. Its wrapper is kept alive on line 384.
             IntPtr __callResult = CoreRT_Element_fromFeatureCollectionTable((IntPtr)value, &__errorHandle);
-            InteropTrace.Log.EndNativeCall(__callId, __callResult, __errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __callResult, __errorHandle);
             CoreElement __temp = PrivateCreateFromHandle(__callResult);
             GC.KeepAlive(value);
             Interop.CheckError(__errorHandle, true);
@@ -589,13 +589,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static CoreElement FromFeatureEditResult(CoreFeatureEditResult value)
         {
-        var __callId =
+        var callId =
             InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_fromFeatureEditResult", IntPtr.Zero);
             IntPtr __errorHandle;
             // The edit result's handle is passed by cast. Its wrapper is kept alive on line 401.
             IntPtr __callResult = CoreRT_Element_fromFeatureEditResult((IntPtr)value, &__errorHandle);
-            InteropTrace.Log.EndNativeCall(__callId, __callResult, __errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __callResult, __errorHandle);
             CoreElement __temp = PrivateCreateFromHandle(__callResult);
             GC.KeepAlive(value);
             Interop.CheckError(__errorHandle, true);
@@ -607,13 +607,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static CoreElement FromFeatureQueryResult(CoreFeatureQueryResult value)
         {
-        var __callId =
+        var callId =
             InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_fromFeatureQueryResult", IntPtr.Zero);
             IntPtr __errorHandle;
             // The query result's handle is passed by cast. Its wrapper is kept alive on line 418.
             IntPtr __callResult = CoreRT_Element_fromFeatureQueryResult((IntPtr)value, &__errorHandle);
-            InteropTrace.Log.EndNativeCall(__callId, __callResult, __errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __callResult, __errorHandle);
             CoreElement __temp = PrivateCreateFromHandle(__callResult);
             GC.KeepAlive(value);
             Interop.CheckError(__errorHandle, true);
@@ -625,13 +625,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static CoreElement FromFeatureSubtype(CoreFeatureSubtype value)
         {
-        var __callId =
+        var callId =
             InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_fromFeatureSubtype", IntPtr.Zero);
             IntPtr __errorHandle;
             // The subtype's handle is passed by cast. Its wrapper is kept alive on line 435.
             IntPtr __callResult = CoreRT_Element_fromFeatureSubtype((IntPtr)value, &__errorHandle);
-            InteropTrace.Log.EndNativeCall(__callId, __callResult, __errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __callResult, __errorHandle);
             CoreElement __temp = PrivateCreateFromHandle(__callResult);
             GC.KeepAlive(value);
             Interop.CheckError(__errorHandle, true);
@@ -643,13 +643,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static CoreElement FromFeatureTable(CoreFeatureTable value)
         {
-        var __callId =
+        var callId =
             InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_fromFeatureTable", IntPtr.Zero);
             IntPtr __errorHandle;
             // The table's handle is passed by cast. Its wrapper is kept alive on line 452.
             IntPtr __callResult = CoreRT_Element_fromFeatureTable((IntPtr)value, &__errorHandle);
-            InteropTrace.Log.EndNativeCall(__callId, __callResult, __errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __callResult, __errorHandle);
             CoreElement __temp = PrivateCreateFromHandle(__callResult);
             GC.KeepAlive(value);
             Interop.CheckError(__errorHandle, true);
@@ -661,13 +661,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static CoreElement FromFeatureTemplate(CoreFeatureTemplate value)
         {
-        var __callId =
+        var callId =
             InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_fromFeatureTemplate", IntPtr.Zero);
             IntPtr __errorHandle;
             // The template's handle is passed by cast. Its wrapper is kept alive on line 469.
             IntPtr __callResult = CoreRT_Element_fromFeatureTemplate((IntPtr)value, &__errorHandle);
-            InteropTrace.Log.EndNativeCall(__callId, __callResult, __errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __callResult, __errorHandle);
             CoreElement __temp = PrivateCreateFromHandle(__callResult);
             GC.KeepAlive(value);
             Interop.CheckError(__errorHandle, true);
@@ -679,13 +679,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static CoreElement FromFeatureType(CoreFeatureType value)
         {
-        var __callId =
+        var callId =
             InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_fromFeatureType", IntPtr.Zero);
             IntPtr __errorHandle;
             // The feature type's handle is passed by cast. Its wrapper is kept alive on line 486.
             IntPtr __callResult = CoreRT_Element_fromFeatureType((IntPtr)value, &__errorHandle);
-            InteropTrace.Log.EndNativeCall(__callId, __callResult, __errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __callResult, __errorHandle);
             CoreElement __temp = PrivateCreateFromHandle(__callResult);
             GC.KeepAlive(value);
             Interop.CheckError(__errorHandle, true);
@@ -697,13 +697,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static CoreElement FromField(CoreField value)
         {
-        var __callId =
+        var callId =
             InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_fromField", IntPtr.Zero);
             IntPtr __errorHandle;
             // The field's handle is passed by cast. Its wrapper is kept alive on line 503.
             IntPtr __callResult = CoreRT_Element_fromField((IntPtr)value, &__errorHandle);
-            InteropTrace.Log.EndNativeCall(__callId, __callResult, __errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __callResult, __errorHandle);
             CoreElement __temp = PrivateCreateFromHandle(__callResult);
             GC.KeepAlive(value);
             Interop.CheckError(__errorHandle, true);
@@ -715,13 +715,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static CoreElement FromFieldDescription(CoreFieldDescription value)
         {
-        var __callId =
+        var callId =
             InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_fromFieldDescription", IntPtr.Zero);
             IntPtr __errorHandle;
             // The description's handle is passed by cast. Its wrapper is kept alive on line 520.
             IntPtr __callResult = CoreRT_Element_fromFieldDescription((IntPtr)value, &__errorHandle);
-            InteropTrace.Log.EndNativeCall(__callId, __callResult, __errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __callResult, __errorHandle);
             CoreElement __temp = PrivateCreateFromHandle(__callResult);
             GC.KeepAlive(value);
             Interop.CheckError(__errorHandle, true);
@@ -733,13 +733,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static CoreElement FromFieldGroup(CoreFieldGroup value)
         {
-        var __callId =
+        var callId =
             InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_fromFieldGroup", IntPtr.Zero);
             IntPtr __errorHandle;
             // The group's handle is passed by cast. Its wrapper is kept alive on line 537.
             IntPtr __callResult = CoreRT_Element_fromFieldGroup((IntPtr)value, &__errorHandle);
-            InteropTrace.Log.EndNativeCall(__callId, __callResult, __errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __callResult, __errorHandle);
             CoreElement __temp = PrivateCreateFromHandle(__callResult);
             GC.KeepAlive(value);
             Interop.CheckError(__errorHandle, true);
@@ -751,14 +751,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static CoreElement FromFloat32(float value)
         {
-        var __callId =
+        var callId =
             InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_fromFloat32", IntPtr.Zero);
             IntPtr __errorHandle;
             // A float is passed by value with no managed object behind it, so unlike the
             // handle-based overloads this method needs no GC.KeepAlive.
             IntPtr __callResult = CoreRT_Element_fromFloat32(value, &__errorHandle);
-            InteropTrace.Log.EndNativeCall(__callId, __callResult, __errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __callResult, __errorHandle);
             // The handle is still wrapped before the error check, matching the ordering of the
             // handle-based overloads.
             CoreElement __temp = PrivateCreateFromHandle(__callResult);
@@ -771,14 +771,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static CoreElement FromFloat64(double value)
         {
-        var __callId =
+        var callId =
             InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_fromFloat64", IntPtr.Zero);
             IntPtr __errorHandle;
             // A double is passed by value, so there is no wrapper to keep alive and no KeepAlive
             // follows.
             IntPtr __callResult = CoreRT_Element_fromFloat64(value, &__errorHandle);
-            InteropTrace.Log.EndNativeCall(__callId, __callResult, __errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __callResult, __errorHandle);
             CoreElement __temp = PrivateCreateFromHandle(__callResult);
             Interop.CheckError(__errorHandle, true);
             return __temp;
@@ -789,14 +789,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static CoreElement FromFloorFacility(CoreFloorFacility value)
         {
-        var __callId =
+        var callId =
             InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_fromFloorFacility", IntPtr.Zero);
             IntPtr __errorHandle;
             // The floor facility's handle is passed by cast. Its wrapper is kept alive on line
             // 586.
             IntPtr __callResult = CoreRT_Element_fromFloorFacility((IntPtr)value, &__errorHandle);
-            InteropTrace.Log.EndNativeCall(__callId, __callResult, __errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __callResult, __errorHandle);
             CoreElement __temp = PrivateCreateFromHandle(__callResult);
             GC.KeepAlive(value);
             Interop.CheckError(__errorHandle, true);
@@ -808,13 +808,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static CoreElement FromFloorLevel(CoreFloorLevel value)
         {
-        var __callId =
+        var callId =
             InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_fromFloorLevel", IntPtr.Zero);
             IntPtr __errorHandle;
             // The floor level's handle is passed by cast. Its wrapper is kept alive on line 603.
             IntPtr __callResult = CoreRT_Element_fromFloorLevel((IntPtr)value, &__errorHandle);
-            InteropTrace.Log.EndNativeCall(__callId, __callResult, __errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __callResult, __errorHandle);
             CoreElement __temp = PrivateCreateFromHandle(__callResult);
             GC.KeepAlive(value);
             Interop.CheckError(__errorHandle, true);
@@ -826,13 +826,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static CoreElement FromFloorSite(CoreFloorSite value)
         {
-        var __callId =
+        var callId =
             InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_fromFloorSite", IntPtr.Zero);
             IntPtr __errorHandle;
             // The floor site's handle is passed by cast. Its wrapper is kept alive on line 620.
             IntPtr __callResult = CoreRT_Element_fromFloorSite((IntPtr)value, &__errorHandle);
-            InteropTrace.Log.EndNativeCall(__callId, __callResult, __errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __callResult, __errorHandle);
             CoreElement __temp = PrivateCreateFromHandle(__callResult);
             GC.KeepAlive(value);
             Interop.CheckError(__errorHandle, true);
@@ -844,14 +844,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static CoreElement FromGUID(CoreGUID value)
         {
-        var __callId =
+        var callId =
             InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_fromGUID", IntPtr.Zero);
             IntPtr __errorHandle;
             // CoreGUID is passed as a handle cast like the other wrapper types, not as a value, so
             // it needs the KeepAlive on line 637.
             IntPtr __callResult = CoreRT_Element_fromGUID((IntPtr)value, &__errorHandle);
-            InteropTrace.Log.EndNativeCall(__callId, __callResult, __errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __callResult, __errorHandle);
             CoreElement __temp = PrivateCreateFromHandle(__callResult);
             GC.KeepAlive(value);
             Interop.CheckError(__errorHandle, true);
@@ -863,13 +863,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static CoreElement FromGenerateGeodatabaseParameters(CoreGenerateGeodatabaseParameters value)
         {
-        var __callId =
+        var callId =
             InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_fromGenerateGeodatabaseParameters", IntPtr.Zero);
             IntPtr __errorHandle;
             // The parameters' handle is passed by cast. Its wrapper is kept alive on line 654.
             IntPtr __callResult = CoreRT_Element_fromGenerateGeodatabaseParameters((IntPtr)value, &__errorHandle);
-            InteropTrace.Log.EndNativeCall(__callId, __callResult, __errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __callResult, __errorHandle);
             CoreElement __temp = PrivateCreateFromHandle(__callResult);
             GC.KeepAlive(value);
             Interop.CheckError(__errorHandle, true);
@@ -881,13 +881,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static CoreElement FromGenerateLayerOption(CoreGenerateLayerOption value)
         {
-        var __callId =
+        var callId =
             InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_fromGenerateLayerOption", IntPtr.Zero);
             IntPtr __errorHandle;
             // The option's handle is passed by cast. Its wrapper is kept alive on line 671.
             IntPtr __callResult = CoreRT_Element_fromGenerateLayerOption((IntPtr)value, &__errorHandle);
-            InteropTrace.Log.EndNativeCall(__callId, __callResult, __errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __callResult, __errorHandle);
             CoreElement __temp = PrivateCreateFromHandle(__callResult);
             GC.KeepAlive(value);
             Interop.CheckError(__errorHandle, true);
@@ -899,13 +899,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static CoreElement FromGenerateOfflineMapParameterOverrides(CoreGenerateOfflineMapParameterOverrides value)
         {
-        var __callId =
+        var callId =
             InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_fromGenerateOfflineMapParameterOverrides", IntPtr.Zero);
             IntPtr __errorHandle;
             // The overrides' handle is passed by cast. Its wrapper is kept alive on line 688.
             IntPtr __callResult = CoreRT_Element_fromGenerateOfflineMapParameterOverrides((IntPtr)value, &__errorHandle);
-            InteropTrace.Log.EndNativeCall(__callId, __callResult, __errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __callResult, __errorHandle);
             CoreElement __temp = PrivateCreateFromHandle(__callResult);
             GC.KeepAlive(value);
             Interop.CheckError(__errorHandle, true);
@@ -917,13 +917,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static CoreElement FromGenerateOfflineMapParameters(CoreGenerateOfflineMapParameters value)
         {
-        var __callId =
+        var callId =
             InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_fromGenerateOfflineMapParameters", IntPtr.Zero);
             IntPtr __errorHandle;
             // The parameters' handle is passed by cast. Its wrapper is kept alive on line 705.
             IntPtr __callResult = CoreRT_Element_fromGenerateOfflineMapParameters((IntPtr)value, &__errorHandle);
-            InteropTrace.Log.EndNativeCall(__callId, __callResult, __errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __callResult, __errorHandle);
             CoreElement __temp = PrivateCreateFromHandle(__callResult);
             GC.KeepAlive(value);
             Interop.CheckError(__errorHandle, true);
@@ -935,13 +935,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static CoreElement FromGeoPackageFeatureTable(CoreGeoPackageFeatureTable value)
         {
-        var __callId =
+        var callId =
             InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_fromGeoPackageFeatureTable", IntPtr.Zero);
             IntPtr __errorHandle;
             // The table's handle is passed by cast. Its wrapper is kept alive on line 722.
             IntPtr __callResult = CoreRT_Element_fromGeoPackageFeatureTable((IntPtr)value, &__errorHandle);
-            InteropTrace.Log.EndNativeCall(__callId, __callResult, __errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __callResult, __errorHandle);
             CoreElement __temp = PrivateCreateFromHandle(__callResult);
             GC.KeepAlive(value);
             Interop.CheckError(__errorHandle, true);
@@ -953,13 +953,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static CoreElement FromGeoPackageRaster(CoreGeoPackageRaster value)
         {
-        var __callId =
+        var callId =
             InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_fromGeoPackageRaster", IntPtr.Zero);
             IntPtr __errorHandle;
             // The raster's handle is passed by cast. Its wrapper is kept alive on line 739.
             IntPtr __callResult = CoreRT_Element_fromGeoPackageRaster((IntPtr)value, &__errorHandle);
-            InteropTrace.Log.EndNativeCall(__callId, __callResult, __errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __callResult, __errorHandle);
             CoreElement __temp = PrivateCreateFromHandle(__callResult);
             GC.KeepAlive(value);
             Interop.CheckError(__errorHandle, true);
@@ -971,14 +971,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static CoreElement FromGeocodeResult(CoreGeocodeResult value)
         {
-        var __callId =
+        var callId =
             InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_fromGeocodeResult", IntPtr.Zero);
             IntPtr __errorHandle;
             // The geocode result's handle is passed by cast. Its wrapper is kept alive on line
             // 756.
             IntPtr __callResult = CoreRT_Element_fromGeocodeResult((IntPtr)value, &__errorHandle);
-            InteropTrace.Log.EndNativeCall(__callId, __callResult, __errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __callResult, __errorHandle);
             CoreElement __temp = PrivateCreateFromHandle(__callResult);
             GC.KeepAlive(value);
             Interop.CheckError(__errorHandle, true);
@@ -990,13 +990,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static CoreElement FromGeodatabase(CoreGeodatabase value)
         {
-        var __callId =
+        var callId =
             InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_fromGeodatabase", IntPtr.Zero);
             IntPtr __errorHandle;
             // The geodatabase's handle is passed by cast. Its wrapper is kept alive on line 773.
             IntPtr __callResult = CoreRT_Element_fromGeodatabase((IntPtr)value, &__errorHandle);
-            InteropTrace.Log.EndNativeCall(__callId, __callResult, __errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __callResult, __errorHandle);
             CoreElement __temp = PrivateCreateFromHandle(__callResult);
             GC.KeepAlive(value);
             Interop.CheckError(__errorHandle, true);
@@ -1008,13 +1008,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static CoreElement FromGeodatabaseDeltaInfo(CoreGeodatabaseDeltaInfo value)
         {
-        var __callId =
+        var callId =
             InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_fromGeodatabaseDeltaInfo", IntPtr.Zero);
             IntPtr __errorHandle;
             // The delta info's handle is passed by cast. Its wrapper is kept alive on line 790.
             IntPtr __callResult = CoreRT_Element_fromGeodatabaseDeltaInfo((IntPtr)value, &__errorHandle);
-            InteropTrace.Log.EndNativeCall(__callId, __callResult, __errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __callResult, __errorHandle);
             CoreElement __temp = PrivateCreateFromHandle(__callResult);
             GC.KeepAlive(value);
             Interop.CheckError(__errorHandle, true);
@@ -1026,13 +1026,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static CoreElement FromGeodatabaseFeatureTable(CoreGeodatabaseFeatureTable value)
         {
-        var __callId =
+        var callId =
             InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_fromGeodatabaseFeatureTable", IntPtr.Zero);
             IntPtr __errorHandle;
             // The table's handle is passed by cast. Its wrapper is kept alive on line 807.
             IntPtr __callResult = CoreRT_Element_fromGeodatabaseFeatureTable((IntPtr)value, &__errorHandle);
-            InteropTrace.Log.EndNativeCall(__callId, __callResult, __errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __callResult, __errorHandle);
             CoreElement __temp = PrivateCreateFromHandle(__callResult);
             GC.KeepAlive(value);
             Interop.CheckError(__errorHandle, true);
@@ -1044,13 +1044,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static CoreElement FromGeographicTransformationStep(CoreGeographicTransformationStep value)
         {
-        var __callId =
+        var callId =
             InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_fromGeographicTransformationStep", IntPtr.Zero);
             IntPtr __errorHandle;
             // The step's handle is passed by cast. Its wrapper is kept alive on line 824.
             IntPtr __callResult = CoreRT_Element_fromGeographicTransformationStep((IntPtr)value, &__errorHandle);
-            InteropTrace.Log.EndNativeCall(__callId, __callResult, __errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __callResult, __errorHandle);
             CoreElement __temp = PrivateCreateFromHandle(__callResult);
             GC.KeepAlive(value);
             Interop.CheckError(__errorHandle, true);
@@ -1062,13 +1062,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static CoreElement FromGeometricEffect(CoreGeometricEffect value)
         {
-        var __callId =
+        var callId =
             InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_fromGeometricEffect", IntPtr.Zero);
             IntPtr __errorHandle;
             // The effect's handle is passed by cast. Its wrapper is kept alive on line 841.
             IntPtr __callResult = CoreRT_Element_fromGeometricEffect((IntPtr)value, &__errorHandle);
-            InteropTrace.Log.EndNativeCall(__callId, __callResult, __errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __callResult, __errorHandle);
             CoreElement __temp = PrivateCreateFromHandle(__callResult);
             GC.KeepAlive(value);
             Interop.CheckError(__errorHandle, true);
@@ -1080,13 +1080,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static CoreElement FromGeometry(CoreGeometry value)
         {
-        var __callId =
+        var callId =
             InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_fromGeometry", IntPtr.Zero);
             IntPtr __errorHandle;
             // The geometry's handle is passed by cast. Its wrapper is kept alive on line 858.
             IntPtr __callResult = CoreRT_Element_fromGeometry((IntPtr)value, &__errorHandle);
-            InteropTrace.Log.EndNativeCall(__callId, __callResult, __errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __callResult, __errorHandle);
             CoreElement __temp = PrivateCreateFromHandle(__callResult);
             GC.KeepAlive(value);
             Interop.CheckError(__errorHandle, true);
@@ -1098,14 +1098,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public static CoreElement FromGeometryEditorElement(CoreGeometryEditorElement value)
         {
-        var __callId =
+        var callId =
             InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_fromGeometryEditorElement", IntPtr.Zero);
             IntPtr __errorHandle;
             // The editor element's handle is passed by cast. Its wrapper is kept alive on line
             // 875.
             IntPtr __callResult = CoreRT_Element_fromGeometryEditorElement((IntPtr)value, &__errorHandle);
-            InteropTrace.Log.EndNativeCall(__callId, __callResult, __errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __callResult, __errorHandle);
             CoreElement __temp = PrivateCreateFromHandle(__callResult);
             GC.KeepAlive(value);
             // As in every handle-based overload, the error check runs only after the source is

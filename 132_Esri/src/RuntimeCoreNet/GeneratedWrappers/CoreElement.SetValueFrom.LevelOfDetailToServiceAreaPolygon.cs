@@ -162,7 +162,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             // The trace opens before the native call and is keyed by this element's handle. The
             // returned id pairs this begin entry with the end entry below, so concurrent calls on
             // other elements stay matched.
-            long __iota_trace_native_call_id = InteropTrace.Log.BeginNativeCall(
+            long callId = InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_setValueFromLevelOfDetail",
                 this.Handle);
             // Both wrappers are passed as objects, not raw handles. Once this line starts, the
@@ -176,7 +176,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
             // a complete begin and end pair. The return slot is zero because the native function
             // returns nothing; the error handle goes in the last argument.
             InteropTrace.Log.EndNativeCall(
-                __iota_trace_native_call_id,
+                callId,
                 nint.Zero,
                 result);
             // These keep-alive calls mark the point where the objects may first become
@@ -195,7 +195,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         public unsafe void SetValueFromLicenseInfo(CoreLicenseInfo value) {
             nint result;
-            long __iota_trace_native_call_id = InteropTrace.Log.BeginNativeCall(
+            long callId = InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_setValueFromLicenseInfo",
                 this.Handle);
             CoreRT_Element_setValueFromLicenseInfo(
@@ -203,7 +203,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                 value,
                 &result);
             InteropTrace.Log.EndNativeCall(
-                __iota_trace_native_call_id,
+                callId,
                 nint.Zero,
                 result);
             // Keeps both the element and the license info reachable until the native call has
@@ -218,7 +218,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         public unsafe void SetValueFromLocation(CoreLocation value) {
             nint result;
-            long __iota_trace_native_call_id = InteropTrace.Log.BeginNativeCall(
+            long callId = InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_setValueFromLocation",
                 this.Handle);
             CoreRT_Element_setValueFromLocation(
@@ -226,7 +226,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                 value,
                 &result);
             InteropTrace.Log.EndNativeCall(
-                __iota_trace_native_call_id,
+                callId,
                 nint.Zero,
                 result);
             GC.KeepAlive(this);
@@ -239,7 +239,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         public unsafe void SetValueFromLocatorAttribute(CoreLocatorAttribute value) {
             nint result;
-            long __iota_trace_native_call_id = InteropTrace.Log.BeginNativeCall(
+            long callId = InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_setValueFromLocatorAttribute",
                 this.Handle);
             CoreRT_Element_setValueFromLocatorAttribute(
@@ -247,7 +247,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                 value,
                 &result);
             InteropTrace.Log.EndNativeCall(
-                __iota_trace_native_call_id,
+                callId,
                 nint.Zero,
                 result);
             GC.KeepAlive(this);
@@ -261,7 +261,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         public unsafe void SetValueFromMap(CoreMap value) {
             nint result;
-            long __iota_trace_native_call_id = InteropTrace.Log.BeginNativeCall(
+            long callId = InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_setValueFromMap",
                 this.Handle);
             CoreRT_Element_setValueFromMap(
@@ -269,7 +269,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                 value,
                 &result);
             InteropTrace.Log.EndNativeCall(
-                __iota_trace_native_call_id,
+                callId,
                 nint.Zero,
                 result);
             GC.KeepAlive(this);
@@ -283,7 +283,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         public unsafe void SetValueFromMapServiceImageFormat(CoreMapServiceImageFormat value) {
             nint result;
-            long __iota_trace_native_call_id = InteropTrace.Log.BeginNativeCall(
+            long callId = InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_setValueFromMapServiceImageFormat",
                 this.Handle);
             CoreRT_Element_setValueFromMapServiceImageFormat(
@@ -291,7 +291,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                 value,
                 &result);
             InteropTrace.Log.EndNativeCall(
-                __iota_trace_native_call_id,
+                callId,
                 nint.Zero,
                 result);
             // The error check still comes after the trace is closed, so a failure is logged before
@@ -305,7 +305,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         public unsafe void SetValueFromNMEASatelliteInfo(CoreNMEASatelliteInfo value) {
             nint result;
-            long __iota_trace_native_call_id = InteropTrace.Log.BeginNativeCall(
+            long callId = InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_setValueFromNMEASatelliteInfo",
                 this.Handle);
             CoreRT_Element_setValueFromNMEASatelliteInfo(
@@ -313,7 +313,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                 value,
                 &result);
             InteropTrace.Log.EndNativeCall(
-                __iota_trace_native_call_id,
+                callId,
                 nint.Zero,
                 result);
             GC.KeepAlive(this);
@@ -327,7 +327,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         public unsafe void SetValueFromOAuthApplicationCredential(CoreOAuthApplicationCredential value) {
             nint result;
-            long __iota_trace_native_call_id = InteropTrace.Log.BeginNativeCall(
+            long callId = InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_setValueFromOAuthApplicationCredential",
                 this.Handle);
             CoreRT_Element_setValueFromOAuthApplicationCredential(
@@ -335,7 +335,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                 value,
                 &result);
             InteropTrace.Log.EndNativeCall(
-                __iota_trace_native_call_id,
+                callId,
                 nint.Zero,
                 result);
             GC.KeepAlive(this);
@@ -349,7 +349,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         public unsafe void SetValueFromOAuthApplicationTokenInfo(CoreOAuthApplicationTokenInfo value) {
             nint result;
-            long __iota_trace_native_call_id = InteropTrace.Log.BeginNativeCall(
+            long callId = InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_setValueFromOAuthApplicationTokenInfo",
                 this.Handle);
             CoreRT_Element_setValueFromOAuthApplicationTokenInfo(
@@ -357,7 +357,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                 value,
                 &result);
             InteropTrace.Log.EndNativeCall(
-                __iota_trace_native_call_id,
+                callId,
                 nint.Zero,
                 result);
             GC.KeepAlive(this);
@@ -371,7 +371,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         public unsafe void SetValueFromOAuthUserCredential(CoreOAuthUserCredential value) {
             nint result;
-            long __iota_trace_native_call_id = InteropTrace.Log.BeginNativeCall(
+            long callId = InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_setValueFromOAuthUserCredential",
                 this.Handle);
             CoreRT_Element_setValueFromOAuthUserCredential(
@@ -379,7 +379,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                 value,
                 &result);
             InteropTrace.Log.EndNativeCall(
-                __iota_trace_native_call_id,
+                callId,
                 nint.Zero,
                 result);
             GC.KeepAlive(this);
@@ -392,7 +392,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         public unsafe void SetValueFromOAuthUserTokenInfo(CoreOAuthUserTokenInfo value) {
             nint result;
-            long __iota_trace_native_call_id = InteropTrace.Log.BeginNativeCall(
+            long callId = InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_setValueFromOAuthUserTokenInfo",
                 this.Handle);
             CoreRT_Element_setValueFromOAuthUserTokenInfo(
@@ -400,7 +400,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                 value,
                 &result);
             InteropTrace.Log.EndNativeCall(
-                __iota_trace_native_call_id,
+                callId,
                 nint.Zero,
                 result);
             GC.KeepAlive(this);
@@ -414,7 +414,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         public unsafe void SetValueFromOGCFeatureCollectionInfo(CoreOGCFeatureCollectionInfo value) {
             nint result;
-            long __iota_trace_native_call_id = InteropTrace.Log.BeginNativeCall(
+            long callId = InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_setValueFromOGCFeatureCollectionInfo",
                 this.Handle);
             CoreRT_Element_setValueFromOGCFeatureCollectionInfo(
@@ -422,7 +422,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                 value,
                 &result);
             InteropTrace.Log.EndNativeCall(
-                __iota_trace_native_call_id,
+                callId,
                 nint.Zero,
                 result);
             GC.KeepAlive(this);
@@ -436,7 +436,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         public unsafe void SetValueFromOGCFeatureCollectionTable(CoreOGCFeatureCollectionTable value) {
             nint result;
-            long __iota_trace_native_call_id = InteropTrace.Log.BeginNativeCall(
+            long callId = InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_setValueFromOGCFeatureCollectionTable",
                 this.Handle);
             CoreRT_Element_setValueFromOGCFeatureCollectionTable(
@@ -444,7 +444,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                 value,
                 &result);
             InteropTrace.Log.EndNativeCall(
-                __iota_trace_native_call_id,
+                callId,
                 nint.Zero,
                 result);
             GC.KeepAlive(this);
@@ -457,7 +457,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         public unsafe void SetValueFromOfflineCapability(CoreOfflineCapability value) {
             nint result;
-            long __iota_trace_native_call_id = InteropTrace.Log.BeginNativeCall(
+            long callId = InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_setValueFromOfflineCapability",
                 this.Handle);
             CoreRT_Element_setValueFromOfflineCapability(
@@ -465,7 +465,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                 value,
                 &result);
             InteropTrace.Log.EndNativeCall(
-                __iota_trace_native_call_id,
+                callId,
                 nint.Zero,
                 result);
             GC.KeepAlive(this);
@@ -479,7 +479,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         public unsafe void SetValueFromOfflineMapCapabilities(CoreOfflineMapCapabilities value) {
             nint result;
-            long __iota_trace_native_call_id = InteropTrace.Log.BeginNativeCall(
+            long callId = InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_setValueFromOfflineMapCapabilities",
                 this.Handle);
             CoreRT_Element_setValueFromOfflineMapCapabilities(
@@ -487,7 +487,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                 value,
                 &result);
             InteropTrace.Log.EndNativeCall(
-                __iota_trace_native_call_id,
+                callId,
                 nint.Zero,
                 result);
             GC.KeepAlive(this);
@@ -501,7 +501,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         public unsafe void SetValueFromOfflineMapParametersKey(CoreOfflineMapParametersKey value) {
             nint result;
-            long __iota_trace_native_call_id = InteropTrace.Log.BeginNativeCall(
+            long callId = InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_setValueFromOfflineMapParametersKey",
                 this.Handle);
             CoreRT_Element_setValueFromOfflineMapParametersKey(
@@ -509,7 +509,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                 value,
                 &result);
             InteropTrace.Log.EndNativeCall(
-                __iota_trace_native_call_id,
+                callId,
                 nint.Zero,
                 result);
             GC.KeepAlive(this);
@@ -523,7 +523,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         public unsafe void SetValueFromOfflineMapSyncLayerResult(CoreOfflineMapSyncLayerResult value) {
             nint result;
-            long __iota_trace_native_call_id = InteropTrace.Log.BeginNativeCall(
+            long callId = InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_setValueFromOfflineMapSyncLayerResult",
                 this.Handle);
             CoreRT_Element_setValueFromOfflineMapSyncLayerResult(
@@ -531,7 +531,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                 value,
                 &result);
             InteropTrace.Log.EndNativeCall(
-                __iota_trace_native_call_id,
+                callId,
                 nint.Zero,
                 result);
             GC.KeepAlive(this);
@@ -545,7 +545,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         public unsafe void SetValueFromOfflineMapSyncParameters(CoreOfflineMapSyncParameters value) {
             nint result;
-            long __iota_trace_native_call_id = InteropTrace.Log.BeginNativeCall(
+            long callId = InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_setValueFromOfflineMapSyncParameters",
                 this.Handle);
             CoreRT_Element_setValueFromOfflineMapSyncParameters(
@@ -553,7 +553,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                 value,
                 &result);
             InteropTrace.Log.EndNativeCall(
-                __iota_trace_native_call_id,
+                callId,
                 nint.Zero,
                 result);
             GC.KeepAlive(this);
@@ -567,7 +567,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         public unsafe void SetValueFromOfflineMapUpdatesInfo(CoreOfflineMapUpdatesInfo value) {
             nint result;
-            long __iota_trace_native_call_id = InteropTrace.Log.BeginNativeCall(
+            long callId = InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_setValueFromOfflineMapUpdatesInfo",
                 this.Handle);
             CoreRT_Element_setValueFromOfflineMapUpdatesInfo(
@@ -575,7 +575,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                 value,
                 &result);
             InteropTrace.Log.EndNativeCall(
-                __iota_trace_native_call_id,
+                callId,
                 nint.Zero,
                 result);
             GC.KeepAlive(this);
@@ -588,7 +588,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         public unsafe void SetValueFromOrderBy(CoreOrderBy value) {
             nint result;
-            long __iota_trace_native_call_id = InteropTrace.Log.BeginNativeCall(
+            long callId = InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_setValueFromOrderBy",
                 this.Handle);
             CoreRT_Element_setValueFromOrderBy(
@@ -596,7 +596,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                 value,
                 &result);
             InteropTrace.Log.EndNativeCall(
-                __iota_trace_native_call_id,
+                callId,
                 nint.Zero,
                 result);
             GC.KeepAlive(this);
@@ -610,7 +610,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         public unsafe void SetValueFromPointBarrier(CorePointBarrier value) {
             nint result;
-            long __iota_trace_native_call_id = InteropTrace.Log.BeginNativeCall(
+            long callId = InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_setValueFromPointBarrier",
                 this.Handle);
             CoreRT_Element_setValueFromPointBarrier(
@@ -618,7 +618,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                 value,
                 &result);
             InteropTrace.Log.EndNativeCall(
-                __iota_trace_native_call_id,
+                callId,
                 nint.Zero,
                 result);
             GC.KeepAlive(this);
@@ -631,7 +631,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         public unsafe void SetValueFromPolygonBarrier(CorePolygonBarrier value) {
             nint result;
-            long __iota_trace_native_call_id = InteropTrace.Log.BeginNativeCall(
+            long callId = InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_setValueFromPolygonBarrier",
                 this.Handle);
             CoreRT_Element_setValueFromPolygonBarrier(
@@ -639,7 +639,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                 value,
                 &result);
             InteropTrace.Log.EndNativeCall(
-                __iota_trace_native_call_id,
+                callId,
                 nint.Zero,
                 result);
             GC.KeepAlive(this);
@@ -652,7 +652,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         public unsafe void SetValueFromPolylineBarrier(CorePolylineBarrier value) {
             nint result;
-            long __iota_trace_native_call_id = InteropTrace.Log.BeginNativeCall(
+            long callId = InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_setValueFromPolylineBarrier",
                 this.Handle);
             CoreRT_Element_setValueFromPolylineBarrier(
@@ -660,7 +660,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                 value,
                 &result);
             InteropTrace.Log.EndNativeCall(
-                __iota_trace_native_call_id,
+                callId,
                 nint.Zero,
                 result);
             GC.KeepAlive(this);
@@ -674,7 +674,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         public unsafe void SetValueFromPopup(CorePopup value) {
             nint result;
-            long __iota_trace_native_call_id = InteropTrace.Log.BeginNativeCall(
+            long callId = InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_setValueFromPopup",
                 this.Handle);
             CoreRT_Element_setValueFromPopup(
@@ -682,7 +682,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                 value,
                 &result);
             InteropTrace.Log.EndNativeCall(
-                __iota_trace_native_call_id,
+                callId,
                 nint.Zero,
                 result);
             GC.KeepAlive(this);
@@ -695,7 +695,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         public unsafe void SetValueFromPopupAttachment(CorePopupAttachment value) {
             nint result;
-            long __iota_trace_native_call_id = InteropTrace.Log.BeginNativeCall(
+            long callId = InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_setValueFromPopupAttachment",
                 this.Handle);
             CoreRT_Element_setValueFromPopupAttachment(
@@ -703,7 +703,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                 value,
                 &result);
             InteropTrace.Log.EndNativeCall(
-                __iota_trace_native_call_id,
+                callId,
                 nint.Zero,
                 result);
             GC.KeepAlive(this);
@@ -716,7 +716,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         public unsafe void SetValueFromPopupElement(CorePopupElement value) {
             nint result;
-            long __iota_trace_native_call_id = InteropTrace.Log.BeginNativeCall(
+            long callId = InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_setValueFromPopupElement",
                 this.Handle);
             CoreRT_Element_setValueFromPopupElement(
@@ -724,7 +724,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                 value,
                 &result);
             InteropTrace.Log.EndNativeCall(
-                __iota_trace_native_call_id,
+                callId,
                 nint.Zero,
                 result);
             GC.KeepAlive(this);
@@ -737,7 +737,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         public unsafe void SetValueFromPopupExpression(CorePopupExpression value) {
             nint result;
-            long __iota_trace_native_call_id = InteropTrace.Log.BeginNativeCall(
+            long callId = InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_setValueFromPopupExpression",
                 this.Handle);
             CoreRT_Element_setValueFromPopupExpression(
@@ -745,7 +745,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                 value,
                 &result);
             InteropTrace.Log.EndNativeCall(
-                __iota_trace_native_call_id,
+                callId,
                 nint.Zero,
                 result);
             GC.KeepAlive(this);
@@ -758,7 +758,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         public unsafe void SetValueFromPopupExpressionEvaluation(CorePopupExpressionEvaluation value) {
             nint result;
-            long __iota_trace_native_call_id = InteropTrace.Log.BeginNativeCall(
+            long callId = InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_setValueFromPopupExpressionEvaluation",
                 this.Handle);
             CoreRT_Element_setValueFromPopupExpressionEvaluation(
@@ -766,7 +766,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                 value,
                 &result);
             InteropTrace.Log.EndNativeCall(
-                __iota_trace_native_call_id,
+                callId,
                 nint.Zero,
                 result);
             GC.KeepAlive(this);
@@ -779,7 +779,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         public unsafe void SetValueFromPopupField(CorePopupField value) {
             nint result;
-            long __iota_trace_native_call_id = InteropTrace.Log.BeginNativeCall(
+            long callId = InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_setValueFromPopupField",
                 this.Handle);
             CoreRT_Element_setValueFromPopupField(
@@ -787,7 +787,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                 value,
                 &result);
             InteropTrace.Log.EndNativeCall(
-                __iota_trace_native_call_id,
+                callId,
                 nint.Zero,
                 result);
             GC.KeepAlive(this);
@@ -800,7 +800,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         public unsafe void SetValueFromPopupMedia(CorePopupMedia value) {
             nint result;
-            long __iota_trace_native_call_id = InteropTrace.Log.BeginNativeCall(
+            long callId = InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_setValueFromPopupMedia",
                 this.Handle);
             CoreRT_Element_setValueFromPopupMedia(
@@ -808,7 +808,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                 value,
                 &result);
             InteropTrace.Log.EndNativeCall(
-                __iota_trace_native_call_id,
+                callId,
                 nint.Zero,
                 result);
             GC.KeepAlive(this);
@@ -822,7 +822,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         public unsafe void SetValueFromPopupRelatedFeaturesSortOrder(CorePopupRelatedFeaturesSortOrder value) {
             nint result;
-            long __iota_trace_native_call_id = InteropTrace.Log.BeginNativeCall(
+            long callId = InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_setValueFromPopupRelatedFeaturesSortOrder",
                 this.Handle);
             CoreRT_Element_setValueFromPopupRelatedFeaturesSortOrder(
@@ -830,7 +830,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                 value,
                 &result);
             InteropTrace.Log.EndNativeCall(
-                __iota_trace_native_call_id,
+                callId,
                 nint.Zero,
                 result);
             GC.KeepAlive(this);
@@ -843,7 +843,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         public unsafe void SetValueFromPortal(CorePortal value) {
             nint result;
-            long __iota_trace_native_call_id = InteropTrace.Log.BeginNativeCall(
+            long callId = InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_setValueFromPortal",
                 this.Handle);
             CoreRT_Element_setValueFromPortal(
@@ -851,7 +851,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                 value,
                 &result);
             InteropTrace.Log.EndNativeCall(
-                __iota_trace_native_call_id,
+                callId,
                 nint.Zero,
                 result);
             GC.KeepAlive(this);
@@ -864,7 +864,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         public unsafe void SetValueFromPortalItem(CorePortalItem value) {
             nint result;
-            long __iota_trace_native_call_id = InteropTrace.Log.BeginNativeCall(
+            long callId = InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_setValueFromPortalItem",
                 this.Handle);
             CoreRT_Element_setValueFromPortalItem(
@@ -872,7 +872,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                 value,
                 &result);
             InteropTrace.Log.EndNativeCall(
-                __iota_trace_native_call_id,
+                callId,
                 nint.Zero,
                 result);
             GC.KeepAlive(this);
@@ -885,7 +885,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         public unsafe void SetValueFromPreplannedMapArea(CorePreplannedMapArea value) {
             nint result;
-            long __iota_trace_native_call_id = InteropTrace.Log.BeginNativeCall(
+            long callId = InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_setValueFromPreplannedMapArea",
                 this.Handle);
             CoreRT_Element_setValueFromPreplannedMapArea(
@@ -893,7 +893,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                 value,
                 &result);
             InteropTrace.Log.EndNativeCall(
-                __iota_trace_native_call_id,
+                callId,
                 nint.Zero,
                 result);
             GC.KeepAlive(this);
@@ -906,7 +906,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         public unsafe void SetValueFromQueryParameters(CoreQueryParameters value) {
             nint result;
-            long __iota_trace_native_call_id = InteropTrace.Log.BeginNativeCall(
+            long callId = InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_setValueFromQueryParameters",
                 this.Handle);
             CoreRT_Element_setValueFromQueryParameters(
@@ -914,7 +914,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                 value,
                 &result);
             InteropTrace.Log.EndNativeCall(
-                __iota_trace_native_call_id,
+                callId,
                 nint.Zero,
                 result);
             GC.KeepAlive(this);
@@ -927,7 +927,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         public unsafe void SetValueFromRasterCell(CoreRasterCell value) {
             nint result;
-            long __iota_trace_native_call_id = InteropTrace.Log.BeginNativeCall(
+            long callId = InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_setValueFromRasterCell",
                 this.Handle);
             CoreRT_Element_setValueFromRasterCell(
@@ -935,7 +935,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                 value,
                 &result);
             InteropTrace.Log.EndNativeCall(
-                __iota_trace_native_call_id,
+                callId,
                 nint.Zero,
                 result);
             GC.KeepAlive(this);
@@ -949,7 +949,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         public unsafe void SetValueFromRelatedFeatureQueryResult(CoreRelatedFeatureQueryResult value) {
             nint result;
-            long __iota_trace_native_call_id = InteropTrace.Log.BeginNativeCall(
+            long callId = InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_setValueFromRelatedFeatureQueryResult",
                 this.Handle);
             CoreRT_Element_setValueFromRelatedFeatureQueryResult(
@@ -957,7 +957,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                 value,
                 &result);
             InteropTrace.Log.EndNativeCall(
-                __iota_trace_native_call_id,
+                callId,
                 nint.Zero,
                 result);
             GC.KeepAlive(this);
@@ -971,7 +971,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         public unsafe void SetValueFromRelationshipConstraintViolation(CoreRelationshipConstraintViolationType value) {
             nint result;
-            long __iota_trace_native_call_id = InteropTrace.Log.BeginNativeCall(
+            long callId = InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_setValueFromRelationshipConstraintViolation",
                 this.Handle);
             CoreRT_Element_setValueFromRelationshipConstraintViolation(
@@ -979,7 +979,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                 value,
                 &result);
             InteropTrace.Log.EndNativeCall(
-                __iota_trace_native_call_id,
+                callId,
                 nint.Zero,
                 result);
             // The element must stay reachable until the native call has finished with its handle.
@@ -992,7 +992,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         public unsafe void SetValueFromRelationshipInfo(CoreRelationshipInfo value) {
             nint result;
-            long __iota_trace_native_call_id = InteropTrace.Log.BeginNativeCall(
+            long callId = InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_setValueFromRelationshipInfo",
                 this.Handle);
             CoreRT_Element_setValueFromRelationshipInfo(
@@ -1000,7 +1000,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                 value,
                 &result);
             InteropTrace.Log.EndNativeCall(
-                __iota_trace_native_call_id,
+                callId,
                 nint.Zero,
                 result);
             GC.KeepAlive(this);
@@ -1013,7 +1013,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         public unsafe void SetValueFromRequestAttachment(CoreRequestAttachment value) {
             nint result;
-            long __iota_trace_native_call_id = InteropTrace.Log.BeginNativeCall(
+            long callId = InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_setValueFromRequestAttachment",
                 this.Handle);
             CoreRT_Element_setValueFromRequestAttachment(
@@ -1021,7 +1021,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                 value,
                 &result);
             InteropTrace.Log.EndNativeCall(
-                __iota_trace_native_call_id,
+                callId,
                 nint.Zero,
                 result);
             GC.KeepAlive(this);
@@ -1035,7 +1035,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         public unsafe void SetValueFromRestrictionAttribute(CoreRestrictionAttribute value) {
             nint result;
-            long __iota_trace_native_call_id = InteropTrace.Log.BeginNativeCall(
+            long callId = InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_setValueFromRestrictionAttribute",
                 this.Handle);
             CoreRT_Element_setValueFromRestrictionAttribute(
@@ -1043,7 +1043,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                 value,
                 &result);
             InteropTrace.Log.EndNativeCall(
-                __iota_trace_native_call_id,
+                callId,
                 nint.Zero,
                 result);
             GC.KeepAlive(this);
@@ -1057,7 +1057,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         public unsafe void SetValueFromRoute(CoreRoute value) {
             nint result;
-            long __iota_trace_native_call_id = InteropTrace.Log.BeginNativeCall(
+            long callId = InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_setValueFromRoute",
                 this.Handle);
             CoreRT_Element_setValueFromRoute(
@@ -1065,7 +1065,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                 value,
                 &result);
             InteropTrace.Log.EndNativeCall(
-                __iota_trace_native_call_id,
+                callId,
                 nint.Zero,
                 result);
             GC.KeepAlive(this);
@@ -1078,7 +1078,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         public unsafe void SetValueFromRouteParameters(CoreRouteParameters value) {
             nint result;
-            long __iota_trace_native_call_id = InteropTrace.Log.BeginNativeCall(
+            long callId = InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_setValueFromRouteParameters",
                 this.Handle);
             CoreRT_Element_setValueFromRouteParameters(
@@ -1086,7 +1086,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                 value,
                 &result);
             InteropTrace.Log.EndNativeCall(
-                __iota_trace_native_call_id,
+                callId,
                 nint.Zero,
                 result);
             GC.KeepAlive(this);
@@ -1099,7 +1099,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         public unsafe void SetValueFromRouteResult(CoreRouteResult value) {
             nint result;
-            long __iota_trace_native_call_id = InteropTrace.Log.BeginNativeCall(
+            long callId = InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_setValueFromRouteResult",
                 this.Handle);
             CoreRT_Element_setValueFromRouteResult(
@@ -1107,7 +1107,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                 value,
                 &result);
             InteropTrace.Log.EndNativeCall(
-                __iota_trace_native_call_id,
+                callId,
                 nint.Zero,
                 result);
             GC.KeepAlive(this);
@@ -1121,7 +1121,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         public unsafe void SetValueFromScaleRangeDisplayFilter(CoreScaleRangeDisplayFilter value) {
             nint result;
-            long __iota_trace_native_call_id = InteropTrace.Log.BeginNativeCall(
+            long callId = InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_setValueFromScaleRangeDisplayFilter",
                 this.Handle);
             CoreRT_Element_setValueFromScaleRangeDisplayFilter(
@@ -1129,7 +1129,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                 value,
                 &result);
             InteropTrace.Log.EndNativeCall(
-                __iota_trace_native_call_id,
+                callId,
                 nint.Zero,
                 result);
             GC.KeepAlive(this);
@@ -1143,7 +1143,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         public unsafe void SetValueFromScene(CoreScene value) {
             nint result;
-            long __iota_trace_native_call_id = InteropTrace.Log.BeginNativeCall(
+            long callId = InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_setValueFromScene",
                 this.Handle);
             CoreRT_Element_setValueFromScene(
@@ -1151,7 +1151,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                 value,
                 &result);
             InteropTrace.Log.EndNativeCall(
-                __iota_trace_native_call_id,
+                callId,
                 nint.Zero,
                 result);
             GC.KeepAlive(this);
@@ -1165,7 +1165,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         public unsafe void SetValueFromServiceAreaFacility(CoreServiceAreaFacility value) {
             nint result;
-            long __iota_trace_native_call_id = InteropTrace.Log.BeginNativeCall(
+            long callId = InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_setValueFromServiceAreaFacility",
                 this.Handle);
             CoreRT_Element_setValueFromServiceAreaFacility(
@@ -1173,7 +1173,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                 value,
                 &result);
             InteropTrace.Log.EndNativeCall(
-                __iota_trace_native_call_id,
+                callId,
                 nint.Zero,
                 result);
             GC.KeepAlive(this);
@@ -1186,7 +1186,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         public unsafe void SetValueFromServiceAreaParameters(CoreServiceAreaParameters value) {
             nint result;
-            long __iota_trace_native_call_id = InteropTrace.Log.BeginNativeCall(
+            long callId = InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_setValueFromServiceAreaParameters",
                 this.Handle);
             CoreRT_Element_setValueFromServiceAreaParameters(
@@ -1194,7 +1194,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                 value,
                 &result);
             InteropTrace.Log.EndNativeCall(
-                __iota_trace_native_call_id,
+                callId,
                 nint.Zero,
                 result);
             GC.KeepAlive(this);
@@ -1207,7 +1207,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// </summary>
         public unsafe void SetValueFromServiceAreaPolygon(CoreServiceAreaPolygon value) {
             nint result;
-            long __iota_trace_native_call_id = InteropTrace.Log.BeginNativeCall(
+            long callId = InteropTrace.Log.BeginNativeCall(
                 "CoreRT_Element_setValueFromServiceAreaPolygon",
                 this.Handle);
             CoreRT_Element_setValueFromServiceAreaPolygon(
@@ -1215,7 +1215,7 @@ namespace RuntimeCoreNet.GeneratedWrappers {
                 value,
                 &result);
             InteropTrace.Log.EndNativeCall(
-                __iota_trace_native_call_id,
+                callId,
                 nint.Zero,
                 result);
             GC.KeepAlive(this);

@@ -281,10 +281,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // The object is constructed with a zero handle first, and the native handle is
             // attached once creation returns.
             IntPtr __outErrorHandle_native;
-            long __native_traceId;
-            __native_traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportTileCacheTask_createWithURL", System.IntPtr.Zero);
+            long callId;
+            callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportTileCacheTask_createWithURL", System.IntPtr.Zero);
             System.IntPtr __result_native = PInvokeCreateWithURL(Interop.PassStringToCore(url), &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__native_traceId, __result_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_native);
             // The handle is set even when an error was reported, so that Dispose below can release
             // whatever the native side returned.
             SetHandle(__result_native);           
@@ -302,11 +302,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                long __native_traceId;
-                __native_traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportTileCacheTask_getAPIKey", Handle);
+                long callId;
+                callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportTileCacheTask_getAPIKey", Handle);
                 var result = Interop.ConvertString(CoreRT_ExportTileCacheTask_getAPIKey(this, &__outErrorHandle_native));
                 // Strings are not handles, so IntPtr.Zero is traced as the result.
-                InteropTrace.Log.EndNativeCall(__native_traceId, System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 // Only the raw handle crosses into native code. KeepAlive stops this wrapper from
                 // being collected or finalized before the call returns; every accessor below
                 // follows the same pattern.
@@ -317,10 +317,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr __outErrorHandle_native;
-                long __native_traceId;
-                __native_traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportTileCacheTask_setAPIKey", Handle);
+                long callId;
+                callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportTileCacheTask_setAPIKey", Handle);
                 PInvokeSetAPIKey(this, Interop.PassStringToCore(value), &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__native_traceId, System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
             }
@@ -331,10 +331,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                long __native_traceId;
-                __native_traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportTileCacheTask_getURL", Handle);
+                long callId;
+                callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportTileCacheTask_getURL", Handle);
                 var result = Interop.ConvertString(CoreRT_ExportTileCacheTask_getURL(this, &__outErrorHandle_native));
-                InteropTrace.Log.EndNativeCall(__native_traceId, System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
                 return result;
@@ -346,10 +346,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                long __native_traceId;
-                __native_traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportTileCacheTask_getMapServiceInfo", Handle);
+                long callId;
+                callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportTileCacheTask_getMapServiceInfo", Handle);
                 System.IntPtr __result_native = CoreRT_ExportTileCacheTask_getMapServiceInfo(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__native_traceId, __result_native, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_native);
                 var result = CoreArcGISMapServiceInfo.PrivateCreateFromHandle(__result_native);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
@@ -360,10 +360,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void CancelLoad()
         {
             IntPtr __outErrorHandle_native;
-            long __native_traceId;
-            __native_traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportTileCacheTask_cancelLoad", Handle);
+            long callId;
+            callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportTileCacheTask_cancelLoad", Handle);
             CoreRT_ExportTileCacheTask_cancelLoad(this, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__native_traceId, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -375,13 +375,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreTask CreateDefaultExportTileCacheParametersAsync(CoreGeometry areaOfInterest, double minScale, double maxScale)
         {
             IntPtr __outErrorHandle_native;
-            long __native_traceId;
-            __native_traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportTileCacheTask_createDefaultExportTileCacheParametersAsync", Handle);
+            long callId;
+            callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportTileCacheTask_createDefaultExportTileCacheParametersAsync", Handle);
             // Allocated before the native call, so the wrapper is already rooted when the task
             // starts.
             var thisHandle = System.Runtime.InteropServices.GCHandle.Alloc(this);
             System.IntPtr __result_native = CoreRT_ExportTileCacheTask_createDefaultExportTileCacheParametersAsync(this, areaOfInterest, minScale, maxScale, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__native_traceId, __result_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_native);
             var result = CoreTask.PrivateCreateFromHandle(__result_native);
             // Only areaOfInterest needs KeepAlive here, because thisHandle already roots this
             // wrapper.
@@ -418,10 +418,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                long __native_traceId;
-                __native_traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportTileCacheTask_getLoadStatus", Handle);
+                long callId;
+                callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportTileCacheTask_getLoadStatus", Handle);
                 var result = CoreRT_ExportTileCacheTask_getLoadStatus(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__native_traceId, System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
                 return result;
@@ -433,10 +433,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr __outErrorHandle_native;
-                long __native_traceId;
-                __native_traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportTileCacheTask_getLoadError", Handle);
+                long callId;
+                callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportTileCacheTask_getLoadError", Handle);
                 System.IntPtr __result_native = CoreRT_ExportTileCacheTask_getLoadError(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__native_traceId, __result_native, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_native);
                 var result = CoreError.PrivateCreateFromHandle(__result_native);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
@@ -447,10 +447,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void Load()
         {
             IntPtr __outErrorHandle_native;
-            long __native_traceId;
-            __native_traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportTileCacheTask_load", Handle);
+            long callId;
+            callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportTileCacheTask_load", Handle);
             CoreRT_ExportTileCacheTask_load(this, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__native_traceId, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -458,10 +458,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void RetryLoad()
         {
             IntPtr __outErrorHandle_native;
-            long __native_traceId;
-            __native_traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportTileCacheTask_retryLoad", Handle);
+            long callId;
+            callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportTileCacheTask_retryLoad", Handle);
             CoreRT_ExportTileCacheTask_retryLoad(this, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__native_traceId, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
         }
@@ -472,10 +472,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreEstimateTileCacheSizeJob EstimateTileCacheSize(CoreExportTileCacheParameters parameters)
         {
             IntPtr __outErrorHandle_native;
-            long __native_traceId;
-            __native_traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportTileCacheTask_estimateTileCacheSize", Handle);
+            long callId;
+            callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportTileCacheTask_estimateTileCacheSize", Handle);
             System.IntPtr __result_native = CoreRT_ExportTileCacheTask_estimateTileCacheSize(this, parameters, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__native_traceId, __result_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_native);
             var result = CoreEstimateTileCacheSizeJob.PrivateCreateFromHandle(__result_native);
             System.GC.KeepAlive(this);
             // The native call received only the parameters' handle. Keeping the parameters wrapper
@@ -488,12 +488,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreExportTileCacheJob ExportTileCache(CoreExportTileCacheParameters parameters, string downloadFilePath)
         {
             IntPtr __outErrorHandle_native;
-            long __native_traceId;
-            __native_traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportTileCacheTask_exportTileCache", Handle);
+            long callId;
+            callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportTileCacheTask_exportTileCache", Handle);
             // The download path is passed as a native string. Both this wrapper and the parameters
             // are kept alive below until the native call returns.
             System.IntPtr __result_native = PInvokeExportTileCache(this, parameters, Interop.PassStringToCore(downloadFilePath), &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__native_traceId, __result_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_native);
             var result = CoreExportTileCacheJob.PrivateCreateFromHandle(__result_native);
             System.GC.KeepAlive(this);
             System.GC.KeepAlive(parameters);

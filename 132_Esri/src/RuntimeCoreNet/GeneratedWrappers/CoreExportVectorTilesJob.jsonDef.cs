@@ -111,10 +111,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorHandle;
-                long __native_traceId;
-                __native_traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesJob_getParameters", Handle);
+                long callId;
+                callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesJob_getParameters", Handle);
                 System.IntPtr __result_native = CoreRT_ExportVectorTilesJob_getParameters(this, &errorHandle);
-                InteropTrace.Log.EndNativeCall(__native_traceId, __result_native, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result_native, errorHandle);
                 var result = CoreExportVectorTilesParameters.PrivateCreateFromHandle(__result_native);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
@@ -131,10 +131,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorHandle;
-                long __native_traceId;
-                __native_traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesJob_getPortalItem", Handle);
+                long callId;
+                callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesJob_getPortalItem", Handle);
                 System.IntPtr __result_native = CoreRT_ExportVectorTilesJob_getPortalItem(this, &errorHandle);
-                InteropTrace.Log.EndNativeCall(__native_traceId, __result_native, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result_native, errorHandle);
                 var result = CorePortalItem.PrivateCreateFromHandle(__result_native);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
@@ -147,10 +147,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorHandle;
-                long __native_traceId;
-                __native_traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesJob_getResult", Handle);
+                long callId;
+                callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesJob_getResult", Handle);
                 System.IntPtr __result_native = CoreRT_ExportVectorTilesJob_getResult(this, &errorHandle);
-                InteropTrace.Log.EndNativeCall(__native_traceId, __result_native, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result_native, errorHandle);
                 var result = CoreExportVectorTilesResult.PrivateCreateFromHandle(__result_native);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
@@ -163,13 +163,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorHandle;
-                long __native_traceId;
-                __native_traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesJob_getItemResourceCachePath", Handle);
+                long callId;
+                callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesJob_getItemResourceCachePath", Handle);
                 // The string is converted before the error is checked. A failed call therefore
                 // still runs ConvertString on whatever native returned, before CheckError reports
                 // the failure.
                 var result = Interop.ConvertString(CoreRT_ExportVectorTilesJob_getItemResourceCachePath(this, &errorHandle));
-                InteropTrace.Log.EndNativeCall(__native_traceId, System.IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
                 return result;
@@ -181,10 +181,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorHandle;
-                long __native_traceId;
-                __native_traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesJob_getVectorTileCachePath", Handle);
+                long callId;
+                callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExportVectorTilesJob_getVectorTileCachePath", Handle);
                 var result = Interop.ConvertString(CoreRT_ExportVectorTilesJob_getVectorTileCachePath(this, &errorHandle));
-                InteropTrace.Log.EndNativeCall(__native_traceId, System.IntPtr.Zero, errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(errorHandle);
                 return result;

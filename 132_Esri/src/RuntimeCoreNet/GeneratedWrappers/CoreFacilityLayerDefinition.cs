@@ -49,9 +49,9 @@ internal sealed partial class CoreFacilityLayerDefinition : CoreWrapperBase, ICo
 	/// </summary>
 	protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
                 {
-                    System.Int64 TRACE_ID = InteropTrace.Log.BeginNativeCall("CoreRT_FacilityLayerDefinition_destroy",this.Handle);
+                    System.Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_FacilityLayerDefinition_destroy",this.Handle);
                     CoreRT_FacilityLayerDefinition_destroy(this, errorInfoHandle);
-                    InteropTrace.Log.HandleDestroyed(TRACE_ID, this.Handle);
+                    InteropTrace.Log.HandleDestroyed(callId, this.Handle);
                 }
 
 protected override void DisposeCallbacks()
@@ -89,9 +89,9 @@ public unsafe CoreFacilityLayerDefinition(string layerId, string facilityIdField
 {
 	nint __retVal;
 	nint __error_native;
-	System.Int64 TRACE_ID = InteropTrace.Log.BeginNativeCall("CoreRT_FacilityLayerDefinition_createWithProperties", System.IntPtr.Zero);
+	System.Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_FacilityLayerDefinition_createWithProperties", System.IntPtr.Zero);
 	__retVal = CoreRT_FacilityLayerDefinition_createWithProperties(Interop.PassStringToCore(layerId), Interop.PassStringToCore(facilityIdField), Interop.PassStringToCore(nameField), Interop.PassStringToCore(siteIdField), &__error_native);
-	InteropTrace.Log.EndNativeCall(TRACE_ID, __retVal, __error_native);
+	InteropTrace.Log.EndNativeCall(callId, __retVal, __error_native);
     SetHandle(__retVal);
     // On a native error the half-built handle is released before CheckError throws. Otherwise the
     // object would keep a handle that nothing else could free.
@@ -106,11 +106,11 @@ public unsafe string FacilityIdField
 	{
 		nint __error_native;
 
-		System.Int64 TRACE_ID = InteropTrace.Log.BeginNativeCall("CoreRT_FacilityLayerDefinition_getFacilityIdField",this.Handle);
+		System.Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_FacilityLayerDefinition_getFacilityIdField",this.Handle);
 		// The string is converted before the error is checked. The trace records the error before
 		// any exception is thrown.
 		string __retVal = Interop.ConvertString(CoreRT_FacilityLayerDefinition_getFacilityIdField(this, &__error_native));
-		InteropTrace.Log.EndNativeCall(TRACE_ID, System.IntPtr.Zero, __error_native);
+		InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __error_native);
 
 		// Keeps this wrapper, and so its handle, from being finalized while the native getter is
 		// still using it.
@@ -126,9 +126,9 @@ public unsafe string LayerId
 	{
 		nint __error_native;
 
-		System.Int64 TRACE_ID = InteropTrace.Log.BeginNativeCall("CoreRT_FacilityLayerDefinition_getLayerId",this.Handle);
+		System.Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_FacilityLayerDefinition_getLayerId",this.Handle);
 		string __retVal = Interop.ConvertString(CoreRT_FacilityLayerDefinition_getLayerId(this, &__error_native));
-		InteropTrace.Log.EndNativeCall(TRACE_ID, System.IntPtr.Zero, __error_native);
+		InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __error_native);
 
 		System.GC.KeepAlive(this);
 		Interop.CheckError(__error_native);
@@ -142,9 +142,9 @@ public unsafe string NameField
 	{
 		nint __error_native;
 
-		System.Int64 TRACE_ID = InteropTrace.Log.BeginNativeCall("CoreRT_FacilityLayerDefinition_getNameField",this.Handle);
+		System.Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_FacilityLayerDefinition_getNameField",this.Handle);
 		string __retVal = Interop.ConvertString(CoreRT_FacilityLayerDefinition_getNameField(this, &__error_native));
-		InteropTrace.Log.EndNativeCall(TRACE_ID, System.IntPtr.Zero, __error_native);
+		InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __error_native);
 
 		System.GC.KeepAlive(this);
 		Interop.CheckError(__error_native);
@@ -158,9 +158,9 @@ public unsafe string SiteIdField
 	{
 		nint __error_native;
 
-		System.Int64 TRACE_ID = InteropTrace.Log.BeginNativeCall("CoreRT_FacilityLayerDefinition_getSiteIdField",this.Handle);
+		System.Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_FacilityLayerDefinition_getSiteIdField",this.Handle);
 		string __retVal = Interop.ConvertString(CoreRT_FacilityLayerDefinition_getSiteIdField(this, &__error_native));
-		InteropTrace.Log.EndNativeCall(TRACE_ID, System.IntPtr.Zero, __error_native);
+		InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __error_native);
 
 		System.GC.KeepAlive(this);
 		Interop.CheckError(__error_native);
@@ -176,9 +176,9 @@ public unsafe CoreDictionary UnknownJSON
 	{
 		nint __error_native;
 
-		System.Int64 TRACE_ID = InteropTrace.Log.BeginNativeCall("CoreRT_FacilityLayerDefinition_getUnknownJSON",this.Handle);
+		System.Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_FacilityLayerDefinition_getUnknownJSON",this.Handle);
 		nint __retVal = CoreRT_FacilityLayerDefinition_getUnknownJSON(this, &__error_native);
-		InteropTrace.Log.EndNativeCall(TRACE_ID, __retVal, __error_native);
+		InteropTrace.Log.EndNativeCall(callId, __retVal, __error_native);
 		// The wrapper is created before the error check. A zero result becomes null through
 		// PrivateCreateFromHandle.
 		CoreDictionary __value = CoreDictionary.PrivateCreateFromHandle(__retVal);
@@ -196,9 +196,9 @@ public unsafe CoreDictionary UnsupportedJSON
 	{
 		nint __error_native;
 
-		System.Int64 TRACE_ID = InteropTrace.Log.BeginNativeCall("CoreRT_FacilityLayerDefinition_getUnsupportedJSON",this.Handle);
+		System.Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_FacilityLayerDefinition_getUnsupportedJSON",this.Handle);
 		nint __retVal = CoreRT_FacilityLayerDefinition_getUnsupportedJSON(this, &__error_native);
-		InteropTrace.Log.EndNativeCall(TRACE_ID, __retVal, __error_native);
+		InteropTrace.Log.EndNativeCall(callId, __retVal, __error_native);
 		CoreDictionary __value = CoreDictionary.PrivateCreateFromHandle(__retVal);
 		System.GC.KeepAlive(this);
 		Interop.CheckError(__error_native);
@@ -213,9 +213,9 @@ public unsafe CoreDictionary UnsupportedJSON
 public static unsafe CoreFacilityLayerDefinition FromJSON(string json)
 {
 	nint __error_native;
-	System.Int64 TRACE_ID = InteropTrace.Log.BeginNativeCall("CoreRT_FacilityLayerDefinition_fromJSON", System.IntPtr.Zero);
+	System.Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_FacilityLayerDefinition_fromJSON", System.IntPtr.Zero);
 	nint __retVal = CoreRT_FacilityLayerDefinition_fromJSON(Interop.PassStringToCore(json), &__error_native);
-	InteropTrace.Log.EndNativeCall(TRACE_ID, __retVal, __error_native);
+	InteropTrace.Log.EndNativeCall(callId, __retVal, __error_native);
 	var retVal = PrivateCreateFromHandle(__retVal);
 	Interop.CheckError(__error_native);
 
@@ -226,10 +226,10 @@ public unsafe string ToJSON()
 {
 	nint __error_native;
 
-	System.Int64 TRACE_ID = InteropTrace.Log.BeginNativeCall("CoreRT_FacilityLayerDefinition_toJSON",this.Handle);
+	System.Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_FacilityLayerDefinition_toJSON",this.Handle);
 	// Same order as the property getters: convert, trace, keep alive, then check the error.
 	string __retVal = Interop.ConvertString(CoreRT_FacilityLayerDefinition_toJSON(this, &__error_native));
-	InteropTrace.Log.EndNativeCall(TRACE_ID, System.IntPtr.Zero, __error_native);
+	InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __error_native);
 
 	System.GC.KeepAlive(this);
 	Interop.CheckError(__error_native);

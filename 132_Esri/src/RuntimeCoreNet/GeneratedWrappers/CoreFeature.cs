@@ -54,9 +54,9 @@ internal partial class CoreFeature : CoreWrapperBase, ICoreGeoElement
 
 	protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
                 {
-                    System.Int64 TRACE_ID = InteropTrace.Log.BeginNativeCall("CoreRT_Feature_destroy",this.Handle);
+                    System.Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_Feature_destroy",this.Handle);
                     CoreRT_Feature_destroy(this, errorInfoHandle);
-                    InteropTrace.Log.HandleDestroyed(TRACE_ID, this.Handle);
+                    InteropTrace.Log.HandleDestroyed(callId, this.Handle);
                 }
 
 /// <summary>
@@ -95,9 +95,9 @@ protected override void DisposeCallbacks()
 			if (ptr == System.IntPtr.Zero) return null;
             nint __error_native;
 
-            System.Int64 TRACE_ID = InteropTrace.Log.BeginNativeCall("CoreRT_Feature_getObjectType",ptr);
+            System.Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_Feature_getObjectType",ptr);
 			CoreFeatureObjectType paramRetProp = CoreRT_Feature_getObjectType(ptr, &__error_native);
-			InteropTrace.Log.EndNativeCall(TRACE_ID, System.IntPtr.Zero, __error_native);
+			InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __error_native);
 			// The error is checked before the switch, so a failed type query throws instead of
 			// reaching the NotSupportedException branch.
 			Interop.CheckError(__error_native);
@@ -128,9 +128,9 @@ public unsafe CoreDictionary Attributes
 	{
 		nint __error_native;
 
-		System.Int64 TRACE_ID = InteropTrace.Log.BeginNativeCall("CoreRT_Feature_getAttributes",this.Handle);
+		System.Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_Feature_getAttributes",this.Handle);
 		nint __retVal = CoreRT_Feature_getAttributes(this, &__error_native);
-		InteropTrace.Log.EndNativeCall(TRACE_ID, __retVal, __error_native);
+		InteropTrace.Log.EndNativeCall(callId, __retVal, __error_native);
 		CoreDictionary __value = CoreDictionary.PrivateCreateFromHandle(__retVal);
 		System.GC.KeepAlive(this);
 		Interop.CheckError(__error_native);
@@ -144,9 +144,9 @@ public unsafe CoreFeatureTable FeatureTable
 	{
 		nint __error_native;
 
-		System.Int64 TRACE_ID = InteropTrace.Log.BeginNativeCall("CoreRT_Feature_getFeatureTable",this.Handle);
+		System.Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_Feature_getFeatureTable",this.Handle);
 		nint __retVal = CoreRT_Feature_getFeatureTable(this, &__error_native);
-		InteropTrace.Log.EndNativeCall(TRACE_ID, __retVal, __error_native);
+		InteropTrace.Log.EndNativeCall(callId, __retVal, __error_native);
 		CoreFeatureTable __value = CoreFeatureTable.PrivateCreateFromHandle(__retVal);
 		System.GC.KeepAlive(this);
 		Interop.CheckError(__error_native);
@@ -160,9 +160,9 @@ public unsafe CoreGeometry Geometry
 	{
 		nint __error_native;
 
-		System.Int64 TRACE_ID = InteropTrace.Log.BeginNativeCall("CoreRT_Feature_getGeometry",this.Handle);
+		System.Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_Feature_getGeometry",this.Handle);
 		nint __retVal = CoreRT_Feature_getGeometry(this, &__error_native);
-		InteropTrace.Log.EndNativeCall(TRACE_ID, __retVal, __error_native);
+		InteropTrace.Log.EndNativeCall(callId, __retVal, __error_native);
 		CoreGeometry __value = CoreGeometry.PrivateCreateFromHandle(__retVal);
 		System.GC.KeepAlive(this);
 		Interop.CheckError(__error_native);
@@ -173,9 +173,9 @@ public unsafe CoreGeometry Geometry
 	{
 		nint __error_native;
 
-		System.Int64 TRACE_ID = InteropTrace.Log.BeginNativeCall("CoreRT_Feature_setGeometry",this.Handle);
+		System.Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_Feature_setGeometry",this.Handle);
 		CoreRT_Feature_setGeometry(this, value, &__error_native);
-		InteropTrace.Log.EndNativeCall(TRACE_ID, System.IntPtr.Zero, __error_native);
+		InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __error_native);
 
 		System.GC.KeepAlive(this);
 		// The geometry is passed as a raw handle, so it must stay reachable until the native
@@ -190,10 +190,10 @@ internal unsafe bool IsAddedToTable
 	{
 		nint __error_native;
 
-		System.Int64 TRACE_ID = InteropTrace.Log.BeginNativeCall("CoreRT_Feature_getIsAddedToTable",this.Handle);
+		System.Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_Feature_getIsAddedToTable",this.Handle);
 		// The native bool comes back as an sbyte. Any non-zero value is true.
 		System.Boolean __retVal = CoreRT_Feature_getIsAddedToTable(this, &__error_native) != 0;
-		InteropTrace.Log.EndNativeCall(TRACE_ID, System.IntPtr.Zero, __error_native);
+		InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __error_native);
 
 		System.GC.KeepAlive(this);
 		Interop.CheckError(__error_native);
@@ -207,9 +207,9 @@ internal unsafe CoreFeatureObjectType ObjectType
 	{
 		nint __error_native;
 
-		System.Int64 TRACE_ID = InteropTrace.Log.BeginNativeCall("CoreRT_Feature_getObjectType",this.Handle);
+		System.Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_Feature_getObjectType",this.Handle);
 		CoreFeatureObjectType __retVal = CoreRT_Feature_getObjectType(this, &__error_native);
-		InteropTrace.Log.EndNativeCall(TRACE_ID, System.IntPtr.Zero, __error_native);
+		InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __error_native);
 
 		System.GC.KeepAlive(this);
 		Interop.CheckError(__error_native);
@@ -229,7 +229,7 @@ internal unsafe CoreFeatureObjectType ObjectType
         // null and no listener is called, but the callback is still traced.
         var tempTarg = System.Runtime.InteropServices.GCHandle.FromIntPtr(targetHandle).Target as CoreFeature;
         var _param1 = changeType;
-        System.Int64 TRACE_ID = InteropTrace.Log.BeginCallback("Feature_changed", tempTarg != null ? tempTarg.Handle : System.IntPtr.Zero);
+        System.Int64 callId = InteropTrace.Log.BeginCallback("Feature_changed", tempTarg != null ? tempTarg.Handle : System.IntPtr.Zero);
         ICoreCallback_Feature_Changed tempCallback;
         // Either the wrapper or the weakly held listener may already be gone. Both are checked
         // before dispatch.
@@ -239,16 +239,16 @@ internal unsafe CoreFeatureObjectType ObjectType
         }
         // Keeps the wrapper alive until the listener has returned.
         System.GC.KeepAlive(tempTarg);
-        InteropTrace.Log.EndCallback(TRACE_ID);
+        InteropTrace.Log.EndCallback(callId);
     }
 
     public unsafe CorePoint ComputeCalloutLocation(CorePoint tapLocation, CoreMapView mapView)
     {
         nint __error_native;
 
-        System.Int64 TRACE_ID = InteropTrace.Log.BeginNativeCall("CoreRT_Feature_computeCalloutLocation",this.Handle);
+        System.Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_Feature_computeCalloutLocation",this.Handle);
         nint __retVal = CoreRT_Feature_computeCalloutLocation(this, tapLocation, mapView, &__error_native);
-        InteropTrace.Log.EndNativeCall(TRACE_ID, __retVal, __error_native);
+        InteropTrace.Log.EndNativeCall(callId, __retVal, __error_native);
         CorePoint __value = CorePoint.PrivateCreateFromHandle(__retVal);
         System.GC.KeepAlive(this);
         // The tap point and map view are passed as raw handles. They are kept alive until the
@@ -268,9 +268,9 @@ internal unsafe CoreFeatureObjectType ObjectType
     {
         nint __error_native;
 
-        System.Int64 TRACE_ID = InteropTrace.Log.BeginNativeCall("CoreRT_Feature_refresh",this.Handle);
+        System.Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_Feature_refresh",this.Handle);
         System.Boolean __retVal = CoreRT_Feature_refresh(this, &__error_native) != 0;
-        InteropTrace.Log.EndNativeCall(TRACE_ID, System.IntPtr.Zero, __error_native);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __error_native);
 
         System.GC.KeepAlive(this);
         Interop.CheckError(__error_native);

@@ -77,10 +77,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             System.IntPtr __retVal_native;
             System.IntPtr __outErrorHandle_native;
-            long __callId_native_trace;
-            __callId_native_trace = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FeatureCollectionTable_createWith), System.IntPtr.Zero);
+            long callId;
+            callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FeatureCollectionTable_createWith), System.IntPtr.Zero);
             __retVal_native = CoreRT_FeatureCollectionTable_createWith(fields, geometryType, spatialRef, &__outErrorHandle_native);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__callId_native_trace, __retVal_native, __outErrorHandle_native);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
             GC.KeepAlive(fields);
             GC.KeepAlive(spatialRef);
             SetHandle(__retVal_native);
@@ -100,10 +100,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             System.IntPtr __retVal_native;
             System.IntPtr __outErrorHandle_native;
-            long __callId_native_trace;
-            __callId_native_trace = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FeatureCollectionTable_createWithFeatureSet), System.IntPtr.Zero);
+            long callId;
+            callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FeatureCollectionTable_createWithFeatureSet), System.IntPtr.Zero);
             __retVal_native = CoreRT_FeatureCollectionTable_createWithFeatureSet(featureSet, &__outErrorHandle_native);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__callId_native_trace, __retVal_native, __outErrorHandle_native);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
             GC.KeepAlive(featureSet);
             SetHandle(__retVal_native);
             if (__outErrorHandle_native != System.IntPtr.Zero)
@@ -123,10 +123,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             System.IntPtr __retVal_native;
             System.IntPtr __outErrorHandle_native;
-            long __callId_native_trace;
-            __callId_native_trace = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FeatureCollectionTable_createWithGeoElements), System.IntPtr.Zero);
+            long callId;
+            callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FeatureCollectionTable_createWithGeoElements), System.IntPtr.Zero);
             __retVal_native = CoreRT_FeatureCollectionTable_createWithGeoElements(geoElements, fields, &__outErrorHandle_native);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__callId_native_trace, __retVal_native, __outErrorHandle_native);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
             GC.KeepAlive(geoElements);
             GC.KeepAlive(fields);
             SetHandle(__retVal_native);
@@ -150,10 +150,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             System.IntPtr __retVal_native;
             System.IntPtr __outErrorHandle_native;
-            long __callId_native_trace;
-            __callId_native_trace = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FeatureCollectionTable_createWithZM), System.IntPtr.Zero);
+            long callId;
+            callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FeatureCollectionTable_createWithZM), System.IntPtr.Zero);
             __retVal_native = CoreRT_FeatureCollectionTable_createWithZM(fields, geometryType, spatialRef, (System.SByte)(hasZ ? 1 : 0), (System.SByte)(hasM ? 1 : 0), &__outErrorHandle_native);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__callId_native_trace, __retVal_native, __outErrorHandle_native);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
             GC.KeepAlive(fields);
             GC.KeepAlive(spatialRef);
             SetHandle(__retVal_native);
@@ -173,10 +173,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __outErrorHandle_native;
-                long __callId_native_trace;
-                __callId_native_trace = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FeatureCollectionTable_getLayerInfo), this.Handle);
+                long callId;
+                callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FeatureCollectionTable_getLayerInfo), this.Handle);
                 System.IntPtr __retVal_native = CoreRT_FeatureCollectionTable_getLayerInfo(this, &__outErrorHandle_native);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__callId_native_trace, __retVal_native, __outErrorHandle_native);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
                 RuntimeCoreNet.GeneratedWrappers.CoreArcGISFeatureLayerInfo __retVal = RuntimeCoreNet.GeneratedWrappers.CoreArcGISFeatureLayerInfo.PrivateCreateFromHandle(__retVal_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
@@ -192,10 +192,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __outErrorHandle_native;
-                long __callId_native_trace;
-                __callId_native_trace = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FeatureCollectionTable_getRenderer), this.Handle);
+                long callId;
+                callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FeatureCollectionTable_getRenderer), this.Handle);
                 System.IntPtr __retVal_native = CoreRT_FeatureCollectionTable_getRenderer(this, &__outErrorHandle_native);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__callId_native_trace, __retVal_native, __outErrorHandle_native);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
                 RuntimeCoreNet.GeneratedWrappers.CoreRenderer __retVal = RuntimeCoreNet.GeneratedWrappers.CoreRenderer.PrivateCreateFromHandle(__retVal_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
@@ -205,10 +205,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr __outErrorHandle_native;
-                long __callId_native_trace;
-                __callId_native_trace = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FeatureCollectionTable_setRenderer), this.Handle);
+                long callId;
+                callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FeatureCollectionTable_setRenderer), this.Handle);
                 CoreRT_FeatureCollectionTable_setRenderer(this, value, &__outErrorHandle_native);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__callId_native_trace, System.IntPtr.Zero, __outErrorHandle_native);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(__outErrorHandle_native);
@@ -224,10 +224,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __outErrorHandle_native;
-                long __callId_native_trace;
-                __callId_native_trace = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FeatureCollectionTable_getTitle), this.Handle);
+                long callId;
+                callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FeatureCollectionTable_getTitle), this.Handle);
                 string __retVal = RuntimeCoreNet.GeneratedWrappers.Interop.ConvertString(CoreRT_FeatureCollectionTable_getTitle(this, &__outErrorHandle_native));
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__callId_native_trace, System.IntPtr.Zero, __outErrorHandle_native);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
                 return __retVal;
@@ -236,10 +236,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr __outErrorHandle_native;
-                long __callId_native_trace;
-                __callId_native_trace = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FeatureCollectionTable_setTitle), this.Handle);
+                long callId;
+                callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FeatureCollectionTable_setTitle), this.Handle);
                 CoreRT_FeatureCollectionTable_setTitle(this, RuntimeCoreNet.GeneratedWrappers.Interop.PassStringToCore(value), &__outErrorHandle_native);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__callId_native_trace, System.IntPtr.Zero, __outErrorHandle_native);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
             }
@@ -252,10 +252,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe RuntimeCoreNet.GeneratedWrappers.CoreSymbol GetSymbolOverride(RuntimeCoreNet.GeneratedWrappers.CoreFeature feature)
         {
             System.IntPtr __outErrorHandle_native;
-            long __callId_native_trace;
-            __callId_native_trace = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FeatureCollectionTable_getSymbolOverride), this.Handle);
+            long callId;
+            callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FeatureCollectionTable_getSymbolOverride), this.Handle);
             System.IntPtr __retVal_native = CoreRT_FeatureCollectionTable_getSymbolOverride(this, feature, &__outErrorHandle_native);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__callId_native_trace, __retVal_native, __outErrorHandle_native);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
             RuntimeCoreNet.GeneratedWrappers.CoreSymbol __retVal = RuntimeCoreNet.GeneratedWrappers.CoreSymbol.PrivateCreateFromHandle(__retVal_native);
             GC.KeepAlive(this);
             GC.KeepAlive(feature);
@@ -269,10 +269,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe RuntimeCoreNet.GeneratedWrappers.CoreIterator Iterator()
         {
             System.IntPtr __outErrorHandle_native;
-            long __callId_native_trace;
-            __callId_native_trace = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FeatureCollectionTable_iterator), this.Handle);
+            long callId;
+            callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FeatureCollectionTable_iterator), this.Handle);
             System.IntPtr __retVal_native = CoreRT_FeatureCollectionTable_iterator(this, &__outErrorHandle_native);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__callId_native_trace, __retVal_native, __outErrorHandle_native);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
             RuntimeCoreNet.GeneratedWrappers.CoreIterator __retVal = RuntimeCoreNet.GeneratedWrappers.CoreIterator.PrivateCreateFromHandle(__retVal_native);
             GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
@@ -287,10 +287,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetPopupDefinitionOverride(RuntimeCoreNet.GeneratedWrappers.CoreFeature feature, RuntimeCoreNet.GeneratedWrappers.CorePopupDefinition popupDefinition)
         {
             System.IntPtr __outErrorHandle_native;
-            long __callId_native_trace;
-            __callId_native_trace = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FeatureCollectionTable_setPopupDefinitionOverride), this.Handle);
+            long callId;
+            callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FeatureCollectionTable_setPopupDefinitionOverride), this.Handle);
             CoreRT_FeatureCollectionTable_setPopupDefinitionOverride(this, feature, popupDefinition, &__outErrorHandle_native);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__callId_native_trace, System.IntPtr.Zero, __outErrorHandle_native);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             GC.KeepAlive(this);
             GC.KeepAlive(feature);
             GC.KeepAlive(popupDefinition);
@@ -305,10 +305,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void SetSymbolOverride(RuntimeCoreNet.GeneratedWrappers.CoreFeature feature, RuntimeCoreNet.GeneratedWrappers.CoreSymbol symbol)
         {
             System.IntPtr __outErrorHandle_native;
-            long __callId_native_trace;
-            __callId_native_trace = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FeatureCollectionTable_setSymbolOverride), this.Handle);
+            long callId;
+            callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FeatureCollectionTable_setSymbolOverride), this.Handle);
             CoreRT_FeatureCollectionTable_setSymbolOverride(this, feature, symbol, &__outErrorHandle_native);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__callId_native_trace, System.IntPtr.Zero, __outErrorHandle_native);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             GC.KeepAlive(this);
             GC.KeepAlive(feature);
             GC.KeepAlive(symbol);

@@ -32,10 +32,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __outErrorHandle_native;
-                long __callId_native_trace;
-                __callId_native_trace = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FeatureEditResult_getAttachmentResults), this.Handle);
+                long callId;
+                callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FeatureEditResult_getAttachmentResults), this.Handle);
                 System.IntPtr __retVal_native = CoreRT_FeatureEditResult_getAttachmentResults(this, &__outErrorHandle_native);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__callId_native_trace, __retVal_native, __outErrorHandle_native);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
                 RuntimeCoreNet.GeneratedWrappers.CoreArray __retVal = RuntimeCoreNet.GeneratedWrappers.CoreArray.PrivateCreateFromHandle(__retVal_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);

@@ -50,10 +50,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             System.IntPtr __retVal_native;
             System.IntPtr __outErrorHandle_native;
-            long __callId_native_trace;
-            __callId_native_trace = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FeatureFenceParameters_createWithFeatureTable), System.IntPtr.Zero);
+            long callId;
+            callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FeatureFenceParameters_createWithFeatureTable), System.IntPtr.Zero);
             __retVal_native = CoreRT_FeatureFenceParameters_createWithFeatureTable(featureTable, &__outErrorHandle_native);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__callId_native_trace, __retVal_native, __outErrorHandle_native);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
             GC.KeepAlive(featureTable);
             SetHandle(__retVal_native);
             if (__outErrorHandle_native != System.IntPtr.Zero)
@@ -72,10 +72,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             System.IntPtr __retVal_native;
             System.IntPtr __outErrorHandle_native;
-            long __callId_native_trace;
-            __callId_native_trace = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FeatureFenceParameters_createWithFeatureTableAndBufferDistance), System.IntPtr.Zero);
+            long callId;
+            callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FeatureFenceParameters_createWithFeatureTableAndBufferDistance), System.IntPtr.Zero);
             __retVal_native = CoreRT_FeatureFenceParameters_createWithFeatureTableAndBufferDistance(featureTable, bufferDistance, &__outErrorHandle_native);
-            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__callId_native_trace, __retVal_native, __outErrorHandle_native);
+            RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
             GC.KeepAlive(featureTable);
             SetHandle(__retVal_native);
             if (__outErrorHandle_native != System.IntPtr.Zero)
@@ -93,10 +93,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __outErrorHandle_native;
-                long __callId_native_trace;
-                __callId_native_trace = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FeatureFenceParameters_getAreaOfInterest), this.Handle);
+                long callId;
+                callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FeatureFenceParameters_getAreaOfInterest), this.Handle);
                 System.IntPtr __retVal_native = CoreRT_FeatureFenceParameters_getAreaOfInterest(this, &__outErrorHandle_native);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__callId_native_trace, __retVal_native, __outErrorHandle_native);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
                 RuntimeCoreNet.GeneratedWrappers.CoreGeometry __retVal = RuntimeCoreNet.GeneratedWrappers.CoreGeometry.PrivateCreateFromHandle(__retVal_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
@@ -106,10 +106,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr __outErrorHandle_native;
-                long __callId_native_trace;
-                __callId_native_trace = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FeatureFenceParameters_setAreaOfInterest), this.Handle);
+                long callId;
+                callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FeatureFenceParameters_setAreaOfInterest), this.Handle);
                 CoreRT_FeatureFenceParameters_setAreaOfInterest(this, value, &__outErrorHandle_native);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__callId_native_trace, System.IntPtr.Zero, __outErrorHandle_native);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 GC.KeepAlive(value);
                 Interop.CheckError(__outErrorHandle_native);
@@ -124,10 +124,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __outErrorHandle_native;
-                long __callId_native_trace;
-                __callId_native_trace = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FeatureFenceParameters_getFeatureTable), this.Handle);
+                long callId;
+                callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FeatureFenceParameters_getFeatureTable), this.Handle);
                 System.IntPtr __retVal_native = CoreRT_FeatureFenceParameters_getFeatureTable(this, &__outErrorHandle_native);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__callId_native_trace, __retVal_native, __outErrorHandle_native);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
                 RuntimeCoreNet.GeneratedWrappers.CoreFeatureTable __retVal = RuntimeCoreNet.GeneratedWrappers.CoreFeatureTable.PrivateCreateFromHandle(__retVal_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
@@ -143,10 +143,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __outErrorHandle_native;
-                long __callId_native_trace;
-                __callId_native_trace = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FeatureFenceParameters_getWhereClause), this.Handle);
+                long callId;
+                callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FeatureFenceParameters_getWhereClause), this.Handle);
                 string __retVal = RuntimeCoreNet.GeneratedWrappers.Interop.ConvertString(CoreRT_FeatureFenceParameters_getWhereClause(this, &__outErrorHandle_native));
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__callId_native_trace, System.IntPtr.Zero, __outErrorHandle_native);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
                 return __retVal;
@@ -155,10 +155,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr __outErrorHandle_native;
-                long __callId_native_trace;
-                __callId_native_trace = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FeatureFenceParameters_setWhereClause), this.Handle);
+                long callId;
+                callId = RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.BeginNativeCall(nameof(CoreRT_FeatureFenceParameters_setWhereClause), this.Handle);
                 CoreRT_FeatureFenceParameters_setWhereClause(this, RuntimeCoreNet.GeneratedWrappers.Interop.PassStringToCore(value), &__outErrorHandle_native);
-                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(__callId_native_trace, System.IntPtr.Zero, __outErrorHandle_native);
+                RuntimeCoreNet.GeneratedWrappers.InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
             }

@@ -141,9 +141,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr out_error_handle;
-                Int64 messageId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldFormElement_getDomain", Handle);
+                Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldFormElement_getDomain", Handle);
                 IntPtr return_value = CoreRT_FieldFormElement_getDomain((IntPtr)this, &out_error_handle);
-                InteropTrace.Log.EndNativeCall(messageId, return_value, out_error_handle);
+                InteropTrace.Log.EndNativeCall(callId, return_value, out_error_handle);
                 var returnValue = CoreDomain.PrivateCreateFromHandle(return_value);
                 // Keeps this wrapper reachable until here. After (IntPtr)this nothing else
                 // references it, and collecting it during the call could release the native handle
@@ -161,11 +161,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr out_error_handle;
-                Int64 messageId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldFormElement_getFieldName", Handle);
+                Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldFormElement_getFieldName", Handle);
                 string return_value = Interop.ConvertString(CoreRT_FieldFormElement_getFieldName((IntPtr)this, &out_error_handle));
                 // Only handle results are passed to the trace. String, enum and flag getters log
                 // IntPtr.Zero instead.
-                InteropTrace.Log.EndNativeCall(messageId, IntPtr.Zero, out_error_handle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, out_error_handle);
                 GC.KeepAlive(this);
                 Interop.CheckError(out_error_handle, true);
                 return return_value;
@@ -177,9 +177,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr out_error_handle;
-                Int64 messageId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldFormElement_getFieldType", Handle);
+                Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldFormElement_getFieldType", Handle);
                 CoreFieldType return_value = CoreRT_FieldFormElement_getFieldType((IntPtr)this, &out_error_handle);
-                InteropTrace.Log.EndNativeCall(messageId, IntPtr.Zero, out_error_handle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, out_error_handle);
                 GC.KeepAlive(this);
                 Interop.CheckError(out_error_handle, true);
                 return return_value;
@@ -191,9 +191,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr out_error_handle;
-                Int64 messageId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldFormElement_getFormattedValue", Handle);
+                Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldFormElement_getFormattedValue", Handle);
                 string return_value = Interop.ConvertString(CoreRT_FieldFormElement_getFormattedValue((IntPtr)this, &out_error_handle));
-                InteropTrace.Log.EndNativeCall(messageId, IntPtr.Zero, out_error_handle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, out_error_handle);
                 GC.KeepAlive(this);
                 Interop.CheckError(out_error_handle, true);
                 return return_value;
@@ -205,11 +205,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr out_error_handle;
-                Int64 messageId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldFormElement_getHasValueExpression", Handle);
+                Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldFormElement_getHasValueExpression", Handle);
                 // The flag arrives as a signed byte, and any non-zero value reads as true. For
                 // example, 1 and -1 both give true, and only 0 gives false.
                 bool return_value = CoreRT_FieldFormElement_getHasValueExpression((IntPtr)this, &out_error_handle) != 0;
-                InteropTrace.Log.EndNativeCall(messageId, IntPtr.Zero, out_error_handle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, out_error_handle);
                 GC.KeepAlive(this);
                 Interop.CheckError(out_error_handle, true);
                 return return_value;
@@ -221,9 +221,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr out_error_handle;
-                Int64 messageId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldFormElement_getHint", Handle);
+                Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldFormElement_getHint", Handle);
                 string return_value = Interop.ConvertString(CoreRT_FieldFormElement_getHint((IntPtr)this, &out_error_handle));
-                InteropTrace.Log.EndNativeCall(messageId, IntPtr.Zero, out_error_handle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, out_error_handle);
                 GC.KeepAlive(this);
                 Interop.CheckError(out_error_handle, true);
                 return return_value;
@@ -239,9 +239,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr out_error_handle;
-                Int64 messageId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldFormElement_getInput", Handle);
+                Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldFormElement_getInput", Handle);
                 IntPtr return_value = CoreRT_FieldFormElement_getInput((IntPtr)this, &out_error_handle);
-                InteropTrace.Log.EndNativeCall(messageId, return_value, out_error_handle);
+                InteropTrace.Log.EndNativeCall(callId, return_value, out_error_handle);
                 var returnValue = CoreFormInput.PrivateCreateFromHandle(return_value);
                 GC.KeepAlive(this);
                 Interop.CheckError(out_error_handle, true);
@@ -254,9 +254,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr out_error_handle;
-                Int64 messageId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldFormElement_getIsEditable", Handle);
+                Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldFormElement_getIsEditable", Handle);
                 bool return_value = CoreRT_FieldFormElement_getIsEditable((IntPtr)this, &out_error_handle) != 0;
-                InteropTrace.Log.EndNativeCall(messageId, IntPtr.Zero, out_error_handle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, out_error_handle);
                 GC.KeepAlive(this);
                 Interop.CheckError(out_error_handle, true);
                 return return_value;
@@ -268,9 +268,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr out_error_handle;
-                Int64 messageId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldFormElement_getIsRequired", Handle);
+                Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldFormElement_getIsRequired", Handle);
                 bool return_value = CoreRT_FieldFormElement_getIsRequired((IntPtr)this, &out_error_handle) != 0;
-                InteropTrace.Log.EndNativeCall(messageId, IntPtr.Zero, out_error_handle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, out_error_handle);
                 GC.KeepAlive(this);
                 Interop.CheckError(out_error_handle, true);
                 return return_value;
@@ -286,9 +286,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr out_error_handle;
-                Int64 messageId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldFormElement_getValidationErrors", Handle);
+                Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldFormElement_getValidationErrors", Handle);
                 IntPtr return_value = CoreRT_FieldFormElement_getValidationErrors((IntPtr)this, &out_error_handle);
-                InteropTrace.Log.EndNativeCall(messageId, return_value, out_error_handle);
+                InteropTrace.Log.EndNativeCall(callId, return_value, out_error_handle);
                 var returnValue = CoreArray.PrivateCreateFromHandle(return_value);
                 GC.KeepAlive(this);
                 Interop.CheckError(out_error_handle, true);
@@ -305,9 +305,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr out_error_handle;
-                Int64 messageId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldFormElement_getValue", Handle);
+                Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldFormElement_getValue", Handle);
                 IntPtr return_value = CoreRT_FieldFormElement_getValue((IntPtr)this, &out_error_handle);
-                InteropTrace.Log.EndNativeCall(messageId, return_value, out_error_handle);
+                InteropTrace.Log.EndNativeCall(callId, return_value, out_error_handle);
                 var returnValue = CoreElement.PrivateCreateFromHandle(return_value);
                 GC.KeepAlive(this);
                 Interop.CheckError(out_error_handle, true);
@@ -327,7 +327,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // trace records a zero handle.
             var castTarget = GCHandle.FromIntPtr(targetHandle).Target as CoreFieldFormElement;
             bool castIsEditable = isEditable != 0;
-            Int64 messageId = InteropTrace.Log.BeginCallback("FieldFormElement_isEditableChanged", castTarget?.Handle ?? IntPtr.Zero);
+            Int64 callId = InteropTrace.Log.BeginCallback("FieldFormElement_isEditableChanged", castTarget?.Handle ?? IntPtr.Zero);
 
             ICoreCallback_FieldFormElement_IsEditableChanged? callback;
             // Listeners are held weakly, so a listener that was never set or has been collected
@@ -340,7 +340,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
             // Keeps the wrapper reachable until the listener has returned.
             GC.KeepAlive(castTarget);
-            InteropTrace.Log.EndCallback(messageId);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         [UnmanagedCallersOnly(CallConvs = new Type[] { typeof(System.Runtime.CompilerServices.CallConvCdecl) })]
@@ -348,7 +348,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             var castTarget = GCHandle.FromIntPtr(targetHandle).Target as CoreFieldFormElement;
             bool castIsRequired = isRequired != 0;
-            Int64 messageId = InteropTrace.Log.BeginCallback("FieldFormElement_isRequiredChanged", castTarget?.Handle ?? IntPtr.Zero);
+            Int64 callId = InteropTrace.Log.BeginCallback("FieldFormElement_isRequiredChanged", castTarget?.Handle ?? IntPtr.Zero);
 
             ICoreCallback_FieldFormElement_IsRequiredChanged? callback;
             if (castTarget is not null && castTarget._weakIsRequiredChangedCallback is not null && castTarget._weakIsRequiredChangedCallback!.TryGetTarget(out callback))
@@ -357,7 +357,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             GC.KeepAlive(castTarget);
-            InteropTrace.Log.EndCallback(messageId);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         [UnmanagedCallersOnly(CallConvs = new Type[] { typeof(System.Runtime.CompilerServices.CallConvCdecl) })]
@@ -368,8 +368,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // reference has an owner on every path: either the listener receives it or it is
             // disposed below. A zero handle yields null.
             CoreArray? castErrors = CoreArray.PrivateCreateFromHandle(errors);
-            Int64 messageId = InteropTrace.Log.BeginCallback("FieldFormElement_validationErrorsChanged", castTarget?.Handle ?? IntPtr.Zero);
-            InteropTrace.Log.HandleReceived(messageId, "CoreArray", errors);
+            Int64 callId = InteropTrace.Log.BeginCallback("FieldFormElement_validationErrorsChanged", castTarget?.Handle ?? IntPtr.Zero);
+            InteropTrace.Log.HandleReceived(callId, "CoreArray", errors);
 
             ICoreCallback_FieldFormElement_ValidationErrorsChanged? callback;
             if (castTarget is not null && castTarget._weakValidationErrorsChangedCallback is not null && castTarget._weakValidationErrorsChangedCallback!.TryGetTarget(out callback))
@@ -385,7 +385,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             GC.KeepAlive(castTarget);
-            InteropTrace.Log.EndCallback(messageId);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         [UnmanagedCallersOnly(CallConvs = new Type[] { typeof(System.Runtime.CompilerServices.CallConvCdecl) })]
@@ -395,8 +395,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // Same ownership rule as the validation errors callback: the value either goes to the
             // listener or is disposed below. A zero handle yields null.
             CoreElement? castValue = CoreElement.PrivateCreateFromHandle(value);
-            Int64 messageId = InteropTrace.Log.BeginCallback("FieldFormElement_valueChanged", castTarget?.Handle ?? IntPtr.Zero);
-            InteropTrace.Log.HandleReceived(messageId, "CoreElement", value);
+            Int64 callId = InteropTrace.Log.BeginCallback("FieldFormElement_valueChanged", castTarget?.Handle ?? IntPtr.Zero);
+            InteropTrace.Log.HandleReceived(callId, "CoreElement", value);
 
             ICoreCallback_FieldFormElement_ValueChanged? callback;
             if (castTarget is not null && castTarget._weakValueChangedCallback is not null && castTarget._weakValueChangedCallback!.TryGetTarget(out callback))
@@ -411,7 +411,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             GC.KeepAlive(castTarget);
-            InteropTrace.Log.EndCallback(messageId);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         /// <summary>
@@ -420,9 +420,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void UpdateValue(CoreElement? value)
         {
             IntPtr out_error_handle;
-            Int64 messageId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldFormElement_updateValue", Handle);
+            Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldFormElement_updateValue", Handle);
             CoreRT_FieldFormElement_updateValue((IntPtr)this, (IntPtr)(CoreWrapperBase?)value, &out_error_handle);
-            InteropTrace.Log.EndNativeCall(messageId, IntPtr.Zero, out_error_handle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, out_error_handle);
             GC.KeepAlive(this);
             // The argument's native handle must outlive the call as well, so value is kept
             // reachable just as this is.

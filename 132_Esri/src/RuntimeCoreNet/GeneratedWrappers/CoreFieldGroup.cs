@@ -49,9 +49,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            Int64 messageId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldGroup_destroy", Handle);
+            Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldGroup_destroy", Handle);
             CoreRT_FieldGroup_destroy((IntPtr)this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(messageId, Handle);
+            InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
         /// <summary>
@@ -90,9 +90,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr out_error_handle;
-                Int64 messageId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldGroup_getContingencies", Handle);
+                Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldGroup_getContingencies", Handle);
                 IntPtr return_value = CoreRT_FieldGroup_getContingencies((IntPtr)this, &out_error_handle);
-                InteropTrace.Log.EndNativeCall(messageId, return_value, out_error_handle);
+                InteropTrace.Log.EndNativeCall(callId, return_value, out_error_handle);
                 var returnValue = CoreArray.PrivateCreateFromHandle(return_value);
                 // Keeps this wrapper reachable until the native call has returned, as in the other
                 // getters.
@@ -111,9 +111,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr out_error_handle;
-                Int64 messageId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldGroup_getFields", Handle);
+                Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldGroup_getFields", Handle);
                 IntPtr return_value = CoreRT_FieldGroup_getFields((IntPtr)this, &out_error_handle);
-                InteropTrace.Log.EndNativeCall(messageId, return_value, out_error_handle);
+                InteropTrace.Log.EndNativeCall(callId, return_value, out_error_handle);
                 var returnValue = CoreArray.PrivateCreateFromHandle(return_value);
                 GC.KeepAlive(this);
                 Interop.CheckError(out_error_handle, true);
@@ -126,10 +126,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr out_error_handle;
-                Int64 messageId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldGroup_getIsEditingRestrictive", Handle);
+                Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldGroup_getIsEditingRestrictive", Handle);
                 // Any non-zero byte reads as true. For example, 1 gives true and 0 gives false.
                 bool return_value = CoreRT_FieldGroup_getIsEditingRestrictive((IntPtr)this, &out_error_handle) != 0;
-                InteropTrace.Log.EndNativeCall(messageId, IntPtr.Zero, out_error_handle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, out_error_handle);
                 GC.KeepAlive(this);
                 Interop.CheckError(out_error_handle, true);
                 return return_value;
@@ -141,9 +141,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr out_error_handle;
-                Int64 messageId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldGroup_getName", Handle);
+                Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldGroup_getName", Handle);
                 string return_value = Interop.ConvertString(CoreRT_FieldGroup_getName((IntPtr)this, &out_error_handle));
-                InteropTrace.Log.EndNativeCall(messageId, IntPtr.Zero, out_error_handle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, out_error_handle);
                 GC.KeepAlive(this);
                 Interop.CheckError(out_error_handle, true);
                 return return_value;

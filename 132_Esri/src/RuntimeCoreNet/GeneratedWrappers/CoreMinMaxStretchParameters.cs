@@ -65,13 +65,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			nint __result_native;
 			nint __outErrorHandle_native;
-			long __marshalingInfo_handle;
+			long callId;
 		
 			// Nothing exists yet, so the call is logged with a zero handle. The constructor chains
 			// to this(IntPtr.Zero) and only takes ownership through SetHandle.
-			__marshalingInfo_handle = InteropTrace.Log.BeginNativeCall("CoreRT_MinMaxStretchParameters_createWithMinValuesAndMaxValues", System.IntPtr.Zero);
+			callId = InteropTrace.Log.BeginNativeCall("CoreRT_MinMaxStretchParameters_createWithMinValuesAndMaxValues", System.IntPtr.Zero);
 			__result_native = CoreRT_MinMaxStretchParameters_createWithMinValuesAndMaxValues((nint)(CoreWrapperBase)minValues, (nint)(CoreWrapperBase)maxValues, &__outErrorHandle_native);
-			InteropTrace.Log.EndNativeCall(__marshalingInfo_handle, __result_native, __outErrorHandle_native);
+			InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_native);
 
 			// Only the raw handles of minValues and maxValues reach native code, so both wrappers
 			// are kept alive until the call returns. Otherwise they could be finalized and their
@@ -104,11 +104,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
 				nint __result_native;
 				nint __outErrorHandle_native;
-				long __marshalingInfo_handle;
+				long callId;
 			
-				__marshalingInfo_handle = InteropTrace.Log.BeginNativeCall("CoreRT_MinMaxStretchParameters_getMaxValues", Handle);
+				callId = InteropTrace.Log.BeginNativeCall("CoreRT_MinMaxStretchParameters_getMaxValues", Handle);
 				__result_native = CoreRT_MinMaxStretchParameters_getMaxValues((nint)(CoreWrapperBase)this, &__outErrorHandle_native);
-				InteropTrace.Log.EndNativeCall(__marshalingInfo_handle, __result_native, __outErrorHandle_native);
+				InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_native);
 				
 				// The result is wrapped before the error check, and a zero result becomes null
 				// instead of a wrapper.
@@ -134,11 +134,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
 				nint __result_native;
 				nint __outErrorHandle_native;
-				long __marshalingInfo_handle;
+				long callId;
 			
-				__marshalingInfo_handle = InteropTrace.Log.BeginNativeCall("CoreRT_MinMaxStretchParameters_getMinValues", Handle);
+				callId = InteropTrace.Log.BeginNativeCall("CoreRT_MinMaxStretchParameters_getMinValues", Handle);
 				__result_native = CoreRT_MinMaxStretchParameters_getMinValues((nint)(CoreWrapperBase)this, &__outErrorHandle_native);
-				InteropTrace.Log.EndNativeCall(__marshalingInfo_handle, __result_native, __outErrorHandle_native);
+				InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_native);
 				
 				CoreArray? __result = CoreArray.PrivateCreateFromHandle(__result_native);
 

@@ -74,13 +74,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				nint __outErrorHandle_native;
-				long __marshalingInfo_handle;
+				long callId;
 			
-				__marshalingInfo_handle = InteropTrace.Log.BeginNativeCall("CoreRT_MobileBasemapLayer_getPath", Handle);
+				callId = InteropTrace.Log.BeginNativeCall("CoreRT_MobileBasemapLayer_getPath", Handle);
 				// The native result is a string, not an object handle, so the trace ends with a
 				// zero handle. The string is converted before the error is checked.
 				string __result = Interop.ConvertString(CoreRT_MobileBasemapLayer_getPath((nint)(CoreWrapperBase)this, &__outErrorHandle_native));
-				InteropTrace.Log.EndNativeCall(__marshalingInfo_handle, System.IntPtr.Zero, __outErrorHandle_native);				
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);				
 				GC.KeepAlive(this);
 				
 				Interop.CheckError(__outErrorHandle_native);
@@ -100,11 +100,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
 				nint __result_native;
 				nint __outErrorHandle_native;
-				long __marshalingInfo_handle;
+				long callId;
 			
-				__marshalingInfo_handle = InteropTrace.Log.BeginNativeCall("CoreRT_MobileBasemapLayer_getSublayerIds", Handle);
+				callId = InteropTrace.Log.BeginNativeCall("CoreRT_MobileBasemapLayer_getSublayerIds", Handle);
 				__result_native = CoreRT_MobileBasemapLayer_getSublayerIds((nint)(CoreWrapperBase)this, &__outErrorHandle_native);
-				InteropTrace.Log.EndNativeCall(__marshalingInfo_handle, __result_native, __outErrorHandle_native);
+				InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_native);
 				
 				// A zero handle becomes null. An array that exists but is empty is what a
 				// single-layer basemap returns.

@@ -225,13 +225,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			nint __result_native;
 			nint __outErrorHandle_native;
-			long __marshalingInfo_handle;
+			long callId;
 		
-			__marshalingInfo_handle = InteropTrace.Log.BeginNativeCall("CoreRT_MobileMapPackage_createWithPath", System.IntPtr.Zero);
+			callId = InteropTrace.Log.BeginNativeCall("CoreRT_MobileMapPackage_createWithPath", System.IntPtr.Zero);
 			// The path is handed to native code as a byte pointer from PassStringToCore. Nothing
 			// exists yet, so the trace starts with a zero handle.
 			__result_native = CoreRT_MobileMapPackage_createWithPath(Interop.PassStringToCore(path), &__outErrorHandle_native);
-			InteropTrace.Log.EndNativeCall(__marshalingInfo_handle, __result_native, __outErrorHandle_native);
+			InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_native);
 
 
 			// The handle is stored before the error check so that Dispose has the new native
@@ -260,11 +260,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
 				nint __result_native;
 				nint __outErrorHandle_native;
-				long __marshalingInfo_handle;
+				long callId;
 			
-				__marshalingInfo_handle = InteropTrace.Log.BeginNativeCall("CoreRT_MobileMapPackage_getExpiration", Handle);
+				callId = InteropTrace.Log.BeginNativeCall("CoreRT_MobileMapPackage_getExpiration", Handle);
 				__result_native = CoreRT_MobileMapPackage_getExpiration((nint)(CoreWrapperBase)this, &__outErrorHandle_native);
-				InteropTrace.Log.EndNativeCall(__marshalingInfo_handle, __result_native, __outErrorHandle_native);
+				InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_native);
 				
 				// The native getter returns an object handle; zero becomes null instead of a
 				// wrapper.
@@ -288,11 +288,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
 				nint __result_native;
 				nint __outErrorHandle_native;
-				long __marshalingInfo_handle;
+				long callId;
 			
-				__marshalingInfo_handle = InteropTrace.Log.BeginNativeCall("CoreRT_MobileMapPackage_getItem", Handle);
+				callId = InteropTrace.Log.BeginNativeCall("CoreRT_MobileMapPackage_getItem", Handle);
 				__result_native = CoreRT_MobileMapPackage_getItem((nint)(CoreWrapperBase)this, &__outErrorHandle_native);
-				InteropTrace.Log.EndNativeCall(__marshalingInfo_handle, __result_native, __outErrorHandle_native);
+				InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_native);
 				
 				CoreItem? __result = CoreItem.PrivateCreateFromHandle(__result_native);
 
@@ -314,11 +314,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
 				nint __result_native;
 				nint __outErrorHandle_native;
-				long __marshalingInfo_handle;
+				long callId;
 			
-				__marshalingInfo_handle = InteropTrace.Log.BeginNativeCall("CoreRT_MobileMapPackage_getLoadError", Handle);
+				callId = InteropTrace.Log.BeginNativeCall("CoreRT_MobileMapPackage_getLoadError", Handle);
 				__result_native = CoreRT_MobileMapPackage_getLoadError((nint)(CoreWrapperBase)this, &__outErrorHandle_native);
-				InteropTrace.Log.EndNativeCall(__marshalingInfo_handle, __result_native, __outErrorHandle_native);
+				InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_native);
 				
 				// A zero handle becomes null, so a load that produced no error yields null instead
 				// of an empty error object.
@@ -341,13 +341,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				nint __outErrorHandle_native;
-				long __marshalingInfo_handle;
+				long callId;
 			
-				__marshalingInfo_handle = InteropTrace.Log.BeginNativeCall("CoreRT_MobileMapPackage_getLoadStatus", Handle);
+				callId = InteropTrace.Log.BeginNativeCall("CoreRT_MobileMapPackage_getLoadStatus", Handle);
 				// The status comes back by value, not as an object handle, so the trace is ended
 				// with a zero handle.
 				CoreLoadStatus __result = CoreRT_MobileMapPackage_getLoadStatus((nint)(CoreWrapperBase)this, &__outErrorHandle_native);
-				InteropTrace.Log.EndNativeCall(__marshalingInfo_handle, System.IntPtr.Zero, __outErrorHandle_native);				
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);				
 				GC.KeepAlive(this);
 				
 				Interop.CheckError(__outErrorHandle_native);
@@ -366,11 +366,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
 				nint __result_native;
 				nint __outErrorHandle_native;
-				long __marshalingInfo_handle;
+				long callId;
 			
-				__marshalingInfo_handle = InteropTrace.Log.BeginNativeCall("CoreRT_MobileMapPackage_getLocatorTask", Handle);
+				callId = InteropTrace.Log.BeginNativeCall("CoreRT_MobileMapPackage_getLocatorTask", Handle);
 				__result_native = CoreRT_MobileMapPackage_getLocatorTask((nint)(CoreWrapperBase)this, &__outErrorHandle_native);
-				InteropTrace.Log.EndNativeCall(__marshalingInfo_handle, __result_native, __outErrorHandle_native);
+				InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_native);
 				
 				// A zero result becomes null, so a package that returns no locator yields null
 				// here.
@@ -394,11 +394,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			{
 				nint __result_native;
 				nint __outErrorHandle_native;
-				long __marshalingInfo_handle;
+				long callId;
 			
-				__marshalingInfo_handle = InteropTrace.Log.BeginNativeCall("CoreRT_MobileMapPackage_getMaps", Handle);
+				callId = InteropTrace.Log.BeginNativeCall("CoreRT_MobileMapPackage_getMaps", Handle);
 				__result_native = CoreRT_MobileMapPackage_getMaps((nint)(CoreWrapperBase)this, &__outErrorHandle_native);
-				InteropTrace.Log.EndNativeCall(__marshalingInfo_handle, __result_native, __outErrorHandle_native);
+				InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_native);
 				
 				// The maps come back as one native array handle; zero becomes null.
 				CoreArray? __result = CoreArray.PrivateCreateFromHandle(__result_native);
@@ -420,13 +420,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				nint __outErrorHandle_native;
-				long __marshalingInfo_handle;
+				long callId;
 			
-				__marshalingInfo_handle = InteropTrace.Log.BeginNativeCall("CoreRT_MobileMapPackage_getPath", Handle);
+				callId = InteropTrace.Log.BeginNativeCall("CoreRT_MobileMapPackage_getPath", Handle);
 				// The string is converted before the error is checked. The trace records a zero
 				// handle because no object handle is returned.
 				string __result = Interop.ConvertString(CoreRT_MobileMapPackage_getPath((nint)(CoreWrapperBase)this, &__outErrorHandle_native));
-				InteropTrace.Log.EndNativeCall(__marshalingInfo_handle, System.IntPtr.Zero, __outErrorHandle_native);				
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);				
 				GC.KeepAlive(this);
 				
 				Interop.CheckError(__outErrorHandle_native);
@@ -444,11 +444,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				nint __outErrorHandle_native;
-				long __marshalingInfo_handle;
+				long callId;
 			
-				__marshalingInfo_handle = InteropTrace.Log.BeginNativeCall("CoreRT_MobileMapPackage_getVersion", Handle);
+				callId = InteropTrace.Log.BeginNativeCall("CoreRT_MobileMapPackage_getVersion", Handle);
 				string __result = Interop.ConvertString(CoreRT_MobileMapPackage_getVersion((nint)(CoreWrapperBase)this, &__outErrorHandle_native));
-				InteropTrace.Log.EndNativeCall(__marshalingInfo_handle, System.IntPtr.Zero, __outErrorHandle_native);				
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);				
 				GC.KeepAlive(this);
 				
 				Interop.CheckError(__outErrorHandle_native);
@@ -529,13 +529,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe void CancelLoad()
 		{
 			nint __outErrorHandle_native;
-			long __marshalingInfo_handle;
+			long callId;
 		
-			__marshalingInfo_handle = InteropTrace.Log.BeginNativeCall("CoreRT_MobileMapPackage_cancelLoad", Handle);
+			callId = InteropTrace.Log.BeginNativeCall("CoreRT_MobileMapPackage_cancelLoad", Handle);
 			// Cancellation goes through the same error path as every other call; a native failure
 			// surfaces as an exception from CheckError.
 			CoreRT_MobileMapPackage_cancelLoad((nint)(CoreWrapperBase)this, &__outErrorHandle_native);
-			InteropTrace.Log.EndNativeCall(__marshalingInfo_handle, System.IntPtr.Zero, __outErrorHandle_native);
+			InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
 			GC.KeepAlive(this);
 			
 			Interop.CheckError(__outErrorHandle_native);
@@ -547,13 +547,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe void Close()
 		{
 			nint __outErrorHandle_native;
-			long __marshalingInfo_handle;
+			long callId;
 		
-			__marshalingInfo_handle = InteropTrace.Log.BeginNativeCall("CoreRT_MobileMapPackage_close", Handle);
+			callId = InteropTrace.Log.BeginNativeCall("CoreRT_MobileMapPackage_close", Handle);
 			// Close does not dispose the wrapper, so the handle stays owned until Dispose or
 			// finalization.
 			CoreRT_MobileMapPackage_close((nint)(CoreWrapperBase)this, &__outErrorHandle_native);
-			InteropTrace.Log.EndNativeCall(__marshalingInfo_handle, System.IntPtr.Zero, __outErrorHandle_native);
+			InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
 			GC.KeepAlive(this);
 			
 			Interop.CheckError(__outErrorHandle_native);
@@ -565,11 +565,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe void Load()
 		{
 			nint __outErrorHandle_native;
-			long __marshalingInfo_handle;
+			long callId;
 		
-			__marshalingInfo_handle = InteropTrace.Log.BeginNativeCall("CoreRT_MobileMapPackage_load", Handle);
+			callId = InteropTrace.Log.BeginNativeCall("CoreRT_MobileMapPackage_load", Handle);
 			CoreRT_MobileMapPackage_load((nint)(CoreWrapperBase)this, &__outErrorHandle_native);
-			InteropTrace.Log.EndNativeCall(__marshalingInfo_handle, System.IntPtr.Zero, __outErrorHandle_native);
+			InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
 			// Only the raw handle is passed to native code, so the wrapper is kept alive until the
 			// call returns. Otherwise it could be finalized mid-call.
 			GC.KeepAlive(this);
@@ -583,13 +583,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe void RetryLoad()
 		{
 			nint __outErrorHandle_native;
-			long __marshalingInfo_handle;
+			long callId;
 		
-			__marshalingInfo_handle = InteropTrace.Log.BeginNativeCall("CoreRT_MobileMapPackage_retryLoad", Handle);
+			callId = InteropTrace.Log.BeginNativeCall("CoreRT_MobileMapPackage_retryLoad", Handle);
 			// Same call pattern as Load; native code decides whether a retry is allowed in the
 			// current load state.
 			CoreRT_MobileMapPackage_retryLoad((nint)(CoreWrapperBase)this, &__outErrorHandle_native);
-			InteropTrace.Log.EndNativeCall(__marshalingInfo_handle, System.IntPtr.Zero, __outErrorHandle_native);
+			InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
 			GC.KeepAlive(this);
 			
 			Interop.CheckError(__outErrorHandle_native);
@@ -602,13 +602,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			nint __result_native;
 			nint __outErrorHandle_native;
-			long __marshalingInfo_handle;
+			long callId;
 		
 			// This is static and has no owning object, so the trace starts with a zero handle and
 			// there is no GC.KeepAlive(this) afterwards.
-			__marshalingInfo_handle = InteropTrace.Log.BeginNativeCall("CoreRT_MobileMapPackage_unpackAsync", System.IntPtr.Zero);
+			callId = InteropTrace.Log.BeginNativeCall("CoreRT_MobileMapPackage_unpackAsync", System.IntPtr.Zero);
 			__result_native = CoreRT_MobileMapPackage_unpackAsync(Interop.PassStringToCore(mobileMapPackageFilePath), Interop.PassStringToCore(outputDirectory), &__outErrorHandle_native);
-			InteropTrace.Log.EndNativeCall(__marshalingInfo_handle, __result_native, __outErrorHandle_native);
+			InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_native);
 			
 			// A zero result becomes null here, and it is wrapped before CheckError so any returned
 			// task handle has an owner.

@@ -188,9 +188,9 @@ internal static extern unsafe IntPtr CoreRT_MobileScenePackage_unpackAsync([Mars
     }
     protected unsafe override void PrivateDestroyHandle(IntPtr* errorInfoHandle)
     {
-        long nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_MobileScenePackage_destroy", Handle);
+        long callId = InteropTrace.Log.BeginNativeCall("CoreRT_MobileScenePackage_destroy", Handle);
         CoreRT_MobileScenePackage_destroy((IntPtr)(this), errorInfoHandle);
-        InteropTrace.Log.HandleDestroyed(nativeCallIdx, Handle);
+        InteropTrace.Log.HandleDestroyed(callId, Handle);
     }
 
     protected override void DisposeCallbacks()
@@ -236,12 +236,12 @@ internal static extern unsafe IntPtr CoreRT_MobileScenePackage_unpackAsync([Mars
     public unsafe CoreMobileScenePackage(string path)
     : this(System.IntPtr.Zero)
     {
-        long nativeCallIdx;
+        long callId;
         // optional out parameter: outErrorHandle
         IntPtr __outErrorHandle_native;
-        nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_MobileScenePackage_createWithPath", System.IntPtr.Zero);
+        callId = InteropTrace.Log.BeginNativeCall("CoreRT_MobileScenePackage_createWithPath", System.IntPtr.Zero);
         IntPtr returnValue = CoreRT_MobileScenePackage_createWithPath(Interop.PassStringToCore(path), &__outErrorHandle_native);
-        InteropTrace.Log.EndNativeCall(nativeCallIdx, returnValue, __outErrorHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, returnValue, __outErrorHandle_native);
         this.SetHandle(returnValue);
 
         if (__outErrorHandle_native != System.IntPtr.Zero)
@@ -261,12 +261,12 @@ internal static extern unsafe IntPtr CoreRT_MobileScenePackage_unpackAsync([Mars
     {
         get
         {
-            long nativeCallIdx;
+            long callId;
             // optional out parameter: outErrorHandle
             IntPtr __outErrorHandle_native;
-            nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_MobileScenePackage_getExpiration", Handle);
+            callId = InteropTrace.Log.BeginNativeCall("CoreRT_MobileScenePackage_getExpiration", Handle);
             var returnValue = CoreRT_MobileScenePackage_getExpiration((IntPtr)(this), &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, returnValue, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, returnValue, __outErrorHandle_native);
             var __returnValue = CoreExpiration.PrivateCreateFromHandle(returnValue);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
@@ -282,12 +282,12 @@ internal static extern unsafe IntPtr CoreRT_MobileScenePackage_unpackAsync([Mars
     {
         get
         {
-            long nativeCallIdx;
+            long callId;
             // optional out parameter: outErrorHandle
             IntPtr __outErrorHandle_native;
-            nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_MobileScenePackage_getItem", Handle);
+            callId = InteropTrace.Log.BeginNativeCall("CoreRT_MobileScenePackage_getItem", Handle);
             var returnValue = CoreRT_MobileScenePackage_getItem((IntPtr)(this), &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, returnValue, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, returnValue, __outErrorHandle_native);
             var __returnValue = CoreItem.PrivateCreateFromHandle(returnValue);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
@@ -304,12 +304,12 @@ internal static extern unsafe IntPtr CoreRT_MobileScenePackage_unpackAsync([Mars
     {
         get
         {
-            long nativeCallIdx;
+            long callId;
             // optional out parameter: outErrorHandle
             IntPtr __outErrorHandle_native;
-            nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_MobileScenePackage_getLoadStatus", Handle);
+            callId = InteropTrace.Log.BeginNativeCall("CoreRT_MobileScenePackage_getLoadStatus", Handle);
             var returnValue = CoreRT_MobileScenePackage_getLoadStatus((IntPtr)(this), &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
             return returnValue;
@@ -323,12 +323,12 @@ internal static extern unsafe IntPtr CoreRT_MobileScenePackage_unpackAsync([Mars
     {
         get
         {
-            long nativeCallIdx;
+            long callId;
             // optional out parameter: outErrorHandle
             IntPtr __outErrorHandle_native;
-            nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_MobileScenePackage_getLoadError", Handle);
+            callId = InteropTrace.Log.BeginNativeCall("CoreRT_MobileScenePackage_getLoadError", Handle);
             var returnValue = CoreRT_MobileScenePackage_getLoadError((IntPtr)(this), &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, returnValue, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, returnValue, __outErrorHandle_native);
             var __returnValue = CoreError.PrivateCreateFromHandle(returnValue);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
@@ -343,12 +343,12 @@ internal static extern unsafe IntPtr CoreRT_MobileScenePackage_unpackAsync([Mars
     {
         get
         {
-            long nativeCallIdx;
+            long callId;
             // optional out parameter: outErrorHandle
             IntPtr __outErrorHandle_native;
-            nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_MobileScenePackage_getLocatorTask", Handle);
+            callId = InteropTrace.Log.BeginNativeCall("CoreRT_MobileScenePackage_getLocatorTask", Handle);
             var returnValue = CoreRT_MobileScenePackage_getLocatorTask((IntPtr)(this), &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, returnValue, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, returnValue, __outErrorHandle_native);
             var __returnValue = CoreLocatorTask.PrivateCreateFromHandle(returnValue);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
@@ -364,12 +364,12 @@ internal static extern unsafe IntPtr CoreRT_MobileScenePackage_unpackAsync([Mars
     {
         get
         {
-            long nativeCallIdx;
+            long callId;
             // optional out parameter: outErrorHandle
             IntPtr __outErrorHandle_native;
-            nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_MobileScenePackage_getPath", Handle);
+            callId = InteropTrace.Log.BeginNativeCall("CoreRT_MobileScenePackage_getPath", Handle);
             var returnValue = Interop.ConvertString(CoreRT_MobileScenePackage_getPath((IntPtr)(this), &__outErrorHandle_native));
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
             return returnValue;
@@ -384,12 +384,12 @@ internal static extern unsafe IntPtr CoreRT_MobileScenePackage_unpackAsync([Mars
     {
         get
         {
-            long nativeCallIdx;
+            long callId;
             // optional out parameter: outErrorHandle
             IntPtr __outErrorHandle_native;
-            nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_MobileScenePackage_getScenes", Handle);
+            callId = InteropTrace.Log.BeginNativeCall("CoreRT_MobileScenePackage_getScenes", Handle);
             var returnValue = CoreRT_MobileScenePackage_getScenes((IntPtr)(this), &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, returnValue, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, returnValue, __outErrorHandle_native);
             var __returnValue = CoreArray.PrivateCreateFromHandle(returnValue);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
@@ -404,12 +404,12 @@ internal static extern unsafe IntPtr CoreRT_MobileScenePackage_unpackAsync([Mars
     {
         get
         {
-            long nativeCallIdx;
+            long callId;
             // optional out parameter: outErrorHandle
             IntPtr __outErrorHandle_native;
-            nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_MobileScenePackage_getVersion", Handle);
+            callId = InteropTrace.Log.BeginNativeCall("CoreRT_MobileScenePackage_getVersion", Handle);
             var returnValue = Interop.ConvertString(CoreRT_MobileScenePackage_getVersion((IntPtr)(this), &__outErrorHandle_native));
-            InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native);
             return returnValue;
@@ -421,8 +421,8 @@ internal static extern unsafe IntPtr CoreRT_MobileScenePackage_unpackAsync([Mars
         var targetR = System.Runtime.InteropServices.GCHandle.FromIntPtr(targetHandle).Target;
         CoreMobileScenePackage? target = targetR as CoreMobileScenePackage;
         CoreError? errorOnMainThread = CoreError.PrivateCreateFromHandle(loadError);
-        long nativeCallIdx = InteropTrace.Log.BeginCallback("Loadable_doneLoading", (target != null) ? target.Handle : System.IntPtr.Zero);
-        InteropTrace.Log.HandleReceived(nativeCallIdx, "CoreError", loadError);
+        long callId = InteropTrace.Log.BeginCallback("Loadable_doneLoading", (target != null) ? target.Handle : System.IntPtr.Zero);
+        InteropTrace.Log.HandleReceived(callId, "CoreError", loadError);
 
         ICoreCallback_Loadable_DoneLoading? handler;
         if (target != null && target._weakDoneLoadingCallback != null && target._weakDoneLoadingCallback.TryGetTarget(out handler))
@@ -434,7 +434,7 @@ internal static extern unsafe IntPtr CoreRT_MobileScenePackage_unpackAsync([Mars
             errorOnMainThread?.Dispose();
         }
         System.GC.KeepAlive(target);
-        InteropTrace.Log.EndCallback(nativeCallIdx);
+        InteropTrace.Log.EndCallback(callId);
     }
     [System.Runtime.InteropServices.UnmanagedCallersOnly(CallConvs = new System.Type[] { typeof(System.Runtime.CompilerServices.CallConvCdecl) })]
     static void OnPrivateLoadable_LoadStatusChanged(IntPtr targetHandle, CoreLoadStatus loadStatus)
@@ -442,14 +442,14 @@ internal static extern unsafe IntPtr CoreRT_MobileScenePackage_unpackAsync([Mars
         var targetR = System.Runtime.InteropServices.GCHandle.FromIntPtr(targetHandle).Target;
         CoreMobileScenePackage? target = targetR as CoreMobileScenePackage;
         CoreLoadStatus loadStatusLocal = loadStatus;
-        long nativeCallIdx = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", (target != null) ? target.Handle : System.IntPtr.Zero);
+        long callId = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", (target != null) ? target.Handle : System.IntPtr.Zero);
         ICoreCallback_Loadable_LoadStatusChanged? handler;
         if (target != null && target._weakLoadStatusChangedCallback != null && target._weakLoadStatusChangedCallback.TryGetTarget(out handler))
         {
             handler.LoadStatusChanged(loadStatusLocal);
         }
         System.GC.KeepAlive(target);
-        InteropTrace.Log.EndCallback(nativeCallIdx);
+        InteropTrace.Log.EndCallback(callId);
     }
 
     /// <summary>
@@ -457,12 +457,12 @@ internal static extern unsafe IntPtr CoreRT_MobileScenePackage_unpackAsync([Mars
     /// </summary>
     public unsafe void CancelLoad()
     {
-        long nativeCallIdx;
+        long callId;
         // optional out parameter: outErrorHandle
         IntPtr __outErrorHandle_native;
-        nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_MobileScenePackage_cancelLoad", Handle);
+        callId = InteropTrace.Log.BeginNativeCall("CoreRT_MobileScenePackage_cancelLoad", Handle);
         CoreRT_MobileScenePackage_cancelLoad((IntPtr)(this), &__outErrorHandle_native);
-        InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
         System.GC.KeepAlive(this);
         Interop.CheckError(__outErrorHandle_native);
     }
@@ -471,12 +471,12 @@ internal static extern unsafe IntPtr CoreRT_MobileScenePackage_unpackAsync([Mars
     /// </summary>
     public unsafe void Close()
     {
-        long nativeCallIdx;
+        long callId;
         // optional out parameter: outErrorHandle
         IntPtr __outErrorHandle_native;
-        nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_MobileScenePackage_close", Handle);
+        callId = InteropTrace.Log.BeginNativeCall("CoreRT_MobileScenePackage_close", Handle);
         CoreRT_MobileScenePackage_close((IntPtr)(this), &__outErrorHandle_native);
-        InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
         System.GC.KeepAlive(this);
         Interop.CheckError(__outErrorHandle_native);
     }
@@ -487,12 +487,12 @@ internal static extern unsafe IntPtr CoreRT_MobileScenePackage_unpackAsync([Mars
     /// If this object has already been loaded, restarts a load operation that has failed or been canceled. The LoadStatusChanged property will change to Loading, followed by Loaded or FailedToLoad depending on whether the operation succeeds. Use the updated LoadStatus property and the LoadError properties to check state and, in failure cases, get additional details about why it failed.
     public unsafe void Load()
     {
-        long nativeCallIdx;
+        long callId;
         // optional out parameter: outErrorHandle
         IntPtr __outErrorHandle_native;
-        nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_MobileScenePackage_load", Handle);
+        callId = InteropTrace.Log.BeginNativeCall("CoreRT_MobileScenePackage_load", Handle);
         CoreRT_MobileScenePackage_load((IntPtr)(this), &__outErrorHandle_native);
-        InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
         System.GC.KeepAlive(this);
         Interop.CheckError(__outErrorHandle_native);
     }
@@ -501,12 +501,12 @@ internal static extern unsafe IntPtr CoreRT_MobileScenePackage_unpackAsync([Mars
     /// </summary>
     public unsafe void RetryLoad()
     {
-        long nativeCallIdx;
+        long callId;
         // optional out parameter: outErrorHandle
         IntPtr __outErrorHandle_native;
-        nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_MobileScenePackage_retryLoad", Handle);
+        callId = InteropTrace.Log.BeginNativeCall("CoreRT_MobileScenePackage_retryLoad", Handle);
         CoreRT_MobileScenePackage_retryLoad((IntPtr)(this), &__outErrorHandle_native);
-        InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
         System.GC.KeepAlive(this);
         Interop.CheckError(__outErrorHandle_native);
     }
@@ -518,12 +518,12 @@ internal static extern unsafe IntPtr CoreRT_MobileScenePackage_unpackAsync([Mars
     /// <returns>A task that, when executed, will unpack the given mobile scene package. You can have more than one unpack task running concurrently. A task may produce errors.</returns>
     public static unsafe CoreTask UnpackAsync(string mobileScenePackageFilePath, string outputDirectory)
     {
-        long nativeCallIdx;
+        long callId;
         // optional out parameter: outErrorHandle
         IntPtr __outErrorHandle_native;
-        nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_MobileScenePackage_unpackAsync", System.IntPtr.Zero);
+        callId = InteropTrace.Log.BeginNativeCall("CoreRT_MobileScenePackage_unpackAsync", System.IntPtr.Zero);
         var returnValue = CoreRT_MobileScenePackage_unpackAsync(Interop.PassStringToCore(mobileScenePackageFilePath), Interop.PassStringToCore(outputDirectory), &__outErrorHandle_native);
-        InteropTrace.Log.EndNativeCall(nativeCallIdx, returnValue, __outErrorHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, returnValue, __outErrorHandle_native);
         var __returnValue = CoreTask.PrivateCreateFromHandle(returnValue);
         Interop.CheckError(__outErrorHandle_native);
         return __returnValue;
@@ -548,12 +548,12 @@ internal static extern unsafe IntPtr CoreRT_MobileScenePackage_unpackAsync([Mars
             _weakDoneLoadingCallback = null;
         }
 
-        long nativeCallIdx;
+        long callId;
         // optional out parameter: outErrorHandle
         IntPtr __outErrorHandle_native;
-        nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_MobileScenePackage_setDoneLoadingCallback", Handle);
+        callId = InteropTrace.Log.BeginNativeCall("CoreRT_MobileScenePackage_setDoneLoadingCallback", Handle);
         CoreRT_MobileScenePackage_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-        InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
         System.GC.KeepAlive(this);
         Interop.CheckError(__outErrorHandle_native);
     }
@@ -577,12 +577,12 @@ internal static extern unsafe IntPtr CoreRT_MobileScenePackage_unpackAsync([Mars
             _weakLoadStatusChangedCallback = null;
         }
 
-        long nativeCallIdx;
+        long callId;
         // optional out parameter: outErrorHandle
         IntPtr __outErrorHandle_native;
-        nativeCallIdx = InteropTrace.Log.BeginNativeCall("CoreRT_MobileScenePackage_setLoadStatusChangedCallback", Handle);
+        callId = InteropTrace.Log.BeginNativeCall("CoreRT_MobileScenePackage_setLoadStatusChangedCallback", Handle);
         CoreRT_MobileScenePackage_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-        InteropTrace.Log.EndNativeCall(nativeCallIdx, System.IntPtr.Zero, __outErrorHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
         System.GC.KeepAlive(this);
         Interop.CheckError(__outErrorHandle_native);
     }

@@ -145,9 +145,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // The wrapper starts with no handle. The native object is created here and attached by
             // SetHandle.
             IntPtr upcallErrorHandle;
-            Int64 traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ModelSceneSymbol_createWithURI", IntPtr.Zero);
+            Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_ModelSceneSymbol_createWithURI", IntPtr.Zero);
             var nativeReturnValue = CoreRT_ModelSceneSymbol_createWithURI(Interop.PassStringToCore(uri), &upcallErrorHandle);
-            InteropTrace.Log.EndNativeCall(traceId, nativeReturnValue, upcallErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, nativeReturnValue, upcallErrorHandle);
             SetHandle(nativeReturnValue);
 
             // On a native error the wrapper is disposed before CheckError reports it, so a
@@ -171,9 +171,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // Same sequence as the single-argument constructor. The scale is passed to native code
             // unchanged.
             IntPtr upcallErrorHandle;
-            Int64 traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ModelSceneSymbol_createWithURIScale", IntPtr.Zero);
+            Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_ModelSceneSymbol_createWithURIScale", IntPtr.Zero);
             var nativeReturnValue = CoreRT_ModelSceneSymbol_createWithURIScale(Interop.PassStringToCore(uri), scale, &upcallErrorHandle);
-            InteropTrace.Log.EndNativeCall(traceId, nativeReturnValue, upcallErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, nativeReturnValue, upcallErrorHandle);
             SetHandle(nativeReturnValue);
 
             // Disposed before the error is reported, as in the single-argument constructor.
@@ -191,14 +191,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr upcallErrorHandle;
-                Int64 traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ModelSceneSymbol_getURI", Handle);
+                Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_ModelSceneSymbol_getURI", Handle);
 
                 var nativeReturnValue = CoreRT_ModelSceneSymbol_getURI(this, &upcallErrorHandle);
 
                 // The native string is converted to a managed string before the call is logged as
                 // ended. That managed copy is what gets returned.
                 var returnVal = Interop.ConvertString(nativeReturnValue);
-                InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, upcallErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, upcallErrorHandle);
 
                 // Keeps this wrapper, and so the handle given to native code, from being collected
                 // before the native call has returned.
@@ -219,10 +219,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr upcallErrorHandle;
-                Int64 traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ModelSceneSymbol_getLoadError", Handle);
+                Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_ModelSceneSymbol_getLoadError", Handle);
 
                 var nativeReturnValue = CoreRT_ModelSceneSymbol_getLoadError(this, &upcallErrorHandle);
-                InteropTrace.Log.EndNativeCall(traceId, nativeReturnValue, upcallErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, nativeReturnValue, upcallErrorHandle);
                 var returnVal = CoreError.PrivateCreateFromHandle(nativeReturnValue);
                 System.GC.KeepAlive(this);
 
@@ -241,10 +241,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr upcallErrorHandle;
-                Int64 traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ModelSceneSymbol_getLoadStatus", Handle);
+                Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_ModelSceneSymbol_getLoadStatus", Handle);
 
                 var nativeReturnValue = CoreRT_ModelSceneSymbol_getLoadStatus(this, &upcallErrorHandle);
-                InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, upcallErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, upcallErrorHandle);
 
                 System.GC.KeepAlive(this);
 
@@ -264,10 +264,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr upcallErrorHandle;
-                Int64 traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ModelSceneSymbol_getSymbolSizeUnits", Handle);
+                Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_ModelSceneSymbol_getSymbolSizeUnits", Handle);
 
                 var nativeReturnValue = CoreRT_ModelSceneSymbol_getSymbolSizeUnits(this, &upcallErrorHandle);
-                InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, upcallErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, upcallErrorHandle);
 
                 System.GC.KeepAlive(this);
 
@@ -279,10 +279,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr upcallErrorHandle;
-                Int64 traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ModelSceneSymbol_setSymbolSizeUnits", Handle);
+                Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_ModelSceneSymbol_setSymbolSizeUnits", Handle);
 
                 CoreRT_ModelSceneSymbol_setSymbolSizeUnits(this, value, &upcallErrorHandle);
-                InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, upcallErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, upcallErrorHandle);
 
                 System.GC.KeepAlive(this);
 
@@ -304,8 +304,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
             var csError = CoreError.PrivateCreateFromHandle(loadError);
 
-            Int64 traceId = InteropTrace.Log.BeginCallback("Loadable_doneLoading", target != null ? target.Handle : IntPtr.Zero);
-            InteropTrace.Log.HandleReceived(traceId, "CoreError", loadError);
+            Int64 callId = InteropTrace.Log.BeginCallback("Loadable_doneLoading", target != null ? target.Handle : IntPtr.Zero);
+            InteropTrace.Log.HandleReceived(callId, "CoreError", loadError);
             ICoreCallback_Loadable_DoneLoading callbackHandler;
             // The handler is held only weakly, so it may already be gone while the wrapper is
             // still alive.
@@ -321,7 +321,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             // Keeps target reachable until the handler call has returned.
             GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(traceId);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         [UnmanagedCallersOnly(CallConvs = new[] { typeof(CallConvCdecl) })]
@@ -331,7 +331,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
             var csLoadStatus = loadStatus;
 
-            Int64 traceId = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", target != null ? target.Handle : IntPtr.Zero);
+            Int64 callId = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", target != null ? target.Handle : IntPtr.Zero);
             ICoreCallback_Loadable_LoadStatusChanged callbackHandler;
             // Load status is a plain enum value, so there is nothing to release when no handler is
             // found.
@@ -340,7 +340,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 callbackHandler.LoadStatusChanged(csLoadStatus);
             }
             GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(traceId);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         /// <summary>
@@ -350,9 +350,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void CancelLoad()
         {
             IntPtr upcallErrorHandle;
-            Int64 traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ModelSceneSymbol_cancelLoad", Handle);
+            Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_ModelSceneSymbol_cancelLoad", Handle);
             CoreRT_ModelSceneSymbol_cancelLoad(this, &upcallErrorHandle);
-            InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, upcallErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, upcallErrorHandle);
 
             System.GC.KeepAlive(this);
 
@@ -364,9 +364,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void Load()
         {
             IntPtr upcallErrorHandle;
-            Int64 traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ModelSceneSymbol_load", Handle);
+            Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_ModelSceneSymbol_load", Handle);
             CoreRT_ModelSceneSymbol_load(this, &upcallErrorHandle);
-            InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, upcallErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, upcallErrorHandle);
 
             System.GC.KeepAlive(this);
 
@@ -378,9 +378,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void RetryLoad()
         {
             IntPtr upcallErrorHandle;
-            Int64 traceId = InteropTrace.Log.BeginNativeCall("CoreRT_ModelSceneSymbol_retryLoad", Handle);
+            Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_ModelSceneSymbol_retryLoad", Handle);
             CoreRT_ModelSceneSymbol_retryLoad(this, &upcallErrorHandle);
-            InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, upcallErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, upcallErrorHandle);
 
             System.GC.KeepAlive(this);
 

@@ -83,9 +83,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             this(IntPtr.Zero)
         {
             IntPtr upcallErrorHandle;
-            Int64 traceId = InteropTrace.Log.BeginNativeCall("CoreRT_MosaicDatasetRaster_createFromDatabasePathAndName", IntPtr.Zero);
+            Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_MosaicDatasetRaster_createFromDatabasePathAndName", IntPtr.Zero);
             var nativeReturnValue = CoreRT_MosaicDatasetRaster_createFromDatabasePathAndName(Interop.PassStringToCore(databasePath), Interop.PassStringToCore(name), &upcallErrorHandle);
-            InteropTrace.Log.EndNativeCall(traceId, nativeReturnValue, upcallErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, nativeReturnValue, upcallErrorHandle);
             SetHandle(nativeReturnValue);
 
             // Disposed before CheckError reports the error, so the wrapper does not keep the
@@ -104,14 +104,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             EventHandler completedHandler;
             IntPtr upcallErrorHandle;
-            Int64 traceId = InteropTrace.Log.BeginNativeCall("CoreRT_MosaicDatasetRaster_addRasters", Handle);
+            Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_MosaicDatasetRaster_addRasters", Handle);
 
             // A strong handle keeps this raster alive while the native add-rasters task runs, even
             // if the caller drops every other reference.
             var thisHandle = GCHandle.Alloc(this);
 
             var nativeReturnValue = CoreRT_MosaicDatasetRaster_addRasters(this, parameters, &upcallErrorHandle);
-            InteropTrace.Log.EndNativeCall(traceId, nativeReturnValue, upcallErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, nativeReturnValue, upcallErrorHandle);
             var returnVal = CoreTask.PrivateCreateFromHandle(nativeReturnValue);
             // parameters is passed to native code as a handle, so it is kept reachable until the
             // call has returned.
@@ -149,10 +149,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreMosaicDatasetRaster Create(string databasePath, string name, CoreSpatialReference spatialReference)
         {
             IntPtr upcallErrorHandle;
-            Int64 traceId = InteropTrace.Log.BeginNativeCall("CoreRT_MosaicDatasetRaster_createWithDatabasePathAndName", IntPtr.Zero);
+            Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_MosaicDatasetRaster_createWithDatabasePathAndName", IntPtr.Zero);
 
             var nativeReturnValue = CoreRT_MosaicDatasetRaster_createWithDatabasePathAndName(Interop.PassStringToCore(databasePath), Interop.PassStringToCore(name), spatialReference, &upcallErrorHandle);
-            InteropTrace.Log.EndNativeCall(traceId, nativeReturnValue, upcallErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, nativeReturnValue, upcallErrorHandle);
             var returnVal = CoreMosaicDatasetRaster.PrivateCreateFromHandle(nativeReturnValue);
             // Keeps the spatial reference reachable until the native create has returned.
             System.GC.KeepAlive(spatialReference);
@@ -169,10 +169,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreMosaicDatasetRaster Create(CoreGeodatabase geodatabase, string name, CoreSpatialReference spatialReference)
         {
             IntPtr upcallErrorHandle;
-            Int64 traceId = InteropTrace.Log.BeginNativeCall("CoreRT_MosaicDatasetRaster_createWithGeodatabaseAndName", IntPtr.Zero);
+            Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_MosaicDatasetRaster_createWithGeodatabaseAndName", IntPtr.Zero);
 
             var nativeReturnValue = CoreRT_MosaicDatasetRaster_createWithGeodatabaseAndName(geodatabase, Interop.PassStringToCore(name), spatialReference, &upcallErrorHandle);
-            InteropTrace.Log.EndNativeCall(traceId, nativeReturnValue, upcallErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, nativeReturnValue, upcallErrorHandle);
             var returnVal = CoreMosaicDatasetRaster.PrivateCreateFromHandle(nativeReturnValue);
             System.GC.KeepAlive(geodatabase);
             System.GC.KeepAlive(spatialReference);
@@ -189,10 +189,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe CoreArray GetNames(string databasePath)
         {
             IntPtr upcallErrorHandle;
-            Int64 traceId = InteropTrace.Log.BeginNativeCall("CoreRT_MosaicDatasetRaster_getNames", IntPtr.Zero);
+            Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_MosaicDatasetRaster_getNames", IntPtr.Zero);
 
             var nativeReturnValue = CoreRT_MosaicDatasetRaster_getNames(Interop.PassStringToCore(databasePath), &upcallErrorHandle);
-            InteropTrace.Log.EndNativeCall(traceId, nativeReturnValue, upcallErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, nativeReturnValue, upcallErrorHandle);
             var returnVal = CoreArray.PrivateCreateFromHandle(nativeReturnValue);
 
             Interop.CheckError(upcallErrorHandle);
@@ -207,10 +207,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public static unsafe void Remove(CoreGeodatabase geodatabase, string name)
         {
             IntPtr upcallErrorHandle;
-            Int64 traceId = InteropTrace.Log.BeginNativeCall("CoreRT_MosaicDatasetRaster_remove", IntPtr.Zero);
+            Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_MosaicDatasetRaster_remove", IntPtr.Zero);
 
             CoreRT_MosaicDatasetRaster_remove(geodatabase, Interop.PassStringToCore(name), &upcallErrorHandle);
-            InteropTrace.Log.EndNativeCall(traceId, IntPtr.Zero, upcallErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, upcallErrorHandle);
 
             System.GC.KeepAlive(geodatabase);
 

@@ -71,12 +71,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             System.IntPtr __retVal_native;
             System.IntPtr __outErrorHandle_native;
-            long __nativeToken = 0;
+            long callId = 0;
             // No native object exists yet, so the trace entry is opened against a zero handle.
-            __nativeToken = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbol_create", System.IntPtr.Zero);
+            callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbol_create", System.IntPtr.Zero);
             __retVal_native = CoreRT_PictureFillSymbol_create(&__outErrorHandle_native);
 
-            InteropTrace.Log.EndNativeCall(__nativeToken, __retVal_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
             // The handle is attached before the error check. This lets Dispose release whatever
             // the native create returned alongside an error, before CheckError throws.
             SetHandle(__retVal_native);
@@ -96,11 +96,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             System.IntPtr __retVal_native;
             System.IntPtr __outErrorHandle_native;
-            long __nativeToken = 0;
-            __nativeToken = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbol_createWithImage", System.IntPtr.Zero);
+            long callId = 0;
+            callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbol_createWithImage", System.IntPtr.Zero);
             __retVal_native = CoreRT_PictureFillSymbol_createWithImage(image, &__outErrorHandle_native);
 
-            InteropTrace.Log.EndNativeCall(__nativeToken, __retVal_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
             // Only the image's native handle is passed to the create call. This keeps the managed
             // image wrapper from being finalized, and its handle released, while native code is
             // still using it.
@@ -118,12 +118,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             System.IntPtr __retVal_native;
             System.IntPtr __outErrorHandle_native;
-            long __nativeToken = 0;
-            __nativeToken = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbol_createWithURL", System.IntPtr.Zero);
+            long callId = 0;
+            callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbol_createWithURL", System.IntPtr.Zero);
             // The URL string is converted for the native call at the call site.
             __retVal_native = CoreRT_PictureFillSymbol_createWithURL_Native(Interop.PassStringToCore(url), &__outErrorHandle_native);
 
-            InteropTrace.Log.EndNativeCall(__nativeToken, __retVal_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
             SetHandle(__retVal_native);
             if (__outErrorHandle_native != System.IntPtr.Zero)
                 Dispose();
@@ -140,12 +140,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __outErrorHandle_native;
-                long __nativeToken = 0;
-                __nativeToken = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbol_getURL", this.Handle);
+                long callId = 0;
+                callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbol_getURL", this.Handle);
                 // The native string result is turned into a managed string before the error check,
                 // so conversion runs even when the call reported an error.
                 string __retVal_Impl = Interop.ConvertString(CoreRT_PictureFillSymbol_getURL(this, &__outErrorHandle_native));
-                InteropTrace.Log.EndNativeCall(__nativeToken, System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 // Every accessor keeps the wrapper alive past the native call. Otherwise the
                 // wrapper could become unreachable once its handle has been read, and a finalizer
                 // could release the handle while native code is still using it.
@@ -157,10 +157,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr __outErrorHandle_native;
-                long __nativeToken = 0;
-                __nativeToken = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbol_setURL", this.Handle);
+                long callId = 0;
+                callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbol_setURL", this.Handle);
                 CoreRT_PictureFillSymbol_setURL_Native(this, Interop.PassStringToCore(value), &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__nativeToken, System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native, true);
             }
@@ -173,10 +173,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __outErrorHandle_native;
-                long __nativeToken = 0;
-                __nativeToken = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbol_getAngle", this.Handle);
+                long callId = 0;
+                callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbol_getAngle", this.Handle);
                 double __retVal_native = CoreRT_PictureFillSymbol_getAngle(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__nativeToken, System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native, true);
                 return __retVal_native;
@@ -184,12 +184,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr __outErrorHandle_native;
-                long __nativeToken = 0;
-                __nativeToken = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbol_setAngle", this.Handle);
+                long callId = 0;
+                callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbol_setAngle", this.Handle);
                 // The angle is passed to native code as given. No range is enforced here, and any
                 // error is reported by CheckError.
                 CoreRT_PictureFillSymbol_setAngle(this, value, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__nativeToken, System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native, true);
             }
@@ -202,10 +202,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __outErrorHandle_native;
-                long __nativeToken = 0;
-                __nativeToken = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbol_getHeight", this.Handle);
+                long callId = 0;
+                callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbol_getHeight", this.Handle);
                 float __retVal_native = CoreRT_PictureFillSymbol_getHeight(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__nativeToken, System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native, true);
                 return __retVal_native;
@@ -213,10 +213,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr __outErrorHandle_native;
-                long __nativeToken = 0;
-                __nativeToken = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbol_setHeight", this.Handle);
+                long callId = 0;
+                callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbol_setHeight", this.Handle);
                 CoreRT_PictureFillSymbol_setHeight(this, value, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__nativeToken, System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native, true);
             }
@@ -229,10 +229,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __outErrorHandle_native;
-                long __nativeToken = 0;
-                __nativeToken = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbol_getImage", this.Handle);
+                long callId = 0;
+                callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbol_getImage", this.Handle);
                 System.IntPtr __retVal_native = CoreRT_PictureFillSymbol_getImage(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__nativeToken, __retVal_native, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
                 // The image wrapper is built from the returned handle before the error check,
                 // following the same order as the other handle-returning accessors.
                 CoreImage __retVal_Impl = CoreImage.PrivateCreateFromHandle(__retVal_native);
@@ -244,10 +244,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr __outErrorHandle_native;
-                long __nativeToken = 0;
-                __nativeToken = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbol_setImage", this.Handle);
+                long callId = 0;
+                callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbol_setImage", this.Handle);
                 CoreRT_PictureFillSymbol_setImage(this, value, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__nativeToken, System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 System.GC.KeepAlive(this);
                 // The incoming image is kept alive as well as this wrapper, because native code
                 // receives only its handle.
@@ -263,10 +263,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __outErrorHandle_native;
-                long __nativeToken = 0;
-                __nativeToken = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbol_getLoadError", this.Handle);
+                long callId = 0;
+                callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbol_getLoadError", this.Handle);
                 System.IntPtr __retVal_native = CoreRT_PictureFillSymbol_getLoadError(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__nativeToken, __retVal_native, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
                 // The error is returned as a fresh wrapper built from the native handle; the
                 // property stores nothing on the managed side.
                 CoreError __retVal_Impl = CoreError.PrivateCreateFromHandle(__retVal_native);
@@ -283,12 +283,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __outErrorHandle_native;
-                long __nativeToken = 0;
-                __nativeToken = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbol_getLoadStatus", this.Handle);
+                long callId = 0;
+                callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbol_getLoadStatus", this.Handle);
                 // The status is returned as an enum value straight from native code, with no
                 // wrapper or handle involved.
                 CoreLoadStatus __retVal_Impl = (CoreRT_PictureFillSymbol_getLoadStatus(this, &__outErrorHandle_native));
-                InteropTrace.Log.EndNativeCall(__nativeToken, System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native, true);
                 return __retVal_Impl;
@@ -302,10 +302,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __outErrorHandle_native;
-                long __nativeToken = 0;
-                __nativeToken = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbol_getOffsetX", this.Handle);
+                long callId = 0;
+                callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbol_getOffsetX", this.Handle);
                 double __retVal_native = CoreRT_PictureFillSymbol_getOffsetX(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__nativeToken, System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native, true);
                 return __retVal_native;
@@ -313,10 +313,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr __outErrorHandle_native;
-                long __nativeToken = 0;
-                __nativeToken = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbol_setOffsetX", this.Handle);
+                long callId = 0;
+                callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbol_setOffsetX", this.Handle);
                 CoreRT_PictureFillSymbol_setOffsetX(this, value, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__nativeToken, System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native, true);
             }
@@ -329,10 +329,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __outErrorHandle_native;
-                long __nativeToken = 0;
-                __nativeToken = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbol_getOffsetY", this.Handle);
+                long callId = 0;
+                callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbol_getOffsetY", this.Handle);
                 double __retVal_native = CoreRT_PictureFillSymbol_getOffsetY(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__nativeToken, System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native, true);
                 return __retVal_native;
@@ -340,12 +340,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr __outErrorHandle_native;
-                long __nativeToken = 0;
-                __nativeToken = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbol_setOffsetY", this.Handle);
+                long callId = 0;
+                callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbol_setOffsetY", this.Handle);
                 // A positive value moves the symbol up, which is the opposite direction to screen
                 // rows that grow downward.
                 CoreRT_PictureFillSymbol_setOffsetY(this, value, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__nativeToken, System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native, true);
             }
@@ -358,10 +358,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __outErrorHandle_native;
-                long __nativeToken = 0;
-                __nativeToken = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbol_getOpacity", this.Handle);
+                long callId = 0;
+                callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbol_getOpacity", this.Handle);
                 float __retVal_native = CoreRT_PictureFillSymbol_getOpacity(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__nativeToken, System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native, true);
                 return __retVal_native;
@@ -369,12 +369,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr __outErrorHandle_native;
-                long __nativeToken = 0;
-                __nativeToken = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbol_setOpacity", this.Handle);
+                long callId = 0;
+                callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbol_setOpacity", this.Handle);
                 // Opacity is a float passed straight through. No clamping is done on the managed
                 // side.
                 CoreRT_PictureFillSymbol_setOpacity(this, value, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__nativeToken, System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native, true);
             }
@@ -387,10 +387,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __outErrorHandle_native;
-                long __nativeToken = 0;
-                __nativeToken = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbol_getScaleX", this.Handle);
+                long callId = 0;
+                callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbol_getScaleX", this.Handle);
                 double __retVal_native = CoreRT_PictureFillSymbol_getScaleX(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__nativeToken, System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native, true);
                 return __retVal_native;
@@ -398,12 +398,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr __outErrorHandle_native;
-                long __nativeToken = 0;
-                __nativeToken = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbol_setScaleX", this.Handle);
+                long callId = 0;
+                callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbol_setScaleX", this.Handle);
                 // A scale factor multiplies the image width. For example, an image 40 units wide
                 // at ScaleX 2.0 renders 80 units wide, and at 0.5 renders 20.
                 CoreRT_PictureFillSymbol_setScaleX(this, value, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__nativeToken, System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native, true);
             }
@@ -416,10 +416,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __outErrorHandle_native;
-                long __nativeToken = 0;
-                __nativeToken = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbol_getScaleY", this.Handle);
+                long callId = 0;
+                callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbol_getScaleY", this.Handle);
                 double __retVal_native = CoreRT_PictureFillSymbol_getScaleY(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__nativeToken, System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native, true);
                 return __retVal_native;
@@ -427,12 +427,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr __outErrorHandle_native;
-                long __nativeToken = 0;
-                __nativeToken = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbol_setScaleY", this.Handle);
+                long callId = 0;
+                callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbol_setScaleY", this.Handle);
                 // Same as ScaleX for height. For example, an image 30 units tall at ScaleY 2.0
                 // renders 60 units tall, and at 0.5 renders 15.
                 CoreRT_PictureFillSymbol_setScaleY(this, value, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__nativeToken, System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native, true);
             }
@@ -445,10 +445,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 System.IntPtr __outErrorHandle_native;
-                long __nativeToken = 0;
-                __nativeToken = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbol_getWidth", this.Handle);
+                long callId = 0;
+                callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbol_getWidth", this.Handle);
                 float __retVal_native = CoreRT_PictureFillSymbol_getWidth(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__nativeToken, System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native, true);
                 return __retVal_native;
@@ -456,10 +456,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 System.IntPtr __outErrorHandle_native;
-                long __nativeToken = 0;
-                __nativeToken = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbol_setWidth", this.Handle);
+                long callId = 0;
+                callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbol_setWidth", this.Handle);
                 CoreRT_PictureFillSymbol_setWidth(this, value, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__nativeToken, System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                 System.GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native, true);
             }
@@ -534,12 +534,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void CancelLoad()
         {
             System.IntPtr __outErrorHandle_native;
-            long __nativeToken = 0;
-            __nativeToken = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbol_cancelLoad", this.Handle);
+            long callId = 0;
+            callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbol_cancelLoad", this.Handle);
             // Errors from the cancel call itself are thrown by CheckError below. The outcome of
             // the load it cancels is reported through the load callbacks.
             CoreRT_PictureFillSymbol_cancelLoad(this, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__nativeToken, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native, true);
         }
@@ -549,12 +549,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe bool IsEqual(CorePictureFillSymbol pictureFillSymbol2)
         {
             System.IntPtr __outErrorHandle_native;
-            long __nativeToken = 0;
-            __nativeToken = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbol_isEqual", this.Handle);
+            long callId = 0;
+            callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbol_isEqual", this.Handle);
             // Native code returns the result as a signed byte, and any nonzero value counts as
             // equal.
             bool __retVal_Impl = CoreRT_PictureFillSymbol_isEqual(this, pictureFillSymbol2, &__outErrorHandle_native) != 0;
-            InteropTrace.Log.EndNativeCall(__nativeToken, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             // The other symbol is kept alive for the same reason as this one: only its handle
             // crossed into native code.
@@ -568,13 +568,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void Load()
         {
             System.IntPtr __outErrorHandle_native;
-            long __nativeToken = 0;
-            __nativeToken = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbol_load", this.Handle);
+            long callId = 0;
+            callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbol_load", this.Handle);
             // Only starts the load and reports call errors. Completion and failure arrive later
             // through the DoneLoading and LoadStatusChanged receivers, or through LoadStatus and
             // LoadError.
             CoreRT_PictureFillSymbol_load(this, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__nativeToken, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native, true);
         }
@@ -584,12 +584,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe void RetryLoad()
         {
             System.IntPtr __outErrorHandle_native;
-            long __nativeToken = 0;
-            __nativeToken = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbol_retryLoad", this.Handle);
+            long callId = 0;
+            callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbol_retryLoad", this.Handle);
             // Errors from the retry call itself are thrown like any other call error, separately
             // from any error the retried load later reports.
             CoreRT_PictureFillSymbol_retryLoad(this, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__nativeToken, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
             System.GC.KeepAlive(this);
             Interop.CheckError(__outErrorHandle_native, true);
         }
@@ -599,10 +599,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreMultilayerPolygonSymbol ToMultilayerSymbol()
         {
             System.IntPtr __outErrorHandle_native;
-            long __nativeToken = 0;
-            __nativeToken = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbol_toMultilayerSymbol", this.Handle);
+            long callId = 0;
+            callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureFillSymbol_toMultilayerSymbol", this.Handle);
             System.IntPtr __retVal_native = CoreRT_PictureFillSymbol_toMultilayerSymbol(this, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__nativeToken, __retVal_native, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __retVal_native, __outErrorHandle_native);
             // The converted symbol is a separate native object, wrapped through the multilayer
             // symbol's own factory. Changing it does not change this symbol through the wrapper.
             CoreMultilayerPolygonSymbol __retVal_Impl = CoreMultilayerPolygonSymbol.PrivateCreateFromHandle(__retVal_native);

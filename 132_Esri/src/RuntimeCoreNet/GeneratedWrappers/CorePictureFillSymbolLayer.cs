@@ -309,9 +309,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             CoreError loadError_CoreError = CoreError.PrivateCreateFromHandle(loadError);
 
             // Forward the callback to the correct object if it still exists.
-            System.Int64 interopTraceScope = InteropTrace.Log.BeginCallback("Loadable_doneLoading", target != null ? target.Handle : IntPtr.Zero);
+            System.Int64 callId = InteropTrace.Log.BeginCallback("Loadable_doneLoading", target != null ? target.Handle : IntPtr.Zero);
             // Logs the raw native error handle under this callback's trace scope.
-            InteropTrace.Log.HandleReceived(interopTraceScope, "CoreError", loadError);
+            InteropTrace.Log.HandleReceived(callId, "CoreError", loadError);
             ICoreCallback_Loadable_DoneLoading cbTarget;
             // Delivery requires three things: the wrapper has not been collected, a listener was
             // registered, and that listener is still alive. Otherwise the event is dropped.
@@ -328,7 +328,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
             // Keeps the target reachable until the callback has fully finished.
             GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(interopTraceScope);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         /// <summary>
@@ -345,7 +345,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             CoreLoadStatus loadStatus_CoreLoadStatus = loadStatus;
 
             // Forward the callback to the correct object if it still exists.
-            System.Int64 interopTraceScope = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", target != null ? target.Handle : IntPtr.Zero);
+            System.Int64 callId = InteropTrace.Log.BeginCallback("Loadable_loadStatusChanged", target != null ? target.Handle : IntPtr.Zero);
             ICoreCallback_Loadable_LoadStatusChanged cbTarget;
             // Same delivery rule as done-loading: live target, registered listener, listener not
             // yet collected.
@@ -356,7 +356,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 cbTarget.LoadStatusChanged(loadStatus_CoreLoadStatus);
             }
             GC.KeepAlive(target);
-            InteropTrace.Log.EndCallback(interopTraceScope);
+            InteropTrace.Log.EndCallback(callId);
         }
 
         #endregion // Method calls from native code to managed code

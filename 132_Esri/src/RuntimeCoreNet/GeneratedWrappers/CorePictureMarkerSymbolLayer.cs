@@ -152,12 +152,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		: this(IntPtr.Zero)
 		{
 			nint outErrorHandle;
-			long callHandle = InteropTrace.Log.BeginNativeCall(
+			long callId = InteropTrace.Log.BeginNativeCall(
 				nameof(CoreRT_PictureMarkerSymbolLayer_createWithImage),
 				IntPtr.Zero);
 			nint result = CoreRT_PictureMarkerSymbolLayer_createWithImage((nint)image, &outErrorHandle);
 			InteropTrace.Log.EndNativeCall(
-				callHandle,
+				callId,
 				result,
 				outErrorHandle);
 			// The image goes to native code as a raw handle, so it is kept reachable until the
@@ -178,12 +178,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		: this(IntPtr.Zero)
 		{
 			nint outErrorHandle;
-			long callHandle = InteropTrace.Log.BeginNativeCall(
+			long callId = InteropTrace.Log.BeginNativeCall(
 				nameof(CoreRT_PictureMarkerSymbolLayer_createWithURI),
 				IntPtr.Zero);
 			nint result = CoreRT_PictureMarkerSymbolLayer_createWithURI(Interop.PassStringToCore(uri), &outErrorHandle);
 			InteropTrace.Log.EndNativeCall(
-				callHandle,
+				callId,
 				result,
 				outErrorHandle);
 			SetHandle(result);
@@ -199,7 +199,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				nint outErrorHandle;
-				long callHandle = InteropTrace.Log.BeginNativeCall(
+				long callId = InteropTrace.Log.BeginNativeCall(
 					nameof(CoreRT_PictureMarkerSymbolLayer_getURI),
 					Handle);
 				CoreInteropString resultCore = CoreRT_PictureMarkerSymbolLayer_getURI((nint)this, &outErrorHandle);
@@ -207,7 +207,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				// gets a zero result because a string is not a handle.
 				string result = Interop.ConvertString(resultCore);
 				InteropTrace.Log.EndNativeCall(
-					callHandle,
+					callId,
 					IntPtr.Zero,
 					outErrorHandle);
 				// Keeps this wrapper reachable until the native call using its handle has
@@ -223,12 +223,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				nint outErrorHandle;
-				long callHandle = InteropTrace.Log.BeginNativeCall(
+				long callId = InteropTrace.Log.BeginNativeCall(
 					nameof(CoreRT_PictureMarkerSymbolLayer_getImage),
 					Handle);
 				nint result = CoreRT_PictureMarkerSymbolLayer_getImage((nint)this, &outErrorHandle);
 				InteropTrace.Log.EndNativeCall(
-					callHandle,
+					callId,
 					result,
 					outErrorHandle);
 				CoreImage result_core_wrapper = CoreImage.PrivateCreateFromHandle(result);
@@ -243,12 +243,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				nint outErrorHandle;
-				long callHandle = InteropTrace.Log.BeginNativeCall(
+				long callId = InteropTrace.Log.BeginNativeCall(
 					nameof(CoreRT_PictureMarkerSymbolLayer_getLoadError),
 					Handle);
 				nint result = CoreRT_PictureMarkerSymbolLayer_getLoadError((nint)this, &outErrorHandle);
 				InteropTrace.Log.EndNativeCall(
-					callHandle,
+					callId,
 					result,
 					outErrorHandle);
 				CoreError result_core_wrapper = CoreError.PrivateCreateFromHandle(result);
@@ -263,13 +263,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				nint outErrorHandle;
-				long callHandle = InteropTrace.Log.BeginNativeCall(
+				long callId = InteropTrace.Log.BeginNativeCall(
 					nameof(CoreRT_PictureMarkerSymbolLayer_getLoadStatus),
 					Handle);
 				CoreLoadStatus result = CoreRT_PictureMarkerSymbolLayer_getLoadStatus((nint)this, &outErrorHandle);
 				// The result is an enum value, not a handle, so the trace records zero.
 				InteropTrace.Log.EndNativeCall(
-					callHandle,
+					callId,
 					IntPtr.Zero,
 					outErrorHandle);
 				GC.KeepAlive(this);
@@ -283,12 +283,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				nint outErrorHandle;
-				long callHandle = InteropTrace.Log.BeginNativeCall(
+				long callId = InteropTrace.Log.BeginNativeCall(
 					nameof(CoreRT_PictureMarkerSymbolLayer_getTintColor),
 					Handle);
 				nint result = CoreRT_PictureMarkerSymbolLayer_getTintColor((nint)this, &outErrorHandle);
 				InteropTrace.Log.EndNativeCall(
-					callHandle,
+					callId,
 					result,
 					outErrorHandle);
 				CoreColor result_core_wrapper = CoreColor.PrivateCreateFromHandle(result);
@@ -299,12 +299,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			set
 			{
 				nint outErrorHandle;
-				long callHandle = InteropTrace.Log.BeginNativeCall(
+				long callId = InteropTrace.Log.BeginNativeCall(
 					nameof(CoreRT_PictureMarkerSymbolLayer_setTintColor),
 					Handle);
 				CoreRT_PictureMarkerSymbolLayer_setTintColor((nint)this, (nint)value, &outErrorHandle);
 				InteropTrace.Log.EndNativeCall(
-					callHandle,
+					callId,
 					IntPtr.Zero,
 					outErrorHandle);
 				GC.KeepAlive(this);
@@ -365,12 +365,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe void CancelLoad()
 		{
 			nint outErrorHandle;
-			long callHandle = InteropTrace.Log.BeginNativeCall(
+			long callId = InteropTrace.Log.BeginNativeCall(
 				nameof(CoreRT_PictureMarkerSymbolLayer_cancelLoad),
 				Handle);
 			CoreRT_PictureMarkerSymbolLayer_cancelLoad((nint)this, &outErrorHandle);
 			InteropTrace.Log.EndNativeCall(
-				callHandle,
+				callId,
 				IntPtr.Zero,
 				outErrorHandle);
 			GC.KeepAlive(this);
@@ -380,12 +380,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe void Load()
 		{
 			nint outErrorHandle;
-			long callHandle = InteropTrace.Log.BeginNativeCall(
+			long callId = InteropTrace.Log.BeginNativeCall(
 				nameof(CoreRT_PictureMarkerSymbolLayer_load),
 				Handle);
 			CoreRT_PictureMarkerSymbolLayer_load((nint)this, &outErrorHandle);
 			InteropTrace.Log.EndNativeCall(
-				callHandle,
+				callId,
 				IntPtr.Zero,
 				outErrorHandle);
 			GC.KeepAlive(this);
@@ -395,12 +395,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		public unsafe void RetryLoad()
 		{
 			nint outErrorHandle;
-			long callHandle = InteropTrace.Log.BeginNativeCall(
+			long callId = InteropTrace.Log.BeginNativeCall(
 				nameof(CoreRT_PictureMarkerSymbolLayer_retryLoad),
 				Handle);
 			CoreRT_PictureMarkerSymbolLayer_retryLoad((nint)this, &outErrorHandle);
 			InteropTrace.Log.EndNativeCall(
-				callHandle,
+				callId,
 				IntPtr.Zero,
 				outErrorHandle);
 			GC.KeepAlive(this);

@@ -115,12 +115,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		: this(IntPtr.Zero)
 		{
 			nint outErrorHandle;
-			long callHandle = InteropTrace.Log.BeginNativeCall(
+			long callId = InteropTrace.Log.BeginNativeCall(
 				nameof(CoreRT_PlatformHelpersProvider_create),
 				IntPtr.Zero);
 			nint result = CoreRT_PlatformHelpersProvider_create(&outErrorHandle);
 			InteropTrace.Log.EndNativeCall(
-				callHandle,
+				callId,
 				result,
 				outErrorHandle);
 			SetHandle(result);

@@ -185,14 +185,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
       if (instance != null)
       {
         // Fix the handle count after destroying the new handle reference.
-        long traceToken;
+        long callId;
         unsafe
         {
-          traceToken = InteropTrace.Log.BeginNativeCall(
+          callId = InteropTrace.Log.BeginNativeCall(
             nameof(CoreRT_PopupAttachment_destroy), handle);
           IntPtr errorInfoHandle;
           CoreRT_PopupAttachment_destroy(handle, &errorInfoHandle);
-          InteropTrace.Log.HandleDestroyed(traceToken, handle);
+          InteropTrace.Log.HandleDestroyed(callId, handle);
           Interop.CheckError(errorInfoHandle);
         }
 
@@ -222,13 +222,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
     private static unsafe long GetCoreInstanceId(IntPtr handle)
     {
       // Begin trace span for native call.
-      long traceToken = InteropTrace.Log.BeginNativeCall(
+      long callId = InteropTrace.Log.BeginNativeCall(
         nameof(CoreRT_PopupAttachment_getInstanceId), handle);
 
       IntPtr errorInfoHandle;
       long returnValue = CoreRT_PopupAttachment_getInstanceId(handle, &errorInfoHandle);
 
-      InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorInfoHandle);
+      InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
       Interop.CheckError(errorInfoHandle);
 
       return returnValue;
@@ -257,14 +257,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         IntPtr handleValue = Handle;
 
         // Begin trace span for native call.
-        long traceToken = InteropTrace.Log.BeginNativeCall(
+        long callId = InteropTrace.Log.BeginNativeCall(
           nameof(CoreRT_PopupAttachment_destroy), handleValue);
 
         // Destroy native object and handle.
         CoreRT_PopupAttachment_destroy((IntPtr)this, errorInfoHandle);
 
         // End trace span for native call.
-        InteropTrace.Log.HandleDestroyed(traceToken, handleValue);
+        InteropTrace.Log.HandleDestroyed(callId, handleValue);
         SetHandle(IntPtr.Zero);
       }
       else
@@ -339,7 +339,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         unsafe
         {
           // Create a trace span for native call.
-          long traceToken = InteropTrace.Log.BeginNativeCall(
+          long callId = InteropTrace.Log.BeginNativeCall(
             nameof(CoreRT_PopupAttachment_getAttachment), Handle);
 
           // Get from native.
@@ -347,7 +347,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
           IntPtr returnValue = CoreRT_PopupAttachment_getAttachment((IntPtr)this, &errorInfoHandle);
 
           // End trace span for native call.
-          InteropTrace.Log.EndNativeCall(traceToken, returnValue, errorInfoHandle);
+          InteropTrace.Log.EndNativeCall(callId, returnValue, errorInfoHandle);
 
           CoreAttachment value = CoreAttachment.PrivateCreateFromHandle(returnValue);
           // Keeps the wrapper reachable until the native call has returned. Without it, the
@@ -369,7 +369,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         unsafe
         {
           // Create a trace span for native call.
-          long traceToken = InteropTrace.Log.BeginNativeCall(
+          long callId = InteropTrace.Log.BeginNativeCall(
             nameof(CoreRT_PopupAttachment_getContentType), Handle);
 
           // Get from native.
@@ -379,7 +379,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
           string value = Interop.ConvertString(CoreRT_PopupAttachment_getContentType((IntPtr)this, &errorInfoHandle));
 
           // End trace span for native call.
-          InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorInfoHandle);
+          InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
           GC.KeepAlive(this);
           Interop.CheckError(errorInfoHandle);
   
@@ -396,7 +396,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         unsafe
         {
           // Create a trace span for native call.
-          long traceToken = InteropTrace.Log.BeginNativeCall(
+          long callId = InteropTrace.Log.BeginNativeCall(
             nameof(CoreRT_PopupAttachment_getFilePath), Handle);
 
           // Get from native.
@@ -404,7 +404,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
           string value = Interop.ConvertString(CoreRT_PopupAttachment_getFilePath((IntPtr)this, &errorInfoHandle));
 
           // End trace span for native call.
-          InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorInfoHandle);
+          InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
           GC.KeepAlive(this);
           Interop.CheckError(errorInfoHandle);
   
@@ -427,7 +427,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         unsafe
         {
           // Create a trace span for native call.
-          long traceToken = InteropTrace.Log.BeginNativeCall(
+          long callId = InteropTrace.Log.BeginNativeCall(
             nameof(CoreRT_PopupAttachment_getIsLocal), Handle);
 
           // Get from native.
@@ -436,7 +436,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
           bool value = CoreRT_PopupAttachment_getIsLocal((IntPtr)this, &errorInfoHandle)!=0;
 
           // End trace span for native call.
-          InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorInfoHandle);
+          InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
           GC.KeepAlive(this);
           Interop.CheckError(errorInfoHandle);
   
@@ -453,7 +453,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         unsafe
         {
           // Create a trace span for native call.
-          long traceToken = InteropTrace.Log.BeginNativeCall(
+          long callId = InteropTrace.Log.BeginNativeCall(
             nameof(CoreRT_PopupAttachment_getLoadError), Handle);
 
           // Get from native.
@@ -463,7 +463,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
           IntPtr returnValue = CoreRT_PopupAttachment_getLoadError((IntPtr)this, &errorInfoHandle);
 
           // End trace span for native call.
-          InteropTrace.Log.EndNativeCall(traceToken, returnValue, errorInfoHandle);
+          InteropTrace.Log.EndNativeCall(callId, returnValue, errorInfoHandle);
 
           CoreError value = CoreError.PrivateCreateFromHandle(returnValue);
           GC.KeepAlive(this);
@@ -482,7 +482,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         unsafe
         {
           // Create a trace span for native call.
-          long traceToken = InteropTrace.Log.BeginNativeCall(
+          long callId = InteropTrace.Log.BeginNativeCall(
             nameof(CoreRT_PopupAttachment_getLoadStatus), Handle);
 
           // Get from native.
@@ -490,7 +490,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
           CoreLoadStatus value = CoreRT_PopupAttachment_getLoadStatus((IntPtr)this, &errorInfoHandle);
 
           // End trace span for native call.
-          InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorInfoHandle);
+          InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
           GC.KeepAlive(this);
           Interop.CheckError(errorInfoHandle);
   
@@ -507,7 +507,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         unsafe
         {
           // Create a trace span for native call.
-          long traceToken = InteropTrace.Log.BeginNativeCall(
+          long callId = InteropTrace.Log.BeginNativeCall(
             nameof(CoreRT_PopupAttachment_getName), Handle);
 
           // Get from native.
@@ -515,7 +515,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
           string value = Interop.ConvertString(CoreRT_PopupAttachment_getName((IntPtr)this, &errorInfoHandle));
 
           // End trace span for native call.
-          InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorInfoHandle);
+          InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
           GC.KeepAlive(this);
           Interop.CheckError(errorInfoHandle);
   
@@ -532,7 +532,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         unsafe
         {
           // Create a trace span for native call.
-          long traceToken = InteropTrace.Log.BeginNativeCall(
+          long callId = InteropTrace.Log.BeginNativeCall(
             nameof(CoreRT_PopupAttachment_getSize), Handle);
 
           // Get from native.
@@ -540,7 +540,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
           long value = CoreRT_PopupAttachment_getSize((IntPtr)this, &errorInfoHandle);
 
           // End trace span for native call.
-          InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorInfoHandle);
+          InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
           GC.KeepAlive(this);
           Interop.CheckError(errorInfoHandle);
   
@@ -557,7 +557,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         unsafe
         {
           // Create a trace span for native call.
-          long traceToken = InteropTrace.Log.BeginNativeCall(
+          long callId = InteropTrace.Log.BeginNativeCall(
             nameof(CoreRT_PopupAttachment_getType), Handle);
 
           // Get from native.
@@ -565,7 +565,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
           CorePopupAttachmentType value = CoreRT_PopupAttachment_getType((IntPtr)this, &errorInfoHandle);
 
           // End trace span for native call.
-          InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorInfoHandle);
+          InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
           GC.KeepAlive(this);
           Interop.CheckError(errorInfoHandle);
   
@@ -589,7 +589,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
       unsafe
       {
         // Create a trace span for native call.
-        long traceToken = InteropTrace.Log.BeginNativeCall(
+        long callId = InteropTrace.Log.BeginNativeCall(
           nameof(CoreRT_PopupAttachment_cancelLoad), Handle);
 
         // Call native.
@@ -597,7 +597,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         CoreRT_PopupAttachment_cancelLoad((IntPtr)this, &errorInfoHandle);
 
         // End trace span for native call.
-        InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
         GC.KeepAlive(this);
         Interop.CheckError(errorInfoHandle);
 
@@ -615,7 +615,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
       unsafe
       {
         // Create a trace span for native call.
-        long traceToken = InteropTrace.Log.BeginNativeCall(
+        long callId = InteropTrace.Log.BeginNativeCall(
           nameof(CoreRT_PopupAttachment_createFullImageAsync), Handle);
 
         // Keep this instance alive until the task completes.
@@ -625,7 +625,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         var returnValue = CoreRT_PopupAttachment_createFullImageAsync((IntPtr)this, &errorInfoHandle);
 
         // End trace span for native call.
-        InteropTrace.Log.EndNativeCall(traceToken, returnValue, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, returnValue, errorInfoHandle);
 
         var coreTask = CoreTask.PrivateCreateFromHandle(returnValue);
         if (coreTask != null)
@@ -664,7 +664,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
       unsafe
       {
         // Create a trace span for native call.
-        long traceToken = InteropTrace.Log.BeginNativeCall(
+        long callId = InteropTrace.Log.BeginNativeCall(
           nameof(CoreRT_PopupAttachment_createThumbnailAsync), Handle);
 
         // Keep this instance alive until the task completes.
@@ -674,7 +674,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         var returnValue = CoreRT_PopupAttachment_createThumbnailAsync((IntPtr)this, width, height, &errorInfoHandle);
 
         // End trace span for native call.
-        InteropTrace.Log.EndNativeCall(traceToken, returnValue, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, returnValue, errorInfoHandle);
 
         var coreTask = CoreTask.PrivateCreateFromHandle(returnValue);
         if (coreTask != null)
@@ -712,7 +712,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
       unsafe
       {
         // Create a trace span for native call.
-        long traceToken = InteropTrace.Log.BeginNativeCall(
+        long callId = InteropTrace.Log.BeginNativeCall(
           nameof(CoreRT_PopupAttachment_load), Handle);
 
         // Call native.
@@ -720,7 +720,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         CoreRT_PopupAttachment_load((IntPtr)this, &errorInfoHandle);
 
         // End trace span for native call.
-        InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
         GC.KeepAlive(this);
         Interop.CheckError(errorInfoHandle);
 
@@ -733,7 +733,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
       unsafe
       {
         // Create a trace span for native call.
-        long traceToken = InteropTrace.Log.BeginNativeCall(
+        long callId = InteropTrace.Log.BeginNativeCall(
           nameof(CoreRT_PopupAttachment_retryLoad), Handle);
 
         // Call native.
@@ -741,7 +741,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         CoreRT_PopupAttachment_retryLoad((IntPtr)this, &errorInfoHandle);
 
         // End trace span for native call.
-        InteropTrace.Log.EndNativeCall(traceToken, IntPtr.Zero, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandle);
         GC.KeepAlive(this);
         Interop.CheckError(errorInfoHandle);
 

@@ -159,9 +159,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
         {
-            System.Int64 __beginCall = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTask_destroy", this.Handle);
+            System.Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTask_destroy", this.Handle);
             CoreRT_RouteTask_destroy(this, errorInfoHandle);
-            InteropTrace.Log.HandleDestroyed(__beginCall, this.Handle);
+            InteropTrace.Log.HandleDestroyed(callId, this.Handle);
         }
 
         protected override void DisposeCallbacks()
@@ -225,9 +225,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr __outErrorHandle_native;
 
-            Int64 __beginCall = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTask_createWithDataset", IntPtr.Zero);
+            Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTask_createWithDataset", IntPtr.Zero);
             IntPtr __retVal = CoreRT_RouteTask_createWithDataset(dataset, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__beginCall, __retVal, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, __outErrorHandle_native);
             // Keeps the dataset wrapper reachable until the native call has returned. Otherwise it
             // could be finalized, and its native object destroyed, while still being read.
             GC.KeepAlive(dataset);
@@ -247,11 +247,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr __outErrorHandle_native;
 
-            Int64 __beginCall = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTask_createWithGeodatabase", IntPtr.Zero);
+            Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTask_createWithGeodatabase", IntPtr.Zero);
             // Both strings are converted before the native call, in argument order: database path
             // first, then network name.
             IntPtr __retVal = CoreRT_RouteTask_createWithGeodatabase(Interop.PassStringToCore(pathToDatabase), Interop.PassStringToCore(networkName), &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__beginCall, __retVal, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, __outErrorHandle_native);
 
             SetHandle(__retVal); // Need to set the handle inside the body since PrivateDestroyHandle is abstract and implementing it is generated code.
             if (__outErrorHandle_native != IntPtr.Zero) // We need to release the handle if there was an error, otherwise it will leak under normal use conditions.
@@ -266,9 +266,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr __outErrorHandle_native;
 
-            Int64 __beginCall = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTask_createWithURL", IntPtr.Zero);
+            Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTask_createWithURL", IntPtr.Zero);
             IntPtr __retVal = CoreRT_RouteTask_createWithURL(Interop.PassStringToCore(url), &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__beginCall, __retVal, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, __outErrorHandle_native);
 
             SetHandle(__retVal); // Need to set the handle inside the body since PrivateDestroyHandle is abstract and implementing it is generated code.
             if (__outErrorHandle_native != IntPtr.Zero) // We need to release the handle if there was an error, otherwise it will leak under normal use conditions.
@@ -285,9 +285,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __outErrorHandle_native;
 
-                Int64 __beginCall = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTask_getAPIKey", Handle);
+                Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTask_getAPIKey", Handle);
                 string __retVal = Interop.ConvertString(CoreRT_RouteTask_getAPIKey(this, &__outErrorHandle_native));
-                InteropTrace.Log.EndNativeCall(__beginCall, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
 
                 // Keeps this wrapper and its native handle alive until the native getter has
                 // returned.
@@ -300,9 +300,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __outErrorHandle_native;
 
-                Int64 __beginCall = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTask_setAPIKey", Handle);
+                Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTask_setAPIKey", Handle);
                 CoreRT_RouteTask_setAPIKey(this, Interop.PassStringToCore(value), &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__beginCall, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
 
                 // The same rule applies to the setter. The string is converted by PassStringToCore
                 // before the call.
@@ -317,9 +317,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __outErrorHandle_native;
 
-                Int64 __beginCall = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTask_getURL", Handle);
+                Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTask_getURL", Handle);
                 string __retVal = Interop.ConvertString(CoreRT_RouteTask_getURL(this, &__outErrorHandle_native));
-                InteropTrace.Log.EndNativeCall(__beginCall, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
 
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
@@ -333,9 +333,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __outErrorHandle_native;
 
-                Int64 __beginCall = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTask_getLoadError", Handle);
+                Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTask_getLoadError", Handle);
                 IntPtr __retVal = CoreRT_RouteTask_getLoadError(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__beginCall, __retVal, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __retVal, __outErrorHandle_native);
 
                 CoreError result = CoreError.PrivateCreateFromHandle(__retVal);
 
@@ -351,9 +351,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __outErrorHandle_native;
 
-                Int64 __beginCall = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTask_getLoadStatus", Handle);
+                Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTask_getLoadStatus", Handle);
                 CoreLoadStatus __retVal = CoreRT_RouteTask_getLoadStatus(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__beginCall, IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
 
                 GC.KeepAlive(this);
                 Interop.CheckError(__outErrorHandle_native);
@@ -367,9 +367,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 IntPtr __outErrorHandle_native;
 
-                Int64 __beginCall = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTask_getTransportationNetworkDataset", Handle);
+                Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTask_getTransportationNetworkDataset", Handle);
                 IntPtr __retVal = CoreRT_RouteTask_getTransportationNetworkDataset(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(__beginCall, __retVal, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, __retVal, __outErrorHandle_native);
 
                 CoreTransportationNetworkDataset result = CoreTransportationNetworkDataset.PrivateCreateFromHandle(__retVal);
 
@@ -456,9 +456,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr __outErrorHandle_native;
 
-            Int64 __beginCall = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTask_cancelLoad", Handle);
+            Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTask_cancelLoad", Handle);
             CoreRT_RouteTask_cancelLoad(this, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__beginCall, IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
 
             GC.KeepAlive(this);
 
@@ -475,13 +475,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr __outErrorHandle_native;
 
             // Allocate a GCHandle to 'this' to pass as an argument, and dispose of it via a completed callback on the Task
-            Int64 __beginCall = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTask_createDefaultParametersAsync", Handle);
+            Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTask_createDefaultParametersAsync", Handle);
             // A strong GCHandle roots this wrapper while the native task is pending. It is freed
             // either when the task completes or at once when no task came back, so it is never
             // left allocated on either path.
             GCHandle thisHandle = GCHandle.Alloc(this);
             IntPtr __retVal = CoreRT_RouteTask_createDefaultParametersAsync(this, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__beginCall, __retVal, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, __outErrorHandle_native);
 
 
             CoreTask result = CoreTask.PrivateCreateFromHandle(__retVal);
@@ -531,10 +531,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr __outErrorHandle_native;
 
             // Allocate a GCHandle to 'this' to pass as an argument, and dispose of it via a completed callback on the Task
-            Int64 __beginCall = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTask_createParametersAsync", Handle);
+            Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTask_createParametersAsync", Handle);
             GCHandle thisHandle = GCHandle.Alloc(this);
             IntPtr __retVal = CoreRT_RouteTask_createParametersAsync(this, collection, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__beginCall, __retVal, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, __outErrorHandle_native);
 
             CoreTask result = CoreTask.PrivateCreateFromHandle(__retVal);
 
@@ -574,10 +574,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr __outErrorHandle_native;
 
             // Allocate a GCHandle to 'this' to pass as an argument, and dispose of it via a completed callback on the Task
-            Int64 __beginCall = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTask_createParametersWithPortalItemAsync", Handle);
+            Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTask_createParametersWithPortalItemAsync", Handle);
             GCHandle thisHandle = GCHandle.Alloc(this);
             IntPtr __retVal = CoreRT_RouteTask_createParametersWithPortalItemAsync(this, portalItem, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__beginCall, __retVal, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, __outErrorHandle_native);
 
             CoreTask result = CoreTask.PrivateCreateFromHandle(__retVal);
 
@@ -616,9 +616,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr __outErrorHandle_native;
 
-            Int64 __beginCall = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTask_createRouteResultAsync", IntPtr.Zero);
+            Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTask_createRouteResultAsync", IntPtr.Zero);
             IntPtr __retVal = CoreRT_RouteTask_createRouteResultAsync(portalItem, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__beginCall, __retVal, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, __outErrorHandle_native);
 
             CoreTask result = CoreTask.PrivateCreateFromHandle(__retVal);
 
@@ -637,9 +637,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr __outErrorHandle_native;
 
-            Int64 __beginCall = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTask_createRouteResultWithFeatureCollectionAsync", IntPtr.Zero);
+            Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTask_createRouteResultWithFeatureCollectionAsync", IntPtr.Zero);
             IntPtr __retVal = CoreRT_RouteTask_createRouteResultWithFeatureCollectionAsync(collection, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__beginCall, __retVal, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, __outErrorHandle_native);
 
             CoreTask result = CoreTask.PrivateCreateFromHandle(__retVal);
 
@@ -658,9 +658,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr __outErrorHandle_native;
 
-            Int64 __beginCall = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTask_getRouteTaskInfo", Handle);
+            Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTask_getRouteTaskInfo", Handle);
             IntPtr __retVal = CoreRT_RouteTask_getRouteTaskInfo(this, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__beginCall, __retVal, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, __outErrorHandle_native);
 
             CoreRouteTaskInfo result = CoreRouteTaskInfo.PrivateCreateFromHandle(__retVal);
 
@@ -673,9 +673,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr __outErrorHandle_native;
 
-            Int64 __beginCall = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTask_load", Handle);
+            Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTask_load", Handle);
             CoreRT_RouteTask_load(this, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__beginCall, IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
 
             // Keeps the wrapper alive until the native load call has returned.
             GC.KeepAlive(this);
@@ -693,10 +693,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr __outErrorHandle_native;
 
             // Allocate a GCHandle to 'this' to pass as an argument, and dispose of it via a completed callback on the Task
-            Int64 __beginCall = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTask_refreshRouteAsync", Handle);
+            Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTask_refreshRouteAsync", Handle);
             GCHandle thisHandle = GCHandle.Alloc(this);
             IntPtr __retVal = CoreRT_RouteTask_refreshRouteAsync(this, routeResult, routeIndex, travelMode, remainingDestinationCount, locationOnRoute, dateTime, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__beginCall, __retVal, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, __outErrorHandle_native);
 
             CoreTask result = CoreTask.PrivateCreateFromHandle(__retVal);
 
@@ -742,9 +742,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr __outErrorHandle_native;
 
-            Int64 __beginCall = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTask_retryLoad", Handle);
+            Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTask_retryLoad", Handle);
             CoreRT_RouteTask_retryLoad(this, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__beginCall, IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
 
             GC.KeepAlive(this);
 
@@ -758,9 +758,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr __outErrorHandle_native;
 
-            Int64 __beginCall = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTask_setResourceProvider", Handle);
+            Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTask_setResourceProvider", Handle);
             CoreRT_RouteTask_setResourceProvider(this, resourceProvider, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__beginCall, IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
 
             GC.KeepAlive(this);
 
@@ -778,10 +778,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             IntPtr __outErrorHandle_native;
 
             // Allocate a GCHandle to 'this' to pass as an argument, and dispose of it via a completed callback on the Task
-            Int64 __beginCall = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTask_solveRouteAsync", Handle);
+            Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTask_solveRouteAsync", Handle);
             GCHandle thisHandle = GCHandle.Alloc(this);
             IntPtr __retVal = CoreRT_RouteTask_solveRouteAsync(this, routeParameters, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(__beginCall, __retVal, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, __retVal, __outErrorHandle_native);
 
             CoreTask result = CoreTask.PrivateCreateFromHandle(__retVal);
 

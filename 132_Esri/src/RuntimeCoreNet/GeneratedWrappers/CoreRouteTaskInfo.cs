@@ -136,13 +136,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			// The returned id ties this call to the HandleDestroyed entry below. Destroy has no
 			// matching EndNativeCall.
-			Int64 native_handle_guid = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTaskInfo_destroy", Handle);
+			Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTaskInfo_destroy", Handle);
 			CoreRT_RouteTaskInfo_destroy(
 			 this,
 			errorInfoHandle);
 			// This is logged after the native call, so the trace marks the handle as gone only
 			// once destroy has returned. Handle is read here only as a value for the log.
-			InteropTrace.Log.HandleDestroyed(native_handle_guid, Handle);
+			InteropTrace.Log.HandleDestroyed(callId, Handle);
 		}
 
 		/// <summary>
@@ -185,7 +185,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				// The out-error local lives on the stack, so taking its address for the native
 				// call needs no pinning.
 				IntPtr _out_error_handle;
-				Int64 accumulateAttributeNames_native_handle_guid = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTaskInfo_getAccumulateAttributeNames", Handle);
+				Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTaskInfo_getAccumulateAttributeNames", Handle);
 				// Passing this where the import expects IntPtr relies on an implicit conversion
 				// from the wrapper to its native handle.
 				IntPtr __ret = CoreRT_RouteTaskInfo_getAccumulateAttributeNames(
@@ -193,7 +193,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 					&_out_error_handle);
 				// The trace entry is closed before the error check, so failed calls are logged as
 				// well as successful ones.
-				InteropTrace.Log.EndNativeCall(accumulateAttributeNames_native_handle_guid, __ret, _out_error_handle);
+				InteropTrace.Log.EndNativeCall(callId, __ret, _out_error_handle);
 				// The handle is wrapped before the error check. If CheckError throws, this wrapper
 				// is never returned and is left unreferenced.
 				CoreArray ret = CoreArray.PrivateCreateFromHandle(__ret);
@@ -213,11 +213,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 	        get
 			{
 				IntPtr _out_error_handle;
-				Int64 costAttributes_native_handle_guid = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTaskInfo_getCostAttributes", Handle);
+				Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTaskInfo_getCostAttributes", Handle);
 				IntPtr __ret = CoreRT_RouteTaskInfo_getCostAttributes(
 					this,
 					&_out_error_handle);
-				InteropTrace.Log.EndNativeCall(costAttributes_native_handle_guid, __ret, _out_error_handle);
+				InteropTrace.Log.EndNativeCall(callId, __ret, _out_error_handle);
 				CoreDictionary ret = CoreDictionary.PrivateCreateFromHandle(__ret);
 				GC.KeepAlive(this);
 				Interop.CheckError(_out_error_handle, true);
@@ -230,7 +230,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 	        get
 			{
 				IntPtr _out_error_handle;
-				Int64 defaultTravelModeName_native_handle_guid = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTaskInfo_getDefaultTravelModeName", Handle);
+				Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTaskInfo_getDefaultTravelModeName", Handle);
 				// The native string is converted within the same expression as the call, so the
 				// raw CoreInteropString is never held in a local.
 				string ret = Interop.ConvertString(CoreRT_RouteTaskInfo_getDefaultTravelModeName(
@@ -238,7 +238,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 					&_out_error_handle));
 				// Value and string results carry no handle, so default(IntPtr) goes to the trace
 				// in place of a result handle.
-				InteropTrace.Log.EndNativeCall(defaultTravelModeName_native_handle_guid, default(IntPtr), _out_error_handle);
+				InteropTrace.Log.EndNativeCall(callId, default(IntPtr), _out_error_handle);
 				GC.KeepAlive(this);
 				Interop.CheckError(_out_error_handle, true);
 				return ret;
@@ -250,11 +250,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 	        get
 			{
 				IntPtr _out_error_handle;
-				Int64 directionsDistanceUnits_native_handle_guid = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTaskInfo_getDirectionsDistanceUnits", Handle);
+				Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTaskInfo_getDirectionsDistanceUnits", Handle);
 				CoreUnitSystem ret = CoreRT_RouteTaskInfo_getDirectionsDistanceUnits(
 					this,
 					&_out_error_handle);
-				InteropTrace.Log.EndNativeCall(directionsDistanceUnits_native_handle_guid, default(IntPtr), _out_error_handle);
+				InteropTrace.Log.EndNativeCall(callId, default(IntPtr), _out_error_handle);
 				GC.KeepAlive(this);
 				Interop.CheckError(_out_error_handle, true);
 				return ret;
@@ -266,11 +266,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 	        get
 			{
 				IntPtr _out_error_handle;
-				Int64 directionsLanguage_native_handle_guid = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTaskInfo_getDirectionsLanguage", Handle);
+				Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTaskInfo_getDirectionsLanguage", Handle);
 				string ret = Interop.ConvertString(CoreRT_RouteTaskInfo_getDirectionsLanguage(
 					this,
 					&_out_error_handle));
-				InteropTrace.Log.EndNativeCall(directionsLanguage_native_handle_guid, default(IntPtr), _out_error_handle);
+				InteropTrace.Log.EndNativeCall(callId, default(IntPtr), _out_error_handle);
 				GC.KeepAlive(this);
 				Interop.CheckError(_out_error_handle, true);
 				return ret;
@@ -282,11 +282,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 	        get
 			{
 				IntPtr _out_error_handle;
-				Int64 directionsStyle_native_handle_guid = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTaskInfo_getDirectionsStyle", Handle);
+				Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTaskInfo_getDirectionsStyle", Handle);
 				CoreDirectionsStyle ret = CoreRT_RouteTaskInfo_getDirectionsStyle(
 					this,
 					&_out_error_handle);
-				InteropTrace.Log.EndNativeCall(directionsStyle_native_handle_guid, default(IntPtr), _out_error_handle);
+				InteropTrace.Log.EndNativeCall(callId, default(IntPtr), _out_error_handle);
 				GC.KeepAlive(this);
 				Interop.CheckError(_out_error_handle, true);
 				return ret;
@@ -298,11 +298,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 	        get
 			{
 				IntPtr _out_error_handle;
-				Int64 directionsSupport_native_handle_guid = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTaskInfo_getDirectionsSupport", Handle);
+				Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTaskInfo_getDirectionsSupport", Handle);
 				CoreNetworkDirectionsSupport ret = CoreRT_RouteTaskInfo_getDirectionsSupport(
 					this,
 					&_out_error_handle);
-				InteropTrace.Log.EndNativeCall(directionsSupport_native_handle_guid, default(IntPtr), _out_error_handle);
+				InteropTrace.Log.EndNativeCall(callId, default(IntPtr), _out_error_handle);
 				GC.KeepAlive(this);
 				Interop.CheckError(_out_error_handle, true);
 				return ret;
@@ -314,13 +314,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
 	        get
 			{
 				IntPtr _out_error_handle;
-				Int64 findBestSequence_native_handle_guid = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTaskInfo_getFindBestSequence", Handle);
+				Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTaskInfo_getFindBestSequence", Handle);
 				// Any nonzero byte reads as true, not just 1. For example, 0 gives false and both
 				// 1 and 255 give true.
 				bool ret = CoreRT_RouteTaskInfo_getFindBestSequence(
 					this,
 					&_out_error_handle) != 0;
-				InteropTrace.Log.EndNativeCall(findBestSequence_native_handle_guid, default(IntPtr), _out_error_handle);
+				InteropTrace.Log.EndNativeCall(callId, default(IntPtr), _out_error_handle);
 				GC.KeepAlive(this);
 				Interop.CheckError(_out_error_handle, true);
 				return ret;
@@ -336,11 +336,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 	        get
 			{
 				IntPtr _out_error_handle;
-				Int64 maxLocatingDistance_native_handle_guid = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTaskInfo_getMaxLocatingDistance", Handle);
+				Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTaskInfo_getMaxLocatingDistance", Handle);
 				double ret = CoreRT_RouteTaskInfo_getMaxLocatingDistance(
 					this,
 					&_out_error_handle);
-				InteropTrace.Log.EndNativeCall(maxLocatingDistance_native_handle_guid, default(IntPtr), _out_error_handle);
+				InteropTrace.Log.EndNativeCall(callId, default(IntPtr), _out_error_handle);
 				GC.KeepAlive(this);
 				Interop.CheckError(_out_error_handle, true);
 				return ret;
@@ -352,11 +352,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 	        get
 			{
 				IntPtr _out_error_handle;
-				Int64 networkName_native_handle_guid = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTaskInfo_getNetworkName", Handle);
+				Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTaskInfo_getNetworkName", Handle);
 				string ret = Interop.ConvertString(CoreRT_RouteTaskInfo_getNetworkName(
 					this,
 					&_out_error_handle));
-				InteropTrace.Log.EndNativeCall(networkName_native_handle_guid, default(IntPtr), _out_error_handle);
+				InteropTrace.Log.EndNativeCall(callId, default(IntPtr), _out_error_handle);
 				GC.KeepAlive(this);
 				Interop.CheckError(_out_error_handle, true);
 				return ret;
@@ -368,11 +368,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 	        get
 			{
 				IntPtr _out_error_handle;
-				Int64 outputSpatialReference_native_handle_guid = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTaskInfo_getOutputSpatialReference", Handle);
+				Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTaskInfo_getOutputSpatialReference", Handle);
 				IntPtr __ret = CoreRT_RouteTaskInfo_getOutputSpatialReference(
 					this,
 					&_out_error_handle);
-				InteropTrace.Log.EndNativeCall(outputSpatialReference_native_handle_guid, __ret, _out_error_handle);
+				InteropTrace.Log.EndNativeCall(callId, __ret, _out_error_handle);
 				CoreSpatialReference ret = CoreSpatialReference.PrivateCreateFromHandle(__ret);
 				GC.KeepAlive(this);
 				Interop.CheckError(_out_error_handle, true);
@@ -385,11 +385,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 	        get
 			{
 				IntPtr _out_error_handle;
-				Int64 preserveFirstStop_native_handle_guid = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTaskInfo_getPreserveFirstStop", Handle);
+				Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTaskInfo_getPreserveFirstStop", Handle);
 				bool ret = CoreRT_RouteTaskInfo_getPreserveFirstStop(
 					this,
 					&_out_error_handle) != 0;
-				InteropTrace.Log.EndNativeCall(preserveFirstStop_native_handle_guid, default(IntPtr), _out_error_handle);
+				InteropTrace.Log.EndNativeCall(callId, default(IntPtr), _out_error_handle);
 				GC.KeepAlive(this);
 				Interop.CheckError(_out_error_handle, true);
 				return ret;
@@ -401,11 +401,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 	        get
 			{
 				IntPtr _out_error_handle;
-				Int64 preserveLastStop_native_handle_guid = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTaskInfo_getPreserveLastStop", Handle);
+				Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTaskInfo_getPreserveLastStop", Handle);
 				bool ret = CoreRT_RouteTaskInfo_getPreserveLastStop(
 					this,
 					&_out_error_handle) != 0;
-				InteropTrace.Log.EndNativeCall(preserveLastStop_native_handle_guid, default(IntPtr), _out_error_handle);
+				InteropTrace.Log.EndNativeCall(callId, default(IntPtr), _out_error_handle);
 				GC.KeepAlive(this);
 				Interop.CheckError(_out_error_handle, true);
 				return ret;
@@ -417,11 +417,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 	        get
 			{
 				IntPtr _out_error_handle;
-				Int64 restrictionAttributes_native_handle_guid = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTaskInfo_getRestrictionAttributes", Handle);
+				Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTaskInfo_getRestrictionAttributes", Handle);
 				IntPtr __ret = CoreRT_RouteTaskInfo_getRestrictionAttributes(
 					this,
 					&_out_error_handle);
-				InteropTrace.Log.EndNativeCall(restrictionAttributes_native_handle_guid, __ret, _out_error_handle);
+				InteropTrace.Log.EndNativeCall(callId, __ret, _out_error_handle);
 				CoreDictionary ret = CoreDictionary.PrivateCreateFromHandle(__ret);
 				GC.KeepAlive(this);
 				Interop.CheckError(_out_error_handle, true);
@@ -434,11 +434,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 	        get
 			{
 				IntPtr _out_error_handle;
-				Int64 routeShapeType_native_handle_guid = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTaskInfo_getRouteShapeType", Handle);
+				Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTaskInfo_getRouteShapeType", Handle);
 				CoreRouteShapeType ret = CoreRT_RouteTaskInfo_getRouteShapeType(
 					this,
 					&_out_error_handle);
-				InteropTrace.Log.EndNativeCall(routeShapeType_native_handle_guid, default(IntPtr), _out_error_handle);
+				InteropTrace.Log.EndNativeCall(callId, default(IntPtr), _out_error_handle);
 				GC.KeepAlive(this);
 				Interop.CheckError(_out_error_handle, true);
 				return ret;
@@ -450,11 +450,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 	        get
 			{
 				IntPtr _out_error_handle;
-				Int64 startTime_native_handle_guid = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTaskInfo_getStartTime", Handle);
+				Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTaskInfo_getStartTime", Handle);
 				IntPtr __ret = CoreRT_RouteTaskInfo_getStartTime(
 					this,
 					&_out_error_handle);
-				InteropTrace.Log.EndNativeCall(startTime_native_handle_guid, __ret, _out_error_handle);
+				InteropTrace.Log.EndNativeCall(callId, __ret, _out_error_handle);
 				CoreDateTime ret = CoreDateTime.PrivateCreateFromHandle(__ret);
 				GC.KeepAlive(this);
 				Interop.CheckError(_out_error_handle, true);
@@ -467,11 +467,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 	        get
 			{
 				IntPtr _out_error_handle;
-				Int64 supportedLanguages_native_handle_guid = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTaskInfo_getSupportedLanguages", Handle);
+				Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTaskInfo_getSupportedLanguages", Handle);
 				IntPtr __ret = CoreRT_RouteTaskInfo_getSupportedLanguages(
 					this,
 					&_out_error_handle);
-				InteropTrace.Log.EndNativeCall(supportedLanguages_native_handle_guid, __ret, _out_error_handle);
+				InteropTrace.Log.EndNativeCall(callId, __ret, _out_error_handle);
 				CoreArray ret = CoreArray.PrivateCreateFromHandle(__ret);
 				GC.KeepAlive(this);
 				Interop.CheckError(_out_error_handle, true);
@@ -484,11 +484,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 	        get
 			{
 				IntPtr _out_error_handle;
-				Int64 supportedRestrictionUsageParameterValues_native_handle_guid = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTaskInfo_getSupportedRestrictionUsageParameterValues", Handle);
+				Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTaskInfo_getSupportedRestrictionUsageParameterValues", Handle);
 				IntPtr __ret = CoreRT_RouteTaskInfo_getSupportedRestrictionUsageParameterValues(
 					this,
 					&_out_error_handle);
-				InteropTrace.Log.EndNativeCall(supportedRestrictionUsageParameterValues_native_handle_guid, __ret, _out_error_handle);
+				InteropTrace.Log.EndNativeCall(callId, __ret, _out_error_handle);
 				CoreArray ret = CoreArray.PrivateCreateFromHandle(__ret);
 				GC.KeepAlive(this);
 				Interop.CheckError(_out_error_handle, true);
@@ -501,11 +501,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 	        get
 			{
 				IntPtr _out_error_handle;
-				Int64 supportsRerouting_native_handle_guid = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTaskInfo_getSupportsRerouting", Handle);
+				Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTaskInfo_getSupportsRerouting", Handle);
 				bool ret = CoreRT_RouteTaskInfo_getSupportsRerouting(
 					this,
 					&_out_error_handle) != 0;
-				InteropTrace.Log.EndNativeCall(supportsRerouting_native_handle_guid, default(IntPtr), _out_error_handle);
+				InteropTrace.Log.EndNativeCall(callId, default(IntPtr), _out_error_handle);
 				GC.KeepAlive(this);
 				Interop.CheckError(_out_error_handle, true);
 				return ret;
@@ -517,11 +517,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 	        get
 			{
 				IntPtr _out_error_handle;
-				Int64 travelModes_native_handle_guid = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTaskInfo_getTravelModes", Handle);
+				Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_RouteTaskInfo_getTravelModes", Handle);
 				IntPtr __ret = CoreRT_RouteTaskInfo_getTravelModes(
 					this,
 					&_out_error_handle);
-				InteropTrace.Log.EndNativeCall(travelModes_native_handle_guid, __ret, _out_error_handle);
+				InteropTrace.Log.EndNativeCall(callId, __ret, _out_error_handle);
 				CoreArray ret = CoreArray.PrivateCreateFromHandle(__ret);
 				GC.KeepAlive(this);
 				Interop.CheckError(_out_error_handle, true);

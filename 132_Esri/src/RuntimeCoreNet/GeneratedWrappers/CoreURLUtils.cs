@@ -45,11 +45,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
     {
           // Static helpers have no instance, so every trace entry here passes a zero handle.
           // Results are strings or flags rather than handles, so the end entry records zero too.
-          Int64 __nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_URLUtils_convertToHTTPS", System.IntPtr.Zero);
+          Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_URLUtils_convertToHTTPS", System.IntPtr.Zero);
           // The URL crosses as a native string through PassStringToCore, and the result is copied
           // back into a managed string by ConvertString.
           string __result_native = Interop.ConvertString(CoreRT_URLUtils_convertToHTTPS(Interop.PassStringToCore(url), out IntPtr __outErrorHandle_native));
-          InteropTrace.Log.EndNativeCall(__nativeCallId, System.IntPtr.Zero, __outErrorHandle_native);
+          InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                     Interop.CheckError(__outErrorHandle_native);
                     return __result_native;
     }
@@ -63,9 +63,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
     ///  <since>100.9.0</since>
     public static string GetServerContext(string url)
     {
-          Int64 __nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_URLUtils_getServerContext", System.IntPtr.Zero);
+          Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_URLUtils_getServerContext", System.IntPtr.Zero);
           string __result_native = Interop.ConvertString(CoreRT_URLUtils_getServerContext(Interop.PassStringToCore(url), out IntPtr __outErrorHandle_native));
-          InteropTrace.Log.EndNativeCall(__nativeCallId, System.IntPtr.Zero, __outErrorHandle_native);
+          InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                     Interop.CheckError(__outErrorHandle_native);
                     return __result_native;
     }
@@ -80,9 +80,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
     ///  <since>100.9.0</since>
     public static string GetServerInfoURL(string url)
     {
-          Int64 __nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_URLUtils_getServerInfoURL", System.IntPtr.Zero);
+          Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_URLUtils_getServerInfoURL", System.IntPtr.Zero);
           string __result_native = Interop.ConvertString(CoreRT_URLUtils_getServerInfoURL(Interop.PassStringToCore(url), out IntPtr __outErrorHandle_native));
-          InteropTrace.Log.EndNativeCall(__nativeCallId, System.IntPtr.Zero, __outErrorHandle_native);
+          InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                     Interop.CheckError(__outErrorHandle_native);
                     return __result_native;
     }
@@ -96,10 +96,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
     ///  <since>100.9.0</since>
     public static bool IsHTTP(string url)
     {
-          Int64 __nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_URLUtils_isHTTP", System.IntPtr.Zero);
+          Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_URLUtils_isHTTP", System.IntPtr.Zero);
           // The native side returns an integer flag, and any nonzero value counts as true.
           bool __result_native = CoreRT_URLUtils_isHTTP(Interop.PassStringToCore(url), out IntPtr __outErrorHandle_native) != 0;
-          InteropTrace.Log.EndNativeCall(__nativeCallId, System.IntPtr.Zero, __outErrorHandle_native);
+          InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                     Interop.CheckError(__outErrorHandle_native);
                     return __result_native;
     }
@@ -113,10 +113,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
     ///  <since>100.9.0</since>
     public static bool IsHTTPS(string url)
     {
-          Int64 __nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_URLUtils_isHTTPS", System.IntPtr.Zero);
+          Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_URLUtils_isHTTPS", System.IntPtr.Zero);
           // Same nonzero-means-true rule as IsHTTP.
           bool __result_native = CoreRT_URLUtils_isHTTPS(Interop.PassStringToCore(url), out IntPtr __outErrorHandle_native) != 0;
-          InteropTrace.Log.EndNativeCall(__nativeCallId, System.IntPtr.Zero, __outErrorHandle_native);
+          InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                     Interop.CheckError(__outErrorHandle_native);
                     return __result_native;
     }
@@ -130,9 +130,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
     ///  <since>100.9.0</since>
     public static string Normalize(string url)
     {
-          Int64 __nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_URLUtils_normalize", System.IntPtr.Zero);
+          Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_URLUtils_normalize", System.IntPtr.Zero);
           string __result_native = Interop.ConvertString(CoreRT_URLUtils_normalize(Interop.PassStringToCore(url), out IntPtr __outErrorHandle_native));
-          InteropTrace.Log.EndNativeCall(__nativeCallId, System.IntPtr.Zero, __outErrorHandle_native);
+          InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                     Interop.CheckError(__outErrorHandle_native);
                     return __result_native;
     }

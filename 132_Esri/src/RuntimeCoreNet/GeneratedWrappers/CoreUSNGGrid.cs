@@ -46,11 +46,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             IntPtr handle = default(IntPtr);
             IntPtr errorInfo = default(IntPtr);
-            long trace_callHandle;
+            long callId;
             {
-                trace_callHandle = InteropTrace.Log.BeginNativeCall("CoreRT_USNGGrid_create", IntPtr.Zero);
+                callId = InteropTrace.Log.BeginNativeCall("CoreRT_USNGGrid_create", IntPtr.Zero);
                 handle = CoreRT_USNGGrid_create(&errorInfo);
-                InteropTrace.Log.EndNativeCall(trace_callHandle, handle, errorInfo);
+                InteropTrace.Log.EndNativeCall(callId, handle, errorInfo);
             }
             // The handle is stored before the error check so that Dispose can release whatever the
             // native create returned alongside an error. CheckError then throws.
@@ -67,11 +67,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfo = default(IntPtr);
-                long trace_callHandle;
+                long callId;
                 {
-                    trace_callHandle = InteropTrace.Log.BeginNativeCall("CoreRT_USNGGrid_getLabelUnit", Handle);
+                    callId = InteropTrace.Log.BeginNativeCall("CoreRT_USNGGrid_getLabelUnit", Handle);
                     CoreUSNGGridLabelUnit result = CoreRT_USNGGrid_getLabelUnit(this, &errorInfo);
-                    InteropTrace.Log.EndNativeCall(trace_callHandle, default(IntPtr), errorInfo);
+                    InteropTrace.Log.EndNativeCall(callId, default(IntPtr), errorInfo);
                     // Keeps this wrapper reachable until the native call has returned, so
                     // finalization cannot release the handle partway through the call.
                     GC.KeepAlive(this);
@@ -82,11 +82,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             set
             {
                 IntPtr errorInfo = default(IntPtr);
-                long trace_callHandle;
+                long callId;
                 {
-                    trace_callHandle = InteropTrace.Log.BeginNativeCall("CoreRT_USNGGrid_setLabelUnit", Handle);
+                    callId = InteropTrace.Log.BeginNativeCall("CoreRT_USNGGrid_setLabelUnit", Handle);
                     CoreRT_USNGGrid_setLabelUnit(this, value, &errorInfo);
-                    InteropTrace.Log.EndNativeCall(trace_callHandle, default(IntPtr), errorInfo);
+                    InteropTrace.Log.EndNativeCall(callId, default(IntPtr), errorInfo);
                     GC.KeepAlive(this);
                     Interop.CheckError(errorInfo);
                 }

@@ -84,9 +84,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
       {
         // Chained to the zero-handle constructor so the base is set up before the native object
         // exists. The real handle is attached below.
-        Int64 __nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_UniqueValueRenderer_create", System.IntPtr.Zero);
+        Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_UniqueValueRenderer_create", System.IntPtr.Zero);
         IntPtr __result_native = CoreRT_UniqueValueRenderer_create(out IntPtr __outErrorHandle_native);
-        InteropTrace.Log.EndNativeCall(__nativeCallId, __result_native, __outErrorHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_native);
                   // The handle is set before the error check so that Dispose below can release
                   // whatever the native side returned, even when creation also reports an error.
                   SetHandle(__result_native);
@@ -114,11 +114,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
     public CoreUniqueValueRenderer(CoreVector fieldNames, CoreVector uniqueValues, string defaultLabel, CoreSymbol defaultSymbol) : this(IntPtr.Zero)
     {
       {
-        Int64 __nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_UniqueValueRenderer_createWith", System.IntPtr.Zero);
+        Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_UniqueValueRenderer_createWith", System.IntPtr.Zero);
         // Each wrapper argument goes across as its raw handle, while the label is marshalled as a
         // native string.
         IntPtr __result_native = CoreRT_UniqueValueRenderer_createWith((CoreWrapperBase)fieldNames, (CoreWrapperBase)uniqueValues, Interop.PassStringToCore(defaultLabel), (CoreWrapperBase)defaultSymbol, out IntPtr __outErrorHandle_native);
-        InteropTrace.Log.EndNativeCall(__nativeCallId, __result_native, __outErrorHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_native);
                   // Keep the argument wrappers reachable until the native call has returned.
                   // Otherwise they could be collected and finalized while native code still uses
                   // their handles. The string label needs no such guard.
@@ -143,10 +143,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
     {
       get
       {
-        Int64 __nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_UniqueValueRenderer_getDefaultLabel", this.Handle);
+        Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_UniqueValueRenderer_getDefaultLabel", this.Handle);
         string __result_native = Interop.ConvertString(CoreRT_UniqueValueRenderer_getDefaultLabel((CoreWrapperBase)this, out IntPtr __outErrorHandle_native));
         // The result is a string, not a handle, so the trace records a zero result.
-        InteropTrace.Log.EndNativeCall(__nativeCallId, System.IntPtr.Zero, __outErrorHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                   // Keeps this renderer reachable through the native call that used its handle.
                   GC.KeepAlive(this);
           Interop.CheckError(__outErrorHandle_native);
@@ -154,9 +154,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
       }
       set
       {
-        Int64 __nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_UniqueValueRenderer_setDefaultLabel", this.Handle);
+        Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_UniqueValueRenderer_setDefaultLabel", this.Handle);
         CoreRT_UniqueValueRenderer_setDefaultLabel((CoreWrapperBase)this, Interop.PassStringToCore(value), out IntPtr __outErrorHandle_native);
-        InteropTrace.Log.EndNativeCall(__nativeCallId, System.IntPtr.Zero, __outErrorHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                   GC.KeepAlive(this);
                   Interop.CheckError(__outErrorHandle_native);
       }
@@ -166,9 +166,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
     {
       get
       {
-        Int64 __nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_UniqueValueRenderer_getDefaultSymbol", this.Handle);
+        Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_UniqueValueRenderer_getDefaultSymbol", this.Handle);
         IntPtr __result_native = CoreRT_UniqueValueRenderer_getDefaultSymbol((CoreWrapperBase)this, out IntPtr __outErrorHandle_native);
-        InteropTrace.Log.EndNativeCall(__nativeCallId, __result_native, __outErrorHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_native);
                   CoreSymbol __result_wrapped = CoreSymbol.PrivateCreateFromHandle(__result_native)!;
           GC.KeepAlive(this);
           Interop.CheckError(__outErrorHandle_native);
@@ -176,11 +176,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
       }
       set
       {
-        Int64 __nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_UniqueValueRenderer_setDefaultSymbol", this.Handle);
+        Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_UniqueValueRenderer_setDefaultSymbol", this.Handle);
         // The setter passes only the symbol's handle, so both the renderer and the new symbol are
         // kept alive until the call returns.
         CoreRT_UniqueValueRenderer_setDefaultSymbol((CoreWrapperBase)this, (CoreWrapperBase)value, out IntPtr __outErrorHandle_native);
-        InteropTrace.Log.EndNativeCall(__nativeCallId, System.IntPtr.Zero, __outErrorHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                   GC.KeepAlive(this);
           GC.KeepAlive(value);
                   Interop.CheckError(__outErrorHandle_native);
@@ -195,9 +195,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
     {
       get
       {
-        Int64 __nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_UniqueValueRenderer_getFieldNames", this.Handle);
+        Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_UniqueValueRenderer_getFieldNames", this.Handle);
         IntPtr __result_native = CoreRT_UniqueValueRenderer_getFieldNames((CoreWrapperBase)this, out IntPtr __outErrorHandle_native);
-        InteropTrace.Log.EndNativeCall(__nativeCallId, __result_native, __outErrorHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_native);
                   CoreVector __result_wrapped = CoreVector.PrivateCreateFromHandle(__result_native)!;
           GC.KeepAlive(this);
           Interop.CheckError(__outErrorHandle_native);
@@ -205,9 +205,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
       }
       set
       {
-        Int64 __nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_UniqueValueRenderer_setFieldNames", this.Handle);
+        Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_UniqueValueRenderer_setFieldNames", this.Handle);
         CoreRT_UniqueValueRenderer_setFieldNames((CoreWrapperBase)this, (CoreWrapperBase)value, out IntPtr __outErrorHandle_native);
-        InteropTrace.Log.EndNativeCall(__nativeCallId, System.IntPtr.Zero, __outErrorHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                   GC.KeepAlive(this);
           GC.KeepAlive(value);
                   Interop.CheckError(__outErrorHandle_native);
@@ -218,9 +218,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
     {
       get
       {
-        Int64 __nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_UniqueValueRenderer_getUniqueValues", this.Handle);
+        Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_UniqueValueRenderer_getUniqueValues", this.Handle);
         IntPtr __result_native = CoreRT_UniqueValueRenderer_getUniqueValues((CoreWrapperBase)this, out IntPtr __outErrorHandle_native);
-        InteropTrace.Log.EndNativeCall(__nativeCallId, __result_native, __outErrorHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_native);
                   CoreVector __result_wrapped = CoreVector.PrivateCreateFromHandle(__result_native)!;
           GC.KeepAlive(this);
           Interop.CheckError(__outErrorHandle_native);
@@ -228,9 +228,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
       }
       set
       {
-        Int64 __nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_UniqueValueRenderer_setUniqueValues", this.Handle);
+        Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_UniqueValueRenderer_setUniqueValues", this.Handle);
         CoreRT_UniqueValueRenderer_setUniqueValues((CoreWrapperBase)this, (CoreWrapperBase)value, out IntPtr __outErrorHandle_native);
-        InteropTrace.Log.EndNativeCall(__nativeCallId, System.IntPtr.Zero, __outErrorHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                   GC.KeepAlive(this);
           GC.KeepAlive(value);
                   Interop.CheckError(__outErrorHandle_native);

@@ -41,11 +41,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
     protected override unsafe void PrivateDestroyHandle(IntPtr* errorInfoHandle)
     {
       // The trace marks the handle as destroyed instead of recording a normal end of call.
-      Int64 __nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_Unit_destroy", this.Handle);
+      Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_Unit_destroy", this.Handle);
       // The error slot is passed straight through, leaving error handling to the caller of
       // PrivateDestroyHandle.
       CoreRT_Unit_destroy((CoreWrapperBase)this, errorInfoHandle);
-      InteropTrace.Log.HandleDestroyed(__nativeCallId, this.Handle);
+      InteropTrace.Log.HandleDestroyed(callId, this.Handle);
     }
 
     /// <summary>
@@ -73,9 +73,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
     {
       // A zero pointer means no unit, so null is returned without any native call.
       if (ptr == IntPtr.Zero) { return null; }
-      Int64 __nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_Unit_getObjectType", ptr);
+      Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_Unit_getObjectType", ptr);
       CoreUnitType objectType = CoreRT_Unit_getObjectType(ptr, out IntPtr __getObjectTypeErrorHandle);
-      InteropTrace.Log.EndNativeCall(__nativeCallId, System.IntPtr.Zero, __getObjectTypeErrorHandle);
+      InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __getObjectTypeErrorHandle);
       // The type query must succeed before dispatch, so a failed query is raised here instead of
       // switching on an unreliable value.
       Interop.CheckError(__getObjectTypeErrorHandle);
@@ -99,11 +99,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
     /// </summary>
     public static CoreUnit? FromWKID(int wkid)
     {
-          Int64 __nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_Unit_fromWKID", System.IntPtr.Zero);
+          Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_Unit_fromWKID", System.IntPtr.Zero);
           // This is a static call with no instance handle, so there is nothing to keep alive and
           // the trace gets a zero handle.
           IntPtr __result_native = CoreRT_Unit_fromWKID(wkid, out IntPtr __outErrorHandle_native);
-          InteropTrace.Log.EndNativeCall(__nativeCallId, __result_native, __outErrorHandle_native);
+          InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_native);
                     CoreUnit? __result_wrapped = PrivateCreateFromHandle(__result_native)!;
             Interop.CheckError(__outErrorHandle_native);
                     return __result_wrapped;
@@ -115,9 +115,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
     {
       get
       {
-        Int64 __nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_Unit_getWKID", this.Handle);
+        Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_Unit_getWKID", this.Handle);
         int __result_native = CoreRT_Unit_getWKID((CoreWrapperBase)this, out IntPtr __outErrorHandle_native);
-        InteropTrace.Log.EndNativeCall(__nativeCallId, System.IntPtr.Zero, __outErrorHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                   GC.KeepAlive(this);
           Interop.CheckError(__outErrorHandle_native);
                   return __result_native;
@@ -128,9 +128,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
     {
       get
       {
-        Int64 __nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_Unit_getAbbreviation", this.Handle);
+        Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_Unit_getAbbreviation", this.Handle);
         string __result_native = Interop.ConvertString(CoreRT_Unit_getAbbreviation((CoreWrapperBase)this, out IntPtr __outErrorHandle_native));
-        InteropTrace.Log.EndNativeCall(__nativeCallId, System.IntPtr.Zero, __outErrorHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                   GC.KeepAlive(this);
           Interop.CheckError(__outErrorHandle_native);
                   return __result_native;
@@ -141,9 +141,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
     {
       get
       {
-        Int64 __nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_Unit_getDisplayName", this.Handle);
+        Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_Unit_getDisplayName", this.Handle);
         string __result_native = Interop.ConvertString(CoreRT_Unit_getDisplayName((CoreWrapperBase)this, out IntPtr __outErrorHandle_native));
-        InteropTrace.Log.EndNativeCall(__nativeCallId, System.IntPtr.Zero, __outErrorHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                   GC.KeepAlive(this);
           Interop.CheckError(__outErrorHandle_native);
                   return __result_native;
@@ -154,9 +154,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
     {
       get
       {
-        Int64 __nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_Unit_getName", this.Handle);
+        Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_Unit_getName", this.Handle);
         string __result_native = Interop.ConvertString(CoreRT_Unit_getName((CoreWrapperBase)this, out IntPtr __outErrorHandle_native));
-        InteropTrace.Log.EndNativeCall(__nativeCallId, System.IntPtr.Zero, __outErrorHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                   GC.KeepAlive(this);
           Interop.CheckError(__outErrorHandle_native);
                   return __result_native;
@@ -171,9 +171,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
     {
       get
       {
-        Int64 __nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_Unit_getObjectType", this.Handle);
+        Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_Unit_getObjectType", this.Handle);
         CoreUnitType __result_native = CoreRT_Unit_getObjectType((CoreWrapperBase)this, out IntPtr __outErrorHandle_native);
-        InteropTrace.Log.EndNativeCall(__nativeCallId, System.IntPtr.Zero, __outErrorHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                   GC.KeepAlive(this);
           Interop.CheckError(__outErrorHandle_native);
                   return __result_native;
@@ -184,9 +184,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
     {
       get
       {
-        Int64 __nativeCallId = InteropTrace.Log.BeginNativeCall("CoreRT_Unit_getPluralDisplayName", this.Handle);
+        Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_Unit_getPluralDisplayName", this.Handle);
         string __result_native = Interop.ConvertString(CoreRT_Unit_getPluralDisplayName((CoreWrapperBase)this, out IntPtr __outErrorHandle_native));
-        InteropTrace.Log.EndNativeCall(__nativeCallId, System.IntPtr.Zero, __outErrorHandle_native);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
                   GC.KeepAlive(this);
           Interop.CheckError(__outErrorHandle_native);
                   return __result_native;

@@ -103,11 +103,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             if (coreObject != null)
             {
                 IntPtr errorInfo = default(IntPtr);
-                long trace_callHandle;
+                long callId;
                 {
-                    trace_callHandle = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssetGroup_destroy", handle);
+                    callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssetGroup_destroy", handle);
                     CoreRT_UtilityAssetGroup_destroy(handle, &errorInfo);
-                    InteropTrace.Log.HandleDestroyed(trace_callHandle, handle);
+                    InteropTrace.Log.HandleDestroyed(callId, handle);
                 }
                 Interop.CheckError(errorInfo);
                 return coreObject;
@@ -137,11 +137,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static unsafe long GetCoreInstanceId(IntPtr handle)
         {
             IntPtr errorInfo = default(IntPtr);
-            long trace_callHandle;
+            long callId;
             {
-                trace_callHandle = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssetGroup_getInstanceId", handle);
+                callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssetGroup_getInstanceId", handle);
                 long result = CoreRT_UtilityAssetGroup_getInstanceId(handle, &errorInfo);
-                InteropTrace.Log.EndNativeCall(trace_callHandle, default(IntPtr), errorInfo);
+                InteropTrace.Log.EndNativeCall(callId, default(IntPtr), errorInfo);
                 Interop.CheckError(errorInfo);
                 return result;
             }
@@ -159,11 +159,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
                     _instanceOwner = null;
                 }
                 _referenceTable.UnregisterInstance(InstanceId);
-                long trace_callHandle;
+                long callId;
                 {
-                    trace_callHandle = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssetGroup_destroy", Handle);
+                    callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssetGroup_destroy", Handle);
                     CoreRT_UtilityAssetGroup_destroy(this, errorInfoHandle);
-                    InteropTrace.Log.HandleDestroyed(trace_callHandle, Handle);
+                    InteropTrace.Log.HandleDestroyed(callId, Handle);
                 }
                 // Zeroing the handle sends any repeat call to the branch that reports no error.
                 SetHandle(IntPtr.Zero);
@@ -208,11 +208,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfo = default(IntPtr);
-                long trace_callHandle;
+                long callId;
                 {
-                    trace_callHandle = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssetGroup_getAssetTypes", Handle);
+                    callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssetGroup_getAssetTypes", Handle);
                     IntPtr handle = CoreRT_UtilityAssetGroup_getAssetTypes(this, &errorInfo);
-                    InteropTrace.Log.EndNativeCall(trace_callHandle, handle, errorInfo);
+                    InteropTrace.Log.EndNativeCall(callId, handle, errorInfo);
                     // The returned handle is wrapped before CheckError runs.
                     CoreArray result = CoreArray.PrivateCreateFromHandle(handle);
                     GC.KeepAlive(this);
@@ -227,11 +227,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfo = default(IntPtr);
-                long trace_callHandle;
+                long callId;
                 {
-                    trace_callHandle = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssetGroup_getCode", Handle);
+                    callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssetGroup_getCode", Handle);
                     int result = CoreRT_UtilityAssetGroup_getCode(this, &errorInfo);
-                    InteropTrace.Log.EndNativeCall(trace_callHandle, default(IntPtr), errorInfo);
+                    InteropTrace.Log.EndNativeCall(callId, default(IntPtr), errorInfo);
                     GC.KeepAlive(this);
                     Interop.CheckError(errorInfo);
                     return result;
@@ -246,13 +246,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfo = default(IntPtr);
-                long trace_callHandle;
+                long callId;
                 {
-                    trace_callHandle = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssetGroup_getName", Handle);
+                    callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssetGroup_getName", Handle);
                     var result = CoreRT_UtilityAssetGroup_getName(this, &errorInfo);
                     // The native string is converted before the error check.
                     string __result_converted = Interop.ConvertString(result);
-                    InteropTrace.Log.EndNativeCall(trace_callHandle, default(IntPtr), errorInfo);
+                    InteropTrace.Log.EndNativeCall(callId, default(IntPtr), errorInfo);
                     GC.KeepAlive(this);
                     Interop.CheckError(errorInfo);
                     return __result_converted;
@@ -263,11 +263,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreUtilityAssetType GetAssetType(string name)
         {
             IntPtr errorInfo = default(IntPtr);
-            long trace_callHandle;
+            long callId;
             {
-                trace_callHandle = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssetGroup_getAssetType", Handle);
+                callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssetGroup_getAssetType", Handle);
                 IntPtr handle = CoreRT_UtilityAssetGroup_getAssetType(this, Interop.PassStringToCore(name), &errorInfo);
-                InteropTrace.Log.EndNativeCall(trace_callHandle, handle, errorInfo);
+                InteropTrace.Log.EndNativeCall(callId, handle, errorInfo);
                 // Returns null for a zero handle. A handle to an asset type that is already
                 // wrapped yields the existing wrapper, and the duplicate handle is released.
                 CoreUtilityAssetType result = CoreUtilityAssetType.PrivateCreateFromHandle(handle);

@@ -106,11 +106,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             if (coreObject != null)
             {
                 IntPtr errorInfo = default(IntPtr);
-                long trace_callHandle;
+                long callId;
                 {
-                    trace_callHandle = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssetType_destroy", handle);
+                    callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssetType_destroy", handle);
                     CoreRT_UtilityAssetType_destroy(handle, &errorInfo);
-                    InteropTrace.Log.HandleDestroyed(trace_callHandle, handle);
+                    InteropTrace.Log.HandleDestroyed(callId, handle);
                 }
                 Interop.CheckError(errorInfo);
                 return coreObject;
@@ -140,11 +140,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static unsafe long GetCoreInstanceId(IntPtr handle)
         {
             IntPtr errorInfo = default(IntPtr);
-            long trace_callHandle;
+            long callId;
             {
-                trace_callHandle = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssetType_getInstanceId", handle);
+                callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssetType_getInstanceId", handle);
                 long result = CoreRT_UtilityAssetType_getInstanceId(handle, &errorInfo);
-                InteropTrace.Log.EndNativeCall(trace_callHandle, default(IntPtr), errorInfo);
+                InteropTrace.Log.EndNativeCall(callId, default(IntPtr), errorInfo);
                 Interop.CheckError(errorInfo);
                 return result;
             }
@@ -161,11 +161,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
                     _instanceOwner = null;
                 }
                 _referenceTable.UnregisterInstance(InstanceId);
-                long trace_callHandle;
+                long callId;
                 {
-                    trace_callHandle = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssetType_destroy", Handle);
+                    callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssetType_destroy", Handle);
                     CoreRT_UtilityAssetType_destroy(this, errorInfoHandle);
-                    InteropTrace.Log.HandleDestroyed(trace_callHandle, Handle);
+                    InteropTrace.Log.HandleDestroyed(callId, Handle);
                 }
                 // With the handle zeroed, a second call only reports no error and never destroys
                 // twice.
@@ -214,11 +214,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfo = default(IntPtr);
-                long trace_callHandle;
+                long callId;
                 {
-                    trace_callHandle = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssetType_getAssociationDeletionSemantics", Handle);
+                    callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssetType_getAssociationDeletionSemantics", Handle);
                     CoreUtilityAssociationDeletionSemantics result = CoreRT_UtilityAssetType_getAssociationDeletionSemantics(this, &errorInfo);
-                    InteropTrace.Log.EndNativeCall(trace_callHandle, default(IntPtr), errorInfo);
+                    InteropTrace.Log.EndNativeCall(callId, default(IntPtr), errorInfo);
                     // Keeps the wrapper, and so its handle, alive until the native call has
                     // returned.
                     GC.KeepAlive(this);
@@ -233,11 +233,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfo = default(IntPtr);
-                long trace_callHandle;
+                long callId;
                 {
-                    trace_callHandle = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssetType_getAssociationRole", Handle);
+                    callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssetType_getAssociationRole", Handle);
                     CoreUtilityAssociationRole result = CoreRT_UtilityAssetType_getAssociationRole(this, &errorInfo);
-                    InteropTrace.Log.EndNativeCall(trace_callHandle, default(IntPtr), errorInfo);
+                    InteropTrace.Log.EndNativeCall(callId, default(IntPtr), errorInfo);
                     GC.KeepAlive(this);
                     Interop.CheckError(errorInfo);
                     return result;
@@ -250,11 +250,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfo = default(IntPtr);
-                long trace_callHandle;
+                long callId;
                 {
-                    trace_callHandle = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssetType_getCategories", Handle);
+                    callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssetType_getCategories", Handle);
                     IntPtr handle = CoreRT_UtilityAssetType_getCategories(this, &errorInfo);
-                    InteropTrace.Log.EndNativeCall(trace_callHandle, handle, errorInfo);
+                    InteropTrace.Log.EndNativeCall(callId, handle, errorInfo);
                     // The native array handle is wrapped before CheckError runs.
                     CoreArray result = CoreArray.PrivateCreateFromHandle(handle);
                     GC.KeepAlive(this);
@@ -269,11 +269,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfo = default(IntPtr);
-                long trace_callHandle;
+                long callId;
                 {
-                    trace_callHandle = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssetType_getCode", Handle);
+                    callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssetType_getCode", Handle);
                     int result = CoreRT_UtilityAssetType_getCode(this, &errorInfo);
-                    InteropTrace.Log.EndNativeCall(trace_callHandle, default(IntPtr), errorInfo);
+                    InteropTrace.Log.EndNativeCall(callId, default(IntPtr), errorInfo);
                     GC.KeepAlive(this);
                     Interop.CheckError(errorInfo);
                     return result;
@@ -286,11 +286,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfo = default(IntPtr);
-                long trace_callHandle;
+                long callId;
                 {
-                    trace_callHandle = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssetType_getContainerSplitPolicy", Handle);
+                    callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssetType_getContainerSplitPolicy", Handle);
                     CoreUtilityContainerSplitPolicy result = CoreRT_UtilityAssetType_getContainerSplitPolicy(this, &errorInfo);
-                    InteropTrace.Log.EndNativeCall(trace_callHandle, default(IntPtr), errorInfo);
+                    InteropTrace.Log.EndNativeCall(callId, default(IntPtr), errorInfo);
                     GC.KeepAlive(this);
                     Interop.CheckError(errorInfo);
                     return result;
@@ -306,11 +306,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfo = default(IntPtr);
-                long trace_callHandle;
+                long callId;
                 {
-                    trace_callHandle = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssetType_getContainerViewScale", Handle);
+                    callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssetType_getContainerViewScale", Handle);
                     double result = CoreRT_UtilityAssetType_getContainerViewScale(this, &errorInfo);
-                    InteropTrace.Log.EndNativeCall(trace_callHandle, default(IntPtr), errorInfo);
+                    InteropTrace.Log.EndNativeCall(callId, default(IntPtr), errorInfo);
                     GC.KeepAlive(this);
                     Interop.CheckError(errorInfo);
                     return result;
@@ -325,11 +325,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfo = default(IntPtr);
-                long trace_callHandle;
+                long callId;
                 {
-                    trace_callHandle = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssetType_getLinearConnectivityPolicy", Handle);
+                    callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssetType_getLinearConnectivityPolicy", Handle);
                     CoreUtilityConnectivityPolicy result = CoreRT_UtilityAssetType_getLinearConnectivityPolicy(this, &errorInfo);
-                    InteropTrace.Log.EndNativeCall(trace_callHandle, default(IntPtr), errorInfo);
+                    InteropTrace.Log.EndNativeCall(callId, default(IntPtr), errorInfo);
                     GC.KeepAlive(this);
                     Interop.CheckError(errorInfo);
                     return result;
@@ -342,13 +342,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfo = default(IntPtr);
-                long trace_callHandle;
+                long callId;
                 {
-                    trace_callHandle = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssetType_getName", Handle);
+                    callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssetType_getName", Handle);
                     var result = CoreRT_UtilityAssetType_getName(this, &errorInfo);
                     // Converted to a managed string before the error check.
                     string __result_converted = Interop.ConvertString(result);
-                    InteropTrace.Log.EndNativeCall(trace_callHandle, default(IntPtr), errorInfo);
+                    InteropTrace.Log.EndNativeCall(callId, default(IntPtr), errorInfo);
                     GC.KeepAlive(this);
                     Interop.CheckError(errorInfo);
                     return __result_converted;
@@ -361,11 +361,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 IntPtr errorInfo = default(IntPtr);
-                long trace_callHandle;
+                long callId;
                 {
-                    trace_callHandle = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssetType_getTerminalConfiguration", Handle);
+                    callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityAssetType_getTerminalConfiguration", Handle);
                     IntPtr handle = CoreRT_UtilityAssetType_getTerminalConfiguration(this, &errorInfo);
-                    InteropTrace.Log.EndNativeCall(trace_callHandle, handle, errorInfo);
+                    InteropTrace.Log.EndNativeCall(callId, handle, errorInfo);
                     // A new wrapper is built from the returned handle on every read.
                     CoreUtilityTerminalConfiguration result = CoreUtilityTerminalConfiguration.PrivateCreateFromHandle(handle);
                     GC.KeepAlive(this);

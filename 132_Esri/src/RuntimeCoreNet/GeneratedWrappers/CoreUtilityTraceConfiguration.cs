@@ -182,10 +182,10 @@ namespace RuntimeCoreNet.GeneratedWrappers {
     /// </summary>
     protected override unsafe void PrivateDestroyHandle(System.IntPtr* errorInfoHandle)
     {
-      long callToken;
-      callToken = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_destroy", this.Handle);
+      long callId;
+      callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_destroy", this.Handle);
       CoreRT_UtilityTraceConfiguration_destroy((System.IntPtr)this, errorInfoHandle);
-      InteropTrace.Log.HandleDestroyed(callToken, this.Handle);
+      InteropTrace.Log.HandleDestroyed(callId, this.Handle);
     }
 
     /// <summary>
@@ -227,13 +227,13 @@ namespace RuntimeCoreNet.GeneratedWrappers {
     {
       System.IntPtr thisHandle;
       System.IntPtr errorInfoHandle;
-      long callToken;
+      long callId;
       // No handle exists yet, so the log entry is tagged with zero.
-      callToken = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_create", IntPtr.Zero);
+      callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_create", IntPtr.Zero);
       thisHandle = CoreRT_UtilityTraceConfiguration_create(&errorInfoHandle);
       // The returned handle is logged even when creation failed, so the log shows exactly what the
       // native call produced.
-      InteropTrace.Log.EndNativeCall(callToken, thisHandle, errorInfoHandle);
+      InteropTrace.Log.EndNativeCall(callId, thisHandle, errorInfoHandle);
       // The handle is installed before the error check so that Dispose on the next line can
       // release it through the normal destroy path.
       SetHandle(thisHandle);
@@ -251,14 +251,14 @@ namespace RuntimeCoreNet.GeneratedWrappers {
     {
       get
       {
-        long callToken;
+        long callId;
         System.IntPtr errorInfoHandle;
-        callToken = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_getAllowIndeterminateFlow", Handle);
+        callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_getAllowIndeterminateFlow", Handle);
         // Comparing against zero rather than one means a native value such as 2 or -1 also reads
         // as true.
         bool returnValue = (CoreRT_UtilityTraceConfiguration_getAllowIndeterminateFlow(this, &errorInfoHandle) != 0);
         // A boolean result carries no handle, so zero is logged in its place.
-        InteropTrace.Log.EndNativeCall(callToken, System.IntPtr.Zero, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
         // This keeps the wrapper reachable until the native call has returned. Without it, the
         // object's last use would be the handle conversion, and finalization could destroy the
         // handle while native code is still using it.
@@ -270,13 +270,13 @@ namespace RuntimeCoreNet.GeneratedWrappers {
       }
       set
       {
-        long callToken;
+        long callId;
         System.IntPtr errorInfoHandle;
-        callToken = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_setAllowIndeterminateFlow", Handle);
+        callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_setAllowIndeterminateFlow", Handle);
         // Mapping to exactly 1 or 0 keeps the byte sent to native code within those two values
         // whatever the bool's internal representation.
         CoreRT_UtilityTraceConfiguration_setAllowIndeterminateFlow(this, (value ? (sbyte)1 : (sbyte)0), &errorInfoHandle);
-        InteropTrace.Log.EndNativeCall(callToken, System.IntPtr.Zero, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
         GC.KeepAlive(this);
         Interop.CheckError(errorInfoHandle);
       }
@@ -290,12 +290,12 @@ namespace RuntimeCoreNet.GeneratedWrappers {
     {
       get
       {
-        long callToken;
+        long callId;
         System.IntPtr errorInfoHandle;
-        callToken = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_getDomainNetwork", Handle);
+        callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_getDomainNetwork", Handle);
         IntPtr handle;
         handle = CoreRT_UtilityTraceConfiguration_getDomainNetwork(this, &errorInfoHandle);
-        InteropTrace.Log.EndNativeCall(callToken, handle, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, handle, errorInfoHandle);
         // The wrapper is built before the error check, from whatever handle the native call
         // returned.
         CoreUtilityDomainNetwork? returnValue = CoreUtilityDomainNetwork.PrivateCreateFromHandle(handle);
@@ -305,12 +305,12 @@ namespace RuntimeCoreNet.GeneratedWrappers {
       }
       set
       {
-        long callToken;
+        long callId;
         System.IntPtr errorInfoHandle;
-        callToken = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_setDomainNetwork", Handle);
+        callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_setDomainNetwork", Handle);
         // Native code receives only the value's handle, never a managed reference to it.
         CoreRT_UtilityTraceConfiguration_setDomainNetwork(this, (IntPtr)value, &errorInfoHandle);
-        InteropTrace.Log.EndNativeCall(callToken, System.IntPtr.Zero, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
         GC.KeepAlive(this);
         // The value is kept reachable through the native call as well, so its handle cannot be
         // destroyed while native code is reading it.
@@ -327,12 +327,12 @@ namespace RuntimeCoreNet.GeneratedWrappers {
     {
       get
       {
-        long callToken;
+        long callId;
         System.IntPtr errorInfoHandle;
-        callToken = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_getFilter", Handle);
+        callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_getFilter", Handle);
         IntPtr handle;
         handle = CoreRT_UtilityTraceConfiguration_getFilter(this, &errorInfoHandle);
-        InteropTrace.Log.EndNativeCall(callToken, handle, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, handle, errorInfoHandle);
         CoreUtilityTraceFilter? returnValue = CoreUtilityTraceFilter.PrivateCreateFromHandle(handle);
         GC.KeepAlive(this);
         Interop.CheckError(errorInfoHandle);
@@ -340,11 +340,11 @@ namespace RuntimeCoreNet.GeneratedWrappers {
       }
       set
       {
-        long callToken;
+        long callId;
         System.IntPtr errorInfoHandle;
-        callToken = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_setFilter", Handle);
+        callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_setFilter", Handle);
         CoreRT_UtilityTraceConfiguration_setFilter(this, (IntPtr)value, &errorInfoHandle);
-        InteropTrace.Log.EndNativeCall(callToken, System.IntPtr.Zero, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
         GC.KeepAlive(this);
         GC.KeepAlive(value);
         Interop.CheckError(errorInfoHandle);
@@ -359,12 +359,12 @@ namespace RuntimeCoreNet.GeneratedWrappers {
     {
       get
       {
-        long callToken;
+        long callId;
         System.IntPtr errorInfoHandle;
-        callToken = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_getFunctions", Handle);
+        callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_getFunctions", Handle);
         IntPtr handle;
         handle = CoreRT_UtilityTraceConfiguration_getFunctions(this, &errorInfoHandle);
-        InteropTrace.Log.EndNativeCall(callToken, handle, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, handle, errorInfoHandle);
         CoreVector? returnValue = CoreVector.PrivateCreateFromHandle(handle);
         GC.KeepAlive(this);
         Interop.CheckError(errorInfoHandle);
@@ -372,11 +372,11 @@ namespace RuntimeCoreNet.GeneratedWrappers {
       }
       set
       {
-        long callToken;
+        long callId;
         System.IntPtr errorInfoHandle;
-        callToken = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_setFunctions", Handle);
+        callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_setFunctions", Handle);
         CoreRT_UtilityTraceConfiguration_setFunctions(this, (IntPtr)value, &errorInfoHandle);
-        InteropTrace.Log.EndNativeCall(callToken, System.IntPtr.Zero, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
         GC.KeepAlive(this);
         GC.KeepAlive(value);
         Interop.CheckError(errorInfoHandle);
@@ -391,22 +391,22 @@ namespace RuntimeCoreNet.GeneratedWrappers {
     {
       get
       {
-        long callToken;
+        long callId;
         System.IntPtr errorInfoHandle;
-        callToken = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_getIgnoreBarriersAtStartingPoints", Handle);
+        callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_getIgnoreBarriersAtStartingPoints", Handle);
         bool returnValue = (CoreRT_UtilityTraceConfiguration_getIgnoreBarriersAtStartingPoints(this, &errorInfoHandle) != 0);
-        InteropTrace.Log.EndNativeCall(callToken, System.IntPtr.Zero, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
         GC.KeepAlive(this);
         Interop.CheckError(errorInfoHandle);
         return returnValue;
       }
       set
       {
-        long callToken;
+        long callId;
         System.IntPtr errorInfoHandle;
-        callToken = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_setIgnoreBarriersAtStartingPoints", Handle);
+        callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_setIgnoreBarriersAtStartingPoints", Handle);
         CoreRT_UtilityTraceConfiguration_setIgnoreBarriersAtStartingPoints(this, (value ? (sbyte)1 : (sbyte)0), &errorInfoHandle);
-        InteropTrace.Log.EndNativeCall(callToken, System.IntPtr.Zero, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
         GC.KeepAlive(this);
         Interop.CheckError(errorInfoHandle);
       }
@@ -419,22 +419,22 @@ namespace RuntimeCoreNet.GeneratedWrappers {
     {
       get
       {
-        long callToken;
+        long callId;
         System.IntPtr errorInfoHandle;
-        callToken = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_getIncludeBarriers", Handle);
+        callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_getIncludeBarriers", Handle);
         bool returnValue = (CoreRT_UtilityTraceConfiguration_getIncludeBarriers(this, &errorInfoHandle) != 0);
-        InteropTrace.Log.EndNativeCall(callToken, System.IntPtr.Zero, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
         GC.KeepAlive(this);
         Interop.CheckError(errorInfoHandle);
         return returnValue;
       }
       set
       {
-        long callToken;
+        long callId;
         System.IntPtr errorInfoHandle;
-        callToken = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_setIncludeBarriers", Handle);
+        callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_setIncludeBarriers", Handle);
         CoreRT_UtilityTraceConfiguration_setIncludeBarriers(this, (value ? (sbyte)1 : (sbyte)0), &errorInfoHandle);
-        InteropTrace.Log.EndNativeCall(callToken, System.IntPtr.Zero, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
         GC.KeepAlive(this);
         Interop.CheckError(errorInfoHandle);
       }
@@ -448,22 +448,22 @@ namespace RuntimeCoreNet.GeneratedWrappers {
     {
       get
       {
-        long callToken;
+        long callId;
         System.IntPtr errorInfoHandle;
-        callToken = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_getIncludeContainers", Handle);
+        callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_getIncludeContainers", Handle);
         bool returnValue = (CoreRT_UtilityTraceConfiguration_getIncludeContainers(this, &errorInfoHandle) != 0);
-        InteropTrace.Log.EndNativeCall(callToken, System.IntPtr.Zero, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
         GC.KeepAlive(this);
         Interop.CheckError(errorInfoHandle);
         return returnValue;
       }
       set
       {
-        long callToken;
+        long callId;
         System.IntPtr errorInfoHandle;
-        callToken = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_setIncludeContainers", Handle);
+        callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_setIncludeContainers", Handle);
         CoreRT_UtilityTraceConfiguration_setIncludeContainers(this, (value ? (sbyte)1 : (sbyte)0), &errorInfoHandle);
-        InteropTrace.Log.EndNativeCall(callToken, System.IntPtr.Zero, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
         GC.KeepAlive(this);
         Interop.CheckError(errorInfoHandle);
       }
@@ -476,22 +476,22 @@ namespace RuntimeCoreNet.GeneratedWrappers {
     {
       get
       {
-        long callToken;
+        long callId;
         System.IntPtr errorInfoHandle;
-        callToken = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_getIncludeContent", Handle);
+        callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_getIncludeContent", Handle);
         bool returnValue = (CoreRT_UtilityTraceConfiguration_getIncludeContent(this, &errorInfoHandle) != 0);
-        InteropTrace.Log.EndNativeCall(callToken, System.IntPtr.Zero, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
         GC.KeepAlive(this);
         Interop.CheckError(errorInfoHandle);
         return returnValue;
       }
       set
       {
-        long callToken;
+        long callId;
         System.IntPtr errorInfoHandle;
-        callToken = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_setIncludeContent", Handle);
+        callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_setIncludeContent", Handle);
         CoreRT_UtilityTraceConfiguration_setIncludeContent(this, (value ? (sbyte)1 : (sbyte)0), &errorInfoHandle);
-        InteropTrace.Log.EndNativeCall(callToken, System.IntPtr.Zero, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
         GC.KeepAlive(this);
         Interop.CheckError(errorInfoHandle);
       }
@@ -505,22 +505,22 @@ namespace RuntimeCoreNet.GeneratedWrappers {
     {
       get
       {
-        long callToken;
+        long callId;
         System.IntPtr errorInfoHandle;
-        callToken = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_getIncludeIsolatedFeatures", Handle);
+        callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_getIncludeIsolatedFeatures", Handle);
         bool returnValue = (CoreRT_UtilityTraceConfiguration_getIncludeIsolatedFeatures(this, &errorInfoHandle) != 0);
-        InteropTrace.Log.EndNativeCall(callToken, System.IntPtr.Zero, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
         GC.KeepAlive(this);
         Interop.CheckError(errorInfoHandle);
         return returnValue;
       }
       set
       {
-        long callToken;
+        long callId;
         System.IntPtr errorInfoHandle;
-        callToken = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_setIncludeIsolatedFeatures", Handle);
+        callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_setIncludeIsolatedFeatures", Handle);
         CoreRT_UtilityTraceConfiguration_setIncludeIsolatedFeatures(this, (value ? (sbyte)1 : (sbyte)0), &errorInfoHandle);
-        InteropTrace.Log.EndNativeCall(callToken, System.IntPtr.Zero, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
         GC.KeepAlive(this);
         Interop.CheckError(errorInfoHandle);
       }
@@ -533,22 +533,22 @@ namespace RuntimeCoreNet.GeneratedWrappers {
     {
       get
       {
-        long callToken;
+        long callId;
         System.IntPtr errorInfoHandle;
-        callToken = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_getIncludeStructures", Handle);
+        callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_getIncludeStructures", Handle);
         bool returnValue = (CoreRT_UtilityTraceConfiguration_getIncludeStructures(this, &errorInfoHandle) != 0);
-        InteropTrace.Log.EndNativeCall(callToken, System.IntPtr.Zero, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
         GC.KeepAlive(this);
         Interop.CheckError(errorInfoHandle);
         return returnValue;
       }
       set
       {
-        long callToken;
+        long callId;
         System.IntPtr errorInfoHandle;
-        callToken = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_setIncludeStructures", Handle);
+        callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_setIncludeStructures", Handle);
         CoreRT_UtilityTraceConfiguration_setIncludeStructures(this, (value ? (sbyte)1 : (sbyte)0), &errorInfoHandle);
-        InteropTrace.Log.EndNativeCall(callToken, System.IntPtr.Zero, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
         GC.KeepAlive(this);
         Interop.CheckError(errorInfoHandle);
       }
@@ -561,22 +561,22 @@ namespace RuntimeCoreNet.GeneratedWrappers {
     {
       get
       {
-        long callToken;
+        long callId;
         System.IntPtr errorInfoHandle;
-        callToken = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_getIncludeUpToFirstSpatialContainer", Handle);
+        callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_getIncludeUpToFirstSpatialContainer", Handle);
         bool returnValue = (CoreRT_UtilityTraceConfiguration_getIncludeUpToFirstSpatialContainer(this, &errorInfoHandle) != 0);
-        InteropTrace.Log.EndNativeCall(callToken, System.IntPtr.Zero, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
         GC.KeepAlive(this);
         Interop.CheckError(errorInfoHandle);
         return returnValue;
       }
       set
       {
-        long callToken;
+        long callId;
         System.IntPtr errorInfoHandle;
-        callToken = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_setIncludeUpToFirstSpatialContainer", Handle);
+        callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_setIncludeUpToFirstSpatialContainer", Handle);
         CoreRT_UtilityTraceConfiguration_setIncludeUpToFirstSpatialContainer(this, (value ? (sbyte)1 : (sbyte)0), &errorInfoHandle);
-        InteropTrace.Log.EndNativeCall(callToken, System.IntPtr.Zero, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
         GC.KeepAlive(this);
         Interop.CheckError(errorInfoHandle);
       }
@@ -590,12 +590,12 @@ namespace RuntimeCoreNet.GeneratedWrappers {
     {
       get
       {
-        long callToken;
+        long callId;
         System.IntPtr errorInfoHandle;
-        callToken = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_getOutputAssetTypes", Handle);
+        callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_getOutputAssetTypes", Handle);
         IntPtr handle;
         handle = CoreRT_UtilityTraceConfiguration_getOutputAssetTypes(this, &errorInfoHandle);
-        InteropTrace.Log.EndNativeCall(callToken, handle, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, handle, errorInfoHandle);
         CoreVector? returnValue = CoreVector.PrivateCreateFromHandle(handle);
         GC.KeepAlive(this);
         Interop.CheckError(errorInfoHandle);
@@ -603,13 +603,13 @@ namespace RuntimeCoreNet.GeneratedWrappers {
       }
       set
       {
-        long callToken;
+        long callId;
         System.IntPtr errorInfoHandle;
-        callToken = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_setOutputAssetTypes", Handle);
+        callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_setOutputAssetTypes", Handle);
         // The vector is passed by handle. Later changes made through the managed wrapper affect
         // whatever native object that handle refers to.
         CoreRT_UtilityTraceConfiguration_setOutputAssetTypes(this, (IntPtr)value, &errorInfoHandle);
-        InteropTrace.Log.EndNativeCall(callToken, System.IntPtr.Zero, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
         GC.KeepAlive(this);
         GC.KeepAlive(value);
         Interop.CheckError(errorInfoHandle);
@@ -623,12 +623,12 @@ namespace RuntimeCoreNet.GeneratedWrappers {
     {
       get
       {
-        long callToken;
+        long callId;
         System.IntPtr errorInfoHandle;
-        callToken = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_getOutputCondition", Handle);
+        callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_getOutputCondition", Handle);
         IntPtr handle;
         handle = CoreRT_UtilityTraceConfiguration_getOutputCondition(this, &errorInfoHandle);
-        InteropTrace.Log.EndNativeCall(callToken, handle, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, handle, errorInfoHandle);
         CoreUtilityTraceCondition? returnValue = CoreUtilityTraceCondition.PrivateCreateFromHandle(handle);
         GC.KeepAlive(this);
         Interop.CheckError(errorInfoHandle);
@@ -636,11 +636,11 @@ namespace RuntimeCoreNet.GeneratedWrappers {
       }
       set
       {
-        long callToken;
+        long callId;
         System.IntPtr errorInfoHandle;
-        callToken = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_setOutputCondition", Handle);
+        callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_setOutputCondition", Handle);
         CoreRT_UtilityTraceConfiguration_setOutputCondition(this, (IntPtr)value, &errorInfoHandle);
-        InteropTrace.Log.EndNativeCall(callToken, System.IntPtr.Zero, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
         GC.KeepAlive(this);
         GC.KeepAlive(value);
         Interop.CheckError(errorInfoHandle);
@@ -654,12 +654,12 @@ namespace RuntimeCoreNet.GeneratedWrappers {
     {
       get
       {
-        long callToken;
+        long callId;
         System.IntPtr errorInfoHandle;
-        callToken = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_getPropagators", Handle);
+        callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_getPropagators", Handle);
         IntPtr handle;
         handle = CoreRT_UtilityTraceConfiguration_getPropagators(this, &errorInfoHandle);
-        InteropTrace.Log.EndNativeCall(callToken, handle, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, handle, errorInfoHandle);
         CoreVector? returnValue = CoreVector.PrivateCreateFromHandle(handle);
         GC.KeepAlive(this);
         Interop.CheckError(errorInfoHandle);
@@ -667,11 +667,11 @@ namespace RuntimeCoreNet.GeneratedWrappers {
       }
       set
       {
-        long callToken;
+        long callId;
         System.IntPtr errorInfoHandle;
-        callToken = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_setPropagators", Handle);
+        callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_setPropagators", Handle);
         CoreRT_UtilityTraceConfiguration_setPropagators(this, (IntPtr)value, &errorInfoHandle);
-        InteropTrace.Log.EndNativeCall(callToken, System.IntPtr.Zero, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
         GC.KeepAlive(this);
         GC.KeepAlive(value);
         Interop.CheckError(errorInfoHandle);
@@ -685,12 +685,12 @@ namespace RuntimeCoreNet.GeneratedWrappers {
     {
       get
       {
-        long callToken;
+        long callId;
         System.IntPtr errorInfoHandle;
-        callToken = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_getShortestPathNetworkAttribute", Handle);
+        callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_getShortestPathNetworkAttribute", Handle);
         IntPtr handle;
         handle = CoreRT_UtilityTraceConfiguration_getShortestPathNetworkAttribute(this, &errorInfoHandle);
-        InteropTrace.Log.EndNativeCall(callToken, handle, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, handle, errorInfoHandle);
         CoreUtilityNetworkAttribute? returnValue = CoreUtilityNetworkAttribute.PrivateCreateFromHandle(handle);
         GC.KeepAlive(this);
         Interop.CheckError(errorInfoHandle);
@@ -698,11 +698,11 @@ namespace RuntimeCoreNet.GeneratedWrappers {
       }
       set
       {
-        long callToken;
+        long callId;
         System.IntPtr errorInfoHandle;
-        callToken = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_setShortestPathNetworkAttribute", Handle);
+        callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_setShortestPathNetworkAttribute", Handle);
         CoreRT_UtilityTraceConfiguration_setShortestPathNetworkAttribute(this, (IntPtr)value, &errorInfoHandle);
-        InteropTrace.Log.EndNativeCall(callToken, System.IntPtr.Zero, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
         GC.KeepAlive(this);
         GC.KeepAlive(value);
         Interop.CheckError(errorInfoHandle);
@@ -717,12 +717,12 @@ namespace RuntimeCoreNet.GeneratedWrappers {
     {
       get
       {
-        long callToken;
+        long callId;
         System.IntPtr errorInfoHandle;
-        callToken = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_getSourceTier", Handle);
+        callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_getSourceTier", Handle);
         IntPtr handle;
         handle = CoreRT_UtilityTraceConfiguration_getSourceTier(this, &errorInfoHandle);
-        InteropTrace.Log.EndNativeCall(callToken, handle, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, handle, errorInfoHandle);
         CoreUtilityTier? returnValue = CoreUtilityTier.PrivateCreateFromHandle(handle);
         GC.KeepAlive(this);
         Interop.CheckError(errorInfoHandle);
@@ -730,11 +730,11 @@ namespace RuntimeCoreNet.GeneratedWrappers {
       }
       set
       {
-        long callToken;
+        long callId;
         System.IntPtr errorInfoHandle;
-        callToken = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_setSourceTier", Handle);
+        callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_setSourceTier", Handle);
         CoreRT_UtilityTraceConfiguration_setSourceTier(this, (IntPtr)value, &errorInfoHandle);
-        InteropTrace.Log.EndNativeCall(callToken, System.IntPtr.Zero, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
         GC.KeepAlive(this);
         GC.KeepAlive(value);
         Interop.CheckError(errorInfoHandle);
@@ -748,12 +748,12 @@ namespace RuntimeCoreNet.GeneratedWrappers {
     {
       get
       {
-        long callToken;
+        long callId;
         System.IntPtr errorInfoHandle;
-        callToken = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_getTargetTier", Handle);
+        callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_getTargetTier", Handle);
         IntPtr handle;
         handle = CoreRT_UtilityTraceConfiguration_getTargetTier(this, &errorInfoHandle);
-        InteropTrace.Log.EndNativeCall(callToken, handle, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, handle, errorInfoHandle);
         CoreUtilityTier? returnValue = CoreUtilityTier.PrivateCreateFromHandle(handle);
         GC.KeepAlive(this);
         Interop.CheckError(errorInfoHandle);
@@ -761,11 +761,11 @@ namespace RuntimeCoreNet.GeneratedWrappers {
       }
       set
       {
-        long callToken;
+        long callId;
         System.IntPtr errorInfoHandle;
-        callToken = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_setTargetTier", Handle);
+        callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_setTargetTier", Handle);
         CoreRT_UtilityTraceConfiguration_setTargetTier(this, (IntPtr)value, &errorInfoHandle);
-        InteropTrace.Log.EndNativeCall(callToken, System.IntPtr.Zero, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
         GC.KeepAlive(this);
         GC.KeepAlive(value);
         Interop.CheckError(errorInfoHandle);
@@ -779,12 +779,12 @@ namespace RuntimeCoreNet.GeneratedWrappers {
     {
       get
       {
-        long callToken;
+        long callId;
         System.IntPtr errorInfoHandle;
-        callToken = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_getTraversability", Handle);
+        callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_getTraversability", Handle);
         IntPtr handle;
         handle = CoreRT_UtilityTraceConfiguration_getTraversability(this, &errorInfoHandle);
-        InteropTrace.Log.EndNativeCall(callToken, handle, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, handle, errorInfoHandle);
         CoreUtilityTraversability? returnValue = CoreUtilityTraversability.PrivateCreateFromHandle(handle);
         GC.KeepAlive(this);
         Interop.CheckError(errorInfoHandle);
@@ -792,11 +792,11 @@ namespace RuntimeCoreNet.GeneratedWrappers {
       }
       set
       {
-        long callToken;
+        long callId;
         System.IntPtr errorInfoHandle;
-        callToken = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_setTraversability", Handle);
+        callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_setTraversability", Handle);
         CoreRT_UtilityTraceConfiguration_setTraversability(this, (IntPtr)value, &errorInfoHandle);
-        InteropTrace.Log.EndNativeCall(callToken, System.IntPtr.Zero, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
         GC.KeepAlive(this);
         GC.KeepAlive(value);
         Interop.CheckError(errorInfoHandle);
@@ -810,22 +810,22 @@ namespace RuntimeCoreNet.GeneratedWrappers {
     {
       get
       {
-        long callToken;
+        long callId;
         System.IntPtr errorInfoHandle;
-        callToken = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_getUseDigitizedDirection", Handle);
+        callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_getUseDigitizedDirection", Handle);
         bool returnValue = (CoreRT_UtilityTraceConfiguration_getUseDigitizedDirection(this, &errorInfoHandle) != 0);
-        InteropTrace.Log.EndNativeCall(callToken, System.IntPtr.Zero, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
         GC.KeepAlive(this);
         Interop.CheckError(errorInfoHandle);
         return returnValue;
       }
       set
       {
-        long callToken;
+        long callId;
         System.IntPtr errorInfoHandle;
-        callToken = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_setUseDigitizedDirection", Handle);
+        callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_setUseDigitizedDirection", Handle);
         CoreRT_UtilityTraceConfiguration_setUseDigitizedDirection(this, (value ? (sbyte)1 : (sbyte)0), &errorInfoHandle);
-        InteropTrace.Log.EndNativeCall(callToken, System.IntPtr.Zero, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
         GC.KeepAlive(this);
         Interop.CheckError(errorInfoHandle);
       }
@@ -838,22 +838,22 @@ namespace RuntimeCoreNet.GeneratedWrappers {
     {
       get
       {
-        long callToken;
+        long callId;
         System.IntPtr errorInfoHandle;
-        callToken = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_getValidateConsistency", Handle);
+        callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_getValidateConsistency", Handle);
         bool returnValue = (CoreRT_UtilityTraceConfiguration_getValidateConsistency(this, &errorInfoHandle) != 0);
-        InteropTrace.Log.EndNativeCall(callToken, System.IntPtr.Zero, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
         GC.KeepAlive(this);
         Interop.CheckError(errorInfoHandle);
         return returnValue;
       }
       set
       {
-        long callToken;
+        long callId;
         System.IntPtr errorInfoHandle;
-        callToken = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_setValidateConsistency", Handle);
+        callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_setValidateConsistency", Handle);
         CoreRT_UtilityTraceConfiguration_setValidateConsistency(this, (value ? (sbyte)1 : (sbyte)0), &errorInfoHandle);
-        InteropTrace.Log.EndNativeCall(callToken, System.IntPtr.Zero, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
         GC.KeepAlive(this);
         Interop.CheckError(errorInfoHandle);
       }
@@ -867,22 +867,22 @@ namespace RuntimeCoreNet.GeneratedWrappers {
     {
       get
       {
-        long callToken;
+        long callId;
         System.IntPtr errorInfoHandle;
-        callToken = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_getValidateLocatability", Handle);
+        callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_getValidateLocatability", Handle);
         bool returnValue = (CoreRT_UtilityTraceConfiguration_getValidateLocatability(this, &errorInfoHandle) != 0);
-        InteropTrace.Log.EndNativeCall(callToken, System.IntPtr.Zero, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
         GC.KeepAlive(this);
         Interop.CheckError(errorInfoHandle);
         return returnValue;
       }
       set
       {
-        long callToken;
+        long callId;
         System.IntPtr errorInfoHandle;
-        callToken = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_setValidateLocatability", Handle);
+        callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceConfiguration_setValidateLocatability", Handle);
         CoreRT_UtilityTraceConfiguration_setValidateLocatability(this, (value ? (sbyte)1 : (sbyte)0), &errorInfoHandle);
-        InteropTrace.Log.EndNativeCall(callToken, System.IntPtr.Zero, errorInfoHandle);
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorInfoHandle);
         GC.KeepAlive(this);
         Interop.CheckError(errorInfoHandle);
       }
