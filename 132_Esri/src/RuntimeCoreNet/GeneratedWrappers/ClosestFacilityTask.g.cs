@@ -32,12 +32,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 _weakDoneLoadingCallback = null;
             }
 
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTask_setDoneLoadingCallback", Handle);
-            CoreRT_ClosestFacilityTask_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+            CoreRT_ClosestFacilityTask_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             System.GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
         }
 
         /// <summary>
@@ -59,12 +59,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 _weakLoadStatusChangedCallback = null;
             }
 
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ClosestFacilityTask_setLoadStatusChangedCallback", Handle);
-            CoreRT_ClosestFacilityTask_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+            CoreRT_ClosestFacilityTask_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             System.GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
         }
 
         GCHandle _weakThisHandle;
@@ -132,13 +132,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static unsafe partial IntPtr CoreRT_ClosestFacilityTask_solveClosestFacilityAsync(IntPtr thisHandle, IntPtr closestFacilityParameters, IntPtr* outErrorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2", EntryPoint = "CoreRT_ClosestFacilityTask_createWithGeodatabase", ExactSpelling = true)]
-        internal static extern unsafe IntPtr __CoreRT_ClosestFacilityTask_createWithGeodatabase(byte* __pathToDatabase_native, byte* __networkName_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe IntPtr __CoreRT_ClosestFacilityTask_createWithGeodatabase(byte* __pathToDatabase_native, byte* __networkName_native, IntPtr* errorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2", EntryPoint = "CoreRT_ClosestFacilityTask_createWithURL", ExactSpelling = true)]
-        internal static extern unsafe IntPtr __CoreRT_ClosestFacilityTask_createWithURL(byte* __url_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe IntPtr __CoreRT_ClosestFacilityTask_createWithURL(byte* __url_native, IntPtr* errorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2", EntryPoint = "CoreRT_ClosestFacilityTask_setAPIKey", ExactSpelling = true)]
-        internal static extern unsafe void __CoreRT_ClosestFacilityTask_setAPIKey(IntPtr __thisHandle_native, byte* __value_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe void __CoreRT_ClosestFacilityTask_setAPIKey(IntPtr __thisHandle_native, byte* __value_native, IntPtr* errorHandle);
 
         #endregion // P/Invokes
 

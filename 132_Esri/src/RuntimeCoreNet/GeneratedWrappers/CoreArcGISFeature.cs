@@ -43,92 +43,92 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         public unsafe bool CanEditAttachments {
 			get {
-				IntPtr outErrorHandle;
+				IntPtr errorHandle;
 				long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISFeature_getCanEditAttachments), Handle);
 				// The native flag comes back as a signed byte; any non-zero value means true.
-				bool __returnValue = CoreRT_ArcGISFeature_getCanEditAttachments(this, &outErrorHandle) != 0;
-				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
+				bool __returnValue = CoreRT_ArcGISFeature_getCanEditAttachments(this, &errorHandle) != 0;
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 				// This is passed to native code as a raw handle, so without KeepAlive the wrapper
 				// could be finalized and its handle released while the call is still running. It
 				// stays before CheckError so it still runs when an error is found.
 				GC.KeepAlive(this);
-				Interop.CheckError(outErrorHandle);
+				Interop.CheckError(errorHandle);
 				return __returnValue;
 			}
         }	
 		[LibraryImport("RuntimeCoreNet200_8_2.dll")]
-		private static unsafe partial void CoreRT_ArcGISFeature_cancelLoad(IntPtr thisHandle, IntPtr* outErrorHandle);
+		private static unsafe partial void CoreRT_ArcGISFeature_cancelLoad(IntPtr thisHandle, IntPtr* errorHandle);
 
 		[LibraryImport("RuntimeCoreNet200_8_2.dll")]
-		private static unsafe partial IntPtr CoreRT_ArcGISFeature_deleteAttachment(IntPtr thisHandle, IntPtr attachment, IntPtr* outErrorHandle);
+		private static unsafe partial IntPtr CoreRT_ArcGISFeature_deleteAttachment(IntPtr thisHandle, IntPtr attachment, IntPtr* errorHandle);
 
 		[LibraryImport("RuntimeCoreNet200_8_2.dll")]
-		private static unsafe partial IntPtr CoreRT_ArcGISFeature_deleteAttachments(IntPtr thisHandle, IntPtr attachments, IntPtr* outErrorHandle);
+		private static unsafe partial IntPtr CoreRT_ArcGISFeature_deleteAttachments(IntPtr thisHandle, IntPtr attachments, IntPtr* errorHandle);
 
 		[LibraryImport("RuntimeCoreNet200_8_2.dll")]
-		private static unsafe partial IntPtr CoreRT_ArcGISFeature_fetchAttachments(IntPtr thisHandle, IntPtr* outErrorHandle);
+		private static unsafe partial IntPtr CoreRT_ArcGISFeature_fetchAttachments(IntPtr thisHandle, IntPtr* errorHandle);
 
 		[LibraryImport("RuntimeCoreNet200_8_2.dll")]
-		private static unsafe partial sbyte CoreRT_ArcGISFeature_getCanEditAttachments(IntPtr thisHandle, IntPtr* outErrorHandle);
+		private static unsafe partial sbyte CoreRT_ArcGISFeature_getCanEditAttachments(IntPtr thisHandle, IntPtr* errorHandle);
 
 		[LibraryImport("RuntimeCoreNet200_8_2.dll")]
-		private static unsafe partial sbyte CoreRT_ArcGISFeature_getCanUpdateGeometry(IntPtr thisHandle, IntPtr* outErrorHandle);
+		private static unsafe partial sbyte CoreRT_ArcGISFeature_getCanUpdateGeometry(IntPtr thisHandle, IntPtr* errorHandle);
 
 		[LibraryImport("RuntimeCoreNet200_8_2.dll")]
-		private static unsafe partial IntPtr CoreRT_ArcGISFeature_getFeatureSubtype(IntPtr thisHandle, IntPtr* outErrorHandle);
+		private static unsafe partial IntPtr CoreRT_ArcGISFeature_getFeatureSubtype(IntPtr thisHandle, IntPtr* errorHandle);
 
 		[LibraryImport("RuntimeCoreNet200_8_2.dll")]
-		private static unsafe partial IntPtr CoreRT_ArcGISFeature_getLoadError(IntPtr thisHandle, IntPtr* outErrorHandle);
+		private static unsafe partial IntPtr CoreRT_ArcGISFeature_getLoadError(IntPtr thisHandle, IntPtr* errorHandle);
 
 		[LibraryImport("RuntimeCoreNet200_8_2.dll")]
-		private static unsafe partial CoreLoadStatus CoreRT_ArcGISFeature_getLoadStatus(IntPtr thisHandle, IntPtr* outErrorHandle);
+		private static unsafe partial CoreLoadStatus CoreRT_ArcGISFeature_getLoadStatus(IntPtr thisHandle, IntPtr* errorHandle);
 
 		[LibraryImport("RuntimeCoreNet200_8_2.dll")]
-		private static unsafe partial void CoreRT_ArcGISFeature_load(IntPtr thisHandle, IntPtr* outErrorHandle);
+		private static unsafe partial void CoreRT_ArcGISFeature_load(IntPtr thisHandle, IntPtr* errorHandle);
 
 		/// <summary>
 		/// The import carries the same Obsolete mark as its public wrapper RefreshObjectId.
 		/// </summary>
 		[Obsolete("100.4.0 Use ref@Feature.refresh instead.")]
 		[LibraryImport("RuntimeCoreNet200_8_2.dll")]
-		private static unsafe partial sbyte CoreRT_ArcGISFeature_refreshObjectId(IntPtr thisHandle, IntPtr* outErrorHandle);
+		private static unsafe partial sbyte CoreRT_ArcGISFeature_refreshObjectId(IntPtr thisHandle, IntPtr* errorHandle);
 
 		[LibraryImport("RuntimeCoreNet200_8_2.dll")]
-		private static unsafe partial void CoreRT_ArcGISFeature_relateFeature(IntPtr thisHandle, IntPtr feature, IntPtr* outErrorHandle);
+		private static unsafe partial void CoreRT_ArcGISFeature_relateFeature(IntPtr thisHandle, IntPtr feature, IntPtr* errorHandle);
 
 		[LibraryImport("RuntimeCoreNet200_8_2.dll")]
-		private static unsafe partial void CoreRT_ArcGISFeature_relateFeatureWithRelationshipInfo(IntPtr thisHandle, IntPtr feature, IntPtr relationshipInfo, IntPtr* outErrorHandle);
+		private static unsafe partial void CoreRT_ArcGISFeature_relateFeatureWithRelationshipInfo(IntPtr thisHandle, IntPtr feature, IntPtr relationshipInfo, IntPtr* errorHandle);
 
 		[LibraryImport("RuntimeCoreNet200_8_2.dll")]
-		private static unsafe partial void CoreRT_ArcGISFeature_retryLoad(IntPtr thisHandle, IntPtr* outErrorHandle);
+		private static unsafe partial void CoreRT_ArcGISFeature_retryLoad(IntPtr thisHandle, IntPtr* errorHandle);
 
 		[LibraryImport("RuntimeCoreNet200_8_2.dll")]
-		private static unsafe partial void CoreRT_ArcGISFeature_setDoneLoadingCallback(IntPtr thisHandle, delegate* unmanaged[Cdecl]<IntPtr, IntPtr, void> callback, IntPtr targetHandle, IntPtr* outErrorHandle);
+		private static unsafe partial void CoreRT_ArcGISFeature_setDoneLoadingCallback(IntPtr thisHandle, delegate* unmanaged[Cdecl]<IntPtr, IntPtr, void> callback, IntPtr targetHandle, IntPtr* errorHandle);
 
 		[LibraryImport("RuntimeCoreNet200_8_2.dll")]
-		private static unsafe partial void CoreRT_ArcGISFeature_setLoadStatusChangedCallback(IntPtr thisHandle, delegate* unmanaged[Cdecl]<IntPtr, CoreLoadStatus, void> callback, IntPtr targetHandle, IntPtr* outErrorHandle);
+		private static unsafe partial void CoreRT_ArcGISFeature_setLoadStatusChangedCallback(IntPtr thisHandle, delegate* unmanaged[Cdecl]<IntPtr, CoreLoadStatus, void> callback, IntPtr targetHandle, IntPtr* errorHandle);
 
 		[LibraryImport("RuntimeCoreNet200_8_2.dll")]
-		private static unsafe partial void CoreRT_ArcGISFeature_unrelateFeature(IntPtr thisHandle, IntPtr feature, IntPtr* outErrorHandle);
+		private static unsafe partial void CoreRT_ArcGISFeature_unrelateFeature(IntPtr thisHandle, IntPtr feature, IntPtr* errorHandle);
 
 		/// <summary>
 		/// These signatures use only pointers and primitive types, so no marshalling stub runs. The
 		/// size parameter is a 64-bit long even though the managed length is an int.
 		/// </summary>
 		[DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint="CoreRT_ArcGISFeature_addAttachment", ExactSpelling=true)]
-		internal static extern unsafe nint CoreRT_ArcGISFeature_addAttachment(nint __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __name_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __contentType_native, byte* __data_native, long __dataSize_native, nint* __outErrorHandle_native);
+		internal static extern unsafe nint CoreRT_ArcGISFeature_addAttachment(nint __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __name_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __contentType_native, byte* __data_native, long __dataSize_native, nint* errorHandle);
 
 		[DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint="CoreRT_ArcGISFeature_updateAttachment", ExactSpelling=true)]
-		internal static extern unsafe nint CoreRT_ArcGISFeature_updateAttachment(nint __thisHandle_native, nint __attachmentInfo_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __name_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __contentType_native, byte* __data_native, long __dataSize_native, nint* __outErrorHandle_native);
+		internal static extern unsafe nint CoreRT_ArcGISFeature_updateAttachment(nint __thisHandle_native, nint __attachmentInfo_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __name_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __contentType_native, byte* __data_native, long __dataSize_native, nint* errorHandle);
 
         public unsafe bool CanUpdateGeometry {
 			get {
-				IntPtr outErrorHandle;
+				IntPtr errorHandle;
 				long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISFeature_getCanUpdateGeometry), Handle);
-				bool __returnValue = CoreRT_ArcGISFeature_getCanUpdateGeometry(this, &outErrorHandle) != 0;
-				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
+				bool __returnValue = CoreRT_ArcGISFeature_getCanUpdateGeometry(this, &errorHandle) != 0;
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 				GC.KeepAlive(this);
-				Interop.CheckError(outErrorHandle);
+				Interop.CheckError(errorHandle);
 				return __returnValue;
 			}
         }		/// <summary>
@@ -136,13 +136,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		/// </summary>
         public unsafe @CoreError LoadError {
 			get {
-				IntPtr outErrorHandle;
+				IntPtr errorHandle;
 				long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISFeature_getLoadError), Handle);
-				IntPtr __returnHandle = CoreRT_ArcGISFeature_getLoadError(this, &outErrorHandle);
-				InteropTrace.Log.EndNativeCall(callId, __returnHandle, outErrorHandle);
+				IntPtr __returnHandle = CoreRT_ArcGISFeature_getLoadError(this, &errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, __returnHandle, errorHandle);
 				CoreError __returnValue = CoreError.PrivateCreateFromHandle(__returnHandle);
 				GC.KeepAlive(this);
-				Interop.CheckError(outErrorHandle);
+				Interop.CheckError(errorHandle);
 				return __returnValue;
 			}
         }		/// <summary>
@@ -150,12 +150,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		/// </summary>
         public unsafe @CoreLoadStatus LoadStatus {
 			get {
-				IntPtr outErrorHandle;
+				IntPtr errorHandle;
 				long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISFeature_getLoadStatus), Handle);
-				CoreLoadStatus __returnValue = CoreRT_ArcGISFeature_getLoadStatus(this, &outErrorHandle);
-				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
+				CoreLoadStatus __returnValue = CoreRT_ArcGISFeature_getLoadStatus(this, &errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 				GC.KeepAlive(this);
-				Interop.CheckError(outErrorHandle);
+				Interop.CheckError(errorHandle);
 				return __returnValue;
 			}
         }	
@@ -216,15 +216,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				// Span length is an int, so at most 2^31 - 1 bytes; it widens to the long size
 				// parameter without loss.
 				nint __dataSize_native = data.Length;
-				nint __outErrorHandle_native;
+				nint errorHandle;
 				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeature_addAttachment", Handle);
 				// Pins this wrapper with a strong GCHandle for the lifetime of the native task, so
 				// it cannot be collected or finalized while the engine still works on its handle.
 				// The handle is released in exactly one of two places: the Completed handler
 				// below, or the else branch when no task came back.
 				global::System.Runtime.InteropServices.GCHandle thisHandle = System.Runtime.InteropServices.GCHandle.Alloc(this);
-				nint __returnHandle_native = CoreRT_ArcGISFeature_addAttachment(this, Interop.PassStringToCore(name), Interop.PassStringToCore(contentType), __data_native, __dataSize_native, &__outErrorHandle_native);
-				InteropTrace.Log.EndNativeCall(callId, __returnHandle_native, __outErrorHandle_native);
+				nint __returnHandle_native = CoreRT_ArcGISFeature_addAttachment(this, Interop.PassStringToCore(name), Interop.PassStringToCore(contentType), __data_native, __dataSize_native, &errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, __returnHandle_native, errorHandle);
 				__returnValue = CoreTask.PrivateCreateFromHandle(__returnHandle_native);
 				if (__returnValue != null)
 				{
@@ -248,19 +248,19 @@ namespace RuntimeCoreNet.GeneratedWrappers
 					if (thisHandle.IsAllocated)
 						thisHandle.Free();
 				}
-				Interop.CheckError(__outErrorHandle_native, true, thisHandle);
+				Interop.CheckError(errorHandle, true, thisHandle);
 			}
 			return __returnValue;
 		}
 
 		public unsafe void CancelLoad()
 		{
-			IntPtr __outErrorHandle_native;
+			IntPtr errorHandle;
 			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeature_cancelLoad", Handle);
-			CoreRT_ArcGISFeature_cancelLoad(this, &__outErrorHandle_native);
-			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
+			CoreRT_ArcGISFeature_cancelLoad(this, &errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 			GC.KeepAlive(this);
-			Interop.CheckError(__outErrorHandle_native);
+			Interop.CheckError(errorHandle);
 		}	
 
 		/// <summary>
@@ -268,11 +268,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		/// completes. A null task releases the pin at once.
 		/// </summary>
 		public unsafe CoreTask DeleteAttachmentAsync(CoreAttachment attachment) {
-			nint __outErrorHandle_native;
+			nint errorHandle;
 			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeature_deleteAttachment", Handle);
 			global::System.Runtime.InteropServices.GCHandle thisHandle = System.Runtime.InteropServices.GCHandle.Alloc(this);
-			nint __returnHandle_native = CoreRT_ArcGISFeature_deleteAttachment(this, attachment, &__outErrorHandle_native);
-			InteropTrace.Log.EndNativeCall(callId, __returnHandle_native, __outErrorHandle_native);
+			nint __returnHandle_native = CoreRT_ArcGISFeature_deleteAttachment(this, attachment, &errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, __returnHandle_native, errorHandle);
 			CoreTask __returnValue = CoreTask.PrivateCreateFromHandle(__returnHandle_native);
 			// Only the raw handle of attachment went to native code, so the object is kept alive
 			// past the call.
@@ -293,16 +293,16 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				if (thisHandle.IsAllocated)
 					thisHandle.Free();
 			}
-			Interop.CheckError(__outErrorHandle_native, true, thisHandle);
+			Interop.CheckError(errorHandle, true, thisHandle);
 			return __returnValue;
 		}	
 
 		public unsafe CoreTask DeleteAttachmentsAsync(CoreVector attachments) {
-			nint __outErrorHandle_native;
+			nint errorHandle;
 			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeature_deleteAttachments", Handle);
 			global::System.Runtime.InteropServices.GCHandle thisHandle = System.Runtime.InteropServices.GCHandle.Alloc(this);
-			nint __returnHandle_native = CoreRT_ArcGISFeature_deleteAttachments(this, attachments, &__outErrorHandle_native);
-			InteropTrace.Log.EndNativeCall(callId, __returnHandle_native, __outErrorHandle_native);
+			nint __returnHandle_native = CoreRT_ArcGISFeature_deleteAttachments(this, attachments, &errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, __returnHandle_native, errorHandle);
 			CoreTask __returnValue = CoreTask.PrivateCreateFromHandle(__returnHandle_native);
 			// Kept alive past the call for the same reason: only its raw handle was passed.
 			GC.KeepAlive(attachments);
@@ -322,7 +322,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				if (thisHandle.IsAllocated)
 					thisHandle.Free();
 			}
-			Interop.CheckError(__outErrorHandle_native, true, thisHandle);
+			Interop.CheckError(errorHandle, true, thisHandle);
 			return __returnValue;
 		}	
 
@@ -330,11 +330,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		/// The same pinning rules as the other attachment calls apply here.
 		/// </summary>
 		public unsafe CoreTask FetchAttachmentsAsync() {
-			nint __outErrorHandle_native;
+			nint errorHandle;
 			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeature_fetchAttachments", Handle);
 			global::System.Runtime.InteropServices.GCHandle thisHandle = System.Runtime.InteropServices.GCHandle.Alloc(this);
-			nint __returnHandle_native = CoreRT_ArcGISFeature_fetchAttachments(this, &__outErrorHandle_native);
-			InteropTrace.Log.EndNativeCall(callId, __returnHandle_native, __outErrorHandle_native);
+			nint __returnHandle_native = CoreRT_ArcGISFeature_fetchAttachments(this, &errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, __returnHandle_native, errorHandle);
 			CoreTask __returnValue = CoreTask.PrivateCreateFromHandle(__returnHandle_native);
 			if (__returnValue != null)
 			{
@@ -352,7 +352,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				if (thisHandle.IsAllocated)
 					thisHandle.Free();
 			}
-			Interop.CheckError(__outErrorHandle_native, true, thisHandle);
+			Interop.CheckError(errorHandle, true, thisHandle);
 			return __returnValue;
 		}	
 
@@ -360,13 +360,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		/// The returned handle is wrapped before the error check.
 		/// </summary>
 		public unsafe @CoreFeatureSubtype GetFeatureSubtype() {
-			IntPtr outErrorHandle;
+			IntPtr errorHandle;
 			long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISFeature_getFeatureSubtype), Handle);
-			IntPtr __returnHandle = CoreRT_ArcGISFeature_getFeatureSubtype(this, &outErrorHandle);
-			InteropTrace.Log.EndNativeCall(callId, __returnHandle, outErrorHandle);
+			IntPtr __returnHandle = CoreRT_ArcGISFeature_getFeatureSubtype(this, &errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, __returnHandle, errorHandle);
 			CoreFeatureSubtype __returnValue = CoreFeatureSubtype.PrivateCreateFromHandle(__returnHandle);
 			GC.KeepAlive(this);
-			Interop.CheckError(outErrorHandle);
+			Interop.CheckError(errorHandle);
 			return __returnValue;
 		}	
 		/// <summary>
@@ -374,69 +374,69 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		/// </summary>
 		public unsafe void Load()
 		{
-			IntPtr __outErrorHandle_native;
+			IntPtr errorHandle;
 			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeature_load", Handle);
-			CoreRT_ArcGISFeature_load(this, &__outErrorHandle_native);
-			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
+			CoreRT_ArcGISFeature_load(this, &errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 			GC.KeepAlive(this);
-			Interop.CheckError(__outErrorHandle_native);
+			Interop.CheckError(errorHandle);
 		}	
 		[Obsolete("100.4.0 Use ref@Feature.refresh instead.")]
 		public unsafe bool RefreshObjectId()
 		{
-			IntPtr __outErrorHandle_native;
+			IntPtr errorHandle;
 			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeature_refreshObjectId", Handle);
-			bool __returnValue = CoreRT_ArcGISFeature_refreshObjectId(this, &__outErrorHandle_native) != 0;
-			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
+			bool __returnValue = CoreRT_ArcGISFeature_refreshObjectId(this, &errorHandle) != 0;
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 			GC.KeepAlive(this);
-			Interop.CheckError(__outErrorHandle_native);
+			Interop.CheckError(errorHandle);
 			return __returnValue;
 		}	
 
 		public unsafe void RelateFeature(CoreArcGISFeature feature) {
-			IntPtr outErrorHandle;
+			IntPtr errorHandle;
 			long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISFeature_relateFeature), Handle);
-			CoreRT_ArcGISFeature_relateFeature(this, feature, &outErrorHandle);
-			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
+			CoreRT_ArcGISFeature_relateFeature(this, feature, &errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 			GC.KeepAlive(this);
 			// Both features are passed as raw handles, so both must stay reachable until the
 			// native call returns.
 			GC.KeepAlive(feature);
-			Interop.CheckError(outErrorHandle);
+			Interop.CheckError(errorHandle);
 		}
 
 		public unsafe void RelateFeature(CoreArcGISFeature feature, CoreRelationshipInfo relationshipInfo) {
-			IntPtr outErrorHandle;
+			IntPtr errorHandle;
 			long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISFeature_relateFeatureWithRelationshipInfo), Handle);
-			CoreRT_ArcGISFeature_relateFeatureWithRelationshipInfo(this, feature, relationshipInfo, &outErrorHandle);
-			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
+			CoreRT_ArcGISFeature_relateFeatureWithRelationshipInfo(this, feature, relationshipInfo, &errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 			GC.KeepAlive(this);
 			GC.KeepAlive(feature);
 			// The relationship info is passed as a raw handle too and is kept alive the same way.
 			GC.KeepAlive(relationshipInfo);
-			Interop.CheckError(outErrorHandle);
+			Interop.CheckError(errorHandle);
 		}	
 		/// <summary>
 		/// Trigger a new load of the feature.
 		/// </summary>
 		public unsafe void RetryLoad()
 		{
-			IntPtr __outErrorHandle_native;
+			IntPtr errorHandle;
 			long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeature_retryLoad", Handle);
-			CoreRT_ArcGISFeature_retryLoad(this, &__outErrorHandle_native);
-			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, __outErrorHandle_native);
+			CoreRT_ArcGISFeature_retryLoad(this, &errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 			GC.KeepAlive(this);
-			Interop.CheckError(__outErrorHandle_native);
+			Interop.CheckError(errorHandle);
 		}	
 
 		public unsafe void UnrelateFeature(CoreArcGISFeature feature) {
-			IntPtr outErrorHandle;
+			IntPtr errorHandle;
 			long callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_ArcGISFeature_unrelateFeature), Handle);
-			CoreRT_ArcGISFeature_unrelateFeature(this, feature, &outErrorHandle);
-			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
+			CoreRT_ArcGISFeature_unrelateFeature(this, feature, &errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 			GC.KeepAlive(this);
 			GC.KeepAlive(feature);
-			Interop.CheckError(outErrorHandle);
+			Interop.CheckError(errorHandle);
 		}	
 
 		/// <summary>
@@ -448,11 +448,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			fixed (byte* __data_native = &MemoryMarshal.GetReference(data))
 			{
 				nint __dataSize_native = data.Length;
-				nint __outErrorHandle_native;
+				nint errorHandle;
 				long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeature_updateAttachment", Handle);
 				global::System.Runtime.InteropServices.GCHandle thisHandle = System.Runtime.InteropServices.GCHandle.Alloc(this);
-				nint __returnHandle_native = CoreRT_ArcGISFeature_updateAttachment(this, attachmentInfo, Interop.PassStringToCore(name), Interop.PassStringToCore(contentType), __data_native, __dataSize_native, &__outErrorHandle_native);
-				InteropTrace.Log.EndNativeCall(callId, __returnHandle_native, __outErrorHandle_native);
+				nint __returnHandle_native = CoreRT_ArcGISFeature_updateAttachment(this, attachmentInfo, Interop.PassStringToCore(name), Interop.PassStringToCore(contentType), __data_native, __dataSize_native, &errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, __returnHandle_native, errorHandle);
 				__returnValue = CoreTask.PrivateCreateFromHandle(__returnHandle_native);
 				// Only the raw handle of attachmentInfo was passed, so it is kept alive past the
 				// call.
@@ -473,7 +473,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 					if (thisHandle.IsAllocated)
 						thisHandle.Free();
 				}
-				Interop.CheckError(__outErrorHandle_native, true, thisHandle);
+				Interop.CheckError(errorHandle, true, thisHandle);
 			}
 			return __returnValue;
 		}
@@ -497,12 +497,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 _weakDoneLoadingCallback = null;
             }
 
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeature_setDoneLoadingCallback", Handle);
-            CoreRT_ArcGISFeature_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+            CoreRT_ArcGISFeature_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             System.GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
         }
 
         /// <summary>
@@ -524,12 +524,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 _weakLoadStatusChangedCallback = null;
             }
 
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ArcGISFeature_setLoadStatusChangedCallback", Handle);
-            CoreRT_ArcGISFeature_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+            CoreRT_ArcGISFeature_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             System.GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
         }
 }
 }

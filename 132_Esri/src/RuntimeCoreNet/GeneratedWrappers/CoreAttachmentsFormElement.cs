@@ -17,28 +17,28 @@ namespace RuntimeCoreNet.GeneratedWrappers
         }
 
         [DllImport(Interop.Dll, ExactSpelling = true)]
-        private static extern unsafe void CoreRT_AttachmentsFormElement_deleteAttachment(IntPtr thisHandle, IntPtr attachment, IntPtr* outErrorHandle);
+        private static extern unsafe void CoreRT_AttachmentsFormElement_deleteAttachment(IntPtr thisHandle, IntPtr attachment, IntPtr* errorHandle);
 
         [DllImport(Interop.Dll, ExactSpelling = true)]
-        private static extern unsafe IntPtr CoreRT_AttachmentsFormElement_fetchAttachmentsAsync(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static extern unsafe IntPtr CoreRT_AttachmentsFormElement_fetchAttachmentsAsync(IntPtr thisHandle, IntPtr* errorHandle);
 
         [DllImport(Interop.Dll, ExactSpelling = true)]
-        private static extern unsafe IntPtr CoreRT_AttachmentsFormElement_getAttachments(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static extern unsafe IntPtr CoreRT_AttachmentsFormElement_getAttachments(IntPtr thisHandle, IntPtr* errorHandle);
 
         [DllImport(Interop.Dll, ExactSpelling = true)]
-        private static extern unsafe IntPtr CoreRT_AttachmentsFormElement_getInput(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static extern unsafe IntPtr CoreRT_AttachmentsFormElement_getInput(IntPtr thisHandle, IntPtr* errorHandle);
 
         [DllImport(Interop.Dll, ExactSpelling = true)]
-        private static extern unsafe sbyte CoreRT_AttachmentsFormElement_getIsEditable(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static extern unsafe sbyte CoreRT_AttachmentsFormElement_getIsEditable(IntPtr thisHandle, IntPtr* errorHandle);
 
         [DllImport(Interop.Dll, ExactSpelling = true)]
-        private static extern unsafe CoreInteropString CoreRT_AttachmentsFormElement_getKeyword(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static extern unsafe CoreInteropString CoreRT_AttachmentsFormElement_getKeyword(IntPtr thisHandle, IntPtr* errorHandle);
 
         [DllImport(Interop.Dll, ExactSpelling = true)]
-        private static extern unsafe void CoreRT_AttachmentsFormElement_setIsEditableChangedCallback(IntPtr thisHandle, delegate* unmanaged[Cdecl]<IntPtr, sbyte, void> callback, IntPtr targetHandle, IntPtr* outErrorHandle);
+        private static extern unsafe void CoreRT_AttachmentsFormElement_setIsEditableChangedCallback(IntPtr thisHandle, delegate* unmanaged[Cdecl]<IntPtr, sbyte, void> callback, IntPtr targetHandle, IntPtr* errorHandle);
 
         [DllImport(Interop.Dll, ExactSpelling = true)]
-        internal static extern unsafe IntPtr CoreRT_AttachmentsFormElement_addAttachment(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __name_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __contentType_native, byte* __data_native, long __dataSize_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe IntPtr CoreRT_AttachmentsFormElement_addAttachment(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __name_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __contentType_native, byte* __data_native, long __dataSize_native, IntPtr* errorHandle);
 
         /// <summary>
         /// Clears this type's IsEditableChanged registration before the base class releases the
@@ -80,12 +80,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr outErrorHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AttachmentsFormElement_getAttachments", Handle);
                 // Passing this instead of Handle lets the wrapper convert itself to its native
                 // handle at the call.
-                var retval = CoreRT_AttachmentsFormElement_getAttachments(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, retval, outErrorHandle);
+                var retval = CoreRT_AttachmentsFormElement_getAttachments(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, retval, errorHandle);
                 var retVal = CoreArray.PrivateCreateFromHandle(retval);
                 // Keeps the wrapper reachable until the native call and the result wrapping are
                 // done. Otherwise the GC could finalize it while only its raw handle is in use.
@@ -93,7 +93,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
                 // The error is checked last, so the trace is closed before any exception is
                 // thrown.
-                Interop.CheckError(outErrorHandle);
+                Interop.CheckError(errorHandle);
 
                 return retVal;
             }
@@ -103,14 +103,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr outErrorHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AttachmentsFormElement_getInput", Handle);
-                var retval = CoreRT_AttachmentsFormElement_getInput(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, retval, outErrorHandle);
+                var retval = CoreRT_AttachmentsFormElement_getInput(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, retval, errorHandle);
                 var retVal = CoreAttachmentsFormInput.PrivateCreateFromHandle(retval);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(outErrorHandle);
+                Interop.CheckError(errorHandle);
 
                 return retVal;
             }
@@ -120,15 +120,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr outErrorHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AttachmentsFormElement_getIsEditable", Handle);
                 // Native booleans come back as sbyte; any nonzero value is true.
-                var retval = CoreRT_AttachmentsFormElement_getIsEditable(this, &outErrorHandle) != 0;
+                var retval = CoreRT_AttachmentsFormElement_getIsEditable(this, &errorHandle) != 0;
                 // No pointer result here, so IntPtr.Zero is logged in its place.
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(outErrorHandle);
+                Interop.CheckError(errorHandle);
 
                 return retval;
             }
@@ -138,13 +138,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr outErrorHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AttachmentsFormElement_getKeyword", Handle);
-                var retval = Interop.ConvertString(CoreRT_AttachmentsFormElement_getKeyword(this, &outErrorHandle));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
+                var retval = Interop.ConvertString(CoreRT_AttachmentsFormElement_getKeyword(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(outErrorHandle);
+                Interop.CheckError(errorHandle);
 
                 return retval;
             }
@@ -182,7 +182,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public unsafe CoreFormAttachment AddAttachment(string name, string contentType, ReadOnlySpan<byte> data)
         {
-            IntPtr outErrorHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AttachmentsFormElement_addAttachment", Handle);
             var __name_native = Interop.PassStringToCore(name);
             var __contentType_native = Interop.PassStringToCore(contentType);
@@ -193,8 +193,8 @@ namespace RuntimeCoreNet.GeneratedWrappers
             // before returning. For an empty span, the pointer may be null and the size is 0.
             fixed (byte* __data_native = &MemoryMarshal.GetReference(data))
             {
-                var retValNative = CoreRT_AttachmentsFormElement_addAttachment(this, __name_native, __contentType_native, __data_native, __dataSize_native, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, retValNative, outErrorHandle);
+                var retValNative = CoreRT_AttachmentsFormElement_addAttachment(this, __name_native, __contentType_native, __data_native, __dataSize_native, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, retValNative, errorHandle);
                 // The result is wrapped while still inside the fixed block, before the pin is
                 // released.
                 retval = CoreFormAttachment.PrivateCreateFromHandle(retValNative);
@@ -202,22 +202,22 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
             GC.KeepAlive(this);
 
-            Interop.CheckError(outErrorHandle);
+            Interop.CheckError(errorHandle);
 
             return retval;
         }
 
         public unsafe void DeleteAttachment(CoreFormAttachment attachment)
         {
-            IntPtr outErrorHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AttachmentsFormElement_deleteAttachment", Handle);
-            CoreRT_AttachmentsFormElement_deleteAttachment(this, attachment, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
+            CoreRT_AttachmentsFormElement_deleteAttachment(this, attachment, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             // The argument is kept alive too, because only its handle is passed down.
             GC.KeepAlive(attachment);
 
-            Interop.CheckError(outErrorHandle);
+            Interop.CheckError(errorHandle);
         }
 
         /// <summary>
@@ -227,13 +227,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         public unsafe CoreTask FetchAttachmentsAsync()
         {
             EventHandler completedHandler;
-            IntPtr outErrorHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AttachmentsFormElement_fetchAttachmentsAsync", Handle);
             // Allocated before the native call, so the wrapper is already rooted when the
             // operation starts.
             var thisHandle = GCHandle.Alloc(this);
-            var retval = CoreRT_AttachmentsFormElement_fetchAttachmentsAsync(this, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(callId, retval, outErrorHandle);
+            var retval = CoreRT_AttachmentsFormElement_fetchAttachmentsAsync(this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, retval, errorHandle);
             var retVal = CoreTask.PrivateCreateFromHandle(retval);
 
             if (retVal != null)
@@ -259,7 +259,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
 
             // The GCHandle is passed along with the error, in addition to the error check.
-            Interop.CheckError(outErrorHandle, true, thisHandle);
+            Interop.CheckError(errorHandle, true, thisHandle);
 
             return retVal;
         }
@@ -283,12 +283,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 _weakIsEditableChangedCallback = null;
             }
 
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AttachmentsFormElement_setIsEditableChangedCallback", Handle);
-            CoreRT_AttachmentsFormElement_setIsEditableChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+            CoreRT_AttachmentsFormElement_setIsEditableChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             System.GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
         }
 }
 }

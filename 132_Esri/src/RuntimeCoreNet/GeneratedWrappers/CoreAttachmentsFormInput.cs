@@ -13,10 +13,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         }
 
         [DllImport(Interop.Dll, ExactSpelling = true)]
-        private static extern unsafe void CoreRT_AttachmentsFormInput_destroy(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static extern unsafe void CoreRT_AttachmentsFormInput_destroy(IntPtr thisHandle, IntPtr* errorHandle);
 
         [DllImport(Interop.Dll, ExactSpelling = true)]
-        private static extern unsafe CoreAttachmentsFormInputType CoreRT_AttachmentsFormInput_getObjectType(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static extern unsafe CoreAttachmentsFormInputType CoreRT_AttachmentsFormInput_getObjectType(IntPtr thisHandle, IntPtr* errorHandle);
 
         /// <summary>
         /// Frees the native object and records the handle as destroyed in the trace.
@@ -45,11 +45,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 return null;
             }
 
-            IntPtr outErrorHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AttachmentsFormInput_getObjectType", ptr);
-            var success = CoreRT_AttachmentsFormInput_getObjectType(ptr, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
-            Interop.CheckError(outErrorHandle);
+            var success = CoreRT_AttachmentsFormInput_getObjectType(ptr, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
+            Interop.CheckError(errorHandle);
 
             CoreAttachmentsFormInput retVal;
             switch (success)
@@ -70,13 +70,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr outErrorHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AttachmentsFormInput_getObjectType", Handle);
-                var retval = CoreRT_AttachmentsFormInput_getObjectType(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
+                var retval = CoreRT_AttachmentsFormInput_getObjectType(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(outErrorHandle);
+                Interop.CheckError(errorHandle);
 
                 return retval;
             }

@@ -38,10 +38,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static unsafe partial void CoreRT_AuthenticationManager_setOAuthUserLogoutCallback(IntPtr thisHandle, delegate* unmanaged[Cdecl]<nint, nint, void> callback, IntPtr targetHandle, IntPtr* outErrorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_AuthenticationManager_setReferer", ExactSpelling = true)]
-        internal static extern unsafe void CoreRT_AuthenticationManager_setReferer(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe void CoreRT_AuthenticationManager_setReferer(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, IntPtr* errorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_AuthenticationManager_setRefererAppId", ExactSpelling = true)]
-        internal static extern unsafe void CoreRT_AuthenticationManager_setRefererAppId(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe void CoreRT_AuthenticationManager_setRefererAppId(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, IntPtr* errorHandle);
 
         /// <summary>
         /// A weak handle can refer to this wrapper without preventing it from being collected.
@@ -346,12 +346,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 _weakOAuthUserLoginCallback = null;
             }
 
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AuthenticationManager_setOAuthUserLoginCallback", Handle);
-            CoreRT_AuthenticationManager_setOAuthUserLoginCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+            CoreRT_AuthenticationManager_setOAuthUserLoginCallback((IntPtr)(this), nativeCallback, targetHandle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             System.GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
         }
 
         /// <summary>
@@ -373,12 +373,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 _weakOAuthUserLogoutCallback = null;
             }
 
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AuthenticationManager_setOAuthUserLogoutCallback", Handle);
-            CoreRT_AuthenticationManager_setOAuthUserLogoutCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+            CoreRT_AuthenticationManager_setOAuthUserLogoutCallback((IntPtr)(this), nativeCallback, targetHandle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             System.GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
         }
 
         /// <summary>
@@ -400,12 +400,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 _weakArcGISAuthenticationChallengeIssuedCallback = null;
             }
 
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_AuthenticationManager_setArcGISAuthenticationChallengeIssuedCallback", Handle);
-            CoreRT_AuthenticationManager_setArcGISAuthenticationChallengeIssuedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+            CoreRT_AuthenticationManager_setArcGISAuthenticationChallengeIssuedCallback((IntPtr)(this), nativeCallback, targetHandle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             System.GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
         }
 }
 }

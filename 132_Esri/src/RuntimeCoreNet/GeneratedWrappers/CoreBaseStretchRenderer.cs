@@ -18,13 +18,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		/// </summary>
 		[System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
 		[System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
-		private static extern unsafe sbyte CoreRT_BaseStretchRenderer_getEstimateStatistics(System.IntPtr thisHandle, System.IntPtr* outErrorHandle);
+		private static extern unsafe sbyte CoreRT_BaseStretchRenderer_getEstimateStatistics(System.IntPtr thisHandle, System.IntPtr* errorHandle);
 		[System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
 		[System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
-		private static extern unsafe IntPtr CoreRT_BaseStretchRenderer_getGammas(System.IntPtr thisHandle, System.IntPtr* outErrorHandle);
+		private static extern unsafe IntPtr CoreRT_BaseStretchRenderer_getGammas(System.IntPtr thisHandle, System.IntPtr* errorHandle);
 		[System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
 		[System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
-		private static extern unsafe IntPtr CoreRT_BaseStretchRenderer_getStretchParameters(System.IntPtr thisHandle, System.IntPtr* outErrorHandle);
+		private static extern unsafe IntPtr CoreRT_BaseStretchRenderer_getStretchParameters(System.IntPtr thisHandle, System.IntPtr* errorHandle);
 
 		#endregion
 
@@ -59,14 +59,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			get
 			{
-				IntPtr outErrorHandle;
+				IntPtr errorHandle;
 				long callId = InteropTrace.Log.BeginNativeCall( "CoreRT_BaseStretchRenderer_getEstimateStatistics", this.Handle );
 				// Any nonzero byte counts as true: 1 and -1 both give true, and only 0 gives
 				// false.
-				var result = CoreRT_BaseStretchRenderer_getEstimateStatistics( this, &outErrorHandle) != 0;
-				InteropTrace.Log.EndNativeCall( callId, System.IntPtr.Zero, outErrorHandle );
+				var result = CoreRT_BaseStretchRenderer_getEstimateStatistics( this, &errorHandle) != 0;
+				InteropTrace.Log.EndNativeCall( callId, System.IntPtr.Zero, errorHandle );
 				System.GC.KeepAlive( this );
-				Interop.CheckError(outErrorHandle, true, new GCHandle());
+				Interop.CheckError(errorHandle, true, new GCHandle());
 				return result;
 			}
 		}
@@ -74,14 +74,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			get
 			{
-				IntPtr outErrorHandle;
+				IntPtr errorHandle;
 				long callId = InteropTrace.Log.BeginNativeCall( "CoreRT_BaseStretchRenderer_getGammas", this.Handle );
-				IntPtr result = CoreRT_BaseStretchRenderer_getGammas( this, &outErrorHandle);
-				InteropTrace.Log.EndNativeCall( callId, result, outErrorHandle );
+				IntPtr result = CoreRT_BaseStretchRenderer_getGammas( this, &errorHandle);
+				InteropTrace.Log.EndNativeCall( callId, result, errorHandle );
 				// Gammas come back as an untyped CoreArray wrapping the native handle.
 				CoreArray wrappedResult = CoreArray.PrivateCreateFromHandle(result);
 				System.GC.KeepAlive( this );
-				Interop.CheckError(outErrorHandle, true, new GCHandle());
+				Interop.CheckError(errorHandle, true, new GCHandle());
 				return wrappedResult;
 			}
 		}
@@ -89,13 +89,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			get
 			{
-				IntPtr outErrorHandle;
+				IntPtr errorHandle;
 				long callId = InteropTrace.Log.BeginNativeCall( "CoreRT_BaseStretchRenderer_getStretchParameters", this.Handle );
-				IntPtr result = CoreRT_BaseStretchRenderer_getStretchParameters( this, &outErrorHandle);
-				InteropTrace.Log.EndNativeCall( callId, result, outErrorHandle );
+				IntPtr result = CoreRT_BaseStretchRenderer_getStretchParameters( this, &errorHandle);
+				InteropTrace.Log.EndNativeCall( callId, result, errorHandle );
 				CoreStretchParameters wrappedResult = CoreStretchParameters.PrivateCreateFromHandle(result);
 				System.GC.KeepAlive( this );
-				Interop.CheckError(outErrorHandle, true, new GCHandle());
+				Interop.CheckError(errorHandle, true, new GCHandle());
 				return wrappedResult;
 			}
 		}

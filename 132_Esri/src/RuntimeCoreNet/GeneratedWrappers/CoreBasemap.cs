@@ -1094,16 +1094,16 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static extern unsafe CoreInteropString CoreRT_Basemap_toJSON(IntPtr thisHandle, IntPtr* outErrorHandle); // CoreRT_Basemap_toJSON
         
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_Basemap_createWithURI", ExactSpelling = true)]
-        internal static extern unsafe IntPtr CoreRT_Basemap_createWithURI([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __uri_native, IntPtr* __outErrorHandle_native); // CoreRT_Basemap_createWithURI
+        internal static extern unsafe IntPtr CoreRT_Basemap_createWithURI([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __uri_native, IntPtr* errorHandle); // CoreRT_Basemap_createWithURI
         
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_Basemap_fromJSON", ExactSpelling = true)]
-        internal static extern unsafe IntPtr CoreRT_Basemap_fromJSON([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __json_native, IntPtr* __outErrorHandle_native); // CoreRT_Basemap_fromJSON
+        internal static extern unsafe IntPtr CoreRT_Basemap_fromJSON([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __json_native, IntPtr* errorHandle); // CoreRT_Basemap_fromJSON
         
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_Basemap_setAPIKey", ExactSpelling = true)]
-        internal static extern unsafe void CoreRT_Basemap_setAPIKey(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, IntPtr* __outErrorHandle_native); // CoreRT_Basemap_setAPIKey
+        internal static extern unsafe void CoreRT_Basemap_setAPIKey(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, IntPtr* errorHandle); // CoreRT_Basemap_setAPIKey
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_Basemap_setName", ExactSpelling = true)]
-        internal static extern unsafe void CoreRT_Basemap_setName(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, IntPtr* __outErrorHandle_native); // CoreRT_Basemap_setName
+        internal static extern unsafe void CoreRT_Basemap_setName(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, IntPtr* errorHandle); // CoreRT_Basemap_setName
     
         /// <summary>
         /// Registers or clears the DoneLoading callback; only a weak reference to it is kept.
@@ -1124,12 +1124,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 _weakDoneLoadingCallback = null;
             }
 
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Basemap_setDoneLoadingCallback", Handle);
-            CoreRT_Basemap_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+            CoreRT_Basemap_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             System.GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
         }
 
         /// <summary>
@@ -1151,12 +1151,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 _weakLoadStatusChangedCallback = null;
             }
 
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Basemap_setLoadStatusChangedCallback", Handle);
-            CoreRT_Basemap_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+            CoreRT_Basemap_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             System.GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
         }
 }
 }

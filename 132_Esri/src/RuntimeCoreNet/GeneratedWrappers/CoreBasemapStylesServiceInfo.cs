@@ -15,16 +15,16 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
 		[System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
 		[System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
-		private static extern unsafe void CoreRT_BasemapStylesServiceInfo_destroy(System.IntPtr thisHandle, System.IntPtr* outErrorHandle);
+		private static extern unsafe void CoreRT_BasemapStylesServiceInfo_destroy(System.IntPtr thisHandle, System.IntPtr* errorHandle);
 		[System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
 		[System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
-		private static extern unsafe IntPtr CoreRT_BasemapStylesServiceInfo_getStylesInfo(System.IntPtr thisHandle, System.IntPtr* outErrorHandle);
+		private static extern unsafe IntPtr CoreRT_BasemapStylesServiceInfo_getStylesInfo(System.IntPtr thisHandle, System.IntPtr* errorHandle);
 		[System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
 		[System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
-		private static extern unsafe CoreInteropString CoreRT_BasemapStylesServiceInfo_getURL(System.IntPtr thisHandle, System.IntPtr* outErrorHandle);
+		private static extern unsafe CoreInteropString CoreRT_BasemapStylesServiceInfo_getURL(System.IntPtr thisHandle, System.IntPtr* errorHandle);
 		[System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
 		[System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
-		private static extern unsafe CoreInteropString CoreRT_BasemapStylesServiceInfo_getVersion(System.IntPtr thisHandle, System.IntPtr* outErrorHandle);
+		private static extern unsafe CoreInteropString CoreRT_BasemapStylesServiceInfo_getVersion(System.IntPtr thisHandle, System.IntPtr* errorHandle);
 
 		#endregion
 
@@ -84,14 +84,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			get
 			{
-				IntPtr outErrorHandle;
+				IntPtr errorHandle;
 				long callId = InteropTrace.Log.BeginNativeCall( "CoreRT_BasemapStylesServiceInfo_getURL", this.Handle );
 				// The CoreInteropString is converted to a managed string before the error check
 				// runs.
-				var result = Interop.ConvertString(CoreRT_BasemapStylesServiceInfo_getURL( this, &outErrorHandle));
-				InteropTrace.Log.EndNativeCall( callId, System.IntPtr.Zero, outErrorHandle );
+				var result = Interop.ConvertString(CoreRT_BasemapStylesServiceInfo_getURL( this, &errorHandle));
+				InteropTrace.Log.EndNativeCall( callId, System.IntPtr.Zero, errorHandle );
 				System.GC.KeepAlive( this );
-				Interop.CheckError(outErrorHandle, true, new GCHandle());
+				Interop.CheckError(errorHandle, true, new GCHandle());
 				return result;
 			}
 		}
@@ -99,15 +99,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			get
 			{
-				IntPtr outErrorHandle;
+				IntPtr errorHandle;
 				long callId = InteropTrace.Log.BeginNativeCall( "CoreRT_BasemapStylesServiceInfo_getStylesInfo", this.Handle );
-				IntPtr result = CoreRT_BasemapStylesServiceInfo_getStylesInfo( this, &outErrorHandle);
+				IntPtr result = CoreRT_BasemapStylesServiceInfo_getStylesInfo( this, &errorHandle);
 				// The array handle is traced before it is wrapped. A zero handle passes to
 				// CoreArray.PrivateCreateFromHandle as is.
-				InteropTrace.Log.EndNativeCall( callId, result, outErrorHandle );
+				InteropTrace.Log.EndNativeCall( callId, result, errorHandle );
 				CoreArray wrappedResult = CoreArray.PrivateCreateFromHandle(result);
 				System.GC.KeepAlive( this );
-				Interop.CheckError(outErrorHandle, true, new GCHandle());
+				Interop.CheckError(errorHandle, true, new GCHandle());
 				return wrappedResult;
 			}
 		}
@@ -115,12 +115,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			get
 			{
-				IntPtr outErrorHandle;
+				IntPtr errorHandle;
 				long callId = InteropTrace.Log.BeginNativeCall( "CoreRT_BasemapStylesServiceInfo_getVersion", this.Handle );
-				var result = Interop.ConvertString(CoreRT_BasemapStylesServiceInfo_getVersion( this, &outErrorHandle));
-				InteropTrace.Log.EndNativeCall( callId, System.IntPtr.Zero, outErrorHandle );
+				var result = Interop.ConvertString(CoreRT_BasemapStylesServiceInfo_getVersion( this, &errorHandle));
+				InteropTrace.Log.EndNativeCall( callId, System.IntPtr.Zero, errorHandle );
 				System.GC.KeepAlive( this );
-				Interop.CheckError(outErrorHandle, true, new GCHandle());
+				Interop.CheckError(errorHandle, true, new GCHandle());
 				return result;
 			}
 		}

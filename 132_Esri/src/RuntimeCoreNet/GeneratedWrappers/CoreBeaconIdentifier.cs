@@ -16,22 +16,22 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
 		[System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
 		[System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
-		private static extern unsafe void CoreRT_BeaconIdentifier_destroy(System.IntPtr thisHandle, System.IntPtr* outErrorHandle);
+		private static extern unsafe void CoreRT_BeaconIdentifier_destroy(System.IntPtr thisHandle, System.IntPtr* errorHandle);
 		/// <summary>
 		/// Major and minor come back as UInt16 values, so each ranges from 0 to 65535.
 		/// </summary>
 		[System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
 		[System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
-		private static extern unsafe UInt16 CoreRT_BeaconIdentifier_getMajor(System.IntPtr thisHandle, System.IntPtr* outErrorHandle);
+		private static extern unsafe UInt16 CoreRT_BeaconIdentifier_getMajor(System.IntPtr thisHandle, System.IntPtr* errorHandle);
 		[System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
 		[System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
-		private static extern unsafe UInt16 CoreRT_BeaconIdentifier_getMinor(System.IntPtr thisHandle, System.IntPtr* outErrorHandle);
+		private static extern unsafe UInt16 CoreRT_BeaconIdentifier_getMinor(System.IntPtr thisHandle, System.IntPtr* errorHandle);
 		/// <summary>
 		/// The UUID comes back as a handle, unlike the two numbers above.
 		/// </summary>
 		[System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
 		[System.Runtime.InteropServices.LibraryImport("RuntimeCoreNet200_8_2.dll")]
-		private static extern unsafe IntPtr CoreRT_BeaconIdentifier_getUUID(System.IntPtr thisHandle, System.IntPtr* outErrorHandle);
+		private static extern unsafe IntPtr CoreRT_BeaconIdentifier_getUUID(System.IntPtr thisHandle, System.IntPtr* errorHandle);
 
 		#endregion
 
@@ -91,14 +91,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			get
 			{
-				IntPtr outErrorHandle;
+				IntPtr errorHandle;
 				long callId = InteropTrace.Log.BeginNativeCall( "CoreRT_BeaconIdentifier_getUUID", this.Handle );
-				IntPtr result = CoreRT_BeaconIdentifier_getUUID( this, &outErrorHandle);
-				InteropTrace.Log.EndNativeCall( callId, result, outErrorHandle );
+				IntPtr result = CoreRT_BeaconIdentifier_getUUID( this, &errorHandle);
+				InteropTrace.Log.EndNativeCall( callId, result, errorHandle );
 				// The UUID handle is traced before CoreGUID wraps it.
 				CoreGUID wrappedResult = CoreGUID.PrivateCreateFromHandle(result);
 				System.GC.KeepAlive( this );
-				Interop.CheckError(outErrorHandle, true, new GCHandle());
+				Interop.CheckError(errorHandle, true, new GCHandle());
 				return wrappedResult;
 			}
 		}
@@ -106,13 +106,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			get
 			{
-				IntPtr outErrorHandle;
+				IntPtr errorHandle;
 				long callId = InteropTrace.Log.BeginNativeCall( "CoreRT_BeaconIdentifier_getMajor", this.Handle );
 				// Returned by value, so nothing is wrapped and the trace gets a zero handle.
-				var result = CoreRT_BeaconIdentifier_getMajor( this, &outErrorHandle);
-				InteropTrace.Log.EndNativeCall( callId, System.IntPtr.Zero, outErrorHandle );
+				var result = CoreRT_BeaconIdentifier_getMajor( this, &errorHandle);
+				InteropTrace.Log.EndNativeCall( callId, System.IntPtr.Zero, errorHandle );
 				System.GC.KeepAlive( this );
-				Interop.CheckError(outErrorHandle, true, new GCHandle());
+				Interop.CheckError(errorHandle, true, new GCHandle());
 				return result;
 			}
 		}
@@ -120,12 +120,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			get
 			{
-				IntPtr outErrorHandle;
+				IntPtr errorHandle;
 				long callId = InteropTrace.Log.BeginNativeCall( "CoreRT_BeaconIdentifier_getMinor", this.Handle );
-				var result = CoreRT_BeaconIdentifier_getMinor( this, &outErrorHandle);
-				InteropTrace.Log.EndNativeCall( callId, System.IntPtr.Zero, outErrorHandle );
+				var result = CoreRT_BeaconIdentifier_getMinor( this, &errorHandle);
+				InteropTrace.Log.EndNativeCall( callId, System.IntPtr.Zero, errorHandle );
 				System.GC.KeepAlive( this );
-				Interop.CheckError(outErrorHandle, true, new GCHandle());
+				Interop.CheckError(errorHandle, true, new GCHandle());
 				return result;
 			}
 		}

@@ -48,19 +48,19 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 return null;
             }
 
-            nint errorInfoHandleNative;
+            nint errorHandle;
 
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_CameraController_getObjectType", ptr);
 
             // No wrapper exists yet, so there is nothing to keep alive; the pointer is used
             // directly.
-            CoreCameraControllerType objectType = CoreRT_CameraController_getObjectType((IntPtr)ptr, &errorInfoHandleNative);
+            CoreCameraControllerType objectType = CoreRT_CameraController_getObjectType((IntPtr)ptr, &errorHandle);
 
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandleNative);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 
             // The error is checked before the switch so that a failed type query is never read as
             // a type.
-            Interop.CheckError(errorInfoHandleNative);
+            Interop.CheckError(errorHandle);
 
             switch (objectType)
             {
@@ -91,17 +91,17 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint errorInfoHandleNative;
+                nint errorHandle;
 
                 long callId =
                     InteropTrace.Log.BeginNativeCall("CoreRT_CameraController_getObjectType", Handle);
 
-                CoreCameraControllerType resultValue = CoreRT_CameraController_getObjectType((nint)this, &errorInfoHandleNative);
+                CoreCameraControllerType resultValue = CoreRT_CameraController_getObjectType((nint)this, &errorHandle);
 
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorInfoHandleNative);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(errorInfoHandleNative);
+                Interop.CheckError(errorHandle);
 
                 return resultValue;
             }

@@ -45,12 +45,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
         }
 
-        protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
+        protected override unsafe void PrivateDestroyHandle(nint* errorHandle)
         {
             long callId = InteropTrace.Log.BeginNativeCall(
                 "CoreRT_ClosestFacilityResult_destroy",
                 Handle);
-            CoreRT_ClosestFacilityResult_destroy(this, errorInfoHandle);
+            CoreRT_ClosestFacilityResult_destroy(this, errorHandle);
             InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
@@ -78,19 +78,19 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint errorInfoHandle;
+                nint errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall(
                     "CoreRT_ClosestFacilityResult_getDirectionsLanguage",
                     Handle);
-                var result = Interop.ConvertString(CoreRT_ClosestFacilityResult_getDirectionsLanguage(this, &errorInfoHandle));
+                var result = Interop.ConvertString(CoreRT_ClosestFacilityResult_getDirectionsLanguage(this, &errorHandle));
                 InteropTrace.Log.EndNativeCall(
                     callId,
                     IntPtr.Zero,
-                    errorInfoHandle);
+                    errorHandle);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return result;
             }
         }
@@ -99,20 +99,20 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint errorInfoHandle;
+                nint errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall(
                     "CoreRT_ClosestFacilityResult_getFacilities",
                     Handle);
-                var resultHandle = CoreRT_ClosestFacilityResult_getFacilities(this, &errorInfoHandle);
+                var resultHandle = CoreRT_ClosestFacilityResult_getFacilities(this, &errorHandle);
                 InteropTrace.Log.EndNativeCall(
                     callId,
                     resultHandle,
-                    errorInfoHandle);
+                    errorHandle);
                 var result = CoreArray.PrivateCreateFromHandle(resultHandle);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return result;
             }
         }
@@ -121,20 +121,20 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint errorInfoHandle;
+                nint errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall(
                     "CoreRT_ClosestFacilityResult_getIncidents",
                     Handle);
-                var resultHandle = CoreRT_ClosestFacilityResult_getIncidents(this, &errorInfoHandle);
+                var resultHandle = CoreRT_ClosestFacilityResult_getIncidents(this, &errorHandle);
                 InteropTrace.Log.EndNativeCall(
                     callId,
                     resultHandle,
-                    errorInfoHandle);
+                    errorHandle);
                 var result = CoreArray.PrivateCreateFromHandle(resultHandle);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return result;
             }
         }
@@ -143,20 +143,20 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint errorInfoHandle;
+                nint errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall(
                     "CoreRT_ClosestFacilityResult_getMessages",
                     Handle);
-                var resultHandle = CoreRT_ClosestFacilityResult_getMessages(this, &errorInfoHandle);
+                var resultHandle = CoreRT_ClosestFacilityResult_getMessages(this, &errorHandle);
                 InteropTrace.Log.EndNativeCall(
                     callId,
                     resultHandle,
-                    errorInfoHandle);
+                    errorHandle);
                 var result = CoreArray.PrivateCreateFromHandle(resultHandle);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return result;
             }
         }
@@ -165,20 +165,20 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint errorInfoHandle;
+                nint errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall(
                     "CoreRT_ClosestFacilityResult_getPointBarriers",
                     Handle);
-                var resultHandle = CoreRT_ClosestFacilityResult_getPointBarriers(this, &errorInfoHandle);
+                var resultHandle = CoreRT_ClosestFacilityResult_getPointBarriers(this, &errorHandle);
                 InteropTrace.Log.EndNativeCall(
                     callId,
                     resultHandle,
-                    errorInfoHandle);
+                    errorHandle);
                 var result = CoreArray.PrivateCreateFromHandle(resultHandle);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return result;
             }
         }
@@ -187,20 +187,20 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint errorInfoHandle;
+                nint errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall(
                     "CoreRT_ClosestFacilityResult_getPolygonBarriers",
                     Handle);
-                var resultHandle = CoreRT_ClosestFacilityResult_getPolygonBarriers(this, &errorInfoHandle);
+                var resultHandle = CoreRT_ClosestFacilityResult_getPolygonBarriers(this, &errorHandle);
                 InteropTrace.Log.EndNativeCall(
                     callId,
                     resultHandle,
-                    errorInfoHandle);
+                    errorHandle);
                 var result = CoreArray.PrivateCreateFromHandle(resultHandle);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return result;
             }
         }
@@ -209,78 +209,78 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint errorInfoHandle;
+                nint errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall(
                     "CoreRT_ClosestFacilityResult_getPolylineBarriers",
                     Handle);
-                var resultHandle = CoreRT_ClosestFacilityResult_getPolylineBarriers(this, &errorInfoHandle);
+                var resultHandle = CoreRT_ClosestFacilityResult_getPolylineBarriers(this, &errorHandle);
                 InteropTrace.Log.EndNativeCall(
                     callId,
                     resultHandle,
-                    errorInfoHandle);
+                    errorHandle);
                 var result = CoreArray.PrivateCreateFromHandle(resultHandle);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return result;
             }
         }
 
         public unsafe CoreArray GetFacilityCosts(string attributeName, int facilityIndex)
         {
-            nint errorInfoHandle;
+            nint errorHandle;
 
             long callId = InteropTrace.Log.BeginNativeCall(
                 "CoreRT_ClosestFacilityResult_getFacilityCosts",
                 Handle);
-            var resultHandle = NativeGetFacilityCosts(this, Interop.PassStringToCore(attributeName), facilityIndex, &errorInfoHandle);
+            var resultHandle = NativeGetFacilityCosts(this, Interop.PassStringToCore(attributeName), facilityIndex, &errorHandle);
             InteropTrace.Log.EndNativeCall(
                 callId,
                 resultHandle,
-                errorInfoHandle);
+                errorHandle);
             var result = CoreArray.PrivateCreateFromHandle(resultHandle);
             GC.KeepAlive(this);
 
-            Interop.CheckError(errorInfoHandle, true);
+            Interop.CheckError(errorHandle, true);
             return result;
         }
 
         public unsafe CoreArray GetRankedFacilityIndexes(int incidentIndex)
         {
-            nint errorInfoHandle;
+            nint errorHandle;
 
             long callId = InteropTrace.Log.BeginNativeCall(
                 "CoreRT_ClosestFacilityResult_getRankedFacilityIndexes",
                 Handle);
-            var resultHandle = CoreRT_ClosestFacilityResult_getRankedFacilityIndexes(this, incidentIndex, &errorInfoHandle);
+            var resultHandle = CoreRT_ClosestFacilityResult_getRankedFacilityIndexes(this, incidentIndex, &errorHandle);
             InteropTrace.Log.EndNativeCall(
                 callId,
                 resultHandle,
-                errorInfoHandle);
+                errorHandle);
             var result = CoreArray.PrivateCreateFromHandle(resultHandle);
             GC.KeepAlive(this);
 
-            Interop.CheckError(errorInfoHandle, true);
+            Interop.CheckError(errorHandle, true);
             return result;
         }
 
         public unsafe CoreClosestFacilityRoute GetRoute(int facilityIndex, int incidentIndex)
         {
-            nint errorInfoHandle;
+            nint errorHandle;
 
             long callId = InteropTrace.Log.BeginNativeCall(
                 "CoreRT_ClosestFacilityResult_getRoute",
                 Handle);
-            var resultHandle = CoreRT_ClosestFacilityResult_getRoute(this, facilityIndex, incidentIndex, &errorInfoHandle);
+            var resultHandle = CoreRT_ClosestFacilityResult_getRoute(this, facilityIndex, incidentIndex, &errorHandle);
             InteropTrace.Log.EndNativeCall(
                 callId,
                 resultHandle,
-                errorInfoHandle);
+                errorHandle);
             var result = CoreClosestFacilityRoute.PrivateCreateFromHandle(resultHandle);
             GC.KeepAlive(this);
 
-            Interop.CheckError(errorInfoHandle, true);
+            Interop.CheckError(errorHandle, true);
             return result;
         }
     }

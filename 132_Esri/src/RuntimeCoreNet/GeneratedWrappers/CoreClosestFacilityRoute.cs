@@ -51,12 +51,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
         }
 
-        protected override unsafe void PrivateDestroyHandle(nint* errorInfoHandle)
+        protected override unsafe void PrivateDestroyHandle(nint* errorHandle)
         {
             long callId = InteropTrace.Log.BeginNativeCall(
                 "CoreRT_ClosestFacilityRoute_destroy",
                 Handle);
-            CoreRT_ClosestFacilityRoute_destroy(this, errorInfoHandle);
+            CoreRT_ClosestFacilityRoute_destroy(this, errorHandle);
             InteropTrace.Log.HandleDestroyed(callId, Handle);
         }
 
@@ -84,19 +84,19 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint errorInfoHandle;
+                nint errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall(
                     "CoreRT_ClosestFacilityRoute_getArrivalCurbApproach",
                     Handle);
-                var result = CoreRT_ClosestFacilityRoute_getArrivalCurbApproach(this, &errorInfoHandle);
+                var result = CoreRT_ClosestFacilityRoute_getArrivalCurbApproach(this, &errorHandle);
                 InteropTrace.Log.EndNativeCall(
                     callId,
                     IntPtr.Zero,
-                    errorInfoHandle);
+                    errorHandle);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return result;
             }
         }
@@ -105,19 +105,19 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint errorInfoHandle;
+                nint errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall(
                     "CoreRT_ClosestFacilityRoute_getDepartureCurbApproach",
                     Handle);
-                var result = CoreRT_ClosestFacilityRoute_getDepartureCurbApproach(this, &errorInfoHandle);
+                var result = CoreRT_ClosestFacilityRoute_getDepartureCurbApproach(this, &errorHandle);
                 InteropTrace.Log.EndNativeCall(
                     callId,
                     IntPtr.Zero,
-                    errorInfoHandle);
+                    errorHandle);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return result;
             }
         }
@@ -126,20 +126,20 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint errorInfoHandle;
+                nint errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall(
                     "CoreRT_ClosestFacilityRoute_getDirectionManeuvers",
                     Handle);
-                var resultHandle = CoreRT_ClosestFacilityRoute_getDirectionManeuvers(this, &errorInfoHandle);
+                var resultHandle = CoreRT_ClosestFacilityRoute_getDirectionManeuvers(this, &errorHandle);
                 InteropTrace.Log.EndNativeCall(
                     callId,
                     resultHandle,
-                    errorInfoHandle);
+                    errorHandle);
                 var result = CoreArray.PrivateCreateFromHandle(resultHandle);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return result;
             }
         }
@@ -148,20 +148,20 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint errorInfoHandle;
+                nint errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall(
                     "CoreRT_ClosestFacilityRoute_getEndTime",
                     Handle);
-                var resultHandle = CoreRT_ClosestFacilityRoute_getEndTime(this, &errorInfoHandle);
+                var resultHandle = CoreRT_ClosestFacilityRoute_getEndTime(this, &errorHandle);
                 InteropTrace.Log.EndNativeCall(
                     callId,
                     resultHandle,
-                    errorInfoHandle);
+                    errorHandle);
                 var result = CoreDateTime.PrivateCreateFromHandle(resultHandle);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return result;
             }
         }
@@ -170,19 +170,19 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint errorInfoHandle;
+                nint errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall(
                     "CoreRT_ClosestFacilityRoute_getEndTimeShift",
                     Handle);
-                var result = CoreRT_ClosestFacilityRoute_getEndTimeShift(this, &errorInfoHandle);
+                var result = CoreRT_ClosestFacilityRoute_getEndTimeShift(this, &errorHandle);
                 InteropTrace.Log.EndNativeCall(
                     callId,
                     IntPtr.Zero,
-                    errorInfoHandle);
+                    errorHandle);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return result;
             }
         }
@@ -191,20 +191,20 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint errorInfoHandle;
+                nint errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall(
                     "CoreRT_ClosestFacilityRoute_getRouteGeometry",
                     Handle);
-                var resultHandle = CoreRT_ClosestFacilityRoute_getRouteGeometry(this, &errorInfoHandle);
+                var resultHandle = CoreRT_ClosestFacilityRoute_getRouteGeometry(this, &errorHandle);
                 InteropTrace.Log.EndNativeCall(
                     callId,
                     resultHandle,
-                    errorInfoHandle);
+                    errorHandle);
                 var result = CorePolyline.PrivateCreateFromHandle(resultHandle);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return result;
             }
         }
@@ -213,20 +213,20 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint errorInfoHandle;
+                nint errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall(
                     "CoreRT_ClosestFacilityRoute_getStartTime",
                     Handle);
-                var resultHandle = CoreRT_ClosestFacilityRoute_getStartTime(this, &errorInfoHandle);
+                var resultHandle = CoreRT_ClosestFacilityRoute_getStartTime(this, &errorHandle);
                 InteropTrace.Log.EndNativeCall(
                     callId,
                     resultHandle,
-                    errorInfoHandle);
+                    errorHandle);
                 var result = CoreDateTime.PrivateCreateFromHandle(resultHandle);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return result;
             }
         }
@@ -235,19 +235,19 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint errorInfoHandle;
+                nint errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall(
                     "CoreRT_ClosestFacilityRoute_getStartTimeShift",
                     Handle);
-                var result = CoreRT_ClosestFacilityRoute_getStartTimeShift(this, &errorInfoHandle);
+                var result = CoreRT_ClosestFacilityRoute_getStartTimeShift(this, &errorHandle);
                 InteropTrace.Log.EndNativeCall(
                     callId,
                     IntPtr.Zero,
-                    errorInfoHandle);
+                    errorHandle);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return result;
             }
         }
@@ -256,19 +256,19 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint errorInfoHandle;
+                nint errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall(
                     "CoreRT_ClosestFacilityRoute_getTotalLength",
                     Handle);
-                var result = CoreRT_ClosestFacilityRoute_getTotalLength(this, &errorInfoHandle);
+                var result = CoreRT_ClosestFacilityRoute_getTotalLength(this, &errorHandle);
                 InteropTrace.Log.EndNativeCall(
                     callId,
                     IntPtr.Zero,
-                    errorInfoHandle);
+                    errorHandle);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return result;
             }
         }
@@ -277,19 +277,19 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint errorInfoHandle;
+                nint errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall(
                     "CoreRT_ClosestFacilityRoute_getTotalTime",
                     Handle);
-                var result = CoreRT_ClosestFacilityRoute_getTotalTime(this, &errorInfoHandle);
+                var result = CoreRT_ClosestFacilityRoute_getTotalTime(this, &errorHandle);
                 InteropTrace.Log.EndNativeCall(
                     callId,
                     IntPtr.Zero,
-                    errorInfoHandle);
+                    errorHandle);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return result;
             }
         }
@@ -298,38 +298,38 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint errorInfoHandle;
+                nint errorHandle;
 
                 long callId = InteropTrace.Log.BeginNativeCall(
                     "CoreRT_ClosestFacilityRoute_getTravelTime",
                     Handle);
-                var result = CoreRT_ClosestFacilityRoute_getTravelTime(this, &errorInfoHandle);
+                var result = CoreRT_ClosestFacilityRoute_getTravelTime(this, &errorHandle);
                 InteropTrace.Log.EndNativeCall(
                     callId,
                     IntPtr.Zero,
-                    errorInfoHandle);
+                    errorHandle);
                 GC.KeepAlive(this);
 
-                Interop.CheckError(errorInfoHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return result;
             }
         }
 
         public unsafe double GetCost(string attributeName)
         {
-            nint errorInfoHandle;
+            nint errorHandle;
 
             long callId = InteropTrace.Log.BeginNativeCall(
                 "CoreRT_ClosestFacilityRoute_getCost",
                 Handle);
-            var result = NativeGetCost(this, Interop.PassStringToCore(attributeName), &errorInfoHandle);
+            var result = NativeGetCost(this, Interop.PassStringToCore(attributeName), &errorHandle);
             InteropTrace.Log.EndNativeCall(
                 callId,
                 IntPtr.Zero,
-                errorInfoHandle);
+                errorHandle);
             GC.KeepAlive(this);
 
-            Interop.CheckError(errorInfoHandle, true);
+            Interop.CheckError(errorHandle, true);
             return result;
         }
     }

@@ -32,13 +32,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
 internal sealed class CoreCodedValue : CoreWrapperBase
 {
 [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_CodedValue_destroy", ExactSpelling = true)]
-private static extern unsafe void CoreRT_CodedValue_destroy(IntPtr thisHandle, IntPtr* outErrorHandle);
+private static extern unsafe void CoreRT_CodedValue_destroy(IntPtr thisHandle, IntPtr* errorHandle);
 
 [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_CodedValue_getCode", ExactSpelling = true)]
-private static extern unsafe IntPtr CoreRT_CodedValue_getCode(IntPtr thisHandle, IntPtr* outErrorHandle);
+private static extern unsafe IntPtr CoreRT_CodedValue_getCode(IntPtr thisHandle, IntPtr* errorHandle);
 
 [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_CodedValue_getName", ExactSpelling = true)]
-private static extern unsafe CoreInteropString CoreRT_CodedValue_getName(IntPtr thisHandle, IntPtr* outErrorHandle);
+private static extern unsafe CoreInteropString CoreRT_CodedValue_getName(IntPtr thisHandle, IntPtr* errorHandle);
 
 private CoreCodedValue(IntPtr handle)
 : base(handle)
@@ -95,17 +95,17 @@ get
 {
 unsafe
 {
-IntPtr outErrorHandle;
+IntPtr errorHandle;
 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_CodedValue_getCode", this.Handle);
-IntPtr returnResult = CoreRT_CodedValue_getCode(this, &outErrorHandle);
-InteropTrace.Log.EndNativeCall(callId, returnResult, outErrorHandle);
+IntPtr returnResult = CoreRT_CodedValue_getCode(this, &errorHandle);
+InteropTrace.Log.EndNativeCall(callId, returnResult, errorHandle);
 // Wrapped before the error check, so a non-zero handle returned alongside an error is already held
 // by a wrapper when CheckError throws. Null when the native side returns no element.
 CoreElement wrappedReturnResult = CoreElement.PrivateCreateFromHandle(returnResult);
 // Keeps this wrapper reachable until the native call has returned, so a finalizer cannot destroy
 // the handle while the call is still using it.
 GC.KeepAlive(this);
-Interop.CheckError(outErrorHandle, true);
+Interop.CheckError(errorHandle, true);
 return wrappedReturnResult;
 }
 }
@@ -117,13 +117,13 @@ get
 {
 unsafe
 {
-IntPtr outErrorHandle;
+IntPtr errorHandle;
 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_CodedValue_getName", this.Handle);
-string returnResult = Interop.ConvertString(CoreRT_CodedValue_getName(this, &outErrorHandle));
+string returnResult = Interop.ConvertString(CoreRT_CodedValue_getName(this, &errorHandle));
 // The result is a string, not a handle, so the trace records a zero handle.
-InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
+InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 GC.KeepAlive(this);
-Interop.CheckError(outErrorHandle, true);
+Interop.CheckError(errorHandle, true);
 return returnResult;
 }
 }

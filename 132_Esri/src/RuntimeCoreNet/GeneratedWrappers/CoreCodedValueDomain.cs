@@ -32,7 +32,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 internal sealed class CoreCodedValueDomain : CoreDomain
 {
 [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_CodedValueDomain_getCodedValues", ExactSpelling = true)]
-private static extern unsafe IntPtr CoreRT_CodedValueDomain_getCodedValues(IntPtr thisHandle, IntPtr* outErrorHandle);
+private static extern unsafe IntPtr CoreRT_CodedValueDomain_getCodedValues(IntPtr thisHandle, IntPtr* errorHandle);
 
 private CoreCodedValueDomain(IntPtr handle)
 : base(handle)
@@ -71,16 +71,16 @@ get
 {
 unsafe
 {
-IntPtr outErrorHandle;
+IntPtr errorHandle;
 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_CodedValueDomain_getCodedValues", this.Handle);
-IntPtr returnResult = CoreRT_CodedValueDomain_getCodedValues(this, &outErrorHandle);
-InteropTrace.Log.EndNativeCall(callId, returnResult, outErrorHandle);
+IntPtr returnResult = CoreRT_CodedValueDomain_getCodedValues(this, &errorHandle);
+InteropTrace.Log.EndNativeCall(callId, returnResult, errorHandle);
 // Null when the native side returns no array. It is wrapped before CheckError, so a handle
 // returned together with an error still has a wrapper.
 CoreArray wrappedReturnResult = CoreArray.PrivateCreateFromHandle(returnResult);
 // Keeps the domain alive until the native call has returned.
 GC.KeepAlive(this);
-Interop.CheckError(outErrorHandle, true);
+Interop.CheckError(errorHandle, true);
 return wrappedReturnResult;
 }
 }

@@ -31,10 +31,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 internal abstract class CoreColor : CoreWrapperBase
 {
 [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_Color_destroy", ExactSpelling = true)]
-private static extern unsafe void CoreRT_Color_destroy(IntPtr thisHandle, IntPtr* outErrorHandle);
+private static extern unsafe void CoreRT_Color_destroy(IntPtr thisHandle, IntPtr* errorHandle);
 
 [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_Color_getObjectType", ExactSpelling = true)]
-private static extern unsafe CoreColorType CoreRT_Color_getObjectType(IntPtr thisHandle, IntPtr* outErrorHandle);
+private static extern unsafe CoreColorType CoreRT_Color_getObjectType(IntPtr thisHandle, IntPtr* errorHandle);
 
 protected CoreColor(IntPtr handle)
 : base(handle)
@@ -63,14 +63,14 @@ if (ptr == IntPtr.Zero)
 return null;
 
 CoreColor r;
-IntPtr outErrorHandle;
+IntPtr errorHandle;
 // ptr is a raw handle with no wrapper yet, so there is nothing to keep alive here.
 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Color_getObjectType", ptr);
-    var type = CoreRT_Color_getObjectType(ptr, &outErrorHandle);
-InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
+    var type = CoreRT_Color_getObjectType(ptr, &errorHandle);
+InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 // Checked before the switch, so a failed type query throws the native error rather than
 // NotSupportedException for a type value that was never valid.
-Interop.CheckError(outErrorHandle, true);
+Interop.CheckError(errorHandle, true);
 switch (type)
 {
             case CoreColorType.RGBColor:
@@ -89,13 +89,13 @@ get
 {
 unsafe
 {
-IntPtr outErrorHandle;
+IntPtr errorHandle;
 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Color_getObjectType", this.Handle);
 // The type is read from the native side on every access and is never cached.
-CoreColorType returnResult = CoreRT_Color_getObjectType(this, &outErrorHandle);
-InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
+CoreColorType returnResult = CoreRT_Color_getObjectType(this, &errorHandle);
+InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 GC.KeepAlive(this);
-Interop.CheckError(outErrorHandle, true);
+Interop.CheckError(errorHandle, true);
 return returnResult;
 }
 }

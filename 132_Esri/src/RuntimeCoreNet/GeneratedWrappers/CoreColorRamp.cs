@@ -31,10 +31,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 internal sealed class CoreColorRamp : CoreWrapperBase
 {
 [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ColorRamp_createWithPresetColorRampTypeAndSize", ExactSpelling = true)]
-private static extern unsafe IntPtr CoreRT_ColorRamp_createWithPresetColorRampTypeAndSize(CorePresetColorRampType type, uint size, IntPtr* outErrorHandle);
+private static extern unsafe IntPtr CoreRT_ColorRamp_createWithPresetColorRampTypeAndSize(CorePresetColorRampType type, uint size, IntPtr* errorHandle);
 
 [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ColorRamp_destroy", ExactSpelling = true)]
-private static extern unsafe void CoreRT_ColorRamp_destroy(IntPtr thisHandle, IntPtr* outErrorHandle);
+private static extern unsafe void CoreRT_ColorRamp_destroy(IntPtr thisHandle, IntPtr* errorHandle);
 
 private CoreColorRamp(IntPtr handle)
 : base(handle)
@@ -89,13 +89,13 @@ return returnResult;
 /// </summary>
 public static unsafe CoreColorRamp Create(CorePresetColorRampType type, uint size)
 {
-IntPtr outErrorHandle;
+IntPtr errorHandle;
 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ColorRamp_createWithPresetColorRampTypeAndSize", IntPtr.Zero);
-IntPtr returnResult = CoreRT_ColorRamp_createWithPresetColorRampTypeAndSize(type, size, &outErrorHandle);
-InteropTrace.Log.EndNativeCall(callId, returnResult, outErrorHandle);
+IntPtr returnResult = CoreRT_ColorRamp_createWithPresetColorRampTypeAndSize(type, size, &errorHandle);
+InteropTrace.Log.EndNativeCall(callId, returnResult, errorHandle);
 CoreColorRamp wrappedReturnResult = PrivateCreateFromHandle(returnResult);
 // No GC.KeepAlive is needed because both arguments are plain values, not wrappers.
-Interop.CheckError(outErrorHandle, true);
+Interop.CheckError(errorHandle, true);
 return wrappedReturnResult;
 }
 

@@ -31,10 +31,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
 internal sealed class CoreColormap : CoreWrapperBase
 {
 [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_Colormap_createWithColors", ExactSpelling = true)]
-private static extern unsafe IntPtr CoreRT_Colormap_createWithColors(IntPtr colors, IntPtr* outErrorHandle);
+private static extern unsafe IntPtr CoreRT_Colormap_createWithColors(IntPtr colors, IntPtr* errorHandle);
 
 [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_Colormap_destroy", ExactSpelling = true)]
-private static extern unsafe void CoreRT_Colormap_destroy(IntPtr thisHandle, IntPtr* outErrorHandle);
+private static extern unsafe void CoreRT_Colormap_destroy(IntPtr thisHandle, IntPtr* errorHandle);
 
 private CoreColormap(IntPtr handle)
 : base(handle)
@@ -90,14 +90,14 @@ return returnResult;
 /// </summary>
 public static unsafe CoreColormap Create(CoreVector colors)
 {
-IntPtr outErrorHandle;
+IntPtr errorHandle;
 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Colormap_createWithColors", IntPtr.Zero);
-IntPtr returnResult = CoreRT_Colormap_createWithColors(colors, &outErrorHandle);
-InteropTrace.Log.EndNativeCall(callId, returnResult, outErrorHandle);
+IntPtr returnResult = CoreRT_Colormap_createWithColors(colors, &errorHandle);
+InteropTrace.Log.EndNativeCall(callId, returnResult, errorHandle);
 CoreColormap wrappedReturnResult = PrivateCreateFromHandle(returnResult);
 // The colour vector is passed by handle and must outlive the native call.
 GC.KeepAlive(colors);
-Interop.CheckError(outErrorHandle, true);
+Interop.CheckError(errorHandle, true);
 return wrappedReturnResult;
 }
 

@@ -32,13 +32,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
 internal sealed class CoreComboBoxFormInput : CoreFormInput
 {
 [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ComboBoxFormInput_getCodedValues", ExactSpelling = true)]
-private static extern unsafe IntPtr CoreRT_ComboBoxFormInput_getCodedValues(IntPtr thisHandle, IntPtr* outErrorHandle);
+private static extern unsafe IntPtr CoreRT_ComboBoxFormInput_getCodedValues(IntPtr thisHandle, IntPtr* errorHandle);
 
 [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ComboBoxFormInput_getNoValueLabel", ExactSpelling = true)]
-private static extern unsafe CoreInteropString CoreRT_ComboBoxFormInput_getNoValueLabel(IntPtr thisHandle, IntPtr* outErrorHandle);
+private static extern unsafe CoreInteropString CoreRT_ComboBoxFormInput_getNoValueLabel(IntPtr thisHandle, IntPtr* errorHandle);
 
 [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ComboBoxFormInput_getNoValueOption", ExactSpelling = true)]
-private static extern unsafe CoreFormInputNoValueOption CoreRT_ComboBoxFormInput_getNoValueOption(IntPtr thisHandle, IntPtr* outErrorHandle);
+private static extern unsafe CoreFormInputNoValueOption CoreRT_ComboBoxFormInput_getNoValueOption(IntPtr thisHandle, IntPtr* errorHandle);
 
 private CoreComboBoxFormInput(IntPtr handle)
 : base(handle)
@@ -76,16 +76,16 @@ get
 {
 unsafe
 {
-IntPtr outErrorHandle;
+IntPtr errorHandle;
 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ComboBoxFormInput_getCodedValues", this.Handle);
-IntPtr returnResult = CoreRT_ComboBoxFormInput_getCodedValues(this, &outErrorHandle);
-InteropTrace.Log.EndNativeCall(callId, returnResult, outErrorHandle);
+IntPtr returnResult = CoreRT_ComboBoxFormInput_getCodedValues(this, &errorHandle);
+InteropTrace.Log.EndNativeCall(callId, returnResult, errorHandle);
 // Null when no array is returned. It is wrapped before the error check so the handle already has a
 // wrapper if CheckError throws.
 CoreArray wrappedReturnResult = CoreArray.PrivateCreateFromHandle(returnResult);
 // Keeps this input alive until the native read has finished with its handle.
 GC.KeepAlive(this);
-Interop.CheckError(outErrorHandle, true);
+Interop.CheckError(errorHandle, true);
 return wrappedReturnResult;
 }
 }
@@ -97,13 +97,13 @@ get
 {
 unsafe
 {
-IntPtr outErrorHandle;
+IntPtr errorHandle;
 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ComboBoxFormInput_getNoValueLabel", this.Handle);
-string returnResult = Interop.ConvertString(CoreRT_ComboBoxFormInput_getNoValueLabel(this, &outErrorHandle));
+string returnResult = Interop.ConvertString(CoreRT_ComboBoxFormInput_getNoValueLabel(this, &errorHandle));
 // The result is a string, not a handle, so the trace logs zero.
-InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
+InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 GC.KeepAlive(this);
-Interop.CheckError(outErrorHandle, true);
+Interop.CheckError(errorHandle, true);
 return returnResult;
 }
 }
@@ -115,13 +115,13 @@ get
 {
 unsafe
 {
-IntPtr outErrorHandle;
+IntPtr errorHandle;
 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_ComboBoxFormInput_getNoValueOption", this.Handle);
 // The option comes back by value, so there is no handle to wrap and the trace records zero.
-CoreFormInputNoValueOption returnResult = CoreRT_ComboBoxFormInput_getNoValueOption(this, &outErrorHandle);
-InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
+CoreFormInputNoValueOption returnResult = CoreRT_ComboBoxFormInput_getNoValueOption(this, &errorHandle);
+InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 GC.KeepAlive(this);
-Interop.CheckError(outErrorHandle, true);
+Interop.CheckError(errorHandle, true);
 return returnResult;
 }
 }

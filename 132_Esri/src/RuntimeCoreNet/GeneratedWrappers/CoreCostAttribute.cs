@@ -19,7 +19,7 @@ internal sealed class CoreCostAttribute: CoreWrapperBase
     }
 
     [DllImport(Interop.Dll, CallingConvention = CallingConvention.Cdecl, EntryPoint = "CoreRT_CostAttribute_destroy")]
-    private static extern unsafe void CoreRT_CostAttribute_destroy(IntPtr thisHandle, IntPtr* outErrorHandle);
+    private static extern unsafe void CoreRT_CostAttribute_destroy(IntPtr thisHandle, IntPtr* errorHandle);
 
 
     /// <summary>
@@ -61,23 +61,23 @@ internal sealed class CoreCostAttribute: CoreWrapperBase
         Interop.Dll,
         EntryPoint="CoreRT_CostAttribute_getParameterValues",
          CallingConvention = CallingConvention.Cdecl)]
-    private static extern unsafe IntPtr CoreRT_CostAttribute_getParameterValues(IntPtr thisHandle, IntPtr* outErrorHandle);
+    private static extern unsafe IntPtr CoreRT_CostAttribute_getParameterValues(IntPtr thisHandle, IntPtr* errorHandle);
 
     public unsafe CoreDictionary ParameterValues
     {
         get
         {
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_CostAttribute_getParameterValues", this.Handle);
-            IntPtr outErrorHandle;
-            var result__C = CoreRT_CostAttribute_getParameterValues(this, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(callId, result__C, outErrorHandle);
+            IntPtr errorHandle;
+            var result__C = CoreRT_CostAttribute_getParameterValues(this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, result__C, errorHandle);
             // Wrapping comes before the error check, so a returned handle already has an owner if
             // CheckError throws.
             var result__Converted = CoreDictionary.PrivateCreateFromHandle(result__C);
             // Keeps this wrapper reachable until the native call returns, so finalization cannot
             // destroy the handle mid-call.
             GC.KeepAlive(this);
-            Interop.CheckError(outErrorHandle);
+            Interop.CheckError(errorHandle);
             return result__Converted!;
         }
     }
@@ -86,19 +86,19 @@ internal sealed class CoreCostAttribute: CoreWrapperBase
         Interop.Dll,
         EntryPoint="CoreRT_CostAttribute_getUnit",
          CallingConvention = CallingConvention.Cdecl)]
-    private static extern unsafe CoreAttributeUnit CoreRT_CostAttribute_getUnit(IntPtr thisHandle, IntPtr* outErrorHandle);
+    private static extern unsafe CoreAttributeUnit CoreRT_CostAttribute_getUnit(IntPtr thisHandle, IntPtr* errorHandle);
 
     public unsafe CoreAttributeUnit Unit
     {
         get
         {
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_CostAttribute_getUnit", this.Handle);
-            IntPtr outErrorHandle;
-            var result__C = CoreRT_CostAttribute_getUnit(this, &outErrorHandle);
+            IntPtr errorHandle;
+            var result__C = CoreRT_CostAttribute_getUnit(this, &errorHandle);
             // The unit is a plain value, not a handle, so the trace receives default.
-            InteropTrace.Log.EndNativeCall(callId, default, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, default, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(outErrorHandle);
+            Interop.CheckError(errorHandle);
             return result__C;
         }
     }

@@ -11,11 +11,11 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_DynamicEntityObservationInfo_destroy", ExactSpelling = true)]
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
-        private static extern unsafe void CoreRT_DynamicEntityObservationInfo_destroy(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static extern unsafe void CoreRT_DynamicEntityObservationInfo_destroy(IntPtr thisHandle, IntPtr* errorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_DynamicEntityObservationInfo_getObservation", ExactSpelling = true)]
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
-        private static extern unsafe IntPtr CoreRT_DynamicEntityObservationInfo_getObservation(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static extern unsafe IntPtr CoreRT_DynamicEntityObservationInfo_getObservation(IntPtr thisHandle, IntPtr* errorHandle);
 
         private CoreDynamicEntityObservationInfo(IntPtr handle) : base(handle) {}
 
@@ -41,15 +41,15 @@ namespace RuntimeCoreNet.GeneratedWrappers {
 
         public unsafe CoreDynamicEntityObservation Observation {
             get {
-                IntPtr outErrorHandle;
+                IntPtr errorHandle;
                 System.Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityObservationInfo_getObservation", Handle);
-                var __returnValue = CoreRT_DynamicEntityObservationInfo_getObservation((IntPtr)this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, __returnValue, outErrorHandle);
+                var __returnValue = CoreRT_DynamicEntityObservationInfo_getObservation((IntPtr)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __returnValue, errorHandle);
                 // A zero handle from native code becomes null despite the non-nullable type. The
                 // wrapper is built before the error check, and this is kept alive so its handle
                 // outlives the call.
                 CoreDynamicEntityObservation returnValue = CoreDynamicEntityObservation.PrivateCreateFromHandle(__returnValue)!; GC.KeepAlive(this);
-                Interop.CheckError(outErrorHandle);
+                Interop.CheckError(errorHandle);
                 return returnValue;
             }
         }

@@ -10,11 +10,11 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_DynamicEntityQueryResult_destroy", ExactSpelling = true)]
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
-        private static extern unsafe void CoreRT_DynamicEntityQueryResult_destroy(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static extern unsafe void CoreRT_DynamicEntityQueryResult_destroy(IntPtr thisHandle, IntPtr* errorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_DynamicEntityQueryResult_iterator", ExactSpelling = true)]
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
-        private static extern unsafe IntPtr CoreRT_DynamicEntityQueryResult_iterator(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static extern unsafe IntPtr CoreRT_DynamicEntityQueryResult_iterator(IntPtr thisHandle, IntPtr* errorHandle);
 
         private CoreDynamicEntityQueryResult(IntPtr handle) : base(handle) {}
 
@@ -43,14 +43,14 @@ namespace RuntimeCoreNet.GeneratedWrappers {
         /// null despite the non-nullable return type.
         /// </summary>
         public unsafe CoreIterator Iterator() {
-            IntPtr outErrorHandle;
+            IntPtr errorHandle;
             System.Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_DynamicEntityQueryResult_iterator", Handle);
-            var __returnValue = CoreRT_DynamicEntityQueryResult_iterator((IntPtr)this, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(callId, __returnValue, outErrorHandle);
+            var __returnValue = CoreRT_DynamicEntityQueryResult_iterator((IntPtr)this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __returnValue, errorHandle);
             // this is kept alive so the result's handle cannot be destroyed while the iterator is
             // being created.
             CoreIterator returnValue = CoreIterator.PrivateCreateFromHandle(__returnValue)!; GC.KeepAlive(this);
-            Interop.CheckError(outErrorHandle);
+            Interop.CheckError(errorHandle);
             return returnValue;
         }
     }

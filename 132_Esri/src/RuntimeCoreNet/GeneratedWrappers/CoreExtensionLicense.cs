@@ -14,19 +14,19 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// side writes an error handle there, and a non-zero value means the call failed.
         /// </summary>
         [DllImport("RuntimeCoreNet200_8_2.dll")]
-        private static extern void CoreRT_ExtensionLicense_destroy(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static extern void CoreRT_ExtensionLicense_destroy(IntPtr thisHandle, IntPtr* errorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll")]
-        private static extern IntPtr CoreRT_ExtensionLicense_getExpiry(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static extern IntPtr CoreRT_ExtensionLicense_getExpiry(IntPtr thisHandle, IntPtr* errorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll")]
-        private static extern sbyte CoreRT_ExtensionLicense_getIsPermanent(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static extern sbyte CoreRT_ExtensionLicense_getIsPermanent(IntPtr thisHandle, IntPtr* errorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll")]
-        private static extern CoreLicenseStatus CoreRT_ExtensionLicense_getLicenseStatus(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static extern CoreLicenseStatus CoreRT_ExtensionLicense_getLicenseStatus(IntPtr thisHandle, IntPtr* errorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll")]
-        private static extern CoreInteropString CoreRT_ExtensionLicense_getName(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static extern CoreInteropString CoreRT_ExtensionLicense_getName(IntPtr thisHandle, IntPtr* errorHandle);
         #endregion Native imports
 
         #region Constructors and finalizer
@@ -94,10 +94,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr outErrorHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExtensionLicense_getExpiry", Handle);
-                IntPtr expiryHandle = CoreRT_ExtensionLicense_getExpiry(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, expiryHandle, outErrorHandle);
+                IntPtr expiryHandle = CoreRT_ExtensionLicense_getExpiry(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, expiryHandle, errorHandle);
 
                 // The returned handle is wrapped before the error check. A handle that comes back
                 // together with an error is then still owned by a managed object and is not left
@@ -107,7 +107,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // wrapper could be finalized and its handle destroyed while the call is still
                 // using it.
                 GC.KeepAlive(this);
-                Interop.CheckError(outErrorHandle);
+                Interop.CheckError(errorHandle);
                 return result;
             }
         }
@@ -120,16 +120,16 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr outErrorHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExtensionLicense_getIsPermanent", Handle);
                 // The native flag arrives as a signed byte, and any non-zero value counts as true.
-                bool result = CoreRT_ExtensionLicense_getIsPermanent(this, &outErrorHandle) != 0;
+                bool result = CoreRT_ExtensionLicense_getIsPermanent(this, &errorHandle) != 0;
                 // Calls that return plain values pass IntPtr.Zero to the trace. Only calls that
                 // return a handle log it.
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 
                 GC.KeepAlive(this);
-                Interop.CheckError(outErrorHandle);
+                Interop.CheckError(errorHandle);
                 return result;
             }
         }
@@ -142,13 +142,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr outErrorHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExtensionLicense_getLicenseStatus", Handle);
-                CoreLicenseStatus result = CoreRT_ExtensionLicense_getLicenseStatus(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
+                CoreLicenseStatus result = CoreRT_ExtensionLicense_getLicenseStatus(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 
                 GC.KeepAlive(this);
-                Interop.CheckError(outErrorHandle);
+                Interop.CheckError(errorHandle);
                 return result;
             }
         }
@@ -161,15 +161,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr outErrorHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ExtensionLicense_getName", Handle);
-                string result = Interop.ConvertString(CoreRT_ExtensionLicense_getName(this, &outErrorHandle));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
+                string result = Interop.ConvertString(CoreRT_ExtensionLicense_getName(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 
                 GC.KeepAlive(this);
                 // The error is checked after tracing, so the call is recorded even when CheckError
                 // throws.
-                Interop.CheckError(outErrorHandle);
+                Interop.CheckError(errorHandle);
                 return result;
             }
         }

@@ -93,14 +93,14 @@ protected override void DisposeCallbacks()
 		internal static unsafe CoreFeature PrivateCreateFromHandle(System.IntPtr ptr)
 		{
 			if (ptr == System.IntPtr.Zero) return null;
-            nint __error_native;
+            nint errorHandle;
 
             System.Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_Feature_getObjectType",ptr);
-			CoreFeatureObjectType paramRetProp = CoreRT_Feature_getObjectType(ptr, &__error_native);
-			InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __error_native);
+			CoreFeatureObjectType paramRetProp = CoreRT_Feature_getObjectType(ptr, &errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 			// The error is checked before the switch, so a failed type query throws instead of
 			// reaching the NotSupportedException branch.
-			Interop.CheckError(__error_native);
+			Interop.CheckError(errorHandle);
 
 			switch (paramRetProp)
 			{
@@ -126,14 +126,14 @@ public unsafe CoreDictionary Attributes
 {
 	get
 	{
-		nint __error_native;
+		nint errorHandle;
 
 		System.Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_Feature_getAttributes",this.Handle);
-		nint __retVal = CoreRT_Feature_getAttributes(this, &__error_native);
-		InteropTrace.Log.EndNativeCall(callId, __retVal, __error_native);
+		nint __retVal = CoreRT_Feature_getAttributes(this, &errorHandle);
+		InteropTrace.Log.EndNativeCall(callId, __retVal, errorHandle);
 		CoreDictionary __value = CoreDictionary.PrivateCreateFromHandle(__retVal);
 		System.GC.KeepAlive(this);
-		Interop.CheckError(__error_native);
+		Interop.CheckError(errorHandle);
 
 		return __value;
 	}
@@ -142,14 +142,14 @@ public unsafe CoreFeatureTable FeatureTable
 {
 	get
 	{
-		nint __error_native;
+		nint errorHandle;
 
 		System.Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_Feature_getFeatureTable",this.Handle);
-		nint __retVal = CoreRT_Feature_getFeatureTable(this, &__error_native);
-		InteropTrace.Log.EndNativeCall(callId, __retVal, __error_native);
+		nint __retVal = CoreRT_Feature_getFeatureTable(this, &errorHandle);
+		InteropTrace.Log.EndNativeCall(callId, __retVal, errorHandle);
 		CoreFeatureTable __value = CoreFeatureTable.PrivateCreateFromHandle(__retVal);
 		System.GC.KeepAlive(this);
-		Interop.CheckError(__error_native);
+		Interop.CheckError(errorHandle);
 
 		return __value;
 	}
@@ -158,45 +158,45 @@ public unsafe CoreGeometry Geometry
 {
 	get
 	{
-		nint __error_native;
+		nint errorHandle;
 
 		System.Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_Feature_getGeometry",this.Handle);
-		nint __retVal = CoreRT_Feature_getGeometry(this, &__error_native);
-		InteropTrace.Log.EndNativeCall(callId, __retVal, __error_native);
+		nint __retVal = CoreRT_Feature_getGeometry(this, &errorHandle);
+		InteropTrace.Log.EndNativeCall(callId, __retVal, errorHandle);
 		CoreGeometry __value = CoreGeometry.PrivateCreateFromHandle(__retVal);
 		System.GC.KeepAlive(this);
-		Interop.CheckError(__error_native);
+		Interop.CheckError(errorHandle);
 
 		return __value;
 	}
 	set
 	{
-		nint __error_native;
+		nint errorHandle;
 
 		System.Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_Feature_setGeometry",this.Handle);
-		CoreRT_Feature_setGeometry(this, value, &__error_native);
-		InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __error_native);
+		CoreRT_Feature_setGeometry(this, value, &errorHandle);
+		InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
 		System.GC.KeepAlive(this);
 		// The geometry is passed as a raw handle, so it must stay reachable until the native
 		// setter returns.
 		System.GC.KeepAlive(value);
-		Interop.CheckError(__error_native);
+		Interop.CheckError(errorHandle);
 	}
 }
 internal unsafe bool IsAddedToTable
 {
 	get
 	{
-		nint __error_native;
+		nint errorHandle;
 
 		System.Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_Feature_getIsAddedToTable",this.Handle);
 		// The native bool comes back as an sbyte. Any non-zero value is true.
-		System.Boolean __retVal = CoreRT_Feature_getIsAddedToTable(this, &__error_native) != 0;
-		InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __error_native);
+		System.Boolean __retVal = CoreRT_Feature_getIsAddedToTable(this, &errorHandle) != 0;
+		InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
 		System.GC.KeepAlive(this);
-		Interop.CheckError(__error_native);
+		Interop.CheckError(errorHandle);
 
 		return __retVal;
 	}
@@ -205,14 +205,14 @@ internal unsafe CoreFeatureObjectType ObjectType
 {
 	get
 	{
-		nint __error_native;
+		nint errorHandle;
 
 		System.Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_Feature_getObjectType",this.Handle);
-		CoreFeatureObjectType __retVal = CoreRT_Feature_getObjectType(this, &__error_native);
-		InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __error_native);
+		CoreFeatureObjectType __retVal = CoreRT_Feature_getObjectType(this, &errorHandle);
+		InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
 		System.GC.KeepAlive(this);
-		Interop.CheckError(__error_native);
+		Interop.CheckError(errorHandle);
 
 		return __retVal;
 	}
@@ -244,18 +244,18 @@ internal unsafe CoreFeatureObjectType ObjectType
 
     public unsafe CorePoint ComputeCalloutLocation(CorePoint tapLocation, CoreMapView mapView)
     {
-        nint __error_native;
+        nint errorHandle;
 
         System.Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_Feature_computeCalloutLocation",this.Handle);
-        nint __retVal = CoreRT_Feature_computeCalloutLocation(this, tapLocation, mapView, &__error_native);
-        InteropTrace.Log.EndNativeCall(callId, __retVal, __error_native);
+        nint __retVal = CoreRT_Feature_computeCalloutLocation(this, tapLocation, mapView, &errorHandle);
+        InteropTrace.Log.EndNativeCall(callId, __retVal, errorHandle);
         CorePoint __value = CorePoint.PrivateCreateFromHandle(__retVal);
         System.GC.KeepAlive(this);
         // The tap point and map view are passed as raw handles. They are kept alive until the
         // native computation finishes.
         System.GC.KeepAlive(tapLocation);
         System.GC.KeepAlive(mapView);
-        Interop.CheckError(__error_native);
+        Interop.CheckError(errorHandle);
 
         return __value;
     }
@@ -266,14 +266,14 @@ internal unsafe CoreFeatureObjectType ObjectType
     /// </summary>
     public unsafe bool Refresh()
     {
-        nint __error_native;
+        nint errorHandle;
 
         System.Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_Feature_refresh",this.Handle);
-        System.Boolean __retVal = CoreRT_Feature_refresh(this, &__error_native) != 0;
-        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __error_native);
+        System.Boolean __retVal = CoreRT_Feature_refresh(this, &errorHandle) != 0;
+        InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
 
         System.GC.KeepAlive(this);
-        Interop.CheckError(__error_native);
+        Interop.CheckError(errorHandle);
 
         return __retVal;
     }

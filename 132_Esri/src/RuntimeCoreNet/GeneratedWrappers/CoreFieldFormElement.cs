@@ -140,10 +140,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr out_error_handle;
+                IntPtr errorHandle;
                 Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldFormElement_getDomain", Handle);
-                IntPtr return_value = CoreRT_FieldFormElement_getDomain((IntPtr)this, &out_error_handle);
-                InteropTrace.Log.EndNativeCall(callId, return_value, out_error_handle);
+                IntPtr return_value = CoreRT_FieldFormElement_getDomain((IntPtr)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, return_value, errorHandle);
                 var returnValue = CoreDomain.PrivateCreateFromHandle(return_value);
                 // Keeps this wrapper reachable until here. After (IntPtr)this nothing else
                 // references it, and collecting it during the call could release the native handle
@@ -151,7 +151,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 GC.KeepAlive(this);
                 // Errors are checked only after the result is wrapped and this is kept alive. A
                 // failed native call throws here.
-                Interop.CheckError(out_error_handle, true);
+                Interop.CheckError(errorHandle, true);
                 return returnValue;
             }
         }
@@ -160,14 +160,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr out_error_handle;
+                IntPtr errorHandle;
                 Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldFormElement_getFieldName", Handle);
-                string return_value = Interop.ConvertString(CoreRT_FieldFormElement_getFieldName((IntPtr)this, &out_error_handle));
+                string return_value = Interop.ConvertString(CoreRT_FieldFormElement_getFieldName((IntPtr)this, &errorHandle));
                 // Only handle results are passed to the trace. String, enum and flag getters log
                 // IntPtr.Zero instead.
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, out_error_handle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(out_error_handle, true);
+                Interop.CheckError(errorHandle, true);
                 return return_value;
             }
         }
@@ -176,12 +176,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr out_error_handle;
+                IntPtr errorHandle;
                 Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldFormElement_getFieldType", Handle);
-                CoreFieldType return_value = CoreRT_FieldFormElement_getFieldType((IntPtr)this, &out_error_handle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, out_error_handle);
+                CoreFieldType return_value = CoreRT_FieldFormElement_getFieldType((IntPtr)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(out_error_handle, true);
+                Interop.CheckError(errorHandle, true);
                 return return_value;
             }
         }
@@ -190,12 +190,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr out_error_handle;
+                IntPtr errorHandle;
                 Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldFormElement_getFormattedValue", Handle);
-                string return_value = Interop.ConvertString(CoreRT_FieldFormElement_getFormattedValue((IntPtr)this, &out_error_handle));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, out_error_handle);
+                string return_value = Interop.ConvertString(CoreRT_FieldFormElement_getFormattedValue((IntPtr)this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(out_error_handle, true);
+                Interop.CheckError(errorHandle, true);
                 return return_value;
             }
         }
@@ -204,14 +204,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr out_error_handle;
+                IntPtr errorHandle;
                 Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldFormElement_getHasValueExpression", Handle);
                 // The flag arrives as a signed byte, and any non-zero value reads as true. For
                 // example, 1 and -1 both give true, and only 0 gives false.
-                bool return_value = CoreRT_FieldFormElement_getHasValueExpression((IntPtr)this, &out_error_handle) != 0;
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, out_error_handle);
+                bool return_value = CoreRT_FieldFormElement_getHasValueExpression((IntPtr)this, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(out_error_handle, true);
+                Interop.CheckError(errorHandle, true);
                 return return_value;
             }
         }
@@ -220,12 +220,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr out_error_handle;
+                IntPtr errorHandle;
                 Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldFormElement_getHint", Handle);
-                string return_value = Interop.ConvertString(CoreRT_FieldFormElement_getHint((IntPtr)this, &out_error_handle));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, out_error_handle);
+                string return_value = Interop.ConvertString(CoreRT_FieldFormElement_getHint((IntPtr)this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(out_error_handle, true);
+                Interop.CheckError(errorHandle, true);
                 return return_value;
             }
         }
@@ -238,13 +238,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr out_error_handle;
+                IntPtr errorHandle;
                 Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldFormElement_getInput", Handle);
-                IntPtr return_value = CoreRT_FieldFormElement_getInput((IntPtr)this, &out_error_handle);
-                InteropTrace.Log.EndNativeCall(callId, return_value, out_error_handle);
+                IntPtr return_value = CoreRT_FieldFormElement_getInput((IntPtr)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, return_value, errorHandle);
                 var returnValue = CoreFormInput.PrivateCreateFromHandle(return_value);
                 GC.KeepAlive(this);
-                Interop.CheckError(out_error_handle, true);
+                Interop.CheckError(errorHandle, true);
                 return returnValue;
             }
         }
@@ -253,12 +253,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr out_error_handle;
+                IntPtr errorHandle;
                 Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldFormElement_getIsEditable", Handle);
-                bool return_value = CoreRT_FieldFormElement_getIsEditable((IntPtr)this, &out_error_handle) != 0;
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, out_error_handle);
+                bool return_value = CoreRT_FieldFormElement_getIsEditable((IntPtr)this, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(out_error_handle, true);
+                Interop.CheckError(errorHandle, true);
                 return return_value;
             }
         }
@@ -267,12 +267,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr out_error_handle;
+                IntPtr errorHandle;
                 Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldFormElement_getIsRequired", Handle);
-                bool return_value = CoreRT_FieldFormElement_getIsRequired((IntPtr)this, &out_error_handle) != 0;
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, out_error_handle);
+                bool return_value = CoreRT_FieldFormElement_getIsRequired((IntPtr)this, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(out_error_handle, true);
+                Interop.CheckError(errorHandle, true);
                 return return_value;
             }
         }
@@ -285,13 +285,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr out_error_handle;
+                IntPtr errorHandle;
                 Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldFormElement_getValidationErrors", Handle);
-                IntPtr return_value = CoreRT_FieldFormElement_getValidationErrors((IntPtr)this, &out_error_handle);
-                InteropTrace.Log.EndNativeCall(callId, return_value, out_error_handle);
+                IntPtr return_value = CoreRT_FieldFormElement_getValidationErrors((IntPtr)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, return_value, errorHandle);
                 var returnValue = CoreArray.PrivateCreateFromHandle(return_value);
                 GC.KeepAlive(this);
-                Interop.CheckError(out_error_handle, true);
+                Interop.CheckError(errorHandle, true);
                 return returnValue;
             }
         }
@@ -304,13 +304,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr out_error_handle;
+                IntPtr errorHandle;
                 Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldFormElement_getValue", Handle);
-                IntPtr return_value = CoreRT_FieldFormElement_getValue((IntPtr)this, &out_error_handle);
-                InteropTrace.Log.EndNativeCall(callId, return_value, out_error_handle);
+                IntPtr return_value = CoreRT_FieldFormElement_getValue((IntPtr)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, return_value, errorHandle);
                 var returnValue = CoreElement.PrivateCreateFromHandle(return_value);
                 GC.KeepAlive(this);
-                Interop.CheckError(out_error_handle, true);
+                Interop.CheckError(errorHandle, true);
                 return returnValue;
             }
         }
@@ -419,15 +419,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public unsafe void UpdateValue(CoreElement? value)
         {
-            IntPtr out_error_handle;
+            IntPtr errorHandle;
             Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldFormElement_updateValue", Handle);
-            CoreRT_FieldFormElement_updateValue((IntPtr)this, (IntPtr)(CoreWrapperBase?)value, &out_error_handle);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, out_error_handle);
+            CoreRT_FieldFormElement_updateValue((IntPtr)this, (IntPtr)(CoreWrapperBase?)value, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
             // The argument's native handle must outlive the call as well, so value is kept
             // reachable just as this is.
             GC.KeepAlive(value);
-            Interop.CheckError(out_error_handle, true);
+            Interop.CheckError(errorHandle, true);
         }
 
     

@@ -89,15 +89,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr out_error_handle;
+                IntPtr errorHandle;
                 Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldGroup_getContingencies", Handle);
-                IntPtr return_value = CoreRT_FieldGroup_getContingencies((IntPtr)this, &out_error_handle);
-                InteropTrace.Log.EndNativeCall(callId, return_value, out_error_handle);
+                IntPtr return_value = CoreRT_FieldGroup_getContingencies((IntPtr)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, return_value, errorHandle);
                 var returnValue = CoreArray.PrivateCreateFromHandle(return_value);
                 // Keeps this wrapper reachable until the native call has returned, as in the other
                 // getters.
                 GC.KeepAlive(this);
-                Interop.CheckError(out_error_handle, true);
+                Interop.CheckError(errorHandle, true);
                 return returnValue;
             }
         }
@@ -110,13 +110,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr out_error_handle;
+                IntPtr errorHandle;
                 Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldGroup_getFields", Handle);
-                IntPtr return_value = CoreRT_FieldGroup_getFields((IntPtr)this, &out_error_handle);
-                InteropTrace.Log.EndNativeCall(callId, return_value, out_error_handle);
+                IntPtr return_value = CoreRT_FieldGroup_getFields((IntPtr)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, return_value, errorHandle);
                 var returnValue = CoreArray.PrivateCreateFromHandle(return_value);
                 GC.KeepAlive(this);
-                Interop.CheckError(out_error_handle, true);
+                Interop.CheckError(errorHandle, true);
                 return returnValue;
             }
         }
@@ -125,13 +125,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr out_error_handle;
+                IntPtr errorHandle;
                 Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldGroup_getIsEditingRestrictive", Handle);
                 // Any non-zero byte reads as true. For example, 1 gives true and 0 gives false.
-                bool return_value = CoreRT_FieldGroup_getIsEditingRestrictive((IntPtr)this, &out_error_handle) != 0;
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, out_error_handle);
+                bool return_value = CoreRT_FieldGroup_getIsEditingRestrictive((IntPtr)this, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(out_error_handle, true);
+                Interop.CheckError(errorHandle, true);
                 return return_value;
             }
         }
@@ -140,12 +140,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr out_error_handle;
+                IntPtr errorHandle;
                 Int64 callId = InteropTrace.Log.BeginNativeCall("CoreRT_FieldGroup_getName", Handle);
-                string return_value = Interop.ConvertString(CoreRT_FieldGroup_getName((IntPtr)this, &out_error_handle));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, out_error_handle);
+                string return_value = Interop.ConvertString(CoreRT_FieldGroup_getName((IntPtr)this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(out_error_handle, true);
+                Interop.CheckError(errorHandle, true);
                 return return_value;
             }
         }

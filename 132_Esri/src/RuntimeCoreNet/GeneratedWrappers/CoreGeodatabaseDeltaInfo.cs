@@ -12,19 +12,19 @@ namespace RuntimeCoreNet.GeneratedWrappers
         #region P/Invokes
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_GeodatabaseDeltaInfo_destroy", ExactSpelling = true)]
-        private static extern unsafe void CoreRT_GeodatabaseDeltaInfo_destroy(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static extern unsafe void CoreRT_GeodatabaseDeltaInfo_destroy(IntPtr thisHandle, IntPtr* errorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_GeodatabaseDeltaInfo_getDownloadDeltaPath", ExactSpelling = true)]
-        private static extern unsafe CoreInteropString CoreRT_GeodatabaseDeltaInfo_getDownloadDeltaPath(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static extern unsafe CoreInteropString CoreRT_GeodatabaseDeltaInfo_getDownloadDeltaPath(IntPtr thisHandle, IntPtr* errorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_GeodatabaseDeltaInfo_getFeatureServiceURL", ExactSpelling = true)]
-        private static extern unsafe CoreInteropString CoreRT_GeodatabaseDeltaInfo_getFeatureServiceURL(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static extern unsafe CoreInteropString CoreRT_GeodatabaseDeltaInfo_getFeatureServiceURL(IntPtr thisHandle, IntPtr* errorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_GeodatabaseDeltaInfo_getGeodatabasePath", ExactSpelling = true)]
-        private static extern unsafe CoreInteropString CoreRT_GeodatabaseDeltaInfo_getGeodatabasePath(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static extern unsafe CoreInteropString CoreRT_GeodatabaseDeltaInfo_getGeodatabasePath(IntPtr thisHandle, IntPtr* errorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_GeodatabaseDeltaInfo_getUploadDeltaPath", ExactSpelling = true)]
-        private static extern unsafe CoreInteropString CoreRT_GeodatabaseDeltaInfo_getUploadDeltaPath(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static extern unsafe CoreInteropString CoreRT_GeodatabaseDeltaInfo_getUploadDeltaPath(IntPtr thisHandle, IntPtr* errorHandle);
 
         #endregion P/Invokes
 
@@ -69,20 +69,20 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr outErrorHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodatabaseDeltaInfo_getDownloadDeltaPath", Handle);
                 // The string is converted before the error is checked, so conversion runs even
                 // when the native call reported an error.
-                string opResult = Interop.ConvertString(CoreRT_GeodatabaseDeltaInfo_getDownloadDeltaPath(this, &outErrorHandle));
+                string opResult = Interop.ConvertString(CoreRT_GeodatabaseDeltaInfo_getDownloadDeltaPath(this, &errorHandle));
                 // The result slot is zero because this call returns a string, not a handle to
                 // trace.
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 // Keeps this wrapper reachable until the native call has returned, so finalization
                 // cannot destroy its handle in the middle of the call.
                 GC.KeepAlive(this);
                 // The error is checked only after tracing and KeepAlive, so failed calls are
                 // traced too.
-                Interop.CheckError(outErrorHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return opResult;
             }
         }
@@ -91,14 +91,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr outErrorHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodatabaseDeltaInfo_getFeatureServiceURL", Handle);
                 // Same order as DownloadDeltaPath: convert, trace, keep alive, then check the
                 // error.
-                string opResult = Interop.ConvertString(CoreRT_GeodatabaseDeltaInfo_getFeatureServiceURL(this, &outErrorHandle));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
+                string opResult = Interop.ConvertString(CoreRT_GeodatabaseDeltaInfo_getFeatureServiceURL(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outErrorHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return opResult;
             }
         }
@@ -107,12 +107,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr outErrorHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodatabaseDeltaInfo_getGeodatabasePath", Handle);
-                string opResult = Interop.ConvertString(CoreRT_GeodatabaseDeltaInfo_getGeodatabasePath(this, &outErrorHandle));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
+                string opResult = Interop.ConvertString(CoreRT_GeodatabaseDeltaInfo_getGeodatabasePath(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outErrorHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return opResult;
             }
         }
@@ -121,12 +121,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr outErrorHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_GeodatabaseDeltaInfo_getUploadDeltaPath", Handle);
-                string opResult = Interop.ConvertString(CoreRT_GeodatabaseDeltaInfo_getUploadDeltaPath(this, &outErrorHandle));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
+                string opResult = Interop.ConvertString(CoreRT_GeodatabaseDeltaInfo_getUploadDeltaPath(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outErrorHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return opResult;
             }
         }

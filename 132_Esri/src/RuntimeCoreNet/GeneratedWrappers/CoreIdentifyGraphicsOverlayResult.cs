@@ -17,22 +17,22 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// reports failure; the slot is read only after the call returns.
         /// </summary>
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true, EntryPoint = "CoreRT_IdentifyGraphicsOverlayResult_destroy")]
-        private static extern unsafe void CoreRT_IdentifyGraphicsOverlayResult_destroy(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static extern unsafe void CoreRT_IdentifyGraphicsOverlayResult_destroy(IntPtr thisHandle, IntPtr* errorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true, EntryPoint = "CoreRT_IdentifyGraphicsOverlayResult_getError")]
-        private static extern unsafe IntPtr CoreRT_IdentifyGraphicsOverlayResult_getError(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static extern unsafe IntPtr CoreRT_IdentifyGraphicsOverlayResult_getError(IntPtr thisHandle, IntPtr* errorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true, EntryPoint = "CoreRT_IdentifyGraphicsOverlayResult_getGeoElements")]
-        private static extern unsafe IntPtr CoreRT_IdentifyGraphicsOverlayResult_getGeoElements(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static extern unsafe IntPtr CoreRT_IdentifyGraphicsOverlayResult_getGeoElements(IntPtr thisHandle, IntPtr* errorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true, EntryPoint = "CoreRT_IdentifyGraphicsOverlayResult_getGraphics")]
-        private static extern unsafe IntPtr CoreRT_IdentifyGraphicsOverlayResult_getGraphics(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static extern unsafe IntPtr CoreRT_IdentifyGraphicsOverlayResult_getGraphics(IntPtr thisHandle, IntPtr* errorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true, EntryPoint = "CoreRT_IdentifyGraphicsOverlayResult_getGraphicsOverlay")]
-        private static extern unsafe IntPtr CoreRT_IdentifyGraphicsOverlayResult_getGraphicsOverlay(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static extern unsafe IntPtr CoreRT_IdentifyGraphicsOverlayResult_getGraphicsOverlay(IntPtr thisHandle, IntPtr* errorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true, EntryPoint = "CoreRT_IdentifyGraphicsOverlayResult_getPopups")]
-        private static extern unsafe IntPtr CoreRT_IdentifyGraphicsOverlayResult_getPopups(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static extern unsafe IntPtr CoreRT_IdentifyGraphicsOverlayResult_getPopups(IntPtr thisHandle, IntPtr* errorHandle);
 
         /// <summary>
         /// Construction is private, so instances come only from the two factory methods, which wrap
@@ -90,9 +90,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // Every read makes a fresh native call; the other getters follow the same steps in
                 // the same order.
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_IdentifyGraphicsOverlayResult_getError", Handle);
-                IntPtr outErrorHandle;
-                var __result = CoreRT_IdentifyGraphicsOverlayResult_getError(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, __result, outErrorHandle);
+                IntPtr errorHandle;
+                var __result = CoreRT_IdentifyGraphicsOverlayResult_getError(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, errorHandle);
 
                 var propertyResult = CoreError.PrivateCreateFromHandle(__result);
                 // Keeps this wrapper reachable until the native call and wrapping are done, so it
@@ -102,7 +102,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
                 // Checked last, so a failed call is still traced and any returned handle is
                 // already wrapped when this throws.
-                Interop.CheckError(outErrorHandle, true, default(GCHandle));
+                Interop.CheckError(errorHandle, true, default(GCHandle));
                 return propertyResult;
             }
         }
@@ -119,15 +119,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_IdentifyGraphicsOverlayResult_getGeoElements", Handle);
-                IntPtr outErrorHandle;
-                var __result = CoreRT_IdentifyGraphicsOverlayResult_getGeoElements(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, __result, outErrorHandle);
+                IntPtr errorHandle;
+                var __result = CoreRT_IdentifyGraphicsOverlayResult_getGeoElements(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, errorHandle);
 
                 var propertyResult = CoreArray.PrivateCreateFromHandle(__result);
                 GC.KeepAlive(this);
 
 
-                Interop.CheckError(outErrorHandle, true, default(GCHandle));
+                Interop.CheckError(errorHandle, true, default(GCHandle));
                 return propertyResult;
             }
         }
@@ -144,15 +144,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_IdentifyGraphicsOverlayResult_getGraphics", Handle);
-                IntPtr outErrorHandle;
-                var __result = CoreRT_IdentifyGraphicsOverlayResult_getGraphics(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, __result, outErrorHandle);
+                IntPtr errorHandle;
+                var __result = CoreRT_IdentifyGraphicsOverlayResult_getGraphics(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, errorHandle);
 
                 var propertyResult = CoreArray.PrivateCreateFromHandle(__result);
                 GC.KeepAlive(this);
 
 
-                Interop.CheckError(outErrorHandle, true, default(GCHandle));
+                Interop.CheckError(errorHandle, true, default(GCHandle));
                 return propertyResult;
             }
         }
@@ -169,15 +169,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_IdentifyGraphicsOverlayResult_getGraphicsOverlay", Handle);
-                IntPtr outErrorHandle;
-                var __result = CoreRT_IdentifyGraphicsOverlayResult_getGraphicsOverlay(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, __result, outErrorHandle);
+                IntPtr errorHandle;
+                var __result = CoreRT_IdentifyGraphicsOverlayResult_getGraphicsOverlay(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, errorHandle);
 
                 var propertyResult = CoreGraphicsOverlay.PrivateCreateFromHandle(__result);
                 GC.KeepAlive(this);
 
 
-                Interop.CheckError(outErrorHandle, true, default(GCHandle));
+                Interop.CheckError(errorHandle, true, default(GCHandle));
                 return propertyResult;
             }
         }
@@ -194,15 +194,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
             get
             {
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_IdentifyGraphicsOverlayResult_getPopups", Handle);
-                IntPtr outErrorHandle;
-                var __result = CoreRT_IdentifyGraphicsOverlayResult_getPopups(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, __result, outErrorHandle);
+                IntPtr errorHandle;
+                var __result = CoreRT_IdentifyGraphicsOverlayResult_getPopups(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, errorHandle);
 
                 var propertyResult = CoreArray.PrivateCreateFromHandle(__result);
                 GC.KeepAlive(this);
 
 
-                Interop.CheckError(outErrorHandle, true, default(GCHandle));
+                Interop.CheckError(errorHandle, true, default(GCHandle));
                 return propertyResult;
             }
         }

@@ -34,7 +34,7 @@ private System.WeakReference<ICoreCallback_Layer_Tile> _weakTileRequestCallback 
 [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ImageTiledLayer_setTileWithResponse", ExactSpelling = true)]
   unsafe private static extern void CoreRT_ImageTiledLayer_setTileWithResponse(nint thisHandle, nint tileKey, nint userDefinedError, nint* outErrorHandle);
 [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ImageTiledLayer_setAttribution", ExactSpelling = true)]
-  internal static extern unsafe void CoreRT_ImageTiledLayer_setAttribution(nint __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __attribution_native, nint* __outErrorHandle_native);
+  internal static extern unsafe void CoreRT_ImageTiledLayer_setAttribution(nint __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __attribution_native, nint* errorHandle);
   protected CoreImageTiledLayer(nint handle) : base (handle)
   {
   }
@@ -287,12 +287,12 @@ public unsafe void SetFullExtent(CoreEnvelope fullExtent)
                 _weakCancelTileRequestCallback = null;
             }
 
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageTiledLayer_setCancelTileRequestCallback", Handle);
-            CoreRT_ImageTiledLayer_setCancelTileRequestCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+            CoreRT_ImageTiledLayer_setCancelTileRequestCallback((IntPtr)(this), nativeCallback, targetHandle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             System.GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
         }
 
         /// <summary>
@@ -314,12 +314,12 @@ public unsafe void SetFullExtent(CoreEnvelope fullExtent)
                 _weakTileRequestCallback = null;
             }
 
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ImageTiledLayer_setTileRequestCallback", Handle);
-            CoreRT_ImageTiledLayer_setTileRequestCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+            CoreRT_ImageTiledLayer_setTileRequestCallback((IntPtr)(this), nativeCallback, targetHandle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             System.GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
         }
 }
 }

@@ -26,49 +26,49 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private WeakReference<ICoreCallback_Loadable_LoadStatusChanged> _weakLoadStatusChangedCallback;
 
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
-        private static unsafe partial void CoreRT_IndoorPositioningDefinition_cancelLoad(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static unsafe partial void CoreRT_IndoorPositioningDefinition_cancelLoad(IntPtr thisHandle, IntPtr* errorHandle);
 
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
-        private static unsafe partial void CoreRT_IndoorPositioningDefinition_destroy(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static unsafe partial void CoreRT_IndoorPositioningDefinition_destroy(IntPtr thisHandle, IntPtr* errorHandle);
 
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
-        private static unsafe partial IntPtr CoreRT_IndoorPositioningDefinition_getConfiguration(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static unsafe partial IntPtr CoreRT_IndoorPositioningDefinition_getConfiguration(IntPtr thisHandle, IntPtr* errorHandle);
 
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
-        private static unsafe partial CoreIndoorPositioningDataOrigin CoreRT_IndoorPositioningDefinition_getDataOrigin(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static unsafe partial CoreIndoorPositioningDataOrigin CoreRT_IndoorPositioningDefinition_getDataOrigin(IntPtr thisHandle, IntPtr* errorHandle);
 
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
-        private static unsafe partial sbyte CoreRT_IndoorPositioningDefinition_getIsBluetoothCapable(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static unsafe partial sbyte CoreRT_IndoorPositioningDefinition_getIsBluetoothCapable(IntPtr thisHandle, IntPtr* errorHandle);
 
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
-        private static unsafe partial sbyte CoreRT_IndoorPositioningDefinition_getIsWifiCapable(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static unsafe partial sbyte CoreRT_IndoorPositioningDefinition_getIsWifiCapable(IntPtr thisHandle, IntPtr* errorHandle);
 
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
-        private static unsafe partial IntPtr CoreRT_IndoorPositioningDefinition_getLoadError(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static unsafe partial IntPtr CoreRT_IndoorPositioningDefinition_getLoadError(IntPtr thisHandle, IntPtr* errorHandle);
 
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
-        private static unsafe partial CoreLoadStatus CoreRT_IndoorPositioningDefinition_getLoadStatus(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static unsafe partial CoreLoadStatus CoreRT_IndoorPositioningDefinition_getLoadStatus(IntPtr thisHandle, IntPtr* errorHandle);
 
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
-        private static unsafe partial IntPtr CoreRT_IndoorPositioningDefinition_getPositioningTableInfo(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static unsafe partial IntPtr CoreRT_IndoorPositioningDefinition_getPositioningTableInfo(IntPtr thisHandle, IntPtr* errorHandle);
 
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
-        private static unsafe partial CoreInteropString CoreRT_IndoorPositioningDefinition_getServiceGeodatabaseURL(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static unsafe partial CoreInteropString CoreRT_IndoorPositioningDefinition_getServiceGeodatabaseURL(IntPtr thisHandle, IntPtr* errorHandle);
 
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
-        private static unsafe partial void CoreRT_IndoorPositioningDefinition_load(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static unsafe partial void CoreRT_IndoorPositioningDefinition_load(IntPtr thisHandle, IntPtr* errorHandle);
 
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
-        private static unsafe partial void CoreRT_IndoorPositioningDefinition_retryLoad(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static unsafe partial void CoreRT_IndoorPositioningDefinition_retryLoad(IntPtr thisHandle, IntPtr* errorHandle);
 
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
-        private static unsafe partial void CoreRT_IndoorPositioningDefinition_setConfiguration(IntPtr thisHandle, IntPtr value, IntPtr* outErrorHandle);
+        private static unsafe partial void CoreRT_IndoorPositioningDefinition_setConfiguration(IntPtr thisHandle, IntPtr value, IntPtr* errorHandle);
 
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
-        private static unsafe partial void CoreRT_IndoorPositioningDefinition_setDoneLoadingCallback(IntPtr thisHandle, delegate* unmanaged[Cdecl]<IntPtr, IntPtr, void> callback, IntPtr targetHandle, IntPtr* outErrorHandle);
+        private static unsafe partial void CoreRT_IndoorPositioningDefinition_setDoneLoadingCallback(IntPtr thisHandle, delegate* unmanaged[Cdecl]<IntPtr, IntPtr, void> callback, IntPtr targetHandle, IntPtr* errorHandle);
 
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
-        private static unsafe partial void CoreRT_IndoorPositioningDefinition_setLoadStatusChangedCallback(IntPtr thisHandle, delegate* unmanaged[Cdecl]<IntPtr, CoreLoadStatus, void> callback, IntPtr targetHandle, IntPtr* outErrorHandle);
+        private static unsafe partial void CoreRT_IndoorPositioningDefinition_setLoadStatusChangedCallback(IntPtr thisHandle, delegate* unmanaged[Cdecl]<IntPtr, CoreLoadStatus, void> callback, IntPtr targetHandle, IntPtr* errorHandle);
 
         /// <summary>
         /// Only the factory methods below construct instances.
@@ -141,30 +141,30 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr outErrorHandle = 0;
+                IntPtr errorHandle = 0;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorPositioningDefinition_getConfiguration", this.Handle);
                 // Returns null when the native side reports no configuration.
-                var retVal = CoreRT_IndoorPositioningDefinition_getConfiguration(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, retVal, outErrorHandle);
+                var retVal = CoreRT_IndoorPositioningDefinition_getConfiguration(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, retVal, errorHandle);
                 var creator = CoreIndoorsLocationDataSourceConfiguration.PrivateCreateFromHandle(retVal);
                 // Keeps this wrapper reachable until the native call has returned, so it cannot be
                 // finalized and its handle destroyed mid-call. The returned handle is wrapped
                 // before the error check runs.
                 GC.KeepAlive(this);
-                Interop.CheckError(outErrorHandle);
+                Interop.CheckError(errorHandle);
                 return creator;
             }
             set
             {
-                IntPtr outErrorHandle = 0;
+                IntPtr errorHandle = 0;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorPositioningDefinition_setConfiguration", this.Handle);
-                CoreRT_IndoorPositioningDefinition_setConfiguration(this, value, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
+                CoreRT_IndoorPositioningDefinition_setConfiguration(this, value, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
                 // The new configuration must also stay alive until the native setter has finished
                 // reading it.
                 GC.KeepAlive(value);
-                Interop.CheckError(outErrorHandle);
+                Interop.CheckError(errorHandle);
             }
         }
 
@@ -172,13 +172,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr outErrorHandle = 0;
+                IntPtr errorHandle = 0;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorPositioningDefinition_getDataOrigin", this.Handle);
-                var retVal = CoreRT_IndoorPositioningDefinition_getDataOrigin(this, &outErrorHandle);
+                var retVal = CoreRT_IndoorPositioningDefinition_getDataOrigin(this, &errorHandle);
                 // Value results log IntPtr.Zero, while handle results log the returned handle.
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outErrorHandle);
+                Interop.CheckError(errorHandle);
                 return retVal;
             }
         }
@@ -187,14 +187,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr outErrorHandle = 0;
+                IntPtr errorHandle = 0;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorPositioningDefinition_getIsBluetoothCapable", this.Handle);
                 // The native boolean arrives as a signed byte, and any nonzero value counts as
                 // true.
-                var retVal = CoreRT_IndoorPositioningDefinition_getIsBluetoothCapable(this, &outErrorHandle) != 0;
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
+                var retVal = CoreRT_IndoorPositioningDefinition_getIsBluetoothCapable(this, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outErrorHandle);
+                Interop.CheckError(errorHandle);
                 return retVal;
             }
         }
@@ -203,12 +203,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr outErrorHandle = 0;
+                IntPtr errorHandle = 0;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorPositioningDefinition_getIsWifiCapable", this.Handle);
-                var retVal = CoreRT_IndoorPositioningDefinition_getIsWifiCapable(this, &outErrorHandle) != 0;
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
+                var retVal = CoreRT_IndoorPositioningDefinition_getIsWifiCapable(this, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outErrorHandle);
+                Interop.CheckError(errorHandle);
                 return retVal;
             }
         }
@@ -217,15 +217,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr outErrorHandle = 0;
+                IntPtr errorHandle = 0;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorPositioningDefinition_getLoadError", this.Handle);
                 // Returns null when native reports a zero handle, which is how "no error" reaches
                 // the caller.
-                var retVal = CoreRT_IndoorPositioningDefinition_getLoadError(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, retVal, outErrorHandle);
+                var retVal = CoreRT_IndoorPositioningDefinition_getLoadError(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, retVal, errorHandle);
                 var creator = CoreError.PrivateCreateFromHandle(retVal);
                 GC.KeepAlive(this);
-                Interop.CheckError(outErrorHandle);
+                Interop.CheckError(errorHandle);
                 return creator;
             }
         }
@@ -234,12 +234,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr outErrorHandle = 0;
+                IntPtr errorHandle = 0;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorPositioningDefinition_getLoadStatus", this.Handle);
-                var retVal = CoreRT_IndoorPositioningDefinition_getLoadStatus(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
+                var retVal = CoreRT_IndoorPositioningDefinition_getLoadStatus(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outErrorHandle);
+                Interop.CheckError(errorHandle);
                 return retVal;
             }
         }
@@ -248,13 +248,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr outErrorHandle = 0;
+                IntPtr errorHandle = 0;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorPositioningDefinition_getPositioningTableInfo", this.Handle);
-                var retVal = CoreRT_IndoorPositioningDefinition_getPositioningTableInfo(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, retVal, outErrorHandle);
+                var retVal = CoreRT_IndoorPositioningDefinition_getPositioningTableInfo(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, retVal, errorHandle);
                 var creator = CoreIndoorPositioningTableInfo.PrivateCreateFromHandle(retVal);
                 GC.KeepAlive(this);
-                Interop.CheckError(outErrorHandle);
+                Interop.CheckError(errorHandle);
                 return creator;
             }
         }
@@ -263,14 +263,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr outErrorHandle = 0;
+                IntPtr errorHandle = 0;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorPositioningDefinition_getServiceGeodatabaseURL", this.Handle);
                 // The native string is converted before the trace ends and before any error is
                 // thrown.
-                var retVal = Interop.ConvertString(CoreRT_IndoorPositioningDefinition_getServiceGeodatabaseURL(this, &outErrorHandle));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
+                var retVal = Interop.ConvertString(CoreRT_IndoorPositioningDefinition_getServiceGeodatabaseURL(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outErrorHandle);
+                Interop.CheckError(errorHandle);
                 return retVal;
             }
         }
@@ -317,36 +317,36 @@ namespace RuntimeCoreNet.GeneratedWrappers
         // Methods
         public unsafe void CancelLoad()
         {
-            IntPtr outErrorHandle = 0;
+            IntPtr errorHandle = 0;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorPositioningDefinition_cancelLoad", this.Handle);
-            CoreRT_IndoorPositioningDefinition_cancelLoad(this, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
+            CoreRT_IndoorPositioningDefinition_cancelLoad(this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(outErrorHandle);
+            Interop.CheckError(errorHandle);
         }
 
         public unsafe void Load()
         {
-            IntPtr outErrorHandle = 0;
+            IntPtr errorHandle = 0;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorPositioningDefinition_load", this.Handle);
             // Starts loading. Results are reported through the done-loading and status-changed
             // callbacks, not through the return value.
-            CoreRT_IndoorPositioningDefinition_load(this, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
+            CoreRT_IndoorPositioningDefinition_load(this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(outErrorHandle);
+            Interop.CheckError(errorHandle);
         }
 
         public unsafe void RetryLoad()
         {
-            IntPtr outErrorHandle = 0;
+            IntPtr errorHandle = 0;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorPositioningDefinition_retryLoad", this.Handle);
             // Native errors from any of these methods surface only through CheckError, after the
             // trace has ended and the wrapper has been kept alive.
-            CoreRT_IndoorPositioningDefinition_retryLoad(this, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
+            CoreRT_IndoorPositioningDefinition_retryLoad(this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(outErrorHandle);
+            Interop.CheckError(errorHandle);
         }
     
         /// <summary>

@@ -8,13 +8,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
     internal sealed partial class CoreIndoorPositioningTableInfo : CoreWrapperBase
     {
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
-        private static unsafe partial void CoreRT_IndoorPositioningTableInfo_destroy(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static unsafe partial void CoreRT_IndoorPositioningTableInfo_destroy(IntPtr thisHandle, IntPtr* errorHandle);
 
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
-        private static unsafe partial IntPtr CoreRT_IndoorPositioningTableInfo_getGlobalId(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static unsafe partial IntPtr CoreRT_IndoorPositioningTableInfo_getGlobalId(IntPtr thisHandle, IntPtr* errorHandle);
 
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
-        private static unsafe partial IntPtr CoreRT_IndoorPositioningTableInfo_getTable(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static unsafe partial IntPtr CoreRT_IndoorPositioningTableInfo_getTable(IntPtr thisHandle, IntPtr* errorHandle);
 
         private CoreIndoorPositioningTableInfo(IntPtr handle) : base(handle)
         {
@@ -64,17 +64,17 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr outErrorHandle = 0;
+                IntPtr errorHandle = 0;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorPositioningTableInfo_getGlobalId", this.Handle);
-                var retVal = CoreRT_IndoorPositioningTableInfo_getGlobalId(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, retVal, outErrorHandle);
+                var retVal = CoreRT_IndoorPositioningTableInfo_getGlobalId(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, retVal, errorHandle);
                 // Null when the native side returns a zero handle. The GUID is wrapped before
                 // errors are checked.
                 var creator = CoreGUID.PrivateCreateFromHandle(retVal);
                 // The wrapper must outlive the native getter, or finalization could destroy the
                 // handle mid-call.
                 GC.KeepAlive(this);
-                Interop.CheckError(outErrorHandle);
+                Interop.CheckError(errorHandle);
                 return creator;
             }
         }
@@ -83,15 +83,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr outErrorHandle = 0;
+                IntPtr errorHandle = 0;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_IndoorPositioningTableInfo_getTable", this.Handle);
-                var retVal = CoreRT_IndoorPositioningTableInfo_getTable(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, retVal, outErrorHandle);
+                var retVal = CoreRT_IndoorPositioningTableInfo_getTable(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, retVal, errorHandle);
                 // A null table means the native side returned no table. Any native error is raised
                 // only after wrapping.
                 var creator = CoreFeatureTable.PrivateCreateFromHandle(retVal);
                 GC.KeepAlive(this);
-                Interop.CheckError(outErrorHandle);
+                Interop.CheckError(errorHandle);
                 return creator;
             }
         }

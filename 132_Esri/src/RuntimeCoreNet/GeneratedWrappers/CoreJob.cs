@@ -68,7 +68,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         [DllImport("RuntimeCoreNet200_8_2.dll")]
         private static extern unsafe CoreInteropString CoreRT_Job_toJSON(global::System.IntPtr thisHandle,IntPtr* outErrorHandle);	// public unsafe string ToJSON()
         [DllImport("RuntimeCoreNet200_8_2.dll")]
-        internal static extern unsafe IntPtr CoreRT_Job_fromJSON([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string? __json_native,IntPtr* __outErrorHandle_native);        // public static unsafe CoreJob FromJSON(string json)
+        internal static extern unsafe IntPtr CoreRT_Job_fromJSON([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string? __json_native,IntPtr* errorHandle);        // public static unsafe CoreJob FromJSON(string json)
 
 	#endregion (imported Native methods)
 
@@ -713,12 +713,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 _weakJobDoneCallback = null;
             }
 
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Job_setJobDoneCallback", Handle);
-            CoreRT_Job_setJobDoneCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+            CoreRT_Job_setJobDoneCallback((IntPtr)(this), nativeCallback, targetHandle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             System.GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
         }
 
         /// <summary>
@@ -740,12 +740,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 _weakMessageAddedCallback = null;
             }
 
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Job_setMessageAddedCallback", Handle);
-            CoreRT_Job_setMessageAddedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+            CoreRT_Job_setMessageAddedCallback((IntPtr)(this), nativeCallback, targetHandle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             System.GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
         }
 
         /// <summary>
@@ -767,12 +767,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 _weakProgressChangedCallback = null;
             }
 
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Job_setProgressChangedCallback", Handle);
-            CoreRT_Job_setProgressChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+            CoreRT_Job_setProgressChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             System.GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
         }
 
         /// <summary>
@@ -794,12 +794,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 _weakStatusChangedCallback = null;
             }
 
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Job_setStatusChangedCallback", Handle);
-            CoreRT_Job_setStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+            CoreRT_Job_setStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             System.GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
         }
 }
 }

@@ -441,22 +441,22 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
 
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
-        internal static extern unsafe System.IntPtr CoreRT_KMLNode_saveAsAsync(System.IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __kmzFile_native, System.IntPtr* __outErrorHandle_native);
+        internal static extern unsafe System.IntPtr CoreRT_KMLNode_saveAsAsync(System.IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __kmzFile_native, System.IntPtr* errorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
-        internal static extern unsafe void CoreRT_KMLNode_setAddress(System.IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, System.IntPtr* __outErrorHandle_native);
+        internal static extern unsafe void CoreRT_KMLNode_setAddress(System.IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, System.IntPtr* errorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
-        internal static extern unsafe void CoreRT_KMLNode_setDescription(System.IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, System.IntPtr* __outErrorHandle_native);
+        internal static extern unsafe void CoreRT_KMLNode_setDescription(System.IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, System.IntPtr* errorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
-        internal static extern unsafe void CoreRT_KMLNode_setId(System.IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, System.IntPtr* __outErrorHandle_native);
+        internal static extern unsafe void CoreRT_KMLNode_setId(System.IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, System.IntPtr* errorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
-        internal static extern unsafe void CoreRT_KMLNode_setName(System.IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, System.IntPtr* __outErrorHandle_native);
+        internal static extern unsafe void CoreRT_KMLNode_setName(System.IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, System.IntPtr* errorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
-        internal static extern unsafe void CoreRT_KMLNode_setSnippet(System.IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, System.IntPtr* __outErrorHandle_native);
+        internal static extern unsafe void CoreRT_KMLNode_setSnippet(System.IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, System.IntPtr* errorHandle);
 
         /// <summary>Gets the UX icon of the node.</summary>
         /// <since>200.0</since>
@@ -1159,12 +1159,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 _weakIconUpdateCallback = null;
             }
 
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_setIconUpdateCallback", Handle);
-            CoreRT_KMLNode_setIconUpdateCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+            CoreRT_KMLNode_setIconUpdateCallback((IntPtr)(this), nativeCallback, targetHandle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             System.GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
         }
 
         /// <summary>
@@ -1186,12 +1186,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 _weakRefreshStatusChangedEventCallback = null;
             }
 
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_KMLNode_setRefreshStatusChangedEventCallback", Handle);
-            CoreRT_KMLNode_setRefreshStatusChangedEventCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+            CoreRT_KMLNode_setRefreshStatusChangedEventCallback((IntPtr)(this), nativeCallback, targetHandle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             System.GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
         }
 }
 }

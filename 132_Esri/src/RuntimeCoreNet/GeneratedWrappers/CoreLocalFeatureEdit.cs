@@ -27,16 +27,16 @@ namespace RuntimeCoreNet.GeneratedWrappers
     internal sealed class CoreLocalFeatureEdit : CoreWrapperBase
     {
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_LocalFeatureEdit_destroy", ExactSpelling = true)]
-        private static extern unsafe void CoreRT_LocalFeatureEdit_destroy(nint thisHandle, nint* outErrorHandle);
+        private static extern unsafe void CoreRT_LocalFeatureEdit_destroy(nint thisHandle, nint* errorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_LocalFeatureEdit_getEditDateTime", ExactSpelling = true)]
-        private static extern unsafe nint CoreRT_LocalFeatureEdit_getEditDateTime(nint thisHandle, nint* outErrorHandle);
+        private static extern unsafe nint CoreRT_LocalFeatureEdit_getEditDateTime(nint thisHandle, nint* errorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_LocalFeatureEdit_getFeature", ExactSpelling = true)]
-        private static extern unsafe nint CoreRT_LocalFeatureEdit_getFeature(nint thisHandle, nint* outErrorHandle);
+        private static extern unsafe nint CoreRT_LocalFeatureEdit_getFeature(nint thisHandle, nint* errorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_LocalFeatureEdit_getOperation", ExactSpelling = true)]
-        private static extern unsafe CoreEditOperation CoreRT_LocalFeatureEdit_getOperation(nint thisHandle, nint* outErrorHandle);
+        private static extern unsafe CoreEditOperation CoreRT_LocalFeatureEdit_getOperation(nint thisHandle, nint* errorHandle);
 
 
         private CoreLocalFeatureEdit(nint handle)
@@ -89,10 +89,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint outErrorHandle;
+                nint errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalFeatureEdit_getEditDateTime", Handle);
-                    nint __result = CoreRT_LocalFeatureEdit_getEditDateTime((nint)this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, __result, outErrorHandle);
+                    nint __result = CoreRT_LocalFeatureEdit_getEditDateTime((nint)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, errorHandle);
                 // Wrapping before the error check gives any returned handle an owner, so it can
                 // still be released if CheckError throws.
                 CoreDateTime __result_wrapped = CoreDateTime.PrivateCreateFromHandle(__result);
@@ -100,7 +100,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // finalizer could destroy the handle while native code is still using it.
                 System.GC.KeepAlive(this);
                 
-                Interop.CheckError(outErrorHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return __result_wrapped;
             }
         }
@@ -109,14 +109,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint outErrorHandle;
+                nint errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalFeatureEdit_getFeature", Handle);
-                    nint __result = CoreRT_LocalFeatureEdit_getFeature((nint)this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, __result, outErrorHandle);
+                    nint __result = CoreRT_LocalFeatureEdit_getFeature((nint)this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, __result, errorHandle);
                 CoreFeature __result_wrapped = CoreFeature.PrivateCreateFromHandle(__result);
                 System.GC.KeepAlive(this);
                 
-                Interop.CheckError(outErrorHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return __result_wrapped;
             }
         }
@@ -125,15 +125,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint outErrorHandle;
+                nint errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalFeatureEdit_getOperation", Handle);
-                    CoreEditOperation __result = CoreRT_LocalFeatureEdit_getOperation((nint)this, &outErrorHandle);
+                    CoreEditOperation __result = CoreRT_LocalFeatureEdit_getOperation((nint)this, &errorHandle);
                 // The result is an enum passed by value, not a handle, so the trace gets
                 // IntPtr.Zero.
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
                 
-                Interop.CheckError(outErrorHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return __result;
             }
         }

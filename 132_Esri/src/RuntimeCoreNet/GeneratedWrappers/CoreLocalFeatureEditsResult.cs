@@ -27,10 +27,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
     internal sealed class CoreLocalFeatureEditsResult : CoreWrapperBase
     {
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_LocalFeatureEditsResult_destroy", ExactSpelling = true)]
-        private static extern unsafe void CoreRT_LocalFeatureEditsResult_destroy(nint thisHandle, nint* outErrorHandle);
+        private static extern unsafe void CoreRT_LocalFeatureEditsResult_destroy(nint thisHandle, nint* errorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_LocalFeatureEditsResult_iterator", ExactSpelling = true)]
-        private static extern unsafe nint CoreRT_LocalFeatureEditsResult_iterator(nint thisHandle, nint* outErrorHandle);
+        private static extern unsafe nint CoreRT_LocalFeatureEditsResult_iterator(nint thisHandle, nint* errorHandle);
 
 
         private CoreLocalFeatureEditsResult(nint handle)
@@ -77,10 +77,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         public unsafe CoreIterator Iterator()
         {
-            nint outErrorHandle;
+            nint errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalFeatureEditsResult_iterator", Handle);
-                nint __result = CoreRT_LocalFeatureEditsResult_iterator((nint)this, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(callId, __result, outErrorHandle);
+                nint __result = CoreRT_LocalFeatureEditsResult_iterator((nint)this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __result, errorHandle);
             CoreIterator __result_wrapped = CoreIterator.PrivateCreateFromHandle(__result);
             // Keeps the result set reachable until the native call returns, so it cannot be
             // destroyed while native code builds the iterator.
@@ -88,7 +88,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             
             // Errors are raised only after the iterator handle has been wrapped, so a handle
             // returned together with an error still has an owner.
-            Interop.CheckError(outErrorHandle, true);
+            Interop.CheckError(errorHandle, true);
             return __result_wrapped;
         }
     }

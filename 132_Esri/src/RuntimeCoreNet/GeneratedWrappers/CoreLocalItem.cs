@@ -23,25 +23,25 @@ namespace RuntimeCoreNet.GeneratedWrappers
     internal sealed partial class CoreLocalItem : CoreItem
     {
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_LocalItem_getOriginalPortalItemId", ExactSpelling = true)]
-        private static extern unsafe CoreInteropString CoreRT_LocalItem_getOriginalPortalItemId(nint thisHandle, nint* outErrorHandle);
+        private static extern unsafe CoreInteropString CoreRT_LocalItem_getOriginalPortalItemId(nint thisHandle, nint* errorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_LocalItem_getPath", ExactSpelling = true)]
-        private static extern unsafe CoreInteropString CoreRT_LocalItem_getPath(nint thisHandle, nint* outErrorHandle);
+        private static extern unsafe CoreInteropString CoreRT_LocalItem_getPath(nint thisHandle, nint* errorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_LocalItem_getPortalURL", ExactSpelling = true)]
-        private static extern unsafe CoreInteropString CoreRT_LocalItem_getPortalURL(nint thisHandle, nint* outErrorHandle);
+        private static extern unsafe CoreInteropString CoreRT_LocalItem_getPortalURL(nint thisHandle, nint* errorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_LocalItem_getType", ExactSpelling = true)]
-        private static extern unsafe CoreLocalItemType CoreRT_LocalItem_getType(nint thisHandle, nint* outErrorHandle);
+        private static extern unsafe CoreLocalItemType CoreRT_LocalItem_getType(nint thisHandle, nint* errorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_LocalItem_setType", ExactSpelling = true)]
-        private static extern unsafe void CoreRT_LocalItem_setType(nint thisHandle, CoreLocalItemType value, nint* outErrorHandle);
+        private static extern unsafe void CoreRT_LocalItem_setType(nint thisHandle, CoreLocalItemType value, nint* errorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_LocalItem_setOriginalPortalItemId", ExactSpelling = true)]
-        internal static unsafe extern void NativeSetOriginalPortalItemId(nint thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string value, nint* outErrorHandle);
+        internal static unsafe extern void NativeSetOriginalPortalItemId(nint thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string value, nint* errorHandle);
 
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_LocalItem_setPath", ExactSpelling = true)]
-        internal static unsafe extern void NativeSetPath(nint thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string value, nint* outErrorHandle);
+        internal static unsafe extern void NativeSetPath(nint thisHandle, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string value, nint* errorHandle);
 
 
         private CoreLocalItem(nint handle)
@@ -90,31 +90,31 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint outErrorHandle;
+                nint errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalItem_getOriginalPortalItemId", Handle);
                     // The native string is converted to a managed string before the error is
                     // checked. The conversion therefore happens even when the call reported an
                     // error.
-                    string __result = Interop.ConvertString(CoreRT_LocalItem_getOriginalPortalItemId((nint)this, &outErrorHandle));
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorHandle);
+                    string __result = Interop.ConvertString(CoreRT_LocalItem_getOriginalPortalItemId((nint)this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
                 
-                Interop.CheckError(outErrorHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return __result;
             }
             set
             {
-                nint outErrorHandle;
+                nint errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalItem_setOriginalPortalItemId", Handle);
                     // PassStringToCore turns the managed value into the form the native setter
                     // takes.
-                    NativeSetOriginalPortalItemId((nint)this, Interop.PassStringToCore(value), &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorHandle);
+                    NativeSetOriginalPortalItemId((nint)this, Interop.PassStringToCore(value), &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 // Keeps the item alive until the setter returns, so the finalizer cannot release
                 // it during the native call.
                 System.GC.KeepAlive(this);
                 
-                Interop.CheckError(outErrorHandle, true);
+                Interop.CheckError(errorHandle, true);
             }
         }
 
@@ -122,24 +122,24 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint outErrorHandle;
+                nint errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalItem_getPath", Handle);
-                    string __result = Interop.ConvertString(CoreRT_LocalItem_getPath((nint)this, &outErrorHandle));
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorHandle);
+                    string __result = Interop.ConvertString(CoreRT_LocalItem_getPath((nint)this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
                 
-                Interop.CheckError(outErrorHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return __result;
             }
             set
             {
-                nint outErrorHandle;
+                nint errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalItem_setPath", Handle);
-                    NativeSetPath((nint)this, Interop.PassStringToCore(value), &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorHandle);
+                    NativeSetPath((nint)this, Interop.PassStringToCore(value), &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
                 
-                Interop.CheckError(outErrorHandle, true);
+                Interop.CheckError(errorHandle, true);
             }
         }
 
@@ -151,13 +151,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint outErrorHandle;
+                nint errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalItem_getPortalURL", Handle);
-                    string __result = Interop.ConvertString(CoreRT_LocalItem_getPortalURL((nint)this, &outErrorHandle));
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorHandle);
+                    string __result = Interop.ConvertString(CoreRT_LocalItem_getPortalURL((nint)this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
                 
-                Interop.CheckError(outErrorHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return __result;
             }
         }
@@ -166,28 +166,28 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint outErrorHandle;
+                nint errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalItem_getType", Handle);
-                    CoreLocalItemType __result = CoreRT_LocalItem_getType((nint)this, &outErrorHandle);
+                    CoreLocalItemType __result = CoreRT_LocalItem_getType((nint)this, &errorHandle);
                 // Strings and enums come back by value, so the trace is passed IntPtr.Zero instead
                 // of a result handle.
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
                 
-                Interop.CheckError(outErrorHandle, true);
+                Interop.CheckError(errorHandle, true);
                 return __result;
             }
             set
             {
-                nint outErrorHandle;
+                nint errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_LocalItem_setType", Handle);
                     // The enum crosses to native code by value with no conversion, so its numeric
                     // values must match the native type.
-                    CoreRT_LocalItem_setType((nint)this, value, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorHandle);
+                    CoreRT_LocalItem_setType((nint)this, value, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
                 
-                Interop.CheckError(outErrorHandle, true);
+                Interop.CheckError(errorHandle, true);
             }
         }
     }

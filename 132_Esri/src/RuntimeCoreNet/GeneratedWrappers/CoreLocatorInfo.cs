@@ -21,55 +21,55 @@ internal sealed partial class CoreLocatorInfo : CoreWrapperBase
 #region Native function declarations
     // LocatorInfo.destroy
     [LibraryImport(CoreDllName, EntryPoint = "CoreRT_LocatorInfo_destroy")]
-    private static unsafe partial void CoreRT_LocatorInfo_destroy(IntPtr thisHandle, IntPtr* outErrorHandle);
+    private static unsafe partial void CoreRT_LocatorInfo_destroy(IntPtr thisHandle, IntPtr* errorHandle);
 
     // LocatorInfo.getDescription
     [LibraryImport(CoreDllName, EntryPoint = "CoreRT_LocatorInfo_getDescription")]
-    private static unsafe partial CoreInteropString CoreRT_LocatorInfo_getDescription(IntPtr thisHandle, IntPtr* outErrorHandle);
+    private static unsafe partial CoreInteropString CoreRT_LocatorInfo_getDescription(IntPtr thisHandle, IntPtr* errorHandle);
 
     // LocatorInfo.getIntersectionResultAttributes
     [LibraryImport(CoreDllName, EntryPoint = "CoreRT_LocatorInfo_getIntersectionResultAttributes")]
-    private static unsafe partial IntPtr CoreRT_LocatorInfo_getIntersectionResultAttributes(IntPtr thisHandle, IntPtr* outErrorHandle);
+    private static unsafe partial IntPtr CoreRT_LocatorInfo_getIntersectionResultAttributes(IntPtr thisHandle, IntPtr* errorHandle);
 
     // LocatorInfo.getName
     [LibraryImport(CoreDllName, EntryPoint = "CoreRT_LocatorInfo_getName")]
-    private static unsafe partial CoreInteropString CoreRT_LocatorInfo_getName(IntPtr thisHandle, IntPtr* outErrorHandle);
+    private static unsafe partial CoreInteropString CoreRT_LocatorInfo_getName(IntPtr thisHandle, IntPtr* errorHandle);
 
     // LocatorInfo.getProperties
     [LibraryImport(CoreDllName, EntryPoint = "CoreRT_LocatorInfo_getProperties")]
-    private static unsafe partial IntPtr CoreRT_LocatorInfo_getProperties(IntPtr thisHandle, IntPtr* outErrorHandle);
+    private static unsafe partial IntPtr CoreRT_LocatorInfo_getProperties(IntPtr thisHandle, IntPtr* errorHandle);
 
     // LocatorInfo.getResultAttributes
     [LibraryImport(CoreDllName, EntryPoint = "CoreRT_LocatorInfo_getResultAttributes")]
-    private static unsafe partial IntPtr CoreRT_LocatorInfo_getResultAttributes(IntPtr thisHandle, IntPtr* outErrorHandle);
+    private static unsafe partial IntPtr CoreRT_LocatorInfo_getResultAttributes(IntPtr thisHandle, IntPtr* errorHandle);
 
     // LocatorInfo.getSearchAttributes
     [LibraryImport(CoreDllName, EntryPoint = "CoreRT_LocatorInfo_getSearchAttributes")]
-    private static unsafe partial IntPtr CoreRT_LocatorInfo_getSearchAttributes(IntPtr thisHandle, IntPtr* outErrorHandle);
+    private static unsafe partial IntPtr CoreRT_LocatorInfo_getSearchAttributes(IntPtr thisHandle, IntPtr* errorHandle);
 
     // LocatorInfo.getSpatialReference
     [LibraryImport(CoreDllName, EntryPoint = "CoreRT_LocatorInfo_getSpatialReference")]
-    private static unsafe partial IntPtr CoreRT_LocatorInfo_getSpatialReference(IntPtr thisHandle, IntPtr* outErrorHandle);
+    private static unsafe partial IntPtr CoreRT_LocatorInfo_getSpatialReference(IntPtr thisHandle, IntPtr* errorHandle);
 
     // LocatorInfo.getSupportsAddresses
     [LibraryImport(CoreDllName, EntryPoint = "CoreRT_LocatorInfo_getSupportsAddresses")]
-    private static unsafe partial sbyte CoreRT_LocatorInfo_getSupportsAddresses(IntPtr thisHandle, IntPtr* outErrorHandle);
+    private static unsafe partial sbyte CoreRT_LocatorInfo_getSupportsAddresses(IntPtr thisHandle, IntPtr* errorHandle);
 
     // LocatorInfo.getSupportsIntersections
     [LibraryImport(CoreDllName, EntryPoint = "CoreRT_LocatorInfo_getSupportsIntersections")]
-    private static unsafe partial sbyte CoreRT_LocatorInfo_getSupportsIntersections(IntPtr thisHandle, IntPtr* outErrorHandle);
+    private static unsafe partial sbyte CoreRT_LocatorInfo_getSupportsIntersections(IntPtr thisHandle, IntPtr* errorHandle);
 
     // LocatorInfo.getSupportsPOI
     [LibraryImport(CoreDllName, EntryPoint = "CoreRT_LocatorInfo_getSupportsPOI")]
-    private static unsafe partial sbyte CoreRT_LocatorInfo_getSupportsPOI(IntPtr thisHandle, IntPtr* outErrorHandle);
+    private static unsafe partial sbyte CoreRT_LocatorInfo_getSupportsPOI(IntPtr thisHandle, IntPtr* errorHandle);
 
     // LocatorInfo.getSupportsSuggestions
     [LibraryImport(CoreDllName, EntryPoint = "CoreRT_LocatorInfo_getSupportsSuggestions")]
-    private static unsafe partial sbyte CoreRT_LocatorInfo_getSupportsSuggestions(IntPtr thisHandle, IntPtr* outErrorHandle);
+    private static unsafe partial sbyte CoreRT_LocatorInfo_getSupportsSuggestions(IntPtr thisHandle, IntPtr* errorHandle);
 
     // LocatorInfo.getVersion
     [LibraryImport(CoreDllName, EntryPoint = "CoreRT_LocatorInfo_getVersion")]
-    private static unsafe partial CoreInteropString CoreRT_LocatorInfo_getVersion(IntPtr thisHandle, IntPtr* outErrorHandle);
+    private static unsafe partial CoreInteropString CoreRT_LocatorInfo_getVersion(IntPtr thisHandle, IntPtr* errorHandle);
 #endregion
 
 #region Constructors/Factories/Destroyer
@@ -132,18 +132,18 @@ internal sealed partial class CoreLocatorInfo : CoreWrapperBase
     {
         get
         {
-            IntPtr outErrorHandle;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_LocatorInfo_getDescription), Handle);
             // The native string is converted before the error check, so a conversion runs even
             // when the call reported an error.
-            var returnVal = Interop.ConvertString(CoreRT_LocatorInfo_getDescription(this, &outErrorHandle));
+            var returnVal = Interop.ConvertString(CoreRT_LocatorInfo_getDescription(this, &errorHandle));
             // IntPtr.Zero is logged as the result because a string is not a handle worth tracing.
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             // Only the raw handle reaches native code. This keeps the wrapper reachable until the
             // call has returned, so it cannot be collected mid-call.
             GC.KeepAlive(this);
             // Throws if the native side reported an error, which discards the value read above.
-            Interop.CheckError(outErrorHandle);
+            Interop.CheckError(errorHandle);
             return returnVal;
         }
     }
@@ -152,17 +152,17 @@ internal sealed partial class CoreLocatorInfo : CoreWrapperBase
     {
         get
         {
-            IntPtr outErrorHandle;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_LocatorInfo_getIntersectionResultAttributes), Handle);
-            var nativeResult = CoreRT_LocatorInfo_getIntersectionResultAttributes(this, &outErrorHandle);
+            var nativeResult = CoreRT_LocatorInfo_getIntersectionResultAttributes(this, &errorHandle);
             // Unlike the string and bool getters, the returned handle is traced because it is a
             // new native object.
-            InteropTrace.Log.EndNativeCall(callId, nativeResult, outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, nativeResult, errorHandle);
             // The handle is wrapped before the error check. If CheckError throws, this wrapper is
             // left for the collector.
             var returnVal = CoreArray.PrivateCreateFromHandle(nativeResult);
             GC.KeepAlive(this);
-            Interop.CheckError(outErrorHandle);
+            Interop.CheckError(errorHandle);
             return returnVal;
         }
     }
@@ -171,12 +171,12 @@ internal sealed partial class CoreLocatorInfo : CoreWrapperBase
     {
         get
         {
-            IntPtr outErrorHandle;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_LocatorInfo_getName), Handle);
-            var returnVal = Interop.ConvertString(CoreRT_LocatorInfo_getName(this, &outErrorHandle));
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
+            var returnVal = Interop.ConvertString(CoreRT_LocatorInfo_getName(this, &errorHandle));
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(outErrorHandle);
+            Interop.CheckError(errorHandle);
             return returnVal;
         }
     }
@@ -185,15 +185,15 @@ internal sealed partial class CoreLocatorInfo : CoreWrapperBase
     {
         get
         {
-            IntPtr outErrorHandle;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_LocatorInfo_getProperties), Handle);
-            var nativeResult = CoreRT_LocatorInfo_getProperties(this, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(callId, nativeResult, outErrorHandle);
+            var nativeResult = CoreRT_LocatorInfo_getProperties(this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, nativeResult, errorHandle);
             // The wrapper is built from the returned handle, so a zero handle gives whatever
             // CoreDictionary.PrivateCreateFromHandle returns for zero.
             var returnVal = CoreDictionary.PrivateCreateFromHandle(nativeResult);
             GC.KeepAlive(this);
-            Interop.CheckError(outErrorHandle);
+            Interop.CheckError(errorHandle);
             return returnVal;
         }
     }
@@ -202,13 +202,13 @@ internal sealed partial class CoreLocatorInfo : CoreWrapperBase
     {
         get
         {
-            IntPtr outErrorHandle;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_LocatorInfo_getResultAttributes), Handle);
-            var nativeResult = CoreRT_LocatorInfo_getResultAttributes(this, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(callId, nativeResult, outErrorHandle);
+            var nativeResult = CoreRT_LocatorInfo_getResultAttributes(this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, nativeResult, errorHandle);
             var returnVal = CoreArray.PrivateCreateFromHandle(nativeResult);
             GC.KeepAlive(this);
-            Interop.CheckError(outErrorHandle);
+            Interop.CheckError(errorHandle);
             return returnVal;
         }
     }
@@ -217,13 +217,13 @@ internal sealed partial class CoreLocatorInfo : CoreWrapperBase
     {
         get
         {
-            IntPtr outErrorHandle;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_LocatorInfo_getSearchAttributes), Handle);
-            var nativeResult = CoreRT_LocatorInfo_getSearchAttributes(this, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(callId, nativeResult, outErrorHandle);
+            var nativeResult = CoreRT_LocatorInfo_getSearchAttributes(this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, nativeResult, errorHandle);
             var returnVal = CoreArray.PrivateCreateFromHandle(nativeResult);
             GC.KeepAlive(this);
-            Interop.CheckError(outErrorHandle);
+            Interop.CheckError(errorHandle);
             return returnVal;
         }
     }
@@ -232,15 +232,15 @@ internal sealed partial class CoreLocatorInfo : CoreWrapperBase
     {
         get
         {
-            IntPtr outErrorHandle;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_LocatorInfo_getSpatialReference), Handle);
-            var nativeResult = CoreRT_LocatorInfo_getSpatialReference(this, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(callId, nativeResult, outErrorHandle);
+            var nativeResult = CoreRT_LocatorInfo_getSpatialReference(this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, nativeResult, errorHandle);
             // The coordinate system comes back as its own handle and is wrapped like the arrays
             // above.
             var returnVal = CoreSpatialReference.PrivateCreateFromHandle(nativeResult);
             GC.KeepAlive(this);
-            Interop.CheckError(outErrorHandle);
+            Interop.CheckError(errorHandle);
             return returnVal;
         }
     }
@@ -249,14 +249,14 @@ internal sealed partial class CoreLocatorInfo : CoreWrapperBase
     {
         get
         {
-            IntPtr outErrorHandle;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_LocatorInfo_getSupportsAddresses), Handle);
             // The native side returns a one-byte flag. Any nonzero value, not just 1, is read as
             // true.
-            var returnVal = CoreRT_LocatorInfo_getSupportsAddresses(this, &outErrorHandle) != 0;
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
+            var returnVal = CoreRT_LocatorInfo_getSupportsAddresses(this, &errorHandle) != 0;
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(outErrorHandle);
+            Interop.CheckError(errorHandle);
             return returnVal;
         }
     }
@@ -265,12 +265,12 @@ internal sealed partial class CoreLocatorInfo : CoreWrapperBase
     {
         get
         {
-            IntPtr outErrorHandle;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_LocatorInfo_getSupportsIntersections), Handle);
-            var returnVal = CoreRT_LocatorInfo_getSupportsIntersections(this, &outErrorHandle) != 0;
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
+            var returnVal = CoreRT_LocatorInfo_getSupportsIntersections(this, &errorHandle) != 0;
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(outErrorHandle);
+            Interop.CheckError(errorHandle);
             return returnVal;
         }
     }
@@ -279,12 +279,12 @@ internal sealed partial class CoreLocatorInfo : CoreWrapperBase
     {
         get
         {
-            IntPtr outErrorHandle;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_LocatorInfo_getSupportsPOI), Handle);
-            var returnVal = CoreRT_LocatorInfo_getSupportsPOI(this, &outErrorHandle) != 0;
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
+            var returnVal = CoreRT_LocatorInfo_getSupportsPOI(this, &errorHandle) != 0;
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(outErrorHandle);
+            Interop.CheckError(errorHandle);
             return returnVal;
         }
     }
@@ -293,12 +293,12 @@ internal sealed partial class CoreLocatorInfo : CoreWrapperBase
     {
         get
         {
-            IntPtr outErrorHandle;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_LocatorInfo_getSupportsSuggestions), Handle);
-            var returnVal = CoreRT_LocatorInfo_getSupportsSuggestions(this, &outErrorHandle) != 0;
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
+            var returnVal = CoreRT_LocatorInfo_getSupportsSuggestions(this, &errorHandle) != 0;
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(outErrorHandle);
+            Interop.CheckError(errorHandle);
             return returnVal;
         }
     }
@@ -307,12 +307,12 @@ internal sealed partial class CoreLocatorInfo : CoreWrapperBase
     {
         get
         {
-            IntPtr outErrorHandle;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall(nameof(CoreRT_LocatorInfo_getVersion), Handle);
-            var returnVal = Interop.ConvertString(CoreRT_LocatorInfo_getVersion(this, &outErrorHandle));
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
+            var returnVal = Interop.ConvertString(CoreRT_LocatorInfo_getVersion(this, &errorHandle));
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(outErrorHandle);
+            Interop.CheckError(errorHandle);
             return returnVal;
         }
     }

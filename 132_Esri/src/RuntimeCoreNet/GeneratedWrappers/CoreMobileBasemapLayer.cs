@@ -73,17 +73,17 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		{
 			get
 			{
-				nint __outErrorHandle_native;
+				nint errorHandle;
 				long callId;
 			
 				callId = InteropTrace.Log.BeginNativeCall("CoreRT_MobileBasemapLayer_getPath", Handle);
 				// The native result is a string, not an object handle, so the trace ends with a
 				// zero handle. The string is converted before the error is checked.
-				string __result = Interop.ConvertString(CoreRT_MobileBasemapLayer_getPath((nint)(CoreWrapperBase)this, &__outErrorHandle_native));
-				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);				
+				string __result = Interop.ConvertString(CoreRT_MobileBasemapLayer_getPath((nint)(CoreWrapperBase)this, &errorHandle));
+				InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);				
 				GC.KeepAlive(this);
 				
-				Interop.CheckError(__outErrorHandle_native);
+				Interop.CheckError(errorHandle);
 				
 
 				return __result;
@@ -99,12 +99,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
 			get
 			{
 				nint __result_native;
-				nint __outErrorHandle_native;
+				nint errorHandle;
 				long callId;
 			
 				callId = InteropTrace.Log.BeginNativeCall("CoreRT_MobileBasemapLayer_getSublayerIds", Handle);
-				__result_native = CoreRT_MobileBasemapLayer_getSublayerIds((nint)(CoreWrapperBase)this, &__outErrorHandle_native);
-				InteropTrace.Log.EndNativeCall(callId, __result_native, __outErrorHandle_native);
+				__result_native = CoreRT_MobileBasemapLayer_getSublayerIds((nint)(CoreWrapperBase)this, &errorHandle);
+				InteropTrace.Log.EndNativeCall(callId, __result_native, errorHandle);
 				
 				// A zero handle becomes null. An array that exists but is empty is what a
 				// single-layer basemap returns.
@@ -114,7 +114,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 				// raw handle was passed.
 				GC.KeepAlive(this);
 				
-				Interop.CheckError(__outErrorHandle_native);
+				Interop.CheckError(errorHandle);
 				
 
 				return __result;

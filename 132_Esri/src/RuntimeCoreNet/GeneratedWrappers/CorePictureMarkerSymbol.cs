@@ -73,9 +73,9 @@ namespace RuntimeCoreNet.GeneratedWrappers
 		static unsafe extern IntPtr CoreRT_PictureMarkerSymbol_toMultilayerSymbol(IntPtr thisHandle, IntPtr* outErrorHandle);
 
 		[DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_PictureMarkerSymbol_createWithURL", ExactSpelling = true)]
-		internal static unsafe extern IntPtr CoreRT_PictureMarkerSymbol_createWithURL([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __url_native, IntPtr* __outErrorHandle_native);
+		internal static unsafe extern IntPtr CoreRT_PictureMarkerSymbol_createWithURL([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __url_native, IntPtr* errorHandle);
 		[DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_PictureMarkerSymbol_setURL", ExactSpelling = true)]
-		internal static unsafe extern void CoreRT_PictureMarkerSymbol_setURL(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, IntPtr* __outErrorHandle_native);
+		internal static unsafe extern void CoreRT_PictureMarkerSymbol_setURL(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, IntPtr* errorHandle);
 
 		/// <summary>
 		/// Used by the public constructors with IntPtr.Zero. They set the real handle only after
@@ -596,12 +596,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 _weakDoneLoadingCallback = null;
             }
 
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureMarkerSymbol_setDoneLoadingCallback", Handle);
-            CoreRT_PictureMarkerSymbol_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+            CoreRT_PictureMarkerSymbol_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             System.GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
         }
 
         /// <summary>
@@ -623,12 +623,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 _weakLoadStatusChangedCallback = null;
             }
 
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_PictureMarkerSymbol_setLoadStatusChangedCallback", Handle);
-            CoreRT_PictureMarkerSymbol_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+            CoreRT_PictureMarkerSymbol_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             System.GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
         }
 }
 }

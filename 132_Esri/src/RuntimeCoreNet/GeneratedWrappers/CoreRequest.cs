@@ -83,10 +83,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// only while the caller keeps the memory pinned.
         /// </summary>
         [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
-        internal static extern unsafe void CoreRT_Request_handleResponseWithResponse(System.IntPtr __thisHandle_native, byte* __data_native, long __dataSize_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __etag_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __mediaType_native, ushort __httpStatusCode_native, System.IntPtr __platformApiError_native, System.IntPtr __response_native, System.IntPtr* __outErrorHandle_native);
+        internal static extern unsafe void CoreRT_Request_handleResponseWithResponse(System.IntPtr __thisHandle_native, byte* __data_native, long __dataSize_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __etag_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __mediaType_native, ushort __httpStatusCode_native, System.IntPtr __platformApiError_native, System.IntPtr __response_native, System.IntPtr* errorHandle);
 
         [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
-        internal static extern unsafe void CoreRT_Request_setAPIKey(System.IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, System.IntPtr* __outErrorHandle_native);
+        internal static extern unsafe void CoreRT_Request_setAPIKey(System.IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, System.IntPtr* errorHandle);
 
         /// <summary>
         /// A weak handle to this wrapper serves as the native callback target, so a registration
@@ -541,12 +541,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 _weakCancelRequestCallback = null;
             }
 
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_Request_setCancelRequestCallback", Handle);
-            CoreRT_Request_setCancelRequestCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+            CoreRT_Request_setCancelRequestCallback((IntPtr)(this), nativeCallback, targetHandle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             System.GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
         }
 }
 }

@@ -66,7 +66,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         // Gets the double target.
         [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_Route_getCost", ExactSpelling = true)]
-        internal static extern unsafe double CoreRT_Route_getCost(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __attributeName_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe double CoreRT_Route_getCost(IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __attributeName_native, IntPtr* errorHandle);
 
         /// <summary>
         /// The constructor is private, so instances come only from the two factory methods below,
@@ -130,10 +130,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
             {
                 // The native call fills in this variable, so it may only be read after that call.
                 // A nonzero value signals an error, which CheckError turns into an exception.
-                IntPtr __outErrorHandle_native;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Route_getDirectionManeuvers", Handle);
-                var result = CoreRT_Route_getDirectionManeuvers(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, result, __outErrorHandle_native);
+                var result = CoreRT_Route_getDirectionManeuvers(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
                 var ret = CoreArray.PrivateCreateFromHandle(result);
                 // GC.KeepAlive keeps this wrapper reachable until the native call and the wrapping
                 // of its result are done. Without it the object could be collected in the middle
@@ -143,7 +143,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 // The error check comes last, after the result is traced and wrapped. A failing
                 // call is therefore still logged by EndNativeCall before the exception is thrown.
                 // If it throws, the wrapper built above is never returned to the caller.
-                Interop.CheckError(__outErrorHandle_native);
+                Interop.CheckError(errorHandle);
                 return ret;
             }
         }
@@ -153,15 +153,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outErrorHandle_native;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Route_getEndTime", Handle);
-                var result = CoreRT_Route_getEndTime(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, result, __outErrorHandle_native);
+                var result = CoreRT_Route_getEndTime(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
                 // StartTime and EndTime are declared non-nullable, yet they go through the same
                 // zero-to-null factory as the nullable getters.
                 var ret = CoreDateTime.PrivateCreateFromHandle(result);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle_native);
+                Interop.CheckError(errorHandle);
                 return ret;
             }
         }
@@ -171,14 +171,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outErrorHandle_native;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Route_getEndTimeShift", Handle);
-                var result = CoreRT_Route_getEndTimeShift(this, &__outErrorHandle_native);
+                var result = CoreRT_Route_getEndTimeShift(this, &errorHandle);
                 // Scalar getters have no returned handle to record, so IntPtr.Zero is traced in
                 // its place. The value itself is never logged.
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle_native);
+                Interop.CheckError(errorHandle);
                 return result;
             }
         }
@@ -188,13 +188,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outErrorHandle_native;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Route_getRouteGeometry", Handle);
-                var result = CoreRT_Route_getRouteGeometry(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, result, __outErrorHandle_native);
+                var result = CoreRT_Route_getRouteGeometry(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
                 var ret = CorePolyline.PrivateCreateFromHandle(result);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle_native);
+                Interop.CheckError(errorHandle);
                 return ret;
             }
         }
@@ -204,14 +204,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outErrorHandle_native;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Route_getRouteName", Handle);
                 // The native string result is converted to a managed string straight away, inside
                 // the call expression, before the trace ends and before errors are checked.
-                var result = Interop.ConvertString(CoreRT_Route_getRouteName(this, &__outErrorHandle_native));
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+                var result = Interop.ConvertString(CoreRT_Route_getRouteName(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle_native);
+                Interop.CheckError(errorHandle);
                 return result;
             }
         }
@@ -221,13 +221,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outErrorHandle_native;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Route_getStartTime", Handle);
-                var result = CoreRT_Route_getStartTime(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, result, __outErrorHandle_native);
+                var result = CoreRT_Route_getStartTime(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
                 var ret = CoreDateTime.PrivateCreateFromHandle(result);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle_native);
+                Interop.CheckError(errorHandle);
                 return ret;
             }
         }
@@ -237,12 +237,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outErrorHandle_native;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Route_getStartTimeShift", Handle);
-                var result = CoreRT_Route_getStartTimeShift(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+                var result = CoreRT_Route_getStartTimeShift(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle_native);
+                Interop.CheckError(errorHandle);
                 return result;
             }
         }
@@ -252,13 +252,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outErrorHandle_native;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Route_getStops", Handle);
-                var result = CoreRT_Route_getStops(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, result, __outErrorHandle_native);
+                var result = CoreRT_Route_getStops(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, result, errorHandle);
                 var ret = CoreArray.PrivateCreateFromHandle(result);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle_native);
+                Interop.CheckError(errorHandle);
                 return ret;
             }
         }
@@ -268,12 +268,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outErrorHandle_native;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Route_getTotalLength", Handle);
-                var result = CoreRT_Route_getTotalLength(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+                var result = CoreRT_Route_getTotalLength(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle_native);
+                Interop.CheckError(errorHandle);
                 return result;
             }
         }
@@ -283,12 +283,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outErrorHandle_native;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Route_getTotalTime", Handle);
-                var result = CoreRT_Route_getTotalTime(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+                var result = CoreRT_Route_getTotalTime(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle_native);
+                Interop.CheckError(errorHandle);
                 return result;
             }
         }
@@ -298,12 +298,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outErrorHandle_native;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Route_getTravelTime", Handle);
-                var result = CoreRT_Route_getTravelTime(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+                var result = CoreRT_Route_getTravelTime(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle_native);
+                Interop.CheckError(errorHandle);
                 return result;
             }
         }
@@ -313,12 +313,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outErrorHandle_native;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Route_getViolationTime", Handle);
-                var result = CoreRT_Route_getViolationTime(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+                var result = CoreRT_Route_getViolationTime(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle_native);
+                Interop.CheckError(errorHandle);
                 return result;
             }
         }
@@ -328,12 +328,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr __outErrorHandle_native;
+                IntPtr errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Route_getWaitTime", Handle);
-                var result = CoreRT_Route_getWaitTime(this, &__outErrorHandle_native);
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+                var result = CoreRT_Route_getWaitTime(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(__outErrorHandle_native);
+                Interop.CheckError(errorHandle);
                 return result;
             }
         }
@@ -341,17 +341,17 @@ namespace RuntimeCoreNet.GeneratedWrappers
         // Gets the cost for the given attribute.
         public unsafe double GetCost(string attributeName)
         {
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             var callId = InteropTrace.Log.BeginNativeCall("CoreRT_Route_getCost", Handle);
             // The attribute name is handed to the engine as a byte pointer produced by
             // Interop.PassStringToCore. The cost comes back as a plain double, so a failure can
             // only be detected through the error handle.
-            var __returnValue = CoreRT_Route_getCost(this, Interop.PassStringToCore(attributeName), &__outErrorHandle_native);
+            var __returnValue = CoreRT_Route_getCost(this, Interop.PassStringToCore(attributeName), &errorHandle);
             // As with the other scalar results, only the error handle is traced and the cost is
             // not.
-            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
             return __returnValue;
         }
     }

@@ -24,12 +24,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 _weakDoneLoadingCallback = null;
             }
 
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTask_setDoneLoadingCallback", Handle);
-            CoreRT_ServiceAreaTask_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+            CoreRT_ServiceAreaTask_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             System.GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
         }
 
         /// <summary>
@@ -51,12 +51,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 _weakLoadStatusChangedCallback = null;
             }
 
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceAreaTask_setLoadStatusChangedCallback", Handle);
-            CoreRT_ServiceAreaTask_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+            CoreRT_ServiceAreaTask_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             System.GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
         }
 
         /// <summary>
@@ -476,10 +476,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
         private static extern unsafe IntPtr CoreRT_ServiceAreaTask_solveServiceAreaAsync(IntPtr thisHandle, IntPtr serviceAreaParameters, IntPtr* outErrorHandle);
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ServiceAreaTask_createWithGeodatabase", ExactSpelling = true)]
-        internal static extern unsafe IntPtr NativeCreateWithGeodatabase(byte* __pathToDatabase_native, byte* __networkName_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe IntPtr NativeCreateWithGeodatabase(byte* __pathToDatabase_native, byte* __networkName_native, IntPtr* errorHandle);
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ServiceAreaTask_createWithURL", ExactSpelling = true)]
-        internal static extern unsafe IntPtr NativeCreateWithURL(byte* __url_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe IntPtr NativeCreateWithURL(byte* __url_native, IntPtr* errorHandle);
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_ServiceAreaTask_setAPIKey", ExactSpelling = true)]
-        internal static extern unsafe void NativeSetAPIKey(IntPtr __thisHandle_native, byte* __value_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe void NativeSetAPIKey(IntPtr __thisHandle_native, byte* __value_native, IntPtr* errorHandle);
     }
 }

@@ -27,7 +27,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         /// <exclude />
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling=true, EntryPoint="CoreRT_ServiceImageTiledLayer_setRequest")]
-        internal static unsafe extern void CoreRT_ServiceImageTiledLayer_setRequest(IntPtr __thisHandle_native, IntPtr __tileKey_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __uri_native, IntPtr __parameters_native, IntPtr* __outErrorHandle_native);
+        internal static unsafe extern void CoreRT_ServiceImageTiledLayer_setRequest(IntPtr __thisHandle_native, IntPtr __tileKey_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __uri_native, IntPtr __parameters_native, IntPtr* errorHandle);
 
         /// <exclude />
         protected CoreServiceImageTiledLayer(IntPtr handle) : base(handle) { }
@@ -150,12 +150,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 _weakGenerateRequestCallback = null;
             }
 
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_ServiceImageTiledLayer_setGenerateRequestCallback", Handle);
-            CoreRT_ServiceImageTiledLayer_setGenerateRequestCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+            CoreRT_ServiceImageTiledLayer_setGenerateRequestCallback((IntPtr)(this), nativeCallback, targetHandle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             System.GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
         }
 }
 }

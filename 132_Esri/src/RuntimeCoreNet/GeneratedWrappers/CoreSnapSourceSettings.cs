@@ -19,22 +19,22 @@ internal sealed partial class CoreSnapSourceSettings : CoreWrapperBase
 	/// come only from handles that native code returns.
 	/// </summary>
 	[LibraryImport("RuntimeCoreNet200_8_2.dll")]
-	private static unsafe partial void CoreRT_SnapSourceSettings_destroy(nint thisHandle, nint* outErrorHandle);
+	private static unsafe partial void CoreRT_SnapSourceSettings_destroy(nint thisHandle, nint* errorHandle);
 
 	[LibraryImport("RuntimeCoreNet200_8_2.dll")]
-	private static unsafe partial nint CoreRT_SnapSourceSettings_getChildSourceSettings(nint thisHandle, nint* outErrorHandle);
+	private static unsafe partial nint CoreRT_SnapSourceSettings_getChildSourceSettings(nint thisHandle, nint* errorHandle);
 
 	[LibraryImport("RuntimeCoreNet200_8_2.dll")]
-	private static unsafe partial sbyte CoreRT_SnapSourceSettings_getIsEnabled(nint thisHandle, nint* outErrorHandle);
+	private static unsafe partial sbyte CoreRT_SnapSourceSettings_getIsEnabled(nint thisHandle, nint* errorHandle);
 
 	[LibraryImport("RuntimeCoreNet200_8_2.dll")]
-	private static unsafe partial CoreSnapRuleBehavior CoreRT_SnapSourceSettings_getRuleBehavior(nint thisHandle, nint* outErrorHandle);
+	private static unsafe partial CoreSnapRuleBehavior CoreRT_SnapSourceSettings_getRuleBehavior(nint thisHandle, nint* errorHandle);
 
 	[LibraryImport("RuntimeCoreNet200_8_2.dll")]
-	private static unsafe partial nint CoreRT_SnapSourceSettings_getSource(nint thisHandle, nint* outErrorHandle);
+	private static unsafe partial nint CoreRT_SnapSourceSettings_getSource(nint thisHandle, nint* errorHandle);
 
 	[LibraryImport("RuntimeCoreNet200_8_2.dll")]
-	private static unsafe partial void CoreRT_SnapSourceSettings_setIsEnabled(nint thisHandle, sbyte value, nint* outErrorHandle);
+	private static unsafe partial void CoreRT_SnapSourceSettings_setIsEnabled(nint thisHandle, sbyte value, nint* errorHandle);
 
 	/// <summary>
 	/// Only wraps an existing handle. Ownership of that handle passes to this wrapper, which
@@ -85,13 +85,13 @@ internal sealed partial class CoreSnapSourceSettings : CoreWrapperBase
 	{
 		get
 		{
-			nint outErrorHandle;
+			nint errorHandle;
 			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SnapSourceSettings_getChildSourceSettings", Handle);
-			var __result = CoreRT_SnapSourceSettings_getChildSourceSettings(this, &outErrorHandle);
-			InteropTrace.Log.EndNativeCall(callId, __result, outErrorHandle);
+			var __result = CoreRT_SnapSourceSettings_getChildSourceSettings(this, &errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, __result, errorHandle);
 			var __outResult = global::RuntimeCoreNet.GeneratedWrappers.CoreArray.PrivateCreateFromHandle(__result);
 			GC.KeepAlive(this);
-			Interop.CheckError(outErrorHandle);
+			Interop.CheckError(errorHandle);
 			return __outResult;
 		}
 	}
@@ -100,24 +100,24 @@ internal sealed partial class CoreSnapSourceSettings : CoreWrapperBase
 	{
 		get
 		{
-			nint outErrorHandle;
+			nint errorHandle;
 			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SnapSourceSettings_getIsEnabled", Handle);
 			// Any non-zero byte from native code reads as true.
-			var __result = CoreRT_SnapSourceSettings_getIsEnabled(this, &outErrorHandle) != 0;
-			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
+			var __result = CoreRT_SnapSourceSettings_getIsEnabled(this, &errorHandle) != 0;
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 			GC.KeepAlive(this);
-			Interop.CheckError(outErrorHandle);
+			Interop.CheckError(errorHandle);
 			return __result;
 		}
 
 		set
 		{
-			nint outErrorHandle;
+			nint errorHandle;
 			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SnapSourceSettings_setIsEnabled", Handle);
-			CoreRT_SnapSourceSettings_setIsEnabled(this, (sbyte)(value ? 1 : 0), &outErrorHandle);
-			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
+			CoreRT_SnapSourceSettings_setIsEnabled(this, (sbyte)(value ? 1 : 0), &errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 			GC.KeepAlive(this);
-			Interop.CheckError(outErrorHandle);
+			Interop.CheckError(errorHandle);
 		}
 	}
 
@@ -129,12 +129,12 @@ internal sealed partial class CoreSnapSourceSettings : CoreWrapperBase
 	{
 		get
 		{
-			nint outErrorHandle;
+			nint errorHandle;
 			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SnapSourceSettings_getRuleBehavior", Handle);
-			var __result = CoreRT_SnapSourceSettings_getRuleBehavior(this, &outErrorHandle);
-			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
+			var __result = CoreRT_SnapSourceSettings_getRuleBehavior(this, &errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
 			GC.KeepAlive(this);
-			Interop.CheckError(outErrorHandle);
+			Interop.CheckError(errorHandle);
 			return __result;
 		}
 	}
@@ -146,13 +146,13 @@ internal sealed partial class CoreSnapSourceSettings : CoreWrapperBase
 	{
 		get
 		{
-			nint outErrorHandle;
+			nint errorHandle;
 			var callId = InteropTrace.Log.BeginNativeCall("CoreRT_SnapSourceSettings_getSource", Handle);
-			var __result = CoreRT_SnapSourceSettings_getSource(this, &outErrorHandle);
-			InteropTrace.Log.EndNativeCall(callId, __result, outErrorHandle);
+			var __result = CoreRT_SnapSourceSettings_getSource(this, &errorHandle);
+			InteropTrace.Log.EndNativeCall(callId, __result, errorHandle);
 			var __outResult = global::RuntimeCoreNet.GeneratedWrappers.CoreElement.PrivateCreateFromHandle(__result);
 			GC.KeepAlive(this);
-			Interop.CheckError(outErrorHandle);
+			Interop.CheckError(errorHandle);
 			return __outResult;
 		}
 	}

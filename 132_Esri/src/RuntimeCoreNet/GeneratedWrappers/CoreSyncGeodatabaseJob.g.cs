@@ -12,10 +12,10 @@ namespace RuntimeCoreNet.GeneratedWrappers
         #region Imports
 
         [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_SyncGeodatabaseJob_getGeodatabaseDeltaInfo", ExactSpelling = true)]
-        private static extern unsafe IntPtr CoreRT_SyncGeodatabaseJob_getGeodatabaseDeltaInfo(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static extern unsafe IntPtr CoreRT_SyncGeodatabaseJob_getGeodatabaseDeltaInfo(IntPtr thisHandle, IntPtr* errorHandle);
 
         [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_SyncGeodatabaseJob_getResult", ExactSpelling = true)]
-        private static extern unsafe IntPtr CoreRT_SyncGeodatabaseJob_getResult(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static extern unsafe IntPtr CoreRT_SyncGeodatabaseJob_getResult(IntPtr thisHandle, IntPtr* errorHandle);
 
         #endregion Imports
 
@@ -47,13 +47,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr outErrorHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SyncGeodatabaseJob_getGeodatabaseDeltaInfo", this.Handle);
-                var returnVal = CoreRT_SyncGeodatabaseJob_getGeodatabaseDeltaInfo(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, returnVal, outErrorHandle);
+                var returnVal = CoreRT_SyncGeodatabaseJob_getGeodatabaseDeltaInfo(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, returnVal, errorHandle);
                 var managedReturnVal = CoreGeodatabaseDeltaInfo.PrivateCreateFromHandle(returnVal);
                 GC.KeepAlive(this);
-                Interop.CheckError(outErrorHandle);
+                Interop.CheckError(errorHandle);
                 return managedReturnVal;
             }
         }
@@ -62,13 +62,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr outErrorHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SyncGeodatabaseJob_getResult", this.Handle);
-                var returnVal = CoreRT_SyncGeodatabaseJob_getResult(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, returnVal, outErrorHandle);
+                var returnVal = CoreRT_SyncGeodatabaseJob_getResult(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, returnVal, errorHandle);
                 var managedReturnVal = CoreArray.PrivateCreateFromHandle(returnVal);
                 GC.KeepAlive(this);
-                Interop.CheckError(outErrorHandle);
+                Interop.CheckError(errorHandle);
                 return managedReturnVal;
             }
         }

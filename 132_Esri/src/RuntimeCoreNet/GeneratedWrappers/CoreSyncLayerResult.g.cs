@@ -11,16 +11,16 @@ namespace RuntimeCoreNet.GeneratedWrappers
         #region Imports
 
         [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_SyncLayerResult_destroy", ExactSpelling = true)]
-        private static extern unsafe void CoreRT_SyncLayerResult_destroy(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static extern unsafe void CoreRT_SyncLayerResult_destroy(IntPtr thisHandle, IntPtr* errorHandle);
 
         [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_SyncLayerResult_getEditResults", ExactSpelling = true)]
-        private static extern unsafe IntPtr CoreRT_SyncLayerResult_getEditResults(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static extern unsafe IntPtr CoreRT_SyncLayerResult_getEditResults(IntPtr thisHandle, IntPtr* errorHandle);
 
         [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_SyncLayerResult_getLayerId", ExactSpelling = true)]
-        private static extern unsafe long CoreRT_SyncLayerResult_getLayerId(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static extern unsafe long CoreRT_SyncLayerResult_getLayerId(IntPtr thisHandle, IntPtr* errorHandle);
 
         [System.Runtime.InteropServices.DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_SyncLayerResult_getTableName", ExactSpelling = true)]
-        private static extern unsafe global::RuntimeCoreNet.GeneratedWrappers.CoreInteropString CoreRT_SyncLayerResult_getTableName(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static extern unsafe global::RuntimeCoreNet.GeneratedWrappers.CoreInteropString CoreRT_SyncLayerResult_getTableName(IntPtr thisHandle, IntPtr* errorHandle);
 
         #endregion Imports
 
@@ -58,13 +58,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr outErrorHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SyncLayerResult_getEditResults", this.Handle);
-                var returnVal = CoreRT_SyncLayerResult_getEditResults(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, returnVal, outErrorHandle);
+                var returnVal = CoreRT_SyncLayerResult_getEditResults(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, returnVal, errorHandle);
                 var managedReturnVal = CoreArray.PrivateCreateFromHandle(returnVal);
                 GC.KeepAlive(this);
-                Interop.CheckError(outErrorHandle);
+                Interop.CheckError(errorHandle);
                 return managedReturnVal;
             }
         }
@@ -73,13 +73,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr outErrorHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SyncLayerResult_getLayerId", this.Handle);
-                var returnVal = CoreRT_SyncLayerResult_getLayerId(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
+                var returnVal = CoreRT_SyncLayerResult_getLayerId(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 var managedReturnVal = returnVal;
                 GC.KeepAlive(this);
-                Interop.CheckError(outErrorHandle);
+                Interop.CheckError(errorHandle);
                 return managedReturnVal;
             }
         }
@@ -88,13 +88,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr outErrorHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_SyncLayerResult_getTableName", this.Handle);
-                var returnVal = Interop.ConvertString(CoreRT_SyncLayerResult_getTableName(this, &outErrorHandle));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
+                var returnVal = Interop.ConvertString(CoreRT_SyncLayerResult_getTableName(this, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 var managedReturnVal = returnVal;
                 GC.KeepAlive(this);
-                Interop.CheckError(outErrorHandle);
+                Interop.CheckError(errorHandle);
                 return managedReturnVal;
             }
         }

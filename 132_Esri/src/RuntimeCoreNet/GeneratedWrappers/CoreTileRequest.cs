@@ -13,13 +13,13 @@ internal sealed partial class CoreTileRequest : CoreRequest
     /// DisposeCallbacks.
     /// </summary>
     [LibraryImport("RuntimeCoreNet200_8_2.dll")]
-    private static unsafe partial sbyte CoreRT_TileRequest_getIsNoDataTile(nint thisHandle, nint* outErrorHandle);
+    private static unsafe partial sbyte CoreRT_TileRequest_getIsNoDataTile(nint thisHandle, nint* errorHandle);
 
     [LibraryImport("RuntimeCoreNet200_8_2.dll")]
-    private static unsafe partial nint CoreRT_TileRequest_getTileKey(nint thisHandle, nint* outErrorHandle);
+    private static unsafe partial nint CoreRT_TileRequest_getTileKey(nint thisHandle, nint* errorHandle);
 
     [LibraryImport("RuntimeCoreNet200_8_2.dll")]
-    private static unsafe partial void CoreRT_TileRequest_handleResponseNoDataTile(nint thisHandle, nint* outErrorHandle);
+    private static unsafe partial void CoreRT_TileRequest_handleResponseNoDataTile(nint thisHandle, nint* errorHandle);
 
     // End of part of CoreTileRequest.cs
 
@@ -56,14 +56,14 @@ internal sealed partial class CoreTileRequest : CoreRequest
     public unsafe bool IsNoDataTile
     {
         get {
-            nint outErrorHandle;
+            nint errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TileRequest_getIsNoDataTile", this.Handle);
             // The native flag is a signed byte, and any non-zero value reads as true.
-            var __returnValue = CoreRT_TileRequest_getIsNoDataTile((nint)this, &outErrorHandle) != 0;
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
+            var __returnValue = CoreRT_TileRequest_getIsNoDataTile((nint)this, &errorHandle) != 0;
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
             GC.KeepAlive(this);
 
-            Interop.CheckError(outErrorHandle);
+            Interop.CheckError(errorHandle);
             return __returnValue;
         }
     }
@@ -74,17 +74,17 @@ internal sealed partial class CoreTileRequest : CoreRequest
     public unsafe CoreTileKey TileKey
     {
         get {
-            nint outErrorHandle;
+            nint errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TileRequest_getTileKey", this.Handle);
-            var __returnValue = CoreRT_TileRequest_getTileKey((nint)this, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(callId, __returnValue, outErrorHandle);
+            var __returnValue = CoreRT_TileRequest_getTileKey((nint)this, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, __returnValue, errorHandle);
             // The returned key handle is wrapped before the error check. A zero handle turns into
             // null here.
             var __returnAsCoreTileKey = CoreTileKey.PrivateCreateFromHandle(__returnValue);
             
             GC.KeepAlive(this);
 
-            Interop.CheckError(outErrorHandle);
+            Interop.CheckError(errorHandle);
             return __returnAsCoreTileKey;
         }
     }
@@ -94,15 +94,15 @@ internal sealed partial class CoreTileRequest : CoreRequest
     // Part of CoreTileRequest.cs
     public unsafe void HandleResponseNoDataTile()
     {
-        nint outErrorHandle;
+        nint errorHandle;
         long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TileRequest_handleResponseNoDataTile", this.Handle);
         // Answers this request as a no-data tile on the native side. Any failure surfaces through
         // the check below.
-        CoreRT_TileRequest_handleResponseNoDataTile((nint)this, &outErrorHandle);
-        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
+        CoreRT_TileRequest_handleResponseNoDataTile((nint)this, &errorHandle);
+        InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
         GC.KeepAlive(this);
 
-        Interop.CheckError(outErrorHandle);
+        Interop.CheckError(errorHandle);
     }
 
     // End of part of CoreTileRequest.cs

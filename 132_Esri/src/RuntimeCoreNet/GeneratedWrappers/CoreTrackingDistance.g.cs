@@ -17,7 +17,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
-        private static extern unsafe void CoreRT_TrackingDistance_destroy(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static extern unsafe void CoreRT_TrackingDistance_destroy(IntPtr thisHandle, IntPtr* errorHandle);
 
         /// <summary>
         /// Returns the display text.
@@ -26,7 +26,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
-        private static extern unsafe CoreInteropString CoreRT_TrackingDistance_getDisplayText(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static extern unsafe CoreInteropString CoreRT_TrackingDistance_getDisplayText(IntPtr thisHandle, IntPtr* errorHandle);
 
         /// <summary>
         /// Gets the display text for distance in client unit.
@@ -35,7 +35,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
-        private static extern unsafe IntPtr CoreRT_TrackingDistance_getDisplayTextUnits(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static extern unsafe IntPtr CoreRT_TrackingDistance_getDisplayTextUnits(IntPtr thisHandle, IntPtr* errorHandle);
 
         /// <summary>
         /// Returns the numeric value of the distance.
@@ -44,7 +44,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
-        private static extern unsafe double CoreRT_TrackingDistance_getDistance(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static extern unsafe double CoreRT_TrackingDistance_getDistance(IntPtr thisHandle, IntPtr* errorHandle);
 
         /// <summary>
         /// Constructor. Instantiates a new instance of this wrapper class.
@@ -99,13 +99,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr outErrorHandle;
+                IntPtr errorHandle;
                 string returnValue;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingDistance_getDisplayText", Handle);
-                returnValue = Interop.ConvertString(CoreRT_TrackingDistance_getDisplayText(Handle, &outErrorHandle));
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
+                returnValue = Interop.ConvertString(CoreRT_TrackingDistance_getDisplayText(Handle, &errorHandle));
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outErrorHandle);
+                Interop.CheckError(errorHandle);
                 return returnValue;
             }
         }
@@ -119,14 +119,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr outErrorHandle;
+                IntPtr errorHandle;
                 CoreLinearUnit returnValue;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingDistance_getDisplayTextUnits", Handle);
-                IntPtr ptr = CoreRT_TrackingDistance_getDisplayTextUnits(Handle, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, ptr, outErrorHandle);
+                IntPtr ptr = CoreRT_TrackingDistance_getDisplayTextUnits(Handle, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, ptr, errorHandle);
                 returnValue = CoreLinearUnit.PrivateCreateFromHandle(ptr);
                 GC.KeepAlive(this);
-                Interop.CheckError(outErrorHandle);
+                Interop.CheckError(errorHandle);
                 return returnValue;
             }
         }
@@ -140,13 +140,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr outErrorHandle;
+                IntPtr errorHandle;
                 double returnValue;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingDistance_getDistance", Handle);
-                returnValue = CoreRT_TrackingDistance_getDistance(Handle, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
+                returnValue = CoreRT_TrackingDistance_getDistance(Handle, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outErrorHandle);
+                Interop.CheckError(errorHandle);
                 return returnValue;
             }
         }

@@ -17,7 +17,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
-        private static extern unsafe void CoreRT_TrackingProgress_destroy(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static extern unsafe void CoreRT_TrackingProgress_destroy(IntPtr thisHandle, IntPtr* errorHandle);
 
         /// <summary>
         /// Gets the distance this progress has not traveled as measured from the barrier's location to end point.
@@ -26,7 +26,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
-        private static extern unsafe IntPtr CoreRT_TrackingProgress_getRemainingDistance(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static extern unsafe IntPtr CoreRT_TrackingProgress_getRemainingDistance(IntPtr thisHandle, IntPtr* errorHandle);
 
         /// <summary>
         /// Gets the geometry remaining for this progress measured from the barrier's location to end point.
@@ -35,7 +35,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
-        private static extern unsafe IntPtr CoreRT_TrackingProgress_getRemainingGeometry(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static extern unsafe IntPtr CoreRT_TrackingProgress_getRemainingGeometry(IntPtr thisHandle, IntPtr* errorHandle);
 
         /// <summary>
         /// Getter of RemainingTime.
@@ -44,7 +44,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
-        private static extern unsafe double CoreRT_TrackingProgress_getRemainingTime(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static extern unsafe double CoreRT_TrackingProgress_getRemainingTime(IntPtr thisHandle, IntPtr* errorHandle);
 
         /// <summary>
         /// Returns the geometry that has been traveled.
@@ -53,7 +53,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
-        private static extern unsafe IntPtr CoreRT_TrackingProgress_getTraversedGeometry(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static extern unsafe IntPtr CoreRT_TrackingProgress_getTraversedGeometry(IntPtr thisHandle, IntPtr* errorHandle);
 
         /// <summary>
         /// Constructor. Instantiates a new instance of this wrapper class.
@@ -106,14 +106,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr outErrorHandle;
+                IntPtr errorHandle;
                 CoreTrackingDistance returnValue;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingProgress_getRemainingDistance", Handle);
-                IntPtr ptr = CoreRT_TrackingProgress_getRemainingDistance(Handle, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, ptr, outErrorHandle);
+                IntPtr ptr = CoreRT_TrackingProgress_getRemainingDistance(Handle, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, ptr, errorHandle);
                 returnValue = CoreTrackingDistance.PrivateCreateFromHandle(ptr);
                 GC.KeepAlive(this);
-                Interop.CheckError(outErrorHandle);
+                Interop.CheckError(errorHandle);
                 return returnValue;
             }
         }
@@ -125,14 +125,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr outErrorHandle;
+                IntPtr errorHandle;
                 CorePolyline returnValue;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingProgress_getRemainingGeometry", Handle);
-                IntPtr ptr = CoreRT_TrackingProgress_getRemainingGeometry(Handle, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, ptr, outErrorHandle);
+                IntPtr ptr = CoreRT_TrackingProgress_getRemainingGeometry(Handle, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, ptr, errorHandle);
                 returnValue = CorePolyline.PrivateCreateFromHandle(ptr);
                 GC.KeepAlive(this);
-                Interop.CheckError(outErrorHandle);
+                Interop.CheckError(errorHandle);
                 return returnValue;
             }
         }
@@ -144,13 +144,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr outErrorHandle;
+                IntPtr errorHandle;
                 double returnValue;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingProgress_getRemainingTime", Handle);
-                returnValue = CoreRT_TrackingProgress_getRemainingTime(Handle, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
+                returnValue = CoreRT_TrackingProgress_getRemainingTime(Handle, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outErrorHandle);
+                Interop.CheckError(errorHandle);
                 return returnValue;
             }
         }
@@ -162,14 +162,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr outErrorHandle;
+                IntPtr errorHandle;
                 CorePolyline returnValue;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingProgress_getTraversedGeometry", Handle);
-                IntPtr ptr = CoreRT_TrackingProgress_getTraversedGeometry(Handle, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, ptr, outErrorHandle);
+                IntPtr ptr = CoreRT_TrackingProgress_getTraversedGeometry(Handle, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, ptr, errorHandle);
                 returnValue = CorePolyline.PrivateCreateFromHandle(ptr);
                 GC.KeepAlive(this);
-                Interop.CheckError(outErrorHandle);
+                Interop.CheckError(errorHandle);
                 return returnValue;
             }
         }

@@ -27,7 +27,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
-        private static extern unsafe void CoreRT_TrackingStatus_destroy(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static extern unsafe void CoreRT_TrackingStatus_destroy(IntPtr thisHandle, IntPtr* errorHandle);
 
         /// <summary>
         /// Property getter for approaching and about to reach final destination.
@@ -36,7 +36,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
-        private static extern unsafe sbyte CoreRT_TrackingStatus_getApproachingFinalDestination(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static extern unsafe sbyte CoreRT_TrackingStatus_getApproachingFinalDestination(IntPtr thisHandle, IntPtr* errorHandle);
 
         /// <summary>
         /// Gets the index of the TrackingStatus::maneuverProgress.
@@ -45,7 +45,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
-        private static extern unsafe int CoreRT_TrackingStatus_getCurrentManeuverIndex(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static extern unsafe int CoreRT_TrackingStatus_getCurrentManeuverIndex(IntPtr thisHandle, IntPtr* errorHandle);
 
         /// <summary>
         /// Property getter for Core::TrackingStatus::destinationProgress.
@@ -54,7 +54,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
-        private static extern unsafe IntPtr CoreRT_TrackingStatus_getDestinationProgress(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static extern unsafe IntPtr CoreRT_TrackingStatus_getDestinationProgress(IntPtr thisHandle, IntPtr* errorHandle);
 
         /// <summary>
         /// Getter of Core::TrackingStatus::destinationStatus.
@@ -63,7 +63,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
-        private static extern unsafe CoreDestinationStatus CoreRT_TrackingStatus_getDestinationStatus(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static extern unsafe CoreDestinationStatus CoreRT_TrackingStatus_getDestinationStatus(IntPtr thisHandle, IntPtr* errorHandle);
 
         /// <summary>
         /// Returns the current location to be displayed.
@@ -72,7 +72,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
-        private static extern unsafe IntPtr CoreRT_TrackingStatus_getDisplayLocation(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static extern unsafe IntPtr CoreRT_TrackingStatus_getDisplayLocation(IntPtr thisHandle, IntPtr* errorHandle);
 
         /// <summary>
         /// Returns the instance id for this object.
@@ -82,7 +82,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
-        private static extern unsafe long CoreRT_TrackingStatus_getInstanceId(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static extern unsafe long CoreRT_TrackingStatus_getInstanceId(IntPtr thisHandle, IntPtr* errorHandle);
 
         /// <summary>
         /// Getter of isOnRoute.
@@ -96,7 +96,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
-        private static extern unsafe sbyte CoreRT_TrackingStatus_getIsOnRoute(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static extern unsafe sbyte CoreRT_TrackingStatus_getIsOnRoute(IntPtr thisHandle, IntPtr* errorHandle);
 
         /// <summary>
         /// Getter of isRouteCalculating.
@@ -105,7 +105,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
-        private static extern unsafe sbyte CoreRT_TrackingStatus_getIsRouteCalculating(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static extern unsafe sbyte CoreRT_TrackingStatus_getIsRouteCalculating(IntPtr thisHandle, IntPtr* errorHandle);
 
         /// <summary>
         /// Getter of Core::TrackingStatus::locationOnRoute.
@@ -114,7 +114,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
-        private static extern unsafe IntPtr CoreRT_TrackingStatus_getLocationOnRoute(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static extern unsafe IntPtr CoreRT_TrackingStatus_getLocationOnRoute(IntPtr thisHandle, IntPtr* errorHandle);
 
         /// <summary>
         /// Getter of Core::TrackingStatus::maneuverProgress.
@@ -123,7 +123,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
-        private static extern unsafe IntPtr CoreRT_TrackingStatus_getManeuverProgress(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static extern unsafe IntPtr CoreRT_TrackingStatus_getManeuverProgress(IntPtr thisHandle, IntPtr* errorHandle);
 
         /// <summary>
         /// Gets the remaining destinations count, which includes given current route..
@@ -132,7 +132,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
-        private static extern unsafe int CoreRT_TrackingStatus_getRemainingDestinationCount(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static extern unsafe int CoreRT_TrackingStatus_getRemainingDestinationCount(IntPtr thisHandle, IntPtr* errorHandle);
 
         /// <summary>
         /// Getter of Core::TrackingStatus::routeProgress.
@@ -141,7 +141,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
-        private static extern unsafe IntPtr CoreRT_TrackingStatus_getRouteProgress(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static extern unsafe IntPtr CoreRT_TrackingStatus_getRouteProgress(IntPtr thisHandle, IntPtr* errorHandle);
 
         /// <summary>
         /// Property getter for Core::TrackingStatus::routeResult.
@@ -150,7 +150,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
-        private static extern unsafe IntPtr CoreRT_TrackingStatus_getRouteResult(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static extern unsafe IntPtr CoreRT_TrackingStatus_getRouteResult(IntPtr thisHandle, IntPtr* errorHandle);
 
         /// <summary>
         /// Returns the stop indexes, which are reached at the next destination.
@@ -159,7 +159,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// </summary>
         [DllImport("RuntimeCoreNet200_8_2.dll", ExactSpelling = true)]
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
-        private static extern unsafe IntPtr CoreRT_TrackingStatus_getStopIndexesAtNextDestination(IntPtr thisHandle, IntPtr* outErrorHandle);
+        private static extern unsafe IntPtr CoreRT_TrackingStatus_getStopIndexesAtNextDestination(IntPtr thisHandle, IntPtr* errorHandle);
 
         /// <summary>
         /// Constructor. Instantiates a new instance of this wrapper class.
@@ -263,11 +263,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
             if (result != null)
             {
                 // Destroy native object from handle sense we do not need it.
-                IntPtr outErrorHandle;
+                IntPtr errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingStatus_destroy", handle);
-                CoreRT_TrackingStatus_destroy(handle, &outErrorHandle);
+                CoreRT_TrackingStatus_destroy(handle, &errorHandle);
                 InteropTrace.Log.HandleDestroyed(callId, handle);
-                Interop.CheckError(outErrorHandle);
+                Interop.CheckError(errorHandle);
                 return result; // Return a valid instance
             }
 
@@ -306,11 +306,11 @@ namespace RuntimeCoreNet.GeneratedWrappers
         /// <returns>Instance ID for this handle.</returns>
         private static unsafe long GetCoreInstanceId(IntPtr handle)
         {
-            IntPtr outErrorHandle;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingStatus_getInstanceId", handle);
-            var result = CoreRT_TrackingStatus_getInstanceId(handle, &outErrorHandle);
-            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
-            Interop.CheckError(outErrorHandle);
+            var result = CoreRT_TrackingStatus_getInstanceId(handle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
+            Interop.CheckError(errorHandle);
             return result;
         }
 
@@ -370,13 +370,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr outErrorHandle;
+                IntPtr errorHandle;
                 bool returnValue;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingStatus_getApproachingFinalDestination", Handle);
-                returnValue = CoreRT_TrackingStatus_getApproachingFinalDestination(Handle, &outErrorHandle) != 0;
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
+                returnValue = CoreRT_TrackingStatus_getApproachingFinalDestination(Handle, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outErrorHandle);
+                Interop.CheckError(errorHandle);
                 return returnValue;
             }
         }
@@ -388,13 +388,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr outErrorHandle;
+                IntPtr errorHandle;
                 int returnValue;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingStatus_getCurrentManeuverIndex", Handle);
-                returnValue = CoreRT_TrackingStatus_getCurrentManeuverIndex(Handle, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
+                returnValue = CoreRT_TrackingStatus_getCurrentManeuverIndex(Handle, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outErrorHandle);
+                Interop.CheckError(errorHandle);
                 return returnValue;
             }
         }
@@ -406,14 +406,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr outErrorHandle;
+                IntPtr errorHandle;
                 CoreTrackingProgress returnValue;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingStatus_getDestinationProgress", Handle);
-                IntPtr ptr = CoreRT_TrackingStatus_getDestinationProgress(Handle, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, ptr, outErrorHandle);
+                IntPtr ptr = CoreRT_TrackingStatus_getDestinationProgress(Handle, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, ptr, errorHandle);
                 returnValue = CoreTrackingProgress.PrivateCreateFromHandle(ptr);
                 GC.KeepAlive(this);
-                Interop.CheckError(outErrorHandle);
+                Interop.CheckError(errorHandle);
                 return returnValue;
             }
         }
@@ -425,13 +425,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr outErrorHandle;
+                IntPtr errorHandle;
                 CoreDestinationStatus returnValue;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingStatus_getDestinationStatus", Handle);
-                returnValue = CoreRT_TrackingStatus_getDestinationStatus(Handle, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
+                returnValue = CoreRT_TrackingStatus_getDestinationStatus(Handle, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outErrorHandle);
+                Interop.CheckError(errorHandle);
                 return returnValue;
             }
         }
@@ -443,14 +443,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr outErrorHandle;
+                IntPtr errorHandle;
                 CoreLocation returnValue;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingStatus_getDisplayLocation", Handle);
-                IntPtr ptr = CoreRT_TrackingStatus_getDisplayLocation(Handle, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, ptr, outErrorHandle);
+                IntPtr ptr = CoreRT_TrackingStatus_getDisplayLocation(Handle, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, ptr, errorHandle);
                 returnValue = CoreLocation.PrivateCreateFromHandle(ptr);
                 GC.KeepAlive(this);
-                Interop.CheckError(outErrorHandle);
+                Interop.CheckError(errorHandle);
                 return returnValue;
             }
         }
@@ -467,13 +467,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr outErrorHandle;
+                IntPtr errorHandle;
                 bool returnValue;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingStatus_getIsOnRoute", Handle);
-                returnValue = CoreRT_TrackingStatus_getIsOnRoute(Handle, &outErrorHandle) != 0;
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
+                returnValue = CoreRT_TrackingStatus_getIsOnRoute(Handle, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outErrorHandle);
+                Interop.CheckError(errorHandle);
                 return returnValue;
             }
         }
@@ -485,13 +485,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr outErrorHandle;
+                IntPtr errorHandle;
                 bool returnValue;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingStatus_getIsRouteCalculating", Handle);
-                returnValue = CoreRT_TrackingStatus_getIsRouteCalculating(Handle, &outErrorHandle) != 0;
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
+                returnValue = CoreRT_TrackingStatus_getIsRouteCalculating(Handle, &errorHandle) != 0;
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outErrorHandle);
+                Interop.CheckError(errorHandle);
                 return returnValue;
             }
         }
@@ -503,14 +503,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr outErrorHandle;
+                IntPtr errorHandle;
                 CoreLocation returnValue;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingStatus_getLocationOnRoute", Handle);
-                IntPtr ptr = CoreRT_TrackingStatus_getLocationOnRoute(Handle, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, ptr, outErrorHandle);
+                IntPtr ptr = CoreRT_TrackingStatus_getLocationOnRoute(Handle, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, ptr, errorHandle);
                 returnValue = CoreLocation.PrivateCreateFromHandle(ptr);
                 GC.KeepAlive(this);
-                Interop.CheckError(outErrorHandle);
+                Interop.CheckError(errorHandle);
                 return returnValue;
             }
         }
@@ -522,14 +522,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr outErrorHandle;
+                IntPtr errorHandle;
                 CoreTrackingProgress returnValue;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingStatus_getManeuverProgress", Handle);
-                IntPtr ptr = CoreRT_TrackingStatus_getManeuverProgress(Handle, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, ptr, outErrorHandle);
+                IntPtr ptr = CoreRT_TrackingStatus_getManeuverProgress(Handle, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, ptr, errorHandle);
                 returnValue = CoreTrackingProgress.PrivateCreateFromHandle(ptr);
                 GC.KeepAlive(this);
-                Interop.CheckError(outErrorHandle);
+                Interop.CheckError(errorHandle);
                 return returnValue;
             }
         }
@@ -541,13 +541,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr outErrorHandle;
+                IntPtr errorHandle;
                 int returnValue;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingStatus_getRemainingDestinationCount", Handle);
-                returnValue = CoreRT_TrackingStatus_getRemainingDestinationCount(Handle, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, outErrorHandle);
+                returnValue = CoreRT_TrackingStatus_getRemainingDestinationCount(Handle, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, IntPtr.Zero, errorHandle);
                 GC.KeepAlive(this);
-                Interop.CheckError(outErrorHandle);
+                Interop.CheckError(errorHandle);
                 return returnValue;
             }
         }
@@ -559,14 +559,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr outErrorHandle;
+                IntPtr errorHandle;
                 CoreTrackingProgress returnValue;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingStatus_getRouteProgress", Handle);
-                IntPtr ptr = CoreRT_TrackingStatus_getRouteProgress(Handle, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, ptr, outErrorHandle);
+                IntPtr ptr = CoreRT_TrackingStatus_getRouteProgress(Handle, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, ptr, errorHandle);
                 returnValue = CoreTrackingProgress.PrivateCreateFromHandle(ptr);
                 GC.KeepAlive(this);
-                Interop.CheckError(outErrorHandle);
+                Interop.CheckError(errorHandle);
                 return returnValue;
             }
         }
@@ -578,14 +578,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr outErrorHandle;
+                IntPtr errorHandle;
                 CoreRouteResult returnValue;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingStatus_getRouteResult", Handle);
-                IntPtr ptr = CoreRT_TrackingStatus_getRouteResult(Handle, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, ptr, outErrorHandle);
+                IntPtr ptr = CoreRT_TrackingStatus_getRouteResult(Handle, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, ptr, errorHandle);
                 returnValue = CoreRouteResult.PrivateCreateFromHandle(ptr);
                 GC.KeepAlive(this);
-                Interop.CheckError(outErrorHandle);
+                Interop.CheckError(errorHandle);
                 return returnValue;
             }
         }
@@ -597,14 +597,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                IntPtr outErrorHandle;
+                IntPtr errorHandle;
                 CoreArray returnValue;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TrackingStatus_getStopIndexesAtNextDestination", Handle);
-                IntPtr ptr = CoreRT_TrackingStatus_getStopIndexesAtNextDestination(Handle, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, ptr, outErrorHandle);
+                IntPtr ptr = CoreRT_TrackingStatus_getStopIndexesAtNextDestination(Handle, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, ptr, errorHandle);
                 returnValue = CoreArray.PrivateCreateFromHandle(ptr);
                 GC.KeepAlive(this);
-                Interop.CheckError(outErrorHandle);
+                Interop.CheckError(errorHandle);
                 return returnValue;
             }
         }

@@ -6,16 +6,16 @@ namespace RuntimeCoreNet.GeneratedWrappers
     internal abstract unsafe partial class CoreUtilityTraceResult : CoreWrapperBase
     {
         [LibraryImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_UtilityTraceResult_destroy")]
-        private static partial void CoreRT_UtilityTraceResult_destroy(nint thisHandle, nint* outErrorHandle);
+        private static partial void CoreRT_UtilityTraceResult_destroy(nint thisHandle, nint* errorHandle);
 
         [LibraryImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_UtilityTraceResult_getNearestNeighborResult")]
-        private static partial CoreUtilityNearestNeighborResult CoreRT_UtilityTraceResult_getNearestNeighborResult(nint thisHandle, nint* outErrorHandle);
+        private static partial CoreUtilityNearestNeighborResult CoreRT_UtilityTraceResult_getNearestNeighborResult(nint thisHandle, nint* errorHandle);
 
         [LibraryImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_UtilityTraceResult_getObjectType")]
-        private static partial CoreUtilityTraceResultObjectType CoreRT_UtilityTraceResult_getObjectType(nint thisHandle, nint* outErrorHandle);
+        private static partial CoreUtilityTraceResultObjectType CoreRT_UtilityTraceResult_getObjectType(nint thisHandle, nint* errorHandle);
 
         [LibraryImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_UtilityTraceResult_getWarnings")]
-        private static partial nint CoreRT_UtilityTraceResult_getWarnings(nint thisHandle, nint* outErrorHandle);
+        private static partial nint CoreRT_UtilityTraceResult_getWarnings(nint thisHandle, nint* errorHandle);
 
         /// <summary>
         /// Abstract base for the element, function and geometry result kinds.
@@ -46,14 +46,14 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             if (ptr == System.IntPtr.Zero)
                 return null;
-            nint outErrorHandle;
+            nint errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceResult_getObjectType", ptr);
-            CoreUtilityTraceResultObjectType objType = CoreRT_UtilityTraceResult_getObjectType(ptr, &outErrorHandle);
+            CoreUtilityTraceResultObjectType objType = CoreRT_UtilityTraceResult_getObjectType(ptr, &errorHandle);
             // An enum comes back by value, so zero is logged as the call result.
-            InteropTrace.Log.EndNativeCall(callId, new IntPtr(), outErrorHandle);
+            InteropTrace.Log.EndNativeCall(callId, new IntPtr(), errorHandle);
             // The error is checked before objType is used, so a failed type query is not mistaken
             // for an unlisted type.
-            Interop.CheckError(outErrorHandle);
+            Interop.CheckError(errorHandle);
             CoreUtilityTraceResult result;
                 switch (objType)
             {
@@ -82,12 +82,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint outErrorHandle;
+                nint errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceResult_getNearestNeighborResult", Handle);
-                var result = CoreRT_UtilityTraceResult_getNearestNeighborResult(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorHandle);
+                var result = CoreRT_UtilityTraceResult_getNearestNeighborResult(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(outErrorHandle);
+                Interop.CheckError(errorHandle);
                 return result;
             }
 
@@ -101,12 +101,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint outErrorHandle;
+                nint errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceResult_getObjectType", Handle);
-                var result = CoreRT_UtilityTraceResult_getObjectType(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, outErrorHandle);
+                var result = CoreRT_UtilityTraceResult_getObjectType(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(outErrorHandle);
+                Interop.CheckError(errorHandle);
                 return result;
             }
 
@@ -120,13 +120,13 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint outErrorHandle;
+                nint errorHandle;
                 long callId = InteropTrace.Log.BeginNativeCall("CoreRT_UtilityTraceResult_getWarnings", Handle);
-                nint callResult = CoreRT_UtilityTraceResult_getWarnings(this, &outErrorHandle);
-                InteropTrace.Log.EndNativeCall(callId, callResult, outErrorHandle);
+                nint callResult = CoreRT_UtilityTraceResult_getWarnings(this, &errorHandle);
+                InteropTrace.Log.EndNativeCall(callId, callResult, errorHandle);
                 var result = CoreArray.PrivateCreateFromHandle(callResult);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(outErrorHandle);
+                Interop.CheckError(errorHandle);
                 return result;
             }
 

@@ -31,12 +31,12 @@ internal sealed partial class CoreWFSService : CoreWrapperBase, ICoreLoadable
                 _weakDoneLoadingCallback = null;
             }
 
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WFSService_setDoneLoadingCallback", Handle);
-            CoreRT_WFSService_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+            CoreRT_WFSService_setDoneLoadingCallback((IntPtr)(this), nativeCallback, targetHandle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             System.GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
         }
 
         /// <summary>
@@ -58,12 +58,12 @@ internal sealed partial class CoreWFSService : CoreWrapperBase, ICoreLoadable
                 _weakLoadStatusChangedCallback = null;
             }
 
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WFSService_setLoadStatusChangedCallback", Handle);
-            CoreRT_WFSService_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+            CoreRT_WFSService_setLoadStatusChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             System.GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
         }
 
 	#region private members
@@ -220,7 +220,7 @@ internal sealed partial class CoreWFSService : CoreWrapperBase, ICoreLoadable
 	}
 
 	[DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint = "CoreRT_WFSService_createWithURL", ExactSpelling = true)]
-	internal static extern unsafe IntPtr CoreRT_WFSService_createWithURL([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __url_native, IntPtr* __outErrorHandle_native);
+	internal static extern unsafe IntPtr CoreRT_WFSService_createWithURL([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __url_native, IntPtr* errorHandle);
 	#endregion Constructors
 
 	#region Public Properties

@@ -476,7 +476,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
 
         /// <summary>Native Constructor</summary>
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
-        internal static partial nint CoreRT_WMSLayer_createWithURLAndLayerNames([MarshalUsing(typeof(System.Runtime.InteropServices.Marshalling.Utf8StringMarshaller))] string url, nint layerNames, nint* __outErrorHandle_native);
+        internal static partial nint CoreRT_WMSLayer_createWithURLAndLayerNames([MarshalUsing(typeof(System.Runtime.InteropServices.Marshalling.Utf8StringMarshaller))] string url, nint layerNames, nint* errorHandle);
 
         /// <summary>Native (core) handle for WMSLayer.setCustomParameters.</summary>
         [LibraryImport("RuntimeCoreNet200_8_2.dll")]
@@ -504,12 +504,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 _weakFullTimeExtentChangedCallback = null;
             }
 
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMSLayer_setFullTimeExtentChangedCallback", Handle);
-            CoreRT_WMSLayer_setFullTimeExtentChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+            CoreRT_WMSLayer_setFullTimeExtentChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             System.GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
         }
 }
 }

@@ -58,17 +58,17 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint outError;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSTileMatrix_getId",
                                                                     Handle);
                 // The result is converted to a managed string at once, so no result handle is
                 // traced.
-                string retVal = Interop.ConvertString(CoreRT_WMTSTileMatrix_getId(this, &outError));
+                string retVal = Interop.ConvertString(CoreRT_WMTSTileMatrix_getId(this, &errorHandle));
                 InteropTrace.Log.EndNativeCall(callId,
                                                System.IntPtr.Zero,
-                                               outError);
+                                               errorHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(outError);
+                Interop.CheckError(errorHandle);
                 return (string)retVal;
             }
         }
@@ -80,17 +80,17 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint outError;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSTileMatrix_getScaleDenominator",
                                                                     Handle);
                 // A plain double comes back, so there is nothing to wrap and no result handle to
                 // trace. KeepAlive still covers the native call.
-                var retVal = CoreRT_WMTSTileMatrix_getScaleDenominator(this, &outError);
+                var retVal = CoreRT_WMTSTileMatrix_getScaleDenominator(this, &errorHandle);
                 InteropTrace.Log.EndNativeCall(callId,
                                                System.IntPtr.Zero,
-                                               outError);
+                                               errorHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(outError);
+                Interop.CheckError(errorHandle);
                 return retVal;
             }
         }

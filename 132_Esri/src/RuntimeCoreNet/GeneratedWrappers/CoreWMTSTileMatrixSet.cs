@@ -88,17 +88,17 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint outError;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSTileMatrixSet_getDescription",
                                                                     Handle);
                 // The string is copied into managed memory before the trace ends, so the trace
                 // records no result handle.
-                string retVal = Interop.ConvertString(CoreRT_WMTSTileMatrixSet_getDescription(this, &outError));
+                string retVal = Interop.ConvertString(CoreRT_WMTSTileMatrixSet_getDescription(this, &errorHandle));
                 InteropTrace.Log.EndNativeCall(callId,
                                                System.IntPtr.Zero,
-                                               outError);
+                                               errorHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(outError);
+                Interop.CheckError(errorHandle);
                 return (string)retVal;
             }
         }
@@ -106,15 +106,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint outError;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSTileMatrixSet_getExtent",
                                                                     Handle);
                 // The extent comes back as a separate native object handle, and that handle is
                 // traced as the result.
-                var retVal = CoreRT_WMTSTileMatrixSet_getExtent(this, &outError);
+                var retVal = CoreRT_WMTSTileMatrixSet_getExtent(this, &errorHandle);
                 InteropTrace.Log.EndNativeCall(callId,
                                                retVal,
-                                               outError);
+                                               errorHandle);
                 // This is null when the native side returns zero, so callers must handle a missing
                 // extent.
                 CoreEnvelope managedRetVal = CoreEnvelope.PrivateCreateFromHandle(retVal);
@@ -123,7 +123,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 System.GC.KeepAlive(this);
                 // CheckError runs after wrapping. If it throws, the wrapper built above is not
                 // returned.
-                Interop.CheckError(outError);
+                Interop.CheckError(errorHandle);
                 return managedRetVal;
             }
         }
@@ -131,15 +131,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint outError;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSTileMatrixSet_getId",
                                                                     Handle);
-                string retVal = Interop.ConvertString(CoreRT_WMTSTileMatrixSet_getId(this, &outError));
+                string retVal = Interop.ConvertString(CoreRT_WMTSTileMatrixSet_getId(this, &errorHandle));
                 InteropTrace.Log.EndNativeCall(callId,
                                                System.IntPtr.Zero,
-                                               outError);
+                                               errorHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(outError);
+                Interop.CheckError(errorHandle);
                 return (string)retVal;
             }
         }
@@ -147,17 +147,17 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint outError;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSTileMatrixSet_getKeywords",
                                                                     Handle);
-                var retVal = CoreRT_WMTSTileMatrixSet_getKeywords(this, &outError);
+                var retVal = CoreRT_WMTSTileMatrixSet_getKeywords(this, &errorHandle);
                 InteropTrace.Log.EndNativeCall(callId,
                                                retVal,
-                                               outError);
+                                               errorHandle);
                 // A zero handle gives a null array, the same as Keywords on the service info.
                 CoreArray managedRetVal = CoreArray.PrivateCreateFromHandle(retVal);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(outError);
+                Interop.CheckError(errorHandle);
                 return managedRetVal;
             }
         }
@@ -165,17 +165,17 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint outError;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSTileMatrixSet_getSpatialReference",
                                                                     Handle);
-                var retVal = CoreRT_WMTSTileMatrixSet_getSpatialReference(this, &outError);
+                var retVal = CoreRT_WMTSTileMatrixSet_getSpatialReference(this, &errorHandle);
                 InteropTrace.Log.EndNativeCall(callId,
                                                retVal,
-                                               outError);
+                                               errorHandle);
                 // A zero handle gives a null spatial reference rather than a default one.
                 CoreSpatialReference managedRetVal = CoreSpatialReference.PrivateCreateFromHandle(retVal);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(outError);
+                Interop.CheckError(errorHandle);
                 return managedRetVal;
             }
         }
@@ -183,17 +183,17 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint outError;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSTileMatrixSet_getTileMatrices",
                                                                     Handle);
-                var retVal = CoreRT_WMTSTileMatrixSet_getTileMatrices(this, &outError);
+                var retVal = CoreRT_WMTSTileMatrixSet_getTileMatrices(this, &errorHandle);
                 InteropTrace.Log.EndNativeCall(callId,
                                                retVal,
-                                               outError);
+                                               errorHandle);
                 // The array of tile matrices is null when the native handle is zero.
                 CoreArray managedRetVal = CoreArray.PrivateCreateFromHandle(retVal);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(outError);
+                Interop.CheckError(errorHandle);
                 return managedRetVal;
             }
         }
@@ -201,15 +201,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint outError;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSTileMatrixSet_getTitle",
                                                                     Handle);
-                string retVal = Interop.ConvertString(CoreRT_WMTSTileMatrixSet_getTitle(this, &outError));
+                string retVal = Interop.ConvertString(CoreRT_WMTSTileMatrixSet_getTitle(this, &errorHandle));
                 InteropTrace.Log.EndNativeCall(callId,
                                                System.IntPtr.Zero,
-                                               outError);
+                                               errorHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(outError);
+                Interop.CheckError(errorHandle);
                 return (string)retVal;
             }
         }
@@ -217,15 +217,15 @@ namespace RuntimeCoreNet.GeneratedWrappers
         {
             get
             {
-                nint outError;
+                nint errorHandle;
                 var callId = InteropTrace.Log.BeginNativeCall("CoreRT_WMTSTileMatrixSet_getWellKnownScaleSetId",
                                                                     Handle);
-                string retVal = Interop.ConvertString(CoreRT_WMTSTileMatrixSet_getWellKnownScaleSetId(this, &outError));
+                string retVal = Interop.ConvertString(CoreRT_WMTSTileMatrixSet_getWellKnownScaleSetId(this, &errorHandle));
                 InteropTrace.Log.EndNativeCall(callId,
                                                System.IntPtr.Zero,
-                                               outError);
+                                               errorHandle);
                 System.GC.KeepAlive(this);
-                Interop.CheckError(outError);
+                Interop.CheckError(errorHandle);
                 return (string)retVal;
             }
         }

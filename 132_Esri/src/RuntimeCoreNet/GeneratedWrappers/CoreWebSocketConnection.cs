@@ -52,7 +52,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
         private static unsafe partial void CoreRT_WebSocketConnection_setDisconnectCompleted(System.IntPtr thisHandle, System.IntPtr platformApiError, System.IntPtr* outErrorHandle);
 
         [DllImport(Interop.Dll, EntryPoint = "CoreRT_WebSocketConnection_pushString", ExactSpelling = true)]
-        internal static extern unsafe void CoreRT_WebSocketConnection_pushString(System.IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __data_native, IntPtr* __outErrorHandle_native);
+        internal static extern unsafe void CoreRT_WebSocketConnection_pushString(System.IntPtr __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __data_native, IntPtr* errorHandle);
 
         private CoreWebSocketConnection(System.IntPtr handle) : base(handle)
         {
@@ -287,12 +287,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 _weakDisconnectCallback = null;
             }
 
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WebSocketConnection_setDisconnectCallback", Handle);
-            CoreRT_WebSocketConnection_setDisconnectCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+            CoreRT_WebSocketConnection_setDisconnectCallback((IntPtr)(this), nativeCallback, targetHandle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             System.GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
         }
 
         /// <summary>
@@ -314,12 +314,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 _weakCancelConnectCallback = null;
             }
 
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_WebSocketConnection_setCancelConnectCallback", Handle);
-            CoreRT_WebSocketConnection_setCancelConnectCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+            CoreRT_WebSocketConnection_setCancelConnectCallback((IntPtr)(this), nativeCallback, targetHandle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             System.GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
         }
 }
 }

@@ -71,7 +71,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             return new RuntimeCoreNet.GeneratedWrappers.CoreTableQuerySublayerSource(handle);
         }
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint="CoreRT_TableQuerySublayerSource_createWithIdQueryAndObjectIdFieldNames", ExactSpelling = true)]
-        internal unsafe static extern nint NativeCreateWithIdQueryAndObjectIdFieldNames([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __workspaceId_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __sqlQuery_native, global::System.IntPtr __objectIdFieldNames_native, global::System.IntPtr* __outErrorHandle_native);
+        internal unsafe static extern nint NativeCreateWithIdQueryAndObjectIdFieldNames([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __workspaceId_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __sqlQuery_native, global::System.IntPtr __objectIdFieldNames_native, global::System.IntPtr* errorHandle);
 #nullable restore
         /// <summary>
         /// Chains to the private constructor with a zero handle so the object exists before the
@@ -277,7 +277,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             return new RuntimeCoreNet.GeneratedWrappers.CoreTableSublayerSource(handle);
         }
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint="CoreRT_TableSublayerSource_createWithIdAndName", ExactSpelling = true)]
-        internal unsafe static extern nint NativeCreateWithIdAndName([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __workspaceId_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __dataSourceName_native, global::System.IntPtr* __outErrorHandle_native);
+        internal unsafe static extern nint NativeCreateWithIdAndName([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __workspaceId_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __dataSourceName_native, global::System.IntPtr* errorHandle);
 #nullable restore
         /// <summary>
         /// Uses the same order as the query-based constructor: create, trace, attach handle,
@@ -341,7 +341,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             }
         }
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint="CoreRT_TableSublayerSource_setGeodatabaseVersion", ExactSpelling = true)]
-        internal unsafe static extern void NativeSetGeodatabaseVersion(nint __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, global::System.IntPtr* __outErrorHandle_native);
+        internal unsafe static extern void NativeSetGeodatabaseVersion(nint __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, global::System.IntPtr* errorHandle);
         public unsafe String GeodatabaseVersion
         {
             get
@@ -657,12 +657,12 @@ namespace RuntimeCoreNet.GeneratedWrappers
                 _weakTextChangedCallback = null;
             }
 
-            IntPtr __outErrorHandle_native;
+            IntPtr errorHandle;
             long callId = InteropTrace.Log.BeginNativeCall("CoreRT_TextFormElement_setTextChangedCallback", Handle);
-            CoreRT_TextFormElement_setTextChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &__outErrorHandle_native);
-            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, __outErrorHandle_native);
+            CoreRT_TextFormElement_setTextChangedCallback((IntPtr)(this), nativeCallback, targetHandle, &errorHandle);
+            InteropTrace.Log.EndNativeCall(callId, System.IntPtr.Zero, errorHandle);
             System.GC.KeepAlive(this);
-            Interop.CheckError(__outErrorHandle_native);
+            Interop.CheckError(errorHandle);
         }
 }
 
@@ -693,7 +693,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             return new RuntimeCoreNet.GeneratedWrappers.CoreTextPopupElement(handle);
         }
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint="CoreRT_TextPopupElement_createWithText", ExactSpelling = true)]
-        internal unsafe static extern nint NativeCreateWithText([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __text_native, global::System.IntPtr* __outErrorHandle_native);
+        internal unsafe static extern nint NativeCreateWithText([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __text_native, global::System.IntPtr* errorHandle);
 #nullable restore
         /// <summary>
         /// Chains to the private constructor with a zero handle. The native element is created from
@@ -717,7 +717,7 @@ namespace RuntimeCoreNet.GeneratedWrappers
             Interop.CheckError(outOutError);
         }
         [DllImport("RuntimeCoreNet200_8_2.dll", EntryPoint="CoreRT_TextPopupElement_setText", ExactSpelling = true)]
-        internal unsafe static extern void NativeSetText(nint __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, global::System.IntPtr* __outErrorHandle_native);
+        internal unsafe static extern void NativeSetText(nint __thisHandle_native, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPUTF8Str)] string __value_native, global::System.IntPtr* errorHandle);
         public unsafe String Text
         {
             get 
