@@ -814,41 +814,40 @@ namespace CaseUI.CaseUICommon {
 
         //PrimTypeNameToPrimTypeConst
         public static short PrimTypeNameToPrimTypeConst(string sType) {
-            // Returns a short holding System.TypeCode numbers, as the trailing comments name them,
-            // not an esriFieldType. Unknown names give -1.
+            // Returns a short holding a System.TypeCode number, not an esriFieldType. Unknown names give -1.
             short result = 0;
             switch (sType.ToUpper()) {
                 case "INTEGER":
-                    result = 7;//TypeCode.Int16
+                    result = (short)TypeCode.Int16;
                     break;
                 case "INT":
-                    result = 7;//TypeCode.Int16
+                    result = (short)TypeCode.Int16;
                     break;
                 case "LONG":
-                    result = 9;//TypeCode.Int32
+                    result = (short)TypeCode.Int32;
                     break;
                 case "FLOAT":
                 case "SINGLE":
-                    result = (short)13;//TypeCode.Single
+                    result = (short)TypeCode.Single;
                     break;
 
                 case "DOUBLE":
-                    result = 14;//TypeCode.Double
+                    result = (short)TypeCode.Double;
                     break;
                 case "STRING":
-                    result = 18;//TypeCode.String
+                    result = (short)TypeCode.String;
                     break;
                 case "BSTR":
-                    result = 18;//TypeCode.String
+                    result = (short)TypeCode.String;
                     break;
                 case "DATE":
-                    result = 16;//TypeCode.DateTime
+                    result = (short)TypeCode.DateTime;
                     break;
                 case "VARIANT":
-                    result = 1;//TypeCode.Object
+                    result = (short)TypeCode.Object;
                     break;
                 case "VARIANT_BOOL":
-                    result = 3;//TypeCode.Boolean
+                    result = (short)TypeCode.Boolean;
                     break;
                 default:
                     result = NOT_A_PRIMTYPENAME;
