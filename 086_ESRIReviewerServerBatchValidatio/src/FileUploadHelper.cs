@@ -166,7 +166,7 @@ namespace ESRI.ReviewerServer.BatchValidation.Server
         {
           //Uncompress the file
           MemoryStream uncompressedData;
-          DecompressStream(rbjStream, out uncompressedData);
+          DecompressStream(rbjStream, out uncompressedData, maxDownloadSizeInMB == 0 ? int.MaxValue : (int) (maxDownloadSizeInMB*1024*1024));
           //validate if uncompressed data is valid RBJ
           string errorMessage;
           if (!_validatorDelegate(uncompressedData, out errorMessage))
@@ -215,12 +215,12 @@ namespace ESRI.ReviewerServer.BatchValidation.Server
       return compressedBytes;
     }
 
-    private void DecompressStream(Stream inputStream, out MemoryStream decompressedData)
+    private void DecompressStream(Stream inputStream, out MemoryStream decompressedData, int maxSizeInBytes)
     {
       using (var decompressStream = new GZipStream(inputStream, CompressionMode.Decompress, true))
       {
         decompressedData = new MemoryStream();
-        CopyUnkownSizeDataBetweenStreams(decompressStream, decompressedData);
+        CopyUnkownSizeDataBetweenStreams(decompressStream, decompressedData, maxSizeInBytes);
         decompressedData.Position = 0;
         decompressStream.Close();
       }
