@@ -479,11 +479,11 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.IMS
                     break;
 
                 case "4":
-                    aType = typeof(Int16);
+                    aType = typeof(Int32);
                     break;
 
                 case "5":
-                    aType = typeof(Int32);
+                    aType = typeof(Int16);
                     break;
 
                 case "6":

@@ -159,5 +159,13 @@ namespace WebDataSourcesIMS.Tests
 
             Assert.Throws<NotSupportedException>(() => query.Identify("map", new Envelope(0, 0, 1, 1), 3, IdentifyOption.AllLayers, null));
         }
+
+        [Fact]
+        public void FieldTypeCodesMapToTheirIntegerSizes()
+        {
+            // ArcXML field types: 4 is an integer, 5 a small integer, as the feature tables read them
+            Assert.Equal("Int32", ESRI.ArcGIS.ADF.Web.DataSources.IMS.Converter.ToADFFieldTypeName("4"));
+            Assert.Equal("Int16", ESRI.ArcGIS.ADF.Web.DataSources.IMS.Converter.ToADFFieldTypeName("5"));
+        }
     }
 }
