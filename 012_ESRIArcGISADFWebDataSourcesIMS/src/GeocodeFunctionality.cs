@@ -218,11 +218,21 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.IMS
 				FeatureLayer.Geocoder.MinScore = MinMatchScore;
 
 			// Zero or less keeps the geocoder's current candidate limit; GeocodeAddress asks for
-			// one.
+			// one. The geocoder is shared through the cached resource, so its limit is put back
+			// after the call.
+			int previousMaxCandidates = FeatureLayer.Geocoder.MaxCandidates;
 			if (maxCandidates > 0)
 				FeatureLayer.Geocoder.MaxCandidates = maxCandidates;
 
-			IMSFeatureLayerNS.FeatureTable candidates = FeatureLayer.Geocoder.Geocode(addressValues);
+			IMSFeatureLayerNS.FeatureTable candidates;
+			try
+			{
+				candidates = FeatureLayer.Geocoder.Geocode(addressValues);
+			}
+			finally
+			{
+				FeatureLayer.Geocoder.MaxCandidates = previousMaxCandidates;
+			}
 
 			if (candidates != null)
 			{
@@ -244,8 +254,9 @@ namespace ESRI.ArcGIS.ADF.Web.DataSources.IMS
 						}
 
 						// All shapes are projected in one call, and the results are written back
-						// by index.
-						collection = ESRI.ArcGIS.ADF.IMS.Projection.Projection.Project(collection, 
+						// by index. Without an output spatial reference they stay in the map's.
+						if (this.outputSpatialReference != null)
+							collection = ESRI.ArcGIS.ADF.IMS.Projection.Projection.Project(collection, 
 							ESRI.ArcGIS.ADF.Web.DataSources.IMS.Converter.ToIMSSpatialReference(this.outputSpatialReference), MapView.MapService.Connection, MapView.MapService.Environment);
 
 						// This assumes the projected collection keeps the same count and order as

@@ -167,5 +167,86 @@ namespace WebDataSourcesIMS.Tests
             Assert.Equal("Int32", ESRI.ArcGIS.ADF.Web.DataSources.IMS.Converter.ToADFFieldTypeName("4"));
             Assert.Equal("Int16", ESRI.ArcGIS.ADF.Web.DataSources.IMS.Converter.ToADFFieldTypeName("5"));
         }
+
+        [Fact]
+        public void GeocodeAddressThenCandidatesOnTheSameResource()
+        {
+            using (GeocodingFront front = new GeocodingFront(server))
+            {
+                GISDataSource dataSource = new GISDataSource("ims", front.Url);
+                dataSource.LoadState(new Hashtable());
+                dataSource.Initialize();
+                GeocodeResource streets = (GeocodeResource)dataSource.CreateResource(new ResourceInfo("Cities@World", ResourceType.Geocode, false, true), "Streets");
+                streets.Initialize();
+                GeocodeFunctionality geocode = (GeocodeFunctionality)streets.CreateFunctionality(typeof(IGeocodeFunctionality), "Geocode1");
+                geocode.Initialize();
+                var address = new System.Collections.Generic.List<ESRI.ArcGIS.ADF.Web.Geocode.AddressValue> {
+                    new ESRI.ArcGIS.ADF.Web.Geocode.AddressValue("STREET", "Main St") };
+
+                // no output spatial reference set: the best candidate stays in the map's coordinates
+                Point best = geocode.GeocodeAddress(address);
+                Assert.Equal(1.0, best.X);
+                Assert.Equal(3, geocode.FindAddressCandidates(address, false, false).Rows.Count);
+            }
+        }
+
+        /// <summary>
+        /// Sits before the stand-in server and adds a geocoder to each layer: the layers are marked
+        /// geocodable, the geocode service info names one input, and GET_GEOCODE answers with three
+        /// candidates at (1,1), (2,2), (3,3), or fewer when maxcandidates asks for fewer.
+        /// </summary>
+        private sealed class GeocodingFront : IDisposable
+        {
+            private readonly HttpListener http = new HttpListener();
+            private readonly ImsServer server;
+            public readonly string Url;
+
+            public GeocodingFront(ImsServer server)
+            {
+                this.server = server;
+                string prefix = "http://127.0.0.1:" + ImsServer.FreePort() + "/";
+                Url = prefix + "servlet/com.esri.esrimap.Esrimap";
+                http.Prefixes.Add(prefix);
+                http.Start();
+                new System.Threading.Thread(Serve) { IsBackground = true }.Start();
+            }
+
+            private void Serve()
+            {
+                while (true)
+                {
+                    HttpListenerContext ctx;
+                    try { ctx = http.GetContext(); }
+                    catch (Exception) { return; }
+                    string request = new StreamReader(ctx.Request.InputStream).ReadToEnd();
+                    string reply;
+                    if (request.Contains("GET_GEOCODE"))
+                    {
+                        System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+                        doc.LoadXml(request);
+                        int max = int.Parse(((System.Xml.XmlElement)doc.GetElementsByTagName("GET_GEOCODE")[0]).GetAttribute("maxcandidates"));
+                        reply = string.Concat(Enumerable.Range(1, Math.Min(3, max)).Select(i =>
+                            "<FEATURE><FIELD name=\"SCORE\"><FIELDVALUE valuestring=\"" + (100 - i) + "\"/></FIELD>" +
+                            "<FIELD name=\"ADDRESSFOUND\"><FIELDVALUE valuestring=\"" + i + " Main St\"/></FIELD>" +
+                            "<FIELD name=\"#SHAPE#\"><FIELDVALUE><POINT x=\"" + i + "\" y=\"" + i + "\"/></FIELDVALUE></FIELD></FEATURE>"));
+                        reply = "<ARCXML version=\"1.1\"><RESPONSE><GEOCODE><LAYER id=\"0\">" + reply + "</LAYER></GEOCODE></RESPONSE></ARCXML>";
+                    }
+                    else if (ctx.Request.QueryString["CustomService"] == "Geocode")
+                        reply = "<ARCXML version=\"1.1\"><RESPONSE><SERVICEINFO><LAYERINFO id=\"0\"><EXTENSION type=\"Geocode\">" +
+                            "<GCSTYLE name=\"STREETS\"><GCINPUT id=\"STREET\" label=\"Street\"/></GCSTYLE></EXTENSION></LAYERINFO></SERVICEINFO></RESPONSE></ARCXML>";
+                    else
+                        reply = server.Answer(ctx.Request.QueryString["ServiceName"], null, request).Replace("<FCLASS", "<EXTENSION type=\"Geocode\" /><FCLASS");
+                    byte[] body = System.Text.Encoding.UTF8.GetBytes(reply);
+                    ctx.Response.ContentType = "text/xml; charset=UTF-8";
+                    ctx.Response.OutputStream.Write(body, 0, body.Length);
+                    ctx.Response.Close();
+                }
+            }
+
+            public void Dispose()
+            {
+                http.Close();
+            }
+        }
     }
 }
