@@ -223,6 +223,20 @@ namespace GisServerDataSource.Tests
         }
 
         [Fact]
+        public void AGeocodeValidationThatFailsPutsTheUsualTimeoutBack()
+        {
+            GeocodeResourceInternet streets = new GeocodeResourceInternet("Streets", DataSource());
+            streets.ResourceDefinition = server.GeocodeService;
+            streets.Initialize();
+            int usual = streets.GeocodeServerProxy.Timeout;
+            streets.ValidationInterval = ValidationInterval.Always;
+            streets.ValidationTimeout = usual / 2;
+            server.Dispose();
+            Assert.ThrowsAny<Exception>(() => streets.Validate());
+            Assert.Equal(usual, streets.GeocodeServerProxy.Timeout);
+        }
+
+        [Fact]
         public void CatalogDiscoveryAndDefinitionRules()
         {
             GISDataSourceInternet dataSource = DataSource();
