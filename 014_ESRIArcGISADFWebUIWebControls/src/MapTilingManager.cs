@@ -279,14 +279,15 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
                             if (tileCacheInfo != null && tileCacheInfo.LodInfos != null)
                             {
                                 // Levels that share a resolution across resources are merged into
-                                // one entry holding the largest column and row counts. The first
-                                // matching LodInfo object is kept and changed in place.
+                                // one entry holding the largest column and row counts. A copy of the
+                                // first matching LodInfo is kept and changed in place, so the
+                                // resource's own levels keep their IDs and counts.
                                 for (int i = 0; i < tileCacheInfo.LodInfos.Length; i++)
                                 {
                                     LodInfo match = findLodInfoByResolution(tileCacheInfo.LodInfos[i], lodInfos);
                                     if (match == null)
                                     {
-                                        lodInfos.Add(tileCacheInfo.LodInfos[i]);
+                                        lodInfos.Add((LodInfo)tileCacheInfo.LodInfos[i].Clone());
                                     }
                                     else
                                     {
@@ -320,8 +321,8 @@ namespace ESRI.ArcGIS.ADF.Web.UI.WebControls
             LodInfo[] lods = new LodInfo[lodInfos.Count];
             for (int i = 0; i < lodInfos.Count; i++)
             {
-                // Level IDs are renumbered 0 to n-1 in the sorted order, overwriting whatever IDs
-                // the source caches had.
+                // Level IDs are renumbered 0 to n-1 in the sorted order, overwriting the IDs the
+                // copies took from the source caches.
                 lodInfos[i].LevelID = i;
                 lods[i] = lodInfos[i];
             }

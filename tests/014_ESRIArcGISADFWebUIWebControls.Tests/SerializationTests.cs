@@ -108,6 +108,28 @@ namespace ESRIArcGISADFWebUIWebControls.Tests
             Assert.Equal(new[] { "St. John's parcels" }, new List<string>(read.Keys).ToArray());
         }
 
+        // Job: a map over two cached resources with different levels merges their levels without changing either
+        // resource's own levels, which its tiles are fetched by.
+        [Fact]
+        public void MergedTileLevelsLeaveTheResourcesOwnLevels()
+        {
+            LodInfo own = new LodInfo(0, 10, 37795, 4, 4, 2560, 2560);
+            System.Collections.ArrayList tiles = new System.Collections.ArrayList();
+            foreach (LodInfo[] levels in new[] { new[] { own, new LodInfo(1, 5, 18898, 8, 8, 1280, 1280) },
+                new[] { new LodInfo(0, 20, 75590, 2, 2, 5120, 5120), new LodInfo(1, 10, 37795, 6, 6, 2560, 2560) } })
+            {
+                ESRI.ArcGIS.ADF.Web.DataSources.Graphics.MapResource resource = new ESRI.ArcGIS.ADF.Web.DataSources.Graphics.MapResource();
+                resource.MapInformation.TileCacheInfo = new TileCacheInfo(256, 256, 96, new ESRI.ArcGIS.ADF.Web.Geometry.Point(0, 0), levels);
+                tiles.Add(new ESRI.ArcGIS.ADF.Web.DataSources.ArcGISServer.TileFunctionality { Resource = resource });
+            }
+            Type managerType = typeof(ToolbarBase).Assembly.GetType("ESRI.ArcGIS.ADF.Web.UI.WebControls.MapTilingManager");
+            object manager = Activator.CreateInstance(managerType, "Map1", "page");
+            LodInfo[] merged = (LodInfo[])managerType.GetMethod("getLodAllInfos", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(manager, new object[] { tiles });
+            Assert.Equal(new[] { 20.0, 10, 5 }, Array.ConvertAll(merged, l => l.Resolution));
+            Assert.Equal(6, merged[1].Columns);
+            Assert.Equal(new[] { 0, 4 }, new[] { own.LevelID, own.Columns });
+        }
+
         // Job: a map zoomed in beyond its finest cached level draws from that level.
         [Fact]
         public void ZoomBeyondTheCacheUsesTheFinestLevel()
