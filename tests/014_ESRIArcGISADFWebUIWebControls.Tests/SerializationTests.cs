@@ -108,6 +108,15 @@ namespace ESRIArcGISADFWebUIWebControls.Tests
             Assert.Equal(new[] { "St. John's parcels" }, new List<string>(read.Keys).ToArray());
         }
 
+        // Job: a callback result made for a live control is written as the JSON the client's callback processor reads.
+        [Fact]
+        public void CallbackResultForALiveControlWritesTheClientFormat()
+        {
+            CallbackResult result = CallbackResult.CreateSetContent(new System.Web.UI.WebControls.Label { ID = "Status" }, "<b>done</b>");
+            Assert.Equal("{\"controlType\":\"Label\",\"controlID\":\"Status\",\"eventArg\":\"content\",\"parameters\":[\"\\u003cb\\u003edone\\u003c/b\\u003e\"]}",
+                result.ToString());
+        }
+
         // Job: a map over two cached resources with different levels merges their levels without changing either
         // resource's own levels, which its tiles are fetched by.
         [Fact]
