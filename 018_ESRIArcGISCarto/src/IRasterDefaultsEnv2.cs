@@ -15,14 +15,6 @@ namespace ESRI.ArcGIS.Carto
 	public interface IRasterDefaultsEnv2 : IRasterDefaultsEnv
 	{
 		/// <summary>
-		/// Specifies the pyramid strategy that will be used by default.
-		/// </summary>
-		[
-			System.Runtime.InteropServices.DispId(1610678272)
-		]
-		ESRI.ArcGIS.Carto.esriRasterPyramidOptEnum PyramidCreateOpt{get; [param: System.Runtime.InteropServices.In] set;}
-	
-		/// <summary>
 		/// Defines a method to assign RGB RasterBands to the display.
 		/// </summary>
 		new void Query3BandRGB(
@@ -54,6 +46,14 @@ namespace ESRI.ArcGIS.Carto
 			[System.Runtime.InteropServices.In]int redIndex, 
 			[System.Runtime.InteropServices.In]int greenIndex, 
 			[System.Runtime.InteropServices.In]int blueIndex);
+
+		/// <summary>
+		/// Specifies the pyramid strategy that will be used by default.
+		/// </summary>
+		[
+			System.Runtime.InteropServices.DispId(1610678276)
+		]
+		ESRI.ArcGIS.Carto.esriRasterPyramidOptEnum PyramidCreateOpt{get; [param: System.Runtime.InteropServices.In] set;}
 
 
 
