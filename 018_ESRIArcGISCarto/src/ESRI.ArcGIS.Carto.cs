@@ -48,15 +48,6 @@ public interface IDataLayer2
 {
     //
     // Summary:
-    //     Indicates whether a data source name is supported by an open workspace.
-    //
-    // Returns:
-    //     True if supported.
-    [IndexerName("DataSourceSupported")]
-    [DispId(1610678274)]
-    bool this[[In][MarshalAs(UnmanagedType.Interface)] IName Name] { [MethodImpl(MethodImplOptions.InternalCall)] get; }
-    //
-    // Summary:
     //     The name of the data source.
     [DispId(1610678272)]
     IName DataSourceName
@@ -72,17 +63,13 @@ public interface IDataLayer2
     }
     //
     // Summary:
-    //     Obtains a reference to the workspace component of the full data source path.
-    //
-    // Parameters:
-    //   Workspace:
-    //     Required reference to a workspace.
+    //     Indicates whether a data source name is supported by an open workspace.
     //
     // Returns:
-    //     True if the specified workspace is already open, otherwise false if the workspace
-    //     needs to be opened.
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    bool InWorkspace([In][MarshalAs(UnmanagedType.Interface)] IWorkspace Workspace);
+    //     True if supported.
+    [IndexerName("DataSourceSupported")]
+    [DispId(1610678274)]
+    bool this[[In][MarshalAs(UnmanagedType.Interface)] IName Name] { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     //
     // Summary:
     //     Connects an instance to the data contained in an existing workspace.
@@ -116,4 +103,17 @@ public interface IDataLayer2
     //     Disconnects an instance from the data contained in a workspace.
     [MethodImpl(MethodImplOptions.InternalCall)]
     void Disconnect();
+    //
+    // Summary:
+    //     Obtains a reference to the workspace component of the full data source path.
+    //
+    // Parameters:
+    //   Workspace:
+    //     Required reference to a workspace.
+    //
+    // Returns:
+    //     True if the specified workspace is already open, otherwise false if the workspace
+    //     needs to be opened.
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    bool InWorkspace([In][MarshalAs(UnmanagedType.Interface)] IWorkspace Workspace);
 }}
