@@ -111,6 +111,16 @@ namespace ESRI.ArcGIS.Carto
         public virtual extern bool SnapY([In, MarshalAs(UnmanagedType.Interface)] IGeometry Shape, [In] double Tolerance);
 
         /// <summary>
+        /// Name is reachable only through an IPageLayoutSnap or IGraphicSnap reference.
+        /// </summary>
+        extern string IPageLayoutSnap.Name
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+        }
+
+        /// <summary>
         /// IGraphicSnap members are implemented explicitly, so callers reach them only through an
         /// IGraphicSnap reference. This keeps each interface bound to its own native slot, even
         /// though the names match.

@@ -24,6 +24,13 @@ namespace ESRI.ArcGIS.Carto
 		/// <summary>
 		/// Read-only: the name is supplied by the native agent and has no setter here.
 		/// </summary>
+		extern string IPageLayoutSnap.Name
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[return: MarshalAs(UnmanagedType.BStr)]
+			get;
+		}
+
 		extern string IGraphicSnap.Name
 		{
 			[MethodImpl(MethodImplOptions.InternalCall)]

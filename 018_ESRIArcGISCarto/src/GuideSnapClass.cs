@@ -26,6 +26,13 @@ namespace ESRI.ArcGIS.Carto
         /// <summary>
         /// Read-only name of the snap agent, marshaled as a BSTR.
         /// </summary>
+        extern string IPageLayoutSnap.Name
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+        }
+
         extern string IGraphicSnap.Name
         {
             [MethodImpl(MethodImplOptions.InternalCall)]

@@ -6,7 +6,8 @@ using ESRI.ArcGIS.Geometry;
 namespace ESRI.ArcGIS.Carto
 {
 	/// <summary>
-	/// Adds per-axis snapping on top of IGraphicSnap. Its slots follow the base interface's slots.
+	/// Redeclares the IGraphicSnap members first, in the base's order, so its slots follow the base
+	/// interface's slots.
 	/// </summary>
 	[ComImport]
 	[Guid("FC27FAAF-DB88-11D1-8778-0000F8751720")]
@@ -14,10 +15,13 @@ namespace ESRI.ArcGIS.Carto
 	[TypeLibType(TypeLibTypeFlags.FOleAutomation)]
 	public interface IPageLayoutSnap : IGraphicSnap
 	{
+		[DispId(1610678272)]
+		new string Name { get; }
+
 		/// <summary>
 		/// The bool return is marshalled as a 4-byte Win32 BOOL by default.
 		/// </summary>
-		bool SnapX([MarshalAs(UnmanagedType.Interface), In] IGeometry Shape, [In] double Tolerance);
-		bool SnapY([MarshalAs(UnmanagedType.Interface), In] IGeometry Shape, [In] double Tolerance);
+		new bool SnapX([MarshalAs(UnmanagedType.Interface), In] IGeometry Shape, [In] double Tolerance);
+		new bool SnapY([MarshalAs(UnmanagedType.Interface), In] IGeometry Shape, [In] double Tolerance);
 	}
 }

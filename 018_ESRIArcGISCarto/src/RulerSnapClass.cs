@@ -17,8 +17,9 @@ namespace ESRI.ArcGIS.Carto
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool SnapY([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geometry.IGeometry Shape, [In] double Tolerance);
         /// <summary>
-        /// Name is reachable only through IGraphicSnap.
+        /// Name is reachable only through IPageLayoutSnap and IGraphicSnap.
         /// </summary>
+        extern string IPageLayoutSnap.Name { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
         extern string IGraphicSnap.Name { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern bool IGraphicSnap.SnapX([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geometry.IGeometry Shape, [In] double Tolerance);
