@@ -190,16 +190,18 @@ namespace ESRI.ArcGIS.Client.FeatureService.Symbols
 	                symbol.Fill = vb;
 	                break;
 	            // Gradient styles set only the direction here. Stops, mapping and repeat are added
-	            // after the switch. The stripes lie across this 4-unit diagonal vector.
+	            // after the switch. The stripes lie across this 4-unit diagonal vector, so forward
+	            // stripes run from bottom left to upper right and backward ones from upper left to
+	            // bottom right, as the style values describe.
 	            case SimpleFillSymbol.SimpleFillStyle.ForwardDiagonal:
-	                lgbrush = new LinearGradientBrush();
-	                lgbrush.StartPoint = new Point(0, 4);
-	                lgbrush.EndPoint = new Point(4, 0);
-	                break;
-	            case SimpleFillSymbol.SimpleFillStyle.BackwardDiagonal:
 	                lgbrush = new LinearGradientBrush();
 	                lgbrush.StartPoint = new Point(0, 0);
 	                lgbrush.EndPoint = new Point(4, 4);
+	                break;
+	            case SimpleFillSymbol.SimpleFillStyle.BackwardDiagonal:
+	                lgbrush = new LinearGradientBrush();
+	                lgbrush.StartPoint = new Point(0, 4);
+	                lgbrush.EndPoint = new Point(4, 0);
 	                break;
 	            // One vertical and one horizontal segment are drawn in a 10 by 10 canvas and tiled
 	            // into 5 by 5 pixel cells.
