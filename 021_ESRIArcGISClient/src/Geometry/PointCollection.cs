@@ -85,8 +85,6 @@ namespace ESRI.ArcGIS.Client.Geometry
     /// <param name="e">The event.</param>
     protected override void OnCollectionChanged(System.Collections.Specialized.NotifyCollectionChangedEventArgs e)
     {
-      base.OnCollectionChanged(e);
-
       // Add and Move keep the cached extent, since adding is widened below and moving changes no
       // bounds. Remove, Replace and Reset drop it for a full recalculation.
       if (e.Action != System.Collections.Specialized.NotifyCollectionChangedAction.Add
@@ -120,6 +118,9 @@ namespace ESRI.ArcGIS.Client.Geometry
           }
         }
       }
+
+      // Raised once the cached extent is up to date, so subscribers that read it see the change.
+      base.OnCollectionChanged(e);
     }
 
     private void point_GeometryChanged(object sender, EventArgs e)
