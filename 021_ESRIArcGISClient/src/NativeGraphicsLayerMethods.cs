@@ -161,7 +161,8 @@ namespace ESRI.ArcGIS.Client
         [return: MarshalAs(UnmanagedType.I1)]
         public static extern bool IsGraphicSelected(
             IntPtr hGraphicsLayer,
-            int uid
+            int uid,
+            [MarshalAs(UnmanagedType.U1)] out bool selected
             );
 
         /// <summary>
@@ -480,18 +481,20 @@ namespace ESRI.ArcGIS.Client
 
         public static void Throw_IsGraphicSelected(
             IntPtr hGraphicsLayer,
-            int uid)
+            int uid,
+            [MarshalAs(UnmanagedType.U1)] out bool selected)
         {
-            Runtime.Interop.HandleException("GraphicsLayerIsGraphicSelected", IsGraphicSelected(hGraphicsLayer, uid));
+            Runtime.Interop.HandleException("GraphicsLayerIsGraphicSelected", IsGraphicSelected(hGraphicsLayer, uid, out selected));
         }
 
         public static void IsGraphicSelected_WithLock(
             Runtime.NativeLayerPointer ptr,
-            int uid)
+            int uid,
+            [MarshalAs(UnmanagedType.U1)] out bool selected)
         {
             using (var l = ptr.Lock)
             {
-                Throw_IsGraphicSelected(ptr, uid);
+                Throw_IsGraphicSelected(ptr, uid, out selected);
             }
         }
 
