@@ -52,10 +52,11 @@ namespace ESRI.ArcGIS.Client.Utils
       // On error or cancellation every callback receives null bytes.
       bool error = e.Error != null || e.Cancelled;
 
+      // Removing the entry before the callbacks lets a later request for this URI, also one made
+      // from a callback, download again instead of joining the list being walked.
+      _downloads.Remove(uri);
       foreach (var callbackInfo in callbacks)
         callbackInfo.Callback(error ? null : imageBytes, callbackInfo.Cookie);
-      // Removing the entry after the callbacks lets a later request for this URI download again.
-      _downloads.Remove(uri);
     }
   }
 }
