@@ -148,17 +148,17 @@ namespace ESRI.ArcGIS.Client.Local.Internal
     /// <summary>Enables logging.</summary>
     public static void Enable()
     {
-      // Calling this repeatedly has no further effect. The flag is set before loading, so a failed
-      // Load leaves it true and later calls do nothing.
+      // Calling this repeatedly has no further effect. The flag is set only after loading, so a
+      // failed Load leaves logging off and a later call tries again.
       lock (LoggingDllFunctions.Module)
       {
         if (_enabled)
         {
           return;
         }
-        _enabled = true;
 
         LoggingDllFunctions.Load();
+        _enabled = true;
                 
         // The log path must be in the environment before Configure reads the config.
         Environment.SetEnvironmentVariable("AGR_LOGFILEPATH", LocalServer.LogPath);
