@@ -21,9 +21,6 @@ namespace ESRI.ArcGIS.Carto
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		extern public virtual bool SnapY([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geometry.IGeometry Shape, [In] double Tolerance);
 
-		/// <summary>
-		/// Read-only: the name is supplied by the native agent and has no setter here.
-		/// </summary>
 		extern string IPageLayoutSnap.Name
 		{
 			[MethodImpl(MethodImplOptions.InternalCall)]
@@ -31,6 +28,9 @@ namespace ESRI.ArcGIS.Carto
 			get;
 		}
 
+		/// <summary>
+		/// Read-only: the name is supplied by the native agent and has no setter here.
+		/// </summary>
 		extern string IGraphicSnap.Name
 		{
 			[MethodImpl(MethodImplOptions.InternalCall)]

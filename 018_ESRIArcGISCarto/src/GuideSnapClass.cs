@@ -23,9 +23,6 @@ namespace ESRI.ArcGIS.Carto
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool SnapY([In][MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geometry.IGeometry Shape, [In] double Tolerance);
 
-        /// <summary>
-        /// Read-only name of the snap agent, marshaled as a BSTR.
-        /// </summary>
         extern string IPageLayoutSnap.Name
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
@@ -33,6 +30,9 @@ namespace ESRI.ArcGIS.Carto
             get;
         }
 
+        /// <summary>
+        /// Read-only name of the snap agent, marshaled as a BSTR.
+        /// </summary>
         extern string IGraphicSnap.Name
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
