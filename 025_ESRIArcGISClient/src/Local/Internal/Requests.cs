@@ -75,8 +75,8 @@ namespace ESRI.ArcGIS.Client.Local.Internal
       
       var wc = new WebClientTimeout();
       wc.Encoding = System.Text.Encoding.UTF8;
-      // WebClientTimeout is not shown, so the unit of this value is not known here.
-      wc.Timeout = 120000000;
+      // Milliseconds: a request the local server does not answer fails after two minutes.
+      wc.Timeout = 120000;
       
       if (post)
       {
