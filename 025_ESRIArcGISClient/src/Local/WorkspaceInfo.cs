@@ -36,8 +36,6 @@ namespace ESRI.ArcGIS.Client.Local
             }
             set
             {
-                // Id is checked before assignment, unlike the other setters, which store the value
-                // and then throw.
                 if (!Editable)
                     throw new InvalidOperationException(String.Format(Resources.WorkspaceInfo_0CantChangeWhenServiceRunning, "WorkspaceInfo"));
                 _id = value;
@@ -55,9 +53,9 @@ namespace ESRI.ArcGIS.Client.Local
             }
             set
             {
-                _connectionString = value;
                 if (!Editable)
                     throw new InvalidOperationException(String.Format(Resources.WorkspaceInfo_0CantChangeWhenServiceRunning, "WorkspaceInfo"));
+                _connectionString = value;
             }
         }
 
@@ -72,9 +70,9 @@ namespace ESRI.ArcGIS.Client.Local
             }
             set
             {
-                _connectionPath = value;
                 if (!Editable)
                     throw new InvalidOperationException(String.Format(Resources.WorkspaceInfo_0CantChangeWhenServiceRunning, "WorkspaceInfo"));
+                _connectionPath = value;
             }
         }
 
@@ -89,9 +87,9 @@ namespace ESRI.ArcGIS.Client.Local
             }
             set
             {
-                _factoryType = value;
                 if (!Editable)
                     throw new InvalidOperationException(String.Format(Resources.WorkspaceInfo_0CantChangeWhenServiceRunning, "WorkspaceInfo"));
+                _factoryType = value;
             }
         }
 
@@ -106,9 +104,9 @@ namespace ESRI.ArcGIS.Client.Local
             }
             set
             {
-                _lockVersion = value;
                 if (!Editable)
                     throw new InvalidOperationException(String.Format(Resources.WorkspaceInfo_0CantChangeWhenServiceRunning, "WorkspaceInfo"));
+                _lockVersion = value;
             }
         }
 

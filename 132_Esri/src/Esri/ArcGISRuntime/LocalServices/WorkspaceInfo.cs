@@ -174,8 +174,6 @@ namespace Esri.ArcGISRuntime.LocalServices
             get { return _id; }
             set 
             {
-                // Id is the only property that checks before assigning, so a rejected Id change
-                // leaves the old value in place.
                 if (!Editable)
                 {
                     throw new InvalidOperationException(string.Format(Esri.ArcGISRuntime.Properties.Resources.GetString("WorkspaceInfo_0CantChangeWhenServiceRunning"), "WorkspaceInfo"));
@@ -192,14 +190,11 @@ namespace Esri.ArcGISRuntime.LocalServices
             get { return _connectionString; }
             set 
             { 
-                // The value is stored before the Editable check, so a call that throws has still
-                // changed the field; the same order holds for SDEConnectionFilePath, FactoryType
-                // and LockVersion.
-                _connectionString = value;
                 if (!Editable)
                 {
                     throw new InvalidOperationException(string.Format(Esri.ArcGISRuntime.Properties.Resources.GetString("WorkspaceInfo_0CantChangeWhenServiceRunning"), "WorkspaceInfo"));
                 }
+                _connectionString = value;
             }
         }
 
@@ -211,11 +206,11 @@ namespace Esri.ArcGISRuntime.LocalServices
             get { return _connectionPath; }
             set
             {
-                _connectionPath = value;
                 if (!Editable)
                 {
                     throw new InvalidOperationException(string.Format(Esri.ArcGISRuntime.Properties.Resources.GetString("WorkspaceInfo_0CantChangeWhenServiceRunning"), "WorkspaceInfo"));
                 }
+                _connectionPath = value;
             }
         }
 
@@ -229,11 +224,11 @@ namespace Esri.ArcGISRuntime.LocalServices
             get { return _factoryType; }
             set 
             { 
-                _factoryType = value;
                 if (!Editable)
                 {
                     throw new InvalidOperationException(string.Format(Esri.ArcGISRuntime.Properties.Resources.GetString("WorkspaceInfo_0CantChangeWhenServiceRunning"), "WorkspaceInfo"));
                 }
+                _factoryType = value;
             }
         }
 
@@ -245,11 +240,11 @@ namespace Esri.ArcGISRuntime.LocalServices
             get { return _lockVersion; }
             set
             {
-                _lockVersion = value;
                 if (!Editable)
                 {
                     throw new InvalidOperationException(string.Format(Esri.ArcGISRuntime.Properties.Resources.GetString("WorkspaceInfo_0CantChangeWhenServiceRunning"), "WorkspaceInfo"));
                 }
+                _lockVersion = value;
             }
         }
 
