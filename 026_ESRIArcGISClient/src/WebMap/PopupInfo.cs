@@ -256,17 +256,17 @@ namespace ESRI.ArcGIS.Client.WebMap
             sb.AppendFormat("<local:LabelAttributeConverter x:Key=\"LabelAttributeConverter\" FieldDomainCollection=\"{{StaticResource DomainLookupCollection}}\" LookupField=\"{0}\" />", typeID);
             sb.AppendFormat("<local:RichTextAttributeConverter x:Key=\"RichTextAttributeConverter\" FieldDomainCollection=\"{{StaticResource DomainLookupCollection}}\" LookupField=\"{0}\" />", typeID);
 
-            // KeyToLabelDictionary is only emitted when FieldInfos exists, yet chart media always
-            // reference it, so a pop-up with charts and no field infos fails to load.
+            // Chart media always reference KeyToLabelDictionary, so it is emitted even when there
+            // are no field infos, empty then.
+            sb.Append("<ResourceDictionary x:Key=\"KeyToLabelDictionary\" xmlns:sys=\"clr-namespace:System;assembly=mscorlib\" >");
             if (FieldInfos != null)
             {
-                sb.Append("<ResourceDictionary x:Key=\"KeyToLabelDictionary\" xmlns:sys=\"clr-namespace:System;assembly=mscorlib\" >");
                 foreach (var fieldInfo in FieldInfos.Where(fi => !string.IsNullOrEmpty(fi.FieldName) && !string.IsNullOrEmpty(fi.Label)))
                 {
                     sb.AppendFormat("<sys:String x:Key=\"{0}\">{1}</sys:String>", SafeXML(fieldInfo.FieldName), SafeXML(fieldInfo.Label));
                 }
-                sb.Append("</ResourceDictionary>");
             }
+            sb.Append("</ResourceDictionary>");
 
             sb.AppendFormat("<local:HtmlToPlainTextConverter x:Key=\"htmlConverter\" FieldDomainCollection=\"{{StaticResource DomainLookupCollection}}\" LookupField=\"{0}\" />", typeID);
             sb.Append("<local:UrlAttributeConverter x:Key=\"urlConverter\" />");
