@@ -37,11 +37,11 @@ namespace ESRI.ArcGIS.GDBAdminUI.Privileges
             Update = (privileges & (int)esriSQLPrivilege.esriUpdatePrivilege) != 0;
             Delete = (privileges & (int)esriSQLPrivilege.esriDeletePrivilege) != 0;
             _isVersioned = isVersioned;
+            IsView = isView;
             // Reset after the flags, because each flag that changes fires OnChanged, which sets
             // IsChanged true.
             IsChanged = false;
             _isChanging = false;
-            IsView = isView;
         }
 
         private bool _isChanging;
