@@ -416,8 +416,7 @@ namespace ESRI.ArcGIS.GDBAdminUI.VersionManager
                 // Use current time rather than last refresh time because refresh is invoked on SDE modify events
                 LastRefresh = (DateTime)(Connection.Workspace as IDatabaseConnectionInfo2).ConnectionCurrentDateTime;
 
-                // Setting this raises OnUnnamedChanged, which can add the old time of day back
-                // when the date changes.
+                // The refresh time carries its own time of day, so OnUnnamedChanged keeps it.
                 UnnamedHistoricalVersion = LastRefresh.Value;
             }
             catch (Exception ex)
@@ -578,13 +577,13 @@ namespace ESRI.ArcGIS.GDBAdminUI.VersionManager
         }
 
         /// <summary>
-        /// When the chosen date changes, the time of day from the old value is added to the new
-        /// one. This assumes the new value arrives as a bare date (midnight), for example 08:00 on
-        /// day 1 becomes 08:00 on day 2.
+        /// When a bare date (midnight) is picked on another day, the time of day from the old value
+        /// is added to it, for example 08:00 on day 1 becomes 08:00 on day 2. A value that already
+        /// carries a time of day, such as the refresh time, is kept as it is.
         /// </summary>
         private static void OnUnnamedChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            if (((DateTime)e.NewValue).Date != ((DateTime)e.OldValue).Date)
+            if (((DateTime)e.NewValue).Date != ((DateTime)e.OldValue).Date && ((DateTime)e.NewValue).TimeOfDay == TimeSpan.Zero)
             {
                 (d as VersionViewModel).UnnamedHistoricalVersion = (d as VersionViewModel).UnnamedHistoricalVersion.Add(((DateTime)e.OldValue).TimeOfDay);
             }
