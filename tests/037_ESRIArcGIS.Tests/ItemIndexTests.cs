@@ -102,6 +102,29 @@ namespace ItemIndexTests
         }
 
         [Fact]
+        public void DeletingAFolderRemovesTheItemsBeneathItAndKeepsTheOthers()
+        {
+            ItemIndex index = NewIndex();
+            Lucene.Net.Store.Directory dir = FSDirectory.GetDirectory(index.IndexFolder + "\\" + index.IndexName, true);
+            IndexWriter writer = new IndexWriter(dir, new StandardAnalyzer(), true);
+            writer.AddDocument(index.ItemInfo2Document(new Item { CatalogPath = @"C:\data\city.gdb\Roads", Name = "Roads", GUID = "{1}" }));
+            writer.AddDocument(index.ItemInfo2Document(new Item { CatalogPath = @"C:\data\city.gdb\Parks", Name = "Parks", GUID = "{2}" }));
+            writer.AddDocument(index.ItemInfo2Document(new Item { CatalogPath = @"C:\data\water.shp", Name = "water.shp", GUID = "{3}" }));
+            writer.Close();
+
+            // The native runtime that names the install folder (and so the system tools index) is not
+            // here; the test names a folder without one, as on a machine with no system tools index.
+            typeof(ItemIndex).GetField("_sys_IndexFolder", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .SetValue(index, Path.Combine(_root, "SysTool_Index"));
+            index.DeleteItemInfos(@"C:\data\city.gdb");
+
+            IndexReader reader = IndexReader.Open(dir);
+            Assert.Equal(1, reader.NumDocs());
+            Assert.Equal("water.shp", reader.Document(0).Get("name"));
+            reader.Close();
+        }
+
+        [Fact]
         public void SnippetComesFromTheDescriptionWithoutMarkupAndAtMost160Characters()
         {
             ItemIndex index = NewIndex();

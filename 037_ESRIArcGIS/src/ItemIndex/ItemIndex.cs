@@ -185,8 +185,7 @@ namespace ESRI.ArcGIS.ItemIndex
 
                 while (termEnum.Term() != null)
                 {
-                    string term = termEnum.Term().Text();
-                    HttpUtility.UrlDecode(term);
+                    string term = HttpUtility.UrlDecode(termEnum.Term().Text());
                     if (term.Contains(catalogPath))
                     {
                         cnt++;
