@@ -113,13 +113,13 @@ namespace ESRI.ArcGIS.Geodatabase
 			get;
 		}
 
-		new int FindTable2([In][MarshalAs(UnmanagedType.BStr)] string Name, [In][MarshalAs(UnmanagedType.BStr)] string database, [In][MarshalAs(UnmanagedType.BStr)] string Owner, [In] esriDatasetType Type);
+		int FindTable2([In][MarshalAs(UnmanagedType.BStr)] string Name, [In][MarshalAs(UnmanagedType.BStr)] string database, [In][MarshalAs(UnmanagedType.BStr)] string Owner, [In] esriDatasetType Type);
 
 		[return: MarshalAs(UnmanagedType.Interface)]
-		new IRelationshipClassInfo FindRelationshipClassInfoByName([In][MarshalAs(UnmanagedType.BStr)] string Name, [In][MarshalAs(UnmanagedType.BStr)] string database, [In][MarshalAs(UnmanagedType.BStr)] string Owner);
+		IRelationshipClassInfo FindRelationshipClassInfoByName([In][MarshalAs(UnmanagedType.BStr)] string Name, [In][MarshalAs(UnmanagedType.BStr)] string database, [In][MarshalAs(UnmanagedType.BStr)] string Owner);
 
 		[return: MarshalAs(UnmanagedType.Interface)]
-		new IRelationshipClassInfo FindRelationshipClassInfo([In][MarshalAs(UnmanagedType.Interface)] IRelationshipClassName RCName);
+		IRelationshipClassInfo FindRelationshipClassInfo([In][MarshalAs(UnmanagedType.Interface)] IRelationshipClassName RCName);
 
 		[DispId(1610743812)]
 		IEnumRelationshipClassInfo RelationshipClassesInfo
@@ -274,14 +274,6 @@ namespace ESRI.ArcGIS.Geodatabase
 		new void set_IsPrivateTable([In] int Index, [In] bool IsPrivate);
 
 		new bool get_IsPrivateTable([In] int Index);
-
-		int FindTable2([In][MarshalAs(UnmanagedType.BStr)] string Name, [In][MarshalAs(UnmanagedType.BStr)] string database, [In][MarshalAs(UnmanagedType.BStr)] string Owner, [In] esriDatasetType Type);
-
-		[return: MarshalAs(UnmanagedType.Interface)]
-		IRelationshipClassInfo FindRelationshipClassInfoByName([In][MarshalAs(UnmanagedType.BStr)] string Name, [In][MarshalAs(UnmanagedType.BStr)] string database, [In][MarshalAs(UnmanagedType.BStr)] string Owner);
-
-		[return: MarshalAs(UnmanagedType.Interface)]
-		IRelationshipClassInfo FindRelationshipClassInfo([In][MarshalAs(UnmanagedType.Interface)] IRelationshipClassName RCName);
 	}
 
 	/// <summary>
