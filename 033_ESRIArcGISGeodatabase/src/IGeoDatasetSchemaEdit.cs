@@ -12,6 +12,22 @@ namespace ESRI.ArcGIS.Geodatabase
 	[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
 	public interface IGeoDatasetSchemaEdit
 	{
+		#region Properties
+
+		#region CanAlterSpatialReference:bool - Property
+		/// <summary>
+		/// Whether AlterSpatialReference may be called on this dataset. Its getter holds the first
+		/// slot, ahead of AlterSpatialReference, as IGeoDatasetSchemaEdit2 redeclares them.
+		/// </summary>
+		[DispId(1610678272)]
+		bool CanAlterSpatialReference
+		{
+			get;
+		}
+		#endregion CanAlterSpatialReference:bool - Property
+
+		#endregion Properties
+
 		#region Methods
 
 		#region AlterSpatialReference(ISpatialReference):void - Method

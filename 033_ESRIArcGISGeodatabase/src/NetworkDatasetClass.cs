@@ -123,6 +123,7 @@ namespace ESRI.ArcGIS.Geodatabase
 		[MethodImpl(MethodImplOptions.InternalCall)] virtual public extern void UnRegisterAsVersioned3([In] bool compressDefault);
 		[MethodImpl(MethodImplOptions.InternalCall)] virtual public extern void GetVersionRegistrationInfo(out bool isRegistered, out bool isMovingEditsToBase);
 		[MethodImpl(MethodImplOptions.InternalCall)] virtual public extern void Analyze([In] int tableComponents);
+		virtual public extern bool CanAlterSpatialReference { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 		[MethodImpl(MethodImplOptions.InternalCall)] virtual public extern void AlterSpatialReference([In, MarshalAs(UnmanagedType.Interface)] ISpatialReference SpatialReference);
 		[MethodImpl(MethodImplOptions.InternalCall)] virtual public extern void Synchronize([In] esriMetadataSyncAction action, [In] int interval);
 		/// <summary>

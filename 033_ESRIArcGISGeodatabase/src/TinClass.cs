@@ -41,6 +41,7 @@ namespace ESRI.ArcGIS.Geodatabase
 		public virtual extern bool CanRename();
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void Rename([In, MarshalAs(UnmanagedType.BStr)] string Name);
+		public virtual extern bool CanAlterSpatialReference { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void AlterSpatialReference([In, MarshalAs(UnmanagedType.Interface)] ISpatialReference SpatialReference);
 		[MethodImpl(MethodImplOptions.InternalCall)]

@@ -47,6 +47,7 @@ namespace ESRI.ArcGIS.Geodatabase
         [return: MarshalAs(UnmanagedType.Interface)]
         [SpecialName, MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern IFeatureClass get_ClassByName([In, MarshalAs(UnmanagedType.BStr)] string Name);
+        public virtual extern bool CanAlterSpatialReference { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void AlterSpatialReference([MarshalAs(UnmanagedType.Interface), In] ESRI.ArcGIS.Geometry.ISpatialReference SpatialReference);
         [MethodImpl(MethodImplOptions.InternalCall)]

@@ -119,6 +119,8 @@ namespace ESRI.ArcGIS.Geodatabase
             [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)]
             public virtual extern ESRI.ArcGIS.Geodatabase.IFeatureClass get_ClassByName([System.Runtime.InteropServices.InAttribute] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string Name);
         
+            public virtual extern bool CanAlterSpatialReference { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
             /// <summary>
             /// The spatial reference is passed as an interface pointer, so the callee sees the same
             /// object the caller holds, not a copy made by the marshaller.

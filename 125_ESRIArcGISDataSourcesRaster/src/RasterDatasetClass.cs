@@ -579,6 +579,8 @@ namespace ESRI.ArcGIS.DataSourcesRaster
 		// IGeoDataset members, as the interface declares them.
 		extern ESRI.ArcGIS.Geometry.ISpatialReference ESRI.ArcGIS.Geodatabase.IGeoDataset.SpatialReference { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
 		extern ESRI.ArcGIS.Geometry.IEnvelope ESRI.ArcGIS.Geodatabase.IGeoDataset.Extent { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+		// IGeoDatasetSchemaEdit members, as the interface declares them.
+		extern bool ESRI.ArcGIS.Geodatabase.IGeoDatasetSchemaEdit.CanAlterSpatialReference { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
 		// IGeoDatasetSchemaEdit2 members, as the interface declares them.
 		extern bool ESRI.ArcGIS.Geodatabase.IGeoDatasetSchemaEdit2.CanAlterGeodataXform { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
 		// IRasterDataset members, as the interface declares them.

@@ -6,7 +6,8 @@ using System.Runtime.CompilerServices;
 namespace ESRI.ArcObjects.Core
 {
 	/// <summary>
-	/// Vtable-bound COM interface with a single slot; its GUID must not change.
+	/// Vtable-bound COM interface: the CanAlterSpatialReference getter, then AlterSpatialReference;
+	/// its GUID must not change.
 	/// </summary>
 	[ComImport]
 	[Guid("6B267C02-28CC-11D3-9F67-00C04F6BDF0C")]
@@ -14,6 +15,13 @@ namespace ESRI.ArcObjects.Core
 	[TypeLibType(TypeLibTypeFlags.FHidden)]
 	public interface IGeoDatasetSchemaEdit
 	{
+		[DispId(1610678272)]
+		bool CanAlterSpatialReference
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+
 		/// <summary>
 		/// Changes the dataset's stored spatial reference in place, as a schema edit.
 		/// </summary>
