@@ -149,11 +149,6 @@ namespace ESRI.ArcGIS.Geodatabase
 	[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]	
 	public interface IObject : IRow
 	{
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-		void Store();
-		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-		void Delete();
-
 		// Members the Carto classes implement explicitly.
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)]
@@ -164,6 +159,10 @@ namespace ESRI.ArcGIS.Geodatabase
 		bool HasOID { get; }
 		long OID { get; }
 		ESRI.ArcGIS.Geodatabase.ITable Table { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+		void Store();
+		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+		void Delete();
 		// Members the Schematic classes implement explicitly.
 		ESRI.ArcGIS.Geodatabase.IObjectClass Class { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
 	}

@@ -13,12 +13,6 @@ namespace ESRI.ArcGIS.Geodatabase
 	[TypeLibType(TypeLibTypeFlags.FOleAutomation)]
 	public interface IFeature : IObject
 	{
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		void Store();
-
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		void Delete();
-
 		// Members the Carto classes implement explicitly.
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)]
@@ -29,6 +23,12 @@ namespace ESRI.ArcGIS.Geodatabase
 		new bool HasOID { get; }
 		new long OID { get; }
 		new ESRI.ArcGIS.Geodatabase.ITable Table { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		void Store();
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		void Delete();
+
 		ESRI.ArcGIS.Geodatabase.IObjectClass Class { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
 		// Members the Schematic classes implement explicitly.
 		ESRI.ArcGIS.Geometry.IGeometry ShapeCopy { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }

@@ -16,13 +16,6 @@ namespace ESRI.ArcGIS.Geodatabase
 	[System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FOleAutomation)]
 	public interface IRow : ESRI.ArcGIS.Geodatabase.IRowBuffer
 	{
-    /// <summary>
-    /// Declared with no arguments or return value; failures surface as exceptions from the returned
-    /// HRESULT.
-    /// </summary>
-    [MethodImpl(MethodImplOptions.InternalCall)] void Store();
-    [MethodImpl(MethodImplOptions.InternalCall)] void Delete();
-
 		// Members the Carto classes implement explicitly.
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)]
@@ -34,6 +27,12 @@ namespace ESRI.ArcGIS.Geodatabase
 		bool HasOID { get; }
 		long OID { get; }
 		ESRI.ArcGIS.Geodatabase.ITable Table { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] get; }
+    /// <summary>
+    /// Declared with no arguments or return value; failures surface as exceptions from the returned
+    /// HRESULT.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.InternalCall)] void Store();
+    [MethodImpl(MethodImplOptions.InternalCall)] void Delete();
 	}
 
 }
