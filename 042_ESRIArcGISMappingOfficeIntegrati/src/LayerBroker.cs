@@ -116,9 +116,9 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.Migration
                     if (request.excelType == ExcelType.Table)
                         retVal = CreateTableLayer(map.WorkbookId, request.id, request.excelName, request.fields, request.mappedFields, map, true);
                     if (request.excelType == ExcelType.PivotTable)
-                        return CreatePivotTableLayer(map.WorkbookId, request.id, request.excelName, request.fields, request.mappedFields, map, true);
-                    // This is a fresh if, so a table request also reaches this chain, but none of
-                    // its branches match a table.
+                        retVal = CreatePivotTableLayer(map.WorkbookId, request.id, request.excelName, request.fields, request.mappedFields, map, true);
+                    // This is a fresh if, so a table or pivot table request also reaches this
+                    // chain, but none of its branches match one.
                     if (request.excelType == ExcelType.NamedRange)
                         retVal = CreateNamedRangeLayer(map.WorkbookId, request.id, request.excelName, request.fields, request.mappedFields, map, true, request.firstRowContainsHeaders);
                     else if (request.excelType == ExcelType.CellRange)
