@@ -114,10 +114,10 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
             ObservableCollection<LayerErrorsInfo> errInfo = null;
             try
             {
+                errInfo = MapExtensibility.GetLayerErrorInfo(map);
                 // Info with a blank layer ID or no errors is ignored. This dereferences
                 // info.Layer, so info and its layer must not be null.
                 if (String.IsNullOrWhiteSpace(info.Layer.ID) || info.Errors == null || info.Errors.Count <= 0) return;
-                errInfo = MapExtensibility.GetLayerErrorInfo(map);
                 if (info.ViewModel == null)
                     info.ViewModel = this;
                 if (errInfo != null)
