@@ -33,9 +33,11 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
 
     object IValueConverter.ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
     {
-      // Unchecking a button, or a parameter that does not parse, returns default(LocationType),
-      // the zero value.
+      // Unchecking a button leaves the source alone (the newly checked button sets it); a checked
+      // button whose parameter does not parse returns default(LocationType), the zero value.
       bool isChecked = (bool)value;
+      if (!isChecked)
+        return Binding.DoNothing;
       string converterValue = parameter as string;
       LocationType locationType = 0;
 

@@ -34,9 +34,11 @@ namespace ESRI.ArcGIS.Mapping.OfficeIntegration.WPF
 
     object IValueConverter.ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
     {
-      // Checked button maps back to its parameter value; an unchecked button or unparsable
-      // parameter yields RangeType.Unspecified.
+      // Checked button maps back to its parameter value, or RangeType.Unspecified for an
+      // unparsable parameter; an unchecked button leaves the source alone.
       bool isChecked = (bool)value;
+      if (!isChecked)
+        return Binding.DoNothing;
       string converterValue = parameter as string;
       RangeType selectionMode = RangeType.Unspecified;
       
