@@ -23,10 +23,13 @@ namespace ESRI.ArcGIS.Mobile.Client.Tests
         /// <summary>
         /// Starts a fresh sample project as the project page does on a device with no GPS set up,
         /// taps "set up GPS later" and returns the project's poles; the task list then shows.
+        /// An edit given rewrites the sample's .amp text before it opens.
         /// </summary>
-        internal static FeatureSource SampleProject(string serviceUrl)
+        internal static FeatureSource SampleProject(string serviceUrl, Func<string, string> edit = null)
         {
             string amp = Tests.SampleProject.Create(serviceUrl);
+            if (edit != null)
+                File.WriteAllText(amp, edit(File.ReadAllText(amp)));
             MobileApplication.Current.GpsConnectionManager.NeedGPSConnectionSetup = true;
             Assert.True(Utility.OpenProject(new ProjectFile(new FileInfo(amp))));
             GpsSettingsPage gps = Assert.IsType<GpsSettingsPage>(MobileApplication.Current.CurrentForm);

@@ -206,6 +206,31 @@ namespace ESRI.ArcGIS.Mobile.Client.Tests
             }
         }
 
+        // Synchronize: the layers the project sets to download are kept, once, when it is saved
+        // before anything synchronized (as on opening a project again, which reads them back).
+        [Fact]
+        public void TheLayersToDownloadAreKeptWhenTheProjectIsSaved()
+        {
+            const string layers = "\"downloadSettings\":{\"layers\":[{\"layer\":{\"mobileCacheDirectory\":\"MobileCache\",\"name\":\"Poles\"}}]}";
+            using (StandInService service = new StandInService())
+            {
+                Open.SampleProject(service.Url, amp => amp.Replace("SynchronizeTask, ESRI.ArcGIS.Mobile.Client\"", "SynchronizeTask, ESRI.ArcGIS.Mobile.Client\", \"synchronizeTask\": {\"name\":\"Synchronize\",\"description\":\"Get and post data\"," + layers + "}"));
+                ProjectFile file = MobileApplication.Current.Project.ProjectFile;
+                MobileApplication.Current.CanSaveSettings = true;
+                try
+                {
+                    Assert.True(Utility.OpenProject(new ProjectFile(file.FileInfo)));
+                    Project.SaveToFile(MobileApplication.Current.Project);
+                }
+                finally
+                {
+                    MobileApplication.Current.CanSaveSettings = false;
+                }
+
+                Assert.Equal(new[] { layers }, System.Text.RegularExpressions.Regex.Matches(System.IO.File.ReadAllText(file.FileInfo.DirectoryName + @"\ProjectSettings.json"), "\"downloadSettings\":.*?]}").Cast<System.Text.RegularExpressions.Match>().Select(m => m.Value));
+            }
+        }
+
         // The value dialogs and the pages the tasks open (made as their callers make them, on a
         // map in WGS 84) open with their controls placed from their resources, none on another
         // and none left at its one-pixel default; the project download page before it starts.
@@ -396,6 +421,25 @@ namespace ESRI.ArcGIS.Mobile.Client.Tests
 
             using (StatusMenuPage page = new StatusMenuPage(new StatusTask()))
                 Assert.Equal(Properties.Resources.Status, page.TitleBar.Text);
+        }
+
+        // The bar on the task list, search and navigation pages in a right-to-left language draws
+        // RightText on its left half: a new RightText repaints that half.
+        [Fact]
+        public void ARightToLeftNavBarRepaintsTheHalfShowingTheChangedText()
+        {
+            using (NavBar bar = new NavBar { Size = new System.Drawing.Size(240, 30) })
+            {
+                typeof(NavBar).GetField("_rightToLeft", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(bar, true);
+                bar.CreateControl();
+                List<System.Drawing.Rectangle> repainted = new List<System.Drawing.Rectangle>();
+                bar.Invalidated += (sender, e) => repainted.Add(e.InvalidRect);
+
+                bar.RightText = "View Map";
+
+                Assert.NotEmpty(repainted);
+                Assert.All(repainted, r => Assert.True(r.Right <= bar.Width / 2));
+            }
         }
 
         // Download: the server's list of projects is read as folders, also where a name holds the

@@ -292,10 +292,9 @@ namespace ESRI.ArcGIS.Mobile.Client.Controls
       internal void RefreshAttributesWithEvents()
       {
          _attributes.Clear();
-         // This reads Feature before the null check below, so a null feature fails here.
-         _attributes.Add(Feature.GeometryAttribute as ESRI.ArcGIS.Mobile.Client.FeatureAttribute);
          if (Feature != null)
          {
+            _attributes.Add(Feature.GeometryAttribute as ESRI.ArcGIS.Mobile.Client.FeatureAttribute);
             if (Feature.IsNew)
             {
                foreach (ESRI.ArcGIS.Mobile.Client.FeatureAttribute feaAtt in Feature.GetCollectableAttributes())

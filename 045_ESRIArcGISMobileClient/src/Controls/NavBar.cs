@@ -217,17 +217,18 @@ namespace ESRI.ArcGIS.Mobile.Client.Controls
       }
 
       /// <summary>
-      /// Only this text's rectangle is repainted. Both texts raise the single TextChanged event.
+      /// Only the rectangle this text is drawn in is repainted (the other side's in right-to-left
+      /// mode). Both texts raise the single TextChanged event.
       /// </summary>
       private void OnRightTextChanged(EventArgs e)
       {
-         Invalidate(_rightTextRect);
+         Invalidate(_rightToLeft ? _leftTextRect : _rightTextRect);
          base.OnTextChanged(e);
       }
 
       private void OnLeftTextChanged(EventArgs e)
       {
-         Invalidate(_leftTextRect);            
+         Invalidate(_rightToLeft ? _rightTextRect : _leftTextRect);            
          base.OnTextChanged(e);
       }
       

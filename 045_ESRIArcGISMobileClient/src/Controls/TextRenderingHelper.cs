@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Runtime.InteropServices;
+using System.Text;
 
 using ESRI.ArcGIS.Mobile.Client.Properties;
 
@@ -52,6 +53,14 @@ namespace ESRI.ArcGIS.Mobile.Client.Controls
             internal static extern int DrawText(IntPtr hdc,
                                          [MarshalAs(UnmanagedType.LPWStr)]
                                           string lpStr,
+                                        int nCount,
+                                        ref RECT lpRect,
+                                        int wFormat);
+
+            [DllImport("coredll.dll", SetLastError = true)]
+            internal static extern int DrawText(IntPtr hdc,
+                                         [MarshalAs(UnmanagedType.LPWStr)]
+                                          StringBuilder lpStr,
                                         int nCount,
                                         ref RECT lpRect,
                                         int wFormat);
@@ -350,7 +359,8 @@ namespace ESRI.ArcGIS.Mobile.Client.Controls
                 if (width != 0)
                 {
                     // With a width, text that is too long ends in an ellipsis. DT_MODIFYSTRING
-                    // lets the native call write the shortened text back into its buffer.
+                    // lets the native call write the shortened text back into its buffer, a copy
+                    // with room for the four characters it may add.
                     format |= NativeMethods.DT_MODIFYSTRING | NativeMethods.DT_END_ELLIPSIS;
                 }
 
@@ -374,7 +384,7 @@ namespace ESRI.ArcGIS.Mobile.Client.Controls
                     format |= NativeMethods.DT_RTLREADING;
                 }
 
-                NativeMethods.DrawText(hdcTarget, text, text.Length, ref textRect, format);
+                NativeMethods.DrawText(hdcTarget, new StringBuilder(text, text.Length + 4), text.Length, ref textRect, format);
                 NativeMethods.SelectObject(hdcTarget, oldFont);
             }
             catch (Exception)

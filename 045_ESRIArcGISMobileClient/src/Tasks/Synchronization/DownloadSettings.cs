@@ -136,6 +136,18 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.Synchronization
             // Unlike the upload settings, no attributes are written here. The element contains
             // only the Layers list.
             writer.WriteStartElement("Layers");
+            // Until the names read are looked up in the project's caches (the lists are still
+            // empty then), they are written back as they were read.
+            if (!_isInitialized)
+            {
+                foreach (KeyValuePair<string, string> layerName in _layerNameList)
+                {
+                    writer.WriteStartElement("Layer");
+                    writer.WriteAttributeString("mobileCacheDirectory", layerName.Key);
+                    writer.WriteAttributeString("name", layerName.Value);
+                    writer.WriteEndElement();
+                }
+            }
             foreach (FeatureSource featureSource in _featureSources)
             {
                 string name = featureSource.Name;
@@ -162,6 +174,8 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.Synchronization
 
             Dictionary<string, object> downloadSettings = readData["downloadSettings"] as Dictionary<string, object>;
 
+            // The saved settings, read after the project file, replace the names it gave.
+            _layerNameList.Clear();
             ArrayList layers = downloadSettings["layers"] as ArrayList;
             // Every entry must be an object with a "layer" member. An empty layer name is still
             // added here, unlike in the XML path.
@@ -181,6 +195,19 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.Synchronization
 
             List<object> layersArray = new List<object>();
             downloadSettings.Add("layers", layersArray);
+            // As in WriteXml, names not yet looked up are written back as they were read.
+            if (!_isInitialized)
+            {
+                foreach (KeyValuePair<string, string> layerName in _layerNameList)
+                {
+                    Dictionary<string, object> layerData = new Dictionary<string, object>();
+                    Dictionary<string, object> layer = new Dictionary<string, object>();
+                    layerData.Add("layer", layer);
+                    layer.Add("mobileCacheDirectory", layerName.Key);
+                    layer.Add("name", layerName.Value);
+                    layersArray.Add(layerData);
+                }
+            }
             foreach (FeatureSource featureSource in _featureSources)
             {
                 if (featureSource != null)
