@@ -206,15 +206,17 @@ namespace ESRI.ArcGIS.Mobile.Client.Tests
             }
         }
 
-        // Synchronize: the layers the project sets to download are kept, once, when it is saved
-        // before anything synchronized (as on opening a project again, which reads them back).
+        // Synchronize: the layers the project sets to upload and download are kept, once, when it
+        // is saved before anything synchronized (as on opening a project again, which reads them
+        // back).
         [Fact]
-        public void TheLayersToDownloadAreKeptWhenTheProjectIsSaved()
+        public void TheLayersToUploadAndDownloadAreKeptWhenTheProjectIsSaved()
         {
             const string layers = "\"downloadSettings\":{\"layers\":[{\"layer\":{\"mobileCacheDirectory\":\"MobileCache\",\"name\":\"Poles\"}}]}";
+            const string upload = "\"uploadSettings\":{\"autoUploadOption\":\"Never\",\"layers\":[{\"layer\":{\"mobileCacheDirectory\":\"MobileCache\",\"name\":\"Poles\"}}]}";
             using (StandInService service = new StandInService())
             {
-                Open.SampleProject(service.Url, amp => amp.Replace("SynchronizeTask, ESRI.ArcGIS.Mobile.Client\"", "SynchronizeTask, ESRI.ArcGIS.Mobile.Client\", \"synchronizeTask\": {\"name\":\"Synchronize\",\"description\":\"Get and post data\"," + layers + "}"));
+                Open.SampleProject(service.Url, amp => amp.Replace("SynchronizeTask, ESRI.ArcGIS.Mobile.Client\"", "SynchronizeTask, ESRI.ArcGIS.Mobile.Client\", \"synchronizeTask\": {\"name\":\"Synchronize\",\"description\":\"Get and post data\"," + upload + "," + layers + "}"));
                 ProjectFile file = MobileApplication.Current.Project.ProjectFile;
                 MobileApplication.Current.CanSaveSettings = true;
                 try
@@ -227,7 +229,9 @@ namespace ESRI.ArcGIS.Mobile.Client.Tests
                     MobileApplication.Current.CanSaveSettings = false;
                 }
 
-                Assert.Equal(new[] { layers }, System.Text.RegularExpressions.Regex.Matches(System.IO.File.ReadAllText(file.FileInfo.DirectoryName + @"\ProjectSettings.json"), "\"downloadSettings\":.*?]}").Cast<System.Text.RegularExpressions.Match>().Select(m => m.Value));
+                string saved = System.IO.File.ReadAllText(file.FileInfo.DirectoryName + @"\ProjectSettings.json");
+                Assert.Equal(new[] { layers }, System.Text.RegularExpressions.Regex.Matches(saved, "\"downloadSettings\":.*?]}").Cast<System.Text.RegularExpressions.Match>().Select(m => m.Value));
+                Assert.Contains("\"layers\":[{\"layer\":{\"mobileCacheDirectory\":\"MobileCache\",\"name\":\"Poles\"}}]},\"downloadSettings\"", saved);
             }
         }
 

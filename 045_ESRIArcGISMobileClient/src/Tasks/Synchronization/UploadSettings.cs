@@ -250,6 +250,8 @@ namespace ESRI.ArcGIS.Mobile.Client.Tasks.Synchronization
                 AutoUploadHours = Convert.ToDouble(timeInterval["hours"]);
             }
 
+            // The saved settings, read after the project file, replace the names it gave.
+            _layerNameList.Clear();
             ArrayList layers = uploadSettings["layers"] as ArrayList;
             foreach (Dictionary<string, object> layerData in layers)
             {
