@@ -183,8 +183,8 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Extensions
             }
             
 
-            // With no duplicates this returns null and drops any messages from base.Validate.
-            return null;
+            // With no duplicates the messages from base.Validate are returned as they are.
+            return results;
         }
 
       [Obsolete("Use ReadJson method")]
