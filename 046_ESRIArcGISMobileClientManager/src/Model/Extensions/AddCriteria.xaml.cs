@@ -104,9 +104,9 @@ namespace ESRI.ArcGIS.Mobile.ClientManager.Model.Extensions
                 // coded-value field must be cleared.
                 cmbCodedValues.DisplayMemberPath = null;
                 cmbCodedValues.SelectedValuePath = null;
-                cmbCodedValues.SelectedIndex = 0;
                 cmbCodedValues.Visibility = Visibility.Visible;
                 cmbCodedValues.ItemsSource = Enum.GetValues(typeof(DateCondition.DateRange));
+                cmbCodedValues.SelectedIndex = 0;
                 cmbOperator.ItemsSource = NumericOperators.Operators;
                 cmbOperator.SelectedIndex = 0;
                 cmbOperator.IsEnabled = false;
