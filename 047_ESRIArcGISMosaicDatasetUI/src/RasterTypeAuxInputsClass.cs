@@ -1261,17 +1261,18 @@ namespace ESRI.ArcGIS.MosaicDatasetUI
     {
       if (uavUasBuilder == null)
         return null;
-      // An empty or whitespace-only path means no dataset.
+      // An empty or whitespace-only path, or one that is no existing file or folder (several
+      // paths, a missing file), means no dataset.
       if (string.IsNullOrEmpty(m_InputDataSource) ||
-          string.IsNullOrWhiteSpace(m_InputDataSource))
+          string.IsNullOrWhiteSpace(m_InputDataSource) ||
+          !(System.IO.File.Exists(m_InputDataSource) || System.IO.Directory.Exists(m_InputDataSource)))
         return null;
       DataSourcesRaster.IUavUasBuilderHelper helper =
           (DataSourcesRaster.IUavUasBuilderHelper)uavUasBuilder;
 
       // Determine the first raster dataset: from dir/file/workspace
       string imageFilename = m_InputDataSource;
-      // GetAttributes throws when the path does not exist. Nothing here catches it, so the
-      // exception leaves ValidateRasterType and then Apply or Hide.
+      // The path exists (checked above), so GetAttributes does not throw here.
       System.IO.FileAttributes attributes = System.IO.File.GetAttributes(m_InputDataSource);
       bool isDir = false;
 

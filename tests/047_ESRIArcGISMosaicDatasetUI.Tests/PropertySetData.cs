@@ -22,7 +22,7 @@ namespace ESRI.ArcGIS.MosaicDatasetUI.Tests
         public void RemoveProperty(string Name) { Values.Remove(Name); }
         public int Count { get { return Values.Count; } }
         public void GetProperties(object names, out object Values) { throw new NotSupportedException(); }
-        public void GetAllProperties(out object names, out object Values) { throw new NotSupportedException(); }
+        public void GetAllProperties(out object names, out object Values) { names = new List<string>(this.Values.Keys).ToArray(); Values = new List<object>(this.Values.Values).ToArray(); }
         public void SetProperties(object names, object Values) { throw new NotSupportedException(); }
         public bool IsEqual(IPropertySet PropertySet) { return ReferenceEquals(this, PropertySet); }
     }
