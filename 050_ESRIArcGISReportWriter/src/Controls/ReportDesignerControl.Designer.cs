@@ -56,7 +56,7 @@ namespace ESRI.ArcGIS.ReportWriter.Controls
             this.ActiveReport31.PageSettings.PaperHeight = 11F;
             this.ActiveReport31.PageSettings.PaperWidth = 8.5F;
             this.ActiveReport31.PrintWidth = 6.5F;
-            this.ActiveReport31.Script = global::ESRI.ArcGIS.ReportWriter.Properties.Resources.propDesignDescTrayLargeIcon;
+            this.ActiveReport31.Script = "";
             this.ActiveReport31.Sections.Add(this.PageHeader1);
             this.ActiveReport31.Sections.Add(this.Detail1);
             this.ActiveReport31.Sections.Add(this.PageFooter1);
