@@ -244,6 +244,20 @@ namespace ESRI.ArcGIS.ReportWriter.Tests
             }
         }
 
+        [Fact]
+        public void DateGroupingByWeekGroupsRowsByTheirWeek()
+        {
+            using (FeatureReport report = new FeatureReport(null))
+            {
+                report.SelectedItem = new StandInTable("Visits", F("OBJECTID", esriFieldType.esriFieldTypeOID), F("WHEN", esriFieldType.esriFieldTypeDate));
+                string format = new GroupField((ReportField)report.SourceFields[1], esriGroupingFormat.DateWeek).FieldExpression.Split('"')[1];
+                ARReport run = (ARReport)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(ARReport));
+                // A Monday and the Tuesday after it share a week; the next Monday starts another.
+                Assert.Equal(run.ESRIDateFormat(new DateTime(2024, 1, 8), format), run.ESRIDateFormat(new DateTime(2024, 1, 9), format));
+                Assert.NotEqual(run.ESRIDateFormat(new DateTime(2024, 1, 8), format), run.ESRIDateFormat(new DateTime(2024, 1, 15), format));
+            }
+        }
+
         private static string[] Names(ArrayList fields)
         {
             List<string> names = new List<string>();

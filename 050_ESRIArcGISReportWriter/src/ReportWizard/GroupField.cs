@@ -162,10 +162,9 @@ namespace ESRI.ArcGIS.ReportWriter.ReportWizard
                         return GetDateExpression(field, "MMMM");
                     case esriGroupingFormat.DateQuarter:
                         return GetDateQuaterExpression(field);
-                    // DateWeek uses the same day-name format as DateDay, so week grouping yields
-                    // weekday names.
+                    // DateWeek is the day of the year / 7, the week the rows are sorted by.
                     case esriGroupingFormat.DateWeek:
-                        return GetDateExpression(field, "dddd");
+                        return "=(" + field + " != null) ? " + field + ".DayOfYear / 7 : Null";
                     case esriGroupingFormat.DateYear:
                         return GetDateExpression(field, "yyyy");
                     default:

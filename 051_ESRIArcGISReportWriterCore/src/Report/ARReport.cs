@@ -464,6 +464,9 @@ namespace ESRI.ArcGIS.ReportWriter.Core.Report
                     int quarter = (dt.Month + 2) / 3;
                     return quarter.ToString();
                 }
+                // 'w' (week) is the day of the year / 7, the week the rows are sorted by.
+                else if (format == "w")
+                    return (dt.DayOfYear / 7).ToString();
                 else
                     return dt.ToString(format);
             }

@@ -151,7 +151,7 @@ namespace ESRI.ArcGIS.ReportWriter.Core.Report
                     case esriGroupingFormat.DateQuarter:
                         return GetDateExpression(fieldName, "q");
                     case esriGroupingFormat.DateWeek:
-                        return GetDateExpression(fieldName, "dddd");
+                        return GetDateExpression(fieldName, "w");
                     case esriGroupingFormat.DateYear:
                         return GetDateExpression(fieldName, "yyyy");
                 }
