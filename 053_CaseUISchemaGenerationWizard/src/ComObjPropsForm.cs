@@ -1835,6 +1835,7 @@ namespace CaseUI.SchemaGenerationWizard
             this.ShowInTaskbar = false;
             this.Text = "Feature Class Properties";
             this.Load += new System.EventHandler(frmComObjProps_Load);
+            this.FormClosing += new FormClosingEventHandler(frmComObjProps_FormClosing);
             _tabProperties_TabPage2.ResumeLayout(false);
             fraBehavior.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)_picHelpIcon_3).EndInit();

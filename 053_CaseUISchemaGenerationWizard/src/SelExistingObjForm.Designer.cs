@@ -101,6 +101,7 @@ namespace CaseUI.SchemaGenerationWizard
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
             this.Text = "Existing Object";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmSelExistingObj_FormClosing);
             this.ResumeLayout(false);
         }
     }

@@ -179,6 +179,18 @@ namespace CaseUI.SchemaGenerationWizard.Tests
         }
 
         [Fact]
+        public void ExistingObjectDialog_ClosedByItsCloseButton_CountsAsCanceled()
+        {
+            using (var form = new SelExistingObjForm())
+            {
+                form.Show();
+                form.Close();
+                Assert.True(form.WasCanceled);
+                Assert.False(form.IsDisposed);
+            }
+        }
+
+        [Fact]
         public void DefaultSettings_MayChangeFreely_BeforeTheSchemaIsCreated_OrWhenNotWarned_AndAnEmptyTableNameIsRefused()
         {
             Assert.Equal(GConstants.SettingAction.CHANGE_SETTINGS, GConstants.DefAction("Pipes", false, true));
