@@ -311,7 +311,7 @@ namespace CaseUI.SchemaGenerationWizard
 			bool Cancel = eventArgs.Cancel;
             string sBadChar = null;
 
-			if (!GConstants.TableNameIsOK(this.txtGNName.Text, sBadChar))
+			if (!GConstants.TableNameIsOK(this.txtGNName.Text, ref sBadChar))
 			{
 				string sMsg = WizardUIUtils.GetString(4730);
 				string s2 = "";

@@ -606,7 +606,7 @@ namespace CaseUI.SchemaGenerationWizard
 
 							// With the non-short-circuit "|", CheckFields runs and may show its
 							// message even when the name check has already failed.
-							if (!GConstants.TableNameIsOK(pURelationshipClass.Name, sDependentModelName) | CheckFields(pURelationshipClass.Name, pFieldsToValidate) == false)
+							if (!GConstants.TableNameIsOK(pURelationshipClass.Name, ref sDependentModelName) | CheckFields(pURelationshipClass.Name, pFieldsToValidate) == false)
 							{
 								this.Cursor = Cursors.Default;
 								ChkRelshipsRet = false;
@@ -789,7 +789,7 @@ namespace CaseUI.SchemaGenerationWizard
 							return ChkSelGeoObjectsRet;
 						}
 
-						if (!GConstants.TableNameIsOK(pUTable.PhysicalName, sMessage))
+						if (!GConstants.TableNameIsOK(pUTable.PhysicalName, ref sMessage))
 						{
 							this.Cursor = Cursors.Default;
 							return ChkSelGeoObjectsRet;

@@ -366,10 +366,10 @@ namespace CaseUI.SchemaGenerationWizard
             return pFields;
         }
         /// <summary>
-        /// sErrorMessage is passed by value, so the message assigned here never reaches the caller.
-        /// Only the bool result is visible outside.
+        /// sErrorMessage is passed by reference: it comes back empty for a valid name, otherwise
+        /// with the reason the name is refused.
         /// </summary>
-        internal static bool TableNameIsOK(string sTableName, string sErrorMessage)
+        internal static bool TableNameIsOK(string sTableName, ref string sErrorMessage)
         {
             bool bIsOK = false;
             bIsOK = false;

@@ -195,7 +195,16 @@ namespace CaseUI.SchemaGenerationWizard.Tests
         {
             Assert.Equal(GConstants.SettingAction.CHANGE_SETTINGS, GConstants.DefAction("Pipes", false, true));
             Assert.Equal(GConstants.SettingAction.CHANGE_SETTINGS, GConstants.DefAction("Pipes", true, false));
-            Assert.False(GConstants.TableNameIsOK("", null));
+            string message = null;
+            Assert.False(GConstants.TableNameIsOK("", ref message));
+        }
+
+        [Fact]
+        public void TableNameCheck_GivesTheCallerTheReasonAnEmptyNameIsRefused()
+        {
+            string message = null;
+            GConstants.TableNameIsOK("", ref message);
+            Assert.Equal("The name is empty.", message);
         }
     }
 }
