@@ -615,11 +615,11 @@ namespace ESRI.ArcGIS
   [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
   internal interface UCOMIEnumVersions
   {
-    void Reset();
     /// <summary>
-    /// Declaring Reset first keeps Next in the second vtable slot.
+    /// Declaring Next first keeps it in the first vtable slot and Reset in the second.
     /// </summary>
     void Next(out esriProductCode code, out string ver, out string path);
+    void Reset();
   }
   #endregion
 
