@@ -28,9 +28,23 @@ namespace ESRI.ArcGISExplorer.Internal
         }
 
         /// <summary>
-        /// Gets the element in the collection at the current position of the enumerator.
+        /// Gets the element in the collection at the current position of the enumerator: the
+        /// domain MoveNext put in the current-item wrapper, null before the first step and after
+        /// Reset.
         /// </summary>
-        public virtual ESRI.ArcGISExplorer.Data.Domain Current { get; }
+        public virtual unsafe ESRI.ArcGISExplorer.Data.Domain Current
+        {
+            get
+            {
+                if (_ipCurrentItem.GetInterface() == null)
+                {
+                    return null;
+                }
+                // Whether the domain is wrapped as a range or a coded value domain is read from
+                // the native object.
+                throw NativeHalf.NotAvailable();
+            }
+        }
 
         private void Destroy()
         {

@@ -33,6 +33,11 @@ namespace ESRI.ArcGISExplorer.Internal
             if (old != null)
                 NativeCom.Release(old);
         }
+
+        internal unsafe esriGeoDatabase.IDomain* GetInterface()
+        {
+            return _ptr;
+        }
     }
 
     internal partial class EnumDomainWrapper
