@@ -229,9 +229,17 @@ namespace ESRI.ArcGIS.NetworkAnalyst
 			[param: MarshalAs(UnmanagedType.Interface)]
 			set;
 		}
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		void QueryOffsetPoint([In][MarshalAs(UnmanagedType.Interface)] INALocation Location, [In] double offset, [In] esriUnits Units, [In][Out][MarshalAs(UnmanagedType.Interface)] ref IPoint Point);
+		[return: MarshalAs(UnmanagedType.BStr)]
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		string ReverseGeocodeLocation([In][MarshalAs(UnmanagedType.Interface)] INALocation Location, [In][MarshalAs(UnmanagedType.Interface)] ILocator AddressLocator);
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		[return: MarshalAs(UnmanagedType.Interface)]
+		INALocation GeocodeLocation([In][MarshalAs(UnmanagedType.BStr)] string address, [In][MarshalAs(UnmanagedType.Interface)] ILocator AddressLocator);
 		/// <summary>
-		/// MaxSnapTolerance sits between OutputSpatialReference and QueryOffsetPoint in the native
-		/// layout. Moving it shifts every later slot, including the geocoding and range methods.
+		/// MaxSnapTolerance is the first member INALocator3 adds (DispId 0x60020000), so it follows
+		/// every INALocator2 member, GeocodeLocation last. Moving it shifts every later slot.
 		/// </summary>
 		[DispId(1610743808)]
 		double MaxSnapTolerance
@@ -242,14 +250,6 @@ namespace ESRI.ArcGIS.NetworkAnalyst
 			[param: In]
 			set;
 		}
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		void QueryOffsetPoint([In][MarshalAs(UnmanagedType.Interface)] INALocation Location, [In] double offset, [In] esriUnits Units, [In][Out][MarshalAs(UnmanagedType.Interface)] ref IPoint Point);
-		[return: MarshalAs(UnmanagedType.BStr)]
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		string ReverseGeocodeLocation([In][MarshalAs(UnmanagedType.Interface)] INALocation Location, [In][MarshalAs(UnmanagedType.Interface)] ILocator AddressLocator);
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[return: MarshalAs(UnmanagedType.Interface)]
-		INALocation GeocodeLocation([In][MarshalAs(UnmanagedType.BStr)] string address, [In][MarshalAs(UnmanagedType.Interface)] ILocator AddressLocator);
 		/// <summary>
 		/// locationRanges is passed in and filled by the call, so the caller supplies the ranges
 		/// object.
