@@ -179,11 +179,32 @@ namespace CaseUI.SchemaGenerationWizard.Tests
         }
 
         [Fact]
+        public void ExistingObjectDialog_ClosedByItsCloseButton_CountsAsCanceled()
+        {
+            using (var form = new SelExistingObjForm())
+            {
+                form.Show();
+                form.Close();
+                Assert.True(form.WasCanceled);
+                Assert.False(form.IsDisposed);
+            }
+        }
+
+        [Fact]
         public void DefaultSettings_MayChangeFreely_BeforeTheSchemaIsCreated_OrWhenNotWarned_AndAnEmptyTableNameIsRefused()
         {
             Assert.Equal(GConstants.SettingAction.CHANGE_SETTINGS, GConstants.DefAction("Pipes", false, true));
             Assert.Equal(GConstants.SettingAction.CHANGE_SETTINGS, GConstants.DefAction("Pipes", true, false));
-            Assert.False(GConstants.TableNameIsOK("", null));
+            string message = null;
+            Assert.False(GConstants.TableNameIsOK("", ref message));
+        }
+
+        [Fact]
+        public void TableNameCheck_GivesTheCallerTheReasonAnEmptyNameIsRefused()
+        {
+            string message = null;
+            GConstants.TableNameIsOK("", ref message);
+            Assert.Equal("The name is empty.", message);
         }
     }
 }
