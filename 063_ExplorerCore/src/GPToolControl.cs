@@ -415,7 +415,13 @@ namespace ExplorerCore
                     StartListenToolEvents(_currentTool);
 
                     // Update references for the cloned tool
-                    var inOutParameters = _currentTool.RunningTool.Parameters.Where(curParam => curParam.Direction == GPParameterDirection.In);
+                    // Only the input parameters that AddInputControl gave a control are kept (it
+                    // gives none to esriGPDataType, Double, Raster and Unsupported).
+                    var inOutParameters = _currentTool.RunningTool.Parameters.Where(curParam => curParam.Direction == GPParameterDirection.In &&
+                                                                                              curParam.DataType != GPParameterType.Data &&
+                                                                                              curParam.DataType != GPParameterType.Double &&
+                                                                                              curParam.DataType != GPParameterType.Raster &&
+                                                                                              curParam.DataType != GPParameterType.Unsupported);
                     // The parameter at position n is paired with the nth control, which assumes
                     // the controls sit in the same order as the input parameters that SetupInputs
                     // walked.
