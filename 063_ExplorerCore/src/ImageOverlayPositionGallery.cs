@@ -81,6 +81,8 @@ namespace ExplorerCore
                     // previous position is not carried over.
                     io.XOffSet = 1;
                     io.YOffSet = 1;
+                    // Marks the document changed so the new position and offsets are saved.
+                    AppCore.Current.Document.SetDirty(true);
                 }
             }
         }

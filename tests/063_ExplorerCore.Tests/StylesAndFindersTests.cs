@@ -82,6 +82,33 @@ namespace ExplorerCore.Test
         }
 
         [Fact]
+        public void PickingTheScreenPositionOfAMovedImageOverlayPutsItBackAndLeavesTheMapToBeSaved()
+        {
+            Host.OnStaThread(() =>
+            {
+                Host.ShowMapView();
+                AppCore.Current.LoadMap(new NmfDocument(), null, false);
+                ImageOverlay logo = new ImageOverlay("Logo", new Bitmap(16, 16)) { DisplayPosition = DisplayPosition.BottomRight };
+                AppCore.Current.Map.ChildItems.Insert(0, logo);
+                // The logo was moved away from its corner, and the map saved since.
+                logo.XOffSet = 40;
+                logo.YOffSet = 25;
+                AppCore.Current.Document.SetDirty(false);
+                AppCore.Current.SelectItem(logo, false);
+
+                // The user clicks the bottom-right position to put it back in its corner (the
+                // gallery's item list is kept by the native shell, so the gallery is handed its
+                // clicked item as the shell finds it).
+                object gallery = System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(ImageOverlayPositionGallery));
+                ESRI.ArcGIS.Desktop.Framework.Gallery.GalleryItem bottomRight = new ESRI.ArcGIS.Desktop.Framework.Gallery.GalleryItem("") { Tag = DisplayPosition.BottomRight };
+                typeof(ImageOverlayPositionGallery).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(gallery, new object[] { bottomRight });
+
+                Assert.Equal(new[] { 1.0, 1.0 }, new[] { logo.XOffSet, logo.YOffSet });
+                Assert.True(AppCore.Current.Document.IsDirty);
+            });
+        }
+
+        [Fact]
         public void PrintableDirectionsOfATwoStopRouteNameItsStopsAndLegs()
         {
             // The route folder as the route's completion lays it out: the route with its totals, the
