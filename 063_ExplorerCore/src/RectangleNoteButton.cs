@@ -22,7 +22,7 @@ namespace ExplorerCore
         /// <param name="trackingInfo">User provided points representing the bounding box</param>
         private void TrackRectangle(TrackingInfo trackingInfo)
         {
-            // Anything other than Ok, such as a cancelled track, adds no note.
+            // Anything other than Completed, such as a cancelled track, adds no note.
             if (trackingInfo.Status == TrackStatus.Completed)
             {
                 // The "as" cast gives null if the tracked geometry is not an Envelope, and the
