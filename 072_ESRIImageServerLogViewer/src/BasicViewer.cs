@@ -305,7 +305,7 @@ namespace ESRI.ImageServer.LogViewer {
         // The first column is renamed to match the template's column name before Update maps
         // columns by name.
         myDBase4Data.Tables[0].Columns[0].ColumnName = "Time1";
-        myAdapter.Fill(General.myDataSet, dBase4TableName);
+        myAdapter.Fill(myDBase4Data, dBase4TableName);
         // Update inserts every row of the copy because rows loaded by ReadXml are in the Added
         // state; the returned count is what UpdatedRecords reports.
         recCount = myAdapter.Update(myDBase4Data, dBase4TableName);
@@ -344,9 +344,9 @@ namespace ESRI.ImageServer.LogViewer {
         myCommand = new OleDbCommand("SELECT * FROM LogReport", myConnection);
         myCommand.CommandType = CommandType.Text;
         myDBase4Data= new DataSet();
-         // This is the shared data set itself, not a copy, so the column rename below also changes
-         // the loaded data shown elsewhere.
-         myDBase4Data = General.myDataSet;
+         // A copy, as in ExtractDbf: Update accepts the changes of the rows it writes, and on the
+         // shared data set that would leave later exports nothing to insert.
+         myDBase4Data = General.myDataSet.Copy();
         myAdapter = new OleDbDataAdapter(myCommand);
         // The default source table name is mapped to the loaded table's name so Update finds the
         // rows under the adapter's default mapping.
