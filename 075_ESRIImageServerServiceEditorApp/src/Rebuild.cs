@@ -294,10 +294,10 @@ namespace ESRI.ImageServer.ServiceEditorApp
 			{
                 try
                 {
-                    if (current != null)
+                    if (beginSuccess)
                     {
-                        // ProcessGoingOn is cleared only when a target layer was selected,
-                        // although it was set true whenever Build was reached.
+                        // ProcessGoingOn is cleared whenever this click set it, with or without
+                        // a target layer selected.
                         General.ProcessGoingOn = false;
                     }
                     myProgressor.Position = 0;
