@@ -466,11 +466,11 @@ namespace Esri.Maps.DynamicsCRM.Plugins
                     {
                         case "esriFieldTypeInteger":
                         case "esriFieldTypeSmallInteger":
-                        case "esriFieldTypeSingle":
                         case "esriFieldTypeOID":
                             xVars.Add(CreateVariableElement<int>(paramName, 0));
                             break;
                         case "esriFieldTypeDouble":
+                        case "esriFieldTypeSingle":
                             xVars.Add(CreateVariableElement<double>(paramName, 0D));
                             break;
                         default:
@@ -784,12 +784,12 @@ namespace Esri.Maps.DynamicsCRM.Plugins
             {
                 case "esriFieldTypeInteger":
                 case "esriFieldTypeSmallInteger":
-                case "esriFieldTypeSingle":
                 case "esriFieldTypeOID":
                     datatype = "x:Int32";
                     className = typeof(GetJsonNumberPropertyWorkflow).AssemblyQualifiedName;
                     break;
                 case "esriFieldTypeDouble":
+                case "esriFieldTypeSingle":
                     datatype = "x:Double";
                     className = typeof(GetJsonDoublePropertyWorkflow).AssemblyQualifiedName;
                     break;
@@ -861,11 +861,11 @@ namespace Esri.Maps.DynamicsCRM.Plugins
             {
                 case "esriFieldTypeInteger":
                 case "esriFieldTypeSmallInteger":
-                case "esriFieldTypeSingle":
                 case "esriFieldTypeOID":
                     datatype = "x:Int32";
                     break;
                 case "esriFieldTypeDouble":
+                case "esriFieldTypeSingle":
                     datatype = "x:Double";
                     break;
             }

@@ -107,6 +107,27 @@ namespace EsriMapsDynamicsCRMPlugins.Tests
             Assert.Empty(crm.StoredAll("workflow"));
         }
 
+        /// <summary>
+        /// An enrichment variable of single precision (e.g. a density of 12.5) is read with the
+        /// floating point step and written to the record as a floating point number, as a double is.
+        /// </summary>
+        [Fact]
+        public void SinglePrecisionEnrichmentVariable_IsReadAndWrittenAsAFloatingPointNumber()
+        {
+            var density = new Esri.Maps.DynamicsCRM.Plugins.Jazz.LookupField { Name = "new_density", MappedTo = "KeyGlobalFacts.POPDENS", Type = "esriFieldTypeSingle", DisplayName = "Density" };
+
+            var xaml = XamlWorkflowHelper.CreateWorkflowXaml("account", "address1_latitude", "address1_longitude", new[] { "address1_line1" }, new[] { density });
+
+            XNamespace x = "http://schemas.microsoft.com/winfx/2006/xaml";
+            var step = xaml.Descendants(Activities + "ActivityReference").Last(a => a.Attribute("AssemblyQualifiedName").Value.StartsWith("Esri.", StringComparison.Ordinal));
+            var variable = xaml.Descendants().Single(e => e.Name.LocalName == "Variable" && (string)e.Attribute("Name") == "CustomActivityStep12PropertyValue_localParameter");
+            var target = xaml.Descendants(Activities + "ReferenceLiteral").Last();
+            Assert.Equal(typeof(GetJsonDoublePropertyWorkflow).FullName, step.Attribute("AssemblyQualifiedName").Value.Split(',')[0]);
+            Assert.Equal(new[] { "x:Double", "x:Double", "x:Double" }, new[] {
+                step.Descendants().Single(e => (string)e.Attribute(x + "Key") == "PropertyValue").Attribute(x + "TypeArguments").Value,
+                variable.Attribute(x + "TypeArguments").Value, target.Attribute("Value").Value });
+        }
+
         [Fact]
         public void ToValue_SendsTheEnumNumber_AndRejectsUndefinedValues()
         {
