@@ -52,8 +52,7 @@ namespace ESRI.PLTS.Framework.Controls
         /// </summary> 
         public System.Collections.Specialized.StringCollection CheckedDatasets
         {
-            // This returns the live collection that the tree edits, not a copy. After the first
-            // Initialize overload it is the collection the caller passed in.
+            // This returns the live collection that the tree edits, not a copy.
             get { return m_oReturnCollection; }
         }
 
@@ -92,10 +91,9 @@ namespace ESRI.PLTS.Framework.Controls
                 // the checked list is unchanged.
                 if (oDatasetNames != null && pWorkspace != null)
                 {
-                    // The caller's collection becomes the checked-name list itself, so later check
-                    // changes in the tree add to or remove from that same collection. Only names
-                    // already in it get a node.
-                    m_oReturnCollection = oDatasetNames;
+                    // The checked-name list starts anew and gets the names of the nodes checked
+                    // below; the caller's collection only says which names get a node.
+                    m_oReturnCollection = new System.Collections.Specialized.StringCollection();
 
                     // A null applicable list means no node is pre-checked.
                     if (oApplicableNames == null)
@@ -141,6 +139,8 @@ namespace ESRI.PLTS.Framework.Controls
                                     m_bSuspendCheckLogic = true;
 
                                     node.CheckedState = CheckState.Checked;
+
+                                    m_oReturnCollection.Add(dataset.Name);
 
                                     m_bSuspendCheckLogic = false;
                                 }

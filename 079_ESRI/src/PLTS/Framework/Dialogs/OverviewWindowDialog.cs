@@ -243,8 +243,6 @@ namespace ESRI.PLTS.Framework.Dialogs
                 // name write into the existing column. If only the level-prefixed name exists as a
                 // column, that name is used instead.
                 strFieldName = ( null != strFieldName ) ? strFieldName : ipField.Name;
-                // Get the field names
-                strRowColumns += ( strFieldName + "\n" );
                 // Check the given field name for existence
                 if ( !m_oDataTable.Columns.Contains ( strFieldName ) )
                 {
@@ -262,6 +260,8 @@ namespace ESRI.PLTS.Framework.Dialogs
                     strFieldName = strPrefixedFieldName;
                   }
                 }
+                // Get the field names
+                strRowColumns += ( strFieldName + "\n" );
 
                 object oValue = ipRow.get_Value ( i );
                 // A null reference is shown as OverviewWindowNullValue. That text then goes
