@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using ESRI.ArcGIS.Geodatabase;
 using ESRI.PLTS.Framework.Dialogs;
 using ESRI.Production.Engine;
+using ESRI.ArcGIS.DefenseSolutions.MARasterUtilities.Tests;
 using Xunit;
 
 namespace ESRI.PLTS.Framework.Tests

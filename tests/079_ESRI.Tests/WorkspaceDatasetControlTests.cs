@@ -5,6 +5,7 @@ using System.Linq;
 using ESRI.ArcGIS.Geodatabase;
 using ESRI.PLTS.Framework.Controls;
 using Infragistics.Win.UltraWinTree;
+using ESRI.ArcGIS.DefenseSolutions.MARasterUtilities.Tests;
 using Xunit;
 
 namespace ESRI.PLTS.Framework.Tests
