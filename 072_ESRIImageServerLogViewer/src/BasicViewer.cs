@@ -305,7 +305,7 @@ namespace ESRI.ImageServer.LogViewer {
         // The first column is renamed to match the template's column name before Update maps
         // columns by name.
         myDBase4Data.Tables[0].Columns[0].ColumnName = "Time1";
-        myAdapter.Fill(myDBase4Data, dBase4TableName);
+        myAdapter.Fill(General.myDataSet, dBase4TableName);
         // Update inserts every row of the copy because rows loaded by ReadXml are in the Added
         // state; the returned count is what UpdatedRecords reports.
         recCount = myAdapter.Update(myDBase4Data, dBase4TableName);
