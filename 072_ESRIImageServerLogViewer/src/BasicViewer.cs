@@ -344,9 +344,9 @@ namespace ESRI.ImageServer.LogViewer {
         myCommand = new OleDbCommand("SELECT * FROM LogReport", myConnection);
         myCommand.CommandType = CommandType.Text;
         myDBase4Data= new DataSet();
-         // This is the shared data set itself, not a copy, so the column rename below also changes
-         // the loaded data shown elsewhere.
-         myDBase4Data = General.myDataSet;
+         // A copy, as in ExtractDbf: Update accepts the changes of the rows it writes, and on the
+         // shared data set that would leave later exports nothing to insert.
+         myDBase4Data = General.myDataSet.Copy();
         myAdapter = new OleDbDataAdapter(myCommand);
         // The default source table name is mapped to the loaded table's name so Update finds the
         // rows under the adapter's default mapping.
