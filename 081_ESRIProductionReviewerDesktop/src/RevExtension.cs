@@ -512,12 +512,10 @@ namespace ESRI.Production.Reviewer.Desktop
 				MessageBox.Show(ex.Message);
 			}
 
-			// This releases the runtime callable wrapper of the session passed in by the event,
-			// even if the steps above failed. Other managed code holding the same wrapper cannot
-			// use it afterwards.
+			// Only the local reference to the session passed in by the event is dropped; the
+			// session wrapper is shared with the extension and other users, so it is not released.
 			if(null != ipRevSession)
 			{
-				Marshal.ReleaseComObject(ipRevSession);
 				ipRevSession = null;
 			}
 

@@ -2225,9 +2225,8 @@ namespace ESRI.Production.Reviewer.Desktop
 
             if (ipSession != null)
             {
-                // The session reference passed in by the event is released here; it is never
-                // stored.
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(ipSession);
+                // Only the local reference passed in by the event is dropped; it is never stored,
+                // and the session wrapper is shared with other users, so it is not released.
                 ipSession = null;
             }
          }

@@ -670,9 +670,10 @@ namespace ESRI.Reviewer.Desktop
                 System.Windows.Forms.MessageBox.Show(ex.Message);
             }
 
+            // Only the local reference is dropped; the session wrapper is shared with the
+            // extension and other users, so it is not released.
             if (ipRevSession != null)
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(ipRevSession);
                 ipRevSession = null;
             }
         }

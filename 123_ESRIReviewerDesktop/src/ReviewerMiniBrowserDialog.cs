@@ -2012,9 +2012,8 @@ namespace ESRI.Reviewer.Desktop
 
             if (ipSession != null)
             {
-                // The session object passed in is released here. Callers must not use it after
-                // this event.
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(ipSession);
+                // Only the local reference passed in is dropped; the session wrapper is shared
+                // with other users, so it is not released.
                 ipSession = null;
             }
         }

@@ -403,10 +403,9 @@ namespace ESRI.Reviewer.Desktop
             this.btnWriteAll.Enabled = true;
             if (ipSession != null)
             {
-                // This releases the runtime callable wrapper for the session passed to this
-                // handler. The form keeps no reference to it and reads ReviewerSession from the
-                // extension when it needs one.
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(ipSession);
+                // Only the local reference passed to this handler is dropped; the session wrapper
+                // is shared with other users, so it is not released. The form keeps no reference
+                // to it and reads ReviewerSession from the extension when it needs one.
                 ipSession = null;
             }
         }

@@ -1,5 +1,7 @@
 using System.Windows.Forms;
+using ESRI.Production.Engine;
 using ESRI.Production.Reviewer.Desktop;
+using ReviewerDesktopTests;
 using Xunit;
 
 namespace ESRI.Production.Reviewer.Desktop.Tests
@@ -61,6 +63,20 @@ namespace ESRI.Production.Reviewer.Desktop.Tests
                 Assert.False(showAll.Checked);
                 dialog.Close();
             }
+        }
+
+        [Fact]
+        public void MiniBrowserDialogLeavesTheStartedSessionToItsOtherUsers()
+        {
+            // The engine extension raises its session start event to the mini browser with the session it keeps
+            // and hands on to the other windows.
+            IRevSession session = new HostObject(typeof(IRevSession)).Holding("SessionName", "Session 1").As<IRevSession>();
+            using (ReviewerMiniBrowserDialog dialog = new ReviewerMiniBrowserDialog())
+            {
+                dialog.OnStartSession(session);
+            }
+
+            Assert.Equal("Session 1", session.SessionName);
         }
     }
 }
