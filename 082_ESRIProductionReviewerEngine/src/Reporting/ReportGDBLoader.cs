@@ -63,12 +63,11 @@ namespace ESRI.Production.Reviewer.Engine.Reporting
                 // exactly once.
                 m_lstErrors.Clear();
 
-                // Reset clears any cancel state left by the previous report, so Continue reflects
-                // only a new request.
-                ipTrackCancel.Reset();
+                // The tracker is not reset between reports, so a cancel made while an earlier
+                // report loaded stops the remaining reports here.
                 if (false == ipTrackCancel.Continue())
                 {
-                    m_lstErrors.Add(ReviewerEngineDotNet.ReportingProcessCancelled);
+                    ipProcessingErrors.AddError(ReviewerEngineDotNet.ReportingProcessCancelled);
                     break;
                 }
 

@@ -59,12 +59,13 @@ namespace ESRI.Reviewer.Engine.Reporting
         // second time.
         m_lstErrors.Clear();
 
-        ipTrackCancel.Reset();
+        // The tracker is not reset between reports, so a cancel made while an earlier report
+        // loaded stops the remaining reports here.
         if (false == ipTrackCancel.Continue())
         {
-          // This message is added after the previous report's errors were already forwarded and
-          // the list is cleared by the next call, so it never reaches the error collection.
-          m_lstErrors.Add(ReviewerEngineDotNet.ReportingProcessCancelled);
+          // The message goes straight to the error collection, because the per-report list is
+          // not forwarded once the loop stops.
+          ipProcessingErrors.AddError(ReviewerEngineDotNet.ReportingProcessCancelled);
           // Cancelling stops the whole batch, so the reports after this one are not loaded either.
           return;
         }
