@@ -4,7 +4,7 @@ using ESRI.ReviewerServer.Container.Logging.LogLevels;
 namespace ESRI.ReviewerServer.Container.Logging.LogCombos
 {
     /// <summary>
-    /// Debug and info go to the server log; warnings and errors are dropped.
+    /// Debug, info, warnings and errors go to the server log.
     /// </summary>
     public class DebugAGSLog : TahitiLogger<DebugLogLevel, AGSLogImpl>
     {        

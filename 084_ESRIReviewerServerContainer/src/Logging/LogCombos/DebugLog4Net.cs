@@ -4,7 +4,7 @@ using ESRI.ReviewerServer.Container.Logging.LogLevels;
 namespace ESRI.ReviewerServer.Container.Logging.LogCombos
 {
     /// <summary>
-    /// Debug and info go to log4net; warnings and errors are dropped.
+    /// Debug, info, warnings and errors go to log4net.
     /// </summary>
     public class DebugLog4Net : TahitiLogger<DebugLogLevel, Log4NetImpl>
     {

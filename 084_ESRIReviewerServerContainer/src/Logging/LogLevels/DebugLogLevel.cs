@@ -4,7 +4,7 @@ using ESRI.ReviewerServer.Container.Logging;
 namespace ESRI.ReviewerServer.Container.Logging.LogLevels
 {
     /// <summary>
-    /// Passes only debug and info, while warnings and errors are dropped, so it is not a threshold.
+    /// Passes debug and every level above it: info, warnings and errors.
     /// </summary>
     public class DebugLogLevel : ILoggingLevel, IDisposable
     {
@@ -19,11 +19,11 @@ namespace ESRI.ReviewerServer.Container.Logging.LogLevels
 
         public bool LogWarn()
         {
-            return false;
+            return true;
         }
         public bool LogError()
         {
-            return false;
+            return true;
         }
 
         #region IDisposable Members
