@@ -22,6 +22,13 @@ namespace ESRI.ArcGIS.NetworkAnalyst
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
 		bool Applies([In] [MarshalAs(UnmanagedType.Interface)] INAContext NAContext);
 
+		[DispId(1610678273)]
+		int Priority
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+			get;
+		}
+
 		/// <summary>
 		/// Returns a COM interface pointer that is marshalled to a runtime callable wrapper for
 		/// INALayer.

@@ -27,7 +27,7 @@ namespace ESRI.ArcGIS.NetworkAnalyst
 		/// property sits in the declaration order.
 		/// </summary>
 		[DispId(1610678273)]
-		int Priority
+		new int Priority
 		{
 			// This getter takes up one vtable slot between Applies and CreateLayer. Adding a
 			// setter would add a slot and shift CreateLayer and everything after it.

@@ -20,6 +20,12 @@ namespace ESRI.ArcGIS.NetworkAnalyst
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool Applies([In, MarshalAs(UnmanagedType.Interface)] INAContext NAContext);
 
+        public virtual extern int Priority
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern INALayer CreateLayer([In, MarshalAs(UnmanagedType.Interface)] INAContext NAContext);
@@ -38,10 +44,6 @@ namespace ESRI.ArcGIS.NetworkAnalyst
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern bool INASymbolizer2.Applies([In, MarshalAs(UnmanagedType.Interface)] INAContext NAContext);
 
-        /// <summary>
-        /// Priority is exposed only through INASymbolizer2, so a caller must cast to that interface
-        /// to read it.
-        /// </summary>
         extern int INASymbolizer2.Priority
         {
             [MethodImpl(MethodImplOptions.InternalCall)]

@@ -313,6 +313,11 @@ namespace ESRI.ArcGIS.NetworkAnalyst
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool Applies([In] [MarshalAs(UnmanagedType.Interface)] INAContext NAContext);
+        public virtual extern int Priority
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
         [return: MarshalAs(UnmanagedType.Interface)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern INALayer CreateLayer([In] [MarshalAs(UnmanagedType.Interface)] INAContext NAContext);
@@ -327,10 +332,6 @@ namespace ESRI.ArcGIS.NetworkAnalyst
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern bool INASymbolizer2.Applies([In] [MarshalAs(UnmanagedType.Interface)] INAContext NAContext);
-        /// <summary>
-        /// Priority exists only on INASymbolizer2 and is read-only, so it must be read through an
-        /// INASymbolizer2 reference.
-        /// </summary>
         extern int INASymbolizer2.Priority
         {
             [MethodImpl(MethodImplOptions.InternalCall)]

@@ -479,6 +479,7 @@ namespace ESRI.ArcGIS.NetworkAnalyst
 		#region INASymbolizer Members
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern bool Applies([In] [MarshalAs(UnmanagedType.Interface)] INAContext NAContext);
+		public virtual extern int Priority { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		public virtual extern INALayer CreateLayer([In] [MarshalAs(UnmanagedType.Interface)] INAContext NAContext);
