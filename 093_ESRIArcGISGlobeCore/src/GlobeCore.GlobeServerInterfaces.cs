@@ -98,6 +98,17 @@ namespace ESRI.ArcGIS.GlobeCore
     [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     public interface IGlobeServer
     {
+        [DispId(1610678272)]
+        float Version { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+        [IndexerName("LayerCount")]
+        [DispId(1610678273)]
+        int this[[In] int parentID]
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
         [return: MarshalAs(UnmanagedType.Interface)]
         IGlobeLayerInfos get_LayerInfos([In] int parentID);
 
@@ -158,7 +169,7 @@ namespace ESRI.ArcGIS.GlobeCore
         /// resolve members by id.
         /// </summary>
         [DispId(1610678272)]
-        float Version { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        new float Version { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         /// <summary>
         /// Exposed to .NET as an indexer named LayerCount, so callers read the count for a parent
@@ -167,7 +178,7 @@ namespace ESRI.ArcGIS.GlobeCore
         /// </summary>
         [IndexerName("LayerCount")]
         [DispId(1610678273)]
-        int this[[In] int parentID]
+        new int this[[In] int parentID]
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
             get;

@@ -183,9 +183,19 @@ namespace ESRI.ArcGIS.GlobeCore {
         
         /// <summary>
         /// Version and the indexer below are declared only as explicit interface members. They can
-        /// be read only through an IGlobeServer2, IGlobeServer3 or IGlobeServer4 reference, never
-        /// on a GlobeServerClass variable.
+        /// be read only through an IGlobeServer, IGlobeServer2, IGlobeServer3 or IGlobeServer4
+        /// reference, never on a GlobeServerClass variable.
         /// </summary>
+        extern float ESRI.ArcGIS.GlobeCore.IGlobeServer.Version {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+        }
+        
+        extern int ESRI.ArcGIS.GlobeCore.IGlobeServer.this[[System.Runtime.InteropServices.In()] int parentID] {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+        }
+        
         extern float ESRI.ArcGIS.GlobeCore.IGlobeServer2.Version {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
             get;

@@ -105,12 +105,26 @@ namespace ESRI.ArcGIS.GlobeCore
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string GetCacheName([In] int LayerID);
 
+        // override IGlobeServer.Version
+        extern float IGlobeServer.Version
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        // override IGlobeServer.this[]
+        extern int IGlobeServer.this[[In] int parentID]
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+        }
+
         // override IGlobeServer2.Version
         extern float IGlobeServer2.Version
         {
             // The InternalCall attribute sits on the getter and not on the property because
             // MethodImplAttribute applies only to methods and constructors. Version has no public
-            // form on this class, so it can only be read after a cast to IGlobeServer2, 3 or 4.
+            // form on this class, so it can only be read after a cast to IGlobeServer, 2, 3 or 4.
             // Each of those interfaces needs its own explicit declaration, and dropping one leaves
             // that interface member unimplemented.
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]

@@ -109,6 +109,18 @@ namespace ESRI.ArcGIS.GlobeCore
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string GetCacheName([In] int LayerID);
 
+        extern float IGlobeServer.Version
+        {
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        extern int IGlobeServer.this[[In] int parentID]
+        {
+            [MethodImplAttribute(MethodImplOptions.InternalCall)]
+            get;
+        }
+
         #region "IGlobeServer2 members"
         /// <summary>
         /// Explicit implementations for IGlobeServer2. They reach the same native object as the
