@@ -9,10 +9,10 @@ namespace ESRI.ArcObjects.Core
 
 	/// <summary>
 	/// Marker interface for the AngularConverter coclass; CoClass lets "new AngularConverter()"
-	/// create AngularConverterClass, so the Guid here must stay the same as the class's.
+	/// create AngularConverterClass. The Guid here is that of IAngularConverter, the class keeps its own.
 	/// </summary>
 	[ComImport()]
-	[Guid("4D380153-9B16-41ac-8F9F-A23D9C2DDFE4")]
+	[Guid("1B64B6B4-1434-4172-8666-BBF83E5C467B")]
 	[CoClass(typeof(AngularConverterClass))]
 	[TypeLibType(TypeLibTypeFlags.FDual |
 		TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
