@@ -210,10 +210,10 @@ namespace ESRI.ArcObjects.Core
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void SetProperty([In, MarshalAs(UnmanagedType.BStr)] string Name, [In, MarshalAs(UnmanagedType.Struct)] object Value);
         /// <summary>
-        /// moveOperation is output only, and its initial value is not sent.
+        /// moveOperation is passed both ways, so the caller's value is sent and may come back changed.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern bool CanPaste([In, MarshalAs(UnmanagedType.Interface)] IEnumName names, out bool moveOperation);
+        public virtual extern bool CanPaste([In, MarshalAs(UnmanagedType.Interface)] IEnumName names, [In, Out] ref bool moveOperation);
         /// <summary>
         /// moveOperation is passed both ways here, so the caller's value reaches the native side
         /// and may come back changed. Pass the value that CanPaste reported.

@@ -62,11 +62,11 @@ namespace ESRI.ArcObjects.Core
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void SetProperty([In, MarshalAs(UnmanagedType.BStr)] string Name, [In, MarshalAs(UnmanagedType.Struct)] object Value);
         /// <summary>
-        /// moveOperation is output only here, while Paste takes it by reference, so the value found
-        /// by CanPaste can be passed on to Paste.
+        /// moveOperation is passed by reference here as in Paste, so the caller's choice reaches
+        /// the native side and the value found by CanPaste can be passed on to Paste.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern bool CanPaste([In, MarshalAs(UnmanagedType.Interface)] IEnumName names, out bool moveOperation);
+        public virtual extern bool CanPaste([In, MarshalAs(UnmanagedType.Interface)] IEnumName names, [Out, In] ref bool moveOperation);
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool Paste([In, MarshalAs(UnmanagedType.Interface)] IEnumName names, [Out, In] ref bool moveOperation);
         /// <summary>

@@ -70,11 +70,11 @@ namespace ESRI.ArcObjects.Core
 		public virtual extern bool CanCopy();
 
 		/// <summary>
-		/// moveOperation is only an out value here, while Paste below takes it in and out, so the
-		/// caller's choice is passed on.
+		/// moveOperation is passed in and out here, as in Paste below, so the caller's choice is
+		/// passed on.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern bool CanPaste([In, MarshalAs(UnmanagedType.Interface)] IEnumName names, out bool moveOperation);
+		public virtual extern bool CanPaste([In, MarshalAs(UnmanagedType.Interface)] IEnumName names, [In, Out] ref bool moveOperation);
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern bool Paste([In, MarshalAs(UnmanagedType.Interface)] IEnumName names, [In, Out] ref bool moveOperation);

@@ -42,7 +42,7 @@ namespace ESRI.ArcObjects.Core
 		/// CanPaste reports through moveOperation whether the paste would be a move.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		public virtual extern bool CanPaste([In] [MarshalAs(UnmanagedType.Interface)] IEnumName names, out bool moveOperation);
+		public virtual extern bool CanPaste([In] [MarshalAs(UnmanagedType.Interface)] IEnumName names, [In] [Out] ref bool moveOperation);
 
 		/// <summary>
 		/// moveOperation is marshalled [In, Out], so the callee can change the flag the caller
