@@ -46,13 +46,20 @@ public interface ICurve : IGeometry
 
     void GeoNormalizeFromLongitude(double Longitude);
 
+    [DispId(1610743808)]
     double Length { get; }
+
+    [DispId(1610743809)]
+    IPoint FromPoint { [return: MarshalAs(UnmanagedType.Interface)] get; [param: In, MarshalAs(UnmanagedType.Interface)] set; }
 
     /// <summary>
     /// The Query methods write into a point the caller has already created; the In marshaling
     /// passes only the interface reference, and the callee changes the object behind it.
     /// </summary>
     void QueryFromPoint([In, MarshalAs(UnmanagedType.Interface)] IPoint from);
+
+    [DispId(1610743812)]
+    IPoint ToPoint { [return: MarshalAs(UnmanagedType.Interface)] get; [param: In, MarshalAs(UnmanagedType.Interface)] set; }
 
     void QueryToPoint([In, MarshalAs(UnmanagedType.Interface)] IPoint to);
 
@@ -80,9 +87,8 @@ public interface ICurve : IGeometry
 
     void ReverseOrientation();
 
+    [DispId(1610743821)]
     bool IsClosed { get; }
-    IPoint FromPoint { get; set; }
-    IPoint ToPoint { get; set; }
 }
 
 [Guid("058DEF33-2848-11D4-9F82-00C04F6BC8E8")]
