@@ -38,6 +38,11 @@ namespace ESRI.ArcGIS.Geometry
         extern void ESRI.ArcGIS.Geometry.IEnvelope.GeoNormalize();
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern void ESRI.ArcGIS.Geometry.IEnvelope.GeoNormalizeFromLongitude(double Longitude);
+        extern IEnvelope ESRI.ArcGIS.Geometry.IEnvelope.Envelope { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        extern esriGeometryType ESRI.ArcGIS.Geometry.IEnvelope.GeometryType { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        extern esriGeometryDimension ESRI.ArcGIS.Geometry.IEnvelope.Dimension { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        extern bool ESRI.ArcGIS.Geometry.IEnvelope.IsEmpty { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        extern ISpatialReference ESRI.ArcGIS.Geometry.IEnvelope.SpatialReference { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern void ESRI.ArcGIS.Geometry.IEnvelope.Union(IEnvelope inEnvelope);
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -83,6 +88,10 @@ namespace ESRI.ArcGIS.Geometry
         extern double ESRI.ArcGIS.Geometry.IEnvelope.YMin { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         extern double ESRI.ArcGIS.Geometry.IEnvelope.Width { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         extern double ESRI.ArcGIS.Geometry.IEnvelope.Height { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern double ESRI.ArcGIS.Geometry.IEnvelope.MMin { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern double ESRI.ArcGIS.Geometry.IEnvelope.MMax { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern double ESRI.ArcGIS.Geometry.IEnvelope.ZMin { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        extern double ESRI.ArcGIS.Geometry.IEnvelope.ZMax { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern IClone ESRI.ArcGIS.esriSystem.IClone.Clone();
         [MethodImpl(MethodImplOptions.InternalCall)]

@@ -11,23 +11,85 @@ using System.Runtime.InteropServices;
 [ComImport(), Guid("1B077914-38C5-11D0-92D2-00805F7C28B0"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown), ComConversionLoss()]
 public interface IEnvelope : IGeometry
 {
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    void SetEmpty();
+    [DispId(1610678272)]
+    [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")]
+    new esriGeometryType GeometryType { [return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryType")] get; }
+
+    [DispId(1610678273)]
+    [ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")]
+    new esriGeometryDimension Dimension { [return: ComAliasName("ESRI.ArcGIS.Geometry.esriGeometryDimension")] get; }
+
+    [DispId(1610678274)]
+    new ISpatialReference SpatialReference { [return: MarshalAs(UnmanagedType.Interface)] get; [param: MarshalAs(UnmanagedType.Interface)] set; }
+
+    [DispId(1610678276)]
+    new bool IsEmpty { get; }
 
     [MethodImpl(MethodImplOptions.InternalCall)]
-    void QueryEnvelope([MarshalAs(UnmanagedType.Interface)]IEnvelope outEnvelope);
+    new void SetEmpty();
 
     [MethodImpl(MethodImplOptions.InternalCall)]
-    void Project([MarshalAs(UnmanagedType.Interface)]ISpatialReference newReferenceSystem);
+    new void QueryEnvelope([MarshalAs(UnmanagedType.Interface)]IEnvelope outEnvelope);
+
+    [DispId(1610678279)]
+    new IEnvelope Envelope { [return: MarshalAs(UnmanagedType.Interface)] get; }
 
     [MethodImpl(MethodImplOptions.InternalCall)]
-    void SnapToSpatialReference();
+    new void Project([MarshalAs(UnmanagedType.Interface)]ISpatialReference newReferenceSystem);
 
     [MethodImpl(MethodImplOptions.InternalCall)]
-    void GeoNormalize();
+    new void SnapToSpatialReference();
 
     [MethodImpl(MethodImplOptions.InternalCall)]
-    void GeoNormalizeFromLongitude(double Longitude);
+    new void GeoNormalize();
+
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    new void GeoNormalizeFromLongitude(double Longitude);
+
+    [DispId(1610743808)]
+    double Width { get; set; }
+
+    [DispId(1610743810)]
+    double Height { get; set; }
+
+    [DispId(1610743812)]
+    double Depth { get; set; }
+
+    [DispId(1610743814)]
+    IPoint LowerLeft { get; set; }
+
+    [DispId(1610743816)]
+    IPoint UpperLeft { get; set; }
+
+    [DispId(1610743818)]
+    IPoint UpperRight { get; set; }
+
+    [DispId(1610743820)]
+    IPoint LowerRight { get; set; }
+
+    [DispId(1610743822)]
+    double XMin { get; set; }
+
+    [DispId(1610743824)]
+    double YMin { get; set; }
+
+    [DispId(1610743826)]
+    double XMax { get; set; }
+
+    [DispId(1610743828)]
+    double YMax { get; set; }
+
+    [DispId(1610743830)]
+    double MMin { get; set; }
+
+    [DispId(1610743832)]
+    double MMax { get; set; }
+
+    [DispId(1610743834)]
+    double ZMin { get; set; }
+
+    [DispId(1610743836)]
+    double ZMax { get; set; }
 
     [MethodImpl(MethodImplOptions.InternalCall)]
     void Union([MarshalAs(UnmanagedType.Interface)]IEnvelope inEnvelope);
@@ -98,15 +160,4 @@ public interface IEnvelope : IGeometry
 
     [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FRestricted)]
     void set_MinMaxAttributes([ComAliasName("ESRI.ArcGIS.Geometry.esriPointAttributes")] ref esriPointAttributes MinMaxAttributes);
-    double Depth { get; set; }
-    IPoint LowerLeft { get; set; }
-    IPoint LowerRight { get; set; }
-    IPoint UpperLeft { get; set; }
-    IPoint UpperRight { get; set; }
-    double XMax { get; set; }
-    double XMin { get; set; }
-    double YMax { get; set; }
-    double YMin { get; set; }
-    double Width { get; set; }
-    double Height { get; set; }
 }
