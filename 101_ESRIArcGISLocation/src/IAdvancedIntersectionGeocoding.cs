@@ -18,14 +18,14 @@ namespace ESRI.ArcGIS.Location
 	[InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
 	public interface IAdvancedIntersectionGeocoding : IIntersectionGeocoding
 	{
-		bool IsIntersection([In, MarshalAs(UnmanagedType.Interface)] IPropertySet address);
-		[return: MarshalAs(UnmanagedType.Interface)] IPropertySet MatchStandardizedIntersection([In, MarshalAs(UnmanagedType.Interface)] IPropertySet standardizedIntersection);
-		[return: MarshalAs(UnmanagedType.Interface)] IArray FindStandardizedIntersectionCandidates([In, MarshalAs(UnmanagedType.Interface)] IPropertySet standardizedIntersection);
 		/// <summary>
 		/// DispId only matters for late-bound callers; vtable position is what early-bound calls
-		/// use.
+		/// use. This property and IsIntersection take the first two (base) slots, so they come first.
 		/// </summary>
 		[DispId(1610678272)]
 		IFields IntersectionCandidateFields {[MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get;}
+		new bool IsIntersection([In, MarshalAs(UnmanagedType.Interface)] IPropertySet address);
+		[return: MarshalAs(UnmanagedType.Interface)] IPropertySet MatchStandardizedIntersection([In, MarshalAs(UnmanagedType.Interface)] IPropertySet standardizedIntersection);
+		[return: MarshalAs(UnmanagedType.Interface)] IArray FindStandardizedIntersectionCandidates([In, MarshalAs(UnmanagedType.Interface)] IPropertySet standardizedIntersection);
 	}
 }
