@@ -15,6 +15,11 @@ namespace ESRI.ArcGIS.Controls
     [ClassInterface(ClassInterfaceType.None)]
     public class CommandPoolClass : ICommandPool, ICommandPool2, ICommandPoolEdit, ESRI.ArcGIS.esriSystem.ISupportErrorInfo, CommandPool
     {
+        public virtual extern int Count { get; }
+
+        [System.Runtime.CompilerServices.IndexerName("UsageCount")]
+        public virtual extern int this[[In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.SystemUI.ICommand Command] { get; }
+
         public virtual extern bool Exists([In, MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.SystemUI.ICommand Command);
 
         [return: MarshalAs(UnmanagedType.Interface)]
@@ -30,8 +35,8 @@ namespace ESRI.ArcGIS.Controls
 
         /// <summary>
         /// These ICommandPool2 members are explicit, so they are reachable only through an
-        /// ICommandPool2 reference. The public Exists, FindByUID and Created members serve the
-        /// other interfaces.
+        /// ICommandPool2 reference. The public Count, UsageCount, Exists, FindByUID and Created
+        /// members serve the other interfaces.
         /// </summary>
         extern int ICommandPool2.Count
         {

@@ -41,7 +41,8 @@ public interface ICommandHook
 }
 
 /// <summary>
-/// Slot order here is fixed by the native interface: Exists, FindByUID, UID, Command, Created.
+/// Slot order here is fixed by the native interface: Count, UsageCount, Exists, FindByUID, UID,
+/// Command, Created.
 /// </summary>
 [ComImport]
 [Guid("85490941-3A6A-47C4-8E42-7F6997534DDF")]
@@ -49,6 +50,17 @@ public interface ICommandHook
 [TypeLibType(TypeLibTypeFlags.FOleAutomation)]
 public interface ICommandPool
 {
+	[DispId(1610678272)]
+	int Count { [DispId(1610678272), MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+	/// <summary>
+	/// IndexerName makes the compiled indexer property UsageCount instead of Item. It is keyed by
+	/// command, not by position.
+	/// </summary>
+	[DispId(1610678273)]
+	[IndexerName("UsageCount")]
+	int this[[In][MarshalAs(UnmanagedType.Interface)] ICommand Command] { [DispId(1610678273), MethodImpl(MethodImplOptions.InternalCall)] get; }
+
 	/// <summary>
 	/// In COM interface declarations, bool marshals as VARIANT_BOOL by default, not as a 4-byte
 	/// Win32 BOOL.
@@ -71,8 +83,7 @@ public interface ICommandPool
 	UID get_UID([In][MarshalAs(UnmanagedType.Interface)] ICommand Command);
 
 	/// <summary>
-	/// Index-based access to the pool's commands; Count on ICommandPool2 gives the number of
-	/// entries.
+	/// Index-based access to the pool's commands; Count gives the number of entries.
 	/// </summary>
 	[MethodImpl(MethodImplOptions.InternalCall)]
 	[SpecialName]
@@ -85,8 +96,8 @@ public interface ICommandPool
 
 /// <summary>
 /// A ComImport interface does not inherit its base's vtable slots. The base members are therefore
-/// declared again before the new ones, in the base order, so that Count and the later members reach
-/// the correct slots.
+/// declared again before the new one, in the base order, so that TranslateAcceleratorKey reaches
+/// the correct slot.
 /// </summary>
 [ComImport]
 [Guid("F8A444D1-6287-4DAD-9303-618629C7B1F7")]
@@ -95,35 +106,31 @@ public interface ICommandPool
 public interface ICommandPool2 : ICommandPool
 {
 	[DispId(1610678272)]
-	int Count { [DispId(1610678272), MethodImpl(MethodImplOptions.InternalCall)] get; }
+	new int Count { [DispId(1610678272), MethodImpl(MethodImplOptions.InternalCall)] get; }
 
-	/// <summary>
-	/// IndexerName makes the compiled indexer property UsageCount instead of Item. It is keyed by
-	/// command, not by position.
-	/// </summary>
 	[DispId(1610678273)]
 	[IndexerName("UsageCount")]
-	int this[[In][MarshalAs(UnmanagedType.Interface)] ICommand Command] { [DispId(1610678273), MethodImpl(MethodImplOptions.InternalCall)] get; }
+	new int this[[In][MarshalAs(UnmanagedType.Interface)] ICommand Command] { [DispId(1610678273), MethodImpl(MethodImplOptions.InternalCall)] get; }
 
 	[MethodImpl(MethodImplOptions.InternalCall)]
-	bool Exists([In][MarshalAs(UnmanagedType.Interface)] ICommand Command);
+	new bool Exists([In][MarshalAs(UnmanagedType.Interface)] ICommand Command);
 
 	[MethodImpl(MethodImplOptions.InternalCall)]
 	[return: MarshalAs(UnmanagedType.Interface)]
-	ICommand FindByUID([In][MarshalAs(UnmanagedType.Interface)] UID UID);
+	new ICommand FindByUID([In][MarshalAs(UnmanagedType.Interface)] UID UID);
 
 	[MethodImpl(MethodImplOptions.InternalCall)]
 	[SpecialName]
 	[return: MarshalAs(UnmanagedType.Interface)]
-	UID get_UID([In][MarshalAs(UnmanagedType.Interface)] ICommand Command);
+	new UID get_UID([In][MarshalAs(UnmanagedType.Interface)] ICommand Command);
 
 	[MethodImpl(MethodImplOptions.InternalCall)]
 	[SpecialName]
 	[return: MarshalAs(UnmanagedType.Interface)]
-	ICommand get_Command([In] int index);
+	new ICommand get_Command([In] int index);
 
 	[MethodImpl(MethodImplOptions.InternalCall)]
-	bool Created([In][MarshalAs(UnmanagedType.Interface)] ICommand Command);
+	new bool Created([In][MarshalAs(UnmanagedType.Interface)] ICommand Command);
 
 	/// <summary>
 	/// The key code is passed as a plain int; the bool result is marshaled as VARIANT_BOOL.
