@@ -16,6 +16,9 @@ namespace ESRI.ArcGIS.ArcMapUI
 	[TypeLibType(TypeLibTypeFlags.FOleAutomation)]
 	public interface IContentsView
 	{
+		string Name { [return: MarshalAs(UnmanagedType.BStr)] get; }
+		[ComAliasName("stdole.OLE_HANDLE")]
+		int hWnd { [return: ComAliasName("stdole.OLE_HANDLE")] get; }
 		/// <summary>
 		/// Activate supplies the host window handle and the document; Deactivate undoes it.
 		/// </summary>
@@ -25,9 +28,12 @@ namespace ESRI.ArcGIS.ArcMapUI
 		/// Items are marshalled as VARIANTs, so one signature accepts any kind of item.
 		/// </summary>
 		void Refresh([In, MarshalAs(UnmanagedType.Struct)] object item);
+		object SelectedItem { [return: MarshalAs(UnmanagedType.Struct)] get; [param: In, MarshalAs(UnmanagedType.Struct)] set; }
 		void AddToSelectedItems([In, MarshalAs(UnmanagedType.Struct)] object item);
 		void RemoveFromSelectedItems([In, MarshalAs(UnmanagedType.Struct)] object item);
-		string Name { [return: MarshalAs(UnmanagedType.BStr)] get; }
+		object ContextItem { [return: MarshalAs(UnmanagedType.Struct)] get; [param: In, MarshalAs(UnmanagedType.Struct)] set; }
+		bool ShowLines { get; [param: In] set; }
 		bool Visible { get; [param: In] set; }
+		bool ProcessEvents { [param: In] set; }
 	}
 }

@@ -29,6 +29,12 @@ namespace ESRI.ArcGIS.ArcMapUI {
         public virtual extern void Deactivate();
         public virtual extern string Name { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
         public virtual extern bool Visible { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In] set; }
+        [ComAliasName("stdole.OLE_HANDLE")]
+        public virtual extern int hWnd { [MethodImpl(MethodImplOptions.InternalCall)] [return: ComAliasName("stdole.OLE_HANDLE")] get; }
+        public virtual extern object SelectedItem { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Struct)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Struct)] set; }
+        public virtual extern object ContextItem { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Struct)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In, MarshalAs(UnmanagedType.Struct)] set; }
+        public virtual extern bool ShowLines { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In] set; }
+        public virtual extern bool ProcessEvents { [MethodImpl(MethodImplOptions.InternalCall)] [param: In] set; }
         /// <summary>
         /// item is marshalled as a VARIANT, so any COM-visible object may be passed.
         /// </summary>
