@@ -4,10 +4,10 @@ namespace ESRI.Production.Engine
 	using System.Runtime.InteropServices;
 
 	/// <summary>
-	/// The GUID matches the coclass below, so a cast from this interface reaches the same COM
-	/// object that the coclass creates.
+	/// The GUID is that of IFBGeometryLibrary, so a cast to this interface queries the interface
+	/// the coclass below exposes.
 	/// </summary>
-	[Guid("E5FF2D84-CCD2-4075-83DD-A354F0C96401")]
+	[Guid("B04B7309-6AAB-40F9-B7AD-3FE99824B680")]
 	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	[ComImport]
 	[CoClass(typeof(DefaultFBGeometryLibraryClass))]

@@ -4,10 +4,10 @@ namespace ESRI.Production.Engine
 	using System.Runtime.InteropServices;
 
 	/// <summary>
-	/// The GUID is shared with DefaultGeodeticFBSpatialLibraryClass, so casting to this interface
-	/// reaches that coclass.
+	/// The GUID is that of IFBSpatialLibrary, so casting to this interface queries the interface
+	/// DefaultGeodeticFBSpatialLibraryClass exposes.
 	/// </summary>
-	[Guid("87930783-4B0E-47D1-B68A-4C29E7D53F93")]
+	[Guid("F7E008BC-6981-4351-ABDB-4491BB669D8E")]
 	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	[CoClass(typeof(DefaultGeodeticFBSpatialLibraryClass))]
 	[ComImport]
