@@ -145,9 +145,6 @@ namespace ESRI.ArcGIS.DefenseSolutions
 		new void QueryBounds([In,MarshalAs(UnmanagedType.Interface)]
 			ESRI.ArcGIS.Display.IDisplay Display, [In,Out,MarshalAs(UnmanagedType.Interface)]
 			ref ESRI.ArcGIS.Geometry.IEnvelope Bounds);
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		new void Refresh([In,MarshalAs(UnmanagedType.Interface)]
-			ESRI.ArcGIS.Display.IDisplay Display);
 		[DispId(0x6002000c)]
 		bool IsValid { [MethodImpl(MethodImplOptions.InternalCall)]
 			 get; }
@@ -159,6 +156,9 @@ namespace ESRI.ArcGIS.DefenseSolutions
 		esriSystem.ISet AttributeLabels { [MethodImpl(MethodImplOptions.InternalCall)]
 										  [return:MarshalAs(UnmanagedType.Interface)]
 			 get; }
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		new void Refresh([In,MarshalAs(UnmanagedType.Interface)]
+			ESRI.ArcGIS.Display.IDisplay Display);
 		/// <summary>
 		/// Both accessors are hidden in the type library. Their slots must still stay in place to
 		/// keep the layout intact.
