@@ -105,6 +105,27 @@ namespace ESRI.ArcGIS.DataSourcesRaster
     TypeLibType(TypeLibTypeFlags.FOleAutomation)]
     public interface IPixelReader
     {
+        [DispId(1610678272)]
+        ESRI.ArcGIS.Geodatabase.rstPixelType PixelType { get; }
+
+        [DispId(1610678273)]
+        int BandCount { get; }
+
+        [DispId(1610678274)]
+        ESRI.ArcGIS.Geometry.IEnvelope Extent { [return: MarshalAs(UnmanagedType.Interface)] get; }
+
+        [DispId(1610678275)]
+        ESRI.ArcGIS.Geodatabase.IPnt CellSize { [return: MarshalAs(UnmanagedType.Interface)] get; }
+
+        [DispId(1610678276)]
+        int MaximumPyramidLevel { get; }
+
+        [DispId(1610678277)]
+        int FirstPyramidLevel { get; }
+
+        [DispId(1610678278)]
+        int PyramidLevel { get; set; }
+
         void Read ([System.Runtime.InteropServices.In] [MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IPnt tlc, [System.Runtime.InteropServices.In] [MarshalAs(UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IPixelBlock pPixelBlock);
 
         int Snap ([System.Runtime.InteropServices.In] double Dx, [System.Runtime.InteropServices.In] double Dy);
@@ -127,29 +148,29 @@ namespace ESRI.ArcGIS.DataSourcesRaster
         /// IUnknown-based interface still go by vtable slot.
         /// </summary>
         [DispId(1610678272)]
-        ESRI.ArcGIS.Geodatabase.rstPixelType PixelType { get; }
+        new ESRI.ArcGIS.Geodatabase.rstPixelType PixelType { get; }
 
         [DispId(1610678273)]
-        int BandCount { get; }
+        new int BandCount { get; }
 
         [DispId(1610678274)]
-        ESRI.ArcGIS.Geometry.IEnvelope Extent { [return: MarshalAs(UnmanagedType.Interface)] get; }
+        new ESRI.ArcGIS.Geometry.IEnvelope Extent { [return: MarshalAs(UnmanagedType.Interface)] get; }
 
         [DispId(1610678275)]
-        ESRI.ArcGIS.Geodatabase.IPnt CellSize { [return: MarshalAs(UnmanagedType.Interface)] get; }
+        new ESRI.ArcGIS.Geodatabase.IPnt CellSize { [return: MarshalAs(UnmanagedType.Interface)] get; }
 
         [DispId(1610678276)]
-        int MaximumPyramidLevel { get; }
+        new int MaximumPyramidLevel { get; }
 
         [DispId(1610678277)]
-        int FirstPyramidLevel { get; }
+        new int FirstPyramidLevel { get; }
 
         [DispId(1610678278)]
-        int PyramidLevel { get; set; }
+        new int PyramidLevel { get; set; }
 
         /// <summary>
-        /// These three members repeat IPixelReader so that its slots come before the IPixelReader2
-        /// properties in the native layout. They must stay in the base interface's order and keep
+        /// These three members and the properties above repeat IPixelReader so that its slots come
+        /// before Snap2 in the native layout. They must stay in the base interface's order and keep
         /// identical signatures.
         /// </summary>
         new void Read ([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IPnt tlc, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ESRI.ArcGIS.Geodatabase.IPixelBlock pPixelBlock);

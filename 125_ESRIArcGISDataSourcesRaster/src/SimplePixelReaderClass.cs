@@ -20,6 +20,20 @@ namespace ESRI.ArcGIS.DataSourcesRaster
   [ClassInterface(ClassInterfaceType.None)]
   public class SimplePixelReaderClass : SimplePixelReader, ESRI.ArcGIS.DataSourcesRaster.IPixelReader, ESRI.ArcGIS.DataSourcesRaster.ISimplePixelReader
   {
+    public virtual extern rstPixelType PixelType { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+    public virtual extern Int32 BandCount { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+    public virtual extern IEnvelope Extent { [return: MarshalAs(UnmanagedType.Interface)] [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+    public virtual extern IPnt CellSize { [return: MarshalAs(UnmanagedType.Interface)] [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+    public virtual extern Int32 MaximumPyramidLevel { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+    public virtual extern Int32 FirstPyramidLevel { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+    public virtual extern Int32 PyramidLevel { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] [param: In] set; }
+
     /// <summary>
     /// Read the pixel data.</summary>
     /// <param name="tlc">An input of type IPnt.</param>
@@ -44,8 +58,8 @@ namespace ESRI.ArcGIS.DataSourcesRaster
     public virtual extern void GetResolution([In] Int32 Level, out Double pXResolution, out Double pYResolution);
 
     /// <summary>
-    /// The ISimplePixelReader members are explicit, so PixelType and the other properties are
-    /// reached only through an ISimplePixelReader reference, not through this class type.
+    /// The ISimplePixelReader members are explicit, so they are reached only through an
+    /// ISimplePixelReader reference; the public members above serve IPixelReader.
     /// </summary>
     extern rstPixelType ISimplePixelReader.PixelType
     {
