@@ -119,15 +119,15 @@ namespace ESRI.ArcGIS.Client.WebMap.Serializers.Layers
                 strUrl = strUrl + "/data";
               }
               FeatureLayer layer = new FeatureLayer { Url = strUrl };
-              // 0 maps to OnDemand and 1 to Snapshot. Any other value, including a missing one
-              // that reads as 0, gets SelectionOnly only when it is not 0 or 1.
+              // 0 maps to Snapshot and 1 to OnDemand, the numbers of QueryMode that the web map
+              // writes; a missing mode reads as 0. Any other value gets SelectionOnly.
               if (mode == 0)
               {
-                layer.Mode = FeatureLayer.QueryMode.OnDemand;
+                layer.Mode = FeatureLayer.QueryMode.Snapshot;
               }
               else if (mode == 1)
               {
-                layer.Mode = FeatureLayer.QueryMode.Snapshot;
+                layer.Mode = FeatureLayer.QueryMode.OnDemand;
               }
               else
               {
