@@ -88,8 +88,14 @@ namespace ESRI.ArcGIS.Client.WebMap
     {
       WebClient client = new WebClient();
       // The string overload is what raises Loaded, so a download completion leads into the same
-      // path as raw JSON.
-      client.DownloadStringCompleted += (s, e) => Deserialize(e.Result);
+      // path as raw JSON; a failed or cancelled download raises Loaded with its error.
+      client.DownloadStringCompleted += (s, e) =>
+      {
+        if (e.Error == null)
+          Deserialize(e.Result);
+        else
+          Loaded(this, new MapConfigurationLoadedEventArgs(e.Error));
+      };
 
 
       if (proxyUrl == null)

@@ -17,10 +17,20 @@ namespace ESRI.ArcGIS.Client.WebMap
       SpatialReference = sref;
     }
 
+    /// <summary>Initializes a new instance of the MapConfigurationLoadedEventArgs class for a load that failed</summary>
+    /// <param name="error">The error that stopped the load</param>
+    internal MapConfigurationLoadedEventArgs(Exception error)
+    {
+      Error = error;
+    }
+
     /// <summary>Gets the layers loaded from the configuration definition</summary>
     public LayerCollection Layers { get; private set; }
 
     /// <summary>Gets the spatial reference system that is recommended by the configuration</summary>
     public SpatialReference SpatialReference { get; private set; }
+
+    /// <summary>Gets the error that stopped the load, or null when it succeeded</summary>
+    public Exception Error { get; private set; }
   }
 }
