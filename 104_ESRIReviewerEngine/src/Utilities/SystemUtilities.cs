@@ -111,8 +111,6 @@ namespace ESRI.Reviewer.Engine.Utilities
 
             //restore the stored cursor in case it changed during the DoEvents call
             Cursor.Current = currentCursor;
-            // The cursor object is disposed right after being assigned back as the current cursor.
-            currentCursor.Dispose();
 
         }
     }

@@ -237,7 +237,6 @@ namespace ESRI.Production.Engine
 			System.Windows.Forms.Cursor oCursor = System.Windows.Forms.Cursor.Current;
 			Application.DoEvents();
 			System.Windows.Forms.Cursor.Current = oCursor;
-			oCursor.Dispose();
 		}
 
 		/// <summary>
