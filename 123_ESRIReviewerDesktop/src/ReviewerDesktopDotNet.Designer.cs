@@ -2392,6 +2392,12 @@ namespace ESRI.Reviewer.Desktop {
             }
         }
 
+        internal static string SDSAllSources {
+            get {
+                return ResourceManager.GetString("SDSAllSources", resourceCulture);
+            }
+        }
+
         internal static string Segment {
             get {
                 return ResourceManager.GetString("Segment", resourceCulture);

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
+using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using ESRI.ArcGIS.Geodatabase;
@@ -52,6 +54,32 @@ namespace ESRI.Reviewer.Desktop.Tests
             {
                 dlg.Initialize(null);
             }
+        }
+
+        [Fact]
+        public void SetDataSourceDialog_ShowsOnlyTheFirstLocatorsRows_WhenItIsChosen()
+        {
+            var locators = new List<ESRI.Reviewer.Public.Desktop.IRevGenericLocator> { Locator("Layers"), Locator("Tables") };
+            using (var dlg = new RevSetDataSourceDialog(locators))
+            {
+                dlg.Initialize(null);
+                var combo = (ComboBox)typeof(RevSetDataSourceDialog).GetField("m_comboBoxLocators", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dlg);
+                var paths = (ListView)typeof(RevSetDataSourceDialog).GetField("m_lstPaths", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dlg);
+
+                combo.SelectedItem = "Layers";
+
+                Assert.Equal(new[] { "Layers" }, paths.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray());
+            }
+        }
+
+        private static ESRI.Reviewer.Public.Desktop.IRevGenericLocator Locator(string strName)
+        {
+            object info = new HostObject(typeof(ESRI.Reviewer.Public.Desktop.IRevGenericInfo)).Holding("Source", strName).Holding("DisplayName", strName)
+                .Holding("DisplayType", "FeatureLayer").Holding("VersionName", "").Holding("QualifiedName", strName).Holding("UnQualifiedName", strName)
+                .Holding("WorkspacePath", "C:\\data\\a.gdb").Holding("Type", ESRI.Reviewer.Public.Desktop.enumRevDataSourceType.enumRevFileInfo)
+                .Holding("IsValid", true).GetTransparentProxy();
+            return new HostObject(typeof(ESRI.Reviewer.Public.Desktop.IRevGenericLocator)).Holding("Name", strName).Holding("Count", 1)
+                .Answering("GetGenericInfo", args => info).As<ESRI.Reviewer.Public.Desktop.IRevGenericLocator>();
         }
 
         [Fact]

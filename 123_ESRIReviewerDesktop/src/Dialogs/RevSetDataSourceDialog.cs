@@ -319,6 +319,9 @@ namespace ESRI.Reviewer.Desktop.Dialogs
         }
       }
 
+      // Index 0 is the entry for all sources; the locator names follow it.
+      this.m_comboBoxLocators.Items.Add(ReviewerDesktopDotNet.SDSAllSources);
+
       foreach (IRevGenericLocator pGenLoc in this.m_vecSourceLocators)
       {
         try
