@@ -200,11 +200,6 @@ namespace ESRI.PLTS.Framework.Utilities
 			System.Windows.Forms.Cursor oOldCursor = System.Windows.Forms.Cursor.Current;
 			Application.DoEvents();
 			System.Windows.Forms.Cursor.Current = oOldCursor;
-			// The comment's reasoning applies: the current cursor object is disposed after being
-			// restored.
-			oOldCursor.Dispose();	//we like this line since if we don't then memory used by the
-			//cursor will never be released and the memory consumption from this function
-			//will constantly grow.
 		}
 
 		/// <summary>
