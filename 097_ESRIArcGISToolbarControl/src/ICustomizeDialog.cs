@@ -14,11 +14,84 @@ namespace ESRI.ArcGIS.ToolbarControl
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		void StartDialog([In] int hWndParent);
 
+		[DispId(1610678273)]
+		string CommandsCategory
+		{
+			[return: MarshalAs(UnmanagedType.BStr)]
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[param: In]
+			[param: MarshalAs(UnmanagedType.BStr)]
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			set;
+		}
+
+		[DispId(1610678275)]
+		string ToolbarsCategory
+		{
+			[return: MarshalAs(UnmanagedType.BStr)]
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[param: In]
+			[param: MarshalAs(UnmanagedType.BStr)]
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			set;
+		}
+
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		void CloseDialog();
 
+		[DispId(1610678278)]
+		bool IsDialogActive
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+
+		[DispId(1610678279)]
+		string DialogTitle
+		{
+			[return: MarshalAs(UnmanagedType.BStr)]
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[param: In]
+			[param: MarshalAs(UnmanagedType.BStr)]
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			set;
+		}
+
+		[DispId(1610678281)]
+		object DoubleClickDestination
+		{
+			[return: MarshalAs(UnmanagedType.IUnknown)]
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		void SetDoubleClickDestination([In, MarshalAs(UnmanagedType.IUnknown)] object pToolbarControl);
+
+		[DispId(1610678283)]
+		bool ShowAddFromFile
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[param: In]
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			set;
+		}
+
+		[DispId(1610678285)]
+		string MenusCategory
+		{
+			[return: MarshalAs(UnmanagedType.BStr)]
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[param: In]
+			[param: MarshalAs(UnmanagedType.BStr)]
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			set;
+		}
 
 	}
 }

@@ -22,7 +22,7 @@ namespace ESRI.ArcGIS.ToolbarControl
 		new void StartDialog([In] int hWndParent);
 
 		[DispId(1610678273)]
-		string CommandsCategory
+		new string CommandsCategory
 		{
 			// Strings cross as BSTR; the marshaler allocates and frees the native copy on each
 			// call.
@@ -36,7 +36,7 @@ namespace ESRI.ArcGIS.ToolbarControl
 		}
 
 		[DispId(1610678275)]
-		string ToolbarsCategory
+		new string ToolbarsCategory
 		{
 			[return: MarshalAs(UnmanagedType.BStr)]
 			[MethodImpl(MethodImplOptions.InternalCall)]
@@ -52,17 +52,17 @@ namespace ESRI.ArcGIS.ToolbarControl
 		/// DispId.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		void CloseDialog();
+		new void CloseDialog();
 
 		[DispId(1610678278)]
-		bool IsDialogActive
+		new bool IsDialogActive
 		{
 			[MethodImpl(MethodImplOptions.InternalCall)]
 			get;
 		}
 
 		[DispId(1610678279)]
-		string DialogTitle
+		new string DialogTitle
 		{
 			[return: MarshalAs(UnmanagedType.BStr)]
 			[MethodImpl(MethodImplOptions.InternalCall)]
@@ -74,7 +74,7 @@ namespace ESRI.ArcGIS.ToolbarControl
 		}
 
 		[DispId(1610678281)]
-		object DoubleClickDestination
+		new object DoubleClickDestination
 		{
 			// Returned as a bare IUnknown, so callers must cast to the expected interface
 			// themselves.
@@ -84,10 +84,10 @@ namespace ESRI.ArcGIS.ToolbarControl
 		}
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		void SetDoubleClickDestination([In] [MarshalAs(UnmanagedType.IUnknown)] object pToolbarControl);
+		new void SetDoubleClickDestination([In] [MarshalAs(UnmanagedType.IUnknown)] object pToolbarControl);
 
 		[DispId(1610678283)]
-		bool ShowAddFromFile
+		new bool ShowAddFromFile
 		{
 			[MethodImpl(MethodImplOptions.InternalCall)]
 			get;
@@ -97,7 +97,7 @@ namespace ESRI.ArcGIS.ToolbarControl
 		}
 
 		[DispId(1610678285)]
-		string MenusCategory
+		new string MenusCategory
 		{
 			[return: MarshalAs(UnmanagedType.BStr)]
 			[MethodImpl(MethodImplOptions.InternalCall)]

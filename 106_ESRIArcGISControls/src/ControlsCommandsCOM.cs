@@ -187,19 +187,40 @@ public interface ICustomizeDialog
 	[MethodImpl(MethodImplOptions.InternalCall)]
 	void StartDialog([In] int hWndParent);
 
+	[DispId(1610678273)]
+	string CommandsCategory { [DispId(1610678273), MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)] get; [DispId(1610678273), MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.BStr)] set; }
+
+	[DispId(1610678275)]
+	string ToolbarsCategory { [DispId(1610678275), MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)] get; [DispId(1610678275), MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.BStr)] set; }
+
 	[MethodImpl(MethodImplOptions.InternalCall)]
 	void CloseDialog();
+
+	[DispId(1610678278)]
+	bool IsDialogActive { [DispId(1610678278), MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+	[DispId(1610678279)]
+	string DialogTitle { [DispId(1610678279), MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)] get; [DispId(1610678279), MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.BStr)] set; }
+
+	[DispId(1610678281)]
+	object DoubleClickDestination { [DispId(1610678281), MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.IUnknown)] get; }
 
 	/// <summary>
 	/// Marshaled as IUnknown, so any COM object can be passed; the parameter is typed object.
 	/// </summary>
 	[MethodImpl(MethodImplOptions.InternalCall)]
 	void SetDoubleClickDestination([In][MarshalAs(UnmanagedType.IUnknown)] object pToolbarControl);
+
+	[DispId(1610678283)]
+	bool ShowAddFromFile { [DispId(1610678283), MethodImpl(MethodImplOptions.InternalCall)] get; [DispId(1610678283), MethodImpl(MethodImplOptions.InternalCall)][param: In] set; }
+
+	[DispId(1610678285)]
+	string MenusCategory { [DispId(1610678285), MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)] get; [DispId(1610678285), MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.BStr)] set; }
 }
 
 /// <summary>
-/// The base members are declared again with 'new' and placed among the new properties in slot
-/// order. They are not grouped at the top, so moving one shifts every following slot.
+/// All members of ICustomizeDialog are declared again with 'new', in the base's slot order, ahead
+/// of SetWindowPosition, the only member of its own. Moving one shifts every following slot.
 /// </summary>
 [ComImport]
 [Guid("8FAC651F-F709-45B4-954F-0EE2F5ACE78D")]
@@ -215,34 +236,34 @@ public interface ICustomizeDialog2 : ICustomizeDialog
 	/// for set.
 	/// </summary>
 	[DispId(1610678273)]
-	string CommandsCategory { [DispId(1610678273), MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)] get; [DispId(1610678273), MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.BStr)] set; }
+	new string CommandsCategory { [DispId(1610678273), MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)] get; [DispId(1610678273), MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.BStr)] set; }
 
 	[DispId(1610678275)]
-	string ToolbarsCategory { [DispId(1610678275), MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)] get; [DispId(1610678275), MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.BStr)] set; }
+	new string ToolbarsCategory { [DispId(1610678275), MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)] get; [DispId(1610678275), MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.BStr)] set; }
 
 	[MethodImpl(MethodImplOptions.InternalCall)]
 	new void CloseDialog();
 
 	[DispId(1610678278)]
-	bool IsDialogActive { [DispId(1610678278), MethodImpl(MethodImplOptions.InternalCall)] get; }
+	new bool IsDialogActive { [DispId(1610678278), MethodImpl(MethodImplOptions.InternalCall)] get; }
 
 	[DispId(1610678279)]
-	string DialogTitle { [DispId(1610678279), MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)] get; [DispId(1610678279), MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.BStr)] set; }
+	new string DialogTitle { [DispId(1610678279), MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)] get; [DispId(1610678279), MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.BStr)] set; }
 
 	/// <summary>
 	/// Read-only here. The value is set through SetDoubleClickDestination.
 	/// </summary>
 	[DispId(1610678281)]
-	object DoubleClickDestination { [DispId(1610678281), MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.IUnknown)] get; }
+	new object DoubleClickDestination { [DispId(1610678281), MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.IUnknown)] get; }
 
 	[MethodImpl(MethodImplOptions.InternalCall)]
 	new void SetDoubleClickDestination([In][MarshalAs(UnmanagedType.IUnknown)] object pToolbarControl);
 
 	[DispId(1610678283)]
-	bool ShowAddFromFile { [DispId(1610678283), MethodImpl(MethodImplOptions.InternalCall)] get; [DispId(1610678283), MethodImpl(MethodImplOptions.InternalCall)][param: In] set; }
+	new bool ShowAddFromFile { [DispId(1610678283), MethodImpl(MethodImplOptions.InternalCall)] get; [DispId(1610678283), MethodImpl(MethodImplOptions.InternalCall)][param: In] set; }
 
 	[DispId(1610678285)]
-	string MenusCategory { [DispId(1610678285), MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)] get; [DispId(1610678285), MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.BStr)] set; }
+	new string MenusCategory { [DispId(1610678285), MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)] get; [DispId(1610678285), MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.BStr)] set; }
 
 	[MethodImpl(MethodImplOptions.InternalCall)]
 	void SetWindowPosition([In] int Left, [In] int Top);
